@@ -1,0 +1,212 @@
+using LORLANIX.Common;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.FileCreate
+{
+	public class cFileContactCIHI_CCRS : cFile
+	{
+		internal cFileContactCIHI_CCRS(LORLANIX.ClassInterfaces.ICoreController coreController, LORLANIX.ClassInterfaces.IModule module, LORLANIX.ClassInterfaces.IFileSettings fileSettings)
+			: base(LORLANIX.ClassInterfaces.eFileCreateType.CCRS_CCRP_Contact,
+				   coreController,
+				   module,
+				   fileSettings)
+		{
+			// The sequence number must be set before the file name is built, because the name
+			// embeds it; it is requested with a width of 3.
+			FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]), SequenceKey, 3);
+			// Disabling the close file means Load never returns CloseFile for this type, even when
+			// no records are found.
+			CanCreateCloseFile = false;
+			FolderName = ProfileFolder + @"\MDS\Submit";
+			// FileName depends on BatchSequenceNumber, which was written into FileSettings just
+			// above.
+			FileName = cFileNameCIHI_CCRS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear], FileSettings);
+		}
+
+		/// <summary>
+		/// A single layout is used; its events are forwarded through this file so listeners
+		/// subscribed here see layout progress.
+		/// </summary>
+		protected override IFileLayouts InitializeBatchFileLayouts()
+		{
+			cFileLayouts fileLayouts = new cFileLayouts();
+			IFileLayout fileLayout = new cFileLayoutContactCIHI_CCRS(FileCreateType,
+																	 CoreController,
+																	 Module,
+																	 FileSettings);
+			fileLayout.UpdateFileStatus += FileLayout_UpdateFileStatus;
+			fileLayout.UpdateRecordProgress += FileLayout_UpdateRecordProgress;
+			fileLayout.UpdateRecordProgressCount += FileLayout_UpdateRecordProgressCount;
+			fileLayouts.Include(fileLayout);
+			return fileLayouts;
+		}
+
+		protected override void PreProcessFileHeader()
+		{
+			// The header always declares a record count of "1", since exactly one contact record
+			// follows it.
+			FileRecords.Include(cControlHeaderCIHI_CCRS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.CIHIInstitutionNumber],
+																 FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear],
+																 FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYearQuarter],
+																 "1"));  // record count of 1
+		}
+
+		/// <summary>
+		/// Returning 0 keeps the batch total from counting towards a close file, which is disabled
+		/// for this type anyway.
+		/// </summary>
+		protected override int GetTotalBatchRecordCount()
+		{
+			return 0;
+		}
+
+
+		/// <summary>
+		/// Each setting is deleted and then saved again, so exactly one value per location remains.
+		/// The "MDS_CI" + fiscal year flag marks the contact file as sent for that year, and the
+		/// sequence number saved here is the one embedded in the file name.
+		/// </summary>
+		protected override void UpdateFileSettings()
+		{
+			//delete for this location
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
+											  "MDS_CI" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear]);
+
+			//update for this location
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
+											"MDS_CI" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear],
+											"1");
+
+			//delete for this location
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
+											  SequenceKey);
+
+			//update for this location
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
+											SequenceKey,
+											FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchSequenceNumber]);
+		}
+
+		/// <summary>
+		/// Builds one fixed-width contact record. Each text field is padded with spaces and then
+		/// cut to its width, so overlong values are truncated, never overflowing. The Auto flags
+		/// are cut to 1 character but not padded, so an empty flag shortens the record by one
+		/// character. A location of 0 yields an empty string.
+		/// </summary>
+		private string GetInstitutionRecordValues()
+		{
+			long loc = cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]);
+			if (loc == 0)
+			{
+				return "";
+			}
+
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			sb.Append("CI");
+			// Institution number occupies 5 characters, e.g. "123" becomes "123  ".
+			sb.Append(cCommonMethods.Left(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.CIHIInstitutionNumber].PadRight(5, ' '), 5));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContact1").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactTel1").PadRight(10, ' '), 10));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactExt1").PadRight(6, ' '), 6));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactEmail1").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactAuto1"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContact2").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactTel2").PadRight(10, ' '), 10));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactExt2").PadRight(6, ' '), 6));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactEmail2").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactAuto2"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContact1").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactTel1").PadRight(10, ' '), 10));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactExt1").PadRight(6, ' '), 6));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactEmail1").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactAuto1"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactOrg1").PadRight(5, ' '), 5));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContact2").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactTel2").PadRight(10, ' '), 10));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactExt2").PadRight(6, ' '), 6));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactEmail2").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactAuto2"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_ExternalContactOrg2").PadRight(5, ' '), 5));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinator1").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorTel1").PadRight(10, ' '), 10));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorExt1").PadRight(6, ' '), 6));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorEmail1").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorAuto1"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinator2").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorTel2").PadRight(10, ' '), 10));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorExt2").PadRight(6, ' '), 6));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorEmail2").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_RAICoordinatorAuto2"), 1));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_Administrator").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorTel").PadRight(10, ' '), 10));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorExt").PadRight(6, ' '), 6));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorEmail").PadRight(50, ' '), 50));
+			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_AdministratorAuto"), 1));
+
+			return sb.ToString();
+		}
+
+		#region  IFile Members
+
+		public override bool CheckFacilityFile()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// The batch is not checked against layouts; the create status is set only from the
+		/// verify-only flag, and the result is always success.
+		/// </summary>
+		public override bool Verify(System.Guid batchKey)
+		{
+			if (IsBatchVerifyOnly)
+			{
+				CanCreateFile = LORLANIX.ClassInterfaces.eCanCreateFile.Verify;
+			}
+			else
+			{
+				CanCreateFile = LORLANIX.ClassInterfaces.eCanCreateFile.Yes;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Unlike the base Create, this builds the header and the single contact record directly,
+		/// without calling the layouts and without marking records as submitted.
+		/// </summary>
+		public override LORLANIX.ClassInterfaces.eFileCreate Create()
+		{
+			if (CanCreateFile != LORLANIX.ClassInterfaces.eCanCreateFile.Yes)
+			{
+				return LORLANIX.ClassInterfaces.eFileCreate.No;
+			}
+			PreProcessFileHeader();
+
+			// With location 0 this adds an empty line, so the file then holds the header followed
+			// by an empty record.
+			FileRecords.Include(GetInstitutionRecordValues());
+
+
+			// The header has already been added, so the count is at least 1 at this point.
+			if (FileRecords.Count == 0)
+			{
+				return LORLANIX.ClassInterfaces.eFileCreate.No;
+			}
+
+			OnUpdateRecordProgressCount(1, 1);
+			OnUpdateRecordProgress(1);
+			// Settings are saved only after the file has been written successfully, so a failed
+			// write does not consume the sequence number.
+			if (cCreateFile.Execute(this))
+			{
+				UpdateFileSettings();
+
+				return LORLANIX.ClassInterfaces.eFileCreate.Yes;
+			}
+
+			return LORLANIX.ClassInterfaces.eFileCreate.No;
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,144 @@
+namespace LORLANIX.FileCreate
+{
+    using System.IO;
+    using LORLANIX.ClassInterfaces;
+    using LORLANIX.Common;
+    using LORLANIX.ModuleManagement;
+
+    /// <summary>
+    ///     Class that provides methods for an CIHI_NACRS_2 file
+    /// </summary>
+    public class cFileCorrectDeleteCIHI_NACRS2 : LORLANIX.FileCreate.cFile
+    {
+        #region Constructors
+
+        /// <summary>
+        ///     Constructor for a cFileCorrectDeleteCIHI_NACRS2 object.  
+        /// </summary>
+        /// <param name="coreController">ICoreController object.</param>
+        /// <param name="module">Current module object.</param>
+        /// <param name="fileSettings">File settings object.</param>
+        internal cFileCorrectDeleteCIHI_NACRS2(ICoreController coreController, IModule module, IFileSettings fileSettings)
+            : base(eFileCreateType.CIHI_NACRSCJRR2_Correct_Delete, coreController, module, fileSettings)
+        {
+            // The stored sequence is used as it is, with no increment. For example, a stored "004"
+            // gives volume "004".
+            FileSettings[eFileSetting.VolumeSequence] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), this.SequenceKey, 3);
+
+            // The header is added in PreProcessFileHeader, not through the base close-file step.
+            this.CanCreateCloseFile = false;
+
+            //** FolderName property.
+            this.FolderName = string.Concat(this.ProfileFolder, @"\NACRS2\Correct");
+
+            //** FileName property.
+            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings); //"NAC" + Year /2011
+
+            // The code is read and kept here, but this class's header step does not use it.
+            this.InstitutionLevelCode = GetInstitutionLevelCode();
+
+            // ActualFileName is copied into the shared settings so later steps see the name that
+            // was actually used.
+            FileSettings[eFileSetting.ActualFileName] = FileName;
+        }
+
+        #endregion Constructors
+
+
+        #region Properties
+
+        private string InstitutionLevelCode { get; set; }
+
+        #endregion Properties
+
+
+        #region Methods
+
+        /// <summary>
+        ///     Method that initializes file layouts for a batch file - called on cFile base constructor.
+        /// </summary>
+        /// <returns>IFileLayouts object.</returns>
+        protected override IFileLayouts InitializeBatchFileLayouts()
+        {
+            // Correction records come first and delete records second, both in one file.
+            var fileLayouts = new cFileLayouts();
+            IFileLayout fileLayout = new cFileLayoutCorrectCIHI_NACRS2(this.FileCreateType, this.CoreController, this.Module, this.FileSettings);
+            fileLayout.UpdateFileStatus += this.FileLayout_UpdateFileStatus;
+            fileLayout.UpdateRecordProgress += this.FileLayout_UpdateRecordProgress;
+            fileLayout.UpdateRecordProgressCount += this.FileLayout_UpdateRecordProgressCount;
+            fileLayouts.Include(fileLayout);
+
+            fileLayout = new cFileLayoutDeleteCIHI_NACRS2(this.FileCreateType, this.CoreController, this.Module, this.FileSettings);
+            fileLayout.UpdateFileStatus += this.FileLayout_UpdateFileStatus;
+            fileLayout.UpdateRecordProgress += this.FileLayout_UpdateRecordProgress;
+            fileLayout.UpdateRecordProgressCount += this.FileLayout_UpdateRecordProgressCount;
+            fileLayouts.Include(fileLayout);
+
+            return fileLayouts;
+        }
+
+        /// <summary>
+        ///     Method that performs any processing of file header before writing
+        /// </summary>
+        protected override void PreProcessFileHeader()
+        {
+            // Filler goes into the header as already set, with no level-based override. The
+            // facility number is left-padded to at least 2 characters.
+            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalRelease], this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings[eFileSetting.FacilityNumber].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.Filler], this.FileSettings[eFileSetting.ProcessingStatus]));
+        }
+
+        /// <summary>
+        /// Gets actual batch records count
+        /// </summary>
+        /// <returns>count of the actual batch records</returns>
+        protected override int GetTotalBatchRecordCount()
+        {
+            // The batch total is always reported as zero for this file.
+            return 0;
+        }
+
+        /// <summary>
+        ///     Method that updates file settings based on data from this file create
+        /// </summary>
+        protected override void UpdateFileSettings()
+        {
+            // The old value is deleted before the new one is saved, so the sequence stays at the
+            // number this file used.
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey, this.FileSettings[eFileSetting.VolumeSequence]);
+        }
+
+        /// <summary>
+        /// Get the insitution level code
+        /// </summary>
+        private string GetInstitutionLevelCode()
+        {
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), "NFI_ReportingLevelCode");
+        }
+
+        ///<summary>
+        ///    Determines whether to produce a file or not
+        ///</summary>
+        ///<returns>True/False</returns>
+        public override bool CheckFacilityFile()
+        {
+
+            //Always generate file if the create file type is verify only.
+            if (IsBatchVerifyOnly)
+            {
+                return true;
+            }
+
+            // Outside verify-only runs, a file is produced only when the NACRS_FI_ setting for
+            // this fiscal year parses to 1.
+            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), "NACRS_FI_" + this.FileSettings[eFileSetting.FiscalYearBatch])) == 1)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        #endregion Methods
+
+    }
+}

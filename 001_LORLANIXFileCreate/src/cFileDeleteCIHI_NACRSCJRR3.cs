@@ -1,0 +1,156 @@
+namespace LORLANIX.FileCreate
+{
+    using System.IO;
+    using LORLANIX.ClassInterfaces;
+    using LORLANIX.Common;
+    using LORLANIX.ModuleManagement;
+
+    /// <summary>
+    ///     Class that provides methods for an CIHI_NACRSCJRR3 file
+    /// </summary>
+    public class cFileDeleteCIHI_NACRSCJRR3 : LORLANIX.FileCreate.cFile
+    {
+        #region Constructors
+
+        /// <summary>
+        ///     Constructor for a CIHI_NACRSCJRR3 object.  
+        /// </summary>
+        /// <param name="coreController">ICoreController object.</param>
+        /// <param name="module">Current module object.</param>
+        /// <param name="fileSettings">File settings object.</param>
+        internal cFileDeleteCIHI_NACRSCJRR3(ICoreController coreController, IModule module, IFileSettings fileSettings)
+            : base(eFileCreateType.CIHI_NACRSCJRR3_Correct_Delete_Base, coreController, module, fileSettings)
+        {
+            // The stored sequence is read as 3 characters for this module tag and sequence key.
+            string tempBatchSequence = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), this.SequenceKey, 3);
+
+            int seqNumInt = cCommonMethods.ParseInteger(tempBatchSequence);
+
+            // The delete file takes the stored number plus 2, one more than the CJRR3 correction
+            // file's plus 1, so the two files get different names. For example, "004" becomes 6,
+            // which is written as "006".
+            seqNumInt++;
+            seqNumInt++;
+
+            // The pad keeps 3 digits only for values up to 999.
+            tempBatchSequence = seqNumInt.ToString().PadLeft(3, '0');
+
+            FileSettings[eFileSetting.VolumeSequence] = tempBatchSequence;
+
+            // The header is added in PreProcessFileHeader, not through the base close-file step.
+            this.CanCreateCloseFile = false;
+
+            //** FolderName property.
+            this.FolderName = string.Concat(this.ProfileFolder, @"\NACRS\Correct");
+
+            //** FileName property.
+            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings); //"NAC" + Year /2011
+
+            // The reporting level code is read once here and decides the Filler value when the
+            // header is written.
+            this.InstitutionLevelCode = GetInstitutionLevelCode();
+
+            // ActualFileName is copied into the shared settings so later steps see the name that
+            // was actually used.
+            FileSettings[eFileSetting.ActualFileName] = FileName;
+        }
+
+        #endregion Constructors
+
+
+        #region Properties
+
+        private string InstitutionLevelCode { get; set; }
+
+        #endregion Properties
+
+
+        #region Methods
+
+        /// <summary>
+        ///     Method that initializes file layouts for a batch file - called on cFile base constructor.
+        /// </summary>
+        /// <returns>IFileLayouts object.</returns>
+        protected override IFileLayouts InitializeBatchFileLayouts()
+        {
+            // This file has only the delete layout.
+            var fileLayouts = new cFileLayouts();
+            IFileLayout fileLayout = new cFileLayoutDeleteCIHI_NACRSCJRR3(this.FileCreateType, this.CoreController, this.Module, this.FileSettings);
+            fileLayout.UpdateFileStatus += this.FileLayout_UpdateFileStatus;
+            fileLayout.UpdateRecordProgress += this.FileLayout_UpdateRecordProgress;
+            fileLayout.UpdateRecordProgressCount += this.FileLayout_UpdateRecordProgressCount;
+            fileLayouts.Include(fileLayout);
+            return fileLayouts;
+        }
+
+        /// <summary>
+        ///     Method that performs any processing of file header before writing
+        /// </summary>
+        protected override void PreProcessFileHeader()
+        {
+            // Reporting level D or E sets Filler to "1" before the header is built.
+            if (this.InstitutionLevelCode == "D" || this.InstitutionLevelCode == "E")
+            {
+                FileSettings[eFileSetting.Filler] = "1";
+            }
+
+
+            // The facility number is left-padded to at least 2 characters. The record count comes
+            // from VerifyRecordCount.
+            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalRelease], this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings[eFileSetting.FacilityNumber].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.Filler], this.FileSettings[eFileSetting.ProcessingStatus]));
+        }
+
+        /// <summary>
+        /// Gets actual batch records count
+        /// </summary>
+        /// <returns>count of the actual batch records</returns>
+        protected override int GetTotalBatchRecordCount()
+        {
+            // The batch total is always reported as zero for this file.
+            return 0;
+        }
+
+        /// <summary>
+        ///     Method that updates file settings based on data from this file create
+        /// </summary>
+        protected override void UpdateFileSettings()
+        {
+            // The plus-2 value is saved as the stored sequence, so the next run starts after it.
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey, this.FileSettings[eFileSetting.VolumeSequence]);
+        }
+
+        /// <summary>
+        /// Get the insitution level code
+        /// </summary>
+        private string GetInstitutionLevelCode()
+        {
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), "NFI_ReportingLevelCode");
+        }
+
+        ///<summary>
+        ///    Determines whether to produce a file or not
+        ///</summary>
+        ///<returns>True/False</returns>
+        public override bool CheckFacilityFile()
+        {
+
+            //Always generate file if the create file type is verify only.
+            if (IsBatchVerifyOnly)
+            {
+                return true;
+            }
+
+            // Outside verify-only runs, a file is produced only when the NACRS_FI_ setting for
+            // this fiscal year parses to 1.
+            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), "NACRS_FI_" + this.FileSettings[eFileSetting.FiscalYearBatch])) == 1)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        #endregion Methods
+
+    }
+}

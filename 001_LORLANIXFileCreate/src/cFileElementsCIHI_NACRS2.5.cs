@@ -1,0 +1,2843 @@
+namespace LORLANIX.FileCreate
+{
+internal static partial class cFileElementsCIHI_NACRS2
+	{
+    static IFileElements Execute2014()
+    {
+    	// The 2175 passed here is the total record width. It must match the end of the last
+    	// element. The 25 observation groups start at 1501, and each takes 3 columns for OBSVALUE
+    	// plus 24 one-column flags, which is 27. So 1501 + 25 × 27 = 2176, and the last flag,
+    	// OBSCMGHC of group 25, sits at column 2175. Adding, removing or widening any field
+    	// changes this total, and this value must change with it.
+    	IFileElements aFileElements = new cFixLenElements(2175); //2014
+  
+ 		//1: NACRS identifier 
+		//2015/16-2019/20<unnecessary element>
+		aFileElements.Include(new cFixLenElement("","FK30009",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,1,1));
+
+ 		//2: SORIGIN
+		aFileElements.Include(new cFixLenElement("00A","FK30014",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,2,2));
+ 
+ 		//3: SREGION
+		aFileElements.Include(new cFixLenElement("00B","FK30015",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,4,5));
+
+ 		//4: MYEAR
+ 		//2019-2020
+ 		aFileElements.Include(new cFixLenElement("00C","FK30016",1,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.None,9,4));
+ 
+ 		//5: SPROVIDER
+ 		//2019-2020
+		aFileElements.Include(new cFixLenElement("00D","FK30017",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,13,2));
+ 
+ 		//6: UREPORT
+ 		//2019-2020
+		aFileElements.Include(new cFixLenElement("00E","FK30020",1,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,15,7));
+
+ 		//7: SRECORDTYPE
+ 		//2019-2020
+		aFileElements.Include(new cFixLenElement("00F","FK30021",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,22,2));
+ 
+ 		//8: SCCI
+ 		//2019-2020
+		aFileElements.Include(new cFixLenElement("01","FK30022",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,24,10));
+
+ 		//9: SVINFO
+ 		//2019-2020
+		aFileElements.Include(new cFixLenElement("02","FK30102",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.Left,34,12));
+ 
+		//10: SCHARTNUMBER
+		aFileElements.Include(new cFixLenElement("03","FK30104",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,46,2));
+ 
+		//11: SCHARTTYPE
+		aFileElements.Include(new cFixLenElement("04","FK30105",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,48,2));
+
+		//12: DADATE
+		aFileElements.Include(new cFixLenElement("05","FK30106",1,eFileElementJustification.Right,50,6));
+
+		//13: DRDATE
+		aFileElements.Include(new cFixLenElement("06","FK30107",1,eFileElementJustification.Right,56,7));
+
+		//14: SAGETYPE
+		aFileElements.Include(new cFixLenElement("07","FK30108",1,eFileElementFormat.Space,eFileElementDataType.Alpha,eFileElementJustification.None,63,1));
+
+		//15: DBIRTH
+		aFileElements.Include(new cFixLenElement("08","FK30109",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,64,8));
+
+		//16: SAGEGROUP
+		aFileElements.Include(new cFixLenElement("09","FK30110",1,eFileElementFormat.Space,eFileElementDataType.Alpha,eFileElementJustification.None,72,1));
+ 
+		//17: SSTATUS
+		aFileElements.Include(new cFixLenElement("10","FK30402",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,73,1));
+ 
+		//18: SADMCATEGORY
+		aFileElements.Include(new cFixLenElement("11","FK30403",1,eFileElementJustification.Right,74,12));
+ 
+		//19: SLOCSTATUS
+		aFileElements.Include(new cFixLenElement("12","FK30404",1,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,86,3));
+		
+		//20: SLOCATION
+		aFileElements.Include(new cFixLenElement("13","FK30405",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Left,89,9));
+
+		//21: SLOCTYPE
+		aFileElements.Include(new cFixLenElement("14","FK30202",1,eFileElementFormat.Space,eFileElementDataType.Alpha,eFileElementJustification.None,98,1));
+
+		//22: TPOSTALCODE
+		aFileElements.Include(new cFixLenElement("15","FK30203",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,99,11));
+		 
+		//23: DARRIVAL
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("16","FK30111",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,110,1));
+		 
+		//24: TARRIVAL
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("17","FK30112",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,111,1));
+		 
+		//25: SSOURCEOFREFERRAL
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("18","FK30406",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,112,1));
+			
+		//26: SAMBCODEORIGIN
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("19","FK30407",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,113,1));
+		
+		//27: CTYPEOFINJURY
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("20","FK30408",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,114,1));
+		 
+		//28: DDATEOFINJURY
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("21","FK30113",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,115,1));
+		 
+		//29: DADMIT
+		aFileElements.Include(new cFixLenElement("22","FK30204",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,116,8));
+		
+		//30: TADMIT
+		aFileElements.Include(new cFixLenElement("23","FK30205",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,124,4));
+
+		//31: DSEEN
+		aFileElements.Include(new cFixLenElement("24","FK30206",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,128,8));
+
+		//32: TTREATMENT
+		aFileElements.Include(new cFixLenElement("25","FK30207",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,136,4));
+
+		//33: SNOTSEEN
+		aFileElements.Include(new cFixLenElement("26","FK30209",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,140,1));
+		 
+		//34: DDEPART
+		aFileElements.Include(new cFixLenElement("27","FK30210",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,141,8));
+
+		//35: TDEPART
+		aFileElements.Include(new cFixLenElement("28","FK30211",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,149,4));
+		 
+		//36: DDECISIONTOAD
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("29","FK30502",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,153,8));
+		 
+		//37: TDECISIONTOAD
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("30","FK30503",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,161,4));
+
+		//38: SFINANCIALCODE
+		aFileElements.Include(new cFixLenElement("31","FK30212",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,165,2));
+
+		//39: IREVENUE
+		aFileElements.Include(new cFixLenElement("32","FK30213",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,167,5));
+
+		//40: DREFTOREV
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("33","FK30505",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,172,8));
+
+		//41: TREFTOREV
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("34","FK30506",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,180,4));
+		 
+		//42: CCINUMBER
+		//2019-2020
+		aFileElements.Include(new cFixLenElement("35","FK30409",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,184,2));
+			
+		//43: DREQUEST
+		aFileElements.Include(new cFixLenElement("36","",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,186,8));
+			
+		//44: IDURAFTERREQ
+		aFileElements.Include(new cFixLenElement("37","",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,194,4));
+			
+		//45: SCAREGIVER
+		aFileElements.Include(new cFixLenElement("38","FK30302",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,198,2));
+
+		//46: IREOPEN
+		aFileElements.Include(new cFixLenElement("39","FK30303",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,200,5));
+		 
+		//47: SICD
+		aFileElements.Include(new cFixLenElement("40a","FK30603",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,205,1));
+		
+		//48: SICDCODE
+		aFileElements.Include(new cFixLenElement("41a","FK30605",1,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,206,5));
+
+		//49: SICDDESC
+		aFileElements.Include(new cFixLenElement("42a","FK30604",1,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,211,15));
+		 
+		//50: SICD
+		aFileElements.Include(new cFixLenElement("40b","FK30603",2,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,226,1));
+		
+		//51: SICDCODE
+		aFileElements.Include(new cFixLenElement("41b","FK30605",2,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,227,5));
+
+		//52: SICDDESC
+		aFileElements.Include(new cFixLenElement("42b","FK30604",2,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,232,15));
+		 
+		//53: SICD
+		aFileElements.Include(new cFixLenElement("40c","FK30603",3,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,247,1));
+		
+		//54: SICDCODE
+		aFileElements.Include(new cFixLenElement("41c","FK30605",3,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,248,5));
+
+		//55: SICDDESC
+		aFileElements.Include(new cFixLenElement("42c","FK30604",3,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,253,15));
+
+		//56: SICD
+		aFileElements.Include(new cFixLenElement("40d","FK30603",4,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,268,1));
+		
+		//57: SICDCODE
+		aFileElements.Include(new cFixLenElement("41d","FK30605",4,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,269,5));
+
+		//58: SICDDESC
+		aFileElements.Include(new cFixLenElement("42d","FK30604",4,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,274,15));
+		 
+		//59: SICD
+		aFileElements.Include(new cFixLenElement("40e","FK30603",5,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,289,1));
+		
+		//60: SICDCODE
+		aFileElements.Include(new cFixLenElement("41e","FK30605",5,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,290,5));
+
+		//61: SICDDESC
+		aFileElements.Include(new cFixLenElement("42e","FK30604",5,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,295,15));
+		 
+		//62: SICD
+		aFileElements.Include(new cFixLenElement("40f","FK30603",6,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,310,1));
+		
+		//63: SICDCODE
+		aFileElements.Include(new cFixLenElement("41f","FK30605",6,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,311,5));
+
+		//64: SICDDESC
+		aFileElements.Include(new cFixLenElement("42f","FK30604",6,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,316,15));
+		 
+		//65: SICD
+		aFileElements.Include(new cFixLenElement("40g","FK30603",7,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,331,1));
+		
+		//66: SICDCODE
+		aFileElements.Include(new cFixLenElement("41g","FK30605",7,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,332,5));
+
+		//67: SICDDESC
+		aFileElements.Include(new cFixLenElement("42g","FK30604",7,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,337,15));
+		 
+		//68: SICD
+		aFileElements.Include(new cFixLenElement("40h","FK30603",8,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,352,1));
+		
+		//69: SICDCODE
+		aFileElements.Include(new cFixLenElement("41h","FK30605",8,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,353,5));
+
+		//70: SICDDESC
+		aFileElements.Include(new cFixLenElement("42h","FK30604",8,eFileElementFormat.Zero,eFileElementDataType.AlphaNumeric,eFileElementJustification.Right,358,15));
+
+		//71: SCWEIGHT
+		aFileElements.Include(new cFixLenElement("43","FK30703",1,eFileElementFormat.Space,eFileElementDataType.Alpha,eFileElementJustification.None,373,1));
+ 
+		//72: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("44","FK30704",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.Left,374,7));
+ 
+		//73: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43a","FK30703",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,381,1));
+ 
+		//74: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45a","FK30704",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,382,7));
+		
+		//75: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43b","FK30703",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,389,1));
+		 
+		//76: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45b","FK30704",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,390,7));
+		
+		//77: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43c","FK30703",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,397,1));
+		 
+		//78: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45c","FK30704",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,398,7));
+		
+		//79: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43d","FK30703",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,405,1));
+		 
+		//80: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45d","FK30704",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,406,7));
+		
+		//81: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43e","FK30703",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,413,1));
+		 
+		//82: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45e","FK30704",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,414,7));
+		
+		//83: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43f","FK30703",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,421,1));
+		 
+		//84: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45f","FK30704",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,422,7));
+		
+		//85: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43g","FK30703",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,429,1));
+		 
+		//86: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45g","FK30704",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,430,7));
+		
+		//87: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43h","FK30703",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,437,1));
+		 
+		//88: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45h","FK30704",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,438,7));
+		
+		//89: SWTELIGIBLE
+		aFileElements.Include(new cFixLenElement("43i","FK30703",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,445,1));
+		 
+		//90: SCWEIGHTUOM
+		aFileElements.Include(new cFixLenElement("45i","FK30704",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,446,7));
+		 	
+		//91: SRESMETHODHC
+		aFileElements.Include(new cFixLenElement("46","FK30806",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,453,10));
+
+		//92: SRESLOCTYPEHC
+		aFileElements.Include(new cFixLenElement("48","FK30808",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,463,2));
+
+		//93: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49","FK30809",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,465,2));
+
+		//94: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50","FK30810",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,467,2));
+
+		//95: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51","FK30822",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,469,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52","FK30811",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,473,2));
+
+		//96: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55","FK30814",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,475,1));
+
+		//97: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56","FK30815",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,476,5));
+
+		//98: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47a","FK30806",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,481,10));
+
+		//99: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48a","FK30808",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,491,2));
+
+		//100: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49a","FK30809",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,493,2));
+
+		//101: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50a","FK30810",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,495,2));
+
+		//102: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51a","FK30822",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,497,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52a","FK30811",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,501,2));
+
+		//103: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55a","FK30814",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,503,1));
+
+		//104: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56a","FK30815",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,504,5));
+
+		//105: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47b","FK30806",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,509,10));
+
+		//106: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48b","FK30808",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,519,2));
+
+		//107: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49b","FK30809",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,521,2));
+
+		//108: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50b","FK30810",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,523,2));
+
+		//109: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51b","FK30822",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,525,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52b","FK30811",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,529,2));
+
+		//110: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55b","FK30814",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,531,1));
+
+		//111: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56b","FK30815",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,532,5));
+
+		//112: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47c","FK30806",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,537,10));
+
+		//113: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48c","FK30808",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,547,2));
+
+		//114: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49c","FK30809",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,549,2));
+
+		//115: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50c","FK30810",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,551,2));
+
+		//116: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51c","FK30822",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,553,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52c","FK30811",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,557,2));
+
+		//117: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55c","FK30814",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,559,1));
+
+		//118: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56c","FK30815",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,560,5));
+
+		//119: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47d","FK30806",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,565,10));
+
+		//120: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48d","FK30808",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,575,2));
+
+		//121: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49d","FK30809",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,577,2));
+
+		//122: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50d","FK30810",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,579,2));
+
+		//123: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51d","FK30822",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,581,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52d","FK30811",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,585,2));
+
+		//124: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55d","FK30814",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,587,1));
+
+		//125: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56d","FK30815",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,588,5));
+
+		//126: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47e","FK30806",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,593,10));
+
+		//127: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48e","FK30808",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,603,2));
+
+		//128: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49e","FK30809",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,605,2));
+
+		//129: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50e","FK30810",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,607,2));
+
+		//130: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51e","FK30822",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,609,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52e","FK30811",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,613,2));
+
+		//131: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55e","FK30814",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,615,1));
+
+		//132: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56e","FK30815",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,616,5));
+
+		//133: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47f","FK30806",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,621,10));
+
+		//134: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48f","FK30808",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,631,2));
+
+		//135: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49f","FK30809",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,633,2));
+
+		//136: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50f","FK30810",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,635,2));
+
+		//137: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51f","FK30822",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,637,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52f","FK30811",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,641,2));
+
+		//138: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55f","FK30814",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,643,1));
+
+		//139: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56f","FK30815",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,644,5));
+
+		//140: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47g","FK30806",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,649,10));
+
+		//141: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48g","FK30808",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,659,2));
+
+		//142: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49g","FK30809",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,661,2));
+
+		//143: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50g","FK30810",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,663,2));
+
+		//144: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51g","FK30822",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,665,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52g","FK30811",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,669,2));
+
+		//145: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55g","FK30814",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,671,1));
+
+		//146: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56g","FK30815",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,672,5));
+
+		//147: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47h","FK30806",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,677,10));
+
+		//148: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48h","FK30808",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,687,2));
+
+		//149: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49h","FK30809",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,689,2));
+
+		//150: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50h","FK30810",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,691,2));
+
+		//151: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51h","FK30822",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,693,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52h","FK30811",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,697,2));
+
+		//152: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55h","FK30814",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,699,1));
+
+		//153: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56h","FK30815",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,700,5));
+
+		//154: SRESMETHODHC/CACS Code
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("47i","FK30806",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,705,10));
+
+		//155: SRESLOCTYPEHC/CACS Occurrence
+		//<position populated with variable fields>
+		aFileElements.Include(new cFixLenElement("48i","FK30808",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,715,2));
+
+		//156: SRESOWNERHC
+		aFileElements.Include(new cFixLenElement("49i","FK30809",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,717,2));
+
+		//157: SRESSERVICEHC
+		aFileElements.Include(new cFixLenElement("50i","FK30810",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,719,2));
+
+		//158: FCMGLOS
+		aFileElements.Include(new cFixLenElement("51i","FK30822",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,721,4));
+
+		// <unnecessary element, due to 96>
+		aFileElements.Include(new cFixLenElement("52i","FK30811",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,725,2));
+
+		//159: SRESDISPHC
+		aFileElements.Include(new cFixLenElement("55i","FK30814",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,727,1));
+
+		//160: SRESNEXTSERVHC
+		aFileElements.Include(new cFixLenElement("56i","FK30815",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,728,5));
+
+		//161: SENCLASSIFIC
+		aFileElements.Include(new cFixLenElement("53a","FK30813",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,733,1));
+
+		//162: SENCLASSIFIC
+		aFileElements.Include(new cFixLenElement("53b","FK30813",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,734,1));
+
+		//163: SENCLASSIFIC
+		aFileElements.Include(new cFixLenElement("53c","FK30813",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,735,1));
+
+		//164: SENCLASSIFIC
+		aFileElements.Include(new cFixLenElement("53d","FK30813",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,736,1));
+
+		//165: SENCLASSIFIC
+		aFileElements.Include(new cFixLenElement("53e","FK30813",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,737,1));
+	 
+		//166: CMINSUM
+		aFileElements.Include(new cFixLenElement("54","FK32104",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,738,1));
+
+		//167: SMCC
+		aFileElements.Include(new cFixLenElement("57","FK30902",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,739,1));
+
+		//168: SMHSEVERITY
+		aFileElements.Include(new cFixLenElement("58","FK30903",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,740,1));
+
+		//169: SLOCFUNCHC
+		aFileElements.Include(new cFixLenElement("59","FK30907",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,741,1));
+
+		//170: SRESMETHOD
+		aFileElements.Include(new cFixLenElement("60","FK30911",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,742,1));
+
+		//171: SRESLOCTYPE
+		aFileElements.Include(new cFixLenElement("61","FK30915",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,743,1));
+
+		//172: SSERVICE
+		aFileElements.Include(new cFixLenElement("62","FK30919",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,744,1));
+
+		//173: SDISPOSITION
+		aFileElements.Include(new cFixLenElement("63","FK30923",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,745,1));
+
+		//174: NSERVTYPE
+		aFileElements.Include(new cFixLenElement("64","FK30905",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,746,2));
+
+		//175: NTYPEOFPAY
+		aFileElements.Include(new cFixLenElement("65","FK30909",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,748,2));
+
+		//176: NSERVTYPEOFCARE
+		aFileElements.Include(new cFixLenElement("66","FK30913",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,750,2));
+
+		//177: NSTATUS
+		aFileElements.Include(new cFixLenElement("67","FK30917",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,752,2));
+
+		//178: NCATEGORY
+		aFileElements.Include(new cFixLenElement("68","FK30921",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,754,2));
+		 
+		//179: VLEADTIME
+		aFileElements.Include(new cFixLenElement("69","FK31002",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,756,2));
+
+		//180: VREFAIT
+		aFileElements.Include(new cFixLenElement("70","FK31003",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,758,2));
+
+		//181: VSERVICEAIT
+		aFileElements.Include(new cFixLenElement("71","FK31004",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,760,2));
+
+		//182: VTOTALAIT
+		aFileElements.Include(new cFixLenElement("72","FK31005",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,762,2));
+
+		//183: VFASTTRACK
+		aFileElements.Include(new cFixLenElement("73","FK31007",1,eFileElementFormat.Zero,eFileElementDataType.Retired,eFileElementJustification.Right,764,2));
+
+		//184: SREGISTRATIONIDT
+		aFileElements.Include(new cFixLenElement("74","FK31010",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,766,8));
+
+		//185: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75a","FK31103",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,774,19));
+
+		//186: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75b","FK31103",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,793,19));
+
+		//187: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75c","FK31103",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,812,19));
+
+		//188: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75d","FK31103",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,831,19));
+
+		//189: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75e","FK31103",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,850,19));
+
+		//190: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75f","FK31103",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,869,19));
+
+		//191: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75g","FK31103",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,888,19));
+
+		//192: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75h","FK31103",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,907,19));
+
+		//193: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75i","FK31103",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,926,19));
+
+		//194: SDIAGNOSISTYPE
+		aFileElements.Include(new cFixLenElement("75j","FK31103",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,945,24));
+
+		//195: <filler>
+		aFileElements.Include(new cFixLenElement("Filler","FK10010",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.None,969,135));
+		
+		//196: AGE
+		//<commented out in CIHI_NACRS2 Exe>
+		aFileElements.Include(new cFixLenElement("97","FK30410",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1104,1));
+
+		//197: MONTHS
+		aFileElements.Include(new cFixLenElement("98","FK30411",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1105,2));
+
+		//198: ALC
+		aFileElements.Include(new cFixLenElement("99","FK30412",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1107,1));
+		 
+		//199: ALC DAYS
+		aFileElements.Include(new cFixLenElement("100","FK30413",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1108,2));
+
+		//200: LHIN CODE
+		//<commented out in CIHI_NACRS2 Exe>
+		aFileElements.Include(new cFixLenElement("101","FK30414",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,1110,2));
+
+		//201: LHIN NAME
+		//<commented out in CIHI_NACRS2 Exe>
+		aFileElements.Include(new cFixLenElement("102","FK30415",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,1112,2));
+
+		//202: TDAYS
+		//<commented out in CIHI_NACRS2 Exe> - tags e.g. FK30305 etc.
+		aFileElements.Include(new cFixLenElement("103","",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1114,3));
+
+		//203: SMAMIS
+		aFileElements.Include(new cFixLenElement("104","FK30304",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1117,8));
+		 
+		//204: SPROGRAMAREA
+		aFileElements.Include(new cFixLenElement("105","FK38007",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1125,2));
+
+		//205: SSERVICECAT
+		aFileElements.Include(new cFixLenElement("106","FK38005",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1127,4));
+		 
+		//206: SSERIESGROUPING
+		aFileElements.Include(new cFixLenElement("107","FK38008",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1131,9));
+
+		//207: TCCI
+		aFileElements.Include(new cFixLenElement("108","FK30416",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.Left,1140,2));
+
+		//208 : SMAMIS
+		aFileElements.Include(new cFixLenElement("109","FK30804",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1142,8));
+		 
+		//209 : SSERV
+		aFileElements.Include(new cFixLenElement("110","FK30805",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1150,4));
+
+		//210 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111a","FK30804",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1154,8));
+		 
+		//211 : SSERV
+		aFileElements.Include(new cFixLenElement("112a","FK30805",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1162,4));
+		 
+		//212 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111b","FK30804",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1166,8));
+		 
+		//213 : SSERV
+		aFileElements.Include(new cFixLenElement("112b","FK30805",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1174,4));
+
+		//214 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111c","FK30804",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1178,8));
+		 
+		//215 : SSERV
+		aFileElements.Include(new cFixLenElement("112c","FK30805",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1186,4));
+		 
+		//216 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111d","FK30804",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1190,8));
+		 
+		//217 : SSERV
+		aFileElements.Include(new cFixLenElement("112d","FK30805",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1198,4));
+
+		//218 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111e","FK30804",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1202,8));
+		 
+		//219 : SSERV
+		aFileElements.Include(new cFixLenElement("112e","FK30805",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1210,4));
+		 
+		//220 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111f","FK30804",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1214,8));
+		 
+		//221 : SSERV
+		aFileElements.Include(new cFixLenElement("112f","FK30805",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1222,4));
+
+		//222 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111g","FK30804",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1226,8));
+		 
+		//223 : SSERV
+		aFileElements.Include(new cFixLenElement("112g","FK30805",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1234,4));
+		 
+		//224 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111h","FK30804",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1238,8));
+		 
+		//225 : SSERV
+		aFileElements.Include(new cFixLenElement("112h","FK30805",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1246,4));
+		 
+		//226 : SMAMIS
+		aFileElements.Include(new cFixLenElement("111i","FK30804",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1250,8));
+		 
+		//227 : SSERV
+		aFileElements.Include(new cFixLenElement("112i","FK30805",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1258,4));
+
+		//228 : EXPANSION OF AGE FROM 3 TO 7 BYTES
+ 		aFileElements.Include(new cFixLenElement("OOG","",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1262,7));
+		 
+        //229 : NUMERIC FORMAT OF AGE
+		aFileElements.Include(new cFixLenElement("113","",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1269,7));
+
+		//230: DTRIAGE
+		aFileElements.Include(new cFixLenElement("114","FK30305",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1276,8));
+		 
+		//231: TTRIAGE
+		aFileElements.Include(new cFixLenElement("115","FK30306",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1284,4));
+
+		//232: DDISCHARGE
+		aFileElements.Include(new cFixLenElement("116","FK30307",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1288,8));
+
+		//233: TDISCHARGE
+		aFileElements.Include(new cFixLenElement("117","FK30308",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1296,4));
+
+		//234: DSEENDOC
+		aFileElements.Include(new cFixLenElement("118","FK30214",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1300,8));
+
+		//235: TSEENDOC
+		aFileElements.Include(new cFixLenElement("119","FK30215",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1308,4));
+
+		//236: DFREESCAN
+		aFileElements.Include(new cFixLenElement("120","FK30216",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1312,8));
+		 
+		//237: TFREESCAN
+		aFileElements.Include(new cFixLenElement("121","FK30217",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1320,4));
+
+		//238: IDURATION
+		aFileElements.Include(new cFixLenElement("122","FK31302",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,1324,1));
+
+		//239: DTRACKINCIDENT
+		//<obsolete for 2017-2018 logic>
+		aFileElements.Include(new cFixLenElement("123","FK31303",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1325,8));
+		 
+		//240: TTRACKINCIDENT
+		//<obsolete for 2017-2018 logic>
+		aFileElements.Include(new cFixLenElement("124","FK31304",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1333,4));
+	 
+		//241: DTRACKELOPEMENT
+		//<obsolete for 2017-2018 logic>
+		aFileElements.Include(new cFixLenElement("125","FK31305",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1337,8));
+
+		//242: TTRACKELOPEMENT
+		//<obsolete for 2017-2018 logic>
+		aFileElements.Include(new cFixLenElement("126","FK31306",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1345,4));
+		 
+		//243: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127","FK30706",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1349,1));
+	 
+		//244: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127a","FK30706",2,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1350,1));
+		
+		//245: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127b","FK30706",3,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1351,1));
+
+		//246: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127c","FK30706",4,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1352,1));
+
+		//247: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127d","FK30706",5,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1353,1));
+	 
+		//248: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127e","FK30706",6,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1354,1));
+		 
+		//249: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127f","FK30706",7,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1355,1));
+	 
+		//250: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127g","FK30706",8,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1356,1));
+		 
+		//251: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127h","FK30706",9,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1357,1));
+		 
+		//252: SURGTREATSERV
+		aFileElements.Include(new cFixLenElement("127i","FK30706",10,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1358,1));
+		
+		//253: SNURSEPATIENT => FK30508
+		aFileElements.Include(new cFixLenElement("128","FK30508",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,1359,1));
+
+		//254: SRNATPATIENT => FK30509
+		aFileElements.Include(new cFixLenElement("129","FK30509",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,1360,1));
+
+		//255: DAPOIMMED
+		aFileElements.Include(new cFixLenElement("130a","FK31503",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1361,8));
+
+		//256: TAPOIMMED
+		aFileElements.Include(new cFixLenElement("131a","FK31504",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1369,4));
+
+		//257: IDURAP
+		aFileElements.Include(new cFixLenElement("132a","FK31506",1,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,1373,5));
+
+		//258: date => FK30510
+		aFileElements.Include(new cFixLenElement("133","FK30510",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1378,8));
+
+		//259: time => FK30511
+		aFileElements.Include(new cFixLenElement("134","FK30511",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1386,4));
+
+		//260: duration => FK30513
+		aFileElements.Include(new cFixLenElement("135","FK30513",1,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,1390,5));
+
+		//261: AGENCYNUMBER
+		aFileElements.Include(new cFixLenElement("136a","FK31603",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Left,1395,3));
+		
+		//262: AGENCYNUMBER
+		aFileElements.Include(new cFixLenElement("136b","FK31603",2,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Left,1398,3));
+
+		//263: AGENCYNUMBER
+		aFileElements.Include(new cFixLenElement("136c","FK31603",3,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Left,1401,3));
+
+		//264: AGENCYNUMBER
+		aFileElements.Include(new cFixLenElement("137a","FK31703",1,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.Left,1404,7));
+
+		//265: AGENCYNUMBER
+		aFileElements.Include(new cFixLenElement("137b","FK31703",2,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.Left,1411,7));
+
+		//266: AGENCYNUMBER
+		aFileElements.Include(new cFixLenElement("137c","FK31703",3,eFileElementFormat.Space,eFileElementDataType.AlphaNumeric,eFileElementJustification.Left,1418,7));
+
+		//267: DAPOIMMED
+		aFileElements.Include(new cFixLenElement("130b","FK31503",2,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1425,8));
+
+		//268: TAPOIMMED
+		aFileElements.Include(new cFixLenElement("131b","FK31504",2,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1433,4));
+
+		//269: IDURAP
+		aFileElements.Include(new cFixLenElement("132b","FK31506",2,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,1437,5));
+
+		//269a: DAPOIMMED
+		aFileElements.Include(new cFixLenElement("130c","FK31503",3,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1442,8));
+
+		//269b: TAPOIMMED
+		aFileElements.Include(new cFixLenElement("131c","FK31504",3,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1450,4));
+
+		//269c: IDURAP
+		aFileElements.Include(new cFixLenElement("132c","FK31506",3,eFileElementFormat.Zero,eFileElementDataType.Numeric,eFileElementJustification.Right,1454,5));
+
+		//270: DAPETHICS
+		aFileElements.Include(new cFixLenElement("143a","FK31507",1,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1459,8));
+
+		//271: TAPETHICS
+		aFileElements.Include(new cFixLenElement("144a","FK31508",1,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1467,4));
+
+		//272: DAPETHICS
+		aFileElements.Include(new cFixLenElement("143b","FK31507",2,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1471,8));
+
+		//273: TAPETHICS
+		aFileElements.Include(new cFixLenElement("144b","FK31508",2,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1479,4));
+
+		//274: DAPETHICS
+		aFileElements.Include(new cFixLenElement("143c","FK31507",3,eFileElementFormat.Space,eFileElementDataType.Date,eFileElementJustification.None,1483,8));
+
+		//275: TAPETHICS
+		aFileElements.Include(new cFixLenElement("144c","FK31508",3,eFileElementFormat.Space,eFileElementDataType.Time,eFileElementJustification.None,1491,4));
+
+		//276: SREFERREDISF
+		aFileElements.Include(new cFixLenElement("138","FK30218",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,1495,1));
+
+		//277: NINPATIENTDISP
+		aFileElements.Include(new cFixLenElement("139","FK30417",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.None,1496,1));
+
+		//278: SINJURYCLASSIFICATION
+		aFileElements.Include(new cFixLenElement("140","FK38011",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1497,1));
+
+		//279: SLOCATIONOFINJURY
+		aFileElements.Include(new cFixLenElement("141","FK38012",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1498,1));
+
+		//280: STRANSPORTATIONMODE
+		aFileElements.Include(new cFixLenElement("142","FK38013",1,eFileElementFormat.Space,eFileElementDataType.Retired,eFileElementJustification.None,1499,2));
+
+		//ObsGrp 1 at 183
+		//281: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145a","FK31203",1,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1501,3));
+
+		//282: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146a","FK31204",1,eFileElementJustification.Right,1504,1));
+
+		//283: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147a","FK31205",1,eFileElementJustification.Right,1505,1));
+
+		//284: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148a","FK31206",1,eFileElementJustification.Right,1506,1));
+
+		//285: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149a","FK31207",1,eFileElementJustification.Right,1507,1));
+
+		//286: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150a","FK31208",1,eFileElementJustification.Right,1508,1));
+
+		//287: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151a","FK31209",1,eFileElementJustification.Right,1509,1));
+
+		//288: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152a","FK31210",1,eFileElementJustification.Right,1510,1));
+
+		//289: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153a","FK31211",1,eFileElementJustification.Right,1511,1));
+
+		//290: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154a","FK31212",1,eFileElementJustification.Right,1512,1));
+
+		//291: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155a","FK31213",1,eFileElementJustification.Right,1513,1));
+
+		//292: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156a","FK31214",1,eFileElementJustification.Right,1514,1));
+
+		//293: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157a","FK31215",1,eFileElementJustification.Right,1515,1));
+
+		//294: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158a","FK31216",1,eFileElementJustification.Right,1516,1));
+
+		//295: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159a","FK31217",1,eFileElementJustification.Right,1517,1));
+
+		//296: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160a","FK31218",1,eFileElementJustification.Right,1518,1));
+
+		//297: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161a","FK31219",1,eFileElementJustification.Right,1519,1));
+
+		//298: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162a","FK31220",1,eFileElementJustification.Right,1520,1));
+
+		//299: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163a","FK31223",1,eFileElementJustification.Right,1521,1));
+
+		//300: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164a","FK31224",1,eFileElementJustification.Right,1522,1));
+
+		//301: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165a","FK31225",1,eFileElementJustification.Right,1523,1));
+
+		//302: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166a","FK31226",1,eFileElementJustification.Right,1524,1));
+
+		//303: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167a","FK31227",1,eFileElementJustification.Right,1525,1));
+
+		//304: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168a","FK31228",1,eFileElementJustification.Right,1526,1));
+
+		//305: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169a","FK31229",1,eFileElementJustification.Right,1527,1));
+
+		//ObsGrp 2 at 184
+		//306: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145b","FK31203",2,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1528,3));
+
+		//307: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146b","FK31204",2,eFileElementJustification.Right,1531,1));
+
+		//308: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147b","FK31205",2,eFileElementJustification.Right,1532,1));
+
+		//309: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148b","FK31206",2,eFileElementJustification.Right,1533,1));
+
+		//310: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149b","FK31207",2,eFileElementJustification.Right,1534,1));
+
+		//311: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150b","FK31208",2,eFileElementJustification.Right,1535,1));
+
+		//312: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151b","FK31209",2,eFileElementJustification.Right,1536,1));
+
+		//313: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152b","FK31210",2,eFileElementJustification.Right,1537,1));
+
+		//314: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153b","FK31211",2,eFileElementJustification.Right,1538,1));
+
+		//315: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154b","FK31212",2,eFileElementJustification.Right,1539,1));
+
+		//316: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155b","FK31213",2,eFileElementJustification.Right,1540,1));
+
+		//317: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156b","FK31214",2,eFileElementJustification.Right,1541,1));
+
+		//318: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157b","FK31215",2,eFileElementJustification.Right,1542,1));
+
+		//319: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158b","FK31216",2,eFileElementJustification.Right,1543,1));
+
+		//320: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159b","FK31217",2,eFileElementJustification.Right,1544,1));
+
+		//321: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160b","FK31218",2,eFileElementJustification.Right,1545,1));
+
+		//322: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161b","FK31219",2,eFileElementJustification.Right,1546,1));
+
+		//323: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162b","FK31220",2,eFileElementJustification.Right,1547,1));
+
+		//324: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163b","FK31223",2,eFileElementJustification.Right,1548,1));
+
+		//325: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164b","FK31224",2,eFileElementJustification.Right,1549,1));
+
+		//326: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165b","FK31225",2,eFileElementJustification.Right,1550,1));
+
+		//327: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166b","FK31226",2,eFileElementJustification.Right,1551,1));
+
+		//328: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167b","FK31227",2,eFileElementJustification.Right,1552,1));
+
+		//329: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168b","FK31228",2,eFileElementJustification.Right,1553,1));
+
+		//330: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169b","FK31229",2,eFileElementJustification.Right,1554,1));
+
+		//ObsGrp 3 at 185
+		//331: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145c","FK31203",3,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1555,3));
+
+		//332: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146c","FK31204",3,eFileElementJustification.Right,1558,1));
+
+		//333: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147c","FK31205",3,eFileElementJustification.Right,1559,1));
+
+		//334: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148c","FK31206",3,eFileElementJustification.Right,1560,1));
+
+		//335: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149c","FK31207",3,eFileElementJustification.Right,1561,1));
+
+		//336: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150c","FK31208",3,eFileElementJustification.Right,1562,1));
+
+		//336: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151c","FK31209",3,eFileElementJustification.Right,1563,1));
+
+		//337: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152c","FK31210",3,eFileElementJustification.Right,1564,1));
+
+		//338: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153c","FK31211",3,eFileElementJustification.Right,1565,1));
+
+		//339: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154c","FK31212",3,eFileElementJustification.Right,1566,1));
+
+		//340: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155c","FK31213",3,eFileElementJustification.Right,1567,1));
+
+		//341: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156c","FK31214",3,eFileElementJustification.Right,1568,1));
+
+		//342: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157c","FK31215",3,eFileElementJustification.Right,1569,1));
+
+		//343: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158c","FK31216",3,eFileElementJustification.Right,1570,1));
+
+		//344: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159c","FK31217",3,eFileElementJustification.Right,1571,1));
+
+		//345: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160c","FK31218",3,eFileElementJustification.Right,1572,1));
+
+		//346: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161c","FK31219",3,eFileElementJustification.Right,1573,1));
+
+		//347: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162c","FK31220",3,eFileElementJustification.Right,1574,1));
+
+		//348: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163c","FK31223",3,eFileElementJustification.Right,1575,1));
+
+		//349: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164c","FK31224",3,eFileElementJustification.Right,1576,1));
+
+		//350: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165c","FK31225",3,eFileElementJustification.Right,1577,1));
+
+		//351: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166c","FK31226",3,eFileElementJustification.Right,1578,1));
+
+		//352: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167c","FK31227",3,eFileElementJustification.Right,1579,1));
+
+		//353: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168c","FK31228",3,eFileElementJustification.Right,1580,1));
+
+		//354: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169c","FK31229",3,eFileElementJustification.Right,1581,1));
+
+		//ObsGrp 4 at 186
+		//355: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145d","FK31203",4,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1582,3));
+
+		//356: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146d","FK31204",4,eFileElementJustification.Right,1585,1));
+
+		//357: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147d","FK31205",4,eFileElementJustification.Right,1586,1));
+
+		//358: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148d","FK31206",4,eFileElementJustification.Right,1587,1));
+
+		//359: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149d","FK31207",4,eFileElementJustification.Right,1588,1));
+
+		//360: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150d","FK31208",4,eFileElementJustification.Right,1589,1));
+
+		//361: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151d","FK31209",4,eFileElementJustification.Right,1590,1));
+
+		//362: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152d","FK31210",4,eFileElementJustification.Right,1591,1));
+
+		//363: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153d","FK31211",4,eFileElementJustification.Right,1592,1));
+
+		//364: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154d","FK31212",4,eFileElementJustification.Right,1593,1));
+
+		//365: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155d","FK31213",4,eFileElementJustification.Right,1594,1));
+
+		//366: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156d","FK31214",4,eFileElementJustification.Right,1595,1));
+
+		//367: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157d","FK31215",4,eFileElementJustification.Right,1596,1));
+
+		//368: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158d","FK31216",4,eFileElementJustification.Right,1597,1));
+
+		//369: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159d","FK31217",4,eFileElementJustification.Right,1598,1));
+
+		//370: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160d","FK31218",4,eFileElementJustification.Right,1599,1));
+
+		//371: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161d","FK31219",4,eFileElementJustification.Right,1600,1));
+
+		//372: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162d","FK31220",4,eFileElementJustification.Right,1601,1));
+
+		//373: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163d","FK31223",4,eFileElementJustification.Right,1602,1));
+
+		//374: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164d","FK31224",4,eFileElementJustification.Right,1603,1));
+
+		//375: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165d","FK31225",4,eFileElementJustification.Right,1604,1));
+
+		//376: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166d","FK31226",4,eFileElementJustification.Right,1605,1));
+
+		//377: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167d","FK31227",4,eFileElementJustification.Right,1606,1));
+
+		//378: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168d","FK31228",4,eFileElementJustification.Right,1607,1));
+
+		//379: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169d","FK31229",4,eFileElementJustification.Right,1608,1));
+
+		//ObsGrp 5 at 187
+		//380: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145e","FK31203",5,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1609,3));
+
+		//381: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146e","FK31204",5,eFileElementJustification.Right,1612,1));
+
+		//382: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147e","FK31205",5,eFileElementJustification.Right,1613,1));
+
+		//383: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148e","FK31206",5,eFileElementJustification.Right,1614,1));
+
+		//384: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149e","FK31207",5,eFileElementJustification.Right,1615,1));
+
+		//385: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150e","FK31208",5,eFileElementJustification.Right,1616,1));
+
+		//386: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151e","FK31209",5,eFileElementJustification.Right,1617,1));
+
+		//387: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152e","FK31210",5,eFileElementJustification.Right,1618,1));
+
+		//388: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153e","FK31211",5,eFileElementJustification.Right,1619,1));
+
+		//389: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154e","FK31212",5,eFileElementJustification.Right,1620,1));
+
+		//390: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155e","FK31213",5,eFileElementJustification.Right,1621,1));
+
+		//391: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156e","FK31214",5,eFileElementJustification.Right,1622,1));
+
+		//392: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157e","FK31215",5,eFileElementJustification.Right,1623,1));
+
+		//393: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158e","FK31216",5,eFileElementJustification.Right,1624,1));
+
+		//394: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159e","FK31217",5,eFileElementJustification.Right,1625,1));
+
+		//395: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160e","FK31218",5,eFileElementJustification.Right,1626,1));
+
+		//396: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161e","FK31219",5,eFileElementJustification.Right,1627,1));
+
+		//397: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162e","FK31220",5,eFileElementJustification.Right,1628,1));
+
+		//398: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163e","FK31223",5,eFileElementJustification.Right,1629,1));
+
+		//399: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164e","FK31224",5,eFileElementJustification.Right,1630,1));
+
+		//400: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165e","FK31225",5,eFileElementJustification.Right,1631,1));
+
+		//401: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166e","FK31226",5,eFileElementJustification.Right,1632,1));
+
+		//402: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167e","FK31227",5,eFileElementJustification.Right,1633,1));
+
+		//403: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168e","FK31228",5,eFileElementJustification.Right,1634,1));
+
+		//404: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169e","FK31229",5,eFileElementJustification.Right,1635,1));
+
+		//ObsGrp 6 at 188
+		//405: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145f","FK31203",6,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1636,3));
+
+		//406: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146f","FK31204",6,eFileElementJustification.Right,1639,1));
+
+		//407: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147f","FK31205",6,eFileElementJustification.Right,1640,1));
+
+		//408: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148f","FK31206",6,eFileElementJustification.Right,1641,1));
+
+		//409: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149f","FK31207",6,eFileElementJustification.Right,1642,1));
+
+		//410: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150f","FK31208",6,eFileElementJustification.Right,1643,1));
+
+		//411: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151f","FK31209",6,eFileElementJustification.Right,1644,1));
+
+		//412: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152f","FK31210",6,eFileElementJustification.Right,1645,1));
+
+		//413: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153f","FK31211",6,eFileElementJustification.Right,1646,1));
+
+		//414: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154f","FK31212",6,eFileElementJustification.Right,1647,1));
+
+		//415: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155f","FK31213",6,eFileElementJustification.Right,1648,1));
+
+		//416: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156f","FK31214",6,eFileElementJustification.Right,1649,1));
+
+		//417: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157f","FK31215",6,eFileElementJustification.Right,1650,1));
+
+		//418: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158f","FK31216",6,eFileElementJustification.Right,1651,1));
+
+		//419: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159f","FK31217",6,eFileElementJustification.Right,1652,1));
+
+		//420: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160f","FK31218",6,eFileElementJustification.Right,1653,1));
+
+		//421: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161f","FK31219",6,eFileElementJustification.Right,1654,1));
+
+		//422: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162f","FK31220",6,eFileElementJustification.Right,1655,1));
+
+		//423: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163f","FK31223",6,eFileElementJustification.Right,1656,1));
+
+		//424: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164f","FK31224",6,eFileElementJustification.Right,1657,1));
+
+		//425: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165f","FK31225",6,eFileElementJustification.Right,1658,1));
+
+		//426: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166f","FK31226",6,eFileElementJustification.Right,1659,1));
+
+		//427: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167f","FK31227",6,eFileElementJustification.Right,1660,1));
+
+		//428: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168f","FK31228",6,eFileElementJustification.Right,1661,1));
+
+		//429: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169f","FK31229",6,eFileElementJustification.Right,1662,1));
+
+		//ObsGrp 7 at 189
+		//430: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145g","FK31203",7,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1663,3));
+
+		//431: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146g","FK31204",7,eFileElementJustification.Right,1666,1));
+
+		//432: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147g","FK31205",7,eFileElementJustification.Right,1667,1));
+
+		//433: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148g","FK31206",7,eFileElementJustification.Right,1668,1));
+
+		//434: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149g","FK31207",7,eFileElementJustification.Right,1669,1));
+
+		//435: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150g","FK31208",7,eFileElementJustification.Right,1670,1));
+
+		//436: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151g","FK31209",7,eFileElementJustification.Right,1671,1));
+
+		//437: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152g","FK31210",7,eFileElementJustification.Right,1672,1));
+
+		//438: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153g","FK31211",7,eFileElementJustification.Right,1673,1));
+
+		//439: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154g","FK31212",7,eFileElementJustification.Right,1674,1));
+
+		//440: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155g","FK31213",7,eFileElementJustification.Right,1675,1));
+
+		//441: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156g","FK31214",7,eFileElementJustification.Right,1676,1));
+
+		//442: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157g","FK31215",7,eFileElementJustification.Right,1677,1));
+
+		//443: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158g","FK31216",7,eFileElementJustification.Right,1678,1));
+
+		//444: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159g","FK31217",7,eFileElementJustification.Right,1679,1));
+
+		//445: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160g","FK31218",7,eFileElementJustification.Right,1680,1));
+
+		//446: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161g","FK31219",7,eFileElementJustification.Right,1681,1));
+
+		//447: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162g","FK31220",7,eFileElementJustification.Right,1682,1));
+
+		//448: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163g","FK31223",7,eFileElementJustification.Right,1683,1));
+
+		//449: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164g","FK31224",7,eFileElementJustification.Right,1684,1));
+
+		//450: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165g","FK31225",7,eFileElementJustification.Right,1685,1));
+
+		//451: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166g","FK31226",7,eFileElementJustification.Right,1686,1));
+
+		//452: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167g","FK31227",7,eFileElementJustification.Right,1687,1));
+
+		//453: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168g","FK31228",7,eFileElementJustification.Right,1688,1));
+
+		//454: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169g","FK31229",7,eFileElementJustification.Right,1689,1));
+
+		//ObsGrp 8 at 190
+		//455: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145h","FK31203",8,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1690,3));
+
+		//456: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146h","FK31204",8,eFileElementJustification.Right,1693,1));
+
+		//457: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147h","FK31205",8,eFileElementJustification.Right,1694,1));
+
+		//458: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148h","FK31206",8,eFileElementJustification.Right,1695,1));
+
+		//459: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149h","FK31207",8,eFileElementJustification.Right,1696,1));
+
+		//460: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150h","FK31208",8,eFileElementJustification.Right,1697,1));
+
+		//461: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151h","FK31209",8,eFileElementJustification.Right,1698,1));
+
+		//462: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152h","FK31210",8,eFileElementJustification.Right,1699,1));
+
+		//463: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153h","FK31211",8,eFileElementJustification.Right,1700,1));
+
+		//464: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154h","FK31212",8,eFileElementJustification.Right,1701,1));
+
+		//465: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155h","FK31213",8,eFileElementJustification.Right,1702,1));
+
+		//466: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156h","FK31214",8,eFileElementJustification.Right,1703,1));
+
+		//467: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157h","FK31215",8,eFileElementJustification.Right,1704,1));
+
+		//468: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158h","FK31216",8,eFileElementJustification.Right,1705,1));
+
+		//469: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159h","FK31217",8,eFileElementJustification.Right,1706,1));
+
+		//470: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160h","FK31218",8,eFileElementJustification.Right,1707,1));
+
+		//471: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161h","FK31219",8,eFileElementJustification.Right,1708,1));
+
+		//472: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162h","FK31220",8,eFileElementJustification.Right,1709,1));
+
+		//473: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163h","FK31223",8,eFileElementJustification.Right,1710,1));
+
+		//474: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164h","FK31224",8,eFileElementJustification.Right,1711,1));
+
+		//475: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165h","FK31225",8,eFileElementJustification.Right,1712,1));
+
+		//476: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166h","FK31226",8,eFileElementJustification.Right,1713,1));
+
+		//477: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167h","FK31227",8,eFileElementJustification.Right,1714,1));
+
+		//478: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168h","FK31228",8,eFileElementJustification.Right,1715,1));
+
+		//479: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169h","FK31229",8,eFileElementJustification.Right,1716,1));
+
+		//ObsGrp 9 at 191
+		//480: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145i","FK31203",9,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1717,3));
+
+		//481: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146i","FK31204",9,eFileElementJustification.Right,1720,1));
+
+		//482: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147i","FK31205",9,eFileElementJustification.Right,1721,1));
+
+		//483: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148i","FK31206",9,eFileElementJustification.Right,1722,1));
+
+		//484: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149i","FK31207",9,eFileElementJustification.Right,1723,1));
+
+		//485: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150i","FK31208",9,eFileElementJustification.Right,1724,1));
+
+		//486: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151i","FK31209",9,eFileElementJustification.Right,1725,1));
+
+		//487: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152i","FK31210",9,eFileElementJustification.Right,1726,1));
+
+		//488: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153i","FK31211",9,eFileElementJustification.Right,1727,1));
+
+		//489: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154i","FK31212",9,eFileElementJustification.Right,1728,1));
+
+		//490: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155i","FK31213",9,eFileElementJustification.Right,1729,1));
+
+		//491: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156i","FK31214",9,eFileElementJustification.Right,1730,1));
+
+		//492: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157i","FK31215",9,eFileElementJustification.Right,1731,1));
+
+		//493: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158i","FK31216",9,eFileElementJustification.Right,1732,1));
+
+		//494: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159i","FK31217",9,eFileElementJustification.Right,1733,1));
+
+		//495: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160i","FK31218",9,eFileElementJustification.Right,1734,1));
+
+		//496: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161i","FK31219",9,eFileElementJustification.Right,1735,1));
+
+		//497: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162i","FK31220",9,eFileElementJustification.Right,1736,1));
+
+		//498: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163i","FK31223",9,eFileElementJustification.Right,1737,1));
+
+		//499: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164i","FK31224",9,eFileElementJustification.Right,1738,1));
+
+		//500: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165i","FK31225",9,eFileElementJustification.Right,1739,1));
+
+		//501: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166i","FK31226",9,eFileElementJustification.Right,1740,1));
+
+		//502: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167i","FK31227",9,eFileElementJustification.Right,1741,1));
+
+		//503: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168i","FK31228",9,eFileElementJustification.Right,1742,1));
+
+		//504: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169i","FK31229",9,eFileElementJustification.Right,1743,1));
+
+		//ObsGrp 10 at 192
+		//505: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145j","FK31203",10,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1744,3));
+
+		//506: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146j","FK31204",10,eFileElementJustification.Right,1747,1));
+
+		//507: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147j","FK31205",10,eFileElementJustification.Right,1748,1));
+
+		//508: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148j","FK31206",10,eFileElementJustification.Right,1749,1));
+
+		//509: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149j","FK31207",10,eFileElementJustification.Right,1750,1));
+
+		//510: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150j","FK31208",10,eFileElementJustification.Right,1751,1));
+
+		//511: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151j","FK31209",10,eFileElementJustification.Right,1752,1));
+
+		//512: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152j","FK31210",10,eFileElementJustification.Right,1753,1));
+
+		//513: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153j","FK31211",10,eFileElementJustification.Right,1754,1));
+
+		//514: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154j","FK31212",10,eFileElementJustification.Right,1755,1));
+
+		//515: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155j","FK31213",10,eFileElementJustification.Right,1756,1));
+
+		//516: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156j","FK31214",10,eFileElementJustification.Right,1757,1));
+
+		//517: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157j","FK31215",10,eFileElementJustification.Right,1758,1));
+
+		//518: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158j","FK31216",10,eFileElementJustification.Right,1759,1));
+
+		//519: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159j","FK31217",10,eFileElementJustification.Right,1760,1));
+
+		//520: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160j","FK31218",10,eFileElementJustification.Right,1761,1));
+
+		//521: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161j","FK31219",10,eFileElementJustification.Right,1762,1));
+
+		//522: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162j","FK31220",10,eFileElementJustification.Right,1763,1));
+
+		//523: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163j","FK31223",10,eFileElementJustification.Right,1764,1));
+
+		//524: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164j","FK31224",10,eFileElementJustification.Right,1765,1));
+
+		//525: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165j","FK31225",10,eFileElementJustification.Right,1766,1));
+
+		//526: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166j","FK31226",10,eFileElementJustification.Right,1767,1));
+
+		//527: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167j","FK31227",10,eFileElementJustification.Right,1768,1));
+
+		//528: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168j","FK31228",10,eFileElementJustification.Right,1769,1));
+
+		//529: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169j","FK31229",10,eFileElementJustification.Right,1770,1));
+
+		//ObsGrp 11 at 193
+		//530: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145k","FK31203",11,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1771,3));
+
+		//531: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146k","FK31204",11,eFileElementJustification.Right,1774,1));
+
+		//532: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147k","FK31205",11,eFileElementJustification.Right,1775,1));
+
+		//533: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148k","FK31206",11,eFileElementJustification.Right,1776,1));
+
+		//534: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149k","FK31207",11,eFileElementJustification.Right,1777,1));
+
+		//535: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150k","FK31208",11,eFileElementJustification.Right,1778,1));
+
+		//536: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151k","FK31209",11,eFileElementJustification.Right,1779,1));
+
+		//537: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152k","FK31210",11,eFileElementJustification.Right,1780,1));
+
+		//538: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153k","FK31211",11,eFileElementJustification.Right,1781,1));
+
+		//539: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154k","FK31212",11,eFileElementJustification.Right,1782,1));
+
+		//540: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155k","FK31213",11,eFileElementJustification.Right,1783,1));
+
+		//541: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156k","FK31214",11,eFileElementJustification.Right,1784,1));
+
+		//542: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157k","FK31215",11,eFileElementJustification.Right,1785,1));
+
+		//543: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158k","FK31216",11,eFileElementJustification.Right,1786,1));
+
+		//544: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159k","FK31217",11,eFileElementJustification.Right,1787,1));
+
+		//545: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160k","FK31218",11,eFileElementJustification.Right,1788,1));
+
+		//546: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161k","FK31219",11,eFileElementJustification.Right,1789,1));
+
+		//547: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162k","FK31220",11,eFileElementJustification.Right,1790,1));
+
+		//548: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163k","FK31223",11,eFileElementJustification.Right,1791,1));
+
+		//549: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164k","FK31224",11,eFileElementJustification.Right,1792,1));
+
+		//550: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165k","FK31225",11,eFileElementJustification.Right,1793,1));
+
+		//551: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166k","FK31226",11,eFileElementJustification.Right,1794,1));
+
+		//552: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167k","FK31227",11,eFileElementJustification.Right,1795,1));
+
+		//553: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168k","FK31228",11,eFileElementJustification.Right,1796,1));
+
+		//554: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169k","FK31229",11,eFileElementJustification.Right,1797,1));
+
+		//ObsGrp 12 at 194
+		//555: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145l","FK31203",12,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1798,3));
+
+		//556: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146l","FK31204",12,eFileElementJustification.Right,1801,1));
+
+		//557: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147l","FK31205",12,eFileElementJustification.Right,1802,1));
+
+		//558: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148l","FK31206",12,eFileElementJustification.Right,1803,1));
+
+		//559: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149l","FK31207",12,eFileElementJustification.Right,1804,1));
+
+		//560: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150l","FK31208",12,eFileElementJustification.Right,1805,1));
+
+		//561: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151l","FK31209",12,eFileElementJustification.Right,1806,1));
+
+		//562: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152l","FK31210",12,eFileElementJustification.Right,1807,1));
+
+		//563: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153l","FK31211",12,eFileElementJustification.Right,1808,1));
+
+		//564: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154l","FK31212",12,eFileElementJustification.Right,1809,1));
+
+		//565: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155l","FK31213",12,eFileElementJustification.Right,1810,1));
+
+		//566: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156l","FK31214",12,eFileElementJustification.Right,1811,1));
+
+		//567: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157l","FK31215",12,eFileElementJustification.Right,1812,1));
+
+		//568: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158l","FK31216",12,eFileElementJustification.Right,1813,1));
+
+		//569: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159l","FK31217",12,eFileElementJustification.Right,1814,1));
+
+		//570: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160l","FK31218",12,eFileElementJustification.Right,1815,1));
+
+		//571: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161l","FK31219",12,eFileElementJustification.Right,1816,1));
+
+		//572: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162l","FK31220",12,eFileElementJustification.Right,1817,1));
+
+		//573: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163l","FK31223",12,eFileElementJustification.Right,1818,1));
+
+		//574: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164l","FK31224",12,eFileElementJustification.Right,1819,1));
+
+		//575: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165l","FK31225",12,eFileElementJustification.Right,1820,1));
+
+		//576: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166l","FK31226",12,eFileElementJustification.Right,1821,1));
+
+		//577: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167l","FK31227",12,eFileElementJustification.Right,1822,1));
+
+		//578: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168l","FK31228",12,eFileElementJustification.Right,1823,1));
+
+		//579: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169l","FK31229",12,eFileElementJustification.Right,1824,1));
+
+		//ObsGrp 13 at 195
+		//580: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145m","FK31203",13,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1825,3));
+
+		//581: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146m","FK31204",13,eFileElementJustification.Right,1828,1));
+
+		//582: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147m","FK31205",13,eFileElementJustification.Right,1829,1));
+
+		//583: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148m","FK31206",13,eFileElementJustification.Right,1830,1));
+
+		//584: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149m","FK31207",13,eFileElementJustification.Right,1831,1));
+
+		//585: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150m","FK31208",13,eFileElementJustification.Right,1832,1));
+
+		//586: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151m","FK31209",13,eFileElementJustification.Right,1833,1));
+
+		//587: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152m","FK31210",13,eFileElementJustification.Right,1834,1));
+
+		//588: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153m","FK31211",13,eFileElementJustification.Right,1835,1));
+
+		//589: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154m","FK31212",13,eFileElementJustification.Right,1836,1));
+
+		//590: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155m","FK31213",13,eFileElementJustification.Right,1837,1));
+
+		//591: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156m","FK31214",13,eFileElementJustification.Right,1838,1));
+
+		//592: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157m","FK31215",13,eFileElementJustification.Right,1839,1));
+
+		//593: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158m","FK31216",13,eFileElementJustification.Right,1840,1));
+
+		//594: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159m","FK31217",13,eFileElementJustification.Right,1841,1));
+
+		//595: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160m","FK31218",13,eFileElementJustification.Right,1842,1));
+
+		//596: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161m","FK31219",13,eFileElementJustification.Right,1843,1));
+
+		//597: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162m","FK31220",13,eFileElementJustification.Right,1844,1));
+
+		//598: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163m","FK31223",13,eFileElementJustification.Right,1845,1));
+
+		//599: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164m","FK31224",13,eFileElementJustification.Right,1846,1));
+
+		//600: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165m","FK31225",13,eFileElementJustification.Right,1847,1));
+
+		//601: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166m","FK31226",13,eFileElementJustification.Right,1848,1));
+
+		//602: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167m","FK31227",13,eFileElementJustification.Right,1849,1));
+
+		//603: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168m","FK31228",13,eFileElementJustification.Right,1850,1));
+
+		//604: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169m","FK31229",13,eFileElementJustification.Right,1851,1));
+
+		//ObsGrp 14 at 196
+		//605: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145n","FK31203",14,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1852,3));
+
+		//606: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146n","FK31204",14,eFileElementJustification.Right,1855,1));
+
+		//607: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147n","FK31205",14,eFileElementJustification.Right,1856,1));
+
+		//608: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148n","FK31206",14,eFileElementJustification.Right,1857,1));
+
+		//609: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149n","FK31207",14,eFileElementJustification.Right,1858,1));
+
+		//610: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150n","FK31208",14,eFileElementJustification.Right,1859,1));
+
+		//611: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151n","FK31209",14,eFileElementJustification.Right,1860,1));
+
+		//612: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152n","FK31210",14,eFileElementJustification.Right,1861,1));
+
+		//613: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153n","FK31211",14,eFileElementJustification.Right,1862,1));
+
+		//614: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154n","FK31212",14,eFileElementJustification.Right,1863,1));
+
+		//615: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155n","FK31213",14,eFileElementJustification.Right,1864,1));
+
+		//616: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156n","FK31214",14,eFileElementJustification.Right,1865,1));
+
+		//617: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157n","FK31215",14,eFileElementJustification.Right,1866,1));
+
+		//618: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158n","FK31216",14,eFileElementJustification.Right,1867,1));
+
+		//619: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159n","FK31217",14,eFileElementJustification.Right,1868,1));
+
+		//620: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160n","FK31218",14,eFileElementJustification.Right,1869,1));
+
+		//621: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161n","FK31219",14,eFileElementJustification.Right,1870,1));
+
+		//622: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162n","FK31220",14,eFileElementJustification.Right,1871,1));
+
+		//623: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163n","FK31223",14,eFileElementJustification.Right,1872,1));
+
+		//624: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164n","FK31224",14,eFileElementJustification.Right,1873,1));
+
+		//625: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165n","FK31225",14,eFileElementJustification.Right,1874,1));
+
+		//626: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166n","FK31226",14,eFileElementJustification.Right,1875,1));
+
+		//627: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167n","FK31227",14,eFileElementJustification.Right,1876,1));
+
+		//628: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168n","FK31228",14,eFileElementJustification.Right,1877,1));
+
+		//629: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169n","FK31229",14,eFileElementJustification.Right,1878,1));
+
+		//ObsGrp 15 at 197
+		//630: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145o","FK31203",15,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1879,3));
+
+		//631: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146o","FK31204",15,eFileElementJustification.Right,1882,1));
+
+		//632: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147o","FK31205",15,eFileElementJustification.Right,1883,1));
+
+		//633: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148o","FK31206",15,eFileElementJustification.Right,1884,1));
+
+		//634: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149o","FK31207",15,eFileElementJustification.Right,1885,1));
+
+		//635: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150o","FK31208",15,eFileElementJustification.Right,1886,1));
+
+		//636: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151o","FK31209",15,eFileElementJustification.Right,1887,1));
+
+		//637: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152o","FK31210",15,eFileElementJustification.Right,1888,1));
+
+		//638: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153o","FK31211",15,eFileElementJustification.Right,1889,1));
+
+		//639: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154o","FK31212",15,eFileElementJustification.Right,1890,1));
+
+		//640: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155o","FK31213",15,eFileElementJustification.Right,1891,1));
+
+		//641: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156o","FK31214",15,eFileElementJustification.Right,1892,1));
+
+		//642: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157o","FK31215",15,eFileElementJustification.Right,1893,1));
+
+		//643: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158o","FK31216",15,eFileElementJustification.Right,1894,1));
+
+		//644: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159o","FK31217",15,eFileElementJustification.Right,1895,1));
+
+		//645: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160o","FK31218",15,eFileElementJustification.Right,1896,1));
+
+		//646: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161o","FK31219",15,eFileElementJustification.Right,1897,1));
+
+		//647: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162o","FK31220",15,eFileElementJustification.Right,1898,1));
+
+		//648: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163o","FK31223",15,eFileElementJustification.Right,1899,1));
+
+		//649: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164o","FK31224",15,eFileElementJustification.Right,1900,1));
+
+		//650: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165o","FK31225",15,eFileElementJustification.Right,1901,1));
+
+		//651: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166o","FK31226",15,eFileElementJustification.Right,1902,1));
+
+		//652: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167o","FK31227",15,eFileElementJustification.Right,1903,1));
+
+		//653: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168o","FK31228",15,eFileElementJustification.Right,1904,1));
+
+		//654: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169o","FK31229",15,eFileElementJustification.Right,1905,1));
+
+		//ObsGrp 16 at 198
+		//655: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145p","FK31203",16,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1906,3));
+
+		//656: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146p","FK31204",16,eFileElementJustification.Right,1909,1));
+
+		//657: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147p","FK31205",16,eFileElementJustification.Right,1910,1));
+
+		//658: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148p","FK31206",16,eFileElementJustification.Right,1911,1));
+
+		//659: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149p","FK31207",16,eFileElementJustification.Right,1912,1));
+
+		//660: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150p","FK31208",16,eFileElementJustification.Right,1913,1));
+
+		//661: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151p","FK31209",16,eFileElementJustification.Right,1914,1));
+
+		//662: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152p","FK31210",16,eFileElementJustification.Right,1915,1));
+
+		//663: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153p","FK31211",16,eFileElementJustification.Right,1916,1));
+
+		//664: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154p","FK31212",16,eFileElementJustification.Right,1917,1));
+
+		//665: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155p","FK31213",16,eFileElementJustification.Right,1918,1));
+
+		//666: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156p","FK31214",16,eFileElementJustification.Right,1919,1));
+
+		//667: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157p","FK31215",16,eFileElementJustification.Right,1920,1));
+
+		//668: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158p","FK31216",16,eFileElementJustification.Right,1921,1));
+
+		//669: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159p","FK31217",16,eFileElementJustification.Right,1922,1));
+
+		//670: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160p","FK31218",16,eFileElementJustification.Right,1923,1));
+
+		//671: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161p","FK31219",16,eFileElementJustification.Right,1924,1));
+
+		//672: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162p","FK31220",16,eFileElementJustification.Right,1925,1));
+
+		//673: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163p","FK31223",16,eFileElementJustification.Right,1926,1));
+
+		//674: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164p","FK31224",16,eFileElementJustification.Right,1927,1));
+
+		//675: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165p","FK31225",16,eFileElementJustification.Right,1928,1));
+
+		//676: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166p","FK31226",16,eFileElementJustification.Right,1929,1));
+
+		//677: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167p","FK31227",16,eFileElementJustification.Right,1930,1));
+
+		//678: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168p","FK31228",16,eFileElementJustification.Right,1931,1));
+
+		//679: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169p","FK31229",16,eFileElementJustification.Right,1932,1));
+
+		//ObsGrp 17 at 199
+		//680: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145q","FK31203",17,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1933,3));
+
+		//681: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146q","FK31204",17,eFileElementJustification.Right,1936,1));
+
+		//682: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147q","FK31205",17,eFileElementJustification.Right,1937,1));
+
+		//683: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148q","FK31206",17,eFileElementJustification.Right,1938,1));
+
+		//684: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149q","FK31207",17,eFileElementJustification.Right,1939,1));
+
+		//685: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150q","FK31208",17,eFileElementJustification.Right,1940,1));
+
+		//686: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151q","FK31209",17,eFileElementJustification.Right,1941,1));
+
+		//687: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152q","FK31210",17,eFileElementJustification.Right,1942,1));
+
+		//688: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153q","FK31211",17,eFileElementJustification.Right,1943,1));
+
+		//689: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154q","FK31212",17,eFileElementJustification.Right,1944,1));
+
+		//690: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155q","FK31213",17,eFileElementJustification.Right,1945,1));
+
+		//691: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156q","FK31214",17,eFileElementJustification.Right,1946,1));
+
+		//692: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157q","FK31215",17,eFileElementJustification.Right,1947,1));
+
+		//693: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158q","FK31216",17,eFileElementJustification.Right,1948,1));
+
+		//694: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159q","FK31217",17,eFileElementJustification.Right,1949,1));
+
+		//695: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160q","FK31218",17,eFileElementJustification.Right,1950,1));
+
+		//696: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161q","FK31219",17,eFileElementJustification.Right,1951,1));
+
+		//697: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162q","FK31220",17,eFileElementJustification.Right,1952,1));
+
+		//698: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163q","FK31223",17,eFileElementJustification.Right,1953,1));
+
+		//699: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164q","FK31224",17,eFileElementJustification.Right,1954,1));
+
+		//700: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165q","FK31225",17,eFileElementJustification.Right,1955,1));
+
+		//701: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166q","FK31226",17,eFileElementJustification.Right,1956,1));
+
+		//702: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167q","FK31227",17,eFileElementJustification.Right,1957,1));
+
+		//703: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168q","FK31228",17,eFileElementJustification.Right,1958,1));
+
+		//704: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169q","FK31229",17,eFileElementJustification.Right,1959,1));
+
+		//ObsGrp 18 at 200
+		//705: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145r","FK31203",18,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1960,3));
+
+		//706: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146r","FK31204",18,eFileElementJustification.Right,1963,1));
+
+		//707: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147r","FK31205",18,eFileElementJustification.Right,1964,1));
+
+		//708: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148r","FK31206",18,eFileElementJustification.Right,1965,1));
+
+		//709: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149r","FK31207",18,eFileElementJustification.Right,1966,1));
+
+		//710: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150r","FK31208",18,eFileElementJustification.Right,1967,1));
+
+		//711: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151r","FK31209",18,eFileElementJustification.Right,1968,1));
+
+		//712: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152r","FK31210",18,eFileElementJustification.Right,1969,1));
+
+		//713: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153r","FK31211",18,eFileElementJustification.Right,1970,1));
+
+		//714: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154r","FK31212",18,eFileElementJustification.Right,1971,1));
+
+		//715: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155r","FK31213",18,eFileElementJustification.Right,1972,1));
+
+		//716: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156r","FK31214",18,eFileElementJustification.Right,1973,1));
+
+		//717: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157r","FK31215",18,eFileElementJustification.Right,1974,1));
+
+		//718: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158r","FK31216",18,eFileElementJustification.Right,1975,1));
+
+		//719: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159r","FK31217",18,eFileElementJustification.Right,1976,1));
+
+		//720: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160r","FK31218",18,eFileElementJustification.Right,1977,1));
+
+		//721: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161r","FK31219",18,eFileElementJustification.Right,1978,1));
+
+		//722: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162r","FK31220",18,eFileElementJustification.Right,1979,1));
+
+		//723: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163r","FK31223",18,eFileElementJustification.Right,1980,1));
+
+		//724: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164r","FK31224",18,eFileElementJustification.Right,1981,1));
+
+		//725: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165r","FK31225",18,eFileElementJustification.Right,1982,1));
+
+		//726: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166r","FK31226",18,eFileElementJustification.Right,1983,1));
+
+		//727: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167r","FK31227",18,eFileElementJustification.Right,1984,1));
+
+		//728: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168r","FK31228",18,eFileElementJustification.Right,1985,1));
+
+		//729: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169r","FK31229",18,eFileElementJustification.Right,1986,1));
+
+		//ObsGrp 19 at 201
+		//730: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145s","FK31203",19,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,1987,3));
+
+		//731: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146s","FK31204",19,eFileElementJustification.Right,1990,1));
+
+		//732: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147s","FK31205",19,eFileElementJustification.Right,1991,1));
+
+		//733: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148s","FK31206",19,eFileElementJustification.Right,1992,1));
+
+		//734: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149s","FK31207",19,eFileElementJustification.Right,1993,1));
+
+		//735: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150s","FK31208",19,eFileElementJustification.Right,1994,1));
+
+		//736: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151s","FK31209",19,eFileElementJustification.Right,1995,1));
+
+		//737: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152s","FK31210",19,eFileElementJustification.Right,1996,1));
+
+		//738: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153s","FK31211",19,eFileElementJustification.Right,1997,1));
+
+		//739: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154s","FK31212",19,eFileElementJustification.Right,1998,1));
+
+		//740: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155s","FK31213",19,eFileElementJustification.Right,1999,1));
+
+		//741: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156s","FK31214",19,eFileElementJustification.Right,2000,1));
+
+		//742: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157s","FK31215",19,eFileElementJustification.Right,2001,1));
+
+		//743: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158s","FK31216",19,eFileElementJustification.Right,2002,1));
+
+		//744: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159s","FK31217",19,eFileElementJustification.Right,2003,1));
+
+		//745: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160s","FK31218",19,eFileElementJustification.Right,2004,1));
+
+		//746: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161s","FK31219",19,eFileElementJustification.Right,2005,1));
+
+		//747: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162s","FK31220",19,eFileElementJustification.Right,2006,1));
+
+		//748: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163s","FK31223",19,eFileElementJustification.Right,2007,1));
+
+		//749: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164s","FK31224",19,eFileElementJustification.Right,2008,1));
+
+		//750: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165s","FK31225",19,eFileElementJustification.Right,2009,1));
+
+		//751: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166s","FK31226",19,eFileElementJustification.Right,2010,1));
+
+		//752: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167s","FK31227",19,eFileElementJustification.Right,2011,1));
+
+		//753: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168s","FK31228",19,eFileElementJustification.Right,2012,1));
+
+		//754: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169s","FK31229",19,eFileElementJustification.Right,2013,1));
+
+		//ObsGrp 20 at 202
+		//755: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145t","FK31203",20,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,2014,3));
+
+		//756: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146t","FK31204",20,eFileElementJustification.Right,2017,1));
+
+		//757: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147t","FK31205",20,eFileElementJustification.Right,2018,1));
+
+		//758: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148t","FK31206",20,eFileElementJustification.Right,2019,1));
+
+		//759: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149t","FK31207",20,eFileElementJustification.Right,2020,1));
+
+		//760: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150t","FK31208",20,eFileElementJustification.Right,2021,1));
+
+		//761: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151t","FK31209",20,eFileElementJustification.Right,2022,1));
+
+		//762: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152t","FK31210",20,eFileElementJustification.Right,2023,1));
+
+		//763: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153t","FK31211",20,eFileElementJustification.Right,2024,1));
+
+		//764: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154t","FK31212",20,eFileElementJustification.Right,2025,1));
+
+		//765: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155t","FK31213",20,eFileElementJustification.Right,2026,1));
+
+		//766: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156t","FK31214",20,eFileElementJustification.Right,2027,1));
+
+		//767: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157t","FK31215",20,eFileElementJustification.Right,2028,1));
+
+		//768: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158t","FK31216",20,eFileElementJustification.Right,2029,1));
+
+		//769: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159t","FK31217",20,eFileElementJustification.Right,2030,1));
+
+		//770: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160t","FK31218",20,eFileElementJustification.Right,2031,1));
+
+		//771: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161t","FK31219",20,eFileElementJustification.Right,2032,1));
+
+		//772: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162t","FK31220",20,eFileElementJustification.Right,2033,1));
+
+		//773: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163t","FK31223",20,eFileElementJustification.Right,2034,1));
+
+		//774: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164t","FK31224",20,eFileElementJustification.Right,2035,1));
+
+		//775: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165t","FK31225",20,eFileElementJustification.Right,2036,1));
+
+		//776: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166t","FK31226",20,eFileElementJustification.Right,2037,1));
+
+		//777: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167t","FK31227",20,eFileElementJustification.Right,2038,1));
+
+		//778: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168t","FK31228",20,eFileElementJustification.Right,2039,1));
+
+		//779: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169t","FK31229",20,eFileElementJustification.Right,2040,1));
+
+		//ObsGrp 21 at 203
+		//780: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145u","FK31203",21,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,2041,3));
+
+		//781: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146u","FK31204",21,eFileElementJustification.Right,2044,1));
+
+		//782: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147u","FK31205",21,eFileElementJustification.Right,2045,1));
+
+		//783: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148u","FK31206",21,eFileElementJustification.Right,2046,1));
+
+		//784: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149u","FK31207",21,eFileElementJustification.Right,2047,1));
+
+		//785: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150u","FK31208",21,eFileElementJustification.Right,2048,1));
+
+		//786: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151u","FK31209",21,eFileElementJustification.Right,2049,1));
+
+		//787: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152u","FK31210",21,eFileElementJustification.Right,2050,1));
+
+		//788: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153u","FK31211",21,eFileElementJustification.Right,2051,1));
+
+		//789: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154u","FK31212",21,eFileElementJustification.Right,2052,1));
+
+		//790: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155u","FK31213",21,eFileElementJustification.Right,2053,1));
+
+		//791: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156u","FK31214",21,eFileElementJustification.Right,2054,1));
+
+		//792: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157u","FK31215",21,eFileElementJustification.Right,2055,1));
+
+		//793: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158u","FK31216",21,eFileElementJustification.Right,2056,1));
+
+		//794: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159u","FK31217",21,eFileElementJustification.Right,2057,1));
+
+		//795: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160u","FK31218",21,eFileElementJustification.Right,2058,1));
+
+		//796: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161u","FK31219",21,eFileElementJustification.Right,2059,1));
+
+		//797: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162u","FK31220",21,eFileElementJustification.Right,2060,1));
+
+		//798: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163u","FK31223",21,eFileElementJustification.Right,2061,1));
+
+		//799: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164u","FK31224",21,eFileElementJustification.Right,2062,1));
+
+		//800: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165u","FK31225",21,eFileElementJustification.Right,2063,1));
+
+		//801: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166u","FK31226",21,eFileElementJustification.Right,2064,1));
+
+		//802: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167u","FK31227",21,eFileElementJustification.Right,2065,1));
+
+		//803: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168u","FK31228",21,eFileElementJustification.Right,2066,1));
+
+		//804: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169u","FK31229",21,eFileElementJustification.Right,2067,1));
+
+		//ObsGrp 22 at 204
+		//805: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145v","FK31203",22,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,2068,3));
+
+		//806: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146v","FK31204",22,eFileElementJustification.Right,2071,1));
+
+		//807: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147v","FK31205",22,eFileElementJustification.Right,2072,1));
+
+		//808: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148v","FK31206",22,eFileElementJustification.Right,2073,1));
+
+		//809: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149v","FK31207",22,eFileElementJustification.Right,2074,1));
+
+		//810: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150v","FK31208",22,eFileElementJustification.Right,2075,1));
+
+		//811: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151v","FK31209",22,eFileElementJustification.Right,2076,1));
+
+		//812: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152v","FK31210",22,eFileElementJustification.Right,2077,1));
+
+		//813: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153v","FK31211",22,eFileElementJustification.Right,2078,1));
+
+		//814: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154v","FK31212",22,eFileElementJustification.Right,2079,1));
+
+		//815: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155v","FK31213",22,eFileElementJustification.Right,2080,1));
+
+		//816: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156v","FK31214",22,eFileElementJustification.Right,2081,1));
+
+		//817: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157v","FK31215",22,eFileElementJustification.Right,2082,1));
+
+		//818: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158v","FK31216",22,eFileElementJustification.Right,2083,1));
+
+		//819: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159v","FK31217",22,eFileElementJustification.Right,2084,1));
+
+		//820: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160v","FK31218",22,eFileElementJustification.Right,2085,1));
+
+		//821: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161v","FK31219",22,eFileElementJustification.Right,2086,1));
+
+		//822: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162v","FK31220",22,eFileElementJustification.Right,2087,1));
+
+		//823: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163v","FK31223",22,eFileElementJustification.Right,2088,1));
+
+		//824: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164v","FK31224",22,eFileElementJustification.Right,2089,1));
+
+		//825: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165v","FK31225",22,eFileElementJustification.Right,2090,1));
+
+		//826: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166v","FK31226",22,eFileElementJustification.Right,2091,1));
+
+		//827: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167v","FK31227",22,eFileElementJustification.Right,2092,1));
+
+		//828: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168v","FK31228",22,eFileElementJustification.Right,2093,1));
+
+		//829: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169v","FK31229",22,eFileElementJustification.Right,2094,1));
+
+		//ObsGrp 23 at 205
+		//830: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145w","FK31203",23,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,2095,3));
+
+		//831: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146w","FK31204",23,eFileElementJustification.Right,2098,1));
+
+		//832: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147w","FK31205",23,eFileElementJustification.Right,2099,1));
+
+		//833: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148w","FK31206",23,eFileElementJustification.Right,2100,1));
+
+		//834: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149w","FK31207",23,eFileElementJustification.Right,2101,1));
+
+		//835: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150w","FK31208",23,eFileElementJustification.Right,2102,1));
+
+		//836: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151w","FK31209",23,eFileElementJustification.Right,2103,1));
+
+		//837: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152w","FK31210",23,eFileElementJustification.Right,2104,1));
+
+		//838: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153w","FK31211",23,eFileElementJustification.Right,2105,1));
+
+		//839: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154w","FK31212",23,eFileElementJustification.Right,2106,1));
+
+		//840: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155w","FK31213",23,eFileElementJustification.Right,2107,1));
+
+		//841: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156w","FK31214",23,eFileElementJustification.Right,2108,1));
+
+		//842: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157w","FK31215",23,eFileElementJustification.Right,2109,1));
+
+		//843: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158w","FK31216",23,eFileElementJustification.Right,2110,1));
+
+		//844: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159w","FK31217",23,eFileElementJustification.Right,2111,1));
+
+		//845: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160w","FK31218",23,eFileElementJustification.Right,2112,1));
+
+		//846: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161w","FK31219",23,eFileElementJustification.Right,2113,1));
+
+		//847: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162w","FK31220",23,eFileElementJustification.Right,2114,1));
+
+		//848: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163w","FK31223",23,eFileElementJustification.Right,2115,1));
+
+		//849: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164w","FK31224",23,eFileElementJustification.Right,2116,1));
+
+		//850: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165w","FK31225",23,eFileElementJustification.Right,2117,1));
+
+		//851: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166w","FK31226",23,eFileElementJustification.Right,2118,1));
+
+		//852: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167w","FK31227",23,eFileElementJustification.Right,2119,1));
+
+		//853: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168w","FK31228",23,eFileElementJustification.Right,2120,1));
+
+		//854: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169w","FK31229",23,eFileElementJustification.Right,2121,1));
+
+		//ObsGrp 24 at 206
+		//855: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145x","FK31203",24,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,2122,3));
+
+		//856: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146x","FK31204",24,eFileElementJustification.Right,2125,1));
+
+		//857: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147x","FK31205",24,eFileElementJustification.Right,2126,1));
+
+		//858: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148x","FK31206",24,eFileElementJustification.Right,2127,1));
+
+		//859: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149x","FK31207",24,eFileElementJustification.Right,2128,1));
+
+		//860: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150x","FK31208",24,eFileElementJustification.Right,2129,1));
+
+		//861: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151x","FK31209",24,eFileElementJustification.Right,2130,1));
+
+		//862: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152x","FK31210",24,eFileElementJustification.Right,2131,1));
+
+		//863: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153x","FK31211",24,eFileElementJustification.Right,2132,1));
+
+		//864: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154x","FK31212",24,eFileElementJustification.Right,2133,1));
+
+		//865: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155x","FK31213",24,eFileElementJustification.Right,2134,1));
+
+		//866: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156x","FK31214",24,eFileElementJustification.Right,2135,1));
+
+		//867: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157x","FK31215",24,eFileElementJustification.Right,2136,1));
+
+		//868: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158x","FK31216",24,eFileElementJustification.Right,2137,1));
+
+		//869: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159x","FK31217",24,eFileElementJustification.Right,2138,1));
+
+		//870: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160x","FK31218",24,eFileElementJustification.Right,2139,1));
+
+		//871: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161x","FK31219",24,eFileElementJustification.Right,2140,1));
+
+		//872: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162x","FK31220",24,eFileElementJustification.Right,2141,1));
+
+		//873: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163x","FK31223",24,eFileElementJustification.Right,2142,1));
+
+		//874: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164x","FK31224",24,eFileElementJustification.Right,2143,1));
+
+		//875: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165x","FK31225",24,eFileElementJustification.Right,2144,1));
+
+		//876: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166x","FK31226",24,eFileElementJustification.Right,2145,1));
+
+		//877: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167x","FK31227",24,eFileElementJustification.Right,2146,1));
+
+		//878: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168x","FK31228",24,eFileElementJustification.Right,2147,1));
+
+		//879: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169x","FK31229",24,eFileElementJustification.Right,2148,1));
+
+		//ObsGrp 25 at 207
+		//880: OBSVALUE
+		aFileElements.Include(new cFixLenElement("145y","FK31203",25,eFileElementFormat.Space,eFileElementDataType.Numeric,eFileElementJustification.Right,2149,3));
+
+		//881: OBSSTATUS
+		aFileElements.Include(new cFixLenElement("146y","FK31204",25,eFileElementJustification.Right,2152,1));
+
+		//882: OBSCODSYS
+		aFileElements.Include(new cFixLenElement("147y","FK31205",25,eFileElementJustification.Right,2153,1));
+
+		//883: OBSAGESPEC
+		aFileElements.Include(new cFixLenElement("148y","FK31206",25,eFileElementJustification.Right,2154,1));
+
+		//884: OBSINONDATE
+		aFileElements.Include(new cFixLenElement("149y","FK31207",25,eFileElementJustification.Right,2155,1));
+
+		//885: OBSINURGDATE
+		aFileElements.Include(new cFixLenElement("150y","FK31208",25,eFileElementJustification.Right,2156,1));
+
+		//886: OBSINDIAGDATE
+		aFileElements.Include(new cFixLenElement("151y","FK31209",25,eFileElementJustification.Right,2157,1));
+
+		//887: OBSINOTHERDATE
+		aFileElements.Include(new cFixLenElement("152y","FK31210",25,eFileElementJustification.Right,2158,1));
+
+		//888: OBSPROBDATE
+		aFileElements.Include(new cFixLenElement("153y","FK31211",25,eFileElementJustification.Right,2159,1));
+
+		//889: OBSROLETRIAGE
+		aFileElements.Include(new cFixLenElement("154y","FK31212",25,eFileElementJustification.Right,2160,1));
+
+		//890: OBSROLEIMMASS
+		aFileElements.Include(new cFixLenElement("155y","FK31213",25,eFileElementJustification.Right,2161,1));
+
+		//891: OBSROLEPOTIMMEDUR
+		aFileElements.Include(new cFixLenElement("156y","FK31214",25,eFileElementJustification.Right,2162,1));
+
+		//892: OBSROLEACTPROCEDUR
+		aFileElements.Include(new cFixLenElement("157y","FK31215",25,eFileElementJustification.Right,2163,1));
+
+		//893: OBSROLELOCASSIGN
+		aFileElements.Include(new cFixLenElement("158y","FK31216",25,eFileElementJustification.Right,2164,1));
+
+		//894: OBSROLEFIRSTDIAG
+		aFileElements.Include(new cFixLenElement("159y","FK31217",25,eFileElementJustification.Right,2165,1));
+
+		//895: OBSROLECOMPLAIN
+		aFileElements.Include(new cFixLenElement("160y","FK31218",25,eFileElementJustification.Right,2166,1));
+
+		//896: OBSROLEDEFINTDIAG
+		aFileElements.Include(new cFixLenElement("161y","FK31219",25,eFileElementJustification.Right,2167,1));
+
+		//897: OBSROLEDEFINTXI
+		aFileElements.Include(new cFixLenElement("162y","FK31220",25,eFileElementJustification.Right,2168,1));
+
+		//898: OBSROLEMHIMPACT
+		aFileElements.Include(new cFixLenElement("163y","FK31223",25,eFileElementJustification.Right,2169,1));
+
+		//899: OBSROLEPHYSWAIT
+		aFileElements.Include(new cFixLenElement("164y","FK31224",25,eFileElementJustification.Right,2170,1));
+
+		//900: OBSROLEADMINWAIT
+		aFileElements.Include(new cFixLenElement("165y","FK31225",25,eFileElementJustification.Right,2171,1));
+
+		//901: OBSROLESERVICEMORF
+		aFileElements.Include(new cFixLenElement("166y","FK31226",25,eFileElementJustification.Right,2172,1));
+
+		//902: OBSREQADMISSION
+		aFileElements.Include(new cFixLenElement("167y","FK31227",25,eFileElementJustification.Right,2173,1));
+
+		//903: OBSINTDATE
+		aFileElements.Include(new cFixLenElement("168y","FK31228",25,eFileElementJustification.Right,2174,1));
+
+		//904: OBSCMGHC
+		aFileElements.Include(new cFixLenElement("169y","FK31229",25,eFileElementJustification.Right,2175,1));
+		
+		// The caller receives the full layout in column order. Fields that are no longer filled
+		// stay in the list so that the record keeps its 2175-column width and every later field
+		// keeps its position.
+		return aFileElements;
+	}
+}
+}

@@ -1,0 +1,187 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+using System;
+
+namespace LORLANIX.FileCreate {
+	public static class cFileFactory {
+		public static IFile Create(ICoreController coreController, IFileSettings fileSettings) {
+			// A missing or unparsable RunTemplateID parses to None, so no batch verify module is
+			// fetched and the file object receives null.
+			var runTemplateID = cCommonMethods.ParseEnum(fileSettings[eFileSetting.RunTemplateID], eModuleID.None);
+			IModule batchVerifyModule = null;
+			if (runTemplateID != eModuleID.None) {
+				batchVerifyModule = coreController.GetModule(eModuleOwner.System, runTemplateID);
+				batchVerifyModule.IsBatchVerify = true;
+			}
+
+			// Each case writes DefaultSequenceNumber before constructing the file object, so the
+			// name of the sequence counter is already in the settings when the constructor runs.
+			var fileCreateType = cCommonMethods.ParseEnum(fileSettings[eFileSetting.FileCreateType], eFileCreateType.None);
+			switch (fileCreateType) {
+				case eFileCreateType.CIHI_DAD_Sumbit:
+					// Submit keys are the prefix, then the facility number, then the fiscal year.
+					// Facility 123 with fiscal year value X gives "DAD_Submit_Sequence_123X", so
+					// each facility and year has its own counter. A missing setting reads as "",
+					// which leaves only the prefix.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitCIHI_DAD(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_DAD_Correct:
+					// Correction keys end in the fixed "CA" instead of the fiscal year, so one
+					// counter per facility covers every fiscal year.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Correction_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "CA";
+					return new cFileCorrectCIHI_DAD(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_DAD_Delete:
+					// Deletion keys end in the fixed "DA", so one counter per facility covers
+					// every fiscal year.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
+					return new cFileDeleteCIHI_DAD(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_DAD_FI:
+					// FI keys hold only the facility number, so the counter does not change with
+					// the fiscal year.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_FI_Sequence_" + fileSettings[eFileSetting.FacilityN0];
+					return new cFileInstitutionCIHI_DAD(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_SDS_Sumbit:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitCIHI_SDS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_SDS_Correct:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Correction_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "CA";
+					return new cFileCorrectCIHI_SDS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_SDS_Delete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
+					return new cFileDeleteCIHI_SDS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_SDS_FI:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_FI_Sequence_" + fileSettings[eFileSetting.FacilityN0];
+					return new cFileInstitutionCIHI_SDS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.MADE_DAD_Sumbit:
+					// This builds the same key as the CIHI_DAD_Sumbit case, so the two file types
+					// advance the same counter for a facility and year.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitMADE_DAD(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.MADE_DAD_Correct:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Correction_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "CA";
+					return new cFileCorrectMADE_DAD(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.MADE_DAD_Delete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
+					return new cFileDeleteMADE_DAD(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.MADE_SDS_Sumbit:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitMADE_SDS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.MADE_SDS_Correct:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Correction_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "CA";
+					return new cFileCorrectMADE_SDS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.MADE_SDS_Delete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
+					return new cFileDeleteMADE_SDS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P0_Submit:
+					// Every NACRS submit, correct/delete and CJRR3 case below builds the same
+					// "NACRS_Submit_Sequence_" key, so all of them share one counter per facility
+					// and year.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitCIHI_NACRS0(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P0_CorrectDelete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCorrectDeleteCIHI_NACRS0(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P1_Sumbit:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitCIHI_NACRS1(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P1_CorrectDelete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCorrectDeleteCIHI_NACRS1(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P2_Sumbit:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitCIHI_NACRS2(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P2_CorrectDelete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCorrectDeleteCIHI_NACRS2(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P3_Sumbit:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitCIHI_NACRS3(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_P3_CorrectDelete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCorrectDeleteCIHI_NACRS3(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_CJRR3_Sumbit:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileSubmitCIHI_NACRSCJRR3(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_CJRR3_Correct:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCorrectCIHI_NACRSCJRR3(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_CJRR3_Delete:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileDeleteCIHI_NACRSCJRR3(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.NACRS_FI:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_FI_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileFacilityCIHI_NACRS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_CJRR_Hip:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "CJRRH_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileInsertUpdateCIHI_CJRR_Hip(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_CJRR_Knee:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "CJRRK_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileInsertUpdateCIHI_CJRR_Knee(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_VALREFEN_Contact:
+					// The contact and the non-contact VALREFEN file types share this key and therefore
+					// one counter.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "VALREFEN_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileContactCIHI_VALREFEN(coreController, batchVerifyModule, fileSettings);
+				case eFileCreateType.CIHI_VALREFEN:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "VALREFEN_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCIHI_VALREFEN(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_CCRS_Contact:
+					// Both CCRS file types use the "CRRS_Submit_Sequence_" key as written, so they
+					// share one counter.
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "CRRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileContactCIHI_CCRS(coreController, batchVerifyModule, fileSettings);
+				case eFileCreateType.CIHI_CCRS:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "CRRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCIHI_CCRS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_MHRS_Contact:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "MHRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileContactCIHI_MHRS(coreController, batchVerifyModule, fileSettings);
+				case eFileCreateType.CIHI_MHRS:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "MHRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileCIHI_MHRS(coreController, batchVerifyModule, fileSettings);
+				case eFileCreateType.CIHI_MHRS_IAR:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "MHRS_IAR_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileIAR_MHRS(coreController, batchVerifyModule, fileSettings);
+
+				case eFileCreateType.CIHI_OCAN_IAR:
+					fileSettings[eFileSetting.DefaultSequenceNumber] = "OCAN_IAR_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
+					return new cFileOCAN(coreController, batchVerifyModule, fileSettings);
+
+			}
+
+			// Reached for None or any unlisted type; in that case no sequence key has been
+			// written.
+			throw new ArgumentException("No module definition.");
+		}
+	}
+}

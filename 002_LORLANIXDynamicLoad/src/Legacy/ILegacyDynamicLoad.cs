@@ -1,0 +1,11 @@
+namespace LORLANIX.DynamicLoad.Legacy
+{
+	/// <summary>
+	/// ILegacyDynamicLoad
+	/// </summary>
+	public interface ILegacyDynamicLoad
+	{
+		int RunRemote(params object[] args);
+
+	}
+}

@@ -1,0 +1,8 @@
+namespace LORLANIX.DynamicLoad
+{
+    public enum eCommandType
+    {
+        TextStatement = 0,
+        StoredProcedure = 1
+    }
+}

@@ -1,0 +1,7 @@
+namespace LORLANIX.DynamicLoad
+{
+	public enum eLaunchCode
+	{
+		NORMAL = 0
+	}
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// One VALREFEN assessment type row, using the shared twelve-column layout.
+    /// </summary>
+    public class LookUpAssessmentTypeVALREFENRow : RecordIdRow, ICachedLookUpRow
+    {
+        #region Accessors
+
+        public int RegionId { get; }
+
+        public int HospitalId { get; }
+
+        public string FilterLink { get; }
+
+        public string UserCode { get; }
+
+        public string ValidateCode { get; }
+
+        public string UserDescription { get; }
+
+        public string ValidateDescription { get; }
+
+        public string LookUpNote { get; }
+
+        public DateTime ValidFrom { get; }
+
+        public DateTime ValidTo { get; }
+
+        public string InterfaceOut { get; }
+
+        #endregion
+        #region Constructors
+
+        public LookUpAssessmentTypeVALREFENRow(object[] values)
+        {
+            // The columns are read by position, so the source query must return them in this
+            // order: id, region, hospital, filter, codes, descriptions, note, dates, interface.
+            RecordId = Convert.ToInt32(GetValue(values, 0));
+            RegionId = Convert.ToInt32(GetValue(values, 1));
+            HospitalId = Convert.ToInt32(GetValue(values, 2));
+            FilterLink = Convert.ToString(GetValue(values, 3));
+            UserCode = Convert.ToString(GetValue(values, 4));
+            ValidateCode = Convert.ToString(GetValue(values, 5));
+            UserDescription = Convert.ToString(GetValue(values, 6));
+            ValidateDescription = Convert.ToString(GetValue(values, 7));
+            LookUpNote = Convert.ToString(GetValue(values, 8));
+            // The validity window is read from columns 9 and 10. A value that is not a date throws
+            // here.
+            ValidFrom = Convert.ToDateTime(GetValue(values, 9));
+            ValidTo = Convert.ToDateTime(GetValue(values, 10));
+            InterfaceOut = Convert.ToString(GetValue(values, 11));
+        }
+        #endregion
+    }
+    /// <summary>
+    /// Cache table of VALREFEN assessment types, exposed through ICachedLookUpTable.
+    /// </summary>
+    public class LookUpAssessmentTypeVALREFENTable : RecordIdTable<LookUpAssessmentTypeVALREFENRow>, ICachedLookUpTable
+    {
+        #region Constructors
+
+        public override LookUpAssessmentTypeVALREFENRow NewRow(object[] values)
+        {
+            return (new LookUpAssessmentTypeVALREFENRow(values));
+        }
+        #endregion
+        #region Accessors
+
+        /// <summary>
+        /// Exposes the typed rows as ICachedLookUpRow without copying them.
+        /// </summary>
+        public IEnumerable<ICachedLookUpRow> LookUpRows
+        {
+            get
+            {
+                return Rows;
+            }
+        }
+
+        #endregion
+        #region Methods
+
+        /// <summary>
+        /// The key is the record id read from column 0.
+        /// </summary>
+        public ICachedLookUpRow FindByKey(int key)
+        {
+            return FindByRecordId(key);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Interchange row: a record id and its interface code.
+    /// </summary>
+    public class LookUpICDDSMFourMHRSInterchangeRow : LookUpInterfaceRow, ICachedLookUpInterfaceRow
+    {
+        public LookUpICDDSMFourMHRSInterchangeRow(object[] values)
+        {
+            // Column 0 holds the id and column 1 the code.
+            RecordId = Convert.ToInt32(GetValue(values, 0));
+            InterfaceCode = Convert.ToString(GetValue(values, 1));
+        }
+    }
+}

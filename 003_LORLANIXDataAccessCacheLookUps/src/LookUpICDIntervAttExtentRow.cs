@@ -1,0 +1,60 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Extent attribute row read from 14 values; AttributeID and Sector sit before InterfaceOut at
+    /// the end.
+    /// </summary>
+    public class LookUpICDIntervAttExtentRow : RecordIdRow, ICachedLookUpRow
+    {
+        public LookUpICDIntervAttExtentRow(object[] values)
+        {
+            // Index order must follow the source query; one shift moves every later field.
+            RecordId = Convert.ToInt32(GetValue(values, 0));
+            RegionId = Convert.ToInt32(GetValue(values, 1));
+            HospitalId = Convert.ToInt32(GetValue(values, 2));
+            FilterLink = Convert.ToString(GetValue(values, 3));
+            UserCode = Convert.ToString(GetValue(values, 4));
+            ValidateCode = Convert.ToString(GetValue(values, 5));
+            UserDescription = Convert.ToString(GetValue(values, 6));
+            ValidateDescription = Convert.ToString(GetValue(values, 7));
+            LookUpNote = Convert.ToString(GetValue(values, 8));
+            // The validity dates feed the inclusive date filter.
+            ValidFrom = Convert.ToDateTime(GetValue(values, 9));
+            ValidTo = Convert.ToDateTime(GetValue(values, 10));
+            AttributeID = Convert.ToString(GetValue(values, 11));
+            // Sector is numeric here, though the diagnosis row stores Sector as text; non-numeric
+            // source text throws.
+            Sector = Convert.ToInt32(GetValue(values, 12));
+            InterfaceOut = Convert.ToString(GetValue(values, 13));
+        }
+
+        public int RegionId { get; }
+
+        public int HospitalId { get; }
+
+        public string FilterLink { get; }
+
+        public string UserCode { get; }
+
+        public string ValidateCode { get; }
+
+        public string UserDescription { get; }
+
+        public string ValidateDescription { get; }
+
+        public string LookUpNote { get; }
+
+        public DateTime ValidFrom { get; }
+
+        public DateTime ValidTo { get; }
+
+        public string AttributeID { get; }
+
+        public int Sector { get; }
+
+        public string InterfaceOut { get; }
+
+    }
+}

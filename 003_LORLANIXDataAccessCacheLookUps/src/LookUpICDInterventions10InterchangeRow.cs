@@ -1,0 +1,20 @@
+using System;
+using LORLANIX.Utils;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+	/// <summary>
+	/// Caches a LookUpICDInterventions10InterchangeRow.
+	/// </summary>
+	public class LookUpICDInterventions10InterchangeRow : LookUpInterfaceRow, ICachedLookUpInterfaceRow
+	{
+		/// <summary>
+		/// Values are read by position: 0 is the record id and 1 the interface code.
+		/// </summary>
+		public LookUpICDInterventions10InterchangeRow(object[] values)
+		{
+			RecordId = Convert.ToInt32(GetValue(values, 0));
+			InterfaceCode = Convert.ToString(GetValue(values, 1));
+		}
+	}
+}

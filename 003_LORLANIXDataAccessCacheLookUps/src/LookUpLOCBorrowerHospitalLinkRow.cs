@@ -1,0 +1,19 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Hospital link row for a loan borrower: column 0 is the record id, column 1 the hospital
+    /// link.
+    /// </summary>
+    public class LookUpLOCBorrowerHospitalLinkRow : LookUpHospitalLinkRow, ICachedLookUpHospitalLinkRow
+    {
+        public LookUpLOCBorrowerHospitalLinkRow(object[] values)
+        {
+            this.RecordId = Convert.ToInt32(GetValue(values, 0));
+            this.HospitalLink = Convert.ToInt32(GetValue(values, 1));
+        }
+
+
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    public class LookUpLOCBorrowerTable : RecordIdTable<LookUpLOCBorrowerRow>, ICachedLookUpTable
+    {
+        public override LookUpLOCBorrowerRow NewRow(object[] values)
+        {
+            return new LookUpLOCBorrowerRow(values);
+        }
+        public IEnumerable<ICachedLookUpRow> LookUpRows
+        {
+            get
+            {
+                return Rows;
+            }
+        }
+        /// <summary>
+        /// The row type implements ICachedLookUpRow, so the cast keeps any row that FindByRecordId
+        /// returns.
+        /// </summary>
+        public ICachedLookUpRow FindByKey(int key)
+        {
+            return FindByRecordId(key) as ICachedLookUpRow;
+        }
+    }
+}

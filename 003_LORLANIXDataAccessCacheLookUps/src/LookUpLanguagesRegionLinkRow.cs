@@ -1,0 +1,18 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Region link row for a language: column 0 is the record id, column 1 the region link.
+    /// </summary>
+    public class LookUpLanguagesRegionLinkRow : LookUpRegionLinkRow, ICachedLookUpRegionLinkRow
+    {
+        public LookUpLanguagesRegionLinkRow(object[] values)
+        {
+            this.RecordId = Convert.ToInt32(GetValue(values, 0));
+            this.RegionLink = Convert.ToInt32(GetValue(values, 1));
+        }
+
+
+    }
+}

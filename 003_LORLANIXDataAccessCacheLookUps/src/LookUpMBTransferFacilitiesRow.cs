@@ -1,0 +1,52 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// One transfer facility code, read from a fixed twelve-column layout.
+    /// </summary>
+    public class LookUpMBTransferFacilitiesRow : RecordIdRow, ICachedLookUpRow
+    {
+        public LookUpMBTransferFacilitiesRow(object[] values)
+        {
+            // Indexes 0 to 11 must match the query's column order exactly; a missing or reordered
+            // column misreads every later field.
+            RecordId = Convert.ToInt32(GetValue(values, 0));
+            RegionId = Convert.ToInt32(GetValue(values, 1));
+            HospitalId = Convert.ToInt32(GetValue(values, 2));
+            FilterLink = Convert.ToString(GetValue(values, 3));
+            UserCode = Convert.ToString(GetValue(values, 4));
+            ValidateCode = Convert.ToString(GetValue(values, 5));
+            UserDescription = Convert.ToString(GetValue(values, 6));
+            ValidateDescription = Convert.ToString(GetValue(values, 7));
+            LookUpNote = Convert.ToString(GetValue(values, 8));
+            // If GetValue yields null, Convert.ToDateTime gives DateTime.MinValue rather than
+            // throwing.
+            ValidFrom = Convert.ToDateTime(GetValue(values, 9));
+            ValidTo = Convert.ToDateTime(GetValue(values, 10));
+            InterfaceOut = Convert.ToString(GetValue(values, 11));
+        }
+
+        public Int32 RegionId { get; }
+
+        public Int32 HospitalId { get; }
+
+        public String FilterLink { get; }
+
+        public String UserCode { get; }
+
+        public String ValidateCode { get; }
+
+        public String UserDescription { get; }
+
+        public String ValidateDescription { get; }
+
+        public String LookUpNote { get; }
+
+        public DateTime ValidFrom { get; }
+
+        public DateTime ValidTo { get; }
+
+        public String InterfaceOut { get; }
+    }
+}

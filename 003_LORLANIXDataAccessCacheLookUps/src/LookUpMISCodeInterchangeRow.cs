@@ -1,0 +1,17 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Maps an MIS code record to an interface code.
+    /// </summary>
+    public class LookUpMISCodeInterchangeRow : LookUpInterfaceRow, ICachedLookUpInterfaceRow
+    {
+        public LookUpMISCodeInterchangeRow(object[] values)
+        {
+            // Column 0 is the record id and column 1 is the code.
+            RecordId = Convert.ToInt32(GetValue(values, 0));
+            InterfaceCode = Convert.ToString(GetValue(values, 1));
+        }
+    }
+}

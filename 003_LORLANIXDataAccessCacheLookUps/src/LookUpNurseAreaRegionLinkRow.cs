@@ -1,0 +1,17 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Links a nursing area record to a region.
+    /// </summary>
+    public class LookUpNurseAreaRegionLinkRow : LookUpRegionLinkRow, ICachedLookUpRegionLinkRow
+    {
+        public LookUpNurseAreaRegionLinkRow(object[] values)
+        {
+            // Column 0 is the record id and column 1 is the region link.
+            RecordId = Convert.ToInt32(GetValue(values, 0));
+            RegionLink = Convert.ToInt32(GetValue(values, 1));
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Cache of postal codes, keyed by record id.
+    /// </summary>
+    public class LookUpPostalCodesTable : RecordIdTable<LookUpPostalCodesRow>, ICachedLookUpTable
+    {
+        #region ICachedRow Methods
+
+        public override LookUpPostalCodesRow NewRow(object[] values)
+        {
+            return new LookUpPostalCodesRow(values);
+        }
+
+        #endregion ICachedRow Methods
+
+        #region ICachedLookUpTable Methods
+
+        /// <summary>
+        /// Exposes the typed rows through the shared lookup interface.
+        /// </summary>
+        public IEnumerable<ICachedLookUpRow> LookUpRows { get { return Rows; } }
+
+        /// <summary>
+        /// The generic lookup key is the record id.
+        /// </summary>
+        public ICachedLookUpRow FindByKey(Int32 key)
+        {
+            return FindByRecordId(key);
+        }
+
+        #endregion ICachedLookUpTable Methods
+
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace LORLANIX.DataAccess.Cache.LookUps
+{
+    /// <summary>
+    /// Links a project record to a region.
+    /// </summary>
+    public class LookUpProjectRegionLinkRow : LookUpRegionLinkRow, ICachedLookUpRegionLinkRow
+    {
+        public LookUpProjectRegionLinkRow(object[] values)
+        {
+            // Column 0 is the record id and column 1 is the region link.
+            RecordId = Convert.ToInt32(GetValue(values, 0));
+            RegionLink = Convert.ToInt32(GetValue(values, 1));
+        }
+
+    }
+}

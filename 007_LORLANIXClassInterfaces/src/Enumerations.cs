@@ -1,0 +1,972 @@
+using System.ComponentModel;
+using System;
+
+namespace LORLANIX.ClassInterfaces
+{
+    /// <summary>
+    /// Full is 0, so an uninitialised or default eAccessLevel means full access rather than none.
+    /// </summary>
+    public enum eAccessLevel
+    {
+        Full = 0,
+        None = 1,
+        Visible = 2,
+        Grouper = 3,
+        Alternate = 4,
+        AltVisible = 5
+    }
+
+    /// <summary>
+    /// No member is 0, so default(eCDKeyPermission) does not match NONE, which is 1.
+    /// </summary>
+    public enum eCDKeyPermission
+    {
+        NONE = 1,
+        READ = 2,
+        FULL = 3,
+        ADD = 4
+    }
+
+    /// <summary>
+    /// LORLANIX is 1 and the others start at 1001, so client codes and the base code never overlap.
+    /// </summary>
+    public enum eClientProfile
+    {
+        UnKnown = 0,
+        LORLANIX = 1,
+        BelreBex = 1001,
+        Dalronix = 1002,
+        BeldeRix = 1003,
+        Eldevio = 1004,
+        DalmeLin = 1005,
+        JalmeVex = 1006,
+        Bravivik = 1007,
+        AlneDex = 1008,
+        ElnoMex = 1009,
+        PelriTia = 1010,
+        Lanralix = 1011,
+        ObraRia = 1012,
+        MivaVel = 1013,
+        ELRINO = 1014,
+        Melraria = 1015,
+        BRATELOR = 1016,
+        Talverix = 1017,
+        QuameRix = 1018,
+        VELVIVIO = 1019,
+        Fennetro = 1020,
+        PrivoLix = 1021
+    }
+
+    public enum eCommandType
+    {
+        TextAdHocQuery = 0,
+        TextStatement = 1,
+        ParameterizedQuery = 2,
+        StoredProcedure = 3
+    }
+
+    public enum eCoreInitializeStatus
+    {
+        Pass = 0,
+        Password = 1,
+        Fail = 2,
+        Cancel = 3
+    }
+
+    public enum eDataSource
+    {
+        /// <summary>
+        /// The StringValue text is a separate code from the member name, so renaming a member
+        /// leaves its text unchanged.
+        /// </summary>
+        [StringValue("unknown")]
+        Unknown = 0,
+        [StringValue("mssql")]
+        MSSQL = 1
+    }
+
+    public enum eDisableClearValue
+    {
+        Always = 0,
+        FullVerify = 1,
+        SaveVerify = 2
+    }
+
+    /// <summary>
+    /// The values start at 620 and no member is 0, so default(eEMTOccurrenceType) is not a named
+    /// member.
+    /// </summary>
+    public enum eEMTOccurrenceType
+    {
+        First = 620,
+        Others = 621,
+        All = 622,
+        Last = 623
+    }
+
+    public enum eEditLibrary
+    {
+        System = 0,
+        Custom = 1,
+        Both = 2
+    }
+
+    public enum eExtraTableType
+    {
+        From = 0,
+        Join = 1,
+        None = 2
+    }
+
+    /// <summary>
+    /// Only the first two values are explicit. Later members count up from 1, so SCULink is 18, and
+    /// inserting a member shifts every value after it.
+    /// </summary>
+    public enum eGALNEVIK_NursingAreaElement
+    {
+        RecordID = 0,
+        Occurrence = 1,
+        Move,
+        MoveOrigianl,
+        SCUNumber,
+        SCUNumberDisplay,
+        SCUNumberCIHI,
+        SCUNumberDescription,
+        NursingArea,
+        NursingAreasDescription,
+        InDate,
+        InTime,
+        OutDate,
+        OutTime,
+        TransferDuration,
+        Room,
+        Bed,
+        Inpatient,
+        SCULink
+    }
+
+    /// <summary>
+    /// Values count up from Occurrence = 1, so PatientServiceLink is 17. Reordering or inserting
+    /// members renumbers everything that follows.
+    /// </summary>
+    public enum eGALNEVIK_PatientServiceElement
+    {
+        RecordID = 0,
+        Occurrence = 1,
+        Move,
+        MoveOrigianl,
+        PatientService,
+        PatientServiceDisplay,
+        PatientServiceCIHI,
+        PatientServiceDescription,
+        AdmittingService,
+        AdmittingServiceDisplay,
+        AdmittingServicesDescription,
+        InDate,
+        InTime,
+        OutDate,
+        OutTime,
+        TransferDuration,
+        TransferDurationDays,
+        PatientServiceLink
+    }
+
+    /// <summary>
+    /// Only RecordID is explicit, so ORURN is 1 and CancelReasonDescription is 35. Member order is
+    /// significant.
+    /// </summary>
+    public enum eGALNEVIK_SurgicalEpisodeElement
+    {
+        RecordID = 0,
+        ORURN,
+        Episode,
+        StartDate,
+        StartTime,
+        EndDate,
+        EndTime,
+        Duration,
+        Location,
+        LocationDescription,
+        LocationCIHI,
+        Anesthetist,
+        AnesthetistDescription,
+        AnesthetistCIHI,
+        AnestheticTechnique,
+        AnestheticTechniqueDescription,
+        AnestheticTechniqueCIHI,
+        BCDiagnosisCode,
+        BCDiagnosisCodeDescription,
+        PCATSDiagnosisCode,
+        PCATSDiagnosisCodeDescription,
+        Type,
+        TypeDescription,
+        PreopASA,
+        PreopASADescription,
+        Priority,
+        PriorityDescription,
+        SurgeryOutcome,
+        SurgeryOutcomeDescription,
+        OROHSNumber,
+        ScheduledDate,
+        ScheduledTime,
+        CancelDate,
+        CancelTime,
+        CancelReason,
+        CancelReasonDescription
+    }
+
+    /// <summary>
+    /// Here Occurrence is implicitly 2, not 1 as in the nursing-area and patient-service lists,
+    /// because ORURN takes 1.
+    /// </summary>
+    public enum eGALNEVIK_SurgicalProcedureElement
+    {
+        RecordID = 0,
+        ORURN,
+        Occurrence,
+        OccurrenceOriginal,
+        Move,
+        MoveOriginal,
+        CCI,
+        CCIDisplay,
+        CCIDescription,
+        FlaggedIntervention,
+        FlaggedInterventionDescription,
+        FlaggedInterventionCIHI,
+        HAProcedure,
+        HAProcedureDescription,
+        HAProcedureDescription_ORG,
+        SPR,
+        SPRDescription,
+        HACCI,
+        HACCIDescription,
+        HACCI_ATT_Status,
+        HACCI_ATT_Location,
+        HACCI_ATT_Extend,
+        SNOMEDConceptID,
+        SNOMEDDescriptionID,
+        AssociationID,
+        ProcedureSurgeon,
+        ProcedureSurgeonDescription,
+        ProcedureSurgeonCIHI,
+        Severity,
+        SeverityDescription,
+        Side,
+        SideDescription,
+        PS,
+        PSDescription,
+        Wound,
+        WoundDescription
+    }
+
+    /// <summary>
+    /// Codes are grouped by tens (10s numeric, 20s text, 30s date, 40s time, 50s and up lookups).
+    /// Height through WeightCCRS sit at 201-206 even though they are declared among the text codes.
+    /// </summary>
+    public enum eFieldDataType
+    {
+        None = 0,
+        Key = 1,
+        Occurrence = 2,
+        OccCount = 3,
+        Number = 10,
+        VarChar = 11,
+        Decimal = 12,
+        ZeroFillV = 13,
+        NotNull = 14,
+        ZeroFill = 15,
+        Text = 20,
+        Note = 21,
+        Upper = 22,
+        ChartText = 23,
+        ChartDescription = 24,
+        DecimalTextLeft = 25,
+        DecimalTextRight = 26,
+        PhoneNumber = 27,
+        NoCaseChange = 28,
+        /// <summary>
+        /// 205 is not used.
+        /// </summary>
+        Height = 201,
+        Weight = 202,
+        HeightVALREFEN = 203,
+        WeightVALREFEN = 204,
+        WeightCCRS = 206,
+        Date = 30,
+        DateUnknown = 31,
+        DateUnknownMB = 32,
+        DateTime = 33,
+        Time = 40,
+        TimeUnknown = 41,
+        StandardList = 50,
+        StandardFree = 51,
+        Table = 52,
+        PostalCode = 53,
+        Diagnosis = 54,
+        Intervention = 55,
+        ChartLink = 56,
+        VolumeLink = 57,
+        VisitLink = 58,
+        StandardNoCheck = 59,
+        UserProfile = 60,
+        RegionProfile = 61,
+        HospitalProfile = 62,
+        InstitutionProfile = 63,
+        ZENVAFEN_Staging = 64,
+        ZENVAFEN_Topography = 65,
+        ZENVAFEN_Morphology = 66,
+        ZENVAFEN_Laterality = 67,
+        ZENVAFEN_StageChapter = 68,
+        ZENVAFEN_Register_Info = 69,
+        SNOMED_CI_ID = 70,
+        SNOMED_CI_ID_Discharge = 71
+    }
+
+    /// <summary>
+    /// No member is 0, so default(eFieldEnabled) is neither Enable nor Disable.
+    /// </summary>
+    public enum eFieldEnabled
+    {
+        Enable = 1,
+        Disable = 2
+    }
+
+    public enum eFieldEventKey
+    {
+        UpdateHeader = 0,
+        UpdateValue = 1,
+        UpdateValuePreEdit = 2,
+        UpdateInput = 3,
+        UpdateInterface = 4,
+        UpdateStatus = 5,
+        UpdateEnabled = 6,
+        UpdateSelected = 7,
+        UpdateEdits = 8
+    }
+
+    /// <summary>
+    /// The codes fall into ascending bands: requirements 1-2, errors 3-5, warnings 6-8, submit
+    /// 9-10.
+    /// </summary>
+    public enum eFieldStatus
+    {
+        None = 0,
+        SystemRequire = 1,
+        HospitalRequire = 2,
+        CIHIError = 3,
+        ProvinceError = 4,
+        HospitalError = 5,
+        CIHIWarn = 6,
+        ProvinceWarn = 7,
+        HospitalWarn = 8,
+        CIHISubmit = 9,
+        ProvinceSubmit = 10
+    }
+
+    /// <summary>
+    /// The values combine the bits Green 1, Blue 2, Red 4 and Yellow 8. Each combined member is
+    /// their sum, e.g. GreenRed = 1 + 4 = 5 and GreenBlueRedYellow = 15.
+    /// </summary>
+    public enum eFieldTrigger
+    {
+        None = 0,
+        Green = 1,
+        Blue = 2,
+        GreenBlue = 3,
+        Red = 4,
+        GreenRed = 5,
+        BlueRed = 6,
+        GreenBlueRed = 7,
+        Yellow = 8,
+        GreenYellow = 9,
+        BlueYellow = 10,
+        GreenBlueYellow = 11,
+        RedYellow = 12,
+        GreenRedYellow = 13,
+        BlueRedYellow = 14,
+        GreenBlueRedYellow = 15
+    }
+
+    /// <summary>
+    /// The stored text differs from the member name for some entries. Display is "UCode" and
+    /// Description is "UDesc", so look members up by the attribute text, not by name.
+    /// </summary>
+    public enum eFieldValueKey
+    {
+        [StringValue("Orig")]
+        Original = 0,
+        [StringValue("OrigD")]
+        OriginalDisplay = 1,
+        [StringValue("Buffer")]
+        Buffer = 2,
+        [StringValue("System")]
+        System = 3,
+        [StringValue("NoRule")]
+        NoRule = 4,
+        [StringValue("InterfaceIn")]
+        InterfaceIn = 5,
+        [StringValue("InterfaceOut")]
+        InterfaceOut = 6,
+        [StringValue("Input")]
+        Input = 7,
+        [StringValue("InputSearch")]
+        InputSearch = 8,
+        [StringValue("InputSystem")]
+        InputSystem = 9,
+        [StringValue("Entry")]
+        Entry = 10,
+        [StringValue("UCode")]
+        Display = 11,
+        [StringValue("UDesc")]
+        Description = 12,
+        [StringValue("VCode")]
+        Validate = 13,
+        [StringValue("VDesc")]
+        ValidDesc = 14,
+        [StringValue("Extra")]
+        Extra = 15,
+        [StringValue("Def")]
+        Default = 16,
+        [StringValue("Fltr")]
+        Filter = 17,
+        [StringValue("List")]
+        List = 18,
+        [StringValue("Tag")]
+        Tag = 19
+    }
+
+    /// <summary>
+    /// No member is 0, so default(eFieldVisible) is neither VISIBLE nor INVISIBLE.
+    /// </summary>
+    public enum eFieldVisible
+    {
+        VISIBLE = 1,
+        INVISIBLE = 2
+    }
+
+    /// <summary>
+    /// The values are not in declared order; the NACRS0 codes, for example, are 155-157 and sit
+    /// after lower numbers. Compare by value, not by position.
+    /// </summary>
+    public enum eFileCreateType
+    {
+        None = 0,
+        DAD_CIHI_Institution = 131,
+        DAD_CIHI_Submit = 132,
+        DAD_CIHI_Correct = 133,
+        DAD_CIHI_Delete = 141,
+        DAD_CIHI_Separation = 148,
+        SDS_CIHI_Institution = 161,
+        SDS_CIHI_Submit = 162,
+        SDS_CIHI_Correct = 163,
+        SDS_CIHI_Delete = 164,
+        SDS_CIHI_Separation = 165,
+        NACRS_CIHI_Facility = 134,
+        NACRS0_CIHI_Submit = 155,
+        NACRS1_CIHI_Submit = 135,
+        NACRS2_CIHI_Submit = 137,
+        NACRS3_CIHI_Submit = 139,
+        NACRS0_CIHI_CorrectDelete = 156,
+        NACRS1_CIHI_CorrectDelete = 136,
+        NACRS2_CIHI_CorrectDelete = 138,
+        NACRS3_CIHI_CorrectDelete = 140,
+        NACRS0_CIHI_PeriodClosure = 157,
+        NACRS1_CIHI_PeriodClosure = 149,
+        NACRS2_CIHI_PeriodClosure = 150,
+        NACRS3_CIHI_PeriodClosure = 151,
+        NACRS_CJRR3_CIHI_Submit = 159,
+        NACRS_CJRR3_CIHI_Correct = 160,
+        NACRS_CJRR3_CIHI_Delete = 166,
+        CJRRK_CIHI_InsertUpdate = 142,
+        CJRRH_CIHI_InsertUpdate = 145,
+        MADE_DAD_Institution = 171,
+        MADE_DAD_Submit = 172,
+        MADE_DAD_Correct = 173,
+        MADE_DAD_Delete = 174,
+        MADE_DAD_Separation = 175,
+        MADE_SDS_Institution = 181,
+        MADE_SDS_Submit = 182,
+        MADE_SDS_Correct = 183,
+        MADE_SDS_Delete = 184,
+        MADE_SDS_Separation = 185,
+        IRRS_Submit = 186,
+        IRRS_Correct = 187,
+        IRRS_Update = 188,
+        IRRS_Delete = 189,
+        IRRS_Referral = 190,
+        VALREFEN_CIHI_Facility = 191,
+        VALREFEN_CIHI_File = 192,
+        OCAN_File = 193,
+        IRRS_Verify = 195,
+        MHRS_CIHI_Facility = 196,
+        MHRS_CIHI_File = 197,
+        MHRS_IAR_File = 198,
+        CCRS_CIHI_Facility = 199,
+        CCRS_CIHI_File = 200
+    }
+
+    public enum eFileSetting
+    {
+        FileCreateType = 0,
+        BatchTempTableName = 1,
+        BatchVerifyOnly = 2,
+        AllowErrorFile = 3,
+        CompleteReVerify = 4,
+        ModuleID = 5,
+        CareType = 6,
+        InstitutionSystem = 7,
+        InstitutionDisplay = 8,
+        ClinciYear = 9,
+        BatchYear = 10,
+        BatchPeriod = 11,
+        DateFrom = 12,
+        DateTo = 13,
+        PeriodDateFrom = 14,
+        PeriodDateTo = 15,
+        SubmitType = 16,
+        PeriodClosure = 17,
+        SequenceKey = 18,
+        SequenceNumber = 19,
+        EditLibrary = 20,
+        ResetSubmissionDate = 21,
+        BatchClosed = 22,
+        FileName = 23
+    }
+
+    /// <summary>
+    /// 2 is not used, so the values jump from HEADER = 1 to MULTI_HEADER = 3.
+    /// </summary>
+    public enum eGroupType
+    {
+        NONE = 0,
+        HEADER = 1,
+        MULTI_HEADER = 3,
+        LAUNCH = 4,
+        GROUPER = 5
+    }
+
+    public enum eInputProcessStatus
+    {
+        Skip = 0,
+        Pass = 1,
+        Fail = 2,
+        InvalidSearch = 3,
+        NoMatchSearch = 4,
+        ManyMatchSearch = 5
+    }
+
+    public enum eIsAdmin
+    {
+        NO = 0,
+        YES = 1
+    }
+
+    /// <summary>
+    /// 7 is not used, so the values jump from Reports = 6 to EditEngine = 8.
+    /// </summary>
+    public enum eLogInType
+    {
+        None = 0,
+        WinRecs = 1,
+        Web = 2,
+        HL7 = 3,
+        Batch = 4,
+        Clone = 5,
+        Reports = 6,
+        EditEngine = 8
+    }
+
+    public enum eLookUpRefreshType
+    {
+        Never = 0,
+        Always = 1,
+        Link = 2
+    }
+
+    public enum eMainDataType
+    {
+        None = 0,
+        Number = 1,
+        String = 2,
+        Date = 3,
+        Time = 4,
+        LookUp = 5
+    }
+
+    /// <summary>
+    /// None and Ignore are negative. Information is 0, so default(eMessageType) is Information, not
+    /// None.
+    /// </summary>
+    public enum eMessageType
+    {
+        None = -1,
+        Ignore = -2,
+        Information = 0,
+        Question = 1,
+        QuestionCancel = 2,
+        Exception = 3,
+        Critical = 4,
+        Error = 5,
+        Warning = 6,
+        EMT_Information = 7,
+        EMT_Critical = 8,
+        EMT_Error = 9,
+        EMT_Warning = 10,
+        SubmitUpdateCorrect = 100
+    }
+
+    public enum eModuleAction
+    {
+        Idle = 0,
+        Create = 1,
+        Load = 2,
+        Active = 3,
+        Verify = 4,
+        Save = 5
+    }
+
+    /// <summary>
+    /// Ids fall in the same ranges as eModuleType, e.g. CurrentNACRS1 = 30001 lies in NACRS =
+    /// 30000. For DAD, SDS, NACRS and CJRR, the history id is the current id plus 1000000, e.g.
+    /// 30001 becomes 1030001.
+    /// </summary>
+    public enum eModuleID
+    {
+        [StringValue("NONE")]
+        None = 0,
+        [StringValue("CPI")]
+        CentralPatientIndex = 1,
+        [StringValue("VOL")]
+        Volumes = 2040000,
+        [StringValue("VH")]
+        VisitHistory = 2050000,
+        [StringValue("LOC")]
+        ChartLocator = 2060000,
+        [StringValue("DEF")]
+        ChartDeficiency = 2070000,
+        [StringValue("ROI")]
+        ReleaseInformation = 2080000,
+        [StringValue("DAD")]
+        CurrentDAD = 10000,
+        [StringValue("CCR")]
+        CurrentCCR = 10001,
+        [StringValue("SDS")]
+        CurrentSDS = 20000,
+        [StringValue("NACRS3")]
+        CurrentNACRS3 = 30000,
+        [StringValue("NACRS1")]
+        CurrentNACRS1 = 30001,
+        [StringValue("NACRS2")]
+        CurrentNACRS2 = 30002,
+        [StringValue("NACRS0")]
+        CurrentNACRS0 = 30003,
+        [StringValue("CJRRH")]
+        CurrentCJRRH = 40000,
+        [StringValue("CJRRK")]
+        CurrentCJRRK = 50000,
+        /// <summary>
+        /// The VALREFEN history ids do not follow the plus-1000000 pattern. NRSD is 100001 here, but its
+        /// history id is 1110000.
+        /// </summary>
+        [StringValue("NRSA")]
+        CurrentVALREFEN_Admit = 100000,
+        [StringValue("NRSD")]
+        CurrentVALREFEN_Disch = 100001,
+        [StringValue("NRSF")]
+        CurrentVALREFEN_Follow = 100002,
+        [StringValue("NRSI")]
+        CurrentVALREFEN_Interim = 100003,
+        [StringValue("NRSP")]
+        CurrentVALREFEN_Post = 100004,
+        [StringValue("CCRS0A")]
+        CurrentCCRS_0A = 200000,
+        [StringValue("CCRS09")]
+        CurrentCCRS_09 = 200001,
+        [StringValue("CCRS17")]
+        CurrentCCRS_17 = 200002,
+        [StringValue("CCRS05")]
+        CurrentCCRS_05 = 200003,
+        [StringValue("CCRS01")]
+        CurrentCCRS_01 = 200005,
+        [StringValue("CCRS02")]
+        CurrentCCRS_02 = 200006,
+        [StringValue("CCRS03")]
+        CurrentCCRS_03 = 200007,
+        [StringValue("CCRS06")]
+        CurrentCCRS_06 = 200009,
+        [StringValue("CCRS07")]
+        CurrentCCRS_07 = 200010,
+        [StringValue("CCRS08")]
+        CurrentCCRS_08 = 200011,
+        [StringValue("MHRSA")]
+        CurrentMHRSA = 300000,
+        [StringValue("MHRSS")]
+        CurrentMHRSS = 300001,
+        [StringValue("MHRSC")]
+        CurrentMHRSC = 300002,
+        [StringValue("MHRSQ")]
+        CurrentMHRSQ = 300003,
+        [StringValue("MHRSD")]
+        CurrentMHRSD = 300004,
+        [StringValue("CCMR")]
+        CurrentZENVAFEN_Register = 400000,
+        [StringValue("CCMN")]
+        CurrentZENVAFEN_NDFP = 410000,
+        [StringValue("CCMA")]
+        CurrentZENVAFEN_Activity = 420000,
+        [StringValue("OCANC")]
+        CurrentOCAN_Core = 600000,
+        [StringValue("OCANS")]
+        CurrentOCAN_Self = 600001,
+        [StringValue("OCANF")]
+        CurrentOCAN_Full = 600002,
+        [StringValue("IRRS01")]
+        CurrentIRRS_01 = 700000,
+        [StringValue("IRRS02")]
+        CurrentIRRS_02 = 700001,
+        [StringValue("IRRS03")]
+        CurrentIRRS_03 = 700002,
+        [StringValue("IRRS04")]
+        CurrentIRRS_04 = 700003,
+        [StringValue("IRRS05")]
+        CurrentIRRS_05 = 700004,
+        [StringValue("IRRS06")]
+        CurrentIRRS_06 = 700005,
+        [StringValue("IRRS0R")]
+        CurrentIRRS_0R = 700015,
+        /// <summary>
+        /// History entries carry the text " H" after the code, or " H9" for the 2010000-2030000
+        /// range.
+        /// </summary>
+        [StringValue("DAD H")]
+        HistoryDAD = 1010000,
+        [StringValue("SDS H")]
+        HistorySDS = 1020000,
+        [StringValue("NACRS3 H")]
+        HistoryNACRS3 = 1030000,
+        [StringValue("NACRS1 H")]
+        HistoryNACRS1 = 1030001,
+        [StringValue("NACRS2 H")]
+        HistoryNACRS2 = 1030002,
+        [StringValue("CJRRH H")]
+        HistoryCJRRH = 1040000,
+        [StringValue("CJRRK H")]
+        HistoryCJRRK = 1050000,
+        [StringValue("NRSA H")]
+        HistoryVALREFEN_Admit = 1100000,
+        [StringValue("NRSD H")]
+        HistoryVALREFEN_Disch = 1110000,
+        [StringValue("NRSI H")]
+        HistoryVALREFEN_Interim = 1110001,
+        [StringValue("NRSF H")]
+        HistoryVALREFEN_Follow = 1120000,
+        [StringValue("NRSP H")]
+        HistoryVALREFEN_Post = 1120001,
+        [StringValue("MDSA H")]
+        HistoryMDS_Admit = 1200000,
+        [StringValue("MDSU H")]
+        HistoryMDS_Update = 1210000,
+        [StringValue("MDSQ H")]
+        HistoryMDS_Quart = 1220000,
+        [StringValue("MDSF H")]
+        HistoryMDS_Full = 1230000,
+        [StringValue("MDSD H")]
+        HistoryMDS_Disch = 1240000,
+        [StringValue("MHRSF H")]
+        HistoryMHRS_Full = 1300000,
+        [StringValue("MHRSS H")]
+        HistoryMHRS_Short = 1310000,
+        [StringValue("MHRSQ H")]
+        HistoryMHRS_Quart = 1320000,
+        [StringValue("MHRSC H")]
+        HistoryMHRS_Change = 1330000,
+        [StringValue("MHRSD H")]
+        HistoryMHRS_Disch = 1340000,
+        [StringValue("CCMR H")]
+        HistoryZENVAFEN_Register = 1400000,
+        [StringValue("CCMN H")]
+        HistoryZENVAFEN_NDFP = 1410000,
+        [StringValue("CCMA H")]
+        HistoryZENVAFEN_Activity = 1420000,
+        [StringValue("DAD H9")]
+        HistoryDAD9 = 2010000,
+        [StringValue("SDS H9")]
+        HistorySDS9 = 2020000,
+        [StringValue("NACRS H9")]
+        HistoryNACRS9 = 2030000,
+    }
+
+    public enum eModuleOwner
+    {
+        Free = 0,
+        Find = 1,
+        ControlFile = 2,
+        EMT = 3,
+        Module = 11,
+        System = 12,
+        Interface = 13,
+        AutoCode = 14,
+        Grouper = 15,
+        FileCreateBatch = 16,
+        ChartManagement = 17,
+        Profile = 18,
+        FileCreateRecord = 19
+    }
+
+    public enum eModuleState
+    {
+        Template = 0,
+        Idle = 1,
+        InUse = 2
+    }
+
+    /// <summary>
+    /// The numeric values match the base ids in eModuleID, so a module id and its type share the
+    /// same leading range, e.g. CCRS = 200000.
+    /// </summary>
+    public enum eModuleType
+    {
+        [StringValue("NONE")]
+        None = 0,
+        [StringValue("CPI")]
+        CPI = 1,
+        [StringValue("DAD")]
+        DAD = 10000,
+        [StringValue("SDS")]
+        SDS = 20000,
+        [StringValue("NACRS")]
+        NACRS = 30000,
+        [StringValue("CJRRH")]
+        CJRRH = 40000,
+        [StringValue("CJRRK")]
+        CJRRK = 50000,
+        [StringValue("VALREFEN")]
+        VALREFEN = 100000,
+        [StringValue("CCRS")]
+        CCRS = 200000,
+        [StringValue("MHRS")]
+        MHRS = 300000,
+        [StringValue("ZENVAFEN")]
+        ZENVAFEN = 400000,
+        [StringValue("OCAN")]
+        OCAN = 600000,
+        [StringValue("IRRS")]
+        IRRS = 700000,
+        [StringValue("VOL")]
+        VOL = 2040000,
+        [StringValue("VH")]
+        VHIST = 2050000,
+        [StringValue("LOC")]
+        LOC = 2060000,
+        [StringValue("DEF")]
+        DEF = 2070000,
+        [StringValue("ROI")]
+        ROI = 2080000
+    }
+
+    /// <summary>
+    /// No member is 0, so default(eNeedForUserDefined) is not a named member.
+    /// </summary>
+    public enum eNeedForUserDefined
+    {
+        NEEDED = 1,
+        NOT_NEEDED = 2,
+        GALNEVIK_CustomeScreen = 3
+    }
+
+    /// <summary>
+    /// The values run from 0 to 11 with no gaps.
+    /// </summary>
+    public enum eNeedUserResponseType
+    {
+        ShowProviderServiceList = 0,
+        ShowIntervProviderServiceList = 1,
+        ShowIntervAnaestheticServiceList = 2,
+        ShowMADEProviderServiceList = 3,
+        ShowConsultServiceList = 4,
+        CheckDiagnosisLinks = 5,
+        ChecInterventionLinks = 6,
+        CheckPatientServiceLinks = 7,
+        CheckDeficiencyLinks = 8,
+        RemoveCJRR = 9,
+        ShowNonPhysicianAssessmentService = 10,
+        ShowSpecialistRequestService = 11
+    }
+
+    /// <summary>
+    /// Unknown is 0, so an unset operation reads as Unknown.
+    /// </summary>
+    public enum eOperation
+    {
+        Unknown = 0,
+        Read = 1,
+        New = 2,
+        Edit = 3,
+        Save = 4,
+        Delete = 5,
+        Recover = 6,
+        Purge = 7,
+        Print = 8,
+        Submit = 9,
+        Correct = 10,
+        Close = 11,
+        Modified = 12
+    }
+
+    public enum eOperationAccess
+    {
+        No = 0,
+        Yes = 1
+    }
+
+    /// <summary>
+    /// Every value is set explicitly from 0 to 42 with no gaps, so new members can be appended
+    /// without renumbering existing ones.
+    /// </summary>
+    public enum eOperationElement
+    {
+        IsIdleMode = 0,
+        IsReadMode = 1,
+        WarnDuplicateRecord = 2,
+        InvalidOperationAccess = 3,
+        InvalidModuleUpdate = 4,
+        InvalidHospitalLink = 5,
+        InvalidLockDownDate = 6,
+        InvalidRecordLock = 7,
+        InvalidRecordHold = 8,
+        InvalidRecordBatch = 9,
+        InvalidDuplicateRecord = 10,
+        InvalidChildRecord = 11,
+        InvalidDeleteLock = 12,
+        FileCreated = 13,
+        NeedDefaultChart = 14,
+        NeedDefaultLink = 15,
+        IsCompletePrompt = 16,
+        InvalidEditSubmit = 17,
+        IsRecordSubmit = 18,
+        IsSubmitPendingPrompt = 19,
+        IsCorrectPendingPrompt = 20,
+        IsUpdatePendingPrompt = 21, 
+        IsCorrectPendingDelete = 22,
+        IsChartUpdatePending = 23,
+        IsVerifyLevel3 = 24,
+        IsFileCreateLevel3 = 25,
+        IsFileCreate = 26,
+        IsFileCorrectPrompt = 27,
+        IsFileCorrectDelete = 28,
+        NACRSLevelNotMatch = 29,
+        NACRSLiteFlag = 30,
+        NACRSLiteFileL0 = 31,
+        NACRSLiteFileL3 = 32,
+        HasChildRecords = 33,
+        LaunchDeficiency = 34,
+        LaunchLocator = 35,
+        LaunchCJRR = 36,
+        HL7OutSend = 37,
+        AssessmentLink = 38,
+        InvalidAdmissionDate = 39,
+        NoEditHistorical = 40,
+        IsNoVerifyClinicHist = 41,
+        IsNoSaveClinicHist = 42
+    }
+}

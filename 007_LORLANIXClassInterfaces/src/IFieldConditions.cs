@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows;
+using LORLANIX.Core;
+
+namespace LORLANIX.ClassInterfaces
+{
+    /// <summary>
+    /// The field conditions, looked up by a string key.
+    /// </summary>
+    public interface IFieldConditions : IEnumerable<IFieldCondition>, IDisposable
+    {
+
+        Int32 Count { get; }
+
+        IFieldCondition this[String key] { get; }
+
+        void Include(IFieldCondition condition);
+
+    }
+
+
+
+}

@@ -1,0 +1,10 @@
+namespace LORLANIX.ClassInterfaces;
+
+public enum eWorkBookType
+{
+    /// <summary>
+    /// Implicit values: cjrrUse 0, cjrrClear 1.
+    /// </summary>
+    cjrrUse,
+    cjrrClear
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Text;
+using LORLANIX.DataAccess;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.Utility
+{
+    internal class cBatchCheckCIHI_MHRS : IBatchCheck
+    {
+        public cBatchCheckCIHI_MHRS()
+        {
+        }
+
+        public bool Check(IModule module, IFileSettings fileSettings)
+        {
+            if (
+                (fileSettings == null) || 
+                (module == null) || 
+                (module.CoreController.CoreControlDetail == null)
+               )
+            {
+                return false;
+            }
+            using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(CheckSQL(fileSettings, module)))
+            {
+                if ((ds == null) || (ds.Tables[0].Rows.Count == 0))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        public DataSet List(IModule module, IFileSettings fileSettings)
+        {
+            if (
+                (fileSettings == null) || 
+                (module == null) || 
+                (module.CoreController.CoreControlDetail == null)
+               )
+            {
+                return null;
+            }
+            return cDataAccess.GetInstance().RetrieveStatement(ListSQL(fileSettings, module));
+        }
+
+        private static ICommand CheckSQL(IFileSettings fileSettings, IModule module)
+        {
+            StringBuilder str = new StringBuilder();
+            str.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
+            str.Append(SQLClause(fileSettings, module));
+            return new cCommand(eCommandType.Text, str.ToString(), "");
+        }
+
+        private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
+        {
+            StringBuilder str = new StringBuilder();
+            str.Append(" select isnull(a.UserName, '') + ': ' + isnull(p.UserDescription, '') as [User], (case when State = 3 then 'Edit' else 'Read' end) as [State] ");
+            str.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
+            str.Append(SQLClause(fileSettings, module));
+            return new cCommand(eCommandType.Text, str.ToString(), "");
+        }
+
+        private static string SQLClause(IFileSettings fileSettings, IModule module)
+        {
+            StringBuilder str = new StringBuilder();
+            str.Append(" inner join VH_Record r with (nolock) on l.RecordID = r.RecordID left join VH_Status s with(nolock) on r.RecordID = s.RecordID left join VH_Visit v with(nolock) on r.RecordID = v.RecordID ");
+            str.Append(" left join CPI_Record c with(nolock) on r.PatientID = c.RecordID ");
+            str.Append(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 300000 ");
+            str.Append(" and (((r.IsDelete is null or r.IsDelete = 0) and s.IsFileCreate = 312731) ");
+            str.Append(" or s.IsCorrect = 312742) ");
+            str.Append(" and v.InstitutionNumber = ");
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(" and v.VisitDate between ");
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(" and ");
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            return str.ToString();
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System.Data;
+using System.Linq;
+using System.Text;
+using LORLANIX.DataAccess;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.Utility
+{
+    /// <summary>
+    /// Batch check for CIHI VALREFEN Submit
+    /// </summary>
+    internal class cBatchCheckCIHI_VALREFEN : IBatchCheck
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public cBatchCheckCIHI_VALREFEN()
+        {
+            
+        }
+
+        /// <summary>
+        /// Check
+        /// </summary>
+        /// <param name="module"></param>
+        /// <param name="fileSettings"></param>
+        /// <returns></returns>
+        public bool Check(IModule module, IFileSettings fileSettings)
+        {
+            // Missing settings or a missing module give false, meaning no open records were found.
+            if (fileSettings == null || module == null || module.CoreController.CoreControlDetail == null)
+            {
+                return false;
+            }
+
+            // The data set is disposed straight away, because only whether any lock row exists
+            // matters here.
+            using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(CheckSQL(fileSettings, module)))
+            {
+                if (ds == null || ds.Tables[0].Rows.Count == 0)
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// List
+        /// </summary>
+        /// <param name="module"></param>
+        /// <param name="fileSettings"></param>
+        /// <returns></returns>
+        public DataSet List(IModule module, IFileSettings fileSettings)
+        {
+            // The caller disposes the returned data set, and it is null when the inputs are
+            // missing.
+            if (fileSettings == null || module == null || module.CoreController.CoreControlDetail == null)
+            {
+                return null;
+            }
+
+            return cDataAccess.GetInstance().RetrieveStatement(ListSQL(fileSettings, module));
+        }
+
+        #region SQL
+
+        /// <summary>
+        /// CheckSQL
+        /// </summary>
+        /// <param name="fileSettings"></param>
+        /// <param name="module"></param>
+        /// <returns></returns>
+        private static ICommand CheckSQL(IFileSettings fileSettings, IModule module)
+        {
+            StringBuilder strSQL = new StringBuilder();
+
+            strSQL.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
+            strSQL.Append(SQLClause(fileSettings, module));
+
+            return new cCommand(eCommandType.eText, strSQL.ToString(), "");
+        }
+
+        /// <summary>
+        /// ListSQL
+        /// </summary>
+        /// <param name="fileSettings"></param>
+        /// <param name="module"></param>
+        /// <returns></returns>
+        private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
+        {
+            StringBuilder strSQL = new StringBuilder();
+            
+            strSQL.Append(" select isnull(a.UserName, '') + ': ' + isnull(p.UserDescription, '') as [User], (case when State = 3 then 'Edit' else 'Read' end) as [State] "); 
+            // The inner join to USER_Authenticate hides locks held by users with no profile or
+            // authentication row.
+            strSQL.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
+            strSQL.Append(SQLClause(fileSettings, module));
+            
+            return new cCommand(eCommandType.eText, strSQL.ToString(), "");
+        }
+
+        /// <summary>
+        /// SQLClause
+        /// </summary>
+        /// <param name="fileSettings"></param>
+        /// <param name="module"></param>
+        /// <returns></returns>
+        private static string SQLClause(IFileSettings fileSettings, IModule module)
+        {
+            StringBuilder strSQL = new StringBuilder();
+
+            // CPI_Record is left-joined here, so a record whose patient row is missing still
+            // counts, unlike in the other checks.
+            strSQL.Append(" inner join VH_Record r with (nolock) on l.RecordID = r.RecordID inner join VH_Status s with (nolock) on r.RecordID = s.RecordID inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID left join CPI_Record c with (nolock) on r.PatientID = c.RecordID ");
+            // There is no filter on l.AppType here, so a lock row on a matching record counts
+            // whatever its lock AppType is.
+            strSQL.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 100000 ");
+            strSQL.Append(" and (r.AssessmentType = 9001 or r.AssessmentType = 9002 or r.AssessmentType = 9003)");
+            // The OR means a record with IsCorrect 9982 matches even if it is flagged deleted or
+            // has any file-create status.
+            strSQL.Append(" and (((r.IsDelete is null or r.IsDelete = 0) and s.IsFileCreate = 9971) ");
+            strSQL.Append(" or s.IsCorrect = 9982) ");
+            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
+            // This range filters on VisitDate rather than the admit or discharge date.
+            strSQL.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+
+            return strSQL.ToString();
+        }
+        
+        #endregion SQL
+    }
+}

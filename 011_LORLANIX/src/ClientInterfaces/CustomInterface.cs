@@ -1,0 +1,42 @@
+using System.Data;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.ClientInterfaces
+{
+    /// <summary>
+    /// Base class for custom interfaces that process one transmission against a layout.
+    /// </summary>
+    public abstract class CustomInterface
+    {
+        /// <summary>
+        /// Processes the transmission.
+        /// </summary>
+        /// <param name="layout">The layout.</param>
+        /// <param name="transmission">The transmission.</param>
+        public abstract IInterchangeResult Execute(ILayoutSet layout, ITransmission transmission);
+
+        /// <summary>
+        /// Determines whether [chart saved this chart already?] [the specified record identifier].
+        /// </summary>
+        /// <param name="recordID">The record identifier.</param>
+        /// <returns>
+        ///   <c>true</c> if [chart saved this chart already?] [the specified record identifier]; otherwise, <c>false</c>.
+        /// </returns>
+        protected bool CoderSaved(long recordID)
+        {
+            // Reads IsUserSave for the record. A missing row or NULL maps to None, which counts as
+            // not saved.
+            var sql = "select IsUserSave from VH_Record where RecordID = @RecordID";
+            var cmd = new cCommand(eCommandType.scalar, sql);
+            cmd.Parameters.Include(new cParameter("@RecordID", DbType.Int64, 0, recordID));
+            var obj = cDataAccess.GetInstance().ExecuteScalar(cmd);
+            var strValue = (obj == null || obj == System.DBNull.Value) ? null : obj.ToString();
+            // Values that don't parse to eUserSavedStatus also fall back to None, so only an exact
+            // Saved status returns true.
+            var status = cCommonMethods.ParseEnum<eUserSavedStatus>(strValue, eUserSavedStatus.None);
+            return status == eUserSavedStatus.Saved;
+        }
+    }
+}

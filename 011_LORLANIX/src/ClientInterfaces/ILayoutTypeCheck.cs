@@ -1,0 +1,7 @@
+namespace LORLANIX.ClientInterfaces
+{
+    public interface ILayoutTypeCheck
+    {
+        bool IsMatch(ILayoutSet layout, ITransmission transmission);
+    }
+}

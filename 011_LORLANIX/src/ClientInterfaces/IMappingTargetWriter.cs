@@ -1,0 +1,7 @@
+namespace LORLANIX.ClientInterfaces
+{
+    public interface IMappingTargetWriter
+    {
+        void Write(MappingSource source);
+    }
+}

@@ -1,0 +1,11 @@
+namespace LORLANIX.ClientInterfaces
+{
+    public interface IMyLayoutSet
+    {
+        ILayout Chart { get; }
+
+        ILayout Visit { get; }
+
+        void DoThatThang();
+    }
+}

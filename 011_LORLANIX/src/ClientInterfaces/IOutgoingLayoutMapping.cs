@@ -1,0 +1,9 @@
+using LORLANIX.ClientInterfaces.WinRecs;
+
+namespace LORLANIX.ClientInterfaces
+{
+    public interface IOutgoingLayoutMapping : ILayoutMapping
+    {
+        MappingSource.WinRecsMappingSource WinRecsSource { get; }
+    }
+}

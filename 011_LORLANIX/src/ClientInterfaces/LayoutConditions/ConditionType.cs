@@ -1,0 +1,8 @@
+namespace LORLANIX.ClientInterfaces.LayoutConditions
+{
+    enum ConditionType
+    {
+        LayoutDiscovery = 1,
+        RecordValidator = 2,
+    }
+}

@@ -1,0 +1,40 @@
+using System.Data;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.ClientInterfaces;
+
+public static class cSearchRecord_JALRARO_A08_2
+{
+    /// <summary>
+    /// Matches on chart, institution and encounter number, limited to AppType 10000 or 30000. If
+    /// several match, the latest admit date wins.
+    /// </summary>
+    public static DataSet Execute(string chartNumber, string institutionNumber, string enc)
+    {
+        var query = cDataAccess.GetInstance();
+        return query.RetrieveStatement(Command(chartNumber, institutionNumber, enc));
+    }
+
+    private static ICommand Command(string chartNumber, string institutionNumber, string enc)
+    {
+        var cmd = new cCommand(eCommandType.Query, @"
+select top 1 VH_Record.RecordID 
+from VH_Record with (nolock) 
+inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
+inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 
+inner join INST_LookUp with (nolock) on INST_LookUp.RecordID = VH_Visit.InstitutionNumber 
+inner join INST_Interchange with (nolock) on INST_LookUp.RecordID = INST_Interchange.RecordID 
+where CPI_Record.ChartNumber = @chartNumber 
+and INST_Interchange.InterchangeCode = @institutionNumber 
+and VH_Visit.EncounterNumber = @enc 
+and VH_Record.AppType in (10000, 30000)
+order by VH_Visit.AdmitDate desc");
+
+        cmd.Parameters.Include(new cParameter("@chartNumber", DbType.String, 50, chartNumber));
+        cmd.Parameters.Include(new cParameter("@institutionNumber", DbType.String, 50, institutionNumber));
+        cmd.Parameters.Include(new cParameter("@enc", DbType.String, 50, enc));
+
+        return cmd;
+    }
+}

@@ -1,0 +1,9 @@
+namespace LORLANIX.ClientInterfaces
+{
+    public enum eElementJustification
+    {
+        None = 0,
+        Left = 1,
+        Right = 2,
+    }
+}

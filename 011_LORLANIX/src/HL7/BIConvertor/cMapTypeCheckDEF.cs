@@ -1,0 +1,16 @@
+using LORLANIX.ClientInterfaces.Transmission;
+
+namespace LORLANIX.HL7.BIConvertor;
+
+public class cMapTypeCheckDEF : IMapTypeCheck
+{
+    public bool Check(HL7Transmission transmission)
+    {
+        // Only R01 and R02 acknowledgements qualify.
+        if (transmission.ProcessEvent == HL7EventType.HL7ACK_R01 || transmission.ProcessEvent == HL7EventType.HL7ACK_R02)
+        {
+            return true;
+        }
+        return false;
+    }
+}

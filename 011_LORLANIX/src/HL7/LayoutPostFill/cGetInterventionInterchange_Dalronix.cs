@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+using System.Text;
+
+namespace LORLANIX.HL7.LayoutPostFill;
+
+public static class cGetInterventionInterchange_Dalronix
+{
+    /// <summary>
+    /// Returns the LookUpNote of the first matching nurse-area interchange row, or an empty string
+    /// on no match or failure.
+    /// </summary>
+    public static string Execute(string nurseArea, string searchDate)
+    {
+        using var dataSet = Fetch(nurseArea, searchDate);
+        return (dataSet == null || dataSet.Tables[0].Rows.Count == 0) ? "" : dataSet.Tables[0].Rows[0][0].ToString();
+    }
+
+    private static DataSet Fetch(string nurseArea, string searchDate)
+    {
+        try
+        {
+            using var dataAccess = cDataAccess.GetInstance();
+
+            return dataAccess.RetrieveStatement(Command(nurseArea, searchDate));
+        }
+        catch
+        {
+            return null;
+        }
+    }
+
+    private static ICommand Command(string nurseArea, string searchDate)
+    {
+        var commandText = new StringBuilder();
+
+        commandText.AppendLine($"select a.LookUpNote from LU_LookUps a inner join LU_LookUp_Interchange x on a.RecordID = x.RecordID and a.LookUpID = x.LookUpID  ");
+        commandText.AppendLine($"where a.lookupid = 38715 and x.InterchangeCode = @NurseArea ");
+
+        // An empty searchDate drops the validity-date filter, so any row regardless of its date
+        // window can match; a null searchDate throws here, outside the try in Fetch.
+        if (searchDate.Length > 0)
+        {
+            commandText.AppendLine($"and @SearchDate between validfrom and validto ");
+        }
+
+        var command = new cCommand(eCommandType.Text, commandText.ToString());
+
+        // A null nurse area is sent as an empty string, not as DBNULL.
+        command.Parameters.Include(new cParameter("@NurseArea", DbType.String, 50, nurseArea ?? ""));
+
+        if (searchDate.Length > 0)
+        {
+            command.Parameters.Include(new cParameter("@SearchDate", DbType.String, 50, searchDate));
+        }
+
+        return command;
+    }
+}

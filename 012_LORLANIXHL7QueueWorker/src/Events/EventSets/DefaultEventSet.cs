@@ -1,0 +1,39 @@
+namespace LORLANIX.HL7.QueueWorker.Events.EventSets
+{
+    /// <summary>
+    /// Uses the stock handler for every event type; the site-specific sets differ from this only
+    /// where they substitute a custom handler.
+    /// </summary>
+    internal class DefaultEventSet : AbstractEventSet, IEventSet
+    {
+        public DefaultEventSet()
+        {
+            A01 = new A01();
+            A02 = new A02();
+            A03 = new A03();
+            A04 = new A04();
+            A05 = new A05();
+            A06 = new A06();
+            A07 = new A07();
+            A08 = new A08();
+            A10 = new A10();
+            A11 = new A11();
+            A12 = new A12();
+            A13 = new A13();
+            A18 = new A18();
+            A23 = new A23();
+            A28 = new A28();
+            A31 = new A31();
+            A32 = new A32();
+            A34 = new A34();
+            A35 = new A35();
+            A36 = new A36();
+            A39 = new A39();
+            A40 = new A40();
+            A41 = new A41();
+            A44 = new A44();
+            A45 = new A45();
+            T03 = new T03();
+        }
+    }
+}

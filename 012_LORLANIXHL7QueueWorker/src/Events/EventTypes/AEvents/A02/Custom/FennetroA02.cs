@@ -1,0 +1,215 @@
+namespace LORLANIX.HL7.QueueWorker.Events.EventTypes.AEvents.A02.Custom
+{
+    using System.Linq;
+
+    using LORLANIX.Common;
+    using LORLANIX.ClassInterfaces;
+    using LORLANIX.ClientInterfaces;
+    using LORLANIX.ClientInterfaces.Plugin;
+    using LORLANIX.ClientInterfaces.LayoutPostFill;
+    using LORLANIX.HL7.BIConvertor;
+
+    internal partial class FennetroA02 : HL7Event, IA02
+    {
+        /// <summary>
+        /// Set at the start of OnProcessEvent; every private helper reads it, so none may run
+        /// before that call.
+        /// </summary>
+        private EventProcessor _eventProcessor;
+        public override HL7EventType EventType => HL7EventType.A02;
+
+        /// <summary>
+        /// Only Acute maps to a module; Emergency and Trauma are rejected with a wrong-type log,
+        /// and any other type is logged as unknown.
+        /// </summary>
+        public override eModuleID GetModuleID(EventProcessor eventProcessor)
+        {
+            var moduleType = eventProcessor.GetModuleType();
+            switch (moduleType)
+            {
+                case eModuleType.Acute:
+                    return eModuleID.Acute;
+                case eModuleType.Emergency:
+                case eModuleType.Trauma:
+                    eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only");
+                    return eModuleID.Invalid;
+            }
+            eventProcessor.LogErrorUnknownModuleType(moduleType);
+            return eModuleID.Invalid;
+        }
+
+
+        protected override void OnProcessEvent(EventProcessor eventProcessor)
+        {
+            _eventProcessor = eventProcessor;
+            _eventProcessor.CheckModuleID();
+            // Even after GetModuleID, only AcuteCCR proceeds; an Acute module ID alone stops here.
+            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.AcuteCCR)
+            {
+                _eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only");
+                return;
+            }
+            var @record = _eventProcessor.GetRecord(_eventProcessor.MapFieldList.ModuleID);
+            var recordKey = _eventProcessor.GetVisitRecordKey(@record, Layout.VisitLayout, Transaction.Transmission, EventType);
+            ProcessRecord_Abstract(recordKey, @record);
+            // Closed on every path, including when ProcessRecord_Abstract returned early after a
+            // failed check.
+            _eventProcessor.CloseRecord(@record);
+        }
+
+        private void ProcessRecord_Abstract(long recordKey, IWinRecsRecord record)
+        {
+            // Set before validation so a rejected message still reports the record key it was
+            // looked up with.
+            _eventProcessor.HL7.InterchangeResult = new InterchangeResult(0, recordKey);
+            if (!Validate(recordKey, record)) return;
+            // Blocks on the async API call by reading Result.
+            _eventProcessor.HL7.InterchangeResult.PatientId = _eventProcessor.Api.GetRecordPatientId(record).Result;
+            if (record.IsSubmitFileCreated)
+            {
+                _eventProcessor.LogError("Could not transfer patient (Record was submitted)", record, 0, recordKey);
+                return;
+            }
+            // Order matters: the record is put in edit state first, transfer fields are written,
+            // then post-fill runs on the filled values before verify and save.
+            EditModule(record);
+            RunPatientTransfer(record);
+            RunScuTransfers(record);
+            RunPostFill(record);
+            VerifyAndSaveModule(record);
+            _eventProcessor.LogSuccess(record);
+            _eventProcessor.InsertInterchangeAudit(recordKey);
+        }
+
+        private void EditModule(IWinRecsRecord record)
+        {
+            record.Edit();
+        }
+
+        private void VerifyAndSaveModule(IWinRecsRecord record)
+        {
+            // Saves nothing unless Edit actually put the record into edit state.
+            if (!record.IsEditRecordState) return;
+            _eventProcessor.Api.VerifyRecord(record);
+            _eventProcessor.Api.SaveRecord(record);
+        }
+
+        private bool Validate(long recordKey, IWinRecsRecord record)
+        {
+            // A negative key means several visits matched and zero means none; both stop before
+            // the record is loaded.
+            if (recordKey < 0)
+            {
+                _eventProcessor.LogError("Could not transfer patient (multiple matching records returned)", record);
+                return false;
+            }
+            if (recordKey == 0)
+            {
+                _eventProcessor.LogError("Could not transfer patient (no matching record returned)", record);
+                return false;
+            }
+            if (!ModuleRecordFiller.Execute(_eventProcessor.InterchangeMessages, _eventProcessor.Api, record, recordKey))
+            {
+                _eventProcessor.LogError("Could not transfer patient (load record failed)", record, 0, recordKey);
+                return false;
+            }
+            return true;
+        }
+
+        private void RunPatientTransfer(IWinRecsRecord record)
+        {
+            // Returns 0 when the message code already appears on the record, so a repeated
+            // transfer adds nothing.
+            var occurrence = GetNextOccurrencePatientService(record, MapFieldType.TRN_PREV_CODE, "FK10902", "FK10903");
+            if (occurrence <= 0) return;
+            UpdateFieldValue(record, occurrence, MapFieldType.SC_APR_DATETIME, "FK10906");
+            UpdateFieldValue(record, occurrence, MapFieldType.SC_ID, "FK10907");
+            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_CODE, "FK10903");
+            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_COMING_FROM, "FK10908");
+            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_LOCATION, "FK10909");
+            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_TIME_IN, "FK10910");
+            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_TIME_OUT, "FK10911");
+            // For the previous occurrence, fills a missing time-in or time-out from the message
+            // only when the new value is a date and the stored one is not. With occurrence 1 the
+            // read uses index 0, but the write is skipped.
+            var xfield = record.GetSystemValue("FK10910", occurrence - 1);
+            var newvalue = GetMessageItemValue(MapFieldType.TRN_PREV_COMING_FROM);
+            if (occurrence > 1 && !xfield.IsDate() && newvalue.IsDate()) record.SetSystemValue("FK10910", occurrence - 1, newvalue);
+            xfield = record.GetSystemValue("FK10911", occurrence - 1);
+            newvalue = GetMessageItemValue(MapFieldType.TRN_PREV_LOCATION);
+            if (occurrence > 1 && !xfield.IsDate() && newvalue.IsDate()) record.SetSystemValue("FK10911", occurrence - 1, newvalue);
+        }
+
+        private void RunScuTransfers(IWinRecsRecord record)
+        {
+            // SCU entries change only on records never saved by a user and only for the
+            // scheduling-update recode.
+            if (record.IsSavedByUser) return;
+            if (_eventProcessor.HL7.EventRecode != HL7EventRecodeType.QueryOrderedNoDodSchedulingUpdate) return;
+            ModifyScu(record);
+        }
+
+        private void RunPostFill(IWinRecsRecord record)
+        {
+            // Post-fill runs only for records saved by the system, so user edits are not
+            // overwritten by layout defaults.
+            if (!record.IsSavedBySystem) return;
+            LayoutPostFillFactory.Create(Layout.VisitLayout, record.ModuleType).Execute(Layout.VisitLayout, record, Transaction.Transmission);
+        }
+
+        private int GetNextOccurrencePatientService(IWinRecsRecord record, MapFieldType mapField, string occurrenceKey, string xfieldKey)
+        {
+            var field = _eventProcessor.MapFieldList[mapField];
+            if (field is null) return 0;
+            var occurrences = record.GetOccurrenceCount(occurrenceKey);
+            var isLookUp = record.FieldIsLookUp(xfieldKey);
+            var mapValue = field.GetValue(_eventProcessor.HL7);
+            string value;
+            // Lookup fields are compared by lookup ID, so the incoming code is turned into its ID
+            // first, and stored values are parsed to long before comparing.
+            if (isLookUp) value = record.FindLookupIdByInterfaceIn(xfieldKey, mapValue).ToString(); else value = mapValue;
+            for (var current = 1; current <= occurrences; current++)
+            {
+                var xfieldValue = record.GetSystemValue(xfieldKey, current);
+                if (isLookUp && value == xfieldValue.ParseLong().ToString()) return 0;
+                if (!isLookUp && value == xfieldValue) return 0;
+            }
+            // A single existing occurrence whose field is still blank is reused rather than
+            // followed by a new one.
+            if (occurrences == 1 && record.OccurrenceExists(xfieldKey, occurrences) && record.GetValidateValue(xfieldKey, occurrences).Length == 0)
+            {
+                return 1;
+            }
+
+            // If the code field has no occurrence at the current count, one is created for that
+            // field; otherwise a new group occurrence is added.
+            if (!record.OccurrenceExists(xfieldKey, occurrences)) return record.CreateOccurrence(xfieldKey);
+            return record.CreateOccurrence(occurrenceKey);
+        }
+
+        private string GetMessageItemValue(MapFieldType mapField)
+        {
+            var field = _eventProcessor.MapFieldList[mapField];
+            // A missing map field or null value gives an empty string, so callers can test Length
+            // safely.
+            return field != null ? field.GetValue(_eventProcessor.HL7)?.Trim() ?? "" : "";
+        }
+
+        private void UpdateFieldValue(IWinRecsRecord record, int occurrence, MapFieldType mapField, string fieldKey)
+        {
+            var field = _eventProcessor.MapFieldList[mapField];
+            // Unmapped fields are skipped, leaving the stored value as is.
+            if (field != null) record.SetInterfaceInValue(fieldKey, occurrence, field.GetValue(_eventProcessor.HL7));
+        }
+
+        private bool NoneHasValue(params MapFieldType[] fields)
+        {
+            return !AnyHasValue(fields);
+        }
+
+        private bool AnyHasValue(params MapFieldType[] fields)
+        {
+            return fields.Any(f => GetMessageItemValue(f).Length > 0);
+        }
+    }
+}

@@ -1,0 +1,316 @@
+using System;
+using System.Linq;
+using CSharpFunctionalExtensions;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.ClientInterfaces;
+
+using LORLANIX.ClientInterfaces.Plugin;
+using LORLANIX.ClientInterfaces.LayoutPostFill;
+using LORLANIX.Common;
+using LORLANIX.DataAccess;
+using LORLANIX.HL7.BIConvertor;
+using LORLANIX.Tools;
+
+namespace LORLANIX.HL7.QueueWorker
+{
+    /// <summary>
+    /// Same transfer handling as A02, but with no transfer worksheet step.
+    /// </summary>
+    class PrivoLixA02 :
+        HL7Event,
+        IA02
+    {
+        private EventProcessor _eventProcessor;
+
+        public override HL7EventType EventType => HL7EventType.PatientTransfer_A02;
+
+        public override eModuleID GetModuleID(EventProcessor eventProcessor)
+        {
+            switch (eventProcessor.GetModuleType())
+            {
+                case eModuleType.Acute:
+                    return eModuleID.Acute;
+
+                case eModuleType.Psych:
+                case eModuleType.ED:
+                    // Psych and ED records are rejected; Layout may be null here, so key details
+                    // are read only when a layout exists.
+                    eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only " + (Layout == null ? "[No Layout was loaded for this event] " : Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout)));
+                    return eModuleID.Null;
+
+                default:
+                    eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
+                    return eModuleID.Null;
+            }
+        }
+
+        protected override void OnProcessEvent(
+            EventProcessor eventProcessor)
+        {
+            // Set _eventProcessor to the one passed as a parameter
+            _eventProcessor = eventProcessor;
+
+            _eventProcessor.CheckModuleID();
+
+            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.Acute)
+            {
+                _eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only " + Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout));
+                return;
+            }
+
+            IWinRecsRecord record = _eventProcessor.GetRecord(
+                 _eventProcessor.MapFieldList.ModuleID);
+
+            long recordKey = _eventProcessor.GetVisitRecordKey(
+                record,
+                Layout.VisitLayout,
+                Transaction.Transmission,
+                EventType);
+
+            // The record is closed after processing even when processing stops early after a
+            // logged error.
+            ProcessRecord_Abstract(recordKey, record);
+
+            _eventProcessor.CloseRecord(record);
+        }
+
+        private void ProcessRecord_Abstract(long recordKey, IWinRecsRecord record)
+        {
+            _eventProcessor.HL7.InterchangeResult = new InterchangeResult(0, recordKey);
+
+            if (Validate(recordKey, record) == false)
+                return;
+
+            _eventProcessor.HL7.InterchangeResult.PatientId = _eventProcessor.Api.GetRecordPatientId(record).Result;
+
+            // A record whose submit file has been created is logged and left unchanged.
+            if (record.IsSubmitFileCreated == true)
+            {
+                _eventProcessor.LogError("Could not transfer patient (Record was submitted) " + Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout), record, 0, recordKey);
+                return;
+            }
+
+            EditModule(record);
+
+            // Get the next available occurrence
+            int occ = GetNextOccurrence(record, MapFieldType.AdmissionFacilityID, "FK10902", "FK10906");
+
+            RunPatientTransfer(record, occ);
+            RunScuTransfers(record, occ);
+            // Unlike A02 there is no worksheet step between the SCU changes and post-fill.
+            RunPostFill(record);
+
+            VerifyAndSaveModule(record);
+
+            _eventProcessor.LogSuccess(record);
+
+            _eventProcessor.InsertInterchangeAudit(recordKey);
+        }
+
+        private void EditModule(IWinRecsRecord record)
+        {
+            record.Edit();
+        }
+
+        private void VerifyAndSaveModule(IWinRecsRecord record)
+        {
+            // Verify and save run only while the record is still in edit state.
+            if (record.IsEditRecordState)
+            {
+                _eventProcessor.Api.VerifyRecord(record);
+                _eventProcessor.Api.SaveRecord(record);
+            }
+        }
+
+        private bool Validate(long recordKey, IWinRecsRecord record)
+        {
+            // Check the record key
+            if (recordKey < 0)
+            {
+                _eventProcessor.LogError("Could not transfer patient (multiple matching records returned) " + Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout), record, 0, 0);
+                return false;
+            }
+
+            // Check the record key
+            if (recordKey == 0)
+            {
+                _eventProcessor.LogError("Could not transfer patient (no matching record returned) " + Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout), record, 0, 0);
+                return false;
+            }
+
+            // Load the module record
+            if (ModuleRecordFiller.Execute(_eventProcessor.InterchangeMessages, _eventProcessor.Api, record, recordKey) == false)
+            {
+                _eventProcessor.LogError("Could not transfer patient (load record failed) " + Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout), record, 0, recordKey);
+                return false;
+            }
+
+            return true;
+        }
+
+        private void RunPatientTransfer(IWinRecsRecord record, int occurrence)
+        {
+            // Records already saved by a user are left unchanged.
+            if(record.IsSavedByUser)
+                return;
+
+            if (occurrence > 0)
+            {
+                UpdateFieldValue(
+                    record,
+                    occurrence,
+                    MapFieldType.AdmissionFacilityID,
+                    "FK10906");
+
+                UpdateFieldValue(
+                    record,
+                    occurrence,
+                    MapFieldType.PtLocationAdmissionAssignedLOCATION,
+                    "FK10907");
+
+                UpdateFieldValue(
+                    record,
+                    occurrence,
+                    MapFieldType.HospitalService,
+                    "FK10903");
+
+                UpdateFieldValue(
+                    record,
+                    occurrence,
+                    MapFieldType.PtLocationAdmissionAssignedROOM,
+                    "FK10908");
+
+                UpdateFieldValue(
+                    record,
+                    occurrence,
+                    MapFieldType.PtLocationAdmissionAssignedBED,
+                    "FK10909");
+
+                UpdateFieldValue(
+                    record,
+                    occurrence,
+                    MapFieldType.PtLocationAdmissionDate,
+                    "FK10910");
+
+                UpdateFieldValue(
+                    record,
+                    occurrence,
+                    MapFieldType.PtLocationAdmissionTime,
+                    "FK10911");
+                
+                // Write the date/time back to the previous occurrence if it was empty
+                string transferDateString = record.GetSystemValue("FK10910", occurrence - 1);
+                // The date back-fill reads the value mapped as the assigned room and writes it
+                // only when it parses as a date and the previous value does not.
+                var transferDateMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedROOM);
+                if (occurrence > 1 && cCommonMethods.IsDate(transferDateString) == false && cCommonMethods.IsDate(transferDateMessageString))
+                    record.SetSystemValue("FK10910", occurrence - 1, transferDateMessageString);
+
+                string transferTimeString = record.GetSystemValue("FK10911", occurrence - 1);
+                var transferTimeMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedBED);
+                if (occurrence > 1 && cCommonMethods.IsDate(transferTimeString) == false && cCommonMethods.IsDate(transferTimeMessageString))
+                    record.SetSystemValue("FK10911", occurrence - 1, transferTimeMessageString);
+            }
+        }
+
+        private void RunScuTransfers(IWinRecsRecord record, int occurrence)
+        {
+            if( record.IsSavedByUser )
+                return;
+
+            if (_eventProcessor.HL7.EventRecode == HL7EventRecodeType.ScuChange_SCU)
+                ModifyScu(record, occurrence);
+        }
+
+        private void RunPostFill(IWinRecsRecord record)
+        {
+            if (record.IsSavedBySystem == false)
+                return;
+
+            var postFill = LayoutPostFillFactory.Create(Layout.VisitLayout, record.ModuleType);
+            postFill.Execute(Layout.VisitLayout, record, Transaction.Transmission);
+        }
+
+        private int GetNextOccurrence(IWinRecsRecord record, MapFieldType mapField, string occurrenceKey, string xfieldKey)
+        {
+            MapField mapFieldObject = _eventProcessor.MapFieldList[mapField];
+
+            if (mapFieldObject == null)
+                return 0;
+
+            // The occurrence count is used as the index of the last occurrence.
+            int recordOccurrences = record.GetOccurrenceCount(occurrenceKey);
+
+            if (record.OccurrenceExists(xfieldKey, recordOccurrences))
+            {
+                cCommonMethods.ParseLong(record.GetSystemValue(xfieldKey, recordOccurrences));
+            }
+            else
+            {
+                recordOccurrences = record.CreateOccurrence(xfieldKey);
+            }
+
+            // Check if there are no occurences
+            if (record.OccurrenceExists(xfieldKey, recordOccurrences) == false)
+            {
+                recordOccurrences = record.CreateOccurrence(occurrenceKey);
+            }
+            else
+            {
+                long msgToLookupId = cCommonMethods.ParseLong(record.GetSystemValue(xfieldKey, recordOccurrences));
+
+                var inValue = mapFieldObject.GetValue(_eventProcessor.HL7);
+
+                // find the lookup id for the actual transfer from location, may not be the same as our to lookup
+                int actualFromLookupId = record.FindLookupIdByInterfaceIn(xfieldKey, inValue);
+
+                // A message location that resolves to the stored lookup id returns 0 so no
+                // duplicate row is written.
+                if (occurrenceKey != "FK10802" && msgToLookupId == actualFromLookupId)
+                {
+                    recordOccurrences = 0;
+                }
+                // Check if the last to location (from our point of view) is filled in
+                else if (msgToLookupId > 0)
+                {
+                    // Create a new occurrence
+                    recordOccurrences = record.CreateOccurrence(occurrenceKey);
+                }
+            }
+            return recordOccurrences;
+        }
+
+        private string GetMessageItemValue(MapFieldType mapField)
+        {
+            MapField mapFieldObject = _eventProcessor.MapFieldList[mapField];
+
+            // Unmapped fields and null values both return an empty string.
+            if (mapFieldObject != null)
+                return mapFieldObject.GetValue(_eventProcessor.HL7)?.Trim() ?? "";
+
+            return "";
+        }
+
+        private void UpdateFieldValue(IWinRecsRecord record, int occurrence, MapFieldType mapField, string fieldKey)
+        {
+            MapField mapFieldObject = _eventProcessor.MapFieldList[mapField];
+
+            // Check if this field is mapped
+            if (mapFieldObject != null)
+                record.SetInterfaceInValue(
+                    fieldKey,
+                    occurrence,
+                    mapFieldObject.GetValue(_eventProcessor.HL7));
+        }
+
+        private bool NoneHasValue(params MapFieldType[] fields)
+        {
+            return !AnyHasValue(fields);
+        }
+
+        private bool AnyHasValue(params MapFieldType[] fields)
+        {
+            return fields.Any(f => GetMessageItemValue(f).Length > 0);
+        }
+    }
+}

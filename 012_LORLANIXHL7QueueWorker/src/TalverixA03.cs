@@ -1,0 +1,21 @@
+using LORLANIX.Tools;
+using LORLANIX.DataAccess;
+using LORLANIX.HL7.BIConvertor;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.ClientInterfaces;
+
+using LORLANIX.ClientInterfaces.Plugin;
+using LORLANIX.Common;
+
+using LORLANIX.ClientInterfaces.LayoutPostFill;
+
+namespace LORLANIX.HL7.QueueWorker
+{
+    /// <summary>
+    /// Discharge reuses all TalverixA01 processing; only the event type differs.
+    /// </summary>
+    class TalverixA03 : TalverixA01, IA03
+    {
+        public override HL7EventType EventType => HL7EventType.PatientDischarge_A03;
+    }
+}

@@ -1,0 +1,21 @@
+using LORLANIX.Tools;
+using LORLANIX.DataAccess;
+using LORLANIX.HL7.BIConvertor;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.ClientInterfaces;
+
+using LORLANIX.ClientInterfaces.Plugin;
+using LORLANIX.Common;
+
+using LORLANIX.ClientInterfaces.LayoutPostFill;
+
+namespace LORLANIX.HL7.QueueWorker
+{
+    /// <summary>
+    /// Pre-registration reuses all TalverixA01 processing; only the event type differs.
+    /// </summary>
+    class TalverixA04 : TalverixA01, IA04
+    {
+        public override HL7EventType EventType => HL7EventType.PatientPreRegister_A04;
+    }
+}

@@ -1,0 +1,14 @@
+using LORLANIX.HL7.Parser.Framework.Enums;
+
+namespace LORLANIX.HL7.QueueWorker
+{
+    using Services.Common.DataAccess;
+
+    /// <summary>
+    /// Handles A08 by reusing TalverixA01 processing unchanged.
+    /// </summary>
+    internal class TalverixA08 : TalverixA01, IA08
+    {
+        public override HL7EventType EventType => HL7EventType.A08;
+    }
+}

@@ -1,0 +1,27 @@
+using LORLANIX.ClassInterfaces;
+using System;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// State class that validates Aboriginal Identity Status
+    /// </summary>
+    [Serializable]
+    public class CCRS_AboriginalIdentity_AA4c : cState
+    {
+        /// <summary>
+        /// Validates aboriginal identity item AA4c, FK200125, for the record's fiscal year.
+        /// </summary>
+        public CCRS_AboriginalIdentity_AA4c(IModule module, bool externalOccurrence)
+            : base(module, Name_FK200125, externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IStateResults stateResults)
+        {
+            // If the fiscal year has no rule set, null is passed to Include.
+            IStateResult stateResult = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_AboriginalIdentity_AA4c(Module.ModuleElement.ModuleID);
+            stateResults.Include(stateResult); 
+        }
+    }
+}

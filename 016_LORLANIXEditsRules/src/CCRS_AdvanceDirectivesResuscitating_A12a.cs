@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+/// <summary>
+/// Rule for field FK200255. The check receives only the module ID, so it is evaluated without any
+/// other field value.
+/// </summary>
+public class CCRS_AdvanceDirectivesResuscitating_A12a : cState
+{
+    public CCRS_AdvanceDirectivesResuscitating_A12a(IModule module, bool externalOccurrence) : base(module, "FK200255", externalOccurrence) { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+        // Results are null when the record's fiscal year has no rule set.
+        var results = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+            .CCRS_AdvanceDirectivesResuscitating_A12a(Module.ModuleElement.ModuleID); 
+        stateResults.Include(results);
+    }
+}

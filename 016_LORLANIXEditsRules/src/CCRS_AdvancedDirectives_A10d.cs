@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+/// <summary>
+/// Rule for field FK200246. It does not read the A10All field, so any link between the two is left
+/// to the rule set.
+/// </summary>
+public class CCRS_AdvancedDirectives_A10d : cState
+{
+    public CCRS_AdvancedDirectives_A10d(IModule module, bool externalOccurrence) : base(module, "FK200246", externalOccurrence) { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+        // Results are null when the fiscal year has no rule set.
+        var results = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+            .CCRS_AdvancedDirectives_A10d(Module.ModuleElement.ModuleID); 
+        stateResults.Include(results);
+    }
+}

@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules;
+using System;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Function set for the C3 fields; it applies their defaults.
+    /// </summary>
+    [Serializable]
+    public class CCRS_C3all_Functions : cFunctions
+    {
+        public CCRS_C3all_Functions(IModule module)
+        {
+            Include(new CCRS_Default_C3all(module));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Utils.Logging;
+using LORLANIX.Common;
+using System.Windows.Forms;
+using static LORLANIX.EditsRules.cADL;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Groups only the AC1i rule; editing AC1i re-checks no other item.
+    /// </summary>
+    public class CCRS_CycleDailyEvents_AC1i_States : cStates
+    {
+        public CCRS_CycleDailyEvents_AC1i_States(IModule module)
+        {
+            Include(new CCRS_CycleDailyEvents_AC1i(module, false));
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using LORLANIX.Common;
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_DefaultProviderService : cFunction
+    {
+        public CCRS_DefaultProviderService(IModule module) : base(module, "CCRS_PrvdrNum_DefaultServ") { }
+        public override void Execute(int occurrenceNumber)
+        {
+            // Only on occurrence 0 of a new record is a default service filled in. It is set only
+            // when a provider is present in FK202304 and no service is set in FK202305.
+            if ((occurrenceNumber == 0) && (Module.GetUserSaved() == eUserSavedStatus.New))
+            {
+                if ((cCommonMethods.ParseLong(Module.Fields[cFields.eFields.FK202304.ToString()].FieldElements[1][eFieldValueKey.Value]) > 0) && (cCommonMethods.ParseLong(Module.Fields[cFields.eFields.FK202305.ToString()].FieldElements[1][eFieldValueKey.Value]) <= 0))
+                {
+                    long lActiveService = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields[cFields.eFields.FK202304.ToString()].FieldElements[1][eFieldValueKey.Value]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+
+                    // A result of 0 or less means no active service was found, and the field is
+                    // left empty.
+                    if (lActiveService > 0)
+                    {
+                        Module.Fields[cFields.eFields.FK202305.ToString()].FieldElements[1][eFieldValueKey.Value] = lActiveService.ToString();
+                    }
+                }
+            }
+            else
+            {
+                // On other occurrences the user is asked to pick the default service instead.
+                if (occurrenceNumber > 0)
+                {
+                    Module.OnNeedUserResponse(eNeedUserResponseType.eShowDefaultServiceForm, occurrenceNumber);
+                }
+            }
+        }
+    }
+}

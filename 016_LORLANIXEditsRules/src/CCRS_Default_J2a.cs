@@ -1,0 +1,109 @@
+using LORLANIX.ClassInterfaces;
+using System.Linq;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_Default_J2a : cFunction
+    {
+        /// <summary>
+        /// The ten fields that HandleFAInterfacedLogic and ClearJ3Fields treat as one group; these
+        /// two methods are the only readers.
+        /// </summary>
+        private static readonly string[] J3Fields = new[]
+        {
+            cFields.eFields.FK201442.ToString(), cFields.eFields.FK201443.ToString(), cFields.eFields.FK201444.ToString(), cFields.eFields.FK201445.ToString(), cFields.eFields.FK201446.ToString(),
+            cFields.eFields.FK201447.ToString(), cFields.eFields.FK201448.ToString(), cFields.eFields.FK201449.ToString(), cFields.eFields.FK201450.ToString(), cFields.eFields.FK201451.ToString()
+        };
+
+        public CCRS_Default_J2a(IModule module) : base(module, "CCRS_Default_J2a") { }
+
+        /// <summary>
+        /// Only QA and FA records are touched. On a MedicalQA module the interfaced logic runs for
+        /// occurrence 0 as well; on any other module the dependents are cleared only for a positive
+        /// occurrence.
+        /// </summary>
+        public override void Execute(int occurrenceNumber)
+        {
+            string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
+
+            if (recType != "QA" && recType != "FA")
+            {
+                return;
+            }
+
+            if (occurrenceNumber >= 0 && Module.ModuleOwner == eModuleOwner.MedicalQA)
+            {
+                HandleInterfacedLogic(recType);
+            }
+
+            // A Text of "0" on FK201432 is the "no" answer that makes FK201433, and on FA records
+            // the J3 group, meaningless.
+            if (occurrenceNumber > 0 && Module.ModuleOwner != eModuleOwner.MedicalQA && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text] == "0")
+            {
+                ClearFieldValues(recType);
+            }
+        }
+
+        private void HandleInterfacedLogic(string recType)
+        {
+            if (recType == "FA")
+            {
+                HandleFAInterfacedLogic();
+            }
+            else if (recType == "QA")
+            {
+                HandleQAInterfacedLogic();
+            }
+        }
+
+        /// <summary>
+        /// The group is cleared only when FK201432 reads "0" and at least one group field holds
+        /// something other than empty or "0".
+        /// </summary>
+        private void HandleFAInterfacedLogic()
+        {
+            if (J3Fields.Any(fieldKey => !string.IsNullOrEmpty(Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Value]) && Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Value] != "0") && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text] == "0")
+            {
+                ClearJ3Fields();
+                // Reaching this point requires FK201432 Text to be "0", so this test is never true
+                // here and FK201433 is left alone.
+                if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text]))
+                {
+                    Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Text] = "";
+                }
+            }
+        }
+
+        /// <summary>
+        /// On QA an empty answer clears FK201433 as well as "0" does. Its Text is cleared, where
+        /// ClearFieldValues clears its Value.
+        /// </summary>
+        private void HandleQAInterfacedLogic()
+        {
+            if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text]) || Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text] == "0")
+            {
+                Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Text] = "";
+            }
+        }
+
+        /// <summary>
+        /// The J3 group exists only on FA records, so QA records clear only FK201433.
+        /// </summary>
+        private void ClearFieldValues(string recType)
+        {
+            Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Value] = "";
+            if (recType == "FA")
+            {
+                ClearJ3Fields();
+            }
+        }
+
+        private void ClearJ3Fields()
+        {
+            foreach (string field in J3Fields)
+            {
+                Module.Fields[field].FieldElements[1][eFieldValueKey.Value] = "";
+            }
+        }
+    }
+}

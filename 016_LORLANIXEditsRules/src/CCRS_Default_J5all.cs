@@ -1,0 +1,23 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_Default_J5all : cFunction
+    {
+        public CCRS_Default_J5all(IModule module) : base(module, "CCRS_Default_J5all") { }
+        /// <summary>
+        /// A "Y" in FK201472 fills its three items with code 26723.
+        /// </summary>
+        public override void Execute(int occurrenceNumber)
+        {
+            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201472.ToString()].FieldElements[1][eFieldValueKey.Text] == "Y"))
+            {
+                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields[cFields.eFields.FK201473.ToString()].FieldElements[1][eFieldValueKey.Value] = "26723";
+                Module.Fields[cFields.eFields.FK201474.ToString()].FieldElements[1][eFieldValueKey.Value] = "26723";
+                Module.Fields[cFields.eFields.FK201475.ToString()].FieldElements[1][eFieldValueKey.Value] = "26723";
+                Module.Fields.SuspendChecks(eSuspendLevel.load);
+            }
+        }
+    }
+}

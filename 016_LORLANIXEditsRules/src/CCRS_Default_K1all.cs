@@ -1,0 +1,31 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_Default_K1all : cFunction
+    {
+        public CCRS_Default_K1all(IModule module) : base(module, "CCRS_Default_K1all") { }
+        /// <summary>
+        /// A "Y" in FK201503 fills its items with 26728. FK201506 is filled only on FA records, so
+        /// it is left as it stands on other types.
+        /// </summary>
+        public override void Execute(int occurrenceNumber)
+        {
+            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201503.ToString()].FieldElements[1][eFieldValueKey.Text] == "Y"))
+            {
+                string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
+
+                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields[cFields.eFields.FK201504.ToString()].FieldElements[1][eFieldValueKey.Value] = "26728";
+                Module.Fields[cFields.eFields.FK201505.ToString()].FieldElements[1][eFieldValueKey.Value] = "26728";
+
+                if (recType == "FA")
+                {
+                    Module.Fields[cFields.eFields.FK201506.ToString()].FieldElements[1][eFieldValueKey.Value] = "26728";
+                }
+
+                Module.Fields.SuspendChecks(eSuspendLevel.load);
+            }
+        }
+    }
+}

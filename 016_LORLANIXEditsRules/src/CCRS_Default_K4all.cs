@@ -1,0 +1,32 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_Default_K4all : cFunction
+    {
+        public CCRS_Default_K4all(IModule module) : base(module, "CCRS_Default_K4all") { }
+        /// <summary>
+        /// A "Y" in FK201522 fills FK201525 with 26743 on every record type. FK201523 and FK201524
+        /// are filled only on FA records.
+        /// </summary>
+        public override void Execute(int occurrenceNumber)
+        {
+            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201522.ToString()].FieldElements[1][eFieldValueKey.Text] == "Y"))
+            {
+                string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
+
+                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+
+                if (recType == "FA")
+                {
+                    Module.Fields[cFields.eFields.FK201523.ToString()].FieldElements[1][eFieldValueKey.Value] = "26743";
+                    Module.Fields[cFields.eFields.FK201524.ToString()].FieldElements[1][eFieldValueKey.Value] = "26743";
+                }
+
+                Module.Fields[cFields.eFields.FK201525.ToString()].FieldElements[1][eFieldValueKey.Value] = "26743";
+
+                Module.Fields.SuspendChecks(eSuspendLevel.load);
+            }
+        }
+    }
+}

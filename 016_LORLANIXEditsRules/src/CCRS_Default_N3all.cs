@@ -1,0 +1,29 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_Default_N3all : cFunction
+    {
+        public CCRS_Default_N3all(IModule module) : base(module, "CCRS_Default_N3all") { }
+        /// <summary>
+        /// FA records only. A "Y" in FK201822 fills FK201823 to FK201826 with 26832.
+        /// </summary>
+        public override void Execute(int occurrenceNumber)
+        {
+            if (Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType] != "FA")
+            {
+                return;
+            }
+
+            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201822.ToString()].FieldElements[1][eFieldValueKey.Text] == "Y"))
+            {
+                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields[cFields.eFields.FK201823.ToString()].FieldElements[1][eFieldValueKey.Value] = "26832";
+                Module.Fields[cFields.eFields.FK201824.ToString()].FieldElements[1][eFieldValueKey.Value] = "26832";
+                Module.Fields[cFields.eFields.FK201825.ToString()].FieldElements[1][eFieldValueKey.Value] = "26832";
+                Module.Fields[cFields.eFields.FK201826.ToString()].FieldElements[1][eFieldValueKey.Value] = "26832";
+                Module.Fields.SuspendChecks(eSuspendLevel.load);
+            }
+        }
+    }
+}

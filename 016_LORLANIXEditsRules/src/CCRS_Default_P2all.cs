@@ -1,0 +1,26 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_Default_P2all : cFunction
+    {
+        public CCRS_Default_P2all(IModule module) : base(module, "CCRS_Default_P2all") { }
+        /// <summary>
+        /// A "Y" in FK202052 fills FK202053 to FK202057 with 26858 between the resLoad and load
+        /// check levels.
+        /// </summary>
+        public override void Execute(int occurrenceNumber)
+        {
+            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK202052.ToString()].FieldElements[1][eFieldValueKey.Text] == "Y"))
+            {
+                Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
+                Module.Fields[cFields.eFields.FK202053.ToString()].FieldElements[1][eFieldValueKey.Value] = "26858";
+                Module.Fields[cFields.eFields.FK202054.ToString()].FieldElements[1][eFieldValueKey.Value] = "26858";
+                Module.Fields[cFields.eFields.FK202055.ToString()].FieldElements[1][eFieldValueKey.Value] = "26858";
+                Module.Fields[cFields.eFields.FK202056.ToString()].FieldElements[1][eFieldValueKey.Value] = "26858";
+                Module.Fields[cFields.eFields.FK202057.ToString()].FieldElements[1][eFieldValueKey.Value] = "26858";
+                Module.Fields.SuspendChecks(eSuspendLevel.load);
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Utils.Logging;
+using LORLANIX.Common;
+using System.Windows.Forms;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Groups only the B5d rule; other delirium indicators are not re-checked.
+    /// </summary>
+    public class CCRS_IndicatorsDelirium_B5d_States : cStates
+    {
+        public CCRS_IndicatorsDelirium_B5d_States(IModule module)
+        {
+            Include(new CCRS_IndicatorsDelirium_B5d(module, false));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules;
+using System;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Function set for the K1 fields; it applies their defaults.
+    /// </summary>
+    [Serializable]
+    public class CCRS_K1all_Functions : cFunctions
+    {
+        public CCRS_K1all_Functions(IModule module)
+        {
+            Include(new CCRS_Default_K1all(module));
+        }
+    }
+}

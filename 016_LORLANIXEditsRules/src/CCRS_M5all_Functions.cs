@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules;
+using System;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Function set for the M5 fields; it applies their defaults.
+    /// </summary>
+    [Serializable]
+    public class CCRS_M5all_Functions : cFunctions
+    {
+        public CCRS_M5all_Functions(IModule module)
+        {
+            Include(new CCRS_Default_M5all(module));
+        }
+    }
+}

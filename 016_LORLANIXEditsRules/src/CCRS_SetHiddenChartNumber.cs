@@ -1,0 +1,19 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CCRS_SetHiddenChartNumber : cFunction
+    {
+        public CCRS_SetHiddenChartNumber(IModule module)
+            : base(module, "CCRS_HiddenChart_Set")
+        {
+        }
+
+        public override void Execute(int occurrenceNumber)
+        {
+            // Copies FK200211's complement key, not its value, into the hidden chart field at
+            // occurrence 1.
+            Module.Fields["FK200005"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK200211"].FieldElements[1][eFieldValueKey.ComplKey];
+        }
+    }
+}

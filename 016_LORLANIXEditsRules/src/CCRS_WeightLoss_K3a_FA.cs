@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks field FK201514 on its own. Unlike other checks here, this class reads no assessment
+    /// type, so it runs for every type.
+    /// </summary>
+    public class CCRS_WeightLoss_K3a_FA : cState
+    {
+        public CCRS_WeightLoss_K3a_FA(IModule module, bool externalOccurrence) : base(module, "FK201514", externalOccurrence) { }
+        public override void Validate(int occurrenceNumber, IStateResults stateResults)
+        {
+            IStateResult stateResult = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_WeightLoss_K3a_FA(Module.ModuleElement.ModuleID);
+            stateResults.Include(stateResult);
+        }
+    }
+}

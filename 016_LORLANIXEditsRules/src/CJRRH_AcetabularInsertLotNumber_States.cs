@@ -1,0 +1,15 @@
+namespace LORLANIX.EditsRules
+{
+    using LORLANIX.ClassInterfaces;
+
+    /// <summary>
+    /// Empty group; the module is accepted but no checks are included.
+    /// </summary>
+    public class CJRRH_AcetabularInsertLotNumber_States : cStates
+    {
+        public CJRRH_AcetabularInsertLotNumber_States(
+            IModule module)
+        {
+        }
+    }
+}

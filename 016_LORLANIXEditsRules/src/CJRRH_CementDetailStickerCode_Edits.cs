@@ -1,0 +1,14 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+  /// <summary>
+  /// The module is accepted but unused, so the set stays empty.
+  /// </summary>
+  public class CJRRH_CementDetailStickerCode_Edits : cEdits
+  {
+    public CJRRH_CementDetailStickerCode_Edits(IModule module) : base()
+    {
+    }
+  }
+}

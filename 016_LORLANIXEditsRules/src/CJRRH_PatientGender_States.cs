@@ -1,0 +1,15 @@
+namespace LORLANIX.EditsRules
+{
+    using LORLANIX.ClassInterfaces;
+
+    /// <summary>
+    /// Empty group; the module is accepted but no checks are included.
+    /// </summary>
+    public class CJRRH_PatientGender_States : cStates
+    {
+        public CJRRH_PatientGender_States(
+            IModule module)
+        {
+        }
+    }
+}

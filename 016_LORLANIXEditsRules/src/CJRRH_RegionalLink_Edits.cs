@@ -1,0 +1,11 @@
+namespace LORLANIX.EditsRules;
+
+public class CJRRH_RegionalLink_Edits : cEdits
+{
+    /// <summary>
+    /// This group registers no rules, so validating it reports nothing.
+    /// </summary>
+    public CJRRH_RegionalLink_Edits ()
+    {
+    }
+}

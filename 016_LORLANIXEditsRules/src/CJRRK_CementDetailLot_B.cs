@@ -1,0 +1,21 @@
+namespace LORLANIX.EditsRules
+{
+    public class CJRRK_CementDetailLot_B : cEdit
+    {
+        public CJRRK_CementDetailLot_B(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "75b", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IMessages messages)
+        {
+            // A fiscal year with no rule set returns null and the lot check is skipped.
+            var f = CJRR_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+
+            // Same lot field as edit 75a, checked by the year's second lot rule.
+            f?.CementDetailLot_74_2(
+                messages,
+                occurrenceNumber,
+                Module.Fields["FK51407"].FieldEdits());
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace LORLANIX.EditsRules
+{
+    public class CJRRK_TibialComponentCatalogue_A : cEdit
+    {
+        public CJRRK_TibialComponentCatalogue_A(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "37a", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IMessages messages)
+        {
+            // A fiscal year with no rule set returns null and the catalogue check is skipped.
+            var f = CJRR_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+
+            // Passes every FK51106 occurrence with the current occurrence number to the year's
+            // first catalogue rule.
+            f?.TibialComponentCatalogue_37_1(
+                messages,
+                occurrenceNumber,
+                Module.Fields["FK51106"].FieldEdits());
+
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using LORLANIX.ClassInterfaces;
+using static LORLANIX.ClassInterfaces.IResults;
+using static LORLANIX.ClassInterfaces.ICommonConstants;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rule bound to field FK11318. It reads the first FK10014 value, the related fields, and
+    /// FK11319 before its own values.
+    /// </summary>
+    public class DAD_Anaesthetist : cState//DAD7
+    {
+        public DAD_Anaesthetist(IModule module,
+            bool externalOccurrence)
+            : base(module, "FK11318", externalOccurrence)
+        { }
+
+        public override void Validate(int occurrenceNumber, IStateResults stateResults)
+        {
+            // When the occurrence is external, it is reported as 0 rather than as the caller's
+            // index, so findings are not tied to one occurrence.
+            if (ExternalOccurrence == true)
+                occurrenceNumber = 0;
+            
+            var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            stateMethods?.DAD_Anaesthetist(stateResults, occurrenceNumber,
+                Module.Fields[Fields.FK10014].FieldEdit(1),
+                Module.Fields[Fields.FK11304].FieldEdits(),
+                Module.Fields[Fields.FK11309].FieldEdits(),
+                Module.Fields[Fields.FK11311].FieldEdits(),
+                Module.Fields[Fields.FK11320].FieldEdits(),
+                Module.Fields[Fields.FK11319].FieldEdits(),
+                Module.Fields[Fields.FK11318].FieldEdits());
+        }
+    }
+}

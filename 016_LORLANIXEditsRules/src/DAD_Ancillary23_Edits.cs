@@ -1,0 +1,30 @@
+using LORLANIX.Utility;
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+	/// <summary>
+	/// Inherits cEdits class for runtime edit execution
+	/// </summary>
+	public class DAD_Ancillary23_Edits : cEdits
+    {
+		/// <summary>
+		///  Constructor method declared to initialize edit run variables
+		/// </summary>
+		/// <param name="module">cModule, application module object corresponding to DAD</param>
+		public DAD_Ancillary23_Edits(IModule module)
+		{
+			// Add all edits for autocoding and append with validation edits
+			Include(new DAD_SK_Ancillary_03_16_08(module, false)); // Saskatchewan
+			Include(new DAD_NL_Ancillary_03_11_08(module, false)); // Newfoundland and Labrador
+			// Field 23 has a single Nova Scotia edit of its own instead of the 03_20 and 03_21
+			// set.
+			Include(new DAD_NS_Ancillary_03_23_08(module, false)); // Nova Scotia
+			Include(new DAD_NB_Ancillary_03_20_08(module, false)); // New Brunswick
+            Include(new DAD_AB_Ancillary_03_22_08(module, false)); // Alberta
+			Include(new DAD_NT_Ancillary_03_11_08(module, false)); // NT
+			// This is the field-specific edit for field 23.
+			Include(new DAD_AncillaryField23_03_11_05(module, false));
+		}
+    }
+}

@@ -1,0 +1,25 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// British Columbia edit "16 15 21 BC" takes the same inputs as 16 15 16 but calls a separate
+    /// method.
+    /// </summary>
+    public class DAD_BC_ProjectField15_16_15_21_2015 : cEdit
+    {
+        public DAD_BC_ProjectField15_16_15_21_2015(IModule module, bool externalOccurrence)
+            : base(module, "16 15 21 BC", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // External runs send occurrence 0 in place of the caller's number.
+            if (ExternalOccurrence)
+                occurrenceNumber = 0;
+            var mod = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            mod?.BC_ProjectField15_16_15_21_2015(messages, occurrenceNumber, Module.Fields["FK10014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.View], Module.Fields["FK11718"].FieldEdits(), Module.Fields["FK11719"].FieldEdits(), Module.Fields["FK11703"].FieldEdits());
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks optional basic field 13, using only occurrence 1.
+    /// </summary>
+    public class DAD_BasicOption13_14_13_05 : cEdit
+    {
+        public DAD_BasicOption13_14_13_05(IModule module, bool externalOccurrence) : base(module, "14 13 05", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // The occurrence number is not used, and a null factory result skips the check.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BasicOption13_14_13_05(messages, Module.Fields["FK11514"].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks optional basic field 14, using only occurrence 1.
+    /// </summary>
+    public class DAD_BasicOption14_14_14_05 : cEdit
+    {
+        public DAD_BasicOption14_14_14_05(IModule module, bool externalOccurrence) : base(module, "14 14 05", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // The occurrence number is not used, and a null factory result skips the check.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BasicOption14_14_14_05(messages, Module.Fields["FK11515"].FieldEdit(1));
+        }
+    }
+}

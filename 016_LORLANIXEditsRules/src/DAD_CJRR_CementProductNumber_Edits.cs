@@ -1,0 +1,25 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Set of checks for the cement product number field; it also runs the cement lot number B
+    /// check.
+    /// </summary>
+    public class DAD_CJRR_CementProductNumber_Edits : cEdits
+    {
+        public DAD_CJRR_CementProductNumber_Edits(IModule module)
+        {
+            Include(new DAD_RevisionReasonIntervJointIdentifier_20_00_05_A(module, true));
+            Include(new DAD_CementStickerInfo_20_03_16_A(module, false));
+            Include(new DAD_CementStickerInfo_20_03_16_B(module, false));
+            Include(new DAD_CementProductNum_20_05_05(module, false));
+            Include(new DAD_CementProductNum_20_05_05_B(module, false));
+            Include(new DAD_CementProductNum_20_05_05_C(module, false));
+            // The lot number check is included here so a product number entry also validates the
+            // lot number.
+            Include(new DAD_CementLotNum_20_06_05_B(module, false));
+            Include(new DAD_WR3_CheckJointInformation(module, true));
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+/// <summary>
+/// Edit rule "10 02 81". The first FK10305 value comes before the code and type lists in the
+/// argument order.
+/// </summary>
+public class DAD_DiagnosisCode_10_02_81 : cEdit {
+    public DAD_DiagnosisCode_10_02_81(IModule module, bool externalOccurrence)
+        : base(module, "10 02 81", externalOccurrence) { }
+
+    public override void Validate(int occurrenceNumber, IMessages messages) {
+        // The occurrence number is passed through unchanged. A null factory result skips the
+        // check.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
+            DiagnosisCode_10_02_81(
+                messages,
+                occurrenceNumber,
+                Module.Fields["FK10305"].FieldEdit(1),
+                Module.Fields["FK11104"].FieldEdits(),
+                Module.Fields["FK11105"].FieldEdits());
+    }
+}

@@ -1,0 +1,29 @@
+using LORLANIX.ClassInterfaces;
+using static LORLANIX.ClassInterfaces.ICommonConstants;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rule bound to field FK11307. Its inputs match those of the start time and end date rules.
+    /// </summary>
+    public class DAD_EpisodeEndTime : cState //DAD70
+    {
+        public DAD_EpisodeEndTime(IModule module,
+            bool externalOccurrence)
+            : base(module, "FK11307", externalOccurrence)
+        { }
+
+        public override void Validate(int occurrenceNumber, IStateResults stateResults)
+        {
+            var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // The argument order is FK11304, FK11309, FK11311, FK11320, FK11314, the same as the
+            // related episode rules.
+            stateMethods?.DAD_EpisodeEndTime(stateResults, occurrenceNumber,
+                Module.Fields[Fields.FK11304].FieldEdits(),
+                Module.Fields[Fields.FK11309].FieldEdits(),
+                Module.Fields[Fields.FK11311].FieldEdits(),
+                Module.Fields[Fields.FK11320].FieldEdits(),
+                Module.Fields[Fields.FK11314].FieldEdits());
+        }
+    }
+}

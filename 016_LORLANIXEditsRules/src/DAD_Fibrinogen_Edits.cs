@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Pairs the shared transfusion indicator check with the check for this field.
+    /// </summary>
+    public class DAD_Fibrinogen_Edits : cEdits
+    {
+        public DAD_Fibrinogen_Edits(IModule module)
+        {
+            
+            Include(new DAD_TransfusionIndicator_17_01_05_A(module, false));
+            Include(new DAD_Fibrinogen_17_11_05(module, false));
+        }
+    }
+}

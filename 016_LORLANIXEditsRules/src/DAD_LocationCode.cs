@@ -1,0 +1,27 @@
+using LORLANIX.ClassInterfaces;
+using static LORLANIX.ClassInterfaces.ICommonConstants;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rule bound to field FK11314. It reads the FK11304, FK11309, FK11311 and FK11320 values.
+    /// </summary>
+    public class DAD_LocationCode : cState//DAD853
+    {
+        public DAD_LocationCode(IModule module,
+            bool externalOccurrence)
+            : base(module, "FK11314", externalOccurrence)
+        { }
+
+        public override void Validate(int occurrenceNumber, IStateResults stateResults)
+        {
+            var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // When no rule set exists for the fiscal year, no findings are added.
+            stateMethods?.DAD_LocationCode(stateResults, occurrenceNumber,
+                Module.Fields[Fields.FK11304].FieldEdits(),
+                Module.Fields[Fields.FK11309].FieldEdits(),
+                Module.Fields[Fields.FK11311].FieldEdits(),
+                Module.Fields[Fields.FK11320].FieldEdits());
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Its code string ends in "ON", not "NB", so its messages carry that code.
+    /// </summary>
+    public class DAD_NB_RegisterNumber_01_10_16 : cEdit
+    {
+        public DAD_NB_RegisterNumber_01_10_16(IModule module, bool externalOccurrence)
+                : base (module, "01 10 16 ON", externalOccurrence)     
+        { }
+
+        /// <summary>
+        /// Unlike the NS register-number edit, it passes no FacilityNumber setting.
+        /// </summary>
+        public override void Validate(int occurrenceNumber, IMessages messages) 
+            => DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+                .NB_RegisterNumber_01_10_16(messages,
+                                            Module.Fields["FK10014"].FieldEdit(1),
+                                            Module.Fields["FK10022"].FieldEdit(1),
+                                            Module.Fields["FK10306"].FieldEdit(1),
+                                            Module.Fields["FK10305"].FieldEdit(1));
+    }
+}

@@ -1,0 +1,27 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+	/// <summary>
+	/// Checks the other-death field from FK10405 alone, under the rule set chosen by the record's
+	/// fiscal year.
+	/// </summary>
+	public class DAD_OtherDeath : cState
+	{
+		public DAD_OtherDeath(IModule module, bool externalOccurrence) : base(module, "FK12212", externalOccurrence)
+		{
+		}
+
+		public override void Validate(int occurrenceNumber, IStateResults stateResults)
+		{
+			DAD_StateMethodsBase stateMethods;
+
+			stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+
+			// Only the first occurrence of FK10405 is passed; an unsupported year includes null.
+			stateResults.Include(stateMethods?.DAD_OtherDeath(
+				Module.Fields["FK10405"].FieldEdit(1)
+			));
+		}
+	}
+}

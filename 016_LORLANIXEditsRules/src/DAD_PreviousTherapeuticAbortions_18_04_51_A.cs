@@ -1,0 +1,31 @@
+#nullable disable
+
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Provides edit 18 04 51a SVC, a validation of dates entered in the provider flow. The edit ensures
+/// that the date entered after the year selected in the Number of Previous Therapeutic Abortions field is
+/// NOT equal to one year prior to the current date.
+/// </summary>
+public class DAD_PreviousTherapeuticAbortions_18_04_51_A(IModule module, bool externalOccurrence):cEdit(module, "18 04 51a", externalOccurrence)
+{
+    #region Overridden methods
+    /// <summary>
+    /// This method checks to ensure that the date entered after the year selected in the Number of
+    /// Previous Therapeutic Abortions field is NOT equal to one year prior to the current date.
+    /// </summary>
+    /// <param name="occurrenceNumber"></param>
+    /// <param name="messages"></param>
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // This passes the secondary-edit lock converted with ParseInteger and the FK11905 field.
+        // The a, b and c variants of 18 04 51 share these arguments and differ only in the checker
+        // method. A fiscal year without a checker skips the edit silently. Only occurrence 1 of
+        // the field is read.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTherapeuticAbortions_18_04_51_A(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.Lock18SeriesSecondaryEdit]), Module.Fields["FK11905"].FieldEdit(1));
+    }
+    #endregion Overridden methods
+}

@@ -1,0 +1,19 @@
+using LORLANIX.ClassInterfaces;
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Edit "16 12 05" checks the given occurrence against all FK11715 values.
+    /// </summary>
+    public class DAD_ProjectField12_16_12_05 : cEdit
+    {
+        public DAD_ProjectField12_16_12_05(IModule module, bool externalOccurrence) : base(module, "16 12 05", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Nothing runs when the factory returns null for the record's fiscal year.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField12_16_12_05(messages, occurrenceNumber, Module.Fields["FK11715"].FieldEdits());
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Edit "16 15 05" checks the given occurrence against all FK11718 values.
+    /// </summary>
+    public class DAD_ProjectField15_16_15_05 : cEdit
+    {
+        public DAD_ProjectField15_16_15_05(IModule module, bool externalOccurrence) : base(module, "16 15 05", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Nothing runs when the factory returns null for the record's fiscal year.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField15_16_15_05(messages, occurrenceNumber, Module.Fields["FK11718"].FieldEdits());
+        }
+    }
+}

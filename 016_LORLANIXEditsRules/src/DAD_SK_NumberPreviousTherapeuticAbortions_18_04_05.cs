@@ -1,0 +1,32 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// 18 04 05 – Number of previous therapeutic abortions not less than or equal to 20
+    /// </summary> 
+    /// <seealso cref="cEdit" />
+    public class DAD_SK_NumberPreviousTherapeuticAbortions_18_04_05 : cEdit
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DAD_SK_NumberPreviousTherapeuticAbortions_18_04_05"/> class.
+        /// </summary>
+        /// <param name="module">The module.</param>
+        /// <param name="externalOccurrence">if set to <c>true</c> [external occurrence].</param>
+        public DAD_SK_NumberPreviousTherapeuticAbortions_18_04_05(IModule module, bool externalOccurrence) : base(module,
+            "18 04 05 SK", externalOccurrence) { }
+        /// <summary>
+        /// Only occurrence 1 of the previous therapeutic abortions count is read, and the
+        /// occurrence number is unused.
+        /// </summary>
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // The maternity-file setting is forwarded. A null factory result raises nothing.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_NumberPreviousTherapeuticAbortions_18_04_05(messages, 
+				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
+				 Module.Fields[DADConstants.FK_11905_NUMBER_PREVIOUS_THERAPEUTIC_ABORTIONS_18_04_05].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using LORLANIX.Common;
+using LORLANIX.DataAccess.Cache.LookUps;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Fills the to-institution type (record setting, FK10412 value and help text) from the
+    /// institution chosen in FK10404.
+    /// </summary>
+    public class DAD_SetInstitutionToType : cFunction
+    {
+        public DAD_SetInstitutionToType(LORLANIX.ClassInterfaces.IModule module)
+          : base(module, "DAD_SetInstTo_Type")
+        {
+        }
+
+        public override void Execute(int occurrenceNumber)
+        {
+            // Stays empty when the id is missing, not positive or not found, which clears any type
+            // left from a previous institution.
+            string institutionType = string.Empty;
+            var edit = Module.Fields["FK10404"];
+            int facilityNumberId = cCommonMethods.ParseInteger(edit.FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value]);
+            // Non-positive ids mean no institution is selected, so the cached lookup is skipped.
+            if (facilityNumberId > 0)
+            {
+                var facilityNumber = CachedLookUps.GetInstance().LookUpInstitutionsTable.FindByRecordId(facilityNumberId);
+                if (facilityNumber != null)
+                {
+                    institutionType = facilityNumber.InstitutionType.ToString();
+                }
+            }
+
+            // The record setting and the displayed field are always written together so they
+            // cannot disagree.
+            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.ToInstitutionType] = institutionType;
+            Module.Fields["FK10412"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = institutionType;
+            Module.Fields["FK10412"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.HelpText] =
+                cGetCIHIInstitutionTypeDesc.Execute(institutionType);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+	/// <summary>
+	/// Checks the trauma death field from FK10405 alone, using the rule set for the record's fiscal
+	/// year.
+	/// </summary>
+	public class DAD_TraumaDeath : cState
+	{
+		public DAD_TraumaDeath(IModule module, bool externalOccurrence) : base(module, "FK12210", externalOccurrence)
+		{
+		}
+
+		public override void Validate(int occurrenceNumber, IStateResults stateResults)
+		{
+			DAD_StateMethodsBase stateMethods;
+
+			stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+
+			// Only the first occurrence of FK10405 is passed; an unsupported year includes null.
+			stateResults.Include(stateMethods?.DAD_TraumaDeath(
+				Module.Fields["FK10405"].FieldEdit(1)
+			));
+		}
+	}
+}

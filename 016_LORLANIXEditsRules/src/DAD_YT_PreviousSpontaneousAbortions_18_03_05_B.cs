@@ -1,0 +1,29 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Yukon edit "18 03 05b YT". Takes the same inputs as 18 03 05 YT but calls the separate _B
+    /// rule method.
+    /// </summary>
+    public class DAD_YT_PreviousSpontaneousAbortions_18_03_05_B : cEdit
+    {
+        public DAD_YT_PreviousSpontaneousAbortions_18_03_05_B(IModule module, bool externalOccurrence)
+            : base(module, "18 03 05b YT", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // When Create returns null for the fiscal year, the edit adds no message at all.
+            var editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            editMethods?.YT_PreviousSpontaneousAbortions_18_03_05_B(
+                messages,
+                Module.Fields["FK10014"].FieldEdit(1),
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SCR_OB_GEST_START],
+                Module.Fields["FK11904"].FieldEdit(1)
+            );
+        }
+    }
+}

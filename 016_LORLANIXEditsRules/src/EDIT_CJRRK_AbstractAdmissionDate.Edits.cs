@@ -1,0 +1,12 @@
+namespace LORLANIX.EditsRules
+{
+    public class CJRRK_AbstractAdmissionDate_Edits : cEdits
+    {
+        /// <summary>
+        /// No rules are registered for this field, so validating it adds no messages.
+        /// </summary>
+        public CJRRK_AbstractAdmissionDate_Edits()
+        {
+        }
+    }
+}

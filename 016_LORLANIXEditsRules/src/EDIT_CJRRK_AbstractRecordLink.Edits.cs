@@ -1,0 +1,13 @@
+namespace LORLANIX.EditsRules
+{
+    public class CJRRK_AbstractRecordLink_Edits : cEdits
+    {
+        /// <summary>
+        /// No rules are registered for this field, so validating it adds no messages.
+        /// </summary>
+        public CJRRK_AbstractRecordLink_Edits()
+        {
+
+        }
+    }
+}

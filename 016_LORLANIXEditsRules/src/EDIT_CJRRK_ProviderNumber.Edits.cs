@@ -1,0 +1,14 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    public class CJRRK_ProviderNumber_Edits : cEdits
+    {
+        /// <summary>
+        /// No rules are registered for this field, so validating it adds no messages.
+        /// </summary>
+        public CJRRK_ProviderNumber_Edits()
+        {
+        }
+    }
+}

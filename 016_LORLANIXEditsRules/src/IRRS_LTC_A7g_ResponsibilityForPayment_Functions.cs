@@ -1,0 +1,19 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// This functions combined were set as the Change Edit depended on the Database mView List and could not have more than one Edit per field.
+    /// So these functions have been combined to one Controller.
+    /// </summary>
+    public class IRRS_LTC_A7g_ResponsibilityForPayment_Functions : cFunctions
+    {
+        /// <summary>
+        /// This wraps the A7g payment edit so that field FK700358 maps to a single controller.
+        /// </summary>
+        public IRRS_LTC_A7g_ResponsibilityForPayment_Functions(IModule module)
+        {
+            Include(new IRRS_LTC_A7g_ResponsibilityForPayment(module));
+        }
+    }
+}

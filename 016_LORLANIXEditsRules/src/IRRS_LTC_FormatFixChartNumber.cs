@@ -1,0 +1,22 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Stores an upper-cased, formatted copy of the chart number in FK700307. The profile postal
+    /// code, parsed as an integer, is passed to the formatter.
+    /// </summary>
+    public class IRRS_LTC_FormatFixChartNumber : cFunction
+    {
+        #region Entry Points
+
+        public IRRS_LTC_FormatFixChartNumber(IModule module) : base(module, "IRRS_LTC_FormatFixChart") { }
+
+        public override void Execute(int occurrenceNumber)
+        {
+            Module.Fields["FK700307"].FieldElements[1][eFieldValueKey.FieldValue] = cCommonMethods.FormatFixChart(Module.Fields["FK700305"].FieldElements[1][eFieldValueKey.FieldValueKey].ToUpper(), cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProfilePostalCode)));
+        }
+        #endregion Entry Points
+    }
+}

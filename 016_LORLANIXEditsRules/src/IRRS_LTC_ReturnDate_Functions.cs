@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// This functions combined were set as the Change Edit depended on the Database mView List and could not have more than one Edit per field.
+    /// So these functions have been combined to one Controller.
+    /// </summary>
+    public class IRRS_LTC_ReturnDate_Functions : cFunctions
+    {
+        /// <summary>
+        /// This edit set defaults the next assessment date and the program start date.
+        /// </summary>
+        public IRRS_LTC_ReturnDate_Functions(IModule module)
+        {
+            Include(new IRRS_LTC_Default_NextAssessmentDate(module));
+            Include(new IRRS_LTC_DefaultProgramStartDate(module));
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LORLANIX.EditsRules
+{
+    public partial class Irrs_LTC_EditsFactory : IEditsFactory
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// DAD edit for C# EditsRules 2020
+    /// </summary>
+    public class MADE_DAD_TransferTo_M05_60_I : cEdit
+    {
+        /// <summary>
+        /// Edit code "M05 60I". It uses the FK10607 and FK10404 pair, only the edit method differs.
+        /// </summary>
+        public MADE_DAD_TransferTo_M05_60_I(IModule module, bool externalOccurrence) : base(module, "M05 60I", externalOccurrence) { }
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // No message is added when the factory returns null for the fiscal year.
+            MADE_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TransferTo_M05_60_I(messages, Module.Fields["FK10607"].FieldEdit(1), Module.Fields["FK10404"].FieldEdit(1));
+        }
+    }
+}

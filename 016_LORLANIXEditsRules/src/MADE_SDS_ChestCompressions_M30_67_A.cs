@@ -1,0 +1,30 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Edit "M30 67A" checks FK22111 on its own, using the edit logic for the record's fiscal year.
+    /// </summary>
+    public class MADE_SDS_ChestCompressions_M30_67_A : cEdit
+    {
+
+
+        public MADE_SDS_ChestCompressions_M30_67_A(IModule module, bool externalOccurrence) : base(module, "M30 67A", externalOccurrence)
+        { }
+
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+
+            // With no edit logic for the fiscal year, the ?. call leaves the messages unchanged.
+            MADE_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
+                    ChestCompressions_M30_67_A(
+                        messages,
+                        Module.Fields["FK22111"].FieldEdit(1)
+                    );
+
+
+        }
+
+    }
+}       

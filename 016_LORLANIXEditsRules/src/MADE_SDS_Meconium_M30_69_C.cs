@@ -1,0 +1,32 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Edit "M30 69C" checks FK22113 together with FK20306, using the edit logic for the record's
+    /// fiscal year.
+    /// </summary>
+    public class MADE_SDS_Meconium_M30_69_C : cEdit
+    {
+
+
+        public MADE_SDS_Meconium_M30_69_C(IModule module, bool externalOccurrence) : base(module, "M30 69C", externalOccurrence)
+        { }
+
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+
+            // With no edit logic for the fiscal year, the ?. call leaves the messages unchanged.
+            MADE_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
+                    Meconium_M30_69_C(
+                        messages,
+		                Module.Fields["FK22113"].FieldEdit(1),
+                        Module.Fields["FK20306"].FieldEdit(1)
+                    );
+
+
+        }
+
+    }
+}       

@@ -1,0 +1,32 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Edit "M30 66C" checks FK22110 together with FK20306, using the edit logic for the record's
+    /// fiscal year.
+    /// </summary>
+    public class MADE_SDS_NarconMaloxone_M30_66_C : cEdit
+    {
+
+
+        public MADE_SDS_NarconMaloxone_M30_66_C(IModule module, bool externalOccurrence) : base(module, "M30 66C", externalOccurrence)
+        { }
+
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+
+            // With no edit logic for the fiscal year, the ?. call leaves the messages unchanged.
+            MADE_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
+                    NarconMaloxone_M30_66_C(
+                        messages,
+		                Module.Fields["FK22110"].FieldEdit(1),
+                        Module.Fields["FK20306"].FieldEdit(1)
+                    );
+
+
+        }
+
+    }
+}       

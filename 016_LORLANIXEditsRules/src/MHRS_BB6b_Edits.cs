@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// BB6b registers its own income check along with the BB6g income and no-income checks.
+    /// </summary>
+    public class MHRS_BB6b_Edits : cEdits
+    {
+		public MHRS_BB6b_Edits( IModule module)
+		{
+			Include(new MHRS_Income_BB6b_000460(module, false));
+			Include(new MHRS_Income_BB6g_000480(module, false));
+			Include(new MHRS_NoIncome_BB6g_001360(module, false));
+		}
+    }
+}

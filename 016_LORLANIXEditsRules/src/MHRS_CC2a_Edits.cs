@@ -1,0 +1,16 @@
+using LORLANIX.ClassInterfaces;
+
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// CC2a reruns only the CC2g admit reason check.
+    /// </summary>
+    public class MHRS_CC2a_Edits : cEdits
+    {
+		public MHRS_CC2a_Edits( IModule module)
+		{
+			Include(new MHRS_ReasonAdmit_CC2g_001511(module, false));
+		}
+    }
+}

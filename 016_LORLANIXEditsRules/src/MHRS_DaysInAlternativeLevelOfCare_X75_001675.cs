@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.EditsRules;
+
+public class MHRS_DaysInAlternativeLevelOfCare_X75_001675 : cEdit
+{
+    public MHRS_DaysInAlternativeLevelOfCare_X75_001675(IModule module, bool externalOccurrence) : base(
+        module, "X75_001675", externalOccurrence)
+    {
+    }
+    
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // Delegates to the fiscal-year rule set without the occurrence number; a null from the
+        // factory adds no message.
+        MHRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement!.FiscalYear)?.DaysInAlternativeLevelOfCare_X75_001675(messages, Module);
+    }
+
+}

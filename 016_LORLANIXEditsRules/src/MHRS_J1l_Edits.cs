@@ -1,0 +1,15 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+	/// <summary>
+	/// Field J1l runs only the shared J2 intense-fear check, the same one J2 itself runs.
+	/// </summary>
+	public class MHRS_J1l_Edits : cEdits
+	{
+		public MHRS_J1l_Edits(IModule module)
+		{
+            Include(new MHRS_IntenseFear_J2_000741(module));
+		}
+	}
+}

@@ -1,0 +1,123 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules
+{
+    public partial class MHRS_StateMethods2019 : MHRS_StateMethodsBase
+    {
+        /// <summary>
+        /// Fields BB8k and BB8l are hidden and optional for this form year and every year derived
+        /// from it, unless a later year overrides them.
+        /// </summary>
+        public override IStateResult MHRS_BB8k_RacializedGroup(IModule module)
+        {
+            return new cStateResult(MHRS_Consts.BB8k_RacializedGroup, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+        }
+
+        public override IStateResult MHRS_BB8l_RacializedGroup(IModule module)
+        {
+            return new cStateResult(MHRS_Consts.BB8l_RacializedGroup, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+        }
+
+        public override IStateResult MHRS_IAR_DateEffected(IModule module)
+        {
+            return MHRS_IAR_Status(module, MHRS_Consts.IAR_DateEffected);
+        }
+
+        public override IStateResult MHRS_IAR_DateConsentGiven(IModule module)
+        {
+            return MHRS_IAR_Status(module, MHRS_Consts.IAR_DateConsentGiven);
+        }
+
+        public override IStateResult MHRS_IAR_TimeConsentGiven(IModule module)
+        {
+            return MHRS_IAR_Status(module, MHRS_Consts.IAR_TimeConsentGiven);
+        }
+
+        public override IStateResult MHRS_IAR_WhoObtainedConsent(IModule module)
+        {
+            return MHRS_IAR_Status(module, MHRS_Consts.IAR_WhoObtainedConsent);
+        }
+
+        public override IStateResult MHRS_IAR_DateInformationEnter(IModule module)
+        {
+            // Defaults leave the field hidden and optional whenever the consent answer is anything
+            // but "Y", including blank.
+            eFieldStatus iFendStatus = eFieldStatus.Optional;
+            eFieldEnabled iFendEnabled = eFieldEnabled.NotPresent;
+
+            if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
+            {
+                iFendEnabled = eFieldEnabled.Present;
+
+                // Date and time are paired: entering either one makes the other mandatory, so a
+                // half-filled pair is caught but both may stay empty.
+                if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_TimeInformationEnter, 1).ValidateValue.Trim().Length > 0)
+                {
+                    iFendStatus = eFieldStatus.Mandatory;
+                }
+                else
+                {
+                    iFendStatus = eFieldStatus.Optional;
+                }
+            }
+
+            return new cStateResult(MHRS_Consts.IAR_DateInformationEnter, 1, iFendEnabled, iFendStatus, true);
+        }
+
+        public override IStateResult MHRS_IAR_TimeInformationEnter(IModule module)
+        {
+            eFieldStatus iFendStatus = eFieldStatus.Optional;
+            eFieldEnabled iFendEnabled = eFieldEnabled.NotPresent;
+
+            // Mirror of the date rule above; the two methods must change together or the pairing
+            // breaks.
+            if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
+            {
+                iFendEnabled = eFieldEnabled.Present;
+
+                if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_DateInformationEnter, 1).ValidateValue.Trim().Length > 0)
+                {
+                    iFendStatus = eFieldStatus.Mandatory;
+                }
+                else
+                {
+                    iFendStatus = eFieldStatus.Optional;
+                }
+            }
+
+            return new cStateResult(MHRS_Consts.IAR_TimeInformationEnter, 1, iFendEnabled, iFendStatus, true);
+        }
+
+        /// <summary>
+        /// Shared rule for the consent detail fields. It is shown only for fiscal year 2012 or
+        /// later and only when consent was answered "Y".
+        /// </summary>
+        private IStateResult MHRS_IAR_Status(IModule module, string field)
+        {
+            eFieldStatus status = eFieldStatus.Optional;
+            eFieldEnabled iFieldEnabled = eFieldEnabled.NotPresent;
+
+            if (module.ModuleElement.RecordElement.FiscalYear >= 2012)
+            {
+                if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
+                {
+                    iFieldEnabled = eFieldEnabled.Present;
+
+                    // Users whose profile enables their own consent submission may leave these
+                    // fields empty; every other profile must fill them in.
+                    if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.Enables)
+                    {
+                        status = eFieldStatus.Mandatory;
+                    }
+                    else
+                    {
+                        status = eFieldStatus.Optional;
+                    }
+                }
+            }
+            return new cStateResult(field, 1, iFieldEnabled, status, true);
+        }
+
+    }
+}

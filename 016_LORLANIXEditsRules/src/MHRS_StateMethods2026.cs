@@ -1,0 +1,172 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules
+{
+    public class MHRS_StateMethods2026 : MHRS_StateMethods2024
+    {
+        #region constructor(s)
+
+        public MHRS_StateMethods2026(IFieldStateHelper fieldStateHelper) :
+            base(fieldStateHelper)
+        {
+        }
+
+        #endregion
+
+        #region BB1
+
+        /// <summary>
+        /// Returns null, not a hidden result, for records that are neither admission nor short
+        /// stay. Callers must handle null for this field.
+        /// </summary>
+        public override IStateResult MHRS_BB1b_GenderIdentity(eModuleID AppID)
+        {
+            // IFendsBB1_GenderIdentity
+            if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
+            {
+                return null;
+            }
+
+            // For admission and short stay records, gender identity is always shown and mandatory.
+            return new cStateResult(MHRS_Consts.BB1b_GenderIdentity, 1, eFieldEnabled.Present,
+                                               eFieldStatus.Mandatory, false);
+        }
+
+        #endregion
+
+        #region BB7
+
+        /// <summary>
+        /// All six indigenous identity fields share one check, so a change to the rule belongs in
+        /// that check, not in the individual wrappers.
+        /// </summary>
+        public override IStateResult MHRS_BB7a_IndigenousIdentity(IModule module)
+        {
+            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7a_AboriginalTorresStraitIslanderIdentity);
+        }
+
+        public override IStateResult MHRS_BB7b_IndigenousIdentity(IModule module)
+        {
+            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7b_AboriginalTorresStraitIslanderIdentity);
+        }
+
+        public override IStateResult MHRS_BB7c_IndigenousIdentity(IModule module)
+        {
+            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7c_AboriginalTorresStraitIslanderIdentity);
+        }
+
+        public override IStateResult MHRS_BB7d_IndigenousIdentity(IModule module)
+        {
+            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7d_AboriginalTorresStraitIslanderIdentity);
+        }
+
+        public override IStateResult MHRS_BB7e_IndigenousIdentity(IModule module)
+        {
+            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7e_AboriginalTorresStraitIslanderIdentity);
+        }
+
+        public override IStateResult MHRS_BB7f_IndigenousIdentity(IModule module)
+        {
+            return Check_BB7_IndigenousIdenty(module, MHRS_Consts.BB7f_AboriginalTorresStraitIslanderIdentity);
+        }
+
+        #endregion
+
+        #region BB8
+
+        /// <summary>
+        /// All twelve racialized group fields go through one shared check. This includes BB8k and
+        /// BB8l, which the 2019 rules always hid, so the shared check now decides whether they are
+        /// shown.
+        /// </summary>
+        public override IStateResult MHRS_BB8a_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8a_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8b_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8b_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8c_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8c_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8d_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8d_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8e_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8e_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8f_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8f_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8g_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8g_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8h_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8h_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8i_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8i_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8j_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8j_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8k_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8k_RacializedGroup);
+        }
+
+        public override IStateResult MHRS_BB8l_RacializedGroup(IModule module)
+        {
+            return Check_BB8_RacializedGroup(module, MHRS_Consts.BB8l_RacializedGroup);
+        }
+
+        #endregion
+
+        #region Q4 - Q5
+
+        /// <summary>
+        /// From 2026 the GAF score is always hidden and optional, whatever the record type; the
+        /// eModuleID argument is ignored.
+        /// </summary>
+        public override IStateResult MHRS_Q4_GAFScore(eModuleID AppID)
+        {
+            return new cStateResult(MHRS_Consts.Q4_GAFScore, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+        }
+
+        /// <summary>
+        /// The current patient type field is shown and mandatory on every record type. The legacy
+        /// patient type field below is always hidden, so it cannot be the source for this value.
+        /// </summary>
+        public override IStateResult MHRS_Q4_Current_Patient_Type(eModuleID AppID)
+        {
+            return new cStateResult(MHRS_Consts.Q4_Current_Patient_Type, 1, eFieldEnabled.Present, eFieldStatus.Mandatory, false);
+        }
+
+        public override IStateResult MHRS_Q5_PatientType_Legacy(eModuleID AppID)
+        {
+            return new cStateResult(MHRS_Consts.Q5_PatientType_Legacy, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,22 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.EditsRules;
+
+public class MHRS_TreatmentResistant_X162D_003180 : cEdit
+{
+    public MHRS_TreatmentResistant_X162D_003180(IModule module, bool externalOccurrence) : base(
+        module, "X162D_003180", externalOccurrence)
+    {
+    }
+
+    /// <summary>
+    /// Delegates by fiscal year without the occurrence number; a null from the factory means no
+    /// message is added.
+    /// </summary>
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        MHRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement!.FiscalYear)?.TreatmentResistant_X162D_003180(messages, Module);
+    }
+
+}

@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks the birth-date-estimated flag, field FK30110, by a second rule.
+    /// </summary>
+    public class NACRS_BirthDateIsEstimated_0903 : cEdit
+    {
+        public NACRS_BirthDateIsEstimated_0903(IModule module, bool externalOccurrence) : base(module, "0903", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Nothing is reported when the fiscal year yields no edit method.
+            var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            editMethod?.BirthDateIsEstimated_0903(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.eFiscalYear], Module.Fields["FK30110"].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks chart number, field FK30022, for the record's fiscal year.
+    /// </summary>
+    public class NACRS_ChartNumber_0101 : cEdit
+    {
+        public NACRS_ChartNumber_0101(IModule module, bool externalOccurrence) : base(module, "0101", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Nothing is reported when the fiscal year yields no edit method.
+            var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            editMethod?.ChartNumber_0101(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.eFiscalYear], Module.Fields["FK30022"].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks coder number, field FK30021, by a second rule.
+    /// </summary>
+    public class NACRS_CoderNumber_00F02 : cEdit
+    {
+        public NACRS_CoderNumber_00F02(IModule module, bool externalOccurrence) : base(module, "00F02", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Nothing is reported when the fiscal year yields no edit method.
+            var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            editMethod?.CoderNumber_00F02(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.eFiscalYear], Module.Fields["FK30021"].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.DefaultValues;
+using LORLANIX.EditsRules.Logic;
+using LORLANIX.EditsRules.Shared.Logic;
+
+namespace LORLANIX.EditsRules
+{
+
+    /// <summary>
+    /// Rules run when a discharge diagnosis changes; only the discharge diagnosis count is
+    /// refreshed.
+    /// </summary>
+    public class NACRS_DischargeDiagnosis_Functions : cFunctions
+    {
+        public NACRS_DischargeDiagnosis_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetDischargeDiagnosisOccCount(module));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.DefaultValues.DropDownLists_Default;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when the ED intervention picklist count changes; only that count is refreshed.
+    /// </summary>
+    public class NACRS_EDInterventionPicklistOccCount_Functions : cFunctions
+    {
+        public NACRS_EDInterventionPicklistOccCount_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetEDInterventionPicklistOccCount(module));
+        }
+    }
+
+
+}

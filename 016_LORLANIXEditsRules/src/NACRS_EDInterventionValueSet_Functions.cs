@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when an ED intervention value set entry changes; the type is set before the count
+    /// is refreshed.
+    /// </summary>
+    public class NACRS_EDInterventionValueSet_Functions : cFunctions
+    {
+        public NACRS_EDInterventionValueSet_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetEDVSInterventionType(module));
+            Include(new NACRS_SetEDVSOccCount(module));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.DefaultValues.DropDownLists_Default;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when an ED investigative technology changes; only its count is refreshed.
+    /// </summary>
+    public class NACRS_EDInvestigativeTechnology_Functions : cFunctions
+    {
+        public NACRS_EDInvestigativeTechnology_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetEDInvestigativeTechnologyOccCount(module));
+        }
+    }
+
+
+}

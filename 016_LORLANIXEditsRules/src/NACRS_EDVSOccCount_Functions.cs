@@ -1,0 +1,15 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when the ED value set count changes; only that count is refreshed.
+    /// </summary>
+    public class NACRS_EDVSOccCount_Functions : cFunctions
+    {
+        public NACRS_EDVSOccCount_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetEDVSOccCount(module));
+        }
+    }
+}

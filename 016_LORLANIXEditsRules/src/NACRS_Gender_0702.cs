@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks gender, field FK30108, by a second rule.
+    /// </summary>
+    public class NACRS_Gender_0702 : cEdit
+    {
+        public NACRS_Gender_0702(IModule module, bool externalOccurrence) : base(module, "0702", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Nothing is reported when the fiscal year yields no edit method.
+            var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            editMethod?.Gender_0702(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.eFiscalYear], Module.Fields["FK30108"].FieldEdit(1));
+        }
+    }
+}

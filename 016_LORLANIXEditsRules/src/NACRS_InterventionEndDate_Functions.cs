@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.DefaultValues;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when the intervention end date changes; only the duration is recomputed.
+    /// </summary>
+    public class NACRS_InterventionEndDate_Functions : cFunctions
+    {
+        public NACRS_InterventionEndDate_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_CalculateInterventionDuration(module));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+
+    /// <summary>
+    /// Rules run when the intervention count field changes; the count rule is shared with the
+    /// intervention code.
+    /// </summary>
+    public class NACRS_InterventionOccCount_Functions : cFunctions
+    {
+        public NACRS_InterventionOccCount_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetInterventionOccCount(module));
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.DefaultValues;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when the intervention start date changes.
+    /// </summary>
+    public class NACRS_InterventionStartDate_Functions : cFunctions
+    {
+        public NACRS_InterventionStartDate_Functions(IModule module) : base(module)
+        {
+            // The end date default is attached before the duration calculation, so the duration
+            // rule comes after it.
+            Include(new NACRS_DefaultIntervEndDate(module));
+            Include(new NACRS_CalculateInterventionDuration(module));
+            Include(new NACRS_DefaultInterventionEpisodeNumber(module));
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+
+    /// <summary>
+    /// Rules run when a MIS code changes; only the MIS count is refreshed.
+    /// </summary>
+    public class NACRS_MISCode_Functions : cFunctions
+    {
+        public NACRS_MISCode_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetMISOccCount(module));
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+
+    /// <summary>
+    /// Rules run when the MIS count changes, using the same rule as the MIS code field.
+    /// </summary>
+    public class NACRS_MISOccCount_Functions : cFunctions
+    {
+        public NACRS_MISOccCount_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetMISOccCount(module));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+
+namespace LORLANIX.EditsRules
+{
+
+    /// <summary>
+    /// Rules run when project data field 1 changes; only NACRS_ProjectDataField065 is attached.
+    /// </summary>
+    public class NACRS_ProjectDataField1_Functions : cFunctions
+    {
+        public NACRS_ProjectDataField1_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_ProjectDataField065(module));
+        }
+    }
+
+
+}

@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+  ////* Edit 163a01 */
+  public class NACRS_ProjectField18_163a01 : cEdit
+  {
+    public NACRS_ProjectField18_163a01(IModule module, bool externalOccurrence)
+        : base(module, "163a01", externalOccurrence)
+    {
+    }
+
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+      // FK31203 and FK31223 are passed in this order to the 163a01 method. A null rule set for the
+      // fiscal year skips the check without recording a message.
+      NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProjectField18_163a01(Module.ModuleElement.RecordElement[eRecordSettingKey.AccessNumber], messages, occurrenceNumber,
+          Module.Fields["FK31203"].FieldEdits(), Module.Fields["FK31223"].FieldEdits());
+    }
+  }
+}

@@ -1,0 +1,25 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// History:    2024-10-17	Code Update for V24-25/
+    ///             2024-07-30  Adjusted to the Edit Redesign since the code will now have an extra FY depended class. The Edit logic should be in one place per FY - X+1.
+    /// </summary>
+    /// <remarks>
+    /// ACTIVE_DIS,ADM_DT,ADM_PROV,ADM_TMO,DIS_TMO,EXTERNAL_MOTHER_INDICATOR,HSP_FUNDING_SRC,NB_GEST_AGE_WEEKS,NB_TYPE,PROCEDURE_CD,POSTAL_CD,PROCEDURE_DT
+    /// </remarks>
+    public class NACRS_ProteinC_OtherFactors_18501 : cEdit
+    {
+        public NACRS_ProteinC_OtherFactors_18501 (IModule module, bool externalOccurrence) : base(module, "18501", externalOccurrence) { }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // The protein C and other factors field FK30956 is checked together with the activity
+            // code. The key must stay in step with the year-specific method. Without a rule set
+            // for the fiscal year, the check is silently skipped.
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProteinC_OtherFactors_18501(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.NACRS_ActivityCode], Module.Fields["FK30956"].FieldEdit());
+        }
+    }
+}

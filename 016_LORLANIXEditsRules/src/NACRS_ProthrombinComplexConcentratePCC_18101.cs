@@ -1,0 +1,25 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// History:    2024-10-17	Code Update for V24-25/
+    ///             2024-07-30  Adjusted to the Edit Redesign since the code will now have an extra FY depended class. The Edit logic should be in one place per FY - X+1.
+    /// </summary>
+    /// <remarks>
+    /// ACTIVE_DIS,ADM_DT,ADM_PROV,ADM_TMO,DIS_TMO,EXTERNAL_MOTHER_INDICATOR,HSP_FUNDING_SRC,NB_GEST_AGE_WEEKS,NB_TYPE,PROCEDURE_CD,POSTAL_CD,PROCEDURE_DT
+    /// </remarks>
+    public class NACRS_ProthrombinComplexConcentratePCC_18101 : cEdit
+    {
+        public NACRS_ProthrombinComplexConcentratePCC_18101 (IModule module, bool externalOccurrence) : base(module, "18101", externalOccurrence) { }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // The prothrombin complex field FK30940 is checked together with the activity code.
+            // The rule set is picked again on every call from the record's fiscal year. If the
+            // factory returns null, no check runs and no message is recorded.
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProthrombinComplexConcentratePCC_18101(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.NACRS_ActivityCode], Module.Fields["FK30940"].FieldEdit());
+        }
+    }
+}

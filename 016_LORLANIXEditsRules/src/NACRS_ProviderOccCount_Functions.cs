@@ -1,0 +1,16 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when the provider count changes; only the provider count is refreshed.
+    /// </summary>
+    public class NACRS_ProviderOccCount_Functions : cFunctions
+    {
+        public NACRS_ProviderOccCount_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_SetProviderOccCount(module));
+
+        }
+    }
+}

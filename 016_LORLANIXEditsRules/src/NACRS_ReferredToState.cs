@@ -1,0 +1,23 @@
+using System;
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Validation rule for field FK30302. The module ID is passed so the check can vary by module.
+    /// </summary>
+    public class NACRS_ReferredToState : cState
+    {
+        public NACRS_ReferredToState(IModule module, Boolean externalOccurrence) : base(module, "FK30302", externalOccurrence)
+        {            
+        }
+
+        public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults)
+        {
+            // A null check set gives a null result.
+            IStateResult oStateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_ReferredTo(Module.ModuleElement.ModuleID);
+
+            stateResults.Include(oStateResult);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks reporting facility province, field FK30014, by a second rule.
+    /// </summary>
+    public class NACRS_ReportingFacility_00A02 : cEdit
+    {
+        public NACRS_ReportingFacility_00A02(IModule module, bool externalOccurrence) : base(module, "00A02", externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Nothing is reported when the fiscal year yields no edit method.
+            var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            editMethod?.ReportingFacilityProvince_00A02(messages, Module.Fields["FK30014"].FieldEdit(1));
+        }
+    }
+}

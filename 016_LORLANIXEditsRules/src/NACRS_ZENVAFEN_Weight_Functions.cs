@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules.Logic;
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when the weight changes; the weight is formatted in kilograms.
+    /// </summary>
+    public class NACRS_ZENVAFEN_Weight_Functions : cFunctions
+    {
+        public NACRS_ZENVAFEN_Weight_Functions(IModule module) : base(module)
+        {
+            Include(new NACRS_ZENVAFEN_FormatWeightKilo(module));
+        }
+    }
+
+
+}

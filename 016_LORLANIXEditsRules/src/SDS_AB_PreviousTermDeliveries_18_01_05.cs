@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+
+namespace LORLANIX.EditsRules
+{
+    public class SDS_AB_PreviousTermDeliveries_18_01_05 : cEdit
+    {
+        public SDS_AB_PreviousTermDeliveries_18_01_05(IModule module, bool externalOccurrence) : base(module, "18 01 05 AB", externalOccurrence) { }
+
+        public override void Validate(int occurrenceNumber, IMessages messages) {
+            // The occurrence number is reset, but the call below does not use it, so this line has
+            // no effect.
+            if (ExternalOccurrence) { occurrenceNumber = 0; }
+            var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // DAD_YEAR is passed as the raw record setting, not parsed. Only the first FK21902
+            // occurrence is checked. A null rule set skips the check.
+            edit?.AB_PreviousTermDeliveries_18_01_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21902"].FieldEdit(1));
+        }
+    }
+}

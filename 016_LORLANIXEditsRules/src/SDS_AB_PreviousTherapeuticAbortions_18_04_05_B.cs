@@ -1,0 +1,23 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+
+namespace LORLANIX.EditsRules
+{
+    public class SDS_AB_PreviousTherapeuticAbortions_18_04_05_B : cEdit
+    {
+        /// <summary>
+        /// The "b" code marks this as a second check on FK21905, alongside 18 04 05 AB, with the
+        /// same inputs.
+        /// </summary>
+        public SDS_AB_PreviousTherapeuticAbortions_18_04_05_B(IModule module, bool externalOccurrence) : base(module, "18 04 05b AB", externalOccurrence) { }
+
+        public override void Validate(int occurrenceNumber, IMessages messages) {
+            if (ExternalOccurrence) { occurrenceNumber = 0; }
+            var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // Calls the B rule method on the same inputs as the A rule. The check is skipped when
+            // the fiscal year has no rule set.
+            edit?.AB_PreviousTherapeuticAbortions_18_04_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21905"].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Utils.Logging;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Class definition structured this way to easily match edit number
+/// </summary>
+public class SDS_BC_Anaesthetist_11_11_16_NEW : cEdit
+{
+    #region Constructors
+
+    /// <inheritdoc />
+    public SDS_BC_Anaesthetist_11_11_16_NEW(IModule module, bool externalOccurrence) : base(module, "11 11 16 BC", externalOccurrence) { }
+
+    #endregion Constructors
+
+    #region Public methods
+
+    /// <inheritdoc />
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // Resets the occurrence number to 0 for external occurrences before validating.
+        if (ExternalOccurrence)
+        {
+            occurrenceNumber = 0;
+        }
+
+        // Passes all occurrences of six repeating fields. The order here differs from the NL
+        // anaesthetist edit, so each must follow its own method's signature. A null factory result
+        // skips the check.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_Anaesthetist_11_11_16_NEW(
+            messages,
+            occurrenceNumber,
+            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
+            Module.Fields[FieldName.FK21318].FieldEdits(), //II
+            Module.Fields[FieldName.FK21304].FieldEdits(), //AD
+            Module.Fields[FieldName.FK21319].FieldEdits(), //IN
+            Module.Fields[FieldName.FK21311].FieldEdits(), //IR
+            Module.Fields[FieldName.FK21320].FieldEdits(), //PN
+            Module.Fields[FieldName.FK21309].FieldEdits()); //IG
+    }
+
+    #endregion Public methods
+}

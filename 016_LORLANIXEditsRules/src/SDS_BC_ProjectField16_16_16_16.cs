@@ -1,0 +1,41 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Utils.Logging;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Class definition structured this way to easily match edit number
+/// </summary>
+public class SDS_BC_ProjectField16_16_16_16 : cEdit
+{
+    #region Constructors
+
+    /// <inheritdoc />
+    public SDS_BC_ProjectField16_16_16_16(IModule module, bool externalOccurrence) : base(module, "16 16 16", externalOccurrence) { }
+
+    #endregion Constructors
+
+    #region Public methods
+
+    /// <inheritdoc />
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // Unlike most repeating-field edits here, there is no ExternalOccurrence reset, so the
+        // caller's occurrence number is always passed through. Six repeating fields plus the
+        // database type setting are passed positionally.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_ProjectField16_16_16_16(
+            messages,
+            occurrenceNumber,
+            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
+            Module.ModuleElement.RecordElement[eRecordSettingKey.DatabaseType],
+            Module.Fields[FieldName.FK21719].FieldEdits(), //R2
+            Module.Fields[FieldName.FK21703].FieldEdits(), //PC
+            Module.Fields[FieldName.FK21720].FieldEdits(), //R3
+            Module.Fields[FieldName.FK21723].FieldEdits(), //R6
+            Module.Fields[FieldName.FK21724].FieldEdits(), //R7
+            Module.Fields[FieldName.FK21725].FieldEdits()); //R8
+    }
+
+    #endregion Public methods
+}

@@ -1,0 +1,16 @@
+// LORLANIX.EditsRules/SDS_ChartNumber_States.cs
+// 2010/10/01 - state: dedundant states - state elements SDS_XXXXX as external occurance
+// 2016/12/09 - Converted to LORLANIX rules EditsRules project.
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Group that re-runs only the chart number rule, created with externalOccurrence false.
+/// </summary>
+public class SDS_ChartNumber_States : cStates
+{
+	public SDS_ChartNumber_States ( LORLANIX.ClassInterfaces.IModule module )
+	{
+		Include( new SDS_ChartNumber ( module, false ) );
+	}
+}

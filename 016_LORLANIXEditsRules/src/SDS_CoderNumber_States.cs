@@ -1,0 +1,16 @@
+// LORLANIX.EditsRules/SDS_CoderNumber_States.cs
+// 2010/10/01 - state: dedundant states - state elements SDS_XXXXX as external occurance
+// 2016/12/09 - Converted to LORLANIX rules EditsRules project.
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Group that re-runs only the coder number rule, created with externalOccurrence false.
+/// </summary>
+public class SDS_CoderNumber_States : cStates
+{
+	public SDS_CoderNumber_States ( LORLANIX.ClassInterfaces.IModule module )
+	{
+		Include( new SDS_CoderNumber ( module, false ) );
+	}
+}

@@ -1,0 +1,60 @@
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// function that defaults the Out date and time fields for each occurrence automatically .  It is positioned
+    /// when we are creating a new account (internal new, internal new double, and download create), or if we are 
+    /// running this function after a download update(rename, select and procedures, reporting)
+    /// There is a line inside each function that if removed, will stop the function from running during "Update" and "Download Update"
+    /// 
+    /// This function replaces this Fastrak function: cDefaultDateTimeDisch#0
+    /// This has been coded in C# 
+    /// </summary>
+    public class SDS_DefaultDateTimeDisch : cFunction
+    {
+        #region " Constructors"
+        /// <summary>
+        /// Base class has the module 
+        /// </summary>
+        /// <param name="module">The module with an active demographic data reference</param>
+        public SDS_DefaultDateTimeDisch(ClassInterfaces.IModule module)
+            : base(module, "SDS_DefaultDateTimeDisch")
+        {
+        }
+        #endregion // Constructors
+
+        #region " Methods" // ----------------------------------------------------------------------------------
+        /// <summary>
+        /// Defaults the discharge date/time based on fiscal year beginning  
+        /// and whether the value is set yet in the module or not.
+        /// </summary>
+        /// <param name="occurrenceNumber">Occurrences for the field.</param>
+        public override void Execute(int occurrenceNumber)
+        {
+            // Without a verify level, the call runs as Accept, which takes the occurrence,
+            // record-state and saved-status path rather than the import path.
+            Execute(occurrenceNumber, ClassInterfaces.eVerifyLevel.Accept);
+        }
+
+        /// <summary>
+        /// Defaults the discharge date/time based on fiscal year beginning  
+        /// and whether the value is set yet in the module or not
+        /// </summary>
+        /// <param name="occurrenceNumber">Occurrence of the field.</param>
+        /// <param name="verifyLevel">The verification level of the call.</param>
+        public override void Execute(int occurrenceNumber, ClassInterfaces.eVerifyLevel verifyLevel)
+        {
+            //#defaultDateTimeDisch(H20402v,H20403v)
+            if (verifyLevel == ClassInterfaces.eVerifyLevel.DemographicImport
+                || (occurrenceNumber > 0 &&
+                (Module.ModuleElement.RecordElement.RecordState == ClassInterfaces.eRecordState.InternalAdding
+                || Module.GetUserSaved() == ClassInterfaces.eUserSavedStatus.Saved)))
+            {
+                // Passes the FK20402 date and the FK20403 time of this occurrence. Under import
+                // the occurrence can be 0 or less, so the field elements must accept that index.
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK20402"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue],
+                    Module.Fields["FK20403"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue]);
+            }
+        }
+        #endregion // Methods
+    }
+}

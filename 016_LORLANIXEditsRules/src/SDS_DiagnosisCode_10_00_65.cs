@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Edit 10 00 65 checks the FK21104 occurrences against the FK21105 occurrences at the given
+/// occurrence number.
+/// </summary>
+public class SDS_DiagnosisCode_10_00_65 : cEdit
+{
+    public SDS_DiagnosisCode_10_00_65(IModule module, bool externalOccurrence) : base(module, "10 00 65", externalOccurrence)
+    {
+    }
+
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // No rule set for the fiscal year means the edit reports nothing.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_65(messages, occurrenceNumber, Module.Fields["FK21104"].FieldEdits(), Module.Fields["FK21105"].FieldEdits());
+    }
+}

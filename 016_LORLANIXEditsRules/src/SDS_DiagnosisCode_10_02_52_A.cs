@@ -1,0 +1,30 @@
+using LORLANIX.ClassInterfaces;
+
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Edit 10 02 52a checks all diagnosis codes against the first occurrence of the PRED_PAL_IND
+    /// field.
+    /// </summary>
+    public class SDS_DiagnosisCode_10_02_52_A : cEdit
+    {
+        public SDS_DiagnosisCode_10_02_52_A(IModule module, bool externalOccurrence)
+            : base(module, "10 02 52a", externalOccurrence)
+        {
+
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // External occurrences report at occurrence 0 instead of the caller's occurrence
+            // number.
+            if (ExternalOccurrence)
+            {
+                occurrenceNumber = 0;
+            }
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_52_A(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), 
+                Module.Fields[FieldConstants.PRED_PAL_IND].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using LORLANIX.ClassInterfaces;
+
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Edit 10 02 56 checks every diagnosis code with its type through the fiscal-year rule set.
+    /// </summary>
+    public class SDS_DiagnosisCode_10_02_56 : cEdit
+    {
+        public SDS_DiagnosisCode_10_02_56(IModule module, bool externalOccurrence)
+            : base(module, "10 02 56", externalOccurrence)
+        {
+
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // External occurrences report at occurrence 0, so messages are not attached to one
+            // occurrence.
+            if (ExternalOccurrence)
+            {
+                occurrenceNumber = 0;
+            }
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_56(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+        }
+    }
+}

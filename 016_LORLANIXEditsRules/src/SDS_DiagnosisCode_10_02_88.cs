@@ -1,0 +1,18 @@
+namespace LORLANIX.EditsRules
+{
+    public class SDS_DiagnosisCode_10_02_88 : cEdit
+    {
+        public SDS_DiagnosisCode_10_02_88(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+            : base(module, "10 02 88", externalOccurrence)
+        {
+        }
+        //Diagnosis deferred from 10 03.
+        public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IMessages messages)
+        {
+            // The first FK21104 occurrence is followed by the whole FK21104 list. Nothing is
+            // checked when the fiscal year has no edit logic.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
+                ?.DiagnosisCode_10_02_88(messages, occurrenceNumber, Module.Fields["FK21104"].FieldEdit(1), Module.Fields["FK21104"].FieldEdits());
+        }
+    }
+}

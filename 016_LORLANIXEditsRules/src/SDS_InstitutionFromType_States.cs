@@ -1,0 +1,18 @@
+using LORLANIX.DataAccess;
+using LORLANIX.Utility;
+using LORLANIX.DataAccess.Cache.LookUps;
+using ClassInterfaces = LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Wraps the single institution-from-type check so the factory can return it as a group.
+    /// </summary>
+    public class SDS_InstitutionFromType_States : cStates
+    {
+        public SDS_InstitutionFromType_States(ClassInterfaces.IModule module)
+        {
+            Include(new SDS_InstitutionFromType(module, false));
+        }
+    }
+}

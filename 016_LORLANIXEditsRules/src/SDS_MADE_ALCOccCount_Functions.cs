@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Utility;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rules run when the MADE ALC occurrence count changes.
+    /// </summary>
+    public class SDS_MADE_ALCOccCount_Functions : cFunctions
+    {
+        public SDS_MADE_ALCOccCount_Functions(IModule module)
+        {
+            Include(new SDS_SetMADE_ALCOccCount(module));
+        }
+    }
+
+}

@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Utility;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Designated ALC date changes recalculate the MADE ALC duration.
+    /// </summary>
+    public class SDS_MADE_DateDesignatedALC_Functions : cFunctions
+    {
+        public SDS_MADE_DateDesignatedALC_Functions(IModule module)
+        {
+            Include(new SDS_CalculateMADE_ALCDuration(module));
+        }
+    }
+
+}

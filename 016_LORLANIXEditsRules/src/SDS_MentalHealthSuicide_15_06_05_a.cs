@@ -1,0 +1,45 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Edit 15 06 05a - Mental Health Patient Referred To Specialist Invalid/Not Known
+/// </summary>
+/// <seealso cref="cEdit" />
+public class SDS_MentalHealthSuicide_15_06_05_A : cEdit
+{
+	#region Constructors and Destructors
+
+	/// <summary>
+	/// Initializes a new instance of the <see cref="SDS_MentalHealthSuicide_15_06_05_A"/> class.
+	/// </summary>
+	/// <param name="module">The module.</param>
+	/// <param name="externalOccurrence">if set to <c>true</c> [external occurrence].</param>
+	public SDS_MentalHealthSuicide_15_06_05_A(IModule module, bool externalOccurrence)
+		: base(module, "15 06 05a", externalOccurrence)
+	{
+	}
+
+	#endregion Constructors and Destructors
+
+	#region cEdit Members
+
+	/// <summary>
+	/// Validates this instance.
+	/// </summary>
+	/// <param name="occurrenceNumber">The occurrence number.</param>
+	/// <param name="messages">The edit messages.</param>
+	public override void Validate(int occurrenceNumber, IMessages messages)
+	{
+		// This check passes the dates, FK21606 and FK20405 as single values. The B variant gets
+		// the same arguments, so the two differ only inside their methods. If the factory returns
+		// null for the record's fiscal year, the check is skipped and no message is raised.
+		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthSuicide_15_06_05_A(messages,
+			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
+			Module.Fields["FK21606"].FieldEdit(),
+			Module.Fields["FK20405"].FieldEdit());
+	}
+
+	#endregion cEdit Members
+}

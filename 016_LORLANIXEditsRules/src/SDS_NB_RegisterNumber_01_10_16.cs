@@ -1,0 +1,34 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks the register number under NB_RegisterNumber_01_10_16; unlike the NS version, it
+    /// passes no bypass setting.
+    /// </summary>
+    public class SDS_NB_RegisterNumber_01_10_16 : cEdit
+    {
+        #region Constructors
+
+        public SDS_NB_RegisterNumber_01_10_16(IModule module, bool externalOccurrence) : base(module, "01 10 16 ON", externalOccurrence)
+        {
+
+        }
+
+        #endregion Constructors
+
+        #region Methods
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Arguments are positional: record number, specialty facility, site, then site health
+            // card.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
+            ?.NB_RegisterNumber_01_10_16(messages
+            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldRiintSite.sSpecFac].FieldEdit()
+            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit()
+            , Module.Fields[FieldRiintSite.sSiteHC].FieldEdit());
+        }
+        #endregion
+    }
+}

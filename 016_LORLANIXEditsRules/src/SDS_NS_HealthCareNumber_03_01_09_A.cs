@@ -1,0 +1,36 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Variant A of health card rule 03 01 09 NS; unlike variant B it also passes the health card
+    /// number itself (sHCN).
+    /// </summary>
+    public class SDS_NS_HealthCareNumber_03_01_09_A : cEdit
+    {
+        #region Constructors
+
+        public SDS_NS_HealthCareNumber_03_01_09_A(IModule module, bool externalOccurrence) : base(module, "03 01 09a NS", externalOccurrence)
+        {
+
+        }
+
+        #endregion Constructors
+
+        #region Methods
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // sHCLong is the sub-validation condition; keep it before sHCN, nFileYrHC and the site
+            // field, as the rule method reads them by position.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
+            ?.NS_HealthCareNumber_03_01_09_A(messages
+            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassCCC_CMC_HC_LHIN_Provider] //bypass .Bypass_CCC_CMC_HC_LHIN_Provider()
+            , Module.Fields[FieldRiintLong.sHCLong].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldRiintLong.sHCN].FieldEdit()
+            , Module.Fields[FieldRiintLong.nFileYrHC].FieldEdit()
+            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit());
+        }
+        #endregion
+    }
+}

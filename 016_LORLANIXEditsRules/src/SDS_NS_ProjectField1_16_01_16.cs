@@ -1,0 +1,44 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+
+    /// <summary>
+    /// Checks project field 1 under rule 16 01 16 NS, using project codes and the three research
+    /// times.
+    /// </summary>
+    public class SDS_NS_ProjectField1_16_01_16 : cEdit
+    {
+        #region Constructors
+
+        public SDS_NS_ProjectField1_16_01_16(IModule module, bool externalOccurrence) : base(module, "16 01 16 NS", externalOccurrence)
+        {
+        }
+
+        #endregion Constructors
+        #region Methods
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // For an external occurrence, the occurrence number is reset to 0 before the rule
+            // runs.
+            if (ExternalOccurrence)
+            {
+                occurrenceNumber = 0;
+            }
+            // The project code, the three research times and sServ come as lists of rows; keep
+            // them in this order, as the rule method reads them by position.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
+            ?.NS_ProjectField1_16_01_16(messages
+            , occurrenceNumber
+            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdit()
+            , Module.Fields[FieldRiintProjSteward.sProCode].FieldEdits()//uses counter until [sSv_] is determined
+            , Module.Fields[FieldRiintResearch.tResTime1].FieldEdits()
+            , Module.Fields[FieldRiintResearch.tResTime2].FieldEdits()
+            , Module.Fields[FieldRiintResearch.tResTime3].FieldEdits()
+            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits()
+            );
+        }
+        #endregion
+    }
+}

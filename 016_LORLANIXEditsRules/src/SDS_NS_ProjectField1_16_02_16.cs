@@ -1,0 +1,44 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks project field 1 under rule 16 02 16 NS against the research date, which is split into
+    /// year, two month parts and day.
+    /// </summary>
+    public class SDS_NS_ProjectField1_16_02_16 : cEdit
+    {
+        #region Constructors
+
+        public SDS_NS_ProjectField1_16_02_16(IModule module, bool externalOccurrence) : base(module, "16 02 16 NS", externalOccurrence)
+        {
+
+        }
+
+        #endregion Constructors
+        #region Methods
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // For an external occurrence, the check starts at occurrence 0.
+            if (ExternalOccurrence)
+            {
+                occurrenceNumber = 0;
+            }
+            // The date parts go in the order year, Dm1, Dm2, day; the rule method reads them by
+            // position, so keep that order.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
+            ?.NS_ProjectField1_16_02_16(messages
+            , occurrenceNumber
+            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdit()
+            , Module.Fields[FieldRiintResearch.sProCode].FieldEdits()//uses counter until [sSv_] is determined
+            , Module.Fields[FieldRiintResearch.dResDate1Yr].FieldEdits()
+            , Module.Fields[FieldRiintResearch.sResDate1Dm1].FieldEdits()
+            , Module.Fields[FieldRiintResearch.sResDate1Dm2].FieldEdits()
+            , Module.Fields[FieldRiintResearch.sResDate1Dd].FieldEdits()
+            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits()
+            );
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,36 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Checks residence province (nResidenceProv) under rule 03 03 16 NS, with the bypassCCC
+    /// setting and site fields as conditions.
+    /// </summary>
+    public class SDS_NS_ResidenceCode_03_03_16 : cEdit
+    {
+        #region Constructors
+
+        public SDS_NS_ResidenceCode_03_03_16(IModule module, bool externalOccurrence) : base(module, "03 03 16 NS", externalOccurrence)
+        {
+
+        }
+
+        #endregion Constructors
+
+        #region Methods
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // Arguments are positional: bypass, sub-validation site field, site health card, then
+            // residence province.
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
+            ?.NS_ResidenceCode_03_03_16(messages
+            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassCCC] //bypass .Bypass_CCC_CMC_HC_LHIN_Provider()
+            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldRiintSite.sSiteHC].FieldEdit()
+            , Module.Fields[FieldRiintLong.nResidenceProv].FieldEdit());
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,37 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Utils.Logging;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Class definition structured this way to easily match edit number
+/// </summary>
+public class SDS_PE_HealthCareNumber_03_01_54 : cEdit
+{
+    #region Constructors
+
+    /// <inheritdoc />
+    public SDS_PE_HealthCareNumber_03_01_54(IModule module, bool externalOccurrence) : base(module, "03 01 09 PE", externalOccurrence) { }
+
+    #endregion Constructors
+
+    #region Public methods
+
+    /// <inheritdoc />
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // The base constructor is given edit number 03 01 09 PE while this calls the 03_01_54
+        // method. The fields passed differ from the 03 01 09 edit. A null factory result skips the
+        // check.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_03_01_54(
+            messages,
+            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthParticipation],
+            Module.Fields[FieldName.FK20102].FieldEdit(1),
+            Module.Fields[FieldName.FK20107].FieldEdit(1),
+            Module.Fields[FieldName.FK20306].FieldEdit(1));
+    }
+
+    #endregion Public methods
+}

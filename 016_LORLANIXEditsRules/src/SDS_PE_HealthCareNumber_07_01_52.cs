@@ -1,0 +1,35 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Utils.Logging;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Class definition structured this way to easily match edit number
+/// </summary>
+public class SDS_PE_HealthCareNumber_07_01_52 : cEdit
+{
+    #region Constructors
+
+    /// <inheritdoc />
+    public SDS_PE_HealthCareNumber_07_01_52(IModule module, bool externalOccurrence) : base(module, "03 01 09 PE", externalOccurrence) { }
+
+    #endregion Constructors
+
+    #region Public methods
+
+    /// <inheritdoc />
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // Passes occurrence 1 of the GS field, not all of its occurrences, and no occurrence
+        // number. The base constructor is given edit number 03 01 09 PE. The check is skipped when
+        // Create returns null.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_07_01_52(
+            messages,
+            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
+            Module.Fields[FieldName.FK20305].FieldEdit(1), //HN
+            Module.Fields[FieldName.FK20903].FieldEdit(1)); //GS
+    }
+
+    #endregion Public methods
+}

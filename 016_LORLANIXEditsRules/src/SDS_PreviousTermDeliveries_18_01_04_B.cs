@@ -1,0 +1,28 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using System.Data.Common;
+
+namespace LORLANIX.EditsRules;
+/// <summary>
+/// SDS Edit Check - #18  01 04 B
+/// </summary>
+public class SDS_PreviousTermDeliveries_18_01_04_B : cEdit
+{
+    /// <summary>
+    /// The code string passed to the base here identifies this rule. Keep it matched to the class
+    /// name.
+    /// </summary>
+    public SDS_PreviousTermDeliveries_18_01_04_B(IModule module, bool externalOccurrence) : base(module, "18 01 04b", externalOccurrence)
+    {
+    }
+
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // This check reads only FK21902 and the mother's chart number. A missing fiscal-year rule
+        // set skips it through ?.
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTermDeliveries_18_01_04_B(
+        messages,
+        Module.ModuleElement.RecordElement[eRecordSettingKey.MothersMedicalRecordNumber],
+        Module.Fields["FK21902"].FieldEdit());
+    }
+}

@@ -1,0 +1,30 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+/// <summary>
+/// SDS Edit Check - #18  04 05 B
+/// </summary>
+public class SDS_PreviousTherapeuticAbortions_18_04_05_B : cEdit
+{
+    /// <summary>
+    /// The code string passed to the base here identifies this rule and is what reports name.
+    /// </summary>
+    public SDS_PreviousTherapeuticAbortions_18_04_05_B(IModule module, bool externalOccurrence) : base(module, "18 04 05b", externalOccurrence)
+    {
+    }
+
+    public override void Validate(int occurrenceNumber, IMessages messages)
+    {
+        // FK21905 goes first as the field under test, and the other counts follow. The order is
+        // positional, so swapping fields checks the wrong one.
+        DataAccess.DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTherapeuticAbortions_18_04_05_B(
+            messages,
+            Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.MothersMedicalRecordNumber],
+            Module.Fields["FK21905"].FieldEdit(),
+            Module.Fields["FK21902"].FieldEdit(),
+            Module.Fields["FK21903"].FieldEdit(),
+            Module.Fields["FK21904"].FieldEdit(),
+            Module.Fields["FK21906"].FieldEdit());
+    }
+}

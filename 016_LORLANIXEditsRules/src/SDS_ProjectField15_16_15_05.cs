@@ -1,0 +1,29 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// EditNumber: 16 15 05
+    /// Edit Method: SDS_ProjectField15_16_15_05
+    /// From 002 ValidateFormat: > 6
+    /// </summary>
+    public class SDS_ProjectField15_16_15_05 : cEdit
+    {
+        /// <summary>
+        /// Format edit on Section5C only, with the rule applied by the year's data-access check.
+        /// </summary>
+        public SDS_ProjectField15_16_15_05(IModule module, bool externalOccurrence)
+            : base(module, "16 15 05", externalOccurrence)
+        {
+
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // If no checks exist for the fiscal year, nothing is validated.
+            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD?.ProjectField15_16_15_05(messages, occurrenceNumber,
+                                         Module.Fields["FK21718"].FieldEdits());  // Section5C
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// EditNumber: 16 17 71
+    /// Edit Method: SDS_ProjectField17_16_17_71
+    /// From 001 ValidateQuarter: ((Qtr ≠ 1) AND FieldItem [16 17 70] = "" AND FieldItem [16 17 72] = "" AND FieldItem [16 17 73] = "" AND FieldItem [16 17 74] = "")
+    /// From 016 ValidRange: 0-100
+    /// </summary>
+    public class SDS_ProjectField17_16_17_71 : cEdit
+    {
+        /// <summary>
+        /// One of four sibling edits, 16 17 71 to 74, whose summaries each require the other three
+        /// to be blank; this one adds a 0 to 100 range check.
+        /// </summary>
+        public SDS_ProjectField17_16_17_71(IModule module, bool externalOccurrence)
+            : base(module, "16 17 71", externalOccurrence)
+        {
+
+        }
+
+        public override void Validate(int occurrenceNumber, IMessages messages)
+        {
+            // For an external occurrence the occurrence is reset to 0 so the range check addresses
+            // the whole record.
+            if (ExternalOccurrence)
+            {
+                occurrenceNumber = 0;
+            }
+            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // Unlike 16 17 72, this edit omits Section7 and includes Order, ProjectField2 and
+            // FundingCode FK21304; keep the sibling argument lists distinct.
+            DAD?.ProjectField17_16_17_71(messages, occurrenceNumber,
+                                         Module.Fields["FK21720"].FieldEdits(),  // Section8
+                                         Module.Fields["FK21703"].FieldEdits(),  // ReportingStatus
+                                         Module.Fields["FK21704"].FieldEdits(),  // Order
+                                         Module.Fields["FK21705"].FieldEdits(),  // ProjectField2
+                                         Module.Fields["FK21723"].FieldEdits(),  // Section9
+                                         Module.Fields["FK21724"].FieldEdits(),  // Section9A
+                                         Module.Fields["FK21725"].FieldEdits(),  // Section9B
+                                         Module.Fields["FK21726"].FieldEdits(),  // Section10
+                                         Module.Fields["FK21727"].FieldEdits(),  // Section10A
+                                         Module.Fields["FK21728"].FieldEdits(),  // Section10B
+                                         Module.Fields["FK21729"].FieldEdits(),  // Section10C
+                                         Module.Fields["FK21304"].FieldEdits()); // FundingCode
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Rule on FK21708 for project data field 5; it is checked against the FK21703 values.
+/// </summary>
+public class SDS_Question5 : cState
+{
+    public SDS_Question5(IModule module, bool externalOccurrence) : base(module, "FK21708", externalOccurrence) { }
+
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+        var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+        // The related FK21703 values come first, the rule's own values second.
+        stateMethods?.SDS_ProjectDataField5(
+            stateResults,
+            occurrenceNumber,
+            Module.Fields["FK21703"].FieldEdits(),
+            Module.Fields["FK21708"].FieldEdits());
+    }
+}

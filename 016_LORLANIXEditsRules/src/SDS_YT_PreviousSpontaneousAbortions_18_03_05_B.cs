@@ -1,0 +1,21 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+
+namespace LORLANIX.EditsRules
+{
+    public class SDS_YT_PreviousSpontaneousAbortions_18_03_05_B : cEdit
+    {
+        /// <summary>
+        /// The "b" code marks this as a second check on FK21904, alongside 18 03 05 YT, with the
+        /// same inputs.
+        /// </summary>
+        public SDS_YT_PreviousSpontaneousAbortions_18_03_05_B(IModule module, bool externalOccurrence) : base(module, "18 03 05b YT", externalOccurrence) { }
+
+        public override void Validate(int occurrenceNumber, IMessages messages) {
+            var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // Calls the B rule method. The check is skipped when the fiscal year has no rule set.
+            edit?.YT_PreviousSpontaneousAbortions_18_03_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21904"].FieldEdit(1));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+
+namespace LORLANIX.EditsRules
+{
+    public class SDS_YT_PreviousTherapeuticAbortions_18_04_05 : cEdit
+    {
+        public SDS_YT_PreviousTherapeuticAbortions_18_04_05(IModule module, bool externalOccurrence) : base(module, "18 04 05 YT", externalOccurrence) { }
+
+        public override void Validate(int occurrenceNumber, IMessages messages) {
+            var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // DAD_YEAR is passed unparsed with the first FK21905 occurrence. A null rule set for
+            // the fiscal year skips the check.
+            edit?.YT_PreviousTherapeuticAbortions_18_04_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21905"].FieldEdit(1));
+        }
+    }
+}

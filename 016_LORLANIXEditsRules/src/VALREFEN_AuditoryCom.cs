@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Validates the auditory communication field with the check set chosen for the record's fiscal
+/// year, passing the whole module.
+/// </summary>
+public class VALREFEN_AuditoryCom : cState
+{
+    public VALREFEN_AuditoryCom(IModule module, bool externalOccurrence)
+      : base(module, "FK101858", externalOccurrence)
+    { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+      VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+      // If the factory has no check set for the year, null is passed to Include.
+      stateResults.Include(stateMethodsBase?.VALREFEN_AuditoryCom(Module));
+    }
+}

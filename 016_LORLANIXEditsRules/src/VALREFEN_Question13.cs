@@ -1,0 +1,24 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Validates project question 13 against all project numbers and question 11, using the check set
+/// for the record's fiscal year.
+/// </summary>
+public class VALREFEN_Question13 : cState
+{
+    public VALREFEN_Question13(IModule module, bool externalOccurrence)
+        : base(module, "FK102018", externalOccurrence)
+    { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+        VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+        // Question 11 values are passed too, so a change to question 11 can change this rule's
+        // result.
+        stateMethodsBase?.VALREFEN_ProjectDataField13(Module, stateResults, occurrenceNumber,
+            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q13].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q11].FieldEdits());
+    }
+}

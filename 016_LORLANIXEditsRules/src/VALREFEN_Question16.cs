@@ -1,0 +1,33 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Validates project question 16 against questions 14 to 17 and 21, fields FK102027 to FK102029,
+/// the record reason and FK100104.
+/// </summary>
+public class VALREFEN_Question16 : cState
+{
+    public VALREFEN_Question16(IModule module, bool externalOccurrence)
+        : base(module, "FK102021", externalOccurrence)
+    { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+        // The passed occurrence number is used as given here.
+        VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+        // The argument order must match VALREFEN_ProjectDataField16; question 11 is not part of this
+        // group.
+        stateMethodsBase?.VALREFEN_ProjectDataField16(Module, stateResults, occurrenceNumber,
+            Module.ModuleElement.RecordElement[eRecordSettingKey.Reason],
+            Module.Fields["FK100104"].FieldEdit(1),
+            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q14].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q15].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q16].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q17].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q21].FieldEdits(),
+            Module.Fields["FK102027"].FieldEdits(),
+            Module.Fields["FK102028"].FieldEdits(),
+            Module.Fields["FK102029"].FieldEdits());
+    }
+}

@@ -1,0 +1,30 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Validates project question 20 against all project numbers and question 16, using the check set
+/// for the record's fiscal year.
+/// </summary>
+public class VALREFEN_Question20 : cState
+{
+    public VALREFEN_Question20(IModule module, bool externalOccurrence)
+        : base(module, "FK102025", externalOccurrence)
+    { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+        // When raised from outside its own occurrence, the rule is checked as occurrence 0 instead
+        // of the passed number.
+        if (ExternalOccurrence)
+        {
+            occurrenceNumber = 0;
+        }
+        VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+        // Question 16 values are passed too, so a change to question 16 can change this rule's
+        // result.
+        stateMethodsBase?.VALREFEN_ProjectDataField20(Module, stateResults, occurrenceNumber,
+            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q16].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q20].FieldEdits());
+    }
+}

@@ -1,0 +1,23 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Validates project question 4 against all project numbers in the module, using the check set for
+/// the record's fiscal year.
+/// </summary>
+public class VALREFEN_Question4 : cState
+{
+    public VALREFEN_Question4(IModule module, bool externalOccurrence)
+        : base(module, "FK102009", externalOccurrence)
+    { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+        VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+        // Findings go straight into stateResults; with no check set for the year nothing is
+        // written.
+        stateMethodsBase?.VALREFEN_ProjectDataField4(Module, stateResults, occurrenceNumber,
+            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
+            Module.Fields[eFieldId.UNB_P_Q4].FieldEdits());
+    }
+}

@@ -1,0 +1,20 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules;
+
+/// <summary>
+/// Validates the life events item of the reintegration index with the check set chosen for the
+/// record's fiscal year.
+/// </summary>
+public class VALREFEN_ReintegrationToNormalLivingIndex_LifeEvents : cState
+{
+    public VALREFEN_ReintegrationToNormalLivingIndex_LifeEvents(IModule module, bool externalOccurrence)
+      : base(module, "FK101912", externalOccurrence)
+    { }
+    public override void Validate(int occurrenceNumber, IStateResults stateResults)
+    {
+      VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+      // If the factory has no check set for the year, null is passed to Include.
+      stateResults.Include(stateMethodsBase?.VALREFEN_ReintegrationToNormalLivingIndex_LifeEvents(Module));
+    }
+}

@@ -1,0 +1,27 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.EditsRules;
+using LORLANIX.Utility;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Rule triggered by FK100622; the check that runs is chosen by the record's fiscal year
+    /// through the factory.
+    /// </summary>
+    public class VALREFEN_RetiredDisable : cState
+    {
+        //TRIGGER FK = FK100622
+
+        public VALREFEN_RetiredDisable(IModule module, bool externalOccurrence) : base(module, FieldID.FK100622, externalOccurrence)
+        {
+        }
+
+        public override void Validate(int occurrenceNumber, IStateResults stateResults)
+        {
+            // Delegate to the factory-created state methods class.
+            VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            // The whole module is passed; a null factory result passes null to Include.
+            stateResults.Include(stateMethods?.VALREFEN_RetiredDisable(Module));
+        }
+    }
+}

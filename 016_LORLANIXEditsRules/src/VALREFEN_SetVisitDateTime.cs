@@ -1,0 +1,79 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules
+{
+    public class VALREFEN_SetVisitDateTime : cFunction
+    {
+        public VALREFEN_SetVisitDateTime(IModule module) : base(module, "VALREFEN_DischDateTime_SetVisit") { Order = 93; }
+        public override void Execute(int occurrenceNumber)
+        {
+            switch (Module.ModuleElement.ModuleID)
+            {
+                case eModuleID.VALREFENBirthMother:
+                    // The mother visit is always the admission date and never uses the discharge
+                    // date.
+                    if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]))
+                    {
+                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                    }
+                    break;
+                case eModuleID.VALREFENBirthInfant:
+                    // For these modules a valid discharge date overwrites the visit even when one
+                    // is already set.
+                    if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Value]))
+                    {
+                        //use discharge date time if present
+                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100905"].FieldElements[1][DisplayValueKey];
+                    }
+                    else
+                    {
+                        //if discharge is not present and visit is empty, set visit using birth dates
+                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]) &&
+                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
+                        {
+                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                        }
+                    }
+                    break;
+                case eModuleID.VALREFENMaternalCare:
+                    if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Value]))
+                    {
+                        //use discharge date time if present
+                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100926"].FieldElements[1][DisplayValueKey];
+                    }
+                    else
+                    {
+                        //if discharge is not present and visit is empty, set visit using birth date
+                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]) &&
+                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
+                        {
+                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                        }
+                    }
+                    break;
+                // Both support modules share the FK100919 discharge field.
+                case eModuleID.VALREFENSuportPerson:
+                case eModuleID.VALREFENSuportChild:
+                    if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Value]))
+                    {
+                        //use discharge date time if present
+                        Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100919"].FieldElements[1][DisplayValueKey];
+                    }
+                    else
+                    {
+                        //if discharge is not present and visit is empty, set visit using birth date
+                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]) &&
+                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
+                        {
+                            Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
+                        }
+                    }
+                    break;
+                // Any other module leaves the visit field unchanged.
+                default:
+                    break;
+            }         
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using LORLANIX.ClassInterfaces;
+using System.Windows.Forms;
+using LORLANIX.Common;
+using LORLANIX.Utility;
+
+namespace LORLANIX.EditsRules
+{
+    public class ZENVAFEN_CalculateWaitTime_Medical : cFunction
+    {
+        public ZENVAFEN_CalculateWaitTime_Medical(IModule module)
+            : base(module, "ZENVAFEN_WaitTime_Medical_CalcLOS")
+        {
+        }
+        public override void Execute(int occurrenceNumber)
+        {
+            int iLos = 0;
+
+            // Days from the service date to the medical decision date; negative if the decision is
+            // earlier, 0 if either date is missing.
+            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified])// service date
+                && cCommonMethods.IsDate(Module.Fields["FK400502"].FieldElements[1][eFieldValueKey.edvkDBModified]))// Med decision
+            {
+                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400502"].FieldElements[1][eFieldValueKey.edvkDBModified]);
+                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified]);
+                iLos = dt1.Subtract(dt2).Days;
+            }
+            Module.Fields["FK400503"].FieldElements[1][eFieldValueKey.edvkValue] = iLos.ToString();
+        }
+    }
+}

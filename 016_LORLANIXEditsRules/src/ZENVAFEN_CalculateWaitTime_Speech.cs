@@ -1,0 +1,38 @@
+using System;
+
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Computes the days from the search date to the speech referral date and writes them to
+    /// FK400525.
+    /// </summary>
+    public class ZENVAFEN_CalculateWaitTime_Speech : cFunction
+    {
+        public ZENVAFEN_CalculateWaitTime_Speech(IModule module) :
+            base(module, "ZENVAFEN_WaitTime_Speech_CalcLOS")
+        {
+        }
+
+        public override void Execute(int occurrenceNumber)
+        {
+            int numOfDays = 0;
+
+            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.ui_element_value]) &&
+                cCommonMethods.IsDate(Module.Fields["FK400524"].FieldElements[1][eFieldValueKey.ui_element_value]))
+            {
+                DateTime dtReferralDate = cCommonMethods.ParseDateTime(Module.Fields["FK400524"].FieldElements[1][eFieldValueKey.ui_element_value]),
+                    dtSearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.ui_element_value]);
+                // Referral minus search date, so an earlier referral gives a negative count. Days
+                // truncates partial days toward zero.
+                TimeSpan timeSpan = dtReferralDate.Subtract(dtSearchDate);
+                numOfDays = timeSpan.Days;
+            }
+
+            // Always overwritten; "0" when either date fails IsDate.
+            Module.Fields["FK400525"].FieldElements[1][eFieldValueKey.value] = numOfDays.ToString();
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Fills clinical T, N and M from the chosen clinical stage group.
+    /// </summary>
+    public class ZENVAFEN_Clinic_Stage_At_Diagnosis : cFunction
+    {
+
+        public ZENVAFEN_Clinic_Stage_At_Diagnosis(IModule module) : base(module, "ZENVAFEN_Clinic_Stage_At_Diagnosis")
+        {
+
+        }
+
+        public override void Execute(int occurrenceNumber)
+        {
+            if (Module.ModuleAction == eModuleAction.Delete)
+                return;
+
+            // Needs a stage version of 9 or more plus a chapter and a stage group; otherwise
+            // nothing is filled.
+            if (cCommonMethods.ParseInteger(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value]) < 9 || Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length == 0 || Module.Fields["FK400304"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length == 0)
+                return;
+
+            //Only populate if all TNM fiels are empty
+            //PRIMARY
+            if (Module.Fields["FK400305"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length == 0 &&
+                Module.Fields["FK400324"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length == 0 &&
+                Module.Fields["FK400306"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length == 0 &&
+                Module.Fields["FK400325"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length == 0 &&
+                Module.Fields["FK400307"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length == 0)
+            {
+                // Looked up by version, chapter and stage group; only the first row is used.
+                using (DataSet ds = cGetZENVAFEN_TNM_ByStage.Execute(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400304"].FieldElements[1][eFieldValueKey.ui_element_value]))
+                {
+                    if (ds != null && ds.Tables[0].Rows.Count > 0)
+                    {
+                        //Clinical T
+                        if (!string.IsNullOrEmpty(ds.Tables[0].Rows[0]["T"].ToString()))
+                        {
+                            // Each of T, N and M is set only when the lookup returns a non-empty
+                            // value, so blank columns leave the field blank.
+                            Module.Fields["FK400305"].FieldElements[1][eFieldValueKey.value] = ds.Tables[0].Rows[0]["T"].ToString();
+                        }
+
+                        //Clinical N
+                        if (!string.IsNullOrEmpty(ds.Tables[0].Rows[0]["N"].ToString()))
+                        {
+                            Module.Fields["FK400306"].FieldElements[1][eFieldValueKey.value] = ds.Tables[0].Rows[0]["N"].ToString();
+                        }
+
+                        //Clinical M
+                        if (!string.IsNullOrEmpty(ds.Tables[0].Rows[0]["M"].ToString()))
+                        {
+                            Module.Fields["FK400307"].FieldElements[1][eFieldValueKey.value] = ds.Tables[0].Rows[0]["M"].ToString();
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Data;
+
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Keeps the pathological stage group list keyed to "version;chapter" and converts the entered
+    /// group to its stored value.
+    /// </summary>
+    public class ZENVAFEN_Pathological_Stage_Chapter_At_Diagnosis : cFunction
+    {
+
+        public ZENVAFEN_Pathological_Stage_Chapter_At_Diagnosis(IModule module) : base(module, "ZENVAFEN_Pathological_Stage_Chapter_At_Diagnosis")
+        {
+
+        }
+
+        public override void Execute(int occurrenceNumber)
+        {
+            // The key is always refreshed first, even on amend or delete, e.g. version 9 and
+            // chapter 12 give "9;12".
+            if (Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.textbox_value] != (Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value] + ";" + Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value]))
+            {
+                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.textbox_value] = Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value] + ";" + Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value];
+            }
+
+            // Value resolution runs only on add and only for a positive occurrence number.
+            if (Module.ModuleAction == eModuleAction.Amend || Module.ModuleAction == eModuleAction.Delete || occurrenceNumber <= 0)
+                return;
+
+            // Without a pathological chapter the stage group is reset to "0".
+            if (Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value].Length == 0)
+            {
+                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.value] = "0";
+                return;
+            }
+
+            string stagegroup = Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.ui_element_value];
+
+            if (stagegroup.Length > 0)
+            {
+                using (DataSet ds = cGetZENVAFEN_StageValue.Execute(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value], stagegroup))
+                {
+                    if (ds != null && ds.Tables[0].Rows.Count > 0)
+                    {
+                        // The first column of the first row is taken; when there is no match the
+                        // group falls back to "0".
+                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.value] = ds.Tables[0].Rows[0][0].ToString();
+                        return;
+                    }
+                    else
+                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.value] = "0";
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System.Linq;
+using System.Reflection;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess.Cache.LookUps;
+
+namespace LORLANIX.EditsRules
+{
+    public static class cGetProjectDataFieldState
+    {
+        /// <summary>
+        /// Starts from Enabled and Valid, and keeps that default when the project is 0, the column
+        /// name is empty, or no status is found.
+        /// </summary>
+        public static IStateResult Execute(CachedLookUps cachedLookUps, string fieldKey, int occurrenceNumber, int projectID, string dataFieldColumn)
+        {
+            // Set default return value
+            IStateResult stateResult = new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Valid, true);
+
+            if (projectID == 0 || dataFieldColumn.Length == 0)
+                return stateResult;
+
+            if (!GetProjectFieldStatus(cachedLookUps, projectID, dataFieldColumn, out int status))
+                return stateResult;
+
+            // Codes 451 to 460 each set their own field status. All of them make the field
+            // read/write and keep its value. Any other code leaves the default untouched.
+            switch (status)
+            {
+                case 451:
+                    stateResult.FieldStatus = eFieldStatus.Valid;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 452:
+                    stateResult.FieldStatus = eFieldStatus.Invalid_Do_Not_Dispose;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 453:
+                    stateResult.FieldStatus = eFieldStatus.Invalid_Reset_Value_To_Default;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 454:
+                    stateResult.FieldStatus = eFieldStatus.Mandatory_Supercede_Level;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 455:
+                    stateResult.FieldStatus = eFieldStatus.Enabled_Edit_Level;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 456:
+                    stateResult.FieldStatus = eFieldStatus.Mandatory_Edit_Level;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 457:
+                    stateResult.FieldStatus = eFieldStatus.Mandatory;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 458:
+                    stateResult.FieldStatus = eFieldStatus.Valid_StrongWrn;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 459:
+                    stateResult.FieldStatus = eFieldStatus.Invalid;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+                case 460:
+                    stateResult.FieldStatus = eFieldStatus.Unknown;
+                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.ClearValue = false;
+                    break;
+            }
+
+            return stateResult;
+        }
+
+        /// <summary>
+        /// Reads the project row's property whose name equals dataFieldColumn. Returns false when
+        /// the project or the property is not found.
+        /// </summary>
+        private static bool GetProjectFieldStatus(CachedLookUps cachedLookUps, int projectID, string dataFieldColumn, out int status)
+        {
+            status = -1;
+
+            // Find LookUpProjectsRow
+            LookUpProjectsRow lookUpProjectsRow = cachedLookUps.LookUpProjectsTable.FindByRecordId(projectID);
+
+            if (lookUpProjectsRow is null)
+                return false;
+
+            // Find the property named by the data field column
+            PropertyInfo propertyInfoStatus = lookUpProjectsRow.GetType().GetProperties().SingleOrDefault(p => p.Name == dataFieldColumn);
+
+            if (propertyInfoStatus == null)
+                return false;
+
+            // This unboxing cast throws if the property is not an int, for example a long or a
+            // nullable int holding null.
+            status = (int)propertyInfoStatus.GetValue(lookUpProjectsRow);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.EditsRules
+{
+    /// <summary>
+    /// Plain holder for one field's computed state for a single occurrence; every property can be
+    /// reassigned after construction.
+    /// </summary>
+    public class cStateResult : IStateResult
+    {
+        public cStateResult(string fieldKey, int occurrenceNumber, eFieldEnabled fieldEnabled, eFieldStatus fieldStatus, bool clearValue)
+        {
+            FieldKey = fieldKey;
+            OccurrenceNumber = occurrenceNumber;
+            FieldEnabled = fieldEnabled;
+            FieldStatus = fieldStatus;
+            ClearValue = clearValue;
+        }
+        public string FieldKey { get; set; }
+        public int OccurrenceNumber { get; set; }
+        public eFieldEnabled FieldEnabled { get; set; }
+        public eFieldStatus FieldStatus { get; set; }
+        public bool ClearValue { get; set; }
+    }
+}

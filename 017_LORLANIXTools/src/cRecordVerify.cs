@@ -1,0 +1,53 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.ModuleManagement;
+
+namespace LORLANIX.Tools
+{
+    internal static class cRecordVerify
+    {
+        /// <summary>
+        /// Returns the module's verify result; Warning for both values only when the pre-step
+        /// reports false.
+        /// </summary>
+        public static IVerifyType Execute(IModule module)
+        {
+            if (!cRecordVerifyPre.Execute(module))
+                return new cVerifyType(eVerifyType.Warning, eVerifyType.Warning);
+
+            // Messages are closed before verifying, ahead of the new run.
+            module.Messages.Close();
+
+            IVerifyType VerifyType = module.Verify(eVerifyLevel.Parameter, eEditLibrary.ModuleDataAccess);
+
+            cRecordVerifyPost.Execute(module);
+
+            return VerifyType;
+        }
+    }
+
+    internal static class cRecordVerifyPost
+    {
+        public static void Execute(IModule module)
+        {
+            if (module == null)
+                return;
+
+            module.PostVerify();
+        }
+    }
+
+    internal static class cRecordVerifyPre
+    {
+        /// <summary>
+        /// Always returns true.
+        /// </summary>
+        public static bool Execute(IModule module)
+        {
+            bool result = true;
+
+            module.PreVerify();
+
+            return result;
+        }
+    }
+}

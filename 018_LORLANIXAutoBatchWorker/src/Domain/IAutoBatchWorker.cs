@@ -1,0 +1,8 @@
+namespace LORLANIX.AutoBatchWorker.Domain
+{
+    public interface IAutoBatchWorker
+    {
+        bool CheckConnect();
+        void Execute();
+    }
+}

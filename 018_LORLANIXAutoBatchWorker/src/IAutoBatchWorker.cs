@@ -1,0 +1,11 @@
+namespace LORLANIX.AutoBatchWorker
+{
+  /// <summary>
+  /// Connection check plus a single execution pass.
+  /// </summary>
+  public interface IAutoBatchWorker
+  {
+    bool CheckConnect();
+    void Execute();
+  }
+}

@@ -1,0 +1,96 @@
+using System;
+
+namespace Xceed.Utils.Data
+{
+  /// <summary>
+  /// Keeps float values with a separate null flag per row, because a null slot is held as 0.0f.
+  /// </summary>
+  internal class FloatDataStore : DataStore
+  {
+    public FloatDataStore( int initialCapacity )
+    {
+      this.SetCapacity( initialCapacity );
+    }
+
+    public override object GetData( int index )
+    {
+      return ( m_valuesIsNull[ index ] == ValueNull ) ? null : m_values[ index ];
+    }
+
+    public override void SetData( int index, object data )
+    {
+      if( ( data == null ) || ( data == DBNull.Value ) )
+      {
+        m_valuesIsNull[ index ] = ValueNull;
+        m_values[ index ] = 0.0f;
+      }
+      else
+      {
+        if( data is float )
+        {
+          m_valuesIsNull[ index ] = ValueNotNull;
+          m_values[ index ] = (float)data;
+        }
+        else
+        {//if data's type is not valid
+          throw new ArgumentException( "The data must be of " + typeof( float ).ToString() + " type or null (Nothing in Visual Basic).", "data" );
+        }
+      }
+    }
+
+    public override int Compare( int xDataRowIndex, int yDataRowIndex )
+    {
+      float xValue = m_values[ xDataRowIndex ];
+      float yValue = m_values[ yDataRowIndex ];
+
+      // A null sorts before a real 0.0f. A NaN is neither greater nor less than any value, so it
+      // compares equal to every value.
+      if( ( xValue == 0.0f ) && ( yValue == 0.0f ) )
+      {
+        if( m_valuesIsNull[ xDataRowIndex ] == ValueNull )
+        {
+          if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+            return 0;
+          else
+            return -1;
+        }
+
+        if( m_valuesIsNull[ yDataRowIndex ] == ValueNull )
+          return 1;
+      }
+
+      if( xValue > yValue )
+        return 1;
+      if( xValue < yValue )
+        return -1;
+      return 0;
+    }
+
+    /// <summary>
+    /// Shrinking drops the rows past the new capacity; new slots start null, because ValueNull is
+    /// 0.
+    /// </summary>
+    public override void SetCapacity( int capacity )
+    {
+      float[] values = new float[ capacity ];
+      byte[] valuesIsNull = new byte[ capacity ];
+
+      if( m_values != null )
+      {
+        int copyLength = Math.Min( capacity, m_values.Length );
+
+        Array.Copy( m_values, 0, values, 0, copyLength );
+        Array.Copy( m_valuesIsNull, 0, valuesIsNull, 0, copyLength );
+      }
+
+      m_values = values;
+      m_valuesIsNull = valuesIsNull;
+    }
+
+    private const byte ValueNull = 0;
+    private const byte ValueNotNull = 1;
+
+    private float[] m_values;
+    private byte[] m_valuesIsNull;
+  }
+}

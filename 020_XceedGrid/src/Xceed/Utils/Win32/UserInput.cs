@@ -1,0 +1,109 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Xceed.Utils.Win32
+{
+	internal class UserInput
+	{
+		internal const ushort KF_EXTENDED = 0x0100;
+		internal const ushort KF_DLGMODE = 0x0800;
+		internal const ushort KF_MENUMODE = 0x1000;
+		internal const ushort KF_ALTDOWN = 0x2000;
+		internal const ushort KF_REPEAT = 0x4000;
+		internal const ushort KF_UP = 0x8000;
+
+		internal const ushort MOUSEEVENTF_MOVE = 0x0001;
+		internal const ushort MOUSEEVENTF_LEFTDOWN = 0x0002;
+		internal const ushort MOUSEEVENTF_LEFTUP = 0x0004;
+		internal const ushort MOUSEEVENTF_RIGHTDOWN = 0x0008;
+		internal const ushort MOUSEEVENTF_RIGHTUP = 0x0010;
+		internal const ushort MOUSEEVENTF_MIDDLEDOWN = 0x0020;
+		internal const ushort MOUSEEVENTF_MIDDLEUP = 0x0040;
+		internal const ushort MOUSEEVENTF_XDOWN = 0x0080;
+		internal const ushort MOUSEEVENTF_XUP = 0x0100;
+		internal const ushort MOUSEEVENTF_WHEEL = 0x0800;
+		internal const ushort MOUSEEVENTF_VIRTUALDESK = 0x4000;
+		/// <summary>
+		/// With this flag, dx and dy are read as normalized 0 to 65535 coordinates, as produced by
+		/// ScreenPointToMouseInput.
+		/// </summary>
+		internal const ushort MOUSEEVENTF_ABSOLUTE = 0x8000;
+
+		internal const int INPUT_MOUSE = 0;
+		internal const int INPUT_KEYBOARD = 1;
+		internal const int INPUT_HARDWARE = 2;
+
+		[StructLayout( LayoutKind.Sequential )]
+		internal struct MOUSEINPUT
+		{
+			public int dx;
+			public int dy;
+			public int mouseData;
+			public int dwFlags;
+			public int time;
+			public IntPtr dwExtraInfo;
+		}
+
+		[StructLayout( LayoutKind.Sequential )]
+		internal struct KEYBDINPUT
+		{
+			public short wVk;
+			public short wScan;
+			public int dwFlags;
+			public int time;
+			public IntPtr dwExtraInfo;
+		}
+
+		[StructLayout( LayoutKind.Sequential )]
+		internal struct HARDWAREINPUT
+		{
+			public int uMsg;
+			public short wParamL;
+			public short wParamH;
+		}
+
+		/// <summary>
+		/// Native union: mi, ki and hi all start at offset 4 and overlap; type (INPUT_MOUSE,
+		/// INPUT_KEYBOARD or INPUT_HARDWARE) says which one SendInput reads.
+		/// </summary>
+		[StructLayout( LayoutKind.Explicit )]
+		internal struct INPUT
+		{
+			[FieldOffset( 0 )]
+			public int type;
+			[FieldOffset( 4 )]
+			public MOUSEINPUT mi;
+			[FieldOffset( 4 )]
+			public KEYBDINPUT ki;
+			[FieldOffset( 4 )]
+			public HARDWAREINPUT hi;
+		}
+
+		/// <summary>
+		/// cbSize must be the marshalled size of one INPUT; the return value counts the events
+		/// actually inserted.
+		/// </summary>
+		[DllImport( "user32.dll" )]
+		internal static extern uint SendInput( uint nInputs, INPUT[] pInputs, int cbSize );
+
+		[DllImport( "user32.dll", SetLastError = false )]
+		internal static extern void keybd_event( byte bVk, byte bScan, int dwFlags, IntPtr dwExtraInfo );
+
+		[DllImport( "user32.dll", SetLastError = false )]
+		internal static extern void mouse_event( int dwFlags, int dx, int dy, int dwData, IntPtr dwExtraInfo );
+
+		[DllImport( "user32.dll" )]
+		internal static extern uint MapVirtualKey( uint uCode, uint uMapType );
+
+		// Convertit les coordonnées du point de l'écran (en pixels) vers sa position entre 0 et 65535.
+		// Ces coordonnées sont utilisées pour l'injection de mouvement de souris.
+		internal static void ScreenPointToMouseInput( int screenX, int screenY, out int mouseInputX, out int mouseInputY )
+		{
+			System.Drawing.Rectangle screenSize = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+			// Multiplying before dividing keeps precision, and integer division truncates. On a
+			// 1920-pixel-wide primary screen, x 960 gives 65535 * 960 / 1920 = 32767.
+			mouseInputX = 65535 * screenX / screenSize.Width;
+			mouseInputY = 65535 * screenY / screenSize.Height;
+		}
+	}
+}

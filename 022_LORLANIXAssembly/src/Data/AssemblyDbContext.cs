@@ -1,0 +1,15 @@
+using Microsoft.EntityFrameworkCore;
+using LORLANIX.Assembly.Models;
+
+namespace LORLANIX.Assembly.Data;
+
+internal class AssemblyDbContext : DbContext
+{
+    public AssemblyDbContext(DbContextOptions options) : base(options)
+    {}
+    /// <summary>
+    /// Rows are replaced per name on store and read newest first on fetch.
+    /// </summary>
+    public DbSet<ByteStream>    Assemblies  { get; set; }
+    public DbSet<W3_Version>    W3_Versions { get; set; }
+}

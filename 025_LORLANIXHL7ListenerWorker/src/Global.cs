@@ -1,0 +1,4 @@
+static class Global
+{ 
+  internal const string WinRecsVersion = "3.24.1.51";
+}

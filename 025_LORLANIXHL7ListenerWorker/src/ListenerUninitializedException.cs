@@ -1,0 +1,10 @@
+using System;
+
+namespace LORLANIX.HL7.ListenerWorker {
+
+  [Serializable]
+  public class ListenerUninitializedException : Exception {
+
+  }
+
+}

@@ -1,0 +1,29 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.ModuleManagement
+{
+    public static class cCheckLocatorPermission
+    {
+        public static bool Execute(IUserModuleOperations userModuleOperations, eModuleOwner moduleOwner, bool isProfile)
+        {
+            // Locator rights are checked only for DAD modules outside profile mode. Everything
+            // else reports false.
+            if ((moduleOwner != eModuleOwner.DAD) || isProfile)
+            {
+                return false;
+            }
+
+            // Returns true when the user has full access to neither Add nor Edit on the lifetime
+            // locator. Full access to either one gives false.
+            if ((userModuleOperations[eModuleID.LifeTimeLocator][eOperation.Add] != eOperationAccess.FullAccess) && (userModuleOperations[eModuleID.LifeTimeLocator][eOperation.Edit] != eOperationAccess.FullAccess))
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+    }
+}

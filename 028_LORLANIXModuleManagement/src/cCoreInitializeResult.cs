@@ -1,0 +1,17 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.ModuleManagement
+{
+    public class cCoreInitializeResult : ICoreInitializeResult
+    {
+        internal cCoreInitializeResult()
+        {
+            CoreInitializeStatus = eCoreInitializeStatus.GenericError;
+            CoreInitializeMessage = "";
+        }
+
+        public eCoreInitializeStatus CoreInitializeStatus { get; set; }
+
+        public string CoreInitializeMessage { get; set; }
+    }
+}

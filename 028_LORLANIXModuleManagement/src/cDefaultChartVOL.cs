@@ -1,0 +1,48 @@
+using System;
+using C = LORLANIX.ClassInterfaces;
+using DB = LORLANIX.DataAccess;
+using Method = LORLANIX.Common.cCommonMethods;
+
+namespace LORLANIX.ModuleManagement
+{
+    /// <summary>
+    /// Prefills a new volume with the patient link and blank-only demographic copies.
+    /// </summary>
+    internal static class cDefaultChartVOL
+    {
+        public static void Execute(C.IModule module, long patientID)
+        {
+            if (patientID <= 0)
+                return;
+
+            C.IModule patientModule = module.CoreController.GetModule(C.eModuleOwner.MEDCORE, C.eModuleID.PTBD);
+            patientModule.ModuleDataAccess.RecordKey = patientID;
+            patientModule.Fill();
+
+            // The patient link is always set; the other fields are copied only where they are
+            // still blank.
+            module.Fields["FK2040104"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = patientID.ToString();
+
+            if (Method.ParseLong(patientModule.Fields["FK1012"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]) > 0)
+                AssignValue(module, patientModule, "FK2040102", "FK1012");
+            if (Method.ParseLong(patientModule.Fields["FK1013"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]) > 0)
+                AssignValue(module, patientModule, "FK2040103", "FK1013");
+            AssignValue(module, patientModule, "FK2040113", "FK1017");
+            AssignValue(module, patientModule, "FK2040115", "FK1014");
+
+            patientModule.Close();
+            module.CoreController.CloseModule(patientModule);
+        }
+        private static void AssignValue(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
+        {
+            if (visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString].Trim().Length == 0)
+                visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID];
+        }
+        private static void AssignLookUp(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
+        {
+            string systemValue = Method.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data], cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString]);
+            if (visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString].Length == 0)
+                visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = systemValue;
+        }
+    }
+}

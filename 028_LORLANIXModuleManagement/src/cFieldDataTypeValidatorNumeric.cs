@@ -1,0 +1,77 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.ModuleManagement
+{
+    /// <summary>
+    /// Checks integer and decimal fields, left-padding zero-fill types to the field size before the
+    /// digit check.
+    /// </summary>
+    internal class cFieldDataTypeValidatorNumeric : IFieldDataTypeValidator
+    {
+        internal cFieldDataTypeValidatorNumeric(ICoreControlDetail coreControlDetail)
+        {
+            CoreControlDetail = coreControlDetail;
+            Value = "";
+        }
+
+        private ICoreControlDetail CoreControlDetail { get; set; }
+
+        public string Value { get; private set; }
+
+        public eInputProcessStatus Validate(IFieldElement fieldElement, string value)
+        {
+            // Value is null, not "", after empty input or a failed check, so callers must expect
+            // null.
+            Value = null;
+
+            if (value == null || value.Length == 0)
+                return eInputProcessStatus.eOK;
+
+            value = ValueZeroFill(fieldElement, value);
+
+            return ValidateValue(fieldElement, value);
+        }
+
+        public eInputProcessStatus Interchange(IFieldElement fieldElement, string value)
+        {
+            return Validate(fieldElement, value);
+        }
+
+        public bool CheckAudit(string currentValue, string changeValue)
+        {
+            // Null and anything that parses to 0 count as empty, so a change from "0" to "" is not
+            // audited.
+            if ((currentValue == null || cCommonMethods.ParseInteger(currentValue) == 0) && (changeValue == null || cCommonMethods.ParseInteger(changeValue) == 0))
+                return false;
+            return true;
+        }
+
+        private eInputProcessStatus ValidateValue(IFieldElement fieldElement, string value)
+        {
+            // Decimal text is accepted only for eDecimal fields. Every other numeric type needs a
+            // plain number.
+            if (cCommonMethods.IsNumber(value) || (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eDecimal && cCommonMethods.IsDecimal(value)))
+            {
+                Value = value;
+                return eInputProcessStatus.eOK;
+            }
+            return eInputProcessStatus.eInvalidNumeric;
+        }
+
+
+        private string ValueZeroFill(IFieldElement fieldElement, string value)
+        {
+            if (fieldElement.FieldDetail.FieldSize > 0)
+            {
+                if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eIntWithZero || fieldElement.FieldDetail.FieldDataType == eFieldDataType.eIntegerZero)
+                {
+                    // With FieldSize 5, "42" becomes "00042". Longer input is left unchanged.
+                    return value.PadLeft(fieldElement.FieldDetail.FieldSize, '0');
+                }
+            }
+
+            return value;
+        }
+    }
+}

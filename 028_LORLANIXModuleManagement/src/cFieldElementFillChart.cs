@@ -1,0 +1,45 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.ModuleManagement
+{
+    /// <summary>
+    /// Fills chart-number fields. Only the output copy is masked, and the link, save and
+    /// form-output values keep the raw form value.
+    /// </summary>
+    internal class cFieldElementFillChart : IFieldElementFill
+    {
+        internal cFieldElementFillChart(ICoreControlDetail coreControlDetail)
+        {
+            CoreControlDetail = coreControlDetail;
+        }
+
+        private ICoreControlDetail CoreControlDetail { get; set; }
+
+        public void Fill(IFieldElement fieldElement)
+        {
+            string formattedValue = FormatValue(fieldElement, fieldElement[eFieldValueKey.eFormValue]);
+
+            fieldElement[eFieldValueKey.eDataLink] = fieldElement[eFieldValueKey.eFormValue];
+            fieldElement[eFieldValueKey.eDataOutput] = formattedValue;
+            fieldElement[eFieldValueKey.eDataSave] = fieldElement[eFieldValueKey.eFormValue];
+            fieldElement[eFieldValueKey.eFormOutput] = fieldElement[eFieldValueKey.eFormValue];
+
+            // The description is looked up only for eChartDescription fields. For plain eChart
+            // fields, that key is left as it was.
+            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eChartDescription)
+            {
+                fieldElement[eFieldValueKey.eChartDescription] = cGetChartDescription.Execute(fieldElement[eFieldValueKey.eFormValue],
+                   fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.RegionLinks,
+                   fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.HospitalLinks);
+            }
+        }
+
+        private string FormatValue(IFieldElement fieldElement, string value)
+        {
+            // The mask comes from the record's profile settings, so the same chart number can
+            // display differently per profile.
+            return cCommonMethods.FormatChartMask(value, CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.eMask_Chart));
+        }
+    }
+}

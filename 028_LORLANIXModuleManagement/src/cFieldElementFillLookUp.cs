@@ -1,0 +1,52 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.ModuleManagement
+{
+    /// <summary>
+    /// Fills coded lookup fields. Only a numeric, non-"0" form value is looked up, and anything
+    /// else clears every derived value.
+    /// </summary>
+    internal class cFieldElementFillLookUp : IFieldElementFill
+    {
+        internal cFieldElementFillLookUp(ICoreControlDetail coreControlDetail)
+        {
+            CoreControlDetail = coreControlDetail;
+        }
+
+        private ICoreControlDetail CoreControlDetail { get; set; }
+
+        public void Fill(IFieldElement fieldElement)
+        {
+            if (cCommonMethods.IsNumber(fieldElement[eFieldValueKey.eFormValue]) && fieldElement[eFieldValueKey.eFormValue] != "0")
+            {
+                fieldElement.FieldDetail.FieldLookUp.Fill(fieldElement);
+                // The mask is applied after the lookup fill, because it rewrites the output that
+                // the lookup has just set.
+                FormatValueChart(fieldElement);
+            }
+            else
+            {
+                fieldElement[eFieldValueKey.eDataLink] = "";
+                fieldElement[eFieldValueKey.eDataOutput] = "";
+                fieldElement[eFieldValueKey.eDataSave] = "";
+                fieldElement[eFieldValueKey.eFormOutput] = "";
+                // Chart and lookup descriptions are cleared too, so nothing is left over from an
+                // earlier code.
+                fieldElement[eFieldValueKey.eChartDescription] = "";
+                fieldElement[eFieldValueKey.eLookUpDescription] = "";
+            }
+
+        }
+
+        private void FormatValueChart(IFieldElement fieldElement)
+        {
+            if (fieldElement.FieldDetail.FieldDataType != eFieldDataType.eLookUpChart)
+                return;
+
+            string value = cCommonMethods.FormatChartMask(fieldElement[eFieldValueKey.eDataOutput], CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.eMask_Chart));
+            fieldElement[eFieldValueKey.eDataOutput] = value;
+
+        }
+    }
+}

@@ -1,0 +1,162 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.ModuleManagement
+{
+    /// <summary>
+    /// This class will save changes into CPI module for:
+    /// M1 = FK50128
+    /// व = FK50113
+    /// FN = FK50112
+    /// GN = FK50111
+    /// DOB = FK50110
+    /// Gender = FK50118
+    /// HIN = FK50117
+    /// Prov. of HC = FK50114
+    /// Date of Discharge = FK50119
+    /// </summary>
+    internal static class cSaveChartCJRRK
+    {
+        public static void Execute(IModule module, long patientID)
+        {
+            // Zero or a negative ID means there is no patient index record to update, so nothing
+            // is opened.
+            if (patientID <= 0) return;
+            // The copy into the master index only happens when this chart's visit is the patient's
+            // latest. A save on an older visit therefore never overwrites newer demographics.
+            if (!cCheckLatestVisit.Execute(patientID: patientID, visitID: module.Fields["FK50122"].FieldElements[1][(int)eFieldValueKey.SelectedRecordID])) return;
+
+            IModule cpiModule = module.CoreController.GetModule(eModuleOwner.Core, eModuleID.CPI);
+            cpiModule.ModuleDataAccess.RecordKey = patientID;
+            // Fill loads the existing index record before Edit and the assignments. Fields that
+            // are not copied keep their stored values.
+            cpiModule.Fill();
+            cpiModule.Edit();
+
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50128", cpiKey: "FK1017");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50113", cpiKey: "FK1106");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50112", cpiKey: "FK1103");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50111", cpiKey: "FK1104");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50110", cpiKey: "FK1105");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50117", cpiKey: "FK1109");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50119", cpiKey: "FK1509");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50115", cpiKey: "FK1202");
+            AssignValue(visit: module, cpi: cpiModule, visitKey: "FK50116", cpiKey: "FK1203");
+
+            AssignLookUpGender(visit: module, cpi: cpiModule, visitKey: "FK50118", cpiKey: "FK1113");
+            AssignLookUp(visit: module, cpi: cpiModule, visitKey: "FK50114", cpiKey: "FK1204");
+
+            // Saves only when an assignment changed a value, so an identical chart causes no
+            // write. The module is closed whether or not it was saved.
+            if (cpiModule.IsUpdateValue)
+                cpiModule.Save();
+            cpiModule.Close();
+            module.CoreController.CloseModule(cpiModule);
+        }
+
+        /// <summary>
+        /// Copies the raw value of element 1 unchanged. The visit field and the index field must
+        /// hold the same format.
+        /// </summary>
+        private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
+        { 
+            cpi.Fields[cpiKey].FieldElements[1][(int)eFieldValueKey.Value] = visit.Fields[visitKey].FieldElements[1][(int)eFieldValueKey.Value];        
+        }
+
+        /// <summary>
+        /// Turns the selected code on the visit into the record ID of the matching entry in the
+        /// index field's own lookup.
+        /// </summary>
+        private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
+        { 
+            string id = LORLANIX.Common.cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][(int)eFieldValueKey.SelectedRecordID]);
+            
+            cpi.Fields[cpiKey].FieldElements[1][(int)eFieldValueKey.Value] = id;
+        }
+
+        private static void AssignLookUpGender(IModule visit, IModule cpi, string visitKey, string cpiKey)
+        {
+            string gender = "";
+            // Visit gender codes are mapped to the letters the index lookup uses. Any other code,
+            // blank included, leaves the lookup with an empty string. This switch reads FK50118
+            // directly, whatever visitKey is passed in.
+            switch (visit.Fields["FK50118"].FieldElements[1][(int)eFieldValueKey.SelectedRecordID])
+            {
+                case "1":
+                    gender = "M";
+                    break;
+                case "2":
+                    gender = "F";
+                    break;
+                case "ZZ":
+                    gender = "O";
+                    break;
+                default:
+                    break;
+            }
+
+            string id = LORLANIX.Common.cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], gender);
+            
+            cpi.Fields[cpiKey].FieldElements[1][(int)eFieldValueKey.Value] = id;            
+        }
+
+        /// <summary>
+        /// Returns "0" for any code it does not list.
+        /// </summary>
+        private static string GetGenderSystemValue(IModule module)
+        {
+            switch (module.Fields["FK50118"].FieldElements[1][(int)eFieldValueKey.SelectedRecordID])
+            {
+                case "1":
+                    return "31";
+                case "2":
+                    return "32";
+                case "ZZ":
+                    return "34";
+                default:
+                    return "0";
+            }
+        }
+
+        /// <summary>
+        /// Each province code maps to a fixed system value, with "0" for any code not listed.
+        /// </summary>
+        private static string GetHCNProvinceSystemValue(IModule module)
+        {
+            switch (module.Fields["FK50114"].FieldElements[1][(int)eFieldValueKey.SelectedRecordID])
+            {
+                case "NL":
+                    return "181";
+                case "PE":
+                    return "182";
+                case "NS":
+                    return "183";
+                case "NB":
+                    return "184";
+                case "QC":
+                    return "185";
+                case "ON":
+                    return "186";
+                case "MB":
+                    return "187";
+                case "SK":
+                    return "188";
+                case "AB":
+                    return "189";
+                case "BC":
+                    return "190";
+                case "NT":
+                    return "191";
+                case "YT":
+                    return "192";
+                case "NU":
+                    return "193";
+                case "CA":
+                    return "195";
+                case "N/A":
+                    return "194";
+                default:
+                    return "0";
+            }
+        }
+    }
+}

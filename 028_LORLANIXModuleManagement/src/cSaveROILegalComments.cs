@@ -1,0 +1,34 @@
+using System.Data;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.ModuleManagement
+{
+    internal static  class cSaveROILegalComments
+    {
+        public static void Execute(long patientID, string comments)
+        {
+
+            // A zero patient id or empty comments skips the write; negative ids are not filtered
+            // here.
+            if (patientID == 0 || comments.Length == 0)
+            {
+                return;
+            }
+            // Overwrites the existing ROILegalComments on CPI_Admin and adds no new row.
+            cDataAccess.GetInstance().ExecuteNonQuery(Command(patientID,comments));
+        }
+
+        private static ICommand  Command(long patientID, string comments)
+        {
+            
+            cCommand command = new cCommand(eCommandType.Text,"update CPI_Admin set ROILegalComments = @ROILegalComments where RecordID = @patientID","");
+
+            command.Parameters.Include(new cParameter("@patientID", DbType.Int32, 10, patientID));
+            // The parameter size is set to 255 characters for the comment text.
+            command.Parameters.Include(new cParameter("@ROILegalComments", DbType.String, 255, comments));
+            return command;
+            
+        }
+    }
+}

@@ -1,0 +1,117 @@
+namespace LORLANIX.WinRecs
+{
+	partial class ControlFileVisitHistoryListFull
+	{
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.Panel pnlButtons;
+		private System.Windows.Forms.Panel pnlSummary;
+		private System.Windows.Forms.Panel pnlList;
+		private System.Windows.Forms.Splitter splitter1;
+		private Xceed.Grid.GridControl gridControl;
+		private Xceed.Grid.DataRow dataRowTemplate1;
+		private Xceed.Grid.ColumnManagerRow columnManagerRow1;
+		private WinRecsButton wbtnRight;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ControlFileVisitHistoryListFull));
+			this.pnlButtons = new System.Windows.Forms.Panel();
+			this.pnlSummary = new System.Windows.Forms.Panel();
+			this.pnlList = new System.Windows.Forms.Panel();
+			this.gridControl = new Xceed.Grid.GridControl();
+			this.dataRowTemplate1 = new Xceed.Grid.DataRow();
+			this.columnManagerRow1 = new Xceed.Grid.ColumnManagerRow();
+			this.splitter1 = new System.Windows.Forms.Splitter();
+			this.wbtnRight = new WinRecsButton();
+			this.pnlButtons.SuspendLayout();
+			this.pnlList.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dataRowTemplate1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.columnManagerRow1)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// pnlButtons
+			// 
+			this.pnlButtons.AutoScroll = true;
+			this.pnlButtons.Controls.Add(this.wbtnRight);
+			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Right;
+			this.pnlButtons.Location = new System.Drawing.Point(227, 0);
+			this.pnlButtons.Name = "pnlButtons";
+			this.pnlButtons.Size = new System.Drawing.Size(25, 458);
+			this.pnlButtons.TabIndex = 58;
+			// 
+			// pnlSummary
+			// 
+			this.pnlSummary.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.pnlSummary.Location = new System.Drawing.Point(0, 403);
+			this.pnlSummary.Name = "pnlSummary";
+			this.pnlSummary.Size = new System.Drawing.Size(227, 55);
+			this.pnlSummary.TabIndex = 68;
+			this.pnlSummary.Visible = false;
+			// 
+			// pnlList
+			// 
+			this.pnlList.Controls.Add(this.gridControl);
+			this.pnlList.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pnlList.Location = new System.Drawing.Point(0, 0);
+			this.pnlList.Name = "pnlList";
+			this.pnlList.Size = new System.Drawing.Size(227, 458);
+			this.pnlList.TabIndex = 66;
+			// 
+			// gridControl
+			// 
+			this.gridControl.DataRowTemplate = this.dataRowTemplate1;
+			this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.gridControl.FixedHeaderRows.Add(this.columnManagerRow1);
+			this.gridControl.Location = new System.Drawing.Point(0, 0);
+			this.gridControl.Name = "gridControl";
+			this.gridControl.Size = new System.Drawing.Size(227, 458);
+			this.gridControl.TabIndex = 0;
+			// 
+			// splitter1
+			// 
+			this.splitter1.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.splitter1.Location = new System.Drawing.Point(0, 400);
+			this.splitter1.Name = "splitter1";
+			this.splitter1.Size = new System.Drawing.Size(227, 3);
+			this.splitter1.TabIndex = 69;
+			this.splitter1.TabStop = false;
+			this.splitter1.Visible = false;
+			// 
+			// wbtnRight
+			// 
+			this.wbtnRight.Image = ((System.Drawing.Image)(resources.GetObject("wbtnRight.Image")));
+			this.wbtnRight.Location = new System.Drawing.Point(2, 3);
+			this.wbtnRight.Margins = new Xceed.Editors.Margins(1, 0, 1, 0);
+			this.wbtnRight.Name = "wbtnRight";
+			this.wbtnRight.Size = new System.Drawing.Size(20, 20);
+			this.wbtnRight.TabIndex = 43;
+			// 
+			// ControlFileVisitHistoryListFull
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.splitter1);
+			this.Controls.Add(this.pnlSummary);
+			this.Controls.Add(this.pnlList);
+			this.Controls.Add(this.pnlButtons);
+			this.Name = "ControlFileVisitHistoryListFull";
+			this.Size = new System.Drawing.Size(252, 458);
+			this.pnlButtons.ResumeLayout(false);
+			this.pnlList.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dataRowTemplate1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.columnManagerRow1)).EndInit();
+			this.ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,338 @@
+namespace LORLANIX.WinRecs
+{
+    partial class FC_NACRS3_CIHI_SubmitData
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private System.Windows.Forms.Label lblFileDescCJRR;
+        private System.Windows.Forms.LinkLabel lblFileLocationCJRR;
+        private System.Windows.Forms.Label lblFileDescCIHI;
+        private System.Windows.Forms.Label lblCountGrouper;
+        private System.Windows.Forms.Label lblCountGrouperDesc;
+        private System.Windows.Forms.Label lblCountInvalid;
+        private System.Windows.Forms.Label lblCountInvalidDesc;
+        private System.Windows.Forms.LinkLabel lblFileLocationCIHI;
+        private System.Windows.Forms.Label lblCountSent;
+        private System.Windows.Forms.Label lblCountCurrent;
+        private System.Windows.Forms.Label lblCountFull;
+        private System.Windows.Forms.Label lblCountVerify;
+        private System.Windows.Forms.Label lblCountSentDesc;
+        private System.Windows.Forms.Label lblCountVerifyDesc;
+        private System.Windows.Forms.Label lblCountCurrentDesc;
+        private System.Windows.Forms.Label lblCountFullDesc;
+        private System.Windows.Forms.Label lblCountInvalidCJRR;
+        private System.Windows.Forms.Label lblCountInvalidCJRRDesc;
+        private System.Windows.Forms.Label lblCountCurrentCJRR;
+        private System.Windows.Forms.Label lblCountVerifyCJRR;
+        private System.Windows.Forms.Label lblCountVerifyCJRRDesc;
+        private System.Windows.Forms.Label lblCountCurrentCJRRDesc;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lblFileDescCJRR = new System.Windows.Forms.Label();
+            this.lblFileLocationCJRR = new System.Windows.Forms.LinkLabel();
+            this.lblFileDescCIHI = new System.Windows.Forms.Label();
+            this.lblCountGrouper = new System.Windows.Forms.Label();
+            this.lblCountGrouperDesc = new System.Windows.Forms.Label();
+            this.lblCountInvalid = new System.Windows.Forms.Label();
+            this.lblCountInvalidDesc = new System.Windows.Forms.Label();
+            this.lblFileLocationCIHI = new System.Windows.Forms.LinkLabel();
+            this.lblCountSent = new System.Windows.Forms.Label();
+            this.lblCountCurrent = new System.Windows.Forms.Label();
+            this.lblCountFull = new System.Windows.Forms.Label();
+            this.lblCountVerify = new System.Windows.Forms.Label();
+            this.lblCountSentDesc = new System.Windows.Forms.Label();
+            this.lblCountVerifyDesc = new System.Windows.Forms.Label();
+            this.lblCountCurrentDesc = new System.Windows.Forms.Label();
+            this.lblCountFullDesc = new System.Windows.Forms.Label();
+            this.lblCountInvalidCJRR = new System.Windows.Forms.Label();
+            this.lblCountInvalidCJRRDesc = new System.Windows.Forms.Label();
+            this.lblCountCurrentCJRR = new System.Windows.Forms.Label();
+            this.lblCountVerifyCJRR = new System.Windows.Forms.Label();
+            this.lblCountVerifyCJRRDesc = new System.Windows.Forms.Label();
+            this.lblCountCurrentCJRRDesc = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // lblFileDescCJRR
+            // 
+            this.lblFileDescCJRR.AutoSize = true;
+            this.lblFileDescCJRR.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFileDescCJRR.Location = new System.Drawing.Point(9, 361);
+            this.lblFileDescCJRR.Name = "lblFileDescCJRR";
+            this.lblFileDescCJRR.Size = new System.Drawing.Size(120, 13);
+            this.lblFileDescCJRR.TabIndex = 32;
+            this.lblFileDescCJRR.Text = "CJRR File Location:";
+            // 
+            // lblFileLocationCJRR
+            // 
+            this.lblFileLocationCJRR.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblFileLocationCJRR.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFileLocationCJRR.Location = new System.Drawing.Point(8, 384);
+            this.lblFileLocationCJRR.Name = "lblFileLocationCJRR";
+            this.lblFileLocationCJRR.Size = new System.Drawing.Size(248, 59);
+            this.lblFileLocationCJRR.TabIndex = 31;
+            this.lblFileLocationCJRR.TabStop = true;
+            this.lblFileLocationCJRR.Text = "File Location";
+            // 
+            // lblFileDescCIHI
+            // 
+            this.lblFileDescCIHI.AutoSize = true;
+            this.lblFileDescCIHI.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFileDescCIHI.Location = new System.Drawing.Point(9, 173);
+            this.lblFileDescCIHI.Name = "lblFileDescCIHI";
+            this.lblFileDescCIHI.Size = new System.Drawing.Size(113, 13);
+            this.lblFileDescCIHI.TabIndex = 30;
+            this.lblFileDescCIHI.Text = "CIHI File Location:";
+            // 
+            // lblCountGrouper
+            // 
+            this.lblCountGrouper.AutoSize = true;
+            this.lblCountGrouper.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountGrouper.Location = new System.Drawing.Point(8, 87);
+            this.lblCountGrouper.Name = "lblCountGrouper";
+            this.lblCountGrouper.Size = new System.Drawing.Size(32, 13);
+            this.lblCountGrouper.TabIndex = 29;
+            this.lblCountGrouper.Text = "TBD";
+            // 
+            // lblCountGrouperDesc
+            // 
+            this.lblCountGrouperDesc.AutoSize = true;
+            this.lblCountGrouperDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountGrouperDesc.Location = new System.Drawing.Point(56, 87);
+            this.lblCountGrouperDesc.Name = "lblCountGrouperDesc";
+            this.lblCountGrouperDesc.Size = new System.Drawing.Size(175, 13);
+            this.lblCountGrouperDesc.TabIndex = 28;
+            this.lblCountGrouperDesc.Text = "- Require Grouper Calculation";
+            // 
+            // lblCountInvalid
+            // 
+            this.lblCountInvalid.AutoSize = true;
+            this.lblCountInvalid.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountInvalid.Location = new System.Drawing.Point(8, 113);
+            this.lblCountInvalid.Name = "lblCountInvalid";
+            this.lblCountInvalid.Size = new System.Drawing.Size(32, 13);
+            this.lblCountInvalid.TabIndex = 27;
+            this.lblCountInvalid.Text = "TBD";
+            // 
+            // lblCountInvalidDesc
+            // 
+            this.lblCountInvalidDesc.AutoSize = true;
+            this.lblCountInvalidDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountInvalidDesc.Location = new System.Drawing.Point(56, 113);
+            this.lblCountInvalidDesc.Name = "lblCountInvalidDesc";
+            this.lblCountInvalidDesc.Size = new System.Drawing.Size(160, 13);
+            this.lblCountInvalidDesc.TabIndex = 26;
+            this.lblCountInvalidDesc.Text = "- Invalid (Is Valid is E or N)";
+            // 
+            // lblFileLocationCIHI
+            // 
+            this.lblFileLocationCIHI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblFileLocationCIHI.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFileLocationCIHI.Location = new System.Drawing.Point(8, 195);
+            this.lblFileLocationCIHI.Name = "lblFileLocationCIHI";
+            this.lblFileLocationCIHI.Size = new System.Drawing.Size(248, 59);
+            this.lblFileLocationCIHI.TabIndex = 25;
+            this.lblFileLocationCIHI.TabStop = true;
+            this.lblFileLocationCIHI.Text = "File Location";
+            // 
+            // lblCountSent
+            // 
+            this.lblCountSent.AutoSize = true;
+            this.lblCountSent.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountSent.Location = new System.Drawing.Point(9, 35);
+            this.lblCountSent.Name = "lblCountSent";
+            this.lblCountSent.Size = new System.Drawing.Size(32, 13);
+            this.lblCountSent.TabIndex = 24;
+            this.lblCountSent.Text = "TBD";
+            // 
+            // lblCountCurrent
+            // 
+            this.lblCountCurrent.AutoSize = true;
+            this.lblCountCurrent.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountCurrent.Location = new System.Drawing.Point(8, 9);
+            this.lblCountCurrent.Name = "lblCountCurrent";
+            this.lblCountCurrent.Size = new System.Drawing.Size(32, 13);
+            this.lblCountCurrent.TabIndex = 23;
+            this.lblCountCurrent.Text = "TBD";
+            // 
+            // lblCountFull
+            // 
+            this.lblCountFull.AutoSize = true;
+            this.lblCountFull.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountFull.Location = new System.Drawing.Point(8, 61);
+            this.lblCountFull.Name = "lblCountFull";
+            this.lblCountFull.Size = new System.Drawing.Size(32, 13);
+            this.lblCountFull.TabIndex = 22;
+            this.lblCountFull.Text = "TBD";
+            // 
+            // lblCountVerify
+            // 
+            this.lblCountVerify.AutoSize = true;
+            this.lblCountVerify.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountVerify.Location = new System.Drawing.Point(8, 137);
+            this.lblCountVerify.Name = "lblCountVerify";
+            this.lblCountVerify.Size = new System.Drawing.Size(32, 13);
+            this.lblCountVerify.TabIndex = 21;
+            this.lblCountVerify.Text = "TBD";
+            // 
+            // lblCountSentDesc
+            // 
+            this.lblCountSentDesc.AutoSize = true;
+            this.lblCountSentDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountSentDesc.Location = new System.Drawing.Point(56, 35);
+            this.lblCountSentDesc.Name = "lblCountSentDesc";
+            this.lblCountSentDesc.Size = new System.Drawing.Size(187, 13);
+            this.lblCountSentDesc.TabIndex = 20;
+            this.lblCountSentDesc.Text = "- Already Sent (In Previous File)";
+            // 
+            // lblCountVerifyDesc
+            // 
+            this.lblCountVerifyDesc.AutoSize = true;
+            this.lblCountVerifyDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountVerifyDesc.Location = new System.Drawing.Point(56, 137);
+            this.lblCountVerifyDesc.Name = "lblCountVerifyDesc";
+            this.lblCountVerifyDesc.Size = new System.Drawing.Size(168, 13);
+            this.lblCountVerifyDesc.TabIndex = 19;
+            this.lblCountVerifyDesc.Text = "- Verified (Is Valid is W or Y)";
+            // 
+            // lblCountCurrentDesc
+            // 
+            this.lblCountCurrentDesc.AutoSize = true;
+            this.lblCountCurrentDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountCurrentDesc.Location = new System.Drawing.Point(56, 9);
+            this.lblCountCurrentDesc.Name = "lblCountCurrentDesc";
+            this.lblCountCurrentDesc.Size = new System.Drawing.Size(93, 13);
+            this.lblCountCurrentDesc.TabIndex = 18;
+            this.lblCountCurrentDesc.Text = "- Current Batch";
+            // 
+            // lblCountFullDesc
+            // 
+            this.lblCountFullDesc.AutoSize = true;
+            this.lblCountFullDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountFullDesc.Location = new System.Drawing.Point(56, 61);
+            this.lblCountFullDesc.Name = "lblCountFullDesc";
+            this.lblCountFullDesc.Size = new System.Drawing.Size(109, 13);
+            this.lblCountFullDesc.TabIndex = 17;
+            this.lblCountFullDesc.Text = "- Full Batch Count";
+            // 
+            // lblCountInvalidCJRR
+            // 
+            this.lblCountInvalidCJRR.AutoSize = true;
+            this.lblCountInvalidCJRR.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountInvalidCJRR.Location = new System.Drawing.Point(8, 302);
+            this.lblCountInvalidCJRR.Name = "lblCountInvalidCJRR";
+            this.lblCountInvalidCJRR.Size = new System.Drawing.Size(32, 13);
+            this.lblCountInvalidCJRR.TabIndex = 42;
+            this.lblCountInvalidCJRR.Text = "TBD";
+            // 
+            // lblCountInvalidCJRRDesc
+            // 
+            this.lblCountInvalidCJRRDesc.AutoSize = true;
+            this.lblCountInvalidCJRRDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountInvalidCJRRDesc.Location = new System.Drawing.Point(56, 302);
+            this.lblCountInvalidCJRRDesc.Name = "lblCountInvalidCJRRDesc";
+            this.lblCountInvalidCJRRDesc.Size = new System.Drawing.Size(97, 13);
+            this.lblCountInvalidCJRRDesc.TabIndex = 41;
+            this.lblCountInvalidCJRRDesc.Text = "- Invalid - CJRR";
+            // 
+            // lblCountCurrentCJRR
+            // 
+            this.lblCountCurrentCJRR.AutoSize = true;
+            this.lblCountCurrentCJRR.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountCurrentCJRR.Location = new System.Drawing.Point(8, 279);
+            this.lblCountCurrentCJRR.Name = "lblCountCurrentCJRR";
+            this.lblCountCurrentCJRR.Size = new System.Drawing.Size(32, 13);
+            this.lblCountCurrentCJRR.TabIndex = 39;
+            this.lblCountCurrentCJRR.Text = "TBD";
+            // 
+            // lblCountVerifyCJRR
+            // 
+            this.lblCountVerifyCJRR.AutoSize = true;
+            this.lblCountVerifyCJRR.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountVerifyCJRR.Location = new System.Drawing.Point(8, 326);
+            this.lblCountVerifyCJRR.Name = "lblCountVerifyCJRR";
+            this.lblCountVerifyCJRR.Size = new System.Drawing.Size(32, 13);
+            this.lblCountVerifyCJRR.TabIndex = 37;
+            this.lblCountVerifyCJRR.Text = "TBD";
+            // 
+            // lblCountVerifyCJRRDesc
+            // 
+            this.lblCountVerifyCJRRDesc.AutoSize = true;
+            this.lblCountVerifyCJRRDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountVerifyCJRRDesc.Location = new System.Drawing.Point(56, 326);
+            this.lblCountVerifyCJRRDesc.Name = "lblCountVerifyCJRRDesc";
+            this.lblCountVerifyCJRRDesc.Size = new System.Drawing.Size(102, 13);
+            this.lblCountVerifyCJRRDesc.TabIndex = 35;
+            this.lblCountVerifyCJRRDesc.Text = "- Verified - CJRR";
+            // 
+            // lblCountCurrentCJRRDesc
+            // 
+            this.lblCountCurrentCJRRDesc.AutoSize = true;
+            this.lblCountCurrentCJRRDesc.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCountCurrentCJRRDesc.Location = new System.Drawing.Point(56, 279);
+            this.lblCountCurrentCJRRDesc.Name = "lblCountCurrentCJRRDesc";
+            this.lblCountCurrentCJRRDesc.Size = new System.Drawing.Size(137, 13);
+            this.lblCountCurrentCJRRDesc.TabIndex = 34;
+            this.lblCountCurrentCJRRDesc.Text = "- Current Batch - CJRR";
+            // 
+            // FC_NACRS3_CIHI_SubmitData
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.lblCountInvalidCJRR);
+            this.Controls.Add(this.lblCountInvalidCJRRDesc);
+            this.Controls.Add(this.lblCountCurrentCJRR);
+            this.Controls.Add(this.lblCountVerifyCJRR);
+            this.Controls.Add(this.lblCountVerifyCJRRDesc);
+            this.Controls.Add(this.lblCountCurrentCJRRDesc);
+            this.Controls.Add(this.lblFileDescCJRR);
+            this.Controls.Add(this.lblFileLocationCJRR);
+            this.Controls.Add(this.lblFileDescCIHI);
+            this.Controls.Add(this.lblCountGrouper);
+            this.Controls.Add(this.lblCountGrouperDesc);
+            this.Controls.Add(this.lblCountInvalid);
+            this.Controls.Add(this.lblCountInvalidDesc);
+            this.Controls.Add(this.lblFileLocationCIHI);
+            this.Controls.Add(this.lblCountSent);
+            this.Controls.Add(this.lblCountCurrent);
+            this.Controls.Add(this.lblCountFull);
+            this.Controls.Add(this.lblCountVerify);
+            this.Controls.Add(this.lblCountSentDesc);
+            this.Controls.Add(this.lblCountVerifyDesc);
+            this.Controls.Add(this.lblCountCurrentDesc);
+            this.Controls.Add(this.lblCountFullDesc);
+            this.Name = "FC_NACRS3_CIHI_SubmitData";
+            this.Size = new System.Drawing.Size(264, 455);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

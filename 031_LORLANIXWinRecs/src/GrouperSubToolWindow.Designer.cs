@@ -1,0 +1,31 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LORLANIX.WinRecs
+{
+    partial class GrouperSubToolWindow
+    {
+        // Required designer variable.
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // GrouperSubToolWindow
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "GrouperSubToolWindow";
+            this.Size = new System.Drawing.Size(261, 289);
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}

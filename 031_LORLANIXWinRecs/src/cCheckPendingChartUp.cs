@@ -1,0 +1,27 @@
+namespace LORLANIX.WinRecs
+{
+    /// <summary>
+    /// Without update access on Territory, this returns false and never asks the user.
+    /// </summary>
+    internal static class cCheckPendingChartUp
+    {
+        public static bool Execute(LORLANIX.ClassInterfaces.IModule module)
+        {
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[LORLANIX.ClassInterfaces.eModuleID.Territory][LORLANIX.ClassInterfaces.eOperation.Update] != LORLANIX.ClassInterfaces.eOperationAccess.NoAccess)
+            {
+                if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo, "The case record number has been updated, it must be submitted before the assessment can be edited. Is this record ready to send for update?") == eMessageResponse.Yes)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace LORLANIX.WinRecs
+{
+    /// <summary>
+    /// Needs update access on Territory; without it the answer is false and no prompt is shown.
+    /// </summary>
+    internal static class cCheckPendingCorrect
+    {
+        public static bool Execute(LORLANIX.ClassInterfaces.IModule module)
+        {
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[LORLANIX.ClassInterfaces.eModuleID.Territory][LORLANIX.ClassInterfaces.eOperation.Update] != LORLANIX.ClassInterfaces.eOperationAccess.NoAccess)
+            {
+                if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo, "Is this record ready to send for correction?") == eMessageResponse.Yes)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+    }
+}

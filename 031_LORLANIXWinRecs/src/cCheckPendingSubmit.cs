@@ -1,0 +1,30 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.WinRecs
+{
+    /// <summary>
+    /// Checks submit access rather than update access; without it this returns false and no prompt
+    /// is shown.
+    /// </summary>
+    internal static class cCheckPendingSubmit
+    {
+        public static bool Execute(IModule module)
+        {
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Territory][eOperation.Submit] != eOperationAccess.NoAccess)
+            {
+                if (cShowMessageWindow.Execute(eMessageType.YesNo, "Is this record ready to send for submission?") == eMessageResponse.Yes)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+    }
+}

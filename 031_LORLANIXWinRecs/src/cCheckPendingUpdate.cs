@@ -1,0 +1,23 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.WinRecs
+{
+    /// <summary>
+    /// Returns 0 for no access or no action, 1 for Update and 2 for Correct.
+    /// </summary>
+    internal static class cCheckPendingUpdate
+    {
+        public static int Execute(IModule module)
+        {
+            if (module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Territory][eOperation.Update] == eOperationAccess.NoAccess)
+                return 0;
+
+            switch (cShowMessageWindow.Execute(eMessageType.UpdateCorrect, "There are changes to fields that can be updated or corrected. Is this assessment ready to be updated or corrected? "))
+            {
+                case eMessageResponse.Update: { return 1; }
+                case eMessageResponse.Correct: { return 2; }
+                default: { return 0; }
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Text;
+
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.WinRecs
+{
+    static class cDeleteEditFieldList
+    {
+        public static bool Execute(long recordID)
+        {
+            StringBuilder sb = new StringBuilder();
+
+            sb.Append(" update ENGN_FieldCondition set IsDelete = 1 where RecordID = ");
+            sb.Append(recordID);
+
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.SQL, sb.ToString()));
+
+            return true;
+        }
+    }
+}

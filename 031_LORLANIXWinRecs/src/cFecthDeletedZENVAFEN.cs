@@ -1,0 +1,96 @@
+namespace LORLANIX.WinRecs
+{
+	using System.Data;
+	using System.Text;
+	using LORLANIX.ClassInterfaces;
+	using LORLANIX.DataAccess;
+	using LORLANIX.Common;
+
+	/// ------------------------------------------------------------------------------------------
+	/// <summary>
+	/// Fetch records flagged as deleted but not purged.
+	/// </summary>
+	/// ------------------------------------------------------------------------------------------
+	public static class cFecthDeletedZENVAFEN
+	{
+		/// ------------------------------------------------------------------------------------------
+		/// <summary>
+		/// Fetch data from the database.
+		/// </summary>
+		/// <param name="coreController">Core control object.</param>
+		/// <returns>Dataset of deleted records to be purged.</returns>
+		/// ------------------------------------------------------------------------------------------
+		public static DataSet Fetch(ICoreController coreController)
+		{
+			return cDataAccess.GetInstance().RetrieveStatement(Command(coreController));
+		}
+
+		/// ------------------------------------------------------------------------------------------
+		/// <summary>
+		/// Generate command.
+		/// </summary>
+		/// <param name="coreController">Core control object.</param>
+		/// <returns>Command for the fetch as a select statement.</returns>
+		/// ------------------------------------------------------------------------------------------
+		private static ICommand Command(ICoreController coreController)
+		{
+			string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DatabaseDate));
+
+			StringBuilder sb = new StringBuilder();
+
+			sb.Append(" select r.RecordID, rl.ValidateCode, h.ValidateCode, i.ValidateCode, c.ChartNumber ");
+			sb.Append(" , ISNULL(d.LastName, '') + ', ' + ISNULL(d.FirstName, '') + ' ' + ISNULL(d.MiddleName, ''), v.EncounterNumber ");
+			sb.Append(" , REPLACE(SPACE(3 - LEN(ISNULL(CONVERT(VARCHAR(3), v.EncounterSequence), 0))) + ISNULL(CONVERT(VARCHAR(3), EncounterSequence), 0), ' ', '0') ");
+			sb.Append($", dbo.ConvertToDateString(v.VisitDate, {dateFormat}) as VisitDate ");
+			sb.Append(" , v.VisitTime, BatchYear = 0, BatchPeriod = '', BatchNumber = 0, AbstractNumber = 0 ");
+			sb.Append($", dbo.ConvertToDateString(s.FileCreateDate, {dateFormat}) as FileCreateDate ");
+			sb.Append(" , lu2.ValidateCode, lu3.ValidateCode, lu4.ValidateCode, lu5.ValidateCode, u.UserDescription ");
+			sb.Append($" , dbo.ConvertToDateString(aud.OperationTime, {dateFormat}) ");
+			sb.Append(" , convert(varchar(5), aud.OperationTime, 14)");
+			sb.Append(" , isnull(r.DeleteReason, ''), isnull(r.UniversalEpisodeIdentifier, '')");
+			sb.Append(" from (select  RecordID, MAX(OperationTime) as MaxTime from AUD_OperationAudit with(nolock) where ModuleType = 400000 and Operation = 5 group by RecordID) ag ");
+			sb.Append(" inner join VH_Record r with(nolock)on r.RecordID = ag.RecordID ");
+			sb.Append(" left join VH_Visit v  with(nolock) on r.RecordID = v.RecordID ");
+			sb.Append(" left join VH_Demographic d  with(nolock) on r.RecordID = d.RecordID ");
+			sb.Append(" left join VH_Status s  with(nolock) on r.RecordID = s.RecordID ");
+			sb.Append(" left join AUD_OperationAudit aud  with(nolock) on r.RecordID = aud.RecordID and aud.OperationTime = ag.MaxTime ");
+			sb.Append(" left outer join REGN_LookUp rl with(nolock) on rl.RecordID = r.RegionID ");
+			sb.Append(" left outer join HOSP_LookUp h with(nolock) on h.RecordID = ISNULL(r.HospitalID, 0) ");
+			sb.Append(" left outer join INST_LookUp i with(nolock) on i.RecordID = ISNULL(v.InstitutionNumber, 0) ");
+			sb.Append(" left outer join CPI_Record c with(nolock) on c.RecordID = ISNULL(r.PatientID, 0) ");
+			sb.Append(" left outer join LU_LookUps lu2 with(nolock) on lu2.RecordID = ISNULL(s.IsComplete, 0) ");
+			sb.Append(" left outer join LU_LookUps lu3 with(nolock) on lu3.RecordID = ISNULL(s.IsValid, 0) ");
+			sb.Append(" left outer join LU_LookUps lu4 with(nolock) on lu4.RecordID = ISNULL(s.IsFileCreate, 0) ");
+			sb.Append(" left outer join LU_LookUps lu5 with(nolock) on lu5.RecordID = ISNULL(s.IsCorrect, 0) ");
+			sb.Append(" left outer join USER_Profile u with(nolock) on u.RecordID = aud.UserID ");
+			sb.Append(" where isnull(r.IsProfile, 0) = 0 and r.AppType = 400000 and ISNULL(r.IsDelete, 0) in (1, 3)  ");
+
+			//If there are regions specified, then ignore any records that are outside of the
+			// region link set (assuming that an empty region link means all).
+			if (coreController.CoreControlDetail.User.UserRegionProfileLinks.Count > 0)
+			{
+				sb.Append(" and isnull(r.RegionID, 0) in (0 ");
+				foreach(IUserProfileLink link in coreController.CoreControlDetail.User.UserRegionProfileLinks)
+				{
+					sb.Append(",");
+					sb.Append(link.LinkID);
+				}				
+				sb.Append(") ");
+			}
+
+			//If there are hospitals specified, then ignore any records that are outside of the
+			// hospital link set (assuming that an empty hospital link means all).
+			if (coreController.CoreControlDetail.User.UserHospitalProfileLinks.Count > 0)
+			{
+				sb.Append(" and isnull(r.HospitalID, 0) in (0 ");
+				foreach(IUserProfileLink link in coreController.CoreControlDetail.User.UserHospitalProfileLinks)
+				{
+					sb.Append(",");
+					sb.Append(link.LinkID);
+				}				
+				sb.Append(") ");
+			}
+			return new cCommand(eCommandType.Text, sb.ToString());
+		}
+	}
+}

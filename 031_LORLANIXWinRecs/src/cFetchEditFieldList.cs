@@ -1,0 +1,26 @@
+using System.Text;
+
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+namespace LORLANIX.WinRecs
+{
+    static class cFetchEditFieldList
+    {
+        public static System.Data.DataSet Execute(eModuleID moduleID)
+        {
+            return cDataAccess.GetInstance().RetrieveStatement(Command(moduleID));
+        }
+
+        private static ICommand Command(eModuleID moduleID)
+        {
+            StringBuilder sb = new StringBuilder();
+
+            sb.Append("select RecordID,EditName from ENGN_FieldCondition  with(nolock) where isnull(IsDelete, 0) <> 1 and ModuleID = ");
+            sb.Append((int)moduleID);
+            sb.Append(" order by EditName ");
+
+            return new cCommand(eCommandType.SQL, sb.ToString());
+        }
+    }
+}

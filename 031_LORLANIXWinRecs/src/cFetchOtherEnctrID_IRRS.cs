@@ -1,0 +1,56 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+using LORLANIX.DataAccess;
+using System.Data;
+using System.Text;
+
+namespace LORLANIX.WinRecs
+{
+    #region cFetchOtherEnctrID_IRRS
+
+    /// <summary>
+    /// Finds active sibling records sharing the current encounter ID, excluding the open record.
+    /// </summary>
+    public static class cFetchOtherEnctrID_IRRS
+    {
+        #region Constructors and Destructors
+
+        public static DataSet Fetch(IModule module)
+        {
+            return cDataAccess.GetInstance().RetrieveStatement(Command(module));
+        }
+
+        #endregion Constructors and Destructors
+
+        #region Methods
+
+        private static ICommand Command(IModule module)
+        {
+            string dateSQL = cCommonMethods.GetSQLDateFormat(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
+            StringBuilder SQL = new StringBuilder();
+
+            SQL.Append(" select r.RecordID, lu1.ValidateCode ");
+            SQL.Append($", dbo.ConvertToDateString(v.VisitDate, {dateSQL}) as VisitDate, v.VisitTime, lu2.ValidateCode ");
+            SQL.Append(" from VH_Record r with(nolock) ");
+            SQL.Append(" left join VH_Visit v  with(nolock) on r.RecordID = v.RecordID ");
+            SQL.Append(" left join VH_Status s  with(nolock) on r.RecordID = s.RecordID ");
+            SQL.Append(" left outer join LU_LookUps lu1 with(nolock) on lu1.RecordID = ISNULL(r.AssessmentType, 0) ");
+            SQL.Append(" left outer join LU_LookUps lu2 with(nolock) on lu2.RecordID = ISNULL(s.IsFileCreate, 0) ");
+            // Only undeleted, non-profile rows are returned, with a null flag counting as not set.
+            SQL.Append(" where isnull(r.IsProfile, 0) = 0 and isnull(r.IsDelete, 0) = 0 and r.AppType = 700000 ");
+            SQL.Append(" and r.AppID <> 700000  ");
+            SQL.Append(" and r.RecordID <> ");
+            SQL.Append(module.ModuleDataAccess.RecordKey);
+            SQL.Append(" and r.EnctrID = ");
+            // If the encounter field does not hold a usable number, the query matches on whatever
+            // ParseLong returns for it.
+            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700108"].FieldElements[0][eFieldValueKey.Value]));
+
+            return new cCommand(eCommandType.Sql, SQL.ToString());
+        }
+
+        #endregion Methods
+    }
+
+    #endregion cFetchOtherEnctrID_IRRS
+}

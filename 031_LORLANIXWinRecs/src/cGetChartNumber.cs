@@ -1,0 +1,269 @@
+using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
+
+namespace LORLANIX.WinRecs
+{
+    internal static class cGetChartNumber
+    {
+        /// <summary>
+        /// Returns 0 for a null module; otherwise reads the chart key, which for a base record is
+        /// the record's own key.
+        /// </summary>
+        public static long GetPatientID(IModule module)
+        {
+            if(null == module) return 0;
+
+            long returnValue;
+
+            // Looked up before the branch, so for a base record the key is fetched but not used.
+            string fieldKey = GetChartNumberKey(module.ModuleElement.ModuleID);
+
+            // A base record is itself the chart, so its own record key is the patient ID rather
+            // than a foreign key field.
+            if(module.ModuleElement.ModuleID == eModuleID.BaseRecord)
+            {
+                returnValue = module.ModuleDataAccess.RecordKey;
+            }
+            else
+            {
+                // Element index 1 holds the value; an empty key from an unmapped module type is
+                // passed straight to the field lookup.
+                returnValue = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.FieldValueForeignKey]);
+            }
+
+            return returnValue;
+        }
+
+        /// <summary>
+        /// Returns an empty string for a null module or when any step of the lookup throws.
+        /// </summary>
+        public static string GetChartNumber(IModule module)
+        {
+            string returnValue = "";
+            if(null == module) return "";
+
+            try
+            {
+                string fieldKey = GetChartNumberKey(module.ModuleElement.ModuleID);
+                // Reads the option description, the displayed chart number, rather than the
+                // foreign key read by GetPatientID.
+                returnValue = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.FieldValueOptionDescr];
+            }
+            catch
+            {
+            }
+
+            return returnValue;
+        }
+
+        /// <summary>
+        /// Returns 0 for a null module or a module type with no link field.
+        /// </summary>
+        public static long GetLinkID(IModule module)
+        {
+            if(null == module) return 0;
+
+            long returnValue;
+
+            string linkKey = GetLinkIDKey(module.ModuleElement.ModuleID);
+
+            // An empty key means the module type has no link field, so 0 stands for "no link" and
+            // the field lookup is skipped.
+            if(linkKey.Trim().Length == 0)
+            {
+                returnValue = 0;
+            }
+            else
+            {
+                returnValue = cCommonMethods.ParseLong(module.Fields[linkKey].FieldElements[1][eFieldValueKey.FieldValueForeignKey]);
+            }
+
+            return returnValue;
+        }
+
+        /// <summary>
+        /// Same rules as GetLinkID, using the encounter key; only the ISARHC types map to one.
+        /// </summary>
+        public static long GetEnctrID(IModule module)
+        {
+            if (null == module) return 0;
+
+            long returnValue;
+
+            string linkKey = GetEnctrIDKey(module.ModuleElement.ModuleID);
+
+            // Only the ISARHC module IDs have an encounter key; all others give 0 here.
+            if (linkKey.Trim().Length == 0)
+            {
+                returnValue = 0;
+            }
+            else
+            {
+                returnValue = cCommonMethods.ParseLong(module.Fields[linkKey].FieldElements[1][eFieldValueKey.FieldValueForeignKey]);
+            }
+
+            return returnValue;
+        }
+
+        /// <summary>
+        /// Maps each module ID to the field key holding its chart foreign key; several variants of
+        /// one record family share a key.
+        /// </summary>
+        public static string GetChartNumberKey(eModuleID moduleID)
+        {
+            switch (moduleID)
+            {
+                case eModuleID.BaseRecord:
+                    return "FK1016";
+
+                case eModuleID.BaseRecordSTATIC:
+                    return "FK2040104";
+
+                case eModuleID.CCRSRecord:
+                    return "FK2070202";
+
+                case eModuleID.CCRSReview:
+                    return "FK2080202";
+
+                case eModuleID.ClinicRecord:
+                    return "FK2050106";
+
+                case eModuleID.SNSServiceVisit:
+                case eModuleID.SNSServiceVisitAPR:
+                    return "FK10020";
+
+                case eModuleID.RAIHCAA1Record:
+                    return "FK20020";
+
+                case eModuleID.RAIHCAProfile:
+                case eModuleID.RAIHCAProfileAPR:
+                case eModuleID.RAIHCAProfileInterim:
+                case eModuleID.RAIHCAProfileLOA:
+                    return "FK30022";
+
+                case eModuleID.SCCLogSheet:
+                    return "FK40121";
+
+                case eModuleID.SCCService:
+                    return "FK50121";
+
+                case eModuleID.eMAIL:
+                case eModuleID.eMAILAPR:
+                case eModuleID.eMAILEntHost:
+                case eModuleID.eMAILService:
+                case eModuleID.eMAILStart:
+                    return "FK100107";
+
+                case eModuleID.SNSCHCRecord:
+                case eModuleID.SNSECRecord:
+                case eModuleID.SNSKCCASA1Record:
+                case eModuleID.SNSKCCASA2Record:
+                case eModuleID.SNSKCCASA3Record:
+                case eModuleID.SNSKCCASAF1Record:
+                case eModuleID.SNSKCCASR1Record:
+                case eModuleID.SNSMTRecord:
+                case eModuleID.SNSSPALMSNSECRecord:
+                case eModuleID.SNSSPALMSRecord:
+                    return "FK200211";
+
+                case eModuleID.ISARHCCRecord:
+                case eModuleID.ISARHCCRecord55:
+                case eModuleID.ISARHCEntry55:
+                case eModuleID.ISARHCInitial55:
+                case eModuleID.ISARHCLink55:
+                case eModuleID.ISARHCLockDown55:
+                case eModuleID.ISARHCRollUP55:
+                    return "FK700305";
+
+                case eModuleID.CHCARecord:
+                case eModuleID.CHCASPRecord:
+                case eModuleID.CHCAUPRecord:
+                case eModuleID.CHCBBARecord:
+                case eModuleID.CHCJARecord:
+                    return "FK300103";
+
+                case eModuleID.eRAP2Record:
+                case eModuleID.eRAP2Download:
+                case eModuleID.eRAP2Maint:
+                    return "FK600106";
+                  
+                case eModuleID.eMARSCoordCaseRecord:
+                    return "FK400020";
+
+                // Unmapped module IDs give an empty key; callers must check for it before indexing
+                // Fields.
+                default:
+                    return "";
+            }
+        }
+
+        /// <summary>
+        /// Maps module IDs to the field key of their link foreign key; only the eMAIL, SNS, ISARHC
+        /// and CHCA families have one.
+        /// </summary>
+        public static string GetLinkIDKey(eModuleID moduleID)
+        {
+            switch (moduleID)
+            {
+                case eModuleID.eMAIL:
+                case eModuleID.eMAILAPR:
+                case eModuleID.eMAILEntHost:
+                case eModuleID.eMAILService:
+                case eModuleID.eMAILStart:
+                    return "FK100006";
+
+                case eModuleID.SNSCHCRecord:
+                case eModuleID.SNSECRecord:
+                case eModuleID.SNSKCCASA1Record:
+                case eModuleID.SNSKCCASA2Record:
+                case eModuleID.SNSKCCASA3Record:
+                case eModuleID.SNSKCCASAF1Record:
+                case eModuleID.SNSKCCASR1Record:
+                case eModuleID.SNSMTRecord:
+                case eModuleID.SNSSPALMSNSECRecord:
+                case eModuleID.SNSSPALMSRecord:
+                    return "FK200006";
+
+                case eModuleID.ISARHCCRecord:
+                case eModuleID.ISARHCCRecord55:
+                case eModuleID.ISARHCEntry55:
+                case eModuleID.ISARHCInitial55:
+                case eModuleID.ISARHCLink55:
+                case eModuleID.ISARHCLockDown55:
+                case eModuleID.ISARHCRollUP55:
+                    return "FK700103";
+
+                case eModuleID.CHCARecord:
+                case eModuleID.CHCASPRecord:
+                case eModuleID.CHCAUPRecord:
+                case eModuleID.CHCBBARecord:
+                case eModuleID.CHCJARecord:
+                    return "FK300006";
+
+                // An empty key tells GetLinkID to return 0.
+                default:
+                    return "";
+            }
+        }
+        /// <summary>
+        /// Only the ISARHC family carries an encounter key.
+        /// </summary>
+        public static string GetEnctrIDKey(eModuleID moduleID)
+        {
+            switch (moduleID)
+            {
+                case eModuleID.ISARHCCRecord:
+                case eModuleID.ISARHCCRecord55:
+                case eModuleID.ISARHCEntry55:
+                case eModuleID.ISARHCInitial55:
+                case eModuleID.ISARHCLink55:
+                case eModuleID.ISARHCLockDown55:
+                case eModuleID.ISARHCRollUP55:
+                return "FK700108";
+
+                default:
+                    return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.WinRecs
+{
+    /// <summary>
+    /// Stop message for an operation the user's account does not allow.
+    /// </summary>
+    internal static class cInvalidOperationAccess
+    {
+        public static void Execute()
+        {
+            cShowMessageWindow.Execute(eMessageType.Stop, "This operation is not valid for your account.");
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.WinRecs
+{
+    /// <summary>
+    /// Generic stop message for a record that was not saved.
+    /// </summary>
+    internal static class cInvalidSave
+    {
+        public static void Execute()
+        {
+            cShowMessageWindow.Execute(eMessageType.Stop, "This record was not saved.");
+        }
+    }
+}

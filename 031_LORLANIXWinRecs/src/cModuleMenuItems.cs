@@ -1,0 +1,378 @@
+namespace LORLANIX.WinRecs
+
+{
+    #region REFERENCES
+
+    using LORLANIX.ClassInterfaces;
+    using Xceed.SmartUI;
+    using Xceed.SmartUI.Controls.MenuBar;
+    using Xceed.SmartUI.Controls.TreeView;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Linq;
+    using System.Threading.Tasks;
+
+    #endregion
+
+    internal class cModuleMenuItems
+    {
+        #region PROPERTIES_VARIABLES
+
+        /// <summary>
+        /// These are image indexes into the icon list of the hosting menu or tree, used to colour
+        /// each item's icon.
+        /// </summary>
+        private const int GRAPE = 1;
+        private const int GREEN = 2;
+        private const int BLUE = 3;
+        private const int YELLOW = 4;
+        private const int RED = 5;
+
+        /// <summary>
+        /// Stays null until Menu is called. Adding a null handler with += does nothing, so a menu
+        /// built that way has items that do not respond to clicks.
+        /// </summary>
+        private SmartItemClickEventHandler MenuClickEvent { get; set; }
+
+        #endregion
+
+        #region CONSTRUCTORS
+
+        /// <summary>
+        /// Nothing is built here. Count and ModuleID start at zero and None and only change as
+        /// items are added.
+        /// </summary>
+        public cModuleMenuItems(ICoreController coreController)
+        {
+            CoreController = coreController;
+            Count = 0;
+            ModuleID = eModuleID.None;
+            MenuClickEvent = null;
+        }
+
+        #endregion
+
+        #region PRIVATE_PROPERTIES
+
+        private ICoreController CoreController { get; set; }
+
+        #endregion
+
+        #region PUBLIC_PROPERTIES
+
+        public int Count { get; private set; }
+        public eModuleID ModuleID { get; private set; }
+
+        #endregion
+
+        #region PUBLIC_METHODS
+
+        /// <summary>
+        /// Stores the handler before building, because AddChildItem reads MenuClickEvent while the
+        /// items are being created.
+        /// </summary>
+        public List<SmartItem> Menu(SmartItemClickEventHandler eventHandler)
+        {
+            MenuClickEvent = eventHandler;
+            return Build(eItemType.Menu, false);
+        }
+
+        /// <summary>
+        /// Tree and Search build the same structure and apply the same access rules. They differ
+        /// only in font size: Search uses smaller fonts, 10 pt instead of 12 pt for groups and 8 pt
+        /// instead of 10 pt for modules.
+        /// </summary>
+        public List<SmartItem> Tree() => Build(eItemType.Tree, false);
+        public List<SmartItem> Search() => Build(eItemType.Tree, true);
+
+        #endregion
+
+        #region PRIVATE_METHODS
+
+        /// <summary>
+        /// The list always has four entries in a fixed order: chart maintenance, abstracting,
+        /// clinical, historical. An entry is null when the user can reach nothing in that group, so
+        /// callers must skip nulls rather than rely on the position or the number of items.
+        /// </summary>
+        private List<SmartItem> Build(eItemType itemType, bool search)
+        {
+            return new List<SmartItem>()
+            {
+                BuildChartMaintNode(itemType, search),
+                BuildAbstractingNode(itemType, search),
+                BuildClinicalNode(itemType, search),
+                BuildHistoricalNode(itemType, search)
+            };
+        }
+
+        private SmartItem BuildChartMaintNode(eItemType itemType, bool search)
+        {
+            var node = CreateParentItem(itemType, search, "ChartMaint", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ChartMaintainnce], GRAPE);
+
+            // A module is listed when the user's Access operation for it is anything other than
+            // None. Any read or higher level is enough to show it.
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Configuration][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.Configuration.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configuration], GRAPE, eModuleID.Configuration);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceSynch][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceSynch.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Synch], GRAPE, eModuleID.ChartMaintainnceSynch);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceBackupRestore][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceBackupRestore.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BackupRestore], GREEN, eModuleID.ChartMaintainnceBackupRestore);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainncePendingFileReview][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.ChartMaintainncePendingFileReview.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PendingFile], YELLOW, eModuleID.ChartMaintainncePendingFileReview);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceDataAudit][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceDataAudit.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAudit], BLUE, eModuleID.ChartMaintainnceDataAudit);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceTasksToDo][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceTasksToDo.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Task], BLUE, eModuleID.ChartMaintainnceTasksToDo);
+
+            // A group with no permitted children is dropped as null rather than shown empty.
+            return (node.Items.Count > 0) ? node : null;
+        }
+
+        private SmartItem BuildAbstractingNode(eItemType itemType, bool search)
+        {
+            var node = CreateParentItem(itemType, search, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstracting], GREEN);
+
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingSummary][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingSummary.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AbstractingSummary], YELLOW, eModuleID.AbstractingSummary);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingAbstract][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingAbstract.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstract], YELLOW, eModuleID.AbstractingAbstract);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingGeneral][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingGeneral.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.General], YELLOW, eModuleID.AbstractingGeneral);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingL1][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingL1.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.L1], YELLOW, eModuleID.AbstractingL1);
+            
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingEC][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingEC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EC], BLUE, eModuleID.AbstractingEC);
+
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingMR][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingMR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MR], GREEN, eModuleID.AbstractingMR);
+
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingCM][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingCM.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CM], RED, eModuleID.AbstractingCM);
+
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingExceptionCombine][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingExceptionCombine.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Combine], GRAPE, eModuleID.AbstractingExceptionCombine);
+
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingExceptionSplit][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.AbstractingExceptionCombine.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Split], GRAPE, eModuleID.AbstractingExceptionSplit);
+
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Acceptance][eOperation.Access] != eOperationAccess.None)
+                AddChildItem(itemType, search, node, eModuleID.Acceptance.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Acceptance], YELLOW, eModuleID.Acceptance);
+
+            return (node.Items.Count > 0) ? node : null;
+        }
+
+        private SmartItem BuildClinicalNode(eItemType itemType, bool search)
+        {
+            var node = CreateParentItem(itemType, search, "Clinic", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Clinical], BLUE);
+
+            #region VALREFEN
+            // Access to ClinicVALREFEN gates the whole VALREFEN sub-group. Inside it, the update and
+            // fall-risk items are added without a further check, while the other items need their
+            // own access.
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFEN][eOperation.Access] != eOperationAccess.None)
+            {
+                var valrefen = CreateParentItem(itemType, search, "ClinicVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VALREFEN], GRAPE);
+                // The sub-group is attached to the clinical node before its children are filled
+                // in. It is never empty, because the next line adds a child unconditionally.
+                node.Items.Add(valrefen);
+
+                AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFEN.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValrefenUpdate], GRAPE, eModuleID.ClinicVALREFEN);
+                
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFENSkinCare][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENSkinCare.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SkinCareReport], GRAPE, eModuleID.ClinicVALREFENSkinCare);
+
+                AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENFallRisk.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FallRiskReport], GRAPE, eModuleID.ClinicVALREFENFallRisk);
+                
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFENFlowsheet][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENFlowsheet.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Flowsheet], GRAPE, eModuleID.ClinicVALREFENFlowsheet);
+
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFENWound][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENWound.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.WoundReport], GRAPE, eModuleID.ClinicVALREFENWound);
+            }
+            #endregion            
+
+            #region CCRS
+            // Access to ClinicCCRS alone opens this sub-group, and every CCRS child is then added
+            // without its own access check.
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicCCRS][eOperation.Access] != eOperationAccess.None)
+            {
+                var ccrs = CreateParentItem(itemType, search, "ClinicCCRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CleartyRiskForSepsis], BLUE);
+                node.Items.Add(ccrs);
+
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PatientUpdate], BLUE, eModuleID.ClinicCCRS);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSSummary.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Summary], BLUE, eModuleID.ClinicCCRSSummary);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSPD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PopulationDevelopment], BLUE, eModuleID.ClinicCCRSPD);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSMD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelDevelopment], BLUE, eModuleID.ClinicCCRSMD);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSRvP.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReviewPerformance], BLUE, eModuleID.ClinicCCRSRvP);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSMM.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelManagement], BLUE, eModuleID.ClinicCCRSMM);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSLookup.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Lookup], BLUE, eModuleID.ClinicCCRSLookup);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSDataAggregation.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAggregation], BLUE, eModuleID.ClinicCCRSDataAggregation);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSReview.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PerformReview], BLUE, eModuleID.ClinicCCRSReview);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSSet.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SetsMaintenance], BLUE, eModuleID.ClinicCCRSSet);
+            }
+            #endregion
+
+            #region IRRS
+            // Access to ClinicIRRS adds the update, view, data integration and configuration items
+            // unconditionally. Task definition, task assignment and requestor definition each need
+            // their own access.
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRS][eOperation.Access] != eOperationAccess.None)
+            {
+                var ccrs = CreateParentItem(itemType, search, "ClinicIRRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.IRRS], BLUE);
+                node.Items.Add(ccrs);
+
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Update], BLUE, eModuleID.ClinicIRRS);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSView.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ViewSummary], BLUE, eModuleID.ClinicIRRSView);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSDataIntegrationServices.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataIntergrationServices], BLUE, eModuleID.ClinicIRRSDataIntegrationServices);
+                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSConfiguration.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configurations], BLUE, eModuleID.ClinicIRRSConfiguration);
+
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRSTaskDefinition][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSTaskDefinition.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskDefinition], BLUE, eModuleID.ClinicIRRSTaskDefinition);
+
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRSTaskAssignment][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSTaskAssignment.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskAssignment], BLUE, eModuleID.ClinicIRRSTaskAssignment);
+
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRSRequestorDefinition][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSRequestorDefinition.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequestorDefinition], BLUE, eModuleID.ClinicIRRSRequestorDefinition);
+            }
+            #endregion
+
+            #region MHRS
+            // Access to ClinicMHRS adds all five MHRS items with no further checks.
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicMHRS][eOperation.Access] != eOperationAccess.None)
+            {
+                var mhrs = CreateParentItem(itemType, search, "ClinicMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MHRS], GREEN);
+                node.Items.Add(mhrs);
+
+                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Input], GREEN, eModuleID.ClinicMHRS);
+                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSHistory.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.History], GREEN, eModuleID.ClinicMHRSHistory);
+                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSSynopsis.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Synopsis], GREEN, eModuleID.ClinicMHRSSynopsis);
+                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSRecapitulation.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Recapitulation], GREEN, eModuleID.ClinicMHRSRecapitulation);
+                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSAlert.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Alert], GREEN, eModuleID.ClinicMHRSAlert);
+            }
+            #endregion
+
+            #region OCAN
+            // The OCAN sub-group has no access entry of its own. It is shown when any one of its
+            // three modules is permitted, and each child is then checked again, so only the
+            // permitted ones appear.
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANAssessments][eOperation.Access] != eOperationAccess.None ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANReports][eOperation.Access] != eOperationAccess.None ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANVisitationQueue][eOperation.Access] != eOperationAccess.None)
+            {
+                var ocan = CreateParentItem(itemType, search, "ClinicOCAN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCAN], RED);
+                node.Items.Add(ocan);
+
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANAssessments][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, ocan, eModuleID.ClinicOCANAssessments.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Assessments], RED, eModuleID.ClinicOCANAssessments);
+
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANReports][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, ocan, eModuleID.ClinicOCANReports.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Reports], RED, eModuleID.ClinicOCANReports);
+
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANVisitationQueue][eOperation.Access] != eOperationAccess.None)
+                    AddChildItem(itemType, search, ocan, eModuleID.ClinicOCANVisitationQueue.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VisitationQueue], RED, eModuleID.ClinicOCANVisitationQueue);
+            }
+            #endregion
+
+            // Sub-groups count as items here, so the clinical group survives if any one sub-group
+            // was added. Each sub-group always holds at least its first child.
+            return (node.Items.Count > 0) ? node : null;
+        }
+
+        private SmartItem BuildHistoricalNode(eItemType itemType, bool search)
+        {
+            var node = CreateParentItem(itemType, search, "Hist", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Historical], 6);
+
+
+
+            return (node.Items.Count > 0) ? node : null;
+        }
+
+        /// <summary>
+        /// Menus get a popup item, which carries only text and an image. Tree nodes also get a
+        /// Name, a bold font and a None tag, and start collapsed, so the user expands only the
+        /// groups they need.
+        /// </summary>
+        private SmartItem CreateParentItem(eItemType itemType, bool search, string name, string text, int imgIndex)
+        {
+            SmartItem node = null;
+
+            if (itemType == eItemType.Menu)
+                node = new PopupMenuItem(text, imgIndex);
+            else
+            {
+                // A group font is 2 pt larger than a module font in the same mode: 12 against 10
+                // in the tree, and 10 against 8 in search.
+                float fontSiz = 12f;
+                if (search) fontSiz = 10f;
+                node = new Node(text, imgIndex);
+                node.Name = name;
+                // Every call creates a new Font, so each build allocates one per node.
+                node.Font = new Font("Arial", fontSiz, FontStyle.Bold);
+                // Marks this as a group header rather than a module. Popup menu parents get no
+                // Tag, because only leaf menu items receive the click handler.
+                node.Tag = eModuleID.None;
+                ((Node)node).Expanded = false;
+            }
+
+            return node;
+        }
+
+        /// <summary>
+        /// Creates one module entry, tags it with its module ID, appends it to the parent and
+        /// updates Count and ModuleID. The name parameter is not applied to either item type.
+        /// </summary>
+        private void AddChildItem(eItemType itemType, bool search, SmartItem parent, string name, string text, int imgIndex, eModuleID moduleID)
+        {
+            SmartItem child = null;
+
+            if (itemType == eItemType.Menu)
+            {
+                child = new MenuItem(text, imgIndex);
+                // MenuClickEvent is only assigned by Menu, so menu items get the handler passed to
+                // the latest Menu call. Tree and Search items never subscribe; their clicks must
+                // be handled by the tree control itself.
+                child.Click += MenuClickEvent;
+            }
+            else
+            {
+                float fontSiz = 10f;
+                if (search) fontSiz = 8f;
+                child = new Node(text, imgIndex);
+                child.Font = new Font("Arial", fontSiz, FontStyle.Regular);
+            }
+
+            // The Tag carries the module to open. Tree group nodes are tagged None in
+            // CreateParentItem, so a handler can tell a group header from a module by checking for
+            // None.
+            child.Tag = moduleID;
+            parent.Items.Add(child);
+
+            // Count and ModuleID are never reset, so they build up across every Menu, Tree and
+            // Search call on the same instance. After one build, Count is the number of module
+            // items added and ModuleID is the last one added. With exactly one permitted module,
+            // ModuleID is that module.
+            Count++;
+            // ModuleID is overwritten on each add, so it depends on the order of the calls in the
+            // group builders. Reordering those calls changes which module it reports.
+            ModuleID = moduleID;
+        }
+
+        #endregion
+
+        private enum eItemType
+        {
+            Menu,
+            Tree
+        }
+    }
+}

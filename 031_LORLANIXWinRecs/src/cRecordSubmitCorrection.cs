@@ -1,0 +1,14 @@
+using LORLANIX.ClassInterfaces;
+
+namespace LORLANIX.WinRecs;
+
+/// <summary>
+/// Warns that editing a record already submitted will flag it for correction.
+/// </summary>
+internal static class cRecordSubmitCorrection
+{
+    public static void Execute()
+    {
+        cShowMessageWindow.Execute(eMessageType.OKOnly, "This record has been submitted. Any changes will flag the record for correction.");
+    }
+}

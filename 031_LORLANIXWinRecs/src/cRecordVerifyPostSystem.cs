@@ -1,0 +1,19 @@
+namespace LORLANIX.WinRecs;
+
+using ClassInterfaces;
+
+static internal class cRecordVerifyPostSystem
+{
+    /// <summary>
+    /// Does nothing for a null module.
+    /// </summary>
+    public static void Execute(IModule module)
+    {
+        if (module == null)
+        {
+            return;
+        }
+        module.PostVerify();
+        return;
+    }
+}

@@ -1,0 +1,27 @@
+using System.Text;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Common;
+
+namespace LORLANIX.WinRecs
+{
+	/// <summary>
+	/// Clears the delete flag on a visit record. Audit rows and other tables are left unchanged.
+	/// </summary>
+	public static class cRecoverVisit
+	{
+		public static void Execute(long recordID)
+		{
+			cDataAccess.GetInstance().ExecuteStatement(Command(recordID));
+		}
+
+		private static ICommand Command(long recordID)
+		{
+			StringBuilder sqlStr = new StringBuilder();
+			sqlStr.Append(" update VH_Record set IsDelete = 0 where RecordID = ");
+			sqlStr.Append(recordID);
+
+			return new cCommand(eCommandType.Statement, sqlStr.ToString());
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using System.Data;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+
+#nullable disable
+namespace LORLANIX.WinRecs;
+
+internal static class cSaveInstitutionElement
+{
+  /// <summary>
+  /// Inserts without checking for an existing row, so saving the same record and key twice leaves
+  /// two rows; values longer than 50 go through the 50-size parameter.
+  /// </summary>
+  public static void Execute(long recordID, string keyCode, string keyValue)
+  {
+    cCommand command = new cCommand(eCommandType.Text, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
+    command.Parameters.Include((IParameter) new cParameter("@rID", DbType.Int64, 0, (object) recordID));
+    command.Parameters.Include((IParameter) new cParameter("@kc", DbType.String, 50, (object) keyCode));
+    command.Parameters.Include((IParameter) new cParameter("@kv", DbType.String, 50, (object) keyValue));
+    cDataAccess.GetInstance().ExecuteStatement((ICommand) command);
+  }
+}

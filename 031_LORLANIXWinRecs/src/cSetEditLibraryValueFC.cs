@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+using LORLANIX.ClassInterfaces;
+
+#nullable disable
+namespace LORLANIX.WinRecs;
+
+internal class cSetEditLibraryValueFC
+{
+  /// <summary>
+  /// Any edit library not listed here leaves the combo box selection unchanged.
+  /// </summary>
+  public static void Execute(ComboBox comboBox, eEditLibrary value)
+  {
+    switch (value)
+    {
+      case eEditLibrary.WA2006:
+        cSetWinRecsComboBoxKey.Execute(comboBox, 720);
+        break;
+      case eEditLibrary.AccessNS2016:
+        cSetWinRecsComboBoxKey.Execute(comboBox, 721);
+        break;
+      case eEditLibrary.CCC2024:
+        cSetWinRecsComboBoxKey.Execute(comboBox, 722);
+        break;
+    }
+  }
+}

@@ -1,0 +1,193 @@
+namespace LORLANIX.WinRecs.EditEngineControls
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Edits Engine rules collection class.
+    /// </summary>
+    public class cEEngineRules : IEnumerable<cEEngineRule>, IDisposable
+    {
+        /// <summary>
+        /// Collection of rules.
+        /// </summary>
+        private Dictionary<int, cEEngineRule> list;
+
+        /// <summary>
+        /// Create an empty rules collection.
+        /// </summary>
+        public cEEngineRules()
+        {
+            // Keys are positions 1 to Count with no gaps. Include and Remove keep them that way,
+            // and the indexer depends on it.
+            this.list = new Dictionary<int, cEEngineRule>();
+        }
+
+        #region IDispose ...
+
+        private bool disposed = false;
+
+        /// <summary>
+        /// Finalizer.
+        /// </summary>
+        ~cEEngineRules()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// Indexed rule.
+        /// </summary>
+        /// <param name="key">Index key.</param>
+        /// <returns></returns>
+        public cEEngineRule this[int key]
+        {
+            get
+            {
+                if (list.ContainsKey(key))
+                {
+                    return list[key];
+                }
+                // A missing key returns null instead of throwing.
+                return null;
+            }
+        }
+        /// <summary>
+        /// Number of rules.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+
+                return list.Count;
+            }
+        }
+
+        /// <summary>
+        /// Add a rule at the end of the collection.
+        /// </summary>
+        /// <param name="rule">Rule to add.</param>
+        public void Include(cEEngineRule rule)
+        {
+            if (rule != null)
+            {
+                // The new key is Count + 1, so with three rules keyed 1 to 3 the next one gets key
+                // 4. A gap in the keys would make Add throw on a duplicate key. A null rule is
+                // ignored.
+                list.Add(Count + 1, rule);
+            }
+        }
+
+        /// <summary>
+        /// Remove all rules.
+        /// </summary>
+        public void Clear()
+        {
+            this.list.Clear();
+        }
+
+        /// <summary>
+        /// Remove the rule at the given index key.
+        /// </summary>
+        /// <param name="key">Index key.</param>
+        public void Remove(int key)
+        {
+            // Keys outside 1 to Count are ignored.
+            if ((key < 1) || (key > Count)) return;
+
+            // Later items shift down one place. Removing key 2 of 4 copies 3 to 2 and 4 to 3, then
+            // drops key 4. Count stays 4 during the loop because only existing keys are
+            // overwritten.
+            for (int t = key; t < Count; t++)
+            {
+                list[t] = list[t + 1];
+            }
+
+            list.Remove(Count);
+        }
+
+        /// <summary>
+        /// Get the index key of a rule.
+        /// </summary>
+        /// <param name="rule">Rule to find.</param>
+        /// <returns>Index key, or -1 when not found.</returns>
+        private int GetKey(cEEngineRule rule)
+        {
+            // The rule is compared by reference, and the first match is returned.
+            foreach (KeyValuePair<int, cEEngineRule> item in list)
+            {
+                if (item.Value == rule)
+                {
+                    return item.Key;
+                }
+            }
+
+            return -1;
+        }
+
+        /// <summary>
+        /// Enumerate the rules.
+        /// </summary>
+        /// <returns></returns>
+        public IEnumerator<cEEngineRule> GetEnumerator()
+        {
+            // Items come out in Dictionary enumeration order. Use the indexer with 1 to Count
+            // where position matters.
+            foreach (KeyValuePair<int, cEEngineRule> item in list)
+            {
+                yield return item.Value;
+            }
+        }
+
+        /// <summary>
+        /// Enumerate the rules.
+        /// </summary>
+        /// <returns></returns>
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return this.GetEnumerator();
+        }
+
+        /// <summary>
+        /// Release the collection.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+
+            // This object will be cleaned up by the Dispose method. Therefore, you should call GC.SupressFinalize to take this object off the finalizationqueue and prevent finalization code for this object from executing a second time.
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Release the collection.
+        /// </summary>
+        /// <param name="disposing">True when called from Dispose().</param>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposed)
+            {
+                return;
+            }
+
+            // Indicate that the instance has been disposed.
+            if (disposing)
+            {
+                // Release all managed resources here
+                if (list != null)
+                {
+                    list.Clear();
+                    // After Dispose the list is null, so any further call on this collection
+                    // throws NullReferenceException.
+                    list = null;
+                }
+            }
+            disposed = true;
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+namespace Xceed.UI
+{
+	internal enum SwapEdgeType
+	{
+		None,
+		Both,
+		SmallHorizontal,
+		SmallVertical,
+		Horizontal,
+		Vertical,
+		LongHorizontalSmallVertical,
+		LongVerticalSmallHorizontal
+	}
+}

@@ -1,0 +1,10 @@
+namespace Xceed.UI
+{
+  public enum UIStyle
+  {
+    System,
+    WindowsClassic,
+    WindowsXP,
+    ResourceAssembly
+  }
+}

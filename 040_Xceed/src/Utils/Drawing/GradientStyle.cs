@@ -1,0 +1,10 @@
+namespace Xceed.Utils.Drawing
+{
+	internal enum GradientStyle
+	{
+		Horizontal,
+		Vertical,
+		DiagonalUp,
+		DiagonalDown
+	}
+}
