@@ -3,18 +3,6 @@ using System;
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
     /// <summary>
-    /// Protocol hospital-link row. All columns are read by the LookUpHospitalLinkRow base
-    /// constructor.
-    /// </summary>
-    public class LookUpCCRTPROTOCOLHospitalLinkRow : LookUpHospitalLinkRow
-    {
-        public LookUpCCRTPROTOCOLHospitalLinkRow(Object[] values)
-        : base(values)
-        {
-        }
-    }
-
-    /// <summary>
     /// Gives the protocol list its own hospital-link table type. NewRow supplies the concrete row.
     /// </summary>
     public class  LookUpCCRTPROTOCOLHospitalLinkTable : LookUpHospitalLinkTable<LookUpCCRTPROTOCOLHospitalLinkRow>

@@ -3,18 +3,6 @@ using System;
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
     /// <summary>
-    /// Presenting complaint hospital-link row. Every column is read by the LookUpHospitalLinkRow
-    /// base constructor.
-    /// </summary>
-    public class LookUpEDPresentingComplaintsHospitalLinkRow : LookUpHospitalLinkRow
-    {
-        public LookUpEDPresentingComplaintsHospitalLinkRow(Object[] values)
-        : base(values)
-        {
-        }
-    }
-
-    /// <summary>
     /// Separate hospital-link table type for presenting complaints. NewRow supplies the concrete
     /// row.
     /// </summary>

@@ -1,6 +1,4 @@
 using System;
-using LORLANIX.ClassInterfaces.Cache;
-using LORLANIX.Cache.Interfaces;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LORLANIX.ClassInterfaces.Cache;
-using LORLANIX.Cache.Interfaces;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {

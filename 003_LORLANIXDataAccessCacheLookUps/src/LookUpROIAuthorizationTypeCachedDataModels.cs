@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// One authorization type row, built by column position. The indexes must match the order of

@@ -2,7 +2,6 @@ using System;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// Links an authorization type record id to a hospital.

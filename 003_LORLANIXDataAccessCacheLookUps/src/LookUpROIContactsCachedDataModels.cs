@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// One contact row, built by column position. Indexes 0 to 10 follow the shared lookup layout,

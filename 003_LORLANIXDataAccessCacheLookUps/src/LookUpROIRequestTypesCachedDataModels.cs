@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// One request type row, built by column position.

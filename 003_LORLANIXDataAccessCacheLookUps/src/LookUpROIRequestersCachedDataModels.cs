@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// One requester row with 28 positional columns. Every index below must match the select

@@ -2,7 +2,6 @@ using System;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// Maps a requester record id to an outside interface code. Column 0 is the record id and

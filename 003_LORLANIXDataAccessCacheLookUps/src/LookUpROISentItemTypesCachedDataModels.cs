@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// One sent item type row with a tax type and five price levels, read by position.

@@ -2,7 +2,6 @@ using System;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// Links a sent item type record id to a hospital. Column 0 is the record id and column 1 is

@@ -1,5 +1,3 @@
-using LORLANIX.ClassInterfaces.Cache;
-using LORLANIX.Cache.Interfaces;
 using System.Collections.Generic;
 using System;
 

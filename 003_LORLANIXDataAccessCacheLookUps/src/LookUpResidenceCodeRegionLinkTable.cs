@@ -3,7 +3,6 @@ using System;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// One residence code row. The constructor reads values by position, so the column order of the

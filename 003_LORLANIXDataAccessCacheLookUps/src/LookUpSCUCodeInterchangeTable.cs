@@ -2,7 +2,6 @@ using System;
 
 namespace LORLANIX.DataAccess.Cache.LookUps
 {
-    using Interfaces;
 
     /// <summary>
     /// Interface code row for SCU codes. Column 0 is the record id and column 1 is the code, kept

@@ -19,7 +19,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
         public int HospitalLink { get; private set; }
     }
 
-    public class MainLookUpHospitalLinkTable : LookUpIdTable<MainLookUpHospitalLinkRow>, ICachedLookUpHospitalLinkTable
+    public class MainLookUpHospitalLinkTable : LookUpIdTable<MainLookUpHospitalLinkRow>, ICachedLookUpHospitalLinkTable, ICachedParentTable<ICachedLookUpHospitalLinkTable>
     {
         /// <summary>
         /// Indexed by record id as well as by lookup id. One record can link to many hospitals.

@@ -22,7 +22,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
         }
     }
 
-    public class MainLookUpInterchangeTable : LookUpIdLookUpInterfaceTable<MainLookUpIdLookUpInterchangeRow>, ICachedLookUpInterfaceTable
+    public class MainLookUpInterchangeTable : LookUpIdLookUpInterfaceTable<MainLookUpIdLookUpInterchangeRow>, ICachedLookUpInterfaceTable, ICachedParentTable<ICachedLookUpInterfaceTable>
     {
         public override MainLookUpIdLookUpInterchangeRow NewRow(object[] values)
         {

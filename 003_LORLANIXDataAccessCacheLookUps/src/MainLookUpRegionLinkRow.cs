@@ -19,7 +19,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
         public int RegionLink { get; private set; }
     }
 
-    public class MainLookUpRegionLinkTable : LookUpIdTable<MainLookUpRegionLinkRow>, ICachedLookUpRegionLinkTable
+    public class MainLookUpRegionLinkTable : LookUpIdTable<MainLookUpRegionLinkRow>, ICachedLookUpRegionLinkTable, ICachedParentTable<ICachedLookUpRegionLinkTable>
     {
         /// <summary>
         /// One record can link to many regions, so record ids need a one-to-many index here.

@@ -33,7 +33,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
             Sort();
         }
 
-        public int SearchType { get; set; }
+        public SearchType SearchType { get; set; }
 
         public int Count => lookUpRows.Count;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using LORLANIX.Core;
 
 
 namespace LORLANIX.ClassInterfaces

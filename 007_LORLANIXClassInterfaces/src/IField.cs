@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using LORLANIX.Core;
 
 
 namespace LORLANIX.ClassInterfaces

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows;
-using LORLANIX.Core;
 
 namespace LORLANIX.ClassInterfaces
 {

@@ -1,11 +1,6 @@
 namespace LORLANIX.ClassInterfaces
 {
     /// <summary>
-    /// Raised with the group ID whose occurrence count changed.
-    /// </summary>
-    public delegate void UpdateGroupCountEventHandler(int groupID);
-
-    /// <summary>
     /// The full field set of a module, with its subsets and the suspend levels that switch checks
     /// off while bulk work runs.
     /// </summary>

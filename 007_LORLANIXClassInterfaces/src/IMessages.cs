@@ -3,13 +3,6 @@ using System.Collections.Generic;
 namespace LORLANIX.ClassInterfaces
 {
     /// <summary>
-    /// Raised with each message as it is added.
-    /// </summary>
-    public delegate void MessageAddedEventHandler(IMessage message);             //for external processing
-    public delegate void MessageRemovedEventHandler(IMessage message);           //for external processing
-    public delegate void MessagesClosedEventHandler();                           //for external processing
-
-    /// <summary>
     /// The messages for one record, counted by type, with events raised on add and remove.
     /// </summary>
     public interface IMessages : System.Collections.Generic.IEnumerable<IMessage>,

@@ -1,12 +1,6 @@
 namespace LORLANIX.ClassInterfaces
 {
     /// <summary>
-    /// Gives the total record count before optimize progress ticks begin.
-    /// </summary>
-    public delegate void UpdateOptimizeProgressCountEvent(long recordsTotal);
-    public delegate void UpdateOptimizeProgressEvent();
-
-    /// <summary>
     /// Computes grouper results for a module and builds the commands that save them.
     /// </summary>
     public interface IModuleGrouper

@@ -70,11 +70,11 @@ namespace LORLANIX.Utility
             str.Append(" inner join VH_Record r with (nolock) on l.RecordID = r.RecordID inner join VH_Status s with (nolock) on r.RecordID = s.RecordID inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID inner join CPI_Record c with (nolock) on r.PatientID = c.RecordID ");
             str.Append(" where l.[AppType] = 40000 and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 40000 ");
             str.Append(" and v.InstitutionNumber = ");
-            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionDisplay], CultureInfo.InvariantCulture));
             str.Append(" and v.VisitDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             return str.ToString();
         }
     }
@@ -141,11 +141,11 @@ namespace LORLANIX.Utility
             str.Append(" inner join VH_Record r with (nolock) on l.RecordID = r.RecordID inner join VH_Status s with (nolock) on r.RecordID = s.RecordID inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID inner join CPI_Record c with (nolock) on r.PatientID = c.RecordID ");
             str.Append(" where l.[AppType] = 50000 and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 50000 ");
             str.Append(" and v.InstitutionNumber = ");
-            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionDisplay], CultureInfo.InvariantCulture));
             str.Append(" and v.VisitDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             return str.ToString();
         }
     }

@@ -73,11 +73,11 @@ namespace LORLANIX.Utility
             str.Append(" and s.IsCorrect = 2092 ");
             str.Append(" and s.IsFileCreate = 2082 ");
             str.Append(" and v.InstitutionNumber = ");
-            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionDisplay], CultureInfo.InvariantCulture));
             str.Append(" and v.DischargeDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             return str.ToString();
         }
     }
@@ -145,11 +145,11 @@ namespace LORLANIX.Utility
             str.Append(" where l.[AppType] = 10000 and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 ");
             str.Append(" and s.IsFileCreate = 2082 ");
             str.Append(" and v.InstitutionNumber = ");
-            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionDisplay], CultureInfo.InvariantCulture));
             str.Append(" and v.DischargeDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             return str.ToString();
         }
     }
@@ -219,11 +219,11 @@ namespace LORLANIX.Utility
             str.Append(" and s.IsCorrect = 2091 ");
             str.Append(" and s.IsFileCreate = 2081 ");
             str.Append(" and v.InstitutionNumber = ");
-            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionDisplay], CultureInfo.InvariantCulture));
             str.Append(" and v.DischargeDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             return str.ToString();
         }
     }

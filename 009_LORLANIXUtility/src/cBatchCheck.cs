@@ -17,7 +17,7 @@ namespace LORLANIX.Utility
     public bool Check(eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo)
     {
       // The Default module has no lock scope, so no query is run and no locks are reported.
-      if (moduleType == eModuleType.Default) return false;
+      if (moduleType == eModuleType.None) return false;
 
       DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(CheckSQL(moduleType, careType, instNumber, dateFrom, dateTo));
 
@@ -31,7 +31,7 @@ namespace LORLANIX.Utility
 
     public DataSet List(eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo)
     {
-      if (moduleType == eModuleType.Default) return null;
+      if (moduleType == eModuleType.None) return null;
 
       return cDataAccess.GetInstance().RetrieveStatement(ListSQL(moduleType, careType, instNumber, dateFrom, dateTo));
     }
@@ -232,7 +232,7 @@ namespace LORLANIX.Utility
       sb.AppendLine($" and l.[AppType] = {(int)module.ModuleElement.ModuleType} ");
       sb.AppendLine($" and r.AppType = {(int)module.ModuleElement.ModuleType} ");
       // A non-numeric institution number is parsed by ParseInteger rather than inserted as text.
-      sb.AppendLine($" and v.InstitutionNumber = {cCommonMethods.ParseInteger(fileSettings[eFileSetting.InstNumber])} ");
+      sb.AppendLine($" and v.InstitutionNumber = {cCommonMethods.ParseInteger(fileSettings[eFileSetting.InstitutionDisplay])} ");
       sb.AppendLine($" and v.VisitDate between {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom])} and {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo])} ");
 
       if (module.ModuleElement.ModuleType == eModuleType.DAD && careType == "A-C19")

@@ -72,15 +72,15 @@ namespace LORLANIX.Utility
             str.Append(" and (((r.IsDelete is null or r.IsDelete = 0) and s.IsFileCreate = 27090) ");
             str.Append(" or s.IsCorrect = 27092) ");
             str.Append(" and v.InstitutionNumber = ");
-            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionDisplay], CultureInfo.InvariantCulture));
             str.Append(" and (v.VisitDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             str.Append(" or (v.AdmitDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             str.Append(" and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
             return str.ToString();
         }

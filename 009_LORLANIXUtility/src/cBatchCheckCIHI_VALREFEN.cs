@@ -123,9 +123,9 @@ namespace LORLANIX.Utility
             // has any file-create status.
             strSQL.Append(" and (((r.IsDelete is null or r.IsDelete = 0) and s.IsFileCreate = 9971) ");
             strSQL.Append(" or s.IsCorrect = 9982) ");
-            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
+            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
             // This range filters on VisitDate rather than the admit or discharge date.
-            strSQL.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+            strSQL.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             return strSQL.ToString();
         }

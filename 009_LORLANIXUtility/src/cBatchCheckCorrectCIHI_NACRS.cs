@@ -107,17 +107,17 @@ namespace LORLANIX.Utility
             sql.Append(" and v.InstitutionNumber = ");
             // The facility number is emitted as a bare integer when it parses as a long, and
             // otherwise passed to FormatVarchar. For example " 0123" becomes 123.
-            sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+            sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
             // between includes both ends. Start and end are sent as text, so the comparison
             // depends on how the server converts them to the AdmitDate type.
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // For B-E-O the exact string is compared, case-sensitive. Any other value, including
             // null, adds no extra filter.
-            if (fileSettings[eFileSetting.SubmissionType] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
                     {
                 // The subquery repeats the outer filters and also requires at least one diagnosis
                 // whose ICD code starts with one of the listed four-character prefixes and whose
@@ -134,11 +134,11 @@ namespace LORLANIX.Utility
                         sql.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                         sql.Append(" and em.AmCareGroup = 'ED' ");
                         sql.Append(" and ev.InstitutionNumber = ");
-                        sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+                        sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
                         sql.Append(" and ev.AdmitDate between ");
-                        sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+                        sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
                         sql.Append(" and ");
-                        sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+                        sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 // left() keeps only four characters, so longer codes such as T4010 still match
                 // T401.
                 sql.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
@@ -226,13 +226,13 @@ namespace LORLANIX.Utility
             sql.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sql.Append(" and m.AmCareGroup = 'ED' ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+            sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            if (fileSettings[eFileSetting.SubmissionType] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sql.Append(" and exists (select er.RecordID ");
                 sql.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -246,11 +246,11 @@ namespace LORLANIX.Utility
                 sql.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sql.Append(" and em.AmCareGroup = 'ED' ");
                 sql.Append(" and ev.InstitutionNumber = ");
-                sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+                sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
                 sql.Append(" and ev.AdmitDate between ");
-                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
                 sql.Append(" and ");
-                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 sql.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 sql.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q') and r.RecordID = er.RecordID) ");
             }
@@ -330,15 +330,15 @@ namespace LORLANIX.Utility
             sql.Append(" and s.IsFileCreate = 4002 ");
             sql.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+            sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // An unmatched submission type adds no care-group filter, so visits of every group are
             // counted, including visits with no MIS code at all.
-            switch (fileSettings[eFileSetting.SubmissionType])
+            switch (fileSettings[eFileSetting.CareType])
             {
                 case "B-C":
                     // not in yields unknown for a null AmCareGroup, so visits without an MIS code
@@ -370,11 +370,11 @@ namespace LORLANIX.Utility
                     sql.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                     sql.Append(" and em.AmCareGroup = 'ED' ");
                     sql.Append(" and ev.InstitutionNumber = ");
-                    sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+                    sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
                     sql.Append(" and ev.AdmitDate between ");
-                    sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+                    sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
                     sql.Append(" and ");
-                    sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+                    sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                     sql.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                     sql.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q') and r.RecordID = er.RecordID) ");
                     break;

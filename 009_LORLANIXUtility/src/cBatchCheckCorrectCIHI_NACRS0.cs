@@ -75,11 +75,11 @@ namespace LORLANIX.Utility
             str.Append(" and s.IsLiteSubmit = 4551 ");
             str.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
             str.Append(" and v.InstitutionNumber = ");
-            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionNumber], CultureInfo.InvariantCulture));
+            str.Append(Convert.ToInt64(fileSettings[eFileSetting.InstitutionDisplay], CultureInfo.InvariantCulture));
             str.Append(" and v.AdmitDate between ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             str.Append(" and ");
-            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            str.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             return str.ToString();
         }
     }

@@ -117,9 +117,9 @@ namespace LORLANIX.Utility
             // still checked for locks.
             strSQL.Append(" where l.[AppType] = 20000 and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 20000 ");
             strSQL.Append(" and s.IsFileCreate = 16082 ");
-            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
+            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
             // The range is applied to the discharge date and includes both ends.
-            strSQL.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+            strSQL.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             return strSQL.ToString();
         }

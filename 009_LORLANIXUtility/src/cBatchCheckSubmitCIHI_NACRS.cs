@@ -91,11 +91,11 @@ namespace LORLANIX.Utility
             // A visit without an MIS code fails this test because of the left join.
             sql.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+            sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             return sql.ToString();
         }
@@ -178,14 +178,14 @@ namespace LORLANIX.Utility
             sql.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sql.Append(" and m.AmCareGroup = 'ED' ");
             sql.Append(" and v.InstitutionNumber = ");
-            sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+            sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
             sql.Append(" and v.AdmitDate between ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sql.Append(" and ");
-            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+            sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // Only the exact string B-E-O adds the subquery. Other types use the base ED filter.
-            if (fileSettings[eFileSetting.SubmissionType] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sql.Append(" and exists (select er.RecordID ");
                 sql.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -202,11 +202,11 @@ namespace LORLANIX.Utility
                 sql.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sql.Append(" and em.AmCareGroup = 'ED' ");
                 sql.Append(" and ev.InstitutionNumber = ");
-                sql.Append(FormatNumber(fileSettings[eFileSetting.FacilityNumber]));
+                sql.Append(FormatNumber(fileSettings[eFileSetting.InstitutionDisplay]));
                 sql.Append(" and ev.AdmitDate between ");
-                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.StartDate]));
+                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
                 sql.Append(" and ");
-                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.EndDate]));
+                sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 sql.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 sql.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q') and r.RecordID = er.RecordID) ");
             }

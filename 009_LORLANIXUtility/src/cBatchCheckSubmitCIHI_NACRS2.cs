@@ -137,12 +137,12 @@ namespace LORLANIX.Utility
             strSQL.Append(" and m.AmCareGroup = 'ED' ");
             // The filter values are placed into the SQL text through FormatVarchar rather than
             // passed as parameters.
-            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
-            strSQL.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
+            strSQL.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // For "B-E-O" a record matches only if it also passes the same filters and has a
             // diagnosis code starting T400 to T404 or T406, with a prefix that is not Q.
-            if (fileSettings[eFileSetting.CIHIPartType] == "B-E-O")
+            if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 strSQL.Append(" and exists (select er.RecordID ");
                 strSQL.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -156,8 +156,8 @@ namespace LORLANIX.Utility
                 strSQL.Append(" and es.IsFileCreate = 4001 ");
                 strSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 strSQL.Append(" and em.AmCareGroup = 'ED' ");
-                strSQL.Append(" and ev.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
-                strSQL.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+                strSQL.Append(" and ev.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
+                strSQL.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 strSQL.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 // The correlation r.RecordID = er.RecordID ties the subquery to the outer record,
                 // so it acts as a per-record filter and not as a test across the whole table.

@@ -122,26 +122,26 @@ namespace LORLANIX.Utility
             strSQL.Append(" and s.IsCorrect not in (4012, 4013) ");
             strSQL.Append(" and s.IsFileCreate <> 4002 ");
             strSQL.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
-            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
-            strSQL.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
+            strSQL.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             // An unknown or empty part type adds no care-group filter, so every care group in
             // scope is checked.
-            if (fileSettings[eFileSetting.CIHIPartType] == "B-C")
+            if (fileSettings[eFileSetting.CareType] == "B-C")
             {
                 // The left-joined m behaves as an inner join here, because NOT IN against a null
                 // AmCareGroup is never true and records without an MIS code drop out.
                 strSQL.Append(" and m.AmCareGroup not in ('ED', 'DS') ");
             }
-            else if (fileSettings[eFileSetting.CIHIPartType] == "B-D")
+            else if (fileSettings[eFileSetting.CareType] == "B-D")
             {
                 strSQL.Append(" and m.AmCareGroup = 'DS' ");
             }
-            else if (fileSettings[eFileSetting.CIHIPartType] == "B-E")
+            else if (fileSettings[eFileSetting.CareType] == "B-E")
             {
                 strSQL.Append(" and m.AmCareGroup = 'ED' ");
             }
-            else if (fileSettings[eFileSetting.CIHIPartType] == "B-E-O")
+            else if (fileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 strSQL.Append(" and m.AmCareGroup = 'ED' ");
                 strSQL.Append(" and exists (select er.RecordID ");
@@ -156,8 +156,8 @@ namespace LORLANIX.Utility
                 strSQL.Append(" and es.IsFileCreate <> 4002 ");
                 strSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 strSQL.Append(" and em.AmCareGroup = 'ED' ");
-                strSQL.Append(" and ev.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
-                strSQL.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+                strSQL.Append(" and ev.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
+                strSQL.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
                 strSQL.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 // The correlation on RecordID limits the exists test to the outer record itself.
                 strSQL.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q') and r.RecordID = er.RecordID) ");

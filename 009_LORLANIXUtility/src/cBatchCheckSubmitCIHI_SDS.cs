@@ -121,9 +121,9 @@ namespace LORLANIX.Utility
             // checks select separate sets of records.
             strSQL.Append(" and s.IsCorrect = 16091 ");
             strSQL.Append(" and s.IsFileCreate = 16081 ");
-            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CIHIInstituteId]));
+            strSQL.Append(" and v.InstitutionNumber = " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.InstitutionDisplay]));
             // The range is applied to the discharge date and includes both ends.
-            strSQL.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.Start]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.End]));
+            strSQL.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
             return strSQL.ToString();
         }

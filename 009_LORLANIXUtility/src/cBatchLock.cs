@@ -50,7 +50,7 @@ namespace LORLANIX.Utility
         public static bool Delete(long userID, eModuleType moduleType, string careType, long institutionNumber,
             string dateFrom, string dateTo)
         {
-            if (moduleType == eModuleType._NULL || institutionNumber == 0 || !cCommonMethods.IsDate(dateFrom) ||
+            if (moduleType == eModuleType.None || institutionNumber == 0 || !cCommonMethods.IsDate(dateFrom) ||
                 !cCommonMethods.IsDate(dateTo))
             {
                 return false;
@@ -67,7 +67,7 @@ namespace LORLANIX.Utility
         /// </summary>
         public static bool Insert(long userID, eModuleType moduleType, string careType, long institutionNumber, string dateFrom, string dateTo)
         {
-            if (moduleType == eModuleType._NULL || institutionNumber == 0 || !cCommonMethods.IsDate(dateFrom) ||
+            if (moduleType == eModuleType.None || institutionNumber == 0 || !cCommonMethods.IsDate(dateFrom) ||
                 !cCommonMethods.IsDate(dateTo))
             {
                 return false;
@@ -234,9 +234,9 @@ namespace LORLANIX.Utility
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
             // CareTyp is the setting key's own spelling.
-            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareTyp]));
+            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareType]));
             cmd.Parameters.Include(new cParameter("@submitType", DbType.String, 50, fileSettings[eFileSetting.SubmitType]));
-            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.Institution]));
+            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.InstitutionDisplay]));
             cmd.Parameters.Include(new cParameter("@dateFrom", DbType.DateTime, 0, fileSettings[eFileSetting.DateFrom]));
             cmd.Parameters.Include(new cParameter("@dateTo", DbType.DateTime, 0, fileSettings[eFileSetting.DateTo]));
             return cmd;
@@ -249,9 +249,9 @@ namespace LORLANIX.Utility
                 "delete LOCK_Batch where [UserID] = @userID and [AppType] = @moduleType and [CareType] = @careType and [SubmitType] = @submitType and [InstitutionNumber] = @institution and [DateFrom] = @dateFrom and [DateTo] = @dateTo ";
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
-            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareTyp]));
+            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareType]));
             cmd.Parameters.Include(new cParameter("@submitType", DbType.String, 50, fileSettings[eFileSetting.SubmitType]));
-            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.Institution]));
+            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.InstitutionDisplay]));
             cmd.Parameters.Include(new cParameter("@dateFrom", DbType.DateTime, 0, fileSettings[eFileSetting.DateFrom]));
             cmd.Parameters.Include(new cParameter("@dateTo", DbType.DateTime, 0, fileSettings[eFileSetting.DateTo]));
             return cmd;
@@ -265,8 +265,8 @@ namespace LORLANIX.Utility
             cmd.CommandSQL =
                 " select UserID from LOCK_Batch l with (nolock) where l.[AppType] = @moduleType and l.[CareType] = @careType and l.[InstitutionNumber] = @institution and l.[DateFrom] = @dateFrom and l.[DateTo] = @dateTo ";
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
-            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareTyp]));
-            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.Institution]));
+            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareType]));
+            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.InstitutionDisplay]));
             cmd.Parameters.Include(new cParameter("@dateFrom", DbType.DateTime, 0, fileSettings[eFileSetting.DateFrom]));
             cmd.Parameters.Include(new cParameter("@dateTo", DbType.DateTime, 0, fileSettings[eFileSetting.DateTo]));
             return cmd;
@@ -286,8 +286,8 @@ namespace LORLANIX.Utility
             ICommand cmd = new cCommand();
             cmd.CommandSQL = sbSQL.ToString();
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
-            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareTyp]));
-            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.Institution]));
+            cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareType]));
+            cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.InstitutionDisplay]));
             cmd.Parameters.Include(new cParameter("@dateFrom", DbType.DateTime, 0, fileSettings[eFileSetting.DateFrom]));
             cmd.Parameters.Include(new cParameter("@dateTo", DbType.DateTime, 0, fileSettings[eFileSetting.DateTo]));
             return cmd;

@@ -24,87 +24,87 @@ namespace LORLANIX.Utility
             DataSet tempData;
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.Registration:
+                case eModuleType.DAD:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK10007"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK10007"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
-                case eModuleType.Consultation:
+                case eModuleType.SDS:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK20007"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK20007"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
                 // Only ER passes a care type, taken from FK30032, so the care-type filters for ED,
                 // DS and others apply to ER alone.
-                case eModuleType.ER:
+                case eModuleType.NACRS:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK30007"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK30007"].FieldElements[1][eFieldValueKey.System],
                         GetCareType(module)));
                     break;
-                case eModuleType.AllergyDetail:
+                case eModuleType.CJRRH:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK40120"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK40122"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK40122"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
-                case eModuleType.MedicationHistory:
+                case eModuleType.CJRRK:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK50120"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK50122"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK50120"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK50122"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
-                case eModuleType.Pregnancy:
+                case eModuleType.VALREFEN:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK100104"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK100007"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK100104"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
-                case eModuleType.AllergyHistory:
+                case eModuleType.CCRS:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK200140"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK200007"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK200140"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
-                case eModuleType.RegistrationCondition:
+                case eModuleType.MHRS:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK300211"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK300007"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK300211"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
-                case eModuleType.Radiology:
+                case eModuleType.OCAN:
                     tempData = cDataAccess.GetInstance().RetrieveStatement(RecordSQL(
                         module,
                         module.CoreController.CoreControlDetail.User.UserID,
                         module.ModuleElement.ModuleType,
-                        cCommonMethods.ParseLong(module.Fields["FK600105"].FieldElements[1][eFieldValueKey.FieldValue]),
-                        module.Fields["FK600007"].FieldElements[1][eFieldValueKey.FieldValue],
+                        cCommonMethods.ParseLong(module.Fields["FK600105"].FieldElements[1][eFieldValueKey.System]),
+                        module.Fields["FK600007"].FieldElements[1][eFieldValueKey.System],
                         ""));
                     break;
                 default:
@@ -130,11 +130,11 @@ namespace LORLANIX.Utility
         /// </summary>
         private static bool CheckOpiod(IModule module)
         {
-            if (module.ModuleElement.ModuleType != eModuleType.ER) { return false; }
+            if (module.ModuleElement.ModuleType != eModuleType.NACRS) { return false; }
 
             foreach (IFieldElement fieldElement in module.Fields["FK30704"].FieldElements)
             {
-                string diagnosisCode = cCommonMethods.Left(fieldElement[eFieldValueKey.Comments], 4);
+                string diagnosisCode = cCommonMethods.Left(fieldElement[eFieldValueKey.System], 4);
 
                 if (diagnosisCode == "T400" || diagnosisCode == "T401" || diagnosisCode == "T402" ||
                     diagnosisCode == "T403" || diagnosisCode == "T404" || diagnosisCode == "T406")
@@ -152,13 +152,13 @@ namespace LORLANIX.Utility
             string diagnosisKey;
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.Registration:
+                case eModuleType.DAD:
                     diagnosisKey = "FK11104";
                     break;
-                case eModuleType.Consultation:
+                case eModuleType.SDS:
                     diagnosisKey = "FK21104";
                     break;
-                case eModuleType.ER:
+                case eModuleType.NACRS:
                     diagnosisKey = "FK30704";
                     break;
                 default:
@@ -167,7 +167,7 @@ namespace LORLANIX.Utility
 
             foreach (IFieldElement fieldElement in module.Fields[diagnosisKey].FieldElements)
             {
-                string diagnosisCode = cCommonMethods.Left(fieldElement[eFieldValueKey.Comments], 4);
+                string diagnosisCode = cCommonMethods.Left(fieldElement[eFieldValueKey.System], 4);
 
                 // Left(...,4) yields at most four characters, so the five-character "U0712" can
                 // never equal it; only "U071" can match.
@@ -186,9 +186,9 @@ namespace LORLANIX.Utility
         private static string GetCareType(IModule module)
         {
             string fieldValue = "";
-            if (module.ModuleElement.ModuleType == eModuleType.ER)
+            if (module.ModuleElement.ModuleType == eModuleType.NACRS)
             {
-                fieldValue = module.Fields["FK30032"].FieldElements[1][eFieldValueKey.Comments];
+                fieldValue = module.Fields["FK30032"].FieldElements[1][eFieldValueKey.System];
             }
             return fieldValue;
         }
@@ -200,19 +200,19 @@ namespace LORLANIX.Utility
         private static string GetSubmitType(IModule module)
         {
             string submitType = "";
-            if (module.ModuleElement.ModuleID == eModuleID.ER_Assault_Forensic)
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS0)
             {
                 submitType = "0";
             }
-            else if (module.ModuleElement.ModuleID == eModuleID.Epi_ET_Patient)
+            else if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS1)
             {
                 submitType = "1";
             }
-            else if (module.ModuleElement.ModuleID == eModuleID.Epi_ET_Policeman)
+            else if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS2)
             {
                 submitType = "2";
             }
-            else if (module.ModuleElement.ModuleID == eModuleID.ER_ET)
+            else if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS3)
             {
                 submitType = "3";
             }
@@ -234,13 +234,13 @@ namespace LORLANIX.Utility
             {
                 switch (module.ModuleElement.ModuleType)
                 {
-                    case eModuleType.Registration:
+                    case eModuleType.DAD:
                         sb.Append(" and [CareType] in ('', 'A', 'A-C19') ");
                         break;
-                    case eModuleType.Consultation:
+                    case eModuleType.SDS:
                         sb.Append(" and [CareType] in ('', 'D', 'D-C19') ");
                         break;
-                    case eModuleType.ER:
+                    case eModuleType.NACRS:
                         sb.Append(" and [CareType] in ('', 'B', 'B-E', 'B-C19') ");
                         break;
                 }

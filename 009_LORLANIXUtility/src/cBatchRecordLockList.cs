@@ -35,7 +35,7 @@ internal static class cBatchRecordLockList
             {
             // Modules other than census pass empty care and submit types, so the query applies no
             // care type filter and every batch type for the institution and date is matched.
-            case eModuleType.PatientAdministration:
+            case eModuleType.DAD:
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -45,13 +45,13 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK10007"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK10007"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
             // The field keys for each module follow the same pattern but differ in number, so a
             // new module type needs its own case with its own keys.
-            case eModuleType.PatientRegistration :
+            case eModuleType.SDS :
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -61,13 +61,13 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK20007"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK20007"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
             // Census is the only module that passes care and submit types, which narrow the batch
             // types checked for conflicts.
-            case eModuleType.PatientCensus:
+            case eModuleType.NACRS:
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -77,11 +77,11 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             GetCareType(module),
                             GetSubmitType(module),
-                            cCommonMethods.ParseLong(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK30007"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK30007"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
-            case eModuleType.PatientAccounting :
+            case eModuleType.CJRRH :
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -91,11 +91,11 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK40120"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK40122"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
-            case eModuleType.NursingHomeMDS :
+            case eModuleType.CJRRK :
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -105,11 +105,11 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK50120"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK50120"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK50122"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
-            case eModuleType.RehabilitationIRF :
+            case eModuleType.VALREFEN :
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -119,11 +119,11 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK100104"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK100104"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
-            case eModuleType.PhysicianOfficeOASIS :
+            case eModuleType.CCRS :
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -133,11 +133,11 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK200140"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK200140"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]
                         )
                     );            
-            case eModuleType.RehabilitationOP :
+            case eModuleType.MHRS :
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -147,11 +147,11 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK300211"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK300007"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK300211"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
-            case eModuleType.HomeHealthOASIS :
+            case eModuleType.OCAN :
                 return
                     cDataAccess.GetInstance().RetrieveStatement
                     (
@@ -161,8 +161,8 @@ internal static class cBatchRecordLockList
                             module.ModuleElement.ModuleType,
                             "",
                             "",
-                            cCommonMethods.ParseLong(module.Fields["FK600105"].FieldElements[1][eFieldValueKey.Value]),
-                            module.Fields["FK600007"].FieldElements[1][eFieldValueKey.Value]
+                            cCommonMethods.ParseLong(module.Fields["FK600105"].FieldElements[1][eFieldValueKey.System]),
+                            module.Fields["FK600007"].FieldElements[1][eFieldValueKey.System]
                         )
                     );
             // Unknown module types return null, the same result as a null module.
@@ -185,9 +185,9 @@ internal static class cBatchRecordLockList
         {
         string careType = "";
 
-        if (module.ModuleElement.ModuleType == eModuleType.PatientCensus)
+        if (module.ModuleElement.ModuleType == eModuleType.NACRS)
             {
-            careType = module.Fields["FK30032"].FieldElements[1][eFieldValueKey.DefaultsTo];
+            careType = module.Fields["FK30032"].FieldElements[1][eFieldValueKey.Default];
             }
     
         return careType;
@@ -204,16 +204,16 @@ internal static class cBatchRecordLockList
         {
         string submitType = "";
 
-        if (module.ModuleElement.ModuleID == eModuleID.PatientCensusInpatient)
+        if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS0)
             submitType = "0";
         else
-        if (module.ModuleElement.ModuleID == eModuleID.PatientCensusSurgical)
+        if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS1)
             submitType = "1";
         else
-        if (module.ModuleElement.ModuleID == eModuleID.PatientCensusNewBorn)
+        if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS2)
             submitType = "2";
         else
-        if (module.ModuleElement.ModuleID == eModuleID.PatientCensusEmergency)
+        if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS3)
             submitType = "3";
     
         return submitType;

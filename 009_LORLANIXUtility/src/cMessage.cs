@@ -54,7 +54,7 @@ namespace LORLANIX.Utility
             IMessageMaster master = cMessageMasterList.GetInstance()[masterKey];
             if (master == null)
             {
-                this.Initialize(0, eMessageType.UndefindedMaster, Guid.NewGuid(), masterKey, "", "", "", "");
+                this.Initialize(0, eMessageType.None, Guid.NewGuid(), masterKey, "", "", "", "");
             }
             else
             {
@@ -73,7 +73,7 @@ namespace LORLANIX.Utility
             IMessageMaster master = cMessageMasterList.GetInstance()[masterKey];
             if (master == null)
             {
-                this.Initialize(0, eMessageType.UndefindedMaster, Guid.NewGuid(), masterKey, "", "", "", "");
+                this.Initialize(0, eMessageType.None, Guid.NewGuid(), masterKey, "", "", "", "");
             }
             else
             {

@@ -56,9 +56,9 @@ namespace LORLANIX.Utility
             {
                string messageKey = r[0].ToString();
 
-               eModuleType modlueType = cCommonMethods.ParseEnum<eModuleType>(r[1].ToString(), eModuleType.Undefined);
+               eModuleType modlueType = cCommonMethods.ParseEnum<eModuleType>(r[1].ToString(), eModuleType.None);
 
-               eMessageType messageType = cCommonMethods.ParseEnum<eMessageType>(r[2].ToString(), eMessageType.Undefined);
+               eMessageType messageType = cCommonMethods.ParseEnum<eMessageType>(r[2].ToString(), eMessageType.None);
 
                string messageNumber = r[3].ToString();
 

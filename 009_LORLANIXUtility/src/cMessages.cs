@@ -216,7 +216,7 @@ namespace LORLANIX.Utility
             IMessage message = new cMessage(messageKey);
             // Messages whose master key is unknown are returned to the caller but never stored or
             // counted.
-            if (message.MessageType != eMessageType.UndefindedMessage && message.MessageType != eMessageType.UndefindedMaster)
+            if (message.MessageType != eMessageType.None && message.MessageType != eMessageType.None)
             {
                 this.Include(message);
             }
@@ -226,7 +226,7 @@ namespace LORLANIX.Utility
         public IMessage Create(String messageKey, params IFieldElement[] fields)
         {
             IMessage message = new cMessage(messageKey);
-            if (message.MessageType != eMessageType.UndefindedMessage && message.MessageType != eMessageType.UndefindedMaster)
+            if (message.MessageType != eMessageType.None && message.MessageType != eMessageType.None)
             {
                 // Fields are attached before Include so MessageAdded handlers see them.
                 this.AddFields(message, fields);
@@ -238,7 +238,7 @@ namespace LORLANIX.Utility
         public IMessage Create(String messageKey, params IFieldEdit[] fields)
         {
             IMessage message = new cMessage(messageKey);
-            if (message.MessageType != eMessageType.UndefindedMessage && message.MessageType != eMessageType.UndefindedMaster)
+            if (message.MessageType != eMessageType.None && message.MessageType != eMessageType.None)
             {
                 this.AddFields(message, fields);
                 this.Include(message);
@@ -249,7 +249,7 @@ namespace LORLANIX.Utility
         public IMessage Create(String masterKey, String messageKey, String header, Int32 fake, params IFieldElement[] fields)
         {
             IMessage message = new cMessage(masterKey, messageKey, header, fake);
-            if (message.MessageType != eMessageType.UndefindedMessage && message.MessageType != eMessageType.UndefindedMaster)
+            if (message.MessageType != eMessageType.None && message.MessageType != eMessageType.None)
             {
                 this.AddFields(message, fields);
                 this.Include(message);
@@ -260,7 +260,7 @@ namespace LORLANIX.Utility
         public IMessage Create(String masterKey, String messageKey, String header, Int32 fake, params IFieldEdit[] fields)
         {
             IMessage message = new cMessage(masterKey, messageKey, header, fake);
-            if (message.MessageType != eMessageType.UndefindedMessage && message.MessageType != eMessageType.UndefindedMaster)
+            if (message.MessageType != eMessageType.None && message.MessageType != eMessageType.None)
             {
                 this.AddFields(message, fields);
                 this.Include(message);
@@ -414,22 +414,22 @@ namespace LORLANIX.Utility
             // After Dispose the dictionary is null, and the result is UndefindedMessage instead of
             // an error.
             if (this.messageObjects == null)
-                return eMessageType.UndefindedMessage;
+                return eMessageType.None;
 
             if (this.CountExceptionMessages > 0)
                 return eMessageType.Exception;
             if (this.CountCriticalMessages > 0)
                 return eMessageType.Critical;
             if (this.CountEMTCriticalMessages > 0)
-                return eMessageType.EMTCritical;
+                return eMessageType.EMT_Critical;
             if (this.CountErrorMessages > 0)
                 return eMessageType.Error;
             if (this.CountEMTErrorMessages > 0)
-                return eMessageType.EMTError;
+                return eMessageType.EMT_Error;
             if (this.CountWarningMessages > 0)
                 return eMessageType.Warning;
             if (this.CountEMTWarningMessages > 0)
-                return eMessageType.EMTWarning;
+                return eMessageType.EMT_Warning;
             if (this.CountQuestionCancelMessages > 0)
                 return eMessageType.QuestionCancel;
             if (this.CountQuestionMessages > 0)
@@ -437,10 +437,10 @@ namespace LORLANIX.Utility
             if (this.CountInformationMessages > 0)
                 return eMessageType.Information;
             if (this.CountEMTInformationMessages > 0)
-                return eMessageType.EMTInformation;
+                return eMessageType.EMT_Information;
             if (this.CountSubmitUpdateCorrect > 0)
                 return eMessageType.SubmitUpdateCorrect;
-            return eMessageType.UndefindedMessage;
+            return eMessageType.None;
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace LORLANIX.Utility
         private eMessageType DoMajorMessageTypeSystem()
         {
             if (this.messageObjects == null)
-                return eMessageType.UndefindedMessage;
+                return eMessageType.None;
 
             if (this.CountExceptionMessages > 0)
                 return eMessageType.Exception;
@@ -467,7 +467,7 @@ namespace LORLANIX.Utility
                 return eMessageType.Information;
               if (this.CountSubmitUpdateCorrect > 0)
                 return eMessageType.SubmitUpdateCorrect;
-            return eMessageType.UndefindedMessage;
+            return eMessageType.None;
         }
 
         /// <summary>
@@ -476,17 +476,17 @@ namespace LORLANIX.Utility
         private eMessageType DoMajorMessageTypeEMT()
         {
             if (this.messageObjects == null)
-                return eMessageType.UndefindedMessage;
+                return eMessageType.None;
 
             if (this.CountEMTCriticalMessages > 0)
-                return eMessageType.EMTCritical;
+                return eMessageType.EMT_Critical;
             if (this.CountEMTErrorMessages > 0)
-                return eMessageType.EMTError;
+                return eMessageType.EMT_Error;
             if (this.CountEMTWarningMessages > 0)
-                return eMessageType.EMTWarning;
+                return eMessageType.EMT_Warning;
             if (this.CountEMTInformationMessages > 0)
-                return eMessageType.EMTInformation;
-            return eMessageType.UndefindedMessage;
+                return eMessageType.EMT_Information;
+            return eMessageType.None;
         }
 
         private void AddCounts(IMessage message)
@@ -504,19 +504,19 @@ namespace LORLANIX.Utility
                 case eMessageType.Critical:
                     this.CountCriticalMessages++;
                     break;
-                case eMessageType.EMTCritical:
+                case eMessageType.EMT_Critical:
                     this.CountEMTCriticalMessages++;
                     break;
                 case eMessageType.Error:
                     this.CountErrorMessages++;
                     break;
-                case eMessageType.EMTError:
+                case eMessageType.EMT_Error:
                     this.CountEMTErrorMessages++;
                     break;
                 case eMessageType.Warning:
                     this.CountWarningMessages++;
                     break;
-                case eMessageType.EMTWarning:
+                case eMessageType.EMT_Warning:
                     this.CountEMTWarningMessages++;
                     break;
                 case eMessageType.Question:
@@ -528,7 +528,7 @@ namespace LORLANIX.Utility
                 case eMessageType.Information:
                     this.CountInformationMessages++;
                     break;
-                case eMessageType.EMTInformation:
+                case eMessageType.EMT_Information:
                     this.CountEMTInformationMessages++;
                     break;
                 case eMessageType.SubmitUpdateCorrect:
@@ -550,19 +550,19 @@ namespace LORLANIX.Utility
                 case eMessageType.Critical:
                     this.CountCriticalMessages--;
                     break;
-                case eMessageType.EMTCritical:
+                case eMessageType.EMT_Critical:
                     this.CountEMTCriticalMessages--;
                     break;
                 case eMessageType.Error:
                     this.CountErrorMessages--;
                     break;
-                case eMessageType.EMTError:
+                case eMessageType.EMT_Error:
                     this.CountEMTErrorMessages--;
                     break;
                 case eMessageType.Warning:
                     this.CountWarningMessages--;
                     break;
-                case eMessageType.EMTWarning:
+                case eMessageType.EMT_Warning:
                     this.CountEMTWarningMessages--;
                     break;
                 case eMessageType.Question:
@@ -574,7 +574,7 @@ namespace LORLANIX.Utility
                 case eMessageType.Information:
                     this.CountInformationMessages--;
                     break;
-                case eMessageType.EMTInformation:
+                case eMessageType.EMT_Information:
                     this.CountEMTInformationMessages--;
                     break;
                 case eMessageType.SubmitUpdateCorrect:

@@ -63,7 +63,7 @@ namespace LORLANIX.Utility
             get
             {
                 if (this.messagesObjects == null)
-                    return eMessageType.UndefindedMessage;
+                    return eMessageType.None;
 
                 if (this.CountCriticalMessages > 0)
                     return eMessageType.Critical;
@@ -73,7 +73,7 @@ namespace LORLANIX.Utility
                     return eMessageType.Warning;
                 if (this.CountInformationMessages > 0)
                     return eMessageType.Information;
-                return eMessageType.UndefindedMessage;
+                return eMessageType.None;
             }
         }
 
@@ -82,17 +82,17 @@ namespace LORLANIX.Utility
             get
             {
                 if (this.messagesObjects == null)
-                    return eMessageType.UndefindedMessage;
+                    return eMessageType.None;
 
                 if (this.CountEMTCriticalMessages > 0)
-                    return eMessageType.EMTCritical;
+                    return eMessageType.EMT_Critical;
                 if (this.CountEMTErrorMessages > 0)
-                    return eMessageType.EMTError;
+                    return eMessageType.EMT_Error;
                 if (this.CountEMTWarningMessages > 0)
-                    return eMessageType.EMTWarning;
+                    return eMessageType.EMT_Warning;
                 if (this.CountEMTInformationMessages > 0)
-                    return eMessageType.EMTInformation;
-                return eMessageType.UndefindedMessage;
+                    return eMessageType.EMT_Information;
+                return eMessageType.None;
             }
         }
 
@@ -181,7 +181,7 @@ namespace LORLANIX.Utility
             if (messages == null)
                 return;
             // Sets with none of the types that DoMajorMessageTypeBoth ranks are not added.
-            if (messages.MajorMessageTypeBoth == eMessageType.UndefindedMessage)
+            if (messages.MajorMessageTypeBoth == eMessageType.None)
                 return;
 
             // The same set can be added twice, and its counts then add in twice.

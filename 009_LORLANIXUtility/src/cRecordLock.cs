@@ -148,7 +148,7 @@ public static class cRecordLock
     public static bool CheckBatch(eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo)
         {
         // NoModule means no conflict and skips the query.
-        if (moduleType == eModuleType.NoModule)
+        if (moduleType == eModuleType.None)
             return false;
 
         IBatchCheck iBatchCheck = new cBatchCheck();

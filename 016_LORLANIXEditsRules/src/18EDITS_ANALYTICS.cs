@@ -1,4 +1,3 @@
-using DM2.EditClasses;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules

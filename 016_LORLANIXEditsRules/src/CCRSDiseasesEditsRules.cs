@@ -4,9 +4,6 @@ using LORLANIX.DataAccess;
 using LORLANIX.Utility;
 using Microsoft.Data.SqlClient;
 using static System.Net.Mime.MediaTypeNames;
-using static System.Runtime.InteropServices.JavaScript.JSType;
-using LORLANIX.Common.SBCollectionNameSpace;
-using LORLANIX.Common.SBNameSpace;
 using LORLANIX.Utils.Logging;
 using LORLANIX.EditsRules;
 

@@ -2,7 +2,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Utils.Logging;
 using LORLANIX.Common;
 using System.Windows.Forms;
-using static LORLANIX.EditsRules.cClinical;
 
 namespace LORLANIX.EditsRules
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
-using static LORLANIX.Utility.SQLServerDAO;
 using LORLANIX.DataAccess;
 using static LORLANIX.Common.cCommonMethods;
 

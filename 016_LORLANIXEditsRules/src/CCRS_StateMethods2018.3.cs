@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// initiative and daily-living rules cover FA and QA assessments, while the F2 relationship and
     /// F3 past-role rules cover FA only.
     /// </summary>
-    public class CCRS_StateMethods2018 : CCRS_StateMethodsBase
+    public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
     {
         public override IStateResult CCRS_IndicatorsDepression_E1c(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
         {

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// copying a method. Field keys rise by one per item letter: I1n is FK201316 and I1uu is
     /// FK201349.
     /// </summary>
-    public class CCRS_StateMethods2018 : CCRS_StateMethodsBase
+    public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
     {
         #region I. Diseases
 

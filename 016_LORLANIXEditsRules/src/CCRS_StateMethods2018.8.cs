@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules;
 /// Provides state-level edit methods for the CCRS assessment instrument (state methods 2018).
 /// A positive occurrence number limits the results to that occurrence; otherwise every occurrence is evaluated.
 /// </summary>
-public class CCRS_StateMethods2018 : CCRS_StateMethodsBase
+public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
 {
     #region CCRS Section U Edits
     #region 3. Frequency

@@ -5,7 +5,7 @@ using LORLANIX.Common;
 
 namespace LORLANIX.EditsRules
 {
-	public class CCRS_StateMethods2018: CCRS_StateMethodsBase
+	public partial class CCRS_StateMethods2018: CCRS_StateMethodsBase
 	{
 		internal CCRS_StateMethods2018(IFieldStateHelper fieldStateHelper) : base(fieldStateHelper)
 		{

@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Extensions;
 using LORLANIX.Common;
 using LORLANIX.DataAccess.Cache.LookUps;
 using System;

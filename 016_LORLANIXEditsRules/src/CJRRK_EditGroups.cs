@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Rules_Common;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
-using LORLANIX.DataExtensions;
 using LORLANIX.Utility;
 
 namespace LORLANIX.EditsRules

@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.EditsRules;
-using FieldClasses = LORLANIX.EditsRules.FieldClasses;
 
 namespace LORLANIX.EditsRules;
 

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     /// both in one call. The per-occurrence checks return true only when they raise an error, which
     /// the loops use to stop early.
     /// </summary>
-    public class DAD_EditMethods2013 : DAD_EditMethodsBase
+    public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
     {
         // Edits methods
 

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// Rule overrides for one reporting year. Each active rule either creates its message or
     /// records its not-applicable key. Rules that only return leave no trace at all.
     /// </summary>
-    public class DAD_EditMethods2013 : DAD_EditMethodsBase
+    public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
     {
         public override void PreviousPreTermDeliveries_18_02_51_C(IMessages messages, int ageYears, IFieldEdit previousPreTermDeliveries)
         {

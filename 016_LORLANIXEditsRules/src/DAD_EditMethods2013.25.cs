@@ -10,7 +10,7 @@ using LORLANIX.ClassInterfaces;
 /// Eg. NT_Height_3_28_5(); Height. _A, _B, _C, _D, _E, _F. Indicates the 6 different groups that are used within the
 /// editsrules. Designated groups are a;t) and b;w) and c;e) for age.
 /// </summary>
-public class DAD_EditMethods2013 : DAD_EditMethodsBase
+public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
 {
     #region Ancillary
 

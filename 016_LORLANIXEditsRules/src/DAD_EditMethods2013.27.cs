@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using LORLANIX.DataAccess;
 using LORLANIX.DataAccess.Cache.LookUps;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Utils.Logging.Provider;
 
 namespace LORLANIX.EditsRules
 {

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace LORLANIX.EditsRules
 {
-    public class DAD_EditMethods2013 : DAD_EditMethodsBase
+    public partial class DAD_EditMethods2013 : DAD_EditMethodsBase
     {
         internal DAD_EditMethods2013(CachedLookUps cachedLookUps) : base(cachedLookUps) { }
 

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules {
   /// or "N". Every edit reports each call one way: a message through messages.Create, or its key
   /// through AddNotApplicableMessageKey, never both.
   /// </summary>
-  public class DAD_EditMethods2015 : DAD_EditMethods2014 {
+  public partial class DAD_EditMethods2015 : DAD_EditMethods2014 {
     /// <summary>
     /// A positive occurrenceNumber checks that single 1-based occurrence. Zero checks every
     /// occurrence. A negative value reports nothing, not even the not-applicable key. All the lists

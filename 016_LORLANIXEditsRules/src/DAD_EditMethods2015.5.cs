@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using LORLANIX.ClassInterfaces;
-using DAD_DataAccess;
 
 using LORLANIX.Common;
 using LORLANIX.Utility;

@@ -6,7 +6,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess.Cache;
 using LORLANIX.DataAccess.Cache.LookUps;
-using LORLANIX.Resources;
 
 namespace LORLANIX.EditsRules
 {

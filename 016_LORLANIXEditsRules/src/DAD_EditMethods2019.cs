@@ -2,7 +2,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess.Cache;
 using LORLANIX.DataAccess.Cache.LookUps;
-using LORLANIX.DataAccess.Transaction;
 using LORLANIX.Utility;
 using LORLANIX.Utils.Logging;
 using System;

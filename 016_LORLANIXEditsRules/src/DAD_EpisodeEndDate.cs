@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using static LORLANIX.ClassInterfaces.ICommonConstants;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,7 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.EditsRules;
 
-using FieldClasses = LORLANIX.EditsRules.FieldClasses;
 
 namespace LORLANIX.EditsRules;
 

@@ -1,6 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using static LORLANIX.ClassInterfaces.IResults;
-using static LORLANIX.ClassInterfaces.cConstants;
 
 namespace LORLANIX.EditsRules
 {

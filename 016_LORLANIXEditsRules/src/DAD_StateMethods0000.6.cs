@@ -4,11 +4,6 @@ using LORLANIX.EditsRules;
 using LORLANIX.Utility;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
-using static LORLANIX.ClassInterfaces.IConstants;
-using static LORLANIX.DataAccess.DataAccessSP;
-using static LORLANIX.Utility.CommonStateT;
-using static LORLANIX.Utility.Util;
-using static LORLANIX.Utility.Util_29;
 
 namespace LORLANIX.EditsRules
 {
@@ -16,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// Enable and clear rules for project data fields 17 to 24. Each public override checks one
     /// occurrence or all of them and adds one result per occurrence to stateResults.
     /// </summary>
-    public class DAD_StateMethods0000 : DAD_StateMethodsBase
+    public partial class DAD_StateMethods0000 : DAD_StateMethodsBase
     {
         /// <summary>
         /// Field 17 shares its rule with fields 21 to 24. It is enabled under project 150 when

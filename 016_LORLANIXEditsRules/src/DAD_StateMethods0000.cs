@@ -5,7 +5,7 @@ using LORLANIX.Common;
 
 namespace LORLANIX.EditsRules
 {
-    public class DAD_StateMethods0000 : DAD_StateMethodsBase
+    public partial class DAD_StateMethods0000 : DAD_StateMethodsBase
     {
         internal DAD_StateMethods0000(CachedLookUps cachedLookUps)
             : base(cachedLookUps)

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// project number at the same occurrence and, for some fields, on the institution number and type
 /// and on sibling fields.
 /// </summary>
-public class DAD_StateMethods2013 : DAD_StateMethods0000
+public partial class DAD_StateMethods2013 : DAD_StateMethods0000
 {
 
 	public override void DAD_ProjectDataField8(IStateResults stateResults, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, List<IFieldEdit> projectNumbers, List<IFieldEdit> projectDataField8s, List<IFieldEdit> projectDataField7s)

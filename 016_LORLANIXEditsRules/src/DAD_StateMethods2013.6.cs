@@ -6,9 +6,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Utils;
 using LORLANIX.Utils.Logging;
 
-using LORLANIX.EditsProcessor.Interface;
-using LORLANIX.EditsRules.Utility;
-using LORLANIX.DataAccess.Interface;
 
 namespace LORLANIX.EditsRules
 {

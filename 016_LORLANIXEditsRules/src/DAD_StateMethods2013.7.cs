@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// pairing a field key with an enable/disable flag and a blank/required mode; the last argument
     /// is true exactly when the field is disabled, except in DAD_IsComplete.
     /// </summary>
-    public class DAD_StateMethods2013 : DAD_StateMethods0000
+    public partial class DAD_StateMethods2013 : DAD_StateMethods0000
     {
         public override IStateResult DAD_PrevLiveBirths(
             string reproductiveCare,

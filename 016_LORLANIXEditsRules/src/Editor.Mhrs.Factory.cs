@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Codes;
 using LORLANIX.Utility;
 
 namespace LORLANIX.EditsRules

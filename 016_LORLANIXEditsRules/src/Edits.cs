@@ -1,11 +1,9 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
-using LORLANIX.Utility.Extensions;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Runtime.Versioning;
-using static System.Runtime.InteropServices.JavaScript.JSType;
 
 namespace LORLANIX.EditsRules
 {

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Attributes;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.DataAccess.Cache.LookUps;
-using LORLANIX.DataAccess.Cache.TableData;
 
 
 namespace LORLANIX.EditsRules

@@ -1,12 +1,10 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
-using LORLANIX.Common.Constants;
 using LORLANIX.DataAccess;
 using System.Data.Common;
 using System.Resources;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using LORLANIX.Common.Code;
 using Microsoft.Data.SqlClient;
 
 namespace LORLANIX.EditsRules

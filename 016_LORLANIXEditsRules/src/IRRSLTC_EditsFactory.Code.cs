@@ -1,6 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.DataAccess.Models;
-using LORLANIX.EditsRules.Repositories;
 
 namespace LORLANIX.EditsRules
 {

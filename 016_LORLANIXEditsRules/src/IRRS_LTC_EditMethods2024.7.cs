@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// These are the 2024 edit rules. Each method either raises exactly one coded message and
     /// returns, or registers its key as not applicable, except IRRS_0253 when B2 is absent.
     /// </summary>
-    public class IRRS_LTC_EditMethods2024 : IRRS_LTC_EditMethodsBase
+    public partial class IRRS_LTC_EditMethods2024 : IRRS_LTC_EditMethodsBase
     {
         public override void PrimaryModeOfLocomotion_G2a_0240(IMessages messages, IModule module)
         {

@@ -7,7 +7,7 @@ using LORLANIX.Common;
 
 namespace LORLANIX.EditsRules
 {
-    public class IRRS_LTC_EditMethods2024 : IRRS_LTC_EditMethodsBase
+    public partial class IRRS_LTC_EditMethods2024 : IRRS_LTC_EditMethodsBase
     {
         public IRRS_LTC_EditMethods2024(Iirrs_LTCEditsLookUps lookups) : base(null)
         {

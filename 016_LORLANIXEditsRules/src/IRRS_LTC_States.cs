@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Interfaces;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
 using System.ComponentModel.Design;

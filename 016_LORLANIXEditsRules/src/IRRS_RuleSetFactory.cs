@@ -1,4 +1,3 @@
-using ClassInterface;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 

@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.EditsRules;
 using LORLANIX.DataAccess;
 
 namespace LORLANIX.EditsRules;

@@ -1,4 +1,3 @@
-using LORLANIX.ClassInterfaces.ReferenceBlocks;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules

@@ -1,13 +1,5 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Common;
-using LORLANIX.EditsRules.Irrs;
-using LORLANIX.EditsRules.IrrsCase;
-using LORLANIX.EditsRules.LTCCase;
-using LORLANIX.EditsRules.Lorlanix;
-using LORLANIX.Extensions;
-using LORLANIX.Modularity;
 using LORLANIX.Utility;
-using static System.Runtime.InteropServices.JavaScript.JSType;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using static LORLANIX.Utility.Enums;
 
 namespace LORLANIX.EditsRules;
 

@@ -1,7 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
-using System.Reflection.Metadata;
 
 namespace LORLANIX.EditsRules
 {

@@ -3,7 +3,6 @@ using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.Utils.Logging;
 using Microsoft.Data.SqlClient;
-using static LORLANIX.EditsRules.MADE_SDS_SupportLib;
 
 namespace LORLANIX.EditsRules;
 

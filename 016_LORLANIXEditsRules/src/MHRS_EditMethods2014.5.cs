@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
     /// message or marking its key not applicable, except where an early return on the record's A
     /// setting skips the rule and records neither.
     /// </summary>
-    public class MHRS_EditMethods2014 : MHRS_EditMethodsBase
+    public partial class MHRS_EditMethods2014 : MHRS_EditMethodsBase
     {
         /// <summary>
         /// Runs only when the A setting is Q or C. Compares the fiscal year of the latest A1

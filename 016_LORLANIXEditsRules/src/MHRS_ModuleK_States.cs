@@ -1,7 +1,5 @@
 using System;
-using LORLANIX.BusinessServices;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.DALMs;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
 using Environment = System.Environment;

@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Interfaces;
 
 namespace LORLANIX.EditsRules
 {

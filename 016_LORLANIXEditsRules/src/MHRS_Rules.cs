@@ -1,7 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using Microsoft.VisualBasic;
 using Microsoft.Data.SqlClient;
-using LORLANIX.Common.Validation;
 using LORLANIX.Utility;
 
 ////////////////////////////////////////////////////////////////////////////////

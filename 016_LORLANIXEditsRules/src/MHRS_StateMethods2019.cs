@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     /// <summary>
     /// MHRS State methods for methods
     /// </summary>
-    public class MHRS_StateMethods2019 : MHRS_StateMethodsBase
+    public partial class MHRS_StateMethods2019 : MHRS_StateMethodsBase
     {
         #region Class Constructor
         /// <summary>

@@ -6,7 +6,6 @@ namespace LORLANIX.EditsRules
 	using LORLANIX.ClassInterfaces;
 	using LORLANIX.Utility;
 	using System.Windows.Forms;
-	using static LORLANIX.EditsRules.EditsRulesMethod;
 
 	public partial class Mhrs_EditsFactory : IEditsFactory
 	{

@@ -8,8 +8,6 @@ namespace LORLANIX.EditsRules
     using LORLANIX.DataAccess;
     using System.Windows.Forms;
     using LORLANIX.Utility;
-    using static LORLANIX.DataAccess.MhrsDb;
-    using static LORLANIX.Common.Enum;
 
     /// <summary>
     /// Implementation of the MHRS IEditsFactory

@@ -1,6 +1,5 @@
 using LORLANIX.Utility;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.DataAccess.DAC;
 
 
 namespace LORLANIX.EditsRules

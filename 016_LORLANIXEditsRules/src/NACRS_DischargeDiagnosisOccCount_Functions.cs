@@ -1,6 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Logic;
-using LORLANIX.EditsRules.Shared.Logic;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,7 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.DefaultValues;
-using LORLANIX.EditsRules.Logic;
-using LORLANIX.EditsRules.Shared.Logic;
 
 namespace LORLANIX.EditsRules
 {

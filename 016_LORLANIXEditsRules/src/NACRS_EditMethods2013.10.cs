@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
-using LORLANIX.Metadata;
 using System.Collections.Generic;
 
 namespace LORLANIX.EditsRules

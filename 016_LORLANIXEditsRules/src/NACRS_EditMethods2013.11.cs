@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// applicable. The 11617 and 11618 occurrence loops are the exception and can record the code
     /// several times.
     /// </summary>
-    public class NACRS_EditMethods2013 : NACRS_EditMethodsBase
+    public partial class NACRS_EditMethods2013 : NACRS_EditMethodsBase
     {
         /// <summary>
         /// Flags the combined disposition date and time against the combined triage date and time.

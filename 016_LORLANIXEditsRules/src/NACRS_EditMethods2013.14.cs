@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     /// <summary>
     /// NACRS Edit Methods that are changed in version 2013
     /// </summary>
-    public class NACRS_EditMethods2013 : NACRS_EditMethodsBase
+    public partial class NACRS_EditMethods2013 : NACRS_EditMethodsBase
     {
         /// <summary>
         /// 13502 - MTSS Manual Edits

@@ -6,7 +6,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utility;
 
-using static System.Runtime.InteropServices.JavaScript.JSType;
 
 namespace LORLANIX.EditsRules
 {

@@ -2,10 +2,6 @@ using System.Collections.Generic;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess.Cache.LookUps;
-using LORLANIX.Utils.Appp;
-using LORLANIX.Utils.Cache;
-using LORLANIX.Utils.Fields;
-using LORLANIX.Utils.Messages;
 
 namespace LORLANIX.EditsRules;
 

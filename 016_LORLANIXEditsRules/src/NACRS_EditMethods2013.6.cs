@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// Performs edits on the client's Data Item Set (DIS)
     /// </summary>
     ///
-    public class NACRS_EditMethods2013 : NACRS_EditMethodsBase
+    public partial class NACRS_EditMethods2013 : NACRS_EditMethodsBase
     {
         /// <summary>
         /// Requires previous pre-term deliveries when the reproductive care level is "1", the

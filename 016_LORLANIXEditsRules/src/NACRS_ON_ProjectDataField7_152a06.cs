@@ -1,6 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Edits;
-using LORLANIX.EditsRules.Interfaces;
 
 namespace LORLANIX.EditsRules
 {

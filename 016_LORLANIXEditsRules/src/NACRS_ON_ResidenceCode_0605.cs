@@ -2,7 +2,6 @@ using LORLANIX.Utility;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 using LORLANIX.Utils.Logging;
-using LORLANIX.Utility.Fields;
 
 
 namespace LORLANIX.EditsRules

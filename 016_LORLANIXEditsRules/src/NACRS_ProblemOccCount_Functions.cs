@@ -1,6 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.DefaultValues.DropDownLists_Default;
-using LORLANIX.EditsRules.Logic;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,7 +1,5 @@
-using CommonClasses;
 using LORLANIX;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Utility;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,11 +1,8 @@
 using LORLANIX.Utility;
 
 using LORLANIX.DataAccess.Cache;
-using LORLANIX.DataAccess.Cache.DalHelperInterfaces;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.EditsRules;
 using System.Collections.Generic;
-using LORLANIX.Utility.ObjectCompare;
 
 namespace LORLANIX.EditsRules
 {

@@ -2,9 +2,7 @@ using LORLANIX.Utility;
 
 using System;
 using LORLANIX.DataAccess.Cache;
-using LORLANIX.DataAccess.Cache.DalHelperInterfaces;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.EditsRules;
 using System.Collections.Generic;
 using LORLANIX.DataAccess.Cache.LookUps;
 

@@ -1,9 +1,7 @@
 using LORLANIX.Utility;
 
 using LORLANIX.DataAccess.Cache;
-using LORLANIX.DataAccess.Cache.DalHelperInterfaces;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.EditsRules;
 using LORLANIX.DataAccess.Cache.LookUps;
 
 namespace LORLANIX.EditsRules

@@ -2,7 +2,6 @@ using System;
 using LORLANIX.ClassInterfaces;
 using System.Collections.Generic;
 using LORLANIX.DataAccess.Cache.LookUps;
-using static LORLANIX.ClassInterfaces.cConstant;
 
 namespace LORLANIX.EditsRules
 {

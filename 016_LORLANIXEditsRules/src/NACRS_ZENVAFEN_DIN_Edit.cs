@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Utilities;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
-using LORLANIX.Utility.Parser;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,10 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.DataAccess.DataStructures;
-using LORLANIX.DataAccess.DataStructures.Phase3;
-using LORLANIX.DataAccess.DataStructures.Phase4;
-using LORLANIX.EditsRules.AtLeastOne;
-using LORLANIX.EditsRules.CategoriesToConsider;
-using LORLANIX.EditsRules.Common;
 using LORLANIX.Utility;
 
 namespace LORLANIX.EditsRules

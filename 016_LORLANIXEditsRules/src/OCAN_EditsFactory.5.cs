@@ -1,7 +1,5 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Logging;
 using LORLANIX.DataAccess;
-using LORLANIX.EditsRules.LOGEditMethods;
 using LORLANIX.Utils.Logging;
 
 namespace LORLANIX.EditsRules

@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using System;
-using static LORLANIX.ClassInterfaces.ILoadingLogic;
 
 namespace LORLANIX.EditsRules
 {

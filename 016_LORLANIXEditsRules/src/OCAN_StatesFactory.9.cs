@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using System.Windows.Forms;
-using static LORLANIX.EditsRules.StateDelegates;
 
 namespace LORLANIX.EditsRules
 {

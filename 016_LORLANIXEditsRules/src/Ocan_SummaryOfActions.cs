@@ -1,4 +1,3 @@
-using FormsInterface;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Linq;

@@ -1,6 +1,4 @@
-using LORLANIX.EditsRules.Anaesthetic;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Anaesthetist;
 
 namespace LORLANIX.EditsRules;
 

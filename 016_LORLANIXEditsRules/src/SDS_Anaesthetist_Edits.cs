@@ -1,4 +1,3 @@
-using LORLANIX.EditsRules.Anaesthetist;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules;

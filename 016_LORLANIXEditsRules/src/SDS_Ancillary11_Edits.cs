@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Legacy;
 
 namespace LORLANIX.EditsRules;
 

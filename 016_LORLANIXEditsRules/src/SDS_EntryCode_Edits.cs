@@ -1,4 +1,3 @@
-using EDT = LORLANIX.EditsRules.cModEditEngine.EditServiceType;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules

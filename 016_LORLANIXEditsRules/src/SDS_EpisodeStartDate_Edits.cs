@@ -1,12 +1,3 @@
-using LORLANIX.EditsRules.Episode;
-using LORLANIX.EditsRules.Location;
-using LORLANIX.EditsRules.Intervention;
-using LORLANIX.EditsRules.Attribute;
-using LORLANIX.EditsRules.Provider;
-using LORLANIX.EditsRules.Anaesthetic;
-using LORLANIX.EditsRules.Anaesthetist;
-using LORLANIX.EditsRules.Obstetrics;
-using LORLANIX.EditsRules.Management;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules;

@@ -1,7 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Attribute;
-using LORLANIX.EditsRules.UpperLimb;
-using LORLANIX.EditsRules.UpperLimb.WR;
 
 namespace LORLANIX.EditsRules;
 

@@ -1,15 +1,3 @@
-using LORLANIX.EditsRules.Intervention;
-using LORLANIX.EditsRules.UpperLimb;
-using LORLANIX.EditsRules.Attribute;
-using LORLANIX.EditsRules.Episode;
-using LORLANIX.EditsRules.Provider;
-using LORLANIX.EditsRules.Location;
-using LORLANIX.EditsRules.Anaesthetic;
-using LORLANIX.EditsRules.Anaesthetist;
-using LORLANIX.EditsRules.UpperLimb.WR;
-using LORLANIX.EditsRules.Obstetrics;
-using LORLANIX.EditsRules.Management;
-using LORLANIX.EditsRules.Diagnosis;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules;

@@ -1,7 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Location;
-using LORLANIX.EditsRules.Management;
-using LORLANIX.EditsRules.Episode;
 
 namespace LORLANIX.EditsRules;
 

@@ -6,7 +6,6 @@ using LORLANIX.Utility;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 
-using LORLANIX.EditsRules.EDS;
 
 namespace LORLANIX.EditsRules
 {

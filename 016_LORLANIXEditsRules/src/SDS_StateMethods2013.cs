@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// <summary>
     /// Attribute State Logic for SDS2013.
     /// </summary>
-    public class SDS_StateMethods2013 : SDS_StateMethodsBase
+    public partial class SDS_StateMethods2013 : SDS_StateMethodsBase
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="SDS_StateMethods2013"/> class.

@@ -1,7 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess.Cache.LookUps;
-using LORLANIX.Utils.Constants.Errors;
-using LORLANIX.Utils.Errors;
 using LORLANIX.Utils.Logging;
 using System;
 using System.Diagnostics.CodeAnalysis;

@@ -5,7 +5,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess.Cache.LookUps;
 using LORLANIX.Common;
 using ct = LORLANIX.Common.cCommonMethods;
-using LORLANIX.EditsRules.BaseClasses;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess.Cache.LookUps;
-using static LORLANIX.EditsRules.Constants;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,15 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Attribute;
-using LORLANIX.EditsRules.Anaesthetist;
-using LORLANIX.EditsRules.Diagnosis;
-using LORLANIX.EditsRules.Intervention;
-using LORLANIX.EditsRules.Location;
-using LORLANIX.EditsRules.Management;
-using LORLANIX.EditsRules.UpperLimb;
-using LORLANIX.EditsRules.UpperLimb.WR;
-using LORLANIX.EditsRules.Episode;
-using LORLANIX.EditsRules.Provider;
-using LORLANIX.EditsRules.Anaesthetic;
 
 namespace LORLANIX.EditsRules;
 

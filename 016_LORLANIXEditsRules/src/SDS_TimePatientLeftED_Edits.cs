@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using EDT = LORLANIX.EditsRules.cModEditEngine.EditServiceType;
 
 namespace LORLANIX.EditsRules
 {

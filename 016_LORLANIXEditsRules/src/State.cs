@@ -1,6 +1,4 @@
-using FormsInterface;
 using LORLANIX.ClassInterfaces;
-using static LORLANIX.EditsRules.OCAN_StateMethods_Summary;
 
 namespace LORLANIX.EditsRules
 {

@@ -1,4 +1,3 @@
-using LORLANIX.DataAccess.Models.dataMemory;
 
 namespace LORLANIX.EditsRules
 {

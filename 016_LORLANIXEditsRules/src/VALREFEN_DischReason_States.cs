@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using LORLANIX.Logging;
-using LORLANIX.Config;
-using LORLANIX.Resources;
-using static LORLANIX.Common.cDateFormat;
 using LORLANIX.ClassInterfaces;
 using System.Data.SqlTypes;
 

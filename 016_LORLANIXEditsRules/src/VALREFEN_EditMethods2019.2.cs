@@ -6,7 +6,6 @@ using System.Linq;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
-using LORLANIX.Utility.Conversions;
 
 namespace LORLANIX.EditsRules
 {

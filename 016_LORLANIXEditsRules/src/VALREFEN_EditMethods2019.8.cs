@@ -1,7 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
-using LORLANIX.EditsRules.Controllers;
 using LORLANIX.Utility;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.EditsRules.Abstractions;
 #pragma warning disable IDE1006
 
 namespace LORLANIX.EditsRules

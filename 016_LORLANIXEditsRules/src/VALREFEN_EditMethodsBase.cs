@@ -1,5 +1,4 @@
 using System;
-using System.Formats.Asn1;
 using System.Linq;
 using System.Data;
 using LORLANIX.DataAccess;

@@ -1,8 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
-using LORLANIX.EditsRules.Edits;
-using LORLANIX.EditsRules.Edits_Generated;
 using System;
 
 namespace LORLANIX.EditsRules

@@ -3,7 +3,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.DataAccess.Cache.LookUps;
-using LORLANIX.DataAccess.Modules;
 using LORLANIX.Utility;
 
 namespace LORLANIX.EditsRules;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using LORLANIX.GrouperEngine.Interface;
 using System.Data.OleDb;
@@ -34,6 +34,7 @@ namespace LORLANIX.GrouperEngine
         private SqlDataAdapter da = new SqlDataAdapter();
         private string databaseName;
         private string serverName;
+        private bool grouperDataOnServer;
 
         public bool zzPopulateTestDate(string txtTesting)
         {
@@ -898,6 +899,15 @@ namespace LORLANIX.GrouperEngine
         public void SetIs30(bool value)
         {
             globDataHold.Is30 = value;
+        }
+
+        /// <summary>
+        /// Whether the grouper tables are read on the server (the profile's choice, sent by the
+        /// module groupers). The tables are always read through serverName/databaseName here.
+        /// </summary>
+        public void SetGrouperDataOnServer(bool value)
+        {
+            grouperDataOnServer = value;
         }
 
         public void SetTransferToType(string value)

@@ -31,7 +31,7 @@ namespace LORLANIX.GrouperEngine
             CalculatorCACS2013 grouperMain2013;
             CalculatorCACS2014 grouperMain2014;
             CalculatorCACS2018 grouperMain2018;
-            CalculatorCACS2019 grouperMain2019;
+            CalculatorCACS2018 grouperMain2019;
             CalculatorCACS2022 grouperMain2022;
 
             AuditAdd audit;
@@ -117,7 +117,7 @@ namespace LORLANIX.GrouperEngine
             else if (year >= 2019 && year <= 2021)
             {
                 if (!grouperDataHolding.CalculationsFailed)
-                    grouperMain2019 = new CalculatorCACS2019(grouperDataAccess, grouperDataHolding);
+                    grouperMain2019 = new CalculatorCACS2018(grouperDataAccess, grouperDataHolding);
 
                 if (grouperDataHolding.UID != null || grouperDataHolding.MISCode.Trim() != "")
                     audit = new AuditAdd(grouperDataAccess, grouperDataHolding);

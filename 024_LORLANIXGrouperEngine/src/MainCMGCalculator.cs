@@ -280,7 +280,7 @@ namespace LORLANIX.GrouperEngine
                     CalculatorComorbidity2014 comorb1;
                     CalculatorIntervOOH2008 oohcalc1;
                     CalculatorELOSRIW2015 RIWcalc1;
-                    CalculatorDADCACS2015 cacsCalc;
+                    CalculatorDADCACS2014 cacsCalc;
                     CalculateHIG_2015 hipCalc1;
                     PreCalculator pc1 = new PreCalculator(cmgDataAccess, cmgDataHolding);
 
@@ -295,7 +295,7 @@ namespace LORLANIX.GrouperEngine
                     if (cmgDataHolding.CalculationsFailed == false) RIWcalc1 = new CalculatorELOSRIW2015(cmgDataAccess, cmgDataHolding);
                     if (cmgDataHolding.CalculationsFailed == false) pc = new PostCalculator(cmgDataAccess, cmgDataHolding);
 
-                    if (cmgDataHolding.CalculationsFailed == false) cacsCalc = new CalculatorDADCACS2015(cmgDataAccess, cmgDataHolding);
+                    if (cmgDataHolding.CalculationsFailed == false) cacsCalc = new CalculatorDADCACS2014(cmgDataAccess, cmgDataHolding);
                     try
                     {
                         if (cmgDataHolding.CalculationsFailed == false) hipCalc1 = new CalculateHIG_2015(cmgDataAccess, cmgDataHolding);
@@ -312,7 +312,7 @@ namespace LORLANIX.GrouperEngine
                     CalculatorComorbidity2014 comorb1;
                     CalculatorIntervOOH2008 oohcalc1;
                     CalculatorELOSRIW2016 RIWcalc1;
-                    CalculatorDADCACS2015 cacsCalc;
+                    CalculatorDADCACS2014 cacsCalc;
                     CalculateHIG_2015 hipCalc1;
                     PreCalculator pc1 = new PreCalculator(cmgDataAccess, cmgDataHolding);
 
@@ -327,7 +327,7 @@ namespace LORLANIX.GrouperEngine
                     if (cmgDataHolding.CalculationsFailed == false) RIWcalc1 = new CalculatorELOSRIW2016(cmgDataAccess, cmgDataHolding);
                     if (cmgDataHolding.CalculationsFailed == false) pc = new PostCalculator(cmgDataAccess, cmgDataHolding);
 
-                    if (cmgDataHolding.CalculationsFailed == false) cacsCalc = new CalculatorDADCACS2015(cmgDataAccess, cmgDataHolding);
+                    if (cmgDataHolding.CalculationsFailed == false) cacsCalc = new CalculatorDADCACS2014(cmgDataAccess, cmgDataHolding);
                     try
                     {
                         if (cmgDataHolding.CalculationsFailed == false) hipCalc1 = new CalculateHIG_2015(cmgDataAccess, cmgDataHolding);

@@ -43,7 +43,7 @@ namespace LORLANIX.Utils.Logging
     /// </summary>
     public async Task Start()
     {
-      await Task.Run(() =>
+      await (this.running = Task.Run(() =>
       {
         foreach (var item in logEntries.GetConsumingEnumerable())
         {
@@ -52,8 +52,10 @@ namespace LORLANIX.Utils.Logging
             logger.Log(item);
           }
         }
-      });
+      }));
     }
+
+    private Task running;
 
     public Exception Exception(Exception x)
     {
@@ -116,7 +118,10 @@ namespace LORLANIX.Utils.Logging
 
     private void Log(LogLevelType level, string message)
     {
-      // Only queues the entry; nothing is written until Start is consuming the queue.
+      // Only queues the entry; nothing is written until Start is consuming the queue. Entries
+      // logged after Dispose are dropped.
+      if (this.logEntries.IsAddingCompleted)
+        return;
       this.logEntries.Add(new LogEntry()
       {
         Level = level,
@@ -147,7 +152,9 @@ namespace LORLANIX.Utils.Logging
     public void Dispose()
     {
       // Copies and clears first so the list is empty even if a Dispose call throws; each failure
-      // is swallowed and the rest are still disposed.
+      // is swallowed and the rest are still disposed. The queue is written out first.
+      this.logEntries.CompleteAdding();
+      this.running?.Wait();
       var loggers = Loggers.ToArray();
       Loggers.Clear();
       for (int i = 0; i < loggers.Length; i++)

@@ -2,7 +2,7 @@ namespace LORLANIX.GrouperEngine.DataAccess
 {
     using System;
     using System.Data;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
     using System.Text;
     using System.Windows.Forms;
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Text;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Runtime.InteropServices;
 
 namespace LORLANIX.GrouperEngine.DataAccess {

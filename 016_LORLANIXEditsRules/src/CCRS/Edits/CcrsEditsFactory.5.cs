@@ -1,9 +1,6 @@
 using System.Xml.Serialization;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
-using static LORLANIX.Common.Utility.StaticFunctions;
-using static LORLANIX.ClassInterfaces.EnumerationsCCRS;
-using static LORLANIX.EditsRules.EditingFunctions;
 
 namespace LORLANIX.EditsRules.CCRS.Edits
 {

@@ -1,4 +1,3 @@
-using Common;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules.CCRS.Edits

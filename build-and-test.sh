@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds the solution, creates a fresh PostgreSQL database, runs every test assembly under Mono (WinForms under Xvfb)
+# with the xunit console runner, and prints "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+db/setup-db.sh winrecs || exit 1
+dotnet build WinRecs.sln -v q -nologo || exit 1
+runner="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
+mkdir -p out/test-results
+status=0
+for dll in tests/*/bin/Debug/*.Tests.dll; do
+    name="$(basename "$dll" .dll)"
+    xvfb-run -a mono "$runner" "$dll" -noshadow -xml "out/test-results/$name.xml" || status=1
+done
+passed=0; failed=0
+for xml in out/test-results/*.xml; do
+    p=$(grep -o '<assembly [^>]*' "$xml" | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*' | awk '{s+=$1} END {print s+0}')
+    f=$(grep -o '<assembly [^>]*' "$xml" | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*' | awk '{s+=$1} END {print s+0}')
+    passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0}))
+done
+echo "$passed passed, $failed failed"
+[ "$failed" -eq 0 ] && [ "$status" -eq 0 ]

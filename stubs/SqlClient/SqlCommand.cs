@@ -1,0 +1,269 @@
+// Stand-in (stubs/SqlClient): a SQL Server command; its T-SQL is translated (TSql) and run through Npgsql.
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlTypes;
+using Npgsql;
+
+namespace Microsoft.Data.SqlClient
+{
+    public sealed class SqlCommand : DbCommand
+    {
+        private readonly SqlParameterCollection parameters = new SqlParameterCollection();
+
+        public SqlCommand()
+        {
+        }
+
+        public SqlCommand(string cmdText)
+        {
+            CommandText = cmdText;
+        }
+
+        public SqlCommand(string cmdText, SqlConnection connection) : this(cmdText)
+        {
+            Connection = connection;
+        }
+
+        public SqlCommand(string cmdText, SqlConnection connection, SqlTransaction transaction) : this(cmdText, connection)
+        {
+            Transaction = transaction;
+        }
+
+        public override string CommandText { get; set; } = "";
+
+        public override int CommandTimeout { get; set; } = 30;
+
+        public override CommandType CommandType { get; set; } = CommandType.Text;
+
+        public override bool DesignTimeVisible { get; set; }
+
+        public override UpdateRowSource UpdatedRowSource { get; set; } = UpdateRowSource.None;
+
+        public new SqlConnection Connection { get; set; }
+
+        public new SqlTransaction Transaction { get; set; }
+
+        public new SqlParameterCollection Parameters => parameters;
+
+        protected override DbConnection DbConnection
+        {
+            get => Connection;
+            set => Connection = (SqlConnection)value;
+        }
+
+        protected override DbTransaction DbTransaction
+        {
+            get => Transaction;
+            set => Transaction = (SqlTransaction)value;
+        }
+
+        protected override DbParameterCollection DbParameterCollection => parameters;
+
+        public override void Cancel()
+        {
+        }
+
+        public override void Prepare()
+        {
+        }
+
+        public new SqlParameter CreateParameter() => new SqlParameter();
+
+        protected override DbParameter CreateDbParameter() => CreateParameter();
+
+        public override int ExecuteNonQuery()
+        {
+            if (CommandType == CommandType.StoredProcedure)
+            {
+                return Run(command =>
+                {
+                    using (NpgsqlDataReader reader = command.ExecuteReader())
+                    {
+                        ReadOutputs(reader);
+                    }
+                    return -1;
+                });
+            }
+            return Run(command => command.ExecuteNonQuery());
+        }
+
+        public override object ExecuteScalar()
+        {
+            return Run(command =>
+            {
+                using (NpgsqlDataReader reader = command.ExecuteReader())
+                {
+                    object first = null;
+                    do
+                    {
+                        if (reader.FieldCount > 0 && reader.Read())
+                        {
+                            first = reader.GetValue(0);
+                            if (CommandType == CommandType.StoredProcedure)
+                            {
+                                ReadOutputs(reader, true);
+                            }
+                            break;
+                        }
+                    }
+                    while (reader.NextResult());
+                    return first;
+                }
+            });
+        }
+
+        public new SqlDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
+
+        public new SqlDataReader ExecuteReader(CommandBehavior behavior) => (SqlDataReader)ExecuteDbDataReader(behavior);
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) =>
+            Run(command => new SqlDataReader(command.ExecuteReader(behavior)));
+
+        private T Run<T>(Func<NpgsqlCommand, T> action)
+        {
+            if (Connection == null)
+            {
+                throw new InvalidOperationException("ExecuteNonQuery: Connection property has not been initialized.");
+            }
+            try
+            {
+                return action(NewCommand(TSql.Translate(CommandText, CommandType, parameters, Decide)));
+            }
+            catch (Exception ex) when (SqlException.Translate(ex) is SqlException sqlException)
+            {
+                throw sqlException;
+            }
+        }
+
+        private NpgsqlCommand NewCommand(string text)
+        {
+            NpgsqlCommand command = new NpgsqlCommand(text, Connection.Inner, Transaction?.Inner) { CommandTimeout = CommandTimeout };
+            foreach (SqlParameter parameter in parameters)
+            {
+                if (parameter.Direction == ParameterDirection.Input || parameter.Direction == ParameterDirection.InputOutput)
+                {
+                    command.Parameters.Add(parameter.ToNpgsql());
+                }
+            }
+            return command;
+        }
+
+        /// <summary>Answers a T-SQL IF condition (see TSql) on this command's connection, with its parameters.</summary>
+        private bool Decide(string conditionQuery) => System.Convert.ToInt32(NewCommand(conditionQuery).ExecuteScalar()) == 1;
+
+        /// <summary>Sets output and return-value parameters from the first row that a procedure (function) returned.</summary>
+        private void ReadOutputs(NpgsqlDataReader reader, bool positioned = false)
+        {
+            if (!positioned && (reader.FieldCount == 0 || !reader.Read()))
+            {
+                return;
+            }
+            List<string> names = Enumerable.Range(0, reader.FieldCount).Select(reader.GetName).ToList();
+            foreach (SqlParameter parameter in parameters)
+            {
+                if (parameter.Direction == ParameterDirection.Input)
+                {
+                    continue;
+                }
+                int index = names.FindIndex(n => string.Equals(n, parameter.BareName, StringComparison.OrdinalIgnoreCase));
+                if (index < 0 && parameter.Direction == ParameterDirection.ReturnValue)
+                {
+                    index = names.FindIndex(n => parameters.IndexOf(n) < 0);
+                }
+                if (index >= 0)
+                {
+                    parameter.Value = reader.GetValue(index);
+                }
+            }
+        }
+    }
+
+    public sealed class SqlDataReader : DbDataReader
+    {
+        private readonly NpgsqlDataReader inner;
+
+        internal SqlDataReader(NpgsqlDataReader inner)
+        {
+            this.inner = inner;
+        }
+
+        public override object this[int ordinal] => inner[ordinal];
+
+        public override object this[string name] => inner[name];
+
+        public override int Depth => inner.Depth;
+
+        public override int FieldCount => inner.FieldCount;
+
+        public override bool HasRows => inner.HasRows;
+
+        public override bool IsClosed => inner.IsClosed;
+
+        public override int RecordsAffected => inner.RecordsAffected;
+
+        public override bool GetBoolean(int ordinal) => Convert.ToBoolean(inner.GetValue(ordinal));
+
+        public override byte GetByte(int ordinal) => Convert.ToByte(inner.GetValue(ordinal));
+
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) =>
+            inner.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length);
+
+        public SqlBytes GetSqlBytes(int ordinal) => inner.IsDBNull(ordinal) ? SqlBytes.Null : new SqlBytes((byte[])inner.GetValue(ordinal));
+
+        public override char GetChar(int ordinal) => inner.GetChar(ordinal);
+
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) =>
+            inner.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
+
+        public override string GetDataTypeName(int ordinal) => inner.GetDataTypeName(ordinal);
+
+        public override DateTime GetDateTime(int ordinal) => inner.GetDateTime(ordinal);
+
+        public override decimal GetDecimal(int ordinal) => Convert.ToDecimal(inner.GetValue(ordinal));
+
+        public override double GetDouble(int ordinal) => Convert.ToDouble(inner.GetValue(ordinal));
+
+        public override Type GetFieldType(int ordinal) => inner.GetFieldType(ordinal);
+
+        public override float GetFloat(int ordinal) => Convert.ToSingle(inner.GetValue(ordinal));
+
+        public override Guid GetGuid(int ordinal) => inner.GetGuid(ordinal);
+
+        public override short GetInt16(int ordinal) => Convert.ToInt16(inner.GetValue(ordinal));
+
+        public override int GetInt32(int ordinal) => Convert.ToInt32(inner.GetValue(ordinal));
+
+        public override long GetInt64(int ordinal) => Convert.ToInt64(inner.GetValue(ordinal));
+
+        public override string GetName(int ordinal) => inner.GetName(ordinal);
+
+        public override int GetOrdinal(string name) => inner.GetOrdinal(name);
+
+        public override DataTable GetSchemaTable() => inner.GetSchemaTable();
+
+        public override string GetString(int ordinal) => Convert.ToString(inner.GetValue(ordinal));
+
+        public override object GetValue(int ordinal) => inner.GetValue(ordinal);
+
+        public override int GetValues(object[] values) => inner.GetValues(values);
+
+        public override bool IsDBNull(int ordinal) => inner.IsDBNull(ordinal);
+
+        public override bool NextResult() => inner.NextResult();
+
+        public override bool Read() => inner.Read();
+
+        public override void Close() => inner.Close();
+
+        public override System.Collections.IEnumerator GetEnumerator() => new DbEnumerator(this);
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                inner.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
