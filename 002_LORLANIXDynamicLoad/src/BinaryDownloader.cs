@@ -4,6 +4,8 @@ using System;
 using System.IO;
 using System.Data;
 using LORLANIX.Utils.Logging;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
 
 namespace LORLANIX.DynamicLoad
 {
@@ -71,7 +73,7 @@ namespace LORLANIX.DynamicLoad
 
                 using (var cmd = new cCommand(eCommandType.TextStatement, command, ""))
 				{
-					dataAccess.ExecuteReader(cmd, (IDataReader reader) =>
+					dataAccess.ExecuteReader(cmd, (IDataRecord reader) =>
 					{
 						// The cast requires the data access layer to hand out a SqlDataReader. If
 						// no row matches, returnValue stays null.

@@ -1,4 +1,6 @@
 using System;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
 
 namespace LORLANIX.DynamicLoad
 {

@@ -668,7 +668,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps {
 				return rows.Where(e => filterListFilter.Contains(e.FilterLink));
 			}
 			private string GetFilterListValue(LORLANIX.ClassInterfaces.IFieldElement fieldElement) {
-				var listValue = fieldElement[LORLANIX.ClassInterfaces.eFieldValueKey.FilterListFilter];
+				var listValue = fieldElement[LORLANIX.ClassInterfaces.eFieldValueKey.List];
 				return listValue.Length == 0 ? "0" : listValue;
 			}
 			private string SelectInterfaceValues(LookUpId lookUpId, ICachedLookUpRow lookUpRow) {

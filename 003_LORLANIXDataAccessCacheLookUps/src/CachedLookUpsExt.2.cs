@@ -136,38 +136,38 @@ namespace LORLANIX.DataAccess.Cache.LookUps
         public static void MapToElement(this ICachedLookUpRow row, IFieldLookUpLayout layout, IFieldElement element)
         {
             // RawData and UserCode both take the user code, gated by the same layout column.
-            CheckColumnName(element, eFieldValueKey.RawData, layout.UserCodeColumn, row.UserCode);
-            CheckColumnName(element, eFieldValueKey.UserCode, layout.UserCodeColumn, row.UserCode);
-            CheckColumnName(element, eFieldValueKey.UserDescription, layout.UserDescriptionColumn, row.UserDescription);
+            CheckColumnName(element, eFieldValueKey.Entry, layout.UserCodeColumn, row.UserCode);
+            CheckColumnName(element, eFieldValueKey.Display, layout.UserCodeColumn, row.UserCode);
+            CheckColumnName(element, eFieldValueKey.Description, layout.UserDescriptionColumn, row.UserDescription);
 
             // When no validate-code column exists, fall back to the user code so validation still
             // has a value.
-            if (!CheckColumnName(element, eFieldValueKey.ValidateCode, layout.ValidateCodeColumn, row.ValidateCode))
-                CheckColumnName(element, eFieldValueKey.ValidateCode, layout.UserCodeColumn, row.UserCode);
-            if (!CheckColumnName(element, eFieldValueKey.ValidateDescription, layout.ValidateDescriptionColumn, row.ValidateDescription))
-                CheckColumnName(element, eFieldValueKey.ValidateDescription, layout.UserDescriptionColumn, row.UserDescription);
+            if (!CheckColumnName(element, eFieldValueKey.Validate, layout.ValidateCodeColumn, row.ValidateCode))
+                CheckColumnName(element, eFieldValueKey.Validate, layout.UserCodeColumn, row.UserCode);
+            if (!CheckColumnName(element, eFieldValueKey.ValidDesc, layout.ValidateDescriptionColumn, row.ValidateDescription))
+                CheckColumnName(element, eFieldValueKey.ValidDesc, layout.UserDescriptionColumn, row.UserDescription);
             // Without an out column the interchange code copies the validate code, so that line
             // must stay after the validate-code step.
-            if (!CheckColumnName(element, eFieldValueKey.InterchangeCode, layout.InterfaceOutColumn, row.InterfaceOut))
-                element[eFieldValueKey.InterchangeCode] = element[eFieldValueKey.ValidateCode];
+            if (!CheckColumnName(element, eFieldValueKey.InterfaceOut, layout.InterfaceOutColumn, row.InterfaceOut))
+                element[eFieldValueKey.InterfaceOut] = element[eFieldValueKey.Validate];
 
             // If no conversion is available, then just set the PHN as is.
             if (element.FieldDetail.FieldDataType == eFieldDataType.PHN)
             {
                 // A PHN field ignores the row values set above and uses the keyed text throughout.
-                element[eFieldValueKey.RawData] = element[eFieldValueKey.KeyedData];
-                element[eFieldValueKey.UserCode] = element[eFieldValueKey.KeyedData];
+                element[eFieldValueKey.Entry] = element[eFieldValueKey.Input];
+                element[eFieldValueKey.Display] = element[eFieldValueKey.Input];
 
                 // Inserts a space after the third character, so "123456789" shows as "123 456789";
                 // text of three characters or fewer is left as is.
-                if (element[eFieldValueKey.KeyedData].Length > 3)
-                    element[eFieldValueKey.UserCode] = element[eFieldValueKey.KeyedData].Substring(0, 3) + " " + element[eFieldValueKey.KeyedData].Substring(3);
+                if (element[eFieldValueKey.Input].Length > 3)
+                    element[eFieldValueKey.Display] = element[eFieldValueKey.Input].Substring(0, 3) + " " + element[eFieldValueKey.Input].Substring(3);
 
                 // PHN lookup compares against the entered version of the code instead of the interchange code.
-                element[eFieldValueKey.ValidateCode] = element[eFieldValueKey.KeyedData];
+                element[eFieldValueKey.Validate] = element[eFieldValueKey.Input];
 
                 // The interchange code takes the spaced display form, not the raw keyed text.
-                element[eFieldValueKey.InterchangeCode] = element[eFieldValueKey.UserCode];
+                element[eFieldValueKey.InterfaceOut] = element[eFieldValueKey.Display];
             }
         }
 

@@ -22,7 +22,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
       LookUpId lookUpId = NewLookUpId(fieldDetail);
 
       // A missing or non-numeric LookUpID leaves recordId at 0 rather than throwing.
-      int.TryParse(fieldElement[eFieldValueKey.LookUpID], out int recordId);
+      int.TryParse(fieldElement[eFieldValueKey.System], out int recordId);
 
       return new RecordIdCachedQuery(lookUpId, recordId);
     }
@@ -224,7 +224,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
       {
         return null;
       }
-      if (long.TryParse(fieldElement[eFieldValueKey.FilterLink], out long filterLink) == false)
+      if (long.TryParse(fieldElement[eFieldValueKey.Filter], out long filterLink) == false)
       {
         return null;
       }
@@ -238,7 +238,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
 
     private int? GetFilterListValue(IFieldElement fieldElement)
     {
-      if (int.TryParse(fieldElement[eFieldValueKey.ListValue], out int id) == false)
+      if (int.TryParse(fieldElement[eFieldValueKey.List], out int id) == false)
       {
         return null;
       }

@@ -24,7 +24,7 @@ namespace LORLANIX.DataAccess.Cache.LookUps
       List<object[]> loaded = new List<object[]>();
 
       cCommand cmd = new cCommand(
-        eCommandType.CommandText,
+        eCommandType.TextAdHocQuery,
         Query(),
         null
         );

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LORLANIX.DynamicLoad;
+using LORLANIX.Encryption.Legacy;
 
 namespace LORLANIX.LogIn
 {

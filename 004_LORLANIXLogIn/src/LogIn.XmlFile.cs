@@ -15,7 +15,7 @@ namespace LORLANIX.LogIn
         private const string WINRECS_DATABASE = "WINRECS_DATABASE";
         private const string LogInFileName = "LogIn.xml";
 
-        private static readonly ILogger Log = Logging.Log.GetLogger();
+        private static readonly ILogger Log = Utils.Logging.Log.GetLogger();
 
         private string winRecsAppDataFolder;
         private string loginFilePath;

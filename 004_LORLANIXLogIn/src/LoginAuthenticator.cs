@@ -1,6 +1,9 @@
 using System;
 
 using LORLANIX.DynamicLoad;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Encryption.Legacy;
 using LORLANIX.Utils.Logging;
 
 namespace LORLANIX.LogIn

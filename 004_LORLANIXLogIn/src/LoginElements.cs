@@ -1,6 +1,10 @@
 #nullable enable
 
 using LORLANIX.DynamicLoad;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Encryption.Legacy;
+using LORLANIX.Common;
 
 using LORLANIX.Utils.Logging;
 
@@ -25,7 +29,7 @@ namespace LORLANIX.LogIn
         /// </summary>
         public LoginElements()
         {
-            DataSource = eDataSource.Database;
+            DataSource = eDataSource.MSSQL;
             LogInStatus = eLogInStatus.Fail;
             LogInMessage = "";
             HasNewPassword = false;
@@ -445,7 +449,7 @@ namespace LORLANIX.LogIn
         {
             // This checks the schema, not the data. A returned row means USER_Authenticate has the
             // UserPasswordNew column.
-            using (var ds = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, "select column_name from information_schema.columns where table_name = 'USER_Authenticate' and column_name = 'UserPasswordNew'", "")))
+            using (var ds = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, "select column_name from information_schema.columns where table_name = 'USER_Authenticate' and column_name = 'UserPasswordNew'", "")))
             {
                 if (ds?.Tables[0].Rows.Count == 0)
                 {
@@ -576,7 +580,7 @@ namespace LORLANIX.LogIn
                 sb.Append(cCommonMethods.FormatVarchar(UserName));
             }
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
         }
 
         private ICommand UserProfileCommand(int RecordID)
@@ -593,7 +597,7 @@ namespace LORLANIX.LogIn
                 sb.Append(cCommonMethods.FormatVarchar(UserName));
             }
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
         }
 
         private ICommand UserElementCommand(int RecordID)
@@ -617,7 +621,7 @@ namespace LORLANIX.LogIn
                 sb.Append($"{cCommonMethods.FormatVarchar(UserName)}");
             }
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
         }
 
         private ICommand GlobalElementCommand()
@@ -625,7 +629,7 @@ namespace LORLANIX.LogIn
             // If W3_Elements does not exist, an empty result with the same three columns comes
             // back. The named table is therefore still there for Build to read.
             return new cCommand(
-                eCommandType.Text,
+                eCommandType.TextAdHocQuery,
                   @"
 if object_id(N'W3_Elements') is null
 	select top 0 RecordID = -1, KeyCode = convert(varchar(50), ''), KeyValue = convert(varchar(1000), '')
@@ -657,7 +661,7 @@ else
             // region gets no rows, so the global values apply. Exactly one link gives that
             // region's values. No link gives no rows.
             cCommand command = new cCommand(
-                eCommandType.Text,
+                eCommandType.ParameterizedQuery,
                   @"
 declare @UserID int;
 if @RecordID <> 0
@@ -733,7 +737,7 @@ else
 		'PasswordSameLastName');
 "
                 , UserName ?? "null");
-            cCommand command = new cCommand(eCommandType.Text, sql, "HOSP_Elements");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql, "HOSP_Elements");
             command.Parameters.Include(new cParameter("@UserName", ParameterDirection.Input, DbType.String, 50, UserName));
             command.Parameters.Include(new cParameter("@RecordID", ParameterDirection.Input, DbType.Int32, 50, RecordID.ToString()));
             return command;
@@ -751,7 +755,7 @@ else
             // Only profiles whose validity window includes the current time are returned.
             sb.AppendLine("from USER_Elements a inner join USER_Profile p on a.RecordID = p.RecordID and getdate() between validfrom and validto ");
             sb.AppendLine($"where KeyCode like 'NTAuth_' and KeyValue = {cCommonMethods.FormatVarchar(UserName)} ");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
         }
 
         private ICommand GetUserDomainListCommand()
@@ -763,7 +767,7 @@ else
             // This covers every active user with a non-empty domain account, not just the one
             // logging in.
             sb.AppendLine("where KeyCode like 'NTAuth_' and isnull(KeyValue, '') <> '' ");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
         }
 
         private ICommand UpdateNewPassCodeCommand(long recordID, string keyCode, string keyValue)
@@ -775,7 +779,7 @@ else
             // This updates the pass code that pairs with the account key through their shared last
             // character, for example NTAuth3 with NTAuthPass3.
             sb.AppendLine($"where recordID = {recordID} and KeyCode = 'NTAuthPass{cCommonMethods.Right(keyCode, 1)}' ");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private static readonly ILogger Log = LORLANIX.Utils.Logging.Log.GetLogger();

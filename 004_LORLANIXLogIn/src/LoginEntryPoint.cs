@@ -4,6 +4,10 @@ using LORLANIX.Utils.Logging;
 using System.IO;
 using System.Linq;
 using LORLANIX.DynamicLoad;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
+using LORLANIX.Encryption.Legacy;
+using LORLANIX.Common;
 using LORLANIX.DynamicLoad.Interfaces;
 using System.Diagnostics;
 using System.Reflection;
@@ -71,7 +75,7 @@ namespace LORLANIX.LogIn
 				Log.Dispose();
 			}
 			// Exit is returned even after a logged exception.
-			return eUnloadState.Exit;
+			return eUnloadState.None;
 		}
 
 		public (eUnloadState eUnloadState, object[] launchArgs) RunThroughMonolith(params object[] args)
@@ -97,14 +101,15 @@ namespace LORLANIX.LogIn
 				// A version mismatch is shown to the user; every other failure is only logged.
 				MessageBox.Show(monoEx.Message, "The Monolith supports databases that share its version.");
 				log.Exception(monoEx);
-				return (eUnloadState.LoginExit, Array.Empty<object>());
+				return (eUnloadState.ShutDown, Array.Empty<object>());
 			}
 			catch (System.Exception ex)
 			{
 				log.Exception(ex);
-				return (eUnloadState.LoginExit, Array.Empty<object>());
+				return (eUnloadState.ShutDown, Array.Empty<object>());
 			}
-			return (eUnloadState.Exit, runtimeArgs);
+			// A cancelled login leaves no runtime arguments: that state ends the program.
+			return (runtimeArgs.Length == 0 ? eUnloadState.ShutDown : eUnloadState.None, runtimeArgs);
 		}
 
 		#endregion IDynamicLoad Implementation
@@ -128,7 +133,7 @@ namespace LORLANIX.LogIn
 		{
 			eUnloadState unloadState;
 			while (LogInPrompt(mode, out unloadState, out runtimeArgs));
-			return unloadState == eUnloadState.Logout;
+			return unloadState == eUnloadState.LogOff;
 		}
 
 		/// <summary>
@@ -148,7 +153,7 @@ namespace LORLANIX.LogIn
 				// client started below returns.
 				if (loginForm.ShowDialog() != DialogResult.OK)
 				{
-					unloadState = eUnloadState.LoginCancel;
+					unloadState = eUnloadState.ShutDown;
 					runtimeArgs = Array.Empty<object>();
 					return false;
 				}
@@ -173,7 +178,7 @@ namespace LORLANIX.LogIn
 			var loginForm = sender as LoginForm;
 			LoginElements = new LoginElements
 			{
-				DataSource = eDataSource.SQL,
+				DataSource = eDataSource.MSSQL,
 				ServerName = e.ServerName,
 				Database = e.Database,
 				UserName = e.UserName,
@@ -269,7 +274,7 @@ namespace LORLANIX.LogIn
 
 			// The order is positional for the receiver: launch code, source, server, database,
 			// user id, root folder, log file.
-			object[] runtimeArgs = new object[] { eLaunchCode.Normal, source, server, database, user, rootAppFolder, fileName };
+			object[] runtimeArgs = new object[] { eLaunchCode.NORMAL, source, server, database, user, rootAppFolder, fileName };
 
 			if (mode == "MONOLITH")
 			{
@@ -277,18 +282,18 @@ namespace LORLANIX.LogIn
 				if (!Debugger.IsAttached)
 				{
 					string launcherVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-					string databaseVersion = (string)cDataAccess.GetInstance().ExecuteScalar(new cCommand(eCommandType.Sql, "SELECT Version FROM W3_Version"));
+					string databaseVersion = (string)cDataAccess.GetInstance().ExecuteScalar(new cCommand(eCommandType.TextAdHocQuery, "SELECT Version FROM W3_Version"));
 					if (databaseVersion != launcherVersion)
 						throw new IncompatibleDatabaseException($"The Version of the Monolith you are launching does not match the Version of the Database you are connecting to. " +
 																$"\n\tLauncher Version: {launcherVersion} " +
 																$"\n\tDatabase Version {databaseVersion}");
 				}
-				return (eUnloadState.Exit, runtimeArgs);
+				return (eUnloadState.None, runtimeArgs);
 			}
 
 			// With no launcher the result is LoginExit.
 			var unloadState = ApplicationLauncher?.Run(runtimeArgs)
-				?? eUnloadState.LoginExit;
+				?? eUnloadState.ShutDown;
 
 			return (unloadState, runtimeArgs);
 		}
@@ -324,7 +329,7 @@ namespace LORLANIX.LogIn
 			var fileName = FindFileName(args);
 			var logFolder = FindLogFolder();
 
-			var logTarget = Log.Configuration.AddTarget(LogTargetType.File, LogLevelType.All);
+			var logTarget = Log.Configuration.AddTarget(LogTargetType.Text, LogLevelType.Trace);
 			logTarget.LogDir = logFolder;
 			logTarget.Name = "WinRecs 3 Login";
 

@@ -1,4 +1,5 @@
 using LORLANIX.DynamicLoad;
+using LORLANIX.Common;
 using LORLANIX.Utils.Logging;
 using System;
 using System.ComponentModel;
@@ -15,7 +16,7 @@ namespace LORLANIX.LogIn
   /// Sign-in dialog. It raises Authenticate and closes with OK only when a handler sets
   /// Authenticated. CancelLogin can veto closing with Cancel.
   /// </summary>
-  internal class LoginForm : Form
+  internal partial class LoginForm : Form
   {
     private PictureBox picLogo;
     private Label lblPassword;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LORLANIX.DynamicLoad;
+using LORLANIX.Common;
 
 namespace LORLANIX.LogIn
 {

@@ -1,5 +1,6 @@
 using System;
 using LORLANIX.DynamicLoad;
+using LORLANIX.Common;
 
 namespace LORLANIX.LogIn
 {

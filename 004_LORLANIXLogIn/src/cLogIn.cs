@@ -1,5 +1,7 @@
 using System.Data;
 using LORLANIX.DynamicLoad;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
 
 namespace LORLANIX.LogIn
 {
@@ -12,7 +14,7 @@ namespace LORLANIX.LogIn
 
         private static ICommand Command(long userID, int attempt)
         {
-            cCommand cmd = new cCommand(eCommandType.Update, " update [dbo].[USER_Authenticate] set [PasswordAttempt] = @attempt where RecordID = @userID ", "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, " update [dbo].[USER_Authenticate] set [PasswordAttempt] = @attempt where RecordID = @userID ", "");
             cmd.Parameters.Include(new cParameter("@attempt", ParameterDirection.Input, DbType.Int32, 0, attempt.ToString()));
             cmd.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.Int32, 0, userID.ToString()));
             return cmd;
@@ -31,7 +33,7 @@ namespace LORLANIX.LogIn
 
         private static ICommand Command(long userID, string newPassword)
         {
-            cCommand cmd = new cCommand(eCommandType.Update, " update [dbo].[USER_Authenticate] set [UserPasswordNew] = @newPswd where RecordID = @userID ", "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, " update [dbo].[USER_Authenticate] set [UserPasswordNew] = @newPswd where RecordID = @userID ", "");
             cmd.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.Int32, 0, userID.ToString()));
             cmd.Parameters.Include(new cParameter("@newPswd", ParameterDirection.Input, DbType.String, 50, newPassword));
             return cmd;

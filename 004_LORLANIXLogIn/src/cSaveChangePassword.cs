@@ -1,6 +1,8 @@
 using System.Data;
 using System.Text;
 using LORLANIX.DynamicLoad;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.DataAccess;
 
 namespace LORLANIX.LogIn
 {
@@ -28,7 +30,7 @@ namespace LORLANIX.LogIn
         private static bool CheckHasNewEncryption()
         {
             using DataSet ds = cDataAccess.GetInstance().RetrieveStatement(
-                new cCommand(eCommandType.Select,
+                new cCommand(eCommandType.TextAdHocQuery,
                 "select column_name from information_schema.columns where table_name = 'USER_Authenticate' and column_name = 'UserPasswordNew'", ""));
             
             if (ds?.Tables[0].Rows.Count == 0) // column not found
@@ -49,7 +51,7 @@ namespace LORLANIX.LogIn
             cmdText.Append(" where RecordID = ");
             cmdText.Append(userID);
 
-            cCommand cmd = new cCommand(eCommandType.Update, cmdText.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, cmdText.ToString(), "");
             cmd.Parameters.Include(new cParameter("@pswd", ParameterDirection.Input, DbType.String, 0, newPasswordOld));
             if (hasNew)
             {
@@ -64,7 +66,7 @@ namespace LORLANIX.LogIn
             cmdText.Append(" update USER_Elements set KeyValue = 'False' where KeyCode = 'FirstPasswordAccess' and RecordID = ");
             cmdText.Append(userID);
 
-            return new cCommand(eCommandType.Update, cmdText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, cmdText.ToString(), "");
         }
     }
 }

@@ -46,7 +46,7 @@ namespace LORLANIX.Common
                 return "";
             }
 
-            return fieldElement[eFieldValueKey.fieldValidateValue];
+            return fieldElement[eFieldValueKey.Validate];
         }
 
         public static string GetFieldValidValue(IFieldElement fieldElement)
@@ -56,7 +56,7 @@ namespace LORLANIX.Common
                 return "";
             }
 
-            return fieldElement[eFieldValueKey.fieldValidateValue];
+            return fieldElement[eFieldValueKey.Validate];
         }
 
         public static string GetFieldSystemValue(IFieldElement fieldElement)
@@ -66,7 +66,7 @@ namespace LORLANIX.Common
                 return "";
             }
 
-            return fieldElement[eFieldValueKey.fieldSystemValue];
+            return fieldElement[eFieldValueKey.System];
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace LORLANIX.Common
                 return "";
             }
 
-            return field.FieldElements[occurrence][eFieldValueKey.fieldValidateValue];
+            return field.FieldElements[occurrence][eFieldValueKey.Validate];
         }
         public static string GetFieldElementSystem(IField field, int occurrence)
         {
@@ -107,7 +107,7 @@ namespace LORLANIX.Common
                 return "";
             }
 
-            return field.FieldElements[occurrence][eFieldValueKey.fieldSystemValue];
+            return field.FieldElements[occurrence][eFieldValueKey.System];
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace LORLANIX.Common
                 return;
             }
 
-            field.FieldElements[occurrence][eFieldValueKey.fieldSystemValue] = value;
+            field.FieldElements[occurrence][eFieldValueKey.System] = value;
         }
         #endregion
 
@@ -190,18 +190,18 @@ namespace LORLANIX.Common
             // key and fall through to "".
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.ConfigModule: return "FK1001";
-                case eModuleType.CustomStudyModule: return "FK2040001";
-                case eModuleType.TransferLetterModule: return "FK2050001";
-                case eModuleType.HospitalModule: return "FK10001";
-                case eModuleType.InstitutionModule: return "FK20001";
-                case eModuleType.ClinicModule: return "FK30001";
-                case eModuleType.NACRSModule: return "FK100001";
-                case eModuleType.CCRSModule: return "FK200001";
-                case eModuleType.IRRSModule: return "FK700102";
-                case eModuleType.MHRSModule: return "FK300001";
-                case eModuleType.OCANModule: return "FK400001";
-                case eModuleType.DADModule: return "FK600001";
+                case eModuleType.CPI: return "FK1001";
+                case eModuleType.VOL: return "FK2040001";
+                case eModuleType.VHIST: return "FK2050001";
+                case eModuleType.DAD: return "FK10001";
+                case eModuleType.SDS: return "FK20001";
+                case eModuleType.NACRS: return "FK30001";
+                case eModuleType.VALREFEN: return "FK100001";
+                case eModuleType.CCRS: return "FK200001";
+                case eModuleType.IRRS: return "FK700102";
+                case eModuleType.MHRS: return "FK300001";
+                case eModuleType.ZENVAFEN: return "FK400001";
+                case eModuleType.OCAN: return "FK600001";
             }
 
             return "";
@@ -216,23 +216,23 @@ namespace LORLANIX.Common
 
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.ConfigModule: return "FK1012";
-                case eModuleType.CustomStudyModule: return "FK2040102";
-                case eModuleType.ProviderModule: return "FK2060013";
-                case eModuleType.CJRRModule: return "FK2070102";
-                case eModuleType.THRRModule: return "FK2080102";
-                case eModuleType.TransferLetterModule: return "FK2050104";
-                case eModuleType.HospitalModule: return "FK10012";
-                case eModuleType.InstitutionModule: return "FK20012";
-                case eModuleType.ClinicModule: return "FK30012";
-                case eModuleType.NSVModule: return "FK50012";
-                case eModuleType.NSARModule: return "FK40012";
-                case eModuleType.NACRSModule: return "FK100102";
-                case eModuleType.CCRSModule: return "FK200103";
-                case eModuleType.IRRSModule: return "FK700104";
-                case eModuleType.MHRSModule: return "FK300101";
-                case eModuleType.OCANModule: return "FK400012";
-                case eModuleType.DADModule: return "FK600103";
+                case eModuleType.CPI: return "FK1012";
+                case eModuleType.VOL: return "FK2040102";
+                case eModuleType.LOC: return "FK2060013";
+                case eModuleType.DEF: return "FK2070102";
+                case eModuleType.ROI: return "FK2080102";
+                case eModuleType.VHIST: return "FK2050104";
+                case eModuleType.DAD: return "FK10012";
+                case eModuleType.SDS: return "FK20012";
+                case eModuleType.NACRS: return "FK30012";
+                case eModuleType.CJRRK: return "FK50012";
+                case eModuleType.CJRRH: return "FK40012";
+                case eModuleType.VALREFEN: return "FK100102";
+                case eModuleType.CCRS: return "FK200103";
+                case eModuleType.IRRS: return "FK700104";
+                case eModuleType.MHRS: return "FK300101";
+                case eModuleType.ZENVAFEN: return "FK400012";
+                case eModuleType.OCAN: return "FK600103";
             }
 
             return "";
@@ -247,23 +247,23 @@ namespace LORLANIX.Common
 
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.ConfigModule: return "FK1013";
-                case eModuleType.CustomStudyModule: return "FK2040103";
-                case eModuleType.ProviderModule: return "FK2060014";
-                case eModuleType.CJRRModule: return "FK2070103";
-                case eModuleType.THRRModule: return "FK2080103";
-                case eModuleType.TransferLetterModule: return "FK2050105";
-                case eModuleType.HospitalModule: return "FK10013";
-                case eModuleType.InstitutionModule: return "FK20013";
-                case eModuleType.ClinicModule: return "FK30013";
-                case eModuleType.NSVModule: return "FK50013";
-                case eModuleType.NSARModule: return "FK40013";
-                case eModuleType.NACRSModule: return "FK100103";
-                case eModuleType.CCRSModule: return "FK200104";
-                case eModuleType.IRRSModule: return "FK700105";
-                case eModuleType.MHRSModule: return "FK300102";
-                case eModuleType.OCANModule: return "FK400013";
-                case eModuleType.DADModule: return "FK600104";
+                case eModuleType.CPI: return "FK1013";
+                case eModuleType.VOL: return "FK2040103";
+                case eModuleType.LOC: return "FK2060014";
+                case eModuleType.DEF: return "FK2070103";
+                case eModuleType.ROI: return "FK2080103";
+                case eModuleType.VHIST: return "FK2050105";
+                case eModuleType.DAD: return "FK10013";
+                case eModuleType.SDS: return "FK20013";
+                case eModuleType.NACRS: return "FK30013";
+                case eModuleType.CJRRK: return "FK50013";
+                case eModuleType.CJRRH: return "FK40013";
+                case eModuleType.VALREFEN: return "FK100103";
+                case eModuleType.CCRS: return "FK200104";
+                case eModuleType.IRRS: return "FK700105";
+                case eModuleType.MHRS: return "FK300102";
+                case eModuleType.ZENVAFEN: return "FK400013";
+                case eModuleType.OCAN: return "FK600104";
             }
 
             return "";
@@ -282,18 +282,18 @@ namespace LORLANIX.Common
 
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.TransferLetterModule: return "FK2050202";
-                case eModuleType.HospitalModule: return "FK10014";
-                case eModuleType.InstitutionModule: return "FK20014";
-                case eModuleType.ClinicModule: return "FK30015";
-                case eModuleType.NSVModule: return "FK50120";
-                case eModuleType.NSARModule: return "FK40120";
-                case eModuleType.NACRSModule: return "FK100104";
-                case eModuleType.CCRSModule: return "FK200140";
-                case eModuleType.IRRSModule: return "FK700111";
-                case eModuleType.MHRSModule: return "FK300211";
-                case eModuleType.OCANModule: return "FK400203";
-                case eModuleType.DADModule: return "FK600105";
+                case eModuleType.VHIST: return "FK2050202";
+                case eModuleType.DAD: return "FK10014";
+                case eModuleType.SDS: return "FK20014";
+                case eModuleType.NACRS: return "FK30015";
+                case eModuleType.CJRRK: return "FK50120";
+                case eModuleType.CJRRH: return "FK40120";
+                case eModuleType.VALREFEN: return "FK100104";
+                case eModuleType.CCRS: return "FK200140";
+                case eModuleType.IRRS: return "FK700111";
+                case eModuleType.MHRS: return "FK300211";
+                case eModuleType.ZENVAFEN: return "FK400203";
+                case eModuleType.OCAN: return "FK600105";
             }
 
             return "";
@@ -314,22 +314,22 @@ namespace LORLANIX.Common
             // or "".
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.ConfigModule: return "FK1016";
-                case eModuleType.CustomStudyModule: return "FK2040104";
-                case eModuleType.CJRRModule: return "FK2070202";
-                case eModuleType.THRRModule: return "FK2080202";
-                case eModuleType.TransferLetterModule: return "FK2050106";
-                case eModuleType.HospitalModule: return "FK10020";
-                case eModuleType.InstitutionModule: return "FK20020";
-                case eModuleType.ClinicModule: return "FK30022";
-                case eModuleType.NSVModule: return "FK50121";
-                case eModuleType.NSARModule: return "FK40121";
-                case eModuleType.NACRSModule: return "FK100107";
-                case eModuleType.CCRSModule: return "FK200211";
-                case eModuleType.IRRSModule: return "FK700305";
-                case eModuleType.MHRSModule: return "FK300103";
-                case eModuleType.OCANModule: return "FK400020";
-                case eModuleType.DADModule: return "FK600106";
+                case eModuleType.CPI: return "FK1016";
+                case eModuleType.VOL: return "FK2040104";
+                case eModuleType.DEF: return "FK2070202";
+                case eModuleType.ROI: return "FK2080202";
+                case eModuleType.VHIST: return "FK2050106";
+                case eModuleType.DAD: return "FK10020";
+                case eModuleType.SDS: return "FK20020";
+                case eModuleType.NACRS: return "FK30022";
+                case eModuleType.CJRRK: return "FK50121";
+                case eModuleType.CJRRH: return "FK40121";
+                case eModuleType.VALREFEN: return "FK100107";
+                case eModuleType.CCRS: return "FK200211";
+                case eModuleType.IRRS: return "FK700305";
+                case eModuleType.MHRS: return "FK300103";
+                case eModuleType.ZENVAFEN: return "FK400020";
+                case eModuleType.OCAN: return "FK600106";
             }
 
             return "";
@@ -343,7 +343,7 @@ namespace LORLANIX.Common
         /// </summary>
         public static long GetModuleHospitalID(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Delete)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
             {
                 return 0;
             }
@@ -355,18 +355,18 @@ namespace LORLANIX.Common
             }
 
             // Reads occurrence 1 only. ParseLong turns a blank or non-numeric system value into 0.
-            return ParseLong(module.Fields[hospitalKey].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+            return ParseLong(module.Fields[hospitalKey].FieldElements[1][eFieldValueKey.System]);
         }
 
         public static long GetModulePatientID(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Delete)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
             {
                 return 0;
             }
 
             // For ConfigModule the patient id is the record key itself rather than a chart field.
-            if (module.ModuleElement.ModuleType == eModuleType.ConfigModule)
+            if (module.ModuleElement.ModuleType == eModuleType.CPI)
             {
                 return module.ModuleDataAccess.RecordKey;
             }
@@ -379,12 +379,12 @@ namespace LORLANIX.Common
 
             // The system value of the chart field holds the patient id. A non-numeric value gives
             // 0.
-            return ParseLong(module.Fields[chartKey].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+            return ParseLong(module.Fields[chartKey].FieldElements[1][eFieldValueKey.System]);
         }
 
         public static string GetModuleChartNumberValidate(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Delete)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
             {
                 return "";
             }
@@ -395,12 +395,12 @@ namespace LORLANIX.Common
                 return "";
             }
 
-            return module.Fields[chartKey].FieldElements[1][eFieldValueKey.fieldValidateValue];
+            return module.Fields[chartKey].FieldElements[1][eFieldValueKey.Validate];
         }
 
         public static string GetModuleChartNumberDisplay(IModule module)
         {
-            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Delete)
+            if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted)
             {
                 return "";
             }
@@ -411,7 +411,7 @@ namespace LORLANIX.Common
                 return "";
             }
 
-            return module.Fields[chartKey].FieldElements[1][eFieldValueKey.fieldDisplayValue];
+            return module.Fields[chartKey].FieldElements[1][eFieldValueKey.Display];
         }
         #endregion
 
@@ -523,75 +523,75 @@ namespace LORLANIX.Common
         {
             switch (moduleID)
             {
-                case eModuleID.ConfigModule: return eModuleType.ConfigModule;
-                case eModuleID.CustomStudyModule: return eModuleType.CustomStudyModule;
-                case eModuleID.ProviderModule: return eModuleType.ProviderModule;
-                case eModuleID.CJRRModule: return eModuleType.CJRRModule;
-                case eModuleID.THRRModule: return eModuleType.THRRModule;
-                case eModuleID.TransferLetterModule: return eModuleType.TransferLetterModule;
-                case eModuleID.HospitalModule:
-                case eModuleID.HospitalArray:
-                    return eModuleType.HospitalModule;
-                case eModuleID.InstitutionModule: return eModuleType.InstitutionModule;
-                case eModuleID.ClinicModule:
-                case eModuleID.NSHArray:
-                case eModuleID.NACRSArray:
-                case eModuleID.CCRSArray:
-                    return eModuleType.ClinicModule;
-                case eModuleID.NSARModule: return eModuleType.NSARModule;
-                case eModuleID.NSVModule: return eModuleType.NSVModule;
-                case eModuleID.NACRSModule:
+                case eModuleID.CentralPatientIndex: return eModuleType.CPI;
+                case eModuleID.Volumes: return eModuleType.VOL;
+                case eModuleID.ChartLocator: return eModuleType.LOC;
+                case eModuleID.ChartDeficiency: return eModuleType.DEF;
+                case eModuleID.ReleaseInformation: return eModuleType.ROI;
+                case eModuleID.VisitHistory: return eModuleType.VHIST;
+                case eModuleID.CurrentDAD:
+                case eModuleID.CurrentCCR:
+                    return eModuleType.DAD;
+                case eModuleID.CurrentSDS: return eModuleType.SDS;
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
+                    return eModuleType.NACRS;
+                case eModuleID.CurrentCJRRH: return eModuleType.CJRRH;
+                case eModuleID.CurrentCJRRK: return eModuleType.CJRRK;
+                case eModuleID.CurrentVALREFEN_Admit:
 
-                case eModuleID.NACRSFRD:
-                case eModuleID.NACRSTransferToMental:
-                case eModuleID.NACRS48Hours:
-                case eModuleID.NACRSTransferToOutpatient:
-                    return eModuleType.NACRSModule;
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
+                    return eModuleType.VALREFEN;
 
-                case eModuleID.CCRSModule:
+                case eModuleID.CurrentCCRS_0A:
 
-                case eModuleID.CCRSFRD:
-                case eModuleID.CCRSBCM:
-                case eModuleID.MHCInpatient:
-                case eModuleID.MHCInpatientReview:
-                case eModuleID.MHCForensic:
-                case eModuleID.MHCForensicReview:
-                case eModuleID.MHCInpatientMeasure:
-                case eModuleID.MHCForensicMeasure:
-                case eModuleID.MHCOutpatient:
-                    return eModuleType.CCRSModule;
+                case eModuleID.CurrentCCRS_09:
+                case eModuleID.CurrentCCRS_17:
+                case eModuleID.CurrentCCRS_05:
+                case eModuleID.CurrentCCRS_01:
+                case eModuleID.CurrentCCRS_02:
+                case eModuleID.CurrentCCRS_03:
+                case eModuleID.CurrentCCRS_06:
+                case eModuleID.CurrentCCRS_07:
+                case eModuleID.CurrentCCRS_08:
+                    return eModuleType.CCRS;
 
-                case eModuleID.IRRSModule:
+                case eModuleID.CurrentIRRS_01:
 
-                case eModuleID.IRRSAMD:
-                case eModuleID.IRRSVAD:
-                case eModuleID.IRRS3M:
-                case eModuleID.IRRSRTO:
-                case eModuleID.IRRSCAV:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_03:
+                case eModuleID.CurrentIRRS_04:
+                case eModuleID.CurrentIRRS_05:
+                case eModuleID.CurrentIRRS_06:
                 // DADProject12 is grouped with IRRS here, not with DAD.
-                case eModuleID.DADProject12:
-                    return eModuleType.IRRSModule;
+                case eModuleID.CurrentIRRS_0R:
+                    return eModuleType.IRRS;
 
-                case eModuleID.MHRSModule:
+                case eModuleID.CurrentMHRSA:
 
-                case eModuleID.MHRSOutpatient:
-                case eModuleID.MHRSInpatient:
-                case eModuleID.MHRSInpatientReview:
-                case eModuleID.MHRSForensic:
-                    return eModuleType.MHRSModule;
+                case eModuleID.CurrentMHRSS:
+                case eModuleID.CurrentMHRSC:
+                case eModuleID.CurrentMHRSQ:
+                case eModuleID.CurrentMHRSD:
+                    return eModuleType.MHRS;
 
-                case eModuleID.OCANModule:
-                case eModuleID.OCANModuleInitial:
-                case eModuleID.OCANModuleFollowup:
-                    return eModuleType.OCANModule;
+                case eModuleID.CurrentZENVAFEN_Register:
+                case eModuleID.CurrentZENVAFEN_NDFP:
+                case eModuleID.CurrentZENVAFEN_Activity:
+                    return eModuleType.ZENVAFEN;
 
-                case eModuleID.DADModule:
-                case eModuleID.IPLIST5M:
-                case eModuleID.IPLIST2M:
-                    return eModuleType.DADModule;
+                case eModuleID.CurrentOCAN_Core:
+                case eModuleID.CurrentOCAN_Self:
+                case eModuleID.CurrentOCAN_Full:
+                    return eModuleType.OCAN;
 
                 default:
-                    return eModuleType.TableNotSpecified;
+                    return eModuleType.None;
             }
         }
         #endregion
@@ -630,11 +630,11 @@ namespace LORLANIX.Common
         {
             switch (moduleType)
             {
-                case eModuleType.NACRSModule: return ClinicSubmissionDateVALREFEN;
-                case eModuleType.CCRSModule: return ClinicSubmissionDateCCRS;
-                case eModuleType.IRRSModule: return ClinicSubmissionDateIRRS;
-                case eModuleType.MHRSModule: return ClinicSubmissionDateMHRS;
-                case eModuleType.DADModule: return ClinicSubmissionDateOCAN;
+                case eModuleType.VALREFEN: return ClinicSubmissionDateVALREFEN;
+                case eModuleType.CCRS: return ClinicSubmissionDateCCRS;
+                case eModuleType.IRRS: return ClinicSubmissionDateIRRS;
+                case eModuleType.MHRS: return ClinicSubmissionDateMHRS;
+                case eModuleType.OCAN: return ClinicSubmissionDateOCAN;
             }
 
             return "";
@@ -741,153 +741,153 @@ namespace LORLANIX.Common
 
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.NACRSModule:
+                case eModuleID.CurrentVALREFEN_Admit:
                     //NACRSModule - Follow-up Referral Date FK100908
-                    if (IsDate(module.Fields["FK100908"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK100908"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.NACRSFRD:
+                case eModuleID.CurrentVALREFEN_Disch:
                     //NACRSFRD - Referral Date FK100905
-                    if (IsDate(module.Fields["FK100905"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK100905"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.NACRSTransferToMental:
+                case eModuleID.CurrentVALREFEN_Interim:
                     //NACRSTransferToMental - Submission Date FK100926
-                    if (IsDate(module.Fields["FK100926"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK100926"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.NACRS48Hours:
-                case eModuleID.NACRSTransferToOutpatient:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     //NACRS48Hours - Expiry Date FK100919
                     //NACRSTransferToOutpatient - Expiry Date FK100919
-                    if (IsDate(module.Fields["FK100919"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK100919"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.CCRSModule:
-                case eModuleID.CCRSFRD:
-                case eModuleID.MHCInpatientReview:
-                case eModuleID.MHCOutpatient:
+                case eModuleID.CurrentCCRS_0A:
+                case eModuleID.CurrentCCRS_09:
+                case eModuleID.CurrentCCRS_01:
+                case eModuleID.CurrentCCRS_08:
                     //CCRSModule - Admit Date FK200302
                     //CCRSFRD - Admit Date FK200302
                     //MHCInpatientReview - Admit Date FK200302
                     //MHCOutpatient - Admit Date FK200302
-                    if (IsDate(module.Fields["FK200302"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK200302"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK200302"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK200302"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.CCRSBCM:
+                case eModuleID.CurrentCCRS_17:
                     //CCRSBCM - External Claim Receive Date FK200506
-                    if (IsDate(module.Fields["FK200506"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK200506"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK200506"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK200506"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.MHCInpatient:
-                case eModuleID.MHCForensic:
-                case eModuleID.MHCForensicReview:
+                case eModuleID.CurrentCCRS_05:
+                case eModuleID.CurrentCCRS_02:
+                case eModuleID.CurrentCCRS_03:
                     //MHCInpatient - Legal Status Date FK200208
                     //MHCForensic - Legal Status Date FK200208
                     //MHCForensicReview - Legal Status Date FK200208
-                    if (IsDate(module.Fields["FK200208"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK200208"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK200208"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK200208"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.MHCInpatientMeasure:
-                case eModuleID.MHCForensicMeasure:
+                case eModuleID.CurrentCCRS_06:
+                case eModuleID.CurrentCCRS_07:
                     //MHCInpatientMeasure - Measure Start Date
                     //MHCForensicMeasure - Measure Start Date
-                    if (IsDate(module.Fields["FK202223"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK202223"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK202223"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK202223"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
 
-                case eModuleID.DADProject12:
+                case eModuleID.CurrentIRRS_0R:
                     // The validate value is tested but the system value is parsed. If the system
                     // value is not a date, ParseDateTime gives the current time instead of the
                     // field date.
-                    if (IsDate(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System]);
                     }
                     break;
 
-                case eModuleID.IRRSModule:
+                case eModuleID.CurrentIRRS_01:
                     //IRRSModule - Last Activity Date - project12
-                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]);
                     }
-                    else if (IsDate(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    else if (IsDate(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System]);
                     }
                     break;
 
-                case eModuleID.IRRSCAV:
+                case eModuleID.CurrentIRRS_06:
                     //IRRSCAV - Last Activity Date
                     //Since we don't have a hospitalization date or discharge date we search by the Last Activity Date
-                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]);
                     }
-                    else if (IsDate(module.Fields["FK700405"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    else if (IsDate(module.Fields["FK700405"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK700405"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK700405"].FieldElements[1][eFieldValueKey.System]);
                     }
                     break;
 
-                case eModuleID.IRRSAMD:
-                case eModuleID.IRRSVAD:
+                case eModuleID.CurrentIRRS_02:
+                case eModuleID.CurrentIRRS_03:
                     //IRRSAMD & IRRSVAD - Last Activity Date
-                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]);
                     }
                     break;
 
-                case eModuleID.IRRS3M:
+                case eModuleID.CurrentIRRS_04:
                     //IRRS3M - Last Activity Date
-                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]);
                     }
-                    else if (IsDate(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    else if (IsDate(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System]);
                     }
                     break;
 
-                case eModuleID.IRRSRTO:
+                case eModuleID.CurrentIRRS_05:
                     //IRRSRTO - Last Activity Date
-                    if (IsDate(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                    if (IsDate(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.fieldSystemValue]);
+                        searchDate = ParseDateTime(module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System]);
                     }
                     break;
 
-                case eModuleID.MHRSModule:
-                case eModuleID.MHRSOutpatient:
-                case eModuleID.MHRSInpatient:
-                case eModuleID.MHRSInpatientReview:
-                case eModuleID.MHRSForensic:
+                case eModuleID.CurrentMHRSA:
+                case eModuleID.CurrentMHRSS:
+                case eModuleID.CurrentMHRSC:
+                case eModuleID.CurrentMHRSQ:
+                case eModuleID.CurrentMHRSD:
                     // MHRS modules use the record's own RecordDate rather than a module field.
                     if (IsDate(module.ModuleElement.RecordElement.RecordDate))
                     {
@@ -895,12 +895,12 @@ namespace LORLANIX.Common
                     }
                     break;
 
-                case eModuleID.DADModule:
-                case eModuleID.IPLIST5M:
-                case eModuleID.IPLIST2M:
-                    if (IsDate(module.Fields["FK600113"].FieldElements[1][eFieldValueKey.fieldValidateValue]))
+                case eModuleID.CurrentOCAN_Core:
+                case eModuleID.CurrentOCAN_Self:
+                case eModuleID.CurrentOCAN_Full:
+                    if (IsDate(module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Validate]))
                     {
-                        searchDate = ParseDateTime(module.Fields["FK600113"].FieldElements[1][eFieldValueKey.fieldValidateValue]);
+                        searchDate = ParseDateTime(module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Validate]);
                     }
                     break;
             }
@@ -1136,9 +1136,9 @@ namespace LORLANIX.Common
             }
 
             IFieldDetail fieldDetail = fieldElement.FieldDetail;
-            string searchValue = fieldElement[eFieldValueKey.fieldSystemValue];
+            string searchValue = fieldElement[eFieldValueKey.System];
 
-            if (fieldDetail.MainDataType == eMainDataType.List)
+            if (fieldDetail.MainDataType == eMainDataType.LookUp)
             {
                 if (searchValue.Length == 0 || searchValue == "0")
                 {
@@ -1164,8 +1164,8 @@ namespace LORLANIX.Common
                 }
             }
 
-            if (fieldDetail.MainDataType == eMainDataType.Numeric ||
-                fieldDetail.MainDataType == eMainDataType.VarChar)
+            if (fieldDetail.MainDataType == eMainDataType.Number ||
+                fieldDetail.MainDataType == eMainDataType.String)
             {
                 if (searchValue.Length == 0)
                 {
@@ -1536,10 +1536,10 @@ namespace LORLANIX.Common
         public static object FormatParameterValue(IFieldElement fieldElement)
         {
             IFieldDetail fieldDetail = fieldElement.FieldDetail;
-            string value = fieldElement[eFieldValueKey.fieldSystemValue];
+            string value = fieldElement[eFieldValueKey.System];
 
-            if (fieldDetail.FieldDataType == eFieldDataType.ForeignKey ||
-                fieldDetail.FieldDataType == eFieldDataType.NumericKey)
+            if (fieldDetail.FieldDataType == eFieldDataType.Key ||
+                fieldDetail.FieldDataType == eFieldDataType.Key)
             {
                 if (!IsNumber(value))
                 {
@@ -1547,22 +1547,22 @@ namespace LORLANIX.Common
                 }
                 return value;
             }
-            else if ((fieldDetail.MainDataType == eMainDataType.Numeric &&
-                      (fieldDetail.FieldDataType == eFieldDataType.Phone ||
-                       fieldDetail.FieldDataType == eFieldDataType.BCHealthNumber))
-                || fieldDetail.MainDataType == eMainDataType.VarChar
+            else if ((fieldDetail.MainDataType == eMainDataType.Number &&
+                      (fieldDetail.FieldDataType == eFieldDataType.PhoneNumber ||
+                       fieldDetail.FieldDataType == eFieldDataType.PHN))
+                || fieldDetail.MainDataType == eMainDataType.String
                 || fieldDetail.MainDataType == eMainDataType.Date
                 || fieldDetail.MainDataType == eMainDataType.Time
-                || fieldDetail.FieldDataType == eFieldDataType.Phone
+                || fieldDetail.FieldDataType == eFieldDataType.PhoneNumber
                 || fieldDetail.FieldDataType == eFieldDataType.DateCompKey)
             {
                 return value;
             }
-            else if (fieldDetail.MainDataType == eMainDataType.Numeric && value.Length == 0)
+            else if (fieldDetail.MainDataType == eMainDataType.Number && value.Length == 0)
             {
                 return DBNull.Value;
             }
-            else if (fieldDetail.MainDataType == eMainDataType.List && value.Length == 0)
+            else if (fieldDetail.MainDataType == eMainDataType.LookUp && value.Length == 0)
             {
                 return 0;
             }
@@ -1577,24 +1577,24 @@ namespace LORLANIX.Common
         public static string FormatFieldValueSQL(IFieldElement fieldElement)
         {
             IFieldDetail fieldDetail = fieldElement.FieldDetail;
-            string value = fieldElement[eFieldValueKey.fieldSystemValue];
+            string value = fieldElement[eFieldValueKey.System];
 
-            if ((fieldDetail.MainDataType == eMainDataType.Numeric &&
-                      (fieldDetail.FieldDataType == eFieldDataType.Phone ||
-                       fieldDetail.FieldDataType == eFieldDataType.BCHealthNumber))
-                || fieldDetail.MainDataType == eMainDataType.VarChar
+            if ((fieldDetail.MainDataType == eMainDataType.Number &&
+                      (fieldDetail.FieldDataType == eFieldDataType.PhoneNumber ||
+                       fieldDetail.FieldDataType == eFieldDataType.PHN))
+                || fieldDetail.MainDataType == eMainDataType.String
                 || fieldDetail.MainDataType == eMainDataType.Date
                 || fieldDetail.MainDataType == eMainDataType.Time
-                || fieldDetail.FieldDataType == eFieldDataType.Phone
+                || fieldDetail.FieldDataType == eFieldDataType.PhoneNumber
                 || fieldDetail.FieldDataType == eFieldDataType.DateCompKey)
             {
                 value = FormatVarchar(value);
             }
-            else if (fieldDetail.MainDataType == eMainDataType.Numeric && value.Length == 0)
+            else if (fieldDetail.MainDataType == eMainDataType.Number && value.Length == 0)
             {
                 value = "null";
             }
-            else if (fieldDetail.MainDataType == eMainDataType.List && value.Length == 0)
+            else if (fieldDetail.MainDataType == eMainDataType.LookUp && value.Length == 0)
             {
                 value = "0";
             }
@@ -1626,10 +1626,10 @@ namespace LORLANIX.Common
 
             switch (mainDataType)
             {
-                case eMainDataType.Numeric:
+                case eMainDataType.Number:
                     return GetNumericCriteria(betweenSearch, criteria, criteria2);
 
-                case eMainDataType.VarChar:
+                case eMainDataType.String:
                     return GetVarCharCriteria(betweenSearch, criteria, criteria2);
 
                 case eMainDataType.Date:
@@ -1638,7 +1638,7 @@ namespace LORLANIX.Common
                 case eMainDataType.Time:
                     return GetTimeCriteria(betweenSearch, criteria, criteria2);
 
-                case eMainDataType.List:
+                case eMainDataType.LookUp:
                     // DateCompKey list fields are stored as text and need quoting.
                     if (fieldDataType == eFieldDataType.DateCompKey)
                     {
@@ -2128,7 +2128,7 @@ namespace LORLANIX.Common
                 }
                 if (separater.Length > 0)
                 {
-                    string[] values = value.Split(separater);
+                    string[] values = value.Split(new[] { separater }, StringSplitOptions.None);
                     if (values.Length >= 3)
                     {
                         value = values[2] + "/" + values[1] + "/" + values[0];
@@ -2529,7 +2529,7 @@ namespace LORLANIX.Common
             {
                 return "";
             }
-            if (value == fieldElement[eFieldValueKey.fieldValue])
+            if (value == fieldElement[eFieldValueKey.Validate])
             {
                 return value;
             }
@@ -2593,7 +2593,7 @@ namespace LORLANIX.Common
                 return;
             }
 
-            string encounterData = module.Fields["FK10507"].FieldElements[1][eFieldValueKey.fieldSystemValue];
+            string encounterData = module.Fields["FK10507"].FieldElements[1][eFieldValueKey.System];
             if (encounterData.Trim().Length == 0)
             {
                 return;
@@ -2601,7 +2601,7 @@ namespace LORLANIX.Common
 
             string hospitalProfile = module.CoreController.CoreControlDetail.Profile
                                      .GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                                                        eProfileElement.EnableProject12);
+                                                        eProfileElement.AutoProject12);
             if (hospitalProfile.Trim().Length == 0 || hospitalProfile == "N")
             {
                 return;
@@ -2611,7 +2611,7 @@ namespace LORLANIX.Common
             int recordOccurrence = 0;
             foreach (IFieldElement fieldElement in module.Fields["FK11703"].FieldElements)
             {
-                if (ParseLong(fieldElement[eFieldValueKey.fieldSystemValue]) == 16)
+                if (ParseLong(fieldElement[eFieldValueKey.System]) == 16)
                 {
                     recordExists = true;
                     recordOccurrence = fieldElement.OccurrenceNumber;
@@ -2633,7 +2633,7 @@ namespace LORLANIX.Common
             // The field indexes must be read in this order: each call starts where the previous
             // one stopped, so each field takes the next alphanumeric character of the encounter
             // string.
-            fieldGroup["FK11703"].FieldElements[recordOccurrence][eFieldValueKey.fieldSystemValue] = "16";
+            fieldGroup["FK11703"].FieldElements[recordOccurrence][eFieldValueKey.System] = "16";
 
             int index;
             index = GetNextProject12EncounterValue(fieldGroup["FK11704"].FieldElements[recordOccurrence], encounterData, 0);
@@ -2673,19 +2673,19 @@ namespace LORLANIX.Common
 
             for (int i = 1; i <= module.Fields["FK11302"].FieldElements.Count; i++)
             {
-                if (ParseInteger(module.Fields["FK11309"].FieldElements[i][eFieldValueKey.fieldSystemValue]) > 0)
+                if (ParseInteger(module.Fields["FK11309"].FieldElements[i][eFieldValueKey.System]) > 0)
                 {
                     bool incrementCount = false;
 
-                    if (i == 1 || module.Fields["FK11304"].FieldElements[i][eFieldValueKey.fieldSystemValue].Length > 0)
+                    if (i == 1 || module.Fields["FK11304"].FieldElements[i][eFieldValueKey.System].Length > 0)
                     {
-                        if (module.Fields["FK11304"].FieldElements[i][eFieldValueKey.fieldSystemValue] != primaryGroupNumber)
+                        if (module.Fields["FK11304"].FieldElements[i][eFieldValueKey.System] != primaryGroupNumber)
                         {
                             incrementCount = true;
                         }
-                        else if (module.Fields["FK11304"].FieldElements[i][eFieldValueKey.fieldSystemValue] == primaryGroupNumber
-                                 && module.Fields["FK11305"].FieldElements[i][eFieldValueKey.fieldSystemValue].Length > 0
-                                 && module.Fields["FK11305"].FieldElements[i][eFieldValueKey.fieldSystemValue] != groupNumber)
+                        else if (module.Fields["FK11304"].FieldElements[i][eFieldValueKey.System] == primaryGroupNumber
+                                 && module.Fields["FK11305"].FieldElements[i][eFieldValueKey.System].Length > 0
+                                 && module.Fields["FK11305"].FieldElements[i][eFieldValueKey.System] != groupNumber)
                         {
                             incrementCount = true;
                         }
@@ -2693,16 +2693,16 @@ namespace LORLANIX.Common
                         if (incrementCount)
                         {
                             episodeNumber++;
-                            primaryGroupNumber = module.Fields["FK11304"].FieldElements[i][eFieldValueKey.fieldSystemValue];
-                            groupNumber = module.Fields["FK11305"].FieldElements[i][eFieldValueKey.fieldSystemValue];
+                            primaryGroupNumber = module.Fields["FK11304"].FieldElements[i][eFieldValueKey.System];
+                            groupNumber = module.Fields["FK11305"].FieldElements[i][eFieldValueKey.System];
                         }
                     }
 
                     // Writes only on a difference, so rows that are already right are not marked
                     // as changed.
-                    if (module.Fields["FK11303"].FieldElements[i][eFieldValueKey.fieldSystemValue] != episodeNumber.ToString())
+                    if (module.Fields["FK11303"].FieldElements[i][eFieldValueKey.System] != episodeNumber.ToString())
                     {
-                        module.Fields["FK11303"].FieldElements[i][eFieldValueKey.fieldSystemValue] = episodeNumber.ToString();
+                        module.Fields["FK11303"].FieldElements[i][eFieldValueKey.System] = episodeNumber.ToString();
                     }
                 }
             }
@@ -2721,19 +2721,19 @@ namespace LORLANIX.Common
 
             for (int i = 1; i <= module.Fields["FK21302"].FieldElements.Count; i++)
             {
-                if (ParseInteger(module.Fields["FK21309"].FieldElements[i][eFieldValueKey.fieldSystemValue]) > 0)
+                if (ParseInteger(module.Fields["FK21309"].FieldElements[i][eFieldValueKey.System]) > 0)
                 {
                     bool incrementCount = false;
 
-                    if (i == 1 || module.Fields["FK21304"].FieldElements[i][eFieldValueKey.fieldSystemValue].Length > 0)
+                    if (i == 1 || module.Fields["FK21304"].FieldElements[i][eFieldValueKey.System].Length > 0)
                     {
-                        if (module.Fields["FK21304"].FieldElements[i][eFieldValueKey.fieldSystemValue] != primaryGroupNumber)
+                        if (module.Fields["FK21304"].FieldElements[i][eFieldValueKey.System] != primaryGroupNumber)
                         {
                             incrementCount = true;
                         }
-                        else if (module.Fields["FK21304"].FieldElements[i][eFieldValueKey.fieldSystemValue] == primaryGroupNumber
-                                 && module.Fields["FK21305"].FieldElements[i][eFieldValueKey.fieldSystemValue].Length > 0
-                                 && module.Fields["FK21305"].FieldElements[i][eFieldValueKey.fieldSystemValue] != groupNumber)
+                        else if (module.Fields["FK21304"].FieldElements[i][eFieldValueKey.System] == primaryGroupNumber
+                                 && module.Fields["FK21305"].FieldElements[i][eFieldValueKey.System].Length > 0
+                                 && module.Fields["FK21305"].FieldElements[i][eFieldValueKey.System] != groupNumber)
                         {
                             incrementCount = true;
                         }
@@ -2741,14 +2741,14 @@ namespace LORLANIX.Common
                         if (incrementCount)
                         {
                             episodeNumber++;
-                            primaryGroupNumber = module.Fields["FK21304"].FieldElements[i][eFieldValueKey.fieldSystemValue];
-                            groupNumber = module.Fields["FK21305"].FieldElements[i][eFieldValueKey.fieldSystemValue];
+                            primaryGroupNumber = module.Fields["FK21304"].FieldElements[i][eFieldValueKey.System];
+                            groupNumber = module.Fields["FK21305"].FieldElements[i][eFieldValueKey.System];
                         }
                     }
 
-                    if (module.Fields["FK21303"].FieldElements[i][eFieldValueKey.fieldSystemValue] != episodeNumber.ToString())
+                    if (module.Fields["FK21303"].FieldElements[i][eFieldValueKey.System] != episodeNumber.ToString())
                     {
-                        module.Fields["FK21303"].FieldElements[i][eFieldValueKey.fieldSystemValue] = episodeNumber.ToString();
+                        module.Fields["FK21303"].FieldElements[i][eFieldValueKey.System] = episodeNumber.ToString();
                     }
                 }
             }
@@ -2768,19 +2768,19 @@ namespace LORLANIX.Common
             //INTERVENTION OCC loop
             for (int i = 1; i <= module.Fields["FK30802"].FieldElements.Count; i++)
             {
-                if (ParseInteger(module.Fields["FK30806"].FieldElements[i][eFieldValueKey.fieldSystemValue]) > 0)
+                if (ParseInteger(module.Fields["FK30806"].FieldElements[i][eFieldValueKey.System]) > 0)
                 {
                     bool incrementCount = false;
 
-                    if (i == 1 || module.Fields["FK30804"].FieldElements[i][eFieldValueKey.fieldSystemValue].Length > 0)
+                    if (i == 1 || module.Fields["FK30804"].FieldElements[i][eFieldValueKey.System].Length > 0)
                     {
-                        if (module.Fields["FK30804"].FieldElements[i][eFieldValueKey.fieldSystemValue] != primaryGroupNumber)
+                        if (module.Fields["FK30804"].FieldElements[i][eFieldValueKey.System] != primaryGroupNumber)
                         {
                             incrementCount = true;
                         }
-                        else if (module.Fields["FK30804"].FieldElements[i][eFieldValueKey.fieldSystemValue] == primaryGroupNumber
-                                 && module.Fields["FK30805"].FieldElements[i][eFieldValueKey.fieldSystemValue].Length > 0
-                                 && module.Fields["FK30805"].FieldElements[i][eFieldValueKey.fieldSystemValue] != groupNumber)
+                        else if (module.Fields["FK30804"].FieldElements[i][eFieldValueKey.System] == primaryGroupNumber
+                                 && module.Fields["FK30805"].FieldElements[i][eFieldValueKey.System].Length > 0
+                                 && module.Fields["FK30805"].FieldElements[i][eFieldValueKey.System] != groupNumber)
                         {
                             incrementCount = true;
                         }
@@ -2788,14 +2788,14 @@ namespace LORLANIX.Common
                         if (incrementCount)
                         {
                             episodeNumber++;
-                            primaryGroupNumber = module.Fields["FK30804"].FieldElements[i][eFieldValueKey.fieldSystemValue];
-                            groupNumber = module.Fields["FK30805"].FieldElements[i][eFieldValueKey.fieldSystemValue];
+                            primaryGroupNumber = module.Fields["FK30804"].FieldElements[i][eFieldValueKey.System];
+                            groupNumber = module.Fields["FK30805"].FieldElements[i][eFieldValueKey.System];
                         }
                     }
 
-                    if (module.Fields["FK30803"].FieldElements[i][eFieldValueKey.fieldSystemValue] != episodeNumber.ToString())
+                    if (module.Fields["FK30803"].FieldElements[i][eFieldValueKey.System] != episodeNumber.ToString())
                     {
-                        module.Fields["FK30803"].FieldElements[i][eFieldValueKey.fieldSystemValue] = episodeNumber.ToString();
+                        module.Fields["FK30803"].FieldElements[i][eFieldValueKey.System] = episodeNumber.ToString();
                     }
                 }
             }
@@ -2810,8 +2810,8 @@ namespace LORLANIX.Common
         /// </summary>
         public static bool SetDifferentFieldKeyCCRS(IModule module, eModuleID moduleID, IField field)
         {
-            bool toModuleBine = module.ModuleElement.ModuleID == eModuleID.MHCInpatient;
-            bool fromModuleBine = moduleID == eModuleID.MHCInpatient;
+            bool toModuleBine = module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05;
+            bool fromModuleBine = moduleID == eModuleID.CurrentCCRS_05;
 
             // Mirroring is needed only when exactly one side of the copy is MHCInpatient.
             if ((toModuleBine && fromModuleBine) || (!toModuleBine && !fromModuleBine))
@@ -2819,22 +2819,22 @@ namespace LORLANIX.Common
                 return true; // Nothing to change
             }
 
-            int fieldValue = ParseInteger(field.FieldElements[1][eFieldValueKey.fieldSystemValue]);
+            int fieldValue = ParseInteger(field.FieldElements[1][eFieldValueKey.System]);
 
             switch (field.FieldDetail.FieldKey)
             {
                 case "FK201514":
                     if (fieldValue == 26732)
                     {
-                        module.Fields["FK201515"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26736";
+                        module.Fields["FK201515"].FieldElements[1][eFieldValueKey.System] = "26736";
                     }
                     else if (fieldValue == 26731)
                     {
-                        module.Fields["FK201515"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26737";
+                        module.Fields["FK201515"].FieldElements[1][eFieldValueKey.System] = "26737";
                     }
                     else if (fieldValue == 26733)
                     {
-                        module.Fields["FK201515"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK201515"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
                     // Returning false means the caller should not copy this field itself, because
                     // its paired field has already been set.
@@ -2843,52 +2843,52 @@ namespace LORLANIX.Common
                 case "FK201516":
                     if (fieldValue == 26732)
                     {
-                        module.Fields["FK201517"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26736";
+                        module.Fields["FK201517"].FieldElements[1][eFieldValueKey.System] = "26736";
                     }
                     else if (fieldValue == 26731)
                     {
-                        module.Fields["FK201517"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26737";
+                        module.Fields["FK201517"].FieldElements[1][eFieldValueKey.System] = "26737";
                     }
                     else if (fieldValue == 26733)
                     {
-                        module.Fields["FK201517"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK201517"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
                     return false;
 
                 case "FK201517":
                     if (fieldValue == 26736)
                     {
-                        module.Fields["FK201514"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26732";
+                        module.Fields["FK201514"].FieldElements[1][eFieldValueKey.System] = "26732";
                     }
                     else if (fieldValue == 26737)
                     {
-                        module.Fields["FK201514"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26731";
+                        module.Fields["FK201514"].FieldElements[1][eFieldValueKey.System] = "26731";
                     }
                     return false;
 
                 case "FK201515":
                     if (fieldValue == 26736)
                     {
-                        module.Fields["FK201516"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26732";
+                        module.Fields["FK201516"].FieldElements[1][eFieldValueKey.System] = "26732";
                     }
                     else if (fieldValue == 26737)
                     {
-                        module.Fields["FK201516"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "26731";
+                        module.Fields["FK201516"].FieldElements[1][eFieldValueKey.System] = "26731";
                     }
                     return false;
 
                 case "FK200262":
                     if (fieldValue == 27133)
                     {
-                        module.Fields["FK200268"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27135";
+                        module.Fields["FK200268"].FieldElements[1][eFieldValueKey.System] = "27135";
                     }
                     else if (fieldValue == 27132)
                     {
-                        module.Fields["FK200268"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27136";
+                        module.Fields["FK200268"].FieldElements[1][eFieldValueKey.System] = "27136";
                     }
                     else if (fieldValue == 27134)
                     {
-                        module.Fields["FK200268"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK200268"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
 
                     return false;
@@ -2896,15 +2896,15 @@ namespace LORLANIX.Common
                 case "FK200263":
                     if (fieldValue == 27133)
                     {
-                        module.Fields["FK200269"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27135";
+                        module.Fields["FK200269"].FieldElements[1][eFieldValueKey.System] = "27135";
                     }
                     else if (fieldValue == 27132)
                     {
-                        module.Fields["FK200269"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27136";
+                        module.Fields["FK200269"].FieldElements[1][eFieldValueKey.System] = "27136";
                     }
                     else if (fieldValue == 27134)
                     {
-                        module.Fields["FK200269"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK200269"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
 
                     return false;
@@ -2912,15 +2912,15 @@ namespace LORLANIX.Common
                 case "FK200264":
                     if (fieldValue == 27133)
                     {
-                        module.Fields["FK200270"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27135";
+                        module.Fields["FK200270"].FieldElements[1][eFieldValueKey.System] = "27135";
                     }
                     else if (fieldValue == 27132)
                     {
-                        module.Fields["FK200270"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27136";
+                        module.Fields["FK200270"].FieldElements[1][eFieldValueKey.System] = "27136";
                     }
                     else if (fieldValue == 27134)
                     {
-                        module.Fields["FK200270"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK200270"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
 
                     return false;
@@ -2928,15 +2928,15 @@ namespace LORLANIX.Common
                 case "FK200265":
                     if (fieldValue == 27133)
                     {
-                        module.Fields["FK200271"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27135";
+                        module.Fields["FK200271"].FieldElements[1][eFieldValueKey.System] = "27135";
                     }
                     else if (fieldValue == 27132)
                     {
-                        module.Fields["FK200271"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27136";
+                        module.Fields["FK200271"].FieldElements[1][eFieldValueKey.System] = "27136";
                     }
                     else if (fieldValue == 27134)
                     {
-                        module.Fields["FK200271"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK200271"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
 
                     return false;
@@ -2944,15 +2944,15 @@ namespace LORLANIX.Common
                 case "FK200266":
                     if (fieldValue == 27133)
                     {
-                        module.Fields["FK200272"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27135";
+                        module.Fields["FK200272"].FieldElements[1][eFieldValueKey.System] = "27135";
                     }
                     else if (fieldValue == 27132)
                     {
-                        module.Fields["FK200272"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27136";
+                        module.Fields["FK200272"].FieldElements[1][eFieldValueKey.System] = "27136";
                     }
                     else if (fieldValue == 27134)
                     {
-                        module.Fields["FK200272"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK200272"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
 
                     return false;
@@ -2960,15 +2960,15 @@ namespace LORLANIX.Common
                 case "FK200267":
                     if (fieldValue == 27133)
                     {
-                        module.Fields["FK200273"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27135";
+                        module.Fields["FK200273"].FieldElements[1][eFieldValueKey.System] = "27135";
                     }
                     else if (fieldValue == 27132)
                     {
-                        module.Fields["FK200273"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27136";
+                        module.Fields["FK200273"].FieldElements[1][eFieldValueKey.System] = "27136";
                     }
                     else if (fieldValue == 27134)
                     {
-                        module.Fields["FK200273"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "0";
+                        module.Fields["FK200273"].FieldElements[1][eFieldValueKey.System] = "0";
                     }
 
                     return false;
@@ -2976,11 +2976,11 @@ namespace LORLANIX.Common
                 case "FK200268":
                     if (fieldValue == 27135)
                     {
-                        module.Fields["FK200262"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27133";
+                        module.Fields["FK200262"].FieldElements[1][eFieldValueKey.System] = "27133";
                     }
                     else if (fieldValue == 27136)
                     {
-                        module.Fields["FK200262"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27132";
+                        module.Fields["FK200262"].FieldElements[1][eFieldValueKey.System] = "27132";
                     }
 
                     return false;
@@ -2988,11 +2988,11 @@ namespace LORLANIX.Common
                 case "FK200269":
                     if (fieldValue == 27135)
                     {
-                        module.Fields["FK200263"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27133";
+                        module.Fields["FK200263"].FieldElements[1][eFieldValueKey.System] = "27133";
                     }
                     else if (fieldValue == 27136)
                     {
-                        module.Fields["FK200263"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27132";
+                        module.Fields["FK200263"].FieldElements[1][eFieldValueKey.System] = "27132";
                     }
 
                     return false;
@@ -3000,11 +3000,11 @@ namespace LORLANIX.Common
                 case "FK200270":
                     if (fieldValue == 27135)
                     {
-                        module.Fields["FK200264"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27133";
+                        module.Fields["FK200264"].FieldElements[1][eFieldValueKey.System] = "27133";
                     }
                     else if (fieldValue == 27136)
                     {
-                        module.Fields["FK200264"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27132";
+                        module.Fields["FK200264"].FieldElements[1][eFieldValueKey.System] = "27132";
                     }
 
                     return false;
@@ -3012,11 +3012,11 @@ namespace LORLANIX.Common
                 case "FK200271":
                     if (fieldValue == 27135)
                     {
-                        module.Fields["FK200265"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27133";
+                        module.Fields["FK200265"].FieldElements[1][eFieldValueKey.System] = "27133";
                     }
                     else if (fieldValue == 27136)
                     {
-                        module.Fields["FK200265"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27132";
+                        module.Fields["FK200265"].FieldElements[1][eFieldValueKey.System] = "27132";
                     }
 
                     return false;
@@ -3024,11 +3024,11 @@ namespace LORLANIX.Common
                 case "FK200272":
                     if (fieldValue == 27135)
                     {
-                        module.Fields["FK200266"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27133";
+                        module.Fields["FK200266"].FieldElements[1][eFieldValueKey.System] = "27133";
                     }
                     else if (fieldValue == 27136)
                     {
-                        module.Fields["FK200266"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27132";
+                        module.Fields["FK200266"].FieldElements[1][eFieldValueKey.System] = "27132";
                     }
 
                     return false;
@@ -3036,11 +3036,11 @@ namespace LORLANIX.Common
                 case "FK200273":
                     if (fieldValue == 27135)
                     {
-                        module.Fields["FK200267"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27133";
+                        module.Fields["FK200267"].FieldElements[1][eFieldValueKey.System] = "27133";
                     }
                     else if (fieldValue == 27136)
                     {
-                        module.Fields["FK200267"].FieldElements[1][eFieldValueKey.fieldSystemValue] = "27132";
+                        module.Fields["FK200267"].FieldElements[1][eFieldValueKey.System] = "27132";
                     }
 
                     return false;
@@ -3083,7 +3083,7 @@ namespace LORLANIX.Common
 
             if (cCommonMethods.IsAlphaNumber(code))
             {
-                element[eFieldValueKey.fieldInputValue] = code;
+                element[eFieldValueKey.Input] = code;
                 return startIndex;
             }
 

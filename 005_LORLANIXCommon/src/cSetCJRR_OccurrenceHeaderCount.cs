@@ -9,9 +9,9 @@ namespace LORLANIX.Common
         {
             // Only the implant, allograft and biologic modules carry an occurrence count; other
             // modules are left untouched.
-            if (module.ModuleElement.ModuleID != (long)eModules.IMPLANT &&
-                module.ModuleElement.ModuleID != (long)eModules.ALLOGRAFT &&
-                module.ModuleElement.ModuleID != (long)eModules.BIOLOGIC)
+            if (module.ModuleElement.ModuleType != eModuleType.DAD &&
+                module.ModuleElement.ModuleType != eModuleType.SDS &&
+                module.ModuleElement.ModuleType != eModuleType.NACRS)
             {
                 return;
             }
@@ -20,17 +20,17 @@ namespace LORLANIX.Common
             var headerFieldKey = "";
             // Each module has its own pair: the header field that receives the count and the
             // per-occurrence field whose values are counted.
-            if (module.ModuleElement.ModuleID == (long)eModules.IMPLANT)
+            if (module.ModuleElement.ModuleType == eModuleType.DAD)
             {
                 headerFieldKey = "FK12902";
                 countableFieldKey = "FK12905";
             }
-            if (module.ModuleElement.ModuleID == (long)eModules.ALLOGRAFT)
+            if (module.ModuleElement.ModuleType == eModuleType.SDS)
             {
                 headerFieldKey = "FK22902";
                 countableFieldKey = "FK22905";
             }
-            if (module.ModuleElement.ModuleID == (long)eModules.BIOLOGIC)
+            if (module.ModuleElement.ModuleType == eModuleType.NACRS)
             {
                 headerFieldKey = "FK32902";
                 countableFieldKey = "FK32905";
@@ -54,11 +54,11 @@ namespace LORLANIX.Common
             // count is replaced with "0" when nothing matches.
             if (count > 0)
             {
-              module.Fields[headerFieldKey].FieldElements[1][(int)eFieldValueKey.F_EX] = count.ToString();
+              module.Fields[headerFieldKey].FieldElements[1][eFieldValueKey.System] = count.ToString();
             }
             else
             {
-                module.Fields[headerFieldKey].FieldElements[1][(int)eFieldValueKey.F_EX] = "0";
+                module.Fields[headerFieldKey].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
         }

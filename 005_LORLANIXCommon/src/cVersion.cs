@@ -50,7 +50,7 @@ namespace LORLANIX.Common
                 CreateInstance();
 
                 if (instance == null)
-                    throw new WinRecsException(eWinRecsExceptionType.DataError, "Version object is null (use CreateInstance method to initialize).");
+                    throw new WinRecsException(eWinRecsExceptionType.NULL_OBJECT, "Version object is null (use CreateInstance method to initialize).");
             }
 
             return instance;
@@ -81,14 +81,14 @@ namespace LORLANIX.Common
                 using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(Command()))
                 {
                     if (dataSet.Tables.Count == 0 || dataSet.Tables[0].Rows.Count == 0)
-                        throw new WinRecsException(eWinRecsExceptionType.RecordNotFound, "Could not find record to load version information");
+                        throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record to load version information");
 
                     var row = dataSet.Tables[0].Rows[0];
                     var versionText = row["Version"].ToString();
                     var grouper = row["Grouper"].ToString();
 
                     if (!Version.TryParse(versionText, out var databaseVersion))
-                        throw new WinRecsException(eWinRecsExceptionType.DataError, "Version information could not be loaded.");
+                        throw new WinRecsException(eWinRecsExceptionType.INVALID_VALUE, "Version information could not be loaded.");
 
                     // Maps a year-style major onto major 3, e.g. 2024.7.2 becomes 3.24.7.2.
                     // Revision is dropped and Build moves into the Revision slot.
@@ -115,7 +115,7 @@ namespace LORLANIX.Common
         {
             // Takes the first row without ordering, so the table is expected to hold a single
             // version row.
-            return new cCommand(eCommandType.Text, "select top 1 Version, Grouper from W3_Version with (nolock) ", "");
+            return new cCommand(eCommandType.TextAdHocQuery, "select top 1 Version, Grouper from W3_Version with (nolock) ", "");
         }
     }
 }

@@ -319,7 +319,9 @@ namespace LORLANIX.ClassInterfaces
         ZENVAFEN_StageChapter = 68,
         ZENVAFEN_Register_Info = 69,
         SNOMED_CI_ID = 70,
-        SNOMED_CI_ID_Discharge = 71
+        SNOMED_CI_ID_Discharge = 71,
+        PHN = 72,
+        DateCompKey = 73
     }
 
     /// <summary>

@@ -12,6 +12,7 @@ namespace LORLANIX.ClassInterfaces
     {
         String ServerName { get; }
         String DatabaseName { get; }
+        String ConnectionString { get; }
 
         Boolean CheckConnect();
 

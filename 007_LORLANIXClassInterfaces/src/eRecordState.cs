@@ -6,6 +6,7 @@ namespace LORLANIX.ClassInterfaces {
         Idle,
         New,
         Read,
-        Edit
+        Edit,
+        Deleted
     }
 }

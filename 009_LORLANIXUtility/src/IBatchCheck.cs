@@ -11,10 +11,6 @@ internal interface IBatchCheck
     /// <summary>
     /// The two overloads take either explicit batch bounds or the module and file settings.
     /// </summary>
-    bool Check(eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo);
-
-    DataSet List(eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo);
-
     bool Check(IModule module, IFileSettings fileSettings);
 
     DataSet List(IModule module, IFileSettings fileSettings);

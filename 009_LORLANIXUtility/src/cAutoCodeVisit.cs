@@ -68,7 +68,7 @@ namespace LORLANIX.Utility
 
             // This is a second module instance, separate from Module. It is filled with the
             // template record, and only its field values are read from here on.
-            IModule autoCodeModule = Module.CoreController.GetModule(eModuleOwner.MedProcess, ModuleID);
+            IModule autoCodeModule = Module.CoreController.GetModule(eModuleOwner.AutoCode, ModuleID);
 
             // The template fields must be loaded before the loop, because every value copied below
             // is read from autoCodeModule.
@@ -88,9 +88,9 @@ namespace LORLANIX.Utility
                     {
                         // A non-empty AutoCode value means the field was already auto-coded, and
                         // that value is left as it is. Only DataInput is written.
-                        if (Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[1][eFieldValueKey.AutoCode].Length == 0)
+                        if (Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[1][eFieldValueKey.System].Length == 0)
                         {
-                            Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[1][eFieldValueKey.DataInput] = GetAutoCodeFieldValue(autoCodeField, autoCodeField.FieldElements[1]);
+                            Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[1][eFieldValueKey.Input] = GetAutoCodeFieldValue(autoCodeField, autoCodeField.FieldElements[1]);
                         }
 
                     }
@@ -119,9 +119,9 @@ namespace LORLANIX.Utility
 
                                 // As with single fields, an occurrence that is already auto-coded
                                 // keeps its existing DataInput.
-                                if (Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.AutoCode].Length == 0)
+                                if (Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.System].Length == 0)
                                 {
-                                    Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.DataInput] = GetAutoCodeFieldValue(autoCodeField, autoCodeFieldElement);
+                                    Module.Fields[autoCodeField.FieldDetail.FieldKey].FieldElements[autoCodeFieldElement.OccurrenceNumber][eFieldValueKey.Input] = GetAutoCodeFieldValue(autoCodeField, autoCodeFieldElement);
                                     // Lookup validity is checked after the write, so the value
                                     // tested is the one just copied or replaced with a date. In
                                     // this method only repeating occurrences go through this
@@ -153,7 +153,7 @@ namespace LORLANIX.Utility
         {
             // A date that is neither valid nor unknown is not replaced. It falls through to the
             // last branch and is copied as it is.
-            if (field.FieldDetail.MainDataType == eMainDataType.Date && cCommonMethods.IsDateValidOrUnknown(fieldElement[eFieldValueKey.DataInput]) == true)
+            if (field.FieldDetail.MainDataType == eMainDataType.Date && cCommonMethods.IsDateValidOrUnknown(fieldElement[eFieldValueKey.Input]) == true)
             {
                 return GetModuleVisitDate(field, fieldElement);
             }
@@ -170,7 +170,7 @@ namespace LORLANIX.Utility
             }
             else
             {
-                return fieldElement[eFieldValueKey.DataInput];
+                return fieldElement[eFieldValueKey.Input];
             }
         }
 
@@ -196,7 +196,7 @@ namespace LORLANIX.Utility
                 case "FK200121":
                 case "FK300303":
                 case "FK700252":
-                    return fieldElement[eFieldValueKey.DataInput];
+                    return fieldElement[eFieldValueKey.Input];
                 default:
                     // The visit date is read from occurrence 1 of a fixed field in the target
                     // module, Module, not the template. That field must exist in the target, or
@@ -206,23 +206,23 @@ namespace LORLANIX.Utility
                         case eModuleType.DAD:
                             // For DAD the visit date comes from FK10007. The other cases follow
                             // the same pattern, one fixed key per module type.
-                            return Module.Fields["FK10007"].FieldElements[1][eFieldValueKey.DataInput];
+                            return Module.Fields["FK10007"].FieldElements[1][eFieldValueKey.Input];
                         case eModuleType.SDS:
-                            return Module.Fields["FK20007"].FieldElements[1][eFieldValueKey.DataInput];
+                            return Module.Fields["FK20007"].FieldElements[1][eFieldValueKey.Input];
                         case eModuleType.NACRS:
-                            return Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.DataInput];
-                        case eModuleType.OR:
-                            return Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.DataInput];
-                        case eModuleType.Clinic:
-                            return Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.DataInput];
+                            return Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.Input];
+                        case eModuleType.CJRRH:
+                            return Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Input];
+                        case eModuleType.CJRRK:
+                            return Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Input];
                         case eModuleType.VALREFEN:
-                            return Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.DataInput];
+                            return Module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Input];
                         case eModuleType.CCRS:
-                            return Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.DataInput];
+                            return Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.Input];
                         case eModuleType.IRRS:
-                            return Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.DataInput];
+                            return Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.Input];
                         case eModuleType.MHRS:
-                            return Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.DataInput];
+                            return Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.Input];
                         default:
                             // A module type with no case here turns every date field into an empty
                             // string.
@@ -237,17 +237,17 @@ namespace LORLANIX.Utility
         /// <param name="fieldElement"></param>
         private void CheckLookUpValue(IFieldElement fieldElement)
         {
-            if (fieldElement != null && fieldElement.FieldDetail.MainDataType == eMainDataType.LookUp && fieldElement.FieldDetail.FieldLookUp != null && fieldElement.FieldDetail.FieldDataType != eFieldDataType.Combo) //Combo Boxes cannot be Out Of Range
+            if (fieldElement != null && fieldElement.FieldDetail.MainDataType == eMainDataType.LookUp && fieldElement.FieldDetail.FieldLookUp != null && fieldElement.FieldDetail.FieldDataType != eFieldDataType.StandardList) //Combo Boxes cannot be Out Of Range
             {
                 // A value that fails the lookup check is replaced with "0" and logged with the
                 // record key. The copy goes on, and the failure is not reported back through
                 // Execute's result.
                 if (fieldElement.FieldDetail.FieldLookUp.Check(fieldElement) == false)
                 {
-                    fieldElement[eFieldValueKey.DataInput] = "0";
+                    fieldElement[eFieldValueKey.Input] = "0";
                     // The message includes the element's AutoCode value and the target record key,
                     // so the rejected field can be found later.
-                    Log.Error($"Failed to auto-code the look up value for ({fieldElement.FieldDetail.CIHI_Header} : {fieldElement[eFieldValueKey.AutoCode]}) because it failed the validity check. Record ID: {Module.ModuleDataAccess.RecordKey.ToString()}.");
+                    Log.Error($"Failed to auto-code the look up value for ({fieldElement.FieldDetail.CIHI_Header} : {fieldElement[eFieldValueKey.System]}) because it failed the validity check. Record ID: {Module.ModuleDataAccess.RecordKey.ToString()}.");
                 }
             }
         }
@@ -265,13 +265,13 @@ namespace LORLANIX.Utility
             {
                 return false;
             }
-            if (field.FieldDetail.AccessLevel == eAccessLevel.OutOfScope)
+            if (field.FieldDetail.AccessLevel == eAccessLevel.None)
             {
                 return false;
             }
             // Data groups hold no value of their own and are skipped. Their member fields are
             // checked one by one.
-            if (field.FieldDetail.MainDataType == eMainDataType.DataGroup)
+            if (field.FieldDetail.MainDataType == eMainDataType.None)
             {
                 return false;
             }
@@ -1151,7 +1151,7 @@ namespace LORLANIX.Utility
                 case "FK700203":
                 case "FK700204":
                     // If hitting for IRRS, need to avoid copy of these two fields from DAD to IRRS during Autocode because both using the same field ids
-                    if(Module.ModuleElement.ModuleID == eModuleID.DAD)
+                    if(Module.ModuleElement.ModuleID == eModuleID.CurrentDAD)
                     {
                         return false;
                     }

@@ -66,7 +66,7 @@ namespace LORLANIX.Utility
       sb.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
       sb.Append(SQLClause(moduleType, careType, instNumber, dateFrom, dateTo));
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextAdHocQuery, sb.ToString());
     }
 
     private static ICommand ListSQL(eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo)
@@ -81,7 +81,7 @@ namespace LORLANIX.Utility
 
       sb.Append(SQLClause(moduleType, careType, instNumber, dateFrom, dateTo));
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextAdHocQuery, sb.ToString());
     }
 
     private static string SQLClause(eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo)
@@ -178,7 +178,7 @@ namespace LORLANIX.Utility
       sb.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
       sb.Append(SQLClause(fileSettings, module));
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextAdHocQuery, sb.ToString());
     }
 
     private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
@@ -190,7 +190,7 @@ namespace LORLANIX.Utility
 
       sb.Append(SQLClause(fileSettings, module));
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextAdHocQuery, sb.ToString());
     }
 
     private static string SQLClause(IFileSettings fileSettings, IModule module)

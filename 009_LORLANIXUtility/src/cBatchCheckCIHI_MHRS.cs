@@ -52,7 +52,7 @@ namespace LORLANIX.Utility
             StringBuilder str = new StringBuilder();
             str.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
             str.Append(SQLClause(fileSettings, module));
-            return new cCommand(eCommandType.Text, str.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, str.ToString(), "");
         }
 
         private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
@@ -61,7 +61,7 @@ namespace LORLANIX.Utility
             str.Append(" select isnull(a.UserName, '') + ': ' + isnull(p.UserDescription, '') as [User], (case when State = 3 then 'Edit' else 'Read' end) as [State] ");
             str.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             str.Append(SQLClause(fileSettings, module));
-            return new cCommand(eCommandType.Text, str.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, str.ToString(), "");
         }
 
         private static string SQLClause(IFileSettings fileSettings, IModule module)

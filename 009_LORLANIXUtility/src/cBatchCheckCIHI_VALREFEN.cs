@@ -80,7 +80,7 @@ namespace LORLANIX.Utility
             strSQL.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
             strSQL.Append(SQLClause(fileSettings, module));
 
-            return new cCommand(eCommandType.eText, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace LORLANIX.Utility
             strSQL.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             strSQL.Append(SQLClause(fileSettings, module));
             
-            return new cCommand(eCommandType.eText, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
 
         /// <summary>

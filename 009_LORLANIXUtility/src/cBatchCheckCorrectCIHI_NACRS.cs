@@ -68,7 +68,7 @@ namespace LORLANIX.Utility
             // read uncommitted data, so a lock taken or released mid-query may or may not be seen.
             sql.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
@@ -83,7 +83,7 @@ namespace LORLANIX.Utility
             // the list can be shorter than Check implies.
             sql.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace LORLANIX.Utility
             StringBuilder sql = new StringBuilder();
             sql.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
@@ -212,7 +212,7 @@ namespace LORLANIX.Utility
             sql.Append(" select isnull(a.UserName, '') + ': ' + isnull(p.UserDescription, '') as [User], (case when State = 3 then 'Edit' else 'Read' end) as [State] ");
             sql.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static string SQLClause(IFileSettings fileSettings, IModule module)
@@ -308,7 +308,7 @@ namespace LORLANIX.Utility
             StringBuilder sql = new StringBuilder();
             sql.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
@@ -317,7 +317,7 @@ namespace LORLANIX.Utility
             sql.Append(" select isnull(a.UserName, '') + ': ' + isnull(p.UserDescription, '') as [User], (case when State = 3 then 'Edit' else 'Read' end) as [State] ");
             sql.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static string SQLClause(IFileSettings fileSettings, IModule module)

@@ -55,7 +55,7 @@ namespace LORLANIX.Utility
             StringBuilder sql = new StringBuilder();
             sql.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
@@ -68,7 +68,7 @@ namespace LORLANIX.Utility
             // counted by Check.
             sql.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace LORLANIX.Utility
             StringBuilder sql = new StringBuilder();
             sql.Append("select l.[State] from [dbo].[LOCK_Record] l with (nolock) ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static ICommand ListSQL(IFileSettings fileSettings, IModule module)
@@ -163,7 +163,7 @@ namespace LORLANIX.Utility
             sql.Append(" select isnull(a.UserName, '') + ': ' + isnull(p.UserDescription, '') as [User], (case when State = 3 then 'Edit' else 'Read' end) as [State] ");
             sql.Append(" from [dbo].[LOCK_Record] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             sql.Append(SQLClause(fileSettings, module));
-            return new LORLANIX.DataAccess.cCommand(eCommandType.SQL, sql.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         private static string SQLClause(IFileSettings fileSettings, IModule module)

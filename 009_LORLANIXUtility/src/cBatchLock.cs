@@ -100,18 +100,18 @@ namespace LORLANIX.Utility
 
         private static ICommand ClearSQL(long userID)
         {
-            ICommand cmd = new cCommand();
+            ICommand cmd = new cCommand(eCommandType.TextStatement, "");
             // The id column is sent as Int32 although the id is a long, so ids above int.MaxValue
             // will not fit the parameter.
-            cmd.CommandSQL = "delete LOCK_Batch where [UserID] = @userID";
+            cmd.CommandText = "delete LOCK_Batch where [UserID] = @userID";
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             return cmd;
         }
 
         private static ICommand DeleteSQL(long userID, eModuleType moduleType, string careType, long institutionNumber, string dateFrom, string dateTo)
         {
-            ICommand cmd = new cCommand();
-            cmd.CommandSQL = "delete LOCK_Batch where [UserID] = @userID and [AppType] = @moduleType and [CareType] = @careType and [InstitutionNumber] = @institution and [DateFrom] = @dateFrom and [DateTo] = @dateTo ";
+            ICommand cmd = new cCommand(eCommandType.TextStatement, "");
+            cmd.CommandText = "delete LOCK_Batch where [UserID] = @userID and [AppType] = @moduleType and [CareType] = @careType and [InstitutionNumber] = @institution and [DateFrom] = @dateFrom and [DateTo] = @dateTo ";
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)moduleType));
             cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, careType));
@@ -129,8 +129,8 @@ namespace LORLANIX.Utility
             sbSQL.Append(" insert into LOCK_Batch ([UserID],[AppType],[CareType],[InstitutionNumber],[DateFrom],[DateTo]) ");
             sbSQL.Append(" values (@userID, @moduleType, @careType, @institution, @dateFrom, @dateTo) ");
 
-            ICommand cmd = new cCommand();
-            cmd.CommandSQL = sbSQL.ToString();
+            ICommand cmd = new cCommand(eCommandType.TextStatement, "");
+            cmd.CommandText = sbSQL.ToString();
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)moduleType));
             cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, careType));
@@ -142,10 +142,10 @@ namespace LORLANIX.Utility
 
         private static ICommand CheckBatchSQL(long userID, eModuleType moduleType, string careType, int instNumber, string dateFrom, string dateTo)
         {
-            ICommand cmd = new cCommand();
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, "");
             // nolock reads uncommitted rows, so a lock being inserted or deleted at the same
             // moment may or may not be seen.
-            cmd.CommandSQL =
+            cmd.CommandText =
                 " select UserID from LOCK_Batch l with (nolock) where l.[UserID] <> @userID and l.[AppType] = @moduleType and l.[CareType] = @careType and l.[InstitutionNumber] = @institution and l.[DateFrom] = @dateFrom and l.[DateTo] = @dateTo ";
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)moduleType));
@@ -229,8 +229,8 @@ namespace LORLANIX.Utility
             sbSQL.Append(" insert into LOCK_Batch ([UserID],[AppType],[CareType],[SubmitType],[InstitutionNumber],[DateFrom],[DateTo]) ");
             sbSQL.Append(" values (@userID, @moduleType, @careType, @submitType, @institution, @dateFrom, @dateTo) ");
 
-            ICommand cmd = new cCommand();
-            cmd.CommandSQL = sbSQL.ToString();
+            ICommand cmd = new cCommand(eCommandType.TextStatement, "");
+            cmd.CommandText = sbSQL.ToString();
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
             // CareTyp is the setting key's own spelling.
@@ -244,8 +244,8 @@ namespace LORLANIX.Utility
 
         private static ICommand DeleteSQL(IModule module, IFileSettings fileSettings)
         {
-            ICommand cmd = new cCommand();
-            cmd.CommandSQL =
+            ICommand cmd = new cCommand(eCommandType.TextStatement, "");
+            cmd.CommandText =
                 "delete LOCK_Batch where [UserID] = @userID and [AppType] = @moduleType and [CareType] = @careType and [SubmitType] = @submitType and [InstitutionNumber] = @institution and [DateFrom] = @dateFrom and [DateTo] = @dateTo ";
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
@@ -259,10 +259,10 @@ namespace LORLANIX.Utility
 
         private static ICommand CheckBatchSQL(IModule module, IFileSettings fileSettings)
         {
-            ICommand cmd = new cCommand();
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, "");
             // Matches every stored SubmitType, so locks taken for different submit types still
             // clash.
-            cmd.CommandSQL =
+            cmd.CommandText =
                 " select UserID from LOCK_Batch l with (nolock) where l.[AppType] = @moduleType and l.[CareType] = @careType and l.[InstitutionNumber] = @institution and l.[DateFrom] = @dateFrom and l.[DateTo] = @dateTo ";
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
             cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareType]));
@@ -283,8 +283,8 @@ namespace LORLANIX.Utility
             sbSQL.Append(" from [dbo].[LOCK_Batch] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
             sbSQL.Append(" where l.[AppType] = @moduleType and l.[CareType] = @careType and l.[InstitutionNumber] = @institution and l.[DateFrom] = @dateFrom and l.[DateTo] = @dateTo ");
 
-            ICommand cmd = new cCommand();
-            cmd.CommandSQL = sbSQL.ToString();
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, "");
+            cmd.CommandText = sbSQL.ToString();
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
             cmd.Parameters.Include(new cParameter("@careType", DbType.String, 50, fileSettings[eFileSetting.CareType]));
             cmd.Parameters.Include(new cParameter("@institution", DbType.Int32, 0, fileSettings[eFileSetting.InstitutionDisplay]));

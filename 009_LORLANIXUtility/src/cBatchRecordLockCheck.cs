@@ -262,8 +262,8 @@ namespace LORLANIX.Utility
                 sb.Append(" and [CareType] in ('', 'B', 'B-C') ");
             }
 
-            ICommand cmd = new cCommand();
-            cmd.CommandSQL = sb.ToString();
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, "");
+            cmd.CommandText = sb.ToString();
             cmd.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             cmd.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)moduleType));
             cmd.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, institutionNumber));

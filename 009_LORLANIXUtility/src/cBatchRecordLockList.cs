@@ -241,7 +241,7 @@ internal static class cBatchRecordLockList
         sb.Append(" from [dbo].[LOCK_Batch] l with (nolock) left join USER_Profile p with (nolock) on l.UserID = p.RecordID inner join USER_Authenticate a with (nolock) on p.RecordID = a.RecordID ");
         sb.Append(RecordClause(userID, moduleType, careType, submitType, institutionNumber, visitDate));
 
-        cCommand command = new cCommand(eCommandType.SQLParameterStatement, sb.ToString(), "");
+        cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
         // A null visit date is sent as an empty string, which the date range comparison then
         // evaluates as text.
         command.Parameters.Include(new cParameter("@visitDate", DbType.String, 0, visitDate ?? ""));

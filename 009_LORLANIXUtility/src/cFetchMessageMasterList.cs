@@ -19,7 +19,7 @@ namespace LORLANIX.Utility
       private static ICommand Command()
       {
          // Columns must stay in this order: key, module type, message type, number, text.
-         return new cCommand(eCommandType.Query, "select [MessageKey], [AppType], [MessageType], [MessageNumber], [MessageText] from [MSG_MessageList] ");
+         return new cCommand(eCommandType.TextAdHocQuery, "select [MessageKey], [AppType], [MessageType], [MessageNumber], [MessageText] from [MSG_MessageList] ");
       }
    }
 }

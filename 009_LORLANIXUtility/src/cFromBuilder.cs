@@ -82,7 +82,7 @@ namespace LORLANIX.Utility
             {
                // Only extra tables of the Normal type are joined by record key here; Join types
                // carry their own join text, appended later.
-               if (t.ExtraTableType == eExtraTableType.Normal && !list.Contains(t.TableJoinName))
+               if (t.ExtraTableType == eExtraTableType.From && !list.Contains(t.TableJoinName))
                {
                   list.Add(t.TableJoinName);
                }
@@ -101,7 +101,7 @@ namespace LORLANIX.Utility
             // Each lookup field joins its lookup table under an alias of table name plus column
             // name, so two fields using the same lookup table get distinct aliases. Example: table
             // LU_Codes and column Gender give alias LU_CodesGender.
-            if (f.Field.FieldDetail.MainDataType == eMainDataType.LookUp && f.Field.FieldDetail.FieldDataType != eFieldDataType.HealthCAD)
+            if (f.Field.FieldDetail.MainDataType == eMainDataType.LookUp && f.Field.FieldDetail.FieldDataType != eFieldDataType.PHN)
             {
                sb.Append(" LEFT JOIN ");
                sb.Append(f.Field.FieldDetail.FieldLookUp.FieldLookUpLayout.LookUpTableName).Append(" ");

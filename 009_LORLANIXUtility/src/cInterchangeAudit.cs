@@ -46,8 +46,8 @@ public static class cInterchangeAudit
             {
             // Returns false for every invalid input, because a value cannot equal both event types
             // at once.
-            if (hL7Event != HL7EventType.SIU_S12
-            ||  hL7Event != HL7EventType.SIU_S13)
+            if (hL7Event != HL7EventType.S12
+            ||  hL7Event != HL7EventType.S13)
                 return false;
             }
 
@@ -81,7 +81,7 @@ public static class cInterchangeAudit
         sb.Append(user.UserID);
         sb.Append(") ");
         
-        return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     #endregion
     }

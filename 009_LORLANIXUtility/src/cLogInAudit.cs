@@ -69,7 +69,7 @@ public static class cLogInAudit
         // The attempted password itself is never stored, only whether one was supplied.
         string storedPassword = string.IsNullOrEmpty(invalidPassword) ? "" : "********";
 
-        cCommand command = new cCommand(eCommandType.SQLParameterStatement, sb.ToString(), "");
+        cCommand command = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         command.Parameters.Include(new cParameter("@userName", DbType.String, 0, userName ?? ""));
         command.Parameters.Include(new cParameter("@invalidPassword", DbType.String, 0, storedPassword));
         return command;
@@ -82,7 +82,7 @@ public static class cLogInAudit
         sb.Append(AuditID);
         sb.Append("' ");        
 
-        return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
     #endregion

@@ -37,7 +37,7 @@ namespace LORLANIX.Utility
          sb.Append(" insert into [dbo].[MSG_MessageFields] ([MessageID],[BatchKey],[RecordID],[FieldKey],[FieldName],[FieldValue]) ");
          sb.Append(" values (@messageID, @batchKey, @recordID, @fieldKey, @fieldName, @fieldValue) ");
 
-         ICommand selectCommand = new cCommand(eCommandType.NonQuery, sb.ToString());
+         ICommand selectCommand = new cCommand(eCommandType.TextStatement, sb.ToString());
 
          selectCommand.Parameters.Include(new cParameter("@messageID", DbType.Guid, 0, message.MessageID));
          selectCommand.Parameters.Include(new cParameter("@batchKey", DbType.Guid, 0, batchKey));

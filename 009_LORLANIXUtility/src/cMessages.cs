@@ -16,7 +16,7 @@ namespace LORLANIX.Utility
         public event MessagesClosedEventHandler MessagesClosed;
 
         public cMessages()
-            : this(Guid.NewGuid(), eModuleID.Invalid, 0, "")
+            : this(Guid.NewGuid(), eModuleID.None, 0, "")
         {
 
         }

@@ -47,7 +47,7 @@ namespace LORLANIX.Utility
          sb.Append("insert into [dbo].[MSG_Messages] ([MessageID],[BatchKey],[RecordID],[OccurrenceNumber],[MessageType],[MessageKey],[MessageNumber],[MessageText],[RuleNumber],[RuleText]) ");
          sb.Append(" values (@messageID, @batchKey, @recordKey, @occurrenceNumber, @messageType, @messageKey, @messageNumber, @messageText, @ruleNumber, @ruleText) ");
 
-         ICommand selectCommand = new cCommand(eCommandType.NonQuery, sb.ToString());
+         ICommand selectCommand = new cCommand(eCommandType.TextStatement, sb.ToString());
 
          selectCommand.Parameters.Include(new cParameter("@messageID", DbType.Guid, 0, message.MessageID));
          selectCommand.Parameters.Include(new cParameter("@batchKey", DbType.Guid, 0, messages.BatchKey));
@@ -67,7 +67,7 @@ namespace LORLANIX.Utility
 
       private static ICommand DeleteCommand(IMessages messages)
       {
-         cCommand deleteCommand = new cCommand(eCommandType.NonQuery, " delete [dbo].[MSG_Messages] where [RecordID] = @recordKey ");
+         cCommand deleteCommand = new cCommand(eCommandType.TextStatement, " delete [dbo].[MSG_Messages] where [RecordID] = @recordKey ");
 
          deleteCommand.Parameters.Include(new cParameter("@recordKey", DbType.Int32, 0, messages.RecordKey));
 
@@ -76,7 +76,7 @@ namespace LORLANIX.Utility
 
       private static ICommand DeleteFieldsCommand(IMessages messages)
       {
-         cCommand deleteCommand = new cCommand(eCommandType.NonQuery, " delete [MSG_MessageFields] where [RecordID] = @recordKey ");
+         cCommand deleteCommand = new cCommand(eCommandType.TextStatement, " delete [MSG_MessageFields] where [RecordID] = @recordKey ");
 
          deleteCommand.Parameters.Include(new cParameter("@recordKey", DbType.Int32, 0, messages.RecordKey));
 

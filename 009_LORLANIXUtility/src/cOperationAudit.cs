@@ -39,7 +39,7 @@ public static class cOperationAudit
         long userID = user.UserID;
 
         // Template operations by user 7 are recorded under user 3.
-        if (module.ModuleOwner == eModuleOwner.Template 
+        if (module.ModuleOwner == eModuleOwner.AutoCode 
         &&  userID == 7) // Template designer supervisor.
             userID = 3; // Supervisor administrator.
 
@@ -64,7 +64,7 @@ public static class cOperationAudit
         sb.Append((int)operation);
         sb.Append(", GetDate()) ");
 
-        return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     #endregion
     }

@@ -64,17 +64,17 @@ namespace LORLANIX.Utility
 
          switch (field.MainDataType)
          {
-            case eMainDataType.Alphanumeric:
+            case eMainDataType.String:
             case eMainDataType.Date:
-            case eMainDataType.Decimal:
-            case eMainDataType.Numeric:
+            case eMainDataType.Time:
+            case eMainDataType.Number:
                {
                   return field.TableName;
                }
 
             case eMainDataType.LookUp:
                {
-                  if (field.FieldDataType == eFieldDataType.HealthCAD) { return field.TableName; }
+                  if (field.FieldDataType == eFieldDataType.PHN) { return field.TableName; }
 
                   // Lookup fields sort on the aliased lookup join built in the from clause, so
                   // this alias must match that one exactly.
@@ -92,17 +92,17 @@ namespace LORLANIX.Utility
       {
          switch (field.MainDataType)
          {
-            case eMainDataType.Alphanumeric:
+            case eMainDataType.String:
             case eMainDataType.Date:
-            case eMainDataType.Decimal:
-            case eMainDataType.Numeric:
+            case eMainDataType.Time:
+            case eMainDataType.Number:
                {
                   return field.ColumnName;
                }
 
             case eMainDataType.LookUp:
                {
-                  if (field.FieldDataType == eFieldDataType.HealthCAD) { return field.ColumnName; }
+                  if (field.FieldDataType == eFieldDataType.PHN) { return field.ColumnName; }
 
                   // Lookup fields sort by their user code, not by the stored key.
                   return field.FieldLookUp.FieldLookUpLayout.UserCodeColumn;
@@ -123,7 +123,7 @@ namespace LORLANIX.Utility
          // else sorts ascending.
          if (field.MainDataType == eMainDataType.Date) { sortDirection = " desc"; }
 
-         if (interchangeSearch && field.MainDataType == eMainDataType.Decimal) { sortDirection = " desc"; }
+         if (interchangeSearch && field.MainDataType == eMainDataType.Time) { sortDirection = " desc"; }
 
          return sortDirection;
       }

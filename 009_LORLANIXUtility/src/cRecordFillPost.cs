@@ -14,7 +14,7 @@ namespace LORLANIX.Utility
 
             // The indexed result is read but not used, so only the PostFill call itself matters
             // here.
-            var nullResultRequested = module.PostFill()[eOperationElement.moduleFill];
+            var nullResultRequested = module.PostFill()[eOperationElement.IsIdleMode];
         }
 
     }

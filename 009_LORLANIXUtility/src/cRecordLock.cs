@@ -90,11 +90,11 @@ public static class cRecordLock
     /// <returns>Has record lock indicator.</returns>
     public static eRecordState CheckRecord(IModule module)
         {
-        // Print is the result for no lock, including invalid input and an unparsable state.
+        // Idle is the result for no lock, including invalid input and an unparsable state.
         if (module == null 
         || module.CoreController.CoreControlDetail == null
         || module.CoreController.CoreControlDetail.User == null)
-            return eRecordState.Print;
+            return eRecordState.Idle;
 
         DataSet ds = cDataAccess.GetInstance().RetrieveStatement(CheckRecordSQL(module));
         
@@ -102,9 +102,9 @@ public static class cRecordLock
             {
             // Only the first matching row is read when several other users hold locks.
             if (ds == null || ds.Tables[0].Rows.Count == 0)
-                return eRecordState.Print; // Interpreted as no lock.
+                return eRecordState.Idle; // Interpreted as no lock.
 
-            return cCommonMethods.ParseEnum<eRecordState>(ds.Tables[0].Rows[0]["State"].ToString(), eRecordState.Print); // Interpreted as no lock.
+            return cCommonMethods.ParseEnum<eRecordState>(ds.Tables[0].Rows[0]["State"].ToString(), eRecordState.Idle); // Interpreted as no lock.
             }
         }
 
@@ -151,7 +151,7 @@ public static class cRecordLock
         if (moduleType == eModuleType.None)
             return false;
 
-        IBatchCheck iBatchCheck = new cBatchCheck();
+        cBatchCheck iBatchCheck = new cBatchCheck();
         return iBatchCheck.Check(moduleType, careType, instNumber, dateFrom, dateTo);            
         }
 
@@ -176,7 +176,7 @@ public static class cRecordLock
 
     private static ICommand ClearSQL(long userID)
         {
-        cCommand command = new cCommand(eCommandType.SQLParameterStatement, "delete [dbo].[LOCK_Record] where [UserID] = @userID ", "");
+        cCommand command = new cCommand(eCommandType.TextStatement, "delete [dbo].[LOCK_Record] where [UserID] = @userID ", "");
         // The user id is sent as a 32-bit integer, even though the property is a long.
         command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
         return command;
@@ -189,7 +189,7 @@ public static class cRecordLock
     /// <returns></returns>
     private static ICommand InsertSQL(IModule module)
         {
-        cCommand command = new cCommand(eCommandType.SQLParameterStatement, "insert into [dbo].[LOCK_Record] ([UserID],[AppType],[RecordID],[State]) values (@userID, @appType, @recordID, @state) ", "");
+        cCommand command = new cCommand(eCommandType.TextStatement, "insert into [dbo].[LOCK_Record] ([UserID],[AppType],[RecordID],[State]) values (@userID, @appType, @recordID, @state) ", "");
         command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
         command.Parameters.Include(new cParameter("@appType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
         command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
@@ -204,7 +204,7 @@ public static class cRecordLock
     /// <returns></returns>
     private static ICommand DeleteSQL(IModule module)
         {
-        cCommand command = new cCommand(eCommandType.SQLParameterStatement, "delete [dbo].[LOCK_Record] where [UserID] = @userID and [AppType] = @appType and [RecordID] = @recordID ", "");
+        cCommand command = new cCommand(eCommandType.TextStatement, "delete [dbo].[LOCK_Record] where [UserID] = @userID and [AppType] = @appType and [RecordID] = @recordID ", "");
         command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
         command.Parameters.Include(new cParameter("@appType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
         command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
@@ -220,7 +220,7 @@ public static class cRecordLock
         {
         // Only locks held by other users are returned, so the current user's own lock never blocks
         // them.
-        cCommand command = new cCommand(eCommandType.SQLParameterStatement, "select [State] from [dbo].[LOCK_Record] with (nolock) where [UserID] <> @userID and [AppType] = @appType and [RecordID] = @recordID ", "");
+        cCommand command = new cCommand(eCommandType.ParameterizedQuery, "select [State] from [dbo].[LOCK_Record] with (nolock) where [UserID] <> @userID and [AppType] = @appType and [RecordID] = @recordID ", "");
         command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
         command.Parameters.Include(new cParameter("@appType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
         command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
@@ -244,7 +244,7 @@ public static class cRecordLock
         sb.Append(" left join USER_Profile p with (nolock) on p.RecordID = a.RecordID ");
         sb.Append(" where l.[UserID] <> @userID and l.[AppType] = @appType and l.[RecordID] = @recordID ");
 
-        cCommand command = new cCommand(eCommandType.SQLParameterStatement, sb.ToString(), "");
+        cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
         command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, module.CoreController.CoreControlDetail.User.UserID));
         command.Parameters.Include(new cParameter("@appType", DbType.Int32, 0, (int)module.ModuleElement.ModuleType));
         command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));

@@ -57,7 +57,7 @@ namespace LORLANIX.Utility
 			// Must run first so the search row's ID exists before record rows reference it.
 			long auditID = BuildAuditSearch();
 
-			if (cCommonMethods.ParseBoolean(RecordSearchElements.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AuditSearchResults)))
+			if (cCommonMethods.ParseBoolean(RecordSearchElements.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EnableSearchAudit)))
 			{
 				BuildAuditSearchRecord(auditID);
 			}
@@ -65,7 +65,7 @@ namespace LORLANIX.Utility
 
 		private ICommand BuildQuery()
 		{
-			ICommand command = new cCommand(eCommandType.Text);
+			ICommand command = new cCommand(eCommandType.ParameterizedQuery, "");
 
 			StringBuilder commandText = new StringBuilder();
 
@@ -127,7 +127,7 @@ namespace LORLANIX.Utility
 			stringBuilder.Append(cCommonMethods.FormatVarchar(cCommonMethods.Left(command.CommandText, 8000)));
 			stringBuilder.Append(") ");
 
-			ICommand command2 = new cCommand(eCommandType.Text, stringBuilder.ToString());
+			ICommand command2 = new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
 			cDataAccess.GetInstance().ExecuteStatement(command2);
 
 			return lngAuditID;
@@ -136,7 +136,7 @@ namespace LORLANIX.Utility
 		private void BuildAuditSearchRecord(long auditID)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			ICommand command = new cCommand(eCommandType.Text);
+			ICommand command = new cCommand(eCommandType.ParameterizedQuery, "");
 
 			// Reuses the search's FROM and WHERE to insert every matching key, with no TOP limit,
 			// so all matches are logged rather than the first 999.

@@ -79,9 +79,9 @@ namespace LORLANIX.Utility
 		/// </summary>
 		private static bool IsChartNumber(IField field)
 		{
-			return field.FieldDetail.FieldDataType == eFieldDataType.ChartNumber ||
-					field.FieldDetail.FieldDataType == eFieldDataType.ChartNumberNoCheckDigit ||
-					field.FieldDetail.FieldDataType == eFieldDataType.InternalChartNumber;
+			return field.FieldDetail.FieldDataType == eFieldDataType.ChartText ||
+					field.FieldDetail.FieldDataType == eFieldDataType.ChartText ||
+					field.FieldDetail.FieldDataType == eFieldDataType.ChartLink;
 		}
 	}
 }

@@ -104,7 +104,7 @@ namespace LORLANIX.Utility
 				sbSelectStatement.Append(", ");
 
 				//check for sensitivity level select block
-				if (RecordSearchElements.ModuleType != eModuleType.LDAS)
+				if (RecordSearchElements.ModuleType != eModuleType.LOC)
 				{
 					sbSelectStatement.Append(cSensitiveLevel.BuildSelect(RecordSearchElements));
 				}
@@ -112,7 +112,7 @@ namespace LORLANIX.Utility
 				foreach (cSearchField searchField in RecordSearchElements.SearchFields)
 				{
 					// Hidden columns still filter through the where builder but are left out here.
-					if (searchField.ShowInResults != eShowInResults.HideColumn)
+					if (searchField.ShowInResults != eShowInResults.No)
 					{
 						sbSelectStatement.Append(BuildFieldSelect(searchField.Field));
 					}
@@ -157,8 +157,8 @@ namespace LORLANIX.Utility
 
 				switch (field.FieldDetail.MainDataType)
 				{
-					case eMainDataType.Integer:
-					case eMainDataType.DecimalNumber:
+					case eMainDataType.Number:
+					case eMainDataType.String:
 						//select field.columnName, 
 						fieldSelect.Append(field.FieldDetail.TableName);
 						fieldSelect.Append(".");
@@ -209,7 +209,7 @@ namespace LORLANIX.Utility
 						break;
 
 					case eMainDataType.LookUp:
-						if (field.FieldDetail.FieldDataType == eFieldDataType.UserCodeJoinOnUserCode)
+						if (field.FieldDetail.FieldDataType == eFieldDataType.PHN)
 						{
 							//userCode in the data entryform
 							fieldSelect.Append(field.FieldDetail.TableName);

@@ -24,7 +24,7 @@ namespace LORLANIX.Utility
 				return "";
 			}
 
-			if (recordSearchElements.ModuleType == eModuleType.LDAS)
+			if (recordSearchElements.ModuleType == eModuleType.LOC)
 			{
 				return "";
 			}
@@ -79,11 +79,11 @@ namespace LORLANIX.Utility
 					query.Append(" LEFT JOIN MHRS_Abstract sv with (nolock) ON VH_Record.RecordID = sv.RecordID ");
 					query.Append(" LEFT JOIN LU_LookUps sl with (nolock) ON sv.SensitivityLevel = sl.RecordID ");
 					break;
-				case eModuleType.ED:
-				case eModuleType.ESAS:
-				case eModuleType.HAIC:
-				case eModuleType.OutbreakManagement:
-				case eModuleType.ProgramMonitoring:
+				case eModuleType.CJRRH:
+				case eModuleType.CJRRK:
+				case eModuleType.ZENVAFEN:
+				case eModuleType.OCAN:
+				case eModuleType.VHIST:
 					// These modules keep sensitivity on the patient record, reached through the
 					// visit's PatientID.
 					query.Append(" LEFT JOIN CPI_Record sv with (nolock) ON VH_Record.PatientID = sv.RecordID ");

@@ -42,7 +42,7 @@ namespace LORLANIX.Utility
       {
         // An empty or missing result is an error, not an empty resource set.
         if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
-          throw new WinRecsException(eWinRecsExceptionType.InfoMsg, "Could not find record to load string resource");
+          throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record to load string resource");
         
         stringResourceList = new Dictionary<string, string>();
 
@@ -67,7 +67,7 @@ namespace LORLANIX.Utility
 
     private string GetStringResource(int key)
     {
-      string languageID = Profile.GetProfileElement(eProfileElement.LanguageID);
+      string languageID = Profile.GetProfileElement(eProfileElement.LanguageCode);
       // A profile with no language falls back to language 1.
       if (languageID.Length == 0)
         languageID = "1";

@@ -21,7 +21,7 @@ namespace LORLANIX.Utility
       // lookup.
       sb.Append("select [LanguageID],[RecordID],[StringValue] from [dbo].[W3_StringResource] with (nolock) ");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextAdHocQuery, sb.ToString());
     }
   }
 }

@@ -53,7 +53,7 @@ namespace LORLANIX.Utility
       // Sorts each user's logins newest first, grouped by user.
       sb.Append(" order by UserID, LogInTime desc ");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextAdHocQuery, sb.ToString());
     }
 
     private ICommand CheckSQL()
@@ -61,7 +61,7 @@ namespace LORLANIX.Utility
       StringBuilder sb = new StringBuilder();
       sb.Append("select [LogID] from TRAC_CurrentLogIn with (nolock) where [LogID] = '"); sb.Append(LogID); sb.Append("' ");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextAdHocQuery, sb.ToString());
     }
 
     private ICommand InsertSQL(IUser user)
@@ -69,7 +69,7 @@ namespace LORLANIX.Utility
       StringBuilder sb = new StringBuilder();
       sb.Append("insert into TRAC_CurrentLogIn ([LogID],[UserID],[LogInTime]) values ('"); sb.Append(LogID); sb.Append("',"); sb.Append(user.UserID); sb.Append(", GetDate()) ");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextStatement, sb.ToString());
     }
 
     private ICommand DeleteSQL()
@@ -81,7 +81,7 @@ namespace LORLANIX.Utility
       sb.Append("delete TRAC_CurrentLogIn where [LogID] = '"); sb.Append(LogID); sb.Append("'");
       sb.Append($"delete [dbo].[HDIU_Lock] where [LogID] = '{LogID.ToString()}'");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextStatement, sb.ToString());
     }
 
     private ICommand ClearSQL(long userID)
@@ -93,7 +93,7 @@ namespace LORLANIX.Utility
       sb.AppendLine($" and [LogID] <> '{LogID}'");
       sb.Append($"delete [dbo].[HDIU_Lock] where [Coder] = {userID.ToString()} and [LogID] <> '{LogID.ToString()}'");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextStatement, sb.ToString());
     }
 
     private ICommand ClearSQL()
@@ -104,7 +104,7 @@ namespace LORLANIX.Utility
       sb.Append("delete TRAC_CurrentLogIn where [LogID] <> '"); sb.Append(LogID); sb.Append("'");
       sb.Append($"delete [dbo].[HDIU_Lock] where [LogID] <> '{LogID.ToString()}'");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextStatement, sb.ToString());
     }
 
     private ICommand ClearRecordLockSQL()
@@ -115,7 +115,7 @@ namespace LORLANIX.Utility
       // session's user keeps locks.
       sb.Append("delete[dbo].[LOCK_Record] where UserID not in (select UserID from TRAC_CurrentLogIn l where l.[LogID] = '"); sb.Append(LogID); sb.Append("')");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextStatement, sb.ToString());
     }
 
     private ICommand ClearBatchLockSQL()
@@ -124,7 +124,7 @@ namespace LORLANIX.Utility
 
       sb.Append("delete[dbo].[LOCK_Batch] where UserID not in (select UserID from TRAC_CurrentLogIn l where l.[LogID] = '"); sb.Append(LogID); sb.Append("')");
 
-      return new cCommand(eCommandType.SQLStatement, sb.ToString());
+      return new cCommand(eCommandType.TextStatement, sb.ToString());
     }
     #endregion Factory
 
@@ -138,7 +138,7 @@ namespace LORLANIX.Utility
       using (dataSet)
       {
         // A missing result is fatal here, unlike an empty one, which means not logged in.
-        if (dataSet == null) throw new WinRecsException(eWinRecsExceptionType.FatalDatabase, "Could not check log in count");
+        if (dataSet == null) throw new WinRecsException(eWinRecsExceptionType.NULL_DATA_SET, "Could not check log in count");
         if (dataSet.Tables[0].Rows.Count > 0) return true;
       }
       return false;

@@ -112,7 +112,7 @@ namespace LORLANIX.Utility
             where.Append(BuildChartPrefixQuery(command));
 
             // cater for no sensitivity level in procedures
-            if (RecordSearchElements.ModuleType != eModule.Procedure)
+            if (RecordSearchElements.ModuleType != eModuleType.LOC)
             {
                 where.Append(cSensitiveLevel.BuildWhere(command, CoreControlDetail, RecordSearchElements));
             }
@@ -220,17 +220,17 @@ namespace LORLANIX.Utility
             
             switch (searchField.Field.FieldDetail.MainDataType)
             {
-                case eMainDataType.NumericField:
+                case eMainDataType.Number:
                     return BuildNumericClause(command, fieldName, searchField);
-                case eMainDataType.StringField:
+                case eMainDataType.String:
                     return BuildStringClause(command, fieldName, searchField);
-                case eMainDataType.DateField:
+                case eMainDataType.Date:
                     return BuildDateClause(command, fieldName, searchField);
                 case eMainDataType.Time:
                     return BuildTimeClause(command, fieldName, searchField);
-                case eMainDataType.LookUpField:
+                case eMainDataType.LookUp:
                     // postal codes are just string fields
-                    if (searchField.Field.FieldDetail.FieldDataType == eFieldDataType.PostCode)
+                    if (searchField.Field.FieldDetail.FieldDataType == eFieldDataType.PostalCode)
                     {
                         return BuildPostalCodeClause(command, fieldName, searchField);
                     }
@@ -246,7 +246,7 @@ namespace LORLANIX.Utility
         private string BuildNumericClause(ICommand command, string paramName, cSearchField searchField)
         {
             // DLLName fields are marked numeric but hold text, so they are searched as strings.
-            if (searchField.Field.FieldDetail.FieldDataType == eFieldDataType.DLLName)
+            if (searchField.Field.FieldDetail.FieldDataType == eFieldDataType.VarChar)
             {
                 return BuildStringClause(command, paramName, searchField);
             }
@@ -256,7 +256,7 @@ namespace LORLANIX.Utility
             clause.Append(GetNumericFieldNameClause(searchField));
 
             // FloatNumber is bound as Double. All other numeric types are bound as Int64.
-            if (searchField.Field.FieldDetail.FieldDataType == eFieldDataType.FloatNumber)
+            if (searchField.Field.FieldDetail.FieldDataType == eFieldDataType.Decimal)
             {
                 clause.Append(GetDoubleCriteria(command, paramName, searchField));
             }
@@ -401,9 +401,9 @@ namespace LORLANIX.Utility
 
                     // also do description for non specific field types
                     if (
-                            searchField.Field.FieldDetail.FieldDataType != eFieldDataType.DLLName
-                            && searchField.Field.FieldDetail.FieldDataType != eFieldDataType.ConvertedField
-                            && searchField.Field.FieldDetail.FieldDataType != eFieldDataType.ModuleNameField
+                            searchField.Field.FieldDetail.FieldDataType != eFieldDataType.VarChar
+                            && searchField.Field.FieldDetail.FieldDataType != eFieldDataType.UserProfile
+                            && searchField.Field.FieldDetail.FieldDataType != eFieldDataType.InstitutionProfile
                         )
                     {
                         string userDescriptionParamName = "@" + searchField.Field.FieldDetail.FieldLookUp.FieldLookUpLayout.LookUpTableName + searchField.Field.FieldDetail.ColumnName + "_" + searchField.Field.FieldDetail.FieldLookUp.FieldLookUpLayout.UserDescriptionColumn;

@@ -22,10 +22,7 @@ namespace Grouper.Tests
 
         public CacsGroupingTests()
         {
-            Execute("delete from tGrouper_CACS_Logic where methodology_year = @year and cacs_code = @cacs");
-            Execute("delete from tGrouper_CACS_Age_Category_Assign where methodology_year = @year and age_code = 'Y' and age_num = 40");
-            Execute("delete from tGrouper_CACS_Base_Riw where methodology_year = @year and cacs_code = @cacs");
-            Execute("delete from tGrouper_CACS_CACS where methodology_year = @year and cacs_code = @cacs");
+            Dispose();
             foreach (string row in Rows) Execute(row);
         }
 
@@ -94,8 +91,8 @@ namespace Grouper.Tests
             bool failed = grouper.CalculateCACS();
 
             Assert.False(failed);
-            Assert.Null(grouper.GetCACSValue());
-            Assert.Null(grouper.GetACWValue());
+            Assert.Equal("", grouper.GetCACSValue());
+            Assert.Equal("", grouper.GetACWValue());
         }
     }
 }

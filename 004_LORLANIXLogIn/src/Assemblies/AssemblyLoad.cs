@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Loader;
 
 namespace LORLANIX.LogIn.Assemblies
 {
@@ -31,12 +30,12 @@ namespace LORLANIX.LogIn.Assemblies
                     .GetFiles(EntryPointDllPath)
                     .Where(filename => filename.EndsWith(".dll")))
                 {
-                    AssemblyLoadContext.Default.LoadFromAssemblyPath(s);
+                    Assembly.LoadFrom(s);
                 }
             }
 
             //mainDLL corresponds to the DLL file that has the startup file 
-            Type assemblyObject = AssemblyLoadContext.Default.LoadFromAssemblyPath(path).GetType(AssemblyType);
+            Type assemblyObject = Assembly.LoadFrom(path).GetType(AssemblyType);
             if (assemblyObject == null)
                 throw new Exception("Failed to Load the Entry Point for this ");
 
@@ -45,7 +44,7 @@ namespace LORLANIX.LogIn.Assemblies
 
             method.Invoke(instance, new object[] { args });
 
-            return eUnloadState.ClickOnceInstalled;
+            return eUnloadState.None;
         }
     }
 }

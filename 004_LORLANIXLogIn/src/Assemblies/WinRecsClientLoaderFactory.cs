@@ -49,6 +49,6 @@ public sealed class WinRecsClientLoaderFactory : LoaderFactory
     // folder. For example, "C:\src\LORLANIX.LogIn.Bootstrap\bin" becomes
     // "C:\src\LORLANIX.WinRecs\LORLANIX.WinRecs\bin\Debug\net8.0-windows". Without the marker, the
     // whole directory is kept.
-    return new WinRecsClientStaticLoader(new FileInfo(currentDirectory.Split("LORLANIX.LogIn.Bootstrap")[0] + @"LORLANIX.WinRecs\LORLANIX.WinRecs\bin\Debug\" + "net8.0-windows"));
+    return new WinRecsClientStaticLoader(new FileInfo(currentDirectory.Split(new[] { "LORLANIX.LogIn.Bootstrap" }, StringSplitOptions.None)[0] + @"LORLANIX.WinRecs\LORLANIX.WinRecs\bin\Debug\" + "net8.0-windows"));
   }
 }

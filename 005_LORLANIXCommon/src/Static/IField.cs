@@ -29,12 +29,12 @@ namespace LORLANIX.Common.Static
         /// </summary>
         public static string GetOriginal(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_VL00);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Original);
         }
 
         public static void SetOriginal(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_VL00, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Original, value);
         }
 
         public static void SetOriginal(this IField field, string value)
@@ -44,12 +44,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetBuffer(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_VL02);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Buffer);
         }
 
         public static void SetBuffer(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_VL02, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Buffer, value);
         }
 
         public static void SetBuffer(this IField field, string value)
@@ -59,12 +59,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetSystem(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_EX);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.System);
         }
 
         public static void SetSystem(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_EX, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.System, value);
         }
 
         public static void SetSystem(this IField field, string value)
@@ -74,12 +74,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetNoRule(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_NR);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.NoRule);
         }
 
         public static void SetNoRule(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_NR, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.NoRule, value);
         }
 
         public static void SetNoRule(this IField field, string value)
@@ -89,12 +89,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetInterfaceIn(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_INTVL);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.InterfaceIn);
         }
 
         public static void SetInterfaceIn(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_INTVL, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.InterfaceIn, value);
         }
 
         public static void SetInterfaceIn(this IField field, string value)
@@ -108,12 +108,12 @@ namespace LORLANIX.Common.Static
         public static string GetInterfaceOut(this IField field, int occurrenceNumber = 1)
         {
             if (field == null) return null;
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_INTOUTVL);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.InterfaceOut);
         }
 
         public static void SetInterfaceOut(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_INTOUTVL, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.InterfaceOut, value);
         }
 
         public static void SetInterfaceOut(this IField field, string value)
@@ -123,12 +123,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetInput(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_PD);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Input);
         }
 
         public static void SetInput(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_PD, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Input, value);
         }
 
         public static void SetInput(this IField field, string value)
@@ -138,12 +138,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetInputSearch(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_PS);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.InputSearch);
         }
 
         public static void SetInputSearch(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_PS, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.InputSearch, value);
         }
 
         public static void SetInputSearch(this IField field, string value)
@@ -153,12 +153,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetEntry(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_EV);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Entry);
         }
 
         public static void SetEntry(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_EV, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Entry, value);
         }
 
         public static void SetEntry(this IField field, string value)
@@ -168,12 +168,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetDisplay(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_DC);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Display);
         }
 
         public static void SetDisplay(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_DC, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Display, value);
         }
 
         public static void SetDisplay(this IField field, string value)
@@ -183,12 +183,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetDescription(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_VD);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Description);
         }
 
         public static void SetDescription(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_VD, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Description, value);
         }
 
         public static void SetDescription(this IField field, string value)
@@ -198,18 +198,18 @@ namespace LORLANIX.Common.Static
 
         public static string GetValidate(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_VF);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Validate);
         }
 
         // Here for convenience 
         public static string GetUserCode(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_DC);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Display);
         }
 
         public static void SetValidate(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_VF, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Validate, value);
         }
 
         public static void SetValidate(this IField field, string value)
@@ -219,12 +219,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetValidDesc(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_SVD);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.ValidDesc);
         }
 
         public static void SetValidDesc(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_SVD, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.ValidDesc, value);
         }
 
         public static void SetValidDesc(this IField field, string value)
@@ -234,12 +234,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetExtra(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_X);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Extra);
         }
 
         public static void SetExtra(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_X, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Extra, value);
         }
 
         public static void SetExtra(this IField field, string value)
@@ -249,12 +249,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetDefault(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_DV);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Default);
         }
 
         public static void SetDefault(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_DV, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Default, value);
         }
 
         public static void SetDefault(this IField field, string value)
@@ -264,12 +264,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetFilter(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_FIL);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Filter);
         }
 
         public static void SetFilter(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_FIL, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Filter, value);
         }
 
         public static void SetFilter(this IField field, string value)
@@ -279,12 +279,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetList(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_LIST);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.List);
         }
 
         public static void SetList(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_LIST, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.List, value);
         }
 
         public static void SetList(this IField field, string value)
@@ -294,12 +294,12 @@ namespace LORLANIX.Common.Static
 
         public static string GetTag(this IField field, int occurrenceNumber = 1)
         {
-            return field.GetValue(occurrenceNumber, eFieldValueKey.F_TV);
+            return field.GetValue(occurrenceNumber, eFieldValueKey.Tag);
         }
 
         public static void SetTag(this IField field, int occurrenceNumber, string value)
         {
-            field.SetValue(occurrenceNumber, eFieldValueKey.F_TV, value);
+            field.SetValue(occurrenceNumber, eFieldValueKey.Tag, value);
         }
 
         public static void SetTag(this IField field, string value)

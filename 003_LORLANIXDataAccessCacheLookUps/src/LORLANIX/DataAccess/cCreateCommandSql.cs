@@ -71,7 +71,7 @@ namespace LORLANIX.DataAccess
             // For value-list parameters every array element becomes a parameter with the same
             // name. Because CreateParameter skips names already present, only the first element is
             // added unless the names differ.
-            if (command.CommandType == eCommandType.QueryWithValueList)
+            if (command.CommandType == eCommandType.ParameterizedQuery)
             {
                 foreach (IParameter parameter in command.Parameters)
                 {

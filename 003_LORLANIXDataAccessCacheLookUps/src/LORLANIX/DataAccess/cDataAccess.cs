@@ -28,7 +28,7 @@ namespace LORLANIX.DataAccess
         {
             if (!IsInitialized)
             {
-                throw Log.Exception(new WinRecsException(eWinRecsExceptionType.DataAccess, "Data access has not been initialized."));
+                throw Log.Exception(new WinRecsException(eWinRecsExceptionType.NO_OBJECT, "Data access has not been initialized."));
             }
 
 
@@ -47,22 +47,22 @@ namespace LORLANIX.DataAccess
             { 
                 if (serverName == null)
                 {
-                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.ArgumentMissing, "Server name may not be null."));
+                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.NULL_VALUE, "Server name may not be null."));
                 }
 
                 if (string.IsNullOrWhiteSpace(serverName))
                 {
-                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.ArgumentBlank, "Server name may not be blank."));
+                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.BLANK_VALUE, "Server name may not be blank."));
                 }
 
                 if (databaseName == null)
                 {
-                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.ArgumentMissing, "Database name may not be null."));
+                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.NULL_VALUE, "Database name may not be null."));
                 }
 
                 if (string.IsNullOrWhiteSpace(databaseName))
                 {
-                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.ArgumentBlank, "Database name may not be blank."));
+                    throw Log.Exception(new WinRecsException(eWinRecsExceptionType.BLANK_VALUE, "Database name may not be blank."));
                 }
 
 

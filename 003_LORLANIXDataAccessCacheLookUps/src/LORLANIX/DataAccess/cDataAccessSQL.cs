@@ -87,11 +87,11 @@ namespace LORLANIX.DataAccess
                 // SQL error is logged unchanged.
                 if (e.Number == 53)
                 {
-                    Log.Exception(new WinRecsException(eWinRecsExceptionType.ErrorConnectingToDatabase, "Server could not be found.", e));
+                    Log.Exception(new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "Server could not be found.", e));
                 }
                 else if (e.Number == 4060)
                 {
-                    Log.Exception(new WinRecsException(eWinRecsExceptionType.ErrorConnectingToDatabase, "Database could not be found.", e));
+                    Log.Exception(new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "Database could not be found.", e));
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace LORLANIX.DataAccess
                 // after the warning is logged, so the first retry reports attempt 0.
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.ExecuteStatement)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.ExecuteStatement)}; retrying attempt number {DeadlockCount}");
                     DeadlockCount++;
                     ExecuteStatement(command);
                 }
@@ -312,7 +312,7 @@ namespace LORLANIX.DataAccess
                         transaction.Rollback();
                         if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                         {
-                            Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.ExecuteStatements)}; retrying attempt number {DeadlockCount}");
+                            Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.ExecuteStatements)}; retrying attempt number {DeadlockCount}");
                             DeadlockCount++;
                             ExecuteStatements(commands);
                         }
@@ -361,7 +361,7 @@ namespace LORLANIX.DataAccess
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
                     DeadlockCount++;
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.RetrieveStatement)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.RetrieveStatement)}; retrying attempt number {DeadlockCount}");
                     // The retry sends the same command again on a new connection.
                     return RetrieveStatement(command);
                 }
@@ -441,7 +441,7 @@ namespace LORLANIX.DataAccess
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
                     DeadlockCount++;
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.RetrieveStatements)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.RetrieveStatements)}; retrying attempt number {DeadlockCount}");
                     return RetrieveStatements(commands);
                 }
 
@@ -486,7 +486,7 @@ namespace LORLANIX.DataAccess
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
                     DeadlockCount++;
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.ExecuteReader)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.ExecuteReader)}; retrying attempt number {DeadlockCount}");
                     // The retry runs the query again from the start. Rows already passed to the
                     // action before the deadlock can be passed again.
                     ExecuteReader(command, action);
@@ -581,7 +581,7 @@ namespace LORLANIX.DataAccess
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
                     DeadlockCount++;
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.ExecuteScalar)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.ExecuteScalar)}; retrying attempt number {DeadlockCount}");
                     return ExecuteScalar(command);
                 }
 
@@ -684,7 +684,7 @@ namespace LORLANIX.DataAccess
                         storedProc.ExecuteNonQuery();
                         if (!long.TryParse(storedProc.Parameters["return_value"].Value.ToString(), out long recordKey))
                         {
-                            throw Log.Exception(new WinRecsException(eWinRecsExceptionType.ErrorConnectingToDatabase, "Invalid return value from stored procedure: " + storedProc.CommandText));
+                            throw Log.Exception(new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "Invalid return value from stored procedure: " + storedProc.CommandText));
                         }
                         return recordKey;
                     }
@@ -732,7 +732,7 @@ namespace LORLANIX.DataAccess
             {
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.ExecuteStatement)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.ExecuteStatement)}; retrying attempt number {DeadlockCount}");
                     DeadlockCount++;
                     // The retry sends the same command object again.
                     ExecuteStatement(command);
@@ -778,7 +778,7 @@ namespace LORLANIX.DataAccess
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
                     DeadlockCount++;
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.RetrieveStatement)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.RetrieveStatement)}; retrying attempt number {DeadlockCount}");
                     return RetrieveStatement(command);
                 }
 
@@ -824,7 +824,7 @@ namespace LORLANIX.DataAccess
                 if (e.Number == 1205 && DeadlockCount < DEAD_LOCK_ATTEMPTS)
                 {
                     DeadlockCount++;
-                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccess.ExecuteScalar)}; retrying attempt number {DeadlockCount}");
+                    Log.Warning($"SQL Deadlock encountered in {nameof(cDataAccess)}.{nameof(cDataAccessSQL.ExecuteScalar)}; retrying attempt number {DeadlockCount}");
                     return ExecuteScalar(command);
                 }
 
