@@ -67,3 +67,61 @@ create table tgrouper_cacs_cacs (
     cacs_code varchar(4) not null,
     cacs_long_e_desc varchar(255)
 );
+
+-- Sign-in (004 LORLANIX.LogIn): the tables its SQL reads and writes.
+-- Readers: LoginElements.Build (USER_Authenticate, USER_Profile, USER_Elements, W3_Elements, USER_RegionLink/REGN_Elements,
+-- USER_HospitalLink/HOSP_Elements), cVersion.CreateInstance (W3_Version), LoginEntryPoint.StartWinRecs (W3_Version.Version).
+-- Writers: cSaveUserPasswordAttempt (PasswordAttempt), cTEMP_UpdateNewUserPassword (UserPasswordNew),
+-- cSaveChangePassword (PasswordAttempt=0, UserPassword, UserPasswordNew if present; USER_Elements FirstPasswordAccess='False'),
+-- LoginElements.ConvertToEncryptNew (USER_Elements NTAuthPassN).
+-- Casts in the code: (int)Rows[0]["RecordID"] and (int)Rows[0]["PasswordAttempt"] -> these must come back as integer (Int32),
+-- also through coalesce(PasswordAttempt, 0). Everything else is read with ToString().
+
+CREATE TABLE user_authenticate (
+    recordid            integer PRIMARY KEY,
+    username            varchar(50) NOT NULL,
+    userpassword        varchar(200),          -- cEncryptionOld.Encrypt(password), base64 text (see note)
+    userpasswordnew     varchar(200),          -- cEncryptionNew.Encrypt(password); written by cTEMP_UpdateNewUserPassword on first good login
+    passwordattempt     integer DEFAULT 0,     -- failed attempts; set to attempts+1 on a wrong password, 0 on success/change
+    passwordchangedays  integer DEFAULT 0,
+    passwordexpirydate  timestamp              -- NULL = never (query then returns '2199/04/01'); read as convert(varchar(20), x, 111)
+);
+
+CREATE TABLE user_profile (
+    recordid   integer PRIMARY KEY,            -- same id as user_authenticate.recordid (inner join)
+    lastname   varchar(50),
+    firstname  varchar(50),
+    validfrom  timestamp,                      -- getdate() must lie between validfrom and validto, else the password counts as expired
+    validto    timestamp
+);
+
+CREATE TABLE user_elements (                   -- per-user key/values: FirstPasswordAccess ('True'/'False'), NTAuth1..9 / NTAuthPass1..9, SkipLoginScreen
+    recordid  integer NOT NULL,
+    keycode   varchar(50) NOT NULL,
+    keyvalue  varchar(1000)
+);
+
+CREATE TABLE w3_elements (                     -- global password rules, read through "if object_id(N'W3_Elements') is null ... else exec sp_executesql N'...'"
+    recordid  integer,
+    keycode   varchar(50) NOT NULL,
+    keyvalue  varchar(1000)
+);
+
+CREATE TABLE user_regionlink   (recordid integer NOT NULL, regionlink integer NOT NULL);
+CREATE TABLE regn_elements     (recordid integer NOT NULL, keycode varchar(50) NOT NULL, keyvalue varchar(1000));
+CREATE TABLE user_hospitallink (recordid integer NOT NULL, hospitallink integer NOT NULL);
+CREATE TABLE hosp_elements     (recordid integer NOT NULL, keycode varchar(50) NOT NULL, keyvalue varchar(1000));
+
+
+-- Password rules (global). Keys read: AllowPasswordAttempts, PasswordMinimumSize, PasswordStartAlpha, PasswordSpecialCharacter,
+-- PasswordNumericCharacter, PasswordAlphaCharacter, PasswordLowerCase, PasswordUpperCase, PasswordSamePrevious,
+-- PasswordSameUserName, PasswordSameFirstName, PasswordSameLastName. Integers as text, booleans 'True'/'False' (cCommonMethods.ParseBoolean).
+INSERT INTO w3_elements (recordid, keycode, keyvalue) VALUES
+ (1,'AllowPasswordAttempts','5'), (2,'PasswordMinimumSize','8'), (3,'PasswordStartAlpha','True'),
+ (4,'PasswordSpecialCharacter','True'), (5,'PasswordNumericCharacter','True'), (6,'PasswordAlphaCharacter','True'),
+ (7,'PasswordLowerCase','True'), (8,'PasswordUpperCase','True'), (9,'PasswordSamePrevious','False'),
+ (10,'PasswordSameUserName','True'), (11,'PasswordSameFirstName','True'), (12,'PasswordSameLastName','True');
+-- One sign-in user. RecordID must not be 1 for the attempt lock-out to apply (InitCheckPasswordAttempts skips userID 1).
+-- Password storage: LoginEntryPoint.LoginForm_Authenticate sets TryPasswordOld = cEncryptionOld.Encrypt(typed) and
+-- TryPasswordNew = cEncryptionNew.Encrypt(typed); cInitCheckAuthenticateUser compares them with UserPassword / UserPasswordNew
+-- (reversible Rijndael/AES with the placeholder keys, base64 text; no hash). ChangePasswordForm saves through cSaveChangePassword.

@@ -38,11 +38,11 @@ namespace LORLANIX.EditsRules
         {
             return new cRuleSet(
                 module: Module,
-                functionFactory: new NACRS_FunctionsFactory(Module),
-                stateFactory: new NACRS_StatesFactory(Module),
-                commandFactory: null,
-                editFactory: new NACRS_EditsFactory(Module),
-                resultsFactory: null,
+                functionsFactory: new NACRS_FunctionsFactory(Module),
+                statesFactory: new NACRS_StatesFactory(Module),
+                statesHoldFactory: null,
+                editsFactory: new NACRS_EditsFactory(Module),
+                editsHoldFactory: null,
                 engineEditCatalog: EngineEditCatalog,
                 field: field
                 );

@@ -12,7 +12,7 @@ namespace LORLANIX.Services.Common
     {
         protected readonly IServiceParameters parameters;
 
-        protected const eDataSource dataSource = eDataSource.LORLANIXMain;
+        protected const eDataSource dataSource = eDataSource.MSSQL;
         protected readonly string environmentName;
 
         protected readonly string server;

@@ -87,7 +87,7 @@ namespace LORLANIX.Services.Common
             if (!Log.IsInitialized)
             {
                 LogLevelType logLevel = GetLogLevel(parameters);
-                ILogTarget? handle = Log.Configuration.AddTarget(LogTargetType.FileWriter, logLevel);
+                ILogTarget? handle = Log.Configuration.AddTarget(LogTargetType.Text, logLevel);
 
                 handle.LogDir = logFolder;
                 handle.Name = name;

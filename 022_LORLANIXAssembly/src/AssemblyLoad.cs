@@ -1,5 +1,4 @@
 using LORLANIX.DynamicLoad.Interfaces;
-using System.Runtime.Loader;
 
 namespace LORLANIX.Assembly;
 
@@ -23,19 +22,18 @@ public class AssemblyLoad : IDynamicLoad
             // Folder, separator and DLL name are joined, so "C:\app" and "X.dll" give
             // "C:\app\X.dll".
             var _path = $@"{_entryPointDllPath}{Path.DirectorySeparatorChar}{_dllName}";
-            var load = new AssemblyLoadContext("AssemblyLoad", false);
-            var entryPoint = load.LoadFromAssemblyPath(_path).GetType(_assemblyType);
+            var entryPoint = System.Reflection.Assembly.LoadFrom(_path).GetType(_assemblyType);
             if (entryPoint == null) throw new Exception($"Failed to Load the Entry Point for this ");
             var instance = Activator.CreateInstance(entryPoint);
             var method = entryPoint.GetMethod("Run");
             // The whole args array is passed as one argument, so Run must take a single object[].
             _ = method?.Invoke(instance, new object[] { args });
-            return eUnloadState.Unloaded;
+            return eUnloadState.None;
         }
         catch
         {
             // Any failure, including a missing type, returns CouldntLoad.
-            return eUnloadState.CouldntLoad;
+            return eUnloadState.Error;
         }
     }
 }

@@ -1,6 +1,6 @@
 using LORLANIX.Assembly.Data;
 using LORLANIX.Assembly.Models;
-using LORLANIX.DynamicLoad;
+using LORLANIX.DataAccess;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Storage;
@@ -53,7 +53,8 @@ public static class AssemblyManager
             db.Database.EnsureCreated();
             // EnsureCreated does nothing to an existing database, so a missing table is created
             // separately.
-            if (!db.Database.SqlQuery<int?>(FormattableStringFactory.Create(TableExists)).SingleOrDefault().HasValue)
+            using var tableExists = db.Database.GetDbConnection().CreateCommand(); tableExists.CommandText = TableExists; db.Database.OpenConnection();
+            if (tableExists.ExecuteScalar() == null)
                 db.Database.GetService<IRelationalDatabaseCreator>().CreateTables();
             // The highest version of this name is taken; First throws when no row has the name,
             // which becomes a failure.
@@ -62,7 +63,9 @@ public static class AssemblyManager
                                     .First().Data;
             using (BinaryWriter writer = new(File.OpenWrite(fullName)))
                 writer.Write(data);
-            ZipFile.ExtractToDirectory(fullName, extractLocation, overwriteFiles: true);
+            using (var archive = ZipFile.OpenRead(fullName))
+                foreach (var entry in archive.Entries.Where(e => e.Name.Length > 0))
+                { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(extractLocation, entry.FullName))); entry.ExtractToFile(Path.Combine(extractLocation, entry.FullName), true); }
             isSuccess = true;
         }
         catch (Exception e)
@@ -95,7 +98,8 @@ public static class AssemblyManager
             ZipFile.CreateFromDirectory(sourceDirectory, fullName);
             using AssemblyDbContext db = new(Options);
             db.Database.EnsureCreated();
-            if (!db.Database.SqlQuery<int?>(FormattableStringFactory.Create(TableExists)).SingleOrDefault().HasValue)
+            using var tableExists = db.Database.GetDbConnection().CreateCommand(); tableExists.CommandText = TableExists; db.Database.OpenConnection();
+            if (tableExists.ExecuteScalar() == null)
                 db.Database.GetService<IRelationalDatabaseCreator>().CreateTables();
             // The version comes from the first W3_Version row; an empty table makes First throw.
             var version = db.W3_Versions.First().Version;

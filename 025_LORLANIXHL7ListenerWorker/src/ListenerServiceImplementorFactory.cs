@@ -25,7 +25,7 @@ namespace LORLANIX.HL7.ListenerWorker {
     }
 
     public override IWorkerInitializer CreateInitializer( ILogger log ) {
-      return new ListenerInitializer( eDataSource.SQLSERVER, this.server, this.database, log );
+      return new ListenerInitializer( eDataSource.MSSQL, this.server, this.database, log );
     }
 
     public override IWorkerRunner CreateRunner( IWorkerInitializer initializer ) {

@@ -1,10 +1,9 @@
-using LORLANIX.DynamicLoad;
+using LORLANIX.ClassInterfaces;
 using LORLANIX.HL7;
 using LORLANIX.Maintenance.Data;
 using LORLANIX.Maintenance.Models;
 using LORLANIX.Results;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.IdentityModel.Tokens;
 
 namespace LORLANIX.Maintenance;
 
@@ -283,7 +282,7 @@ public class ProviderMaintenanceService
                 };
                 // An empty interface code skips the interchange step, and the provider is kept
                 // without one.
-                if (!InterfaceIn.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(InterfaceIn))
                 {
                     // Update Provider Interchange.
                     var interchangeExists = db.ProviderInterchanges
@@ -322,7 +321,7 @@ public class ProviderMaintenanceService
 
 
                 //Step 3: Upsert Offered Services
-                if (!ProviderServiceOccurrenceOne.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(ProviderServiceOccurrenceOne))
                 {
                     //Get the provider service record Id based on the service interchange code
                     var serviceExists = db.ServiceInterchanges
@@ -476,7 +475,7 @@ public class ProviderMaintenanceService
                 }
 
                 // Same steps as the first service block, using the second service group.
-                if (!ProviderServiceOccurrenceTwo.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(ProviderServiceOccurrenceTwo))
                 {
                     //Get the provider service record Id based on the service interchange code
                     var interchangeOccTwoExists = db.ServiceInterchanges
@@ -601,7 +600,7 @@ public class ProviderMaintenanceService
                 }
 
                 // Same steps as the first service block, using the third service group.
-                if (!ProviderServiceOccurrenceThree.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(ProviderServiceOccurrenceThree))
                 {
                     //Get the provider service record Id based on the service interchange code
                     var interchangeOccThreeExists = db.ServiceInterchanges
@@ -727,7 +726,7 @@ public class ProviderMaintenanceService
                 }
 
                 // Same steps as the first service block, using the fourth service group.
-                if (!ProviderServiceOccurrenceFour.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(ProviderServiceOccurrenceFour))
                 {
                     //Get the provider service record Id based on the service interchange code
                     var interchangeOccFourExists = db.ServiceInterchanges
@@ -851,7 +850,7 @@ public class ProviderMaintenanceService
                 }
 
                 // Same steps as the first service block, using the fifth service group.
-                if (!ProviderServiceOccurrenceFive.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(ProviderServiceOccurrenceFive))
                 {
                     //Get the provider service record Id based on the service interchange code
                     var interchangeOccFiveExists = db.ServiceInterchanges

@@ -4,15 +4,16 @@
 using System.Data.Common;
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore.Diagnostics;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Infrastructure;
 
 namespace Microsoft.EntityFrameworkCore
 {
     public static class SqlServerDbContextOptionsExtensions
     {
-        public static DbContextOptionsBuilder UseSqlServer(this DbContextOptionsBuilder optionsBuilder, string connectionString, Action<object> sqlServerOptionsAction = null) =>
-            optionsBuilder.UseNpgsql(SqlServerSettings.ToNpgsql(connectionString)).AddInterceptors(new TSqlCommandInterceptor());
+        public static DbContextOptionsBuilder UseSqlServer(this DbContextOptionsBuilder optionsBuilder, string connectionString, Action<NpgsqlDbContextOptionsBuilder> sqlServerOptionsAction = null) =>
+            optionsBuilder.UseNpgsql(SqlServerSettings.ToNpgsql(connectionString), sqlServerOptionsAction).AddInterceptors(new TSqlCommandInterceptor());
 
-        public static DbContextOptionsBuilder<TContext> UseSqlServer<TContext>(this DbContextOptionsBuilder<TContext> optionsBuilder, string connectionString, Action<object> sqlServerOptionsAction = null)
+        public static DbContextOptionsBuilder<TContext> UseSqlServer<TContext>(this DbContextOptionsBuilder<TContext> optionsBuilder, string connectionString, Action<NpgsqlDbContextOptionsBuilder> sqlServerOptionsAction = null)
             where TContext : DbContext =>
             (DbContextOptionsBuilder<TContext>)UseSqlServer((DbContextOptionsBuilder)optionsBuilder, connectionString, sqlServerOptionsAction);
     }

@@ -35,11 +35,11 @@ public class DatabaseTests
         insert.Parameters.Include(new cParameter("@num", DbType.Int32, 0, "7"));
         cDataAccess.GetInstance().ExecuteStatement(insert);
 
-        var select = new cCommand(eCommandType.TextAdHocQuery, "select [Code], [Note], [Num] from dbo.[T_DataAccessTest] with (nolock) where [RecordID] = @key", "Rows");
+        var select = new cCommand(eCommandType.TextAdHocQuery, "select [Code], [Note], [Num] from dbo.[T_DataAccessTest] with (nolock) where [RecordID] = @key");
         select.Parameters.Include(new cParameter("@key", DbType.Int64, 0, key));
         DataSet ds = cDataAccess.GetInstance().RetrieveStatement(select);
 
-        DataRow row = Assert.Single(ds.Tables["Rows"].Rows.Cast<DataRow>());
+        DataRow row = Assert.Single(ds.Tables[0].Rows.Cast<DataRow>());
         Assert.Equal("O'Neil", row["Code"]);
         Assert.Equal(System.DBNull.Value, row["Note"]);
         Assert.Equal(7, System.Convert.ToInt32(row["Num"]));

@@ -53,7 +53,8 @@ namespace TemporaryAssemblyManager
                 // check below.
                 assemblyDbContext.Database.EnsureCreated();
 
-                if (assemblyDbContext.Database.SqlQuery<int?>(FormattableStringFactory.Create(TableExists)).SingleOrDefault() == null)
+                using var tableExists = assemblyDbContext.Database.GetDbConnection().CreateCommand(); tableExists.CommandText = TableExists; assemblyDbContext.Database.OpenConnection();
+                if (tableExists.ExecuteScalar() == null)
                 { ((IInfrastructure<IServiceProvider>)assemblyDbContext).GetService<IRelationalDatabaseCreator>().CreateTables(); }
 
                 // This is a text sort, so "10.0" ranks below "9.0". First throws when no copy has
@@ -61,7 +62,9 @@ namespace TemporaryAssemblyManager
                 ByteStream byteStream = assemblyDbContext.Assemblies.OrderByDescending(a => a.Version).Where(a => a.Name == assemblyName).First();
                 File.WriteAllBytes(zipPath, byteStream.Data);
                 // overwrite true replaces files that are already in the target folder.
-                ZipFile.ExtractToDirectory(zipPath, extractLocation, true);
+                using (var archive = ZipFile.OpenRead(zipPath))
+                    foreach (var entry in archive.Entries.Where(e => e.Name.Length > 0))
+                    { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(extractLocation, entry.FullName))); entry.ExtractToFile(Path.Combine(extractLocation, entry.FullName), true); }
 
                 success = true;
             }
@@ -96,7 +99,8 @@ namespace TemporaryAssemblyManager
                 using AssemblyDbContext assemblyDbContext = new(AssemblyManager.Options);
                 assemblyDbContext.Database.EnsureCreated();
 
-                if (assemblyDbContext.Database.SqlQuery<int?>(FormattableStringFactory.Create(TableExists)).SingleOrDefault() == null)
+                using var tableExists = assemblyDbContext.Database.GetDbConnection().CreateCommand(); tableExists.CommandText = TableExists; assemblyDbContext.Database.OpenConnection();
+                if (tableExists.ExecuteScalar() == null)
                 { ((IInfrastructure<IServiceProvider>)new OhNoAllHacksDbConnector(AssemblyManager.Options)).GetService<IRelationalDatabaseCreator>().CreateTables(); }
 
                 // Throws when W3_Version has no rows.

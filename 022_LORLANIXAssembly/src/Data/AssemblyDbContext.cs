@@ -12,4 +12,5 @@ internal class AssemblyDbContext : DbContext
     /// </summary>
     public DbSet<ByteStream>    Assemblies  { get; set; }
     public DbSet<W3_Version>    W3_Versions { get; set; }
+    protected override void OnModelCreating(ModelBuilder modelBuilder) => modelBuilder.Entity<W3_Version>().HasNoKey(); // [Keyless] (EF Core 5) in its EF Core 3.1 form
 }

@@ -1,4 +1,4 @@
-using LORLANIX.DynamicLoad;
+using LORLANIX.ClassInterfaces;
 using LORLANIX.Maintenance.Models;
 using Microsoft.EntityFrameworkCore;
 
@@ -39,5 +39,13 @@ internal class ProviderServiceDbContext : DbContext
   public DbSet<SupportedService> SupportedServices { get; set; }
 
   public DbSet<LU_Maintenance> Maintenances { get; set; }
+
+  // [Keyless] (EF Core 5) in its EF Core 3.1 form
+  protected override void OnModelCreating(ModelBuilder modelBuilder)
+  {
+    modelBuilder.Entity<ProviderInterchange>().HasNoKey();
+    modelBuilder.Entity<ServiceInterchange>().HasNoKey();
+    modelBuilder.Entity<OfferedService>().HasNoKey();
+  }
 
 }

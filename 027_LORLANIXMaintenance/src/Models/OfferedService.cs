@@ -7,7 +7,6 @@ namespace LORLANIX.Maintenance.Models;
 /// Keyless, so rows are read-only through EF Core and duplicates are returned as they are.
 /// </summary>
 [Table("LU_ProviderServiceList")]
-[Keyless]
 public class OfferedService
 {
     [Column ("HospitalId")]

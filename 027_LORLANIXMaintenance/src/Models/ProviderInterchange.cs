@@ -8,7 +8,6 @@ namespace LORLANIX.Maintenance.Models;
 /// this set.
 /// </summary>
 [Table("PRVDR_Interchange")]
-[Keyless]
 public class ProviderInterchange
 {
     /// <summary>

@@ -7,7 +7,6 @@ namespace LORLANIX.Maintenance.Models;
 /// Keyless, so EF Core can only read these rows; it cannot track or change them.
 /// </summary>
 [Table("LU_ProviderService_Interchange")]
-[Keyless]
 public class ServiceInterchange
 {
     /// <summary>

@@ -57,7 +57,7 @@ namespace LORLANIX.DataAccess
         /// <summary>
         /// The connection string to the sql database.
         /// </summary>
-        private string ConnectionString { get; }
+        public string ConnectionString { get; }
         /// <summary>
         /// Every caller gets a connection that is already open and is responsible for disposing it.
         /// SqlClient connection pooling keeps these repeated opens cheap.

@@ -32,7 +32,6 @@ namespace LORLANIX.Assembly.Models
     /// Read only for its Version, which stamps new copies. Keyless, so EF Core can only query it.
     /// </summary>
     [Table("W3_Version")]
-    [Keyless]
     public class W3_Version
     {
         public int MajorNum { get; set; }

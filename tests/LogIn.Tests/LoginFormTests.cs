@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LORLANIX.DynamicLoad.Interfaces;
+using LORLANIX.LogIn;
+using LORLANIX.Utils.Logging;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LogIn.Tests
+{
+    /// <summary>
+    /// Shows the sign-in form (needs an X display: run under xvfb-run). The application data folders point at a fresh
+    /// temporary folder whose roaming WinRecs3 folder holds the LogIn.xml shipped with 004.
+    /// </summary>
+    public class LoginFormTests
+    {
+        public LoginFormTests()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "login-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "data"));
+            string roaming = Path.Combine(root, "config", "LORLANIX", "WinRecs3");
+            Directory.CreateDirectory(roaming);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(LoginFormTests).Assembly.Location), "LogIn.xml"), Path.Combine(roaming, "LogIn.xml"));
+        }
+
+        [Fact]
+        public void FormListsTheServersAndDatabasesOfLogInXml()
+        {
+            using (var form = new LoginForm())
+            {
+                form.Show();
+                var servers = (ComboBox)form.Controls.Find("ServerNameDropDown", false).Single();
+                var databases = (ComboBox)form.Controls.Find("cboDatabase", false).Single();
+
+                servers.SelectedIndex = 0;
+
+                Assert.Equal(new[] { "localhost" }, servers.Items.Cast<string>());
+                Assert.Equal(new[] { "winrecs" }, databases.Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void CancellingTheSignInEndsTheProgram()
+        {
+            var entryPoint = new LoginEntryPoint();
+            EventHandler pressCancel = null;
+            pressCancel = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<LoginForm>().FirstOrDefault();
+                if (form != null && form.Visible)
+                {
+                    Application.Idle -= pressCancel;
+                    ((Button)form.Controls.Find("ButtonCancel", false).Single()).PerformClick();
+                }
+            };
+            Application.Idle += pressCancel;
+
+            var (state, launchArgs) = entryPoint.RunThroughMonolith("LogIn.Tests", "MONOLITH", Environment.SpecialFolder.LocalApplicationData, "LogIn.Tests");
+            Log.Dispose();
+
+            Assert.Equal(eUnloadState.ShutDown, state);
+            Assert.Empty(launchArgs);
+        }
+    }
+}
