@@ -91,6 +91,7 @@ CREATE TABLE user_profile (
     recordid   integer PRIMARY KEY,            -- same id as user_authenticate.recordid (inner join)
     lastname   varchar(50),
     firstname  varchar(50),
+    userdescription varchar(100),
     validfrom  timestamp,                      -- getdate() must lie between validfrom and validto, else the password counts as expired
     validto    timestamp
 );
@@ -125,3 +126,55 @@ INSERT INTO w3_elements (recordid, keycode, keyvalue) VALUES
 -- Password storage: LoginEntryPoint.LoginForm_Authenticate sets TryPasswordOld = cEncryptionOld.Encrypt(typed) and
 -- TryPasswordNew = cEncryptionNew.Encrypt(typed); cInitCheckAuthenticateUser compares them with UserPassword / UserPasswordNew
 -- (reversible Rijndael/AES with the placeholder keys, base64 text; no hash). ChangePasswordForm saves through cSaveChangePassword.
+
+-- Records (VH_*, CPI_*): the columns the jobs read and write so far.
+CREATE TABLE vh_record (
+    recordid   bigint PRIMARY KEY,
+    patientid  bigint,
+    linkid     bigint,
+    apptype    integer,
+    appid      integer,
+    isprofile  integer NOT NULL DEFAULT 0,
+    isdelete   integer NOT NULL DEFAULT 0,
+    iscurrent  integer NOT NULL DEFAULT 0,
+    usercode   varchar(50)
+);
+CREATE TABLE vh_status (
+    recordid      bigint PRIMARY KEY,
+    iscorrect     bigint,
+    isfilecreate  bigint
+);
+CREATE TABLE vh_visit (
+    recordid           bigint PRIMARY KEY,
+    institutionnumber  integer,
+    admitdate          timestamp,
+    admittime          varchar(10),
+    dischargedate      timestamp
+);
+CREATE TABLE cpi_record (
+    recordid  bigint PRIMARY KEY
+);
+
+-- Locks (009 cRecordLock, cBatchLock and the CIHI batch checks).
+CREATE TABLE lock_record (
+    userid    integer NOT NULL,
+    apptype   integer NOT NULL,
+    recordid  bigint  NOT NULL,
+    state     integer NOT NULL
+);
+CREATE INDEX lock_record_apptype_recordid ON lock_record (apptype, recordid);
+
+-- LOCK_Batch: cBatchLock Insert/Delete/Clear/Check/List, cBatchRecordLockCheck, cBatchRecordLockList, cUserLogInTrack.
+--   @userID Int32, @moduleType Int32 (AppType = eModuleType value), @careType String(50) ('', 'B', 'B-C', 'B-D', 'B-E', 'B-E-O',
+--   'A-C19' ...), @submitType String(50) ('0'..'3'), @institution Int32, @dateFrom/@dateTo DateTime (sent as date text);
+--   cBatchRecordLockList compares DateFrom <= @visitDate (sent as a String parameter) and DateTo >= @visitDate.
+CREATE TABLE lock_batch (
+    userid             integer NOT NULL,
+    apptype            integer NOT NULL,
+    caretype           varchar(50) NOT NULL DEFAULT '',
+    submittype         varchar(50) NOT NULL DEFAULT '',
+    institutionnumber  integer NOT NULL,
+    datefrom           timestamp NOT NULL,
+    dateto             timestamp NOT NULL
+);
+

@@ -38,7 +38,7 @@ namespace LORLANIX.Common
             return fieldInfo.FieldElements[occurrence];
         }
 
-        public static string GetFieldValidValue(IModule module, string fieldKey, int occurrence)
+        public static string GetFieldValidValue(IModule module, string fieldKey, int occurrence = 1)
         {
             IFieldElement fieldElement = GetFieldElement(module, fieldKey, occurrence);
             if (fieldElement == null)
@@ -100,7 +100,7 @@ namespace LORLANIX.Common
 
             return field.FieldElements[occurrence][eFieldValueKey.Validate];
         }
-        public static string GetFieldElementSystem(IField field, int occurrence)
+        public static string GetFieldElementSystem(IField field, int occurrence = 1)
         {
             if (field == null || field.FieldElements == null || field.FieldElements.Count < occurrence || occurrence < 1)
             {
@@ -1011,7 +1011,7 @@ namespace LORLANIX.Common
         /// negative when it is earlier, 0 when equal. Invalid input also gives 0, because
         /// eDateDiffCompare.Invalid is 0, so invalid dates cannot be told apart from equal ones.
         /// </summary>
-        public static int DateDiffCompare(string date1, string date2)
+        public static int DateDiffCompare(this string date1, string date2)
         {
             if (!IsDate(date1) || !IsDate(date2))
             {
@@ -1191,7 +1191,7 @@ namespace LORLANIX.Common
             return DoIsAlphaSpace(value);
         }
 
-        public static bool IsAlphaUpper(string value)
+        public static bool IsAlphaUpper(this string value)
         {
             return DoIsAlphaUpper(value);
         }
@@ -1206,7 +1206,7 @@ namespace LORLANIX.Common
             return DoIsAlphaNumber(value);
         }
 
-        public static bool IsNumber(string value)
+        public static bool IsNumber(this string value)
         {
             return DoIsNumber(value);
         }
@@ -1226,7 +1226,7 @@ namespace LORLANIX.Common
         /// is refused. Both are rejected even when DateTime could parse them, so month names are
         /// never accepted.
         /// </summary>
-        public static bool IsDate(string value)
+        public static bool IsDate(this string value)
         {
             return DoIsDate(value);
         }
@@ -1245,7 +1245,7 @@ namespace LORLANIX.Common
             return DoIsDateUnknownMB(value);
         }
 
-        public static bool IsTime(string value)
+        public static bool IsTime(this string value)
         {
             return DoIsTime(value);
         }
@@ -1314,12 +1314,12 @@ namespace LORLANIX.Common
             return DoParseInteger(returnValueStr);
         }
 
-        public static long ParseLong(string value)
+        public static long ParseLong(this string value)
         {
             return DoParseLong(value);
         }
 
-        public static int ParseInteger(string value)
+        public static int ParseInteger(this string value)
         {
             return DoParseInteger(value);
         }
@@ -1343,7 +1343,7 @@ namespace LORLANIX.Common
             return DoParseIntegerNegative(value);
         }
 
-        public static bool ParseBoolean(string value)
+        public static bool ParseBoolean(this string value)
         {
             return DoParseBoolean(value);
         }
@@ -1353,7 +1353,7 @@ namespace LORLANIX.Common
             return DoParseBoolean(value);
         }
 
-        public static DateTime ParseDateTime(string value)
+        public static DateTime ParseDateTime(this string value)
         {
             return DoParseDateTime(value);
         }
@@ -1430,7 +1430,7 @@ namespace LORLANIX.Common
             }
         }
 
-        public static string Left(string value, int length)
+        public static string Left(this string value, int length)
         {
             return DoSubString(value, 0, length);
         }
@@ -1439,7 +1439,7 @@ namespace LORLANIX.Common
         /// Throws on a null value, unlike Left and SubString, because Length is read before
         /// DoSubString.
         /// </summary>
-        public static string Right(string value, int length)
+        public static string Right(this string value, int length)
         {
             if (value.Length < length)
             {
@@ -1453,12 +1453,12 @@ namespace LORLANIX.Common
         /// <summary>
         /// A length of 0 means "to the end of the string" throughout the SubString helpers.
         /// </summary>
-        public static string SubString(string value, int startIndex)
+        public static string SubString(this string value, int startIndex)
         {
             return DoSubString(value, startIndex, 0);
         }
 
-        public static string SubString(string value, int startIndex, int length)
+        public static string SubString(this string value, int startIndex, int length)
         {
             return DoSubString(value, startIndex, length);
         }
@@ -1495,7 +1495,7 @@ namespace LORLANIX.Common
         /// that it can be concatenated directly after an operator. A null value becomes the SQL
         /// literal null, without quotes.
         /// </summary>
-        public static string FormatVarchar(string value)
+        public static string FormatVarchar(this string value)
         {
             if (value == null)
             {
@@ -1861,7 +1861,7 @@ namespace LORLANIX.Common
         /// An 8-character value is read as yyyyMMdd, for example "20240305" gives "2024/03/05".
         /// Longer values go to the en-US parser, and shorter ones give "".
         /// </summary>
-        public static string FormatDateFlat(string value)
+        public static string FormatDateFlat(this string value)
         {
             if (value.Length < 8)
             {
@@ -1929,7 +1929,7 @@ namespace LORLANIX.Common
         /// Expects exactly HHmm, for example "0930" gives "09:30". "9999" is kept as the 99:99
         /// unknown marker.
         /// </summary>
-        public static string FormatTimeFlat(string value)
+        public static string FormatTimeFlat(this string value)
         {
             if (value.Length != 4)
             {

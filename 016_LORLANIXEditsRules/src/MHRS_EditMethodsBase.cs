@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
     /// shared lookups below go to the database by link ID, so they see a patient's other records,
     /// not only the record being edited.
     /// </summary>
-    public abstract class MHRS_EditMethodsBase : MHRS_BaseModuleMethods
+    public abstract partial class MHRS_EditMethodsBase : MHRS_BaseModuleMethods
     {
         public abstract void IAR_ConsentFlag(IMessages messages, IModule module);
         public abstract void CorrespondingAssessmentInValid_000100(IMessages messages, IModule module);

@@ -16,6 +16,8 @@ namespace LORLANIX.Services.Common
 
         public static void Run(ServiceParametersFactory factory)
         {
+            // "/console" on the command line selects the console path (TestStartupAndStop).
+            DebugMode.IsCommandLineMode |= Environment.GetCommandLineArgs().Contains("/console", StringComparer.OrdinalIgnoreCase);
             var runner = new ServiceRunner(factory.Create());
             runner.Run();
         }

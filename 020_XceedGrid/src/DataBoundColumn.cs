@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
-using Xceed.Utils.Math;
 using Xceed.Utils.Data;
 using Xceed.Validation;
 using Xceed.Editors;

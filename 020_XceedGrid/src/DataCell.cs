@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Xceed.Utils.Data;
 using Xceed.Utils.Exceptions;
 using Xceed.Editors;
-using Xceed.Utils.Math;
 
 namespace Xceed.Grid
 {

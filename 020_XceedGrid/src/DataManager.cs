@@ -6,14 +6,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Xceed.Grid.Collections;
-using Xceed.Utils.UnitConversion;
-using Xceed.Utils.Math;
 using Xceed.Utils.Exceptions;
-using Xceed.Utils.SharedResources;
 using Xceed.Utils.Data;
-using Xceed.Utils.Diagnostics;
 using Xceed.Utils;
-using Xceed.Utils.ClipBoard;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 

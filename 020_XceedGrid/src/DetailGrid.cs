@@ -3,9 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Xceed.Grid.Accessibility;
 using Xceed.Grid.Collections;
-using Xceed.Utils.UI;
 
 namespace Xceed.Grid
 {

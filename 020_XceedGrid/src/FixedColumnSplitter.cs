@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using Xceed.Utils.Design;
-using Xceed.Utils.Math;
 using Xceed.Grid.Collections;
 using Xceed.Grid;
 using Xceed.UI;

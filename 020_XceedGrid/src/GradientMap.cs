@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using Xceed.Utils.Design;
-using Xceed.Utils.Math;
 using Xceed.UI;
 
 namespace Xceed.Grid

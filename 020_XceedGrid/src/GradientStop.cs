@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using Xceed.Utils.Design;
-using Xceed.Utils.Math;
 using Xceed.Grid;
 using Xceed.UI;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
 using Xceed.Utils.Data;
-using Xceed.Utils.Serializing;
 
 namespace Xceed.Grid
 {

@@ -10,7 +10,6 @@ using Xceed.Grid.Collections;
 using Xceed.Grid.Editors;
 using Xceed.Grid.Reporting;
 using Xceed.Grid.Viewers;
-using Xceed.Utils.LicenseValidation;
 using Xceed.UI;
 using Xceed.Validation;
 

@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using Xceed.Grid.DataBinding;
-using Xceed.Localization;
 using Xceed.Utils.Collections;
 using Xceed.Utils.Win32;
 

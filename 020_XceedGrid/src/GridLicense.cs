@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 
 using Utils = Xceed.Utils;
 using Xceed.Utils.Licensing;
-using Xceed.Utils.Security;
 
 namespace Xceed.Grid
 {

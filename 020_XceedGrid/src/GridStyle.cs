@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xceed.Editors;
 using Xceed.UI;
-using Xceed.UI.Scroller;
 using Xceed.Utils.Data;
-using Xceed.Utils.Math;
 using Xceed.Utils.XmlSerialization;
 using System.ComponentModel;
 

@@ -9,11 +9,9 @@ namespace Xceed.Grid
    using System.Drawing.Drawing2D;
    using System.Windows.Forms;
    using System.Security.Permissions;
-   using Xceed.Drawing;
    using Xceed.Utils.Data;
    using Xceed.Utils.Collections;
    using Xceed.Grid.Editors;
-   using Xceed.Grid.DataServices;
    using Xceed.Grid.Stats;
 
    [Description( "A group in a grid." )]

@@ -1,10 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using System.Drawing;
-using Xceed.Grid.Serializing;
 using ComponentModelSerialization = System.ComponentModel.Design.Serialization;
 using Xceed.Utils.XmlSerialization;
-using Xceed.Grid.Display;
 using Xceed.Editors;
 using System.ComponentModel;
 using System.Security.Permissions;

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Security.Permissions;
 using System.Xml.Serialization;
 using System.IO;
-using Xceed.Utils.XmlSerializing;
 using Xceed.Grid.Reporting;
 
 namespace Xceed.Grid

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Xml.Serialization;
 using Xceed.Grid.Collections;
-using Xceed.Grid.Serialization;
-using Xceed.Grid.Design;
 
 namespace Xceed.Grid
 {

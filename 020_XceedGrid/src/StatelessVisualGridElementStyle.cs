@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xceed.Utils.Exceptions;
-using Xceed.Utils.Serializing;
 using Xceed.Utils.XmlSerialization;
 
 namespace Xceed.Grid

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using Xceed.Editors;
 using Xceed.Utils.XmlSerialization;
 using Xceed.Utils.Data;
-using Xceed.Grid.Display;
-using Xceed.Utils.Serializing;
 using System.ComponentModel.Design.Serialization;
 using System.Security.Permissions;
 

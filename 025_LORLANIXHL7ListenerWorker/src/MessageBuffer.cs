@@ -110,30 +110,30 @@ namespace LORLANIX.HL7.ListenerWorker {
       }
 
       o.Append( "MSH|^~\\&|WINRECS|LORLANIX|" );
-      o.Append( h.GetValue( "MSH", 1, 2 ) );
+      o.Append( h.GetValue( "MSH", 1, 2, 1, 1, 1 ) );
       o.Append( "|" );
-      o.Append( h.GetValue( "MSH", 1, 3 ) );
+      o.Append( h.GetValue( "MSH", 1, 3, 1, 1, 1 ) );
       o.Append( "|" );
       o.Append( DateTime.Now.ToString( "yyyyMMddHHmmss" ) );
       o.Append( "|" );
-      o.Append( h.GetValue( "MSH", 1, 7 ) );
+      o.Append( h.GetValue( "MSH", 1, 7, 1, 1, 1 ) );
       o.Append( "|ACK|" );
-      o.Append( h.GetValue( "MSH", 1, 9 ) );
+      o.Append( h.GetValue( "MSH", 1, 9, 1, 1, 1 ) );
       o.Append( "|" );
-      o.Append( h.GetValue( "MSH", 1, 10 ) );
+      o.Append( h.GetValue( "MSH", 1, 10, 1, 1, 1 ) );
       o.Append( "|" );
-      o.Append( h.GetValue( "MSH", 1, 11 ) );
+      o.Append( h.GetValue( "MSH", 1, 11, 1, 1, 1 ) );
       o.Append( "|" );
-      o.Append( h.GetValue( "MSH", 1, 12 ) );
+      o.Append( h.GetValue( "MSH", 1, 12, 1, 1, 1 ) );
       o.Append( "|" );
-      o.Append( h.GetValue( "MSH", 1, 13 ) );
+      o.Append( h.GetValue( "MSH", 1, 13, 1, 1, 1 ) );
       o.Append( "|||" );
-      o.Append( h.GetValue( "MSH", 1, 16 ) );
+      o.Append( h.GetValue( "MSH", 1, 16, 1, 1, 1 ) );
       o.Append( CarriageReturn );
       o.Append( "MSA|AA|" );
-      o.Append( h.GetValue( "MSH", 1, 9 ) );
+      o.Append( h.GetValue( "MSH", 1, 9, 1, 1, 1 ) );
       o.Append( "||" );
-      o.Append( h.GetValue( "MSH", 1, 12 ) );
+      o.Append( h.GetValue( "MSH", 1, 12, 1, 1, 1 ) );
       o.Append( "|" );
       o.Append( CarriageReturn );
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using Xceed.Editors;
 using Xceed.UI;
-using Xceed.Utils.Accessibility;
 using Xceed.Utils.Data;
 using Xceed.Utils.Drawing;
 

@@ -13,9 +13,7 @@ using Xceed.Grid.Collections;
 
 using Xceed.Utils;
 using Xceed.Utils.Collections;
-using Xceed.Utils.Design;
 using Xceed.Utils.Exceptions;
-using Xceed.Utils.Math;
 
 namespace Xceed.Grid
 {

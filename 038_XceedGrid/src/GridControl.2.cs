@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using Xceed.Editors;
 using Xceed.Grid.Collections;
-using Xceed.Grid.Design;
 using Xceed.UI;
 using Xceed.Validation;
 

@@ -9,22 +9,13 @@ using System.Drawing.Drawing2D;
 
 
 
-using Xceed.Drawing;
 using Xceed.Editors;
 using Xceed.Grid.Editors;
-using Xceed.Grid.LabelTips;
-using Xceed.Grid.Printing;
-using Xceed.Grid.Serialization;
-using Xceed.Grid.TableFlow;
 
 
 using Xceed.Utils.Data;
-using Xceed.Utils.Printing;
-using Xceed.Utils.Printing.Native;
 using Xceed.Utils.Collections;
-using Xceed.Utils.Globalization;
 using Xceed.UI;
-using Xceed.UI.Design;
 using Xceed.Validation;
 using Xceed.Utils.Win32;
 

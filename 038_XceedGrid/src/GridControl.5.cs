@@ -7,13 +7,9 @@ using System.Security.Permissions;
 
 using Xceed.Utils.Data;
 using Xceed.UI;
-using Xceed.UI.Win32;
 using Xceed.Grid.Collections;
 using Xceed.Grid.Editors;
-using Xceed.Grid.DataBinding;
 using Xceed.Editors;
-using Xceed.Grid.AccessibleRoles.Controls;
-using Xceed.Grid.AccessibleRoles.Elements;
 using Xceed.Validation;
 
 namespace Xceed.Grid

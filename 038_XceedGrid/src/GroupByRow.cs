@@ -6,7 +6,6 @@ using Xceed.Editors;
 using Xceed.Grid.Editors;
 using Xceed.Grid.Reporting;
 using Xceed.UI;
-using Xceed.Utils.Design;
 using Xceed.Utils.Windows;
 
 namespace Xceed.Grid

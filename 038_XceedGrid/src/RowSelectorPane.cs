@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.VisualStyles;
 using Xceed.Utils;
-using Xceed.Grid.Designers ;
 using Xceed.Grid.Editors ;
 
 namespace Xceed.Grid

@@ -8,9 +8,7 @@ using System.Security.Permissions;
 using Xceed.Editors;
 using System.Xml.Serialization;
 
-using Xceed.Editors.Automation;
 using Xceed.Grid.Collections;
-using Xceed.Grid.Persistence;
 
 using Xceed.Utils.XmlSerialization;
 

@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using Xceed.Grid.Reporting;
 using Xceed.Grid.Editors;
-using Xceed.Grid.Serialization;
 using Xceed.Grid.Collections;
 using Xceed.Grid.Stats;
 

@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Drawing.Design;
 using Xceed.Grid.Reporting;
-using Xceed.Grid.Serialization;
 using Xceed.Grid.Editors;
 
 namespace Xceed.Grid

@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 using System.Security.Permissions;
 using System.Windows.Forms;
 
-using Xceed.Validation.Design;
 using Xceed.Utils.Collections;
 using Xceed.Utils.Exceptions;
 using Xceed.Utils.Licensing;

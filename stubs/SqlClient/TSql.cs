@@ -143,6 +143,7 @@ namespace Microsoft.Data.SqlClient
             }, Options);
             code = Regex.Replace(code, @"\bEXEC(?:UTE)?\s+(?!\()([A-Za-z_][\w.]*)([^;\n]*)", m => "SELECT * FROM " + m.Groups[1].Value + "(" + ProcedureArguments(m.Groups[2].Value) + ")", Options);
             code = Convert(code);
+            code = CountAsInteger(code);
             code = Regex.Replace(code, @"\b(small)?datetime2?\b", "timestamp", Options);
             code = Regex.Replace(code, @"\bnvarchar\b", "varchar", Options);
             code = Regex.Replace(code, @"\bnchar\b", "char", Options);
@@ -381,6 +382,24 @@ namespace Microsoft.Data.SqlClient
                 code = code.Substring(0, match.Index) + replacement + code.Substring(Math.Min(close + 1, code.Length));
             }
             return code;
+        }
+
+        /// <summary>COUNT(...) gives an int in T-SQL (bigint in PostgreSQL): the code casts it to int.</summary>
+        private static string CountAsInteger(string code)
+        {
+            StringBuilder result = new StringBuilder();
+            int position = 0;
+            foreach (Match count in Regex.Matches(code, @"(?<!::\s*)\bCOUNT\s*\(", Options))
+            {
+                if (count.Index < position)
+                {
+                    continue;
+                }
+                int close = ScopeEnd(code, count.Index + count.Length, false);
+                result.Append(code, position, count.Index - position).Append("CAST(").Append(code, count.Index, Math.Min(close + 1, code.Length) - count.Index).Append(" AS integer)");
+                position = Math.Min(close + 1, code.Length);
+            }
+            return result.Append(code, position, code.Length - position).ToString();
         }
 
         /// <summary>SELECT name = expr becomes SELECT expr AS name.</summary>

@@ -36,6 +36,8 @@ namespace LogIn.Tests
                 var servers = (ComboBox)form.Controls.Find("ServerNameDropDown", false).Single();
                 var databases = (ComboBox)form.Controls.Find("cboDatabase", false).Single();
 
+                // Refresh swaps the free-text boxes for the lists read from LogIn.xml; picking a server fills its databases.
+                ((Button)form.Controls.Find("RefreshButton", false).Single()).PerformClick();
                 servers.SelectedIndex = 0;
 
                 Assert.Equal(new[] { "localhost" }, servers.Items.Cast<string>());

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Xceed.Utils.Collections;
-using Xceed.Grid.Serialization;
 
 namespace Xceed.Grid.Collections
 {

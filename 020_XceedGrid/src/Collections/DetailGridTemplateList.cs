@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Xceed.Grid.Serialization;
 using Xceed.Utils.Collections;
 
 namespace Xceed.Grid.Collections

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Xceed.Grid.Serialization;
 using Xceed.Utils.Collections;
 
 namespace Xceed.Grid.Collections

@@ -1,5 +1,4 @@
 using System;
-using Xceed.Grid.Serialization;
 
 namespace Xceed.Grid.Collections
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using Xceed.Utils.Exceptions;
-using Xceed.Utils.Math;
 
 namespace Xceed.Grid.Collections
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Xceed.Editors;
-using Xceed.Utils.DataBinding;
 
 namespace Xceed.Grid.Editors
 {

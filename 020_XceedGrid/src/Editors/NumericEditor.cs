@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Globalization;
 using Xceed.Editors;
 using Xceed.Utils.Collections;
-using Xceed.Utils.Text;
 using Xceed.Utils;
 
 namespace Xceed.Grid.Editors

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Text;
-using Xceed.Drawing;
 using Xceed.Grid;
-using Xceed.Utils.Math;
 
 namespace Xceed.Grid.Exporting
 {

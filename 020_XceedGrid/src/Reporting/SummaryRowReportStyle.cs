@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using Xceed.Grid.Reporting.Design;
-using Xceed.Utils.Serializing;
 
 namespace Xceed.Grid.Reporting
 {

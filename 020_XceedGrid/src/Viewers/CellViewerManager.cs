@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Xceed.Grid.Editors;
-using Xceed.Grid.Warnings;
 using Xceed.UI;
 using Xceed.Utils;
 using Xceed.Utils.Collections;

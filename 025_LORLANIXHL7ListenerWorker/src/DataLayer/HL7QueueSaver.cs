@@ -38,7 +38,7 @@ namespace LORLANIX.HL7.ListenerWorker.DataLayer {
     }
 
     private static ICommand Command( string messageText ) {
-      var command = new cCommand( eCommandType.ByDefinition,
+      var command = new cCommand( eCommandType.TextStatement,
                                   "insert into HL7_Queue(ListenDate, MessageText) values(getdate(), @MessageText)" );
       command.Parameters.Include( new cParameter( "@MessageText", System.Data.DbType.String, -1, messageText ) );
       return command;

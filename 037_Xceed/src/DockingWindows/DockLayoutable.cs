@@ -5,7 +5,6 @@ using System.Xml;
 using Xceed.Utils.Win32;
 using Xceed.DockingWindows;
 using Xceed.DockingWindows.Layout;
-using Xceed.DockingWindows.Layout.AreaResults;
 
 namespace Xceed.DockingWindows
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel.Design.Serialization;
 using System.ComponentModel.Design;
-using Xceed.Ole;
 using Xceed.Utils.Win32;
 using Xceed.DockingWindows.TabStrip;
 

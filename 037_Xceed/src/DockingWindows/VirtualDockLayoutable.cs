@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Xceed.DockingWindows;
 using Xceed.DockingWindows.Layout;
-using Xceed.DockingWindows.Layout.AreaResults;
 
 namespace Xceed.DockingWindows
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Xceed.Utils.Data.Ordering;
 using Xceed.Grid;
 
 namespace Xceed.Grid.Collections

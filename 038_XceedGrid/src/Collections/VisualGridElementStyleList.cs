@@ -1,5 +1,4 @@
 using System;
-using Xceed.UI.Utils;
 using Xceed.Utils.Collections;
 using Xceed.Utils.Data;
 

@@ -9,15 +9,12 @@ using System.Globalization;
 
 using Xceed.Utils;
 using Xceed.Utils.Exceptions;
-using Xceed.Utils.LicenseManagement;
 using Xceed.UI;
 using Xceed.Editors;
-using Xceed.Editors.Design;
 using Xceed.Validation;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using Xceed.Grid.Editors.Expressions;
-using Xceed.Grid.Common;
 
 namespace Xceed.Grid.Editors
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Xceed.Utils;
 using Xceed.Editors;
-using Xceed.Editors.Design;
 using Xceed.Grid;
 using Xceed.Validation;
 

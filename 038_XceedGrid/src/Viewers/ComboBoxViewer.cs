@@ -10,7 +10,6 @@ using System.Drawing.Design;
 using System.Security.Permissions;
 using System.Text;
 using Xceed.Editors;
-using Xceed.Grid.Design;
 using Xceed.Grid.Editors;
 using Xceed.UI;
 using Xceed.Utils.Data;

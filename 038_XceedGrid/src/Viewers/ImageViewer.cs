@@ -7,7 +7,6 @@ using Xceed.Grid;
 using Xceed.UI;
 using System.Drawing.Drawing2D;
 using Xceed.Utils.Drawing;
-using Xceed.Utils.Math;
 using Microsoft.Win32;
 
 namespace Xceed.Grid.Viewers

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Xceed.Editors;
 using Xceed.Utils.Strings;
 using Xceed.Utils;
-using Xceed.Utils.Gdi;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 

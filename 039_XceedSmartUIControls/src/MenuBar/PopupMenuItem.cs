@@ -8,8 +8,6 @@ using System.ComponentModel.Design;
 using System.Security;
 using Xceed.SmartUI;
 using Xceed.SmartUI.UIStyle;
-using Xceed.SmartUI.Attributes;
-using Xceed.SmartUI.Forms;
 
 namespace Xceed.SmartUI.Controls.MenuBar
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel.Design;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Attributes;
-using Xceed.SmartUI.Forms;
 using Xceed.SmartUI.UIStyle;
 using Hashtable=System.Collections.Hashtable;
 

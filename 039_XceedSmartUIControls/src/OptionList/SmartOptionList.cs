@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.TreeView;
-using Xceed.SmartUI.Utils;
 using Xceed.SmartUI.UIStyle;
 
 namespace Xceed.SmartUI.Controls.OptionList

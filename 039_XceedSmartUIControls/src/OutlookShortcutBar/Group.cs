@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Xceed.SmartUI;
 using Xceed.SmartUI.UIStyle;
-using Xceed.SmartUI.Utils;
 
 namespace Xceed.SmartUI.Controls.OutlookShortcutBar
 {

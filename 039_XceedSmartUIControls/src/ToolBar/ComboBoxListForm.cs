@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Forms;
 using Xceed.SmartUI.UIStyle;
 
 namespace Xceed.SmartUI.Controls.ToolBar

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Attributes;
-using Xceed.SmartUI.Accessibility;
-using Xceed.SmartUI.Accessibility.Internal;
 using Xceed.SmartUI.UIStyle;
 
 namespace Xceed.SmartUI.Controls.ToolBar

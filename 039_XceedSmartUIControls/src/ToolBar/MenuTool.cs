@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Attributes;
 using Xceed.SmartUI.UIStyle;
 using Xceed.SmartUI.Controls.MenuBar;
 using System.Diagnostics.CodeAnalysis;

@@ -11,9 +11,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Security.Permissions;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ToolBar.Design;
 using Xceed.SmartUI.Controls.TreeView;
-using Xceed.SmartUI.Controls.TabbedMDI;
 using Xceed.SmartUI.UIStyle;
 
 namespace Xceed.SmartUI.Controls.ToolBar

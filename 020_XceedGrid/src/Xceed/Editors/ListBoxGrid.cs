@@ -12,7 +12,6 @@ namespace Xceed.Editors
   using Xceed.Grid;
   using Xceed.Utils;
   using Xceed.Utils.Exceptions;
-  using Xceed.Utils.Math;
   using Xceed.Utils.Win32;
   using Xceed.UI;
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Xceed.Utils.WinForms;
 
 namespace Xceed.DockingWindows.TabStrip
 {

@@ -5,7 +5,6 @@ using Xceed.UI.WindowsXP;
 
 using System.Resources;
 using System.Security.Permissions;
-using Xceed.UI.VisualStyle;
 using Xceed.UI;
 
 namespace Xceed.UI.Adaptive
