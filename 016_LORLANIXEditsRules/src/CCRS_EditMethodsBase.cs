@@ -655,54 +655,54 @@ namespace LORLANIX.EditsRules
         /// Every rule entry point takes the message collection and the module being edited.
         /// Implementations read fields from the module and add any edit failure to the messages.
         /// </summary>
-        public abstract void CorrespondingAssessmentInValid_CCRS(Messages messages, Module module);
-        public abstract void MaritalStatus_A5_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7a_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7b_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7c_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7d_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7e_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7f_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7g_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7h_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7i_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7j_Valid(Messages messages, Module module);
-        public abstract void ResponsibilityForPayment_A7k_Valid(Messages messages, Module module);
-        public abstract void Gender_AA2_Valid(Messages messages, Module module);
-        public abstract void AboriginalIdentity_AA4a_Valid(Messages messages, Module module);
-        public abstract void AboriginalIdentity_AA4b_Valid(Messages messages, Module module);
-        public abstract void AboriginalIdentity_AA4c_Valid(Messages messages, Module module);
-        public abstract void AdmitFrom_AB2a_Valid(Messages messages, Module module);
-        public abstract void PriorStay_AB5a_Valid(Messages messages, Module module);
-        public abstract void PriorStay_AB5b_Valid(Messages messages, Module module);
-        public abstract void PriorStay_AB5c_Valid(Messages messages, Module module);
-        public abstract void PriorStay_AB5d_Valid(Messages messages, Module module);
-        public abstract void ResidentIsNotComatose_A0050(Messages messages, Module module);
+        public virtual void CorrespondingAssessmentInValid_CCRS(Messages messages, Module module) { }
+        public virtual void MaritalStatus_A5_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7a_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7b_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7c_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7d_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7e_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7f_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7g_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7h_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7i_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7j_Valid(Messages messages, Module module) { }
+        public virtual void ResponsibilityForPayment_A7k_Valid(Messages messages, Module module) { }
+        public virtual void Gender_AA2_Valid(Messages messages, Module module) { }
+        public virtual void AboriginalIdentity_AA4a_Valid(Messages messages, Module module) { }
+        public virtual void AboriginalIdentity_AA4b_Valid(Messages messages, Module module) { }
+        public virtual void AboriginalIdentity_AA4c_Valid(Messages messages, Module module) { }
+        public virtual void AdmitFrom_AB2a_Valid(Messages messages, Module module) { }
+        public virtual void PriorStay_AB5a_Valid(Messages messages, Module module) { }
+        public virtual void PriorStay_AB5b_Valid(Messages messages, Module module) { }
+        public virtual void PriorStay_AB5c_Valid(Messages messages, Module module) { }
+        public virtual void PriorStay_AB5d_Valid(Messages messages, Module module) { }
+        public virtual void ResidentIsNotComatose_A0050(Messages messages, Module module) { }
 
         /// <summary>
         /// The rules from here on carry their rule code in the name. Several codes appear under
         /// more than one field, for example C1218 and C1330, so a single code can report against
         /// different items.
         /// </summary>
-        public abstract void AdmissionReEntryDate_AB1_C1294(Messages messages, Module module);
-        public abstract void AdmissionReEntryDate_AB1_C1362(Messages messages, Module module);
-        public abstract void AdmissionType_AA7_C1339(Messages messages, Module module);
-        public abstract void Gender_AA2_C1202(Messages messages, Module module);
-        public abstract void Gender_AA2_C1283(Messages messages, Module module);
-        public abstract void BirthDate_AA3a_C1001(Messages messages, Module module);
-        public abstract void BirthDate_AA3a_C1002(Messages messages, Module module);
-        public abstract void BirthDate_AA3a_C1203(Messages messages, Module module);
-        public abstract void EstimatedBirthDate_AA3b_C1204(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1045_AB(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1046_BC(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1047_MB(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1048_NB(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1049_NL(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1050_NS(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1051_NT(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1052_NU(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1053_ON(Messages messages, Module module);
-        public abstract void HealthCardNumber_AA5a_C1054_PE(Messages messages, Module module);
+        public virtual void AdmissionReEntryDate_AB1_C1294(Messages messages, Module module) { }
+        public virtual void AdmissionReEntryDate_AB1_C1362(Messages messages, Module module) { }
+        public virtual void AdmissionType_AA7_C1339(Messages messages, Module module) { }
+        public virtual void Gender_AA2_C1202(Messages messages, Module module) { }
+        public virtual void Gender_AA2_C1283(Messages messages, Module module) { }
+        public virtual void BirthDate_AA3a_C1001(Messages messages, Module module) { }
+        public virtual void BirthDate_AA3a_C1002(Messages messages, Module module) { }
+        public virtual void BirthDate_AA3a_C1203(Messages messages, Module module) { }
+        public virtual void EstimatedBirthDate_AA3b_C1204(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1045_AB(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1046_BC(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1047_MB(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1048_NB(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1049_NL(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1050_NS(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1051_NT(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1052_NU(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1053_ON(Messages messages, Module module) { }
+        public virtual void HealthCardNumber_AA5a_C1054_PE(Messages messages, Module module) { }
         public abstract void HealthCardNumber_AA5a_C1055_QC(Messages messages, Module module);
         public abstract void HealthCardNumber_AA5a_C1056_SK(Messages messages, Module module);
         public abstract void HealthCardNumber_AA5a_C1057_YT(Messages messages, Module module);
@@ -923,7 +923,7 @@ namespace LORLANIX.EditsRules
         public abstract void DischargeDate_C1404(Messages messages, Module module);
         public abstract void DischToFacilityNumber_R3b_C1183(Messages messages, Module module);
         public abstract void DischToFacilityNumber_R3b_C1184(Messages messages, Module module);
-        public abstract void DischToFacilityNumber_R3b_C1326(Messages messages, Module module);
-        public abstract void Covid19_R3c_C1327(Messages messages, Module module);
+        public virtual void DischToFacilityNumber_R3b_C1326(Messages messages, Module module) { }
+        public virtual void Covid19_R3c_C1327(Messages messages, Module module) { }
     }
 }

@@ -650,56 +650,56 @@ namespace LORLANIX.EditsRules
         public abstract IStateResult CCRS_OtherSkin_M4b(eModuleID AppID, IFieldEdit M4all);
         public abstract IStateResult CCRS_OtherSkin_M4c(eModuleID AppID, IFieldEdit M4all);
         public abstract IStateResult CCRS_OtherSkin_M4d(eModuleID AppID, IFieldEdit M4all);
-        public abstract IStateResult CCRS_OtherSkin_M4e(eModuleID AppID, IFieldEdit M4all);
-        public abstract IStateResult CCRS_OtherSkin_M4f(eModuleID AppID, IFieldEdit M4all);
-        public abstract IStateResult CCRS_OtherSkin_M4g(eModuleID AppID, IFieldEdit M4all);
-        public abstract IStateResult CCRS_SkinTreatments_M5all(eModuleID AppID);
-        public abstract IStateResult CCRS_SkinTreatments_M5a(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5b(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5c(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5d(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5e(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5f(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5g(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5h(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_SkinTreatments_M5i(eModuleID AppID, IFieldEdit M5all);
-        public abstract IStateResult CCRS_Foot_M6all(eModuleID AppID);
-        public abstract IStateResult CCRS_Foot_M6a(eModuleID AppID, IFieldEdit M6all);
-        public abstract IStateResult CCRS_Foot_M6b(eModuleID AppID, IFieldEdit M6all);
-        public abstract IStateResult CCRS_Foot_M6c(eModuleID AppID, IFieldEdit M6all);
-        public abstract IStateResult CCRS_Foot_M6d(eModuleID AppID, IFieldEdit M6all);
-        public abstract IStateResult CCRS_Foot_M6e(eModuleID AppID, IFieldEdit M6all);
-        public abstract IStateResult CCRS_Foot_M6f(eModuleID AppID, IFieldEdit M6all);
+        public virtual IStateResult CCRS_OtherSkin_M4e(eModuleID AppID, IFieldEdit M4all) => default;
+        public virtual IStateResult CCRS_OtherSkin_M4f(eModuleID AppID, IFieldEdit M4all) => default;
+        public virtual IStateResult CCRS_OtherSkin_M4g(eModuleID AppID, IFieldEdit M4all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5all(eModuleID AppID) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5a(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5b(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5c(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5d(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5e(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5f(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5g(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5h(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_SkinTreatments_M5i(eModuleID AppID, IFieldEdit M5all) => default;
+        public virtual IStateResult CCRS_Foot_M6all(eModuleID AppID) => default;
+        public virtual IStateResult CCRS_Foot_M6a(eModuleID AppID, IFieldEdit M6all) => default;
+        public virtual IStateResult CCRS_Foot_M6b(eModuleID AppID, IFieldEdit M6all) => default;
+        public virtual IStateResult CCRS_Foot_M6c(eModuleID AppID, IFieldEdit M6all) => default;
+        public virtual IStateResult CCRS_Foot_M6d(eModuleID AppID, IFieldEdit M6all) => default;
+        public virtual IStateResult CCRS_Foot_M6e(eModuleID AppID, IFieldEdit M6all) => default;
+        public virtual IStateResult CCRS_Foot_M6f(eModuleID AppID, IFieldEdit M6all) => default;
         #endregion "CCRS methods - Ulcers, Skin Condition and Skin Treatments"
 
 
         #region "CCRS methods - Sleep awake schedule and preferred times, and activity"
 
-        public abstract IStateResult CCRS_TimeAwake_N1all(eModuleID AppID);
-        public abstract IStateResult CCRS_TimeAwake_N1a(eModuleID AppID, IFieldEdit N1all);
-        public abstract IStateResult CCRS_TimeAwake_N1b(eModuleID AppID, IFieldEdit N1all);
-        public abstract IStateResult CCRS_TimeAwake_N1c(eModuleID AppID, IFieldEdit N1all);
-        public abstract IStateResult CCRS_AverageTime_N2(eModuleID AppID, IFieldEdit B1);
-        public abstract IStateResult CCRS_PreferredSetting_N3all(eModuleID AppID, IFieldEdit B1);
-        public abstract IStateResult CCRS_PreferredSetting_N3a(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all);
-        public abstract IStateResult CCRS_PreferredSetting_N3b(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all);
-        public abstract IStateResult CCRS_PreferredSetting_N3c(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all);
-        public abstract IStateResult CCRS_PreferredSetting_N3d(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all);
-        public abstract IStateResult CCRS_PreferredSetting_N4all(eModuleID AppID, IFieldEdit B1);
-        public abstract IStateResult CCRS_PreferredSetting_N4a(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4b(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4c(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4d(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4e(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4f(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4g(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4h(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4i(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4j(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4k(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_PreferredSetting_N4l(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all);
-        public abstract IStateResult CCRS_ChangeActivity_N5a(eModuleID AppID, IFieldEdit B1);
-        public abstract IStateResult CCRS_ChangeActivity_N5b(eModuleID AppID, IFieldEdit B1);
+        public virtual IStateResult CCRS_TimeAwake_N1all(eModuleID AppID) => default;
+        public virtual IStateResult CCRS_TimeAwake_N1a(eModuleID AppID, IFieldEdit N1all) => default;
+        public virtual IStateResult CCRS_TimeAwake_N1b(eModuleID AppID, IFieldEdit N1all) => default;
+        public virtual IStateResult CCRS_TimeAwake_N1c(eModuleID AppID, IFieldEdit N1all) => default;
+        public virtual IStateResult CCRS_AverageTime_N2(eModuleID AppID, IFieldEdit B1) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N3all(eModuleID AppID, IFieldEdit B1) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N3a(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N3b(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N3c(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N3d(eModuleID AppID, IFieldEdit B1, IFieldEdit N3all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4all(eModuleID AppID, IFieldEdit B1) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4a(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4b(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4c(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4d(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4e(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4f(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4g(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4h(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4i(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4j(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4k(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_PreferredSetting_N4l(eModuleID AppID, IFieldEdit B1, IFieldEdit N4all) => default;
+        public virtual IStateResult CCRS_ChangeActivity_N5a(eModuleID AppID, IFieldEdit B1) => default;
+        public virtual IStateResult CCRS_ChangeActivity_N5b(eModuleID AppID, IFieldEdit B1) => default;
 
         #endregion "CCRS methods - Sleep awake schedule and preferred times, and activity"
 
@@ -709,15 +709,15 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// O1 feeds the O2 and O4 rules. DisableFieldByO1 treats "0" and an empty value alike.
         /// </summary>
-        public abstract IStateResult CCRS_NumberMedication_O1(eModuleID AppID);
-        public abstract IStateResult CCRS_NewMedication_O2(eModuleID AppID, IFieldEdit O1);
-        public abstract IStateResult CCRS_Injections_O3(eModuleID AppID);
-        public abstract IStateResult CCRS_DaysMedication_O4a(eModuleID AppID, IFieldEdit O1);
-        public abstract IStateResult CCRS_DaysMedication_O4b(eModuleID AppID, IFieldEdit O1);
-        public abstract IStateResult CCRS_DaysMedication_O4c(eModuleID AppID, IFieldEdit O1);
-        public abstract IStateResult CCRS_DaysMedication_O4d(eModuleID AppID, IFieldEdit O1);
-        public abstract IStateResult CCRS_DaysMedication_O4e(eModuleID AppID, IFieldEdit O1);
-        public abstract IStateResult CCRS_DaysMedication_O4f(eModuleID AppID, IFieldEdit O1);
+        public virtual IStateResult CCRS_NumberMedication_O1(eModuleID AppID) => default;
+        public virtual IStateResult CCRS_NewMedication_O2(eModuleID AppID, IFieldEdit O1) => default;
+        public virtual IStateResult CCRS_Injections_O3(eModuleID AppID) => default;
+        public virtual IStateResult CCRS_DaysMedication_O4a(eModuleID AppID, IFieldEdit O1) => default;
+        public virtual IStateResult CCRS_DaysMedication_O4b(eModuleID AppID, IFieldEdit O1) => default;
+        public virtual IStateResult CCRS_DaysMedication_O4c(eModuleID AppID, IFieldEdit O1) => default;
+        public virtual IStateResult CCRS_DaysMedication_O4d(eModuleID AppID, IFieldEdit O1) => default;
+        public virtual IStateResult CCRS_DaysMedication_O4e(eModuleID AppID, IFieldEdit O1) => default;
+        public virtual IStateResult CCRS_DaysMedication_O4f(eModuleID AppID, IFieldEdit O1) => default;
         
         #endregion "CCRS methods - Medications"
 
@@ -751,19 +751,19 @@ namespace LORLANIX.EditsRules
 
         #region "CCRS methods - Special treatments and Conditions"
 
-        public abstract IStateResult CCRS_SpecialTreatments_P1aAll(eModuleID AppID);
-        public abstract IStateResult CCRS_SpecialTreatments_P1aa(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ab(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ac(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ad(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ae(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1af(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ag(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ah(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ai(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1aj(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1ak(eModuleID AppID, IFieldEdit P1aAll);
-        public abstract IStateResult CCRS_SpecialTreatments_P1al(eModuleID AppID, IFieldEdit P1aAll);
+        public virtual IStateResult CCRS_SpecialTreatments_P1aAll(eModuleID AppID) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1aa(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ab(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ac(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ad(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ae(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1af(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ag(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ah(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ai(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1aj(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1ak(eModuleID AppID, IFieldEdit P1aAll) => default;
+        public virtual IStateResult CCRS_SpecialTreatments_P1al(eModuleID AppID, IFieldEdit P1aAll) => default;
         public abstract IStateResult CCRS_SpecialTreatments_P1am(eModuleID AppID, IFieldEdit P1aAll);
         public abstract IStateResult CCRS_SpecialTreatments_P1an(eModuleID AppID, IFieldEdit P1aAll);
         public abstract IStateResult CCRS_SpecialTreatments_P1ao(eModuleID AppID, IFieldEdit P1aAll);

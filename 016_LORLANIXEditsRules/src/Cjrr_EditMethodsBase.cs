@@ -9,89 +9,89 @@ namespace LORLANIX.EditsRules {
     /// up, so the caller decides which values the rule sees.
     /// </summary>
     public abstract class CJRR_EditMethodsBase {
-        public abstract void RecordID_1_1(IMessages messages, IFieldEdit recordID);
-        public abstract void RecordID_1_2(IMessages messages, IFieldEdit recordID);
-        public abstract void RecordID_1_3(IMessages messages, IFieldEdit recordID);
-        public abstract void RecordType_2_1(IMessages messages, IFieldEdit recordType);
-        public abstract void RecordType_2_2(IMessages messages, IFieldEdit recordType);
+        public virtual void RecordID_1_1(IMessages messages, IFieldEdit recordID) { }
+        public virtual void RecordID_1_2(IMessages messages, IFieldEdit recordID) { }
+        public virtual void RecordID_1_3(IMessages messages, IFieldEdit recordID) { }
+        public virtual void RecordType_2_1(IMessages messages, IFieldEdit recordType) { }
+        public virtual void RecordType_2_2(IMessages messages, IFieldEdit recordType) { }
 
-        public abstract void HospitalProvince_4_1(IMessages messages, IFieldEdit hospitalProvince);
-        public abstract void HospitalProvince_4_2(IMessages messages, IFieldEdit hospitalProvince);
-        public abstract void SubmissionType_5_1(IMessages messages, IFieldEdit submissionType);
-        public abstract void SubmissionType_5_2(IMessages messages, IFieldEdit submissionType);
-        public abstract void SurgeonID_6_1(IMessages messages, IFieldEdit surgeonID);
-        public abstract void SurgeonLastName_7_2(IMessages messages, IFieldEdit surgeonLastName);
-        public abstract void PatientFirstName_8_1(IMessages messages, IFieldEdit patientFirstName);
-        public abstract void PatientFirstName_8_2(IMessages messages, IFieldEdit patientFirstName);
-        public abstract void PatientFirstName_8_3(IMessages messages, IFieldEdit patientFirstName);
-        public abstract void PatientLastName_9_1(IMessages messages, IFieldEdit patientLastName);
-        public abstract void PatientLastName_9_2(IMessages messages, IFieldEdit patientLastName);
-        public abstract void PatientLastName_9_3(IMessages messages, IFieldEdit patientLastName);
-        public abstract void AuthorityIssuingHCN_10_2(IMessages messages, IFieldEdit authorityIssuingHCN);
-        public abstract void AuthorityIssuingHCN_10_1(IMessages messages, IFieldEdit authorityIssuingHCN);
-        public abstract void HealthCardNumber_11_1(IMessages messages, IFieldEdit healthCardNumber, IFieldEdit authorityIssuingHCN);
-        public abstract void HealthCardNumber_11_2(IMessages messages, IFieldEdit healthCardNumber);
-        public abstract void HealthCardNumber_11_3(IMessages messages, IFieldEdit healthCardNumber, IFieldEdit authorityIssuingHCN);
-        public abstract void HealthCardNumber_11_4(IMessages messages, IFieldEdit healthCardNumber, IFieldEdit authorityIssuingHCN);
+        public virtual void HospitalProvince_4_1(IMessages messages, IFieldEdit hospitalProvince) { }
+        public virtual void HospitalProvince_4_2(IMessages messages, IFieldEdit hospitalProvince) { }
+        public virtual void SubmissionType_5_1(IMessages messages, IFieldEdit submissionType) { }
+        public virtual void SubmissionType_5_2(IMessages messages, IFieldEdit submissionType) { }
+        public virtual void SurgeonID_6_1(IMessages messages, IFieldEdit surgeonID) { }
+        public virtual void SurgeonLastName_7_2(IMessages messages, IFieldEdit surgeonLastName) { }
+        public virtual void PatientFirstName_8_1(IMessages messages, IFieldEdit patientFirstName) { }
+        public virtual void PatientFirstName_8_2(IMessages messages, IFieldEdit patientFirstName) { }
+        public virtual void PatientFirstName_8_3(IMessages messages, IFieldEdit patientFirstName) { }
+        public virtual void PatientLastName_9_1(IMessages messages, IFieldEdit patientLastName) { }
+        public virtual void PatientLastName_9_2(IMessages messages, IFieldEdit patientLastName) { }
+        public virtual void PatientLastName_9_3(IMessages messages, IFieldEdit patientLastName) { }
+        public virtual void AuthorityIssuingHCN_10_2(IMessages messages, IFieldEdit authorityIssuingHCN) { }
+        public virtual void AuthorityIssuingHCN_10_1(IMessages messages, IFieldEdit authorityIssuingHCN) { }
+        public virtual void HealthCardNumber_11_1(IMessages messages, IFieldEdit healthCardNumber, IFieldEdit authorityIssuingHCN) { }
+        public virtual void HealthCardNumber_11_2(IMessages messages, IFieldEdit healthCardNumber) { }
+        public virtual void HealthCardNumber_11_3(IMessages messages, IFieldEdit healthCardNumber, IFieldEdit authorityIssuingHCN) { }
+        public virtual void HealthCardNumber_11_4(IMessages messages, IFieldEdit healthCardNumber, IFieldEdit authorityIssuingHCN) { }
 
-        public abstract void PatientBirthDate_12_1(IMessages messages, IFieldEdit patientBirthDate);
-        public abstract void PatientBirthDate_12_3(IMessages messages, IFieldEdit patientBirthDate, IFieldEdit surgeryDate);
-        public abstract void Gender_13_1(IMessages messages, IFieldEdit gender);
-        public abstract void Gender_13_2(IMessages messages, IFieldEdit gender);
+        public virtual void PatientBirthDate_12_1(IMessages messages, IFieldEdit patientBirthDate) { }
+        public virtual void PatientBirthDate_12_3(IMessages messages, IFieldEdit patientBirthDate, IFieldEdit surgeryDate) { }
+        public virtual void Gender_13_1(IMessages messages, IFieldEdit gender) { }
+        public virtual void Gender_13_2(IMessages messages, IFieldEdit gender) { }
 
-        public abstract void PatientPostalCode_14_2(IMessages messages, IFieldEdit patientPostalCode);
-        public abstract void PatientPostalCode_14_1(IMessages messages, IFieldEdit patientPostalCode);
-        public abstract void PatientPostalCode_14_3(IMessages messages, IFieldEdit patientPostalCode);
-        public abstract void PatientPostalCode_14_4(IMessages messages, IFieldEdit patientPostalCode);
-        public abstract void HospitalInstitutionNumber_15_1(IMessages messages, IFieldEdit hospitalInstitutionNumber);
-        public abstract void ChartNumber_16_1(IMessages messages, IFieldEdit chartNumber);
-        public abstract void ChartNumber_16_2(IMessages messages, IFieldEdit chartNumber);
-        public abstract void ChartNumber_16_3(IMessages messages, IFieldEdit chartNumber);
-        public abstract void SurgeryDate_17_1(IMessages messages, IFieldEdit surgeryDate);
+        public virtual void PatientPostalCode_14_2(IMessages messages, IFieldEdit patientPostalCode) { }
+        public virtual void PatientPostalCode_14_1(IMessages messages, IFieldEdit patientPostalCode) { }
+        public virtual void PatientPostalCode_14_3(IMessages messages, IFieldEdit patientPostalCode) { }
+        public virtual void PatientPostalCode_14_4(IMessages messages, IFieldEdit patientPostalCode) { }
+        public virtual void HospitalInstitutionNumber_15_1(IMessages messages, IFieldEdit hospitalInstitutionNumber) { }
+        public virtual void ChartNumber_16_1(IMessages messages, IFieldEdit chartNumber) { }
+        public virtual void ChartNumber_16_2(IMessages messages, IFieldEdit chartNumber) { }
+        public virtual void ChartNumber_16_3(IMessages messages, IFieldEdit chartNumber) { }
+        public virtual void SurgeryDate_17_1(IMessages messages, IFieldEdit surgeryDate) { }
 
-        public abstract void SurgeryDate_17_3(IMessages messages, IFieldEdit surgeryDate, IFieldEdit fiscalYear);
-        public abstract void SideLocation_18_1(IMessages messages, IFieldEdit sideLocation);
-        public abstract void SideLocation_18_2(IMessages messages, IFieldEdit sideLocation);
-        public abstract void TypeOfReplacement_19_1(IMessages messages, IFieldEdit typeOfReplacement);
-        public abstract void TypeOfPrimaryProcedure_20_1(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit typeOfReplacement);
-        public abstract void TypeOfPrimaryProcedure_20_3(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit recordType);
-        public abstract void TypeOfPrimaryProcedure_20_4(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit recordType);
+        public virtual void SurgeryDate_17_3(IMessages messages, IFieldEdit surgeryDate, IFieldEdit fiscalYear) { }
+        public virtual void SideLocation_18_1(IMessages messages, IFieldEdit sideLocation) { }
+        public virtual void SideLocation_18_2(IMessages messages, IFieldEdit sideLocation) { }
+        public virtual void TypeOfReplacement_19_1(IMessages messages, IFieldEdit typeOfReplacement) { }
+        public virtual void TypeOfPrimaryProcedure_20_1(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit typeOfReplacement) { }
+        public virtual void TypeOfPrimaryProcedure_20_3(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit recordType) { }
+        public virtual void TypeOfPrimaryProcedure_20_4(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit recordType) { }
 
 
-        public abstract void TypeOfPrimaryProcedure_20_5(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_6(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit tibialComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_7(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit patellarComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_8(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit patellarComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_9(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit tibialComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_10(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit tibialInsertManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_11(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_12(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralHeadManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_13(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit acetabularComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_14(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralComponentManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_15(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit acetabularInsertLinerManufacturer);
-        public abstract void TypeOfPrimaryProcedure_20_16(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit acetabularComponentManufacturer);
+        public virtual void TypeOfPrimaryProcedure_20_5(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_6(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit tibialComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_7(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit patellarComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_8(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit patellarComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_9(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit tibialComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_10(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit tibialInsertManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_11(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_12(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralHeadManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_13(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit acetabularComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_14(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit femoralComponentManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_15(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit acetabularInsertLinerManufacturer) { }
+        public virtual void TypeOfPrimaryProcedure_20_16(IMessages messages, IFieldEdit typeOfPrimaryProcedure, IFieldEdit acetabularComponentManufacturer) { }
 
-        public abstract void DiagnosisGrouping_21_1(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit recordType, IFieldEdit typeOfReplacement);
-        public abstract void DiagnosisGrouping_21_2(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit recordType, IFieldEdit typeOfReplacement);
-        public abstract void DiagnosisGrouping_21_3(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit typeOfReplacement);
-        public abstract void DiagnosisGrouping_21_4(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit typeOfReplacement);
+        public virtual void DiagnosisGrouping_21_1(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit recordType, IFieldEdit typeOfReplacement) { }
+        public virtual void DiagnosisGrouping_21_2(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit recordType, IFieldEdit typeOfReplacement) { }
+        public virtual void DiagnosisGrouping_21_3(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit typeOfReplacement) { }
+        public virtual void DiagnosisGrouping_21_4(IMessages messages, IFieldEdit diagnosisGrouping, IFieldEdit typeOfReplacement) { }
 
-        public abstract void ReasonForRevision_22_1(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit recordType, IFieldEdit typeOfReplacement);
-        public abstract void ReasonForRevision_22_2(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit recordType, IFieldEdit typeOfReplacement);
-        public abstract void ReasonForRevision_22_3(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit typeOfReplacement);
-        public abstract void ReasonForRevision_22_4(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit typeOfReplacement);
+        public virtual void ReasonForRevision_22_1(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit recordType, IFieldEdit typeOfReplacement) { }
+        public virtual void ReasonForRevision_22_2(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit recordType, IFieldEdit typeOfReplacement) { }
+        public virtual void ReasonForRevision_22_3(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit typeOfReplacement) { }
+        public virtual void ReasonForRevision_22_4(IMessages messages, IFieldEdit reasonForRevision, IFieldEdit typeOfReplacement) { }
         /// <summary>
         /// Whole-record checks across every knee component manufacturer plus cement. They take
         /// recordType, so a subclass can apply them according to the kind of record.
         /// </summary>
-        public abstract void ComponentManufacturer_K_A(IMessages messages, IFieldEdit recordType, IFieldEdit femoralComponentManufacturer,
-            IFieldEdit tibialComponentManufacturer, IFieldEdit tibialInsertManufacturer, IFieldEdit patellarComponentManufacturer, IFieldEdit cementDetailsName);
+        public virtual void ComponentManufacturer_K_A(IMessages messages, IFieldEdit recordType, IFieldEdit femoralComponentManufacturer,
+            IFieldEdit tibialComponentManufacturer, IFieldEdit tibialInsertManufacturer, IFieldEdit patellarComponentManufacturer, IFieldEdit cementDetailsName) { }
         /// <summary>
         /// Hip counterpart of the knee check above, taking the femoral, head, acetabular and insert
         /// manufacturers plus cement, again with recordType.
         /// </summary>
-        public abstract void ComponentManufacturer_H_A(IMessages messages, IFieldEdit recordType, IFieldEdit femoralComponentManufacturer,
-            IFieldEdit femoralHeadManufacturer, IFieldEdit acetabularComponentManufacturer, IFieldEdit acetabularInsertManufacturer, IFieldEdit cementDetailsName);
+        public virtual void ComponentManufacturer_H_A(IMessages messages, IFieldEdit recordType, IFieldEdit femoralComponentManufacturer,
+            IFieldEdit femoralHeadManufacturer, IFieldEdit acetabularComponentManufacturer, IFieldEdit acetabularInsertManufacturer, IFieldEdit cementDetailsName) { }
 
 
         /// <summary>
@@ -99,193 +99,193 @@ namespace LORLANIX.EditsRules {
         /// occurrenceNumber, not as one field. Every list-based rule below follows this shape, so
         /// keep new ones consistent with it.
         /// </summary>
-        public abstract void FemoralComponentManufacturer_23_B(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentManufacturers);
-        public abstract void FemoralComponentManufacturer_23_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentManufacturers);
-        public abstract void FemoralComponentManufacturerOther_24_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentManufacturerOthers);
-        public abstract void FemoralComponentManufacturerOther_24_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentManufacturerOthers);
+        public virtual void FemoralComponentManufacturer_23_B(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentManufacturers) { }
+        public virtual void FemoralComponentManufacturer_23_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentManufacturers) { }
+        public virtual void FemoralComponentManufacturerOther_24_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentManufacturerOthers) { }
+        public virtual void FemoralComponentManufacturerOther_24_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentManufacturerOthers) { }
         /// <summary>
         /// The Other rules ending in _4 receive the matching manufacturer list alongside the Other
         /// list. The free-text value can then be judged against the manufacturer chosen in the same
         /// occurrence list.
         /// </summary>
-        public abstract void FemoralComponentManufacturerOther_24_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentManufacturerOthers, List<IFieldEdit> femoralComponentManufacturers);
+        public virtual void FemoralComponentManufacturerOther_24_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentManufacturerOthers, List<IFieldEdit> femoralComponentManufacturers) { }
 
-        public abstract void FemoralComponentCatalogue_25_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentCatalogues);
-        public abstract void FemoralComponentCatalogue_25_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentCatalogues);
-        public abstract void FemoralComponentLot_26_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentLots);
-        public abstract void FemoralComponentLot_26_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralComponentLots);
+        public virtual void FemoralComponentCatalogue_25_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentCatalogues) { }
+        public virtual void FemoralComponentCatalogue_25_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentCatalogues) { }
+        public virtual void FemoralComponentLot_26_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentLots) { }
+        public virtual void FemoralComponentLot_26_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralComponentLots) { }
 
-        public abstract void FemoralHeadManufacturer_35_C(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadManufacturers);
-        public abstract void FemoralHeadManufacturer_35_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadManufacturers);
+        public virtual void FemoralHeadManufacturer_35_C(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadManufacturers) { }
+        public virtual void FemoralHeadManufacturer_35_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadManufacturers) { }
         /// <summary>
         /// Unlike the list-based femoral head rules, this one takes single fields and also the
         /// femoral component manufacturer and the primary procedure type.
         /// </summary>
-        public abstract void FemoralHeadManufacturer_35_1(IMessages messages, IFieldEdit recordType, IFieldEdit femoralHeadManufacturer,
-            IFieldEdit femoralComponentManufacturer, IFieldEdit typePrimaryProcedure);
-        public abstract void FemoralHeadManufacturerOther_36_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadManufacturerOthers);
-        public abstract void FemoralHeadManufacturerOther_36_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadManufacturerOthers);
-        public abstract void FemoralHeadManufacturerOther_36_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadManufacturerOthers, List<IFieldEdit> femoralHeadManufacturers);
+        public virtual void FemoralHeadManufacturer_35_1(IMessages messages, IFieldEdit recordType, IFieldEdit femoralHeadManufacturer,
+            IFieldEdit femoralComponentManufacturer, IFieldEdit typePrimaryProcedure) { }
+        public virtual void FemoralHeadManufacturerOther_36_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadManufacturerOthers) { }
+        public virtual void FemoralHeadManufacturerOther_36_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadManufacturerOthers) { }
+        public virtual void FemoralHeadManufacturerOther_36_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadManufacturerOthers, List<IFieldEdit> femoralHeadManufacturers) { }
 
-        public abstract void FemoralHeadCatalogue_37_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadCatalogues);
-        public abstract void FemoralHeadCatalogue_37_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadCatalogues);
-        public abstract void FemoralHeadLot_38_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadLots);
-        public abstract void FemoralHeadLot_38_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> femoralHeadLots);
+        public virtual void FemoralHeadCatalogue_37_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadCatalogues) { }
+        public virtual void FemoralHeadCatalogue_37_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadCatalogues) { }
+        public virtual void FemoralHeadLot_38_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadLots) { }
+        public virtual void FemoralHeadLot_38_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> femoralHeadLots) { }
 
-        public abstract void AcetabularComponentManufacturer_47_D(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentManufacturers);
-        public abstract void AcetabularComponentManufacturer_47_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentManufacturers);
-        public abstract void AcetabularComponentManufacturerOther_48_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentManufacturerOthers);
-        public abstract void AcetabularComponentManufacturerOther_48_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentManufacturerOthers);
-        public abstract void AcetabularComponentManufacturerOther_48_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentManufacturerOthers, List<IFieldEdit> acetabularComponentManufacturers);
+        public virtual void AcetabularComponentManufacturer_47_D(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentManufacturers) { }
+        public virtual void AcetabularComponentManufacturer_47_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentManufacturers) { }
+        public virtual void AcetabularComponentManufacturerOther_48_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentManufacturerOthers) { }
+        public virtual void AcetabularComponentManufacturerOther_48_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentManufacturerOthers) { }
+        public virtual void AcetabularComponentManufacturerOther_48_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentManufacturerOthers, List<IFieldEdit> acetabularComponentManufacturers) { }
 
 
-        public abstract void AcetabularComponentCatalogue_49_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentCatalogues);
-        public abstract void AcetabularComponentCatalogue_49_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentCatalogues);
-        public abstract void AcetabularComponentLot_50_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentLots);
-        public abstract void AcetabularComponentLot_50_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularComponentLots);
+        public virtual void AcetabularComponentCatalogue_49_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentCatalogues) { }
+        public virtual void AcetabularComponentCatalogue_49_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentCatalogues) { }
+        public virtual void AcetabularComponentLot_50_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentLots) { }
+        public virtual void AcetabularComponentLot_50_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularComponentLots) { }
 
-        public abstract void AcetabularInsertManufacturer_59_E(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertManufacturers);
-        public abstract void AcetabularInsertManufacturer_59_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertManufacturers);
+        public virtual void AcetabularInsertManufacturer_59_E(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertManufacturers) { }
+        public virtual void AcetabularInsertManufacturer_59_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertManufacturers) { }
         /// <summary>
         /// Single-field rule that relates the insert manufacturer to the acetabular component
         /// manufacturer for the given record type.
         /// </summary>
-        public abstract void AcetabularInsertManufacturer_59_1(IMessages messages, IFieldEdit recordType, IFieldEdit acetabularInsertManufacturer,
-            IFieldEdit acetabularComponentManufacturer);
-        public abstract void AcetabularInsertManufacturerOther_60_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertManufacturerOthers);
-        public abstract void AcetabularInsertManufacturerOther_60_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertManufacturerOthers);
-        public abstract void AcetabularInsertManufacturerOther_60_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertManufacturerOthers, List<IFieldEdit> acetabularInsertManufacturers);
+        public virtual void AcetabularInsertManufacturer_59_1(IMessages messages, IFieldEdit recordType, IFieldEdit acetabularInsertManufacturer,
+            IFieldEdit acetabularComponentManufacturer) { }
+        public virtual void AcetabularInsertManufacturerOther_60_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertManufacturerOthers) { }
+        public virtual void AcetabularInsertManufacturerOther_60_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertManufacturerOthers) { }
+        public virtual void AcetabularInsertManufacturerOther_60_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertManufacturerOthers, List<IFieldEdit> acetabularInsertManufacturers) { }
 
-        public abstract void AcetabularInsertCatalogue_61_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertCatalogues);
-        public abstract void AcetabularInsertCatalogue_61_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertCatalogues);
+        public virtual void AcetabularInsertCatalogue_61_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertCatalogues) { }
+        public virtual void AcetabularInsertCatalogue_61_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertCatalogues) { }
 
-        public abstract void AcetabularInsertLot_62_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertLots);
-        public abstract void AcetabularInsertLot_62_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> acetabularInsertLots);
+        public virtual void AcetabularInsertLot_62_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertLots) { }
+        public virtual void AcetabularInsertLot_62_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> acetabularInsertLots) { }
 
-        public abstract void TibialComponentManufacturer_35_F(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentManufacturers);
-        public abstract void TibialComponentManufacturer_35_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentManufacturers);
-        public abstract void TibialComponentManufacturerOther_36_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentManufacturerOthers);
-        public abstract void TibialComponentManufacturerOther_36_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentManufacturerOthers);
-        public abstract void TibialComponentManufacturerOther_36_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentManufacturerOthers, List<IFieldEdit> tibialComponentManufacturers);
+        public virtual void TibialComponentManufacturer_35_F(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentManufacturers) { }
+        public virtual void TibialComponentManufacturer_35_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentManufacturers) { }
+        public virtual void TibialComponentManufacturerOther_36_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentManufacturerOthers) { }
+        public virtual void TibialComponentManufacturerOther_36_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentManufacturerOthers) { }
+        public virtual void TibialComponentManufacturerOther_36_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentManufacturerOthers, List<IFieldEdit> tibialComponentManufacturers) { }
 
-        public abstract void TibialComponentCatalogue_37_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentCatalogues);
-        public abstract void TibialComponentCatalogue_37_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentCatalogues);
-        public abstract void TibialComponentLot_38_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentLots);
-        public abstract void TibialComponentLot_38_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialComponentLots);
+        public virtual void TibialComponentCatalogue_37_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentCatalogues) { }
+        public virtual void TibialComponentCatalogue_37_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentCatalogues) { }
+        public virtual void TibialComponentLot_38_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentLots) { }
+        public virtual void TibialComponentLot_38_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialComponentLots) { }
 
-        public abstract void TibialInsertManufacturer_47_G(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertManufacturers);
-        public abstract void TibialInsertManufacturer_47_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertManufacturers);
+        public virtual void TibialInsertManufacturer_47_G(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertManufacturers) { }
+        public virtual void TibialInsertManufacturer_47_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertManufacturers) { }
         /// <summary>
         /// Single-field rule that relates the tibial insert manufacturer to the tibial component
         /// manufacturer for the given record type.
         /// </summary>
-        public abstract void TibialInsertManufacturer_47_1(IMessages messages, IFieldEdit recordType, IFieldEdit tibialInsertManufacturer,
-            IFieldEdit tibialComponentManufacturer);
-        public abstract void TibialInsertManufacturerOther_48_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertManufacturerOthers);
-        public abstract void TibialInsertManufacturerOther_48_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertManufacturerOthers);
-        public abstract void TibialInsertManufacturerOther_48_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertManufacturerOthers, List<IFieldEdit> tibialInsertManufacturers);
-        public abstract void TibialInsertCatalogue_49_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertCatalogues);
-        public abstract void TibialInsertCatalogue_49_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertCatalogues);
-        public abstract void TibialInsertLot_50_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertLots);
-        public abstract void TibialInsertLot_50_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> tibialInsertLots);
+        public virtual void TibialInsertManufacturer_47_1(IMessages messages, IFieldEdit recordType, IFieldEdit tibialInsertManufacturer,
+            IFieldEdit tibialComponentManufacturer) { }
+        public virtual void TibialInsertManufacturerOther_48_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertManufacturerOthers) { }
+        public virtual void TibialInsertManufacturerOther_48_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertManufacturerOthers) { }
+        public virtual void TibialInsertManufacturerOther_48_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertManufacturerOthers, List<IFieldEdit> tibialInsertManufacturers) { }
+        public virtual void TibialInsertCatalogue_49_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertCatalogues) { }
+        public virtual void TibialInsertCatalogue_49_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertCatalogues) { }
+        public virtual void TibialInsertLot_50_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertLots) { }
+        public virtual void TibialInsertLot_50_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> tibialInsertLots) { }
 
-        public abstract void PatellarComponentManufacturer_59_H(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentManufacturers);
-        public abstract void PatellarComponentManufacturer_59_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentManufacturers);
-        public abstract void PatellarComponentManufacturerOther_60_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentManufacturerOthers);
-        public abstract void PatellarComponentManufacturerOther_60_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentManufacturerOthers);
-        public abstract void PatellarComponentManufacturerOther_60_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> PatellarComponentManufacturerOthers, List<IFieldEdit> patellarComponentManufacturers);
-        public abstract void PatellarComponentCatalogue_61_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentCatalogues);
-        public abstract void PatellarComponentCatalogue_61_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentCatalogues);
-        public abstract void PatellarComponentLot_62_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentLots);
-        public abstract void PatellarComponentLot_62_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> patellarComponentLots);
+        public virtual void PatellarComponentManufacturer_59_H(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentManufacturers) { }
+        public virtual void PatellarComponentManufacturer_59_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentManufacturers) { }
+        public virtual void PatellarComponentManufacturerOther_60_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentManufacturerOthers) { }
+        public virtual void PatellarComponentManufacturerOther_60_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentManufacturerOthers) { }
+        public virtual void PatellarComponentManufacturerOther_60_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> PatellarComponentManufacturerOthers, List<IFieldEdit> patellarComponentManufacturers) { }
+        public virtual void PatellarComponentCatalogue_61_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentCatalogues) { }
+        public virtual void PatellarComponentCatalogue_61_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentCatalogues) { }
+        public virtual void PatellarComponentLot_62_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentLots) { }
+        public virtual void PatellarComponentLot_62_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> patellarComponentLots) { }
 
-        public abstract void CementDetailName_71_I(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailsNames);
-        public abstract void CementDetailName_71_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailNames);
-        public abstract void CementDetailNameOther_72_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailNameOthers);
-        public abstract void CementDetailNameOther_72_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailNameOthers);
-        public abstract void CementDetailNameOther_72_4(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailsNameOthers, List<IFieldEdit> cementDetailNames);
-        public abstract void CementDetailCatalogue_73_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailCatalogues);
-        public abstract void CementDetailCatalogue_73_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailCatalogues);
-        public abstract void CementDetailLot_74_1(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailLots);
-        public abstract void CementDetailLot_74_2(IMessages messages, int occurrenceNumber,
-            List<IFieldEdit> cementDetailLots);
+        public virtual void CementDetailName_71_I(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailsNames) { }
+        public virtual void CementDetailName_71_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailNames) { }
+        public virtual void CementDetailNameOther_72_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailNameOthers) { }
+        public virtual void CementDetailNameOther_72_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailNameOthers) { }
+        public virtual void CementDetailNameOther_72_4(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailsNameOthers, List<IFieldEdit> cementDetailNames) { }
+        public virtual void CementDetailCatalogue_73_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailCatalogues) { }
+        public virtual void CementDetailCatalogue_73_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailCatalogues) { }
+        public virtual void CementDetailLot_74_1(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailLots) { }
+        public virtual void CementDetailLot_74_2(IMessages messages, int occurrenceNumber,
+            List<IFieldEdit> cementDetailLots) { }
         /// <summary>
         /// Cross-field rules that read the health card number together with the chart number or
         /// record id.
         /// </summary>
-        public abstract void ChartNumber_16_4(IMessages messages, IFieldEdit chartNumber, IFieldEdit healthCardNumber);
-        public abstract void RecordID_1_7(IMessages messages, IFieldEdit recordID, IFieldEdit healthCardNumber);
+        public virtual void ChartNumber_16_4(IMessages messages, IFieldEdit chartNumber, IFieldEdit healthCardNumber) { }
+        public virtual void RecordID_1_7(IMessages messages, IFieldEdit recordID, IFieldEdit healthCardNumber) { }
 
         /// <summary>
         /// An internal constructor means only types in this assembly can derive from the class,

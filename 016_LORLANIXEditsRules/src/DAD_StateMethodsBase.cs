@@ -145,25 +145,25 @@ namespace LORLANIX.EditsRules
         public abstract IStateResult DAD_FirstName(string provinceCode);
         public abstract IStateResult DAD_Weight(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate);
 
-        public abstract IStateResult DAD_BasicOption1(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption2(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption3(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption4(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption5(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption6(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption7(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption8(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption9(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption10(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption11(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption12(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption13(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption14(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption15(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption16(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption17(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption18(ICoreController coreController, IModuleElement moduleElement);
-        public abstract IStateResult DAD_BasicOption19(ICoreController coreController, IModuleElement moduleElement);
+        public virtual IStateResult DAD_BasicOption1(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption2(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption3(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption4(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption5(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption6(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption7(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption8(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption9(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption10(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption11(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption12(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption13(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption14(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption15(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption16(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption17(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption18(ICoreController coreController, IModuleElement moduleElement) => default;
+        public virtual IStateResult DAD_BasicOption19(ICoreController coreController, IModuleElement moduleElement) => default;
 
         public abstract IStateResult DAD_AncillaryField11(IFieldEdit institutionNumber);
         public abstract IStateResult DAD_AncillaryField12(IFieldEdit institutionNumber);
@@ -345,37 +345,37 @@ namespace LORLANIX.EditsRules
         public abstract IStateResult DAD_PrevTherAbortions(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm, IFieldEdit previousSpontaneous, IFieldEdit previousTherapeutic, IFieldEdit previousLiveBirth,
                 IFieldEdit gestationalAge);
         public abstract IStateResult DAD_PrevLiveBirths(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm, IFieldEdit previousSpontaneous, IFieldEdit previousTherapeutic, IFieldEdit previousLiveBirth);
-        public abstract IStateResult DAD_GestationalAge(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm, IFieldEdit previousSpontaneous, IFieldEdit previousTherapeutic, IFieldEdit gestationalAge);
-        public abstract IStateResult DAD_DeliveryDate(string reproductiveCare, string provinceCode, List<IFieldEdit> patientServices);
-        public abstract IStateResult DAD_DeliveryTime(string reproductiveCare, string provinceCode);
-        public abstract IStateResult DAD_LastMensesDate(string reproductiveCare, IFieldEdit gestationalAge);
-        public abstract IStateResult DAD_BreastFeedingDischarge(string reproductiveCare, string provinceCode);
-        public abstract IStateResult DAD_InitialOR(string reproductiveCare);
-        public abstract IStateResult DAD_SubsequentOR(string reproductiveCare);
-        public abstract IStateResult DAD_Sterilization(string reproductiveCare);
-        public abstract IStateResult DAD_Complication1(string reproductiveCare);
-        public abstract IStateResult DAD_Complication2(string reproductiveCare);
-        public abstract IStateResult DAD_Complication3(string reproductiveCare);
-        public abstract IStateResult DAD_ReprodComments(string reproductiveCare);
-        public abstract IStateResult DAD_LaborLOSHours(string reproductiveCare, IFieldEdit deliveryDate, IFieldEdit deliveryTime,
-            IFieldEdit firstStageDate, IFieldEdit firstStageTime);
+        public virtual IStateResult DAD_GestationalAge(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm, IFieldEdit previousSpontaneous, IFieldEdit previousTherapeutic, IFieldEdit gestationalAge) => default;
+        public virtual IStateResult DAD_DeliveryDate(string reproductiveCare, string provinceCode, List<IFieldEdit> patientServices) => default;
+        public virtual IStateResult DAD_DeliveryTime(string reproductiveCare, string provinceCode) => default;
+        public virtual IStateResult DAD_LastMensesDate(string reproductiveCare, IFieldEdit gestationalAge) => default;
+        public virtual IStateResult DAD_BreastFeedingDischarge(string reproductiveCare, string provinceCode) => default;
+        public virtual IStateResult DAD_InitialOR(string reproductiveCare) => default;
+        public virtual IStateResult DAD_SubsequentOR(string reproductiveCare) => default;
+        public virtual IStateResult DAD_Sterilization(string reproductiveCare) => default;
+        public virtual IStateResult DAD_Complication1(string reproductiveCare) => default;
+        public virtual IStateResult DAD_Complication2(string reproductiveCare) => default;
+        public virtual IStateResult DAD_Complication3(string reproductiveCare) => default;
+        public virtual IStateResult DAD_ReprodComments(string reproductiveCare) => default;
+        public virtual IStateResult DAD_LaborLOSHours(string reproductiveCare, IFieldEdit deliveryDate, IFieldEdit deliveryTime,
+            IFieldEdit firstStageDate, IFieldEdit firstStageTime) => default;
 
-        public abstract IStateResult DAD_AutopsyPerformed(IFieldEdit entryCode, IFieldEdit admissionCategory, IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_CoronerCase(IFieldEdit entryCode, IFieldEdit admissionCategory, IFieldEdit dischargeDisposition);
+        public virtual IStateResult DAD_AutopsyPerformed(IFieldEdit entryCode, IFieldEdit admissionCategory, IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_CoronerCase(IFieldEdit entryCode, IFieldEdit admissionCategory, IFieldEdit dischargeDisposition) => default;
 
-        public abstract IStateResult DAD_DeathInSCU(IFieldEdit dischargeDisposition, IFieldEdit scuNumber);
-        public abstract IStateResult DAD_DeathInOR(IFieldEdit dischargeDisposition, IFieldEdit mainInterventionLine);
-        public abstract IStateResult DAD_DeathLessTwoPO(IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_DeathTwoTenPO(IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_DeathGreaterTenPO(IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_DeathAfterAdmit(IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_TraumaDeath(IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_PregnancyDeath(IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_OtherDeath(IFieldEdit dischargeDisposition);
-        public abstract IStateResult DAD_LOSDays();
-        public abstract IStateResult DAD_IsComplete(IFieldEdit isValid);
-        public abstract IStateResult DAD_WeightKg(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate);
-        public abstract IStateResult DAD_Height(IFieldEdit height);
+        public virtual IStateResult DAD_DeathInSCU(IFieldEdit dischargeDisposition, IFieldEdit scuNumber) => default;
+        public virtual IStateResult DAD_DeathInOR(IFieldEdit dischargeDisposition, IFieldEdit mainInterventionLine) => default;
+        public virtual IStateResult DAD_DeathLessTwoPO(IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_DeathTwoTenPO(IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_DeathGreaterTenPO(IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_DeathAfterAdmit(IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_TraumaDeath(IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_PregnancyDeath(IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_OtherDeath(IFieldEdit dischargeDisposition) => default;
+        public virtual IStateResult DAD_LOSDays() => default;
+        public virtual IStateResult DAD_IsComplete(IFieldEdit isValid) => default;
+        public virtual IStateResult DAD_WeightKg(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate) => default;
+        public virtual IStateResult DAD_Height(IFieldEdit height) => default;
         public abstract void DAD_IntervJointIdentifier(IStateResults stateResults,
               int occurrenceNumber, string cjrrInstitutionFlag, IFieldEdit institutionNumber,
               List<IFieldEdit> interventionCodes,
@@ -392,10 +392,10 @@ namespace LORLANIX.EditsRules
               List<IFieldEdit> intervJointIdentifiers);
         public abstract IStateResult DAD_CJRR_GridHeader(string cjrrFlag);
 
-        public abstract IStateResult DAD_CryoprecipitatePlasma(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator,
+        public virtual IStateResult DAD_CryoprecipitatePlasma(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator,
             IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood,
             IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit fEIBA,
-            IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors);
+            IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors) => default;
         public abstract IStateResult DAD_CryosupernatantPlasma(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator,
             IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood,
             IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit fEIBA,
@@ -428,18 +428,18 @@ namespace LORLANIX.EditsRules
             IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood,
             IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit fEIBA,
             IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors);
-        public abstract IStateResult DAD_MHLegalStatusUponArrivalToED(string institutionType, List<IFieldEdit> patientServices, IFieldEdit entryCode, IFieldEdit mhLegalStatusUponArrivalToED);
-        public abstract IStateResult DAD_MHLegalStatusAtAdmission(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhLegalStatusAtAdmission);
+        public virtual IStateResult DAD_MHLegalStatusUponArrivalToED(string institutionType, List<IFieldEdit> patientServices, IFieldEdit entryCode, IFieldEdit mhLegalStatusUponArrivalToED) => default;
+        public virtual IStateResult DAD_MHLegalStatusAtAdmission(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhLegalStatusAtAdmission) => default;
 
-        public abstract IStateResult DAD_MHTypeOfRestraint01(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint01);
-        public abstract IStateResult DAD_MHTypeOfRestraint02(string institutionType, List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint01, IFieldEdit MHFrequencyOfRestraint02);
-        public abstract IStateResult DAD_MHTypeOfRestraint03(string institutionType, List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint02, IFieldEdit MHFrequencyOfRestraint03);
-        public abstract IStateResult DAD_MHTypeOfRestraint04(string institutionType, List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint03, IFieldEdit MHFrequencyOfRestraint04);
+        public virtual IStateResult DAD_MHTypeOfRestraint01(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint01) => default;
+        public virtual IStateResult DAD_MHTypeOfRestraint02(string institutionType, List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint01, IFieldEdit MHFrequencyOfRestraint02) => default;
+        public virtual IStateResult DAD_MHTypeOfRestraint03(string institutionType, List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint02, IFieldEdit MHFrequencyOfRestraint03) => default;
+        public virtual IStateResult DAD_MHTypeOfRestraint04(string institutionType, List<IFieldEdit> patientServices, IFieldEdit MHFrequencyOfRestraint03, IFieldEdit MHFrequencyOfRestraint04) => default;
 
-        public abstract IStateResult DAD_MHFrequencyOfRestraint01(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint01, IFieldEdit mhFrequencyOfRestraint01);
-        public abstract IStateResult DAD_MHFrequencyOfRestraint02(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint02, IFieldEdit mhFrequencyOfRestraint02);
-        public abstract IStateResult DAD_MHFrequencyOfRestraint03(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint03, IFieldEdit mhFrequencyOfRestraint03);
-        public abstract IStateResult DAD_MHFrequencyOfRestraint04(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint04, IFieldEdit mhFrequencyOfRestraint04);
+        public virtual IStateResult DAD_MHFrequencyOfRestraint01(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint01, IFieldEdit mhFrequencyOfRestraint01) => default;
+        public virtual IStateResult DAD_MHFrequencyOfRestraint02(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint02, IFieldEdit mhFrequencyOfRestraint02) => default;
+        public virtual IStateResult DAD_MHFrequencyOfRestraint03(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint03, IFieldEdit mhFrequencyOfRestraint03) => default;
+        public virtual IStateResult DAD_MHFrequencyOfRestraint04(string institutionType, List<IFieldEdit> patientServices, IFieldEdit mhTypeOfRestraint04, IFieldEdit mhFrequencyOfRestraint04) => default;
         /// <summary>
         /// Overload of DAD_GestationalAge that also receives the diagnosis codes. Both signatures
         /// are abstract, so every subclass must implement both.

@@ -416,44 +416,44 @@ namespace LORLANIX.EditsRules
 		/// tab20 FY2017 Admit Category cannot be invalid subactegory, must be emergent, urgent, regular, booked in advance.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ALC_CheckCount3_M08_00(IMessages messages, List<IFieldEdit> alcReasonCodes, IFieldEdit alcReasonCode);
+		public virtual void ALC_CheckCount3_M08_00(IMessages messages, List<IFieldEdit> alcReasonCodes, IFieldEdit alcReasonCode) { }
 
 		/// <summary>
 		/// 1.60 Abstract Type no final.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="abstractType">Abstract Type field (PC page return field)</param>
-		public abstract void AbstractType_M01_60_A(IMessages messages, IFieldEdit abstractType);
+		public virtual void AbstractType_M01_60_A(IMessages messages, IFieldEdit abstractType) { }
 
 		/// <summary>
 		/// 1.60 A FY2018 New Edit.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AbstractType_M01_60_B(IMessages messages, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void AbstractType_M01_60_B(IMessages messages, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// 1.60 A FY2018 New Edit.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AbstractType_M01_60_C(IMessages messages, IFieldEdit abstractType, IFieldEdit institutionNumber);
+		public virtual void AbstractType_M01_60_C(IMessages messages, IFieldEdit abstractType, IFieldEdit institutionNumber) { }
 
 		/// <summary>
 		/// Check abstract type pertinent to patient services, No interim update is allowed with patient service 51, 55 or 89 and discharge is final. 
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AbstractType_M01_60_D(IMessages messages, IFieldEdit abstractType, List<IFieldEdit> patientServices, List<IFieldEdit> diagnosisCodes);
+		public virtual void AbstractType_M01_60_D(IMessages messages, IFieldEdit abstractType, List<IFieldEdit> patientServices, List<IFieldEdit> diagnosisCodes) { }
 
 		/// <summary>
 		/// 1.60 E Abstract Type.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AbstractType_M01_60_E(IMessages messages, IFieldEdit abstractType, List<IFieldEdit> patientServices, List<IFieldEdit> diagnosisCodes);
+		public virtual void AbstractType_M01_60_E(IMessages messages, IFieldEdit abstractType, List<IFieldEdit> patientServices, List<IFieldEdit> diagnosisCodes) { }
 
 		/// <summary>
 		/// Abstract Type - Don't allow update if Admit Category = outpatient
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AbstractType_M01_60_F(IMessages messages, IFieldEdit abstractType, IFieldEdit AdmitCategory);
+		public virtual void AbstractType_M01_60_F(IMessages messages, IFieldEdit abstractType, IFieldEdit AdmitCategory) { }
 
 		/// <summary>
 		/// Check Length Of Stay is not overwritten should be calculated value based on the institution type
@@ -462,74 +462,74 @@ namespace LORLANIX.EditsRules
 		/// <param name="messages"></param>
 		/// <param name="losDays">Calculated length of stay</param>
 		/// <param name="institutionType">CIHI Institution Type</param>
-		public abstract void TotalLengthOfStay_MB_A(IMessages messages, string institutionType, int losDays, IFieldEdit admissionDate, IFieldEdit dischargeDate);
+		public virtual void TotalLengthOfStay_MB_A(IMessages messages, string institutionType, int losDays, IFieldEdit admissionDate, IFieldEdit dischargeDate) { }
 
 		/// <summary>
 		/// 1.60 B FY2018 New Edit.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="losDays">Total Length of Stay</param>
-		public abstract void TotalLengthOfStay_MB_B(IMessages messages, string institutionType, int losDays, IFieldEdit admissionDate, IFieldEdit dischargeDate, IFieldEdit entryCode);
+		public virtual void TotalLengthOfStay_MB_B(IMessages messages, string institutionType, int losDays, IFieldEdit admissionDate, IFieldEdit dischargeDate, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// 1.60 C FY2018 New Edit.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="losDays">Total Length of Stay</param>
-		public abstract void TotalLengthOfStay_MB_C(IMessages messages, string institutionType, int losDays, IFieldEdit admissionDate, IFieldEdit dischargeDate);
+		public virtual void TotalLengthOfStay_MB_C(IMessages messages, string institutionType, int losDays, IFieldEdit admissionDate, IFieldEdit dischargeDate) { }
 
 		/// <summary>
 		/// 1.60 D FY2018 New Edit.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TotalLengthOfStay_MB_D(IMessages messages, string institutionType, IFieldEdit institutionNumber, IFieldEdit admissionDate,
-			IFieldEdit admissionTime, IFieldEdit dischargeDate, IFieldEdit dischargeTime);
+		public virtual void TotalLengthOfStay_MB_D(IMessages messages, string institutionType, IFieldEdit institutionNumber, IFieldEdit admissionDate,
+			IFieldEdit admissionTime, IFieldEdit dischargeDate, IFieldEdit dischargeTime) { }
 
 		/// <summary>
 		/// 1.60 E FY2018 New Edit.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TotalLengthOfStay_MB_E(IMessages messages, string institutionType, IFieldEdit institutionNumber, IFieldEdit admissionDate,
-			IFieldEdit admissionTime, IFieldEdit dischargeDate, IFieldEdit dischargeTime);
+		public virtual void TotalLengthOfStay_MB_E(IMessages messages, string institutionType, IFieldEdit institutionNumber, IFieldEdit admissionDate,
+			IFieldEdit admissionTime, IFieldEdit dischargeDate, IFieldEdit dischargeTime) { }
 
 		/// <summary>
 		/// 1.80 A FY2017 New Admitted before date of birth, Abstract before birth date.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="patientAge">Age at Time of Admission</param>
-		public abstract void PatientAge_MB(IMessages messages, int patientAge, IFieldEdit birthDate, IFieldEdit admissionDate);
+		public virtual void PatientAge_MB(IMessages messages, int patientAge, IFieldEdit birthDate, IFieldEdit admissionDate) { }
 
 		/// <summary>
 		/// 3.60 Patient's Surname FY2017 New Flag.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="patientSurname">Patient Surname</param>
-		public abstract void PatientSurname_M03_60(IMessages messages, IFieldEdit patientSurname);
+		public virtual void PatientSurname_M03_60(IMessages messages, IFieldEdit patientSurname) { }
 
 		/// <summary>
 		/// 3.61 Patient's Given Name FY2017 New Flag.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void PatientGivenName_M03_61(IMessages messages, IFieldEdit patientGivenName);
+		public virtual void PatientGivenName_M03_61(IMessages messages, IFieldEdit patientGivenName) { }
 
 		/// <summary>
 		/// 3.63 FY2017 New Flag.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void PatientPhoneNumber_M03_63(IMessages messages, IFieldEdit patientPhoneNumber);
+		public virtual void PatientPhoneNumber_M03_63(IMessages messages, IFieldEdit patientPhoneNumber) { }
 
 		/// <summary>
 		/// 3.69 A FY2018 - correction of edit A, edit restated B - name changed.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeclarationNumber_M03_69_A(IMessages messages, IFieldEdit declarationNumber, IFieldEdit responsiblePayment);
+		public virtual void DeclarationNumber_M03_69_A(IMessages messages, IFieldEdit declarationNumber, IFieldEdit responsiblePayment) { }
 
 		/// <summary>
 		/// 3.69. Rules: El-among patients with the same nursing identifier (CIHI Opt in "15" Nursing Identifier = CIHI Data in "15" Nursing Identifier)
 		///  the sum of the sum of the effective time in all records where: SexCodeCIHI is different, BirthDateCCYYMMMCIHI is the same, and DeclarationNumberCIHI is not 
 		///  blank and Days between the (record's respective discharge dates) is less than or equal to 1. El should be less than or equal to zero.
 		/// </summary>
-		public abstract void DeclarationNumber_M03_69_B(IMessages messages, eModuleType moduleType, string institutionType, long recordID, IFieldEdit declarationNumber, IFieldEdit dischargeDate);
+		public virtual void DeclarationNumber_M03_69_B(IMessages messages, eModuleType moduleType, string institutionType, long recordID, IFieldEdit declarationNumber, IFieldEdit dischargeDate) { }
 
 		/// <summary>
 		/// By definition: Transfer from is HF patient NOT resident in community dwelling (OP Permanent & 7XXX residential care), and us default logic
@@ -539,67 +539,67 @@ namespace LORLANIX.EditsRules
 		/// M04.60 A.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_A(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_A(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// Transfer from date not allowed if abstract is ambulatory.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_C(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_C(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// Transfer from is null with Mental Health Services (65999).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_D(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_D(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// A Facility Transfer From must be 30, 31 or 32.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_E(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_E(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// If Ignatius Hospice is Facility Transfer From must be 42 INT.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_F(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_F(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// If Hardisty or Castor is Facility Transfer From must be 40 INT.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_G(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_G(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// If facility is null, facility transfer to  must be 90.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_H(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_H(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// If facility is null, facility transfer to  must be 91.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferFrom_M04_60_I(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_I(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// Transfer to is null with Mental Health (70-7000 into 65999-0650) 1/10/2018.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_A(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_A(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// 5.60 C Transfer To.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_C(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_C(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to date not allowed if abstract is ambulatory.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_D(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_D(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		///  Facility Transfer To Inst must be 30 or 31 or 32
@@ -610,56 +610,56 @@ namespace LORLANIX.EditsRules
 		///  Can allow no transfer to and discharge home/self.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_E(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_E(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to is null, discharge disposition is null and institution is Maximum Security or Medium/Minimum Security.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_F(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_F(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to is null, discharge disposition is null and institution is Ignatius Hospice.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_G(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_G(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to is null, discharge disposition is null and institution is Hardisty/Castor.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_H(IMessages messages, IFieldEdit mhFacilityTransferTo, IFieldEdit dispositionCode);
+		public virtual void TransferTo_M05_60_H(IMessages messages, IFieldEdit mhFacilityTransferTo, IFieldEdit dispositionCode) { }
 
 		/// <summary>
 		/// Transfer to is null with CV (5000-5151) to EIP, AEIP, AMHU (65999-0250/0251/0350/1120) 2/18/2019.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_I(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_I(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to is null with CV (5000-5151) to MH ECT (65999-0340) 1/12/2021.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_J(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_J(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// 4.61 A  Arrival Date emerg, Urg, Regular, Ambulatory.
 		/// Arrival Date Emergent/Urgent/Elective/CCEC.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalDateER_M04_61_A(IMessages messages, IFieldEdit arrivalDateER);
+		public virtual void ArrivalDateER_M04_61_A(IMessages messages, IFieldEdit arrivalDateER) { }
 
 		/// <summary>
 		/// Arrival date must be blank if entryCode is 5 (12/18/2017).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalDateER_M04_61_B(IMessages messages, IFieldEdit arrivalDateER, IFieldEdit entryCode, string institutionType);
+		public virtual void ArrivalDateER_M04_61_B(IMessages messages, IFieldEdit arrivalDateER, IFieldEdit entryCode, string institutionType) { }
 
 		/// <summary>
 		/// Arrival Date ER can' be 0000, equal to admit date and time and must be not greater than Admit Date 17001. 
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalDateER_M04_61_C(IMessages messages, IFieldEdit arrivalDateER);
+		public virtual void ArrivalDateER_M04_61_C(IMessages messages, IFieldEdit arrivalDateER) { }
 
 		/// <summary>
 		/// M04 must be > 0000000
@@ -667,51 +667,51 @@ namespace LORLANIX.EditsRules
 		/// M04 must be <= admit date
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalDateER_M04_61_D(IMessages messages, IFieldEdit arrivalDateER, IFieldEdit admitDate);
+		public virtual void ArrivalDateER_M04_61_D(IMessages messages, IFieldEdit arrivalDateER, IFieldEdit admitDate) { }
 
 		/// <summary>
 		/// GZ must be "0000000, if GF = "0000/null, GF must be "0000/null, GF = "0000/null and ZG = 0000000.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalDateER_M04_61_E(IMessages messages, IFieldEdit edArrivalDate, IFieldEdit edArrivalTime, IFieldEdit admitDate, IFieldEdit admitTime);
+		public virtual void ArrivalDateER_M04_61_E(IMessages messages, IFieldEdit edArrivalDate, IFieldEdit edArrivalTime, IFieldEdit admitDate, IFieldEdit admitTime) { }
 
 		/// <summary>
 		/// EmergencyArrivalTime 
 		/// Arrival Time emerg, Urg, Regular, Ambulatory.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalTimeER_M04_62_A(IMessages messages, IFieldEdit arrivalTimeER);
+		public virtual void ArrivalTimeER_M04_62_A(IMessages messages, IFieldEdit arrivalTimeER) { }
 
 		/// <summary>
 		/// Arrival time must be blank if entryCode is 5.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalTimeER_M04_62_B(IMessages messages, IFieldEdit arrivalTimeER, IFieldEdit entryCode, string institutionType);
+		public virtual void ArrivalTimeER_M04_62_B(IMessages messages, IFieldEdit arrivalTimeER, IFieldEdit entryCode, string institutionType) { }
 
 		/// <summary>
 		/// Arrival Time ER can't be 0000.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="arrivalTimeER">Arrival Time Emergent/Urgent</param>
-		public abstract void ArrivalTimeER_M04_62_C(IMessages messages, IFieldEdit arrivalTimeER);
+		public virtual void ArrivalTimeER_M04_62_C(IMessages messages, IFieldEdit arrivalTimeER) { }
 
 		/// <summary>
 		/// M05 must be not "2400" if M04 = M011
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalTimeER_M04_62_D(IMessages messages, IFieldEdit arrivalTimeER, IFieldEdit arrivalDateER, IFieldEdit admitDate, IFieldEdit admitTime);
+		public virtual void ArrivalTimeER_M04_62_D(IMessages messages, IFieldEdit arrivalTimeER, IFieldEdit arrivalDateER, IFieldEdit admitDate, IFieldEdit admitTime) { }
 
 		/// <summary>
 		/// M05 must be not "2400"; if M04 = M011. 
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ArrivalTimeER_M04_62_E(IMessages messages, IFieldEdit edArrivalDate, IFieldEdit edArrivalTime, IFieldEdit admitDate, IFieldEdit admitTime);
+		public virtual void ArrivalTimeER_M04_62_E(IMessages messages, IFieldEdit edArrivalDate, IFieldEdit edArrivalTime, IFieldEdit admitDate, IFieldEdit admitTime) { }
 
 		/// <summary>
 		/// Not Null if autopsy performed is no, unknown or null.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Autopsy_M05_61_A(IMessages messages, IFieldEdit autopsy);
+		public virtual void Autopsy_M05_61_A(IMessages messages, IFieldEdit autopsy) { }
 
 		/// <summary>
 		/// Allow 4 (Not performed – organ donor after brain death) and 5 (not performed - organ donor after cardiac death)
@@ -720,7 +720,7 @@ namespace LORLANIX.EditsRules
 		/// Changed 8/4/2021 - updated to EPSI October 13, 2021 (Service No Longer Delivered).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Autopsy_M05_61_B(IMessages messages, IFieldEdit autopsy, IFieldEdit dischargeDisposition);
+		public virtual void Autopsy_M05_61_B(IMessages messages, IFieldEdit autopsy, IFieldEdit dischargeDisposition) { }
 
 		/// <summary>
 		/// Date Possible Sustainability can't overlap with Temporarty Absence links.
@@ -729,7 +729,7 @@ namespace LORLANIX.EditsRules
 		///  the Discharge Disposition (or no value provided) and Disposition data elements).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateDesignatedALC_M08_63_A(IMessages messages, IFieldEdit dateDesignatedALC);
+		public virtual void DateDesignatedALC_M08_63_A(IMessages messages, IFieldEdit dateDesignatedALC) { }
 
 		/// <summary>
 		/// 8. ALC and Admit Date – for files with an Admit Date on April 1 of the reporting year and prior:
@@ -748,13 +748,13 @@ namespace LORLANIX.EditsRules
 		///      > Discharge Date to a default date of the last day of the reporting year (March 31).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateDesignatedALC_M08_63_B(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit admitDate);
+		public virtual void DateDesignatedALC_M08_63_B(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit admitDate) { }
 
 		/// <summary>
 		/// 8. ALC and Discharge Date – The ALC Date Designated (M08.63) cannot be on or after the Discharge Date (M01.50).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateDesignatedALC_M08_63_C(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit dischargeDate);
+		public virtual void DateDesignatedALC_M08_63_C(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit dischargeDate) { }
 
 		/// <summary>
 		/// 8. TDS 10.511 Patients with ALC entries missing a reason ALC for that ALC stay
@@ -762,33 +762,33 @@ namespace LORLANIX.EditsRules
 		/// Diagnosis with ALC reason 25 usually related to malicious acts.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateDesignatedALC_M08_63_D(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit alcReasonCode);
+		public virtual void DateDesignatedALC_M08_63_D(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit alcReasonCode) { }
 
 		/// <summary>
 		/// 8. ALC and Admit Category – information in the ALC data elements must align with the information in the Admit Category - Admitted Services data element
 		///    (i.e. an ALC or Date Designated ALC entry must have a corresponding code in Admit Category - Services data element).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateDesignatedALC_M08_63_E(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit admitCategory);
+		public virtual void DateDesignatedALC_M08_63_E(IMessages messages, IFieldEdit dateDesignatedALC, IFieldEdit admitCategory) { }
 
 		/// <summary>
 		/// 8. ALC and Admit Date – Date Reassigned in Acute must be on or after the Admit Date.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateReassignedAcute_M08_64_A(IMessages messages, IFieldEdit dateReassignedAcute);
+		public virtual void DateReassignedAcute_M08_64_A(IMessages messages, IFieldEdit dateReassignedAcute) { }
 
 		/// <summary>
 		/// 8. ALC and Date Designated – Date Reassigned in Acute must be on or after the Date Designated ALC.
 		///   Categories 4 or 5 are ALC-1 only; must be blank in ALC-2 loop.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateReassignedAcute_M08_64_B(IMessages messages, IFieldEdit dateReassignedAcute, IFieldEdit dateDesignatedALC);
+		public virtual void DateReassignedAcute_M08_64_B(IMessages messages, IFieldEdit dateReassignedAcute, IFieldEdit dateDesignatedALC) { }
 
 		/// <summary>
 		/// 8. ALC and Discharge Date – Date Reassigned in Acute cannot be on or after the Discharge Date (M01.50).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateReassignedAcute_M08_64_C(IMessages messages, IFieldEdit dateReassignedAcute, IFieldEdit dischargeDate);
+		public virtual void DateReassignedAcute_M08_64_C(IMessages messages, IFieldEdit dateReassignedAcute, IFieldEdit dischargeDate) { }
 
 		/// <summary>
 		/// 8. ALC and Admit Date – for files with an Admit Date on April 1 of the reporting year and prior:
@@ -802,33 +802,33 @@ namespace LORLANIX.EditsRules
 		///     to 2, 3 or 4 during an ALC loop stay is accepted with the exception of category 1 
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateReassignedAcute_M08_64_D(IMessages messages, IFieldEdit dateReassignedAcute, IFieldEdit admitCategory);
+		public virtual void DateReassignedAcute_M08_64_D(IMessages messages, IFieldEdit dateReassignedAcute, IFieldEdit admitCategory) { }
 
 		/// <summary>
 		/// 8. - Non-ALC Delay Reason Code – Allowable codes are either 06, 07, 08 or 11 using DAD line 71 for volume extract spec of non-alc ED stay 
 		/// but no transfer to ED (sequenced) stay.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NonALCDelayReasonCode_M08_67(IMessages messages, IFieldEdit nonALCDelayReasonCode);
+		public virtual void NonALCDelayReasonCode_M08_67(IMessages messages, IFieldEdit nonALCDelayReasonCode) { }
 
 		/// <summary>
 		/// 15 Escape flag must not be overwritten.
 		/// Escape flag should not be 0 if Discharge disposition is 17.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Elopements_M15_60_A(IMessages messages, IFieldEdit elopements);
+		public virtual void Elopements_M15_60_A(IMessages messages, IFieldEdit elopements) { }
 
 		/// <summary>
 		/// Escape flag should not be 0 if service delivered is mental health.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Elopements_M15_60_B(IMessages messages, IFieldEdit elopements, List<IFieldEdit> patientServices);
+		public virtual void Elopements_M15_60_B(IMessages messages, IFieldEdit elopements, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Escape flag must be 0 (no change) if Admit Category = Outpatient.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Elopements_M15_60_C(IMessages messages, IFieldEdit elopements, IFieldEdit admitCategory);
+		public virtual void Elopements_M15_60_C(IMessages messages, IFieldEdit elopements, IFieldEdit admitCategory) { }
 
 		/// <summary>
 		/// Leave certificates total must not be overwritten.
@@ -842,7 +842,7 @@ namespace LORLANIX.EditsRules
 		/// Add AccountingNumberCalc to the select for this method (CIHI audit option 2)
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void LeaveCertificates_M15_61_A(IMessages messages, IFieldEdit leaveCertificates);
+		public virtual void LeaveCertificates_M15_61_A(IMessages messages, IFieldEdit leaveCertificates) { }
 
 		/// <summary>
 		/// Leave days without consent cannot be greater than zero (error) if neither “72” (PET Scan) nor “73” 
@@ -850,13 +850,13 @@ namespace LORLANIX.EditsRules
 		/// .
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void LeaveCertificates_M15_61_B(IMessages messages, IFieldEdit leaveCertificates, List<IFieldEdit> patientServices);
+		public virtual void LeaveCertificates_M15_61_B(IMessages messages, IFieldEdit leaveCertificates, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Leave certificates must be 0 if "admit category" is “04" (outpatient). Changed to 1-3, 7.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void LeaveCertificates_M15_61_C(IMessages messages, IFieldEdit leaveCertificates, IFieldEdit admitCategory);
+		public virtual void LeaveCertificates_M15_61_C(IMessages messages, IFieldEdit leaveCertificates, IFieldEdit admitCategory) { }
 
 		/// <summary>
 		/// 16.60 1 to 20 not null, the date is the same as the admit date.
@@ -872,7 +872,7 @@ namespace LORLANIX.EditsRules
 		///  2. Code 88 with mismatched date time
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void FacilityStudyDate_M16_60(IMessages messages, int occurrenceNumber, List<IFieldEdit> facilityStudyDate);
+		public virtual void FacilityStudyDate_M16_60(IMessages messages, int occurrenceNumber, List<IFieldEdit> facilityStudyDate) { }
 
 		/// <summary>
 		/// 16.61 A The Procedure Unrelated Code must be 1 to 5 inclusive for a maximum of 20 occurrences.
@@ -880,553 +880,553 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="occurrenceNumber">9887 (1-20)</param>
-		public abstract void FacilityStudyCode_M16_61_A(IMessages messages, int occurrenceNumber, List<IFieldEdit> facilityStudyCode,
-			List<IFieldEdit> facilityStudyDate);
+		public virtual void FacilityStudyCode_M16_61_A(IMessages messages, int occurrenceNumber, List<IFieldEdit> facilityStudyCode,
+			List<IFieldEdit> facilityStudyDate) { }
 
 		/// <summary>
 		/// New Link - 1061.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="occurrenceNumber">9887 (1-20)</param>
-		public abstract void FacilityStudyCode_M16_61_B(IMessages messages, int occurrenceNumber, List<IFieldEdit> facilityStudyCode);
+		public virtual void FacilityStudyCode_M16_61_B(IMessages messages, int occurrenceNumber, List<IFieldEdit> facilityStudyCode) { }
 
 		/// <summary>
 		/// 18.61.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateFirstPrenatalVisit_M18_61_A(IMessages messages, IFieldEdit dateFirstPrenatalVisit);
+		public virtual void DateFirstPrenatalVisit_M18_61_A(IMessages messages, IFieldEdit dateFirstPrenatalVisit) { }
 
 		/// <summary>
 		/// Date of 1st Prenatal Not Null Obstetrics no has matching value wgen query residents db.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateFirstPrenatalVisit_M18_61_B(IMessages messages, IFieldEdit dateFirstPrenatalVisit, List<IFieldEdit> patientServices);
+		public virtual void DateFirstPrenatalVisit_M18_61_B(IMessages messages, IFieldEdit dateFirstPrenatalVisit, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Date of prenatal care is before date of birth.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateFirstPrenatalVisit_M18_61_C(IMessages messages, IFieldEdit dateFirstPrenatalVisit);
+		public virtual void DateFirstPrenatalVisit_M18_61_C(IMessages messages, IFieldEdit dateFirstPrenatalVisit) { }
 
 		/// <summary>
 		/// Date of prenatal care admit date and before discharge date.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DateFirstPrenatalVisit_M18_61_D(IMessages messages, IFieldEdit dateFirstPrenatalVisit, IFieldEdit admitDate);
+		public virtual void DateFirstPrenatalVisit_M18_61_D(IMessages messages, IFieldEdit dateFirstPrenatalVisit, IFieldEdit admitDate) { }
 
 		/// <summary>
 		/// Prenatal Clinic Visits no has patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NumberPrenatalVisits_M18_62_A(IMessages messages, IFieldEdit numberPrenatalVisits);
+		public virtual void NumberPrenatalVisits_M18_62_A(IMessages messages, IFieldEdit numberPrenatalVisits) { }
 
 		/// <summary>
 		/// Prenatal Clinic Visits yes has patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NumberPrenatalVisits_M18_62_B(IMessages messages, IFieldEdit numberPrenatalVisits, List<IFieldEdit> patientServices);
+		public virtual void NumberPrenatalVisits_M18_62_B(IMessages messages, IFieldEdit numberPrenatalVisits, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Short int no null Gravida no patient services noe 51/89 no
 		/// (0-10).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Gravida_M18_63_A(IMessages messages, IFieldEdit gravida);
+		public virtual void Gravida_M18_63_A(IMessages messages, IFieldEdit gravida) { }
 
 		/// <summary>
 		/// Gravida yes has patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Gravida_M18_63_B(IMessages messages, IFieldEdit gravida, List<IFieldEdit> patientServices);
+		public virtual void Gravida_M18_63_B(IMessages messages, IFieldEdit gravida, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Para null, numeric>=0, <=10.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Para_M18_64_A(IMessages messages, IFieldEdit para);
+		public virtual void Para_M18_64_A(IMessages messages, IFieldEdit para) { }
 
 		/// <summary>
 		/// Para has patient services - no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Para_M18_64_B(IMessages messages, IFieldEdit para, List<IFieldEdit> patientServices);
+		public virtual void Para_M18_64_B(IMessages messages, IFieldEdit para, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Para outcome in any (range 0-10).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Para_M18_64_C(IMessages messages, IFieldEdit para, IFieldEdit gravida);
+		public virtual void Para_M18_64_C(IMessages messages, IFieldEdit para, IFieldEdit gravida) { }
 
 		/// <summary>
 		/// If code 1590 is present, Grams is mandatory, code 539 greater than 200 and not less than 6700 grams(for sp pages only).
 		/// If Kilograms (539) is present, then value must be greater than .200 and not more than 6.700 kg (200-6700 grams) for imported cases.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NewbornWeight_M18_65_A(IMessages messages, IFieldEdit newbornWeight);
+		public virtual void NewbornWeight_M18_65_A(IMessages messages, IFieldEdit newbornWeight) { }
 
 		/// <summary>
 		/// Report error if CIHI Grams/birthweight is not null but not patient service 54.
 		/// ReleaseEditer.cs 2183.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NewbornWeight_M18_65_B(IMessages messages, IFieldEdit newbornWeight, List<IFieldEdit> patientServices);
+		public virtual void NewbornWeight_M18_65_B(IMessages messages, IFieldEdit newbornWeight, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Quit smoking date not allowed if ever smoked is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void SmokingQuitDate_M18_68_A(IMessages messages, IFieldEdit smokingQuitDate);
+		public virtual void SmokingQuitDate_M18_68_A(IMessages messages, IFieldEdit smokingQuitDate) { }
 
 		/// <summary>
 		/// Quit smoking date not allowed if ever smoked is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void SmokingQuitDate_M18_68_B(IMessages messages, IFieldEdit smokingQuitDate, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType);
+		public virtual void SmokingQuitDate_M18_68_B(IMessages messages, IFieldEdit smokingQuitDate, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType) { }
 
 		/// <summary>
 		/// Since it is a derived data item, it must NOT be later then the date of discharge from ANY record.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void SmokingQuitDate_M18_68_C(IMessages messages, IFieldEdit smokingQuitDate, IFieldEdit dischargeDate);
+		public virtual void SmokingQuitDate_M18_68_C(IMessages messages, IFieldEdit smokingQuitDate, IFieldEdit dischargeDate) { }
 
 		/// <summary>
 		/// 18.69 A Ever smoked.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AlcoholDuringPregnancy_M18_69_A(IMessages messages, IFieldEdit alcoholDuringPregnancy);
+		public virtual void AlcoholDuringPregnancy_M18_69_A(IMessages messages, IFieldEdit alcoholDuringPregnancy) { }
 
 		/// <summary>
 		/// Alcohol during pregnancy no if not female.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AlcoholDuringPregnancy_M18_69_B(IMessages messages, IFieldEdit alcoholDuringPregnancy, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType);
+		public virtual void AlcoholDuringPregnancy_M18_69_B(IMessages messages, IFieldEdit alcoholDuringPregnancy, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType) { }
 
 		/// <summary>
 		/// If alcohol CNM in pregnancy code is "No" then Alcohol Quit Date should be blank.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AlcoholDuringPregnancy_M18_69_C(IMessages messages, IFieldEdit alcoholDuringPregnancy, IFieldEdit alcoholQuitDate);
+		public virtual void AlcoholDuringPregnancy_M18_69_C(IMessages messages, IFieldEdit alcoholDuringPregnancy, IFieldEdit alcoholQuitDate) { }
 
 		/// <summary>
 		/// Can't be null for outpatient/day surgery/day procedure.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void PreConceptionalFolicAcid_M18_72_A(IMessages messages, IFieldEdit preConceptionalFolicAcid);
+		public virtual void PreConceptionalFolicAcid_M18_72_A(IMessages messages, IFieldEdit preConceptionalFolicAcid) { }
 
 		/// <summary>
 		/// null for obstetrics no level folic acid is required in pregnancy.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void PreConceptionalFolicAcid_M18_72_B(IMessages messages, IFieldEdit preConceptionalFolicAcid, List<IFieldEdit> patientServices);
+		public virtual void PreConceptionalFolicAcid_M18_72_B(IMessages messages, IFieldEdit preConceptionalFolicAcid, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Not Null.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void PostConceptionalFolicAcid_M18_73_A(IMessages messages, IFieldEdit postConceptionalFolicAcid);
+		public virtual void PostConceptionalFolicAcid_M18_73_A(IMessages messages, IFieldEdit postConceptionalFolicAcid) { }
 
 		/// <summary>
 		/// Nul for obstetrics (code 51).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void PostConceptionalFolicAcid_M18_73_B(IMessages messages, IFieldEdit postConceptionalFolicAcid, List<IFieldEdit> patientServices);
+		public virtual void PostConceptionalFolicAcid_M18_73_B(IMessages messages, IFieldEdit postConceptionalFolicAcid, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Start first stage of labour date not. null not admit date patient service =51: Add the MAD_ condition institutionType == "A2".
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartFirstStageDate_M18_74_A(IMessages messages, IFieldEdit startFirstStageDate);
+		public virtual void StartFirstStageDate_M18_74_A(IMessages messages, IFieldEdit startFirstStageDate) { }
 
 		/// <summary>
 		/// Overload with patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartFirstStageDate_M18_74_B(IMessages messages, IFieldEdit startFirstStageDate, List<IFieldEdit> patientServices);
+		public virtual void StartFirstStageDate_M18_74_B(IMessages messages, IFieldEdit startFirstStageDate, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Is null for CTAS category 1 and CTAS category 2 and not null for CTAS category 3.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartFirstStageTime_M18_75_A(IMessages messages, IFieldEdit startFirstStageTime);
+		public virtual void StartFirstStageTime_M18_75_A(IMessages messages, IFieldEdit startFirstStageTime) { }
 
 		/// <summary>
 		/// patient services =51.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartFirstStageTime_M18_75_B(IMessages messages, IFieldEdit startFirstStageTime, List<IFieldEdit> patientServices);
+		public virtual void StartFirstStageTime_M18_75_B(IMessages messages, IFieldEdit startFirstStageTime, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Date of 2nd stage end of the 1st stage.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartSecondStageDate_M18_76_A(IMessages messages, IFieldEdit starSecondStageDate);
+		public virtual void StartSecondStageDate_M18_76_A(IMessages messages, IFieldEdit starSecondStageDate) { }
 
 		/// <summary>
 		/// Start 2nd stage date not null service code is not 51.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartSecondStageDate_M18_76_B(IMessages messages, IFieldEdit startSecondStageDate, List<IFieldEdit> patientServices);
+		public virtual void StartSecondStageDate_M18_76_B(IMessages messages, IFieldEdit startSecondStageDate, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// 2nd stage time after beginning of 1st stage.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartSecondStageDate_M18_76_C(IMessages messages, IFieldEdit startSecondStageDate, IFieldEdit startFirstStageDate);
+		public virtual void StartSecondStageDate_M18_76_C(IMessages messages, IFieldEdit startSecondStageDate, IFieldEdit startFirstStageDate) { }
 
 		/// <summary>
 		/// Start 2nd stage of labour time not null and not equal admit date and not patient service =51.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartSecondStageTime_M18_77_A(IMessages messages, IFieldEdit startSecondStageTime);
+		public virtual void StartSecondStageTime_M18_77_A(IMessages messages, IFieldEdit startSecondStageTime) { }
 
 		/// <summary>
 		/// Patient Services 51 obstetrical services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void StartSecondStageTime_M18_77_B(IMessages messages, IFieldEdit starSecondStageTime, List<IFieldEdit> patientServices);
+		public virtual void StartSecondStageTime_M18_77_B(IMessages messages, IFieldEdit starSecondStageTime, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Routine care not null for Class 1 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void RoutineCare_M30_61_A(IMessages messages, IFieldEdit routineCare);
+		public virtual void RoutineCare_M30_61_A(IMessages messages, IFieldEdit routineCare) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void RoutineCare_M30_61_B(IMessages messages, IFieldEdit routineCare, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void RoutineCare_M30_61_B(IMessages messages, IFieldEdit routineCare, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void RoutineCare_M30_61_C(IMessages messages, IFieldEdit routineCare, IFieldEdit entryCode);
+		public virtual void RoutineCare_M30_61_C(IMessages messages, IFieldEdit routineCare, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// If 30.61 routine care is yes, 30.62 to 30.67 skills cannot be yes.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void RoutineCare_M30_61_D(IMessages messages, IFieldEdit routineCare, IFieldEdit freeFlowOxygen, IFieldEdit bagVentilation, IFieldEdit intubation, IFieldEdit medicationsAdministered, IFieldEdit narconMaloxone, IFieldEdit chestCompressions);
+		public virtual void RoutineCare_M30_61_D(IMessages messages, IFieldEdit routineCare, IFieldEdit freeFlowOxygen, IFieldEdit bagVentilation, IFieldEdit intubation, IFieldEdit medicationsAdministered, IFieldEdit narconMaloxone, IFieldEdit chestCompressions) { }
 
 		/// <summary>
 		/// 30.61 should be null for interim update.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void RoutineCare_M30_61_E(IMessages messages, IFieldEdit routineCare, IFieldEdit freeFlowOxygen, IFieldEdit bagVentilation, IFieldEdit intubation, IFieldEdit medicationsAdministered, IFieldEdit narconMaloxone, IFieldEdit chestCompressions);
+		public virtual void RoutineCare_M30_61_E(IMessages messages, IFieldEdit routineCare, IFieldEdit freeFlowOxygen, IFieldEdit bagVentilation, IFieldEdit intubation, IFieldEdit medicationsAdministered, IFieldEdit narconMaloxone, IFieldEdit chestCompressions) { }
 
 		/// <summary>
 		/// 30.61 If routine care is "Yes", then 30.62-30.67 should be "No or blank".
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void RoutineCare_M30_61_F(IMessages messages, IFieldEdit routineCare, IFieldEdit freeFlowOxygen, IFieldEdit bagVentilation, IFieldEdit intubation, IFieldEdit medicationsAdministered, IFieldEdit narconMaloxone, IFieldEdit chestCompressions);
+		public virtual void RoutineCare_M30_61_F(IMessages messages, IFieldEdit routineCare, IFieldEdit freeFlowOxygen, IFieldEdit bagVentilation, IFieldEdit intubation, IFieldEdit medicationsAdministered, IFieldEdit narconMaloxone, IFieldEdit chestCompressions) { }
 
 		/// <summary>
 		/// Free flow oxygen not null for Class 1 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void FreeFlowOxygen_M30_62_A(IMessages messages, IFieldEdit freeFlowOxygen);
+		public virtual void FreeFlowOxygen_M30_62_A(IMessages messages, IFieldEdit freeFlowOxygen) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void FreeFlowOxygen_M30_62_B(IMessages messages, IFieldEdit freeFlowOxygen, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void FreeFlowOxygen_M30_62_B(IMessages messages, IFieldEdit freeFlowOxygen, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void FreeFlowOxygen_M30_62_C(IMessages messages, IFieldEdit freeFlowOxygen, IFieldEdit entryCode);
+		public virtual void FreeFlowOxygen_M30_62_C(IMessages messages, IFieldEdit freeFlowOxygen, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Bag and mask ventilation not null for Class 1 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void BagVentilation_M30_63_A(IMessages messages, IFieldEdit bagVentilation);
+		public virtual void BagVentilation_M30_63_A(IMessages messages, IFieldEdit bagVentilation) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void BagVentilation_M30_63_B(IMessages messages, IFieldEdit bagVentilation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void BagVentilation_M30_63_B(IMessages messages, IFieldEdit bagVentilation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void BagVentilation_M30_63_C(IMessages messages, IFieldEdit bagVentilation, IFieldEdit entryCode);
+		public virtual void BagVentilation_M30_63_C(IMessages messages, IFieldEdit bagVentilation, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// ET intubation not null for Class 1 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Intubation_M30_64_A(IMessages messages, IFieldEdit intubation);
+		public virtual void Intubation_M30_64_A(IMessages messages, IFieldEdit intubation) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Intubation_M30_64_B(IMessages messages, IFieldEdit intubation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Intubation_M30_64_B(IMessages messages, IFieldEdit intubation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Intubation_M30_64_C(IMessages messages, IFieldEdit intubation, IFieldEdit entryCode);
+		public virtual void Intubation_M30_64_C(IMessages messages, IFieldEdit intubation, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Meds administered at deliver not null all Class 1 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void MedicationsAdministered_M30_65_A(IMessages messages, IFieldEdit medicationsAdministered);
+		public virtual void MedicationsAdministered_M30_65_A(IMessages messages, IFieldEdit medicationsAdministered) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void MedicationsAdministered_M30_65_B(IMessages messages, IFieldEdit medicationsAdministered, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void MedicationsAdministered_M30_65_B(IMessages messages, IFieldEdit medicationsAdministered, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void MedicationsAdministered_M30_65_C(IMessages messages, IFieldEdit medicationsAdministered, IFieldEdit entryCode);
+		public virtual void MedicationsAdministered_M30_65_C(IMessages messages, IFieldEdit medicationsAdministered, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Narcan/naloxone not null for Class 1 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NarconMaloxone_M30_66_A(IMessages messages, IFieldEdit narconMaloxone);
+		public virtual void NarconMaloxone_M30_66_A(IMessages messages, IFieldEdit narconMaloxone) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NarconMaloxone_M30_66_B(IMessages messages, IFieldEdit narconMaloxone, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void NarconMaloxone_M30_66_B(IMessages messages, IFieldEdit narconMaloxone, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void NarconMaloxone_M30_66_C(IMessages messages, IFieldEdit narconMaloxone, IFieldEdit entryCode);
+		public virtual void NarconMaloxone_M30_66_C(IMessages messages, IFieldEdit narconMaloxone, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Needed chest compressions not null Class 1 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ChestCompressions_M30_67_A(IMessages messages, IFieldEdit chestCompressions);
+		public virtual void ChestCompressions_M30_67_A(IMessages messages, IFieldEdit chestCompressions) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ChestCompressions_M30_67_B(IMessages messages, IFieldEdit chestCompressions, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void ChestCompressions_M30_67_B(IMessages messages, IFieldEdit chestCompressions, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void ChestCompressions_M30_67_C(IMessages messages, IFieldEdit chestCompressions, IFieldEdit entryCode);
+		public virtual void ChestCompressions_M30_67_C(IMessages messages, IFieldEdit chestCompressions, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Initiate feeding within 30 minutes of birth, newborn not null.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Feeding_M30_68_A(IMessages messages, IFieldEdit feeding);
+		public virtual void Feeding_M30_68_A(IMessages messages, IFieldEdit feeding) { }
 
 		/// <summary>
 		/// Newborn routine care yes with newborn services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Feeding_M30_68_B(IMessages messages, IFieldEdit feeding, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Feeding_M30_68_B(IMessages messages, IFieldEdit feeding, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Feeding_M30_68_C(IMessages messages, IFieldEdit feeding, IFieldEdit entryCode);
+		public virtual void Feeding_M30_68_C(IMessages messages, IFieldEdit feeding, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Meconium suctioned not equal to >null 1 or 2 service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Meconium_M30_69_A(IMessages messages, IFieldEdit meconium);
+		public virtual void Meconium_M30_69_A(IMessages messages, IFieldEdit meconium) { }
 
 		/// <summary>
 		/// Meconium suctioned not "" at all patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Meconium_M30_69_B(IMessages messages, IFieldEdit meconium, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Meconium_M30_69_B(IMessages messages, IFieldEdit meconium, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Meconium_M30_69_C(IMessages messages, IFieldEdit meconium, IFieldEdit entryCode);
+		public virtual void Meconium_M30_69_C(IMessages messages, IFieldEdit meconium, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// APGAR 1 min not null or greater than 10 if not stillborn.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Apgar1Min_M30_70_A(IMessages messages, IFieldEdit apgar1Min);
+		public virtual void Apgar1Min_M30_70_A(IMessages messages, IFieldEdit apgar1Min) { }
 
 		/// <summary>
 		/// Apgar 1 score none not = "" all patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Apgar1Min_M30_70_B(IMessages messages, IFieldEdit apgar1Min, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Apgar1Min_M30_70_B(IMessages messages, IFieldEdit apgar1Min, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Apgar1Min_M30_70_C(IMessages messages, IFieldEdit apgar1Min, IFieldEdit entryCode);
+		public virtual void Apgar1Min_M30_70_C(IMessages messages, IFieldEdit apgar1Min, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// APGAR 5 min not null or greater than 10.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Apgar5Min_M30_71_A(IMessages messages, IFieldEdit apgar5Min);
+		public virtual void Apgar5Min_M30_71_A(IMessages messages, IFieldEdit apgar5Min) { }
 
 		/// <summary>
 		/// Routine care yes or apgar of 5 greater than 10.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Apgar5Min_M30_71_B(IMessages messages, IFieldEdit apgar5Min, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Apgar5Min_M30_71_B(IMessages messages, IFieldEdit apgar5Min, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Routine care is no.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Apgar5Min_M30_71_C(IMessages messages, IFieldEdit apgar5Min, IFieldEdit entryCode);
+		public virtual void Apgar5Min_M30_71_C(IMessages messages, IFieldEdit apgar5Min, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Gestation not "" 030, equals service class 2 or any service, if present, from 20 to 42.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Gestation_M30_72_A(IMessages messages, IFieldEdit gestation);
+		public virtual void Gestation_M30_72_A(IMessages messages, IFieldEdit gestation) { }
 
 		/// <summary>
 		/// Gestation not null patient service not Stillborn Emergency Department.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Gestation_M30_72_B(IMessages messages, IFieldEdit gestation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Gestation_M30_72_B(IMessages messages, IFieldEdit gestation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Add warning error - either Gestation or Weight is incorrect.
 		/// </summary>
 		/// <param name="messages"></param>
 		/// <param name="weight">Patient weight in grams</param>
-		public abstract void Gestation_M30_72_C(IMessages messages, IFieldEdit gestation, IFieldEdit entryCode, IFieldEdit weight);
+		public virtual void Gestation_M30_72_C(IMessages messages, IFieldEdit gestation, IFieldEdit entryCode, IFieldEdit weight) { }
 
 		/// <summary>
 		/// Mother's PHIN not equal "" for service class 4.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void MotherPHIN_M30_73_A(IMessages messages, IFieldEdit motherPHIN);
+		public virtual void MotherPHIN_M30_73_A(IMessages messages, IFieldEdit motherPHIN) { }
 
 		/// <summary>
 		/// Mother's PHIN not equal "" patient service not Stillborn Emergency Department.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void MotherPHIN_M30_73_B(IMessages messages, IFieldEdit motherPHIN, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode, IFieldEdit responsiblePayment, IFieldEdit hcnProvince);
+		public virtual void MotherPHIN_M30_73_B(IMessages messages, IFieldEdit motherPHIN, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode, IFieldEdit responsiblePayment, IFieldEdit hcnProvince) { }
 
 		/// <summary>
 		/// Position not null for patient service 3 or 4 or any patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Position_M30_74_A(IMessages messages, IFieldEdit position);
+		public virtual void Position_M30_74_A(IMessages messages, IFieldEdit position) { }
 
 		/// <summary>
 		/// Position not null for patient service 3 or 4 or any patient services.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Position_M30_74_B(IMessages messages, IFieldEdit position, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Position_M30_74_B(IMessages messages, IFieldEdit position, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Position not present if service code <> any service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Position_M30_74_C(IMessages messages, IFieldEdit position, IFieldEdit entryCode);
+		public virtual void Position_M30_74_C(IMessages messages, IFieldEdit position, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Presentation not null for patient service 3 or 4 patient services not 51 89.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Presentation_M30_75_A(IMessages messages, IFieldEdit presentation);
+		public virtual void Presentation_M30_75_A(IMessages messages, IFieldEdit presentation) { }
 
 		/// <summary>
 		/// Presentation not null for patient service 3 or 4 self... patient services not 51 89.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Presentation_M30_75_B(IMessages messages, IFieldEdit presentation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode);
+		public virtual void Presentation_M30_75_B(IMessages messages, IFieldEdit presentation, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Presentation not present if service code <> any service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void Presentation_M30_75_C(IMessages messages, IFieldEdit presentation, IFieldEdit entryCode);
+		public virtual void Presentation_M30_75_C(IMessages messages, IFieldEdit presentation, IFieldEdit entryCode) { }
 
 		/// <summary>
 		/// Date of delivery for any newborn service.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeliveryDate_M18_79_A(IMessages messages, IFieldEdit deliveryDate);
+		public virtual void DeliveryDate_M18_79_A(IMessages messages, IFieldEdit deliveryDate) { }
 
 		/// <summary>
 		/// Date of delivery when patient service must be 54 in PS.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeliveryDate_M18_79_B(IMessages messages, IFieldEdit deliveryDate, List<IFieldEdit> patientServices);
+		public virtual void DeliveryDate_M18_79_B(IMessages messages, IFieldEdit deliveryDate, List<IFieldEdit> patientServices) { }
 
 		/// <summary>
 		/// Date delivery null if counter = zero. 4/15/2019.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeliveryDate_M18_79_C(IMessages messages, IFieldEdit deliveryDate);
+		public virtual void DeliveryDate_M18_79_C(IMessages messages, IFieldEdit deliveryDate) { }
 
 		/// <summary>
 		/// The Date of Delivery cannot equal the Date of Birth (M30.79 == M03.55) except in the case of stillbirth.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeliveryDate_M18_79_D(IMessages messages, IFieldEdit deliveryDate, IFieldEdit startSecondStageDate);
+		public virtual void DeliveryDate_M18_79_D(IMessages messages, IFieldEdit deliveryDate, IFieldEdit startSecondStageDate) { }
 
 		/// <summary>
 		/// Delivery date between admit and discharge dates for date value in M03 and M30.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeliveryDate_M18_79_E(IMessages messages, IFieldEdit deliveryDate, IFieldEdit admitDate);
+		public virtual void DeliveryDate_M18_79_E(IMessages messages, IFieldEdit deliveryDate, IFieldEdit admitDate) { }
 
 		/// <summary>
 		/// Address Line for any payment code - cannot be first character as non-alphanumeric except hyphen or apostrophe (2020-06-10).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeclarationAddressLine1_M03_64(IMessages messages, IFieldEdit addressLine, IFieldEdit responsiblePayment);
+		public virtual void DeclarationAddressLine1_M03_64(IMessages messages, IFieldEdit addressLine, IFieldEdit responsiblePayment) { }
 
 		/// <summary>
 		/// Address Line for any payment code.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void DeclarationAddressLine2_M03_65(IMessages messages, IFieldEdit addressLine, IFieldEdit responsiblePayment);
+		public virtual void DeclarationAddressLine2_M03_65(IMessages messages, IFieldEdit addressLine, IFieldEdit responsiblePayment) { }
 
 		/// <summary>
 		/// Health Insurance Expiry Date must not be present if Responsible Payment = 01, 02, 08, 11, 98.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void HealthInsuranceExpiryDate_M03_70_A(IMessages messages, IFieldEdit healthExpiryDate, IFieldEdit responsiblePayment, IFieldEdit hcnProvince);
+		public virtual void HealthInsuranceExpiryDate_M03_70_A(IMessages messages, IFieldEdit healthExpiryDate, IFieldEdit responsiblePayment, IFieldEdit hcnProvince) { }
 
 		/// <summary>
 		/// Health Insurance Expiry Date must be on or after the Admit Date.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void HealthInsuranceExpiryDate_M03_70_B(IMessages messages, IFieldEdit healthExpiryDate, IFieldEdit admitDate);
+		public virtual void HealthInsuranceExpiryDate_M03_70_B(IMessages messages, IFieldEdit healthExpiryDate, IFieldEdit admitDate) { }
 
 		/// <summary>
 		/// All payment classifications but 99 need health card numbers.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void HealthCareNumber_M03_01(IMessages messages, IFieldEdit hcnNumber, IFieldEdit abstractType, IFieldEdit responsiblePayment);
+		public virtual void HealthCareNumber_M03_01(IMessages messages, IFieldEdit hcnNumber, IFieldEdit abstractType, IFieldEdit responsiblePayment) { }
 
 		/// <summary>
 		/// 18 M18.67  
@@ -1434,26 +1434,26 @@ namespace LORLANIX.EditsRules
 		/// 
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void SmokingPregnancy_M18_67_A(IMessages messages, IFieldEdit smokingPregnancy);
+		public virtual void SmokingPregnancy_M18_67_A(IMessages messages, IFieldEdit smokingPregnancy) { }
 
 		/// <summary>
 		/// M18.67 Smoking during pregnancy not allowed 62006.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void SmokingPregnancy_M18_67_B(IMessages messages, IFieldEdit smokingPregnancy, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType);
+		public virtual void SmokingPregnancy_M18_67_B(IMessages messages, IFieldEdit smokingPregnancy, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType) { }
 
 		/// <summary>
 		/// If smoking CNM in pregnancy code is "No" then Smoking Quit Date should be blank.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void SmokingPregnancy_M18_67_C(IMessages messages, IFieldEdit smokingPregnancy, IFieldEdit smokingQuitDate);
+		public virtual void SmokingPregnancy_M18_67_C(IMessages messages, IFieldEdit smokingPregnancy, IFieldEdit smokingQuitDate) { }
 
 		/// <summary>
 		/// M18.80 A Alcohol Quit Date FY2018 new edit.
 		/// Not allowed if whole number month and whole number year of quit date is after the earliest of all discharge dates overall (tdsNodalEdit 10.8.000).
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AlcoholQuitDate_M18_80_A(IMessages messages, IFieldEdit alcoholQuitDate);
+		public virtual void AlcoholQuitDate_M18_80_A(IMessages messages, IFieldEdit alcoholQuitDate) { }
 
 		/// <summary>
 		/// Alcohol Quit Date in pregnancy not allowed if ever drank alcohol is no.
@@ -1461,127 +1461,127 @@ namespace LORLANIX.EditsRules
 		/// Null for obstretrics records.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AlcoholQuitDate_M18_80_B(IMessages messages, IFieldEdit alcoholQuitDate, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType, IFieldEdit alcoholDuringPregnancy);
+		public virtual void AlcoholQuitDate_M18_80_B(IMessages messages, IFieldEdit alcoholQuitDate, List<IFieldEdit> patientServices, IFieldEdit gender, IFieldEdit abstractType, IFieldEdit alcoholDuringPregnancy) { }
 
 		/// <summary>
 		/// Alcohol quit date is already edited to whole value but year greater than discharge year) so can the logic used here.
 		/// If a whole number month and year of quit date is after the latest date of this record's discharge date this is an error.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void AlcoholQuitDate_M18_80_C(IMessages messages, IFieldEdit alcoholQuitDate, IFieldEdit dischargeDate);
+		public virtual void AlcoholQuitDate_M18_80_C(IMessages messages, IFieldEdit alcoholQuitDate, IFieldEdit dischargeDate) { }
 
-		public abstract void MaternalNewbornChartNumber_M00_00_A(IMessages messages, IFieldEdit maternalNewbornChartNumber, IFieldEdit chartNumber);
-		public abstract void MaternalNewbornChartNumber_M00_00_B(IMessages messages, string userPrefix, IFieldEdit maternalNewbornChartNumber);
+		public virtual void MaternalNewbornChartNumber_M00_00_A(IMessages messages, IFieldEdit maternalNewbornChartNumber, IFieldEdit chartNumber) { }
+		public virtual void MaternalNewbornChartNumber_M00_00_B(IMessages messages, string userPrefix, IFieldEdit maternalNewbornChartNumber) { }
 
 		/// <summary>
 		/// 9.63 vs 10.94.
 		/// </summary>
-		public abstract void DurationALC_M00_00(IMessages messages, IFieldEdit durationALC, IFieldEdit alcLOS);
+		public virtual void DurationALC_M00_00(IMessages messages, IFieldEdit durationALC, IFieldEdit alcLOS) { }
 
-		public abstract void ChartNumber_01_09(IMessages messages, IFieldEdit chartNumber, IFieldEdit entryCode);
+		public virtual void ChartNumber_01_09(IMessages messages, IFieldEdit chartNumber, IFieldEdit entryCode) { }
 
-		public abstract void TransferTo_M05_60_K(IMessages messages, IFieldEdit institutionFrom, IFieldEdit transferTo);
+		public virtual void TransferTo_M05_60_K(IMessages messages, IFieldEdit institutionFrom, IFieldEdit transferTo) { }
 
-		public abstract void TransferTo_M05_60_L(IMessages messages, IFieldEdit institutionTo, IFieldEdit transferTo);
+		public virtual void TransferTo_M05_60_L(IMessages messages, IFieldEdit institutionTo, IFieldEdit transferTo) { }
 
-		public abstract void TransferTo_M05_60_M(IMessages messages, IFieldEdit institutionFrom, IFieldEdit transferTo);
+		public virtual void TransferTo_M05_60_M(IMessages messages, IFieldEdit institutionFrom, IFieldEdit transferTo) { }
 
 		/// <summary>
 		/// Transfer to is 70-76 and Institution Transferred from cannot be null.
 		/// </summary>
-		public abstract void TransferTo_M05_60_N(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_N(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to (5.60) in 5000-5151 and newborn record check.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void TransferTo_M05_60_O(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_O(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to is 90/93 and Institution Transferred to must be inst or external health care.
 		/// </summary>
-		public abstract void TransferTo_M05_60_P(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_P(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to is 91 and Institution Transferred to must be correctional facility.
 		/// </summary>
-		public abstract void TransferTo_M05_60_Q(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_Q(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer to is 92 and Institution Transferred must be patient's home or community living.
 		/// </summary>
-		public abstract void TransferTo_M05_60_R(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferTo_M05_60_R(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer from is 70-76 and Institution Transferred from cannot be null.
 		/// </summary>
-		public abstract void TransferFrom_M04_60_J(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_J(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// 70-76 requirements.
 		/// </summary>
-		public abstract void TransferFrom_M04_60_L(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void TransferFrom_M04_60_L(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Transfer from is 70-76 and Institution Transferred from cannot be null.
 		/// </summary>
-		public abstract void TransferFrom_M04_60_M(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_M(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// Transfer from (4.60) in 5000-5151 and newborn record check.
 		/// </summary>
-		public abstract void TransferFrom_M04_60_N(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_N(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// Transfer from (4.60) in 5000-5151 and newborn record check.
 		/// </summary>
-		public abstract void TransferFrom_M04_60_O(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_O(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// Transfer from is 90/93 and Institution Transferred from must be inst or external health care.
 		/// </summary>
-		public abstract void TransferFrom_M04_60_P(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_P(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// Transfer from is 92 and Institution Transferred from must be patient's home or community living.
 		/// </summary>
-		public abstract void TransferFrom_M04_60_R(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void TransferFrom_M04_60_R(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// 4.04 Being spawned into M04.60.A A Transfer from FY2017 New Flag.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void InstitutionFrom_04_04_A(IMessages messages, IFieldEdit institutionFrom);
+		public virtual void InstitutionFrom_04_04_A(IMessages messages, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// 4.04 B Institution Transferred From.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void InstitutionFrom_04_04_B(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom);
+		public virtual void InstitutionFrom_04_04_B(IMessages messages, IFieldEdit transferFrom, IFieldEdit institutionFrom) { }
 
 		/// <summary>
 		/// 5.04 Local edits.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void InstitutionTo_05_04_A(IMessages messages, IFieldEdit institutionTo);
+		public virtual void InstitutionTo_05_04_A(IMessages messages, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// 5.04 Local edits.
 		/// </summary>
 		/// <param name="messages"></param>
-		public abstract void InstitutionTo_05_04_E(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo);
+		public virtual void InstitutionTo_05_04_E(IMessages messages, IFieldEdit transferTo, IFieldEdit institutionTo) { }
 
 		/// <summary>
 		/// Receives the three parallel ALC occurrence lists together, so a derived class can
 		/// compare their counts against a maximum in one place.
 		/// </summary>
-		public abstract void ALC_M08_63_64_65_MaxOcc(IMessages messages, List<IFieldEdit> dateDesignatedALC, List<IFieldEdit> dateReassignedAcute, List<IFieldEdit> aLCReasonCode);
+		public virtual void ALC_M08_63_64_65_MaxOcc(IMessages messages, List<IFieldEdit> dateDesignatedALC, List<IFieldEdit> dateReassignedAcute, List<IFieldEdit> aLCReasonCode) { }
 
 		/// <summary>
 		/// occurrenceNumber selects which ALC occurrence in alcReasons is checked against the
 		/// diagnosis codes.
 		/// </summary>
-		public abstract void ALCReasonCode_M_08_65(IMessages messages, int occurrenceNumber, List<IFieldEdit> alcReasons, List<IFieldEdit> diagnosisCodes);
+		public virtual void ALCReasonCode_M_08_65(IMessages messages, int occurrenceNumber, List<IFieldEdit> alcReasons, List<IFieldEdit> diagnosisCodes) { }
 
 		#endregion
 	}

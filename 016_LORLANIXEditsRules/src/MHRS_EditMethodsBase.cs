@@ -16,57 +16,57 @@ namespace LORLANIX.EditsRules
     public abstract partial class MHRS_EditMethodsBase : MHRS_BaseModuleMethods
     {
         public abstract void IAR_ConsentFlag(IMessages messages, IModule module);
-        public abstract void CorrespondingAssessmentInValid_000100(IMessages messages, IModule module);
-        public abstract void CaseRecordNumber_AA3_000070(IMessages messages, IModule module);
-        public abstract void NumPsychAdmitsRecent_DD1_000520(IMessages messages, IModule module);
-        public abstract void Income_BB6a_000460(IMessages messages, IModule module);
-        public abstract void Income_BB6b_000460(IMessages messages, IModule module);
-        public abstract void Income_BB6c_000460(IMessages messages, IModule module);
-        public abstract void Income_BB6d_000460(IMessages messages, IModule module);
-        public abstract void Income_BB6e_000460(IMessages messages, IModule module);
-        public abstract void Income_BB6f_000460(IMessages messages, IModule module);
-        public abstract void Income_BB6g_000480(IMessages messages, IModule module);
-        public abstract void BirthDate_BB2_000440(IMessages messages, IModule module);
-        public abstract void DateStayBegan_CC1_000490(IMessages messages, IModule module);
-        public abstract void Wandering_E1a_000650(IMessages messages, IModule module);
-        public abstract void PainIntensity_I8b_000720(IMessages messages, IModule module);
-        public abstract void PainFrequency_I8a_000710(IMessages messages, IModule module);
-        public abstract void PsychAdmitsRecent_DD1_000530(IMessages messages, IModule module);
-        public abstract void PsychAdmitsLife_DD2_000550(IMessages messages, IModule module);
-        public abstract void TimeSinceLastDisch_DD3_000560(IMessages messages, IModule module);
-        public abstract void ReasonAdmit_CC2f_000502(IMessages messages, IModule module);
-        public abstract void IntenseFear_J2_000741(IMessages messages, IModule module);
-        public abstract void Intent_D1b_000641(IMessages messages, IModule module);
+        public virtual void CorrespondingAssessmentInValid_000100(IMessages messages, IModule module) { }
+        public virtual void CaseRecordNumber_AA3_000070(IMessages messages, IModule module) { }
+        public virtual void NumPsychAdmitsRecent_DD1_000520(IMessages messages, IModule module) { }
+        public virtual void Income_BB6a_000460(IMessages messages, IModule module) { }
+        public virtual void Income_BB6b_000460(IMessages messages, IModule module) { }
+        public virtual void Income_BB6c_000460(IMessages messages, IModule module) { }
+        public virtual void Income_BB6d_000460(IMessages messages, IModule module) { }
+        public virtual void Income_BB6e_000460(IMessages messages, IModule module) { }
+        public virtual void Income_BB6f_000460(IMessages messages, IModule module) { }
+        public virtual void Income_BB6g_000480(IMessages messages, IModule module) { }
+        public virtual void BirthDate_BB2_000440(IMessages messages, IModule module) { }
+        public virtual void DateStayBegan_CC1_000490(IMessages messages, IModule module) { }
+        public virtual void Wandering_E1a_000650(IMessages messages, IModule module) { }
+        public virtual void PainIntensity_I8b_000720(IMessages messages, IModule module) { }
+        public virtual void PainFrequency_I8a_000710(IMessages messages, IModule module) { }
+        public virtual void PsychAdmitsRecent_DD1_000530(IMessages messages, IModule module) { }
+        public virtual void PsychAdmitsLife_DD2_000550(IMessages messages, IModule module) { }
+        public virtual void TimeSinceLastDisch_DD3_000560(IMessages messages, IModule module) { }
+        public virtual void ReasonAdmit_CC2f_000502(IMessages messages, IModule module) { }
+        public virtual void IntenseFear_J2_000741(IMessages messages, IModule module) { }
+        public virtual void Intent_D1b_000641(IMessages messages, IModule module) { }
         public abstract void Intent_D1b_000621(IMessages messages, IModule module);
-        public abstract void BladderContinence_I9_000730(IMessages messages, IModule module);
-        public abstract void Toilet_G1d_000670(IMessages messages, IModule module);
-        public abstract void Eating_G1e_000680(IMessages messages, IModule module);
-        public abstract void PostalCode_X60_001000(IMessages messages, IModule module);
-        public abstract void HealthCardNumber_AA2_000410(IMessages messages, IModule module);
-        public abstract void ReferredFrom_X65_000841(IMessages messages, IModule module);
-        public abstract void DischToFacility_X140_000901(IMessages messages, IModule module);
-        public abstract void DischTo_P5_000771(IMessages messages, IModule module);
-        public abstract void Payment_X50a_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50b_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50c_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50d_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50e_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50f_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50g_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50h_000820(IMessages messages, IModule module);
-        public abstract void Payment_X50i_000830(IMessages messages, IModule module);
-        public abstract void HCNStatus_X4_000421(IMessages messages, IModule module);
-        public abstract void HCNStatus_X4_000431(IMessages messages, IModule module);
-        public abstract void Height_N1a_000750(IMessages messages, IModule module);
-        public abstract void Weight_N1b_000760(IMessages messages, IModule module);
-        public abstract void TimeHospitalized_DD4_000570(IMessages messages, IModule module);
-        public abstract void TimeHospitalized_DD4_000580(IMessages messages, IModule module);
-        public abstract void AssessmentReason_A2_000600(IMessages messages, IModule module);
-        public abstract void AssessmentReason_A2_000610(IMessages messages, IModule module);
-        public abstract void InformalSupport_BB2_000450(IMessages messages, IModule module);
-        public abstract void SelfInjuriousConsidered_D1c_000631(IMessages messages, IModule module);
-        public abstract void NumPsychAdmitsRecent_DD1_000540(IMessages messages, IModule module);
-        public abstract void TimeHospitalized_DD4_000590(IMessages messages, IModule module);
+        public virtual void BladderContinence_I9_000730(IMessages messages, IModule module) { }
+        public virtual void Toilet_G1d_000670(IMessages messages, IModule module) { }
+        public virtual void Eating_G1e_000680(IMessages messages, IModule module) { }
+        public virtual void PostalCode_X60_001000(IMessages messages, IModule module) { }
+        public virtual void HealthCardNumber_AA2_000410(IMessages messages, IModule module) { }
+        public virtual void ReferredFrom_X65_000841(IMessages messages, IModule module) { }
+        public virtual void DischToFacility_X140_000901(IMessages messages, IModule module) { }
+        public virtual void DischTo_P5_000771(IMessages messages, IModule module) { }
+        public virtual void Payment_X50a_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50b_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50c_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50d_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50e_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50f_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50g_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50h_000820(IMessages messages, IModule module) { }
+        public virtual void Payment_X50i_000830(IMessages messages, IModule module) { }
+        public virtual void HCNStatus_X4_000421(IMessages messages, IModule module) { }
+        public virtual void HCNStatus_X4_000431(IMessages messages, IModule module) { }
+        public virtual void Height_N1a_000750(IMessages messages, IModule module) { }
+        public virtual void Weight_N1b_000760(IMessages messages, IModule module) { }
+        public virtual void TimeHospitalized_DD4_000570(IMessages messages, IModule module) { }
+        public virtual void TimeHospitalized_DD4_000580(IMessages messages, IModule module) { }
+        public virtual void AssessmentReason_A2_000600(IMessages messages, IModule module) { }
+        public virtual void AssessmentReason_A2_000610(IMessages messages, IModule module) { }
+        public virtual void InformalSupport_BB2_000450(IMessages messages, IModule module) { }
+        public virtual void SelfInjuriousConsidered_D1c_000631(IMessages messages, IModule module) { }
+        public virtual void NumPsychAdmitsRecent_DD1_000540(IMessages messages, IModule module) { }
+        public virtual void TimeHospitalized_DD4_000590(IMessages messages, IModule module) { }
         public abstract void DateStayBegan_CC1_001170(IMessages messages, IModule module);
         public abstract void AssessmentRefDate_A1_001100(IMessages messages, IModule module);
         public abstract void DischDate_X80_001150(IMessages messages, IModule module);
@@ -75,17 +75,17 @@ namespace LORLANIX.EditsRules
         /// The checks that take occurrenceNumber run once per repeated entry of a multi-row item,
         /// so the same rule can report against a specific occurrence.
         /// </summary>
-        public abstract void OtherMedicalDiagnoses_I11_BB1_001221(IMessages messages, IModule module, int occurrenceNumber);
-        public abstract void OtherMedicalDiagnoses_I11_BB1a_001221(IMessages messages, IModule module, int occurrenceNumber);
-        public abstract void OtherMedicalDiagnoses_I11_Age_001221(IMessages messages, IModule module, int occurrenceNumber);
+        public virtual void OtherMedicalDiagnoses_I11_BB1_001221(IMessages messages, IModule module, int occurrenceNumber) { }
+        public virtual void OtherMedicalDiagnoses_I11_BB1a_001221(IMessages messages, IModule module, int occurrenceNumber) { }
+        public virtual void OtherMedicalDiagnoses_I11_Age_001221(IMessages messages, IModule module, int occurrenceNumber) { }
         public abstract void NoIncome_BB6g_001360(IMessages messages, IModule module);
         public abstract void ReasonAssessment_A2_001450(IMessages messages, IModule module);
-        public abstract void OtherMedicalDiagnoses_I11_001471(IMessages messages, IModule module, int occurrenceNumber);
+        public virtual void OtherMedicalDiagnoses_I11_001471(IMessages messages, IModule module, int occurrenceNumber) { }
         public abstract void ResponsibilityForPayment_X50i_001500(IMessages messages, IModule module);
         public abstract void ReasonAdmit_CC2g_001511(IMessages messages, IModule module);
-        public abstract void InvalidProvinceTerritory_FacilityAA4_001530(IMessages messages, IModule module);
-        public abstract void InvalidProvinceTerritory_FacilityX65_001530(IMessages messages, IModule module);
-        public abstract void InvalidProvinceTerritory_FacilityX140_001530(IMessages messages, IModule module);
+        public virtual void InvalidProvinceTerritory_FacilityAA4_001530(IMessages messages, IModule module) { }
+        public virtual void InvalidProvinceTerritory_FacilityX65_001530(IMessages messages, IModule module) { }
+        public virtual void InvalidProvinceTerritory_FacilityX140_001530(IMessages messages, IModule module) { }
         public abstract void ReasonAdmit_CC2f_001561(IMessages messages, IModule module);
         public abstract void AdmitStatus_A3a_001580(IMessages messages, IModule module);
         public abstract void AssessmentStatus_A3b_001590(IMessages messages, IModule module);
@@ -93,8 +93,8 @@ namespace LORLANIX.EditsRules
         public abstract void PoliceIntervention_A5aA5b_001611(IMessages messages, IModule module);
         public abstract void PoliceIntervention_A5aA5b_001630(IMessages messages, IModule module);
         public abstract void PoliceIntervention_A5aA5b_001640(IMessages messages, IModule module);
-        public abstract void MedicalDiagnoses_I11_000691(IMessages messages, IModule module, int occurrenceNumber);
-        public abstract void Current_Patient_Type_001651(IMessages messages, IModule module);
+        public virtual void MedicalDiagnoses_I11_000691(IMessages messages, IModule module, int occurrenceNumber) { }
+        public virtual void Current_Patient_Type_001651(IMessages messages, IModule module) { }
         public abstract void NumECTSinceLastAssessment_X6_001660(IMessages messages, IModule module);
         public abstract void HealthCardNumber_AA2_001700(IMessages messages, IModule module);
         public abstract void HealthCardNumber_AA2_001840(IMessages messages, IModule module);
@@ -121,15 +121,15 @@ namespace LORLANIX.EditsRules
         public abstract void DischToFacilityNum_X140_002550(IMessages messages, IModule module);
         public abstract void AssessmentRefDate_A1_000270(IMessages messages, IModule module);
         public abstract void AgeAtFirstHospitalization_DD6_001550(IMessages messages, IModule module);
-        public abstract void TotalDaysAwayBed_X130_001130(IMessages messages, IModule module);
-        public abstract void TotalDaysAwayBed_X130_001890(IMessages messages, IModule module);
+        public virtual void TotalDaysAwayBed_X130_001130(IMessages messages, IModule module) { }
+        public virtual void TotalDaysAwayBed_X130_001890(IMessages messages, IModule module) { }
         public abstract void AssessmentReferenceDate_A1_001430(IMessages messages, IModule module);
         public abstract void AssessmentReferenceDate_A1_001461(IMessages messages, IModule module);
         public abstract void DateArrivedOnInpatientUnitFromED_X8c_002140(IMessages messages, IModule module);
         public abstract void DaysAwayFromBedPreviousFiscalYear_X131_002580(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1_002800(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1_002810(IMessages messages, IModule module);
-        public abstract void DSM5_ProvisionalDiagnosticCategory_Q1_002820(IMessages messages, IModule module);
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1_002800(IMessages messages, IModule module) { }
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1_002810(IMessages messages, IModule module) { }
+        public virtual void DSM5_ProvisionalDiagnosticCategory_Q1_002820(IMessages messages, IModule module) { }
         public abstract void DSM5_ProvisionalDiagnosticCategory_Q1v_002830(IMessages messages, IModule module);
         public abstract void DSM5_ProvisionalDiagnosticCategory_Q1x_002840(IMessages messages, IModule module);
         public abstract void DSM_Not_Applicable_Q1v_002861(IMessages messages, IModule module);
@@ -148,58 +148,58 @@ namespace LORLANIX.EditsRules
         public abstract void DaysAwayFromBedPreviousFiscalYear_X131_002600(IMessages messages, IModule module);
         public abstract void DSM5_CodeA_Q2a_000401(IMessages messages, IModule module);
         public abstract void StatusAtTimeOfAdmission_A3a_003120(IMessages messages, IModule module);
-        public abstract void StatusAtTimeOfAssessment_A3b_003130(IMessages messages, IModule module);
-        public abstract void DSM_Codes_MustBeUnique_Q2_002911(IMessages messages, IModule module, int occurrenceNumber);
+        public virtual void StatusAtTimeOfAssessment_A3b_003130(IMessages messages, IModule module) { }
+        public virtual void DSM_Codes_MustBeUnique_Q2_002911(IMessages messages, IModule module, int occurrenceNumber) { }
         public abstract void DaysInAlternativeLevelOfCare_X75_001671(IMessages messages, IModule module);
         public abstract void DaysInAlternativeLevelOfCare_X75_001675(IMessages messages, IModule module);
-        public abstract void X70_DrugIdentificationNumber_Length(IMessages messages, IModule module, int occurrenceNumber);
-        public abstract void DischargeHomeCareServices_X141_003140(IMessages messages, IModule module);
-        public abstract void DischargeHomeCareServices_X141_003150(IMessages messages, IModule module);
-        public abstract void SchizophreniaPrimaryDiagnosis_X160D_003160(IMessages messages, IModule module);
-        public abstract void SchizophreniaPrimaryDiagnosis_X160S_003160(IMessages messages, IModule module);
-        public abstract void LongActingInjectableMedication_X161S_003170(IMessages messages, IModule module);
-        public abstract void LongActingInjectableMedication_X161D_003170(IMessages messages, IModule module);
-        public abstract void TreatmentResistant_X162S_003180(IMessages messages, IModule module);
-        public abstract void TreatmentResistant_X162D_003180(IMessages messages, IModule module);
-        public abstract void TreatmentWithClozapine_X163S_003190(IMessages messages, IModule module);
-        public abstract void TreatmentWithClozapine_X163D_003190(IMessages messages, IModule module);
-        public abstract void CarePlanSent_X164D_003200(IMessages messages, IModule module);
-        public abstract void CarePlanSent_X164S_003200(IMessages messages, IModule module);
-        public abstract void LongActingInjectableMedication_X161_003210(IMessages messages, IModule module);
-        public abstract void TreatmentResistant_X162_003220(IMessages messages, IModule module);
-        public abstract void TreatmentWithClozapine_X163_003230(IMessages messages, IModule module);
-        public abstract void CarePlanSent_X164_003240(IMessages messages, IModule module);
-        public abstract void SchizophreniaPrimaryDiagnosis_X160_003250(IMessages messages, IModule module);
-        public abstract void SchizophreniaPrimaryDiagnosis_X160_003260_A(IMessages messages, IModule module);
-        public abstract void SchizophreniaPrimaryDiagnosis_X160_003260_B(IMessages messages, IModule module);
-        public abstract void LongActingInjectableMedication_X161_003270(IMessages messages, IModule module);
-        public abstract void LongActingInjectableMedication_X161_003280(IMessages messages, IModule module);
-        public abstract void TreatmentResistant_X162_003290(IMessages messages, IModule module);
-        public abstract void TreatmentResistant_X162_003300(IMessages messages, IModule module);
-        public abstract void TreatmentWithClozapine_X163_003310(IMessages messages, IModule module);
-        public abstract void TreatmentWithClozapine_X163_003320(IMessages messages, IModule module);
-        public abstract void CarePlanSent_X164_003330(IMessages messages, IModule module);
-        public abstract void CarePlanSent_X164_003340(IMessages messages, IModule module);
-        public abstract void SexAtBirth_BB1a_ValidValues(IMessages messages, IModule module);
-        public abstract void GenderIdentity_BB1b_ValidValues(IMessages messages, IModule module);
-        public abstract void IndigenousIdentity_BB7_00960(IMessages messages, IModule module);
-        public abstract void IndigenousIdentity_BB7_00961(IMessages messages, IModule module);
-        public abstract void RacializedGroup_BB8_00962(IMessages messages, IModule module);
-        public abstract void RacializedGroup_BB8_00963(IMessages messages, IModule module);
-        public abstract void RacializedGroup_BB8_003370(IMessages messages, IModule module);
-        public abstract void RacializedGroup_BB8_003380(IMessages messages, IModule module);
-        public abstract void MHRS_BB8a_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8b_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8c_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8d_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8e_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8f_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8g_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8h_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8i_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8j_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8k_RacializedGroup(IMessages messages, IModule module);
-        public abstract void MHRS_BB8l_RacializedGroup(IMessages messages, IModule module);
+        public virtual void X70_DrugIdentificationNumber_Length(IMessages messages, IModule module, int occurrenceNumber) { }
+        public virtual void DischargeHomeCareServices_X141_003140(IMessages messages, IModule module) { }
+        public virtual void DischargeHomeCareServices_X141_003150(IMessages messages, IModule module) { }
+        public virtual void SchizophreniaPrimaryDiagnosis_X160D_003160(IMessages messages, IModule module) { }
+        public virtual void SchizophreniaPrimaryDiagnosis_X160S_003160(IMessages messages, IModule module) { }
+        public virtual void LongActingInjectableMedication_X161S_003170(IMessages messages, IModule module) { }
+        public virtual void LongActingInjectableMedication_X161D_003170(IMessages messages, IModule module) { }
+        public virtual void TreatmentResistant_X162S_003180(IMessages messages, IModule module) { }
+        public virtual void TreatmentResistant_X162D_003180(IMessages messages, IModule module) { }
+        public virtual void TreatmentWithClozapine_X163S_003190(IMessages messages, IModule module) { }
+        public virtual void TreatmentWithClozapine_X163D_003190(IMessages messages, IModule module) { }
+        public virtual void CarePlanSent_X164D_003200(IMessages messages, IModule module) { }
+        public virtual void CarePlanSent_X164S_003200(IMessages messages, IModule module) { }
+        public virtual void LongActingInjectableMedication_X161_003210(IMessages messages, IModule module) { }
+        public virtual void TreatmentResistant_X162_003220(IMessages messages, IModule module) { }
+        public virtual void TreatmentWithClozapine_X163_003230(IMessages messages, IModule module) { }
+        public virtual void CarePlanSent_X164_003240(IMessages messages, IModule module) { }
+        public virtual void SchizophreniaPrimaryDiagnosis_X160_003250(IMessages messages, IModule module) { }
+        public virtual void SchizophreniaPrimaryDiagnosis_X160_003260_A(IMessages messages, IModule module) { }
+        public virtual void SchizophreniaPrimaryDiagnosis_X160_003260_B(IMessages messages, IModule module) { }
+        public virtual void LongActingInjectableMedication_X161_003270(IMessages messages, IModule module) { }
+        public virtual void LongActingInjectableMedication_X161_003280(IMessages messages, IModule module) { }
+        public virtual void TreatmentResistant_X162_003290(IMessages messages, IModule module) { }
+        public virtual void TreatmentResistant_X162_003300(IMessages messages, IModule module) { }
+        public virtual void TreatmentWithClozapine_X163_003310(IMessages messages, IModule module) { }
+        public virtual void TreatmentWithClozapine_X163_003320(IMessages messages, IModule module) { }
+        public virtual void CarePlanSent_X164_003330(IMessages messages, IModule module) { }
+        public virtual void CarePlanSent_X164_003340(IMessages messages, IModule module) { }
+        public virtual void SexAtBirth_BB1a_ValidValues(IMessages messages, IModule module) { }
+        public virtual void GenderIdentity_BB1b_ValidValues(IMessages messages, IModule module) { }
+        public virtual void IndigenousIdentity_BB7_00960(IMessages messages, IModule module) { }
+        public virtual void IndigenousIdentity_BB7_00961(IMessages messages, IModule module) { }
+        public virtual void RacializedGroup_BB8_00962(IMessages messages, IModule module) { }
+        public virtual void RacializedGroup_BB8_00963(IMessages messages, IModule module) { }
+        public virtual void RacializedGroup_BB8_003370(IMessages messages, IModule module) { }
+        public virtual void RacializedGroup_BB8_003380(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8a_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8b_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8c_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8d_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8e_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8f_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8g_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8h_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8i_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8j_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8k_RacializedGroup(IMessages messages, IModule module) { }
+        public virtual void MHRS_BB8l_RacializedGroup(IMessages messages, IModule module) { }
 
         /// <summary>
         /// Internal, so only types in this assembly can derive a rule set, even though the class

@@ -580,51 +580,51 @@ public abstract class NACRS_StateMethodsBase
     public abstract void NACRS_EDDischargeDiagnosisDataHeader(IStateResults stateResults, int occurrenceNumber,
         string ambulatoryCareGroup);
 
-    public abstract void NACRS_EDDischargeDiagnosis(IStateResults stateResults, int occurrenceNumber, eModuleID moduleID,
+    public virtual void NACRS_EDDischargeDiagnosis(IStateResults stateResults, int occurrenceNumber, eModuleID moduleID,
         string ambulatoryCareGroup,
-        IFieldEdit presentingComplaint, List<IFieldEdit> edDischargeDiagnosis);
-    public abstract IStateResult NACRS_AncillaryField11();
-    public abstract IStateResult NACRS_AncillaryField12();
-    public abstract IStateResult NACRS_AncillaryField13();
-    public abstract IStateResult NACRS_AncillaryField14();
-    public abstract IStateResult NACRS_AncillaryField15();
-    public abstract IStateResult NACRS_AncillaryField16();
-    public abstract IStateResult NACRS_AncillaryField17();
-    public abstract IStateResult NACRS_AncillaryField18();
-    public abstract IStateResult NACRS_AncillaryField19();
-    public abstract IStateResult NACRS_AncillaryField20();
-    public abstract IStateResult NACRS_AncillaryField21();
-    public abstract IStateResult NACRS_AncillaryField22();
-    public abstract IStateResult NACRS_AncillaryField23();
-    public abstract IStateResult NACRS_AncillaryField24();
-    public abstract IStateResult NACRS_AncillaryField25();
-    public abstract IStateResult NACRS_AncillaryField26();
-    public abstract IStateResult NACRS_AncillaryField27();
-    public abstract IStateResult NACRS_BasicOptionBox1();
-    public abstract IStateResult NACRS_BasicOptionBox2();
-    public abstract IStateResult NACRS_BasicOptionBox3();
-    public abstract IStateResult NACRS_BasicOptionBox4();
-    public abstract IStateResult NACRS_BasicOptionBox5();
-    public abstract IStateResult NACRS_BasicOptionBox6();
-    public abstract IStateResult NACRS_BasicOptionBox7();
-    public abstract IStateResult NACRS_BasicOptionBox8();
-    public abstract IStateResult NACRS_BasicOptionBox9();
-    public abstract IStateResult NACRS_BasicOptionBox10();
-    public abstract IStateResult NACRS_BasicOptionBox11();
-    public abstract IStateResult NACRS_BasicOptionBox12();
-    public abstract IStateResult NACRS_BasicOptionBox13();
-    public abstract IStateResult NACRS_BasicOptionBox14();
-    public abstract IStateResult NACRS_BasicOptionBox15();
-    public abstract IStateResult NACRS_BasicOptionBox16();
-    public abstract IStateResult NACRS_BasicOptionBox17();
-    public abstract IStateResult NACRS_BasicOptionBox18();
-    public abstract IStateResult NACRS_BasicOptionBox19();
-    public abstract IStateResult NACRS_MH_SourceReferral();
-    public abstract IStateResult NACRS_MH_MethodAdmission();
-    public abstract IStateResult NACRS_MH_ChangeLegalStatus();
-    public abstract IStateResult NACRS_MH_AWOL();
-    public abstract IStateResult NACRS_MH_Suicide();
-    public abstract IStateResult NACRS_MH_PreviousPsychiatricAdmission();
+        IFieldEdit presentingComplaint, List<IFieldEdit> edDischargeDiagnosis) { }
+    public virtual IStateResult NACRS_AncillaryField11() => default;
+    public virtual IStateResult NACRS_AncillaryField12() => default;
+    public virtual IStateResult NACRS_AncillaryField13() => default;
+    public virtual IStateResult NACRS_AncillaryField14() => default;
+    public virtual IStateResult NACRS_AncillaryField15() => default;
+    public virtual IStateResult NACRS_AncillaryField16() => default;
+    public virtual IStateResult NACRS_AncillaryField17() => default;
+    public virtual IStateResult NACRS_AncillaryField18() => default;
+    public virtual IStateResult NACRS_AncillaryField19() => default;
+    public virtual IStateResult NACRS_AncillaryField20() => default;
+    public virtual IStateResult NACRS_AncillaryField21() => default;
+    public virtual IStateResult NACRS_AncillaryField22() => default;
+    public virtual IStateResult NACRS_AncillaryField23() => default;
+    public virtual IStateResult NACRS_AncillaryField24() => default;
+    public virtual IStateResult NACRS_AncillaryField25() => default;
+    public virtual IStateResult NACRS_AncillaryField26() => default;
+    public virtual IStateResult NACRS_AncillaryField27() => default;
+    public virtual IStateResult NACRS_BasicOptionBox1() => default;
+    public virtual IStateResult NACRS_BasicOptionBox2() => default;
+    public virtual IStateResult NACRS_BasicOptionBox3() => default;
+    public virtual IStateResult NACRS_BasicOptionBox4() => default;
+    public virtual IStateResult NACRS_BasicOptionBox5() => default;
+    public virtual IStateResult NACRS_BasicOptionBox6() => default;
+    public virtual IStateResult NACRS_BasicOptionBox7() => default;
+    public virtual IStateResult NACRS_BasicOptionBox8() => default;
+    public virtual IStateResult NACRS_BasicOptionBox9() => default;
+    public virtual IStateResult NACRS_BasicOptionBox10() => default;
+    public virtual IStateResult NACRS_BasicOptionBox11() => default;
+    public virtual IStateResult NACRS_BasicOptionBox12() => default;
+    public virtual IStateResult NACRS_BasicOptionBox13() => default;
+    public virtual IStateResult NACRS_BasicOptionBox14() => default;
+    public virtual IStateResult NACRS_BasicOptionBox15() => default;
+    public virtual IStateResult NACRS_BasicOptionBox16() => default;
+    public virtual IStateResult NACRS_BasicOptionBox17() => default;
+    public virtual IStateResult NACRS_BasicOptionBox18() => default;
+    public virtual IStateResult NACRS_BasicOptionBox19() => default;
+    public virtual IStateResult NACRS_MH_SourceReferral() => default;
+    public virtual IStateResult NACRS_MH_MethodAdmission() => default;
+    public virtual IStateResult NACRS_MH_ChangeLegalStatus() => default;
+    public virtual IStateResult NACRS_MH_AWOL() => default;
+    public virtual IStateResult NACRS_MH_Suicide() => default;
+    public virtual IStateResult NACRS_MH_PreviousPsychiatricAdmission() => default;
 
     /// <summary>
     /// Shared rule for the mental health indicator fields: the field's state depends only on the
@@ -650,35 +650,35 @@ public abstract class NACRS_StateMethodsBase
         return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.Optional, true);
     }
 
-    public abstract IStateResult NACRS_MH_ReferredTo();
-    public abstract IStateResult NACRS_MH_ECTTreatment();
-    public abstract IStateResult NACRS_MH_NumberECTTreatments();
-    public abstract IStateResult NACRS_MH_Education();
-    public abstract IStateResult NACRS_MH_EmploymentStatus();
-    public abstract IStateResult NACRS_MH_FinancialSupport();
-    public abstract IStateResult NACRS_AutopsyPerformed(IModule module);
-    public abstract IStateResult NACRS_CoronerCase(IModule module);
-    public abstract IStateResult NACRS_DiedDuringIntervention(IModule module);
-    public abstract IStateResult NACRS_DeathOnArrival(IModule module);
-    public abstract IStateResult NACRS_DeathInER(IModule module);
-    public abstract IStateResult NACRS_DeathTrauma(IModule module);
-    public abstract IStateResult NACRS_PregnancyDeath(IModule module);
-    public abstract IStateResult NACRS_OtherMedicalDeath(IModule module);
-    public abstract IStateResult NACRS_Injury();
-    public abstract IStateResult NACRS_InjuryDate();
-    public abstract IStateResult NACRS_LocationInjury();
-    public abstract IStateResult NACRS_ActivityInjured();
-    public abstract IStateResult NACRS_InjuryActivityDescription();
-    public abstract IStateResult NACRS_IsValid();
-    public abstract IStateResult NACRS_IsComplete();
-    public abstract IStateResult NACRS_IsFileCreate();
-    public abstract IStateResult NACRS_IsFileCorrect();
-    public abstract IStateResult NACRS_IsDelete();
-    public abstract IStateResult NACRS_ReciprocalBillingStatus();
-    public abstract IStateResult NACRS_LOSDays();
-    public abstract IStateResult NACRS_LOSHours();
-    public abstract IStateResult NACRS_LOSMinutes();
-    public abstract IStateResult NACRS_LOSTotalTime();
+    public virtual IStateResult NACRS_MH_ReferredTo() => default;
+    public virtual IStateResult NACRS_MH_ECTTreatment() => default;
+    public virtual IStateResult NACRS_MH_NumberECTTreatments() => default;
+    public virtual IStateResult NACRS_MH_Education() => default;
+    public virtual IStateResult NACRS_MH_EmploymentStatus() => default;
+    public virtual IStateResult NACRS_MH_FinancialSupport() => default;
+    public virtual IStateResult NACRS_AutopsyPerformed(IModule module) => default;
+    public virtual IStateResult NACRS_CoronerCase(IModule module) => default;
+    public virtual IStateResult NACRS_DiedDuringIntervention(IModule module) => default;
+    public virtual IStateResult NACRS_DeathOnArrival(IModule module) => default;
+    public virtual IStateResult NACRS_DeathInER(IModule module) => default;
+    public virtual IStateResult NACRS_DeathTrauma(IModule module) => default;
+    public virtual IStateResult NACRS_PregnancyDeath(IModule module) => default;
+    public virtual IStateResult NACRS_OtherMedicalDeath(IModule module) => default;
+    public virtual IStateResult NACRS_Injury() => default;
+    public virtual IStateResult NACRS_InjuryDate() => default;
+    public virtual IStateResult NACRS_LocationInjury() => default;
+    public virtual IStateResult NACRS_ActivityInjured() => default;
+    public virtual IStateResult NACRS_InjuryActivityDescription() => default;
+    public virtual IStateResult NACRS_IsValid() => default;
+    public virtual IStateResult NACRS_IsComplete() => default;
+    public virtual IStateResult NACRS_IsFileCreate() => default;
+    public virtual IStateResult NACRS_IsFileCorrect() => default;
+    public virtual IStateResult NACRS_IsDelete() => default;
+    public virtual IStateResult NACRS_ReciprocalBillingStatus() => default;
+    public virtual IStateResult NACRS_LOSDays() => default;
+    public virtual IStateResult NACRS_LOSHours() => default;
+    public virtual IStateResult NACRS_LOSMinutes() => default;
+    public virtual IStateResult NACRS_LOSTotalTime() => default;
 
     /// <summary>
     /// Shared state rule for blood product fields, taking the field key and the module that holds
@@ -725,33 +725,33 @@ public abstract class NACRS_StateMethodsBase
         return null;
     }
 
-    public abstract IStateResult NACRS_CryoprecipitatePlasma(IModule module);
-    public abstract IStateResult NACRS_CryosupernatantPlasma(IModule module);
-    public abstract IStateResult NACRS_IVIG_SCIG(IModule module);
-    public abstract IStateResult NACRS_Fibrinogen(IModule module);
-    public abstract IStateResult NACRS_PCC(IModule module);
-    public abstract IStateResult NACRS_FEIBA(IModule module);
-    public abstract IStateResult NACRS_AntithrombinIII(IModule module);
-    public abstract IStateResult NACRS_C1Inhibitor(IModule module);
-    public abstract IStateResult NACRS_ProteinC_OtherFactors(IModule module);
+    public virtual IStateResult NACRS_CryoprecipitatePlasma(IModule module) => default;
+    public virtual IStateResult NACRS_CryosupernatantPlasma(IModule module) => default;
+    public virtual IStateResult NACRS_IVIG_SCIG(IModule module) => default;
+    public virtual IStateResult NACRS_Fibrinogen(IModule module) => default;
+    public virtual IStateResult NACRS_PCC(IModule module) => default;
+    public virtual IStateResult NACRS_FEIBA(IModule module) => default;
+    public virtual IStateResult NACRS_AntithrombinIII(IModule module) => default;
+    public virtual IStateResult NACRS_C1Inhibitor(IModule module) => default;
+    public virtual IStateResult NACRS_ProteinC_OtherFactors(IModule module) => default;
 
-    public abstract void NACRS_EDInterventionPicklistHeader(IStateResults stateResults, int occurrenceNumber,
-        string ambulatoryCareGroup);
+    public virtual void NACRS_EDInterventionPicklistHeader(IStateResults stateResults, int occurrenceNumber,
+        string ambulatoryCareGroup) { }
 
-    public abstract void NACRS_EDInterventionPicklist(IStateResults stateResults, int occurrenceNumber,
+    public virtual void NACRS_EDInterventionPicklist(IStateResults stateResults, int occurrenceNumber,
         string ambulatoryModuleLevel,
-        List<IFieldEdit> edInterventionPickLists);
+        List<IFieldEdit> edInterventionPickLists) { }
 
-    public abstract void NACRS_EDInvestigativeTechnologyHeader(IStateResults stateResults, int occurrenceNumber,
-        string ambulatoryCareGroup);
+    public virtual void NACRS_EDInvestigativeTechnologyHeader(IStateResults stateResults, int occurrenceNumber,
+        string ambulatoryCareGroup) { }
 
-    public abstract void NACRS_EDInvestigativeTechnology(IStateResults stateResults, int occurrenceNumber,
+    public virtual void NACRS_EDInvestigativeTechnology(IStateResults stateResults, int occurrenceNumber,
         string ambulatoryModuleLevel, string ambulatoryCareGroup,
-        List<IFieldEdit> edInvestigativeTechnologies, List<IFieldEdit> numberEDTechnologiesPerformed);
+        List<IFieldEdit> edInvestigativeTechnologies, List<IFieldEdit> numberEDTechnologiesPerformed) { }
 
-    public abstract void NACRS_EDNumberInvestigativeTechnologiesPerformed(IStateResults stateResults,
+    public virtual void NACRS_EDNumberInvestigativeTechnologiesPerformed(IStateResults stateResults,
         int occurrenceNumber, string ambulatoryModuleLevel, string ambulatoryCareGroup,
-        List<IFieldEdit> edInvestigativeTechnologies, List<IFieldEdit> numberEDTechnologiesPerformed);
+        List<IFieldEdit> edInvestigativeTechnologies, List<IFieldEdit> numberEDTechnologiesPerformed) { }
 
     #region isBasicOption 1-19
 
@@ -759,78 +759,78 @@ public abstract class NACRS_StateMethodsBase
     /// Basic options 1 to 19 receive the core controller and module element rather than individual
     /// field values, so their rules may read any part of the abstract.
     /// </summary>
-    public abstract IStateResult NACRS_BasicOption1(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption2(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption3(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption4(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption5(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption6(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption7(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption8(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption9(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption10(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption11(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption12(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption13(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption14(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption15(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption16(ICoreController coreController, IModuleElement moduleElement);
-    public abstract IStateResult NACRS_BasicOption17(ICoreController coreController, IModuleElement moduleElement);
+    public virtual IStateResult NACRS_BasicOption1(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption2(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption3(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption4(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption5(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption6(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption7(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption8(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption9(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption10(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption11(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption12(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption13(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption14(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption15(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption16(ICoreController coreController, IModuleElement moduleElement) => default;
+    public virtual IStateResult NACRS_BasicOption17(ICoreController coreController, IModuleElement moduleElement) => default;
 
-    public abstract IStateResult NACRS_BasicOption18(ICoreController coreController,
-        IModuleElement moduleElement);
+    public virtual IStateResult NACRS_BasicOption18(ICoreController coreController,
+        IModuleElement moduleElement) => default;
 
-    public abstract IStateResult NACRS_BasicOption19(ICoreController coreController,
-        IModuleElement moduleElement);
+    public virtual IStateResult NACRS_BasicOption19(ICoreController coreController,
+        IModuleElement moduleElement) => default;
 
     #endregion
 
-    public abstract IStateResult NACRS_CJRR_GridHeader(eModuleID moduleID, string cjrrFlag);
+    public virtual IStateResult NACRS_CJRR_GridHeader(eModuleID moduleID, string cjrrFlag) => default;
 
-    public abstract void NACRS_CJRR_RevisionReason(IStateResults stateResults, int occurrenceNumber,
+    public virtual void NACRS_CJRR_RevisionReason(IStateResults stateResults, int occurrenceNumber,
         eModuleID moduleID, string cjrrFlag,
-        List<IFieldEdit> interventionCodes, List<IFieldEdit> intvAttributeStatus);
+        List<IFieldEdit> interventionCodes, List<IFieldEdit> intvAttributeStatus) { }
 
-    public abstract IStateResult NACRS_MHLegalStatusUponArrivalED(string ambulatoryModuleLevel,
-        string ambulatoryCareGroup);
+    public virtual IStateResult NACRS_MHLegalStatusUponArrivalED(string ambulatoryModuleLevel,
+        string ambulatoryCareGroup) => default;
 
     /// <summary>
     /// Each restraint type from 02 onward receives the previous type and frequency, so the slots
     /// chain in order from 01 to 04.
     /// </summary>
-    public abstract IStateResult NACRS_RestraintType01(string ambulatoryModuelLevel, string ambulatoryCareGroup,
-        IFieldEdit mhTypeOfRestraint01);
+    public virtual IStateResult NACRS_RestraintType01(string ambulatoryModuelLevel, string ambulatoryCareGroup,
+        IFieldEdit mhTypeOfRestraint01) => default;
 
-    public abstract IStateResult NACRS_FrequencyOfRestraintUse01(string ambulatoryModuelLevel, string ambulatoryCareGroup,
-        IFieldEdit mhTypeOfRestraint01);
+    public virtual IStateResult NACRS_FrequencyOfRestraintUse01(string ambulatoryModuelLevel, string ambulatoryCareGroup,
+        IFieldEdit mhTypeOfRestraint01) => default;
 
-    public abstract IStateResult NACRS_RestraintType02(string ambulatoryModuelLevel, string ambulatoryCareGroup,
+    public virtual IStateResult NACRS_RestraintType02(string ambulatoryModuelLevel, string ambulatoryCareGroup,
         IFieldEdit mhTypeOfRestraint01,
-        IFieldEdit mhFrequencyOfRestraint01);
+        IFieldEdit mhFrequencyOfRestraint01) => default;
 
-    public abstract IStateResult NACRS_FrequencyOfRestraintUse02(string ambulatoryModuelLevel, string ambulatoryCareGroup,
-        IFieldEdit mhTypeOfRestraint02);
+    public virtual IStateResult NACRS_FrequencyOfRestraintUse02(string ambulatoryModuelLevel, string ambulatoryCareGroup,
+        IFieldEdit mhTypeOfRestraint02) => default;
 
-    public abstract IStateResult NACRS_RestraintType03(string ambulatoryModuleLevel, string ambulatoryCareGroup,
+    public virtual IStateResult NACRS_RestraintType03(string ambulatoryModuleLevel, string ambulatoryCareGroup,
         IFieldEdit mhTypeOfRestraint02,
-        IFieldEdit mhFrequencyOfRestraint02);
+        IFieldEdit mhFrequencyOfRestraint02) => default;
 
-    public abstract IStateResult NACRS_FrequencyOfRestraintUse03(string ambulatoryModuelLevel, string ambulatoryCareGroup,
-        IFieldEdit mhTypeOfRestraint03);
+    public virtual IStateResult NACRS_FrequencyOfRestraintUse03(string ambulatoryModuelLevel, string ambulatoryCareGroup,
+        IFieldEdit mhTypeOfRestraint03) => default;
 
-    public abstract IStateResult NACRS_RestraintType04(string ambulatoryModuleLevel, string ambulatoryCareGroup,
+    public virtual IStateResult NACRS_RestraintType04(string ambulatoryModuleLevel, string ambulatoryCareGroup,
         IFieldEdit mhTypeOfRestraint03,
-        IFieldEdit mhFrequencyOfRestraint03);
+        IFieldEdit mhFrequencyOfRestraint03) => default;
 
-    public abstract IStateResult NACRS_FrequencyOfRestraintUse04(string ambulatoryModuelLevel, string ambulatoryCareGroup,
-        IFieldEdit mhTypeOfRestraint04);
-    public abstract IStateResult NACRS_InstitutionFromType();
-    public abstract IStateResult NACRS_InstitutionToType();
+    public virtual IStateResult NACRS_FrequencyOfRestraintUse04(string ambulatoryModuelLevel, string ambulatoryCareGroup,
+        IFieldEdit mhTypeOfRestraint04) => default;
+    public virtual IStateResult NACRS_InstitutionFromType() => default;
+    public virtual IStateResult NACRS_InstitutionToType() => default;
 
     #region CancerCareMonitoring
 
-    public abstract IStateResult NACRS_ZENVAFEN_CancerCareVisit(ICoreController coreController);
-    public abstract IStateResult NACRS_ZENVAFEN_VisitProgramCode(IModule module, IFieldEdit cancerCareVisit);
+    public virtual IStateResult NACRS_ZENVAFEN_CancerCareVisit(ICoreController coreController) => default;
+    public virtual IStateResult NACRS_ZENVAFEN_VisitProgramCode(IModule module, IFieldEdit cancerCareVisit) => default;
     public abstract IStateResult NACRS_ZENVAFEN_ZENVAFENVisitType(IFieldEdit cancerCareVisit);
     public abstract IStateResult NACRS_ZENVAFEN_InpatientFlag(IFieldEdit cancerCareVisit);
     public abstract IStateResult NACRS_ZENVAFEN_RadiationReviewFlag(IFieldEdit cancerCareVisit);

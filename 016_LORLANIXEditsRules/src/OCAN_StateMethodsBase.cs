@@ -535,156 +535,156 @@ namespace LORLANIX.EditsRules
         /// The stage-of-change check for drugs follows the drug options, in the same way as the one
         /// for alcohol.
         /// </summary>
-        public abstract void DrugStageOfChange(IStateResults stateResults, IModule module);
-        public abstract void OtherAddiction(IStateResults stateResults, IModule module);
-        public abstract void OtherAddHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void OtherAddHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void OtherAddHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void OtherAddComments(IStateResults stateResults, IModule module);
-        public abstract void OtherAddActions(IStateResults stateResults, IModule module);
-        public abstract void OtherAddByWhom(IStateResults stateResults, IModule module);
-        public abstract void OtherAddReviewDate(IStateResults stateResults, IModule module);
-        public abstract void TypeAdd_Gambling(IStateResults stateResults, IModule module);
-        public abstract void TypeAdd_Nicotine(IStateResults stateResults, IModule module);
-        public abstract void TypeAdd_Other(IStateResults stateResults, IModule module);
-        public abstract void TypeAddictionOther(IStateResults stateResults, IModule module);
-        public abstract void TypeAdd_StageOfChange(IStateResults stateResults, IModule module);
-        public abstract void Company(IStateResults stateResults, IModule module);
-        public abstract void CompanyHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void CompanyHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void CompanyHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void CompanyComments(IStateResults stateResults, IModule module);
-        public abstract void CompanyActions(IStateResults stateResults, IModule module);
-        public abstract void CompanyByWhom(IStateResults stateResults, IModule module);
-        public abstract void CompanyReviewDate(IStateResults stateResults, IModule module);
-        public abstract void IntimateRelationship(IStateResults stateResults, IModule module);
-        public abstract void RelationshipHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void RelationshipHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void RelationshipHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void RelationshipComments(IStateResults stateResults, IModule module);
-        public abstract void RelationshipActions(IStateResults stateResults, IModule module);
-        public abstract void RelationshipByWhom(IStateResults stateResults, IModule module);
-        public abstract void RelationshipReviewDate(IStateResults stateResults, IModule module);
-        public abstract void SexualExpression(IStateResults stateResults, IModule module);
-        public abstract void SexualHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void SexualHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void SexualHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void SexualComments(IStateResults stateResults, IModule module);
-        public abstract void SexualActions(IStateResults stateResults, IModule module);
-        public abstract void SexualByWhom(IStateResults stateResults, IModule module);
-        public abstract void SexualReviewDate(IStateResults stateResults, IModule module);
-        public abstract void SexualOrient(IStateResults stateResults, IModule module);
-        public abstract void SexualOrientOther(IStateResults stateResults, IModule module);
-        public abstract void ChildCare(IStateResults stateResults, IModule module);
-        public abstract void ChildCareHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void ChildCareHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void ChildCareHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void ChildCareComments(IStateResults stateResults, IModule module);
-        public abstract void ChildCareActions(IStateResults stateResults, IModule module);
-        public abstract void ChildCareByWhom(IStateResults stateResults, IModule module);
-        public abstract void ChildCareReviewDate(IStateResults stateResults, IModule module);
-        public abstract void OtherDependants(IStateResults stateResults, IModule module);
-        public abstract void OtherDepHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void OtherDepHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void OtherDepHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void OtherDepComments(IStateResults stateResults, IModule module);
-        public abstract void OtherDepActions(IStateResults stateResults, IModule module);
-        public abstract void OtherDepByWhom(IStateResults stateResults, IModule module);
-        public abstract void OtherDepReviewDate(IStateResults stateResults, IModule module);
-        public abstract void BasicEducation(IStateResults stateResults, IModule module);
-        public abstract void BasicEdHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void BasicEdHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void BasicEdHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void BasicEdComments(IStateResults stateResults, IModule module);
-        public abstract void BasicEdActions(IStateResults stateResults, IModule module);
-        public abstract void BasicEdByWhom(IStateResults stateResults, IModule module);
-        public abstract void BasicEdReviewDate(IStateResults stateResults, IModule module);
-        public abstract void LevelEducation(IStateResults stateResults, IModule module);
-        public abstract void Communication(IStateResults stateResults, IModule module);
-        public abstract void CommunicationHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void CommunicationHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void CommunicationHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void CommunicationComments(IStateResults stateResults, IModule module);
-        public abstract void CommunicationActions(IStateResults stateResults, IModule module);
-        public abstract void CommunicationByWhom(IStateResults stateResults, IModule module);
-        public abstract void CommunicationReviewDate(IStateResults stateResults, IModule module);
-        public abstract void Transport(IStateResults stateResults, IModule module);
-        public abstract void TransportHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void TransportHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void TransportHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void TransportComments(IStateResults stateResults, IModule module);
-        public abstract void TransportActions(IStateResults stateResults, IModule module);
-        public abstract void TransportByWhom(IStateResults stateResults, IModule module);
-        public abstract void TransportReviewDate(IStateResults stateResults, IModule module);
-        public abstract void Money(IStateResults stateResults, IModule module);
-        public abstract void MoneyHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void MoneyHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void MoneyHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void MoneyComments(IStateResults stateResults, IModule module);
-        public abstract void MoneyActions(IStateResults stateResults, IModule module);
-        public abstract void MoneyByWhom(IStateResults stateResults, IModule module);
-        public abstract void MoneyReviewDate(IStateResults stateResults, IModule module);
-        public abstract void SourceIncome(IStateResults stateResults, IModule module);
-        public abstract void SourceIncomeOther(IStateResults stateResults, IModule module);
-        public abstract void FamilyIncome(IStateResults stateResults, IModule module);
-        public abstract void IncomeSupport(IStateResults stateResults, IModule module);
-        public abstract void Benefits(IStateResults stateResults, IModule module);
-        public abstract void BenefitsHelpFriends(IStateResults stateResults, IModule module);
-        public abstract void BenefitsHelpReceiveService(IStateResults stateResults, IModule module);
-        public abstract void BenefitsHelpNeedService(IStateResults stateResults, IModule module);
-        public abstract void BenefitsComments(IStateResults stateResults, IModule module);
-        public abstract void BenefitsActions(IStateResults stateResults, IModule module);
-        public abstract void BenefitsByWhom(IStateResults stateResults, IModule module);
-        public abstract void BenefitsReviewDate(IStateResults stateResults, IModule module);
-        public abstract void Skills(IStateResults stateResults, IModule module);
-        public abstract void Goals(IStateResults stateResults, IModule module);
-        public abstract void Needs(IStateResults stateResults, IModule module);
-        public abstract void Spirituality(IStateResults stateResults, IModule module);
-        public abstract void Culture(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P11(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_ATMPS(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P04(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P07(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P06(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P08(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P05(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_PHYSAB(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_PWA(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P09(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_PWSA(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_SEXAB(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_P02(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_TTO(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_TTS(IStateResults stateResults, IModule module);
-        public abstract void PresIssues_OTH(IStateResults stateResults, IModule module);
-        public abstract void PresIssuesOther(IStateResults stateResults, IModule module);
+        public virtual void DrugStageOfChange(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddiction(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddComments(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddActions(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void OtherAddReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void TypeAdd_Gambling(IStateResults stateResults, IModule module) { }
+        public virtual void TypeAdd_Nicotine(IStateResults stateResults, IModule module) { }
+        public virtual void TypeAdd_Other(IStateResults stateResults, IModule module) { }
+        public virtual void TypeAddictionOther(IStateResults stateResults, IModule module) { }
+        public virtual void TypeAdd_StageOfChange(IStateResults stateResults, IModule module) { }
+        public virtual void Company(IStateResults stateResults, IModule module) { }
+        public virtual void CompanyHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void CompanyHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void CompanyHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void CompanyComments(IStateResults stateResults, IModule module) { }
+        public virtual void CompanyActions(IStateResults stateResults, IModule module) { }
+        public virtual void CompanyByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void CompanyReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void IntimateRelationship(IStateResults stateResults, IModule module) { }
+        public virtual void RelationshipHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void RelationshipHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void RelationshipHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void RelationshipComments(IStateResults stateResults, IModule module) { }
+        public virtual void RelationshipActions(IStateResults stateResults, IModule module) { }
+        public virtual void RelationshipByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void RelationshipReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void SexualExpression(IStateResults stateResults, IModule module) { }
+        public virtual void SexualHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void SexualHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void SexualHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void SexualComments(IStateResults stateResults, IModule module) { }
+        public virtual void SexualActions(IStateResults stateResults, IModule module) { }
+        public virtual void SexualByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void SexualReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void SexualOrient(IStateResults stateResults, IModule module) { }
+        public virtual void SexualOrientOther(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCare(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCareHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCareHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCareHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCareComments(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCareActions(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCareByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void ChildCareReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDependants(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDepHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDepHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDepHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDepComments(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDepActions(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDepByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void OtherDepReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEducation(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEdHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEdHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEdHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEdComments(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEdActions(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEdByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void BasicEdReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void LevelEducation(IStateResults stateResults, IModule module) { }
+        public virtual void Communication(IStateResults stateResults, IModule module) { }
+        public virtual void CommunicationHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void CommunicationHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void CommunicationHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void CommunicationComments(IStateResults stateResults, IModule module) { }
+        public virtual void CommunicationActions(IStateResults stateResults, IModule module) { }
+        public virtual void CommunicationByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void CommunicationReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void Transport(IStateResults stateResults, IModule module) { }
+        public virtual void TransportHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void TransportHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void TransportHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void TransportComments(IStateResults stateResults, IModule module) { }
+        public virtual void TransportActions(IStateResults stateResults, IModule module) { }
+        public virtual void TransportByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void TransportReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void Money(IStateResults stateResults, IModule module) { }
+        public virtual void MoneyHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void MoneyHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void MoneyHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void MoneyComments(IStateResults stateResults, IModule module) { }
+        public virtual void MoneyActions(IStateResults stateResults, IModule module) { }
+        public virtual void MoneyByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void MoneyReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void SourceIncome(IStateResults stateResults, IModule module) { }
+        public virtual void SourceIncomeOther(IStateResults stateResults, IModule module) { }
+        public virtual void FamilyIncome(IStateResults stateResults, IModule module) { }
+        public virtual void IncomeSupport(IStateResults stateResults, IModule module) { }
+        public virtual void Benefits(IStateResults stateResults, IModule module) { }
+        public virtual void BenefitsHelpFriends(IStateResults stateResults, IModule module) { }
+        public virtual void BenefitsHelpReceiveService(IStateResults stateResults, IModule module) { }
+        public virtual void BenefitsHelpNeedService(IStateResults stateResults, IModule module) { }
+        public virtual void BenefitsComments(IStateResults stateResults, IModule module) { }
+        public virtual void BenefitsActions(IStateResults stateResults, IModule module) { }
+        public virtual void BenefitsByWhom(IStateResults stateResults, IModule module) { }
+        public virtual void BenefitsReviewDate(IStateResults stateResults, IModule module) { }
+        public virtual void Skills(IStateResults stateResults, IModule module) { }
+        public virtual void Goals(IStateResults stateResults, IModule module) { }
+        public virtual void Needs(IStateResults stateResults, IModule module) { }
+        public virtual void Spirituality(IStateResults stateResults, IModule module) { }
+        public virtual void Culture(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P11(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_ATMPS(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P04(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P07(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P06(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P08(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P05(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_PHYSAB(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_PWA(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P09(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_PWSA(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_SEXAB(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_P02(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_TTO(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_TTS(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssues_OTH(IStateResults stateResults, IModule module) { }
+        public virtual void PresIssuesOther(IStateResults stateResults, IModule module) { }
         /// <summary>
         /// The summary of actions uses the same count and occurrence pair as the diagnostic
         /// categories, followed by per-entry priority, domain and action checks.
         /// </summary>
-        public abstract void SumActCount(IStateResults stateResults, IModule module);
-        public abstract void SumActOccurrence(IStateResults stateResults, IModule module);
-        public abstract void SumActPriority(IStateResults stateResults, IModule module);
-        public abstract void SumActDomain(IStateResults stateResults, IModule module);
-        public abstract void SumActions(IStateResults stateResults, IModule module);
+        public virtual void SumActCount(IStateResults stateResults, IModule module) { }
+        public virtual void SumActOccurrence(IStateResults stateResults, IModule module) { }
+        public virtual void SumActPriority(IStateResults stateResults, IModule module) { }
+        public virtual void SumActDomain(IStateResults stateResults, IModule module) { }
+        public virtual void SumActions(IStateResults stateResults, IModule module) { }
         /// <summary>
         /// The referral checks come in pairs: the optimal and actual referral each have a specify
         /// field, followed by the reason for any difference and the referral status.
         /// </summary>
-        public abstract void OptimalReferral(IStateResults stateResults, IModule module);
-        public abstract void OptimalSpecify(IStateResults stateResults, IModule module);
-        public abstract void ActualReferral(IStateResults stateResults, IModule module);
-        public abstract void ActualSpecify(IStateResults stateResults, IModule module);
-        public abstract void ReasonDiff(IStateResults stateResults, IModule module);
-        public abstract void ReferralStatus(IStateResults stateResults, IModule module);
-        public abstract void CompletionDate(IStateResults stateResults, IModule module);
+        public virtual void OptimalReferral(IStateResults stateResults, IModule module) { }
+        public virtual void OptimalSpecify(IStateResults stateResults, IModule module) { }
+        public virtual void ActualReferral(IStateResults stateResults, IModule module) { }
+        public virtual void ActualSpecify(IStateResults stateResults, IModule module) { }
+        public virtual void ReasonDiff(IStateResults stateResults, IModule module) { }
+        public virtual void ReferralStatus(IStateResults stateResults, IModule module) { }
+        public virtual void CompletionDate(IStateResults stateResults, IModule module) { }
         /// <summary>
         /// These fields identify the assessment record and its file, not the consumer's answers.
         /// They are still validated through the same per-field signature.
         /// </summary>
-        public abstract void OCANType(IStateResults stateResults, IModule module);
-        public abstract void ConsumerID(IStateResults stateResults, IModule module);
-        public abstract void AssessmentID(IStateResults stateResults, IModule module);
+        public virtual void OCANType(IStateResults stateResults, IModule module) { }
+        public virtual void ConsumerID(IStateResults stateResults, IModule module) { }
+        public virtual void AssessmentID(IStateResults stateResults, IModule module) { }
         public abstract void OCANVersion(IStateResults stateResults, IModule module);
         public abstract void SchemaVersion(IStateResults stateResults, IModule module);
         public abstract void AssessmentRevisionNumber(IStateResults stateResults, IModule module);

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         /// Abstract read-only set of invalid provider types.
         /// Allows derived classes to handle version-specific lists (e.g., one for 2019, one for newer years).
         /// </summary>
-        protected abstract IReadOnlySet<string> InvalidProviderTypes { get; }
+        protected abstract ISet<string> InvalidProviderTypes { get; }
 
         /// <summary>
         /// Constructor that initializes the validator with a given CachedLookUps instance.

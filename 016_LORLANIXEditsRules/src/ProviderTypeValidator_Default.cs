@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// The default list of invalid provider types, which is an empty set.
         /// </summary>
-        protected override IReadOnlySet<string> InvalidProviderTypes { get; } =
+        protected override ISet<string> InvalidProviderTypes { get; } =
             new HashSet<string>(StringComparer.Ordinal);
     }
 }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// The list of invalid provider types as of FY 2019.
         /// </summary>
-        protected override IReadOnlySet<string> InvalidProviderTypes { get; } =
+        protected override ISet<string> InvalidProviderTypes { get; } =
             new HashSet<string>(StringComparer.Ordinal)
             {
                 "00004", "00021", "00022", "00023", "00024", "00025", "00026", "00027",

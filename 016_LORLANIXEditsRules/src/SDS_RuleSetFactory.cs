@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// Builds rule sets for the module; Initialize must run before Create, because Create uses
     /// Module and the catalog.
     /// </summary>
-    public class SDS_RuleSetFactory : ClassInterfaces.IRuleSetFactory
+    public class SDS_RuleSetFactory : IRuleSetFactory
     {
         #region IRuleSetFactory methods
         public SDS_RuleSetFactory() {  }
@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public cRuleSet Create(ClassInterfaces.IField field)
         {
-            ClassInterfaces.IStatesFactory stateFactory = SDS_ProvinceStatesFactory.Create(this.Module);
+            IStatesFactory stateFactory = SDS_ProvinceStatesFactory.Create(this.Module);
             ClassInterfaces.IEditsFactory editsfactory = SDS_ProvinceEditsFactory.Create(this.Module);
             
             return new cRuleSet(this.Module, new SDS_FunctionsFactory(this.Module), new SDS_StatesFactory(this.Module), stateFactory, new SDS_EditsFactory(this.Module), editsfactory, this.EngineEditCatalog, field);

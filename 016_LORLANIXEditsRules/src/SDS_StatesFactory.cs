@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// <summary>
     /// Maps a data-entry field key to the group of dependent checks to run when that field changes.
     /// </summary>
-    public class SDS_StatesFactory : ClassInterfaces.IStatesFactory
+    public class SDS_StatesFactory : IStatesFactory
     {
         public SDS_StatesFactory(ClassInterfaces.IModule module)
         {

@@ -1219,47 +1219,47 @@ namespace LORLANIX.EditsRules
         public abstract void None_78m_000020(IMessages messages, IModule module);
         #endregion
         #region field 79
-        public abstract void GlassesHearingFlag_79_000010(IMessages messages, IModule module);
-        public abstract void GlassesHearingFlag_79_002010(IMessages messages, IModule module);
-        public abstract void GlassesHearingFlag_79_000020(IMessages messages, IModule module);
+        public virtual void GlassesHearingFlag_79_000010(IMessages messages, IModule module) { }
+        public virtual void GlassesHearingFlag_79_002010(IMessages messages, IModule module) { }
+        public virtual void GlassesHearingFlag_79_000020(IMessages messages, IModule module) { }
         #endregion
 
         // Diagnostic Codes
         // Code 80
-        public abstract void DiagnosticConditionCode_000023(IMessages messages, IModule module);
-        public abstract void DiagnosticConditionCode_000780(IMessages messages, IModule module);
+        public virtual void DiagnosticConditionCode_000023(IMessages messages, IModule module) { }
+        public virtual void DiagnosticConditionCode_000780(IMessages messages, IModule module) { }
         public abstract void DiagnosticConditionCode_80_005000(IMessages messages, IModule module);
-        public abstract void DiagnosticConditionCode_100001(IMessages messages, IModule module);
-        public abstract void DiagnosticConditionCode_100002(IMessages messages, IModule module);
+        public virtual void DiagnosticConditionCode_100001(IMessages messages, IModule module) { }
+        public virtual void DiagnosticConditionCode_100002(IMessages messages, IModule module) { }
         /// <summary>
         /// The diagnostic-code rules below are not inside a field region. The Main and Duplicate
         /// variants carry no rule number in their names.
         /// </summary>
-        public abstract void DiagnosticConditionCode_Main(IMessages messages, IModule module);
-        public abstract void DiagnosticConditionCode_DuplicateMain(IMessages messages, IModule module);
-        public abstract void DiagnosticConditionCode_DuplicateTransfer(IMessages messages, IModule module);
+        public virtual void DiagnosticConditionCode_Main(IMessages messages, IModule module) { }
+        public virtual void DiagnosticConditionCode_DuplicateMain(IMessages messages, IModule module) { }
+        public virtual void DiagnosticConditionCode_DuplicateTransfer(IMessages messages, IModule module) { }
 
-        public abstract void TransferDeathCondition_83_000010(IMessages messages, IModule module);
-        public abstract void TransferDeathCondition_83_001000(IMessages messages, IModule module);
-        public abstract void TransferDeathCondition_83_001240(IMessages messages, IModule module);
+        public virtual void TransferDeathCondition_83_000010(IMessages messages, IModule module) { }
+        public virtual void TransferDeathCondition_83_001000(IMessages messages, IModule module) { }
+        public virtual void TransferDeathCondition_83_001240(IMessages messages, IModule module) { }
 
-        public abstract void ServiceInterruptionReason_84_000023(IMessages messages, IModule module);
+        public virtual void ServiceInterruptionReason_84_000023(IMessages messages, IModule module) { }
 
-        public abstract void HealthConditionReason_85_000770(IMessages messages, IModule module);
+        public virtual void HealthConditionReason_85_000770(IMessages messages, IModule module) { }
 
-        public abstract void Intervention_86_000023(IMessages messages, IModule module);
-        public abstract void Intervention_86_001850(IMessages messages, IModule module);
-        public abstract void Intervention_86_001860(IMessages messages, IModule module);
+        public virtual void Intervention_86_000023(IMessages messages, IModule module) { }
+        public virtual void Intervention_86_001850(IMessages messages, IModule module) { }
+        public virtual void Intervention_86_001860(IMessages messages, IModule module) { }
 
         #region 87
-        public abstract void AboriginalStatus_87_000020(IMessages messages, IModule module);
+        public virtual void AboriginalStatus_87_000020(IMessages messages, IModule module) { }
         #endregion
 
 
 
-        public abstract void ProjectCode_A_000010(IMessages messages, IModule module);
+        public virtual void ProjectCode_A_000010(IMessages messages, IModule module) { }
 
-        public abstract void ProjectData_B_000010(IMessages messages, IModule module);
+        public virtual void ProjectData_B_000010(IMessages messages, IModule module) { }
 
         #region field 90A
         public abstract void PrimaryReasonWaiting_90A_003000(IMessages messages, IModule module);

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     ///     2. &lt; 2 years
     ///     3. &gt;= 2 years
     /// </summary>
-    public class ZENVAFEN_CalculateDischargeAge : Common.cFunction
+    public class ZENVAFEN_CalculateDischargeAge : cFunction
     {
         public ZENVAFEN_CalculateDischargeAge(IModule module) : base(module, "ZENVAFEN_Birth_Discharge_CalcAge")
         {

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// <summary>
     /// Fills the patient fields from the chart record fetched by the chart number in FK400020.
     /// </summary>
-    public class ZENVAFEN_SetChartPatientInformation : Common.cFunction
+    public class ZENVAFEN_SetChartPatientInformation : cFunction
     {
         public ZENVAFEN_SetChartPatientInformation(IModule module) : base(module, "ZENVAFEN_SetChartPatInfo")
         {

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// Fills service, program, status and name fields for one provider row from the provider number
     /// in FK400604.
     /// </summary>
-    public class ZENVAFEN_SetProviderService : Common.cFunction
+    public class ZENVAFEN_SetProviderService : cFunction
     {
         public ZENVAFEN_SetProviderService(IModule module) : base(module, "ZENVAFEN_SetDoctorService") { }
         public override void Execute(int occurrenceNumber)

@@ -46,7 +46,7 @@ namespace LORLANIX.Services.Common
         /// Each service gets its own folder under the machine-wide application data folder; the
         /// Create option makes that root folder if it is missing.
         /// </summary>
-        public string ProductBaseFolder => Path.Combine(CommonApplicationData, @"LORLANIX\" + ServiceName);
+        public string ProductBaseFolder => Path.Combine(CommonApplicationData, "LORLANIX", ServiceName);
 
         public string StartupLogFolder => @"Startup Logs";
 

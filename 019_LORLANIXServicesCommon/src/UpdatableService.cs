@@ -129,8 +129,8 @@ namespace LORLANIX.Services.Common
         public void TestStartupAndStop(string[] args)
         {
             // UserInteractive is false when the process runs as a Windows service, so this console
-            // loop cannot work there.
-            if (Environment.UserInteractive == false)
+            // loop cannot work there. Mono always reports false, so the command-line switch passes too.
+            if (Environment.UserInteractive == false && !DebugMode.IsCommandLineMode)
             {
                 throw new NotSupportedException($"To use {nameof(TestStartupAndStop)} you must change the main service from Windows Application to Console Application.");
             }

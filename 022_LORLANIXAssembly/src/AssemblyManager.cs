@@ -64,8 +64,8 @@ public static class AssemblyManager
             using (BinaryWriter writer = new(File.OpenWrite(fullName)))
                 writer.Write(data);
             using (var archive = ZipFile.OpenRead(fullName))
-                foreach (var entry in archive.Entries.Where(e => e.Name.Length > 0))
-                { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(extractLocation, entry.FullName))); entry.ExtractToFile(Path.Combine(extractLocation, entry.FullName), true); }
+                foreach (var entry in archive.Entries)
+                { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(extractLocation, entry.FullName))); if (entry.Name.Length > 0) entry.ExtractToFile(Path.Combine(extractLocation, entry.FullName), true); }
             isSuccess = true;
         }
         catch (Exception e)

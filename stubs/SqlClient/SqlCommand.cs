@@ -82,9 +82,9 @@ namespace Microsoft.Data.SqlClient
                         ReadOutputs(reader);
                     }
                     return -1;
-                });
+                }, batch => batch.Affected);
             }
-            return Run(command => command.ExecuteNonQuery());
+            return Run(command => command.ExecuteNonQuery(), batch => batch.Affected);
         }
 
         public override object ExecuteScalar()
@@ -109,7 +109,7 @@ namespace Microsoft.Data.SqlClient
                     while (reader.NextResult());
                     return first;
                 }
-            });
+            }, batch => batch.Tables.FirstOrDefault(t => t.Rows.Count > 0)?.Rows[0][0]);
         }
 
         public new SqlDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
@@ -117,9 +117,14 @@ namespace Microsoft.Data.SqlClient
         public new SqlDataReader ExecuteReader(CommandBehavior behavior) => (SqlDataReader)ExecuteDbDataReader(behavior);
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) =>
-            Run(command => new SqlDataReader(command.ExecuteReader(behavior)));
+            Run(command => new SqlDataReader(command.ExecuteReader(behavior)),
+                batch => new SqlDataReader(new DataTableReader(batch.Tables.Count > 0 ? batch.Tables.ToArray() : new[] { new DataTable() })));
 
-        private T Run<T>(Func<NpgsqlCommand, T> action)
+        /// <summary>
+        /// Runs the command: a batch of plain statements as one PostgreSQL command (<paramref name="action"/>); a batch with
+        /// T-SQL control flow statement by statement (<paramref name="interpreted"/> gets its result sets and row count).
+        /// </summary>
+        private T Run<T>(Func<NpgsqlCommand, T> action, Func<Batch, T> interpreted)
         {
             if (Connection == null)
             {
@@ -127,7 +132,14 @@ namespace Microsoft.Data.SqlClient
             }
             try
             {
-                return action(NewCommand(TSql.Translate(CommandText, CommandType, parameters, Decide)));
+                List<TSqlNode> nodes = TSql.Parse(CommandText, CommandType, parameters);
+                if (nodes.All(n => n.Kind == TSqlNodeKind.Sql))
+                {
+                    return action(NewCommand(string.Join(";\n", nodes.Select(n => n.Text)), null));
+                }
+                Batch batch = new Batch();
+                Interpret(nodes, batch);
+                return interpreted(batch);
             }
             catch (Exception ex) when (SqlException.Translate(ex) is SqlException sqlException)
             {
@@ -135,7 +147,85 @@ namespace Microsoft.Data.SqlClient
             }
         }
 
-        private NpgsqlCommand NewCommand(string text)
+        private sealed class Batch
+        {
+            internal List<DataTable> Tables { get; } = new List<DataTable>();
+
+            internal Dictionary<string, object> Variables { get; } = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
+            internal int Affected { get; set; } = -1;
+
+            internal bool Returned { get; set; }
+        }
+
+        private void Interpret(List<TSqlNode> nodes, Batch batch)
+        {
+            foreach (TSqlNode node in nodes)
+            {
+                if (batch.Returned)
+                {
+                    return;
+                }
+                switch (node.Kind)
+                {
+                    case TSqlNodeKind.If:
+                        bool taken = System.Convert.ToInt32(NewCommand("SELECT CASE WHEN " + node.Text + " THEN 1 ELSE 0 END", batch.Variables).ExecuteScalar()) == 1;
+                        Interpret(taken ? node.Then : node.Else, batch);
+                        break;
+                    case TSqlNodeKind.Declare:
+                    case TSqlNodeKind.Set:
+                        batch.Variables[node.Variables[0]] = node.Text == null ? DBNull.Value : NewCommand("SELECT " + node.Text, batch.Variables).ExecuteScalar() ?? DBNull.Value;
+                        break;
+                    case TSqlNodeKind.SelectAssign:
+                        using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables).ExecuteReader())
+                        {
+                            // As in T-SQL, the variables keep their values when the query finds no row; the last row wins.
+                            while (reader.Read())
+                            {
+                                for (int i = 0; i < node.Variables.Count; i++)
+                                {
+                                    batch.Variables[node.Variables[i]] = reader.GetValue(i);
+                                }
+                            }
+                        }
+                        break;
+                    case TSqlNodeKind.Return:
+                        batch.Returned = true;
+                        break;
+                    default:
+                        using (NpgsqlDataReader reader = NewCommand(node.Text, batch.Variables).ExecuteReader())
+                        {
+                            do
+                            {
+                                if (reader.FieldCount > 0)
+                                {
+                                    DataTable table = new DataTable();
+                                    for (int i = 0; i < reader.FieldCount; i++)
+                                    {
+                                        string name = reader.GetName(i);
+                                        table.Columns.Add(table.Columns.Contains(name) ? name + i : name, reader.GetFieldType(i));
+                                    }
+                                    object[] values = new object[reader.FieldCount];
+                                    while (reader.Read())
+                                    {
+                                        reader.GetValues(values);
+                                        table.Rows.Add(values);
+                                    }
+                                    batch.Tables.Add(table);
+                                }
+                            }
+                            while (reader.NextResult());
+                            if (reader.RecordsAffected >= 0)
+                            {
+                                batch.Affected = Math.Max(batch.Affected, 0) + reader.RecordsAffected;
+                            }
+                        }
+                        break;
+                }
+            }
+        }
+
+        private NpgsqlCommand NewCommand(string text, Dictionary<string, object> variables)
         {
             NpgsqlCommand command = new NpgsqlCommand(text, Connection.Inner, Transaction?.Inner) { CommandTimeout = CommandTimeout };
             foreach (SqlParameter parameter in parameters)
@@ -145,11 +235,15 @@ namespace Microsoft.Data.SqlClient
                     command.Parameters.Add(parameter.ToNpgsql());
                 }
             }
+            foreach (KeyValuePair<string, object> variable in variables ?? new Dictionary<string, object>())
+            {
+                if (!command.Parameters.Contains("@" + variable.Key))
+                {
+                    command.Parameters.Add(new SqlParameter("@" + variable.Key, variable.Value).ToNpgsql());
+                }
+            }
             return command;
         }
-
-        /// <summary>Answers a T-SQL IF condition (see TSql) on this command's connection, with its parameters.</summary>
-        private bool Decide(string conditionQuery) => System.Convert.ToInt32(NewCommand(conditionQuery).ExecuteScalar()) == 1;
 
         /// <summary>Sets output and return-value parameters from the first row that a procedure (function) returned.</summary>
         private void ReadOutputs(NpgsqlDataReader reader, bool positioned = false)
@@ -180,9 +274,9 @@ namespace Microsoft.Data.SqlClient
 
     public sealed class SqlDataReader : DbDataReader
     {
-        private readonly NpgsqlDataReader inner;
+        private readonly DbDataReader inner;
 
-        internal SqlDataReader(NpgsqlDataReader inner)
+        internal SqlDataReader(DbDataReader inner)
         {
             this.inner = inner;
         }

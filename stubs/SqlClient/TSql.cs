@@ -8,20 +8,23 @@ namespace Microsoft.Data.SqlClient
 {
     internal static class TSql
     {
-        private const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
-        private const string StatementWords = "INSERT|UPDATE|DELETE|CREATE|DROP|TRUNCATE|EXEC|EXECUTE|IF|DECLARE|SET|PRINT|RETURN|ALTER";
+        internal const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
+        internal const string StatementWords = "INSERT|UPDATE|DELETE|CREATE|DROP|TRUNCATE|EXEC|EXECUTE|IF|DECLARE|SET|PRINT|RETURN|ALTER";
 
-        internal static string Translate(string text, CommandType type, SqlParameterCollection parameters, Func<string, bool> condition = null)
+        /// <summary>The statements of a command: its T-SQL translated, with the batch's control flow (IF/ELSE, variables) as nodes.</summary>
+        internal static List<TSqlNode> Parse(string text, CommandType type, SqlParameterCollection parameters)
         {
             if (type == CommandType.StoredProcedure)
             {
-                return ProcedureCall(text, parameters);
+                return new List<TSqlNode> { new TSqlNode(TSqlNodeKind.Sql, ProcedureCall(text, parameters)) };
             }
             if (type == CommandType.TableDirect)
             {
-                return "SELECT * FROM " + text;
+                return new List<TSqlNode> { new TSqlNode(TSqlNodeKind.Sql, "SELECT * FROM " + text) };
             }
-            return Translate(text, condition);
+            List<string> literals = new List<string>();
+            string code = Rewrite(SetAside(text ?? "", literals), literals);
+            return TSqlParser.Statements(code, s => Restore(s, literals));
         }
 
         /// <summary>A procedure call becomes a call of the function of the same name, its inputs passed by name.</summary>
@@ -34,18 +37,22 @@ namespace Microsoft.Data.SqlClient
             return "SELECT * FROM " + function + "(" + string.Join(", ", arguments) + ")";
         }
 
-        /// <summary>Translates a T-SQL batch. IF conditions are decided by <paramref name="condition"/> (a query run first).</summary>
-        internal static string Translate(string text, Func<string, bool> condition = null)
+        /// <summary>Translates a T-SQL batch that has no control flow into one PostgreSQL batch.</summary>
+        internal static string Translate(string text)
         {
-            List<string> literals = new List<string>();
-            string code = SetAside(text ?? "", literals);
-            code = Rewrite(code, literals, condition);
-            return Restore(code, literals);
+            List<TSqlNode> nodes = Parse(text, CommandType.Text, new SqlParameterCollection());
+            if (nodes.Any(n => n.Kind != TSqlNodeKind.Sql))
+            {
+                throw new NotSupportedException("T-SQL control flow needs the command to run it: " + text);
+            }
+            return string.Join(";\n", nodes.Select(n => n.Text));
         }
+
+        internal static string Restore(string code, List<string> literals) => RestoreCode(code, literals);
 
         private static string Placeholder(int index) => "\u0001" + index + "\u0002";
 
-        private static string Restore(string code, List<string> literals)
+        private static string RestoreCode(string code, List<string> literals)
         {
             string result = code;
             for (int pass = 0; pass < 3 && result.IndexOf('\u0001') >= 0; pass++)
@@ -118,7 +125,7 @@ namespace Microsoft.Data.SqlClient
             return code.ToString();
         }
 
-        private static string Rewrite(string code, List<string> literals, Func<string, bool> condition)
+        private static string Rewrite(string code, List<string> literals)
         {
             code = Regex.Replace(code, @"\bN(?=\u0001)", "", Options);
             code = Regex.Replace(code, @"\bWITH\s*\(\s*(NOLOCK|ROWLOCK|UPDLOCK|READPAST|HOLDLOCK|TABLOCK|READUNCOMMITTED)(\s*,\s*\w+)*\s*\)", " ", Options);
@@ -158,18 +165,19 @@ namespace Microsoft.Data.SqlClient
             code = SelectAliases(code);
             code = Top(code);
             code = Separate(code);
-            if (Regex.IsMatch(code, @"(^|;)\s*IF\b", Options))
+            code = Regex.Replace(code, @"\b(table_name|column_name)(\s*=\s*)\u0001(\d+)\u0002", m =>
             {
-                code = DecideIfs(code, literals, condition);
-            }
-            return string.Join(";", SplitTop(code, ';').Select(JoinedUpdate));
+                literals[int.Parse(m.Groups[3].Value)] = literals[int.Parse(m.Groups[3].Value)].ToLowerInvariant();
+                return m.Value;
+            }, Options);
+            return code;
         }
 
         /// <summary>
         /// UPDATE a SET ... FROM T a JOIN B b ON c WHERE w becomes UPDATE T a SET ... FROM B b WHERE c AND w;
         /// DELETE a FROM T a JOIN B b ON c WHERE w becomes DELETE FROM T a USING B b WHERE c AND w.
         /// </summary>
-        private static string JoinedUpdate(string statement)
+        internal static string JoinedUpdate(string statement)
         {
             Match head = Regex.Match(statement, @"^(\s*)(UPDATE|DELETE)\s+(?<target>[\w\u0001\u0002]+)\s+(?=SET\b|FROM\b)", Options);
             if (!head.Success)
@@ -259,7 +267,7 @@ namespace Microsoft.Data.SqlClient
         }
 
         /// <summary>Splits at the separator where it stands outside parentheses.</summary>
-        private static List<string> SplitTop(string text, char separator)
+        internal static List<string> SplitTop(string text, char separator)
         {
             List<string> parts = new List<string>();
             int depth = 0, start = 0;
@@ -284,7 +292,7 @@ namespace Microsoft.Data.SqlClient
         }
 
         /// <summary>Index of the parenthesis closing the one opened just before <paramref name="start"/>, or the text's end.</summary>
-        private static int ScopeEnd(string code, int start, bool stopAtSemicolon)
+        internal static int ScopeEnd(string code, int start, bool stopAtSemicolon)
         {
             int depth = 0;
             for (int i = start; i < code.Length; i++)
@@ -313,7 +321,7 @@ namespace Microsoft.Data.SqlClient
         /// Where the clause starting at <paramref name="start"/> ends: a closing parenthesis, a semicolon, ELSE/END (outside CASE),
         /// another SELECT, a new statement on a new line, or one of <paramref name="stopWords"/>, each outside parentheses.
         /// </summary>
-        private static int Boundary(string code, int start, string stopWords)
+        internal static int Boundary(string code, int start, string stopWords)
         {
             Regex word = new Regex(@"\G(CASE|END|ELSE|SELECT|" + stopWords + @")\b", Options);
             Regex statement = new Regex(@"\G\n\s*(" + StatementWords + @")\b", Options);
@@ -455,6 +463,22 @@ namespace Microsoft.Data.SqlClient
             }
         }
 
+        /// <summary>The text after the last semicolon that stands outside parentheses.</summary>
+        private static string LastStatement(string code) => SplitTop(code, ';').Last();
+
+        /// <summary>The text with its parenthesised parts taken out.</summary>
+        private static string Flat(string code)
+        {
+            string previous;
+            do
+            {
+                previous = code;
+                code = Regex.Replace(code, @"\([^()]*\)", " ");
+            }
+            while (code != previous);
+            return code;
+        }
+
         /// <summary>Puts the semicolons that T-SQL lets a batch leave out between statements.</summary>
         private static string Separate(string code)
         {
@@ -471,7 +495,7 @@ namespace Microsoft.Data.SqlClient
                         && (Regex.IsMatch(sofar, @"\bINSERT\s+INTO\b[^;]*$", Options) && !Regex.IsMatch(sofar, @"\bINSERT\s+INTO\b[^;]*\b(VALUES|SELECT)\b[^;]*$", Options)
                             || Regex.IsMatch(sofar, @"\b(UNION(\s+ALL)?|EXISTS|IN|THEN|ELSE|BEGIN|AS)$", Options));
                     bool keyword = Regex.IsMatch(line, @"^\s*(ELSE|BEGIN|END)\b", Options) || Regex.IsMatch(sofar, @"\b(ELSE|BEGIN|THEN)$", Options)
-                        || Regex.IsMatch(sofar, @"^\s*IF\b[^;]*$", Options) && !Regex.IsMatch(sofar, @"\b(SELECT|INSERT|UPDATE|DELETE)\b[^;]*$", Options)
+                        || Regex.IsMatch(Flat(LastStatement(sofar)), @"^\s*(ELSE\s+)?IF\b", Options) && !Regex.IsMatch(Flat(LastStatement(sofar)), @"\b(SELECT|INSERT|UPDATE|DELETE|SET)\b", Options)
                         || Regex.IsMatch(line, @"^\s*SET\b", Options) && Regex.IsMatch(sofar, @"\bUPDATE\s+[^;]*$", Options) && !Regex.IsMatch(sofar, @"\bUPDATE\b[^;]*\bSET\b[^;]*$", Options)
                         || Regex.IsMatch(line, @"^\s*UPDATE\b", Options) && Regex.IsMatch(sofar, @"\bFOR$", Options);
                     if (!selectInsideInsert && !keyword && !sofar.EndsWith(";") && !sofar.EndsWith("(") && !sofar.EndsWith(","))
@@ -491,112 +515,6 @@ namespace Microsoft.Data.SqlClient
                 }
             }
             return result.ToString();
-        }
-
-        /// <summary>IF cond A [ELSE B]: the condition is asked first, and the batch keeps the branch it picks.</summary>
-        private static string DecideIfs(string code, List<string> literals, Func<string, bool> condition)
-        {
-            Match statementIf;
-            while ((statementIf = Regex.Match(code, @"(?<=^|;)\s*IF\b", Options)).Success)
-            {
-                int start = statementIf.Index;
-                int conditionStart = start + statementIf.Length;
-                Match body = FindAtDepthZero(code, conditionStart, @"\G\s*\b(BEGIN|SELECT|INSERT|UPDATE|DELETE|EXEC|EXECUTE|SET|RETURN|PRINT|DECLARE|CREATE|DROP|IF|TRUNCATE)\b");
-                if (body == null)
-                {
-                    throw new NotSupportedException("T-SQL IF without a statement: " + Restore(code, literals));
-                }
-                string test = code.Substring(conditionStart, body.Index - conditionStart);
-                int thenEnd = BranchEnd(code, body.Index, out string thenText);
-                string elseText = "";
-                int end = thenEnd;
-                Match elseMatch = Regex.Match(code.Substring(thenEnd), @"^\s*;?\s*ELSE\b", Options);
-                if (elseMatch.Success)
-                {
-                    end = BranchEnd(code, thenEnd + elseMatch.Length, out elseText);
-                }
-                if (condition == null)
-                {
-                    throw new NotSupportedException("T-SQL IF needs a connection to decide: " + Restore(code, literals));
-                }
-                bool taken = condition(Restore("SELECT CASE WHEN " + test.Trim() + " THEN 1 ELSE 0 END", literals));
-                string chosen = (taken ? thenText : elseText).Trim();
-                code = code.Substring(0, start) + (chosen.Length > 0 ? " " + chosen.TrimEnd(';') + ";" : "") + code.Substring(end);
-            }
-            return code;
-        }
-
-        private static Match FindAtDepthZero(string code, int from, string pattern)
-        {
-            int depth = 0;
-            for (int i = from; i < code.Length; i++)
-            {
-                if (code[i] == '(')
-                {
-                    depth++;
-                }
-                else if (code[i] == ')')
-                {
-                    depth--;
-                }
-                else if (depth == 0 && (i == from || !char.IsLetterOrDigit(code[i - 1])))
-                {
-                    Match match = new Regex(pattern, Options).Match(code, i);
-                    if (match.Success && match.Index == i + (match.Value.Length - match.Value.TrimStart().Length))
-                    {
-                        return match;
-                    }
-                }
-            }
-            return null;
-        }
-
-        /// <summary>End of an IF branch: a BEGIN ... END block, or one statement up to ELSE, a semicolon or the end.</summary>
-        private static int BranchEnd(string code, int start, out string text)
-        {
-            Match begin = Regex.Match(code.Substring(start), @"^\s*BEGIN\b", Options);
-            if (begin.Success)
-            {
-                int depth = 1;
-                int i = start + begin.Length;
-                foreach (Match word in Regex.Matches(code.Substring(i), @"\b(BEGIN|CASE|END)\b", Options))
-                {
-                    depth += string.Equals(word.Value, "END", StringComparison.OrdinalIgnoreCase) ? -1 : 1;
-                    if (depth == 0)
-                    {
-                        text = code.Substring(i, word.Index);
-                        return i + word.Index + word.Length;
-                    }
-                }
-                text = code.Substring(i);
-                return code.Length;
-            }
-            int nested = 0;
-            int parens = 0;
-            for (int i = start; i < code.Length; i++)
-            {
-                char c = code[i];
-                parens += c == '(' ? 1 : c == ')' ? -1 : 0;
-                if (parens == 0 && (i == start || !char.IsLetterOrDigit(code[i - 1])))
-                {
-                    string rest = code.Substring(i);
-                    if (Regex.IsMatch(rest, @"^CASE\b", Options))
-                    {
-                        nested++;
-                    }
-                    else if (Regex.IsMatch(rest, @"^END\b", Options))
-                    {
-                        nested--;
-                    }
-                    else if (nested == 0 && (c == ';' || Regex.IsMatch(rest, @"^ELSE\b", Options)))
-                    {
-                        text = code.Substring(start, i - start);
-                        return i;
-                    }
-                }
-            }
-            text = code.Substring(start);
-            return code.Length;
         }
     }
 }

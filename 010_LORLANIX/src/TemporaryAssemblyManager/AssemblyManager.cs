@@ -63,8 +63,8 @@ namespace TemporaryAssemblyManager
                 File.WriteAllBytes(zipPath, byteStream.Data);
                 // overwrite true replaces files that are already in the target folder.
                 using (var archive = ZipFile.OpenRead(zipPath))
-                    foreach (var entry in archive.Entries.Where(e => e.Name.Length > 0))
-                    { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(extractLocation, entry.FullName))); entry.ExtractToFile(Path.Combine(extractLocation, entry.FullName), true); }
+                    foreach (var entry in archive.Entries)
+                    { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(extractLocation, entry.FullName))); if (entry.Name.Length > 0) entry.ExtractToFile(Path.Combine(extractLocation, entry.FullName), true); }
 
                 success = true;
             }
