@@ -178,3 +178,151 @@ CREATE TABLE lock_batch (
     dateto             timestamp NOT NULL
 );
 
+
+-- Services (019 host, 025 HL7 listener, 012 HL7 queue worker): the queue, its audit, and the worker binaries.
+CREATE TABLE hl7_queue (
+    recordid     bigserial PRIMARY KEY,
+    listendate   timestamp NOT NULL,
+    messagetext  text NOT NULL
+);
+
+-- hl7_audit: 012 QueueWorkerContext SaveAuditTable inserts (parameter sizes as given), PurgeAuditTable deletes by ProcessedTime,
+--   ProcessMergeHL7AuditPatientIDCommand updates PatientID.
+CREATE TABLE hl7_audit (
+    recordid           bigserial PRIMARY KEY,
+    queueid            bigint,
+    listendate         timestamp,
+    messagetext        text,
+    processedtime      timestamp,
+    hl7event           varchar(10),
+    processevent       varchar(10),
+    servername         varchar(255),
+    domainname         varchar(255),
+    username           varchar(255),
+    batchid            bigint,
+    notes              text,
+    patientid          bigint,
+    abstractid         bigint,
+    regionid           varchar(50),
+    hospitalid         varchar(50),
+    institutionnumber  varchar(50),
+    chartnumber        varchar(50),
+    admitdate          varchar(50),
+    admittime          varchar(50),
+    dischargedate      varchar(50),
+    dischargetime      varchar(50),
+    encounternumber    varchar(50)
+);
+
+-- w3_imagedata: 019 ServiceInstaller reads "select top 1 ImageData from W3_ImageData where ID = @ID and [Version] = @Version"
+--   (@ID varchar(50) = binary key from 002 ImageType, e.g. 'listener-service', 'queue-service', 'autobatch-service', 'wrclient';
+--    @Version varchar(12) = version.ToString(4)); ImageData is a zip of the worker's bin files, read as byte[].
+CREATE TABLE w3_imagedata (
+    id         varchar(50) NOT NULL,
+    version    varchar(12) NOT NULL,
+    imagedata  bytea,
+    PRIMARY KEY (id, version)
+);
+
+-- Assembly store (022/010: NET_Assemblies) and provider maintenance (027): EF Core models; the SQL Server catalog views
+-- (sys.tables, sys.schemas) that the given table check reads.
+CREATE TABLE net_assemblies (
+    id       serial PRIMARY KEY,
+    data     bytea NOT NULL,
+    name     text NOT NULL,
+    version  text NOT NULL
+);
+
+-- 022/010 AssemblyManager.TableExists runs this T-SQL (given SQL, through a plain DbCommand):
+--   SELECT 1 AS Value FROM sys.tables AS T INNER JOIN sys.schemas AS S ON T.schema_id = S.schema_id
+--   WHERE S.Name = 'dbo' AND T.Name = 'NET_Assemblies'
+-- so the SQL Server catalog views it reads: the public schema answers to 'dbo', names compare without case (citext),
+-- as SQL Server's default collation does. No row -> the code calls CreateTables.
+CREATE EXTENSION IF NOT EXISTS citext;
+CREATE SCHEMA IF NOT EXISTS sys;
+CREATE VIEW sys.schemas AS
+    SELECT (CASE WHEN nspname = 'public' THEN 'dbo' ELSE nspname::text END)::citext AS name, oid::integer AS schema_id
+    FROM pg_catalog.pg_namespace;
+CREATE VIEW sys.tables AS
+    SELECT relname::citext AS name, relnamespace::integer AS schema_id
+    FROM pg_catalog.pg_class WHERE relkind IN ('r', 'p');
+
+-- 027 ProviderMaintenanceService (ProviderServiceDbContext). Writers: TryValidate inserts/updates prvdr_lookup through EF
+-- (recordid = max + 1, set by the code), inserts prvdr_interchange and inserts/updates lu_providerservicelist with raw SQL.
+-- Readers: lu_providerservice_interchange (service code -> lu_providerservices.recordid), lu_maintenance (service Type by
+-- ValidateCode/ValidateDescription; LookUpID 'DefaultPrvdrServ' rows 'Other Service 1'/'Other Service 2').
+CREATE TABLE prvdr_lookup (                     -- Provider
+    recordid             integer PRIMARY KEY,
+    regionid             integer,
+    hospitalid           integer,
+    filterlink           varchar(50),
+    usercode             varchar(50),
+    validatecode         varchar(50),
+    userdescription      varchar(255),
+    validatedescription  varchar(255),
+    lookupnote           varchar(255),
+    validfrom            timestamp,
+    validto              timestamp,
+    lorlanix             integer,
+    w2code               integer,
+    interfaceout         varchar(50)
+);
+
+CREATE TABLE prvdr_interchange (                -- ProviderInterchange (keyless): interface code -> provider
+    recordid         integer NOT NULL,
+    interchangecode  varchar(50) NOT NULL
+);
+
+CREATE TABLE lu_providerservices (              -- SupportedService
+    recordid             integer PRIMARY KEY,
+    regionid             integer,
+    hospitalid           integer,
+    filterlink           varchar(50),
+    usercode             varchar(50),
+    validatecode         varchar(50),
+    userdescription      varchar(255),
+    validatedescription  varchar(255),
+    lookupnote           varchar(255),
+    validfrom            timestamp,
+    validto              timestamp,
+    lorlanix             integer,
+    w2code               integer,
+    w2codei              integer,
+    w2codea              integer,
+    interfaceout         varchar(50)
+);
+
+CREATE TABLE lu_providerservice_interchange (   -- ServiceInterchange (keyless): service interface code -> lu_providerservices
+    recordid         integer NOT NULL,
+    interchangecode  varchar(50) NOT NULL
+);
+
+CREATE TABLE lu_providerservicelist (           -- OfferedService (keyless): services offered by a provider
+    providerid         integer NOT NULL,
+    hospitalid         integer,
+    occurrence         integer NOT NULL,
+    providerserviceid  integer NOT NULL,
+    type               integer,
+    moduletype         integer,
+    validfrom          timestamp,
+    validto            timestamp,
+    w2code             integer,
+    w2codei            integer,
+    w2codea            integer
+);
+
+CREATE TABLE lu_maintenance (                   -- LU_Maintenance (general look-up codes; RecordID is the key)
+    recordid             integer PRIMARY KEY,
+    regionid             integer,
+    hospitalid           integer,
+    filterlink           varchar(50) NOT NULL DEFAULT '',
+    validfrom            timestamp,
+    validto              timestamp,
+    lookupid             varchar(50),
+    usercode             varchar(50) NOT NULL DEFAULT '',
+    validatecode         varchar(50) NOT NULL DEFAULT '',
+    userdescription      varchar(255) NOT NULL DEFAULT '',
+    validatedescription  varchar(255) NOT NULL DEFAULT '',
+    lookupnote           varchar(255) NOT NULL DEFAULT '',
+    interfaceout         varchar(50) NOT NULL DEFAULT ''
+);

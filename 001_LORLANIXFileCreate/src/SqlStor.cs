@@ -25,7 +25,7 @@ namespace LORLANIX.FileCreate
 			// Ordering by start byte matches the padded-key order RecordSpec uses.
 			sb.AppendLine("order by a.[RecordTypeID], a.[ElementStartByte]");
 
-			return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sb.ToString(), String.Empty));
+			return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), String.Empty));
 		}
 	}
 

@@ -21,7 +21,7 @@ namespace LORLANIX.FileCreate
             sb.Append(recordID);
             sb.Append(")");
 
-            return new cCommand(eCommandType.TransactSql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

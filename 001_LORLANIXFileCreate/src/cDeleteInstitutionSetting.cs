@@ -18,6 +18,6 @@ internal static class cDeleteInstitutionSetting
         stringBuilder.Append(" and KeyCode = ");
         // The key code is passed through FormatVarchar before it is placed into the SQL text.
         stringBuilder.Append(cCommonMethods.FormatVarchar(keyCode));
-        cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.SingleStatement, stringBuilder.ToString(), ""));
+        cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
     }
 }

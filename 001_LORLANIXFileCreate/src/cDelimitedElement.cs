@@ -2,24 +2,24 @@ namespace LORLANIX.FileCreate
 {
 	internal class cDelimitedElement : IFileElement
 	{
-		public cDelimitedElement(string elementID,
-								 string fieldKey,
-								 int occurrenceNumber,
-								 LORLANIX.ClassInterfaces.eFileElementFormat format,
-								 LORLANIX.ClassInterfaces.eFileElementDataType dataType,
-								 LORLANIX.ClassInterfaces.eFileElementJustification justification,
+		public cDelimitedElement(string FileElementID,
+								 string Name,
+								 int RecordType,
+								 eFileElementFormat Format,
+								 eFileElementDataType DataType,
+								 eFileElementJustification Justified,
 								 int position,
-								 int length)
+								 int MaximumLength)
 		{
-			ElementID = elementID;
-			FieldKey = fieldKey;
-			OccurrenceNumber = occurrenceNumber;
-			Format = format;
-			DataType = dataType;
-			Justification = justification;
+			ElementID = FileElementID;
+			FieldKey = Name;
+			OccurrenceNumber = RecordType;
+			this.Format = Format;
+			this.DataType = DataType;
+			Justification = Justified;
 			Position = position;
-			Length = length;
-			ElementReCode = cFileCreateElementReCodeFactory.Create(fieldKey);
+			Length = MaximumLength;
+			ElementReCode = cFileCreateElementReCodeFactory.Create(Name);
 		}
 
 		private IFileCreateElementReCode ElementReCode { get; set; }
@@ -29,11 +29,11 @@ namespace LORLANIX.FileCreate
 
 		public int OccurrenceNumber { get; internal set; }
 
-		public LORLANIX.ClassInterfaces.eFileElementFormat Format { get; internal set; }
+		public eFileElementFormat Format { get; internal set; }
 
-		public LORLANIX.ClassInterfaces.eFileElementDataType DataType { get; internal set; }
+		public eFileElementDataType DataType { get; internal set; }
 
-		public LORLANIX.ClassInterfaces.eFileElementJustification Justification { get; internal set; }
+		public eFileElementJustification Justification { get; internal set; }
 
 		public int Position { get; internal set; }
 
@@ -52,7 +52,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private string FormatValue(LORLANIX.ClassInterfaces.IModule module, string value)
 		{
-			if (Format == LORLANIX.ClassInterfaces.eFileElementFormat.NoZero)
+			if (Format == eFileElementFormat.NoZero)
 			{
 				return FormatStripZeroValue(value).ToUpper();
 			}
@@ -64,10 +64,10 @@ namespace LORLANIX.FileCreate
 
 			switch (DataType)
 			{
-				case LORLANIX.ClassInterfaces.eFileElementDataType.Date:
+				case eFileElementDataType.Date:
 					value = FormatDateValue(value);
 					break;
-				case LORLANIX.ClassInterfaces.eFileElementDataType.Time:
+				case eFileElementDataType.Time:
 					value = FormatTimeValue(value);
 					break;
 				default:
@@ -102,7 +102,7 @@ namespace LORLANIX.FileCreate
 
 		private string FormatPadValue(string value)
 		{
-			if (Format == LORLANIX.ClassInterfaces.eFileElementFormat.None)
+			if (Format == eFileElementFormat.None)
 			{
 				return value;
 			}
@@ -110,14 +110,14 @@ namespace LORLANIX.FileCreate
 			char padChar = ' ';
 			// && binds tighter than ||, so a RetiredZero type pads with '0' even when the value is
 			// empty, while a Zero format pads with '0' only when the value is not empty.
-			if (value.Length > 0 && Format == LORLANIX.ClassInterfaces.eFileElementFormat.Zero || DataType == LORLANIX.ClassInterfaces.eFileElementDataType.RetiredZero)
+			if (value.Length > 0 && Format == eFileElementFormat.Zero || DataType == eFileElementDataType.RetiredZero)
 			{
 				padChar = '0';
 			}
 
 			// PadLeft and PadRight never truncate, so a value longer than Length is kept at full
 			// length.
-			if (Justification == LORLANIX.ClassInterfaces.eFileElementJustification.Right)
+			if (Justification == eFileElementJustification.Right)
 			{
 				return value.PadLeft(Length, padChar);
 			}
@@ -148,7 +148,7 @@ namespace LORLANIX.FileCreate
 				s = "0" + s;
 			}
 			s = s.Trim();
-			if (Justification == LORLANIX.ClassInterfaces.eFileElementJustification.Right)
+			if (Justification == eFileElementJustification.Right)
 			{
 				return s.PadLeft(Length, ' ');
 			}
@@ -170,7 +170,7 @@ namespace LORLANIX.FileCreate
 				}
 			}
 			s = s.Trim();
-			if (Justification == LORLANIX.ClassInterfaces.eFileElementJustification.Right)
+			if (Justification == eFileElementJustification.Right)
 			{
 				return s.PadLeft(Length, ' ');
 			}

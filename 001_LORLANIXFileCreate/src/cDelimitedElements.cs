@@ -48,7 +48,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private string GetFieldElementValidateValue(LORLANIX.ClassInterfaces.IModule module, IFileElement element)
 		{
-			if (module == null || element.DataType == LORLANIX.ClassInterfaces.eFileElementDataType.Retired)
+			if (module == null || element.DataType == eFileElementDataType.Retired)
 			{
 				return "";
 			}

@@ -18,7 +18,7 @@ internal static class cFetchBatchGrouperCount
             return -1;
         }
 
-        using DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SingleStatement, sql, ""));
+        using DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, sql, ""));
         // No data set and no rows both count as zero.
         if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
         {

@@ -11,6 +11,6 @@ internal static class cFetchBatchRecordList
 {
     public static DataSet Execute(string batchRecordListSQL)
     {
-        return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SingleStatement, batchRecordListSQL, ""));
+        return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, batchRecordListSQL, ""));
     }
 }

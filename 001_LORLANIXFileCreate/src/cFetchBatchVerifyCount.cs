@@ -18,7 +18,7 @@ internal static class cFetchBatchVerifyCount
             return totalRecordCount;
         }
 
-        using DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SingleStatement, sql, ""));
+        using DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, sql, ""));
         if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
         {
             return 0;

@@ -266,7 +266,7 @@ order by Occurrence
 		
 		private static cCommand Command(long recordID, string commandText)
 		{
-			cCommand cCommand1 = new cCommand(ClassInterfaces.eCommandType.Text, commandText, "");
+			cCommand cCommand1 = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, commandText, "");
 			cCommand1.Parameters.Include(new cParameter("@RecordID", ParameterDirection.Input, DbType.Int32, 0, recordID));
 			return cCommand1;
 		}

@@ -38,7 +38,7 @@ namespace LORLANIX.FileCreate
 			// Rows are ordered by ElementOrder, and the export follows this order.
 			text.AppendLine(" order by a.[ElementOrder]");
 
-			return cDataAccess.GetInstance().RetrieveStatement(new cCommand(ClassInterfaces.eCommandType.Text, text.ToString(), ""));
+			return cDataAccess.GetInstance().RetrieveStatement(new cCommand(ClassInterfaces.eCommandType.TextAdHocQuery, text.ToString(), ""));
 		}
 	}
 }

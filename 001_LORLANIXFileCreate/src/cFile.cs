@@ -145,7 +145,7 @@ namespace LORLANIX.FileCreate
 			private set;
 		}
 
-		public LORLANIX.ClassInterfaces.eCanCreateFile CanCreateFile
+		public eCanCreateFile CanCreateFile
 		{
 			get;
 			set;
@@ -333,21 +333,21 @@ namespace LORLANIX.FileCreate
 		/// Files can override this function to create its own load process
 		/// </summary>
 		/// <returns>eFileLoad</returns>
-		public virtual LORLANIX.ClassInterfaces.eFileLoad Load()
+		public virtual eFileLoad Load()
 		{
 			if (FileLayouts == null || FileLayouts.Count == 0)
 			{
-				return LORLANIX.ClassInterfaces.eFileLoad.No;
+				return eFileLoad.No;
 			}
 
 			TotalRecordCount = 0;
-			LORLANIX.ClassInterfaces.eFileLoad fileLoad = LORLANIX.ClassInterfaces.eFileLoad.No;
+			eFileLoad fileLoad = eFileLoad.No;
 
 			foreach (IFileLayout fileLayout in FileLayouts)
 			{
 				if (fileLayout.Load())
 				{
-					fileLoad = LORLANIX.ClassInterfaces.eFileLoad.Yes;
+					fileLoad = eFileLoad.Yes;
 					TotalRecordCount += fileLayout.TotalRecordCount;
 					// A negative GrouperCount from a layout counts all of its records as grouped.
 					if (fileLayout.GrouperCount < 0)
@@ -365,11 +365,11 @@ namespace LORLANIX.FileCreate
 			// returned when some records are not in the grouper.
 			if (CanCreateCloseFile && TotalRecordCount == 0 && GetTotalBatchRecordCount() == 0)
 			{
-				fileLoad = LORLANIX.ClassInterfaces.eFileLoad.CloseFile;
+				fileLoad = eFileLoad.CloseFile;
 			}
 			else if (TotalRecordCount == 0)
 			{
-				fileLoad = LORLANIX.ClassInterfaces.eFileLoad.No;
+				fileLoad = eFileLoad.No;
 			}
 			else
 			{

@@ -17,7 +17,7 @@ namespace LORLANIX.FileCreate
             IModule module,
             IFileSettings fileSettings) :
             base(
-            eFileCreateType.CihiCcrs,
+            eFileCreateType.CCRS_CIHI_File,
             coreController,
             module,
             fileSettings)

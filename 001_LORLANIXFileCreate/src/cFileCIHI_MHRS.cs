@@ -8,7 +8,7 @@ namespace LORLANIX.FileCreate;
 /// </summary>
 public class cFileCIHI_MHRS : cFile
 {
-    internal cFileCIHI_MHRS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.CIHI_MHRS, coreController, module, fileSettings)
+    internal cFileCIHI_MHRS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MHRS_CIHI_File, coreController, module, fileSettings)
     {
         // The batch number must be set before FileName is built, because the name is built from
         // FileSettings, which holds it.

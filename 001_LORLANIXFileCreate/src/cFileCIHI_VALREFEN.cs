@@ -12,7 +12,7 @@ namespace LORLANIX.FileCreate
            ICoreController coreController
             , IModule module
             , IFileSettings fileSettings
-            ) : base(eFileCreateType.CIHI_VALREFEN, coreController, module, fileSettings)
+            ) : base(eFileCreateType.VALREFEN_CIHI_File, coreController, module, fileSettings)
         {
             // Here 2 is passed as the width argument, unlike 3 in the NACRS wrappers.
             FileSettings[(int)eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(

@@ -6,7 +6,7 @@ namespace LORLANIX.FileCreate
 	public class cFileContactCIHI_CCRS : cFile
 	{
 		internal cFileContactCIHI_CCRS(LORLANIX.ClassInterfaces.ICoreController coreController, LORLANIX.ClassInterfaces.IModule module, LORLANIX.ClassInterfaces.IFileSettings fileSettings)
-			: base(LORLANIX.ClassInterfaces.eFileCreateType.CCRS_CCRP_Contact,
+			: base(LORLANIX.ClassInterfaces.eFileCreateType.CCRS_CIHI_Facility,
 				   coreController,
 				   module,
 				   fileSettings)
@@ -161,11 +161,11 @@ namespace LORLANIX.FileCreate
 		{
 			if (IsBatchVerifyOnly)
 			{
-				CanCreateFile = LORLANIX.ClassInterfaces.eCanCreateFile.Verify;
+				CanCreateFile = eCanCreateFile.Verify;
 			}
 			else
 			{
-				CanCreateFile = LORLANIX.ClassInterfaces.eCanCreateFile.Yes;
+				CanCreateFile = eCanCreateFile.Yes;
 			}
 			return true;
 		}
@@ -174,11 +174,11 @@ namespace LORLANIX.FileCreate
 		/// Unlike the base Create, this builds the header and the single contact record directly,
 		/// without calling the layouts and without marking records as submitted.
 		/// </summary>
-		public override LORLANIX.ClassInterfaces.eFileCreate Create()
+		public override eFileCreate Create()
 		{
-			if (CanCreateFile != LORLANIX.ClassInterfaces.eCanCreateFile.Yes)
+			if (CanCreateFile != eCanCreateFile.Yes)
 			{
-				return LORLANIX.ClassInterfaces.eFileCreate.No;
+				return eFileCreate.No;
 			}
 			PreProcessFileHeader();
 
@@ -190,7 +190,7 @@ namespace LORLANIX.FileCreate
 			// The header has already been added, so the count is at least 1 at this point.
 			if (FileRecords.Count == 0)
 			{
-				return LORLANIX.ClassInterfaces.eFileCreate.No;
+				return eFileCreate.No;
 			}
 
 			OnUpdateRecordProgressCount(1, 1);
@@ -201,10 +201,10 @@ namespace LORLANIX.FileCreate
 			{
 				UpdateFileSettings();
 
-				return LORLANIX.ClassInterfaces.eFileCreate.Yes;
+				return eFileCreate.Yes;
 			}
 
-			return LORLANIX.ClassInterfaces.eFileCreate.No;
+			return eFileCreate.No;
 		}
 		#endregion
 

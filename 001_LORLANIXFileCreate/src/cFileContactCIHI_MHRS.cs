@@ -10,7 +10,7 @@ namespace LORLANIX.FileCreate
     public class cFileContactCIHI_MHRS : cFile
     {
         internal cFileContactCIHI_MHRS(ICoreController coreController, IModule module, IFileSettings fileSettings)
-            : base(eFileCreateType.CIHI_MHRS, coreController, module, fileSettings)
+            : base(eFileCreateType.MHRS_CIHI_Facility, coreController, module, fileSettings)
         {
             // The sequence number is fetched before the file name is built, because the name
             // embeds batchCreationCount.

@@ -12,7 +12,7 @@ namespace LORLANIX.FileCreate
     public class cFileContactCIHI_VALREFEN:cFile
     {
         internal cFileContactCIHI_VALREFEN(ICoreController coreController, IModule module, IFileSettings fileSettings):
-            base(eFileCreateType.VALREFEN23, coreController, module, fileSettings)
+            base(eFileCreateType.VALREFEN_CIHI_Facility, coreController, module, fileSettings)
         {
             // The batch sequence is fetched at construction, before FileName is built on line 25,
             // because FileSettings is passed to the name builder there. The same value is saved

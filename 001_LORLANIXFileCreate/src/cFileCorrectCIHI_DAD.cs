@@ -374,7 +374,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" where l.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
 			commandText.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
 			commandText.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]) + " ");
-			return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateHistory()
@@ -388,7 +388,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" from W3_FileCreateRecordList where InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
 			commandText.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
 			commandText.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]) + " ");
-			return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateAudit()
@@ -423,7 +423,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(", getdate(), ");
 			commandText.Append(CoreController.CoreControlDetail.User.UserID);
 			commandText.Append(")");
-			return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
 
 		#endregion

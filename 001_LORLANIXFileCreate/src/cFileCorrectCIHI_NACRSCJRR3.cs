@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
         /// <param name="module">Current module object.</param>
         /// <param name="fileSettings">File settings object.</param>
         internal cFileCorrectCIHI_NACRSCJRR3(ICoreController coreController, IModule module, IFileSettings fileSettings)
-            : base(eFileCreateType.CIHI_NACRSCJRR3_Correct, coreController, module, fileSettings)
+            : base(eFileCreateType.NACRS_CJRR3_CIHI_Correct, coreController, module, fileSettings)
         {
             // The stored sequence is read as 3 characters for this module tag and sequence key.
             string tempBatchSequence = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), this.SequenceKey, 3);

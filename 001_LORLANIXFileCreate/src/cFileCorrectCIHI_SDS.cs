@@ -17,7 +17,7 @@ namespace LORLANIX.FileCreate
         /// <param name="coreController">Core controller - core paramaters needed for processing the Same Day Surgery (SDS) file.</param>
         /// <param name="module">Data module - data passed into the Same Day Surgery (SDS) file to be processed.</param>
         /// <param name="fileSettings">File settings - settings on how to create the Same Day Surgery (SDS) file.</param>
-        internal cFileCorrectCIHI_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.CIHI_SDS_Correct, coreController, module, fileSettings)
+        internal cFileCorrectCIHI_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.SDS_CIHI_Correct, coreController, module, fileSettings)
         {
             // Increase batch sequence number
             FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]), SequenceKey, 3);

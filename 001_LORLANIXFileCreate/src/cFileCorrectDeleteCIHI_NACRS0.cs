@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
         /// <param name="module">Current module object.</param>
         /// <param name="fileSettings">File settings object.</param>
         internal cFileCorrectDeleteCIHI_NACRS0(ICoreController coreController, IModule module, IFileSettings fileSettings)
-            : base(eFileCreateType.CIHI_NACRSCJRR0_Correct_Delete, coreController, module, fileSettings)
+            : base(eFileCreateType.NACRS0_CIHI_CorrectDelete, coreController, module, fileSettings)
         {
             // The stored sequence is used as it is, with no increment, unlike the CJRR3 correct
             // and delete classes. For example, a stored "004" gives volume "004".

@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
         /// <param name="module">Current module object.</param>
         /// <param name="fileSettings">File settings object.</param>
         internal cFileCorrectDeleteCIHI_NACRS1(ICoreController coreController, IModule module, IFileSettings fileSettings)
-            : base(eFileCreateType.CIHI_NACRSCJRR1_Correct_Delete, coreController, module, fileSettings)
+            : base(eFileCreateType.NACRS1_CIHI_CorrectDelete, coreController, module, fileSettings)
         {
             // The stored sequence is used as it is, with no increment. For example, a stored "004"
             // gives volume "004".

@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
         /// <param name="module">Current module object.</param>
         /// <param name="fileSettings">File settings object.</param>
         internal cFileCorrectDeleteCIHI_NACRS3(ICoreController coreController, IModule module, IFileSettings fileSettings)
-            : base(eFileCreateType.CIHI_NACRSCJRR3_Correct_Delete, coreController, module, fileSettings)
+            : base(eFileCreateType.NACRS3_CIHI_CorrectDelete, coreController, module, fileSettings)
         {
             // The stored sequence is used as it is, with no increment. For example, a stored "004"
             // gives volume "004". This file writes to the same NACRS\Correct folder as the CJRR3

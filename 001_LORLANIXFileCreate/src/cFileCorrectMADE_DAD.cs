@@ -11,7 +11,7 @@ namespace LORLANIX.FileCreate
     public class cFileCorrectMADE_DAD : cFile
     {
         internal cFileCorrectMADE_DAD(ICoreController coreController, IModule module, IFileSettings fileSettings)
-            : base(eFileCreateType.CorrectMADE_DAD, coreController, module, fileSettings) // Constructor - called from calling manager
+            : base(eFileCreateType.MADE_DAD_Correct, coreController, module, fileSettings) // Constructor - called from calling manager
         {
             // File Specific Processing
             FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);

@@ -13,7 +13,7 @@ namespace LORLANIX.FileCreate
     /// </summary>
     public class cFileCorrectMADE_SDS : cFile
     {
-		internal cFileCorrectMADE_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.SDSCorrect, coreController, module, fileSettings)
+		internal cFileCorrectMADE_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MADE_SDS_Correct, coreController, module, fileSettings)
 		{
 			//---------------------------
 			//	This is a BATCH file
@@ -397,7 +397,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(" and l.BatchYear = "); sqlStatement.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			sqlStatement.Append(" and l.BatchPeriod = "); sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-			return CreateCommand(eCommandType.Statement, sqlStatement.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, sqlStatement.ToString(), 60);
 		}
 			
 		//---------------------------
@@ -409,7 +409,7 @@ namespace LORLANIX.FileCreate
 
 			sqlStatement.Append(" insert into [VH_FileCreateHistory] ([RecordID],[Type],[ProcessDate],[ProcessTime],[UserID]) ");
 			sqlStatement.Append(" select [RecordID], ");
-			sqlStatement.Append((int) eFileCreateType.SDSCorrect);
+			sqlStatement.Append((int) eFileCreateType.MADE_SDS_Correct);
 			// Style 14 cut to five characters keeps hh:mm as the process time.
 			sqlStatement.Append(", convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
 			sqlStatement.Append(CoreController.CoreControlDetail.User.UserID);
@@ -418,7 +418,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(" and BatchYear = "); sqlStatement.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			sqlStatement.Append(" and BatchPeriod = "); sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 			
-			return CreateCommand(eCommandType.Statement, sqlStatement.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, sqlStatement.ToString(), 60);
 		}
 		
 		//---------------------------
@@ -451,7 +451,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append("',");
 			sqlStatement.Append(20000);
 			sqlStatement.Append(",");
-			sqlStatement.Append((int) eFileCreateType.SDSCorrect);
+			sqlStatement.Append((int) eFileCreateType.MADE_SDS_Correct);
 			// CareType is written as an empty string and IsReSet as 0, which means a first-time
 			// creation.
 			sqlStatement.Append(",'',0,");
@@ -475,7 +475,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(CoreController.CoreControlDetail.User.UserID);
 			sqlStatement.Append(")");
 
-			return CreateCommand(eCommandType.Statement, sqlStatement.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, sqlStatement.ToString(), 60);
 		}
 #endregion //BATCH FILE COMMAND(s)
 	}

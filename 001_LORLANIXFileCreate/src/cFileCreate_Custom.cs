@@ -62,7 +62,7 @@ namespace LORLANIX.FileCreate
 
     public class cFileIAR_MHRS : cFile
     {
-        internal cFileIAR_MHRS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.IAR_File, coreController, module, fileSettings)
+        internal cFileIAR_MHRS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MHRS_IAR_File, coreController, module, fileSettings)
         {
             // The batch sequence is computed before the file name is built, because the file name
             // ends with it.
@@ -355,7 +355,7 @@ namespace LORLANIX.FileCreate
             String storedProcedureName = cGetStoredProcedureNameIAR.Execute("FC_IAR_Submission", this.FileSettings[eFileSetting.BatchYear]);
 
             // The 3600-second timeout set below overrides the 60 passed here.
-            ICommand command = this.CreateCommand(eCommandType.Stored, storedProcedureName, 60);
+            ICommand command = this.CreateCommand(eCommandType.StoredProcedure, storedProcedureName, 60);
             command.CommandTimeout = 3600;
             // Only the first character of the province setting is sent.
             command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province], 1)));
@@ -396,7 +396,7 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
             stringBuilder.AppendLine(" and s.RecordID is null ");
 
-            return this.CreateCommand(eCommandType.Text, stringBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
 
         private ICommand CommandSubmitedRecordCorrection()
@@ -413,7 +413,7 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
             stringBuilder.AppendLine(" and l.X2 <> s.X2 ");
 
-            return this.CreateCommand(eCommandType.Text, stringBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
 
         private ICommand CommandStatusFile(string submissionDate, string submissionTime)
@@ -439,7 +439,7 @@ namespace LORLANIX.FileCreate
             // Work-list rows with Z1 '8' do not change the submission status.
             stringBuilder.AppendLine(" and l.Z1 <> '8' ");
 
-            return this.CreateCommand(eCommandType.Text, stringBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory(string submissionDate, string submissionTime)
@@ -449,13 +449,13 @@ namespace LORLANIX.FileCreate
             stringBuilder.Append(" insert into [VH_FileCreateHistory] ([RecordID],[Type],[ProcessDate],[ProcessTime],[UserID]) ");
             // Distinct writes one history row per record, even if the work list holds several rows
             // for it.
-            stringBuilder.Append(" select distinct [RecordID], " + ((int)eFileCreateType.IAR_File).ToString() + ", '" + submissionDate + "', '" + submissionTime + "', ");
+            stringBuilder.Append(" select distinct [RecordID], " + ((int)eFileCreateType.MHRS_IAR_File).ToString() + ", '" + submissionDate + "', '" + submissionTime + "', ");
             stringBuilder.Append(this.CoreController.CoreControlDetail.User.UserID);
             stringBuilder.Append(" from W3_FileCreateListMHRS_IAR where IARSubmissionID = " + this.IARSubmissionID);
             stringBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
             stringBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
 
-            return this.CreateCommand(eCommandType.Text, stringBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -469,7 +469,7 @@ namespace LORLANIX.FileCreate
             stringBuilder.Append(Guid.NewGuid());
 
             stringBuilder.Append("'," + ((int)eModuleType.IAR_Module).ToString() + ",");
-            stringBuilder.Append(((int)eFileCreateType.IAR_File).ToString());
+            stringBuilder.Append(((int)eFileCreateType.MHRS_IAR_File).ToString());
             stringBuilder.Append(",'',0,");
             stringBuilder.Append(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString());
             stringBuilder.Append(",");
@@ -486,7 +486,7 @@ namespace LORLANIX.FileCreate
             stringBuilder.Append(this.CoreController.CoreControlDetail.User.UserID);
             stringBuilder.Append(")");
 
-            return this.CreateCommand(eCommandType.Text, stringBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
 
         private ICommand CommandPurgeTempList()
@@ -500,7 +500,7 @@ namespace LORLANIX.FileCreate
             stringBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
             stringBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
 
-            return this.CreateCommand(eCommandType.Text, stringBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
     }
 

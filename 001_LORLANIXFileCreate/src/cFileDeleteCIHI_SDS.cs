@@ -7,7 +7,7 @@ namespace LORLANIX.FileCreate
 	public class cFileDeleteCIHI_SDS : cFile
 	{
 		#region "Constructors"
-		internal cFileDeleteCIHI_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.DeleteCIHI_SDS, coreController, module, fileSettings)
+		internal cFileDeleteCIHI_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.SDS_CIHI_Delete, coreController, module, fileSettings)
 		{
 			// The batch number is read from the per-institution sequence setting with width 3 and
 			// only written back in UpdateFileSettings, so a failed run reuses the same number.

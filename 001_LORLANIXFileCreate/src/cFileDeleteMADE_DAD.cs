@@ -13,7 +13,7 @@ namespace LORLANIX.FileCreate
     public class cFileDeleteMADE_DAD : cFile
     {
         internal cFileDeleteMADE_DAD(ICoreController coreController, IModule module, IFileSettings fileSettings)
-            : base(eFileCreateType.DeleteMADE_DAD, coreController, module, fileSettings) // Constructor - called from calling manager
+            : base(eFileCreateType.MADE_DAD_Delete, coreController, module, fileSettings) // Constructor - called from calling manager
         {
             // File Specific Processing
             FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);

@@ -14,7 +14,7 @@ namespace LORLANIX.FileCreate
     /// </summary>
     public class cFileDeleteMADE_SDS : cFile
     {
-		internal cFileDeleteMADE_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.SDSDelete, coreController, module, fileSettings)
+		internal cFileDeleteMADE_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MADE_SDS_Delete, coreController, module, fileSettings)
 		{	
 			//---------------------------
 			//	This is a BATCH file

@@ -6,7 +6,7 @@ namespace LORLANIX.FileCreate
 {
     // Implements the NACRS file layout according to V2013.1 IDI file layout specification.
     //
-    internal static class cFileElementsCIHI_NACRS1
+    internal static partial class cFileElementsCIHI_NACRS1
     {
 
         private static IFileElements Execute2013()

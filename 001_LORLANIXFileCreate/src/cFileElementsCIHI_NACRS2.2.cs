@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using LORLANIX.ClassInterfaces;
-using MED.Classes.DataAbstraction;
-using MED.DataAbstraction.ClassEntities;
-using MED.DataAbstraction.ClassTables.Defaults;
 
 namespace LORLANIX.FileCreate
 {

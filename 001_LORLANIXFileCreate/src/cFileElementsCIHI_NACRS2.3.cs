@@ -1,6 +1,6 @@
 namespace LORLANIX.FileCreate
 {
-   internal static class cFileElementsCIHI_NACRS2
+   internal static partial class cFileElementsCIHI_NACRS2
    {
 
       private static IFileElements Execute2018()

@@ -1,6 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.cBase;
-using LORLANIX.ClassInterfaces.cImageMgt;
 using LORLANIX.Common;
 using LORLANIX.Utils.Logging;
 using LORLANIX.Utility;
@@ -10,7 +8,7 @@ namespace LORLANIX.FileCreate
     /// <summary>
     /// This class represents NACRS File 2
     /// </summary>
-    internal static class cFileElementsCIHI_NACRS2
+    internal static partial class cFileElementsCIHI_NACRS2
     {
         #region NACRS 2.0 Fields
 

@@ -7,7 +7,7 @@ namespace LORLANIX.FileCreate
     /// 1-based and equals the previous element's start plus its length. The elements tile the
     /// record with no gaps or overlaps up to the declared record length.
     /// </summary>
-    internal static class cFileElementsCIHI_NACRS3
+    internal static partial class cFileElementsCIHI_NACRS3
     {
         #region Execute2013
         /// <summary>

@@ -1,7 +1,6 @@
 #region "Directives"
 
 using LORLANIX.Common;
-using LORLANIX.Common.Interface;
 #endregion
 
 namespace LORLANIX.FileCreate

@@ -13,7 +13,7 @@ namespace LORLANIX.FileCreate
         #region Constructor
 
         internal cFileFacilityCIHI_NACRS( ICoreController coreController, IModule module, IFileSettings fileSettings )
-            : base( eFileCreateType.CIHI_NACRS_Facility, coreController, module, fileSettings )
+            : base( eFileCreateType.NACRS_CIHI_Facility, coreController, module, fileSettings )
 		{
 			// The submission number is fetched here so the header and file name can use it; it is
 			// only written back to settings after a successful create.

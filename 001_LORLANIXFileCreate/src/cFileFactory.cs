@@ -18,7 +18,7 @@ namespace LORLANIX.FileCreate {
 			// name of the sequence counter is already in the settings when the constructor runs.
 			var fileCreateType = cCommonMethods.ParseEnum(fileSettings[eFileSetting.FileCreateType], eFileCreateType.None);
 			switch (fileCreateType) {
-				case eFileCreateType.CIHI_DAD_Sumbit:
+				case eFileCreateType.DAD_CIHI_Submit:
 					// Submit keys are the prefix, then the facility number, then the fiscal year.
 					// Facility 123 with fiscal year value X gives "DAD_Submit_Sequence_123X", so
 					// each facility and year has its own counter. A missing setting reads as "",
@@ -26,41 +26,41 @@ namespace LORLANIX.FileCreate {
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitCIHI_DAD(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_DAD_Correct:
+				case eFileCreateType.DAD_CIHI_Correct:
 					// Correction keys end in the fixed "CA" instead of the fiscal year, so one
 					// counter per facility covers every fiscal year.
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Correction_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "CA";
 					return new cFileCorrectCIHI_DAD(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_DAD_Delete:
+				case eFileCreateType.DAD_CIHI_Delete:
 					// Deletion keys end in the fixed "DA", so one counter per facility covers
 					// every fiscal year.
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
 					return new cFileDeleteCIHI_DAD(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_DAD_FI:
+				case eFileCreateType.DAD_CIHI_Institution:
 					// FI keys hold only the facility number, so the counter does not change with
 					// the fiscal year.
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_FI_Sequence_" + fileSettings[eFileSetting.FacilityN0];
 					return new cFileInstitutionCIHI_DAD(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_SDS_Sumbit:
+				case eFileCreateType.SDS_CIHI_Submit:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitCIHI_SDS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_SDS_Correct:
+				case eFileCreateType.SDS_CIHI_Correct:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Correction_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "CA";
 					return new cFileCorrectCIHI_SDS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_SDS_Delete:
+				case eFileCreateType.SDS_CIHI_Delete:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
 					return new cFileDeleteCIHI_SDS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_SDS_FI:
+				case eFileCreateType.SDS_CIHI_Institution:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_FI_Sequence_" + fileSettings[eFileSetting.FacilityN0];
 					return new cFileInstitutionCIHI_SDS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.MADE_DAD_Sumbit:
+				case eFileCreateType.MADE_DAD_Submit:
 					// This builds the same key as the CIHI_DAD_Sumbit case, so the two file types
 					// advance the same counter for a facility and year.
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
@@ -74,7 +74,7 @@ namespace LORLANIX.FileCreate {
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "DAD_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
 					return new cFileDeleteMADE_DAD(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.MADE_SDS_Sumbit:
+				case eFileCreateType.MADE_SDS_Submit:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitMADE_SDS(coreController, batchVerifyModule, fileSettings);
 
@@ -86,94 +86,94 @@ namespace LORLANIX.FileCreate {
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "SDS_Deletion_Sequence_" + fileSettings[eFileSetting.FacilityN0] + "DA";
 					return new cFileDeleteMADE_SDS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P0_Submit:
+				case eFileCreateType.NACRS0_CIHI_Submit:
 					// Every NACRS submit, correct/delete and CJRR3 case below builds the same
 					// "NACRS_Submit_Sequence_" key, so all of them share one counter per facility
 					// and year.
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitCIHI_NACRS0(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P0_CorrectDelete:
+				case eFileCreateType.NACRS0_CIHI_CorrectDelete:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCorrectDeleteCIHI_NACRS0(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P1_Sumbit:
+				case eFileCreateType.NACRS1_CIHI_Submit:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitCIHI_NACRS1(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P1_CorrectDelete:
+				case eFileCreateType.NACRS1_CIHI_CorrectDelete:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCorrectDeleteCIHI_NACRS1(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P2_Sumbit:
+				case eFileCreateType.NACRS2_CIHI_Submit:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitCIHI_NACRS2(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P2_CorrectDelete:
+				case eFileCreateType.NACRS2_CIHI_CorrectDelete:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCorrectDeleteCIHI_NACRS2(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P3_Sumbit:
+				case eFileCreateType.NACRS3_CIHI_Submit:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitCIHI_NACRS3(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_P3_CorrectDelete:
+				case eFileCreateType.NACRS3_CIHI_CorrectDelete:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCorrectDeleteCIHI_NACRS3(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_CJRR3_Sumbit:
+				case eFileCreateType.NACRS_CJRR3_CIHI_Submit:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileSubmitCIHI_NACRSCJRR3(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_CJRR3_Correct:
+				case eFileCreateType.NACRS_CJRR3_CIHI_Correct:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCorrectCIHI_NACRSCJRR3(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_CJRR3_Delete:
+				case eFileCreateType.NACRS_CJRR3_CIHI_Delete:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileDeleteCIHI_NACRSCJRR3(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.NACRS_FI:
+				case eFileCreateType.NACRS_CIHI_Facility:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "NACRS_FI_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileFacilityCIHI_NACRS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_CJRR_Hip:
+				case eFileCreateType.CJRRH_CIHI_InsertUpdate:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "CJRRH_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileInsertUpdateCIHI_CJRR_Hip(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_CJRR_Knee:
+				case eFileCreateType.CJRRK_CIHI_InsertUpdate:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "CJRRK_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileInsertUpdateCIHI_CJRR_Knee(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_VALREFEN_Contact:
+				case eFileCreateType.VALREFEN_CIHI_Facility:
 					// The contact and the non-contact VALREFEN file types share this key and therefore
 					// one counter.
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "VALREFEN_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileContactCIHI_VALREFEN(coreController, batchVerifyModule, fileSettings);
-				case eFileCreateType.CIHI_VALREFEN:
+				case eFileCreateType.VALREFEN_CIHI_File:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "VALREFEN_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCIHI_VALREFEN(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_CCRS_Contact:
+				case eFileCreateType.CCRS_CIHI_Facility:
 					// Both CCRS file types use the "CRRS_Submit_Sequence_" key as written, so they
 					// share one counter.
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "CRRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileContactCIHI_CCRS(coreController, batchVerifyModule, fileSettings);
-				case eFileCreateType.CIHI_CCRS:
+				case eFileCreateType.CCRS_CIHI_File:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "CRRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCIHI_CCRS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_MHRS_Contact:
+				case eFileCreateType.MHRS_CIHI_Facility:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "MHRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileContactCIHI_MHRS(coreController, batchVerifyModule, fileSettings);
-				case eFileCreateType.CIHI_MHRS:
+				case eFileCreateType.MHRS_CIHI_File:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "MHRS_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileCIHI_MHRS(coreController, batchVerifyModule, fileSettings);
-				case eFileCreateType.CIHI_MHRS_IAR:
+				case eFileCreateType.MHRS_IAR_File:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "MHRS_IAR_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileIAR_MHRS(coreController, batchVerifyModule, fileSettings);
 
-				case eFileCreateType.CIHI_OCAN_IAR:
+				case eFileCreateType.OCAN_File:
 					fileSettings[eFileSetting.DefaultSequenceNumber] = "OCAN_IAR_Submit_Sequence_" + fileSettings[eFileSetting.FacilityN0] + fileSettings[eFileSetting.FiscalYear];
 					return new cFileOCAN(coreController, batchVerifyModule, fileSettings);
 

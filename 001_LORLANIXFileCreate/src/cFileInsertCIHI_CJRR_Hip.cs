@@ -22,36 +22,36 @@ namespace LORLANIX.FileCreate
     /// This constructor always uses space format and alphanumeric type, and it sets no recode, so
     /// values pass through unchanged apart from padding.
     /// </summary>
-    public cFixLenElement(string elementID, string fieldKey, int occurrenceNumber, eFileElementJustification justification,
-      int position, int length)
+    public cFixLenElement(string strHL7Map, string strCIHIMap, int intOccurs, eFileElementJustification jst,
+      int intStart, int intLength)
     {
-      ElementID = elementID;
-      FieldKey = fieldKey;
-      OccurrenceNumber = occurrenceNumber;
+      ElementID = strHL7Map;
+      FieldKey = strCIHIMap;
+      OccurrenceNumber = intOccurs;
       Format = eFileElementFormat.Space;
       DataType = eFileElementDataType.AlphaNumeric;
-      Justification = justification;
-      Position = position;
-      Length = length;
+      Justification = jst;
+      Position = intStart;
+      Length = intLength;
     }
 
     /// <summary>
     /// Full constructor. A recode is looked up from the field key, so the same key gets the same
     /// recoding wherever it is used.
     /// </summary>
-    public cFixLenElement(string elementID, string fieldKey, int occurrenceNumber,
-      eFileElementFormat format, eFileElementDataType dataType, eFileElementJustification justification,
-      int position, int length)
+    public cFixLenElement(string strHL7Map, string strCIHIMap, int intOccurs,
+      eFileElementFormat format, eFileElementDataType datatype, eFileElementJustification jst,
+      int intStart, int intLength)
     {
-      ElementID = elementID;
-      FieldKey = fieldKey;
-      OccurrenceNumber = occurrenceNumber;
+      ElementID = strHL7Map;
+      FieldKey = strCIHIMap;
+      OccurrenceNumber = intOccurs;
       Format = format;
-      DataType = dataType;
-      Justification = justification;
-      Position = position;
-      Length = length;
-      ElementReCode = cFileCreateElementReCodeFactory.Create(fieldKey);
+      DataType = datatype;
+      Justification = jst;
+      Position = intStart;
+      Length = intLength;
+      ElementReCode = cFileCreateElementReCodeFactory.Create(strCIHIMap);
     }
 
     private IFileCreateElementReCode ElementReCode { get; set; }
@@ -487,7 +487,7 @@ namespace LORLANIX.FileCreate
   public class cFileInsertUpdateCIHI_CJRR_Hip : cFile
   {
     internal cFileInsertUpdateCIHI_CJRR_Hip(ICoreController coreController, IModule module, IFileSettings fileSettings)
-      : base(eFileCreateType.CIHI_CJRR_Hip, coreController, module, fileSettings)
+      : base(eFileCreateType.CJRRH_CIHI_InsertUpdate, coreController, module, fileSettings)
     {
       // The batch sequence is computed before the file name is built, because the name uses it. It
       // is taken from the facility ID and the sequence key, with a width of 2.

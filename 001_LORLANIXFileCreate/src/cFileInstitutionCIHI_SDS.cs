@@ -10,7 +10,7 @@ namespace LORLANIX.FileCreate
 	public class cFileInstitutionCIHI_SDS : cFile
 	{
 		#region "Constructors"
-		internal cFileInstitutionCIHI_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.InstitutionCIHI_SDS, coreController, module, fileSettings)
+		internal cFileInstitutionCIHI_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.SDS_CIHI_Institution, coreController, module, fileSettings)
 		{
 			// Shares the sequence key mechanism with the delete file; the number is saved only
 			// after a successful create.

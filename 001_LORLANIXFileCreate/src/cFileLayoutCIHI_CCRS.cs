@@ -460,7 +460,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" inner join [VH_Status] s on a.RecordID = s.RecordID ");
 			sql.Append(" where s.IsFileCreate = 27090 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			return command;
 		}
@@ -478,7 +478,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" from [VH_Status] s inner join W3_FileCreateListCCRS l on s.RecordID = l.RecordID ");
 			sql.Append(" where s.IsCorrect = 27092 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			return command;
 		}
@@ -496,7 +496,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" from [VH_Status] s inner join W3_FileCreateListCCRS l on s.RecordID = l.RecordID ");
 			sql.Append(" where s.IsFileCreate = 27090 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			return command;
 		}
@@ -513,7 +513,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" from [CCRS_SecU_Medication] s inner join W3_FileCreateListCCRS l on s.RecordID = l.RecordID ");
 			sql.Append(" where l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			return command;
 		}
@@ -531,7 +531,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" select [RecordID], 200, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), " + this.CoreController.CoreControlDetail.User.UserID);
 			sql.Append(" from W3_FileCreateListCCRS where InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			return command;
 		}
@@ -547,7 +547,7 @@ namespace LORLANIX.FileCreate
 			// position, and FileName and CareType are written as empty strings.
 			sql.Append("insert into	AUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) values('" + Guid.NewGuid() + "'," + 200000 + "," + 200 + ",''," + 0 + ",@institution,@province,@batchYear,@batchPeriod,@dateFrom,@dateTo" + ",''" + ",getdate(), " + this.CoreController.CoreControlDetail.User.UserID + ")");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			// Province is sent at full length here, unlike the procedures, which send only one
 			// character.
@@ -603,7 +603,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" where l.Y3 = 'D' and l.SortType <> 15 and l.SortType <> 18 ");
 			sql.Append(" and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			command.Parameters.Include(new cParameter("@userName", ParameterDirection.Input, DbType.String, 0, this.CoreController.CoreControlDetail.User.UserName));
 			return command;
@@ -624,7 +624,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" where l.Y3 = 'D' and l.SortType <> 15 and l.SortType <> 18 ");
 			sql.Append(" and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			return command;
 		}
@@ -642,7 +642,7 @@ namespace LORLANIX.FileCreate
 			sql.Append(" where l.Y3 = 'D' ");
 			sql.Append(" and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod");
 
-			ICommand command = this.CreateCommand(eCommandType.Text, sql.ToString(), 60);
+			ICommand command = this.CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
 			this.IncludeBatchParameters(command);
 			return command;
 		}

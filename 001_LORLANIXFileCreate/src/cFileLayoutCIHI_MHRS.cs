@@ -382,7 +382,7 @@ namespace LORLANIX.FileCreate
 			query.Append(" and l.BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandStatusCorrect()
@@ -406,7 +406,7 @@ namespace LORLANIX.FileCreate
 			query.Append(" and l.BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandStatusFile()
@@ -429,7 +429,7 @@ namespace LORLANIX.FileCreate
 			query.Append(" and l.BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandStatusFileMeds()
@@ -448,7 +448,7 @@ namespace LORLANIX.FileCreate
 			query.Append(" and l.BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateHistory()
@@ -469,7 +469,7 @@ namespace LORLANIX.FileCreate
 			query.Append(" and BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateAudit()
@@ -503,7 +503,7 @@ namespace LORLANIX.FileCreate
 			query.Append(this.CoreController.CoreControlDetail.User.UserID);
 			query.Append(")");
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandPurgeAudit()
@@ -565,7 +565,7 @@ namespace LORLANIX.FileCreate
 			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
 			query.Append(" and l.BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandPurge(string tableName)
@@ -588,7 +588,7 @@ namespace LORLANIX.FileCreate
 			query.Append(" and l.BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		private ICommand CommandPurgeMedications()
@@ -606,7 +606,7 @@ namespace LORLANIX.FileCreate
 			query.Append(" and l.BatchPeriod = ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
 
-			return this.CreateCommand(eCommandType.Statement, query.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
 		/// <summary>

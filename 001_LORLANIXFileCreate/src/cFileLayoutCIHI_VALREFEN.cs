@@ -411,7 +411,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and l.BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[(eFileSetting)eFileLayoutVALREFEN_CIHI.BatchPeriod]));
 
-            return (CreateCommand(eCommandType.Statement, builder.ToString(), 60));
+            return (CreateCommand(eCommandType.TextStatement, builder.ToString(), 60));
         }
 
         private ICommand CommandStatusCorrect()
@@ -429,7 +429,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and l.BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[(eFileSetting)eFileLayoutVALREFEN_CIHI.BatchPeriod]));
 
-            return (CreateCommand(eCommandType.Statement, builder.ToString(), 60));
+            return (CreateCommand(eCommandType.TextStatement, builder.ToString(), 60));
         }
 
         private ICommand CommandStatusFile()
@@ -447,7 +447,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and l.BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[(eFileSetting)eFileLayoutVALREFEN_CIHI.BatchPeriod]));
 
-            return (CreateCommand(eCommandType.Statement, builder.ToString(), 60));
+            return (CreateCommand(eCommandType.TextStatement, builder.ToString(), 60));
         }
 
         private ICommand CommandFileCreateHistory()
@@ -469,7 +469,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[(eFileSetting)eFileLayoutVALREFEN_CIHI.BatchPeriod]));
 
-            return (CreateCommand(eCommandType.Statement, builder.ToString(), 60));
+            return (CreateCommand(eCommandType.TextStatement, builder.ToString(), 60));
         }
 
         private ICommand CommandFileCreateAudit()
@@ -502,7 +502,7 @@ namespace LORLANIX.FileCreate
             builder.Append(CoreController.CoreControlDetail.User.UserID);
             builder.Append(")");
 
-            return (CreateCommand(eCommandType.Statement, builder.ToString(), 60));
+            return (CreateCommand(eCommandType.TextStatement, builder.ToString(), 60));
         }
 
         private ICommand CommandPurgeAudit()
@@ -560,7 +560,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and l.BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[(eFileSetting)eFileLayoutVALREFEN_CIHI.BatchPeriod]));
 
-            return (CreateCommand(eCommandType.Statement, builder.ToString(), 60));
+            return (CreateCommand(eCommandType.TextStatement, builder.ToString(), 60));
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and l.BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[(eFileSetting)eFileLayoutVALREFEN_CIHI.BatchPeriod]));
 
-            return (CreateCommand(eCommandType.Statement, builder.ToString(), 60));
+            return (CreateCommand(eCommandType.TextStatement, builder.ToString(), 60));
         }
 
         #endregion

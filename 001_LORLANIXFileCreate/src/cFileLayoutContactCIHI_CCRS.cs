@@ -15,7 +15,7 @@ namespace LORLANIX.FileCreate
 											 LORLANIX.ClassInterfaces.ICoreController coreController,
 											 LORLANIX.ClassInterfaces.IModule module,
 											 LORLANIX.ClassInterfaces.IFileSettings fileSettings)
-			: base(LORLANIX.ClassInterfaces.eFileLayoutType.CCRS_CIHI_Facility,
+			: base(eFileLayoutType.CCRS_CIHI_Facility,
 				   fileCreateType,
 				   coreController,
 				   module,

@@ -204,7 +204,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" where l.LayoutType = 156 and l.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
             sql.Append(" and l.BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]));
             sql.Append(" and l.BatchPeriod = "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Text, sql.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
         }
 
         private ICommand CommandAssessment()
@@ -215,7 +215,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" where l.LayoutType = 156 and l.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
             sql.Append(" and l.BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]));
             sql.Append(" and l.BatchPeriod = "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Text, sql.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory()
@@ -230,7 +230,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" from W3_FileCreateRecordList where LayoutType = 156 and InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
             sql.Append(" and BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]));
             sql.Append(" and BatchPeriod = "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Text, sql.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -254,7 +254,7 @@ namespace LORLANIX.FileCreate
             sql.Append(cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.OutputFileName]), 250) + ",");
             sql.Append(" getdate(), " + CoreController.CoreControlDetail.User.UserID + ")");
 
-            return CreateCommand(eCommandType.Text, sql.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
         }
     }
 }

@@ -298,7 +298,7 @@ namespace LORLANIX.FileCreate
 			_sqlStatement.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			_sqlStatement.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-			return CreateCommand(eCommandType.SQLText, _sqlStatement.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, _sqlStatement.ToString(), 60);
 		}
 
 		private ICommand CommandAssessment()
@@ -312,7 +312,7 @@ namespace LORLANIX.FileCreate
 			_sqlStatement.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			_sqlStatement.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-			return CreateCommand(eCommandType.SQLText, _sqlStatement.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, _sqlStatement.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateHistory()
@@ -329,7 +329,7 @@ namespace LORLANIX.FileCreate
 			_sqlStatement.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			_sqlStatement.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-			return CreateCommand(eCommandType.SQLText, _sqlStatement.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, _sqlStatement.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateAudit()
@@ -374,7 +374,7 @@ namespace LORLANIX.FileCreate
 			_sqlStatement.Append(", getdate(), " + CoreController.CoreControlDetail.User.UserID);
 			_sqlStatement.Append(")");
 			
-			return CreateCommand(eCommandType.SQLText, _sqlStatement.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, _sqlStatement.ToString(), 60);
 		}
 	}
 }

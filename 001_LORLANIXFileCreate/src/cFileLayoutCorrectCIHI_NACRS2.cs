@@ -387,7 +387,7 @@ namespace LORLANIX.FileCreate
             // BatchPeriod is quoted as text here, while BatchYear is parsed as an integer. The
             // filter must match how the record list stores each one.
             sqlBuilder.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Sql, sqlBuilder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace LORLANIX.FileCreate
                               " and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
             sqlBuilder.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sqlBuilder.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Sql, sqlBuilder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace LORLANIX.FileCreate
                               cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
             sqlBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sqlBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Sql, sqlBuilder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(", getdate(), ");
             sqlBuilder.Append(CoreController.CoreControlDetail.User.UserID);
             sqlBuilder.Append(")");
-            return CreateCommand(eCommandType.Sql, sqlBuilder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
     }
 }

@@ -514,7 +514,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandAbstract()
@@ -533,7 +533,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandAssessment()
@@ -549,7 +549,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory()
@@ -566,7 +566,7 @@ namespace LORLANIX.FileCreate
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -629,7 +629,7 @@ namespace LORLANIX.FileCreate
 
             sb.Append(")");
 
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
     }
 }

@@ -274,7 +274,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchPeriod = ");
             sb.Append(FileSettings[BatchPeriod].FormatVarchar());
 
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory()
@@ -291,7 +291,7 @@ namespace LORLANIX.FileCreate
             sb.Append(FileSettings[BatchYear].ParseInteger());
             sb.Append(" and BatchPeriod = ");
             sb.Append(FileSettings[BatchPeriod].FormatVarchar());
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -317,7 +317,7 @@ namespace LORLANIX.FileCreate
             sb.Append(", getdate(), " + CoreController.CoreControlDetail.User.UserID);
             sb.Append(")");
 
-            return CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
     }
 }

@@ -436,7 +436,7 @@ namespace LORLANIX.FileCreate
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and l.BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Statement, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory()
@@ -452,7 +452,7 @@ namespace LORLANIX.FileCreate
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.Statement, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -468,7 +468,7 @@ namespace LORLANIX.FileCreate
             sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             sb.Append(",'',getdate(), " + CoreController.CoreControlDetail.User.UserID + ")");
-            return CreateCommand(eCommandType.Statement, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         #endregion BatchRecordCommands

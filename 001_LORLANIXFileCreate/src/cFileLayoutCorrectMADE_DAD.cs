@@ -232,7 +232,7 @@ namespace LORLANIX.FileCreate
 			builder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalBatchYear]));
 			builder.Append(" and l.BatchPeriod = ");
 			builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-			return CreateCommand(eCommandType.Statement, builder.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, builder.ToString(), 60);
 		}
 
         private ICommand CommandFileCreateHistory()
@@ -250,7 +250,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.Statement, builder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, builder.ToString(), 60);
 		}
 
         private ICommand CommandFileCreateAudit()
@@ -263,7 +263,7 @@ namespace LORLANIX.FileCreate
 			builder.Append("',");
 			builder.Append(10000);
 			builder.Append(",");
-            builder.Append((int)eFileCreateType.CorrectMADE_DAD);
+            builder.Append((int)eFileCreateType.MADE_DAD_Correct);
             // Care type and file name are stored empty and IsReSet as 0; the province is written
             // to InstNumber and the institution number to InstSystem.
             builder.Append(",'',0,");
@@ -281,7 +281,7 @@ namespace LORLANIX.FileCreate
 			builder.Append(",'',getdate(), ");
 			builder.Append(CoreController.CoreControlDetail.User.UserID);
 			builder.Append(")");
-			return CreateCommand(eCommandType.Statement, builder.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, builder.ToString(), 60);
 		}
 	}
 }

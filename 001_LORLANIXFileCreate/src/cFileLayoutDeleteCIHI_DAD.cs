@@ -178,7 +178,7 @@ namespace LORLANIX.FileCreate
 			sb.Append(CoreController.CoreControlDetail.User.UserID);
 			sb.Append(")");
 
-			return CreateCommand(eCommandType.NonQuery, sb.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
 		}
 
 		public override void PostCreate()

@@ -79,7 +79,7 @@ namespace LORLANIX.FileCreate
       string spName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS3_DeleteCJRR", FileSettings[eFileSetting.FileYear]);
 
       // NOTE: Declare all parameters (so easier moving between stored procedures)...  
-      ICommand commandRetrieve = (ICommand)CreateCommand(eCommandType.CommandRetrieveAdapter, spName, timeoutSeconds: 60);
+      ICommand commandRetrieve = (ICommand)CreateCommand(eCommandType.StoredProcedure, spName, timeoutSeconds: 60);
       // Only the first character of the province setting is sent.
       commandRetrieve.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
       commandRetrieve.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionNumber]));
@@ -138,7 +138,7 @@ namespace LORLANIX.FileCreate
       strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FileYear]));
       strSQL.Append(" and l.BatchPeriod = ");
       strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FilePeriod]));
-      return CreateCommand(eCommandType.CommandNonQueryStatement, strSQL.ToString(), timeoutSeconds: 60);
+      return CreateCommand(eCommandType.TextStatement, strSQL.ToString(), timeoutSeconds: 60);
     }
 
     public override void PostCreate()

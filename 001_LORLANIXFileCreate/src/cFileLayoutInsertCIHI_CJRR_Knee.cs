@@ -172,7 +172,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchYear = @batchYear ");
             sb.Append(" and l.BatchPeriod = @batchPeriod ");
 
-            ICommand command = CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
             IncludeBatchParameters(command);
 
             return command;
@@ -190,7 +190,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchYear = @batchYear ");
             sb.Append(" and l.BatchPeriod = @batchPeriod ");
 
-            ICommand command = CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
             IncludeBatchParameters(command);
 
             return command;
@@ -209,7 +209,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and BatchYear = @batchYear ");
             sb.Append(" and BatchPeriod = @batchPeriod ");
 
-            ICommand command = CreateCommand(eCommandType.Text, sb.ToString(), 60);
+            ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
             command.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.Int64, 8, CoreController.CoreControlDetail.User.UserID));
             IncludeBatchParameters(command);
 

@@ -406,7 +406,7 @@ namespace LORLANIX.FileCreate
         private DataSet GetAssessment()
         {
             var procName = cGetStoredProcedureNameIAR.Execute("FC_OCAN_Submission", FileSettings[eFileSetting.CIHIMM2]);
-            var command = CreateCommand(eCommandType.Procedure, procName);
+            var command = CreateCommand(eCommandType.StoredProcedure, procName);
             command.CommandTimeout = 3600;
             // Only the first character of InstType is sent as the province.
             command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1,
@@ -469,7 +469,7 @@ namespace LORLANIX.FileCreate
             sql.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             sql.AppendLine(" and s.RecordID is null ");
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>
@@ -486,7 +486,7 @@ namespace LORLANIX.FileCreate
             sql.AppendLine(" and l.BatchYear = " + SqlNumber(FileSettings[eFileSetting.BatchYear]));
             sql.AppendLine(" and l.BatchYear <> isnull(s.BatchYear, 0) ");
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace LORLANIX.FileCreate
             sql.AppendLine(" where l.IARSubmissionID = " + SqlNumber(IARSubmissionID) + "");
             sql.AppendLine(" and l.BatchYear = " + SqlNumber(FileSettings[eFileSetting.BatchYear]) + "");
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         private ICommand CommandFileCreateHistory(string submissionDate, string submissionTime)
@@ -525,7 +525,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" and BatchYear = ");
             sql.Append(SqlNumber(FileSettings[eFileSetting.BatchYear]));
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace LORLANIX.FileCreate
             sql.Append(CoreController.CoreControlDetail.User.UserID);
             sql.Append(")");
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" where l.IsDeleted = 1 and l.IARSubmissionID = " + SqlNumber(IARSubmissionID));
             sql.Append(" and l.BatchYear = " + SqlNumber(FileSettings[eFileSetting.BatchYear]));
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" where l.IsDeleted = 1 and l.IARSubmissionID = " + SqlNumber(IARSubmissionID));
             sql.Append(" and l.BatchYear = " + SqlNumber(FileSettings[eFileSetting.BatchYear]));
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>
@@ -633,7 +633,7 @@ namespace LORLANIX.FileCreate
             sql.Append(SqlNumber(FileSettings[eFileSetting.BatchYear]));
             sql.Append(" and IARSubmissionID = "+ SqlNumber(IARSubmissionID) + "");
 
-            return CreateCommand(eCommandType.Statement, sql.ToString());
+            return CreateCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         #endregion

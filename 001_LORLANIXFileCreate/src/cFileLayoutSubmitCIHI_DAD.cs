@@ -228,7 +228,7 @@ namespace LORLANIX.FileCreate
 				FileSettings[eFileSetting.Year], FileSettings[eFileSetting.Period],
 				FileSettings[eFileSetting.PeriodDateFrom], FileSettings[eFileSetting.PeriodDateTo]);
 
-			ICommand command = CreateCommand(eCommandType.StoreProcedure, procedureName, 60);
+			ICommand command = CreateCommand(eCommandType.StoredProcedure, procedureName, 60);
 
 			// Only the first character of the property is sent as the province.
 			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Property], 1)));
@@ -364,7 +364,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and l.BatchPeriod = ");
 			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Period]));
 
-			return CreateCommand(eCommandType.Text, commandText.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
 
 		private ICommand CommandAbstract()
@@ -383,7 +383,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and l.BatchPeriod = ");
 			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Period]));
 
-			return CreateCommand(eCommandType.Text, commandText.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateHistory()
@@ -402,7 +402,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and BatchPeriod = ");
 			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Period]));
 
-			return CreateCommand(eCommandType.Text, commandText.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
 
 		private ICommand CommandFileCreateAudit()
@@ -440,7 +440,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(CoreController.CoreControlDetail.User.UserID);
 			commandText.Append(")");
 
-			return CreateCommand(eCommandType.Text, commandText.ToString(), 60);
+			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
 	}
 }

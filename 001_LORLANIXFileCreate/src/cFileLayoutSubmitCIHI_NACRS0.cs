@@ -53,7 +53,7 @@ namespace LORLANIX.FileCreate
 			// procedure.
 			string sqlName = cGetStoredProcedureNameNACRS.Execute( "FC_NACRS0_SubmitLoad", FileSettings[eFileSetting.BatchYear] );
 		
-			ICommand command = this.CreateCommand( eCommandType.Select, sqlName, 60 );
+			ICommand command = this.CreateCommand( eCommandType.StoredProcedure, sqlName, 60 );
 			command.Parameters.Include( new cParameter( "@tableName" , ParameterDirection.Input , DbType.String , 50 , BatchTempTableName ) );
 			command.Parameters.Include( new cParameter( "@institution" , ParameterDirection.Input , DbType.Int32 , 0 , FileSettings[eFileSetting.Institution]) );
 			command.Parameters.Include( new cParameter( "@dateFrom" , ParameterDirection.Input , DbType.String , 10 , FileSettings[eFileSetting.DateFrom]) );
@@ -145,7 +145,7 @@ namespace LORLANIX.FileCreate
 			}
 			string sqlName = cGetStoredProcedureNameNACRS.Execute( "FC_NACRS0_Submit", FileSettings[eFileSetting.BatchYear] );
 		
-			ICommand command = this.CreateCommand(eCommandType.Select, sqlName, 60); 
+			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, sqlName, 60); 
 			// The table name is passed only for years from 2022, where the submit procedure reads
 			// the temp table filled by the load step.
 			if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) >= 2022) //Fiscal 2022
@@ -275,7 +275,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " and l.BatchPeriod = " );
 			sb.Append( cCommonMethods.FormatVarchar( FileSettings[eFileSetting.BatchPeriod] ) );
 
-			return this.CreateCommand(eCommandType.Update, sb.ToString(), 60); 
+			return this.CreateCommand(eCommandType.TextStatement, sb.ToString(), 60); 
 		}
 
 		// V3 updates: abstract
@@ -296,7 +296,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " and l.BatchPeriod = " );
 			sb.Append( cCommonMethods.FormatVarchar( FileSettings[eFileSetting.BatchPeriod] ) );
 
-			return this.CreateCommand(eCommandType.Update, sb.ToString(), 60); 
+			return this.CreateCommand(eCommandType.TextStatement, sb.ToString(), 60); 
 		}
 		
 		// V3 updates: assessment
@@ -315,7 +315,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " and l.BatchPeriod = " );
 			sb.Append( cCommonMethods.FormatVarchar( FileSettings[eFileSetting.BatchPeriod] ) );
 
-			return this.CreateCommand(eCommandType.Update, sb.ToString(), 60); 
+			return this.CreateCommand(eCommandType.TextStatement, sb.ToString(), 60); 
 		}
 
 		// V3 updates: file Create History
@@ -335,7 +335,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " and BatchPeriod = " );
 			sb.Append( cCommonMethods.FormatVarchar( FileSettings[eFileSetting.BatchPeriod] ) );
 
-			return this.CreateCommand(eCommandType.Update, sb.ToString(), 60); 
+			return this.CreateCommand(eCommandType.TextStatement, sb.ToString(), 60); 
 		}
 
 		// V3 updates: file Create audit
@@ -371,7 +371,7 @@ namespace LORLANIX.FileCreate
 			sb.Append(this.CoreController.CoreControlDetail.User.UserID );
 			sb.Append(")");
 
-			return this.CreateCommand(eCommandType.Update, sb.ToString(), 60); 
+			return this.CreateCommand(eCommandType.TextStatement, sb.ToString(), 60); 
 		}
 		
 		/// <summary>

@@ -314,7 +314,7 @@ namespace LORLANIX.FileCreate
             commandText.Append(" and l.BatchPeriod = ");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
 
-            return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
 
         private ICommand CommandStatusComplete()
@@ -331,7 +331,7 @@ namespace LORLANIX.FileCreate
             commandText.Append(" and l.BatchPeriod = ");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
 
-            return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
 
         private ICommand CommandAbstract()
@@ -348,7 +348,7 @@ namespace LORLANIX.FileCreate
             commandText.Append(" and l.BatchPeriod = ");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
 
-            return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
 
         private ICommand CommandAssessment()
@@ -363,7 +363,7 @@ namespace LORLANIX.FileCreate
             commandText.Append(" and l.BatchPeriod = ");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
 
-            return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory()
@@ -380,7 +380,7 @@ namespace LORLANIX.FileCreate
             commandText.Append(" and BatchPeriod = ");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
 
-            return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -413,7 +413,7 @@ namespace LORLANIX.FileCreate
             commandText.Append(CoreController.CoreControlDetail.User.UserID);
             commandText.Append(")");
 
-            return CreateCommand(eCommandType.Statement, commandText.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
 
         /// <summary>

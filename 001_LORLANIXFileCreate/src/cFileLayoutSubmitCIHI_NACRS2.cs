@@ -300,7 +300,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             queryString.Append(" and l.BatchPeriod = ");
             queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
-            return CreateCommand(eCommandType.SQLStatement, queryString.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, queryString.ToString(), 60);
         }
         private ICommand CommandStatusComplete()
         {
@@ -317,7 +317,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(" and l.BatchPeriod = ");
             queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.SQLStatement, queryString.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, queryString.ToString(), 60);
         }
         private ICommand CommandAbstract()
         {
@@ -334,7 +334,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(" and l.BatchPeriod = ");
             queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.SQLStatement, queryString.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, queryString.ToString(), 60);
         }
         private ICommand CommandAssessment()
         {
@@ -349,7 +349,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(" and l.BatchPeriod = ");
             queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.SQLStatement, queryString.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, queryString.ToString(), 60);
         }
         private ICommand CommandFileCreateHistory()
         {
@@ -366,7 +366,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(" and BatchPeriod = ");
             queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.SQLStatement, queryString.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, queryString.ToString(), 60);
         }
         private ICommand CommandFileCreateAudit()
         {
@@ -400,7 +400,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(CoreController.CoreControlDetail.User.UserID);
             queryString.Append(")");
 
-            return CreateCommand(eCommandType.SQLStatement, queryString.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, queryString.ToString(), 60);
         }
         //case abstract number is occupied by original manual coders at last period e.g. Batch 1404 may sent all of date range 2013/04 to 2013/09 records, 
         //it may lead case abstract number has been occupied.

@@ -281,7 +281,7 @@ namespace LORLANIX.FileCreate
 			sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
 			sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
 
-			return this.CreateCommand(eCommandType.Text, sqlBuilder.ToString(), 60);
+			return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
 		}
         private ICommand CommandStatus()
         {
@@ -294,7 +294,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
             sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
 
-            return this.CreateCommand(eCommandType.Text, sqlBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
         private ICommand CommandAbstract()
         {
@@ -307,7 +307,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
             sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
 
-            return this.CreateCommand(eCommandType.Text, sqlBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
         private ICommand CommandAssessment()
         {
@@ -318,7 +318,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
             sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
 
-            return this.CreateCommand(eCommandType.Text, sqlBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
         private ICommand CommandFileCreateHistory()
         {
@@ -330,7 +330,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
             sqlBuilder.Append(" and BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
  
-            return this.CreateCommand(eCommandType.Text, sqlBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -356,7 +356,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(", getdate(), ");
             sqlBuilder.Append(CoreController.CoreControlDetail.User.UserID);
             sqlBuilder.Append(")");
-            return this.CreateCommand(eCommandType.Text, sqlBuilder.ToString(), 60);
+            return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
 
         private string GetInstitutionLevelCode()

@@ -252,7 +252,7 @@ namespace LORLANIX.FileCreate
             sbCommand.Append(" from [VH_CJRR] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sbCommand.Append(" where l.LayoutType = 159 and l.InstitutionNumber = "); sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility])); sbCommand.Append(" and l.BatchYear = "); sbCommand.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear])); sbCommand.Append(" and l.BatchPeriod = "); sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.SQLStatement, sbCommand.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sbCommand.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory()
@@ -266,7 +266,7 @@ namespace LORLANIX.FileCreate
             sbCommand.Append(CoreController.CoreControlDetail.User.UserID);
             sbCommand.Append(" from W3_FileCreateRecordList where LayoutType = 159 and InstitutionNumber = "); sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility])); sbCommand.Append(" and BatchYear = "); sbCommand.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear])); sbCommand.Append(" and BatchPeriod = "); sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.SQLStatement, sbCommand.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sbCommand.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -305,7 +305,7 @@ namespace LORLANIX.FileCreate
             sbCommand.Append(CoreController.CoreControlDetail.User.UserID);
             sbCommand.Append(")");
 
-            return CreateCommand(eCommandType.SQLStatement, sbCommand.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sbCommand.ToString(), 60);
         }
     }
 }

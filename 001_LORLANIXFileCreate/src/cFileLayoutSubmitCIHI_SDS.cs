@@ -335,7 +335,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + " ");
             sb.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.TransactSql, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandAbstract()
@@ -350,7 +350,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + " ");
             sb.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.TransactSql, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateHistory()
@@ -365,7 +365,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + " ");
             sb.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.TransactSql, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         private ICommand CommandFileCreateAudit()
@@ -389,7 +389,7 @@ namespace LORLANIX.FileCreate
             sb.Append("'',");
             sb.Append("getdate(), " + CoreController.CoreControlDetail.User.UserID.ToString() + ")");
 
-            return CreateCommand(eCommandType.TransactSql, sb.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
         }
 
         #endregion

@@ -255,7 +255,7 @@ namespace LORLANIX.FileCreate
 			sb.Append(" where l.InstitutionNumber = @institution ");
 			sb.Append(" and l.BatchYear = @batchYear ");
 			sb.Append(" and l.BatchPeriod = @batchPeriod ");
-			ICommand command = CreateCommand(eCommandType.SQLStatement, sb.ToString(), 60);
+			ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
 			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.FileCreateMRN]));
 			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.NumericBatchYear]));
 			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.NumericBatchPeriod]));
@@ -271,7 +271,7 @@ namespace LORLANIX.FileCreate
 			sb.Append(" from W3_FileCreateRecordList where InstitutionNumber = @institution ");
 			sb.Append(" and BatchYear = @batchYear ");
 			sb.Append(" and BatchPeriod = @batchPeriod ");
-			ICommand command = CreateCommand(eCommandType.SQLStatement, sb.ToString(), 60);
+			ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
 			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.FileCreateMRN]));
 			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.NumericBatchYear]));
 			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.NumericBatchPeriod]));
@@ -296,7 +296,7 @@ namespace LORLANIX.FileCreate
 			sb.Append(",'',getdate(), ");
 			sb.Append(CoreController.CoreControlDetail.User.UserID);
 			sb.Append(")");
-			ICommand command = CreateCommand(eCommandType.SQLStatement, sb.ToString(), 60);
+			ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
 			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.FileCreateMRN]));
 			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.NumericBatchYear]));
 			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.NumericBatchPeriod]));

@@ -255,7 +255,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.BatchYear]));
 		stringBuilder.Append(" and l.BatchPeriod = ");
 		stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.BatchPeriod]));
-		return CreateCommand(eCommandType.Sql, stringBuilder.ToString(), 60);
+		return CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
 	}
 
 	private ICommand CommandFileCreateHistory()
@@ -272,7 +272,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.BatchYear]));
 		stringBuilder.Append(" and BatchPeriod = ");
 		stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.BatchPeriod]));
-		return CreateCommand(eCommandType.Sql, stringBuilder.ToString(), 60);
+		return CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
 	}
 
 	private ICommand CommandFileCreateAudit()
@@ -301,6 +301,6 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(",'',getdate(), ");
 		stringBuilder.Append(base.CoreController.CoreControlDetail.User.UserID);
 		stringBuilder.Append(")");
-		return CreateCommand(eCommandType.Sql, stringBuilder.ToString(), 60);
+		return CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
 	}
 }

@@ -100,7 +100,7 @@ namespace LORLANIX.FileCreate
         {
             // The procedure receives the same institution, period and date range. Its rows must
             // supply the six element columns that CheckBatchRecordLine reads.
-            ICommand command = CreateCommand(eCommandType.Storeprocedure, "FC_CJRRH_Update2018", 60);
+            ICommand command = CreateCommand(eCommandType.StoredProcedure, "FC_CJRRH_Update2018", 60);
             command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.Institution]));
             command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, FileSettings[eFileSetting.Year]));
             command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.Period]));
@@ -161,7 +161,7 @@ namespace LORLANIX.FileCreate
             sbSQL.Append(" where l.LayoutType = 146 and l.InstitutionNumber = @institution ");
             sbSQL.Append(" and l.BatchYear = @batchYear ");
             sbSQL.Append(" and l.BatchPeriod = @batchPeriod ");
-            ICommand command = CreateCommand(eCommandType.TextSQLDefaultDB, sbSQL.ToString(), 60);
+            ICommand command = CreateCommand(eCommandType.TextStatement, sbSQL.ToString(), 60);
             IncludeBatchParameters(command);
             return command;
         }
@@ -175,7 +175,7 @@ namespace LORLANIX.FileCreate
             sbSQL.Append(" where l.LayoutType = 146 and l.InstitutionNumber = @institution ");
             sbSQL.Append(" and l.BatchYear = @batchYear ");
             sbSQL.Append(" and l.BatchPeriod = @batchPeriod ");
-            ICommand command = CreateCommand(eCommandType.TextSQLDefaultDB, sbSQL.ToString(), 60);
+            ICommand command = CreateCommand(eCommandType.TextStatement, sbSQL.ToString(), 60);
             IncludeBatchParameters(command);
             return command;
         }
@@ -191,7 +191,7 @@ namespace LORLANIX.FileCreate
             sbSQL.Append(" from W3_FileCreateRecordList where LayoutType = 146 and InstitutionNumber = @institution ");
             sbSQL.Append(" and BatchYear = @batchYear ");
             sbSQL.Append(" and BatchPeriod = @batchPeriod ");
-            ICommand command = CreateCommand(eCommandType.TextSQLDefaultDB, sbSQL.ToString(), 60);
+            ICommand command = CreateCommand(eCommandType.TextStatement, sbSQL.ToString(), 60);
             IncludeBatchParameters(command);
             return command;
         }

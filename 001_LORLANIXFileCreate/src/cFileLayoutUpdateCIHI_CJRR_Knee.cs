@@ -224,7 +224,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and l.BatchYear = " + FormatNumber(FileSettings[eFileSetting.BatchYear]));
             builder.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.Text, builder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, builder.ToString(), 60);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and l.BatchYear = " + FormatNumber(FileSettings[eFileSetting.BatchYear]));
             builder.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.Text, builder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, builder.ToString(), 60);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and BatchYear = " + FormatNumber(FileSettings[eFileSetting.BatchYear]));
             builder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
-            return CreateCommand(eCommandType.Text, builder.ToString(), 60);
+            return CreateCommand(eCommandType.TextStatement, builder.ToString(), 60);
         }
 
         #endregion

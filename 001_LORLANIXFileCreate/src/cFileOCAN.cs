@@ -9,7 +9,7 @@ namespace LORLANIX.FileCreate
     /// </summary>
     public class cFileOCAN : cFile
     {
-        internal cFileOCAN(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.OCAN, coreController, module, fileSettings)
+        internal cFileOCAN(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.OCAN_File, coreController, module, fileSettings)
         {
             // The batch sequence must be stored before the file name is built, because the name
             // reads it back from the settings.

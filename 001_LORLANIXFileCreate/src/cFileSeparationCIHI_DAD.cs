@@ -13,7 +13,7 @@ namespace LORLANIX.FileCreate
       ICoreController coreController,
       IModule module,
       IFileSettings fileSettings)
-      : base(eFileCreateType.CIHISeparationDAD, coreController, module, fileSettings)
+      : base(eFileCreateType.DAD_CIHI_Separation, coreController, module, fileSettings)
     {
       // The batch number is fetched when the object is built, so every later use of the settings
       // sees the same number.

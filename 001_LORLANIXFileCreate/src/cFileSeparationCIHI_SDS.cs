@@ -12,7 +12,7 @@ namespace LORLANIX.FileCreate
         /// and Create all decline, so this type only ever writes a header-only batch.
         /// </summary>
         internal cFileSeparationCIHI_SDS(LORLANIX.ClassInterfaces.ICoreController coreController, LORLANIX.ClassInterfaces.IModule module, LORLANIX.ClassInterfaces.IFileSettings fileSettings)
-            : base(LORLANIX.ClassInterfaces.eFileCreateType.CIHI_SDS, coreController, module, fileSettings)
+            : base(LORLANIX.ClassInterfaces.eFileCreateType.SDS_CIHI_Separation, coreController, module, fileSettings)
         {
             //We want to get the sds batch for the time period selected by the user.
             FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchNumber] = cGetBatchSequenceNumber.Execute(LORLANIX.Common.cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionKey]), SequenceKey, 3);

@@ -12,7 +12,7 @@ namespace LORLANIX.FileCreate;
 public class cFileSeparationMADE_SDS : cFile
 {
 	internal cFileSeparationMADE_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings)
-		: base(eFileCreateType.MADE_SDS_File, coreController, module, fileSettings)
+		: base(eFileCreateType.MADE_SDS_Separation, coreController, module, fileSettings)
 	{
 		// Draws a sequence number for the site up front, before the file name is built, because
 		// the name embeds it.

@@ -15,7 +15,7 @@ namespace LORLANIX.FileCreate
            ICoreController coreController
             , IModule module
             , IFileSettings fileSettings
-            ) : base(eFileCreateType.SubmitCIHI_NACRS3, coreController, module, fileSettings)
+            ) : base(eFileCreateType.NACRS3_CIHI_Submit, coreController, module, fileSettings)
         {
             // The sequence number is taken as returned, with 3 passed as the width argument; the
             // CJRR wrapper increments the value before storing it.

@@ -14,7 +14,7 @@ namespace LORLANIX.FileCreate
            ICoreController coreController
             , IModule module
             , IFileSettings fileSettings
-            ) : base(eFileCreateType.SubmitCIHI_NACRSCJRR3, coreController, module, fileSettings)
+            ) : base(eFileCreateType.NACRS_CJRR3_CIHI_Submit, coreController, module, fileSettings)
         {
             // The fetched sequence number is incremented before use: "041" becomes "042", and a
             // value that fails to parse yields "001" if ParseInteger returns 0.

@@ -8,7 +8,7 @@ namespace LORLANIX.FileCreate;
 /// </summary>
 public class cFileSubmitMADE_SDS : cFile
 {
-    internal cFileSubmitMADE_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MADE_SDS, coreController, module, fileSettings)
+    internal cFileSubmitMADE_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MADE_SDS_Submit, coreController, module, fileSettings)
     {
         // The batch number must be set before FileName is built on the last line of this
         // constructor, because the name includes it. The number is drawn from the facility's own

@@ -44,7 +44,7 @@ namespace LORLANIX.FileCreate
       sql.Append(" and ");
       sql.Append(cCommonMethods.FormatVarchar(batchDateTo));
 
-      return new cCommand(eCommandType.Text, sql.ToString(), "");
+      return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
     }
   }
 }

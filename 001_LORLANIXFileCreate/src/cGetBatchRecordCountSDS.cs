@@ -42,7 +42,7 @@ namespace LORLANIX.FileCreate
             // The care type argument is accepted but never added to the filter.
             sb.Append(cCommonMethods.FormatVarchar(batchDateTo));
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
         }
 
     }

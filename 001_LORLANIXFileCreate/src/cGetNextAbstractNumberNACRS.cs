@@ -54,7 +54,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(batchDateTo));
 
-			return new cCommand( eCommandType.Command, sb.ToString(), "" );
+			return new cCommand( eCommandType.TextAdHocQuery, sb.ToString(), "" );
         }
 	}
 }

@@ -57,7 +57,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(batchDateTo));
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
 
         }
 

@@ -23,7 +23,7 @@ namespace LORLANIX.FileCreate
 			sb.Append(recordID);
 			sb.Append(")");
 
-			ICommand command = new cCommand(eCommandType.Text, sb.ToString(), "");
+			ICommand command = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 			// One statement covers every visit of the record; with no visits, no rows change.
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}

@@ -20,6 +20,6 @@ internal static class cSaveFileCreateHistory
         stringBuilder.Append(", convert(varchar, getdate(), 111), left(convert(varchar, getdate(), 108), 5), ");
         stringBuilder.Append(userID);
         stringBuilder.Append(")");
-        cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.SingleStatement, stringBuilder.ToString(), ""));
+        cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
     }
 }

@@ -21,6 +21,6 @@ internal static class cSaveInstitutionSetting
         stringBuilder.Append(",");
         stringBuilder.Append(cCommonMethods.FormatVarchar(keyValue));
         stringBuilder.Append(")");
-        cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.SingleStatement, stringBuilder.ToString(), ""));
+        cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
     }
 }

@@ -21,7 +21,7 @@ internal static class cSelectInstitutionSetting
         stringBuilder.Append(" and KeyCode = ");
         stringBuilder.Append(cCommonMethods.FormatVarchar(keyCode));
 
-        using DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SingleStatement, stringBuilder.ToString(), ""));
+        using DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, stringBuilder.ToString(), ""));
         if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
         {
             return "";

@@ -21,7 +21,7 @@ namespace LORLANIX.ClassInterfaces
         /// <summary>
         /// Returns the value at a single occurrence, while FieldEdits returns every occurrence.
         /// </summary>
-        IFieldEdit FieldEdit(Int32 occurrenceNumber);
+        IFieldEdit FieldEdit(Int32 occurrenceNumber = 1);
         List<IFieldEdit> FieldEdits();
 
         IFieldEdits FieldEditsList();

@@ -154,11 +154,11 @@ namespace LORLANIX.ClassInterfaces
 
         //Alternate method to access fields in the Fields collection using a flat & occurrence parameter
         //Use the fieldKey (Person.PriHealthNum) instead of the fieldID under the hood
-        IFieldElement GetFieldElement(string fieldKey, int occurrence);
+        IFieldElement GetFieldElement(string fieldKey, int occurrence = 1);
         /// <summary>
         /// Returns every occurrence of the field named by key.
         /// </summary>
         IFieldElements GetFieldElements(string fieldKey);
-        IFieldEdit GetFieldEdit(string fieldKey, int occurrence);
+        IFieldEdit GetFieldEdit(string fieldKey, int occurrence = 1);
     }
 }

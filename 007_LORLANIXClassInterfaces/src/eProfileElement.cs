@@ -534,6 +534,8 @@ namespace LORLANIX.ClassInterfaces {
         [StringValue("SMTPServerSSL")]
         SMTPServerSSL,
         [StringValue("ScheduleEMail")]
-        ScheduleEMail
+        ScheduleEMail,
+        [StringValue("LockForMergeRelocate")]
+        LockForMergeRelocate
     }
 }

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             if (verifyLevel == eVerifyLevel.Manual || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.New)))
             {
                 //this function will only drop date and add 1 minute to time
-                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK202223"].FieldElements[occurrenceNumber][eFieldValueKey.Value]);
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK202223"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
             }
         }
     }

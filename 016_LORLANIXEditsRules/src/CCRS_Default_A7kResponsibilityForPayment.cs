@@ -20,22 +20,22 @@ namespace LORLANIX.EditsRules
         {
             //if 89: at least 1 occurrence above this column
 
-            if (occurrenceNumber > 0 && Module.Fields["FK200232"].FieldElements[1][eFieldValueKey.ComplKey] == "1")
+            if (occurrenceNumber > 0 && Module.Fields["FK200232"].FieldElements[1][eFieldValueKey.System] == "1")
 
             {
                 // A call with occurrence 0 never applies this. All ten fields FK200222 to FK200231
                 // are overwritten at occurrence 1 with no checks suspended, replacing answers
                 // already entered.
-                Module.Fields["FK200222"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200223"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200224"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200225"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200226"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200227"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200228"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200229"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200230"].FieldElements[1][eFieldValueKey.Value] = "26078";
-                Module.Fields["FK200231"].FieldElements[1][eFieldValueKey.Value] = "26078";
+                Module.Fields["FK200222"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200223"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200224"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200225"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200226"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200227"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200228"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200229"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200230"].FieldElements[1][eFieldValueKey.System] = "26078";
+                Module.Fields["FK200231"].FieldElements[1][eFieldValueKey.System] = "26078";
             }
 
         }

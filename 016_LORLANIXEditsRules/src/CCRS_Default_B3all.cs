@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			if (occurrenceNumber > 0 && Module.Fields["FK200606"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK200606"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// All four fields FK200607 to FK200610 get the same default, 26471. This rule runs
 				// for every record type.

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
 
 			// The occurrence number must be positive and FK200706 must be exactly "Y". The
 			// comparison is case-sensitive.
-			if (occurrenceNumber > 0 && Module.Fields["FK200706"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK200706"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// Checks and edits stay suspended while the defaults are written, then the level
 				// goes back to edits only.

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
 
 			// Needs a positive occurrence number and FK200712 equal to "Y", read from element 1
 			// only.
-			if (occurrenceNumber > 0 && Module.Fields["FK200712"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK200712"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// Checks and edits are suspended around the six writes. The suspend level then
 				// returns to edits only.

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			if (occurrenceNumber > 0 && Module.Fields["FK201003"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201003"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// The six writes happen while checks and edits are suspended. After them the level
 				// drops back to edits only.

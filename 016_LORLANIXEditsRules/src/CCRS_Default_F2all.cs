@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
 
 			// Needs FK201022 equal to "Y" and a positive occurrence number. Seven fields, FK201023
 			// to FK201029, then share the default 26577.
-			if (occurrenceNumber > 0 && Module.Fields["FK201022"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201022"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// The suspend level wraps every write, so adding a field keeps it inside this pair
 				// of calls.

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			if (occurrenceNumber > 0 && Module.Fields["FK201103"].FieldElements[1][eFieldValueKey.CurrentValue] == "8")
+			if (occurrenceNumber > 0 && Module.Fields["FK201103"].FieldElements[1][eFieldValueKey.System] == "8")
 			{
 				// Checks are suspended for the single write, then returned to edits only.
 				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);

@@ -16,11 +16,11 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //if 89: at least 1 occurrence above this column
-            if (occurrenceNumber > 0 && Module.Fields["FK201109"].FieldElements[1][eFieldValueKey.ComplKey] == "8")
+            if (occurrenceNumber > 0 && Module.Fields["FK201109"].FieldElements[1][eFieldValueKey.System] == "8")
             {
                 // Duplicate-level checks are lifted for this single write only.
                 Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
-                Module.Fields["FK201110"].FieldElements[1][eFieldValueKey.Value] = "26599";
+                Module.Fields["FK201110"].FieldElements[1][eFieldValueKey.System] = "26599";
                 Module.Fields.SuspendChecks(eSuspendLevel.None);
             }
         }

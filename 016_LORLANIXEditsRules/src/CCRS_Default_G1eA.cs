@@ -16,11 +16,11 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //if 89: at least 1 occurrence above this column
-            if (occurrenceNumber > 0 && Module.Fields["FK201111"].FieldElements[1][eFieldValueKey.ComplKey] == "8")
+            if (occurrenceNumber > 0 && Module.Fields["FK201111"].FieldElements[1][eFieldValueKey.System] == "8")
             {
                 // FK201112 is overwritten at occurrence 1, and checks go back to None afterwards.
                 Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
-                Module.Fields["FK201112"].FieldElements[1][eFieldValueKey.Value] = "26599";
+                Module.Fields["FK201112"].FieldElements[1][eFieldValueKey.System] = "26599";
                 Module.Fields.SuspendChecks(eSuspendLevel.None);
             }
         }

@@ -16,12 +16,12 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //if 89: at least 1 occurrence above this column
-            if (occurrenceNumber > 0 && Module.Fields["FK201113"].FieldElements[1][eFieldValueKey.ComplKey] == "8")
+            if (occurrenceNumber > 0 && Module.Fields["FK201113"].FieldElements[1][eFieldValueKey.System] == "8")
             {
                 // Duplicate checks are suspended only around the FK201114 write, then set back to
                 // None.
                 Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
-                Module.Fields["FK201114"].FieldElements[1][eFieldValueKey.Value] = "26599";
+                Module.Fields["FK201114"].FieldElements[1][eFieldValueKey.System] = "26599";
                 Module.Fields.SuspendChecks(eSuspendLevel.None);
             }
         }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			if (occurrenceNumber > 0 && Module.Fields["FK201117"].FieldElements[1][eFieldValueKey.CurrentValue] == "8")
+			if (occurrenceNumber > 0 && Module.Fields["FK201117"].FieldElements[1][eFieldValueKey.System] == "8")
 			{
 				// Checks are suspended only around this one default write.
 				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			if (occurrenceNumber > 0 && Module.Fields["FK201119"].FieldElements[1][eFieldValueKey.CurrentValue] == "8")
+			if (occurrenceNumber > 0 && Module.Fields["FK201119"].FieldElements[1][eFieldValueKey.System] == "8")
 			{
 				// The write is bracketed by a suspend of checks and edits, then a return to edits
 				// only.

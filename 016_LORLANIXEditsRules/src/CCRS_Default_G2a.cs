@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			if ((occurrenceNumber > 0 && Module.Fields["FK201132"].FieldElements[1][eFieldValueKey.CurrentValue] == "8" && Module.Fields.FieldExists("FK201133")))
+			if ((occurrenceNumber > 0 && Module.Fields["FK201132"].FieldElements[1][eFieldValueKey.System] == "8" && Module.Fields.FieldExists("FK201133")))
 			{
 				// 26615 is written only after checks are suspended. The level then returns to
 				// edits only.

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
 
 			// Needs a positive occurrence number and FK201162 equal to "Y". Then FK201163 to
 			// FK201166 all default to 26638.
-			if (occurrenceNumber > 0 && Module.Fields["FK201162"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201162"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// Every write falls between the two suspend calls, so checks and edits are paused
 				// while the fields change.

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Applies to all record types. The record type only decides how many fields get the
 			// default 26643.
-			if (occurrenceNumber > 0 && Module.Fields["FK201172"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201172"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// The record type is read once and reused for the "FA" branch below.
 				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];

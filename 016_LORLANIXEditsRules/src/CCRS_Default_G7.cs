@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
 			}
 
 			// Triggered when FK200602 is exactly "1". FK201182 then defaults to 26647.
-			if (Module.Fields["FK200602"].FieldElements[1][eFieldValueKey.CurrentValue] == "1")
+			if (Module.Fields["FK200602"].FieldElements[1][eFieldValueKey.System] == "1")
 			{
 				// Checks are suspended only around the single write.
 				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);

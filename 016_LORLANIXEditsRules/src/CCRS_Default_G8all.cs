@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
 
 			// When FK201186 is "Y" and the occurrence number is positive, FK201187 to FK201190 get
 			// the default 26653.
-			if (occurrenceNumber > 0 && Module.Fields["FK201186"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201186"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// The four writes are wrapped in a suspend of checks and edits, then the level
 				// returns to edits only.

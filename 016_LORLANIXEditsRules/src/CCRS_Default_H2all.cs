@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 		{
 			// When FK201212 is "Y", fields are defaulted to 26673. Which fields depends on the
 			// record type.
-			if (occurrenceNumber > 0 && Module.Fields["FK201212"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201212"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];
 

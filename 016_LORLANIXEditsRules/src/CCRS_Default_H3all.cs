@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 		{
 			// When FK201222 is "Y", fields FK201223 to FK201231 default to 26678, some of them
 			// only on "FA" records.
-			if (occurrenceNumber > 0 && Module.Fields["FK201222"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201222"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];
 

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 		{
 			// When FK201302 is "Y", FK201303 to FK201349 all default to 26688. Fields inside the
 			// "FA" blocks are skipped for other record types.
-			if (occurrenceNumber > 0 && Module.Fields["FK201302"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201302"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// The record type is read once and used for every FA block in this method.
 				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Applies to every record type. When FK201362 is "Y", 13 fields from FK201363 to
 			// FK201375 default to 26693.
-			if (occurrenceNumber > 0 && Module.Fields["FK201362"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201362"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// All 13 writes fall inside the suspend pair. Adding a field after the restore
 				// call would write it with edits active.

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Applies to every record type. When FK201403 is "Y" and the occurrence number is
 			// positive, 15 fields from FK201404 to FK201418 default to 26698.
-			if (occurrenceNumber > 0 && Module.Fields["FK201403"].FieldElements[1][eFieldValueKey.CurrentValue] == "Y")
+			if (occurrenceNumber > 0 && Module.Fields["FK201403"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// Checks and edits stay suspended across all 15 writes, then the level returns to
 				// edits only.

@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
 
             // A Text of "0" on FK201432 is the "no" answer that makes FK201433, and on FA records
             // the J3 group, meaningless.
-            if (occurrenceNumber > 0 && Module.ModuleOwner != eModuleOwner.MedicalQA && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text] == "0")
+            if (occurrenceNumber > 0 && Module.ModuleOwner != eModuleOwner.MedicalQA && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display] == "0")
             {
                 ClearFieldValues(recType);
             }
@@ -62,14 +62,14 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void HandleFAInterfacedLogic()
         {
-            if (J3Fields.Any(fieldKey => !string.IsNullOrEmpty(Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Value]) && Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Value] != "0") && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text] == "0")
+            if (J3Fields.Any(fieldKey => !string.IsNullOrEmpty(Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System]) && Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System] != "0") && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display] == "0")
             {
                 ClearJ3Fields();
                 // Reaching this point requires FK201432 Text to be "0", so this test is never true
                 // here and FK201433 is left alone.
-                if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text]))
+                if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display]))
                 {
-                    Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Text] = "";
+                    Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Display] = "";
                 }
             }
         }
@@ -80,9 +80,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void HandleQAInterfacedLogic()
         {
-            if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text]) || Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Text] == "0")
+            if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display]) || Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display] == "0")
             {
-                Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Text] = "";
+                Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Display] = "";
             }
         }
 
@@ -91,7 +91,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void ClearFieldValues(string recType)
         {
-            Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Value] = "";
+            Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.System] = "";
             if (recType == "FA")
             {
                 ClearJ3Fields();
@@ -102,7 +102,7 @@ namespace LORLANIX.EditsRules
         {
             foreach (string field in J3Fields)
             {
-                Module.Fields[field].FieldElements[1][eFieldValueKey.Value] = "";
+                Module.Fields[field].FieldElements[1][eFieldValueKey.System] = "";
             }
         }
     }

@@ -14,17 +14,17 @@ namespace LORLANIX.EditsRules
         {
             //if no opioids have been administered; default M2a to No
             if (occurrenceNumber > 0
-                && Module.Fields["FK201703"].FieldElements[1][eFieldValueKey.ComplKey] == "0"
-                && Module.Fields["FK201704"].FieldElements[1][eFieldValueKey.ComplKey] == "0"
-                && Module.Fields["FK201705"].FieldElements[1][eFieldValueKey.ComplKey] == "0"
-                && Module.Fields["FK201706"].FieldElements[1][eFieldValueKey.ComplKey] == "0")
+                && Module.Fields["FK201703"].FieldElements[1][eFieldValueKey.System] == "0"
+                && Module.Fields["FK201704"].FieldElements[1][eFieldValueKey.System] == "0"
+                && Module.Fields["FK201705"].FieldElements[1][eFieldValueKey.System] == "0"
+                && Module.Fields["FK201706"].FieldElements[1][eFieldValueKey.System] == "0")
             {
                 // All four keys at occurrence 1 must be exactly "0", so an empty key blocks the
                 // default. Both fields are written under one Duplicate suspension, then checks go
                 // back to None.
                 Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
-                Module.Fields["FK201712"].FieldElements[1][eFieldValueKey.Value] = "26781";
-                Module.Fields["FK201713"].FieldElements[1][eFieldValueKey.Value] = "26791";
+                Module.Fields["FK201712"].FieldElements[1][eFieldValueKey.System] = "26781";
+                Module.Fields["FK201713"].FieldElements[1][eFieldValueKey.System] = "26791";
                 Module.Fields.SuspendChecks(eSuspendLevel.None);
             }
         }

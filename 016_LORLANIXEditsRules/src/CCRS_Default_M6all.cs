@@ -11,15 +11,15 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201772.ToString()].FieldElements[1][eFieldValueKey.Text] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201772.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201773.ToString()].FieldElements[1][eFieldValueKey.Value] = "26813";
-                Module.Fields[cFields.eFields.FK201774.ToString()].FieldElements[1][eFieldValueKey.Value] = "26813";
-                Module.Fields[cFields.eFields.FK201775.ToString()].FieldElements[1][eFieldValueKey.Value] = "26813";
-                Module.Fields[cFields.eFields.FK201776.ToString()].FieldElements[1][eFieldValueKey.Value] = "26813";
-                Module.Fields[cFields.eFields.FK201777.ToString()].FieldElements[1][eFieldValueKey.Value] = "26813";
-                Module.Fields[cFields.eFields.FK201778.ToString()].FieldElements[1][eFieldValueKey.Value] = "26813";
+                Module.Fields[cFields.eFields.FK201773.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields[cFields.eFields.FK201774.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields[cFields.eFields.FK201775.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields[cFields.eFields.FK201776.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields[cFields.eFields.FK201777.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields[cFields.eFields.FK201778.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

@@ -17,19 +17,19 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //if 89: at least 1 occurrence above this column and A17=No or Unknown
-            if ((occurrenceNumber > 0 && Module.Fields["FK201902"].FieldElements[1][eFieldValueKey.ComplKey] == "0")
-                || Module.Fields["FK201902"].FieldElements[1][eFieldValueKey.ComplKey] == "")
+            if ((occurrenceNumber > 0 && Module.Fields["FK201902"].FieldElements[1][eFieldValueKey.System] == "0")
+                || Module.Fields["FK201902"].FieldElements[1][eFieldValueKey.System] == "")
             {
                 // Each of the six fields is overwritten with 0 at occurrence 1.
                 Module.Fields.SuspendChecks(eSuspendLevel.Duplicate);
-                Module.Fields["FK201912"].FieldElements[1][eFieldValueKey.Value] = "0";
-                Module.Fields["FK201913"].FieldElements[1][eFieldValueKey.Value] = "0";
+                Module.Fields["FK201912"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK201913"].FieldElements[1][eFieldValueKey.System] = "0";
 
-                Module.Fields["FK201914"].FieldElements[1][eFieldValueKey.Value] = "0";
-                Module.Fields["FK201915"].FieldElements[1][eFieldValueKey.Value] = "0";
+                Module.Fields["FK201914"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK201915"].FieldElements[1][eFieldValueKey.System] = "0";
 
-                Module.Fields["FK201916"].FieldElements[1][eFieldValueKey.Value] = "0";
-                Module.Fields["FK201917"].FieldElements[1][eFieldValueKey.Value] = "0";
+                Module.Fields["FK201916"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK201917"].FieldElements[1][eFieldValueKey.System] = "0";
                 Module.Fields.SuspendChecks(eSuspendLevel.None);
             }
         }

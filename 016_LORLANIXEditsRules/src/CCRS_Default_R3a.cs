@@ -17,9 +17,9 @@ namespace LORLANIX.EditsRules
             {
                 // Keys "10" or "11" at occurrence 1 blank FK202222, and other keys leave it alone.
                 // No checks are suspended around this write.
-                if (Module.Fields["FK202221"].FieldElements[1][eFieldValueKey.ComplKey] == "10" || Module.Fields["FK202221"].FieldElements[1][eFieldValueKey.ComplKey] == "11")
+                if (Module.Fields["FK202221"].FieldElements[1][eFieldValueKey.System] == "10" || Module.Fields["FK202221"].FieldElements[1][eFieldValueKey.System] == "11")
                 {
-                    Module.Fields["FK202222"].FieldElements[1][eFieldValueKey.Value] = "";
+                    Module.Fields["FK202222"].FieldElements[1][eFieldValueKey.System] = "";
                 }
             }
         }

@@ -37,10 +37,10 @@ namespace LORLANIX.EditsRules
         private void AssignY1(int occurrenceNumber)
         {
             //medication product exists, link id values empty
-            if (Module.Fields["FK202403"].FieldElements[occurrenceNumber][eFieldValueKey.Value].Length > 0
-                && Module.Fields["FK202409"].FieldElements[occurrenceNumber][eFieldValueKey.Value].Length == 0)
+            if (Module.Fields["FK202403"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length > 0
+                && Module.Fields["FK202409"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length == 0)
             {
-                Module.Fields["FK202409"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = cDataAccess.GetInstance().GetNextRecordKey().ToString();
+                Module.Fields["FK202409"].FieldElements[occurrenceNumber][eFieldValueKey.System] = cDataAccess.GetInstance().GetNextRecordKey().ToString();
             }
         }
     }

@@ -36,10 +36,10 @@ namespace LORLANIX.EditsRules
         private void AssignY3(int occurrenceNumber)
         {
             //medication product exists, Y3 not populated in record
-            if (Module.Fields["FK202403"].FieldElements[occurrenceNumber][eFieldValueKey.Value].Length > 0
-                && cCommonMethods.ParseInteger(Module.Fields["FK202411"].FieldElements[occurrenceNumber][eFieldValueKey.Value]) == 0)
+            if (Module.Fields["FK202403"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length > 0
+                && cCommonMethods.ParseInteger(Module.Fields["FK202411"].FieldElements[occurrenceNumber][eFieldValueKey.System]) == 0)
             {
-                Module.Fields["FK202411"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "26055";
+                Module.Fields["FK202411"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "26055";
             }
         }
     }

@@ -224,32 +224,32 @@ namespace LORLANIX.EditsRules
 			{
 				case eModuleID.CCRSAA1:
 				case eModuleID.CCRSAA7:
-					if (cCommonMethods.IsDate(Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.ValueAsDate]))
+					if (cCommonMethods.IsDate(Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System]))
 					{
-						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueToUse] = Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.ValueToUse];
+						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System];
 					}
 					break;
 				case eModuleID.CCRSAA2:
-					if (cCommonMethods.IsDate(Module.Fields["FK200506"].FieldElements[1][eFieldValueKey.ValueAsDate]))
+					if (cCommonMethods.IsDate(Module.Fields["FK200506"].FieldElements[1][eFieldValueKey.System]))
 					{
-						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueToUse] = Module.Fields["FK200506"].FieldElements[1][eFieldValueKey.ValueToUse];
+						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK200506"].FieldElements[1][eFieldValueKey.System];
 					}
 					break;
 				case eModuleID.CCRSAA3:
 				case eModuleID.CCRSAA5:
 				case eModuleID.CCRSAA6:
 				case eModuleID.CCRSAA7E:
-					if (cCommonMethods.IsDate(Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.ValueAsDate]))
+					if (cCommonMethods.IsDate(Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System]))
 					{
-						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueToUse] = Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.ValueToUse];
+						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System];
 					}
 					break;
 				case eModuleID.CCRSAA9:
 				case eModuleID.CCRSAA10:
 				case eModuleID.CCRSAA11:
-					if (cCommonMethods.IsDate(Module.Fields["FK202223"].FieldElements[1][eFieldValueKey.ValueAsDate]))
+					if (cCommonMethods.IsDate(Module.Fields["FK202223"].FieldElements[1][eFieldValueKey.System]))
 					{
-						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueToUse] = Module.Fields["FK202223"].FieldElements[1][eFieldValueKey.ValueToUse];
+						Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK202223"].FieldElements[1][eFieldValueKey.System];
 					}
 					break;
 			}
@@ -258,9 +258,9 @@ namespace LORLANIX.EditsRules
 			Module.ModuleElement.RecordElement.RecordDate = "";
 			// The record date is cleared first, so a visit date that is not a valid date leaves
 			// the record with an empty date instead of a stale one.
-			if (cCommonMethods.IsDate(Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueAsDate]))
+			if (cCommonMethods.IsDate(Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
 			{
-				Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueAsDate];
+				Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System];
 			}
 		}
 	}
@@ -296,7 +296,7 @@ namespace LORLANIX.EditsRules
 			// Defaults apply only to a real occurrence (above zero) and only when FK200602 reads
 			// "1"; any other answer leaves the comatose fields untouched.
 			if (occurrenceNumber > 0
-				&& Module.Fields["FK200602"].FieldElements[1][eFieldValueKey.ValueAsDate] == "1")
+				&& Module.Fields["FK200602"].FieldElements[1][eFieldValueKey.System] == "1")
 			{
 				// Record type is read here, so CCRS_SetRecordType must have run earlier for the
 				// "FA" branch to take effect.
@@ -305,30 +305,30 @@ namespace LORLANIX.EditsRules
 				// Relationship checks are suspended before the writes so that setting child
 				// answers does not trip parent/child checks mid-way.
 				Module.Fields.SuspendChecks(eSuspendLevel.FieldRelationshipChecks);
-				Module.Fields["FK201105"].FieldElements[1][eFieldValueKey.ValueToUse] = "26591";  // CCYA_V501 Comatose: No
-				Module.Fields["FK201106"].FieldElements[1][eFieldValueKey.ValueToUse] = "26599";  // CCYA_V501A Comatose: Source — responsible professional: Yes
-				Module.Fields["FK201107"].FieldElements[1][eFieldValueKey.ValueToUse] = "26591";  // CCYA_V502 Absence of response to verbal communication: No
-				Module.Fields["FK201108"].FieldElements[1][eFieldValueKey.ValueToUse] = "26599";  // CCYA_V502A Absence of response to verbal communication: Source — responsible professional: Yes
-				Module.Fields["FK201109"].FieldElements[1][eFieldValueKey.ValueToUse] = "26591";  // CCYA_V503 Resistance to passive motion: No
-				Module.Fields["FK201110"].FieldElements[1][eFieldValueKey.ValueToUse] = "26599";  // CCYA_V503A Resistance to passive motion: Source — responsible professional: Yes
-				Module.Fields["FK201111"].FieldElements[1][eFieldValueKey.ValueToUse] = "26591";  // CCYA_V504 Repetitive tongue and/or throat movement: No
-				Module.Fields["FK201112"].FieldElements[1][eFieldValueKey.ValueToUse] = "26599";  // CCYA_V504A Repetitive tongue and/or throat movement: Source — responsible professional: Yes
-				Module.Fields["FK201113"].FieldElements[1][eFieldValueKey.ValueToUse] = "26591";  // CCYA_V505 Unequally positioned eye(s)/non-reactive pupil(s): No
-				Module.Fields["FK201114"].FieldElements[1][eFieldValueKey.ValueToUse] = "26599";  // CCYA_V505A Unequally positioned eye(s)/non-reactive pupil(s): Source — responsible professional: Yes
-				Module.Fields["FK201136"].FieldElements[1][eFieldValueKey.ValueToUse] = "26624";  // CCYA_V603 Continued use of restraints (e.g., arm/body, chemical, other): NA
-				Module.Fields["FK201137"].FieldElements[1][eFieldValueKey.ValueToUse] = "26624";  // CCYA_V604 Use of short-acting sedative medication: NA
+				Module.Fields["FK201105"].FieldElements[1][eFieldValueKey.System] = "26591";  // CCYA_V501 Comatose: No
+				Module.Fields["FK201106"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V501A Comatose: Source — responsible professional: Yes
+				Module.Fields["FK201107"].FieldElements[1][eFieldValueKey.System] = "26591";  // CCYA_V502 Absence of response to verbal communication: No
+				Module.Fields["FK201108"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V502A Absence of response to verbal communication: Source — responsible professional: Yes
+				Module.Fields["FK201109"].FieldElements[1][eFieldValueKey.System] = "26591";  // CCYA_V503 Resistance to passive motion: No
+				Module.Fields["FK201110"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V503A Resistance to passive motion: Source — responsible professional: Yes
+				Module.Fields["FK201111"].FieldElements[1][eFieldValueKey.System] = "26591";  // CCYA_V504 Repetitive tongue and/or throat movement: No
+				Module.Fields["FK201112"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V504A Repetitive tongue and/or throat movement: Source — responsible professional: Yes
+				Module.Fields["FK201113"].FieldElements[1][eFieldValueKey.System] = "26591";  // CCYA_V505 Unequally positioned eye(s)/non-reactive pupil(s): No
+				Module.Fields["FK201114"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V505A Unequally positioned eye(s)/non-reactive pupil(s): Source — responsible professional: Yes
+				Module.Fields["FK201136"].FieldElements[1][eFieldValueKey.System] = "26624";  // CCYA_V603 Continued use of restraints (e.g., arm/body, chemical, other): NA
+				Module.Fields["FK201137"].FieldElements[1][eFieldValueKey.System] = "26624";  // CCYA_V604 Use of short-acting sedative medication: NA
 				// Only full-assessment records ("FA") carry the CCYC and CCYD items, so those
 				// defaults are written just for that type.
 				if (recordType == "FA")
 				{
-					Module.Fields["FK201163"].FieldElements[1][eFieldValueKey.ValueToUse] = "26638";  // CCYC_V603 Continued use of restraints (e.g., arm/body, chemical, other): NA
-					Module.Fields["FK201164"].FieldElements[1][eFieldValueKey.ValueToUse] = "26638";  // CCYC_V604 Use of short-acting sedative medication: NA
+					Module.Fields["FK201163"].FieldElements[1][eFieldValueKey.System] = "26638";  // CCYC_V603 Continued use of restraints (e.g., arm/body, chemical, other): NA
+					Module.Fields["FK201164"].FieldElements[1][eFieldValueKey.System] = "26638";  // CCYC_V604 Use of short-acting sedative medication: NA
 
-					Module.Fields["FK201186"].FieldElements[1][eFieldValueKey.ValueToUse] = "26651";  // CCYD_V601 Continued use of restraints: NA
-					Module.Fields["FK201187"].FieldElements[1][eFieldValueKey.ValueToUse] = "26653";  // CCYD_V601A Continued use of restraints: Source – Medication Administration System: No
-					Module.Fields["FK201188"].FieldElements[1][eFieldValueKey.ValueToUse] = "26653";  // CCYD_V601B Continued use of restraints: Source – Other Observation/flow sheet: No
-					Module.Fields["FK201189"].FieldElements[1][eFieldValueKey.ValueToUse] = "26653";  // CCYD_V602 Use of short-acting sedative medication: NA
-					Module.Fields["FK201190"].FieldElements[1][eFieldValueKey.ValueToUse] = "26653";  // CCYD_V602A Use of short-acting sedative medication: Source – Medication Administration System: No
+					Module.Fields["FK201186"].FieldElements[1][eFieldValueKey.System] = "26651";  // CCYD_V601 Continued use of restraints: NA
+					Module.Fields["FK201187"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V601A Continued use of restraints: Source – Medication Administration System: No
+					Module.Fields["FK201188"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V601B Continued use of restraints: Source – Other Observation/flow sheet: No
+					Module.Fields["FK201189"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V602 Use of short-acting sedative medication: NA
+					Module.Fields["FK201190"].FieldElements[1][eFieldValueKey.System] = "26653";  // CCYD_V602A Use of short-acting sedative medication: Source – Medication Administration System: No
 				}
 				// After the writes the suspend level is switched to domain-value checks rather
 				// than lifted, so domain checks stay suspended once this runs.
@@ -352,10 +352,10 @@ namespace LORLANIX.EditsRules
 			// Only an answer of "8" on FK201105 triggers the source default; other answers keep
 			// whatever source the user entered.
 			if (occurrenceNumber > 0
-				&& Module.Fields["FK201105"].FieldElements[1][eFieldValueKey.ValueAsDate] == "8")  // CCYA_V501 Comatose: Unknown
+				&& Module.Fields["FK201105"].FieldElements[1][eFieldValueKey.System] == "8")  // CCYA_V501 Comatose: Unknown
 			{
 				Module.Fields.SuspendChecks(eSuspendLevel.FieldRelationshipChecks);
-				Module.Fields["FK201106"].FieldElements[1][eFieldValueKey.ValueToUse] = "26599";  // CCYA_V501A Comatose: Source — responsible professional: Yes
+				Module.Fields["FK201106"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V501A Comatose: Source — responsible professional: Yes
 				// As in the comatose default, the suspension ends at the domain-value level rather
 				// than being removed.
 				Module.Fields.SuspendChecks(eSuspendLevel.DomainValuesChecks);
@@ -378,10 +378,10 @@ namespace LORLANIX.EditsRules
 			// Same rule as G1bA: only "8" on FK201107 defaults its source field, and only for
 			// occurrences above zero.
 			if (occurrenceNumber > 0
-				&& Module.Fields["FK201107"].FieldElements[1][eFieldValueKey.ValueAsDate] == "8")  // CCYA_V502 Absence of response to verbal communication: Unknown
+				&& Module.Fields["FK201107"].FieldElements[1][eFieldValueKey.System] == "8")  // CCYA_V502 Absence of response to verbal communication: Unknown
 			{
 				Module.Fields.SuspendChecks(eSuspendLevel.FieldRelationshipChecks);
-				Module.Fields["FK201108"].FieldElements[1][eFieldValueKey.ValueToUse] = "26599";  // CCYA_V502A Absence of response to verbal communication: Source — responsible professional: Yes
+				Module.Fields["FK201108"].FieldElements[1][eFieldValueKey.System] = "26599";  // CCYA_V502A Absence of response to verbal communication: Source — responsible professional: Yes
 				Module.Fields.SuspendChecks(eSuspendLevel.DomainValuesChecks);
 			}
 		}

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         {
             // Copies FK200211's complement key, not its value, into the hidden chart field at
             // occurrence 1.
-            Module.Fields["FK200005"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK200211"].FieldElements[1][eFieldValueKey.ComplKey];
+            Module.Fields["FK200005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK200211"].FieldElements[1][eFieldValueKey.System];
         }
     }
 }

@@ -55,7 +55,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Written to occurrence 1 on every run, replacing whatever link was stored before.
-            Module.Fields["FK200004"].FieldElements[1][eFieldValueKey.Value] = curValue;
+            Module.Fields["FK200004"].FieldElements[1][eFieldValueKey.System] = curValue;
         }
     }
 }

@@ -137,7 +137,7 @@ namespace LORLANIX.EditsRules
 			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
 				return null;
 			// All Provinces
-			return new cStateResult("FK200502", 1, eFieldEnabled.enabled, eFieldStatus.required); 
+			return new cStateResult("FK200502", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire); 
 		}
 
 		public override IStateResult CCRS_BedType_AD2(eModuleID AppID, string province)
@@ -147,27 +147,27 @@ namespace LORLANIX.EditsRules
 			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
 				return null;
 			// Required by default; Ontario is the only province that changes it here, to skip.
-			eFieldStatus eStatus = eFieldStatus.required;
+			eFieldStatus eStatus = eFieldStatus.SystemRequire;
 
 			// The match is an exact, case-sensitive string compare, so a null, lowercase or padded
 			// province code falls through to required.
 			if (province == "ON")
 			{
-				eStatus = eFieldStatus.skip;
+				eStatus = eFieldStatus.None;
 			}
-			return new cStateResult("FK200503", 1, eFieldEnabled.enabled, eStatus); 
+			return new cStateResult("FK200503", 1, eFieldEnabled.Enable, eStatus); 
 		}
 		public override IStateResult CCRS_MISFunctionalCentreCode_AD3(eModuleID AppID)
 		{
 			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
 				return null;
-			return new cStateResult("FK200504", 1, eFieldEnabled.enabled, eFieldStatus.required); 
+			return new cStateResult("FK200504", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire); 
 		}
 		public override IStateResult CCRS_ProgramType_AD4(eModuleID AppID)
 		{
 			if (!(CCRS_StateMethods2018.IsAdmissionReEntry(AppID) || CCRS_StateMethodsBase.IsUpdate(AppID)))
 				return null;
-			return new cStateResult("FK200505", 1, eFieldEnabled.enabled, eFieldStatus.required); 
+			return new cStateResult("FK200505", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire); 
 		}
 
 		public override IStateResult CCRS_Comatose_B1(eModuleID AppID)
@@ -175,96 +175,96 @@ namespace LORLANIX.EditsRules
 			// B1 is the comatose answer that drives most of section B onward; it is offered on
 			// full (FA) and quarterly (QA) assessments and marked skip itself.
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
-				return new cStateResult("FK200602", 1, eFieldEnabled.enabled, eFieldStatus.skip); 
+				return new cStateResult("FK200602", 1, eFieldEnabled.Enable, eFieldStatus.None); 
 		}
 		public override IStateResult CCRS_ShortTermMemory_B2a(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
 			// DisableFieldByB1 sets the field from B1; here the two statuses are skip and required
 			// and the last flag is true, the pattern used for single-answer items.
-			return DisableFieldByB1("FK200603", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200603", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_LongTermMemory_B2b(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
-			return DisableFieldByB1("FK200604", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200604", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_MemoryAbility_B3all(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
 			// The "all"/none boxes (B3all, C2all, C3all) pass empty for both statuses, so they are
 			// never required or skipped by B1.
-			return DisableFieldByB1("FK200606", B1, eFieldStatus.empty, eFieldStatus.empty, true);
+			return DisableFieldByB1("FK200606", B1, eFieldStatus.None, eFieldStatus.None, true);
 		}
 		public override IStateResult CCRS_MemoryAbility_B3a(eModuleID AppID, IFieldEdit B1, IFieldEdit B3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
 			// Sub-items of a group with an "all" box depend on both B1 and that box's value "Y",
 			// and pass false as the last flag, unlike the single items.
-			return DisableFieldByB1_Other("FK200607", B1, B3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200607", B1, B3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_MemoryAbility_B3b(eModuleID AppID, IFieldEdit B1, IFieldEdit B3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
-			return DisableFieldByB1_Other("FK200608", B1, B3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200608", B1, B3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_MemoryAbility_B3c(eModuleID AppID, IFieldEdit B1, IFieldEdit B3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
-			return DisableFieldByB1_Other("FK200609", B1, B3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200609", B1, B3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_MemoryAbility_B3d(eModuleID AppID, IFieldEdit B1, IFieldEdit B3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200610", B1, B3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200610", B1, B3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_CognitiveSkill_B4(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200612", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200612", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDelirium_B5a(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID))) return null;
-			return DisableFieldByB1("FK200614", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200614", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDelirium_B5b(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200615", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200615", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDelirium_B5c(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200616", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200616", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDelirium_B5d(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200617", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200617", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDelirium_B5e(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200618", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200618", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDelirium_B5f(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200619", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200619", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_CognitiveStatus_B6(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200620", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200620", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_Hearing_C1(eModuleID AppID, IFieldEdit B1)
 		{
@@ -272,73 +272,73 @@ namespace LORLANIX.EditsRules
 			// limited to full assessments; the QA form does not carry them.
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200702", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200702", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_CommunicationDevices_C2all(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200706", B1, eFieldStatus.empty, eFieldStatus.empty, true);
+			return DisableFieldByB1("FK200706", B1, eFieldStatus.None, eFieldStatus.None, true);
 		}
 		public override IStateResult CCRS_CommunicationDevices_C2a(eModuleID AppID, IFieldEdit B1, IFieldEdit C2all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200707", B1, C2all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200707", B1, C2all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_CommunicationDevices_C2b(eModuleID AppID, IFieldEdit B1, IFieldEdit C2all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200708", B1, C2all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200708", B1, C2all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_CommunicationDevices_C2c(eModuleID AppID, IFieldEdit B1, IFieldEdit C2all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200709", B1, C2all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200709", B1, C2all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_ModesExpression_C3all(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200712", B1, eFieldStatus.empty, eFieldStatus.empty, true);
+			return DisableFieldByB1("FK200712", B1, eFieldStatus.None, eFieldStatus.None, true);
 		}
 		public override IStateResult CCRS_ModesExpression_C3a(eModuleID AppID, IFieldEdit B1, IFieldEdit C3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200713", B1, C3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200713", B1, C3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_ModesExpression_C3b(eModuleID AppID, IFieldEdit B1, IFieldEdit C3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200714", B1, C3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200714", B1, C3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_ModesExpression_C3c(eModuleID AppID, IFieldEdit B1, IFieldEdit C3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200715", B1, C3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200715", B1, C3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_ModesExpression_C3d(eModuleID AppID, IFieldEdit B1, IFieldEdit C3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200716", B1, C3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200716", B1, C3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_ModesExpression_C3e(eModuleID AppID, IFieldEdit B1, IFieldEdit C3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200717", B1, C3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200717", B1, C3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_ModesExpression_C3f(eModuleID AppID, IFieldEdit B1, IFieldEdit C3all)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1_Other("FK200718", B1, C3all, "Y", eFieldStatus.skip, eFieldStatus.required, false);
+			return DisableFieldByB1_Other("FK200718", B1, C3all, "Y", eFieldStatus.None, eFieldStatus.SystemRequire, false);
 		}
 		public override IStateResult CCRS_SelfUnderstood_C4(eModuleID AppID, IFieldEdit B1)
 		{
@@ -346,62 +346,62 @@ namespace LORLANIX.EditsRules
 			// FA only.
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200732", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200732", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_SpeechClarity_C5(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200736", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200736", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_UnderstandOthers_C6(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200741", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200741", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_ChangeCommunication_C7(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200746", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200746", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_Vision_D1(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200802", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200802", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_VisionProblem_D2a(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200810", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200810", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_VisionProblem_D2b(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200811", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200811", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_VisualAppliances_D3(eModuleID AppID, IFieldEdit B1)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200820", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200820", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDepression_E1a(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
 		{
 			// E2 is accepted but not read; E1a and E1b are decided by B1 alone.
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200903", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200903", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 		public override IStateResult CCRS_IndicatorsDepression_E1b(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
 		{
 			if (!(CCRS_StateMethods2018.IsFAAssessment(AppID) || CCRS_StateMethods2018.IsQAAssessment(AppID)))
 				return null;
-			return DisableFieldByB1("FK200904", B1, eFieldStatus.skip, eFieldStatus.required, true);
+			return DisableFieldByB1("FK200904", B1, eFieldStatus.None, eFieldStatus.SystemRequire, true);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // The E1 items map one-to-one onto consecutive keys, E1c to FK200905 through E1p to
             // FK200918. A new or moved item must keep its own key. B1 alone decides the state; the
             // status pair passed is error and does-not-apply, with a true flag.
-            return DisableFieldByB1("FK200905", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200905", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1d(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200906", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200906", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1e(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -36,7 +36,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200907", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200907", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1f(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200908", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200908", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1g(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -52,7 +52,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200909", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200909", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1h(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200910", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200910", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1i(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200911", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200911", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1j(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -76,7 +76,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200912", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200912", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1k(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -84,7 +84,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200913", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200913", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1l(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -92,7 +92,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200914", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200914", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1m(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -100,7 +100,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200915", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200915", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1n(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -108,7 +108,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200916", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200916", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1o(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -116,7 +116,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200917", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200917", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_IndicatorsDepression_E1p(eModuleID AppID, IFieldEdit B1, IFieldEdit E2)
@@ -124,7 +124,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200918", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200918", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_MoodPersistence_E2(eModuleID AppID, IFieldEdit B1)
@@ -133,7 +133,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             // E2 uses the same B1-driven rule as the E1 items, under its own key FK200921.
-            return DisableFieldByB1("FK200921", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200921", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_ChangeMood_E3(eModuleID AppID, IFieldEdit B1)
@@ -142,7 +142,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             // E3 follows the same B1 rule and status pair as E2.
-            return DisableFieldByB1("FK200926", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200926", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4aA(eModuleID AppID, IFieldEdit B1)
@@ -152,7 +152,7 @@ namespace LORLANIX.EditsRules
 
             // Each E4 symptom has an "A" and a "B" field with adjacent keys, FK200932 and FK200933
             // for E4a. Both take the same B1 rule, so they are set together.
-            return DisableFieldByB1("FK200932", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200932", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4aB(eModuleID AppID, IFieldEdit B1)
@@ -160,7 +160,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200933", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200933", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4bA(eModuleID AppID, IFieldEdit B1)
@@ -168,7 +168,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200934", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200934", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4bB(eModuleID AppID, IFieldEdit B1)
@@ -176,7 +176,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200935", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200935", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4cA(eModuleID AppID, IFieldEdit B1)
@@ -184,7 +184,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200936", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200936", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4cB(eModuleID AppID, IFieldEdit B1)
@@ -192,7 +192,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200937", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200937", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4dA(eModuleID AppID, IFieldEdit B1)
@@ -200,7 +200,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200938", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200938", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4dB(eModuleID AppID, IFieldEdit B1)
@@ -208,7 +208,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200939", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200939", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4eA(eModuleID AppID, IFieldEdit B1)
@@ -216,7 +216,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200940", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200940", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_BehaviourSymptoms_E4eB(eModuleID AppID, IFieldEdit B1)
@@ -224,7 +224,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK200941", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200941", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_ChangeBehaviouralSymptoms_E5(eModuleID AppID, IFieldEdit B1)
@@ -233,7 +233,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             // E5 takes the same B1 rule as the E4 fields it follows.
-            return DisableFieldByB1("FK200951", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK200951", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_SenseInitiative_F1all(eModuleID AppID, IFieldEdit B1)
@@ -244,7 +244,7 @@ namespace LORLANIX.EditsRules
             // F1all passes editable for both status arguments, so whatever DisableFieldByB1 picks
             // from B1, the status it is given is editable. This field is the gate that F1a to F1f
             // test for "Y", so it has to stay reachable for those items to change state.
-            return DisableFieldByB1("FK201003", B1, eFieldStatus.eEditable, eFieldStatus.eEditable, true);
+            return DisableFieldByB1("FK201003", B1, eFieldStatus.None, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_SenseInitiative_F1a(eModuleID AppID, IFieldEdit B1, IFieldEdit F1all)
@@ -255,7 +255,7 @@ namespace LORLANIX.EditsRules
             // The F1 items look at two answers, B1 and the F1all field compared against "Y". These
             // items pass false as the last flag, where the single-answer B1 rules pass true. Keep
             // that flag consistent across F1a to F1f so the six items behave alike.
-            return DisableFieldByB1_Other("FK201004", B1, F1all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201004", B1, F1all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_SenseInitiative_F1b(eModuleID AppID, IFieldEdit B1, IFieldEdit F1all)
@@ -263,7 +263,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201005", B1, F1all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201005", B1, F1all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_SenseInitiative_F1c(eModuleID AppID, IFieldEdit B1, IFieldEdit F1all)
@@ -271,7 +271,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201006", B1, F1all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201006", B1, F1all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_SenseInitiative_F1d(eModuleID AppID, IFieldEdit B1, IFieldEdit F1all)
@@ -279,7 +279,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201007", B1, F1all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201007", B1, F1all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_SenseInitiative_F1e(eModuleID AppID, IFieldEdit B1, IFieldEdit F1all)
@@ -287,7 +287,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201008", B1, F1all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201008", B1, F1all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_SenseInitiative_F1f(eModuleID AppID, IFieldEdit B1, IFieldEdit F1all)
@@ -295,7 +295,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201009", B1, F1all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201009", B1, F1all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2all(eModuleID AppID, IFieldEdit B1)
@@ -308,7 +308,7 @@ namespace LORLANIX.EditsRules
 
             // F2all mirrors F1all: editable is passed for both statuses, and F2a to F2g compare it
             // against "Y".
-            return DisableFieldByB1("FK201022", B1, eFieldStatus.eEditable, eFieldStatus.eEditable, true);
+            return DisableFieldByB1("FK201022", B1, eFieldStatus.None, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2a(eModuleID AppID, IFieldEdit B1, IFieldEdit F2all)
@@ -318,7 +318,7 @@ namespace LORLANIX.EditsRules
 
             // The F2 items follow the same two-answer pattern as F1, using B1 and F2all with "Y"
             // and a false last flag.
-            return DisableFieldByB1_Other("FK201023", B1, F2all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201023", B1, F2all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2b(eModuleID AppID, IFieldEdit B1, IFieldEdit F2all)
@@ -326,7 +326,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201024", B1, F2all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201024", B1, F2all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2c(eModuleID AppID, IFieldEdit B1, IFieldEdit F2all)
@@ -334,7 +334,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201025", B1, F2all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201025", B1, F2all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2d(eModuleID AppID, IFieldEdit B1, IFieldEdit F2all)
@@ -342,7 +342,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201026", B1, F2all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201026", B1, F2all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2e(eModuleID AppID, IFieldEdit B1, IFieldEdit F2all)
@@ -350,7 +350,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201027", B1, F2all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201027", B1, F2all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2f(eModuleID AppID, IFieldEdit B1, IFieldEdit F2all)
@@ -358,7 +358,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201028", B1, F2all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201028", B1, F2all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_UnsettledRelationships_F2g(eModuleID AppID, IFieldEdit B1, IFieldEdit F2all)
@@ -366,7 +366,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1_Other("FK201029", B1, F2all, "Y", eFieldStatus.eError, eFieldStatus.eDoesNotApply, false);
+            return DisableFieldByB1_Other("FK201029", B1, F2all, "Y", eFieldStatus.CIHIError, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_PastRoles_F3a(eModuleID AppID, IFieldEdit B1)
@@ -376,7 +376,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK201042", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK201042", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_PastRoles_F3b(eModuleID AppID, IFieldEdit B1)
@@ -384,7 +384,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK201043", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK201043", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_PastRoles_F3c(eModuleID AppID, IFieldEdit B1)
@@ -392,7 +392,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID))
                 return null;
 
-            return DisableFieldByB1("FK201044", B1, eFieldStatus.eError, eFieldStatus.eDoesNotApply, true);
+            return DisableFieldByB1("FK201044", B1, eFieldStatus.CIHIError, eFieldStatus.None, true);
         }
 
         public override IStateResult CCRS_ADL_G1aA(eModuleID AppID)
@@ -404,7 +404,7 @@ namespace LORLANIX.EditsRules
             // other answer. Every FA or QA assessment therefore gets the same result:
             // BlankFieldSaveOnly, error status, order value 1 and a false flag. Changing it
             // changes all eight G1 "A" rules together only if each is edited.
-            return new cStateResult("FK201103", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201103", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1aB(eModuleID AppID, IFieldEdit G1aA)
@@ -416,7 +416,7 @@ namespace LORLANIX.EditsRules
             // whether G1aA holds the value "8", with error as the status passed in. The pairing
             // must stay A-to-B by letter; feeding G1aB from another letter's "A" field would tie
             // two unrelated items.
-            return DisableFieldByValue("FK201104", G1aA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201104", G1aA, "8", eFieldStatus.CIHIError);
         }
 
         public override IStateResult CCRS_ADL_G1bA(eModuleID AppID, IFieldEdit B1)
@@ -425,7 +425,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             // The B1 parameter is not read here; the state is the same fixed one used for G1aA.
-            return new cStateResult("FK201105", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201105", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1bB(eModuleID AppID, IFieldEdit G1bA)
@@ -434,7 +434,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             // G1bB reads only G1bA and the value "8", in the same way as the other G1 "B" fields.
-            return DisableFieldByValue("FK201106", G1bA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201106", G1bA, "8", eFieldStatus.CIHIError);
         }
 
         public override IStateResult CCRS_ADL_G1cA(eModuleID AppID, IFieldEdit B1)
@@ -442,7 +442,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201107", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201107", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1cB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1cA)
@@ -451,7 +451,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             // B1 is passed in but the state comes only from G1cA and "8".
-            return DisableFieldByValue("FK201108", G1cA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201108", G1cA, "8", eFieldStatus.CIHIError);
         }
 
         public override IStateResult CCRS_ADL_G1dA(eModuleID AppID, IFieldEdit B1)
@@ -459,7 +459,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201109", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201109", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1dB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1dA)
@@ -467,7 +467,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByValue("FK201110", G1dA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201110", G1dA, "8", eFieldStatus.CIHIError);
         }
 
         public override IStateResult CCRS_ADL_G1eA(eModuleID AppID, IFieldEdit B1)
@@ -475,7 +475,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201111", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201111", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1eB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1eA)
@@ -483,7 +483,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByValue("FK201112", G1eA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201112", G1eA, "8", eFieldStatus.CIHIError);
         }
 
         public override IStateResult CCRS_ADL_G1fA(eModuleID AppID, IFieldEdit B1)
@@ -491,7 +491,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201113", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201113", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1fB(eModuleID AppID, IFieldEdit B1, IFieldEdit G1fA)
@@ -499,7 +499,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByValue("FK201114", G1fA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201114", G1fA, "8", eFieldStatus.CIHIError);
         }
 
         public override IStateResult CCRS_ADL_G1gA(eModuleID AppID, IFieldEdit B1)
@@ -507,7 +507,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201115", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201115", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1gB(eModuleID AppID, IFieldEdit G1gA)
@@ -515,7 +515,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByValue("FK201116", G1gA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201116", G1gA, "8", eFieldStatus.CIHIError);
         }
 
         public override IStateResult CCRS_ADL_G1hA(eModuleID AppID, IFieldEdit B1)
@@ -523,7 +523,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return new cStateResult("FK201117", 1, eFieldEnabled.BlankFieldSaveOnly, eFieldStatus.eError, false);
+            return new cStateResult("FK201117", 1, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);
         }
 
         public override IStateResult CCRS_ADL_G1hB(eModuleID AppID, IFieldEdit G1hA)
@@ -531,7 +531,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID))
                 return null;
 
-            return DisableFieldByValue("FK201118", G1hA, "8", eFieldStatus.eError);
+            return DisableFieldByValue("FK201118", G1hA, "8", eFieldStatus.CIHIError);
         }
     }
 }

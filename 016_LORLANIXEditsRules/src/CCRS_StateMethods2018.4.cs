@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             }
             // This result is unconditional for FA and QA assessments. B1 is accepted but never
             // read, so G1iA is disabled and not editable whatever B1 holds.
-            return new cStateResult("FK201119", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201119", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -49,7 +49,7 @@ namespace LORLANIX.EditsRules
             // The outcome depends on G1iA. The helper receives the value "8" to compare against
             // and NotEditable as the status to apply. Any other G1iA answer is left for the helper
             // to resolve.
-            return DisableFieldByValue("FK201120", G1iA, "8", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201120", G1iA, "8", eFieldStatus.None);
         }
         #endregion
 
@@ -71,7 +71,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This always disables G1jA for FA and QA assessments, independent of any answer.
-            return new cStateResult("FK201121", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201121", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -90,7 +90,7 @@ namespace LORLANIX.EditsRules
             }
             // The result is driven by G1jA matching "8". This mirrors the G1iA/G1iB pairing, so
             // keep the two in step if the trigger value changes.
-            return DisableFieldByValue("FK201122", G1jA, "8", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201122", G1jA, "8", eFieldStatus.None);
         }
         #endregion
 
@@ -111,7 +111,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This always disables G2a for FA and QA assessments.
-            return new cStateResult("FK201132", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201132", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -134,7 +134,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G2a matching "8", with NotEditable passed as the status.
-            return DisableFieldByValue("FK201133", G2a, "8", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201133", G2a, "8", eFieldStatus.None);
         }
         #endregion
 
@@ -157,7 +157,7 @@ namespace LORLANIX.EditsRules
             }
             // Both status arguments are NotEditable here. If they ever differ, check which one the
             // helper uses for which B1 case before editing.
-            return DisableFieldByB1("FK201136", B1, eFieldStatus.NotEditable, eFieldStatus.NotEditable, false);
+            return DisableFieldByB1("FK201136", B1, eFieldStatus.None, eFieldStatus.None, false);
         }
         #endregion
 
@@ -178,7 +178,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // Identical arguments to the G3a rule, apart from the rule id.
-            return DisableFieldByB1("FK201137", B1, eFieldStatus.NotEditable, eFieldStatus.NotEditable, false);
+            return DisableFieldByB1("FK201137", B1, eFieldStatus.None, eFieldStatus.None, false);
         }
         #endregion
 
@@ -201,7 +201,7 @@ namespace LORLANIX.EditsRules
             }
             // This is unconditional for FA and QA assessments. It disables the field and marks it
             // not editable.
-            return new cStateResult("FK201141", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201141", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -223,7 +223,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This gives the same result as the G4aA rule, differing only in the rule id.
-            return new cStateResult("FK201142", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201142", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -244,7 +244,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201143", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201143", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -265,7 +265,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201144", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201144", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -286,7 +286,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201145", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201145", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -307,7 +307,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201146", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201146", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -326,7 +326,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201147", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201147", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -345,7 +345,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201148", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201148", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -363,7 +363,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201149", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201149", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -381,7 +381,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201150", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201150", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -399,7 +399,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201151", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201151", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -417,7 +417,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201152", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201152", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -440,7 +440,7 @@ namespace LORLANIX.EditsRules
             }
             // For FA assessments, the G5all field is always disabled with status Blank rather than
             // NotEditable. B1 is not consulted, despite the listed B1 values.
-            return new cStateResult("FK201162", 1, eFieldEnabled.Disabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK201162", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -467,10 +467,10 @@ namespace LORLANIX.EditsRules
             if (B1.ValidateValue == "1")
             {
                 // When B1 is "1", the item is hidden with status Bypass rather than just disabled.
-                return new cStateResult("FK201163", 1, eFieldEnabled.Hidden, eFieldStatus.Bypass, false);
+                return new cStateResult("FK201163", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             // When B1 is anything other than "1", the outcome falls to G5all compared with "Y".
-            return DisableFieldByValue("FK201163", G5all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201163", G5all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -495,10 +495,10 @@ namespace LORLANIX.EditsRules
             if (B1.ValidateValue == "1")
             {
                 // Hidden and Bypass, the same as for G5a.
-                return new cStateResult("FK201164", 1, eFieldEnabled.Hidden, eFieldStatus.Bypass, false);
+                return new cStateResult("FK201164", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             // The G5all "Y" check applies only when B1 is not "1".
-            return DisableFieldByValue("FK201164", G5all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201164", G5all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -519,7 +519,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G5all matching "Y", with the status NotEditable.
-            return DisableFieldByValue("FK201165", G5all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201165", G5all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -537,7 +537,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is the same G5all "Y" check as G5c.
-            return DisableFieldByValue("FK201166", G5all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201166", G5all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -559,7 +559,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // For FA and QA assessments, the G6all field is always disabled with status Blank.
-            return new cStateResult("FK201172", 1, eFieldEnabled.Disabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK201172", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -578,7 +578,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G6all matching "Y".
-            return DisableFieldByValue("FK201173", G6all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201173", G6all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -596,7 +596,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G6all matching "Y", the same as for G6a.
-            return DisableFieldByValue("FK201174", G6all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201174", G6all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -617,7 +617,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G6all matching "Y".
-            return DisableFieldByValue("FK201175", G6all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201175", G6all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -635,7 +635,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G6all matching "Y".
-            return DisableFieldByValue("FK201176", G6all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201176", G6all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -653,7 +653,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G6all matching "Y".
-            return DisableFieldByValue("FK201177", G6all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201177", G6all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -674,7 +674,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The argument pattern is the same as for G3a and G3b.
-            return DisableFieldByB1("FK201182", B1, eFieldStatus.NotEditable, eFieldStatus.NotEditable, false);
+            return DisableFieldByB1("FK201182", B1, eFieldStatus.None, eFieldStatus.None, false);
         }
         #endregion
 
@@ -695,7 +695,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // For FA assessments, G8all is always disabled with status Blank. B1 is not read.
-            return new cStateResult("FK201186", 1, eFieldEnabled.Disabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK201186", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -720,10 +720,10 @@ namespace LORLANIX.EditsRules
             {
                 // When B1 is "1", the result comes from DisableFieldByB1, not from hiding it as
                 // the G5 items do.
-                return DisableFieldByB1("FK201187", B1, eFieldStatus.NotEditable, eFieldStatus.NotEditable, false);
+                return DisableFieldByB1("FK201187", B1, eFieldStatus.None, eFieldStatus.None, false);
             }
             // This is reached only when B1 is not "1". The trigger is G8all matching "Y".
-            return DisableFieldByValue("FK201187", G8all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201187", G8all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -744,7 +744,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G8all matching "Y".
-            return DisableFieldByValue("FK201188", G8all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201188", G8all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -768,10 +768,10 @@ namespace LORLANIX.EditsRules
             if (B1.ValidateValue == "1")
             {
                 // This uses the same B1-driven call as G8a, with the arguments unchanged.
-                return DisableFieldByB1("FK201189", B1, eFieldStatus.NotEditable, eFieldStatus.NotEditable, false);
+                return DisableFieldByB1("FK201189", B1, eFieldStatus.None, eFieldStatus.None, false);
             }
             // The trigger is G8all matching "Y".
-            return DisableFieldByValue("FK201189", G8all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201189", G8all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -792,7 +792,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is G8all matching "Y".
-            return DisableFieldByValue("FK201190", G8all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201190", G8all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -814,7 +814,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This always disables G9 for FA and QA assessments.
-            return new cStateResult("FK201196", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201196", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -832,7 +832,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201202", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201202", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -850,7 +850,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This is unconditional for FA and QA assessments.
-            return new cStateResult("FK201203", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201203", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -868,7 +868,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // For FA and QA assessments, H2all is always disabled with status Blank.
-            return new cStateResult("FK201212", 1, eFieldEnabled.Disabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK201212", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -889,7 +889,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is H2all matching "Y".
-            return DisableFieldByValue("FK201213", H2all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201213", H2all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -907,7 +907,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is H2all matching "Y".
-            return DisableFieldByValue("FK201214", H2all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201214", H2all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -928,7 +928,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is H2all matching "Y".
-            return DisableFieldByValue("FK201215", H2all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201215", H2all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -946,7 +946,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is H2all matching "Y".
-            return DisableFieldByValue("FK201216", H2all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201216", H2all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -964,7 +964,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // For FA and QA assessments, H3all is always disabled with status Blank.
-            return new cStateResult("FK201222", 1, eFieldEnabled.Disabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK201222", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -983,7 +983,7 @@ namespace LORLANIX.EditsRules
             }
             // The trigger is H3all matching "Y". H3a through H3d and H3i cover FA and QA, while
             // H3e through H3h are FA only.
-            return DisableFieldByValue("FK201223", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201223", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1000,7 +1000,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201224", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201224", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1017,7 +1017,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201225", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201225", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1034,7 +1034,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201226", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201226", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1055,7 +1055,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is H3all matching "Y".
-            return DisableFieldByValue("FK201227", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201227", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1075,7 +1075,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201228", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201228", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1095,7 +1095,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201229", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201229", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1115,7 +1115,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201230", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201230", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1136,7 +1136,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is H3all matching "Y".
-            return DisableFieldByValue("FK201231", H3all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201231", H3all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1154,7 +1154,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // This always disables H4 for FA and QA assessments.
-            return new cStateResult("FK201242", 1, eFieldEnabled.Disabled, eFieldStatus.NotEditable, false);
+            return new cStateResult("FK201242", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -1172,7 +1172,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // For FA and QA assessments, I1all is always disabled with status Blank.
-            return new cStateResult("FK201302", 1, eFieldEnabled.Disabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK201302", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -1193,7 +1193,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is I1all matching "Y".
-            return DisableFieldByValue("FK201303", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201303", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1214,7 +1214,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is I1all matching "Y".
-            return DisableFieldByValue("FK201304", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201304", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1231,7 +1231,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201305", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201305", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1248,7 +1248,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201306", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201306", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1265,7 +1265,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201307", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201307", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1282,7 +1282,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201308", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201308", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1299,7 +1299,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201309", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201309", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1316,7 +1316,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201310", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201310", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1333,7 +1333,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201311", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201311", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1350,7 +1350,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201312", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201312", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1367,7 +1367,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201313", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201313", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1384,7 +1384,7 @@ namespace LORLANIX.EditsRules
             {
                 return null;
             }
-            return DisableFieldByValue("FK201314", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201314", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -1405,7 +1405,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             // The trigger is I1all matching "Y".
-            return DisableFieldByValue("FK201315", I1all, "Y", eFieldStatus.NotEditable);
+            return DisableFieldByValue("FK201315", I1all, "Y", eFieldStatus.None);
         }
         #endregion
 

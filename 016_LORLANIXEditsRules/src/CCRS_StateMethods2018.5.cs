@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201316", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201316", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201317", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201317", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201318", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201318", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201319", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201319", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201320", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201320", I1all, "Y", eFieldStatus.None);
         }
         
         /// <summary>
@@ -102,7 +102,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201321", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201321", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201322", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201322", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201323", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201323", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201324", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201324", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201325", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201325", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201326", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201326", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201327", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201327", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201328", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201328", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201329", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201329", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201330", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201330", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201331", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201331", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201332", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201332", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201333", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201333", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201334", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201334", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201335", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201335", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201336", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201336", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201337", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201337", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201338", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201338", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201339", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201339", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201340", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201340", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201341", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201341", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201342", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201342", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201343", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201343", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             
-            return DisableFieldByValue("FK201344", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201344", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201345", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201345", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201346", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201346", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             
-            return DisableFieldByValue("FK201347", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201347", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
             
-            return DisableFieldByValue("FK201348", I1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201348", I1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -523,7 +523,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return DisableFieldByValue("FK201349", I1all, "Y", eFieldStatus.OK);            
+            return DisableFieldByValue("FK201349", I1all, "Y", eFieldStatus.None);            
         }
         
         #endregion
@@ -543,7 +543,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201362", 1, eFieldEnabled.Enabled, eFieldStatus.None, false);
+            return new cStateResult("FK201362", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201363", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201363", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -576,7 +576,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201364", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201364", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201365", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201365", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -608,7 +608,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201366", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201366", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201367", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201367", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201368", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201368", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -656,7 +656,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201369", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201369", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -672,7 +672,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201370", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201370", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -688,7 +688,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201371", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201371", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -704,7 +704,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201372", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201372", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -720,7 +720,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201373", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201373", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -736,7 +736,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201374", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201374", I2all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if I2all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201375", I2all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201375", I2all, "Y", eFieldStatus.None);
         }
         #endregion
 
@@ -770,7 +770,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201382", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false);
+            return new cStateResult("FK201382", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -785,7 +785,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201383", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false);
+            return new cStateResult("FK201383", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201384", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false);
+            return new cStateResult("FK201384", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -815,7 +815,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201385", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false);
+            return new cStateResult("FK201385", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -830,7 +830,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201386", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false);
+            return new cStateResult("FK201386", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -845,7 +845,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201387", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false);
+            return new cStateResult("FK201387", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -863,7 +863,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201403", 1, eFieldEnabled.Enabled, eFieldStatus.None, false);
+            return new cStateResult("FK201403", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -880,7 +880,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201404", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201404", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -896,7 +896,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201405", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201405", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -912,7 +912,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201406", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201406", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -928,7 +928,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201407", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201407", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -944,7 +944,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201408", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201408", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -960,7 +960,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201409", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201409", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -976,7 +976,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201410", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201410", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -992,7 +992,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201411", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201411", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1008,7 +1008,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201412", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201412", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1024,7 +1024,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201413", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201413", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1040,7 +1040,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201414", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201414", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1056,7 +1056,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201415", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201415", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1072,7 +1072,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201416", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201416", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1088,7 +1088,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201417", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201417", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1104,7 +1104,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Disable this field if J1all val = 'Y'. If 'N' then enable and make OK. Noted only for FA & QA.
-            return DisableFieldByValue("FK201418", J1all, "Y", eFieldStatus.OK);
+            return DisableFieldByValue("FK201418", J1all, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -1120,7 +1120,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK201432", 1, eFieldEnabled.Enabled, eFieldStatus.OK, false);
+            return new cStateResult("FK201432", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         
         /// <summary>
@@ -1140,8 +1140,8 @@ namespace LORLANIX.EditsRules
             }
 
             // If J2a equals 0, disable, otherwise re-enable and mark OK.
-            if (J2a.ValidateValue == "0") { return DisableFieldByValue("FK201433", J2a, "0", eFieldStatus.Locked, eFieldStatus.Locked); }
-            else { return new cStateResult("FK201433", 1, eFieldEnabled.Enabled, eFieldStatus.OK, false); }
+            if (J2a.ValidateValue == "0") { return DisableFieldByValue("FK201433", J2a, "0", eFieldStatus.None, eFieldStatus.None); }
+            else { return new cStateResult("FK201433", 1, eFieldEnabled.Enable, eFieldStatus.None, false); }
         }
         #endregion
     }

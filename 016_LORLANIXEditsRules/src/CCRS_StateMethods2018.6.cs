@@ -20,10 +20,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3a.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201442", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201442", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -34,10 +34,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3b.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201443", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201443", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -48,10 +48,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3c.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201444", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201444", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -62,10 +62,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3d.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201445", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201445", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -76,10 +76,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3e.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201446", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201446", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -90,10 +90,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3f.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201447", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201447", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -104,10 +104,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3g.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201448", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201448", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -118,10 +118,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3h.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201449", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201449", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -132,10 +132,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3i.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201450", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201450", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -146,10 +146,10 @@ namespace LORLANIX.EditsRules
             // if J2a = 0, then hide the field J3j.
             if (J2a.ValidateValue == "0")
                 return DisableFieldByValue("FK201451", J2a, "0",
-                    eFieldStatus.CrossMessage, eFieldStatus.CrossMessage);
+                    eFieldStatus.None, eFieldStatus.None);
             else
                 return new cStateResult("FK201451", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -161,7 +161,7 @@ namespace LORLANIX.EditsRules
             // UserForced status on FA and QA assessments, and its value drives the locks in the
             // J4a to J4d methods.
             return new cStateResult("FK201462", 1,
-                eFieldEnabled.Editable, eFieldStatus.UserForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Accidents_J4a(eModuleID AppID, IFieldEdit J4all)
@@ -172,7 +172,7 @@ namespace LORLANIX.EditsRules
             // StateForced status, is used for the J5, K1, K4, K5, L1 and M4 sibling items against
             // their own "all" field.
             return DisableFieldByValue("FK201463", J4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Accidents_J4b(eModuleID AppID, IFieldEdit J4all)
@@ -180,7 +180,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201464", J4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Accidents_J4c(eModuleID AppID, IFieldEdit J4all)
@@ -188,7 +188,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201465", J4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Accidents_J4d(eModuleID AppID, IFieldEdit J4all)
@@ -196,7 +196,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201466", J4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -206,7 +206,7 @@ namespace LORLANIX.EditsRules
 
             // J5all plays the same role for J5a to J5c as J4all does for the accident items.
             return new cStateResult("FK201472", 1,
-                eFieldEnabled.Editable, eFieldStatus.UserForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Stability_J5a(eModuleID AppID, IFieldEdit J5all)
@@ -214,7 +214,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201473", J5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Stability_J5b(eModuleID AppID, IFieldEdit J5all)
@@ -222,7 +222,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201474", J5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Stability_J5c(eModuleID AppID, IFieldEdit J5all)
@@ -230,7 +230,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201475", J5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -240,7 +240,7 @@ namespace LORLANIX.EditsRules
 
             // K1all is the "none of the above" answer that locks K1a to K1c.
             return new cStateResult("FK201503", 1,
-                eFieldEnabled.Editable, eFieldStatus.UserForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -249,7 +249,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201504", K1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -258,7 +258,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201505", K1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -269,7 +269,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201506", K1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Height_K2a(eModuleID AppID)
@@ -277,7 +277,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201512", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -286,7 +286,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201513", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -297,7 +297,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return new cStateResult("FK201514", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -306,7 +306,7 @@ namespace LORLANIX.EditsRules
             if (!IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201515", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -317,7 +317,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return new cStateResult("FK201516", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -326,7 +326,7 @@ namespace LORLANIX.EditsRules
             if (!IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201517", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_NutritionalProblems_K4all(eModuleID AppID)
@@ -335,7 +335,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return new cStateResult("FK201522", 1,
-                eFieldEnabled.Editable, eFieldStatus.UserForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_NutritionalProblems_K4a(eModuleID AppID, 
@@ -344,7 +344,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201523", K4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_NutritionalProblems_K4b(eModuleID AppID, 
@@ -353,7 +353,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201524", K4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -365,10 +365,10 @@ namespace LORLANIX.EditsRules
             // types get null.
             if (IsFAAssessment(AppID))
                 return DisableFieldByValue("FK201525", K4all, "Y",
-                    eFieldStatus.StateForced);
+                    eFieldStatus.None);
             else if (IsQAAssessment(AppID))
                 return new cStateResult("FK201525", 1,
-                    eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
             else return null;
         }
         ///<inheritdoc/>
@@ -379,7 +379,7 @@ namespace LORLANIX.EditsRules
             // K5all is the "none of the above" answer that locks the K5 nutritional approaches.
             // K5a and K5b also feed the K6 intake rules.
             return new cStateResult("FK201532", 1,
-                eFieldEnabled.Editable, eFieldStatus.UserForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -389,7 +389,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201533", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -399,7 +399,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201534", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -411,7 +411,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201535", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -421,7 +421,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201536", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -431,7 +431,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201537", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -441,7 +441,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201538", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -451,7 +451,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201539", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -461,7 +461,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201540", K5all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -474,8 +474,8 @@ namespace LORLANIX.EditsRules
 
             // Default is an editable field with StateForced status and the stored value left as
             // is; only the both-zero case below changes all three.
-            eFieldStatus Status = eFieldStatus.StateForced;
-            eFieldEnabled Enable = eFieldEnabled.Editable;
+            eFieldStatus Status = eFieldStatus.None;
+            eFieldEnabled Enable = eFieldEnabled.Enable;
             bool ChangeValue = false;
 
             // If K5a = 0 & K5b = 0, need to disable the K6a field and set it to 0.
@@ -485,8 +485,8 @@ namespace LORLANIX.EditsRules
                 // UserForced and ChangeValue is true, so the stored value is replaced rather than
                 // kept. Any other pair, including one "0" and one non-zero value, leaves K6a
                 // editable.
-                Status = eFieldStatus.UserForced;
-                Enable = eFieldEnabled.Hidden;
+                Status = eFieldStatus.None;
+                Enable = eFieldEnabled.Disable;
                 ChangeValue = true;
             }
 
@@ -503,15 +503,15 @@ namespace LORLANIX.EditsRules
             // Same rule as K6a: only when K5a and K5b both validate as "0" does K6b become hidden
             // with UserForced status and a value change. Keep the two methods in step if the
             // trigger changes.
-            eFieldStatus Status = eFieldStatus.StateForced;
-            eFieldEnabled Enable = eFieldEnabled.Editable;
+            eFieldStatus Status = eFieldStatus.None;
+            eFieldEnabled Enable = eFieldEnabled.Enable;
             bool ChangeValue = false;
 
             // If K5a = 0 & K5b = 0, need to disable the K6b field and set it to 0.
             if (K5a.ValidateValue == "0" && K5b.ValidateValue == "0")
             {
-                Status = eFieldStatus.UserForced;
-                Enable = eFieldEnabled.Hidden;
+                Status = eFieldStatus.None;
+                Enable = eFieldEnabled.Disable;
                 ChangeValue = true;
             }
 
@@ -526,7 +526,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return new cStateResult("FK201603", 1,
-                eFieldEnabled.Editable, eFieldStatus.UserForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OralStatus_L1a(eModuleID AppID, IFieldEdit L1all)
@@ -534,7 +534,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201604", L1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OralStatus_L1b(eModuleID AppID, IFieldEdit L1all)
@@ -542,7 +542,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201605", L1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OralStatus_L1c(eModuleID AppID, IFieldEdit L1all)
@@ -550,7 +550,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201606", L1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OralStatus_L1d(eModuleID AppID, IFieldEdit L1all)
@@ -558,7 +558,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201607", L1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OralStatus_L1e(eModuleID AppID, IFieldEdit L1all)
@@ -566,7 +566,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201608", L1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OralStatus_L1f(eModuleID AppID, IFieldEdit L1all)
@@ -574,7 +574,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201609", L1all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
 
         ///<inheritdoc/>
@@ -585,7 +585,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201703", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -594,7 +594,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201704", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Ulcers_M1c(eModuleID AppID)
@@ -602,7 +602,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201705", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_Ulcers_M1d(eModuleID AppID)
@@ -610,7 +610,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return new cStateResult("FK201706", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -620,7 +620,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             // If M1a, M1b, M1c and M1d are all 0, lock out the data.
-            eFieldEnabled Enable = eFieldEnabled.Editable;
+            eFieldEnabled Enable = eFieldEnabled.Enable;
 
             // All four of M1a to M1d must validate as exactly "0" to hide M2a. A single non-zero
             // or empty answer keeps the field editable, and the value is never changed here (last
@@ -628,11 +628,11 @@ namespace LORLANIX.EditsRules
             if (M1a.ValidateValue == "0" && M1b.ValidateValue == "0" && 
                 M1c.ValidateValue == "0" && M1d.ValidateValue == "0") 
             {
-                Enable = eFieldEnabled.Hidden;
+                Enable = eFieldEnabled.Disable;
             }
 
             return new cStateResult("FK201712", 1,
-                Enable, eFieldStatus.StateForced, false);
+                Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -642,18 +642,18 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             // If M1a, M1b, M1c and M1d are all 0, lock out the data.
-            eFieldEnabled Enable = eFieldEnabled.Editable;
+            eFieldEnabled Enable = eFieldEnabled.Enable;
 
             // Mirrors the M2a rule: M2b is hidden only when M1a, M1b, M1c and M1d all validate as
             // "0", and its stored value is left untouched.
             if (M1a.ValidateValue == "0" && M1b.ValidateValue == "0" && 
                 M1c.ValidateValue == "0" && M1d.ValidateValue == "0")
             {
-                Enable = eFieldEnabled.Hidden;
+                Enable = eFieldEnabled.Disable;
             }
 
             return new cStateResult("FK201713", 1,
-                Enable, eFieldStatus.StateForced, false);
+                Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -663,7 +663,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID)) return null;
 
             return new cStateResult("FK201721", 1,
-                eFieldEnabled.Editable, eFieldStatus.StateForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ///<inheritdoc/>
@@ -674,7 +674,7 @@ namespace LORLANIX.EditsRules
             // M4all is the "none of the above" answer that locks M4a to M4d on FA and QA
             // assessments.
             return new cStateResult("FK201732", 1,
-                eFieldEnabled.Editable, eFieldStatus.UserForced, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OtherSkin_M4a(eModuleID AppID, IFieldEdit M4all)
@@ -682,7 +682,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201733", M4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OtherSkin_M4b(eModuleID AppID, IFieldEdit M4all)
@@ -690,7 +690,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201734", M4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OtherSkin_M4c(eModuleID AppID, IFieldEdit M4all)
@@ -698,7 +698,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201735", M4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
         ///<inheritdoc/>
         public override IStateResult CCRS_OtherSkin_M4d(eModuleID AppID, IFieldEdit M4all)
@@ -706,7 +706,7 @@ namespace LORLANIX.EditsRules
             if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
 
             return DisableFieldByValue("FK201736", M4all, "Y",
-                eFieldStatus.StateForced);
+                eFieldStatus.None);
         }
     }
 }

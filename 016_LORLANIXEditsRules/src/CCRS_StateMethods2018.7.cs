@@ -19,37 +19,37 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_SpecialTreatments_P1am(eModuleID AppID, IFieldEdit P1aAll)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202016", P1aAll, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202016", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1an(eModuleID AppID, IFieldEdit P1aAll)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202017", P1aAll, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202017", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1ao(eModuleID AppID, IFieldEdit P1aAll)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202018", P1aAll, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202018", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1ap(eModuleID AppID, IFieldEdit P1aAll)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202019", P1aAll, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202019", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1aq(eModuleID AppID, IFieldEdit P1aAll)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202020", P1aAll, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202020", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1ar(eModuleID AppID, IFieldEdit P1aAll)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202021", P1aAll, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202021", P1aAll, "Y", eFieldStatus.None);
         }
 
         /// <summary>
@@ -59,62 +59,62 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_Therapies_P1baA(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202033", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202033", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1baB(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202034", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202034", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bbA(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202035", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202035", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bbB(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202036", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202036", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bcA(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202037", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202037", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bcB(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202038", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202038", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bdA(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202039", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202039", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bdB(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202040", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202040", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1beA(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202041", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202041", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1beB(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202042", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202042", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bfA(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202043", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202043", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bfB(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202044", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202044", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_InterventionPrograms_P2all(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202052", 1, eFieldEnabled.Enabled, eFieldStatus.SkipEnabled, false);
+            return new cStateResult("FK202052", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -134,27 +134,27 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_InterventionPrograms_P2a(eModuleID AppID, IFieldEdit P2all)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202053", P2all, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202053", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2b(eModuleID AppID, IFieldEdit P2all)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202054", P2all, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202054", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2c(eModuleID AppID, IFieldEdit P2all)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202055", P2all, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202055", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2d(eModuleID AppID, IFieldEdit P2all)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202056", P2all, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202056", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2e(eModuleID AppID, IFieldEdit P2all)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return this.DisableFieldByValue("FK202057", P2all, "Y", eFieldStatus.Disabled);
+            return this.DisableFieldByValue("FK202057", P2all, "Y", eFieldStatus.None);
         }
         /// <summary>
         /// Nursing rehabilitation, devices, P7, P8 and Q2 follow the full-or-quarterly pattern. P5,
@@ -163,83 +163,83 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_NursingRehabilitation_P3a(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202062", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202062", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3b(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202063", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202063", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3c(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202064", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202064", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3d(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202065", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202065", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3e(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202066", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202066", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3f(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202067", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202067", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3g(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202068", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202068", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3h(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202069", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202069", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3i(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202070", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202070", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3j(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202071", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202071", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3k(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202072", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202072", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_Devices_P4a(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202082", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202082", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4b(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202083", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202083", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4c(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202084", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202084", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4d(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202085", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202085", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4e(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202086", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202086", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -248,65 +248,65 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_HospitalStay_P5(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202092", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202092", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_EmergencyVisit_P6(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202093", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202093", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_PhysicianVisit_P7(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202094", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202094", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_PhysicianOrders_P8(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202095", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202095", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_AbnormalLab_P9(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202096", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202096", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_DischargePotential_Q1a(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202103", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202103", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_DischargePotential_Q1b(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202104", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202104", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_DischargePotential_Q1c(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202105", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_OverallChange_Q2(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
-            return new cStateResult("FK202111", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202111", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_ParticipationAssessment_R1a(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202203", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_ParticipationAssessment_R1b(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202204", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_ParticipationAssessment_R1c(eModuleID AppID)
         {
             if (!this.IsFAAssessment(AppID)) return null;
-            return new cStateResult("FK202205", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202205", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private IStateResult Check_Signature_R2b(int occurrenceNumber, IFieldEdit R2b)
         {
-            return new cStateResult("FK202303", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202303", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -349,14 +349,14 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_DischargeFacilityLevelCare_R3a(eModuleID AppID)
         {
             if (!this.IsDischarge(AppID)) return null;
-            return new cStateResult("FK202221", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+            return new cStateResult("FK202221", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_InstitutionTo_R3b(eModuleID AppID, IFieldEdit R3a)
         {
             if (!this.IsDischarge(AppID)) return null;
-            eFieldEnabled R3bEnabled = eFieldEnabled.Enabled;
-            eFieldStatus R3bStatus = eFieldStatus.Disabled;
+            eFieldEnabled R3bEnabled = eFieldEnabled.Enable;
+            eFieldStatus R3bStatus = eFieldStatus.None;
             bool R3bRecode = false;
             // The R3a value is read as an integer through ParseInteger before it is compared with
             // the code lists below.
@@ -366,12 +366,12 @@ namespace LORLANIX.EditsRules
             // entry).
             if (r3avalue == 8 || r3avalue == 9)
             {
-                R3bStatus = eFieldStatus.NA;
+                R3bStatus = eFieldStatus.None;
             }
             else if (r3avalue == 10 || r3avalue == 11)
             {
-                R3bEnabled = eFieldEnabled.Recode;
-                R3bStatus = eFieldStatus.NA;
+                R3bEnabled = eFieldEnabled.Enable;
+                R3bStatus = eFieldStatus.None;
                 R3bRecode = true;
             }
             // Whichever branch runs, the result always targets FK202222, occurrence 1. Only the
@@ -385,7 +385,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult CCRS_DischargeDate_R4(eModuleID AppID)
         {
             if (!this.IsDischarge(AppID)) return null;
-            return new cStateResult("FK202223", 1, eFieldEnabled.Enabled, eFieldStatus.NotSkipped, false);
+            return new cStateResult("FK202223", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_Covid19_R3c(eModuleID AppID, IFieldEdit r4)
@@ -397,11 +397,11 @@ namespace LORLANIX.EditsRules
             // valid discharge date is entered.
             if (cCommonMethods.IsDate(r4.ValidateValue) && cCommonMethods.DateDiffCompare("2020/10/01", r4.ValidateValue) >= 0)
             {
-                return new cStateResult("FK202224", 1, eFieldEnabled.Enabled, eFieldStatus.Disabled, false);
+                return new cStateResult("FK202224", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK202224", 1, eFieldEnabled.Enabled, eFieldStatus.NA, false);
+                return new cStateResult("FK202224", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -416,7 +416,7 @@ namespace LORLANIX.EditsRules
         {
             // SkipEnabled is the starting state, so a row with nothing entered in any column can
             // be skipped.
-            eFieldStatus fieldStatus = eFieldStatus.SkipEnabled;
+            eFieldStatus fieldStatus = eFieldStatus.None;
             if (occurrenceNumber > 0)
             {
                 // Lengths are summed after Trim, so whitespace-only entries count as blank. For
@@ -428,14 +428,14 @@ namespace LORLANIX.EditsRules
                      U5[occurrenceNumber - 1].ValidateValue.Trim().Length +
                      U6[occurrenceNumber - 1].ValidateValue.Trim().Length) > 0)
                 {
-                    fieldStatus = eFieldStatus.Disabled;
+                    fieldStatus = eFieldStatus.None;
                 }
             }
             else
             {
                 foreach (IFieldEdit f in U6)
                 {
-                    fieldStatus = eFieldStatus.SkipEnabled;
+                    fieldStatus = eFieldStatus.None;
                     if ((U1[occurrenceNumber - 1].ValidateValue.Trim().Length + 
                          U2[occurrenceNumber - 1].ValidateValue.Trim().Length + 
                          U3[occurrenceNumber - 1].ValidateValue.Trim().Length + 
@@ -443,11 +443,11 @@ namespace LORLANIX.EditsRules
                          U5[occurrenceNumber - 1].ValidateValue.Trim().Length + 
                          U6[occurrenceNumber - 1].ValidateValue.Trim().Length) > 0)
                     {
-                        fieldStatus = eFieldStatus.Disabled;
+                        fieldStatus = eFieldStatus.None;
                     }
                 }
             }
-            return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Enabled, fieldStatus, false);
+            return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Enable, fieldStatus, false);
         }
 
         /// <summary>

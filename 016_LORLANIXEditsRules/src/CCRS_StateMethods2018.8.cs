@@ -58,14 +58,14 @@ public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
         if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) { return; }
         // NA unless the matching frequency (U3) is exactly "PRN". The comparison is ordinal and
         // case-sensitive, so "prn" or " PRN" leaves the status NA.
-        LORLANIX.ClassInterfaces.eFieldStatus FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.NA;
+        LORLANIX.ClassInterfaces.eFieldStatus FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.None;
         if (occurrenceNumber > 0)
         {
             // Occurrence numbers are 1-based, so occurrence N reads U3 at index N-1. A number
             // larger than U3's count throws ArgumentOutOfRangeException.
             if (U3[occurrenceNumber - 1].ValidateValue == "PRN")
             {
-                FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.ReviewFlag;
+                FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.None;
             }
             // The dose-count field is always disabled, and only its status varies. PRN frequency
             // gives ReviewFlag and anything else gives NA.
@@ -81,13 +81,13 @@ public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
         {
             // Reset for every occurrence so a PRN flag from an earlier entry does not carry over
             // to the next one.
-            FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.NA;
+            FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.None;
             // Each U5 entry's occurrence is matched to the U3 entry at the same 1-based position.
             // U3 therefore needs at least as many entries as the highest occurrence in U5, or the
             // indexer throws.
             if (U3[f.OccurrenceNumber - 1].ValidateValue == "PRN")
             {
-                FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.ReviewFlag;
+                FieldStatus = LORLANIX.ClassInterfaces.eFieldStatus.None;
             }
             stateResults.Include(new cStateResult(
                 "FK202407",
@@ -129,8 +129,8 @@ public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
         return new cStateResult(
             "FK200014",
             1,
-            LORLANIX.ClassInterfaces.eFieldEnabled.NotApplicable,
-            LORLANIX.ClassInterfaces.eFieldStatus.Suppress,
+            LORLANIX.ClassInterfaces.eFieldEnabled.Disable,
+            LORLANIX.ClassInterfaces.eFieldStatus.None,
             false);
     }
     #endregion
@@ -141,8 +141,8 @@ public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
         return new cStateResult(
             "FK200102",
             1,
-            LORLANIX.ClassInterfaces.eFieldEnabled.NotApplicable,
-            LORLANIX.ClassInterfaces.eFieldStatus.Suppress,
+            LORLANIX.ClassInterfaces.eFieldEnabled.Disable,
+            LORLANIX.ClassInterfaces.eFieldStatus.None,
             false);
     }
     #endregion
@@ -153,8 +153,8 @@ public partial class CCRS_StateMethods2018 : CCRS_StateMethodsBase
         return new cStateResult(
             "FK200153",
             1,
-            LORLANIX.ClassInterfaces.eFieldEnabled.NotApplicable,
-            LORLANIX.ClassInterfaces.eFieldStatus.Suppress,
+            LORLANIX.ClassInterfaces.eFieldEnabled.Disable,
+            LORLANIX.ClassInterfaces.eFieldStatus.None,
             false);
     }
     #endregion

@@ -16,28 +16,28 @@ namespace LORLANIX.EditsRules
 		// Helper function that sets the field's status based on the AA7 value
 		private IStateResult SetFieldStatusByAA7(string fieldKey, string AA7)
 		{
-			eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+			eFieldStatus preferredStatus = eFieldStatus.None;
 
 			if (AA7 == "1")
-				preferredStatus = eFieldStatus.Complete;
+				preferredStatus = eFieldStatus.None;
 
-			return new cStateResult(fieldKey, 1, eFieldEnabled.Enabled, preferredStatus, false);
+			return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, preferredStatus, false);
 		}
 
 		// Helper function that sets the field's status based on the AA7 value and gets the reffield value
 		private IStateResult SetFieldStatusByAA7ByValue(string fieldKey, string AA7, IFieldEdit refField, string value)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Enabled;
-			eFieldStatus preferredStatus = eFieldStatus.NotDone;
+			eFieldEnabled enabled = eFieldEnabled.Enable;
+			eFieldStatus preferredStatus = eFieldStatus.None;
 
 			if (AA7 == "1")
-				preferredStatus = eFieldStatus.Complete;
+				preferredStatus = eFieldStatus.None;
 
 			if (refField.ValidateValue == value)
 			{
 				// Set the field disabled and valid
-				enabled = eFieldEnabled.Disabled;
-				preferredStatus = eFieldStatus.Abnormal;
+				enabled = eFieldEnabled.Disable;
+				preferredStatus = eFieldStatus.None;
 			}
 
 			return new cStateResult(fieldKey, 1, enabled, preferredStatus, false);
@@ -46,11 +46,11 @@ namespace LORLANIX.EditsRules
 		// Helper function enables a field based on the ref value but does not modify the status
 		private IStateResult SetFieldEnableByValue(string fieldKey, IFieldEdit refField, string value, eFieldStatus status)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Enabled;
+			eFieldEnabled enabled = eFieldEnabled.Enable;
 			if (refField.ValidateValue == value)
 			{
 				// Set the field disabled
-				enabled = eFieldEnabled.Disabled;
+				enabled = eFieldEnabled.Disable;
 			}
 
 			return new cStateResult(fieldKey, 1, enabled, status, false);
@@ -61,13 +61,13 @@ namespace LORLANIX.EditsRules
 
 		public override IStateResult CCRS_RegionID()
 		{  // Disable
-			return new cStateResult("FK200103", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false);
+			return new cStateResult("FK200103", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 		}
 
 
 		public override IStateResult CCRS_HospitalID()
 		{  // Disable
-			return new cStateResult("FK200104", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false);
+			return new cStateResult("FK200104", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 		}
 
 
@@ -77,11 +77,11 @@ namespace LORLANIX.EditsRules
 			// disabled, otherwise enabled. It starts Locked in both cases.
 			if (module.GetFieldElement("FK203504").SystemValue == "27089") // Is a rehab facility 
 			{
-				return new cStateResult("FK200140", 1, eFieldEnabled.Disabled, eFieldStatus.Locked, false);
+				return new cStateResult("FK200140", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 			}
 			else
 			{
-				return new cStateResult("FK200140", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false); 
+				return new cStateResult("FK200140", 1, eFieldEnabled.Enable, eFieldStatus.None, false); 
 			}
 		}
 
@@ -89,7 +89,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_AssessmentReferenceDate_A3(eModuleID AppID)
 		{
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200208", 1, eFieldEnabled.Enabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200208", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			else
 				return null;
 		}
@@ -98,7 +98,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_ElementEffectiveDate_Z12(eModuleID AppID)
 		{
 			if(IsUpdate(AppID))
-				return new cStateResult("FK200506", 1, eFieldEnabled.Enabled, eFieldStatus.Locked, false);
+				return new cStateResult("FK200506", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			else
 				return null;
 		}
@@ -109,9 +109,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_URI_AA1(eModuleID AppID, IFieldEdit IsFileCreate)
         {
-            eFieldEnabled Enabled = eFieldEnabled.Disabled;
+            eFieldEnabled Enabled = eFieldEnabled.Disable;
 
-			return new cStateResult("FK200110", 1, Enabled, eFieldStatus.Complete, false);
+			return new cStateResult("FK200110", 1, Enabled, eFieldStatus.None, false);
         }
 
 
@@ -123,22 +123,22 @@ namespace LORLANIX.EditsRules
 			}
 			else
 			{
-				return new cStateResult("FK200120", 1, eFieldEnabled.Disabled, eFieldStatus.Abnormal, false);	//normally disabled unless a re-entry element
+				return new cStateResult("FK200120", 1, eFieldEnabled.Disable, eFieldStatus.None, false);	//normally disabled unless a re-entry element
 			}
 		}
 
 
 		public override IStateResult CCRS_BirthDate_AA3a(eModuleID AppID, string AA7)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Disabled;
-			eFieldStatus status = eFieldStatus.Complete;
+			eFieldEnabled enabled = eFieldEnabled.Disable;
+			eFieldStatus status = eFieldStatus.None;
 
 			// AA7 is compared as a string here, so it must not be null: ToString on null throws
 			// before the comparison runs. The status stays Complete whether or not the field is
 			// enabled.
 			if (IsAdmissionReEntry(AppID) && AA7.ToString() == "1")
 			{
-				enabled = eFieldEnabled.Enabled;
+				enabled = eFieldEnabled.Enable;
 			}
 			
 			return new cStateResult("FK200121", 1, enabled, status, false);
@@ -147,15 +147,15 @@ namespace LORLANIX.EditsRules
 
 		public override IStateResult CCRS_BirthDateEstimated_AA3b(eModuleID AppID, string AA7)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Disabled;
+			eFieldEnabled enabled = eFieldEnabled.Disable;
 			// If AA7 isn't "1" or the type isn't admission or re-entry, the field is disabled and
 			// Abnormal. Only that combination enables it and starts it Complete.
-			eFieldStatus status = eFieldStatus.Abnormal;
+			eFieldStatus status = eFieldStatus.None;
 
 			if (IsAdmissionReEntry(AppID) && AA7 == "1")
 			{
-				enabled = eFieldEnabled.Enabled;
-				status = eFieldStatus.Complete;
+				enabled = eFieldEnabled.Enable;
+				status = eFieldStatus.None;
 			}
 
 			return new cStateResult("FK200122", 1, enabled, status , false );
@@ -164,13 +164,13 @@ namespace LORLANIX.EditsRules
 
 		public override IStateResult CCRS_AboriginalIdentity_AA4a(eModuleID AppID)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Disabled;
-			eFieldStatus status = eFieldStatus.NotDone;
+			eFieldEnabled enabled = eFieldEnabled.Disable;
+			eFieldStatus status = eFieldStatus.None;
 			// Re-entry/FA/QA
 			if (IsAdmissionReEntry(AppID) || IsFAAssessment(AppID) || IsQAAssessment(AppID))
 			{
-				enabled = eFieldEnabled.Enabled;
-				status = eFieldStatus.Abnormal;
+				enabled = eFieldEnabled.Enable;
+				status = eFieldStatus.None;
 			}
  
 			return new cStateResult("FK200123", 1, enabled, status, false);
@@ -179,13 +179,13 @@ namespace LORLANIX.EditsRules
 
 		public override IStateResult CCRS_AboriginalIdentity_AA4b(eModuleID AppID)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Disabled;
-			eFieldStatus status = eFieldStatus.NotDone;
+			eFieldEnabled enabled = eFieldEnabled.Disable;
+			eFieldStatus status = eFieldStatus.None;
 			// Re-entry/FA/QA
 			if (IsAdmissionReEntry(AppID) || IsFAAssessment(AppID) || IsQAAssessment(AppID))
 			{
-				enabled = eFieldEnabled.Enabled;
-				status = eFieldStatus.Abnormal;
+				enabled = eFieldEnabled.Enable;
+				status = eFieldStatus.None;
 			}
  
 			return new cStateResult("FK200124", 1, enabled, status, false);
@@ -194,13 +194,13 @@ namespace LORLANIX.EditsRules
 
 		public override IStateResult CCRS_AboriginalIdentity_AA4c(eModuleID AppID)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Disabled;
-			eFieldStatus status = eFieldStatus.NotDone;
+			eFieldEnabled enabled = eFieldEnabled.Disable;
+			eFieldStatus status = eFieldStatus.None;
 			// Re-entry/FA/QA
 			if (IsAdmissionReEntry(AppID) || IsFAAssessment(AppID) || IsQAAssessment(AppID))
 			{
-				enabled = eFieldEnabled.Enabled;
-				status = eFieldStatus.Abnormal;
+				enabled = eFieldEnabled.Enable;
+				status = eFieldStatus.None;
 			}
  
 			return new cStateResult("FK200125", 1, enabled, status, false);
@@ -215,7 +215,7 @@ namespace LORLANIX.EditsRules
 			}
 			else if (IsUpdate(AppID) || IsFAAssessment(AppID) || IsQAAssessment(AppID))
 			{
-				return new cStateResult("FK200130", 1, eFieldEnabled.Disabled, eFieldStatus.Abnormal, false);	//normally disabled unless a re-entry element
+				return new cStateResult("FK200130", 1, eFieldEnabled.Disable, eFieldStatus.None, false);	//normally disabled unless a re-entry element
 			}
 			else
 			{
@@ -231,28 +231,28 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override IStateResult CCRS_HCNVersion(eModuleID AppID, IFieldEdit hcnProvince)
 		{
-			eFieldEnabled enabled = eFieldEnabled.Disabled;
+			eFieldEnabled enabled = eFieldEnabled.Disable;
 
 			if (hcnProvince.ValidateValue == "ON")
 			{
 				if (IsAdmissionReEntry(AppID) || IsUpdate(AppID))
 				{
-					enabled = eFieldEnabled.Enabled;
+					enabled = eFieldEnabled.Enable;
 				}
 				else
 				{
-					enabled = eFieldEnabled.Disabled;
+					enabled = eFieldEnabled.Disable;
 				}
 			}
 			else
 			{
-				enabled = eFieldEnabled.Disabled;
+				enabled = eFieldEnabled.Disable;
 			}
 			
 			// Element 0501 40
 			if (IsAdmissionReEntry(AppID) || IsUpdate(AppID))
 			{
-				return new cStateResult("FK200131", 1, enabled, eFieldStatus.Abnormal, false);
+				return new cStateResult("FK200131", 1, enabled, eFieldStatus.None, false);
 			}
 			else
 			{
@@ -273,7 +273,7 @@ namespace LORLANIX.EditsRules
 			}
 			else if (IsUpdate(AppID) || IsFAAssessment(AppID) || IsQAAssessment(AppID) || IsDischarge(AppID))
 			{
-				return new cStateResult("FK200132", 1, eFieldEnabled.Disabled, eFieldStatus.Abnormal, false);	//normally disabled unless a re-entry element
+				return new cStateResult("FK200132", 1, eFieldEnabled.Disable, eFieldStatus.None, false);	//normally disabled unless a re-entry element
 			}
 			else
 			{
@@ -286,7 +286,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_AssessmentType_AA7(eModuleID AppID)
 		{
 			if(IsAdmissionReEntry(AppID))
-				return new cStateResult("FK200150", 1, eFieldEnabled.Disabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200150", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 			else
 				return null;
 		}
@@ -299,9 +299,9 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_AssessmentType_AA8(eModuleID AppID)
 		{
 			if (IsFAAssessment(AppID))
-				return new cStateResult("FK200151", 1, eFieldEnabled.Disabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200151", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 			else if (IsQAAssessment(AppID))
-				return new cStateResult("FK200158", 1, eFieldEnabled.Disabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200158", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 			else
 				return null;
 		}
@@ -309,13 +309,13 @@ namespace LORLANIX.EditsRules
 
 		public override IStateResult CCRS_AssessmentType_AA9()
 		{
-			return new cStateResult("FK200152", 1, eFieldEnabled.Disabled, eFieldStatus.Complete, false);
+			return new cStateResult("FK200152", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 		}
 
 
 		public override IStateResult CCRS_SubmissionType_Y3()
 		{
-			return new cStateResult("FK200153", 1, eFieldEnabled.Disabled, eFieldStatus.Complete, false);
+			return new cStateResult("FK200153", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 		}
 
 
@@ -327,15 +327,15 @@ namespace LORLANIX.EditsRules
 		{
 			if (IsAdmissionReEntry(AppID) )
 			{
-				return new cStateResult("FK200210", 1, eFieldEnabled.Enabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200210", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			}
 			else if (IsFAAssessment(AppID) )
 			{
-				return new cStateResult("FK200210", 1, eFieldEnabled.Enabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200210", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			}
 			else if (IsQAAssessment(AppID))
 			{
-				return new cStateResult("FK200210", 1, eFieldEnabled.Enabled, eFieldStatus.NotDone, false);
+				return new cStateResult("FK200210", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			}
 			else
 			{
@@ -346,7 +346,7 @@ namespace LORLANIX.EditsRules
 		
 		public override IStateResult CCRS_ChartNumber_A6a()
 		{
-			return new cStateResult("FK200211", 1, eFieldEnabled.Disabled, eFieldStatus.Complete, false);
+			return new cStateResult("FK200211", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 		}
 
 
@@ -358,11 +358,11 @@ namespace LORLANIX.EditsRules
 		{
 			if(IsAdmissionReEntry(AppID))
 			{
-				return new cStateResult("FK200212", 1, eFieldEnabled.Enabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200212", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			}
 			else
 			{
-				return new cStateResult("FK200212", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false);
+				return new cStateResult("FK200212", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
 			}
 		}
 
@@ -377,11 +377,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/67
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200222", A7k, "1", preferredStatus);
 			}
@@ -397,11 +397,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/68
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200223", A7k, "1", preferredStatus);
 			}
@@ -417,11 +417,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/69
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200224", A7k, "1", preferredStatus);
 			}
@@ -437,11 +437,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/70
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200225", A7k, "1", preferredStatus);
 			}
@@ -457,11 +457,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/71
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200226", A7k, "1", preferredStatus);
 			}
@@ -477,11 +477,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/72
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200227", A7k, "1", preferredStatus);
 			}
@@ -497,11 +497,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/73
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200228", A7k, "1", preferredStatus);
 			}
@@ -517,11 +517,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/74
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200229", A7k, "1", preferredStatus);
 			}
@@ -537,11 +537,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/75
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200230", A7k, "1", preferredStatus);
 			}
@@ -557,11 +557,11 @@ namespace LORLANIX.EditsRules
 			// element 0501/76
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
 				return DisableFieldByValue("FK200231", A7k, "1", preferredStatus);
 			}
@@ -580,13 +580,13 @@ namespace LORLANIX.EditsRules
 		{
 			if((IsAdmissionReEntry(AppID) || IsFAAssessment(AppID)))
 			{
-				eFieldStatus preferredStatus = eFieldStatus.Abnormal;
+				eFieldStatus preferredStatus = eFieldStatus.None;
 				
 				if(IsFAAssessment(AppID))
 				{
-					preferredStatus = eFieldStatus.Complete;
+					preferredStatus = eFieldStatus.None;
 				}
-				return new cStateResult("FK200232", 1, eFieldEnabled.Enabled, preferredStatus, false);
+				return new cStateResult("FK200232", 1, eFieldEnabled.Enable, preferredStatus, false);
 			}
 			else
 			{
@@ -602,7 +602,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if (IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200242", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200242", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -611,7 +611,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200243", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200243", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -620,7 +620,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200244", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200244", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -629,7 +629,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200245", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); ;
+				return new cStateResult("FK200245", 1, eFieldEnabled.Disable, eFieldStatus.None, false); ;
 			return null;
 		}
 
@@ -638,7 +638,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200246", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200246", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -647,7 +647,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200247", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200247", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -656,7 +656,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200248", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200248", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -665,7 +665,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200249", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200249", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -674,7 +674,7 @@ namespace LORLANIX.EditsRules
 		{
 			// FA and QA 
 			if(IsFAAssessment(AppID) || IsQAAssessment(AppID))
-				return new cStateResult("FK200250", 1, eFieldEnabled.Disabled, eFieldStatus.NotDone, false); 
+				return new cStateResult("FK200250", 1, eFieldEnabled.Disable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -682,7 +682,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_DecisionMakerForPersonalCare_A11a(eModuleID AppID)
 		{
 			if(IsAdmissionReEntry(AppID) || IsFAAssessment(AppID))
-				return new cStateResult("FK200252", 1, eFieldEnabled.Enabled, eFieldStatus.Abnormal, false); 
+				return new cStateResult("FK200252", 1, eFieldEnabled.Enable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -690,7 +690,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_DecisionMakerForProperty_A11b(eModuleID AppID)
 		{
 			if(IsAdmissionReEntry(AppID) || IsFAAssessment(AppID))
-				return new cStateResult("FK200253", 1, eFieldEnabled.Enabled, eFieldStatus.Abnormal, false); 
+				return new cStateResult("FK200253", 1, eFieldEnabled.Enable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -698,7 +698,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_AdvanceDirectivesResuscitating_A12a(eModuleID AppID)
 		{
 			if(IsAdmissionReEntry(AppID) || IsFAAssessment(AppID))
-				return new cStateResult("FK200255", 1, eFieldEnabled.Enabled, eFieldStatus.Abnormal, false); 
+				return new cStateResult("FK200255", 1, eFieldEnabled.Enable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -706,7 +706,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_AdvanceDirectivesHospitalizing_A12b(eModuleID AppID)
 		{
 			if(IsAdmissionReEntry(AppID) || IsFAAssessment(AppID))
-				return new cStateResult("FK200256", 1, eFieldEnabled.Enabled, eFieldStatus.Abnormal, false); 
+				return new cStateResult("FK200256", 1, eFieldEnabled.Enable, eFieldStatus.None, false); 
 			return null;
 		}
 
@@ -716,7 +716,7 @@ namespace LORLANIX.EditsRules
 			if (module.GetFieldElement("FK203504").SystemValue == "27089") // Is a rehab facility 
 			{
 
-                eFieldEnabled enabled = eFieldEnabled.Disabled;
+                eFieldEnabled enabled = eFieldEnabled.Disable;
 
                 // For a rehab facility, the admission date is editable only when the submission
                 // check's first cell parses to 1 or less. No rows, or a null DataSet, keeps the
@@ -730,24 +730,24 @@ namespace LORLANIX.EditsRules
                     // locks the date against editing.
                     if (ds != null && ds.Tables[0].Rows.Count > 0 && cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][0].ToString()) <= 1)
                     {
-                        enabled = eFieldEnabled.Enabled;
+                        enabled = eFieldEnabled.Enable;
                     }
                 }
-                return new cStateResult("FK200302", 1, enabled, eFieldStatus.Locked, false);
+                return new cStateResult("FK200302", 1, enabled, eFieldStatus.None, false);
 
             }
 			else
 			{
-				eFieldEnabled enabled = eFieldEnabled.Disabled;
+				eFieldEnabled enabled = eFieldEnabled.Disable;
 
                 // For a non-rehab facility, the date follows the assessment type alone. Only
                 // admission or re-entry enables it. Both branches return status Locked.
                 if (IsAdmissionReEntry(module.ModuleElement.ModuleID))
                 {
-                    enabled = eFieldEnabled.Enabled;
+                    enabled = eFieldEnabled.Enable;
                 }
 
-                return new cStateResult("FK200302", 1, enabled, eFieldStatus.Locked, false);
+                return new cStateResult("FK200302", 1, enabled, eFieldStatus.None, false);
 
 			}
 		}
@@ -756,7 +756,7 @@ namespace LORLANIX.EditsRules
 		public override IStateResult CCRS_AdmissionFacilityLevelCare_AB2a(eModuleID AppID)
 		{
 			if(IsAdmissionReEntry(AppID))
-				return new cStateResult("FK200303", 1, eFieldEnabled.Enabled, eFieldStatus.Complete, false);
+				return new cStateResult("FK200303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			return null;
 		}
         
@@ -770,8 +770,8 @@ namespace LORLANIX.EditsRules
 			if (IsAdmissionReEntry(AppID))
 			{
 				// disable if the value is 'Other'
-				eFieldEnabled enabled = eFieldEnabled.Enabled;
-				eFieldStatus status = eFieldStatus.NotDone;
+				eFieldEnabled enabled = eFieldEnabled.Enable;
+				eFieldStatus status = eFieldStatus.None;
 				bool returnFinalResult = false;
 
 				// AB2a is parsed from its validated text. A value of 10 disables this field and
@@ -783,14 +783,14 @@ namespace LORLANIX.EditsRules
 
 				if (AB2aValue == 10)
 				{
-					enabled = eFieldEnabled.Disabled;
+					enabled = eFieldEnabled.Disable;
 					returnFinalResult = true;	// User unable to change the disabled field, make sure it passes
 				}
 				else if (AB2aValue >= 1 
 					&& AB2aValue <= 7)
 				{
 					// This should only be hit once the saving of given a valid Admission facility level of care type.
-					status = eFieldStatus.Complete;
+					status = eFieldStatus.None;
 				}
 
 				return new cStateResult("FK200304", 1,enabled, status, returnFinalResult);
@@ -823,7 +823,7 @@ namespace LORLANIX.EditsRules
 		{
 			if (IsAdmissionReEntry(AppID))
 			{
-				return new cStateResult("FK200312", 1, eFieldEnabled.Enabled, eFieldStatus.Abnormal, false);
+				return new cStateResult("FK200312", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 			}
 			return null;
 		}

@@ -122,11 +122,11 @@ namespace LORLANIX.EditsRules
         {
             // Start from the enabled state and switch both values together only when the trigger
             // matches. That keeps the enabled flag and the status consistent.
-            eFieldEnabled enabled = eFieldEnabled.enabled;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
             eFieldStatus status = enableStatus;
             if (AB10a.ValidateValue == "Y")
             {
-                enabled = eFieldEnabled.disabled;
+                enabled = eFieldEnabled.Disable;
                 status = disableStatus;
             }
             else
@@ -146,11 +146,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected virtual IStateResult DisableFieldByB1(string fieldKey, IFieldEdit B1, eFieldStatus enableStatus, eFieldStatus disableStatus, bool clearValue = true)
         {
-            eFieldEnabled enabled = eFieldEnabled.enabled;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
             eFieldStatus status = enableStatus;
             if (B1.ValidateValue == "1")
             {
-                enabled = eFieldEnabled.disabled;
+                enabled = eFieldEnabled.Disable;
                 status = disableStatus;
             }
             else
@@ -168,15 +168,15 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected virtual IStateResult DisableFieldByB1_Other(string fieldKey, IFieldEdit B1, IFieldEdit refField, string value, eFieldStatus enableStatus, eFieldStatus disableStatus, bool clearValue)
         {
-            eFieldEnabled enabled = eFieldEnabled.enabled;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
             eFieldStatus status = enableStatus;
             if (B1.ValidateValue == "1")
             {
-                enabled = eFieldEnabled.disabled;
+                enabled = eFieldEnabled.Disable;
                 // When B1 is the trigger, the caller's disableStatus is ignored and the status is
                 // always ResidentVerified. The value is always cleared, whatever clearValue was
                 // passed.
-                status = eFieldStatus.ResidentVerified;
+                status = eFieldStatus.None;
                 clearValue = true;
             }
             else if (refField.ValidateValue == value)
@@ -186,7 +186,7 @@ namespace LORLANIX.EditsRules
                 // as given, so the caller decides whether the value is wiped. If neither trigger
                 // matches, the field stays enabled and clearValue is also passed through
                 // unchanged.
-                enabled = eFieldEnabled.disabled;
+                enabled = eFieldEnabled.Disable;
                 status = disableStatus;
             }
             return new cStateResult(fieldKey, 1, enabled, status, clearValue);
@@ -198,13 +198,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected virtual IStateResult DisableFieldByO1(string fieldKey, IFieldEdit O1, eFieldStatus enableStatus, eFieldStatus disableStatus)
         {
-            eFieldEnabled enabled = eFieldEnabled.enabled;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
             eFieldStatus status = enableStatus;
             // The equality test runs first and then Length is read, so ValidateValue must not be
             // null when this is called.
             if (O1.ValidateValue == "0" || O1.ValidateValue.Length == 0)
             {
-                enabled = eFieldEnabled.disabled;
+                enabled = eFieldEnabled.Disable;
                 status = disableStatus;
             }
             // This helper never clears the dependent value, whether the field is enabled or

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Writes a fixed link code on every run, replacing any earlier value.
-            Module.Fields["FK40004"].FieldElements[1][eFieldValueKey.VALUE_KEY] = "7014";
+            Module.Fields["FK40004"].FieldElements[1][eFieldValueKey.System] = "7014";
         }
     }
 
@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
         {
             // Copies the chart number text into the hidden field on every run, so the two stay
             // equal.
-            Module.Fields["FK40005"].FieldElements[1][eFieldValueKey.VALUE_KEY] = Module.Fields["FK40121"].FieldElements[1][eFieldValueKey.TEXT];
+            Module.Fields["FK40005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK40121"].FieldElements[1][eFieldValueKey.Display];
         }
     }
 
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Clears the care type whenever this runs.
-            Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.CARE_TYPE] = "";
+            Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System] = "";
         }
     }
 
@@ -50,7 +50,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // The fiscal year is derived from the surgery date text.
-            Module.ModuleElement.RecordElement.FiscalYear = cCommonMethods.GetFiscalYear(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.TEXT]);
+            Module.ModuleElement.RecordElement.FiscalYear = cCommonMethods.GetFiscalYear(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Display]);
         }
     }
 
@@ -71,20 +71,20 @@ namespace LORLANIX.EditsRules
             this.Module.ModuleElement.RecordElement.SearchDate = DateTime.Now;
 
             // encounter date
-            if (cCommonMethods.IsDate(Module.Fields["FK40020"].FieldElements[1][eFieldValueKey.TEXT]))
+            if (cCommonMethods.IsDate(Module.Fields["FK40020"].FieldElements[1][eFieldValueKey.Display]))
             {
                 // Stored text and parsed value are set together so they always refer to the same
                 // date.
-                this.Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK40020"].FieldElements[1][eFieldValueKey.TEXT];
-                this.Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK40020"].FieldElements[1][eFieldValueKey.TEXT]);
+                this.Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK40020"].FieldElements[1][eFieldValueKey.Display];
+                this.Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK40020"].FieldElements[1][eFieldValueKey.Display]);
             }
 
             // surgery date overrides the encounter date
-            if (cCommonMethods.IsDate(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.TEXT]))
+            if (cCommonMethods.IsDate(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Display]))
             {
                 // Checked last so a valid surgery date wins over the encounter date and today.
-                this.Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.TEXT];
-                this.Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.TEXT]);
+                this.Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Display];
+                this.Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Display]);
             }
         }
     }
@@ -106,7 +106,7 @@ namespace LORLANIX.EditsRules
             if (verifyLevel == eVerifyLevel.FinalEntry || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.UserNotSaved)))
             {
                 // Takes the surgery date of the given occurrence, not always occurrence 1.
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK40122"].FieldElements[occurrenceNumber][eFieldValueKey.VALUE_KEY], "");
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK40122"].FieldElements[occurrenceNumber][eFieldValueKey.System], "");
             }
         }
     }
@@ -118,19 +118,19 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // surgery date
-            if (cCommonMethods.IsDate(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.VALUE_KEY]))
+            if (cCommonMethods.IsDate(Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.System]))
             {
                 // Copied only when the surgery value is a date, leaving the field as it was
                 // otherwise.
-                Module.Fields["FK40022"].FieldElements[1][eFieldValueKey.VALUE_KEY] = Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.VALUE_KEY];
+                Module.Fields["FK40022"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK40122"].FieldElements[1][eFieldValueKey.System];
             }
 
             // provincial case ID (need institution code first)
-            if (Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.OTHER].Length > 0)
+            if (Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System].Length > 0)
             {
                 // For example, an OTHER value of "123" gives "123: CJRR-H ", with the trailing
                 // space kept.
-                Module.Fields["FK40023"].FieldElements[1][eFieldValueKey.VALUE_KEY] = Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.OTHER] + ": CJRR-H ";
+                Module.Fields["FK40023"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System] + ": CJRR-H ";
             }
         }
     }
@@ -145,9 +145,9 @@ namespace LORLANIX.EditsRules
             Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "O";
 
             // Returns right away so the later check cannot change the code again.
-            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.TEXT] == "1") { Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "M"; return; }
+            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Display] == "1") { Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "M"; return; }
 
-            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.TEXT] == "2") { Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "F"; return; }
+            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Display] == "2") { Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "F"; return; }
         }
     }
 

@@ -34,15 +34,15 @@ namespace LORLANIX.EditsRules
         public override IStateResult AbstractProfileName(bool isAbstractProfile)
         {
             if (isAbstractProfile)
-                return new cStateResult("FK49996", 1, eFieldEnabled.Required, eFieldStatus.Ignored);
-            return new cStateResult("FK49996", 1, eFieldEnabled.NotAllowed, eFieldStatus.None, true);
+                return new cStateResult("FK49996", 1, eFieldEnabled.Enable, eFieldStatus.None);
+            return new cStateResult("FK49996", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult RegionalLink() { return null; }
 
         public override IStateResult HospitalLink()
         {
-            return new cStateResult("FK40013", 1, eFieldEnabled.NotAllowed, eFieldStatus.None);
+            return new cStateResult("FK40013", 1, eFieldEnabled.Disable, eFieldStatus.None);
         }
 
         public override IStateResult AbstractRecordLink() { return null; }
@@ -59,12 +59,12 @@ namespace LORLANIX.EditsRules
         public override IStateResult AbstractInstitutionNumber(bool isAbstractProfile, IFieldEdit abstractRecordLink, IFieldEdit isFileCreate)
         {
             if (isAbstractProfile)
-                return new cStateResult("FK40017", 1, eFieldEnabled.NotAllowed, eFieldStatus.None, true);
+                return new cStateResult("FK40017", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             // The file-create check is case-insensitive here, so "y" also disables this field.
             // Most other file-create checks in this class compare with "Y" exactly.
             if (abstractRecordLink.ValidateValue.Length > 0 || isFileCreate.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK40017", 1, eFieldEnabled.NotAllowed, eFieldStatus.None);
-            return new cStateResult("FK40017", 1, eFieldEnabled.Required, eFieldStatus.None);
+                return new cStateResult("FK40017", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40017", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult AbstractAdmissionDate() { return null; }
@@ -90,8 +90,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult ProviderNumber(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40106", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40106", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40106", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40106", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult SurgeonID() { return null; }
@@ -103,8 +103,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult PatientFirstName(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40110", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40110", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40110", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40110", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult PatientMiddleName() { return null; }
@@ -112,8 +112,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult PatientLastName(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40112", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40112", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40112", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40112", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult PatientMaidenName() { return null; }
@@ -121,8 +121,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult HealthCardAuthorityCode(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40114", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40114", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40114", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40114", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -133,10 +133,10 @@ namespace LORLANIX.EditsRules
         public override IStateResult HealthCardNumber(IFieldEdit healthCardAuthorityCode, IFieldEdit isFileCreate)
         {
             if (healthCardAuthorityCode.ValidateValue == "N/A")
-                return new cStateResult("FK40115", 1, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+                return new cStateResult("FK40115", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40115", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40115", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40115", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40115", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -146,22 +146,22 @@ namespace LORLANIX.EditsRules
         public override IStateResult HealthCardVersion(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40116", 1, eFieldEnabled.NotAllowed, eFieldStatus.Blank);
-            return new cStateResult("FK40116", 1, eFieldEnabled.Required, eFieldStatus.Blank);
+                return new cStateResult("FK40116", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40116", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult PatientBirthDate(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40117", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40117", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40117", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40117", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult PatientGender(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
-                return new cStateResult("FK40118", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40118", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40118", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40118", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult PatientPostalCode()
         {
-            return new cStateResult("FK40119", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+            return new cStateResult("FK40119", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -180,10 +180,10 @@ namespace LORLANIX.EditsRules
         public override IStateResult HospitalInstitutionNumber(bool isAbstractProfile, IFieldEdit isFileCreate)
         {
             if (isAbstractProfile)
-                return new cStateResult("FK40120", 1, eFieldEnabled.NotAllowed, eFieldStatus.None, true);
+                return new cStateResult("FK40120", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             if (isFileCreate.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK40120", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
-            return new cStateResult("FK40120", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40120", 1, eFieldEnabled.Disable, eFieldStatus.None);
+            return new cStateResult("FK40120", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -193,8 +193,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult HospitalChartNumber(bool isAbstractProfile)
         {
             if (isAbstractProfile)
-                return new cStateResult("FK40121", 1, eFieldEnabled.NotAllowed, eFieldStatus.None, true);
-            return new cStateResult("FK40121", 1, eFieldEnabled.NotAllowed, eFieldStatus.NotChecked);
+                return new cStateResult("FK40121", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult("FK40121", 1, eFieldEnabled.Disable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -203,18 +203,18 @@ namespace LORLANIX.EditsRules
         public override IStateResult SurgeryDate(bool isAbstractProfile)
         {
             if (isAbstractProfile)
-                return new cStateResult("FK40122", 1, eFieldEnabled.NotAllowed, eFieldStatus.None, true);
-            return new cStateResult("FK40122", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40122", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult("FK40122", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult SideLocation()
         {
-            return new cStateResult("FK40123", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+            return new cStateResult("FK40123", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult TypeReplacement()
         {
-            return new cStateResult("FK40124", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+            return new cStateResult("FK40124", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -224,8 +224,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult TypePrimaryProcedure(IFieldEdit typeReplacement)
         {
             if (typeReplacement.ValidateValue != "1")
-                return new cStateResult("FK40125", 1, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
-            return new cStateResult("FK40125", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40125", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult("FK40125", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -235,8 +235,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult DiagnosisGrouping(IFieldEdit typeReplacement)
         {
             if (typeReplacement.ValidateValue != "1")
-                return new cStateResult("FK40126", 1, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
-            return new cStateResult("FK40126", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40126", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult("FK40126", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -246,8 +246,8 @@ namespace LORLANIX.EditsRules
         public override IStateResult ReasonRevision(IFieldEdit typeReplacement)
         {
             if (typeReplacement.ValidateValue != "2")
-                return new cStateResult("FK40127", 1, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
-            return new cStateResult("FK40127", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK40127", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult("FK40127", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult CoderNumber() { return null; }
@@ -282,13 +282,13 @@ namespace LORLANIX.EditsRules
             // Only the first occurrence is upgraded to NotChecked for procedure types 6, 8 and 9;
             // later occurrences fall through to Required/Blank.
             if (occurrenceNumber == 1 && (typePrimaryProcedure.ValidateValue == "6" || typePrimaryProcedure.ValidateValue == "8" || typePrimaryProcedure.ValidateValue == "9"))
-                return new cStateResult("FK41004", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
             // Type 7 makes the field NotAllowed for every occurrence, including the first.
             if (typePrimaryProcedure.ValidateValue == "7")
-                return new cStateResult("FK41004", occurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+                return new cStateResult("FK41004", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
-            return new cStateResult("FK41004", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.Blank);
+            return new cStateResult("FK41004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -315,9 +315,9 @@ namespace LORLANIX.EditsRules
         {
             // M1 to M6
             if (femoralComponentManufacturer.ValidateValue == "OTH")
-                return new cStateResult("FK41005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -340,9 +340,9 @@ namespace LORLANIX.EditsRules
         {
             // M1 to M6
             if (femoralComponentManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -364,9 +364,9 @@ namespace LORLANIX.EditsRules
         {
             // M1 to M6
             if (femoralComponentManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult FemoralHeadStickerCode() { return null; }
@@ -396,9 +396,9 @@ namespace LORLANIX.EditsRules
             // to Required/Blank.
             if (occurrenceNumber == 1)
                 if (typePrimaryProcedure.ValidateValue == "6" || typePrimaryProcedure.ValidateValue == "7" || typePrimaryProcedure.ValidateValue == "9")
-                    return new cStateResult("FK41104", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                    return new cStateResult("FK41104", 1, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41104", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.Blank);
+            return new cStateResult("FK41104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override void FemoralHeadManufacturerOther(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> femoralHeadManufacturers)
@@ -415,9 +415,9 @@ namespace LORLANIX.EditsRules
         {
             // M1 to M6
             if (femoralHeadManufacturer.ValidateValue == "OTH")
-                return new cStateResult("FK41105", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41105", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41105", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41105", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -435,9 +435,9 @@ namespace LORLANIX.EditsRules
         {
             // M1 to M6
             if (femoralHeadManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41106", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41106", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41106", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41106", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -455,9 +455,9 @@ namespace LORLANIX.EditsRules
         {
             // M1 to M6
             if (femoralHeadManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41107", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41107", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41107", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41107", femoralHeadManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult AcetabularComponentStickerCode() { return null; }
@@ -483,13 +483,13 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (occurrenceNumber == 1 && typePrimaryProcedure.ValidateValue == "6")
-                return new cStateResult("FK41204", 1, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41204", 1, eFieldEnabled.Enable, eFieldStatus.None);
 
             // Types 8 and 9 disable every occurrence, with no occurrence-1 exception.
             if (typePrimaryProcedure.ValidateValue == "8" || typePrimaryProcedure.ValidateValue == "9")
-                return new cStateResult("FK41204", occurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+                return new cStateResult("FK41204", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
-            return new cStateResult("FK41204", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.Blank);
+            return new cStateResult("FK41204", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override void AcetabularComponentManufacturerOther(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> acetabularComponentManufacturers)
@@ -506,9 +506,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (acetabularComponentManufacturer.ValidateValue == "OTH")
-                return new cStateResult("FK41205", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41205", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41205", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41205", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -526,9 +526,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (acetabularComponentManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41206", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41206", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41206", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41206", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -546,9 +546,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (acetabularComponentManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41207", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41207", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41207", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41207", acetabularComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult AcetabularInsertLinerStickerCode() { return null; }
@@ -574,9 +574,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (typePrimaryProcedure.ValidateValue == "7" || typePrimaryProcedure.ValidateValue == "8" || typePrimaryProcedure.ValidateValue == "9")
-                return new cStateResult("FK41304", occurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+                return new cStateResult("FK41304", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
-            return new cStateResult("FK41304", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.Blank);
+            return new cStateResult("FK41304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override void AcetabularInsertLinerManufacturerOther(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> acetabularInsertLinerManufacturers)
@@ -593,9 +593,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (acetabularInsertLinerManufacturer.ValidateValue == "OTH")
-                return new cStateResult("FK41305", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41305", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41305", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41305", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -613,9 +613,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (acetabularInsertLinerManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41306", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41306", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41306", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41306", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -633,9 +633,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (acetabularInsertLinerManufacturer.ValidateValue.Length > 0)
-                return new cStateResult("FK41307", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41307", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41307", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41307", acetabularInsertLinerManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult CementDetailStickerCode() { return null; }
@@ -664,9 +664,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (cementDetailsName.ValidateValue == "OTH")
-                return new cStateResult("FK41405", cementDetailsName.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41405", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41405", cementDetailsName.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41405", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -688,9 +688,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (cementDetailsName.ValidateValue.Length > 0)
-                return new cStateResult("FK41406", cementDetailsName.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41406", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41406", cementDetailsName.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41406", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 
@@ -712,9 +712,9 @@ namespace LORLANIX.EditsRules
         {
             // M1-M6
             if (cementDetailsName.ValidateValue.Length > 0)
-                return new cStateResult("FK41407", cementDetailsName.OccurrenceNumber, eFieldEnabled.Required, eFieldStatus.NotChecked);
+                return new cStateResult("FK41407", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 
-            return new cStateResult("FK41407", cementDetailsName.OccurrenceNumber, eFieldEnabled.NotAllowed, eFieldStatus.Blank, true);
+            return new cStateResult("FK41407", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
     }

@@ -15,11 +15,11 @@ namespace LORLANIX.EditsRules
         {
             // Any other value, empty included, leaves the default of O.
             Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = "O";
-            if (Module.Fields["FK50118"].FieldElements[1][eFieldValueKey.FormattedFixed] == "1")
+            if (Module.Fields["FK50118"].FieldElements[1][eFieldValueKey.Display] == "1")
             {
                 Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = "M";
             }
-            else if (Module.Fields["FK50118"].FieldElements[1][eFieldValueKey.FormattedFixed] == "2")
+            else if (Module.Fields["FK50118"].FieldElements[1][eFieldValueKey.Display] == "2")
             {
                 Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = "F";
             }

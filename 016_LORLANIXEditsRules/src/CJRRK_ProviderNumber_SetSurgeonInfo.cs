@@ -28,10 +28,10 @@ namespace LORLANIX.EditsRules
                 IField surgeonFirstNameField = Module.Fields["FK50108"];
                 // The provider number holds the provider RecordID, and every lookup below reads
                 // occurrence 1 whatever occurrence triggered the rule.
-                long recordID = cCommonMethods.ParseLong(providerNumberField.FieldElements[1][eFieldValueKey.KeyValue]);
-                surgeonIDField.FieldElements[1][eFieldValueKey.KeyValue] = GetProviderElement(recordID, "CJRRSurgeonID");
-                surgeonLastNameField.FieldElements[1][eFieldValueKey.KeyValue] = GetProviderElement(recordID, "ProvdrSurName");
-                surgeonFirstNameField.FieldElements[1][eFieldValueKey.KeyValue] = GetProviderElement(recordID, "ProvdrFirstName");
+                long recordID = cCommonMethods.ParseLong(providerNumberField.FieldElements[1][eFieldValueKey.System]);
+                surgeonIDField.FieldElements[1][eFieldValueKey.System] = GetProviderElement(recordID, "CJRRSurgeonID");
+                surgeonLastNameField.FieldElements[1][eFieldValueKey.System] = GetProviderElement(recordID, "ProvdrSurName");
+                surgeonFirstNameField.FieldElements[1][eFieldValueKey.System] = GetProviderElement(recordID, "ProvdrFirstName");
 
             }
         }

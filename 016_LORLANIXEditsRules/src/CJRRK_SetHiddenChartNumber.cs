@@ -14,8 +14,8 @@ namespace LORLANIX.EditsRules
 		}
 		public override void Execute( int occurrenceNumber)
 		{	
-			Module.Fields["FK50005"].FieldElements[1][eFieldValueKey.KeyValue]
-				= Module.Fields["FK50121"].FieldElements[1][eFieldValueKey.FormattedFixed];
+			Module.Fields["FK50005"].FieldElements[1][eFieldValueKey.System]
+				= Module.Fields["FK50121"].FieldElements[1][eFieldValueKey.Display];
 		}
 	}
 }

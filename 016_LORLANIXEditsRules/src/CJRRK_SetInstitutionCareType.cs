@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
 		}
 		public override void Execute( int occurrenceNumber)
 		{
-			Module.Fields["FK50120"].FieldElements[1][eFieldValueKey.ValidValuesData4] = "";
+			Module.Fields["FK50120"].FieldElements[1][eFieldValueKey.List] = "";
 		}
 	}
 }

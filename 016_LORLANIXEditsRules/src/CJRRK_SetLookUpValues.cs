@@ -15,17 +15,17 @@ namespace LORLANIX.EditsRules
 		}
 		public override void Execute( int occurrenceNumber)
 		{
-		    if (cCommonMethods.IsDate(Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.KeyValue]))
+		    if (cCommonMethods.IsDate(Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.System]))
 		    {
-		        Module.Fields["FK50022"].FieldElements[1][eFieldValueKey.KeyValue] = Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.KeyValue];
+		        Module.Fields["FK50022"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.System];
 		             
 		    }
 
 		    // The description is left unchanged when the institution has no decode text.
-		    if (Module.Fields["FK50120"].FieldElements[1][eFieldValueKey.KeyValueDecode].Length >0)
+		    if (Module.Fields["FK50120"].FieldElements[1][eFieldValueKey.System].Length >0)
 			{
-                Module.Fields["FK50023"].FieldElements[1][eFieldValueKey.KeyValue] =
-                  Module.Fields["FK50120"].FieldElements[1][eFieldValueKey.KeyValueDecode] + ": CJRR-K ";
+                Module.Fields["FK50023"].FieldElements[1][eFieldValueKey.System] =
+                  Module.Fields["FK50120"].FieldElements[1][eFieldValueKey.System] + ": CJRR-K ";
 			}
 		}
 	}

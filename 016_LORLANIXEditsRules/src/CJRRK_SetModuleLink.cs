@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
 		}
 		public override void Execute( int occurrenceNumber)
 		{
-			Module.Fields["FK50004"].FieldElements[1][eFieldValueKey.KeyValue] 
+			Module.Fields["FK50004"].FieldElements[1][eFieldValueKey.System] 
 				= "7013";
 		}
 	}

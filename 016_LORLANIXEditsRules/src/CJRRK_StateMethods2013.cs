@@ -47,11 +47,11 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK59996", 1, eFieldEnabled.Enabled, eFieldStatus.Optional, false);
+                return new cStateResult("FK59996", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK59996", 1, eFieldEnabled.Disabled, eFieldStatus.NotUsed, true);
+                return new cStateResult("FK59996", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override IStateResult RegionalLink()
@@ -64,7 +64,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult HospitalLink()
         {
-            return new cStateResult("FK50013", 1, eFieldEnabled.Disabled, eFieldStatus.NotUsed, false);
+            return new cStateResult("FK50013", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         public override IStateResult AbstractRecordLink()
         {
@@ -88,18 +88,18 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK50017", 1, eFieldEnabled.Disabled, eFieldStatus.NotUsed, true);
+                return new cStateResult("FK50017", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (abstractRecordLink.ValidateValue.Length > 0 || 
                      isFileCreate.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK50017", 1, eFieldEnabled.Disabled, eFieldStatus.NotUsed, false);
+                return new cStateResult("FK50017", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             else
             {
                 // The field stays NotUsed even while it is enabled, so its status does not change
                 // with the branch.
-                return new cStateResult("FK50017", 1, eFieldEnabled.Enabled, eFieldStatus.NotUsed, false);
+                return new cStateResult("FK50017", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
         public override IStateResult AbstractAdmissionDate()
@@ -142,11 +142,11 @@ namespace LORLANIX.EditsRules
         {
             if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50106", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50106", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50106", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50106", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         public override IStateResult SurgeonID()
@@ -169,11 +169,11 @@ namespace LORLANIX.EditsRules
         {
             if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50110", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50110", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50110", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50110", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         public override IStateResult PatientMiddleName()
@@ -184,11 +184,11 @@ namespace LORLANIX.EditsRules
         {
             if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50112", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50112", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50112", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50112", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         public override IStateResult PatientMaidenName()
@@ -199,11 +199,11 @@ namespace LORLANIX.EditsRules
         {
             if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50114", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50114", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50114", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50114", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         /// <summary>
@@ -214,15 +214,15 @@ namespace LORLANIX.EditsRules
         {
             if (healthCardAuthorityCode.ValidateValue == "N/A")
             {
-                return new cStateResult("FK50115", 1, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK50115", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50115", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50115", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50115", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50115", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         /// <summary>
@@ -232,33 +232,33 @@ namespace LORLANIX.EditsRules
         {
             if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50116", 1, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, false);
+                return new cStateResult("FK50116", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50116", 1, eFieldEnabled.Enabled, eFieldStatus.EmptyStr, false);
+                return new cStateResult("FK50116", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
         public override IStateResult PatientBirthDate(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50117", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50117", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50117", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50117", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         public override IStateResult PatientGender(IFieldEdit isFileCreate)
         {
             if (isFileCreate.ValidateValue == "Y")
             {
-                return new cStateResult("FK50118", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50118", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50118", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50118", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult PatientPostalCode()
         {
-            return new cStateResult("FK50119", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK50119", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         /// <summary>
         /// An abstract profile is checked first. The file-create test upper-cases the value, so "y"
@@ -276,15 +276,15 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK50120", 1, eFieldEnabled.Disabled, eFieldStatus.NotUsed, true);
+                return new cStateResult("FK50120", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (isFileCreate.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK50120", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50120", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
             else    // Create File in MedEcho = No
             {
-                return new cStateResult("FK50120", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50120", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         /// <summary>
@@ -295,11 +295,11 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK50121", 1, eFieldEnabled.Disabled, eFieldStatus.NotUsed, true);
+                return new cStateResult("FK50121", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK50121", 1, eFieldEnabled.Disabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50121", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
             }
         }
         /// <summary>
@@ -310,20 +310,20 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK50122", 1, eFieldEnabled.Disabled, eFieldStatus.NotUsed, true);
+                return new cStateResult("FK50122", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK50122", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50122", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         public override IStateResult SideLocation()
         {
-            return new cStateResult("FK50123", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK50123", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         public override IStateResult TypeReplacement()
         {
-            return new cStateResult("FK50124", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK50124", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         /// <summary>
         /// The primary procedure type applies only when the replacement type is exactly "1". Any
@@ -333,11 +333,11 @@ namespace LORLANIX.EditsRules
         {
             if (typeReplacement.ValidateValue != "1")
             {
-                return new cStateResult("FK50125", 1, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK50125", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK50125", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50125", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         /// <summary>
@@ -347,11 +347,11 @@ namespace LORLANIX.EditsRules
         {
             if (typeReplacement.ValidateValue != "1")
             {
-                return new cStateResult("FK50126", 1, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK50126", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK50126", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50126", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         /// <summary>
@@ -363,11 +363,11 @@ namespace LORLANIX.EditsRules
         {
             if (typeReplacement.ValidateValue != "2")
             {
-                return new cStateResult("FK50127", 1, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK50127", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK50127", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK50127", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         public override IStateResult CoderNumber()
@@ -415,10 +415,10 @@ namespace LORLANIX.EditsRules
                 {
                     // The occurrence is written as the literal 1 here, which matches the
                     // occurrenceNumber because this branch is reached only for occurrence 1.
-                    return new cStateResult("FK51004", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                    return new cStateResult("FK51004", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
-            return new cStateResult("FK51004", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.EmptyStr, false); 
+            return new cStateResult("FK51004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false); 
         }
         /// <summary>
         /// A positive occurrenceNumber is used as a 1-based index into the list, so occurrence 3
@@ -448,11 +448,11 @@ namespace LORLANIX.EditsRules
         {
             if (femoralComponentManufacturer.ValidateValue == "OTH")
             {
-                return new cStateResult("FK51005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51005", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void FemoralComponentProductNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> femoralComponentManufacturers)
@@ -477,11 +477,11 @@ namespace LORLANIX.EditsRules
         {
             if (femoralComponentManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51006", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void FemoralComponentLotNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> femoralComponentManufacturers)
@@ -506,11 +506,11 @@ namespace LORLANIX.EditsRules
         {
             if (femoralComponentManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51007", femoralComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -553,7 +553,7 @@ namespace LORLANIX.EditsRules
                     typePrimaryProcedure.ValidateValue == "3" ||
                     typePrimaryProcedure.ValidateValue == "4")
                 {
-                    return new cStateResult("FK51104", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                    return new cStateResult("FK51104", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
 
@@ -561,12 +561,12 @@ namespace LORLANIX.EditsRules
             // trailing true is passed with it.
             if(typePrimaryProcedure.ValidateValue == "5")
             {
-                return new cStateResult("FK51104", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51104", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // Reached for occurrences after the first under types "1" to "4", and for any type
             // outside "1" to "5", including an empty value.
-            return new cStateResult("FK51104", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.EmptyStr, false); 
+            return new cStateResult("FK51104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false); 
         }
         /// <summary>
         /// A positive occurrenceNumber indexes the list at occurrenceNumber - 1, so the list must
@@ -590,11 +590,11 @@ namespace LORLANIX.EditsRules
         {
             if (tibialComponentManufacturer.ValidateValue == "OTH")
             {
-                return new cStateResult("FK51105", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51105", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51105", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51105", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void TibialComponentProductNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> tibialComponentManufacturers)
@@ -618,11 +618,11 @@ namespace LORLANIX.EditsRules
         {
             if (tibialComponentManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51106", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51106", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51106", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51106", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void TibialComponentLotNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> tibialComponentManufacturers)
@@ -643,11 +643,11 @@ namespace LORLANIX.EditsRules
         {
             if (tibialComponentManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51107", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51107", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51107", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51107", tibialComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -684,11 +684,11 @@ namespace LORLANIX.EditsRules
         {
             if (typePrimaryProcedure.ValidateValue == "5")
             {
-                return new cStateResult("FK51204", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51204", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else 
             {
-                return new cStateResult("FK51204", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.EmptyStr, false); 
+                return new cStateResult("FK51204", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false); 
             }
         }
         /// <summary>
@@ -713,11 +713,11 @@ namespace LORLANIX.EditsRules
         {
             if (tibialInsertManufacturer.ValidateValue == "OTH")
             {
-                return new cStateResult("FK51205", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51205", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51205", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51205", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void TibialInsertProductNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> tibialInsertManufacturers)
@@ -742,11 +742,11 @@ namespace LORLANIX.EditsRules
         {
             if (tibialInsertManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51206", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51206", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51206", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51206", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void TibialInsertLotNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> tibialInsertManufacturers)
@@ -770,11 +770,11 @@ namespace LORLANIX.EditsRules
         {
             if (tibialInsertManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51207", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51207", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51207", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51207", tibialInsertManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -813,18 +813,18 @@ namespace LORLANIX.EditsRules
                 if (typePrimaryProcedure.ValidateValue == "1" ||
                     typePrimaryProcedure.ValidateValue == "5")
                 {
-                    return new cStateResult("FK51304", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                    return new cStateResult("FK51304", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
 
             if(typePrimaryProcedure.ValidateValue == "2" || typePrimaryProcedure.ValidateValue == "3" || typePrimaryProcedure.ValidateValue == "4")
             {
-                return new cStateResult("FK51304", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51304", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // Reached for later occurrences under types "1" or "5", and for any type outside "1"
             // to "5", including an empty value.
-            return new cStateResult("FK51304", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.EmptyStr, false); 
+            return new cStateResult("FK51304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false); 
         }
         /// <summary>
         /// A positive occurrenceNumber indexes the list at occurrenceNumber - 1. An out-of-range
@@ -848,11 +848,11 @@ namespace LORLANIX.EditsRules
         {
             if (patellarComponentManufacturer.ValidateValue == "OTH")
             {
-                return new cStateResult("FK51305", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51305", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51305", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51305", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void PatellarComponentProductNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> patellarComponentManufacturers)
@@ -876,11 +876,11 @@ namespace LORLANIX.EditsRules
         {
             if (patellarComponentManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51306", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51306", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51306", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51306", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void PatellarComponentLotNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> patellarComponentManufacturers)
@@ -904,11 +904,11 @@ namespace LORLANIX.EditsRules
         {
             if (patellarComponentManufacturer.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51307", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51307", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51307", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51307", patellarComponentManufacturer.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -946,11 +946,11 @@ namespace LORLANIX.EditsRules
         {
             if (cementDetailsName.ValidateValue == "OTH")
             {
-                return new cStateResult("FK51405", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51405", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51405", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51405", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void CementDetailsProductNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> cementDetailsNames)
@@ -974,11 +974,11 @@ namespace LORLANIX.EditsRules
         {
             if (cementDetailsName.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51406", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51406", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51406", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51406", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
         public override void CementDetailsLotNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> cementDetailsNames)
@@ -1002,11 +1002,11 @@ namespace LORLANIX.EditsRules
         {
             if (cementDetailsName.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK51407", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK51407", cementDetailsName.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK51407", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.EmptyStr, true);
+                return new cStateResult("FK51407", cementDetailsName.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
 		public override void Execute( int occurrenceNumber)
 		{
 			Module.ModuleElement.RecordElement.FiscalYear 
-				= cCommonMethods.GetFiscalYear( Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.FormattedFixed]);					
+				= cCommonMethods.GetFiscalYear( Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Display]);					
 		}
 	}
 	/// <summary>
@@ -37,17 +37,17 @@ namespace LORLANIX.EditsRules
 			Module.ModuleElement.RecordElement.SearchDate = DateTime.Now;
 
 			// A valid FK50020 date replaces today's date.
-			if(cCommonMethods.IsDate(Module.Fields["FK50020"].FieldElements[1][eFieldValueKey.FormattedFixed]))
+			if(cCommonMethods.IsDate(Module.Fields["FK50020"].FieldElements[1][eFieldValueKey.Display]))
 			{
-				Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK50020"].FieldElements[1][eFieldValueKey.FormattedFixed];
-				Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK50020"].FieldElements[1][eFieldValueKey.FormattedFixed]);
+				Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK50020"].FieldElements[1][eFieldValueKey.Display];
+				Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK50020"].FieldElements[1][eFieldValueKey.Display]);
 			}
 
 			// A valid surgery date is checked last, so it overrides both today's date and FK50020.
-			if(cCommonMethods.IsDate(Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.FormattedFixed]))
+			if(cCommonMethods.IsDate(Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Display]))
 			{
-				Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.FormattedFixed];
-				Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.FormattedFixed]);
+				Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Display];
+				Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Display]);
 			}
 			
 		}
@@ -78,7 +78,7 @@ namespace LORLANIX.EditsRules
 			{
 				// Unlike the other rules, this reads the surgery date at the given occurrence, not
 				// occurrence 1.
-				Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK50122"].FieldElements[occurrenceNumber][eFieldValueKey.KeyValue], "");
+				Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK50122"].FieldElements[occurrenceNumber][eFieldValueKey.System], "");
 			}
 		}
 	}

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CPI_RegionID(int regionCount, bool isAbstractProfile)
         {
-            return new cStateResult("FK1012", 1, eFieldEnabled.NoEntry, eFieldStatus.None, false);
+            return new cStateResult("FK1012", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CPI_HospitalID(int hospitalCount, bool isAbstractProfile)
         {
-            return new cStateResult("FK1013", 1, eFieldEnabled.NoEntry, eFieldStatus.None, false);
+            return new cStateResult("FK1013", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
     }
 }

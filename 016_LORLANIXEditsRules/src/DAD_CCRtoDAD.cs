@@ -11,12 +11,12 @@ public class DAD_CCRtoDAD(LORLANIX.ClassInterfaces.IModule module) : cFunction(m
 {
     public override void Execute(int occurrenceNumber)
     {
-        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD][eOperation.Update] == eOperationAccess.Allow && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.User]))
+        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD][eOperation.Update] == eOperationAccess.Allow && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input]))
         {
-            Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.Value] = ((int)eModuleID.DAD).ToString();
+            Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.DAD).ToString();
             return;
         }
 
-        Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.Value] = ((int)eModuleID.DIS).ToString();
+        Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.DIS).ToString();
     }
 }

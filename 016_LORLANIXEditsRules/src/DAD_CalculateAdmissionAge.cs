@@ -23,10 +23,10 @@ public class DAD_CalculateAdmissionAge : cFunction
         string ageUnit = "0";
         string testAge = "0";
         int value = 0;
-        if (cCommonMethods.IsDate(Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.User]) && cCommonMethods.IsDate(Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.User]))
+        if (cCommonMethods.IsDate(Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.Input]) && cCommonMethods.IsDate(Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.Input]))
         {
-            DateTime admDate = cCommonMethods.ParseDateTime(Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.User]);
-            DateTime birDate = cCommonMethods.ParseDateTime(Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.User]);
+            DateTime admDate = cCommonMethods.ParseDateTime(Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.Input]);
+            DateTime birDate = cCommonMethods.ParseDateTime(Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.Input]);
             // A birth date after admission leaves every value at zero and the unit at "0".
             if (admDate >= birDate)
             {
@@ -56,8 +56,8 @@ public class DAD_CalculateAdmissionAge : cFunction
                     ageUnit = "1071";
                     testAge = testDays.ToString();
 
-                    if (Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.User] != "N" &&
-                         Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.User] != "S")
+                    if (Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.Input] != "N" &&
+                         Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.Input] != "S")
                     {
                         value = 1;
                     }
@@ -99,13 +99,13 @@ public class DAD_CalculateAdmissionAge : cFunction
             }
         }
 
-        Module.ModuleElement.RecordElement[eRecordSettingKey.PatientDobDateOfBirth] = Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.User];
+        Module.ModuleElement.RecordElement[eRecordSettingKey.PatientDobDateOfBirth] = Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.Input];
         Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeYears] = xYears.ToString();
         Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeMonths] = xMonths.ToString();
         Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeDays] = testDays.ToString();
         Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeNewBornFlag] = value.ToString();
 
-        Module.Fields["FK10112"].FieldElements[1][eFieldValueKey.Value] = ageUnit;
-        Module.Fields["FK10111"].FieldElements[1][eFieldValueKey.Value] = testAge;
+        Module.Fields["FK10112"].FieldElements[1][eFieldValueKey.System] = ageUnit;
+        Module.Fields["FK10111"].FieldElements[1][eFieldValueKey.System] = testAge;
     }
 }

@@ -21,17 +21,17 @@ public class DAD_CalculateLOS : cFunction
         int losDays = 0;
         int losBbln = 0;
         int losMins = 0;
-        string admitDate = Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.User];
-        string admitTime = Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.User];
-        string disch_Date = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.User];
-        string disch_Time = Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.User];
-        string admsnType = Module.Fields["FK10305"].FieldElements[1][eFieldValueKey.User].ToUpper();
+        string admitDate = Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.Input];
+        string admitTime = Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.Input];
+        string disch_Date = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input];
+        string disch_Time = Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Input];
+        string admsnType = Module.Fields["FK10305"].FieldElements[1][eFieldValueKey.Input].ToUpper();
         eModuleID moduleID = Module.ModuleElement.ModuleID;
 
         switch (moduleID)
         {
             case eModuleID.DIS:
-                disch_Date = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.User];
+                disch_Date = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input];
                 break;
             case eModuleID.DAD:
                 // An open DAD record with no discharge date is measured up to today, so an
@@ -82,9 +82,9 @@ public class DAD_CalculateLOS : cFunction
         Module.ModuleElement.RecordElement[eRecordSettingKey.InpatLevelServiceMinute] = losMins.ToString();
         Module.ModuleElement.RecordElement[eRecordSettingKey.LengthofstayDuration] = losTime;
 
-        Module.Fields["FK12702"].FieldElements[1][eFieldValueKey.Value] = losDays.ToString();
-        Module.Fields["FK12703"].FieldElements[1][eFieldValueKey.Value] = losBbln.ToString();
-        Module.Fields["FK12704"].FieldElements[1][eFieldValueKey.Value] = losMins.ToString();
-        Module.Fields["FK12705"].FieldElements[1][eFieldValueKey.Value] = losTime.ToString();
+        Module.Fields["FK12702"].FieldElements[1][eFieldValueKey.System] = losDays.ToString();
+        Module.Fields["FK12703"].FieldElements[1][eFieldValueKey.System] = losBbln.ToString();
+        Module.Fields["FK12704"].FieldElements[1][eFieldValueKey.System] = losMins.ToString();
+        Module.Fields["FK12705"].FieldElements[1][eFieldValueKey.System] = losTime.ToString();
     }
 }

@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
                && fieldEditDate.OccurrenceNumber == fDischargeDate.Count
             )
             {
-               sDischargeDate = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
+               sDischargeDate = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Validate];
             }
 
             if (cCommonMethods.IsDate(fieldEditDate.ValidateValue) && cCommonMethods.IsDate(sDischargeDate))
@@ -49,10 +49,10 @@ namespace LORLANIX.EditsRules
                // counts 0.
                iDuration = (int)ts.TotalDays;
             }
-            Module.Fields["FK12306"].FieldElements[fieldEditDate.OccurrenceNumber][eFieldValueKey.Validation] = iDuration.ToString();
+            Module.Fields["FK12306"].FieldElements[fieldEditDate.OccurrenceNumber][eFieldValueKey.Validate] = iDuration.ToString();
             iTotalDuration += iDuration;
          }
-         Module.Fields["FK10611"].FieldElements[1][eFieldValueKey.Validation] = iTotalDuration.ToString(); 
+         Module.Fields["FK10611"].FieldElements[1][eFieldValueKey.Validate] = iTotalDuration.ToString(); 
       }
    }
 }

@@ -13,10 +13,10 @@ namespace LORLANIX.EditsRules
       public override void Execute( int occurrenceNumber)
       {
          string sDuration = "";
-         string sDateStart = Module.Fields["FK12017"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
-         string sTimeStart = Module.Fields["FK12018"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
-         string sDateEnd = Module.Fields["FK12020"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
-         string sTimeEnd = Module.Fields["FK12021"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
+         string sDateStart = Module.Fields["FK12017"].FieldElements[1][eFieldValueKey.Validate];
+         string sTimeStart = Module.Fields["FK12018"].FieldElements[1][eFieldValueKey.Validate];
+         string sDateEnd = Module.Fields["FK12020"].FieldElements[1][eFieldValueKey.Validate];
+         string sTimeEnd = Module.Fields["FK12021"].FieldElements[1][eFieldValueKey.Validate];
          // All four parts must be valid; otherwise FK12019 is cleared to "".
          if
          (
@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             // Formats as HH:MM with hours not wrapped at 24, e.g. 1530 minutes gives "25:30".
             sDuration = ((int)(ts.TotalMinutes / 60.0)).ToString("00") + ":" + ((int)(ts.TotalMinutes % 60.0)).ToString("00");
          }
-         Module.Fields["FK12019"].FieldElements[1][eFieldValueKey.Validation] = sDuration;
+         Module.Fields["FK12019"].FieldElements[1][eFieldValueKey.Validate] = sDuration;
       }
    }
 }

@@ -17,10 +17,10 @@ namespace LORLANIX.EditsRules
             string sDuration = "";
 			// All four inputs are read from occurrence 1, so this rule ignores the occurrence
 			// number it is given.
-			string sStart_Date = Module.Fields["FK12020"].FieldElements[1][eFieldValueKey.Text];
-			string sStart_Time = Module.Fields["FK12021"].FieldElements[1][eFieldValueKey.Text];
-			string sEnd_Date = Module.Fields["FK11908"].FieldElements[1][eFieldValueKey.Text];
-			string sEnd_Time = Module.Fields["FK11909"].FieldElements[1][eFieldValueKey.Text];
+			string sStart_Date = Module.Fields["FK12020"].FieldElements[1][eFieldValueKey.Display];
+			string sStart_Time = Module.Fields["FK12021"].FieldElements[1][eFieldValueKey.Display];
+			string sEnd_Date = Module.Fields["FK11908"].FieldElements[1][eFieldValueKey.Display];
+			string sEnd_Time = Module.Fields["FK11909"].FieldElements[1][eFieldValueKey.Display];
 
             //check if date and time is complete
             if(cCommonMethods.IsDate(sStart_Date) && cCommonMethods.IsTime(sStart_Time) 
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
             }
 
             //assign value
-            Module.Fields["FK12022"].FieldElements[1][eFieldValueKey.Value] = sDuration;
+            Module.Fields["FK12022"].FieldElements[1][eFieldValueKey.System] = sDuration;
         }
     }
 }

@@ -19,10 +19,10 @@ namespace LORLANIX.EditsRules
 			int iHours = 0;
 			string sTotalMinutes = "";
 			string sTotalHours = "";
-			string sArrivalDate = Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.Text];
-			string sArrivalTime = Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.Text];
-			string sDepartureDate = Module.Fields["FK10309"].FieldElements[1][eFieldValueKey.Text];
-			string sDepartureTime = Module.Fields["FK10310"].FieldElements[1][eFieldValueKey.Text];
+			string sArrivalDate = Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.Display];
+			string sArrivalTime = Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.Display];
+			string sDepartureDate = Module.Fields["FK10309"].FieldElements[1][eFieldValueKey.Display];
+			string sDepartureTime = Module.Fields["FK10310"].FieldElements[1][eFieldValueKey.Display];
 
 			//check if date and time is complete
 			if (cCommonMethods.IsDate(sArrivalDate) && cCommonMethods.IsTime(sArrivalTime) 
@@ -71,9 +71,9 @@ namespace LORLANIX.EditsRules
 
 			//assign value
 			
-			Module.Fields["FK10311"].FieldElements[1][eFieldValueKey.Value] = sTotalMinutes;
+			Module.Fields["FK10311"].FieldElements[1][eFieldValueKey.System] = sTotalMinutes;
 			// When neither branch runs, both fields are cleared to empty strings.
-			Module.Fields["FK10318"].FieldElements[1][eFieldValueKey.Value] = sTotalHours;
+			Module.Fields["FK10318"].FieldElements[1][eFieldValueKey.System] = sTotalHours;
 
         }
     }

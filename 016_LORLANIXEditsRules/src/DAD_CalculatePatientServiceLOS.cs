@@ -62,16 +62,16 @@ public class DAD_CalculatePatientServiceLOS : cFunction
                 // A row with no days and a zero service value is blanked rather than showing 0.
                 if (ivl == 0 && cCommonMethods.ParseLong(sLOS[fe.OccurrenceNumber - 1].SystemValue) == 0)
                 {
-                    Module.Fields["FK10905"].FieldElements[fe.OccurrenceNumber][eFieldValueKey.Value] = "";
+                    Module.Fields["FK10905"].FieldElements[fe.OccurrenceNumber][eFieldValueKey.System] = "";
                 }
                 else
                 {
-                    Module.Fields["FK10905"].FieldElements[fe.OccurrenceNumber][eFieldValueKey.Value] = ivl.ToString();
+                    Module.Fields["FK10905"].FieldElements[fe.OccurrenceNumber][eFieldValueKey.System] = ivl.ToString();
                 }
             }
         }
 
-        Module.Fields["FK10905"].FieldElements[1][eFieldValueKey.Value] = los.ToString();
+        Module.Fields["FK10905"].FieldElements[1][eFieldValueKey.System] = los.ToString();
 
     }
 }

@@ -15,12 +15,12 @@ namespace LORLANIX.EditsRules
          string sDuration = "";
 
          // Hold int value until done calculating interval between labour start and newborn delivery
-         int iHours = cCommonMethods.ParseInteger( Module.Fields["FK11920"].FieldElements[1][eFieldValueKey.Validation]);
+         int iHours = cCommonMethods.ParseInteger( Module.Fields["FK11920"].FieldElements[1][eFieldValueKey.Validate]);
 
-         string sDate = Module.Fields["FK12017"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
-         string sTime = Module.Fields["FK12018"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
-         string sNBDate = Module.Fields["FK11908"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
-         string sNBTime = Module.Fields["FK11909"].FieldElements[1][eFieldValueKey.EditOnlyValidation];
+         string sDate = Module.Fields["FK12017"].FieldElements[1][eFieldValueKey.Validate];
+         string sTime = Module.Fields["FK12018"].FieldElements[1][eFieldValueKey.Validate];
+         string sNBDate = Module.Fields["FK11908"].FieldElements[1][eFieldValueKey.Validate];
+         string sNBTime = Module.Fields["FK11909"].FieldElements[1][eFieldValueKey.Validate];
 
          // Builds DD:HH:MM from labour start to delivery, e.g. 1530 minutes gives "01:01:30".
          if
@@ -46,17 +46,17 @@ namespace LORLANIX.EditsRules
             }
 
             // Writes only when changed, so repeated runs raise no field events.
-            if (Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validation] != sDuration)
+            if (Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validate] != sDuration)
             {
-               Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validation] = sDuration;
+               Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validate] = sDuration;
             }
 
             if 
             ( 
-               Module.Fields["FK11920"].FieldElements[1][eFieldValueKey.Validation] != iHours.ToString()
+               Module.Fields["FK11920"].FieldElements[1][eFieldValueKey.Validate] != iHours.ToString()
             )
             {
-               Module.Fields["FK11920"].FieldElements[1][eFieldValueKey.Validation] = iHours.ToString();
+               Module.Fields["FK11920"].FieldElements[1][eFieldValueKey.Validate] = iHours.ToString();
             }
          }
          else if(iHours > 0)
@@ -65,14 +65,14 @@ namespace LORLANIX.EditsRules
                + ( iHours % 24).ToString( "00") + ":"
                + "00";
 
-            if (Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validation] != sDuration)
+            if (Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validate] != sDuration)
             {
-               Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validation] = sDuration;
+               Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validate] = sDuration;
             }
          }
-         else if(Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validation] != sDuration)
+         else if(Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validate] != sDuration)
          {
-            Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validation] = sDuration;
+            Module.Fields["FK11919"].FieldElements[1][eFieldValueKey.Validate] = sDuration;
          }
       }
    }

@@ -19,9 +19,9 @@ namespace LORLANIX.EditsRules
             occurrenceNumber > 0
          )
          {
-            Module.Fields["FK11312"].FieldElements[occurrenceNumber][eFieldValueKey.Validation] = "0";
-            Module.Fields["FK11313"].FieldElements[occurrenceNumber][eFieldValueKey.Validation] = "0";
-            Module.Fields["FK11311"].FieldElements[occurrenceNumber][eFieldValueKey.Validation] = "0";
+            Module.Fields["FK11312"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = "0";
+            Module.Fields["FK11313"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = "0";
+            Module.Fields["FK11311"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = "0";
          }
       }
    }

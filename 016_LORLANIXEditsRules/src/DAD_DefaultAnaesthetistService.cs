@@ -14,8 +14,8 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             if (occurrenceNumber == 0 && Module.GetUserSaved() == eUserSavedStatus.New &&
-                cCommonMethods.ParseLong(Module.Fields["FK11318"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-                cCommonMethods.ParseLong(Module.Fields["FK11334"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+                cCommonMethods.ParseLong(Module.Fields["FK11318"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+                cCommonMethods.ParseLong(Module.Fields["FK11334"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
                 // The occurrence-0 call reads and writes FieldElements[0], while the guard tests
                 // element 1.
@@ -30,14 +30,14 @@ namespace LORLANIX.EditsRules
         private void SetAnaesthetistService(int occNum)
         {
             // Set default
-            long lngDefaultServ = cDefaultAnesthesiologyService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK11318"].FieldElements[occNum][eFieldValueKey.Value]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+            long lngDefaultServ = cDefaultAnesthesiologyService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK11318"].FieldElements[occNum][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
             if (lngDefaultServ > 0)
             {
-                Module.Fields["FK11334"].FieldElements[occNum][eFieldValueKey.Value] = lngDefaultServ.ToString();
+                Module.Fields["FK11334"].FieldElements[occNum][eFieldValueKey.System] = lngDefaultServ.ToString();
             }
-            else if (Module.Fields["FK11318"].FieldElements[occNum][eFieldValueKey.Value] == "0")
+            else if (Module.Fields["FK11318"].FieldElements[occNum][eFieldValueKey.System] == "0")
             {
-                Module.Fields["FK11334"].FieldElements[occNum][eFieldValueKey.Value] = "";
+                Module.Fields["FK11334"].FieldElements[occNum][eFieldValueKey.System] = "";
             }
             else
             {

@@ -20,12 +20,12 @@ namespace LORLANIX.EditsRules
             // Fiscal years 2018 and later accept codes 72 and 74, and earlier years accept 07. A
             // positive FK12202 or an invalid discharge date or time exits with no change.
             if ((Module.ModuleElement.RecordElement.FiscalYear >= 2018 &&
-                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.RecordId] != "72" &&
-                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.RecordId] != "74") ||
-                (Module.ModuleElement.RecordElement.FiscalYear < 2018 && Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.RecordId] != "07") ||
-                cCommonMethods.ParseLong(Module.Fields["FK12202"].FieldElements[1][eFieldValueKey.Value]) > 0 ||
-                !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Value]) ||
-                !cCommonMethods.IsTime(Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Value]))
+                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System] != "72" &&
+                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System] != "74") ||
+                (Module.ModuleElement.RecordElement.FiscalYear < 2018 && Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System] != "07") ||
+                cCommonMethods.ParseLong(Module.Fields["FK12202"].FieldElements[1][eFieldValueKey.System]) > 0 ||
+                !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]) ||
+                !cCommonMethods.IsTime(Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -57,7 +57,7 @@ namespace LORLANIX.EditsRules
 
                     //If the sent to OR date/time = deceased date/time, set Organ Donation Consented = Y, and exit edit
                     //If the sent to OR date/time = admit date/time, set Organ Donation Consented = Y, and exit edit
-                    if (CheckDatesMatch(sentToORDate, sentToORTime) || CheckDatesMatch(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Value], sentToORTime))
+                    if (CheckDatesMatch(sentToORDate, sentToORTime) || CheckDatesMatch(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System], sentToORTime))
                     {
                         strOrganDonationConsented = "Y";
                         break;
@@ -67,20 +67,20 @@ namespace LORLANIX.EditsRules
 
             IFieldElement fldConsentedForOrganDonation = Module.Fields["FK12202"].FieldElements[1];
             // When the field already holds "Y", nothing is written.
-            if (strOrganDonationConsented == "Y" && fldConsentedForOrganDonation[eFieldValueKey.RecordId] != "Y")
+            if (strOrganDonationConsented == "Y" && fldConsentedForOrganDonation[eFieldValueKey.System] != "Y")
             {
                 string strRecordId = "Y";
                 CachedQuery talQry = new CachedQueryFactory().CreateQuery(fldConsentedForOrganDonation, strRecordId);
                 ICachedLookUpRow talRec = CachedLookUps.GetInstance().FindByValidationCode(talQry);
                 if (talRec != null)
                 {
-                    fldConsentedForOrganDonation[eFieldValueKey.Value] = talRec.RecordId.ToString();
+                    fldConsentedForOrganDonation[eFieldValueKey.System] = talRec.RecordId.ToString();
                     return;
                 }
             }
             else if (strOrganDonationConsented == "0")
             {
-                fldConsentedForOrganDonation[eFieldValueKey.Value] = "0";
+                fldConsentedForOrganDonation[eFieldValueKey.System] = "0";
             }
         } //Execute
 
@@ -94,8 +94,8 @@ namespace LORLANIX.EditsRules
                 return false;
             }
             // MR_7063, no date & time edits
-            if (cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Value]) == 0 ||
-                cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Value]) == 1)
+            if (cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]) == 0 ||
+                cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]) == 1)
             {
                 return true;
             }
@@ -115,7 +115,7 @@ namespace LORLANIX.EditsRules
             // MR_7063, no date & time edits
             if (cCommonMethods.DateDiffMinutes(
                     chkDate + " " + chkTime,
-                    Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Value] + " " + Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Value]) == 0)
+                    Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 return true;
             }

@@ -17,13 +17,13 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             if ((Module.ModuleElement.RecordElement.FiscalYear >= 2018 &&
-                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.RecordId] != "72" &&
-                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.RecordId] != "73" &&
-                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.RecordId] != "74") ||
-                (Module.ModuleElement.RecordElement.FiscalYear < 2018 && Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.RecordId] != "07") ||
-                cCommonMethods.ParseLong(Module.Fields["FK12203"].FieldElements[1][eFieldValueKey.Value]) > 0 ||
-                !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Value]) ||
-                !cCommonMethods.IsTime(Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Value]))
+                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System] != "72" &&
+                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System] != "73" &&
+                 Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System] != "74") ||
+                (Module.ModuleElement.RecordElement.FiscalYear < 2018 && Module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System] != "07") ||
+                cCommonMethods.ParseLong(Module.Fields["FK12203"].FieldElements[1][eFieldValueKey.System]) > 0 ||
+                !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]) ||
+                !cCommonMethods.IsTime(Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -48,20 +48,20 @@ namespace LORLANIX.EditsRules
 
             IFieldElement fldRefusedOrganDonation = Module.Fields["FK12203"].FieldElements[1];
             // When the lookup for "Y" fails, the flag is left unchanged and is not reset to "0".
-            if (strRefusedOrganDonation == "Y" && fldRefusedOrganDonation[eFieldValueKey.RecordId] != "Y")
+            if (strRefusedOrganDonation == "Y" && fldRefusedOrganDonation[eFieldValueKey.System] != "Y")
             {
                 string strRecordId = "Y";
                 CachedQuery talQry = new CachedQueryFactory().CreateQuery(fldRefusedOrganDonation, strRecordId);
                 ICachedLookUpRow talRec = CachedLookUps.GetInstance().FindByValidationCode(talQry);
                 if (talRec != null)
                 {
-                    fldRefusedOrganDonation[eFieldValueKey.Value] = talRec.RecordId.ToString();
+                    fldRefusedOrganDonation[eFieldValueKey.System] = talRec.RecordId.ToString();
                     return;
                 }
             }
             else if (strRefusedOrganDonation == "0")
             {
-                fldRefusedOrganDonation[eFieldValueKey.Value] = "0";
+                fldRefusedOrganDonation[eFieldValueKey.System] = "0";
             }
         }
 
@@ -74,7 +74,7 @@ namespace LORLANIX.EditsRules
             // MR_7063, no date & time edits
             if (cCommonMethods.DateDiffMinutes(
                     chkDate + " " + chkTime,
-                    Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Value] + " " + Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Value]) == 0)
+                    Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 return true;
             }

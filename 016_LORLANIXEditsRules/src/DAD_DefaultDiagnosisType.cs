@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
          {
             // Default is driven by the diagnosis code value in the same occurrence.
             cDefaultDiagnosisType.Execute( Module.Fields["FK11105"].FieldElements[occurrenceNumber], 
-               Module.Fields["FK11104"].FieldElements[occurrenceNumber][eFieldValueKey.EditOnlyValidation]);
+               Module.Fields["FK11104"].FieldElements[occurrenceNumber][eFieldValueKey.Validate]);
          }
       }
    }

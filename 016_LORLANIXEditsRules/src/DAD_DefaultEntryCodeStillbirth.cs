@@ -16,54 +16,54 @@ namespace LORLANIX.EditsRules
         {
             // Occurrence 0 is not excluded here, so the caller must pass an occurrence that
             // exists.
-            if (Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.RecordId] == "S")
+            if (Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.System] == "S")
             {
-                if (cCommonMethods.IsDate(Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.Value]))
+                if (cCommonMethods.IsDate(Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
                 {
                     //discharge date = admit date
                     if (!cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UserMode)))
                     {
                         // MR_169798 - 02-19-2017 - Servicing #4: ER 1 Service Provider for Inpatient Data
                         // If Historic User, do NOT default, USER MUST complete Head Office Abstract
-                        if (Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
+                        if (Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.System])
                         {
-                            Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
+                            Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.System];
                         }
 
                         // The time is copied whenever the admit date is valid, even when the admit
                         // time itself is empty.
-                        if (Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
+                        if (Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.System])
                         {
-                            Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
+                            Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.System];
                         }
                     }
 
                     //MR_150355 - 2016/05/10 - Servicing #1: NPR Update
                     //- Default The metric value to match the imperial
                     //May 10 2016 This can always be copied coz the user can't change the value in the discharge date screen
-                    if (Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
+                    if (Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.System])
                     {
-                        Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
+                        Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.System];
                     }
                 }
-                else if (cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.Value]))
+                else if (cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
                 {
                     //admit date = discharge date
-                    if (Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
+                    if (Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.System])
                     {
-                        Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
+                        Module.Fields["FK10302"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.System];
                     }
 
-                    if (Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
+                    if (Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.System])
                     {
-                        Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
+                        Module.Fields["FK10303"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK10403"].FieldElements[occurrenceNumber][eFieldValueKey.System];
                     }
 
                     //MR_150355 - 2016/05/10 - Servicing #1: NPR Update
                     //Default the metric to match the imperial
-                    if (Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
+                    if (Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.System])
                     {
-                        Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
+                        Module.Fields["FK10109"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK10402"].FieldElements[occurrenceNumber][eFieldValueKey.System];
                     }
                 }
 
@@ -71,7 +71,7 @@ namespace LORLANIX.EditsRules
                 IFieldElement fldServiceType = Module.Fields["FK10903"].FieldElements[1];
                 // Only the first two characters of the record id are compared, so any service type
                 // code that starts with "89" is kept.
-                if (cCommonMethods.Left(fldServiceType[eFieldValueKey.RecordId], 2) != "89")
+                if (cCommonMethods.Left(fldServiceType[eFieldValueKey.System], 2) != "89")
                 {
                     string strServiceType = "89";
 
@@ -80,7 +80,7 @@ namespace LORLANIX.EditsRules
                     // When no lookup row matches "89", the service type is left as it was.
                     if (srvRec != null)
                     {
-                        fldServiceType[eFieldValueKey.Value] = srvRec.RecordId.ToString();
+                        fldServiceType[eFieldValueKey.System] = srvRec.RecordId.ToString();
                     }
                 }
             }

@@ -16,11 +16,11 @@ namespace LORLANIX.EditsRules
          (
             Module.ModuleElement.RecordElement[eRecordSettingKey.ModuleID] == "MB"
          && occurrenceNumber > 0 
-         && Module.Fields["FK11907"].FieldElements[1].FieldEnabled == eFieldEnabled.Yes
+         && Module.Fields["FK11907"].FieldElements[1].FieldEnabled == eFieldEnabled.Enable
          )
          {
-            Module.Fields["FK11907"].FieldElements[1][eFieldValueKey.Validation] 
-            =  Module.Fields["FK12116"].FieldElements[1][eFieldValueKey.Validation];
+            Module.Fields["FK11907"].FieldElements[1][eFieldValueKey.Validate] 
+            =  Module.Fields["FK12116"].FieldElements[1][eFieldValueKey.Validate];
          }
       }
    }

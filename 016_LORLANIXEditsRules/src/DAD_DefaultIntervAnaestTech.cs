@@ -19,8 +19,8 @@ namespace LORLANIX.EditsRules
             // already "0".
             if
             (
-               Module.Fields["FK11320"].FieldElements[occurrenceNumber][eFieldValueKey.EditOnlyValidation].ToUpper() == "Y"
-               && fieldElementAnaestheticCode[eFieldValueKey.EditOnlyValidation] != "0"
+               Module.Fields["FK11320"].FieldElements[occurrenceNumber][eFieldValueKey.Validate].ToUpper() == "Y"
+               && fieldElementAnaestheticCode[eFieldValueKey.Validate] != "0"
             )
             {
                // Looks up the lookup row whose validation code is "0" for this field's lookup.
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
                // If no such row exists the field is left unchanged.
                if (result != null)
                {
-                  fieldElementAnaestheticCode[eFieldValueKey.Validation] = result.RecordId.ToString();
+                  fieldElementAnaestheticCode[eFieldValueKey.Validate] = result.RecordId.ToString();
                }
             }
          }

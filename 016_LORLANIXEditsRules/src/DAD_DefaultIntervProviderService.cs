@@ -14,15 +14,15 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             if (occurrenceNumber == 0 && Module.GetUserSaved() == eUserSavedStatus.New &&
-                cCommonMethods.ParseLong(Module.Fields["FK11316"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-                cCommonMethods.ParseLong(Module.Fields["FK11317"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+                cCommonMethods.ParseLong(Module.Fields["FK11316"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+                cCommonMethods.ParseLong(Module.Fields["FK11317"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
                 // Defaulted only on a new record with the service still empty, and the value is
                 // kept only when the result is positive.
-                long lngDefaultServ = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK11316"].FieldElements[1][eFieldValueKey.Value]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+                long lngDefaultServ = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK11316"].FieldElements[1][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
                 if (lngDefaultServ > 0)
                 {
-                    Module.Fields["FK11317"].FieldElements[1][eFieldValueKey.Value] = lngDefaultServ.ToString();
+                    Module.Fields["FK11317"].FieldElements[1][eFieldValueKey.System] = lngDefaultServ.ToString();
                 }
             }
             else if (occurrenceNumber > 0)

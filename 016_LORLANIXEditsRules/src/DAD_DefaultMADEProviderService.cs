@@ -18,14 +18,14 @@ namespace LORLANIX.EditsRules
          (
             occurrenceNumber == 0 
             && Module.GetUserSaved() == eUserSavedStatus.Changed
-            && cCommonMethods.ParseLong( Module.Fields["FK10814"].FieldElements[1][eFieldValueKey.Validation]) > 0
-            && cCommonMethods.ParseLong( Module.Fields["FK10815"].FieldElements[1][eFieldValueKey.Validation]) <= 0
+            && cCommonMethods.ParseLong( Module.Fields["FK10814"].FieldElements[1][eFieldValueKey.Validate]) > 0
+            && cCommonMethods.ParseLong( Module.Fields["FK10815"].FieldElements[1][eFieldValueKey.Validate]) <= 0
          )
          {
             long defaultProviderService = cDefaultProviderService.Execute
             (
                false,
-               cCommonMethods.ParseLong( Module.Fields["FK10814"].FieldElements[1][eFieldValueKey.Validation]),
+               cCommonMethods.ParseLong( Module.Fields["FK10814"].FieldElements[1][eFieldValueKey.Validate]),
                "702",
                Module.ModuleElement.RecordElement.SearchDate.ToString( "yyyy/MM/dd")
             );
@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
             // A result of zero or less leaves FK10815 as it was.
             if (defaultProviderService > 0)
             {
-               Module.Fields["FK10815"].FieldElements[1][eFieldValueKey.Validation] = defaultProviderService.ToString();
+               Module.Fields["FK10815"].FieldElements[1][eFieldValueKey.Validate] = defaultProviderService.ToString();
             }
          }
          else if (occurrenceNumber > 0)

@@ -13,14 +13,14 @@ namespace LORLANIX.EditsRules
       {
          // When FK12105 is "Y", all six resuscitation fields on the single newborn row are set to
          // the lookup record for "N". Nothing is cleared when it is not "Y".
-         if ( occurrenceNumber > 0 && Module.Fields["FK12105"].FieldElements[1][eFieldValueKey.EditOnlyValidation] == "Y")
+         if ( occurrenceNumber > 0 && Module.Fields["FK12105"].FieldElements[1][eFieldValueKey.Validate] == "Y")
          {
-            Module.Fields["FK12106"].FieldElements[1][eFieldValueKey.Validation] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12106"].FieldElements[1], "N");
-            Module.Fields["FK12107"].FieldElements[1][eFieldValueKey.Validation] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12107"].FieldElements[1], "N");
-            Module.Fields["FK12108"].FieldElements[1][eFieldValueKey.Validation] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12108"].FieldElements[1], "N");
-            Module.Fields["FK12109"].FieldElements[1][eFieldValueKey.Validation] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12109"].FieldElements[1], "N");
-            Module.Fields["FK12110"].FieldElements[1][eFieldValueKey.Validation] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12110"].FieldElements[1], "N");
-            Module.Fields["FK12111"].FieldElements[1][eFieldValueKey.Validation] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12111"].FieldElements[1], "N");
+            Module.Fields["FK12106"].FieldElements[1][eFieldValueKey.Validate] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12106"].FieldElements[1], "N");
+            Module.Fields["FK12107"].FieldElements[1][eFieldValueKey.Validate] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12107"].FieldElements[1], "N");
+            Module.Fields["FK12108"].FieldElements[1][eFieldValueKey.Validate] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12108"].FieldElements[1], "N");
+            Module.Fields["FK12109"].FieldElements[1][eFieldValueKey.Validate] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12109"].FieldElements[1], "N");
+            Module.Fields["FK12110"].FieldElements[1][eFieldValueKey.Validate] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12110"].FieldElements[1], "N");
+            Module.Fields["FK12111"].FieldElements[1][eFieldValueKey.Validate] = cCommonMethods.GetLookUpRecordID(Module.Fields["FK12111"].FieldElements[1], "N");
          }
       }
    }

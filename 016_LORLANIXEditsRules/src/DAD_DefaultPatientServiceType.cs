@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
                 IFieldElement fldPatientServiceType = Module.Fields["FK10903"].FieldElements[occurrenceNumber];
                 IFieldElement fldPatientServiceType_Code = Module.Fields["FK10904"].FieldElements[occurrenceNumber];
 
-                long lngPatientServiceType = cCommonMethods.ParseLong(fldPatientServiceType[eFieldValueKey.Value]);
+                long lngPatientServiceType = cCommonMethods.ParseLong(fldPatientServiceType[eFieldValueKey.System]);
 
                 // Zero or an unparsable value is taken as "no service type", and nothing is
                 // defaulted.
@@ -36,8 +36,8 @@ namespace LORLANIX.EditsRules
                     int intOccNum = fldPatientServiceType.OccurrenceNumber;
                     IFieldElement fldPatientServiceType_Code = Module.Fields["FK10904"].FieldElements[intOccNum];
 
-                    long lngPatientServiceType = cCommonMethods.ParseLong(fldPatientServiceType[eFieldValueKey.Value]);
-                    string strPatientCode = fldPatientServiceType_Code[eFieldValueKey.RecordId];
+                    long lngPatientServiceType = cCommonMethods.ParseLong(fldPatientServiceType[eFieldValueKey.System]);
+                    string strPatientCode = fldPatientServiceType_Code[eFieldValueKey.System];
 
                     // Rows 1 to 4 already holding M, W, X or Y are left alone, and any row past 4
                     // is never updated in the all-rows pass.

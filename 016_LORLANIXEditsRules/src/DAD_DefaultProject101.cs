@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
             }
 
             //If FK10306 is not E 
-            if (elem10306[1][eFieldValueKey.RecordId] != "E")
+            if (elem10306[1][eFieldValueKey.System] != "E")
             {
                 return;
             }
@@ -50,7 +50,7 @@ namespace LORLANIX.EditsRules
             }
 
             //If FK10604 or FK10605 have any invalid dates/times
-            if (!cCommonMethods.IsDate(this.Module.Fields["FK10604"].FieldElements[1][eFieldValueKey.Value]) || !cCommonMethods.IsTime(this.Module.Fields["FK10605"].FieldElements[1][eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(this.Module.Fields["FK10604"].FieldElements[1][eFieldValueKey.System]) || !cCommonMethods.IsTime(this.Module.Fields["FK10605"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -64,7 +64,7 @@ namespace LORLANIX.EditsRules
             //Find the occurrence that is source code 101
             for (int i = 0; i < this.Module.Fields["FK11703"].FieldElements.Count; i++)
             {
-                if (this.Module.Fields["FK11703"].FieldElements[i][eFieldValueKey.RecordId] == "101")
+                if (this.Module.Fields["FK11703"].FieldElements[i][eFieldValueKey.System] == "101")
                 {
                     blnAddOcc = false;
                     intOcc101 = i;
@@ -103,7 +103,7 @@ namespace LORLANIX.EditsRules
                 if (childRec != null)
                 {
                     string strRecID = childRec.RecordId.ToString();
-                    fldProject[eFieldValueKey.Value] = strRecID;
+                    fldProject[eFieldValueKey.System] = strRecID;
                 }
                 else
                 {
@@ -118,57 +118,57 @@ namespace LORLANIX.EditsRules
             {
                 // The slashes are removed so that fixed indexes pick single characters; for
                 // example 2023/04/15 becomes "20230415", index 2 gives "2" and index 7 gives "5".
-                string strWeek = this.Module.Fields["FK10604"].FieldElements[1][eFieldValueKey.Value].Replace("/", "");
-                string strTime = this.Module.Fields["FK10605"].FieldElements[1][eFieldValueKey.Value].Replace(":", "");
+                string strWeek = this.Module.Fields["FK10604"].FieldElements[1][eFieldValueKey.System].Replace("/", "");
+                string strTime = this.Module.Fields["FK10605"].FieldElements[1][eFieldValueKey.System].Replace(":", "");
 
                 // A new occurrence is always written, while an existing one is written only where
                 // its value differs, so unchanged fields are not touched.
-                if (blnAddOcc || this.Module.Fields["FK11717"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strWeek, 2, 1))
+                if (blnAddOcc || this.Module.Fields["FK11717"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strWeek, 2, 1))
                 {
-                    this.Module.Fields["FK11717"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strWeek, 2, 1);
+                    this.Module.Fields["FK11717"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strWeek, 2, 1);
                 }
-                if (blnAddOcc || this.Module.Fields["FK11718"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strWeek, 3, 1))
+                if (blnAddOcc || this.Module.Fields["FK11718"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strWeek, 3, 1))
                 {
-                    this.Module.Fields["FK11718"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strWeek, 3, 1);
+                    this.Module.Fields["FK11718"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strWeek, 3, 1);
                 }
-                if (blnAddOcc || this.Module.Fields["FK11719"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strWeek, 4, 1))
+                if (blnAddOcc || this.Module.Fields["FK11719"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strWeek, 4, 1))
                 {
-                    this.Module.Fields["FK11719"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strWeek, 4, 1);
+                    this.Module.Fields["FK11719"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strWeek, 4, 1);
                 }
-                if (blnAddOcc || this.Module.Fields["FK11720"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strWeek, 5, 1))
+                if (blnAddOcc || this.Module.Fields["FK11720"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strWeek, 5, 1))
                 {
-                    this.Module.Fields["FK11720"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strWeek, 5, 1);
+                    this.Module.Fields["FK11720"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strWeek, 5, 1);
                 }
                 // FK11723 is always set to the constant "0" and is not taken from the date.
-                if (blnAddOcc || this.Module.Fields["FK11723"].FieldElements[intOcc101][eFieldValueKey.Value] != "0")
+                if (blnAddOcc || this.Module.Fields["FK11723"].FieldElements[intOcc101][eFieldValueKey.System] != "0")
                 {
-                    this.Module.Fields["FK11723"].FieldElements[intOcc101][eFieldValueKey.Value] = "0";
+                    this.Module.Fields["FK11723"].FieldElements[intOcc101][eFieldValueKey.System] = "0";
                 }
-                if (blnAddOcc || this.Module.Fields["FK11724"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strWeek, 6, 1))
+                if (blnAddOcc || this.Module.Fields["FK11724"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strWeek, 6, 1))
                 {
-                    this.Module.Fields["FK11724"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strWeek, 6, 1);
+                    this.Module.Fields["FK11724"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strWeek, 6, 1);
                 }
-                if (blnAddOcc || this.Module.Fields["FK11725"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strWeek, 7, 1))
+                if (blnAddOcc || this.Module.Fields["FK11725"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strWeek, 7, 1))
                 {
-                    this.Module.Fields["FK11725"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strWeek, 7, 1);
+                    this.Module.Fields["FK11725"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strWeek, 7, 1);
                 }
                 // With the colon removed, the time 09:45 becomes "0945", and indexes 0 to 3 give
                 // "0", "9", "4" and "5".
-                if (blnAddOcc || this.Module.Fields["FK11726"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strTime, 0, 1))
+                if (blnAddOcc || this.Module.Fields["FK11726"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strTime, 0, 1))
                 {
-                    this.Module.Fields["FK11726"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strTime, 0, 1);
+                    this.Module.Fields["FK11726"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strTime, 0, 1);
                 }
-                if (blnAddOcc || this.Module.Fields["FK11727"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strTime, 1, 1))
+                if (blnAddOcc || this.Module.Fields["FK11727"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strTime, 1, 1))
                 {
-                    this.Module.Fields["FK11727"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strTime, 1, 1);
+                    this.Module.Fields["FK11727"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strTime, 1, 1);
                 }
-                if (blnAddOcc || this.Module.Fields["FK11728"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strTime, 2, 1))
+                if (blnAddOcc || this.Module.Fields["FK11728"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strTime, 2, 1))
                 {
-                    this.Module.Fields["FK11728"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strTime, 2, 1);
+                    this.Module.Fields["FK11728"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strTime, 2, 1);
                 }
-                if (blnAddOcc || this.Module.Fields["FK11729"].FieldElements[intOcc101][eFieldValueKey.Value] != cCommonMethods.SubString(strTime, 3, 1))
+                if (blnAddOcc || this.Module.Fields["FK11729"].FieldElements[intOcc101][eFieldValueKey.System] != cCommonMethods.SubString(strTime, 3, 1))
                 {
-                    this.Module.Fields["FK11729"].FieldElements[intOcc101][eFieldValueKey.Value] = cCommonMethods.SubString(strTime, 3, 1);
+                    this.Module.Fields["FK11729"].FieldElements[intOcc101][eFieldValueKey.System] = cCommonMethods.SubString(strTime, 3, 1);
                 }
             }
         }

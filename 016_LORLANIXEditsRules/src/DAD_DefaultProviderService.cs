@@ -16,15 +16,15 @@ namespace LORLANIX.EditsRules
             // Occurrence 0 means the first row, and only a record with status New gets the
             // default, so a saved abstract is never overwritten.
             if (occurrenceNumber == 0 && Module.GetUserSaved() == eUserSavedStatus.New &&
-                cCommonMethods.ParseLong(Module.Fields["FK11004"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-                cCommonMethods.ParseLong(Module.Fields["FK11005"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+                cCommonMethods.ParseLong(Module.Fields["FK11004"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+                cCommonMethods.ParseLong(Module.Fields["FK11005"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
                 // The search date is passed as yyyy/MM/dd; a non-positive result leaves the field
                 // as it was.
-                long lngDefaultServ = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK11004"].FieldElements[1][eFieldValueKey.Value]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+                long lngDefaultServ = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK11004"].FieldElements[1][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
                 if (lngDefaultServ > 0)
                 {
-                    Module.Fields["FK11005"].FieldElements[1][eFieldValueKey.Value] = lngDefaultServ.ToString();
+                    Module.Fields["FK11005"].FieldElements[1][eFieldValueKey.System] = lngDefaultServ.ToString();
                 }
             }
             else if (occurrenceNumber > 0)

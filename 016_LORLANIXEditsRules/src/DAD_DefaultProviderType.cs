@@ -19,8 +19,8 @@ namespace LORLANIX.EditsRules
          {
             cDefaultProviderType.Execute( 
                Module.Fields["FK11003"].FieldElements[occurrenceNumber], 
-               cCommonMethods.ParseLong( Module.Fields["FK11004"].FieldElements[occurrenceNumber][eFieldValueKey.Validation]),
-               cCommonMethods.ParseLong( Module.Fields["FK11005"].FieldElements[occurrenceNumber][eFieldValueKey.Validation]));
+               cCommonMethods.ParseLong( Module.Fields["FK11004"].FieldElements[occurrenceNumber][eFieldValueKey.Validate]),
+               cCommonMethods.ParseLong( Module.Fields["FK11005"].FieldElements[occurrenceNumber][eFieldValueKey.Validate]));
          }
       }
    }

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Commas are accepted as decimal separators by turning them into points.
-            string sHeight = Module.Fields["FK10119"].FieldElements[1][eFieldValueKey.Value].Replace(",", ".");
+            string sHeight = Module.Fields["FK10119"].FieldElements[1][eFieldValueKey.System].Replace(",", ".");
 
             //exit if height isnt entered
             if (sHeight.Trim().Length == 0)
@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             if (!cCommonMethods.IsDecimal(sHeight))
             {
                 // A non-numeric entry is wiped rather than kept.
-                Module.Fields["FK10119"].FieldElements[1][eFieldValueKey.Value] = "";
+                Module.Fields["FK10119"].FieldElements[1][eFieldValueKey.System] = "";
                 return;
             }
 
@@ -74,7 +74,7 @@ namespace LORLANIX.EditsRules
                 sHeight = cCommonMethods.Right(sHeight, 6);
             }
 
-            Module.Fields["FK10119"].FieldElements[1][eFieldValueKey.Value] = sHeight;
+            Module.Fields["FK10119"].FieldElements[1][eFieldValueKey.System] = sHeight;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Commas are accepted as decimal separators by turning them into points.
-            string sWeightKilo = Module.Fields["FK10120"].FieldElements[1][eFieldValueKey.Value].Replace(",", ".");
+            string sWeightKilo = Module.Fields["FK10120"].FieldElements[1][eFieldValueKey.System].Replace(",", ".");
 
             //exit if weight isnt entered
             if (sWeightKilo.Trim().Length == 0)
@@ -32,7 +32,7 @@ namespace LORLANIX.EditsRules
             if (!cCommonMethods.IsDecimal(sWeightKilo))
             {
                 // A non-numeric entry is wiped rather than kept.
-                Module.Fields["FK10120"].FieldElements[1][eFieldValueKey.Value] = "";
+                Module.Fields["FK10120"].FieldElements[1][eFieldValueKey.System] = "";
                 return;
             }
 
@@ -41,14 +41,14 @@ namespace LORLANIX.EditsRules
             int iDecimalPoint = sWeightKilo.IndexOf('.') + 1;
             bool bNewborn = false;
             int iAge = 9999;
-            if (cCommonMethods.IsNumber(Module.Fields["FK10111"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCommonMethods.IsNumber(Module.Fields["FK10111"].FieldElements[1][eFieldValueKey.System]))
             {
-                iAge = cCommonMethods.ParseInteger(Module.Fields["FK10111"].FieldElements[1][eFieldValueKey.Value]);
+                iAge = cCommonMethods.ParseInteger(Module.Fields["FK10111"].FieldElements[1][eFieldValueKey.System]);
             }
             // Newborn means the field FK10306 is N or S, or FK10112 is D with age under 29.
-            if (Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.Value] == "N" 
-                    || Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.Value] == "S"
-                    || (Module.Fields["FK10112"].FieldElements[1][eFieldValueKey.Text] == "D" && iAge < 29))
+            if (Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.System] == "N" 
+                    || Module.Fields["FK10306"].FieldElements[1][eFieldValueKey.System] == "S"
+                    || (Module.Fields["FK10112"].FieldElements[1][eFieldValueKey.Display] == "D" && iAge < 29))
             {
                 bNewborn = true;
             }
@@ -110,7 +110,7 @@ namespace LORLANIX.EditsRules
                 sWeightKilo = cCommonMethods.Right(sWeightKilo, 7);
             }
 
-            Module.Fields["FK10120"].FieldElements[1][eFieldValueKey.Value] = sWeightKilo;
+            Module.Fields["FK10120"].FieldElements[1][eFieldValueKey.System] = sWeightKilo;
 
         }
     }

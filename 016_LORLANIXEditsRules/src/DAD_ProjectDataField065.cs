@@ -20,13 +20,13 @@ namespace LORLANIX.EditsRules
             }
 
             // Only rows whose project number is 065 are handled; others are left untouched.
-            if (Module.Fields["FK11703"].FieldElements[occurrenceNumber][eFieldValueKey.Text] != "065")
+            if (Module.Fields["FK11703"].FieldElements[occurrenceNumber][eFieldValueKey.Display] != "065")
             {
                 return;
             }
 
             // The code is parsed as a number, so a value with leading zeros still matches.
-            long lProject65Field = cCommonMethods.ParseLong(Module.Fields["FK11704"].FieldElements[occurrenceNumber][eFieldValueKey.Value]);
+            long lProject65Field = cCommonMethods.ParseLong(Module.Fields["FK11704"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 
             // Only codes 8730 through 8738 have a mapping; anything else leaves the fields as
             // entered.
@@ -74,11 +74,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetBHKR01(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8761";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8772";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8783";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8801";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8761";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8772";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8783";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8801";
         }
 
         /// <summary>
@@ -86,11 +86,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetCABG01(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8760";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8770";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8782";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8801";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8760";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8770";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8782";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8801";
         }
 
         /// <summary>
@@ -98,11 +98,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetCABG02(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8760";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8770";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8782";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8802";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8760";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8770";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8782";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8802";
         }
 
         /// <summary>
@@ -110,11 +110,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetHIPR01(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8762";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8774";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8783";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8801";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8762";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8774";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8783";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8801";
         }
 
         /// <summary>
@@ -122,11 +122,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetKNER01(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8763";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8771";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8783";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8801";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8763";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8771";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8783";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8801";
         }
 
         /// <summary>
@@ -134,11 +134,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetSHOD01(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8761";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8773";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8780";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8801";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8761";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8773";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8780";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8801";
         }
 
         /// <summary>
@@ -146,11 +146,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetSHOD02(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8761";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8773";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8780";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8802";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8761";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8773";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8780";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8802";
         }
 
         /// <summary>
@@ -158,11 +158,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetSTKE01(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8764";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8772";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8781";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8801";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8764";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8772";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8781";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8801";
         }
 
         /// <summary>
@@ -170,11 +170,11 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetSTKE02(int occurrenceNumber)
         {
-            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8764";
-            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8772";
-            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8781";
-            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8790";
-            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "8802";
+            Module.Fields["FK11705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8764";
+            Module.Fields["FK11706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8772";
+            Module.Fields["FK11707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8781";
+            Module.Fields["FK11708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8790";
+            Module.Fields["FK11709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8802";
         }
     }
 }

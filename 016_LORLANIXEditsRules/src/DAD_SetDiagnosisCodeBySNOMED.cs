@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             occurrenceNumber > 0
          )
          {
-            long snomedID = cCommonMethods.ParseLong(Module.Fields["FK11108"].FieldElements[occurrenceNumber][eFieldValueKey.Validation]);
+            long snomedID = cCommonMethods.ParseLong(Module.Fields["FK11108"].FieldElements[occurrenceNumber][eFieldValueKey.Validate]);
             // With no positive SNOMED ID the diagnosis code is left as entered.
             if (snomedID > 0)
             {
@@ -27,10 +27,10 @@ namespace LORLANIX.EditsRules
                // Writes only on a change, so unchanged codes do not fire further field events.
                if 
                (
-                  lookUpID != cCommonMethods.ParseLong(Module.Fields["FK11104"].FieldElements[occurrenceNumber][eFieldValueKey.Validation])
+                  lookUpID != cCommonMethods.ParseLong(Module.Fields["FK11104"].FieldElements[occurrenceNumber][eFieldValueKey.Validate])
                )
                {
-                  Module.Fields["FK11104"].FieldElements[occurrenceNumber][eFieldValueKey.Validation] = lookUpID.ToString();
+                  Module.Fields["FK11104"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = lookUpID.ToString();
                }
             }
          }

@@ -17,13 +17,13 @@ namespace LORLANIX.EditsRules
          {
             // Recomputed per row from the fiscal year, the field's lookup, and the code plus its
             // three attributes.
-            Module.Fields["FK11329"].FieldElements[occurrenceNumber][eFieldValueKey.Validation] = cGetFlaggedInterventionCategory.Execute(
+            Module.Fields["FK11329"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = cGetFlaggedInterventionCategory.Execute(
                Module.ModuleElement.RecordElement.FiscalYear, 
                Module.Fields["FK11329"].FieldDetail.LookUpID,
-               Module.Fields["FK11309"].FieldElements[occurrenceNumber][eFieldValueKey.EditOnlyValidation],
-               Module.Fields["FK11311"].FieldElements[occurrenceNumber][eFieldValueKey.EditOnlyValidation],
-               Module.Fields["FK11312"].FieldElements[occurrenceNumber][eFieldValueKey.EditOnlyValidation],
-               Module.Fields["FK11313"].FieldElements[occurrenceNumber][eFieldValueKey.EditOnlyValidation]).ToString();
+               Module.Fields["FK11309"].FieldElements[occurrenceNumber][eFieldValueKey.Validate],
+               Module.Fields["FK11311"].FieldElements[occurrenceNumber][eFieldValueKey.Validate],
+               Module.Fields["FK11312"].FieldElements[occurrenceNumber][eFieldValueKey.Validate],
+               Module.Fields["FK11313"].FieldElements[occurrenceNumber][eFieldValueKey.Validate]).ToString();
          }
       }
    }

@@ -9,6 +9,6 @@ public class DAD_SetHiddenChartNumber(LORLANIX.ClassInterfaces.IModule module) :
 {
     public override void Execute(int occurrenceNumber)
     {
-        Module.Fields["FK10005"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK10020"].FieldElements[1][eFieldValueKey.User];
+        Module.Fields["FK10005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK10020"].FieldElements[1][eFieldValueKey.Input];
     }
 }

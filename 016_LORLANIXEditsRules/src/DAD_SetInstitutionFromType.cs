@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // left from a previous institution.
             string institutionType = string.Empty;
             var edit = Module.Fields["FK10304"];
-            int facilityNumberId = cCommonMethods.ParseInteger(edit.FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value]);
+            int facilityNumberId = cCommonMethods.ParseInteger(edit.FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System]);
             // Non-positive ids mean no institution is selected, so the cached lookup is skipped.
             if (facilityNumberId > 0)
             {
@@ -34,8 +34,8 @@ namespace LORLANIX.EditsRules
             // The record setting and the displayed field are always written together so they
             // cannot disagree.
             Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.FromInstitutionType] = institutionType;
-            Module.Fields["FK10317"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = institutionType;
-            Module.Fields["FK10317"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.HelpText] =
+            Module.Fields["FK10317"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = institutionType;
+            Module.Fields["FK10317"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Description] =
                 cGetCIHIInstitutionTypeDesc.Execute(institutionType);
         }
     }

@@ -14,11 +14,11 @@ namespace LORLANIX.EditsRules
             // Occurrence 0 is skipped, though the fields read and written are always occurrence 1.
             if (occurrenceNumber > 0)
             {
-                string sAlcoholDuringPregnancy = Module.Fields["FK12012"].FieldElements[1][eFieldValueKey.Text];
+                string sAlcoholDuringPregnancy = Module.Fields["FK12012"].FieldElements[1][eFieldValueKey.Display];
                 if (sAlcoholDuringPregnancy == "N")
                 {
-                    Module.Fields["FK12013"].FieldElements[1][eFieldValueKey.Value] = "0";
-                    Module.Fields["FK12014"].FieldElements[1][eFieldValueKey.Value] = "00";
+                    Module.Fields["FK12013"].FieldElements[1][eFieldValueKey.System] = "0";
+                    Module.Fields["FK12014"].FieldElements[1][eFieldValueKey.System] = "00";
                 }
             }
         }

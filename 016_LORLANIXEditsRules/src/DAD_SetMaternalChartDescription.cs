@@ -17,12 +17,12 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (cCommonMethods.ParseLong(Module.Fields["FK10012"].FieldElements[1][eFieldValueKey.Value]) > 0 ||
-                    cCommonMethods.ParseLong(Module.Fields["FK10013"].FieldElements[1][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(Module.Fields["FK10012"].FieldElements[1][eFieldValueKey.System]) > 0 ||
+                    cCommonMethods.ParseLong(Module.Fields["FK10013"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Module.Fields["FK10024"].FieldElements[1][eFieldValueKey.Description] = cGetChartDescription.Execute(Module.Fields["FK10024"].FieldElements[1][eFieldValueKey.Value],
-                                                                                              Module.Fields["FK10012"].FieldElements[1][eFieldValueKey.Value],
-                                                                                              Module.Fields["FK10013"].FieldElements[1][eFieldValueKey.Value]);
+                Module.Fields["FK10024"].FieldElements[1][eFieldValueKey.Description] = cGetChartDescription.Execute(Module.Fields["FK10024"].FieldElements[1][eFieldValueKey.System],
+                                                                                              Module.Fields["FK10012"].FieldElements[1][eFieldValueKey.System],
+                                                                                              Module.Fields["FK10013"].FieldElements[1][eFieldValueKey.System]);
             }
         }
     }

@@ -26,12 +26,12 @@ namespace LORLANIX.EditsRules
 
             // Only element 1 of the discharge date field is read; the search date comes from its
             // search-date value.
-            if (cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.SearchDate]))
+            if (cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.SearchDate];
+                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System];
                 // RecordDate keeps the raw text while SearchDate gets the parsed value, so the two
                 // come from the same source.
-                Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.SearchDate]);
+                Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.System]);
             }
         }
     }

@@ -16,8 +16,8 @@ namespace LORLANIX.EditsRules
             occurrenceNumber == 0
          )
          {
-            Module.Fields["FK19998"].FieldElements[1][eFieldValueKey.Validation] 
-               = Module.Fields["FK11309"].FieldElements[1][eFieldValueKey.Validation];
+            Module.Fields["FK19998"].FieldElements[1][eFieldValueKey.Validate] 
+               = Module.Fields["FK11309"].FieldElements[1][eFieldValueKey.Validate];
          }
       }
    }

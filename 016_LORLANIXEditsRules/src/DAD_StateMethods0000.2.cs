@@ -19,15 +19,15 @@ namespace LORLANIX.EditsRules
             // case.
             if (institutionType != "1")
             {
-                return new cStateResult("FK10308", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10308", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (entryCode.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK10308", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10308", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10308", 1, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+                return new cStateResult("FK10308", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -42,15 +42,15 @@ namespace LORLANIX.EditsRules
             // institution type.
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
-                return new cStateResult("FK10309", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (institutionType != "1")
             {
-                return new cStateResult("FK10309", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (timePatientLeftED.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK10309", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (institutionNumber.Left(1) == "5" || institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "9")
             {
@@ -58,7 +58,7 @@ namespace LORLANIX.EditsRules
                 // reaching this point already implies entry code E and institution type 1.
                 if (institutionType == "1" && entryCode.ValidateValue.ToUpper() == "E")
                 {
-                    return new cStateResult("FK10309", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                    return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
             // Returns null when the entry code is E, the institution type is 1, the time left ED
@@ -75,15 +75,15 @@ namespace LORLANIX.EditsRules
         {
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
-                return new cStateResult("FK10310", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (institutionType != "1")
             {
-                return new cStateResult("FK10310", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (datePatientLeftED.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK10310", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             // Returns null when the entry code is E and the institution type is 1 but no date has
             // been entered, so the caller must handle a missing result.
@@ -96,7 +96,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult DAD_WaitTimeED()
         {
-            return new cStateResult("FK10311", 1, eFieldEnabled.Disabled, eFieldStatus.System, false);
+            return new cStateResult("FK10311", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         #endregion  FK10311  '00-059'
@@ -105,7 +105,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult DAD_WaitTimeEDHours()
         {
-            return new cStateResult("FK10318", 1, eFieldEnabled.Disabled, eFieldStatus.System, false);
+            return new cStateResult("FK10318", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         #endregion  FK10318  '00-070'
@@ -122,15 +122,15 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10402", 1, eFieldEnabled.Disabled, eFieldStatus.System, true);
+                return new cStateResult("FK10402", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (moduleID == eModuleID.DAD)
             {
-                return new cStateResult("FK10402", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK10402", 1, eFieldEnabled.Enabled, eFieldStatus.Recommended, false);
+                return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -144,15 +144,15 @@ namespace LORLANIX.EditsRules
             {
                 // This result carries key FK10403 even though the enclosing region is labelled
                 // FK10404.
-                return new cStateResult("FK10403", 1, eFieldEnabled.Disabled, eFieldStatus.System, true);
+                return new cStateResult("FK10403", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (moduleID == eModuleID.DAD)
             {
-                return new cStateResult("FK10403", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK10403", 1, eFieldEnabled.Enabled, eFieldStatus.Recommended, false);
+                return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -171,11 +171,11 @@ namespace LORLANIX.EditsRules
             {
                 // Dispositions 05, 06, 07, 08, 09 and 12 disable the institution-to field and
                 // clear it.
-                return new cStateResult("FK10404", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10404", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10404", 1, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+                return new cStateResult("FK10404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -185,7 +185,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult DAD_DischargeDisposition()
         {
-            return new cStateResult("FK10405", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10405", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion 'FK10406  '00-P09'
@@ -205,11 +205,11 @@ namespace LORLANIX.EditsRules
             switch (CheckMaternalNewborn(institutionType, entryCode, admissionCategory, diagnosisCodes, diagnosisTypes))
             {
                 case 0:
-                    return new cStateResult("FK10024", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                    return new cStateResult("FK10024", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                 case 1:
-                    return new cStateResult("FK10024", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                    return new cStateResult("FK10024", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 default:
-                    return new cStateResult("FK10024", 1, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+                    return new cStateResult("FK10024", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }            
         }
 
@@ -221,11 +221,11 @@ namespace LORLANIX.EditsRules
             switch (CheckMaternalNewborn(institutionType, entryCode, admissionCategory, diagnosisCodes, diagnosisTypes))
             {
                 case 0:
-                    return new cStateResult("FK10409", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                    return new cStateResult("FK10409", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                 case 1:
-                    return new cStateResult("FK10409", 1, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+                    return new cStateResult("FK10409", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 default:
-                    return new cStateResult("FK10409", 1, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+                    return new cStateResult("FK10409", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }            
         }
 
@@ -239,16 +239,16 @@ namespace LORLANIX.EditsRules
             // admission category is not S, R or C, compared without regard to case.
             if(submittingProvince != "AB")
             {
-                return new cStateResult("FK10505", 1, eFieldEnabled.Enabled, eFieldStatus.NotSet, false);
+                return new cStateResult("FK10505", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (admissionCategory.ValidateValue.ToUpper() != "S" && admissionCategory.ValidateValue.ToUpper() != "R" &&
                      admissionCategory.ValidateValue.ToUpper() != "C")
             {
-                return new cStateResult("FK10505", 1, eFieldEnabled.Enabled, eFieldStatus.Optional, false);
+                return new cStateResult("FK10505", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK10505", 1, eFieldEnabled.Enabled, eFieldStatus.NotSet, false);
+                return new cStateResult("FK10505", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }            
         }
 
@@ -282,15 +282,15 @@ namespace LORLANIX.EditsRules
 
             if (!haveInjuryDiag)
             {
-                return new cStateResult("FK10504", 1, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK10504", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (haveInjuryDiag && cCommonMethods.ParseInteger(ageYears) > 3)
             {
-                return new cStateResult("FK10504", 1, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10504", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK10504", 1, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+                return new cStateResult("FK10504", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }            
         }
 
@@ -327,9 +327,9 @@ namespace LORLANIX.EditsRules
             // transfer days have a value.
             if (occurrenceNumber == 1 || transferDay.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK10903  '00-P47'
@@ -358,9 +358,9 @@ namespace LORLANIX.EditsRules
             // when the matching patient service is filled in.
             if (occurrenceNumber >= 2 && patientService.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK10905  '00-P49'
@@ -389,9 +389,9 @@ namespace LORLANIX.EditsRules
             // provider number is entered.
             if (occurrenceNumber == 1 || providerNumber.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK11003  '00-P55'
@@ -421,9 +421,9 @@ namespace LORLANIX.EditsRules
             // Only the first provider number is mandatory. All later ones may stay blank.
             if (occurrenceNumber == 1)
             {
-                return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK11004  '00-P58'
@@ -448,7 +448,7 @@ namespace LORLANIX.EditsRules
 
         private IStateResult CheckDAD_DiagnosisPrefix(int occurrenceNumber, IFieldEdit diagnosisCode)
         {            
-            return new cStateResult("FK11103", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK11103", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK11103  '00-P62'
@@ -476,9 +476,9 @@ namespace LORLANIX.EditsRules
             // Only the first diagnosis code is mandatory. Later occurrences may stay blank.
             if(occurrenceNumber == 1)
             {
-                return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK11104  '00-P63'
@@ -510,16 +510,16 @@ namespace LORLANIX.EditsRules
             // tested.
             if (diagnosisCode.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if(codeLeft3 == "U82" || codeLeft3 == "U83" || codeLeft3 == "U84" ||
                codeLeft2 == "Y4" || codeLeft2 == "Y5" || codeLeft2 == "Y6" || 
                codeLeft2 == "Y7" || codeLeft3 == "Y80" || codeLeft3 == "Y81" || 
                codeLeft3 == "Y82" || codeLeft3 == "Y83" || codeLeft3 == "Y84")
             {
-                return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK11106  '00-P65'
@@ -548,9 +548,9 @@ namespace LORLANIX.EditsRules
             // cleared when the code is empty.
             if (diagnosisCode.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion FK11105  '00-P64'
@@ -579,9 +579,9 @@ namespace LORLANIX.EditsRules
             // intervention code has been entered.
             if (occurrenceNumber == 1 && interventionCode.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK11304  '00-P74'
@@ -661,10 +661,10 @@ namespace LORLANIX.EditsRules
                     unplanReturnToLocation.ValidateValue.Length > 0 ||
                     preAdmitFlag.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+                    return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
-            return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+            return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion FK11309  '00-P79'
@@ -695,13 +695,13 @@ namespace LORLANIX.EditsRules
             if (interventionCode.SystemValueAsInt == 0 ||
                 cCheckAttributeList.Execute("ICD_IntervAttStatusList", searchDate, interventionCode.SystemValueAsInt) == false)
             {
-                return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.BlankNull, true);
+                return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (cCheckAttributeBlank.Execute("ICD_IntervAttStatus", "ICD_IntervAttStatusList", searchDate, interventionCode.SystemValueAsInt) == true)
             {
-                return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.BlankNull, false);
+                return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         
         #endregion FK11311  '00-P81'

@@ -45,17 +45,17 @@ namespace LORLANIX.EditsRules
             // every rule in this class. The list check is skipped when the code is 0.
             if ((interventionCode.SystemValueAsInt == 0) || (!cCheckAttributeList.Execute("ICD_IntervAttLocationList", searchDate, interventionCode.SystemValueAsInt)))
             {
-                return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NotApplicable, true);
+                return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (cCheckAttributeBlank.Execute("ICD_IntervAttLocation", "ICD_IntervAttLocationList", searchDate, interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 // The code is in the list and a blank is not accepted, so the location attribute
                 // is expected.
-                return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -86,15 +86,15 @@ namespace LORLANIX.EditsRules
             // blank check never sees a code outside the list.
             if ((interventionCode.SystemValueAsInt == 0) || (!cCheckAttributeList.Execute("ICD_IntervAttExtentList", searchDate, interventionCode.SystemValueAsInt)))
             {
-                return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NotApplicable, true);
+                return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (cCheckAttributeBlank.Execute("ICD_IntervAttExtent", "ICD_IntervAttExtentList", searchDate, interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -140,7 +140,7 @@ namespace LORLANIX.EditsRules
             // institution or the episode details.
             if (intervProviderService.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
 
             }
             else if (institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "9")
@@ -155,16 +155,16 @@ namespace LORLANIX.EditsRules
                     // Expected only for a valid episode start date, a status not starting with
                     // "A", neither the out-of-hospital nor the pre-admit flag set to "Y", and a
                     // code other than "CANCELLED". All of these comparisons ignore case.
-                    return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                    return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }  // end formerly X14
                 else
                 {
-                    return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else // not institution 6 or 9
             {
-                return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11316", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }  // end not institution 6 or 9
         }
 
@@ -209,7 +209,7 @@ namespace LORLANIX.EditsRules
             // two fields swapped.
             if (intervProviderNumber.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "9")
             {
@@ -221,16 +221,16 @@ namespace LORLANIX.EditsRules
                 intervPreAdmitFlag.ValidateValue.ToUpper() != "Y" &&
                     interventionCode.ValidateValue.ToUpper() != "CANCELLED")
                 {  // start formerly X14      
-                    return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                    return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }  // end formerly X14
                 else
                 {
-                    return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else // not institution 6 or 9
             {
-                return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }  // end not institution 6 or 9
         }
 
@@ -259,7 +259,7 @@ namespace LORLANIX.EditsRules
         {
             // The tissue code is always enabled and not applicable. The start date, the code and
             // the tissue list are accepted but never examined.
-            return new cStateResult("FK11315", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK11315", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void DAD_LocationCode(IStateResults stateResults, int occurrenceNumber,
@@ -294,18 +294,18 @@ namespace LORLANIX.EditsRules
             // is checked.
             if (!cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue))
             {
-                return new cStateResult("FK11314", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NotApplicable, true);
+                return new cStateResult("FK11314", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue) &&
                         intervAttStatus.Left(1) != "A" &&
                         intervOOHIndicator.ValidateValue.ToUpper() != "Y" &&
                         interventionCode.ValidateValue.ToUpper() != "CANCELLED")
             {
-                return new cStateResult("FK11314", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                return new cStateResult("FK11314", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11314", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11314", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -365,17 +365,17 @@ namespace LORLANIX.EditsRules
                 intervOOHIndicator.ValidateValue.ToUpper() != "Y" &&
                 interventionCode.ValidateValue.ToUpper() != "CANCELLED")
                 {
-                    return new cStateResult("FK11318", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                    return new cStateResult("FK11318", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11318", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11318", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
             }
             else
             {
-                return new cStateResult("FK11318", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11318", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -407,11 +407,11 @@ namespace LORLANIX.EditsRules
             if (cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue) &&
             interventionCode.ValidateValue.ToUpper() != "CANCELLED")
             {
-                return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -440,12 +440,12 @@ namespace LORLANIX.EditsRules
             if (!cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue))
             {
                 // Blank
-                return new cStateResult("FK11320", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NotApplicable, true);
+                return new cStateResult("FK11320", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 // Not blank (evaluation models permit both 'not applicable' and 'never required' blank values)
-                return new cStateResult("FK11320", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK11320", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -477,11 +477,11 @@ namespace LORLANIX.EditsRules
             // not consulted.
             if (intervOOHIndicator.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11321", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                return new cStateResult("FK11321", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11321", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NotApplicable, true);
+                return new cStateResult("FK11321", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -510,7 +510,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckDAD_UnplanReturnToLocation(int occurrenceNumber, IFieldEdit intervEpisodeStartDate)
         {
             // no condition to check - always 'Not applicable'
-            return new cStateResult("FK11322", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK11322", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void DAD_EpisodeStartTime(IStateResults stateResults, int occurrenceNumber,
@@ -553,12 +553,12 @@ namespace LORLANIX.EditsRules
                 interventionCode.ValidateValue.ToUpper() != "CANCELLED" &&
                 intervOOHIndicator.ValidateValue.ToUpper() != "Y")
                 {
-                    return new cStateResult("FK11305", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                    return new cStateResult("FK11305", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             // Any path that does not return above ends here, including matching locations that
             // fail the inner conditions.
-            return new cStateResult("FK11305", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK11305", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void DAD_EpisodeEndDate(IStateResults stateResults, int occurrenceNumber,
@@ -595,12 +595,12 @@ namespace LORLANIX.EditsRules
                 interventionCode.ValidateValue.ToUpper() != "CANCELLED" &&
                 intervOOHIndicator.ValidateValue.ToUpper() != "Y")
                 {
-                    return new cStateResult("FK11306", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotPresent, false);
+                    return new cStateResult("FK11306", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             // This is the common fallback for non-matching locations and for excluded
             // interventions.
-            return new cStateResult("FK11306", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK11306", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
     }
 }

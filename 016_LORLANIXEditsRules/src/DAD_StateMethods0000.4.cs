@@ -31,11 +31,11 @@ namespace LORLANIX.EditsRules
 			// Intervention Out of Hours indicator <> Y
 			if ((intervLocationCode.ValidateValue == "01" || intervLocationCode.ValidateValue == "08"))
 				if (intervAttStatus.Left(1) != "A" && interventionCode.ValidateValue.ToUpper() != "CANCELLED" && intervOOHIndicator.ValidateValue.ToUpper() != "Y")
-				    return new cStateResult("FK11307", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory);
+				    return new cStateResult("FK11307", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 
 			// All other cases stay editable with no requirement, including a cancelled
 			// intervention or an out-of-hours one.
-			return new cStateResult("FK11307", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);          
+			return new cStateResult("FK11307", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);          
         }
 
         public override void DAD_EpisodeDuration(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> episodeStartDates, List<IFieldEdit> episodeStartTimes, List<IFieldEdit> episodeEndDates, List<IFieldEdit> episodeEndTimes)
@@ -57,9 +57,9 @@ namespace LORLANIX.EditsRules
 			// AND
 			// Episode End Date is valid
 			if (cCommonMethods.IsDate(episodeStartDate.ValidateValue) && cCommonMethods.IsDate(episodeEndDate.ValidateValue))
-				return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.NotImplemented);
+				return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
 
-			return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);          
+			return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);          
         }
 
         public override void DAD_PreAdmitFlag(IStateResults stateResults, int occurrenceNumber, string institutionType, List<IFieldEdit> intervEpisodeStartDates, List<IFieldEdit> intervOOHIndicators)
@@ -80,9 +80,9 @@ namespace LORLANIX.EditsRules
 			// intervention is out of hours
 
 			if (institutionType != "1" || intervOOHIndicator.ValidateValue.ToUpper() == "Y")
-				return new cStateResult("FK11323", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.NotImplemented, true);
+				return new cStateResult("FK11323", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
-			return new cStateResult("FK11323", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotImplemented, false);          
+			return new cStateResult("FK11323", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);          
         }
         
         public override void DAD_SCUNumber(IStateResults stateResults, int occurrenceNumber, eModuleType moduleType, string institutionType, List<IFieldEdit> scuNumbers)
@@ -100,20 +100,20 @@ namespace LORLANIX.EditsRules
         {
 			// FK11403 - SCU Number
 			if (moduleType.Equals(eModuleType.eDataQuality))
-				return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.NotImplemented, true);
+				return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 				
 			// Required Edit for "SCU Number" =  
 			// Mandatory for the FIRST SCU Number (occurrence 1) when 
 			// Institution Type = 1 - Acute
 			if (institutionType != "1")
-				return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);                
+				return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);                
 
 			// Is Mandatory if First occurrence and Acute institution type...
 			if (occurrenceNumber == 1 && institutionType == "1")
-				return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory);
+				return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 				
 			// Optionally Present
-			return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);
+			return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override void DAD_SCUAdmitDate(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> scuNumbers)
@@ -134,10 +134,10 @@ namespace LORLANIX.EditsRules
 
 			// Not available
 			if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-				return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.NotImplemented, true);
+				return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
 			// Mandatory when SCU Number is present in this occurrence...
-			return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory);          
+			return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);          
         }
 
         public override void DAD_SCUAdmitTime(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> scuNumbers)
@@ -155,10 +155,10 @@ namespace LORLANIX.EditsRules
 
 			// Not available
 			if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-				return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.NotImplemented, true);
+				return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
 			// Mandatory when SCU Number is present in this occurrence...
-			return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory);          
+			return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);          
         }
 
         public override void DAD_SCUDischargeDate(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> scuNumbers)
@@ -177,10 +177,10 @@ namespace LORLANIX.EditsRules
 
 			// Not available
 			if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-				return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.NotImplemented, true);
+				return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
 			// Mandatory when SCU Number is present in this occurrence...
-			return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory);          
+			return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);          
         }
 
         public override void DAD_SCUDischargeTime(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> scuNumbers)
@@ -198,10 +198,10 @@ namespace LORLANIX.EditsRules
 			// Required Edit for Discharge time = Mandatory unless the ‘SCU Number’ is blank or 99.
 
 			if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-				return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.NotImplemented, true);
+				return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
 			// Mandatory when SCU Number is present in this occurrence...
-			return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Mandatory);          
+			return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);          
         }
 
         public override void DAD_SCUDays(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> scuNumbers)
@@ -219,10 +219,10 @@ namespace LORLANIX.EditsRules
 			// Days are read-only when the ‘SCU Number’ is blank or 99.
 
 			if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-				return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.Optional, true);
+				return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
 			// Optional when SCU Number is present in this occurrence...
-			return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Optional);     
+			return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);     
         }
 
         public override void DAD_SCUHours(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> scuNumbers)
@@ -240,10 +240,10 @@ namespace LORLANIX.EditsRules
 			// Hours are read-only when the ‘SCU Number’ is blank or 99.
 
 			if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-				return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.Optional, true);
+				return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
 			// Optional when SCU Number is present in this occurrence...
-			return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Optional);          
+			return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);          
         }
 
         public override void DAD_SCUDiagCode(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> scuNumbers)
@@ -261,10 +261,10 @@ namespace LORLANIX.EditsRules
 			// Diag. Code is read-only when the ‘SCU Number’ is blank or 99.
 
 			if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-				return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.ReadOnly, eFieldStatus.Optional, true);
+				return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			
 			// Optional when SCU Number is present in this occurrence...
-			return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Optional);  
+			return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);  
         }
         
         public override IStateResult DAD_ReferralSource(string mentalHealthFlag, string provinceCode)
@@ -291,15 +291,15 @@ namespace LORLANIX.EditsRules
 			// ● Field is optional when the Mental Health Flag is 0 or Discharge Disposition is not 06
 			// ● Field is conditional when Mental Health flag = 1 and Discharge Disposition is 06
 			if (dischargeDisposition.ValidateValue != "06" || mentalHealthFlag == "0")
-				return new cStateResult("FK11605", 1, eFieldEnabled.ReadOnly, eFieldStatus.Optional, true);
+				return new cStateResult("FK11605", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
 			// This branch is reached only with disposition 06 and a flag other than "0".
 			if (mentalHealthFlag == "1")  // MH = 1 and Discharge Disposition = 06
-				return new cStateResult("FK11605", 1, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);   
+				return new cStateResult("FK11605", 1, eFieldEnabled.Enable, eFieldStatus.None);   
         
             // This is reached only when the flag is neither "0" nor "1", for example when it is
             // empty. The field is then editable and optional.
-            return new cStateResult("FK11605", 1, eFieldEnabled.Enabled, eFieldStatus.Optional);
+            return new cStateResult("FK11605", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult DAD_Suicide(string mentalHealthFlag, IFieldEdit dischargeDisposition)
@@ -307,14 +307,14 @@ namespace LORLANIX.EditsRules
 			// ● Field is optional when the Mental Health Flag is 0 or Discharge Disposition is not 07
 			// ● Field is conditional when Mental Health flag = 1 and Discharge Disposition is 07
 			if (dischargeDisposition.ValidateValue != "07" || mentalHealthFlag == "0")
-				return new cStateResult("FK11606", 1, eFieldEnabled.ReadOnly, eFieldStatus.Optional, true);
+				return new cStateResult("FK11606", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
 			if (mentalHealthFlag == "1") // MH = 1 and Discharge Disposition = 07
-				return new cStateResult("FK11606", 1, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);   
+				return new cStateResult("FK11606", 1, eFieldEnabled.Enable, eFieldStatus.None);   
         
             // A flag that is neither "0" nor "1" ends here, leaving the field editable and
             // optional.
-            return new cStateResult("FK11606", 1, eFieldEnabled.Enabled, eFieldStatus.Optional);
+            return new cStateResult("FK11606", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult DAD_PreviousPsychiatricAdmit(string mentalHealthFlag, string provinceCode, string institutionType, List<IFieldEdit> patientServices)
@@ -329,13 +329,13 @@ namespace LORLANIX.EditsRules
 			// ● Field is optional when the Mental Health Flag is 0 OR Discharge Disposition is not "01","02","03","04","05", or 12
 			// ● Field is conditional when Mental Health flag = 1 and Discharge Disposition is "01","02","03","04","05", or 12
 			if (!(new List<string>() {"01", "02", "03", "04", "05", "12"}.Contains(dischargeDisposition.ValidateValue)) || mentalHealthFlag == "0")
-				return new cStateResult("FK11608", 1, eFieldEnabled.ReadOnly, eFieldStatus.Optional, true);
+				return new cStateResult("FK11608", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
 			if (mentalHealthFlag == "1") // MH = 1 and Discharge Disposition = 01, 02, 03, 04, 05, or 12
-				return new cStateResult("FK11608", 1, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);
+				return new cStateResult("FK11608", 1, eFieldEnabled.Enable, eFieldStatus.None);
         
             // This is reached only with a listed disposition and a flag other than "0" or "1".
-            return new cStateResult("FK11608", 1, eFieldEnabled.Enabled, eFieldStatus.Optional);
+            return new cStateResult("FK11608", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
             
         public override IStateResult DAD_ECTTreatment(string mentalHealthFlag, string provinceCode)
@@ -349,16 +349,16 @@ namespace LORLANIX.EditsRules
 			// ● Field is conditional when ECT TREATMENT Field is present and <> 1 and Mental Health Flag is 1
 			
 			if (ectTreatment.ValidateValue == "1" || mentalHealthFlag == "0")
-				return new cStateResult("FK11610", 1, eFieldEnabled.ReadOnly, eFieldStatus.Optional, true);
+				return new cStateResult("FK11610", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
 			// A blank ECT treatment fails the length test. With flag "1" it therefore drops to the
 			// optional result below rather than this one.
 			if (ectTreatment.ValidateValue.Length > 0 && ectTreatment.ValidateValue != "1" && mentalHealthFlag == "1") // MH = 1 and ECT Treatment = Anything but 1
-				return new cStateResult("FK11610", 1, eFieldEnabled.Enabled, eFieldStatus.NotImplemented);
+				return new cStateResult("FK11610", 1, eFieldEnabled.Enable, eFieldStatus.None);
         
             // This covers a blank ECT treatment and a flag other than "0" or "1". The institution
             // type and current count are not consulted.
-            return new cStateResult("FK11610", 1, eFieldEnabled.Enabled, eFieldStatus.Optional);
+            return new cStateResult("FK11610", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
          public override IStateResult DAD_Education(string mentalHealthFlag, string provinceCode)
@@ -403,7 +403,7 @@ namespace LORLANIX.EditsRules
             IStateResult result = CheckProjectDataField(projectDataField1, occurrenceNumber, projectNumber.SystemValueAsInt);
 
             // No need to evaluate my rules if standard method fails...
-            if (result.FieldStatus.Equals(eFieldStatus.NoneDefined))
+            if (result.FieldStatus.Equals(eFieldStatus.None))
                 return result;
 
             // FK11623 – Project Data 1 - Project 150, or Project 100 when the institution number
@@ -412,8 +412,8 @@ namespace LORLANIX.EditsRules
             {
                 // Only a project match changes the shared result, and then only to Mandatory and
                 // Enabled. Every other case returns the shared check's result unchanged.
-                result.FieldStatus = eFieldStatus.Mandatory;
-                result.FieldEnabled = eFieldEnabled.Enabled;
+                result.FieldStatus = eFieldStatus.SystemRequire;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return result;
@@ -434,7 +434,7 @@ namespace LORLANIX.EditsRules
             IStateResult result = CheckProjectDataField(projectDataField2, occurrenceNumber, projectNumber.SystemValueAsInt);
 
             // No need to evaluate my rules if standard method fails...
-            if (result.FieldStatus.Equals(eFieldStatus.NoneDefined))
+            if (result.FieldStatus.Equals(eFieldStatus.None))
                 return result;
 
             // FK11714 - Project Data 2 - Project 150
@@ -443,8 +443,8 @@ namespace LORLANIX.EditsRules
             {
                 // Project 150 forces this field to be mandatory and enabled. Other projects keep
                 // the shared result.
-                result.FieldStatus = eFieldStatus.Mandatory;
-                result.FieldEnabled = eFieldEnabled.Enabled;
+                result.FieldStatus = eFieldStatus.SystemRequire;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return result;
@@ -465,7 +465,7 @@ namespace LORLANIX.EditsRules
             IStateResult result = CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
 
             // No need to evaluate my rules if standard method fails...
-            if (result.FieldStatus.Equals(eFieldStatus.NoneDefined))
+            if (result.FieldStatus.Equals(eFieldStatus.None))
                 return result;
 
             // FK11715 - Project Data 3 = Project 150
@@ -474,8 +474,8 @@ namespace LORLANIX.EditsRules
             {
                 // Project 150 forces this field to be mandatory and enabled. Other projects keep
                 // the shared result.
-                result.FieldStatus = eFieldStatus.Mandatory;
-                result.FieldEnabled = eFieldEnabled.Enabled;
+                result.FieldStatus = eFieldStatus.SystemRequire;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }
@@ -495,7 +495,7 @@ namespace LORLANIX.EditsRules
             IStateResult result = CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
 
             // No need to evaluate my rules if standard method fails...
-            if (result.FieldStatus.Equals(eFieldStatus.NoneDefined))
+            if (result.FieldStatus.Equals(eFieldStatus.None))
                 return result;
 
             // FK11716 - Project Data 4 = Project 150
@@ -504,8 +504,8 @@ namespace LORLANIX.EditsRules
             {
                 // Project 150 forces this field to be mandatory and enabled. Other projects keep
                 // the shared result.
-                result.FieldStatus = eFieldStatus.Mandatory;
-                result.FieldEnabled = eFieldEnabled.Enabled;
+                result.FieldStatus = eFieldStatus.SystemRequire;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 			// 150 rule below never weakens a required field.
 			var result = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-			if (result.FieldStatus == eFieldStatus.Required)
+			if (result.FieldStatus == eFieldStatus.SystemRequire)
 			{
 				return result;
 			}
@@ -27,8 +27,8 @@ namespace LORLANIX.EditsRules
 			// "0150" would not match, even if SystemValueAsInt reads it as 150.
 			if (projectNumber.ValidateValue == "150")
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;
@@ -68,15 +68,15 @@ namespace LORLANIX.EditsRules
 		{
 			var result = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-			if (result.FieldStatus == eFieldStatus.Required)
+			if (result.FieldStatus == eFieldStatus.SystemRequire)
 			{
 				return result;
 			}
 
 			if (projectNumber.ValidateValue == "150")
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;
@@ -109,7 +109,7 @@ namespace LORLANIX.EditsRules
 		{
 			var result = CheckProjectDataField(projectDataField7, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-			if (result.FieldStatus == eFieldStatus.Required)
+			if (result.FieldStatus == eFieldStatus.SystemRequire)
 			{
 				return result;
 			}
@@ -123,8 +123,8 @@ namespace LORLANIX.EditsRules
 				instutionType == "1" &&
 			    projectDataField1.ValidateValue.ToUpper() == "N"))
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;
@@ -157,7 +157,7 @@ namespace LORLANIX.EditsRules
 		{
 			var result = CheckProjectDataField(projectDataField8, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-			if (result.FieldStatus == eFieldStatus.Required)
+			if (result.FieldStatus == eFieldStatus.SystemRequire)
 			{
 				return result;
 			}
@@ -171,8 +171,8 @@ namespace LORLANIX.EditsRules
 				instutionType == "1" &&
 				projectDataField7.ValidateValue.ToUpper() == "Y"))
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;
@@ -207,7 +207,7 @@ namespace LORLANIX.EditsRules
 		{
 			var result = CheckProjectDataField(projectDataField9, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-			if (result.FieldStatus == eFieldStatus.Required)
+			if (result.FieldStatus == eFieldStatus.SystemRequire)
 			{
 				return result;
 			}
@@ -216,15 +216,15 @@ namespace LORLANIX.EditsRules
 			// with "5" of type "1" enables it but keeps the entered value.
 			if (projectNumber.ValidateValue == "150")
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 			else if (projectNumber.ValidateValue == "100" &&
 					institutionNumber.Left(1) == "5" && 
 					instutionType == "1")
 			{
-				result.FieldStatus = eFieldStatus.LeaveAlone;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;
@@ -261,15 +261,15 @@ namespace LORLANIX.EditsRules
 		{
 			var result = CheckProjectDataField(projectDataField10, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-			if (result.FieldStatus == eFieldStatus.Required)
+			if (result.FieldStatus == eFieldStatus.SystemRequire)
 			{
 				return result;
 			}
 
 			if (projectNumber.ValidateValue == "150")
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;
@@ -305,15 +305,15 @@ namespace LORLANIX.EditsRules
 		{
 			var result = CheckProjectDataField(projectDataField11, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-			if (result.FieldStatus == eFieldStatus.Required)
+			if (result.FieldStatus == eFieldStatus.SystemRequire)
 			{
 				return result;
 			}
 
 			if (projectNumber.ValidateValue == "150")
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;
@@ -347,18 +347,18 @@ namespace LORLANIX.EditsRules
 
 			// The Required test sits only in the first branch. The else branch below can still
 			// turn a Required result into LeaveAlone.
-			if (result.FieldStatus != eFieldStatus.Required &&
+			if (result.FieldStatus != eFieldStatus.SystemRequire &&
 				projectNumber.ValidateValue == "150" &&
 				projectDataField11.ValidateValue != "0")
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 			else if (projectNumber.ValidateValue == "150" &&
 				projectDataField11.ValidateValue == "0")
 			{
-				result.FieldStatus = eFieldStatus.LeaveAlone;
-				result.FieldEnabled = eFieldEnabled.False;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Disable;
 			}
 
 			return result;
@@ -392,18 +392,18 @@ namespace LORLANIX.EditsRules
 
 			// This matches field 12. The Required test guards only this first branch, and field 11
 			// decides between cleared-enabled and kept-disabled.
-			if (result.FieldStatus != eFieldStatus.Required &&
+			if (result.FieldStatus != eFieldStatus.SystemRequire &&
 				projectNumber.ValidateValue == "150" &&
 				projectDataField11.ValidateValue != "0")
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 			else if (projectNumber.ValidateValue == "150" &&
 				projectDataField11.ValidateValue == "0")
 			{
-				result.FieldStatus = eFieldStatus.LeaveAlone;
-				result.FieldEnabled = eFieldEnabled.False;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Disable;
 			}
 
 			return result;
@@ -442,21 +442,21 @@ namespace LORLANIX.EditsRules
 			// The project 100 group can override a Required result from CheckProjectDataField. Its
 			// length test also reads this field's own value, so data already present in field 14
 			// keeps the group true.
-			if (result.FieldStatus != eFieldStatus.Required &&
+			if (result.FieldStatus != eFieldStatus.SystemRequire &&
 				(projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0") ||
 				(projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" &&
 				 (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 ||
 				  projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || 
 				  projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 			else if (projectNumber.ValidateValue == "150" &&
 				projectDataField11.ValidateValue == "0")
 			{
-				result.FieldStatus = eFieldStatus.LeaveAlone;
-				result.FieldEnabled = eFieldEnabled.False;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Disable;
 			}
 
 			return result;
@@ -491,21 +491,21 @@ namespace LORLANIX.EditsRules
 			// Same grouping as field 14: the Required test guards only the project 150 group. The
 			// project 100 group, true when any of fields 14 to 17 or 21 to 24 holds text, can
 			// override Required.
-			if (result.FieldStatus != eFieldStatus.Required &&
+			if (result.FieldStatus != eFieldStatus.SystemRequire &&
 				(projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0") ||
 				(projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" &&
 				 (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 ||
 				  projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || 
 				  projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 			else if (projectNumber.ValidateValue == "150" &&
 				projectDataField11.ValidateValue == "0")
 			{
-				result.FieldStatus = eFieldStatus.LeaveAlone;
-				result.FieldEnabled = eFieldEnabled.False;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Disable;
 			}
 
 			return result;
@@ -539,14 +539,14 @@ namespace LORLANIX.EditsRules
 			// Here the Required test is joined by && alone, so it guards the whole condition.
 			// Unlike fields 14 and 15, there is no project 150 branch. A project 150 entry keeps
 			// whatever CheckProjectDataField returned.
-			if (result.FieldStatus != eFieldStatus.Required &&
+			if (result.FieldStatus != eFieldStatus.SystemRequire &&
 				projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" &&
 				(projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 ||
 				projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
 				projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
 			{
-				result.FieldStatus = eFieldStatus.Cleared;
-				result.FieldEnabled = eFieldEnabled.True;
+				result.FieldStatus = eFieldStatus.None;
+				result.FieldEnabled = eFieldEnabled.Enable;
 			}
 
 			return result;

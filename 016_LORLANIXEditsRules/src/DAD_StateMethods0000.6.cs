@@ -69,7 +69,7 @@ namespace LORLANIX.EditsRules
             // institution rules therefore becomes HasData and Enabled even when
             // CheckProjectDataField reported an error. Once the 150 alternative holds,
             // short-circuit evaluation skips the project 100 test.
-            if ((stateResult.FieldStatus != eFieldStatus.HasError &&
+            if ((stateResult.FieldStatus != eFieldStatus.CIHIError &&
                 projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" ||
                 projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" &&
@@ -79,16 +79,16 @@ namespace LORLANIX.EditsRules
                 // HasData comes from the controlling fields, not from this field's own value.
                 // Under project 150 with field 16 set to "2", an empty field still reports
                 // HasData.
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // Project 150 with field 16 blank makes this field not applicable and clears it.
                 // Any other field 16 value, such as "4", fails both branches, and the base result
                 // is returned untouched.
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -122,19 +122,19 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField18, occurrenceNumber, projectNumber.SystemValueAsInt);
             // Here the HasError guard covers the whole condition, so an errored base result never
             // becomes HasData.
-            if (stateResult.FieldStatus != eFieldStatus.HasError && projectNumber.ValidateValue == "150" &&
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" &&
                 (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" ||
                 projectDataField16.ValidateValue == "3"))
             {
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // Project 150 with field 16 blank clears this field. Other field 16 values outside
                 // 1 to 3 keep the base result.
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -166,18 +166,18 @@ namespace LORLANIX.EditsRules
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField19, occurrenceNumber, projectNumber.SystemValueAsInt);
             // The error guard covers the whole condition, as for field 18.
-            if (stateResult.FieldStatus != eFieldStatus.HasError && projectNumber.ValidateValue == "150" &&
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" &&
                 (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" ||
                 projectDataField16.ValidateValue == "3"))
             {
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // A blank field 16 under project 150 clears this field, as for field 18.
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -209,18 +209,18 @@ namespace LORLANIX.EditsRules
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField20, occurrenceNumber, projectNumber.SystemValueAsInt);
             // The error guard covers the whole condition, as for field 18.
-            if (stateResult.FieldStatus != eFieldStatus.HasError && projectNumber.ValidateValue == "150" &&
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" &&
                 (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" ||
                 projectDataField16.ValidateValue == "3"))
             {
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // A blank field 16 under project 150 clears this field, as for field 18.
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -267,22 +267,22 @@ namespace LORLANIX.EditsRules
             // As for field 17, the error guard covers only the project 150 alternative. This
             // field's own value is one of the eight tested, so once filled it keeps itself enabled
             // under project 100.
-            if ((stateResult.FieldStatus != eFieldStatus.HasError &&
+            if ((stateResult.FieldStatus != eFieldStatus.CIHIError &&
                 projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" ||
                 projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" &&
                 instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 ||
                 projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // A blank field 16 under project 150 clears this field even if it was filled. The
                 // project 100 alternative is not reached here for project 150.
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -323,20 +323,20 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField22, occurrenceNumber, projectNumber.SystemValueAsInt);
             // As for field 17, the error guard covers only the project 150 alternative. A filled
             // field 22 keeps itself enabled under project 100.
-            if ((stateResult.FieldStatus != eFieldStatus.HasError &&
+            if ((stateResult.FieldStatus != eFieldStatus.CIHIError &&
                 projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" ||
                 projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" &&
                 instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 ||
                 projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -377,20 +377,20 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField23, occurrenceNumber, projectNumber.SystemValueAsInt);
             // As for field 17, the error guard covers only the project 150 alternative. A filled
             // field 23 keeps itself enabled under project 100.
-            if ((stateResult.FieldStatus != eFieldStatus.HasError &&
+            if ((stateResult.FieldStatus != eFieldStatus.CIHIError &&
                 projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" ||
                 projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" &&
                 instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 ||
                 projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -431,20 +431,20 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField24, occurrenceNumber, projectNumber.SystemValueAsInt);
             // As for field 17, the error guard covers only the project 150 alternative. A filled
             // field 24 keeps itself enabled under project 100.
-            if ((stateResult.FieldStatus != eFieldStatus.HasError &&
+            if ((stateResult.FieldStatus != eFieldStatus.CIHIError &&
                 projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" ||
                 projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" &&
                 instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 ||
                 projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                stateResult.FieldStatus = eFieldStatus.HasData;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.IsNotApplicable;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 

@@ -32,13 +32,13 @@ namespace LORLANIX.EditsRules
                 // The field stays MANDATORY in both branches. Only the status changes, so callers
                 // must read the status rather than the enabled state to tell whether entry is
                 // expected.
-                return new cStateResult("FK11802", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                return new cStateResult("FK11802", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
             }
             else
             {
                 // This covers every case the condition rejects, including admit category S or R
                 // (in any case) and numbers starting with "4" or "9".
-                return new cStateResult("FK11802", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11802", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -56,12 +56,12 @@ namespace LORLANIX.EditsRules
             // falls through to the disabled and reset result.
             if (redCell.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11804", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11804", 1, eFieldEnabled.Enable);
             }
             // The disabled result passes RESET and a trailing true, and the mandatory result
             // passes neither. The Typed, Units and XMatch methods for every product repeat this
             // pair exactly and differ only in field id.
-            return new cStateResult("FK11804", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11804", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -72,9 +72,9 @@ namespace LORLANIX.EditsRules
         {
             if (redCell.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11805", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11805", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11805", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11805", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -84,9 +84,9 @@ namespace LORLANIX.EditsRules
         {
             if (redCell.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11806", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11806", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11806", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11806", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_Platelets(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator, IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood, IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit FEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)
@@ -100,27 +100,27 @@ namespace LORLANIX.EditsRules
         {
             if (platelets.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11808", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11808", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11808", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11808", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PlateletsUnits(IFieldEdit platelets)
         {
             if (platelets.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11809", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11809", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11809", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11809", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PlateletsXMatch(IFieldEdit platelets)
         {
             if (platelets.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11810", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11810", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11810", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11810", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_Plasma(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator, IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood, IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit FEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)
@@ -134,27 +134,27 @@ namespace LORLANIX.EditsRules
         {
             if (plasma.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11812", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11812", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11812", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11812", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PlasmaUnits(IFieldEdit plasma)
         {
             if (plasma.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11813", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11813", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11813", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11813", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PlasmaXMatch(IFieldEdit plasma)
         {
             if (plasma.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11814", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11814", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11814", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11814", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_Albumin(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator, IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood, IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit FEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)
@@ -168,27 +168,27 @@ namespace LORLANIX.EditsRules
         {
             if (albumin.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11816", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11816", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11816", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11816", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_AlbuminUnits(IFieldEdit albumin)
         {
             if (albumin.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11817", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11817", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11817", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11817", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_AlbuminXMatch(IFieldEdit albumin)
         {
             if (albumin.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11818", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11818", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11818", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11818", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_OtherBlood(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator, IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood, IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit FEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)
@@ -202,27 +202,27 @@ namespace LORLANIX.EditsRules
         {
             if (otherBlood.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11820", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11820", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11820", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11820", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_OtherBloodUnits(IFieldEdit otherBlood)
         {
             if (otherBlood.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11821", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11821", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11821", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11821", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_OtherBloodXMatch(IFieldEdit otherBlood)
         {
             if (otherBlood.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11822", 1, eFieldEnabled.MANDATORY);
+                return new cStateResult("FK11822", 1, eFieldEnabled.Enable);
             }
-            return new cStateResult("FK11822", 1, eFieldEnabled.DISABLED, eFieldStatus.RESET, true);
+            return new cStateResult("FK11822", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_AutoTransfusion(IFieldEdit institutionNumber, IFieldEdit transfusionIndicator)
@@ -234,7 +234,7 @@ namespace LORLANIX.EditsRules
                 institutionNumber.Left(1) != "9" &&
                 transfusionIndicator.ValidateValue.ToUpper() == "Y"))
             {
-                return new cStateResult("FK11823", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                return new cStateResult("FK11823", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
             }
 
             // For "4"/"9" numbers a "Y" indicator keeps the field mandatory but LOCKED, not in
@@ -245,13 +245,13 @@ namespace LORLANIX.EditsRules
             {
                 if (transfusionIndicator.ValidateValue.ToUpper() == "Y")
                 {
-                    return new cStateResult("FK11823", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                    return new cStateResult("FK11823", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
 
             // Any indicator other than "Y" in any case, including blank, disables the field here.
             // This holds whatever the institution number is.
-            return new cStateResult("FK11823", 1, eFieldEnabled.DISABLED, eFieldStatus.LOCKED, true);
+            return new cStateResult("FK11823", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PrevTermDelivery(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm,
@@ -266,9 +266,9 @@ namespace LORLANIX.EditsRules
                 // provinces. Province codes are compared exactly, so "on" does not match.
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11902", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             // Code "5" has no province override. Only the answers given decide between error and
@@ -277,9 +277,9 @@ namespace LORLANIX.EditsRules
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11902", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             // Code "4" checks with CheckReprodfieldsTA, which takes gestational age instead of
@@ -288,14 +288,14 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11902", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             // The trailing true appears only on this disabled result, as in the other fields of
             // this group.
-            return new cStateResult("FK11902", 1, eFieldEnabled.DISABLED, eFieldStatus.LOCKED, true);
+            return new cStateResult("FK11902", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PrevPreTermDelivery(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm,
@@ -307,30 +307,30 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11903", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11903", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             if (reproductiveCare == "4")
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11903", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK11903", 1, eFieldEnabled.DISABLED, eFieldStatus.LOCKED, true);
+            return new cStateResult("FK11903", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PrevSpontAbortions(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm,
@@ -342,30 +342,30 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11904", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11904", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             if (reproductiveCare == "4")
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11904", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK11904", 1, eFieldEnabled.DISABLED, eFieldStatus.LOCKED, true);
+            return new cStateResult("FK11904", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PrevTherAbortions(string reproductiveCare, string provinceCode, IFieldEdit previousTerm, IFieldEdit previousPreTerm,
@@ -377,30 +377,30 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11905", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11905", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             if (reproductiveCare == "4")
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11905", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK11905", 1, eFieldEnabled.DISABLED, eFieldStatus.LOCKED, true);
+            return new cStateResult("FK11905", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -416,22 +416,22 @@ namespace LORLANIX.EditsRules
                 // matching the other outcome fields.
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11906", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11906", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11906", 1, eFieldEnabled.MANDATORY, eFieldStatus.INERROR);
+                    return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
                 }
-                return new cStateResult("FK11906", 1, eFieldEnabled.MANDATORY, eFieldStatus.LOCKED);
+                return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             // Reached for code "4" and for every code other than "3" and "5".
-            return new cStateResult("FK11906", 1, eFieldEnabled.DISABLED, eFieldStatus.LOCKED, true);
+            return new cStateResult("FK11906", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
 

@@ -10,35 +10,35 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override ClassInterfaces.IStateResult DAD_CryosupernatantPlasma(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11828", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11828", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_IVIG_SCIG(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11832", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11832", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_Fibrinogen(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11836", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11836", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_PCC(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11840", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11840", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_FEIBA(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11844", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11844", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_AntithrombinIII(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11848", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11848", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_C1Inhibitor(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11852", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11852", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_ProteinC_OtherFactors(string institutionType, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit admitCategory, ClassInterfaces.IFieldEdit transfusionIndicator, ClassInterfaces.IFieldEdit redCell, ClassInterfaces.IFieldEdit platelets, ClassInterfaces.IFieldEdit plasma, ClassInterfaces.IFieldEdit albumin, ClassInterfaces.IFieldEdit otherBlood, ClassInterfaces.IFieldEdit cryoprecipitatePlasma, ClassInterfaces.IFieldEdit cryosupernatantPlasma, ClassInterfaces.IFieldEdit iVIG_SCIG, ClassInterfaces.IFieldEdit pCC, ClassInterfaces.IFieldEdit fEIBA, ClassInterfaces.IFieldEdit antithrombinIII, ClassInterfaces.IFieldEdit fibrinogen, ClassInterfaces.IFieldEdit c1Inhibitor, ClassInterfaces.IFieldEdit proteinC_OtherFactors)
         {
-            return new cStateResult("FK11856", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11856", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override void DAD_IntervJointIdentifier(ClassInterfaces.IStateResults stateResults, int occurrenceNumber, string cjrrInstitutionFlag, ClassInterfaces.IFieldEdit institutionNumber, List<ClassInterfaces.IFieldEdit> interventionCodes, List<ClassInterfaces.IFieldEdit> statusAttributes, List<ClassInterfaces.IFieldEdit> oohIndicators, List<ClassInterfaces.IFieldEdit> revisionReasons, List<ClassInterfaces.IFieldEdit> intervJointIdentifiers)
         {
@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private ClassInterfaces.IStateResult CheckDAD_IntervJointIdentifier(int occurrenceNumber, ClassInterfaces.IFieldEdit institutionNumber, ClassInterfaces.IFieldEdit interventionCode, ClassInterfaces.IFieldEdit statusAttribute, ClassInterfaces.IFieldEdit oohIndicator, ClassInterfaces.IFieldEdit revisionReason, List<ClassInterfaces.IFieldEdit> intervJointIdentifiers, List<ClassInterfaces.IFieldEdit> interventionCodes)
         {
-            return new cStateResult("FK11331", occurrenceNumber, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11331", occurrenceNumber, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         public override void DAD_IntervRevisionReason(ClassInterfaces.IStateResults stateResults, int occurrenceNumber, string cjrrInstitutionFlag, List<ClassInterfaces.IFieldEdit> interventionCodes, List<ClassInterfaces.IFieldEdit> statusAttributes, List<ClassInterfaces.IFieldEdit> oohIndicators, List<ClassInterfaces.IFieldEdit> revisionReasons, List<ClassInterfaces.IFieldEdit> intervJointIdentifiers)
@@ -96,7 +96,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private ClassInterfaces.IStateResult CheckDAD_IntervRevisionReason(int occurrenceNumber, ClassInterfaces.IFieldEdit interventionCode, ClassInterfaces.IFieldEdit statusAttribute, ClassInterfaces.IFieldEdit oohIndicator, ClassInterfaces.IFieldEdit revisionReason, ClassInterfaces.IFieldEdit intervJointIdentifier, List<ClassInterfaces.IFieldEdit> revisionReasons)
         {
-            return new cStateResult("FK11332", occurrenceNumber, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK11332", occurrenceNumber, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         /// <summary>
         /// This rule and the two institution type rules below pass false as the last argument,
@@ -104,15 +104,15 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override ClassInterfaces.IStateResult DAD_CJRR_GridHeader(string cjrrFlag)
         {
-            return new cStateResult("FK12901", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, false);
+            return new cStateResult("FK12901", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, false);
         }
         public override ClassInterfaces.IStateResult DAD_InstitutionFromType()
         {
-            return new cStateResult("FK10317", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, false);
+            return new cStateResult("FK10317", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, false);
         }
         public override ClassInterfaces.IStateResult DAD_InstitutionToType()
         {
-            return new cStateResult("FK10412", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, false);
+            return new cStateResult("FK10412", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, false);
         }
         public override ClassInterfaces.IStateResult DAD_GestationalAge(string reproductiveCare, string provinceCode, ClassInterfaces.IFieldEdit previousTerm, ClassInterfaces.IFieldEdit previousPreTerm, ClassInterfaces.IFieldEdit previousSpontaneous, ClassInterfaces.IFieldEdit previousTherapeutic, ClassInterfaces.IFieldEdit gestationalAge, List<ClassInterfaces.IFieldEdit> diagnosisCodes)
         {
@@ -123,11 +123,11 @@ namespace LORLANIX.EditsRules
         public override ClassInterfaces.IStateResult DAD_IndigenousIdentity(ClassInterfaces.IModule module)
         {
             // The module argument is not read; the result is fixed.
-            return new cStateResult("FK10121", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK10121", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
         public override ClassInterfaces.IStateResult DAD_RacializedGroups(ClassInterfaces.IModule module)
         {
-            return new cStateResult("FK10122", 1, ClassInterfaces.eFieldEnabled.RoundIneligible, ClassInterfaces.eFieldStatus.Blank, true);
+            return new cStateResult("FK10122", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
     }
 }

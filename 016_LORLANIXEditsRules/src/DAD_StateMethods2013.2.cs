@@ -29,17 +29,17 @@ namespace LORLANIX.EditsRules
 			// the row with the value fixed to null. This test comes first, so admission category
 			// is read only for "AB".
 			if (submittingProvince != "AB")
-				return new cStateResult("FK10505", 1, eFieldEnabled.Enabled, eFieldStatus.FixDataNullInvalidStillSave);
+				return new cStateResult("FK10505", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
 			//if patient's province is Alberta but
 			//if admission category is not "S", "R" or "C", blank is okay	added 1.7, Nov 16, 2000
 
 			if (admissionCategory.ValidateValue.ToUpper() != "S" &&
 				admissionCategory.ValidateValue.ToUpper() != "R" &&
 				admissionCategory.ValidateValue.ToUpper() != "C")
-				return new cStateResult("FK10505", 1, eFieldEnabled.Enabled, eFieldStatus.NullValidStillSave);
+				return new cStateResult("FK10505", 1, eFieldEnabled.Enable, eFieldStatus.None);
 			// An "AB" submission with category S, R or C keeps the strict status. It gives the
 			// same result as a non-AB province, so the two branches must stay in step.
-			return new cStateResult("FK10505", 1, eFieldEnabled.Enabled, eFieldStatus.FixDataNullInvalidStillSave);
+			return new cStateResult("FK10505", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
 		}
 
 		//---------------------------------
@@ -72,13 +72,13 @@ namespace LORLANIX.EditsRules
 			// trailing flag set and uploads as blank. The same shape appears wherever another
 			// field rules this one out.
 			if (!trueValue)
-				return new cStateResult("FK10504", 1, eFieldEnabled.NotNull, eFieldStatus.WillUploadAsNull, true);
+				return new cStateResult("FK10504", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 			// ParseInteger turns the age text into a number. Age 4 or more with a qualifying
 			// diagnosis rejects the row; age 3 or younger only blanks a bad value. The header's
 			// 3285 days is not used here; the age in years is compared to 3.
 			if (trueValue && cCommonMethods.ParseInteger(ageYears) > 3)
-				return new cStateResult("FK10504", 1, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK10504", 1, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK10504", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK10504", 1, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 
@@ -114,8 +114,8 @@ namespace LORLANIX.EditsRules
 		private IStateResult CheckDAD_PatientService(int occurrenceNumber, IFieldEdit transferDay)
 		{
 			if (occurrenceNumber == 1 || transferDay.ValidateValue.Length > 0)
-				return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK10903", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -143,8 +143,8 @@ namespace LORLANIX.EditsRules
 		private IStateResult CheckDAD_TransferDays(int occurrenceNumber, IFieldEdit patientService)
 		{
 			if (occurrenceNumber >= 2 && patientService.ValidateValue.Length > 0)
-				return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK10905", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -171,8 +171,8 @@ namespace LORLANIX.EditsRules
 		private IStateResult CheckDAD_ProviderType(int occurrenceNumber, IFieldEdit providerNumber)
 		{
 			if (occurrenceNumber == 1 || providerNumber.ValidateValue.Length > 0)
-				return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK11003", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 		//---------------------------------
 		public override void DAD_ProviderNumber(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> providerNumbers)
@@ -197,8 +197,8 @@ namespace LORLANIX.EditsRules
 		private IStateResult CheckDAD_ProviderNumber(int occurrenceNumber)
 		{
 			if (occurrenceNumber == 1)
-				return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK11004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -223,7 +223,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		private IStateResult CheckDAD_DiagnosisPrefix(int occurrenceNumber, IFieldEdit diagnosisCode)
 		{
-			return new cStateResult("FK11103", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+			return new cStateResult("FK11103", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 		//---------------------------------
 		public override void DAD_DiagnosisCode(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> diagnosisCodes)
@@ -249,8 +249,8 @@ namespace LORLANIX.EditsRules
 		private IStateResult CheckDAD_DiagnosisCode(int occurrenceNumber)
 		{
 			if (occurrenceNumber == 1)
-				return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK11104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 		//---------------------------------
 		public override void DAD_DiagnosisCluster(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> diagnosisCodes)
@@ -285,7 +285,7 @@ namespace LORLANIX.EditsRules
 			// An empty diagnosis is handled before the prefix list, so a blank occurrence never
 			// takes the listed-code reject branch below.
 			if (diagnosisCode.ValidateValue.Length == 0)
-				return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.NotNull, eFieldStatus.WillUploadAsNull, true);
+				return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 
 			// For codes in the U82–U84, Y4–Y7 or Y80–Y84 families, a bad cluster value rejects the
 			// row. Any other non-empty code lets a bad value upload blank.
@@ -296,8 +296,8 @@ namespace LORLANIX.EditsRules
 			|| diagnosisFirstThreeChars == "Y80" || diagnosisFirstThreeChars == "Y81"
 			|| diagnosisFirstThreeChars == "Y82" || diagnosisFirstThreeChars == "Y83"
 			|| diagnosisFirstThreeChars == "Y84")
-				return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK11106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -322,8 +322,8 @@ namespace LORLANIX.EditsRules
 		private IStateResult CheckDAD_DiagnosisType(int occurrenceNumber, IFieldEdit diagnosisCode)
 		{
 			if (diagnosisCode.ValidateValue.Length == 0)
-				return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.NotNull, eFieldStatus.WillUploadAsNull, true);
-			return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
+				return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+			return new cStateResult("FK11105", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
 		}
 
 		//---------------------------------
@@ -366,8 +366,8 @@ namespace LORLANIX.EditsRules
 		private IStateResult CheckDAD_EpisodeStartDate(int occurrenceNumber, IFieldEdit interventionCode)
 		{
 			if (occurrenceNumber == 1 && interventionCode.ValidateValue.Length > 0)
-				return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK11304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -433,8 +433,8 @@ namespace LORLANIX.EditsRules
 					|| anaesthetist.ValidateValue.Length > 0 || anaestheticTechnique.ValidateValue.Length > 0
 					|| oohIndicator.ValidateValue.Length > 0 || oohInstitution.ValidateValue.Length > 0
 					|| unplanReturnToLocation.ValidateValue.Length > 0 || preAdmitFlag.ValidateValue.Length > 0)
-					return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+					return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK11309", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -464,13 +464,13 @@ namespace LORLANIX.EditsRules
 			// when the value is zero because || short-circuits.
 			if (interventionCode.SystemValueAsInt == 0 ||
 				!cCheckAttributeList.Execute("ICD_IntervAttStatusList", searchDate, interventionCode.SystemValueAsInt))
-				return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.NotNull, eFieldStatus.WillUploadAsNull, true);
+				return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			// When the listed entry allows a blank attribute, an invalid value uploads blank;
 			// otherwise the value is required and a bad one rejects the row.
 			if (cCheckAttributeBlank.Execute("ICD_IntervAttStatus", "ICD_IntervAttStatusList", searchDate,
 											 interventionCode.SystemValueAsInt))
-				return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
-			return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
+				return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+			return new cStateResult("FK11311", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
 		}
 
 		//---------------------------------
@@ -502,11 +502,11 @@ namespace LORLANIX.EditsRules
 			// tables: not listed, listed with blank allowed, listed and required.
 			if (interventionCode.SystemValueAsInt == 0 ||
 				!cCheckAttributeList.Execute("ICD_IntervAttLocationList", searchDate, interventionCode.SystemValueAsInt))
-				return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.NotNull, eFieldStatus.WillUploadAsNull, true);
+				return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			if (cCheckAttributeBlank.Execute("ICD_IntervAttLocation", "ICD_IntervAttLocationList", searchDate,
 											 interventionCode.SystemValueAsInt))
-				return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
-			return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
+				return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+			return new cStateResult("FK11312", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
 		}
 
 		//---------------------------------
@@ -536,11 +536,11 @@ namespace LORLANIX.EditsRules
 			// present and disallows blanks can reject the row.
 			if (interventionCode.SystemValueAsInt == 0 ||
 				!cCheckAttributeList.Execute("ICD_IntervAttExtentList", searchDate, interventionCode.SystemValueAsInt))
-				return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.NotNull, eFieldStatus.WillUploadAsNull, true);
+				return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			if (cCheckAttributeBlank.Execute("ICD_IntervAttExtent", "ICD_IntervAttExtentList", searchDate,
 											 interventionCode.SystemValueAsInt))
-				return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
-			return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
+				return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
+			return new cStateResult("FK11313", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
 		}
 
 		//---------------------------------
@@ -576,8 +576,8 @@ namespace LORLANIX.EditsRules
 		{
 			if (cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue)
 				&& interventionCode.ValidateValue.ToUpper() != "CANCELLED")
-				return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillRejectRow);
-			return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError);
+			return new cStateResult("FK11319", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -603,7 +603,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		private IStateResult CheckDAD_OOHIndicator(int occurrenceNumber, IFieldEdit intervEpisodeStartDate)
 		{
-			return new cStateResult("FK11320", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+			return new cStateResult("FK11320", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 
 		//---------------------------------
@@ -637,9 +637,9 @@ namespace LORLANIX.EditsRules
 			// blank rather than rejecting.
 			if (cCommonMethods.IsDate(episodeStartDate.ValidateValue)
 				&& cCommonMethods.IsDate(episodeEndDate.ValidateValue))
-				return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.NotNull, eFieldStatus.WillUploadAsNull);
+				return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
 
-			return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.WillUploadAsNull);
+			return new cStateResult("FK11308", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
 		}
 	}
 }

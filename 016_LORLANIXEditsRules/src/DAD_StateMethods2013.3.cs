@@ -45,13 +45,13 @@ namespace LORLANIX.EditsRules
             // enabled but with Blank status. For example, occurrence 2 at type "1" is enabled and
             // Blank, while occurrence 1 with an empty type is also enabled and Blank.
             if (moduleType == eModuleType.ADMINISTRATIVE )
-                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, true);
+                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (institutionType != "1" && institutionType.Length > 0)
-                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, true);
+                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (occurrenceNumber == 1 && institutionType == "1")
-                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Optional, false);
+                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Blank, false);
+                return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -81,8 +81,8 @@ namespace LORLANIX.EditsRules
             // "99" disables the date with Blank status. Any other SCU number, including one not
             // otherwise validated here, leaves it enabled and Optional.
             if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-                return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, true);
-            else return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Optional, false);
+                return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+            else return new cStateResult("FK11404", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -111,8 +111,8 @@ namespace LORLANIX.EditsRules
             // This follows the same rule as the admit date: an empty SCU number or "99" disables
             // the field and blanks it. Otherwise the field is enabled and Optional.
             if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-                return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, true);
-            else return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Optional, false);
+                return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+            else return new cStateResult("FK11405", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -139,8 +139,8 @@ namespace LORLANIX.EditsRules
         {
             // This follows the same rule as the admit date and time, under key FK11406.
             if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-                return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, true);
-            else  return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Optional, false);
+                return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+            else  return new cStateResult("FK11406", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -168,8 +168,8 @@ namespace LORLANIX.EditsRules
         {
             // This follows the same rule as the other SCU dates and times, under key FK11407.
             if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-                return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, true);
-            else return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Optional, false);
+                return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+            else return new cStateResult("FK11407", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -199,8 +199,8 @@ namespace LORLANIX.EditsRules
             // in both branches. Only the enabled state follows the SCU number: an empty SCU number
             // or "99" makes the field not available.
             if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-                return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.None, true);
-            else  return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.None, false);
+                return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+            else  return new cStateResult("FK11408", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -229,8 +229,8 @@ namespace LORLANIX.EditsRules
             // Like days, hours keep status None in both branches, and only the enabled state
             // depends on an empty SCU number or "99".
             if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-                return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.None, true);
-            else return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.None, false);
+                return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+            else return new cStateResult("FK11409", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -259,8 +259,8 @@ namespace LORLANIX.EditsRules
             // Like days and hours, the diagnosis code keeps status None. An empty SCU number or
             // "99" disables it.
             if (scuNumber.ValidateValue.Length == 0 || scuNumber.ValidateValue == "99")
-                return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.None, true);
-            else return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.None, false);
+                return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
+            else return new cStateResult("FK11410", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -312,11 +312,11 @@ namespace LORLANIX.EditsRules
             // leaves the status as None. This field has a single occurrence, so it is always
             // reported as occurrence 1.
             if (dischargeDisposition.ValidateValue != "06" || mentalHealthFlag == "0")
-                return new cStateResult("FK11605", 1, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.None, true);
+                return new cStateResult("FK11605", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (mentalHealthFlag == "1")
-                return new cStateResult("FK11605", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Blank, false);
+                return new cStateResult("FK11605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK11605", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.None, false);
+                return new cStateResult("FK11605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -330,11 +330,11 @@ namespace LORLANIX.EditsRules
             // disposition, or flag "0", disables the field. With "07", flag "1" gives Blank status
             // and any other flag gives None.
             if (dischargeDisposition.ValidateValue != "07" || mentalHealthFlag == "0")
-                return new cStateResult("FK11606", 1, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.None, true);
+                return new cStateResult("FK11606", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (mentalHealthFlag == "1")
-                return new cStateResult("FK11606", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Blank, false);
+                return new cStateResult("FK11606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK11606", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.None, false);
+                return new cStateResult("FK11606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -360,11 +360,11 @@ namespace LORLANIX.EditsRules
             // Blank status and any other flag value sets None. For example, disposition "04" with
             // flag "1" is enabled and Blank, while "06" with flag "1" is not available.
             if ((dischargeDisposition.ValidateValue != "01" && dischargeDisposition.ValidateValue != "02" && dischargeDisposition.ValidateValue != "03" && dischargeDisposition.ValidateValue != "04" && dischargeDisposition.ValidateValue != "05" && dischargeDisposition.ValidateValue != "12") || mentalHealthFlag == "0")
-                return new cStateResult("FK11608", 1, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.None, true);
+                return new cStateResult("FK11608", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (mentalHealthFlag == "1")
-                return new cStateResult("FK11608", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Blank, false);
+                return new cStateResult("FK11608", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK11608", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.None, false);
+                return new cStateResult("FK11608", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -391,11 +391,11 @@ namespace LORLANIX.EditsRules
             // enabled and its status is left as None. The institution type and the current count
             // are not read.
             if (ectTreatment.ValidateValue == "1" || mentalHealthFlag == "0")
-                return new cStateResult("FK11610", 1, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.None, true);
+                return new cStateResult("FK11610", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (ectTreatment.ValidateValue.Length > 0 && ectTreatment.ValidateValue != "1" && mentalHealthFlag == "1")
-                return new cStateResult("FK11610", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.Blank, false);
+                return new cStateResult("FK11610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK11610", 1, eFieldEnabled.ALL_VALUES_ALLOWED, eFieldStatus.None, false);
+                return new cStateResult("FK11610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         /// <summary>
         /// Education...Do not submit for non mental health.
@@ -472,7 +472,7 @@ namespace LORLANIX.EditsRules
             IStateResult result = CheckProjectDataField(projectDataField1, occurrenceNumber, projectNumber.SystemValueAsInt);
             // A Required result is returned unchanged, so none of the project-specific overrides
             // below can make a required field optional.
-            if (result.FieldStatus == eFieldStatus.Required)
+            if (result.FieldStatus == eFieldStatus.SystemRequire)
                 return result;
             // Because && binds tighter than ||, this reads as: "150", or ("100" with institution
             // number Left(1) equal to "5" and institution type "1"), or "019". For example,
@@ -483,8 +483,8 @@ namespace LORLANIX.EditsRules
             {
                 // This changes the result object that CheckProjectDataField returned. It does not
                 // build a new result, so the key and occurrence stay as the shared check set them.
-                result.FieldStatus = eFieldStatus.Optional;
-                result.FieldEnabled = eFieldEnabled.ALL_VALUES_ALLOWED;
+                result.FieldStatus = eFieldStatus.None;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }
@@ -521,18 +521,18 @@ namespace LORLANIX.EditsRules
             // Project "065" closes this field before the shared check runs, so neither the
             // Required guard nor the overrides apply to it.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK11705", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, false);
+                return new cStateResult("FK11705", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             // The baseline state comes from the shared project check. A Required result then
             // returns unchanged.
             IStateResult result = CheckProjectDataField(projectDataField2, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (result.FieldStatus == eFieldStatus.Required)
+            if (result.FieldStatus == eFieldStatus.SystemRequire)
                 return result;
             // Unlike data field 1, project "100" gets no override here. Only "150" and "019" make
             // the field Optional and enabled.
             if (projectNumber.ValidateValue == "150" || projectNumber.ValidateValue == "019")
             {
-                result.FieldStatus = eFieldStatus.Optional;
-                result.FieldEnabled = eFieldEnabled.ALL_VALUES_ALLOWED;
+                result.FieldStatus = eFieldStatus.None;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }
@@ -566,15 +566,15 @@ namespace LORLANIX.EditsRules
         {
             // Project "065" closes this field outright, before the shared check runs.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK11706", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, false);
+                return new cStateResult("FK11706", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult result = CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (result.FieldStatus == eFieldStatus.Required)
+            if (result.FieldStatus == eFieldStatus.SystemRequire)
                 return result;
             // Only projects "150" and "019" relax a non-Required baseline to Optional and enabled.
             if (projectNumber.ValidateValue == "150" || projectNumber.ValidateValue == "019")
             {
-                result.FieldStatus = eFieldStatus.Optional;
-                result.FieldEnabled = eFieldEnabled.ALL_VALUES_ALLOWED;
+                result.FieldStatus = eFieldStatus.None;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }
@@ -608,15 +608,15 @@ namespace LORLANIX.EditsRules
         {
             // Project "065" closes this field outright, before the shared check runs.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK11707", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, false);
+                return new cStateResult("FK11707", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult result = CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (result.FieldStatus == eFieldStatus.Required)
+            if (result.FieldStatus == eFieldStatus.SystemRequire)
                 return result;
             // Only projects "150" and "019" relax a non-Required baseline to Optional and enabled.
             if (projectNumber.ValidateValue == "150" || projectNumber.ValidateValue == "019")
             {
-                result.FieldStatus = eFieldStatus.Optional;
-                result.FieldEnabled = eFieldEnabled.ALL_VALUES_ALLOWED;
+                result.FieldStatus = eFieldStatus.None;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }
@@ -650,16 +650,16 @@ namespace LORLANIX.EditsRules
         {
             // Project "065" closes this field outright, before the shared check runs.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK11708", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, false);
+                return new cStateResult("FK11708", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult result = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (result.FieldStatus == eFieldStatus.Required)
+            if (result.FieldStatus == eFieldStatus.SystemRequire)
                 return result;
             // From field 5 on, project "019" no longer gets the override. Only "150" relaxes the
             // field here.
             if (projectNumber.ValidateValue == "150")
             {
-                result.FieldStatus = eFieldStatus.Optional;
-                result.FieldEnabled = eFieldEnabled.ALL_VALUES_ALLOWED;
+                result.FieldStatus = eFieldStatus.None;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }
@@ -693,15 +693,15 @@ namespace LORLANIX.EditsRules
         {
             // Project "065" closes this field outright, before the shared check runs.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK11709", occurrenceNumber, eFieldEnabled.NOT_AVAILABLE, eFieldStatus.Blank, false);
+                return new cStateResult("FK11709", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult result = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (result.FieldStatus == eFieldStatus.Required)
+            if (result.FieldStatus == eFieldStatus.SystemRequire)
                 return result;
             // As with field 5, only project "150" relaxes a non-Required baseline.
             if (projectNumber.ValidateValue == "150")
             {
-                result.FieldStatus = eFieldStatus.Optional;
-                result.FieldEnabled = eFieldEnabled.ALL_VALUES_ALLOWED;
+                result.FieldStatus = eFieldStatus.None;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }
@@ -745,7 +745,7 @@ namespace LORLANIX.EditsRules
             // Unlike fields 2 to 6, project "065" gets no early exit here. It goes through the
             // shared check like any other project.
             IStateResult result = CheckProjectDataField(projectDataField7, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (result.FieldStatus == eFieldStatus.Required)
+            if (result.FieldStatus == eFieldStatus.SystemRequire)
                 return result;
             // Project "100" is relaxed only when all of these hold: the institution number's
             // Left(1) is "5", the institution type is "1", and data field 1 of the same occurrence
@@ -753,8 +753,8 @@ namespace LORLANIX.EditsRules
             // institution with data field 1 set to "Y" keeps the baseline state.
             if (projectNumber.ValidateValue == "150" || (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && projectDataField1.ValidateValue.ToUpper() == "N"))
             {
-                result.FieldStatus = eFieldStatus.Optional;
-                result.FieldEnabled = eFieldEnabled.ALL_VALUES_ALLOWED;
+                result.FieldStatus = eFieldStatus.None;
+                result.FieldEnabled = eFieldEnabled.Enable;
             }
             return result;
         }

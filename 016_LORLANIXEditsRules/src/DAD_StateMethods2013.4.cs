@@ -46,7 +46,7 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
 
             // An Error from the base check is returned untouched, so neither rule below can hide
             // it or reopen the field.
-            if (r.FieldStatus == eFieldStatus.Error)
+            if (r.FieldStatus == eFieldStatus.CIHIError)
                 return r;
 
 
@@ -54,7 +54,7 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             // value is cleared. ToUpper makes "n" match too.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
 
@@ -65,8 +65,8 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             if (projectNumber.ValidateValue == "150" || (projectNumber.ValidateValue == "100" &&
                 institutionNumber.Left(1) == "5" && instutionType == "1" && projectDataField7.ValidateValue.ToUpper() == "Y"))
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
 
              return r;
@@ -103,14 +103,14 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
         {
             IStateResult r = CheckProjectDataField(projectDataField9, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-            if (r.FieldStatus == eFieldStatus.Error)
+            if (r.FieldStatus == eFieldStatus.CIHIError)
                 return r;
 
 
             // Project 065 with field 7 answered N closes field 9 and clears its value.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
             // For project 150, field 9 is queried. For project 100 at a type "1" institution whose
@@ -118,13 +118,13 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             // here does not look at field 7.
             if (projectNumber.ValidateValue == "150")
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1")
             {
-                r.FieldStatus = eFieldStatus.Edit;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             return r;
         }
@@ -160,21 +160,21 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             IStateResult r = CheckProjectDataField(projectDataField10, occurrenceNumber, projectNumber.SystemValueAsInt);
 
             // An Error from the base check is returned before any project rule can change it.
-            if (r.FieldStatus == eFieldStatus.Error)
+            if (r.FieldStatus == eFieldStatus.CIHIError)
                 return r;
 
 
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
             // Project 150 queries field 10 and opens it. Any other project number keeps the base
             // result, apart from the 065 clearing above.
             if (projectNumber.ValidateValue == "150")
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             return r;
         }
@@ -206,19 +206,19 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
         {
             IStateResult r = CheckProjectDataField(projectDataField11, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-            if (r.FieldStatus == eFieldStatus.Error)
+            if (r.FieldStatus == eFieldStatus.CIHIError)
                 return r;
 
 
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
             if (projectNumber.ValidateValue == "150")
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             return r;
         }
@@ -249,15 +249,15 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
 
             // For project 150, a field 11 other than "0" queries field 12, but only when the base
             // check found no Error.
-            if (r.FieldStatus != eFieldStatus.Error && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
+            if (r.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                r.FieldStatus = eFieldStatus.Edit;
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Disable;
             }
             return r;
         }
@@ -296,20 +296,20 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             // 16 the answer to field 12 decides whether they are cleared.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
             // The query branch applies only without an Error. The else branch, for field 11 equal
             // to "0", applies with or without one, in the same way as field 12.
-            if (r.FieldStatus != eFieldStatus.Error && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
+            if (r.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                r.FieldStatus = eFieldStatus.Edit;
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Disable;
             }
             return r;
         }
@@ -362,14 +362,14 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             // the clearing stands.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
             // There are two ways to query. The first is project 150 with field 11 not "0" and no
             // Error. The second is project 100 at a type "1" institution whose number starts with
             // 5, when at least one of fields 14 to 17 or 21 to 24 is non-empty. The Error guard
             // covers only the first case, so the 100 case can replace an Error with Query.
-            if ((r.FieldStatus != eFieldStatus.Error && 
+            if ((r.FieldStatus != eFieldStatus.CIHIError && 
                 projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0") || 
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" 
                 && instutionType == "1"
@@ -379,13 +379,13 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
                 projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
                 projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                r.FieldStatus = eFieldStatus.Edit;
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Disable;
             }
             return r;
         }
@@ -435,12 +435,12 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             // Project 065 with field 12 answered N closes and clears field 15.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
             // The query conditions are the same as for field 14. The Error guard applies only to
             // the 150 case.
-            if ((r.FieldStatus != eFieldStatus.Error &&
+            if ((r.FieldStatus != eFieldStatus.CIHIError &&
                 projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0") ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                 && instutionType == "1"
@@ -450,13 +450,13 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
                 projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
                 projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                r.FieldStatus = eFieldStatus.Edit;
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Disable;
             }
             return r;
         }
@@ -509,12 +509,12 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
             // check found.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                r.FieldEnabled = eFieldEnabled.NoInput;
+                r.FieldEnabled = eFieldEnabled.Disable;
                 r.ClearValue = true;
             }
             // Here the Error guard covers both query cases, unlike fields 14 and 15. An Error from
             // the base check is never replaced.
-            if (r.FieldStatus != eFieldStatus.Error)
+            if (r.FieldStatus != eFieldStatus.CIHIError)
                 if ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                     && instutionType == "1"
                     &&
@@ -525,8 +525,8 @@ public partial class DAD_StateMethods2013 : DAD_StateMethods0000
                     (projectNumber.ValidateValue == "225" &&
                     (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9")))
             {
-                r.FieldStatus = eFieldStatus.Query;
-                r.FieldEnabled = eFieldEnabled.EnabledForInput;
+                r.FieldStatus = eFieldStatus.None;
+                r.FieldEnabled = eFieldEnabled.Enable;
             }
             return r;
         }

@@ -91,7 +91,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField17, occurrenceNumber, projectNumber.SystemValueAsInt);
             // The project overrides apply only when the base check returned something other than
             // DoNothing, so a row the base check leaves alone stays untouched by them.
-            if (stateResult.FieldStatus != eFieldStatus.DoNothing)
+            if (stateResult.FieldStatus != eFieldStatus.None)
             {
                 // Project "150" with field 16 equal to "1", "2" or "3" marks the field complete
                 // and enabled. Any other non-empty field 16 value, such as "4", matches no rule
@@ -101,8 +101,8 @@ namespace LORLANIX.EditsRules
                 {
                     // Returning here keeps the later "150" empty-field rule from running. That
                     // rule cannot match anyway once field 16 holds one of these values.
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
                 // For project "100", the row is enabled and complete only when the institution
@@ -115,16 +115,16 @@ namespace LORLANIX.EditsRules
                     projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
                     projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
                 // Project "225" enables the field for any institution number whose first character
                 // is "7" or "9". Institution type is not checked.
                 if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
             }
@@ -133,8 +133,8 @@ namespace LORLANIX.EditsRules
             // cannot survive once field 16 is blanked.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredButEmpty;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -198,27 +198,27 @@ namespace LORLANIX.EditsRules
             // value.
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                 stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                 stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
              // This check is made after the "065" block. The "065" block only touches FieldEnabled
              // and ClearValue, so the DoNothing test still reflects the base check.
-             if (stateResult.FieldStatus != eFieldStatus.DoNothing)
+             if (stateResult.FieldStatus != eFieldStatus.None)
             {
                
                 if (projectNumber.ValidateValue == "150" && 
                     (projectDataField16.ValidateValue == "1" ||  projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3"))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
                
                 if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
             }
@@ -226,8 +226,8 @@ namespace LORLANIX.EditsRules
             // "150" row always forces this field to be required, disabled and cleared.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredButEmpty;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -283,31 +283,31 @@ namespace LORLANIX.EditsRules
             // A "065" row answered "N" (in either case) in field 17 disables and clears field 19.
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
-            if (stateResult.FieldStatus != eFieldStatus.DoNothing)
+            if (stateResult.FieldStatus != eFieldStatus.None)
             {
                 if (projectNumber.ValidateValue == "150" &&
                     (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3"))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
               
                 if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
             }
             // Field 19 is forced empty and disabled while field 16 on a "150" row is blank.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredButEmpty;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -363,32 +363,32 @@ namespace LORLANIX.EditsRules
             // leaving the status as the base check set it.
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
-            if (stateResult.FieldStatus != eFieldStatus.DoNothing)
+            if (stateResult.FieldStatus != eFieldStatus.None)
             {
                 if (projectNumber.ValidateValue == "150" &&
                   (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3"))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
                
                 if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
                 {
-                    stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     return stateResult;
                 }
             }
             // Field 20 is forced empty and disabled while field 16 on a "150" row is blank.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredButEmpty;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -475,25 +475,25 @@ namespace LORLANIX.EditsRules
             // row cannot match the "150" or "100" conditions that follow.
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             // The DoNothing gate binds only to the "150" alternative. The "100" alternative
             // enables the field even when the base check returned DoNothing.
-            if ((stateResult.FieldStatus != eFieldStatus.DoNothing && projectNumber.ValidateValue == "150" &&
+            if ((stateResult.FieldStatus != eFieldStatus.None && projectNumber.ValidateValue == "150" &&
                      (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" &&
                             (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 ||
                             projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
                             projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredButEmpty;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -574,20 +574,20 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField22, occurrenceNumber, projectNumber.SystemValueAsInt);
             // As for field 21, the DoNothing gate covers only the "150" alternative, and the "100"
             // rule applies regardless of the base result.
-            if ((stateResult.FieldStatus != eFieldStatus.DoNothing && projectNumber.ValidateValue == "150" &&
+            if ((stateResult.FieldStatus != eFieldStatus.None && projectNumber.ValidateValue == "150" &&
                      (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" &&
                             (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 ||
                             projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
                             projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredButEmpty;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 
@@ -668,20 +668,20 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField23, occurrenceNumber, projectNumber.SystemValueAsInt);
             // A value in any one of the eight fields, including field 23 itself, enables field 23
             // on a qualifying "100" row.
-            if ((stateResult.FieldStatus != eFieldStatus.DoNothing && projectNumber.ValidateValue == "150" &&
+            if ((stateResult.FieldStatus != eFieldStatus.None && projectNumber.ValidateValue == "150" &&
                     (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" &&
                             (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 ||
                             projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
                             projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
-                stateResult.FieldStatus = eFieldStatus.ValidateComplete;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredButEmpty;
-                stateResult.FieldEnabled = eFieldEnabled.NotEnabled;
+                stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
 

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             // "1", "2" or "3" and a base status that is not Invalid. The second is project 100 at
             // an institution number starting with "5" with institution type "1" and any listed
             // project field filled. The Invalid test is grouped only with the project 150 case.
-            if ((newStateResult.FieldStatus != eFieldStatus.Invalid &&
+            if ((newStateResult.FieldStatus != eFieldStatus.CIHIError &&
                  projectNumber.ValidateValue == "150" && (((projectDataField16.ValidateValue == "1") || (projectDataField16.ValidateValue == "2")) || (projectDataField16.ValidateValue == "3"))) ||
                  (projectNumber.ValidateValue == "100" &&
                   institutionNumber.Left(1) == "5" &&
@@ -40,13 +40,13 @@ namespace LORLANIX.EditsRules
                    projectDataField24.ValidateValue.Length != 0)
                  ))
             {
-                newStateResult.FieldStatus = eFieldStatus.Recommended;
-                newStateResult.FieldEnabled = eFieldEnabled.Optional;
+                newStateResult.FieldStatus = eFieldStatus.None;
+                newStateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                newStateResult.FieldStatus = eFieldStatus.BlankSet;
-                newStateResult.FieldEnabled = eFieldEnabled.Disabled;
+                newStateResult.FieldStatus = eFieldStatus.None;
+                newStateResult.FieldEnabled = eFieldEnabled.Disable;
                 newStateResult.ClearValue = true;
             }
             // The same result object from CheckProjectDataField is returned, possibly with its
@@ -73,10 +73,10 @@ namespace LORLANIX.EditsRules
                 ((institutionNumber.Left(1) == "3" || institutionNumber.Left(1) == "6") &&
                  (admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R")))
             {
-                return new cStateResult("FK11802", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                return new cStateResult("FK11802", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
-                return new cStateResult("FK11802", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                return new cStateResult("FK11802", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -108,13 +108,13 @@ namespace LORLANIX.EditsRules
         {
             if (redCell.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11804", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11804", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 // The trailing true is passed only on the disabled path. It accompanies the
                 // dependent field becoming unavailable once its parent product is not "Y".
-                return new cStateResult("FK11804", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11804", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -126,11 +126,11 @@ namespace LORLANIX.EditsRules
         {
             if (redCell.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11805", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11805", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11805", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11805", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -142,11 +142,11 @@ namespace LORLANIX.EditsRules
         {
             if (redCell.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11806", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11806", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11806", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11806", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -174,11 +174,11 @@ namespace LORLANIX.EditsRules
         {
             if (platelets.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11808", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11808", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11808", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11808", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -186,11 +186,11 @@ namespace LORLANIX.EditsRules
         {
             if (platelets.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11809", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11809", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11809", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11809", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -198,11 +198,11 @@ namespace LORLANIX.EditsRules
         {
             if (platelets.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11810", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11810", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11810", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11810", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -229,11 +229,11 @@ namespace LORLANIX.EditsRules
         {
             if (plasma.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11812", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11812", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11812", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11812", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -241,11 +241,11 @@ namespace LORLANIX.EditsRules
         {
             if (plasma.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11813", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11813", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11813", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11813", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -253,11 +253,11 @@ namespace LORLANIX.EditsRules
         {
             if (plasma.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11814", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11814", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11814", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11814", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -284,11 +284,11 @@ namespace LORLANIX.EditsRules
         {
             if (albumin.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11816", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11816", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11816", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11816", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -296,11 +296,11 @@ namespace LORLANIX.EditsRules
         {
             if (albumin.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11817", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11817", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11817", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11817", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -308,11 +308,11 @@ namespace LORLANIX.EditsRules
         {
             if (albumin.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11818", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11818", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11818", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11818", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -339,11 +339,11 @@ namespace LORLANIX.EditsRules
         {
             if (otherBlood.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11820", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11820", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11820", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11820", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -351,11 +351,11 @@ namespace LORLANIX.EditsRules
         {
             if (otherBlood.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11821", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11821", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11821", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11821", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -363,11 +363,11 @@ namespace LORLANIX.EditsRules
         {
             if (otherBlood.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11822", 1, eFieldEnabled.Optional, eFieldStatus.NoStatus, false);
+                return new cStateResult("FK11822", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK11822", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatus, true);
+                return new cStateResult("FK11822", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -382,19 +382,19 @@ namespace LORLANIX.EditsRules
             if ((institutionNumber.Left(1) != "4" && institutionNumber.Left(1) != "9") &&
                  transfusionIndicator.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK11823", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                return new cStateResult("FK11823", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else if (institutionNumber.Left(1) == "4" || institutionNumber.Left(1) == "9")
             {
                 if (transfusionIndicator.ValidateValue.ToUpper() == "Y")
                 {
-                    return new cStateResult("FK11823", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11823", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             // Reached whenever the indicator is not "Y", for any prefix. The field is then
             // disabled and the trailing true is passed, as on every other disabled path in this
             // class.
-            return new cStateResult("FK11823", 1, eFieldEnabled.Disabled, eFieldStatus.BlankSet, true);
+            return new cStateResult("FK11823", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
         }
 
@@ -415,38 +415,38 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else if (reproductiveCare == "4")
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11902", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else
             {
-                return new cStateResult("FK11902", 1, eFieldEnabled.Disabled, eFieldStatus.BlankSet, true);
+                return new cStateResult("FK11902", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -462,22 +462,22 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
 
                 }
             }
@@ -485,16 +485,16 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11903", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else
             {
-                return new cStateResult("FK11903", 1, eFieldEnabled.Disabled, eFieldStatus.BlankSet, true);
+                return new cStateResult("FK11903", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -510,38 +510,38 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else if (reproductiveCare == "4")
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11904", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else
             {
-                return new cStateResult("FK11904", 1, eFieldEnabled.Disabled, eFieldStatus.BlankSet, true);
+                return new cStateResult("FK11904", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -557,38 +557,38 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else if (reproductiveCare == "4")
             {
                 if (provinceCode == "ON" || provinceCode == "MB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.Optional, eFieldStatus.Recommended);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK11905", 1, eFieldEnabled.Optional, eFieldStatus.BlankSet);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             else
             {
-                return new cStateResult("FK11905", 1, eFieldEnabled.Disabled, eFieldStatus.BlankSet, true);
+                return new cStateResult("FK11905", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
     }

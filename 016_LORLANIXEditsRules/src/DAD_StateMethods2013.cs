@@ -19,40 +19,40 @@ namespace LORLANIX.EditsRules
             // profile, a file-create value of Y or y makes the field required.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10014", 1, eFieldEnabled.REQUIRED, eFieldStatus.NORMAL, true);
+                return new cStateResult("FK10014", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             }
             else
             {
                 if (isFileCreate.ValidateValue.ToUpper() == "Y")
                 {
-                    return new cStateResult("FK10014", 1, eFieldEnabled.REQUIRED, eFieldStatus.CONDITIONAL);
+                    return new cStateResult("FK10014", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
                 else
                 {
-                    return new cStateResult("FK10014", 1, eFieldEnabled.ENABLED, eFieldStatus.CONDITIONAL);
+                    return new cStateResult("FK10014", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
         public override IStateResult DAD_BatchYear()
         {
-            return new cStateResult("FK10015", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED);
+            return new cStateResult("FK10015", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_BatchPeriod()
         {
-            return new cStateResult("FK10016", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED);
+            return new cStateResult("FK10016", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_BatchNumber()
         {
-            return new cStateResult("FK10017", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED);
+            return new cStateResult("FK10017", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_AbstractNumber()
         {
-            return new cStateResult("FK10018", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED);
+            return new cStateResult("FK10018", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_CoderNumber()
         {
-            return new cStateResult("FK10019", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10019", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_RegisterNumber(string submittingProvince, string institutionType, IFieldEdit entryCode, IFieldEdit admissionCategory)
         {
@@ -60,25 +60,25 @@ namespace LORLANIX.EditsRules
             // category makes the field required in every province, including NB, ON and YT.
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "R")
             {
-                return new cStateResult("FK10022", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             switch (submittingProvince)
             {
                 case "NB":
                 case "ON":
                 case "YT":
-                    return new cStateResult("FK10022", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                    return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 default:
-                    return new cStateResult("FK10022", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                    return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_SecondChartRegisterNumber()
         {
-            return new cStateResult("FK10023", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+            return new cStateResult("FK10023", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_HealthCareNumber()
         {
-            return new cStateResult("FK10102", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10102", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_HCNVersion(IFieldEdit hcnProvince)
         {
@@ -87,14 +87,14 @@ namespace LORLANIX.EditsRules
             switch (hcnProvince.ValidateValue)
             {
                 case "ON":
-                    return new cStateResult("FK10103", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                    return new cStateResult("FK10103", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 default:
-                    return new cStateResult("FK10103", 1, eFieldEnabled.REQUIRED, eFieldStatus.NORMAL, true);
+                    return new cStateResult("FK10103", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         public override IStateResult DAD_HCNProvince()
         {
-            return new cStateResult("FK10107", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10107", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_ResponsibleForPayment(IFieldEdit admissionCategory)
         {
@@ -103,16 +103,16 @@ namespace LORLANIX.EditsRules
             // category.
             if (admissionCategory.ValidateValue.ToUpper() == "R" || admissionCategory.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK10108", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10108", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10108", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                return new cStateResult("FK10108", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_PostalCode()
         {
-            return new cStateResult("FK10104", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10104", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_ResidenceCode(string submittingProvince, string institutionType,
             IFieldEdit entryCode, IFieldEdit admissionCategory)
@@ -124,22 +124,22 @@ namespace LORLANIX.EditsRules
             {
                 case "NF": case "NB": case "NT": case "NU":
                     return new cStateResult("FK10105", 1,
-                    eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                    eFieldEnabled.Enable, eFieldStatus.None);
                 case "MB": case "YT": case "PE": case "SK": case "BC":
                     return new cStateResult("FK10105", 1,
-                    eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                    eFieldEnabled.Enable, eFieldStatus.None);
                 case "NS":
                     // Only NS uses the entry code and admission category here. For the other
                     // listed provinces those parameters are ignored.
                     if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "R")
                     {
                         return new cStateResult("FK10105", 1,
-                        eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                        eFieldEnabled.Enable, eFieldStatus.None, true);
                     }
                     else
                     {
                         return new cStateResult("FK10105", 1,
-                        eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                        eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 case "AB": case "ON":
                     // This compares against the exact string "1" with no trimming, so " 1" or an
@@ -147,27 +147,27 @@ namespace LORLANIX.EditsRules
                     if (institutionType == "1")
                     {
                         return new cStateResult("FK10105", 1,
-                        eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                        eFieldEnabled.Enable, eFieldStatus.None);
                     }
                     else
                     {
                         return new cStateResult("FK10105", 1,
-                        eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                        eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 default:
                     return new cStateResult("FK10105", 1,
-                    eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                    eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         public override IStateResult DAD_Gender()
         {
-            return new cStateResult("FK10106", 1, eFieldEnabled.ENABLED,
-                    eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10106", 1, eFieldEnabled.Enable,
+                    eFieldStatus.None);
         }
         public override IStateResult DAD_BirthDate()
         {
-            return new cStateResult("FK10109", 1, eFieldEnabled.ENABLED,
-                    eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10109", 1, eFieldEnabled.Enable,
+                    eFieldStatus.None);
         }
         public override IStateResult DAD_BirthDateEstimated(IFieldEdit birthDate)
         {
@@ -176,12 +176,12 @@ namespace LORLANIX.EditsRules
             if (birthDate.ValidateValue == "9999/09/01")
             {
                 return new cStateResult("FK10113", 1,
-                    eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                    eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 return new cStateResult("FK10113", 1,
-                    eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                    eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_LastName(string provinceCode)
@@ -191,9 +191,9 @@ namespace LORLANIX.EditsRules
                 // For MB the status is DISCOULDUSE, and every other province code, null included,
                 // gets NORMAL.
                 case "MB":
-                    return new cStateResult("FK10115", 1, eFieldEnabled.ENABLED, eFieldStatus.DISCOULDUSE);
+                    return new cStateResult("FK10115", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 default:
-                    return new cStateResult("FK10115", 1, eFieldEnabled.ENABLED, eFieldStatus.NORMAL);
+                    return new cStateResult("FK10115", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_FirstName(string provinceCode)
@@ -201,9 +201,9 @@ namespace LORLANIX.EditsRules
             switch (provinceCode)
             {
                 case "MB":
-                    return new cStateResult("FK10117", 1, eFieldEnabled.ENABLED, eFieldStatus.DISCOULDUSE);
+                    return new cStateResult("FK10117", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 default:
-                    return new cStateResult("FK10117", 1, eFieldEnabled.ENABLED, eFieldStatus.NORMAL);
+                    return new cStateResult("FK10117", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         /// <summary>
@@ -215,22 +215,22 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "6" && entryCode.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK10502", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                return new cStateResult("FK10502", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else if (entryCode.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK10502", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10502", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else if (entryCode.ValidateValue.ToUpper() == "N" || ageDays < 29)
             {
                 if (cCommonMethods.IsDate(birthDate.ValidateValue))
                 {
-                    return new cStateResult("FK10502", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                    return new cStateResult("FK10502", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
             // This is the fallback for every case not matched above, so a change to an earlier
             // condition can quietly turn weight required.
-            return new cStateResult("FK10502", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+            return new cStateResult("FK10502", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         /// <summary>
         /// The ancillary fields 11 to 27 share a pattern in which an institution number starting
@@ -241,44 +241,44 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10211", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10211", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10211", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10211", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField12(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10212", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10212", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10212", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10212", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField13(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10213", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED,true);
+                return new cStateResult("FK10213", 1, eFieldEnabled.Enable, eFieldStatus.None,true);
             }
             else
             {
-                return new cStateResult("FK10213", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10213", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField14(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10214", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10214", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10214", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10214", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField15(IFieldEdit institutionNumber)
@@ -286,138 +286,138 @@ namespace LORLANIX.EditsRules
             // The leading digit is read but not used. Field 15 is enabled and recommended whatever
             // the institution number.
             string test = institutionNumber.Left(1);
-            return new cStateResult("FK10215", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+            return new cStateResult("FK10215", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_AncillaryField16(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10216", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10216", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10216", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10216", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField17(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10217", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10217", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10217", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10217", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField18(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10218", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10218", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10218", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10218", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField19(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10219", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10219", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10219", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10219", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField20(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10220", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10220", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10220", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10220", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField21(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10221", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10221", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10221", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10221", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField22(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10222", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10222", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10222", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10222", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField23(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10223", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10223", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10223", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10223", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField24(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10224", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10224", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10224", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10224", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField25(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10225", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10225", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10225", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10225", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField26(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10226", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10226", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10226", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10226", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_AncillaryField27(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10227", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10227", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10227", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                return new cStateResult("FK10227", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -428,28 +428,28 @@ namespace LORLANIX.EditsRules
             // module gets conditional status and all other modules get optional.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10302", 1, eFieldEnabled.REQUIRED, eFieldStatus.NORMAL, true);
+                return new cStateResult("FK10302", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 switch (moduleID)
                 {
                     case eModuleID.DADEditor:
-                        return new cStateResult("FK10302", 1, eFieldEnabled.ENABLED, eFieldStatus.CONDITIONAL);
+                        return new cStateResult("FK10302", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK10302", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                        return new cStateResult("FK10302", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
         public override IStateResult DAD_AdmitTime()
         {
-            return new cStateResult("FK10303", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10303", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_InstitutionFrom(IFieldEdit entryCode, IFieldEdit mainPatientService)
         {
             if (entryCode.ValidateValue.ToUpper() == "N")
             {
-                return new cStateResult("FK10304", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10304", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
@@ -457,25 +457,25 @@ namespace LORLANIX.EditsRules
                 // code starting with 54 or 89 makes this field required.
                 if (cCommonMethods.Left(mainPatientService.ValidateValue, 2) == "54" || cCommonMethods.Left(mainPatientService.ValidateValue, 2) == "89")
                 {
-                    return new cStateResult("FK10304", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                    return new cStateResult("FK10304", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                 }
                 else
                 {
-                    return new cStateResult("FK10304", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                    return new cStateResult("FK10304", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
         public override IStateResult DAD_AdmitCategory()
         {
-            return new cStateResult("FK10305", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10305", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_EntryCode()
         {
-            return new cStateResult("FK10306", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10306", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_AdmitAmbulance()
         {
-            return new cStateResult("FK10307", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            return new cStateResult("FK10307", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_ReAdmitCode(string submittingProvince, string institutionType, IFieldEdit entryCode)
         {
@@ -483,17 +483,17 @@ namespace LORLANIX.EditsRules
             // test, the same as type "1". Every other non-empty type makes the field required.
             if (institutionType.Length > 0 && institutionType != "1")
             {
-                return new cStateResult("FK10308", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                return new cStateResult("FK10308", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 if (entryCode.ValidateValue.ToUpper() == "S")
                 {
-                    return new cStateResult("FK10308", 1, eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                    return new cStateResult("FK10308", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                 }
                 else
                 {
-                    return new cStateResult("FK10308", 1, eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                    return new cStateResult("FK10308", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -504,21 +504,21 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
                 return new cStateResult("FK10309", 1,
-                eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 if (institutionType != "1")
                 {
                     return new cStateResult("FK10309", 1,
-                    eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                    eFieldEnabled.Enable, eFieldStatus.None, true);
                 }
                 else
                 {
                     if (timePatientLeftED.ValidateValue.Length > 0)
                     {
                         return new cStateResult("FK10309", 1,
-                        eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                        eFieldEnabled.Enable, eFieldStatus.None);
                     }
                     else
                     {
@@ -528,7 +528,7 @@ namespace LORLANIX.EditsRules
                         if ((institutionNumber.Left(1) == "5" || institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "9") && (institutionType == "1" && entryCode.ValidateValue.ToUpper() == "E"))
                         {
                             return new cStateResult("FK10309", 1,
-                            eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                            eFieldEnabled.Enable, eFieldStatus.None);
                         }
                     }
                 }
@@ -543,21 +543,21 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
                 return new cStateResult("FK10310", 1,
-                eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 if (institutionType != "1")
                 {
                     return new cStateResult("FK10310", 1,
-                    eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                    eFieldEnabled.Enable, eFieldStatus.None, true);
                 }
                 else
                 {
                     if (datePatientLeftED.ValidateValue.Length > 0)
                     {
                         return new cStateResult("FK10310", 1,
-                        eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                        eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -568,18 +568,18 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_WaitTimeED()
         {
             return new cStateResult("FK10311", 1,
-            eFieldEnabled.REQUIRED, eFieldStatus.NORMAL);
+            eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_WaitTimeEDHours()
         {
             return new cStateResult("FK10318", 1,
-            eFieldEnabled.REQUIRED, eFieldStatus.NORMAL);
+            eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_DischargeDate(bool isAbstractProfile, eModuleID moduleID)
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10402", 1, eFieldEnabled.REQUIRED, eFieldStatus.NORMAL, true);
+                return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
@@ -588,9 +588,9 @@ namespace LORLANIX.EditsRules
                 switch (moduleID)
                 {
                     case eModuleID.DADEditor:
-                        return new cStateResult("FK10402", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                        return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK10402", 1, eFieldEnabled.ENABLED, eFieldStatus.CONDITIONAL);
+                        return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -598,16 +598,16 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10403", 1, eFieldEnabled.REQUIRED, eFieldStatus.NORMAL, true);
+                return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 switch (moduleID)
                 {
                     case eModuleID.DADEditor:
-                        return new cStateResult("FK10403", 1, eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                        return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK10403", 1, eFieldEnabled.ENABLED, eFieldStatus.CONDITIONAL);
+                        return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -620,18 +620,18 @@ namespace LORLANIX.EditsRules
                 dischargeDisposition.ValidateValue == "09" || dischargeDisposition.ValidateValue == "12")
             {
                 return new cStateResult("FK10404", 1,
-                    eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                    eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 return new cStateResult("FK10404", 1,
-                    eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                    eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_DischargeDisposition()
         {
             return new cStateResult("FK10405", 1,
-            eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+            eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult DAD_MaternalNewbornChart(string institutionType, IFieldEdit entryCode,
             IFieldEdit admissionCategory, List<IFieldEdit> diagnosisCodes, List<IFieldEdit> diagnosisTypes)
@@ -644,13 +644,13 @@ namespace LORLANIX.EditsRules
             {
                 case 0:
                     return new cStateResult("FK10024", 1,
-                     eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                     eFieldEnabled.Enable, eFieldStatus.None, true);
                 case 1:
                     return new cStateResult("FK10024", 1,
-                     eFieldEnabled.ENABLED, eFieldStatus.OPTIONAL);
+                     eFieldEnabled.Enable, eFieldStatus.None);
                 default:
                     return new cStateResult("FK10024", 1,
-                     eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                     eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
         public override IStateResult DAD_NewbornDischargeDate(string institutionType, IFieldEdit entryCode,
@@ -664,13 +664,13 @@ namespace LORLANIX.EditsRules
             {
                 case 0:
                     return new cStateResult("FK10409", 1,
-                     eFieldEnabled.REQUIRED, eFieldStatus.RECOMMENDED, true);
+                     eFieldEnabled.Enable, eFieldStatus.None, true);
                 case 1:
                     return new cStateResult("FK10409", 1,
-                     eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                     eFieldEnabled.Enable, eFieldStatus.None);
                 default:
                     return new cStateResult("FK10409", 1,
-                     eFieldEnabled.ENABLED, eFieldStatus.RECOMMENDED);
+                     eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
     }

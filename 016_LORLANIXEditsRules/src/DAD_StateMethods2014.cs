@@ -39,14 +39,14 @@ namespace LORLANIX.EditsRules
                 // checked before the transfusion indicator, so they are always shown disabled with
                 // the trailing true flag, whatever the indicator says. Only the five older product
                 // fields reach the rules below.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Visible_Disabled, eFieldStatus.NoError, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // The indicator is upper-cased before comparing, so "y" and "Y" both count as a
             // transfusion. Any other value, including an empty one, disables every remaining
             // product field.
             if (transfusionIndicator.ValidateValue.ToUpper() != "Y")
             {
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Visible_Disabled, eFieldStatus.NoError, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             //"(@DHDR12=1 AND$ C2000_Institution_Number[1]=6 AND@ @DRED_CELLS-B247-R247==""1"" AND@ @DPLATELETS-B251-R251==""1"" AND@ @DPLASMA-B255-R255==""1"" AND@ @DALBUMIN-B259-R259==""1"" AND@ @DOTHER_BLOOD-B263-R263==""1""",,,ED(@DRED_CELLS-B247-R247),MANDATORY 
             if (institutionNumber.Left(1) == "6" &&
@@ -61,10 +61,10 @@ namespace LORLANIX.EditsRules
                 // them is "Y", the check fails and every field falls through to DoNotEdit.
                 // Example: number "612", indicator "Y", all five products "N" gives Mandatory.
                 // Setting platelets to "Y" turns all five fields to DoNotEdit.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Visible_Enabled, eFieldStatus.Mandatory);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
             //FK11804
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Visible_Enabled, eFieldStatus.DoNotEdit);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -86,12 +86,12 @@ namespace LORLANIX.EditsRules
                 // or "6". The admission category, upper-cased, must be neither "S" nor "R". The
                 // leading-digit exclusions are tested first, so a type "1" facility numbered
                 // "4..." still gets DoNotEdit.
-                return new cStateResult("FK11802",1, eFieldEnabled.Visible_Enabled, eFieldStatus.Required);
+                return new cStateResult("FK11802",1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
             // This covers every facility or admission that fails the test above, including admit
             // categories "S" and "R". The field stays visible and enabled but is not edited, and
             // unlike the blood-product paths it never sets the trailing flag.
-            return new cStateResult("FK11802", 1, eFieldEnabled.Visible_Enabled, eFieldStatus.DoNotEdit);
+            return new cStateResult("FK11802", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult DAD_RedBloodCell(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator, IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood, IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit fEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)
@@ -147,15 +147,15 @@ namespace LORLANIX.EditsRules
                     // For auto transfusion, only institution numbers starting with "6" make the
                     // field Mandatory when the indicator is "Y". This check does not depend on the
                     // other blood products, unlike CheckBloodFields.
-                    return new cStateResult("FK11823", 1, eFieldEnabled.Visible_Enabled, eFieldStatus.Mandatory);
+                    return new cStateResult("FK11823", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 // Indicator "Y" at a facility whose number does not start with "6" keeps the field
                 // enabled but not edited.
-                return new cStateResult("FK11823", 1, eFieldEnabled.Visible_Enabled, eFieldStatus.DoNotEdit);
+                return new cStateResult("FK11823", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             // With no transfusion indicated, the field is disabled and flagged with the same
             // trailing true used for disabled product fields in CheckBloodFields.
-            return new cStateResult("FK11823", 1, eFieldEnabled.Visible_Disabled, eFieldStatus.DoNotEdit,true);
+            return new cStateResult("FK11823", 1, eFieldEnabled.Disable, eFieldStatus.None,true);
         }
 
         public override IStateResult DAD_CryoprecipitatePlasma(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory, IFieldEdit transfusionIndicator, IFieldEdit redCell, IFieldEdit platelets, IFieldEdit plasma, IFieldEdit albumin, IFieldEdit otherBlood, IFieldEdit cryoprecipitatePlasma, IFieldEdit cryosupernatantPlasma, IFieldEdit iVIG_SCIG, IFieldEdit pCC, IFieldEdit fEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)

@@ -25,100 +25,100 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult DAD_AncillaryField11(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10211", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10211", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField12(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10212", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10212", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField13(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10213", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10213", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField14(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10214", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10214", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField16(IFieldEdit institutionNumber)
         {
             // Ancillary field 15 has no override here, so its state comes from the base rule; the
             // same applies to any field outside 11 to 27.
-            return new cStateResult("FK10216", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10216", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField17(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10217", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10217", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField18(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10218", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10218", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField19(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10219", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10219", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField20(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10220", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10220", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField21(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10221", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10221", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField22(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10222", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10222", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField23(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10223", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10223", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField24(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10224", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10224", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField25(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10225", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10225", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField26(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10226", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10226", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         public override IStateResult DAD_AncillaryField27(IFieldEdit institutionNumber)
         {
-            return new cStateResult("FK10227", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+            return new cStateResult("FK10227", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
 
         }
         #endregion RulesForAncillaryERP
@@ -142,8 +142,8 @@ namespace LORLANIX.EditsRules
                 // the ON/MB test and the field check, so it takes precedence.
                 if(provinceCode == "NL" || provinceCode == "PE" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                          eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                          eFieldStatus.None, false);
                 }
                 else
                 {
@@ -154,13 +154,13 @@ namespace LORLANIX.EditsRules
 				        (CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true))
                     {
-                        return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                        return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                     else
                     {
-                        return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                 }
             }
@@ -170,13 +170,13 @@ namespace LORLANIX.EditsRules
                 if(CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true)
                 {
-                    return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false); 
+                    return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false); 
                 }
             }
             else if(reproductiveCare == "4")
@@ -187,21 +187,21 @@ namespace LORLANIX.EditsRules
 				    (CheckReprodfieldsTA(previousTerm, previousPreTerm,
 				    					  previousSpontaneous, previousTherapeutic, gestationalAge) == true))
                 {
-                    return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
             }
             else
             {
                 // Any other care type disables the field; the trailing true is set only on this
                 // path, together with Disabled.
-                return new cStateResult("FK11902", (int)eFieldEnabled.Enabled, eFieldEnabled.Disabled,
-                                                                eFieldStatus.NotApplicable, true); 
+                return new cStateResult("FK11902", (int)eFieldEnabled.Enable, eFieldEnabled.Disable,
+                                                                eFieldStatus.None, true); 
             }
         }
         /// <summary>
@@ -217,8 +217,8 @@ namespace LORLANIX.EditsRules
             {
                 if(provinceCode == "NL" || provinceCode == "PE" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                          eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                          eFieldStatus.None, false);
                 }
                 else
                 {
@@ -226,13 +226,13 @@ namespace LORLANIX.EditsRules
 				        (CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true))
                     {
-                        return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                        return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                     else
                     {
-                        return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                 }
             }
@@ -242,13 +242,13 @@ namespace LORLANIX.EditsRules
                 if(CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true)
                 {
-                    return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false); 
+                    return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false); 
                 }
             }
             else if(reproductiveCare == "4")
@@ -257,19 +257,19 @@ namespace LORLANIX.EditsRules
 				    (CheckReprodfieldsTA(previousTerm, previousPreTerm,
 				    					  previousSpontaneous, previousTherapeutic, gestationalAge) == true))
                 {
-                    return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK11903", (int)eFieldEnabled.Enabled, eFieldEnabled.Disabled,
-                                                                eFieldStatus.NotApplicable, true); 
+                return new cStateResult("FK11903", (int)eFieldEnabled.Enable, eFieldEnabled.Disable,
+                                                                eFieldStatus.None, true); 
             }
         }
         /// <summary>
@@ -285,8 +285,8 @@ namespace LORLANIX.EditsRules
             {
                 if(provinceCode == "NL" || provinceCode == "PE" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                          eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                          eFieldStatus.None, false);
                 }
                 else
                 {
@@ -294,13 +294,13 @@ namespace LORLANIX.EditsRules
 				        (CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true))
                     {
-                        return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                        return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                     else
                     {
-                        return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                 }
             }
@@ -310,13 +310,13 @@ namespace LORLANIX.EditsRules
                 if(CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true)
                 {
-                    return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false); 
+                    return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false); 
                 }
             }
             else if(reproductiveCare == "4")
@@ -325,19 +325,19 @@ namespace LORLANIX.EditsRules
 				    (CheckReprodfieldsTA(previousTerm, previousPreTerm,
 				    					  previousSpontaneous, previousTherapeutic, gestationalAge) == true))
                 {
-                    return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK11904", (int)eFieldEnabled.Enabled, eFieldEnabled.Disabled,
-                                                                eFieldStatus.NotApplicable, true); 
+                return new cStateResult("FK11904", (int)eFieldEnabled.Enable, eFieldEnabled.Disable,
+                                                                eFieldStatus.None, true); 
             }
         }
         /// <summary>
@@ -353,8 +353,8 @@ namespace LORLANIX.EditsRules
             {
                 if(provinceCode == "NL" || provinceCode == "PE" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                          eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                          eFieldStatus.None, false);
                 }
                 else
                 {
@@ -362,13 +362,13 @@ namespace LORLANIX.EditsRules
 				        (CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true))
                     {
-                        return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                        return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                     else
                     {
-                        return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                 }
             }
@@ -378,13 +378,13 @@ namespace LORLANIX.EditsRules
                 if(CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true)
                 {
-                    return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false); 
+                    return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false); 
                 }
             }
             else if(reproductiveCare == "4")
@@ -393,19 +393,19 @@ namespace LORLANIX.EditsRules
 				    (CheckReprodfieldsTA(previousTerm, previousPreTerm,
 				    					  previousSpontaneous, previousTherapeutic, gestationalAge) == true))
                 {
-                    return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                            eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                            eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK11905", (int)eFieldEnabled.Enabled, eFieldEnabled.Disabled,
-                                                                eFieldStatus.NotApplicable, true); 
+                return new cStateResult("FK11905", (int)eFieldEnabled.Enable, eFieldEnabled.Disable,
+                                                                eFieldStatus.None, true); 
             }
         }
         /// <summary>
@@ -421,8 +421,8 @@ namespace LORLANIX.EditsRules
             {
                 if(provinceCode == "NL" || provinceCode == "PE" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK11906", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                          eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK11906", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                          eFieldStatus.None, false);
                 }
                 else
                 {
@@ -430,13 +430,13 @@ namespace LORLANIX.EditsRules
 				        (CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true))
                     {
-                        return new cStateResult("FK11906", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                        return new cStateResult("FK11906", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                     else
                     {
-                        return new cStateResult("FK11906", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK11906", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                     }
                 }
             }
@@ -446,19 +446,19 @@ namespace LORLANIX.EditsRules
                 if(CheckReprodFieldsObs(previousTerm, previousPreTerm,
 				    						  previousSpontaneous, previousTherapeutic, previousLiveBirth) == true)
                 {
-                    return new cStateResult("FK11906", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.Suggested, false);
+                    return new cStateResult("FK11906", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK11906", (int)eFieldEnabled.Enabled, eFieldEnabled.Enabled,
-                                                                eFieldStatus.NotApplicable, false); 
+                    return new cStateResult("FK11906", (int)eFieldEnabled.Enable, eFieldEnabled.Enable,
+                                                                eFieldStatus.None, false); 
                 }
             }
             else
             {
-                return new cStateResult("FK11906", (int)eFieldEnabled.Enabled, eFieldEnabled.Disabled,
-                                                                eFieldStatus.NotApplicable, true); 
+                return new cStateResult("FK11906", (int)eFieldEnabled.Enable, eFieldEnabled.Disable,
+                                                                eFieldStatus.None, true); 
             }
         }
 

@@ -35,13 +35,13 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK11902",
                                                         1,
-                                                        eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                        eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (reproductiveCare == "3")
             {
                 return new cStateResult("FK11902",
                                                         1,
-                                                        eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                        eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (reproductiveCare == "5")
             {
@@ -52,13 +52,13 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11902",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11902",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "4")
@@ -72,22 +72,22 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11902",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11902",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                // This is the only branch that passes eFieldEnabled.OBSTETRICS and true instead of
+                // This is the only branch that passes eFieldEnabled.Enable and true instead of
                 // ENABLED and false.
                 return new cStateResult("FK11902",
                                                         1,
-                                                        eFieldEnabled.OBSTETRICS, eFieldStatus.OBSTETRICS, true);
+                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
         }
@@ -105,13 +105,13 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK11903",
                                                         1,
-                                                        eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                        eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (reproductiveCare == "3")
             {
                 return new cStateResult("FK11903",
                                                         1,
-                                                        eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                        eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (reproductiveCare == "5")
             {
@@ -120,13 +120,13 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11903",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11903",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "4")
@@ -137,20 +137,20 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11903",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11903",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
                 return new cStateResult("FK11903",
                                                         1,
-                                                        eFieldEnabled.OBSTETRICS, eFieldStatus.OBSTETRICS, true);
+                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
 
@@ -171,7 +171,7 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11904",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else if (provinceCode == "ON" || provinceCode == "MB" ||
                         provinceCode == "PE" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous,
@@ -179,13 +179,13 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11904",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11904",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "5")
@@ -196,13 +196,13 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11904",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11904",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "4")
@@ -214,20 +214,20 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11904",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11904",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
                 return new cStateResult("FK11904",
                                                         1,
-                                                        eFieldEnabled.OBSTETRICS, eFieldStatus.OBSTETRICS, true);
+                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
 
@@ -247,7 +247,7 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11905",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else if (provinceCode == "ON" || provinceCode == "MB" ||
                         provinceCode == "PE" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous,
@@ -255,13 +255,13 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11905",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11905",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "5")
@@ -274,14 +274,14 @@ namespace LORLANIX.EditsRules
 
                     return new cStateResult("FK11905",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
 
                     return new cStateResult("FK11905",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
             }
@@ -294,20 +294,20 @@ namespace LORLANIX.EditsRules
                 {
                     return new cStateResult("FK11905",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK11905",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
                 return new cStateResult("FK11905",
                                                         1,
-                                                        eFieldEnabled.OBSTETRICS, eFieldStatus.OBSTETRICS, true);
+                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
 
@@ -329,7 +329,7 @@ namespace LORLANIX.EditsRules
 
                     return new cStateResult("FK11906",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else if (provinceCode == "ON" || provinceCode == "MB" ||
                         provinceCode == "PE" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous,
@@ -338,14 +338,14 @@ namespace LORLANIX.EditsRules
 
                     return new cStateResult("FK11906",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
 
                     return new cStateResult("FK11906",
                                                             1,
-                                                            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                            eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "5")
@@ -357,21 +357,21 @@ namespace LORLANIX.EditsRules
 
                     return new cStateResult("FK11906",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
 
                     return new cStateResult("FK11906",
                                                                 1,
-                                                                eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+                                                                eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
                 return new cStateResult("FK11906",
                                                         1,
-                                                        eFieldEnabled.OBSTETRICS, eFieldStatus.OBSTETRICS, true);
+                                                        eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
 
@@ -386,19 +386,19 @@ namespace LORLANIX.EditsRules
             if (reproductiveCare == "3" && provinceCode == "PE")
             {
                 return new cStateResult("FK11911", 1,
-            eFieldEnabled.ENABLED, eFieldStatus.REQUIRED, false);
+            eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (reproductiveCare == "2" || reproductiveCare == "3")
             {
                 return new cStateResult("FK11911", 1,
-            eFieldEnabled.ENABLED, eFieldStatus.OBSTETRICS, false);
+            eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 // Every care code other than "2" and "3" ends here, including null and empty
                 // strings.
                 return new cStateResult("FK11911", 1,
-                                        eFieldEnabled.OBSTETRICS, eFieldStatus.OBSTETRICS, true);
+                                        eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion

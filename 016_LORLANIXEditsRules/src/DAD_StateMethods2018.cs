@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit pCC, IFieldEdit fEIBA, IFieldEdit antithrombinIII, IFieldEdit fibrinogen, IFieldEdit c1Inhibitor, IFieldEdit proteinC_OtherFactors)
         {
             if (transfusionIndicator.ValidateValue.ToUpper() != "Y")
-                return new cStateResult(fieldKey, 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             // The same all-products test runs for every product field. So when it fails, every
             // product field is marked Invalid together, not just the one being evaluated.
@@ -39,9 +39,9 @@ namespace LORLANIX.EditsRules
               pCC.ValidateValue.ToUpper() != "Y" && fEIBA.ValidateValue.ToUpper() != "Y" &&
               antithrombinIII.ValidateValue.ToUpper() != "Y" && fibrinogen.ValidateValue.ToUpper() != "Y" &&
               c1Inhibitor.ValidateValue.ToUpper() != "Y" && proteinC_OtherFactors.ValidateValue.ToUpper() != "Y")
-                return new cStateResult(fieldKey, 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Invalid, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
 
-            return new cStateResult(fieldKey, 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -55,31 +55,31 @@ namespace LORLANIX.EditsRules
             switch (submittingProvince) {
                 case "NF": case "NL":
                 case "NB": case "NT": case "NU":
-                    return new cStateResult("FK10105", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 case "MB": case "YT": case "PE":
                 case "SK": case "BC":
-                    return new cStateResult("FK10105", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 case "NS": 
                     // For NS, review is needed only when neither the entry code is "S" nor the
                     // admit category is "R". Either one of those disables the field.
                     if (entryCode.ValidateValue.ToUpper() != "S" 
                         && admissionCategory.ValidateValue.ToUpper() != "R")
-                        return new cStateResult("FK10105", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                        return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     else
-                        return new cStateResult("FK10105", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                        return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
                 case "AB": case "ON":
                     // AB and ON need review only at institution type "1". Other types are
                     // mandatory but Valid.
                     if (institutionType == "1")
-                        return new cStateResult("FK10105", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                        return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     else
-                        return new cStateResult("FK10105", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                        return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 default:
-                    return new cStateResult("FK10105", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);        
+                    return new cStateResult("FK10105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);        
             }
         }
 
@@ -92,17 +92,17 @@ namespace LORLANIX.EditsRules
         {
             if (entryCode.ValidateValue.ToUpper() == "S"
                 || admissionCategory.ValidateValue.ToUpper() == "R")
-                return new cStateResult("FK10022", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if (submittingProvince == "NB" || submittingProvince == "ON"
                 || submittingProvince == "YT" || submittingProvince == "NL"
                 || submittingProvince == "NS")
             {
-                return new cStateResult("FK10022", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK10022", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK10022", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -111,7 +111,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult DAD_SecondChartRegisterNumber()
         {
-            return new cStateResult("FK10023", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK10023", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult DAD_Weight(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate)
         {
-            return new cStateResult("FK10502", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK10502", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -134,11 +134,11 @@ namespace LORLANIX.EditsRules
             if (institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "0")
             {
                 if (entryCode.ValidateValue.ToUpper() == "S")
-                    return new cStateResult("FK10120", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK10120", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (entryCode.ValidateValue.ToUpper() == "S")
-                return new cStateResult("FK10120", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK10120", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
             // ageDays < 29 covers 0 through 28 days, so a 28-day-old still qualifies and a
             // 29-day-old does not. Without a valid birth date, though, the field stays Valid even
@@ -147,10 +147,10 @@ namespace LORLANIX.EditsRules
                 || ageDays < 29)
             {
                 if (cCommonMethods.IsDate(birthDate.ValidateValue))
-                    return new cStateResult("FK10120", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK10120", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK10120", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+            return new cStateResult("FK10120", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -162,13 +162,13 @@ namespace LORLANIX.EditsRules
             IFieldEdit institutionNumber, IFieldEdit entryCode)
         {
             if (entryCode.ValidateValue.ToUpper() != "E")
-                return new cStateResult("FK10309", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if (institutionType != "1")
-                return new cStateResult("FK10309", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if (timePatientLeftED.ValidateValue.Length > 0)
-                return new cStateResult("FK10309", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
             if (institutionNumber.Left(1) == "5" || institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "9" || institutionNumber.Left(1) == "8"
                 || institutionNumber.Left(1) == "0" || institutionNumber.Left(1) == "2")
@@ -176,7 +176,7 @@ namespace LORLANIX.EditsRules
                 // The guards above already ensure type "1" and entry "E", so here only the prefix
                 // decides.
                 if (institutionType == "1" && entryCode.ValidateValue.ToUpper() == "E")
-                    return new cStateResult("FK10309", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK10309", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             // When the prefix is not listed and the time is empty, no state is produced and the
@@ -191,13 +191,13 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_TimePatientLeftED(string institutionType, IFieldEdit datePatientLeftED, IFieldEdit entryCode)
         {
             if (entryCode.ValidateValue.ToUpper() != "E")
-                return new cStateResult("FK10310", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if (institutionType != "1")
-                return new cStateResult("FK10310", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if (datePatientLeftED.ValidateValue.Length > 0)
-                return new cStateResult("FK10310", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK10310", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
             // With entry "E", type "1" and an empty date, no state is produced and null is
             // returned.
@@ -216,14 +216,14 @@ namespace LORLANIX.EditsRules
                 "65", "66", "67", "72", "73", "74" };
 
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK10404", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK10404", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             DispositionList = new List<string> { "10", "20", "30", "40" };
 
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK10404", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK10404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK10404", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+            return new cStateResult("FK10404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -238,30 +238,30 @@ namespace LORLANIX.EditsRules
         {
             if (reproductiveCare == "3") {
                 if (provinceCode == "PE")
-                    return new cStateResult("FK11902", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11902", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "5") {
                 // CheckReprodFieldsObs is defined in a base class. Its result alone decides
                 // between review and Valid for code "5".
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11902", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11902", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "4") {
                 if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NB"
                     || provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT"
                     || provinceCode == "AB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)) 
-                    return new cStateResult("FK11902", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11902", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11902", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -273,28 +273,28 @@ namespace LORLANIX.EditsRules
         {
             if (reproductiveCare == "3") {
                 if (provinceCode == "PE")
-                    return new cStateResult("FK11903", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11903", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "5") {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11903", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11903", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "4") {
                 if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NB"
                     || provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT"
                     || provinceCode == "AB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)) 
-                    return new cStateResult("FK11903", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11903", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11903", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11903", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -308,33 +308,33 @@ namespace LORLANIX.EditsRules
         {
             if (reproductiveCare == "3") {
                 if (provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
-                    return new cStateResult("FK11904", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else if (provinceCode == "ON" || provinceCode == "MB"
                     || provinceCode == "NU" || provinceCode == "PE" || provinceCode == "YT"
                     || provinceCode == "AB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous,
                     previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11904", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11904", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "5") {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11904", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11904", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "4") {
                 if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NB"
                     || provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT"
                     || provinceCode == "AB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)) 
-                    return new cStateResult("FK11904", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11904", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11904", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11904", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -348,32 +348,32 @@ namespace LORLANIX.EditsRules
         {
             if (reproductiveCare == "3") {
                 if (provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
-                    return new cStateResult("FK11905", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NT"
                     || provinceCode == "NU" || provinceCode == "PE" || provinceCode == "YT"
                     || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11905", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11905", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "5") {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11905", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11905", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "4") {
                 if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NB"
                     || provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT"
                     || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)) 
-                    return new cStateResult("FK11905", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11905", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11905", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11905", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -388,23 +388,23 @@ namespace LORLANIX.EditsRules
                 // NB appears in both lists, but this first test catches it, so NB is always Valid
                 // for code "3".
                 if (provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
-                    return new cStateResult("FK11906", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NB"
                     || provinceCode == "NU" || provinceCode == "PE" || provinceCode == "YT"
                     || provinceCode == "AB" || CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11906", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11906", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "5") {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
-                    return new cStateResult("FK11906", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11906", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11906", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11906", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -416,13 +416,13 @@ namespace LORLANIX.EditsRules
         {
             if (reproductiveCare == "3") {
                 if (provinceCode == "PE" || provinceCode == "NL")
-                    return new cStateResult("FK11911", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11911", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "2" || reproductiveCare == "3")
-                return new cStateResult("FK11911", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK11911", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK11911", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11911", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -433,19 +433,19 @@ namespace LORLANIX.EditsRules
             IFieldEdit previousTerm, IFieldEdit previousPreTerm, IFieldEdit previousSpontaneous, IFieldEdit previousTherapeutic, IFieldEdit gestationalAge)
         {
             if (reproductiveCare == "1" || reproductiveCare == "3" || reproductiveCare == "5" || reproductiveCare == "7") {
-                return new cStateResult("FK11907", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK11907", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "4") {
                 if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NB"
                     || provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT"
                     || provinceCode == "AB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)) 
-                    return new cStateResult("FK11907", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11907", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 else
-                    return new cStateResult("FK11907", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11907", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11907", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -458,13 +458,13 @@ namespace LORLANIX.EditsRules
                 || provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NT" || provinceCode == "NU"
                 || provinceCode == "PE" || provinceCode == "YT" || provinceCode == "AB") {
                 if (reproductiveCare == "3")
-                    return new cStateResult("FK11909", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11909", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             if (reproductiveCare == "3")
-                return new cStateResult("FK11909", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK11909", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK11909", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11909", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -474,12 +474,12 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_LastMensesDate(string reproductiveCare, IFieldEdit gestationalAge)
         {
             if (reproductiveCare == "4" && gestationalAge.ValidateValue == "99")
-                return new cStateResult("FK11910", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK11910", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             
             if (reproductiveCare == "4")
-                return new cStateResult("FK11910", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK11910", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK11910", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11910", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -491,9 +491,9 @@ namespace LORLANIX.EditsRules
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "S" || DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12204", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12204", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12204", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -503,9 +503,9 @@ namespace LORLANIX.EditsRules
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "S" || DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12205", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12205", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12205", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12205", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -517,16 +517,16 @@ namespace LORLANIX.EditsRules
             if (dischargeDisposition.ValidateValue == "72" || dischargeDisposition.ValidateValue == "74")
             {
                 if (mainInterventionLine.ValidateValue.Length > 0)
-                    return new cStateResult("FK12202", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK12202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             
             if (dischargeDisposition.ValidateValue == "72" || dischargeDisposition.ValidateValue == "74")
             {
                 if (mainInterventionLine.ValidateValue.Length == 0)
-                    return new cStateResult("FK12202", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK12202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK12202", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12202", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -538,10 +538,10 @@ namespace LORLANIX.EditsRules
             if (dischargeDisposition.ValidateValue == "72" || dischargeDisposition.ValidateValue == "73" || dischargeDisposition.ValidateValue == "74")
             {
                 if (scuNumber.ValidateValue != "99" && scuNumber.ValidateValue.Length > 0)
-                    return new cStateResult("FK12203", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK12203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK12203", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12203", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -553,63 +553,63 @@ namespace LORLANIX.EditsRules
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12206", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12206", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12206", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathTwoTenPO(IFieldEdit dischargeDisposition)
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12207", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12207", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12207", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathGreaterTenPO(IFieldEdit dischargeDisposition)
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12208", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12208", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12208", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12208", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_DeathAfterAdmit(IFieldEdit dischargeDisposition)
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12209", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12209", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12209", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_TraumaDeath(IFieldEdit dischargeDisposition)
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12210", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12210", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12210", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12210", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_PregnancyDeath(IFieldEdit dischargeDisposition)
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12211", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12211", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12211", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12211", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_OtherDeath(IFieldEdit dischargeDisposition)
         {
             List<string> DispositionList = new List<string> { "72", "73", "74" };
             if (DispositionList.Contains(dischargeDisposition.ValidateValue))
-                return new cStateResult("FK12212", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12212", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12212", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK12212", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -619,12 +619,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult DAD_ReferralSource(string mentalHealthFlag, string provinceCode)
         {
-            return new cStateResult("FK11602", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11602", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_AdmitMethod(string mentalHealthFlag, string provinceCode)
         {
-            return new cStateResult("FK11603", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11603", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -636,20 +636,20 @@ namespace LORLANIX.EditsRules
             if (institutionType == "1" || institutionType == "5")
             {
                 if (CheckPatientServiceMentalHealth(patientServices))
-                    return new cStateResult("FK11604", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11604", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11604", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11604", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_AWOL(string mentalHealthFlag, IFieldEdit dischargeDisposition)
         {
-            return new cStateResult("FK11605", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_Suicide(string mentalHealthFlag, IFieldEdit dischargeDisposition)
         {
-            return new cStateResult("FK11606", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_PreviousPsychiatricAdmit(string mentalHealthFlag, string provinceCode, string institutionType, List<IFieldEdit> patientServices)
@@ -657,20 +657,20 @@ namespace LORLANIX.EditsRules
             if (institutionType == "1" || institutionType == "5")
             {
                 if (CheckPatientServiceMentalHealth(patientServices))
-                    return new cStateResult("FK11607", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11607", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_ReferredTo(string mentalHealthFlag, IFieldEdit dischargeDisposition)
         {
-            return new cStateResult("FK11608", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11608", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_ECTTreatment(string mentalHealthFlag, string provinceCode)
         {
-            return new cStateResult("FK11609", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11609", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -686,28 +686,28 @@ namespace LORLANIX.EditsRules
                     // ParseInteger is defined elsewhere. Whatever it returns for text that is not
                     // numeric decides whether such input falls outside 1 to 99.
                     if (cCommonMethods.ParseInteger(numECTTreatments.ValidateValue) < 1 || cCommonMethods.ParseInteger(numECTTreatments.ValidateValue) > 99)
-                        return new cStateResult("FK11610", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                        return new cStateResult("FK11610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
-                return new cStateResult("FK11610", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK11610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11610", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_Education(string mentalHealthFlag, string provinceCode)
         {
-            return new cStateResult("FK11611", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11611", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_EmploymentStatus(string mentalHealthFlag, string provinceCode)
         {
-            return new cStateResult("FK11612", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11612", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_FinancialSupport(string mentalHealthFlag, string provinceCode)
         {
-            return new cStateResult("FK11613", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11613", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -717,9 +717,9 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_Height(IFieldEdit height)
         {
             if (height.ValidateValue.Length > 0)
-                return new cStateResult("FK10119", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK10119", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK10119", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK10119", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -762,14 +762,14 @@ namespace LORLANIX.EditsRules
             IFieldEdit statusAttribute, IFieldEdit oohIndicator, IFieldEdit revisionReason, List<IFieldEdit> intervJointIdentifiers, List<IFieldEdit> interventionCodes)
         {
             if (cjrrInstitutionFlag != "1")
-                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             // Only the first five characters of the intervention code are compared. Any code
             // sharing one of these prefixes is treated alike, whatever follows.
             string checkCode = interventionCode.Left(5);
             List<string> TAVI_CodelList = new List<string> { "1VA53", "1SQ53", "1VG53", "1VP53" };
             if (!TAVI_CodelList.Contains(checkCode) || oohIndicator.ValidateValue == "Y")
-                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             bool identifierPrimary = false;
             bool identifierSecondary = false;
@@ -793,11 +793,11 @@ namespace LORLANIX.EditsRules
                 && ((statusAttribute.ValidateValue == "P" || statusAttribute.ValidateValue == "R") && revisionReason.ValidateValue.Length > 0)
                     || !identifierPrimary && statusAttribute.ValidateValue == "R" && revisionReason.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
 
             }
 
-            return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+            return new cStateResult("FK11331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -835,7 +835,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit statusAttribute, IFieldEdit oohIndicator, IFieldEdit revisionReason, IFieldEdit intervJointIdentifier, List<IFieldEdit> revisionReasons)
         {
             if (cjrrInstitutionFlag != "1")
-                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             string checkCode = interventionCode.Left(5);
             List<string> TAVI_CodelList = new List<string> { "1VA53", "1SQ53", "1VG53", "1VP53" };
@@ -844,7 +844,7 @@ namespace LORLANIX.EditsRules
             // revision reason applies only to revision status.
             if (!TAVI_CodelList.Contains(checkCode) || oohIndicator.ValidateValue == "Y"
                 || oohIndicator.ValidateValue.Length == 0 && intervJointIdentifier.ValidateValue.Length > 0 && statusAttribute.ValidateValue != "R")
-                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             // Set when any occurrence on the abstract carries a revision reason, not only this
             // one. A single reason elsewhere is enough to mark this row Valid.
@@ -861,12 +861,12 @@ namespace LORLANIX.EditsRules
             if (TAVI_CodelList.Contains(checkCode) && statusAttribute.ValidateValue == "R" && oohIndicator.ValidateValue.Length == 0 && intervJointIdentifier.ValidateValue.Length > 0)
             {
                 if (!checkReasonsComplete)
-                    return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.enabled_notZero, eFieldStatus.Valid, true);
+            return new cStateResult("FK11332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -876,9 +876,9 @@ namespace LORLANIX.EditsRules
         public override IStateResult DAD_CJRR_GridHeader(string cjrrFlag)
         {
             if (cjrrFlag == "1")
-                return new cStateResult("FK12901", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK12901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK12901", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, false);
+            return new cStateResult("FK12901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -897,14 +897,14 @@ namespace LORLANIX.EditsRules
                     {
                         if (cCommonMethods.ParseInteger(mhLegalStatusUponArrivalToED.ValidateValue) < 10
                             || cCommonMethods.ParseInteger(mhLegalStatusUponArrivalToED.ValidateValue) > 99)
-                            return new cStateResult("FK11614", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                            return new cStateResult("FK11614", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
 
-                    return new cStateResult("FK11614", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                    return new cStateResult("FK11614", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             
-            return new cStateResult("FK11614", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11614", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -919,13 +919,13 @@ namespace LORLANIX.EditsRules
                 {
                     if (mhLegalStatusAtAdmission.ValidateValue.Length > 0
                         && cCommonMethods.ParseInteger(mhLegalStatusAtAdmission.ValidateValue) >= 10 && cCommonMethods.ParseInteger(mhLegalStatusAtAdmission.ValidateValue) <= 99)
-                        return new cStateResult("FK11615", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                        return new cStateResult("FK11615", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     
-                    return new cStateResult("FK11615", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                    return new cStateResult("FK11615", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
 
-            return new cStateResult("FK11615", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11615", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -942,13 +942,13 @@ namespace LORLANIX.EditsRules
                 if (CheckPatientServiceMentalHealth(patientServices))
                 {
                     if (mhTypeOfRestraint01.ValidateValue.Length > 0 && restraintList.Contains(mhTypeOfRestraint01.ValidateValue))
-                        return new cStateResult("FK11616", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, true);
+                        return new cStateResult("FK11616", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                     
-                    return new cStateResult("FK11616", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, true);
+                    return new cStateResult("FK11616", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                 }
             }
 
-            return new cStateResult("FK11616", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK11616", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -959,60 +959,60 @@ namespace LORLANIX.EditsRules
             IFieldEdit mhFrequencyOfRestraint01, IFieldEdit mhTypeOfRestraint01)
         {
             if (mhTypeOfRestraint01.ValidateValue == "N" && mhFrequencyOfRestraint01.ValidateValue == "N")
-                return new cStateResult("FK11618", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+                return new cStateResult("FK11618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if ((mhFrequencyOfRestraint01.ValidateValue.Length > 0))
             {
                 if (institutionType == "1" || institutionType == "5")
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
-                        return new cStateResult("FK11618", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                        return new cStateResult("FK11618", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
-                return new cStateResult("FK11618", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK11618", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11618", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK11618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHTypeOfRestraint03(string institutionType, List<IFieldEdit> patientServices,
             IFieldEdit mhFrequencyOfRestraint02, IFieldEdit mhTypeOfRestraint02)
         {
             if (mhTypeOfRestraint02.ValidateValue == "N" && mhFrequencyOfRestraint02.ValidateValue == "N")
-                return new cStateResult("FK11620", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+                return new cStateResult("FK11620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if ((mhFrequencyOfRestraint02.ValidateValue.Length > 0))
             {
                 if (institutionType == "1" || institutionType == "5")
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
-                        return new cStateResult("FK11620", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                        return new cStateResult("FK11620", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
-                return new cStateResult("FK11620", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK11620", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11620", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK11620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHTypeOfRestraint04(string institutionType, List<IFieldEdit> patientServices,
             IFieldEdit mhFrequencyOfRestraint03, IFieldEdit mhTypeOfRestraint03)
         {
             if (mhTypeOfRestraint03.ValidateValue == "N" && mhFrequencyOfRestraint03.ValidateValue == "N")
-                return new cStateResult("FK11622", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+                return new cStateResult("FK11622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if ((mhFrequencyOfRestraint03.ValidateValue.Length > 0))
             {
                 if (institutionType == "1" || institutionType == "5")
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
-                        return new cStateResult("FK11622", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                        return new cStateResult("FK11622", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
-                return new cStateResult("FK11622", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK11622", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11622", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK11622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -1033,17 +1033,17 @@ namespace LORLANIX.EditsRules
                         if (mhTypeOfRestraint01.ValidateValue.Length > 0)
                         {
                             if (mhFrequencyOfRestraint01.ValidateValue.Length > 0 && frequencyList.Contains(mhFrequencyOfRestraint01.ValidateValue))
-                                return new cStateResult("FK11617", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                                return new cStateResult("FK11617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-                            return new cStateResult("FK11617", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                            return new cStateResult("FK11617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
                 }
 
-                return new cStateResult("FK11617", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK11617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11617", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK11617", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHFrequencyOfRestraint02(string institutionType, List<IFieldEdit> patientServices,
@@ -1059,17 +1059,17 @@ namespace LORLANIX.EditsRules
                         if (mhTypeOfRestraint02.ValidateValue.Length > 0)
                         {
                             if (mhFrequencyOfRestraint02.ValidateValue.Length > 0 && frequencyList.Contains(mhFrequencyOfRestraint02.ValidateValue))
-                                return new cStateResult("FK11619", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                                return new cStateResult("FK11619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-                            return new cStateResult("FK11619", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                            return new cStateResult("FK11619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
                 }
 
-                return new cStateResult("FK11619", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK11619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11619", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK11619", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHFrequencyOfRestraint03(string institutionType, List<IFieldEdit> patientServices,
@@ -1085,17 +1085,17 @@ namespace LORLANIX.EditsRules
                         if (mhTypeOfRestraint03.ValidateValue.Length > 0)
                         {
                             if (mhFrequencyOfRestraint03.ValidateValue.Length > 0 && frequencyList.Contains(mhFrequencyOfRestraint03.ValidateValue))
-                                return new cStateResult("FK11621", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                                return new cStateResult("FK11621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-                            return new cStateResult("FK11621", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                            return new cStateResult("FK11621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
                 }
 
-                return new cStateResult("FK11621", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK11621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11621", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK11621", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_MHFrequencyOfRestraint04(string institutionType, List<IFieldEdit> patientServices,
@@ -1111,17 +1111,17 @@ namespace LORLANIX.EditsRules
                         if (mhTypeOfRestraint04.ValidateValue.Length > 0)
                         {
                             if (mhFrequencyOfRestraint04.ValidateValue.Length > 0 && frequencyList.Contains(mhFrequencyOfRestraint04.ValidateValue))
-                                return new cStateResult("FK11623", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+                                return new cStateResult("FK11623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-                            return new cStateResult("FK11623", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                            return new cStateResult("FK11623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
                 }
 
-                return new cStateResult("FK11623", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK11623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK11623", 1, eFieldEnabled.enabled_notZero, eFieldStatus.Unknown, true);
+            return new cStateResult("FK11623", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -1134,9 +1134,9 @@ namespace LORLANIX.EditsRules
         {
             if (((institutionNumber.Left(1) != "4" && institutionType == "1") && (admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R")) ||
                 ((institutionNumber.Left(1) == "3" || institutionNumber.Left(1) == "6") && (admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R")))
-                return new cStateResult("FK11802", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Interactive, false);
+                return new cStateResult("FK11802", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK11802", 1, eFieldEnabled.enabled_mandatory, eFieldStatus.Valid, false);
+            return new cStateResult("FK11802", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_CryoprecipitatePlasma(string institutionType, IFieldEdit institutionNumber, IFieldEdit admitCategory,

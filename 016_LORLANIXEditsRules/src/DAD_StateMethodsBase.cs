@@ -587,19 +587,19 @@ namespace LORLANIX.EditsRules
             // The province check must stay ahead of the general flag "1" branch. Otherwise MB with
             // flag "1" would get ApplicableValue instead of UnknownValue.
             if ((provinceCode == "MB") && (mentalHealthFlag == "1"))
-                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Optional, eFieldStatus.UnknownValue);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None);
             // Flag "1" in any other province makes the field optional, with ApplicableValue
             // status.
             if (mentalHealthFlag == "1")
-                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Optional, eFieldStatus.ApplicableValue);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None);
 
             // Flag "3" makes the field optional with no error.
             if (mentalHealthFlag == "3")
-                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Optional, eFieldStatus.NoError);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None);
 
             // Any other flag, including null or empty, makes the field not required with no error
             // and passes true as the extra argument.
-            return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.NotRequired, eFieldStatus.NoError, true);
+            return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -618,11 +618,11 @@ namespace LORLANIX.EditsRules
             if ((cryoprecipitatePlasma.FieldKey == fieldKey) || (cryosupernatantPlasma.FieldKey == fieldKey) || (iVIG_SCIG.FieldKey == fieldKey) ||
             (pCC.FieldKey == fieldKey) || (fEIBA.FieldKey == fieldKey) || (antithrombinIII.FieldKey == fieldKey) ||
             (fibrinogen.FieldKey == fieldKey) || (c1Inhibitor.FieldKey == fieldKey) || (proteinC_OtherFactors.FieldKey == fieldKey))
-                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.NotRequired, eFieldStatus.NoError, true);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             // (creates non-blood donor circumpstances)
             if (transfusionIndicator.ValidateValue.ToUpper() != "Y")
-                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.NotRequired, eFieldStatus.NoError, true);
+                return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             // UnlikeRange needs two things: none of red cell, platelets, plasma, albumin or other
             // blood is "Y", and the institution/admit-category condition holds. Admit category "S"
@@ -634,11 +634,11 @@ namespace LORLANIX.EditsRules
                     (admitCategory.ValidateValue.ToUpper() != "S") && (admitCategory.ValidateValue.ToUpper() != "R")) ||
                     (((institutionNumber.Left(1) == "3") || (institutionNumber.Left(1) != "6")) &&
                     (admitCategory.ValidateValue.ToUpper() != "S") && (admitCategory.ValidateValue.ToUpper() != "R")))
-                    return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Optional, eFieldStatus.UnlikeRange);
+                    return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None);
 
             // Reached when the transfusion indicator is "Y" and either a main product is "Y" or
             // the condition above does not hold. The field is then optional with UnknownValue.
-            return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Optional, eFieldStatus.UnknownValue);
+            return new cStateResult(fieldKey, (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>

@@ -21,9 +21,9 @@ namespace LORLANIX.EditsRules
         {
             long detailDays = 0L;
             // Both dates are read from SystemValue, but results are written to DisplayValue.
-            if (Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue]))
+            if (Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
             {
-                detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue], Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue]);
+                detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System], Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                 // An end date before the start date leaves FK2070407, FK2070414 and FK2070413
                 // untouched.
                 if (detailDays < 0)
@@ -37,30 +37,30 @@ namespace LORLANIX.EditsRules
                 {
                     detailDays = 1L;
                 }
-                Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue] = detailDays.ToString();
+                Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = detailDays.ToString();
                 // FK2070414 is set only when both dates are valid and the span is not negative.
-                Module.Fields["FK2070414"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue] = "8";
+                Module.Fields["FK2070414"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = "8";
                 long userId = Module.CoreController.CoreControlDetail.User.UserID;
                 // FK2070413 is overwritten with the current user only when its value parses to 10
                 // or less and the user is not one of the listed IDs. A value above 10 is kept.
-                if (Common.cCommonMethods.ParseLong(Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue]) > 10 || userId == 1 || userId == 2 || userId == 3 || userId == 4 || userId == 6 || userId == 7)
+                if (Common.cCommonMethods.ParseLong(Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.Display]) > 10 || userId == 1 || userId == 2 || userId == 3 || userId == 4 || userId == 6 || userId == 7)
                 {
                     return;
                 }
-                Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue] = Module.CoreController.CoreControlDetail.User.UserID.ToString();
+                Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = Module.CoreController.CoreControlDetail.User.UserID.ToString();
             }
             else
             {
                 // Without two valid dates, nothing is written when header field FK2070503 holds
                 // "8". Header fields always use occurrence 1.
-                if (Module.Fields["FK2070503"].FieldElements[1][eFieldValueKey.DisplayValue] != "8")
+                if (Module.Fields["FK2070503"].FieldElements[1][eFieldValueKey.Display] != "8")
                 {
-                    Module.Fields["FK2070414"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue] = "7";
+                    Module.Fields["FK2070414"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = "7";
                     // With a start date but no end date, the span runs from the start date to the
                     // value returned by GetDateFormatWithBackSlash.
-                    if (Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue]) && !Common.cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue]))
+                    if (Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System]) && !Common.cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
                     {
-                        detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue], Common.cCommonMethods.GetDateFormatWithBackSlash());
+                        detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System], Common.cCommonMethods.GetDateFormatWithBackSlash());
                         // A negative span leaves FK2070407 as it was, but FK2070414 has already
                         // been set to "7" above.
                         if (detailDays < 0)
@@ -71,12 +71,12 @@ namespace LORLANIX.EditsRules
                         {
                             detailDays = 1L;
                         }
-                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue] = detailDays.ToString();
+                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = detailDays.ToString();
                     }
                     else
                     {
                         // Any other mix, such as a missing start date, clears the day count.
-                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue] = "";
+                        Module.Fields["FK2070407"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = "";
                     }
                 }
             }

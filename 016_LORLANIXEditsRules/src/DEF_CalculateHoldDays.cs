@@ -19,9 +19,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void CalculateHoldDays()
         {
-            if (Common.cCommonMethods.IsDate(Module.Fields["FK2070508"].FieldElements[1][eFieldValueKey.SystemValue]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070509"].FieldElements[1][eFieldValueKey.SystemValue]))
+            if (Common.cCommonMethods.IsDate(Module.Fields["FK2070508"].FieldElements[1][eFieldValueKey.System]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070509"].FieldElements[1][eFieldValueKey.System]))
             {
-                long detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070508"].FieldElements[1][eFieldValueKey.SystemValue], Module.Fields["FK2070509"].FieldElements[1][eFieldValueKey.SystemValue]);
+                long detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070508"].FieldElements[1][eFieldValueKey.System], Module.Fields["FK2070509"].FieldElements[1][eFieldValueKey.System]);
                 // A negative span returns early and keeps the previous hold-day value, unlike
                 // missing dates, which reset it to "0".
                 if (detailDays < 0L)
@@ -34,11 +34,11 @@ namespace LORLANIX.EditsRules
                 {
                     detailDays = 1L;
                 }
-                Module.Fields["FK2070510"].FieldElements[1][eFieldValueKey.DisplayValue] = detailDays.ToString();
+                Module.Fields["FK2070510"].FieldElements[1][eFieldValueKey.Display] = detailDays.ToString();
             }
             else
             {
-                Module.Fields["FK2070510"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
+                Module.Fields["FK2070510"].FieldElements[1][eFieldValueKey.Display] = "0";
             }
         }
     }

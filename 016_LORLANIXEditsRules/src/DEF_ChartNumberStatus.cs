@@ -11,12 +11,12 @@ namespace LORLANIX.EditsRules
             // The enabled flag is worked out here; the fiscal-year methods decide how it is
             // applied.
             DEF_StateMethodsBase stateMethodsBase = DEF_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFieldEnabled isEnabled = eFieldEnabled.Disabled;
+            eFieldEnabled isEnabled = eFieldEnabled.Disable;
             // The chart number stays editable only for a new record or while its value parses to
             // 0. Once a saved record has a chart number, it is locked.
             if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Added || Common.cCommonMethods.ParseLong(Module.Fields["FK2070202"].FieldEdit(1).SystemValue) == 0)
             {
-                isEnabled = eFieldEnabled.Enabled;
+                isEnabled = eFieldEnabled.Enable;
             }
             stateResults.Include(stateMethodsBase?.DEF_ChartNumber(isEnabled));
             // Name and birth date states all come from the chart number's first occurrence.

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         }
         private void SetDeficiencyType(int occurrenceNumber)
         {
-            long DeficiencyCode = cCommonMethods.ParseLong(Module.Fields["FK2070408"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID]);
+            long DeficiencyCode = cCommonMethods.ParseLong(Module.Fields["FK2070408"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 
             // A missing or unparsable code gives 0, so the code type is left as it is.
             if (DeficiencyCode > 0)
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
-                        Module.Fields["FK2070410"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID] = ds.Tables[0].Rows[0]["CodeType"].ToString();
+                        Module.Fields["FK2070410"].FieldElements[occurrenceNumber][eFieldValueKey.System] = ds.Tables[0].Rows[0]["CodeType"].ToString();
                     }
                 }
             }

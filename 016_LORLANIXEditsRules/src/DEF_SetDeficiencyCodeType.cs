@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         private void SetDefCodeType(int occurrenceNumber)
         {
 
-            System.Int32 DeficiencyCodeID = cCommonMethods.ParseInteger(Module.Fields["FK2070408"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID]);
+            System.Int32 DeficiencyCodeID = cCommonMethods.ParseInteger(Module.Fields["FK2070408"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
             if (DeficiencyCodeID > 0)
             {
                 var drDefCode = DataAccess.Cache.LookUps.CachedLookUps.GetInstance()
@@ -32,7 +32,7 @@ namespace LORLANIX.EditsRules
                 if (drDefCode != null)
                 {
                     System.String DefElementCodeType = drDefCode.Type.ToString();
-                    Module.Fields["FK2070410"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID] = DefElementCodeType;
+                    Module.Fields["FK2070410"].FieldElements[occurrenceNumber][eFieldValueKey.System] = DefElementCodeType;
                     long DefElementLinkCode = cCommonMethods.ParseLong(drDefCode.LinkCode.ToString());
 
                     if (DefElementLinkCode > 0)
@@ -43,9 +43,9 @@ namespace LORLANIX.EditsRules
 
                 // The reporter defaults to the current user only when it is empty or 0, so an
                 // existing reporter is never overwritten.
-                if (cCommonMethods.ParseInteger(Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID]) == 0) // default Reported By
+                if (cCommonMethods.ParseInteger(Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.System]) == 0) // default Reported By
                 {
-                    Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID] = Module.CoreController.CoreControlDetail.User.UserID.ToString();
+                    Module.Fields["FK2070413"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }

@@ -24,12 +24,12 @@ namespace LORLANIX.EditsRules
         private void SetDefDetailStartDate(int occurrenceNumber)
         {
 
-            if (cCommonMethods.ParseInteger(Module.Fields["FK2070408"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID]) > 0)
+            if (cCommonMethods.ParseInteger(Module.Fields["FK2070408"].FieldElements[occurrenceNumber][eFieldValueKey.System]) > 0)
             {
                 long lRange = cCommonMethods.ParseLong(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DEFNTIFIED_DetailStartDateRange));
                 if (!cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.Description]))
                 {
-                    Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.RecordID] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now.AddDays(lRange));
+                    Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now.AddDays(lRange));
                 }
             }
         }

@@ -21,15 +21,15 @@ namespace LORLANIX.EditsRules
         {
             // The search starts from occurrence 1's value, so occurrence 1 counts even when it is
             // the one being filled; if it is blank, ParseLong's result is the starting value.
-            long maxNumber = Common.cCommonMethods.ParseLong(Module.Fields["FK2070404"].FieldElements[1][eFieldValueKey.SystemValue]);
-            if (Module.Fields["FK2070404"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue].Trim().Length == 0)
+            long maxNumber = Common.cCommonMethods.ParseLong(Module.Fields["FK2070404"].FieldElements[1][eFieldValueKey.System]);
+            if (Module.Fields["FK2070404"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0)
             {
                 // Occurrences are 1-based, up to the count of FK2070404 edits.
                 for (int deficiencyIdx = 1; deficiencyIdx <= Module.Fields["FK2070404"].FieldEdits().Count; deficiencyIdx++)
                 {
                     if (deficiencyIdx != occurrenceNumber)
                     {
-                        long currentNumber = Common.cCommonMethods.ParseLong(Module.Fields["FK2070404"].FieldElements[deficiencyIdx][eFieldValueKey.SystemValue]);
+                        long currentNumber = Common.cCommonMethods.ParseLong(Module.Fields["FK2070404"].FieldElements[deficiencyIdx][eFieldValueKey.System]);
                         if (currentNumber > maxNumber)
                         {
                             maxNumber = currentNumber;
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
                 // For example, with existing numbers 1, 3 and 2, the new detail gets 4. Two
                 // details filled from the same snapshot would get the same number.
                 maxNumber++;
-                Module.Fields["FK2070404"].FieldElements[occurrenceNumber][eFieldValueKey.DisplayValue] = maxNumber.ToString();
+                Module.Fields["FK2070404"].FieldElements[occurrenceNumber][eFieldValueKey.Display] = maxNumber.ToString();
             }
         }
     }

@@ -20,10 +20,10 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetHeaderStartDate(int occurrenceNumber)
         {
-            if (!Common.cCommonMethods.IsDate(Module.Fields["FK2070504"].FieldElements[1][eFieldValueKey.SystemValue]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue]))
+            if (!Common.cCommonMethods.IsDate(Module.Fields["FK2070504"].FieldElements[1][eFieldValueKey.System]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
             {
                 // The SystemValue of the detail is written into the DisplayValue of the header.
-                Module.Fields["FK2070504"].FieldElements[1][eFieldValueKey.DisplayValue] = Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.SystemValue];
+                Module.Fields["FK2070504"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System];
             }
         }
     }

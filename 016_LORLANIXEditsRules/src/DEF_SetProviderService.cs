@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetProviderService()
         {
-            long providerIdValue = cCommonMethods.ParseLong(Module.Fields["FK2070302"].FieldElements[1][eFieldValueKey.RecordID]);
+            long providerIdValue = cCommonMethods.ParseLong(Module.Fields["FK2070302"].FieldElements[1][eFieldValueKey.System]);
 
             if (providerIdValue > 0)
             {
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
 
                     if (defaultProviderService > 0)
                     {
-                        Module.Fields["FK2070303"].FieldElements[1][eFieldValueKey.RecordID] = defaultProviderService.ToString();
+                        Module.Fields["FK2070303"].FieldElements[1][eFieldValueKey.System] = defaultProviderService.ToString();
                     }
                     else
                     {
@@ -49,7 +49,7 @@ namespace LORLANIX.EditsRules
                             defaultProviderService = cCommonMethods.ParseLong(MyDataView[0]["RecordID"].ToString());
                             if (defaultProviderService > 0)
                             {
-                                Module.Fields["FK2070303"].FieldElements[1][eFieldValueKey.RecordID] = defaultProviderService.ToString();
+                                Module.Fields["FK2070303"].FieldElements[1][eFieldValueKey.System] = defaultProviderService.ToString();
                             }
                         }
                     }

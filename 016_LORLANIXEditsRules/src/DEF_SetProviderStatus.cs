@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetProviderStatus()
         {
-            long providerIdValue = cCommonMethods.ParseLong(Module.Fields["FK2070302"].FieldElements[1][eFieldValueKey.RecordID]);
+            long providerIdValue = cCommonMethods.ParseLong(Module.Fields["FK2070302"].FieldElements[1][eFieldValueKey.System]);
 
             if (providerIdValue > 0)
             {
@@ -29,8 +29,8 @@ namespace LORLANIX.EditsRules
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
-                        Module.Fields["FK2070304"].FieldElements[1][eFieldValueKey.RecordID] = ds.Tables[0].Rows[0]["ProviderStatus"].ToString();
-                        Module.Fields["FK2070305"].FieldElements[1][eFieldValueKey.RecordID] = ds.Tables[0].Rows[0]["ProviderResident"].ToString();
+                        Module.Fields["FK2070304"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["ProviderStatus"].ToString();
+                        Module.Fields["FK2070305"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["ProviderResident"].ToString();
                     }
                 }
             }

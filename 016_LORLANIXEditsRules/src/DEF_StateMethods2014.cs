@@ -15,50 +15,50 @@ namespace LORLANIX.EditsRules
         public override IStateResult DEF_DeficiencyNumber()
         {
             // The deficiency number is always read-only because it is formula-based.
-            return new cStateResult("FK2070105", 1, eFieldEnabled.ReadOnly, eFieldStatus.FormulaBased, false);
+            return new cStateResult("FK2070105", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         public override IStateResult DEF_HeaderStatus()
         {
-            return new cStateResult("FK2070503", 1, eFieldEnabled.ReadOnly, eFieldStatus.Normal, false);
+            return new cStateResult("FK2070503", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         /// <summary>
         /// The caller decides whether the chart number can be edited.
         /// </summary>
         public override IStateResult DEF_ChartNumber(eFieldEnabled Enable)
         {
-            return new cStateResult("FK2070202", 1, Enable, eFieldStatus.FormulaBased, false);
+            return new cStateResult("FK2070202", 1, Enable, eFieldStatus.None, false);
         }
         public override IStateResult DEF_LastName(IFieldEdit ChartNumber)
         {
             // Name, birth date and institution are filled from lookups, so they stay read-only
             // whatever the chart or visit value.
-            eFieldEnabled enableFieldStatus = eFieldEnabled.ReadOnly;
-            return new cStateResult("FK2070203", 1, enableFieldStatus, eFieldStatus.Normal, false);
+            eFieldEnabled enableFieldStatus = eFieldEnabled.Disable;
+            return new cStateResult("FK2070203", 1, enableFieldStatus, eFieldStatus.None, false);
         }
         public override IStateResult DEF_FirstName(IFieldEdit ChartNumber)
         {
-            eFieldEnabled enableFieldStatus = eFieldEnabled.ReadOnly;
-            return new cStateResult("FK2070204", 1, enableFieldStatus, eFieldStatus.Normal, false);
+            eFieldEnabled enableFieldStatus = eFieldEnabled.Disable;
+            return new cStateResult("FK2070204", 1, enableFieldStatus, eFieldStatus.None, false);
         }
         public override IStateResult DEF_BirthDate(IFieldEdit ChartNumber)
         {
-            eFieldEnabled enableFieldStatus = eFieldEnabled.ReadOnly;
-            return new cStateResult("FK2070205", 1, enableFieldStatus, eFieldStatus.Normal, false);
+            eFieldEnabled enableFieldStatus = eFieldEnabled.Disable;
+            return new cStateResult("FK2070205", 1, enableFieldStatus, eFieldStatus.None, false);
         }
         public override IStateResult DEF_InstitutionNumber(IFieldEdit VisitDate)
         {
-            eFieldEnabled enableFieldStatus = eFieldEnabled.ReadOnly;
-            return new cStateResult("FK2070208", 1, enableFieldStatus, eFieldStatus.Normal, false);
+            eFieldEnabled enableFieldStatus = eFieldEnabled.Disable;
+            return new cStateResult("FK2070208", 1, enableFieldStatus, eFieldStatus.None, false);
         }
         public override IStateResult DEF_ProviderNumber()
         {
             // The provider number stays editable while being formula-based, so it can be
             // overridden.
-            return new cStateResult("FK2070302", 1, eFieldEnabled.Enabled, eFieldStatus.FormulaBased, false);
+            return new cStateResult("FK2070302", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult DEF_ProviderStatus()
         {
-            return new cStateResult("FK2070304", 1, eFieldEnabled.ReadOnly, eFieldStatus.Normal, false);
+            return new cStateResult("FK2070304", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -70,13 +70,13 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                stateResults.Include(new cStateResult("FK2070408", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.FormulaBased, false));
+                stateResults.Include(new cStateResult("FK2070408", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false));
             }
             else
             {
                 foreach (IFieldEdit deficiencyCode in DeficiencyCode)
                 {
-                    stateResults.Include(new cStateResult("FK2070408", deficiencyCode.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.FormulaBased, false));
+                    stateResults.Include(new cStateResult("FK2070408", deficiencyCode.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false));
                 }
             }
         }
@@ -85,13 +85,13 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                stateResults.Include(new cStateResult("FK2070405", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.FormulaBased, false));
+                stateResults.Include(new cStateResult("FK2070405", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false));
             }
             else
             {
                 foreach (IFieldEdit detailStartDate in DetailStartDate)
                 {
-                    stateResults.Include(new cStateResult("FK2070405", detailStartDate.OccurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.FormulaBased, false));
+                    stateResults.Include(new cStateResult("FK2070405", detailStartDate.OccurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false));
                 }
             }
         }
@@ -106,11 +106,11 @@ namespace LORLANIX.EditsRules
             {
                 if (codeTypeValue == "M")
                 {
-                    stateResults.Include(new cStateResult("FK2070411", attribOccurrence, eFieldEnabled.Enabled, eFieldStatus.Normal, false));
+                    stateResults.Include(new cStateResult("FK2070411", attribOccurrence, eFieldEnabled.Enable, eFieldStatus.None, false));
                 }
                 else
                 {
-                    stateResults.Include(new cStateResult("FK2070411", attribOccurrence, eFieldEnabled.ReadOnly, eFieldStatus.Normal, true));
+                    stateResults.Include(new cStateResult("FK2070411", attribOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true));
                 }
             }
 
@@ -137,11 +137,11 @@ namespace LORLANIX.EditsRules
                 // field for every detail row.
                 if (providerResident.ValidateValue == "Y" || providerResident.ValidateValue == "1")
                 {
-                    stateResults.Include(new cStateResult("FK2070412", attribOccurrence, eFieldEnabled.Enabled, eFieldStatus.Normal, false));
+                    stateResults.Include(new cStateResult("FK2070412", attribOccurrence, eFieldEnabled.Enable, eFieldStatus.None, false));
                 }
                 else
                 {
-                    stateResults.Include(new cStateResult("FK2070412", attribOccurrence, eFieldEnabled.ReadOnly, eFieldStatus.Normal, true));
+                    stateResults.Include(new cStateResult("FK2070412", attribOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true));
                 }
             }
 

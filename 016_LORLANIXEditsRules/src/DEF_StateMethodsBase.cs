@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected virtual IStateResult SetFieldsStatus(string fieldKey, int occurrenceNumber, eFieldEnabled status)
         {
-            return new cStateResult(fieldKey, occurrenceNumber, status, eFieldStatus.Normal, false);
+            return new cStateResult(fieldKey, occurrenceNumber, status, eFieldStatus.None, false);
         }
     }
 }

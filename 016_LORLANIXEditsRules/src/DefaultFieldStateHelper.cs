@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
         {
             // With no reference field, occurrence 1 is used and the result changes nothing.
             int occurrenceNumber = refField !=null ? refField.OccurrenceNumber : 1;
-            eFieldEnabled enableStatus = eFieldEnabled.DontModify;
+            eFieldEnabled enableStatus = eFieldEnabled.Enable;
 
             if (refField != null && refField.ValidateValue == value)
             {
@@ -43,7 +43,7 @@ namespace LORLANIX.EditsRules
         public virtual IStateResult DisableFieldByValue(string fieldKey, IFieldEdit refField, string value, eFieldStatus status)
         {
             int occurrenceNumber = refField != null ? refField.OccurrenceNumber : 1;
-            eFieldEnabled enableStatus = eFieldEnabled.DontModify;
+            eFieldEnabled enableStatus = eFieldEnabled.Enable;
 
             if (refField != null && refField.ValidateValue == value)
             {
@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
         public virtual IStateResult DisableFieldByValue(string fieldKey, IFieldEdit refField, string value, eFieldStatus enableStatus, eFieldStatus disableStatus)
         {
             int occurrenceNumber = refField != null ? refField.OccurrenceNumber : 1;
-            eFieldEnabled eStatus = eFieldEnabled.DontModify;
+            eFieldEnabled eStatus = eFieldEnabled.Enable;
             // The enable status holds unless the reference value matches, including when refField
             // is null.
             eFieldStatus status = enableStatus;
@@ -81,7 +81,7 @@ namespace LORLANIX.EditsRules
         public virtual IStateResult DisableFieldByValue(string fieldKey, IFieldEdit refField, string value, eFieldStatus status, bool clearValue = false)
         {
             int occurrenceNumber = refField != null ? refField.OccurrenceNumber : 1;
-            eFieldEnabled eStatus = eFieldEnabled.DontModify;
+            eFieldEnabled eStatus = eFieldEnabled.Enable;
 
             // A null value matches only when ValidateValue is also null, because string equality
             // treats two nulls as equal.

@@ -25,21 +25,21 @@ namespace LORLANIX.EditsRules
                 case LORLANIX.ClassInterfaces.eModuleID.m_100000:
                     // The module selects which date field applies. An invalid or empty value keeps
                     // today's date.
-                    if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.ValidValueKey]))
-                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.ValidValueKey];
+                    if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Validate]))
+                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Validate];
                     break;
                 case LORLANIX.ClassInterfaces.eModuleID.m_100001:
-                    if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.ValidValueKey]))
-                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.ValidValueKey];
+                    if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Validate]))
+                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Validate];
                     break;
                 case LORLANIX.ClassInterfaces.eModuleID.m_100003:
-                    if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.ValidValueKey]))
-                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.ValidValueKey];
+                    if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Validate]))
+                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Validate];
                     break;
                 case LORLANIX.ClassInterfaces.eModuleID.m_100002:
                 case LORLANIX.ClassInterfaces.eModuleID.m_100004:
-                    if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.ValidValueKey]))
-                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.ValidValueKey];
+                    if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Validate]))
+                        Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Validate];
                     break;
 
             }

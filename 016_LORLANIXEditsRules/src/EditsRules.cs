@@ -19,30 +19,30 @@ namespace LORLANIX.EditsRules
 		public override void Execute(int occurrenceNumber)
 		{
 			IFieldElement birthData = Module.Fields["FK20306"].FieldElements[1];
-			if (birthData[eFieldValueKey.Code] == "S")
+			if (birthData[eFieldValueKey.System] == "S")
 			{
 				// Copies the admission date and time into the discharge date and time, and the
 				// admission date into FK20109. This happens only when the admission date is valid.
 				// Each field is written only when it differs from its source.
-				if (cCommonMethods.IsDate(Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.Value]))
+				if (cCommonMethods.IsDate(Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
 				{
-					if (Module.Fields["FK20402"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
-						Module.Fields["FK20402"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
-					if (Module.Fields["FK20403"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK20303"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
-						Module.Fields["FK20403"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK20303"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
-					if (Module.Fields["FK20109"].FieldElements[occurrenceNumber][eFieldValueKey.Value] != Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.Value])
-						Module.Fields["FK20109"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.Value];
+					if (Module.Fields["FK20402"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.System])
+						Module.Fields["FK20402"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+					if (Module.Fields["FK20403"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK20303"].FieldElements[occurrenceNumber][eFieldValueKey.System])
+						Module.Fields["FK20403"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK20303"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+					if (Module.Fields["FK20109"].FieldElements[occurrenceNumber][eFieldValueKey.System] != Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.System])
+						Module.Fields["FK20109"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK20302"].FieldElements[occurrenceNumber][eFieldValueKey.System];
 				}
 				IFieldElement aliveRecordIDField = Module.Fields["FK20903"].FieldElements[1];
 				// Sets FK20903 occurrence 1 to the lookup row with validation code "89", unless
 				// the field's code already starts with "89". This step runs whether or not the
 				// admission date was valid.
-				if (cCommonMethods.Left(aliveRecordIDField[eFieldValueKey.Code], 2) != "89")
+				if (cCommonMethods.Left(aliveRecordIDField[eFieldValueKey.System], 2) != "89")
 				{
 					String newValidationCode = "89";
 					CachedQuery sQuery = (new CachedQueryFactory()).CreateQuery(aliveRecordIDField, newValidationCode);
 					ICachedLookUpRow lookUpCachedRow = CachedLookUps.GetInstance().FindByValidationCode(sQuery);
-					aliveRecordIDField[eFieldValueKey.Value] = lookUpCachedRow.RecordId.ToString();
+					aliveRecordIDField[eFieldValueKey.System] = lookUpCachedRow.RecordId.ToString();
 				}
 			}
 		}	
@@ -59,13 +59,13 @@ namespace LORLANIX.EditsRules
 			// already parse above zero, and the discharge date and time are both valid. Every
 			// value read here comes from occurrence 1.
 			if (((Module.ModuleElement.RecordElement.FiscalYear >= 2018 && 
-				(Module.Fields["FK20405"].FieldElements[1][eFieldValueKey.Code] != "72" && 
-				Module.Fields["FK20405"].FieldElements[1][eFieldValueKey.Code] != "74")) ||
+				(Module.Fields["FK20405"].FieldElements[1][eFieldValueKey.System] != "72" && 
+				Module.Fields["FK20405"].FieldElements[1][eFieldValueKey.System] != "74")) ||
 				(Module.ModuleElement.RecordElement.FiscalYear < 2018 && 
-				Module.Fields["FK20405"].FieldElements[1][eFieldValueKey.Code] != "07")) ||
-				cCommonMethods.ParseLong(Module.Fields["FK22202"].FieldElements[1][eFieldValueKey.Value]) > 0 || 
-				!cCommonMethods.IsDate(Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Value]) ||
-				!cCommonMethods.IsTime(Module.Fields["FK20403"].FieldElements[1][eFieldValueKey.Value]))
+				Module.Fields["FK20405"].FieldElements[1][eFieldValueKey.System] != "07")) ||
+				cCommonMethods.ParseLong(Module.Fields["FK22202"].FieldElements[1][eFieldValueKey.System]) > 0 || 
+				!cCommonMethods.IsDate(Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System]) ||
+				!cCommonMethods.IsTime(Module.Fields["FK20403"].FieldElements[1][eFieldValueKey.System]))
 				return;
 
 			// "0" means no matching intervention was found. The only other value is "Y", which is
@@ -93,7 +93,7 @@ namespace LORLANIX.EditsRules
 				{
 					string clampTime = orClampTimeList[orDate.OccurrenceNumber - 1].ValidateValue;
 					string clampDate = orClampList[orDate.OccurrenceNumber - 1].ValidateValue;
-					if (CheckDatesMatch(clampDate, clampTime) || CheckDatesMatch(Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Value], clampTime))
+					if (CheckDatesMatch(clampDate, clampTime) || CheckDatesMatch(Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System], clampTime))
 					{
 						setOR = "Y";
 						break;
@@ -104,12 +104,12 @@ namespace LORLANIX.EditsRules
 			IFieldElement deathFromORField = Module.Fields["FK22202"].FieldElements[1];
 			// Looks up the row whose validation code is "Y" and stores its record id. It writes
 			// only when the field's code is not already "Y".
-			if (setOR == "Y" && deathFromORField[eFieldValueKey.Code] != "Y")
+			if (setOR == "Y" && deathFromORField[eFieldValueKey.System] != "Y")
 			{
 				String newValidationCode = "Y";
 				CachedQuery sQuery = (new CachedQueryFactory()).CreateQuery(deathFromORField, newValidationCode);
 				ICachedLookUpRow lookUpCachedRow = CachedLookUps.GetInstance().FindByValidationCode(sQuery);
-				deathFromORField[eFieldValueKey.Value] = lookUpCachedRow.RecordId.ToString();
+				deathFromORField[eFieldValueKey.System] = lookUpCachedRow.RecordId.ToString();
 				// Returns here so the "0" branch below cannot overwrite the value just set.
 				return;
 			}
@@ -117,7 +117,7 @@ namespace LORLANIX.EditsRules
 			// The guard above already ensured FK22202 did not parse above zero, so this write
 			// never clears a value greater than zero.
 			if (setOR == "0")
-				deathFromORField[eFieldValueKey.Value] = "0";
+				deathFromORField[eFieldValueKey.System] = "0";
 
 		}
 
@@ -130,8 +130,8 @@ namespace LORLANIX.EditsRules
 			if (!cCommonMethods.IsDate(chkDate))
 				return false;
 
-			if (cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Value]) == 0 ||
-				cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Value]) == 1)
+			if (cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System]) == 0 ||
+				cCommonMethods.DateDiffDays(chkDate, Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System]) == 1)
 				return true;
 
 			return false;
@@ -146,7 +146,7 @@ namespace LORLANIX.EditsRules
 			if (!cCommonMethods.IsDate(chkDate) || !cCommonMethods.IsTime(chkTime))
 				return false;
 
-			if (cCommonMethods.DateDiffMinutes(chkDate + " " + chkTime, Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Value] + " " + Module.Fields["FK20403"].FieldElements[1][eFieldValueKey.Value]) == 0)
+			if (cCommonMethods.DateDiffMinutes(chkDate + " " + chkTime, Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK20403"].FieldElements[1][eFieldValueKey.System]) == 0)
 				return true;
 
 			return false;
@@ -166,8 +166,8 @@ namespace LORLANIX.EditsRules
 			{
 				IFieldElement patientServiceIDElement = Module.Fields["FK20903"].FieldElements[occurrenceNumber];
 				IFieldElement patientServiceTypeElement = Module.Fields["FK20904"].FieldElements[occurrenceNumber];
-				long serviceID = cCommonMethods.ParseLong(patientServiceIDElement[eFieldValueKey.Value]);
-				long serviceType = cCommonMethods.ParseLong(patientServiceTypeElement[eFieldValueKey.Value]);
+				long serviceID = cCommonMethods.ParseLong(patientServiceIDElement[eFieldValueKey.System]);
+				long serviceType = cCommonMethods.ParseLong(patientServiceTypeElement[eFieldValueKey.System]);
 				if (serviceID > 0 && serviceType <= 0)
 					cDefaultPatientServiceType.Execute(patientServiceTypeElement, serviceID);
 				
@@ -181,8 +181,8 @@ namespace LORLANIX.EditsRules
 				{
 					int occNum = servIDElement.OccurrenceNumber;
 					IFieldElement servTypeElement = Module.Fields["FK20904"].FieldElements[occNum];
-					long servID = cCommonMethods.ParseLong(servIDElement[eFieldValueKey.Value]);
-					string servType = servTypeElement[eFieldValueKey.Code];
+					long servID = cCommonMethods.ParseLong(servIDElement[eFieldValueKey.System]);
+					string servType = servTypeElement[eFieldValueKey.System];
 					if (servID > 0 &&
 						((occNum == 1 && servType != "M") || (occNum == 2 && servType != "W") ||
 						(occNum == 3 && servType != "X") || (occNum == 4 && servType != "Y")))
@@ -205,17 +205,17 @@ namespace LORLANIX.EditsRules
 			// instead.
 			if (occurrenceNumber == 0 &&
 				Module.GetUserSaved() == eUserSavedStatus.eNo &&
-				cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-				cCommonMethods.ParseLong(Module.Fields["FK21005"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+				cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+				cCommonMethods.ParseLong(Module.Fields["FK21005"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
 				long serviceID = cDefaultProviderService.Execute(
 					false,
-					cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.Value]),
+					cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.System]),
 					"702",
 					Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
 				if (serviceID > 0)
-					Module.Fields["FK21005"].FieldElements[1][eFieldValueKey.Value] = serviceID.ToString();
+					Module.Fields["FK21005"].FieldElements[1][eFieldValueKey.System] = serviceID.ToString();
 					
 			}
 			else if (occurrenceNumber > 0)
@@ -235,8 +235,8 @@ namespace LORLANIX.EditsRules
 			// occurrence always goes straight to the default lookup.
 			if (occurrenceNumber == 0 &&
 				Module.GetUserSaved() == eUserSavedStatus.eNo &&
-				cCommonMethods.ParseLong(Module.Fields["FK21318"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-				cCommonMethods.ParseLong(Module.Fields["FK21334"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+				cCommonMethods.ParseLong(Module.Fields["FK21318"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+				cCommonMethods.ParseLong(Module.Fields["FK21334"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
 				SetAnaesthetistService(occurrenceNumber);
 			}
@@ -250,18 +250,18 @@ namespace LORLANIX.EditsRules
 		{
 			long serviceID = cDefaultAnesthesiologyService.Execute(
 					false,
-					cCommonMethods.ParseLong(Module.Fields["FK21318"].FieldElements[occNum][eFieldValueKey.Value]),
+					cCommonMethods.ParseLong(Module.Fields["FK21318"].FieldElements[occNum][eFieldValueKey.System]),
 					"702",
 					Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
 			// When no default is found, a provider value of "0" clears the service. Any other
 			// provider value asks the user.
 			if (serviceID > 0)
-				Module.Fields["FK21334"].FieldElements[occNum][eFieldValueKey.Value] = serviceID.ToString();
+				Module.Fields["FK21334"].FieldElements[occNum][eFieldValueKey.System] = serviceID.ToString();
 			else
 			{
-				if (Module.Fields["FK21318"].FieldElements[occNum][eFieldValueKey.Value] == "0")
-					Module.Fields["FK21334"].FieldElements[occNum][eFieldValueKey.Value] = "";
+				if (Module.Fields["FK21318"].FieldElements[occNum][eFieldValueKey.System] == "0")
+					Module.Fields["FK21334"].FieldElements[occNum][eFieldValueKey.System] = "";
 				else
 					Module.OnNeedUserResponse(eNeedUserResponseType.eAnaethetistServiceDefault, occNum);
 			}
@@ -278,17 +278,17 @@ namespace LORLANIX.EditsRules
 			// fields FK21316 and FK21317.
 			if (occurrenceNumber == 0 &&
 				Module.GetUserSaved() == eUserSavedStatus.eNo &&
-				cCommonMethods.ParseLong(Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-				cCommonMethods.ParseLong(Module.Fields["FK21317"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+				cCommonMethods.ParseLong(Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+				cCommonMethods.ParseLong(Module.Fields["FK21317"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
 				long serviceID = cDefaultProviderService.Execute(
 					false,
-					cCommonMethods.ParseLong(Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.Value]),
+					cCommonMethods.ParseLong(Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.System]),
 					"702",
 					Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
 				if (serviceID > 0)
-					Module.Fields["FK21317"].FieldElements[1][eFieldValueKey.Value] = serviceID.ToString();
+					Module.Fields["FK21317"].FieldElements[1][eFieldValueKey.System] = serviceID.ToString();
 
 			}
 			else if (occurrenceNumber > 0)
@@ -307,17 +307,17 @@ namespace LORLANIX.EditsRules
 			// Same pattern, applied to provider field FK20814 and service field FK20815.
 			if (occurrenceNumber == 0 &&
 				Module.GetUserSaved() == eUserSavedStatus.eNo &&
-				cCommonMethods.ParseLong(Module.Fields["FK20814"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-				cCommonMethods.ParseLong(Module.Fields["FK20815"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+				cCommonMethods.ParseLong(Module.Fields["FK20814"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+				cCommonMethods.ParseLong(Module.Fields["FK20815"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
 				long serviceID = cDefaultProviderService.Execute(
 					false,
-					cCommonMethods.ParseLong(Module.Fields["FK20814"].FieldElements[1][eFieldValueKey.Value]),
+					cCommonMethods.ParseLong(Module.Fields["FK20814"].FieldElements[1][eFieldValueKey.System]),
 					"702",
 					Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
 				if (serviceID > 0)
-					Module.Fields["FK20815"].FieldElements[1][eFieldValueKey.Value] = serviceID.ToString();
+					Module.Fields["FK20815"].FieldElements[1][eFieldValueKey.System] = serviceID.ToString();
 
 			}
 			else if (occurrenceNumber > 0)
@@ -348,8 +348,8 @@ namespace LORLANIX.EditsRules
 			{
 				cDefaultProviderType.Execute(
 					Module.Fields["FK21003"].FieldElements[occurrenceNumber],
-					cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[occurrenceNumber][eFieldValueKey.Value]),
-					cCommonMethods.ParseLong(Module.Fields["FK21005"].FieldElements[occurrenceNumber][eFieldValueKey.Value]));
+					cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[occurrenceNumber][eFieldValueKey.System]),
+					cCommonMethods.ParseLong(Module.Fields["FK21005"].FieldElements[occurrenceNumber][eFieldValueKey.System]));
 			}
 		}
 	}
@@ -362,7 +362,7 @@ namespace LORLANIX.EditsRules
 		{
 			if (occurrenceNumber > 0)
 			{
-				cDefaultDiagnosisType.Execute(Module.Fields["FK21105"].FieldElements[occurrenceNumber], Module.Fields["FK21104"].FieldElements[occurrenceNumber][eFieldValueKey.Code]);
+				cDefaultDiagnosisType.Execute(Module.Fields["FK21105"].FieldElements[occurrenceNumber], Module.Fields["FK21104"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			}
 		}
 	}
@@ -379,11 +379,11 @@ namespace LORLANIX.EditsRules
 				// When FK21320's code is "Y" (case-insensitive), sets the anaesthetic technique to
 				// the lookup row with validation code "0". It skips the write when the code is
 				// already "0".
-				if (Module.Fields["FK21320"].FieldElements[occurrenceNumber][eFieldValueKey.Code].ToUpper() == "Y" && anaestElement[eFieldValueKey.Code] != "0")
+				if (Module.Fields["FK21320"].FieldElements[occurrenceNumber][eFieldValueKey.System].ToUpper() == "Y" && anaestElement[eFieldValueKey.System] != "0")
 				{
 					CachedQuery sQuery = (new CachedQueryFactory()).CreateQuery(anaestElement, "0");
 					ICachedLookUpRow lookUpCachedRow = CachedLookUps.GetInstance().FindByValidationCode(sQuery);
-					anaestElement[eFieldValueKey.Value] = lookUpCachedRow.RecordId.ToString();
+					anaestElement[eFieldValueKey.System] = lookUpCachedRow.RecordId.ToString();
 				}
 			}
 		}
@@ -397,7 +397,7 @@ namespace LORLANIX.EditsRules
 		{
 			if (occurrenceNumber > 0)
 			{
-				int recId = cCommonMethods.ParseInteger(Module.Fields["FK21703"].FieldElements[occurrenceNumber][eFieldValueKey.Value]);
+				int recId = cCommonMethods.ParseInteger(Module.Fields["FK21703"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 				if (recId > 0)
 				{
 					// Checks are suspended at the validation-commit level while the defaults are
@@ -406,30 +406,30 @@ namespace LORLANIX.EditsRules
 					Module.Fields.SuspendChecks(eSuspendLevel.eValidationCommit);
 					LookUpProjectsRow project = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(recId);
 					
-					Module.Fields["FK21704"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault1.ToString();
-					Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault2.ToString();
-					Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault3.ToString();
-					Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault4.ToString();
-					Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault5.ToString();
-					Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault6.ToString();
-					Module.Fields["FK21710"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault7.ToString();
-					Module.Fields["FK21711"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault8.ToString();
-					Module.Fields["FK21712"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault9.ToString();
-					Module.Fields["FK21713"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault10.ToString();
-					Module.Fields["FK21714"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault11.ToString();
-					Module.Fields["FK21715"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault12.ToString();
-					Module.Fields["FK21716"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault13.ToString();
-					Module.Fields["FK21717"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault14;
-					Module.Fields["FK21718"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault15;
-					Module.Fields["FK21719"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault16;
-					Module.Fields["FK21720"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault17;
-					Module.Fields["FK21723"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault18;
-					Module.Fields["FK21724"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault19;
-					Module.Fields["FK21725"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault20;
-					Module.Fields["FK21726"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault21;
-					Module.Fields["FK21727"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault22;
-					Module.Fields["FK21728"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault23;
-					Module.Fields["FK21729"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = project.DataFieldDefault24;
+					Module.Fields["FK21704"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault1.ToString();
+					Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault2.ToString();
+					Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault3.ToString();
+					Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault4.ToString();
+					Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault5.ToString();
+					Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault6.ToString();
+					Module.Fields["FK21710"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault7.ToString();
+					Module.Fields["FK21711"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault8.ToString();
+					Module.Fields["FK21712"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault9.ToString();
+					Module.Fields["FK21713"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault10.ToString();
+					Module.Fields["FK21714"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault11.ToString();
+					Module.Fields["FK21715"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault12.ToString();
+					Module.Fields["FK21716"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault13.ToString();
+					Module.Fields["FK21717"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault14;
+					Module.Fields["FK21718"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault15;
+					Module.Fields["FK21719"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault16;
+					Module.Fields["FK21720"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault17;
+					Module.Fields["FK21723"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault18;
+					Module.Fields["FK21724"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault19;
+					Module.Fields["FK21725"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault20;
+					Module.Fields["FK21726"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault21;
+					Module.Fields["FK21727"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault22;
+					Module.Fields["FK21728"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault23;
+					Module.Fields["FK21729"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault24;
 					
 					Module.Fields.SuspendChecks(eSuspendLevel.eNone);
 				}
@@ -448,8 +448,8 @@ namespace LORLANIX.EditsRules
 				// Fills the discharge date from the admission date only when the admission date is
 				// valid or unknown and the discharge date is not. An existing discharge date is
 				// never overwritten.
-				if (cCommonMethods.IsDateValidOrUnknown(Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.Value]) && !cCommonMethods.IsDateValidOrUnknown(Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Value]))
-					Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.Value];
+				if (cCommonMethods.IsDateValidOrUnknown(Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.System]) && !cCommonMethods.IsDateValidOrUnknown(Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System]))
+					Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.System];
 			}
 		}
 	}
@@ -460,13 +460,13 @@ namespace LORLANIX.EditsRules
 
 		public override void Execute(int occurrenceNumber)
 		{
-			string admitDate = Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.Value];
+			string admitDate = Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.System];
 			// Any positive occurrence overwrites the intervention date and the clamp date of
 			// occurrence 1 with the admission date.
 			if (occurrenceNumber > 0 && cCommonMethods.IsDateValidOrUnknown(admitDate))
 			{
-				Module.Fields["FK21304"].FieldElements[1][eFieldValueKey.Value] = admitDate;
-				Module.Fields["FK21306"].FieldElements[1][eFieldValueKey.Value] = admitDate;
+				Module.Fields["FK21304"].FieldElements[1][eFieldValueKey.System] = admitDate;
+				Module.Fields["FK21306"].FieldElements[1][eFieldValueKey.System] = admitDate;
 			}
 		}
 	}
@@ -480,11 +480,11 @@ namespace LORLANIX.EditsRules
 			if(occurrenceNumber > 0)
 			{
 				//Intervention Priority
-				Module.Fields["FK21312"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "0";
+				Module.Fields["FK21312"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
 				//Intervention Urgency
-				Module.Fields["FK21313"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "0";
+				Module.Fields["FK21313"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
 				//Maude Reported
-				Module.Fields["FK21311"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = "0";
+				Module.Fields["FK21311"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
 			}
 		}
 	}
@@ -498,10 +498,10 @@ namespace LORLANIX.EditsRules
 			// Copies the main provider into the intervention provider only for occurrence 1, and
 			// only while the intervention provider parses to 0.
 			if (occurrenceNumber == 1 &&
-				cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.Value]) > 0 &&
-				cCommonMethods.ParseLong(Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.Value]) == 0)
+				cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+				cCommonMethods.ParseLong(Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.System]) == 0)
 			{
-				Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.Value];
+				Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.System];
 			}
 		}
 	}

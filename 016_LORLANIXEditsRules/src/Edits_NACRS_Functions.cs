@@ -67,7 +67,7 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                long lngSNOMED = cCommonMethods.ParseLong(this.Module.Fields["FK30711"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue]);
+                long lngSNOMED = cCommonMethods.ParseLong(this.Module.Fields["FK30711"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                 // A blank or non-numeric SNOMED parses to zero or less and leaves FK30704 as it
                 // was, so clearing the SNOMED term never clears the diagnosis code.
                 if (lngSNOMED > 0)
@@ -75,9 +75,9 @@ namespace LORLANIX.EditsRules
                     long lngDiagnosisId = cGetDiagnosisCodeBySNOMED.Execute(lngSNOMED, this.Module.ModuleElement.RecordElement.SearchDate, false);
                     // The write happens only when the looked-up id differs, so re-running the rule
                     // on an unchanged value does not mark FK30704 as edited.
-                    if (lngDiagnosisId != cCommonMethods.ParseLong(this.Module.Fields["FK30704"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue]))
+                    if (lngDiagnosisId != cCommonMethods.ParseLong(this.Module.Fields["FK30704"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
                     {
-                        this.Module.Fields["FK30704"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lngDiagnosisId.ToString();
+                        this.Module.Fields["FK30704"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lngDiagnosisId.ToString();
                     }
                 }
             }
@@ -100,14 +100,14 @@ namespace LORLANIX.EditsRules
             //Related to: EC-2077 - NACRS NOTE 2025-04-29 - PCS-13827
 
             // Related to code in header field 
-            if (occurrenceNumber > 0 && Module.Fields["FK31705"].FieldElements[1][eFieldValueKey.ValidationLookUpPickListSets].Length > 0)
+            if (occurrenceNumber > 0 && Module.Fields["FK31705"].FieldElements[1][eFieldValueKey.List].Length > 0)
             {
                 // Unlike the ED diagnosis rule, a zero or unparsable SNOMED value is still passed
                 // to the lookup here, and whatever id comes back overwrites FK31703.
-                long lngDiagnosisId = cGetDiagnosisCodeBySNOMED.Execute(cCommonMethods.ParseLong(this.Module.Fields["FK31705"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue]), this.Module.ModuleElement.RecordElement.SearchDate, true);
-                if (lngDiagnosisId != cCommonMethods.ParseLong(this.Module.Fields["FK31703"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue]))
+                long lngDiagnosisId = cGetDiagnosisCodeBySNOMED.Execute(cCommonMethods.ParseLong(this.Module.Fields["FK31705"].FieldElements[occurrenceNumber][eFieldValueKey.System]), this.Module.ModuleElement.RecordElement.SearchDate, true);
+                if (lngDiagnosisId != cCommonMethods.ParseLong(this.Module.Fields["FK31703"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
                 {
-                    this.Module.Fields["FK31703"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lngDiagnosisId.ToString();
+                    this.Module.Fields["FK31703"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lngDiagnosisId.ToString();
                 }
             }
         }
@@ -130,7 +130,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber <= 1)
             {
                 // Set visit field [FK39999] when first occurrence of [FK30704] is ADDed
-                this.Module.Fields["FK39999"].FieldElements[1][eFieldValueKey.FieldValue] = this.Module.Fields["FK30704"].FieldElements[1][eFieldValueKey.FieldValue];
+                this.Module.Fields["FK39999"].FieldElements[1][eFieldValueKey.System] = this.Module.Fields["FK30704"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }
@@ -150,7 +150,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber <= 1)
             {
                 // Set visit field [FK39998] when first occurrence of [FK30806] is ADDed
-                this.Module.Fields["FK39998"].FieldElements[1][eFieldValueKey.FieldValue] = this.Module.Fields["FK30806"].FieldElements[1][eFieldValueKey.FieldValue];
+                this.Module.Fields["FK39998"].FieldElements[1][eFieldValueKey.System] = this.Module.Fields["FK30806"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }
@@ -171,9 +171,9 @@ namespace LORLANIX.EditsRules
             // occurrence, so answers given for an earlier intervention do not carry over.
             if (occurrenceNumber > 0)
             {
-                Module.Fields["FK30809"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "0";
-                Module.Fields["FK30810"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "0";
-                Module.Fields["FK30808"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "0";
+                Module.Fields["FK30809"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
+                Module.Fields["FK30810"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
+                Module.Fields["FK30808"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
             }
         }
     }
@@ -234,12 +234,12 @@ namespace LORLANIX.EditsRules
             }
 
             // Bail if Project Code not 065.
-            if (Module.Fields["FK31203"].FieldElements[occurrenceNumber][eFieldValueKey.ValidationLookUpPickListSets] != "065")
+            if (Module.Fields["FK31203"].FieldElements[occurrenceNumber][eFieldValueKey.List] != "065")
             {
                 return;
             }
 
-            long lngDataValue = cCommonMethods.ParseLong(Module.Fields["FK31204"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue]);
+            long lngDataValue = cCommonMethods.ParseLong(Module.Fields["FK31204"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
             // Values outside 8880..8888 go negative or above 8; for example 8879 gives -1 and 8889
             // gives 9, and both leave the data fields untouched.
             long lngSwitch = lngDataValue - 8880;
@@ -301,99 +301,99 @@ namespace LORLANIX.EditsRules
         // 8880 -- BHKR01
         private void SetBHKR01(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8911";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8923";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8933";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8941";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8911";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8923";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8933";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8941";     // Alcohol Involved
         }
 
 
         // 8881 -- CABG01
         private void SetCABG01(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8910";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8921";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8932";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8941";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8910";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8921";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8932";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8941";     // Alcohol Involved
         }
 
 
         // 8882 -- CABG02
         private void SetCABG02(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8910";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8921";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8932";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8942";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8910";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8921";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8932";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8942";     // Alcohol Involved
         }
 
 
         // 8883 -- HIPR01
         private void SetHIPR01(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8912";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8925";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8933";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8941";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8912";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8925";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8933";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8941";     // Alcohol Involved
         }
 
 
         // 8884 -- KNER01
         private void SetKNER01(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8913";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8922";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8933";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8941";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8913";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8922";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8933";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8941";     // Alcohol Involved
         }
 
 
         // 8885 -- SHOD01
         private void SetSHOD01(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8911";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8924";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8930";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8941";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8911";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8924";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8930";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8941";     // Alcohol Involved
         }
 
 
         // 8886 -- SHOD02
         private void SetSHOD02(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8911";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8924";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8930";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8942";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8911";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8924";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8930";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8942";     // Alcohol Involved
         }
 
 
         // 8887 -- STKE01
         private void SetSTKE01(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8914";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8923";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8931";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8941";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8914";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8923";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8931";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8941";     // Alcohol Involved
         }
 
 
         // 8888 -- STKE02
         private void SetSTKE02(int occurrenceNumber)
         {
-            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8914";     // Type of Incident
-            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8923";     // Activity at time of Incident
-            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8931";     // Mechanism of Injury
-            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8940";     // Protective Device Used
-            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = "8942";     // Alcohol Involved
+            this.Module.Fields["FK31205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8914";     // Type of Incident
+            this.Module.Fields["FK31206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8923";     // Activity at time of Incident
+            this.Module.Fields["FK31207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8931";     // Mechanism of Injury
+            this.Module.Fields["FK31208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8940";     // Protective Device Used
+            this.Module.Fields["FK31209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "8942";     // Alcohol Involved
         }
     }
 
@@ -408,19 +408,19 @@ namespace LORLANIX.EditsRules
         {
             StringBuilder strBuilder = new StringBuilder();
 
-            strBuilder.Append($"{Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.FieldValue]};");                 // Hospital
-            strBuilder.Append($"{Module.Fields["FK30102"].FieldElements[1][eFieldValueKey.ValidationLookUpPickListSets]};");  // Gender - M / F
-            strBuilder.Append($"{Module.Fields["FK30104"].FieldElements[1][eFieldValueKey.ValidationLookUpPickListSets]};");  // Age Group - DAYS! / MONT / YEAR
+            strBuilder.Append($"{Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System]};");                 // Hospital
+            strBuilder.Append($"{Module.Fields["FK30102"].FieldElements[1][eFieldValueKey.List]};");  // Gender - M / F
+            strBuilder.Append($"{Module.Fields["FK30104"].FieldElements[1][eFieldValueKey.List]};");  // Age Group - DAYS! / MONT / YEAR
             // The last part has no trailing separator; the format must match whatever parses
             // FK32602's filter criteria.
-            strBuilder.Append($"{Module.Fields["FK30036"].FieldElements[1][eFieldValueKey.ValidationLookUpPickListSets]}");   // Triage - 1 / 2 / 3 / 4  / 5
+            strBuilder.Append($"{Module.Fields["FK30036"].FieldElements[1][eFieldValueKey.List]}");   // Triage - 1 / 2 / 3 / 4  / 5
 
             // The filter is rebuilt from four visit fields joined by semicolons, such as
             // "H1;F;YEAR;3", and written only when it changes, so unrelated edits do not reset the
             // search filter.
-            if (strBuilder.ToString() != Module.Fields["FK32602"].FieldElements[1][eFieldValueKey.SearchFilterCriteria])
+            if (strBuilder.ToString() != Module.Fields["FK32602"].FieldElements[1][eFieldValueKey.Filter])
             {
-                Module.Fields["FK32602"].FieldElements[1][eFieldValueKey.SearchFilterCriteria] = strBuilder.ToString();
+                Module.Fields["FK32602"].FieldElements[1][eFieldValueKey.Filter] = strBuilder.ToString();
             }
         }
     }
@@ -457,43 +457,43 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //PCS-10184
-            if ((occurrenceNumber > 0) || ((occurrenceNumber == 0) && (Module.Fields["FK32603"].FieldElements[1][eFieldValueKey.ValidationLookUpPickListSets].Length == 0)))
+            if ((occurrenceNumber > 0) || ((occurrenceNumber == 0) && (Module.Fields["FK32603"].FieldElements[1][eFieldValueKey.List].Length == 0)))
             {
                 // The provider number is always read from occurrence 1, whatever occurrence
                 // triggered the rule.
-                long lngProviderNumber = cCommonMethods.ParseLong(Module.Fields["FK32609"].FieldElements[1][eFieldValueKey.FieldValue]);
+                long lngProviderNumber = cCommonMethods.ParseLong(Module.Fields["FK32609"].FieldElements[1][eFieldValueKey.System]);
                 if (lngProviderNumber > 0)
                 {
                     //Get Program Code
-                    using (System.Data.DataSet objDataSet = cGetZENVAFEN_ProviderProgramCode.Execute(lngProviderNumber, Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.FieldValue]))
+                    using (System.Data.DataSet objDataSet = cGetZENVAFEN_ProviderProgramCode.Execute(lngProviderNumber, Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]))
                     {
                         // If the program-code lookup returns no rows, FK32603 keeps its previous
                         // value, unlike FK32611 below, which is cleared.
                         if (objDataSet != null && objDataSet.Tables[0].Rows.Count > 0)
                         {
                             // The first row wins when the lookup returns several program codes.
-                            if (Module.Fields["FK32603"].FieldElements[1][eFieldValueKey.FieldValue] != objDataSet.Tables[0].Rows[0]["RecordID"].ToString())
+                            if (Module.Fields["FK32603"].FieldElements[1][eFieldValueKey.System] != objDataSet.Tables[0].Rows[0]["RecordID"].ToString())
                             {
-                                Module.Fields["FK32603"].FieldElements[1][eFieldValueKey.FieldValue] = objDataSet.Tables[0].Rows[0]["RecordID"].ToString();
+                                Module.Fields["FK32603"].FieldElements[1][eFieldValueKey.System] = objDataSet.Tables[0].Rows[0]["RecordID"].ToString();
                             }
                         }
                     }
                     //Get HCP Number <--PCS-10184
-                    using (System.Data.DataSet objDataSet = cGetZENVAFEN_HCPNumber.Execute(lngProviderNumber, Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.FieldValue]))
+                    using (System.Data.DataSet objDataSet = cGetZENVAFEN_HCPNumber.Execute(lngProviderNumber, Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]))
                     {
                         if (objDataSet != null && objDataSet.Tables[0].Rows.Count > 0)
                         {
-                            if (Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.FieldValue] != objDataSet.Tables[0].Rows[0][0].ToString())
+                            if (Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.System] != objDataSet.Tables[0].Rows[0][0].ToString())
                             {
-                                Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.FieldValue] = objDataSet.Tables[0].Rows[0][0].ToString();
+                                Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.System] = objDataSet.Tables[0].Rows[0][0].ToString();
                             }
                         }
                         else
                         {
                             // With no HCP number found, any stale value is cleared, and only when
                             // non-empty, to avoid a needless write.
-                            if (Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.FieldValue].Length > 0)
-                                Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.FieldValue] = "";
+                            if (Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.System].Length > 0)
+                                Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.System] = "";
                         }
 
                     }
@@ -501,8 +501,8 @@ namespace LORLANIX.EditsRules
                 else
                 {
                     //if provider number is not entered, HCP Number should be empty
-                    if (Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.FieldValue].Length > 0)
-                        Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.FieldValue] = "";
+                    if (Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.System].Length > 0)
+                        Module.Fields["FK32611"].FieldElements[1][eFieldValueKey.System] = "";
 
                 }
             }
@@ -521,7 +521,7 @@ namespace LORLANIX.EditsRules
         {
             // Commas become dots before validation, so "72,5" is tested and stored as "72.5"; the
             // stored text is the normalised string, not the parsed decimal.
-            string strWeight = Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.FieldValue].Replace(",", ".");
+            string strWeight = Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.System].Replace(",", ".");
 
             // A blank or whitespace-only weight is left as entered and is not reformatted.
             if (strWeight.Trim().Length == 0)
@@ -533,7 +533,7 @@ namespace LORLANIX.EditsRules
             // than flagged.
             if (!cCommonMethods.IsDecimal(strWeight))
             {
-                Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.FieldValue] = "";
+                Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.System] = "";
                 return;
             }
 
@@ -543,15 +543,15 @@ namespace LORLANIX.EditsRules
             // it.
             if (dblWeight < 1 || dblWeight > 999)
             {
-                Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.FieldValue] = "";
+                Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.System] = "";
                 return;
             }
 
             // Writing only on change keeps an already-normalised value from being reassigned on
             // every run.
-            if (strWeight != Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.FieldValue])
+            if (strWeight != Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.System])
             {
-                Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.FieldValue] = strWeight;
+                Module.Fields["FK32610"].FieldElements[1][eFieldValueKey.System] = strWeight;
             }
         }
     }
@@ -625,7 +625,7 @@ namespace LORLANIX.EditsRules
 
             // The record id is read at the given occurrence without a zero check, so the rule
             // expects to run for a real occurrence.
-            int intRecord = cCommonMethods.ParseInteger(Module.Fields["FK32565"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue]);
+            int intRecord = cCommonMethods.ParseInteger(Module.Fields["FK32565"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
             if (intRecord > 0)
             {
                 LookUpICDEDInterventionValueSetRow drLookUpICDEDInterventionValueSet = CachedLookUps.GetInstance().LookUpICDEDInterventionValueSetTable.FindByRecordId(intRecord);
@@ -646,7 +646,7 @@ namespace LORLANIX.EditsRules
                 }
             }
             // FK32564 is always assigned, even when unchanged, so it is rewritten on every run.
-            Module.Fields["FK32564"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = intType;
+            Module.Fields["FK32564"].FieldElements[occurrenceNumber][eFieldValueKey.System] = intType;
         }
     }
 

@@ -25,18 +25,18 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             int p_AgeYears = 0;
-            string p_EvaluationDate = Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SearchText];
+            string p_EvaluationDate = Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.Display];
 
             if (cCommonMethods.IsDate(p_EvaluationDate) == false)
             {
                 // Falls back to FK700603 when the visit date is not a valid date.
-                p_EvaluationDate = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.SearchText];
+                p_EvaluationDate = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.Display];
             }
 
-            if (cCommonMethods.IsDate(p_EvaluationDate) == true && cCommonMethods.IsDate(Module.Fields["FK700252"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+            if (cCommonMethods.IsDate(p_EvaluationDate) == true && cCommonMethods.IsDate(Module.Fields["FK700252"].FieldElements[1][eFieldValueKey.Display]) == true)
             {
                 var l_EvaluationDate = cCommonMethods.ParseDateTime(p_EvaluationDate);
-                var l_DOB = cCommonMethods.ParseDateTime(Module.Fields["FK700252"].FieldElements[1][eFieldValueKey.SearchText]);
+                var l_DOB = cCommonMethods.ParseDateTime(Module.Fields["FK700252"].FieldElements[1][eFieldValueKey.Display]);
 
                 if (l_EvaluationDate >= l_DOB)
                 {
@@ -52,7 +52,7 @@ namespace LORLANIX.EditsRules
             }
 
             // The effective date is set to the birth date's text even when the age is left at 0.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.EffectiveDate] = Module.Fields["FK700252"].FieldElements[1][eFieldValueKey.SearchText];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.EffectiveDate] = Module.Fields["FK700252"].FieldElements[1][eFieldValueKey.Display];
             Module.ModuleElement.RecordElement[eRecordSettingKey.AgeInYears] = p_AgeYears.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.AgeInYearsEvaluate] = p_AgeYears.ToString();
         }

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // A forced leave always defaults the admit date and time. Otherwise this needs a
             // positive occurrence on a created or newly user-saved record.
             if (verifyLevel == eVerifyLevel.OnForceLeave || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.RecordCreated || Module.GetUserSaved() == eUserSavedStatus.NewUserSaved)))
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK700603"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue], null);
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK700603"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
         }
 
         #endregion Entry Points

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // With a forced leave and an occurrence of 0, element 0 of FK703402 is read.
             if (verifyLevel == eVerifyLevel.OnForceLeave || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.RecordCreated || Module.GetUserSaved() == eUserSavedStatus.NewUserSaved)))
-                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK703402"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue], null);
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK703402"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
         }
         #endregion Entry Points
 

@@ -18,11 +18,11 @@ namespace LORLANIX.EditsRules
             // The end date is copied from the discharge date only when a program is selected and
             // the end date is still empty or invalid.
             if (occurrenceNumber > 0 &&
-                cCommonMethods.ParseLong(Module.Fields["FK700505"].FieldElements[1][eFieldValueKey.FieldValue]) > 0 &&
-                cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.FieldValue]) &&
-                !cCommonMethods.IsDate(Module.Fields["FK700507"].FieldElements[1][eFieldValueKey.FieldValue]))
+                cCommonMethods.ParseLong(Module.Fields["FK700505"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+                cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System]) &&
+                !cCommonMethods.IsDate(Module.Fields["FK700507"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.Fields["FK700507"].FieldElements[1][eFieldValueKey.FieldValue] = Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.FieldValue];
+                Module.Fields["FK700507"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System];
             }
         }
         #endregion Entry Points

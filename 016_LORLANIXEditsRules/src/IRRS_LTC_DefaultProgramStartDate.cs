@@ -17,28 +17,28 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             if (occurrenceNumber > 0 &&
-                cCommonMethods.ParseLong(Module.Fields["FK700505"].FieldElements[1][eFieldValueKey.FieldValue]) > 0 &&
-                !cCommonMethods.IsDate(Module.Fields["FK700506"].FieldElements[1][eFieldValueKey.FieldValue]))
+                cCommonMethods.ParseLong(Module.Fields["FK700505"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+                !cCommonMethods.IsDate(Module.Fields["FK700506"].FieldElements[1][eFieldValueKey.System]))
             {
                 string startDateAdmission = "";
 
-                if (Module.Fields.FieldExists("FK700603") && cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.FieldValue]))
+                if (Module.Fields.FieldExists("FK700603") && cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    startDateAdmission = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.FieldValue];
+                    startDateAdmission = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System];
                 }
 
                 // If both dates are valid, FK700405 is checked second and wins over the admission
                 // date in FK700603.
-                if (Module.Fields.FieldExists("FK700405") && cCommonMethods.IsDate(Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.FieldValue]))
+                if (Module.Fields.FieldExists("FK700405") && cCommonMethods.IsDate(Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    startDateAdmission = Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.FieldValue];
+                    startDateAdmission = Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.System];
                 }
 
                 // If neither source field exists or holds a valid date, the start date is left
                 // blank.
                 if (cCommonMethods.IsDate(startDateAdmission))
                 {
-                    Module.Fields["FK700506"].FieldElements[1][eFieldValueKey.FieldValue] = startDateAdmission;
+                    Module.Fields["FK700506"].FieldElements[1][eFieldValueKey.System] = startDateAdmission;
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                int recordID = cCommonMethods.ParseInteger(Module.Fields["FK704204"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue]);
+                int recordID = cCommonMethods.ParseInteger(Module.Fields["FK704204"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                 // A project ID of 0 or an unparsable value skips the defaults and leaves the
                 // existing data fields unchanged.
                 if(recordID > 0)
@@ -36,31 +36,31 @@ namespace LORLANIX.EditsRules
                     LookUpProjectsRow lookUpProjectRow = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(recordID);
                     // Defaults 1 to 13 are converted with ToString before being written; defaults
                     // 14 to 24 are assigned as they are.
-                    Module.Fields["FK704205"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault1.ToString();
-                    Module.Fields["FK704206"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault2.ToString();
-                    Module.Fields["FK704207"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault3.ToString();
-                    Module.Fields["FK704208"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault4.ToString();
-                    Module.Fields["FK704209"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault5.ToString();
-                    Module.Fields["FK704210"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault6.ToString();
-                    Module.Fields["FK704211"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault7.ToString();
-                    Module.Fields["FK704212"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault8.ToString();
-                    Module.Fields["FK704213"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault9.ToString();
-                    Module.Fields["FK704214"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault10.ToString();
-                    Module.Fields["FK704215"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault11.ToString();
-                    Module.Fields["FK704216"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault12.ToString();
-                    Module.Fields["FK704217"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault13.ToString();
+                    Module.Fields["FK704205"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault1.ToString();
+                    Module.Fields["FK704206"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault2.ToString();
+                    Module.Fields["FK704207"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault3.ToString();
+                    Module.Fields["FK704208"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault4.ToString();
+                    Module.Fields["FK704209"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault5.ToString();
+                    Module.Fields["FK704210"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault6.ToString();
+                    Module.Fields["FK704211"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault7.ToString();
+                    Module.Fields["FK704212"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault8.ToString();
+                    Module.Fields["FK704213"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault9.ToString();
+                    Module.Fields["FK704214"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault10.ToString();
+                    Module.Fields["FK704215"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault11.ToString();
+                    Module.Fields["FK704216"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault12.ToString();
+                    Module.Fields["FK704217"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault13.ToString();
                     // From here on the defaults are written straight into FieldValue.
-                    Module.Fields["FK704218"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault14;
-                    Module.Fields["FK704219"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault15;
-                    Module.Fields["FK704220"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault16;
-                    Module.Fields["FK704221"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault17;
-                    Module.Fields["FK704222"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault18;
-                    Module.Fields["FK704223"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault19;
-                    Module.Fields["FK704224"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault20;
-                    Module.Fields["FK704225"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault21;
-                    Module.Fields["FK704226"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault22;
-                    Module.Fields["FK704227"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault23;
-                    Module.Fields["FK704228"].FieldElements[occurrenceNumber][eFieldValueKey.FieldValue] = lookUpProjectRow.DataFieldDefault24;
+                    Module.Fields["FK704218"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault14;
+                    Module.Fields["FK704219"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault15;
+                    Module.Fields["FK704220"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault16;
+                    Module.Fields["FK704221"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault17;
+                    Module.Fields["FK704222"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault18;
+                    Module.Fields["FK704223"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault19;
+                    Module.Fields["FK704224"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault20;
+                    Module.Fields["FK704225"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault21;
+                    Module.Fields["FK704226"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault22;
+                    Module.Fields["FK704227"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault23;
+                    Module.Fields["FK704228"].FieldElements[occurrenceNumber][eFieldValueKey.System] = lookUpProjectRow.DataFieldDefault24;
                     // The checks are restored only inside this branch, matching the single suspend
                     // above.
                     Module.Fields.SuspendChecks(eSuspendLevel.Level1);

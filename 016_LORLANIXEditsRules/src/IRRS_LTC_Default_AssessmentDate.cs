@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
                 return;
 
             // When OccurrenceNumber > 0 re-default back to AdmitDate
-            if (occurrenceNumber == 0 && cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (occurrenceNumber == 0 && cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]))
                 return;
 
             // The admit date must parse before any value is written. This value is always replaced
@@ -35,10 +35,10 @@ namespace LORLANIX.EditsRules
             if (DaysToAddDefault == 0)
                 return;
 
-            if (!cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (!cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System]))
                 return;
 
-            ReturnDate = cCommonMethods.ParseDateTime(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.FieldValue]);
+            ReturnDate = cCommonMethods.ParseDateTime(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System]);
             // With a setting of 7, an admit date on the 1st gives an assessment date on the 8th. A
             // negative setting moves the date backwards.
             ReturnDate = ReturnDate.AddDays(DaysToAddDefault);
@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
             string ReturnDateStr = cCommonMethods.FormatDateDataType(ReturnDate);
 
             if (cCommonMethods.IsDate(ReturnDateStr))
-                Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.FieldValue] = ReturnDateStr;
+                Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System] = ReturnDateStr;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
                 return;
 
             // When OccurrenceNumber > 0 re-default back to AssessmentDate
-            if (occurrenceNumber == 0 && cCommonMethods.IsDate(Module.Fields["FK700420"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (occurrenceNumber == 0 && cCommonMethods.IsDate(Module.Fields["FK700420"].FieldElements[1][eFieldValueKey.System]))
                 return;
 
             // The assessment date must parse before any value is written. This value is always
@@ -38,10 +38,10 @@ namespace LORLANIX.EditsRules
             if (DaysToAddDefault == 0)
                 return;
 
-            if (!cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (!cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]))
                 return;
 
-            ReturnDate = cCommonMethods.ParseDateTime(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.FieldValue]);
+            ReturnDate = cCommonMethods.ParseDateTime(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]);
             // With a setting of 90, an assessment date on day 1 gives a next assessment date on
             // day 91.
             ReturnDate = ReturnDate.AddDays(DaysToAddDefault);
@@ -51,7 +51,7 @@ namespace LORLANIX.EditsRules
             string ReturnDateStr = cCommonMethods.FormatDateDataType(ReturnDate);
 
             if (cCommonMethods.IsDate(ReturnDateStr))
-                Module.Fields["FK700420"].FieldElements[1][eFieldValueKey.FieldValue] = ReturnDateStr;
+                Module.Fields["FK700420"].FieldElements[1][eFieldValueKey.System] = ReturnDateStr;
         }
     }
 }

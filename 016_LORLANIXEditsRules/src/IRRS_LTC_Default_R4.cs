@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0)
             {
                 // FK703405 is cleared when FK703403 is "10", or when FK703405 is itself "11".
-                if (Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.SearchText] == "10" || Module.Fields["FK703405"].FieldElements[1][eFieldValueKey.SearchText] == "11")
+                if (Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.Display] == "10" || Module.Fields["FK703405"].FieldElements[1][eFieldValueKey.Display] == "11")
                 {
-                    Module.Fields["FK703405"].FieldElements[1][eFieldValueKey.SystemValue] = "";
+                    Module.Fields["FK703405"].FieldElements[1][eFieldValueKey.System] = "";
                 }
             }
         }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = 
-                Module.Fields["FK700202"].FieldElements[1][eFieldValueKey.FieldValueKey];
+                Module.Fields["FK700202"].FieldElements[1][eFieldValueKey.System];
         }
 
         #endregion Entry Points

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             string instChartNumberType = "";
 
             IInstitution institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(
-                cCommonMethods.ParseLong(Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.FieldValue]));
+                cCommonMethods.ParseLong(Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.System]));
 
             if (!(institution is null))
             {

@@ -14,11 +14,11 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            string status = Module.Fields["FK700302"].FieldElements[1][eFieldValueKey.FieldValue];
+            string status = Module.Fields["FK700302"].FieldElements[1][eFieldValueKey.System];
 
             if (status == "1" || status == "2")
             {
-                Module.Fields["FK700303"].FieldElements[1][eFieldValueKey.FieldValue] = "";
+                Module.Fields["FK700303"].FieldElements[1][eFieldValueKey.System] = "";
             }
         }
         #endregion Entry Points

@@ -34,21 +34,21 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0)
             {
                 //* If Racialized_Group has at least one answer other than “No answer selected”- Clear Racialized_Group_Status.
-                if (Module.Fields["FK700862"].FieldElements[1][eFieldValueKey.FieldValueKey] == "413464008" || 
-                    Module.Fields["FK700863"].FieldElements[1][eFieldValueKey.FieldValueKey] == "26621000087107" || 
-                    Module.Fields["FK700864"].FieldElements[1][eFieldValueKey.FieldValueKey] == "26631000087109" || 
-                    Module.Fields["FK700865"].FieldElements[1][eFieldValueKey.FieldValueKey] == "26641000087103" || 
-                    Module.Fields["FK700866"].FieldElements[1][eFieldValueKey.FieldValueKey] == "26651000087100" || 
-                    Module.Fields["FK700867"].FieldElements[1][eFieldValueKey.FieldValueKey] == "28291000087106" || 
-                    Module.Fields["FK700868"].FieldElements[1][eFieldValueKey.FieldValueKey] == "26661000087102" || 
-                    Module.Fields["FK700869"].FieldElements[1][eFieldValueKey.FieldValueKey] == "413773004" || 
-                    Module.Fields["FK700870"].FieldElements[1][eFieldValueKey.FieldValueKey] == "OTH")
+                if (Module.Fields["FK700862"].FieldElements[1][eFieldValueKey.System] == "413464008" || 
+                    Module.Fields["FK700863"].FieldElements[1][eFieldValueKey.System] == "26621000087107" || 
+                    Module.Fields["FK700864"].FieldElements[1][eFieldValueKey.System] == "26631000087109" || 
+                    Module.Fields["FK700865"].FieldElements[1][eFieldValueKey.System] == "26641000087103" || 
+                    Module.Fields["FK700866"].FieldElements[1][eFieldValueKey.System] == "26651000087100" || 
+                    Module.Fields["FK700867"].FieldElements[1][eFieldValueKey.System] == "28291000087106" || 
+                    Module.Fields["FK700868"].FieldElements[1][eFieldValueKey.System] == "26661000087102" || 
+                    Module.Fields["FK700869"].FieldElements[1][eFieldValueKey.System] == "413773004" || 
+                    Module.Fields["FK700870"].FieldElements[1][eFieldValueKey.System] == "OTH")
                 {
                     // Writing "0" resets each status field. If this rule and the NoAnswer rule
                     // both fire, the one that runs last decides which side stays set.
-                    Module.Fields["FK700871"].FieldElements[1][eFieldValueKey.FieldValue] = "0";
-                    Module.Fields["FK700872"].FieldElements[1][eFieldValueKey.FieldValue] = "0";
-                    Module.Fields["FK700873"].FieldElements[1][eFieldValueKey.FieldValue] = "0";
+                    Module.Fields["FK700871"].FieldElements[1][eFieldValueKey.System] = "0";
+                    Module.Fields["FK700872"].FieldElements[1][eFieldValueKey.System] = "0";
+                    Module.Fields["FK700873"].FieldElements[1][eFieldValueKey.System] = "0";
                 }
             }
         }

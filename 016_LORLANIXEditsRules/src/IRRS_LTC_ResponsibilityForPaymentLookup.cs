@@ -104,11 +104,11 @@ namespace LORLANIX.EditsRules
                 foreach (var item in otherFieldData)
                 {
                     item.Element[eFieldValueKey.Validate] = item.Entry.SystemNoValue;
-                    item.Element[eFieldValueKey.ValidateScore] = "0";
+                    item.Element[eFieldValueKey.Validate] = "0";
                 }
 
                 fe_UNK[eFieldValueKey.Validate] = unk.SystemYesValue!;
-                fe_UNK[eFieldValueKey.ValidateScore] = "1";
+                fe_UNK[eFieldValueKey.Validate] = "1";
 
                 return;
             }
@@ -122,11 +122,11 @@ namespace LORLANIX.EditsRules
                     item.Element[eFieldValueKey.Validate] = isYes
                         ? item.Entry.SystemYesValue!
                         : item.Entry.SystemNoValue!;
-                    item.Element[eFieldValueKey.ValidateScore] = isYes ? "1" : "0";
+                    item.Element[eFieldValueKey.Validate] = isYes ? "1" : "0";
                 }
 
                 fe_UNK[eFieldValueKey.Validate] = unk.SystemNoValue!;
-                fe_UNK[eFieldValueKey.ValidateScore] = "0";
+                fe_UNK[eFieldValueKey.Validate] = "0";
             }
         }
     }

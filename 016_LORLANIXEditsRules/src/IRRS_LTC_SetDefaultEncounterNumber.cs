@@ -24,14 +24,14 @@ namespace LORLANIX.EditsRules
             }
 
             // We only want to run this when the Encounter Number is empty
-            if (Module.Fields["FK700411"].FieldElements[1][eFieldValueKey.FieldValue].Length > 0)
+            if (Module.Fields["FK700411"].FieldElements[1][eFieldValueKey.System].Length > 0)
             {
                 return;
             }
 
             // The institution is looked up from FK700111, the same field that triggers this edit
             // through the institution number functions.
-            IInstitution Institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.FieldValue]));
+            IInstitution Institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.System]));
 
             // Institution could not be found in Profile
             if (Institution == null)
@@ -56,7 +56,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Only the first element of the field is written.
-            Module.Fields["FK700411"].FieldElements[1][eFieldValueKey.FieldValue] = NewEncounterNumberDefault;
+            Module.Fields["FK700411"].FieldElements[1][eFieldValueKey.System] = NewEncounterNumberDefault;
         }
     }
 }

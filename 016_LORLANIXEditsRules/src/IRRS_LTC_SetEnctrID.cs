@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0)
             {
                 // Any value other than "5" or "6" leaves the encounter key untouched.
-                string p_Action = Module.Fields["FK700110"].FieldElements[1][eFieldValueKey.SearchText];
+                string p_Action = Module.Fields["FK700110"].FieldElements[1][eFieldValueKey.Display];
 
                 if (p_Action == "5")        //  Discharge
                 {
@@ -43,14 +43,14 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetDischarge()
         {
-            string p_DischargeType = Module.Fields["FK700114"].FieldElements[1][eFieldValueKey.SearchText];
+            string p_DischargeType = Module.Fields["FK700114"].FieldElements[1][eFieldValueKey.Display];
             var systemValue = "";
 
             if (p_DischargeType == "RG")    //  Regular Return.
             {
                 // The lookup result is read at indexes 0 to 2, so it must return at least three
                 // entries.
-                var l_ParentEncounterInfo = cIRRS_DataAccessMethods.GetParentEncounterInfo(Module.ModuleDataAccess.LinkKey, Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue]);
+                var l_ParentEncounterInfo = cIRRS_DataAccessMethods.GetParentEncounterInfo(Module.ModuleDataAccess.LinkKey, Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System]);
                 var l_ParentEncounterKey = cCommonMethods.ParseLong(l_ParentEncounterInfo[0]);
 
                 // When no parent key can be parsed, the result is 0 and the link key is used
@@ -61,27 +61,27 @@ namespace LORLANIX.EditsRules
                 }
 
                 Module.ModuleDataAccess.EnctrKey = l_ParentEncounterKey;
-                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.SystemValue] = l_ParentEncounterKey.ToString();
+                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = l_ParentEncounterKey.ToString();
 
-                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.SearchText];
+                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.Display];
                 // When FK704505 is "335522", the two parent fields are left as they are.
                 if (systemValue != "335522")
                 {
-                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.SystemValue] = l_ParentEncounterInfo[1];
-                    Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.SystemValue] = l_ParentEncounterInfo[2];
+                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.System] = l_ParentEncounterInfo[1];
+                    Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.System] = l_ParentEncounterInfo[2];
                 }
             }
             else if (p_DischargeType == "FR" || p_DischargeType == "RT")    //  First Return & Return Early.
             {
                 // The record is its own encounter, so the parent fields are cleared.
                 Module.ModuleDataAccess.EnctrKey = Module.ModuleDataAccess.RecordKey;
-                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.SystemValue] = Module.ModuleDataAccess.RecordKey.ToString();
+                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
 
-                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.SearchText];
+                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.Display];
                 if (systemValue != "335522")
                 {
-                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.SystemValue] = "";
-                    Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.SystemValue] = "";
+                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.System] = "";
+                    Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.System] = "";
                 }
             }
         }
@@ -92,12 +92,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetTracking()
         {
-            string p_TrackingType = Module.Fields["FK700115"].FieldElements[1][eFieldValueKey.SearchText];
+            string p_TrackingType = Module.Fields["FK700115"].FieldElements[1][eFieldValueKey.Display];
             var systemValue = "";
 
             if (p_TrackingType == "RG")    //  Regular Return.
             {
-                var l_ParentEncounterInfo = cIRRS_DataAccessMethods.GetParentEncounterInfo(Module.ModuleDataAccess.LinkKey, Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue]);
+                var l_ParentEncounterInfo = cIRRS_DataAccessMethods.GetParentEncounterInfo(Module.ModuleDataAccess.LinkKey, Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System]);
                 var l_ParentEncounterKey = cCommonMethods.ParseLong(l_ParentEncounterInfo[0]);
 
                 if (l_ParentEncounterKey == 0)
@@ -106,31 +106,31 @@ namespace LORLANIX.EditsRules
                 }
 
                 Module.ModuleDataAccess.EnctrKey = l_ParentEncounterKey;
-                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.SystemValue] = l_ParentEncounterKey.ToString();
+                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = l_ParentEncounterKey.ToString();
 
-                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.SearchText];
+                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.Display];
                 if (systemValue != "335522")
                 {
-                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.SystemValue] = l_ParentEncounterInfo[1];
+                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.System] = l_ParentEncounterInfo[1];
 
                     if (Module.Fields.FieldExists("FK704413"))
                     {
-                        Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.SystemValue] = l_ParentEncounterInfo[2];
+                        Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.System] = l_ParentEncounterInfo[2];
                     }
                 }
             }
             else if (p_TrackingType == "FR" || p_TrackingType == "RT")    //  First Return & Return Early.
             {
                 Module.ModuleDataAccess.EnctrKey = Module.ModuleDataAccess.RecordKey;
-                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.SystemValue] = Module.ModuleDataAccess.RecordKey.ToString();
+                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
 
-                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.SearchText];
+                systemValue = Module.Fields["FK704505"].FieldElements[1][eFieldValueKey.Display];
                 if (systemValue != "335522")
                 {
-                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.SystemValue] = "";
+                    Module.Fields["FK704410"].FieldElements[1][eFieldValueKey.System] = "";
                     if (Module.Fields.FieldExists("FK704413"))
                     {
-                        Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.SystemValue] = "";
+                        Module.Fields["FK704413"].FieldElements[1][eFieldValueKey.System] = "";
                     }
                 }
             }

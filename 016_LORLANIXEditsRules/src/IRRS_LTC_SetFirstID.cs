@@ -18,23 +18,23 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            string recordType = Module.Fields["FK700110"].FieldElements[1][eFieldValueKey.FieldValueKey];
+            string recordType = Module.Fields["FK700110"].FieldElements[1][eFieldValueKey.System];
 
             if (recordType == "1")
             {
                 // Type "1" starts both a new link and a new encounter, so both keys and their
                 // visible fields take this record's key.
                 Module.ModuleDataAccess.LinkKey = Module.ModuleDataAccess.RecordKey;
-                Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.FieldValue] = Module.ModuleDataAccess.RecordKey.ToString();
+                Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
                 Module.ModuleDataAccess.EnctrKey = Module.ModuleDataAccess.RecordKey;
-                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.FieldValue] = Module.ModuleDataAccess.RecordKey.ToString();
+                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
             }
 
             if (recordType == "3")
             {
                 // Type "3" starts a new encounter but keeps the existing link key and FK700103.
                 Module.ModuleDataAccess.EnctrKey = Module.ModuleDataAccess.RecordKey;
-                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.FieldValue] = Module.ModuleDataAccess.RecordKey.ToString();
+                Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
                 return;
             }
 
@@ -56,7 +56,7 @@ namespace LORLANIX.EditsRules
         {
             // Only "FR" and "RT" change the keys. "FR" also resets the link, while "RT" only
             // starts a new encounter under the existing link.
-            string methodOfDischarge = Module.Fields["FK700114"].FieldElements[1][eFieldValueKey.FieldValueKey];
+            string methodOfDischarge = Module.Fields["FK700114"].FieldElements[1][eFieldValueKey.System];
 
             if (!(methodOfDischarge == "FR" || methodOfDischarge == "RT"))
                 return;
@@ -64,13 +64,13 @@ namespace LORLANIX.EditsRules
             if (methodOfDischarge == "FR")
             {
                 Module.ModuleDataAccess.LinkKey = Module.ModuleDataAccess.RecordKey;
-                Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.FieldValue] = Module.ModuleDataAccess.RecordKey.ToString();
+                Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
             }
 
             // This runs for both "FR" and "RT", so the encounter key is always this record's key
             // once the early return has passed.
             Module.ModuleDataAccess.EnctrKey = Module.ModuleDataAccess.RecordKey;
-            Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.FieldValue] = Module.ModuleDataAccess.RecordKey.ToString();
+            Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetTracking()
         {
-            string reasonForTracking = Module.Fields["FK700115"].FieldElements[1][eFieldValueKey.FieldValueKey];
+            string reasonForTracking = Module.Fields["FK700115"].FieldElements[1][eFieldValueKey.System];
 
             if (!(reasonForTracking == "FR" || reasonForTracking == "RT"))
                 return;
@@ -87,11 +87,11 @@ namespace LORLANIX.EditsRules
             if (reasonForTracking == "FR")
             {
                 Module.ModuleDataAccess.LinkKey = Module.ModuleDataAccess.RecordKey;
-                Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.FieldValue] = Module.ModuleDataAccess.RecordKey.ToString();
+                Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
             }
 
             Module.ModuleDataAccess.EnctrKey = Module.ModuleDataAccess.RecordKey;
-            Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.FieldValue] = Module.ModuleDataAccess.RecordKey.ToString();
+            Module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = Module.ModuleDataAccess.RecordKey.ToString();
         }
 
 

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Module.Fields["FK700004"].FieldElements[1][eFieldValueKey.FieldValue] = Module.Fields["FK700305"].FieldElements[1][eFieldValueKey.FieldValueKey];
+            Module.Fields["FK700004"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System];
         }
 
         #endregion Entry Points

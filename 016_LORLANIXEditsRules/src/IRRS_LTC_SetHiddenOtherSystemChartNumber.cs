@@ -17,28 +17,28 @@ namespace LORLANIX.EditsRules
         {
             string value;
 
-            if (Module.GetUserSaved() != eUserSavedStatus.ExistingUserSaved && Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.FieldValueText].Trim().Length == 0)
+            if (Module.GetUserSaved() != eUserSavedStatus.ExistingUserSaved && Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
             {
                 if (Module.ModuleElement.ModuleID == NORMEFEN_EDITION_MODULE_TYPE.Module200005)
                 {
                     // Module200005 looks the number up by the chart number in FK700305. Every
                     // other module looks it up by the link key in FK700103.
-                    value = cGetOtherSystemMRN_CPI.Execute(cCommonMethods.ParseLong(Module.Fields["FK700305"].FieldElements[1][eFieldValueKey.FieldValue]));
+                    value = cGetOtherSystemMRN_CPI.Execute(cCommonMethods.ParseLong(Module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System]));
                 }
                 else
                 {
-                    value = cGetOtherSystemMRN_Clinic.Execute(eModuleType.ModuleType700000, cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.FieldValue]));
+                    value = cGetOtherSystemMRN_Clinic.Execute(eModuleType.ModuleType700000, cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System]));
                 }
 
                 if (value.Length > 0)
                 {
-                    Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.FieldValue] = value;
+                    Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.System] = value;
                 }
                 else
                 {
                     // An empty lookup result writes "N/A" into the display text, so the field is
                     // no longer blank and later runs skip the lookup.
-                    Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.FieldValueText] = "N/A";
+                    Module.Fields["FK700309"].FieldElements[1][eFieldValueKey.Display] = "N/A";
                 }
             }
         }

@@ -21,13 +21,13 @@ namespace LORLANIX.EditsRules
             }
 
             // The text check comes first, so an empty selection never sets the default.
-            if (Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.FieldValueText].Length > 0)
+            if (Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.Display].Length > 0)
             {
-                if (Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.FieldValueKey] == "exp" || Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.FieldValueKey] == "GACH")
+                if (Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.System] == "exp" || Module.Fields["FK703403"].FieldElements[1][eFieldValueKey.System] == "GACH")
                 {
                     // This only sets the value for "exp" or "GACH" and never clears it when the
                     // destination changes.
-                    Module.Fields["FK703404"].FieldElements[1][eFieldValueKey.FieldValue] = "335121";
+                    Module.Fields["FK703404"].FieldElements[1][eFieldValueKey.System] = "335121";
                 }
             }
         }

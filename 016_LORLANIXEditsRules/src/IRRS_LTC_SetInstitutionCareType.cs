@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.FieldValueDataTable] = 
+            Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.List] = 
                 ((int)NORMEFEN_EDITION_MODULE_TYPE.Module700000).ToString();
         }
 

@@ -16,18 +16,18 @@ namespace LORLANIX.EditsRules
         {
             // FK700106 is only overwritten when FK700005 holds a valid date, so an invalid date
             // leaves the previous value.
-            if (cCommonMethods.IsDate(Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (cCommonMethods.IsDate(Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.Fields["FK700106"].FieldElements[1][eFieldValueKey.FieldValue] =
-                    Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.FieldValue];
+                Module.Fields["FK700106"].FieldElements[1][eFieldValueKey.System] =
+                    Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System];
             }
 
-            if (Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.FieldValueText].Length > 0)
+            if (Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.Display].Length > 0)
             {
                 // For example, an institution shown as "North Lodge" produces "North Lodge: IRRS "
                 // with a trailing space.
-                Module.Fields["FK700107"].FieldElements[1][eFieldValueKey.FieldValue] =
-                    Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.FieldValueText] + ": IRRS ";
+                Module.Fields["FK700107"].FieldElements[1][eFieldValueKey.System] =
+                    Module.Fields["FK700111"].FieldElements[1][eFieldValueKey.Display] + ": IRRS ";
             }
         }
         #endregion Entry Points

@@ -36,7 +36,7 @@ namespace LORLANIX.EditsRules
                 code = "7073";
 
             // This always writes FK700003, so every module gets a code.
-            Module.Fields["FK700003"].FieldElements[1][eFieldValueKey.FieldValue] = code;
+            Module.Fields["FK700003"].FieldElements[1][eFieldValueKey.System] = code;
         }
         #endregion Entry Points
     }

@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
                 default:
                     // This overwrites the field value itself, not just the returned code, so the
                     // form shows the regular type from here on.
-                    Module.Fields["FK700114"].FieldElements[1][eFieldValueKey.SystemValue] = "330021"; // RegularDischarge
+                    Module.Fields["FK700114"].FieldElements[1][eFieldValueKey.System] = "330021"; // RegularDischarge
                     return "DRegular";
             }
         }
@@ -86,7 +86,7 @@ namespace LORLANIX.EditsRules
                 case "330033": // First
                     return "TFirst";
                 default:
-                    Module.Fields["FK700115"].FieldElements[1][eFieldValueKey.SystemValue] = "330031"; //Regular
+                    Module.Fields["FK700115"].FieldElements[1][eFieldValueKey.System] = "330031"; //Regular
                     return "TRegular";
             }
         }

@@ -30,21 +30,21 @@ namespace LORLANIX.EditsRules
             // shared date field.
             if (Module.ModuleElement.ModuleID == eModuleID.eIrrs_MDS_Referral)
             {
-                if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.SystemValue]) == true)
+                if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System]) == true)
                 {
-                    Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.SystemValue];
+                    Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System];
                 }
             }
             else if (Module.ModuleElement.ModuleID == eModuleID.eIRRS_LTC_Tracking)
             {
-                if (cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.SystemValue]) == true)
+                if (cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System]) == true)
                 {
-                    Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.SystemValue];
+                    Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System];
                 }
             }
-            else if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SystemValue]) == true)
+            else if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System]) == true)
             {
-                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SystemValue];
+                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System];
             }
 
             // This must follow the record date assignment, because the search date is derived from

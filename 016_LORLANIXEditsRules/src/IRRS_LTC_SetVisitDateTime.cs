@@ -28,47 +28,47 @@ namespace LORLANIX.EditsRules
                 case eModuleID.eIRRS_LTC_Admisson:
                     // Admission uses FK700113 first and falls back to FK700603 only if FK700113 is
                     // not a valid date.
-                    if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+                    if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
-                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue] = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SystemValue];
+                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System];
                     }
-                    else if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+                    else if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
-                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue] = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.SystemValue];
+                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
                 case eModuleID.eIRRS_LTC_Routine:
                 case eModuleID.eIRRS_LTC_Change:
                     // Routine and change use FK700113 only. If it is not a valid date, FK700005 is
                     // left unchanged.
-                    if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+                    if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
-                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue] = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SystemValue];
+                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
                 case eModuleID.eIRRS_LTC_Return:
                     // Return falls back to FK700405.
-                    if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+                    if (cCommonMethods.IsDate(Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
-                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue] = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.SystemValue];
+                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700113"].FieldElements[1][eFieldValueKey.System];
                     }
-                    else if (cCommonMethods.IsDate(Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+                    else if (cCommonMethods.IsDate(Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
-                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue] = Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.SystemValue];
+                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700405"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
                 case eModuleID.eIRRS_LTC_Discharge:
                 case eModuleID.eIRRS_LTC_Tracking:
                     // Discharge and tracking both take their date from FK703402.
-                    if (cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+                    if (cCommonMethods.IsDate(Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
-                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue] = Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.SystemValue];
+                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK703402"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
                 case eModuleID.eIrrs_MDS_Referral:
-                    if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.SearchText]) == true)
+                    if (cCommonMethods.IsDate(Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.Display]) == true)
                     {
-                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.SystemValue] = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.SystemValue];
+                        Module.Fields["FK700005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK700603"].FieldElements[1][eFieldValueKey.System];
                     }
                     break;
                 default:

@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
             {
                 // The 1 passed here, as in every result in this class, is the occurrence index,
                 // which matches the 1 used in the field lookups.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.NotRuleToCheck, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
 
             // The order here decides which trigger wins when several hold a no-disclosure value.
@@ -56,7 +56,7 @@ namespace LORLANIX.EditsRules
 
             // Stays NotRuleToCheck for every enabled result. Only a disabled result gets
             // EditCausedByOtherField.
-            var fieldStatus = eFieldStatus.NotRuleToCheck;
+            var fieldStatus = eFieldStatus.None;
 
             // Find which trigger field (if any) currently holds a
             // no-disclosure value, and whether the field being processed
@@ -92,8 +92,8 @@ namespace LORLANIX.EditsRules
             }
 
             return new cStateResult(fieldKey, 1,
-                fieldIsDisabled ? eFieldEnabled.Disabled : eFieldEnabled.Enabled,
-                fieldIsDisabled ? eFieldStatus.EditCausedByOtherField : fieldStatus,
+                fieldIsDisabled ? eFieldEnabled.Disable : eFieldEnabled.Enable,
+                fieldIsDisabled ? eFieldStatus.None : fieldStatus,
                 setDa);
         }
 
@@ -112,7 +112,7 @@ namespace LORLANIX.EditsRules
             }
 
             // No other field affects these fields, so the result never disables or flags them.
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Enabled, eFieldStatus.NotRuleToCheck, false);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult IRRS_LTC_iN1c_Mammogram(IModule module)
@@ -133,13 +133,13 @@ namespace LORLANIX.EditsRules
             if (textGender == "F" || textGender == "32570691000036108")
             {
                 return new cStateResult("FK703008", 1,
-                    eFieldEnabled.Enabled, eFieldStatus.OnWithNoEditValidation, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             // The final true flags the field because it is disabled by the gender answer. This
             // mirrors the race group rule, where a disabled field is always flagged.
             return new cStateResult("FK703008", 1,
-                eFieldEnabled.Disabled, eFieldStatus.EditCausedByOtherField, true);
+                eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult IRRS_LTC_cihiA2c_GenderID_Text(IModule module)
@@ -159,7 +159,7 @@ namespace LORLANIX.EditsRules
             // Returned enabled with no rule whenever FK700204 exists, whatever the gender identity
             // answer is.
             return new cStateResult("FK700204", 1,
-                eFieldEnabled.Enabled, eFieldStatus.NotRuleToCheck, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>

@@ -653,7 +653,7 @@ namespace LORLANIX.EditsRules// v3.26.4.31
             // Set to today first so a record without a readable FK300601 date still gets a search
             // date. The field value replaces it only when cCommonMethods.IsDate accepts it, and
             // then it is kept exactly as read, with no reformatting to yyyy/MM/dd.
-            if (cCommonMethods.IsDate(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.ReadValue])) Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.ReadValue];
+            if (cCommonMethods.IsDate(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System])) Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System];
             // Runs after RecordDate is final, so whatever SetClinicSearchDate derives from the
             // module sees either the FK300601 value or today's date, never an unset one.
             cCommonMethods.SetClinicSearchDate(Module);

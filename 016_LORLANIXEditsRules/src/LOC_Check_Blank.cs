@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             LOC_EditMethodsBase editMethods = LOC_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
             // Reads the validate code of the first occurrence. Fields are indexed from 1 here, but
             // FieldEdit below is passed 0.
-            string reqType = this.Module.Fields[LORLANIX.Common.eFieldKey.FK2060002.ToString()].FieldElements[1][eFieldValueKey.NCH_V3_ValidateCode];
+            string reqType = this.Module.Fields[LORLANIX.Common.eFieldKey.FK2060002.ToString()].FieldElements[1][eFieldValueKey.Validate];
             switch (reqType)
             {
                 case "L":

@@ -25,66 +25,66 @@ public class LOC_DefaultDateTime : cFunction
 	{
 		// Only blank fields are filled, so entered values are kept; types outside L, P, M and C
 		// get no defaults.
-		var locationType = Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.Value];
+		var locationType = Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.System];
 		switch (locationType)
 		{
 			case "L":
-				if (Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
 					// Dates use the shared slash format and times use 24-hour HH:mm.
-					Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+					Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
 				}
 
-				if (Module.Fields["FK2060106"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060106"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060106"].FieldElements[1][eFieldValueKey.LookupKey] = DateTime.Now.ToString("HH:mm");
+					Module.Fields["FK2060106"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 				}
 
 				break;
 			case "P":
-				if (Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+					Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
 				}
 
-				if (Module.Fields["FK2060207"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060207"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060207"].FieldElements[1][eFieldValueKey.LookupKey] = DateTime.Now.ToString("HH:mm");
+					Module.Fields["FK2060207"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 				}
 
 				// Pull lists default a second date and time pair as well as the first one.
-				if (Module.Fields["FK2060209"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060209"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060209"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+					Module.Fields["FK2060209"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
 				}
 
-				if (Module.Fields["FK2060210"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060210"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060210"].FieldElements[1][eFieldValueKey.LookupKey] = DateTime.Now.ToString("HH:mm");
+					Module.Fields["FK2060210"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 				}
 
 				break;
 			case "M":
-				if (Module.Fields["FK2060403"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060403"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060403"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+					Module.Fields["FK2060403"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
 				}
 
-				if (Module.Fields["FK2060404"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060404"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060404"].FieldElements[1][eFieldValueKey.LookupKey] = DateTime.Now.ToString("HH:mm");
+					Module.Fields["FK2060404"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 				}
 
 				break;
 			case "C":
-				if (Module.Fields["FK2060505"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060505"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060505"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+					Module.Fields["FK2060505"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
 				}
 
-				if (Module.Fields["FK2060506"].FieldElements[1][eFieldValueKey.Value].Trim().Length == 0)
+				if (Module.Fields["FK2060506"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 				{
-					Module.Fields["FK2060506"].FieldElements[1][eFieldValueKey.LookupKey] = DateTime.Now.ToString("HH:mm");
+					Module.Fields["FK2060506"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 				}
 
 				break;

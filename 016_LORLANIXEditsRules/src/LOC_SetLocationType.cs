@@ -25,7 +25,7 @@ public class LOC_SetLocationType : cFunction
 
 		// The type code picks which field holds the location; any code other than L, P or C reads
 		// FK2060302.
-		var locationTypeValue = Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.Value];
+		var locationTypeValue = Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.System];
 
 		switch (locationTypeValue)
 		{
@@ -44,7 +44,7 @@ public class LOC_SetLocationType : cFunction
 		}
 
 		// The lookup key of the chosen location field is the id passed to the location query.
-		SQLParams[0] = cCommonMethods.ParseLong(Module.Fields[locationField].FieldElements[1][eFieldValueKey.LookupKey]);
+		SQLParams[0] = cCommonMethods.ParseLong(Module.Fields[locationField].FieldElements[1][eFieldValueKey.System]);
 
 		using var ShortValues = cGetLocationType.Execute((long)SQLParams[0]);
 
@@ -54,27 +54,27 @@ public class LOC_SetLocationType : cFunction
 			// Column 0 is the number of days out; zero or less leaves the due date untouched.
 			var DaysOut = cCommonMethods.ParseLong(ShortValues.Tables[0].Rows[0][0].ToString());
 
-			locationTypeValue = Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.Value];
+			locationTypeValue = Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.System];
 			switch (locationTypeValue)
 			{
 				case "L":
-					Module.Fields["FK2060103"].FieldElements[1][eFieldValueKey.LookupKey] = ShortValues.Tables[0].Rows[0][1].ToString();
-					if (DaysOut > 0 && cCommonMethods.IsDate(Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.LookupKey]))
+					Module.Fields["FK2060103"].FieldElements[1][eFieldValueKey.System] = ShortValues.Tables[0].Rows[0][1].ToString();
+					if (DaysOut > 0 && cCommonMethods.IsDate(Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.System]))
 					{
-						var LoanDate = cCommonMethods.ParseDateTime(Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.LookupKey]);
+						var LoanDate = cCommonMethods.ParseDateTime(Module.Fields["FK2060105"].FieldElements[1][eFieldValueKey.System]);
 						// A loan dated 2024/03/01 with 14 days out gets a due date of 2024/03/15.
 						LoanDate = LoanDate.AddDays(DaysOut);
-						Module.Fields["FK2060107"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.GetDateFormatWithBackSlash(LoanDate);
+						Module.Fields["FK2060107"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(LoanDate);
 					}
 
 					break;
 				case "P":
-					Module.Fields["FK2060204"].FieldElements[1][eFieldValueKey.LookupKey] = ShortValues.Tables[0].Rows[0][1].ToString();
-					if (DaysOut > 0 && cCommonMethods.IsDate(Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.LookupKey]))
+					Module.Fields["FK2060204"].FieldElements[1][eFieldValueKey.System] = ShortValues.Tables[0].Rows[0][1].ToString();
+					if (DaysOut > 0 && cCommonMethods.IsDate(Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.System]))
 					{
-						var PullListDate = cCommonMethods.ParseDateTime(Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.LookupKey]);
+						var PullListDate = cCommonMethods.ParseDateTime(Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.System]);
 						PullListDate = PullListDate.AddDays(DaysOut);
-						Module.Fields["FK2060211"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.GetDateFormatWithBackSlash(PullListDate);
+						Module.Fields["FK2060211"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(PullListDate);
 					}
 
 					break;
@@ -83,17 +83,17 @@ public class LOC_SetLocationType : cFunction
 					// 0.
 					if (cCommonMethods.ParseLong(ShortValues.Tables[0].Rows[0][2].ToString()) != 21)
 					{
-						Module.Fields["FK2060302"].FieldElements[1][eFieldValueKey.LookupKey] = "0";
+						Module.Fields["FK2060302"].FieldElements[1][eFieldValueKey.System] = "0";
 					}
 
 					break;
 				case "C":
-					Module.Fields["FK2060503"].FieldElements[1][eFieldValueKey.LookupKey] = ShortValues.Tables[0].Rows[0][1].ToString();
+					Module.Fields["FK2060503"].FieldElements[1][eFieldValueKey.System] = ShortValues.Tables[0].Rows[0][1].ToString();
 					// Column 3 is copied only when it is positive and FK2060507 is still zero or
 					// blank, so an entered value is kept.
-					if (cCommonMethods.ParseLong(ShortValues.Tables[0].Rows[0][3].ToString()) > 0 && cCommonMethods.ParseLong(Module.Fields["FK2060507"].FieldElements[1][eFieldValueKey.LookupKey]) == 0)
+					if (cCommonMethods.ParseLong(ShortValues.Tables[0].Rows[0][3].ToString()) > 0 && cCommonMethods.ParseLong(Module.Fields["FK2060507"].FieldElements[1][eFieldValueKey.System]) == 0)
 					{
-						Module.Fields["FK2060507"].FieldElements[1][eFieldValueKey.LookupKey] = cCommonMethods.ParseLong(ShortValues.Tables[0].Rows[0][3].ToString()).ToString();
+						Module.Fields["FK2060507"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.ParseLong(ShortValues.Tables[0].Rows[0][3].ToString()).ToString();
 					}
 
 					break;

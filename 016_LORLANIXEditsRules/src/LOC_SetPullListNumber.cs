@@ -22,21 +22,21 @@ public class LOC_SetPullListNumber : cFunction
 	private void SetPullListNumber()
 	{
 		// Runs only for pull lists, and never overwrites a number already entered.
-		if (Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.Value] != "P")
+		if (Module.Fields["FK2060002"].FieldElements[1][eFieldValueKey.System] != "P")
 		{
 			return;
 		}
 
-		if (Module.Fields["FK2060202"].FieldElements[1][eFieldValueKey.Value].Trim() != "")
+		if (Module.Fields["FK2060202"].FieldElements[1][eFieldValueKey.System].Trim() != "")
 		{
 			return;
 		}
 
 		var autoIDNumber = "";
-		var locationID = Module.Fields["FK2060203"].FieldElements[1][eFieldValueKey.Value].Trim();
-		var borrowerID = Module.Fields["FK2060205"].FieldElements[1][eFieldValueKey.Value].Trim();
+		var locationID = Module.Fields["FK2060203"].FieldElements[1][eFieldValueKey.System].Trim();
+		var borrowerID = Module.Fields["FK2060205"].FieldElements[1][eFieldValueKey.System].Trim();
 		// Separators are stripped, so 2024/03/01 becomes 20240301.
-		var pullDate = Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.Value].Trim().Replace("/", "").Replace("-", "");
+		var pullDate = Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.System].Trim().Replace("/", "").Replace("-", "");
 		var profileElement = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Location);
 		// In the named patterns every part must be present, or no number is set.
 		switch (profileElement)
@@ -133,7 +133,7 @@ public class LOC_SetPullListNumber : cFunction
 
 		if (autoIDNumber != "")
 		{
-			Module.Fields["FK2060202"].FieldElements[1][eFieldValueKey.LookupKey] = autoIDNumber;
+			Module.Fields["FK2060202"].FieldElements[1][eFieldValueKey.System] = autoIDNumber;
 		}
 	}
 }

@@ -94,7 +94,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected virtual ClassInterfaces.IStateResult SetFieldsStatus(string fieldKey, int occurrenceNumber, ClassInterfaces.eFieldEnabled status)
         {
-            return new cStateResult(fieldKey, occurrenceNumber, status, ClassInterfaces.eFieldStatus.withoutStatus, false);
+            return new cStateResult(fieldKey, occurrenceNumber, status, ClassInterfaces.eFieldStatus.None, false);
         }
     }
 }

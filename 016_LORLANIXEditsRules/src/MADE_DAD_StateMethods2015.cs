@@ -19,11 +19,11 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // non-MB province gets a visible field with a Blank status.
         if (provinceCode == "MB")
         {
-            return new cStateResult("FK10602", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10602", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else
         {
-            return new cStateResult("FK10602", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Blank, true);
+            return new cStateResult("FK10602", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
     }
 
@@ -37,10 +37,10 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         if (provinceCode == "MB" &&
             responsiblePayment.ValidateValue == "03")
         {
-            return new cStateResult("FK10603", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10603", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK10603", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK10603", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_ERArrivalDate(
@@ -54,10 +54,10 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // entry code "E" decide the outcome.
         if (provinceCode == "MB" && entryCode.ValidateValue == "E")    
         {
-            return new cStateResult("FK10604", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10604", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK10604", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK10604", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_ERArrivalTime(
@@ -71,10 +71,10 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // the date and time are shown and cleared together.
         if (provinceCode == "MB" && entryCode.ValidateValue == "E")
         {
-            return new cStateResult("FK10605", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10605", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK10605", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK10605", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_TransferFromFacility(
@@ -86,7 +86,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // therefore applies only within MB.
         if (provinceCode != "MB")
         {
-            return new cStateResult("FK10606", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, true);
+            return new cStateResult("FK10606", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         // The listed codes are tested before the length check. Without this order they would fall
@@ -97,7 +97,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
             // values are handled by the length test below.
             case "61999": case "62999": case "69899": case  "69799": case  "69699": case  "69599": case  "69499": case  "69399":
 
-                return new cStateResult("FK10606", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+                return new cStateResult("FK10606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
         }
 
@@ -105,11 +105,11 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // Mandatory. An empty value leaves it shown and optional.
         if (institutionFrom.ValidateValue.Length > 0)
         {
-            return new cStateResult("FK10606", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10606", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else
         {
-            return new cStateResult("FK10606", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK10606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
     }
 
@@ -122,7 +122,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // disposition is examined.
         if (provinceCode != "MB")
         {
-            return new cStateResult("FK10607", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, true);
+            return new cStateResult("FK10607", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         // Only dispositions "01" and "02" can make the field Mandatory. Even then, the listed
@@ -142,19 +142,19 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
                 case "69499":
                 case "69399":
 
-                    return new cStateResult("FK10607", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+                    return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 default:
-                    return new cStateResult("FK10607", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+                    return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
             }
         }
         else if (dispositionCode.ValidateValue == "03" || dispositionCode.ValidateValue == "04")
         {
-            return new cStateResult("FK10607", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         else
         {
-            return new cStateResult("FK10607", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK10607", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
     }
 
@@ -168,14 +168,14 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // not start with "60", "65" or "66" hides the field in every province, MB included.
         if (institutionNumber.Left(2) != "60" && institutionNumber.Left(2) != "65" && institutionNumber.Left(2) != "66")
         {
-            return new cStateResult("FK10608", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK10608", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         // Within the allowed institutions, a mental-health patient service in MB is the only path
         // that shows this field.
         if (provinceCode == "MB" && CheckPatientServiceMentalHealth(patientServices))
         {
-            return new cStateResult("FK10608", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10608", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else if (provinceCode == "MB")
         {
@@ -188,13 +188,13 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
                 case "S": 
                     break;
                 default:
-                    return new cStateResult("FK10608", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+                    return new cStateResult("FK10608", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK10608", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK10608", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         else
         {
-            return new cStateResult("FK10608", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK10608", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
     }
@@ -210,14 +210,14 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // to be shown and hidden under the same conditions.
         if (institutionNumber.Left(2) != "60" && institutionNumber.Left(2) != "65" && institutionNumber.Left(2) != "66")
         {
-            return new cStateResult("FK10609", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK10609", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         // The mental-health service in MB is the only path that shows this field, as it is for
         // elopements.
         if (provinceCode == "MB" && CheckPatientServiceMentalHealth(patientServices))
         {
-            return new cStateResult("FK10609", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK10609", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else if (provinceCode == "MB")
         {
@@ -227,13 +227,13 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
                 case "S":
                     break;
                 default:
-                    return new cStateResult("FK10609", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+                    return new cStateResult("FK10609", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK10609", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK10609", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         else
         {
-            return new cStateResult("FK10609", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK10609", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
     }
 
@@ -247,11 +247,11 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         {
             if(dispositionCode.ValidateValue == "07" || dispositionCode.ValidateValue == "09")
             {
-                return new cStateResult("FK10610", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK10610", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
         
-        return new cStateResult("FK10610", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK10610", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_PrimaryAddress(
@@ -264,10 +264,10 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         if (provinceCode == "MB" &&
             responsiblePayment.ValidateValue == "03")
         {
-            return new cStateResult("FK10704", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotProvided, false);
+            return new cStateResult("FK10704", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK10704", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+        return new cStateResult("FK10704", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
     }
 
     public override IStateResult MADE_PrimaryAddress2(
@@ -280,10 +280,10 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         {
             // As with the first address line, the field stays shown. Only the status switches for
             // MB with payment "03".
-            return new cStateResult("FK10705", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotProvided, false);
+            return new cStateResult("FK10705", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK10705", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+        return new cStateResult("FK10705", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
     }
 
     public override IStateResult MADE_HealthInsuranceExpiryDate(
@@ -305,11 +305,11 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
                 default:
                     // Any other health-card province, including an empty value, keeps the field
                     // shown with ShouldBeNotProvided.
-                    return new cStateResult("FK10709", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotProvided, false);
+                    return new cStateResult("FK10709", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
-        return new cStateResult("FK10709", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK10709", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_AnestheticLabor(string provinceCode, List<IFieldEdit> patientServices)
@@ -318,14 +318,14 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // Blank status. The two branches differ only in which check matches.
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12002", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK12002", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         else if (provinceCode == "MB" && CheckPatientServiceObsUnDelivered(patientServices))
         {
-            return new cStateResult("FK12002", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK12002", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12002", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, true);
+        return new cStateResult("FK12002", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_PrenatalVisitDate(string provinceCode, List<IFieldEdit> patientServices)
@@ -334,14 +334,14 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // optional, because the delivery check runs first.
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12003", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12003", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else if (provinceCode == "MB" && CheckPatientServiceObsUnDelivered(patientServices))
         {
-            return new cStateResult("FK12003", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12003", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12003", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12003", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     /// <summary>
@@ -350,7 +350,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
     public override IStateResult MADE_NumberPrenatalVisits_old(string provinceCode, List<IFieldEdit> patientServices)
     {
         // The final flag is false here, unlike the other hidden results, which pass true.
-        return new cStateResult("FK12004", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, false);
+        return new cStateResult("FK12004", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
     }
 
     public override IStateResult MADE_NumberPrenatalVisits(string provinceCode, List<IFieldEdit> patientServices)
@@ -359,11 +359,11 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // field. It falls to the hidden branch.
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12005", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12005", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else 
         {
-            return new cStateResult("FK12005", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12005", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         
     }
@@ -374,68 +374,68 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // delivered and becomes Mandatory.
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12006", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12006", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else if (provinceCode == "MB" && CheckPatientServiceObsUnDelivered(patientServices))
         {
-            return new cStateResult("FK12006", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12006", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12006", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12006", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Para(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12007", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12007", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         else if (provinceCode == "MB" && CheckPatientServiceObsUnDelivered(patientServices))
         {
-            return new cStateResult("FK12007", 1, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12007", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12007", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12007", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Weight(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12008", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12008", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12008", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12008", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Education(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12009", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK12009", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12009", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, true);
+        return new cStateResult("FK12009", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_SmokingPerDay(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12010", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK12010", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12010", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, true);
+        return new cStateResult("FK12010", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_SmokingDuringPregnancy(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12023", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12023", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12023", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12023", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     /// <summary>
@@ -448,20 +448,20 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
             && CheckPatientServiceObsDelivery(patientServices)
             && smokingPregnancy.ValidateValue == "Q")
         {
-            return new cStateResult("FK12011", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12011", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12011", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12011", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_AlcoholDuringPregnancy(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12012", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12012", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12012", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12012", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_AlcoholQuitDate(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit alcoholDuringPregnancy)
@@ -471,90 +471,90 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
             && CheckPatientServiceObsDelivery(patientServices)
             && alcoholDuringPregnancy.ValidateValue == "Q")
         {
-            return new cStateResult("FK12024", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12024", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12024", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12024", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_DaysAlcoholConsumed(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12013", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK12013", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12013", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, true);
+        return new cStateResult("FK12013", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_DrinksPerDay(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12014", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Blank, false);
+            return new cStateResult("FK12014", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
-        return new cStateResult("FK12014", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, true);
+        return new cStateResult("FK12014", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_PreConceptionFolicAcid(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12015", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12015", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12015", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12015", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_PostConceptionFolicAcid(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12016", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12016", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12016", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12016", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_FirstStageDate(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12017", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12017", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12017", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12017", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_FirstStageTime(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12018", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12018", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12018", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12018", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_SecondStageDate(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12020", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12020", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12020", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12020", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_SecondStageTime(string provinceCode, List<IFieldEdit> patientServices)
     {
         if (provinceCode == "MB" && CheckPatientServiceObsDelivery(patientServices))
         {
-            return new cStateResult("FK12021", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12021", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12021", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12021", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     /// <summary>
@@ -562,7 +562,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
     /// </summary>
     public override IStateResult MADE_PresentationAtDelivery_old(string provinceCode)
     {
-        return new cStateResult("FK12102", 1, eFieldEnabled.HideCleared, eFieldStatus.Blank, false);
+        return new cStateResult("FK12102", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
     }
 
     public override IStateResult MADE_PresentationAtDelivery(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode)
@@ -574,16 +574,16 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
             && abstractType.ValidateValue == "4"
             && entryCode.ValidateValue == "N" )
         {
-            return new cStateResult("FK12103", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12103", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         
         // Entry code "S" in MB ends in the same hidden, cleared result as the fallback below.
         if(provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12103", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12103", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12103", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12103", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_PositionAtDelivery(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode)
@@ -594,15 +594,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12104", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12104", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12104", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12104", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12104", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12104", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_RoutineCare(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode)
@@ -613,15 +613,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12105", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12105", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12105", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12105", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12105", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12105", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_FreeFlowOxygen(string provinceCode, 
@@ -634,7 +634,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // province, and it passes false where the other hidden results pass true.
         if(routineCare.ValidateValue == "Y")
         {
-            return new cStateResult("FK12106", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12106", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         // Without routine care "Y", the same newborn rule as the delivery fields applies: MB, a
@@ -644,15 +644,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12106", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12106", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12106", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12106", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12106", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12106", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_BagVentilation(string provinceCode, 
@@ -665,7 +665,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // with the final flag false.
         if(routineCare.ValidateValue == "Y")
         {
-            return new cStateResult("FK12107", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12107", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         if (provinceCode == "MB"
@@ -673,15 +673,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12107", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12107", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12107", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12107", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12107", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12107", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_IntubationNotMeconium(string provinceCode, 
@@ -693,7 +693,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // This follows the routine-care-first pattern shared by all the resuscitation fields.
         if(routineCare.ValidateValue == "Y")
         {
-            return new cStateResult("FK12108", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12108", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         if (provinceCode == "MB"
@@ -701,15 +701,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12108", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12108", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12108", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12108", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12108", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12108", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_MedicationResuscitation(string provinceCode, 
@@ -721,7 +721,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // Routine care "Y" overrides the newborn rule below and hides the field in every province.
         if(routineCare.ValidateValue == "Y")
         {
-            return new cStateResult("FK12109", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12109", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         if (provinceCode == "MB"
@@ -729,15 +729,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12109", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12109", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12109", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12109", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12109", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12109", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_NarconMaloxone(string provinceCode, 
@@ -750,7 +750,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // the field Mandatory even when routine care is "Y".
         if(routineCare.ValidateValue == "Y")
         {
-            return new cStateResult("FK12110", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12110", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         if (provinceCode == "MB"
@@ -758,15 +758,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12110", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12110", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12110", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12110", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12110", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12110", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_ChestCompressions(string provinceCode, 
@@ -779,7 +779,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // any newborn condition is read.
         if(routineCare.ValidateValue == "Y")
         {
-            return new cStateResult("FK12111", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, false);
+            return new cStateResult("FK12111", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         if (provinceCode == "MB"
@@ -787,15 +787,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12111", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12111", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12111", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12111", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12111", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12111", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Feeding(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode)
@@ -807,15 +807,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12112", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12112", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12112", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12112", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12112", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12112", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Meconium(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode)
@@ -825,15 +825,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12113", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12113", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12113", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12113", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12113", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12113", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Apgar1Min(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode)
@@ -845,15 +845,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12114", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12114", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12114", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12114", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12114", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12114", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Apgar5Min(string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode)
@@ -864,15 +864,15 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         && abstractType.ValidateValue == "4"
         && entryCode.ValidateValue == "N")
         {
-            return new cStateResult("FK12115", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12115", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         if (provinceCode == "MB" && entryCode.ValidateValue == "S")
         {
-            return new cStateResult("FK12115", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+            return new cStateResult("FK12115", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return new cStateResult("FK12115", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12115", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_Gestation(string provinceCode, 
@@ -890,12 +890,12 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
                 {
                     if (entryCode.ValidateValue == "N" || entryCode.ValidateValue == "S")
                     {
-                        return new cStateResult("FK12116", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+                        return new cStateResult("FK12116", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                     }
                 }
             }            
         }         
-        return new cStateResult("FK12116", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12116", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult MADE_MotherPHIN(string provinceCode,
@@ -911,7 +911,7 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         {
             // Entry "S" with an MB health card is Mandatory without checking the abstract type or
             // the payment.
-            if(hcnProvince.ValidateValue == "MB" && entryCode.ValidateValue == "S") { return new cStateResult("FK12117", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false); }
+            if(hcnProvince.ValidateValue == "MB" && entryCode.ValidateValue == "S") { return new cStateResult("FK12117", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false); }
 
             // Entry "N" requires abstract type "4" and responsible payment "01". Other payments
             // leave the field hidden.
@@ -919,11 +919,11 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
             && entryCode.ValidateValue == "N"
             && responsiblePayment.ValidateValue == "01")
             {
-                return new cStateResult("FK12117", 1, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+                return new cStateResult("FK12117", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
 
-        return new cStateResult("FK12117", 1, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);          
+        return new cStateResult("FK12117", 1, eFieldEnabled.Disable, eFieldStatus.None, true);          
     }
 
     public override void MADE_DateDesignatedALC(IStateResults stateResults,
@@ -970,11 +970,11 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
                 // hide and clear it.
                 case "R":
                 case "S":
-                    return new cStateResult("FK12303", occurrenceNumber, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+                    return new cStateResult("FK12303", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
 
-        return new cStateResult("FK12303", occurrenceNumber, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12303", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override void MADE_DateReassignedAcute(
@@ -1018,10 +1018,10 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
             {
                 case "R":
                 case "S":
-                    return new cStateResult("FK12304", occurrenceNumber, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+                    return new cStateResult("FK12304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
-        return new cStateResult("FK12304", occurrenceNumber, eFieldEnabled.HideCleared, eFieldStatus.ShouldBeNotSpecified, true);
+        return new cStateResult("FK12304", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override void MADE_StudyCode(IStateResults stateResults,
@@ -1062,10 +1062,10 @@ public class MADE_DAD_StateMethods2015 : MADE_StateMethodsBase
         // other case still shows the field, as optional.
         if (provinceCode == "MB" && facilityStudyDate.ValidateValue.Length > 0)
         {
-            return new cStateResult("FK12504", occurrenceNumber, eFieldEnabled.ShowEnabled, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK12504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
-        return new cStateResult("FK12504", occurrenceNumber, eFieldEnabled.ShowEnabled, eFieldStatus.ShouldBeNotSpecified, false);
+        return new cStateResult("FK12504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
     }
 
     #endregion

@@ -19,15 +19,15 @@ namespace LORLANIX.EditsRules
                 // Manitoba type "A" emergency entries are checked before the type "1"/"5" branch
                 // and return key FK10605 with System status, not the FK10604 used by the other two
                 // outcomes.
-                return new cStateResult("FK10605", 1, eFieldEnabled.Required_User, eFieldStatus.System, false);
+                return new cStateResult("FK10605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (provinceCode == "MB" && (institutionType == "1" || institutionType == "5") && entryCode.ValidateValue == "E")
             {
-                return new cStateResult("FK10604", 1, eFieldEnabled.Required_User, eFieldStatus.Contextual, false);
+                return new cStateResult("FK10604", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK10604", 1, eFieldEnabled.Always, eFieldStatus.Optional, true);
+                return new cStateResult("FK10604", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
 
@@ -35,11 +35,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB" && (institutionType == "1" || institutionType == "5") && entryCode.ValidateValue == "E")
             {
-                return new cStateResult("FK10605", 1, eFieldEnabled.Required_User, eFieldStatus.Contextual, false);
+                return new cStateResult("FK10605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK10605", 1, eFieldEnabled.Always, eFieldStatus.Optional, true);
+                return new cStateResult("FK10605", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
 
@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules
         {
             // Gestation is system-controlled for every province and input in this rule set, so
             // none of the parameters are read.
-            return new cStateResult("FK12116", 1, eFieldEnabled.Always, eFieldStatus.System, true);
+            return new cStateResult("FK12116", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
         public override IStateResult MADE_TransferFromFacility(string provinceCode, IFieldEdit institutionFrom)
@@ -55,11 +55,11 @@ namespace LORLANIX.EditsRules
             // An empty transfer-from value makes the field system-controlled even in Manitoba.
             if (provinceCode != "MB" || institutionFrom.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK10606", 1, eFieldEnabled.Always, eFieldStatus.System, true);
+                return new cStateResult("FK10606", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK10606", 1, eFieldEnabled.Required_User, eFieldStatus.Optional, false);
+                return new cStateResult("FK10606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -67,7 +67,7 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode != "MB" || institutionTo.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK10607", 1, eFieldEnabled.Always, eFieldStatus.System, true);
+                return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else if (dispositionCode.ValidateValue == "01" || dispositionCode.ValidateValue == "02")
             {
@@ -84,15 +84,15 @@ namespace LORLANIX.EditsRules
                     case "69599":
                     case "69499":
                     case "69399":
-                        return new cStateResult("FK10607", 1, eFieldEnabled.Required_User, eFieldStatus.Optional, false);
+                        return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                     default:
-                        return new cStateResult("FK10607", 1, eFieldEnabled.Required_User, eFieldStatus.Contextual, false);
+                        return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK10607", 1, eFieldEnabled.Required_User, eFieldStatus.Optional, false);
+                return new cStateResult("FK10607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
         }
@@ -107,11 +107,11 @@ namespace LORLANIX.EditsRules
                 // "74" or "09"; every other province or code falls through to the optional result.
                 if (dspList.Contains(dispositionCode.ValidateValue) || dispositionCode.ValidateValue == "09")
                 {
-                    return new cStateResult("FK10610", 1, eFieldEnabled.Required_User, eFieldStatus.Contextual, false);
+                    return new cStateResult("FK10610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
 
-            return new cStateResult("FK10610", 1, eFieldEnabled.Always, eFieldStatus.Optional, true);
+            return new cStateResult("FK10610", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
 
     }

@@ -32,11 +32,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB")
             {
-                return new cStateResult("FK20602", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK20602", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20602", 1, eFieldEnabled.Required, eFieldStatus.None);
+                return new cStateResult("FK20602", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -50,11 +50,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB" && responsiblePayment.ValidateValue == "03") // MCP {mandatory when} M/D User Manual Exhibit 7.1 CEA-5
             {
-                return new cStateResult("FK20603", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK20603", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20603", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK20603", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
         }
@@ -70,11 +70,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB" && entryCode.ValidateValue == "E")
             {
-                return new cStateResult("FK20604", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK20604", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20604", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK20604", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -89,11 +89,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB" && entryCode.ValidateValue == "E")
             {
-                return new cStateResult("FK20605", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK20605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20605", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK20605", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -119,7 +119,7 @@ namespace LORLANIX.EditsRules
                     case "69599":
                     case "69499":
                     case "69399": // SCPR
-                        return new cStateResult("FK20606", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                        return new cStateResult("FK20606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     default:
                         {
                             // Any other non-empty facility value is cleared. An empty string
@@ -127,18 +127,18 @@ namespace LORLANIX.EditsRules
                             // null would throw on Length.
                             if (institutionFrom.ValidateValue.Length > 0)
                             {
-                                return new cStateResult("FK20606", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                                return new cStateResult("FK20606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                             else
                             {
-                                return new cStateResult("FK20606", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                                return new cStateResult("FK20606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                         }
                 }
             }
             else
             {
-                return new cStateResult("FK20606", 1, eFieldEnabled.NotRequired, eFieldStatus.None);
+                return new cStateResult("FK20606", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
         }
@@ -169,9 +169,9 @@ namespace LORLANIX.EditsRules
                         case "69599":
                         case "69499": // AB add-on to Manitoba facility numbers 
                         case "69399": // SBAS
-                            return new cStateResult("FK20607", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                            return new cStateResult("FK20607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         default:
-                            return new cStateResult("FK20607", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                            return new cStateResult("FK20607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
                 else
@@ -180,17 +180,17 @@ namespace LORLANIX.EditsRules
                     // the trailing note, this state serves only to drive informational messages.
                     if ((dispositionCode.ValidateValue == "03") || (dispositionCode.ValidateValue == "04"))
                     {
-                        return new cStateResult("FK20607", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false); // for informational messages only 
+                        return new cStateResult("FK20607", 1, eFieldEnabled.Enable, eFieldStatus.None, false); // for informational messages only 
                     }
                     else
                     {
-                        return new cStateResult("FK20607", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK20607", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
             else
             {
-                return new cStateResult("FK20607", 1, eFieldEnabled.NotRequired, eFieldStatus.None);
+                return new cStateResult("FK20607", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -210,7 +210,7 @@ namespace LORLANIX.EditsRules
                 (institutionNumber.Left(2) != "65") && // changed from 6 to missing, to add 65xxx
                 (institutionNumber.Left(2) != "66"))
             {
-                return new cStateResult("FK20608", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK20608", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
@@ -218,11 +218,11 @@ namespace LORLANIX.EditsRules
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
                     {
-                        return new cStateResult("FK20608", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                        return new cStateResult("FK20608", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
                 // Reached both by a non-"MB" province and by "MB" without a mental-health service.
-                return new cStateResult("FK20608", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK20608", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -239,7 +239,7 @@ namespace LORLANIX.EditsRules
                 (institutionNumber.Left(2) != "65") && // changed from 6 to missing, to add 65xxx
                 (institutionNumber.Left(2) != "66"))
             {
-                return new cStateResult("FK20609", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK20609", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
@@ -247,10 +247,10 @@ namespace LORLANIX.EditsRules
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
                     {
-                        return new cStateResult("FK20609", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                        return new cStateResult("FK20609", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
-                return new cStateResult("FK20609", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK20609", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -265,10 +265,10 @@ namespace LORLANIX.EditsRules
             {
                 if ((dispositionCode.ValidateValue == "07") || (dispositionCode.ValidateValue == "09"))
                 {
-                    return new cStateResult("FK20610", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK20610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK20610", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+            return new cStateResult("FK20610", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -280,11 +280,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB" && responsiblePayment.ValidateValue == "03") // MCP {mandatory when} M/D User Manual Exhibit 7.1 CEA-5
             {
-                return new cStateResult("FK20704", 1, eFieldEnabled.Required, eFieldStatus.SystemPopulated, false);
+                return new cStateResult("FK20704", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20704", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK20704", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -296,11 +296,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB" && responsiblePayment.ValidateValue == "03") // MCP {mandatory when} M/D User Manual Exhibit 7.1 CEA-5
             {
-                return new cStateResult("FK20705", 1, eFieldEnabled.Required, eFieldStatus.SystemPopulated, false);
+                return new cStateResult("FK20705", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20705", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK20705", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -324,13 +324,13 @@ namespace LORLANIX.EditsRules
                             case "AB":
                             case "BC":
                             case "ON":
-                                return new cStateResult("FK20709", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                                return new cStateResult("FK20709", 1, eFieldEnabled.Enable, eFieldStatus.None);
                             default:
-                                return new cStateResult("FK20709", 1, eFieldEnabled.Required, eFieldStatus.SystemPopulated, false);
+                                return new cStateResult("FK20709", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
                 default:
-                    return new cStateResult("FK20709", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                    return new cStateResult("FK20709", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -345,18 +345,18 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22002", 1, eFieldEnabled.Required, eFieldStatus.None, false);
+                return new cStateResult("FK22002", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 if (provinceCode == "MB" &&
                     CheckPatientServiceObsUnDelivered(patientServices))
                 {
-                    return new cStateResult("FK22002", 1, eFieldEnabled.Required, eFieldStatus.None, false);
+                    return new cStateResult("FK22002", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK22002", 1, eFieldEnabled.NotRequired, eFieldStatus.None);
+                    return new cStateResult("FK22002", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -372,18 +372,18 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22003", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22003", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 if (provinceCode == "MB" &&
                     CheckPatientServiceObsUnDelivered(patientServices))
                 {
-                    return new cStateResult("FK22003", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                    return new cStateResult("FK22003", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK22003", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                    return new cStateResult("FK22003", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -394,7 +394,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult MADE_NumberPrenatalVisits_old(string provinceCode
                                                                , List<IFieldEdit> patientServices)
         {
-            return new cStateResult("FK22004", 1, eFieldEnabled.NotRequired, eFieldStatus.None, false);
+            return new cStateResult("FK22004", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -407,11 +407,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22005", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22005", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22005", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22005", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -426,18 +426,18 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22006", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22006", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 if (provinceCode == "MB" &&
                     CheckPatientServiceObsUnDelivered(patientServices))
                 {
-                    return new cStateResult("FK22006", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                    return new cStateResult("FK22006", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK22006", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                    return new cStateResult("FK22006", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -451,18 +451,18 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22007", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22007", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 if (provinceCode == "MB" &&
                     CheckPatientServiceObsUnDelivered(patientServices))
                 {
-                    return new cStateResult("FK22007", 1, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                    return new cStateResult("FK22007", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK22007", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                    return new cStateResult("FK22007", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -476,11 +476,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22008", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22008", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22008", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22008", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -494,11 +494,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22009", 1, eFieldEnabled.Required, eFieldStatus.None, false);
+                return new cStateResult("FK22009", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22009", 1, eFieldEnabled.NotRequired, eFieldStatus.None);
+                return new cStateResult("FK22009", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -511,11 +511,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22010", 1, eFieldEnabled.Required, eFieldStatus.None, false);
+                return new cStateResult("FK22010", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22010", 1, eFieldEnabled.NotRequired, eFieldStatus.None);
+                return new cStateResult("FK22010", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -528,11 +528,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22023", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22023", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22023", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22023", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -548,11 +548,11 @@ namespace LORLANIX.EditsRules
                 CheckPatientServiceObsDelivery(patientServices) &&
                 smokingPregnancy.ValidateValue == "Q")
             {
-                return new cStateResult("FK22011", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22011", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22011", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22011", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -565,11 +565,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22012", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22012", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22012", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22012", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -585,11 +585,11 @@ namespace LORLANIX.EditsRules
                 CheckPatientServiceObsDelivery(patientServices) &&
                 alcoholDuringPregnancy.ValidateValue == "Q")
             {
-                return new cStateResult("FK22024", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22024", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22024", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22024", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -602,11 +602,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22013", 1, eFieldEnabled.Required, eFieldStatus.None, false);
+                return new cStateResult("FK22013", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22013", 1, eFieldEnabled.NotRequired, eFieldStatus.None);
+                return new cStateResult("FK22013", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -619,11 +619,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22014", 1, eFieldEnabled.Required, eFieldStatus.None, false);
+                return new cStateResult("FK22014", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22014", 1, eFieldEnabled.NotRequired, eFieldStatus.None);
+                return new cStateResult("FK22014", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -636,11 +636,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22015", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22015", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22015", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22015", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -653,11 +653,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22016", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22016", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22016", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22016", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -671,11 +671,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22017", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22017", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22017", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22017", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -688,11 +688,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22018", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22018", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22018", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22018", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -705,11 +705,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22020", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22020", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22020", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22020", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -722,11 +722,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode == "MB" &&
                 CheckPatientServiceObsDelivery(patientServices))
             {
-                return new cStateResult("FK22021", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22021", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22021", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22021", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -735,7 +735,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MADE_PresentationAtDelivery_old(string provinceCode)
         {
-            return new cStateResult("FK22102", 1, eFieldEnabled.NotRequired, eFieldStatus.None, false);
+            return new cStateResult("FK22102", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
 
@@ -754,7 +754,7 @@ namespace LORLANIX.EditsRules
                 abstractType.ValidateValue == "4" &&
                 entryCode.ValidateValue == "N")
             {
-                return new cStateResult("FK22103", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22103", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -762,9 +762,9 @@ namespace LORLANIX.EditsRules
                 {
                     case true:
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
-                        return new cStateResult("FK22103", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22103", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK22103", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22103", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -782,7 +782,7 @@ namespace LORLANIX.EditsRules
                 abstractType.ValidateValue == "4" &&
                 entryCode.ValidateValue == "N")
             {
-                return new cStateResult("FK22104", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22104", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -790,9 +790,9 @@ namespace LORLANIX.EditsRules
                 {
                     case true:
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
-                        return new cStateResult("FK22104", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22104", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK22104", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22104", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -811,7 +811,7 @@ namespace LORLANIX.EditsRules
                 abstractType.ValidateValue == "4" &&
                 entryCode.ValidateValue == "N")
             {
-                return new cStateResult("FK22105", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -819,9 +819,9 @@ namespace LORLANIX.EditsRules
                 {
                     case true:
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
-                        return new cStateResult("FK22105", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22105", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK22105", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22105", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -840,7 +840,7 @@ namespace LORLANIX.EditsRules
             if (routineCare.ValidateValue == "Y")
             {
                 // [2016-02-25] Modified to exit if routine_care = Y to match the Rules_defs    
-                return new cStateResult("FK22106", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK22106", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -851,7 +851,7 @@ namespace LORLANIX.EditsRules
                     abstractType.ValidateValue == "4" &&
                     entryCode.ValidateValue == "N")
                 {
-                    return new cStateResult("FK22106", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK22106", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
@@ -859,9 +859,9 @@ namespace LORLANIX.EditsRules
                     {
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                         case true:
-                            return new cStateResult("FK22106", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22106", 1, eFieldEnabled.Enable, eFieldStatus.None);
                         default:
-                            return new cStateResult("FK22106", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22106", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -879,7 +879,7 @@ namespace LORLANIX.EditsRules
             if (routineCare.ValidateValue == "Y")
             {
                 // [2016-02-25] Modified to exit if routine_care = Y to match the Rules_defs        
-                return new cStateResult("FK22107", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK22107", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -888,7 +888,7 @@ namespace LORLANIX.EditsRules
                     abstractType.ValidateValue == "4" &&
                     entryCode.ValidateValue == "N")
                 {
-                    return new cStateResult("FK22107", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK22107", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
@@ -896,9 +896,9 @@ namespace LORLANIX.EditsRules
                     {
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                         case true:
-                            return new cStateResult("FK22107", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22107", 1, eFieldEnabled.Enable, eFieldStatus.None);
                         default:
-                            return new cStateResult("FK22107", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22107", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -916,7 +916,7 @@ namespace LORLANIX.EditsRules
             if (routineCare.ValidateValue == "Y")
             {
                 // [2016-02-25] Modified to exit if routine_care = Y to match the Rules_defs        
-                return new cStateResult("FK22108", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK22108", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -925,7 +925,7 @@ namespace LORLANIX.EditsRules
                     abstractType.ValidateValue == "4" &&
                     entryCode.ValidateValue == "N")
                 {
-                    return new cStateResult("FK22108", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK22108", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
@@ -933,9 +933,9 @@ namespace LORLANIX.EditsRules
                     {
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                         case true:
-                            return new cStateResult("FK22108", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22108", 1, eFieldEnabled.Enable, eFieldStatus.None);
                         default:
-                            return new cStateResult("FK22108", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22108", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -953,7 +953,7 @@ namespace LORLANIX.EditsRules
             if (routineCare.ValidateValue == "Y")
             {
                 // [2016-02-25] Modified to exit if routine_care = Y to match the Rules_defs        
-                return new cStateResult("FK22109", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK22109", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -962,7 +962,7 @@ namespace LORLANIX.EditsRules
                     abstractType.ValidateValue == "4" &&
                     entryCode.ValidateValue == "N")
                 {
-                    return new cStateResult("FK22109", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK22109", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
@@ -970,9 +970,9 @@ namespace LORLANIX.EditsRules
                     {
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                         case true:
-                            return new cStateResult("FK22109", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22109", 1, eFieldEnabled.Enable, eFieldStatus.None);
                         default:
-                            return new cStateResult("FK22109", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22109", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -990,7 +990,7 @@ namespace LORLANIX.EditsRules
             if (routineCare.ValidateValue == "Y")
             {
                 // [2016-02-25] Modified to exit if routine_care = Y to match the Rules_defs        
-                return new cStateResult("FK22110", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK22110", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -999,7 +999,7 @@ namespace LORLANIX.EditsRules
                     abstractType.ValidateValue == "4" &&
                     entryCode.ValidateValue == "N")
                 {
-                    return new cStateResult("FK22110", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK22110", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
@@ -1007,9 +1007,9 @@ namespace LORLANIX.EditsRules
                     {
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                         case true:
-                            return new cStateResult("FK22110", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22110", 1, eFieldEnabled.Enable, eFieldStatus.None);
                         default:
-                            return new cStateResult("FK22110", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22110", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -1027,7 +1027,7 @@ namespace LORLANIX.EditsRules
             if (routineCare.ValidateValue == "Y")
             {
                 // [2016-02-25] Modified to exit if routine_care = Y to match the Rules_defs        
-                return new cStateResult("FK22111", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK22111", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -1036,7 +1036,7 @@ namespace LORLANIX.EditsRules
                     abstractType.ValidateValue == "4" &&
                     entryCode.ValidateValue == "N")
                 {
-                    return new cStateResult("FK22111", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK22111", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
@@ -1044,9 +1044,9 @@ namespace LORLANIX.EditsRules
                     {
                         // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                         case true:
-                            return new cStateResult("FK22111", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22111", 1, eFieldEnabled.Enable, eFieldStatus.None);
                         default:
-                            return new cStateResult("FK22111", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                            return new cStateResult("FK22111", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -1065,7 +1065,7 @@ namespace LORLANIX.EditsRules
                 abstractType.ValidateValue == "4" &&
                 entryCode.ValidateValue == "N")
             {
-                return new cStateResult("FK22112", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22112", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -1073,9 +1073,9 @@ namespace LORLANIX.EditsRules
                 {
                     // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                     case true:
-                        return new cStateResult("FK22112", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22112", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK22112", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22112", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -1093,7 +1093,7 @@ namespace LORLANIX.EditsRules
                 abstractType.ValidateValue == "4" &&
                 entryCode.ValidateValue == "N")
             {
-                return new cStateResult("FK22113", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22113", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -1101,9 +1101,9 @@ namespace LORLANIX.EditsRules
                 {
                     // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                     case true:
-                        return new cStateResult("FK22113", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22113", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK22113", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22113", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -1121,7 +1121,7 @@ namespace LORLANIX.EditsRules
                 abstractType.ValidateValue == "4" &&
                 entryCode.ValidateValue == "N")
             {
-                return new cStateResult("FK22114", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22114", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -1129,9 +1129,9 @@ namespace LORLANIX.EditsRules
                 {
                     // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                     case true:
-                        return new cStateResult("FK22114", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22114", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK22114", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22114", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -1149,7 +1149,7 @@ namespace LORLANIX.EditsRules
                 abstractType.ValidateValue == "4" &&
                 entryCode.ValidateValue == "N")
             {
-                return new cStateResult("FK22115", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22115", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -1157,9 +1157,9 @@ namespace LORLANIX.EditsRules
                 {
                     // SCPR: if Admit_Cat = “R” or “S” then bypass #101
                     case true:
-                        return new cStateResult("FK22115", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22115", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
-                        return new cStateResult("FK22115", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22115", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -1182,12 +1182,12 @@ namespace LORLANIX.EditsRules
                 {
                     if (entryCode.ValidateValue == "N" || entryCode.ValidateValue == "S")
                     {
-                        return new cStateResult("FK22116", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                        return new cStateResult("FK22116", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
             }
 
-            return new cStateResult("FK22116", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+            return new cStateResult("FK22116", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -1207,7 +1207,7 @@ namespace LORLANIX.EditsRules
             if (provinceCode != "MB" ||
                 !CheckPatientServiceNewborn(patientServices) && !CheckPatientServiceStillborn(patientServices))
             {
-                return new cStateResult("FK22117", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                return new cStateResult("FK22117", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
@@ -1215,18 +1215,18 @@ namespace LORLANIX.EditsRules
                 // SCPR, if NL manitoba_resident = “MB” and Entry_Code = “S” then “Required”
                 if (hcnProvince.ValidateValue == "MB" && entryCode.ValidateValue == "S")
                 {
-                    return new cStateResult("FK22117", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                    return new cStateResult("FK22117", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
                     if (abstractType.ValidateValue == "4" && entryCode.ValidateValue == "N" &&
                         responsiblePayment.ValidateValue == "01")
                     {
-                        return new cStateResult("FK22117", 1, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                        return new cStateResult("FK22117", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                     else
                     {
-                        return new cStateResult("FK22117", 1, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+                        return new cStateResult("FK22117", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
                 }
             }
@@ -1282,10 +1282,10 @@ namespace LORLANIX.EditsRules
                 {
                     case "R":
                     case "S":
-                        return new cStateResult("FK22303", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.Clear, false); // SAEM 
+                        return new cStateResult("FK22303", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false); // SAEM 
                 }
             }
-            return new cStateResult("FK22303", occurrenceNumber, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+            return new cStateResult("FK22303", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -1331,10 +1331,10 @@ namespace LORLANIX.EditsRules
                 {
                     case "R":
                     case "S":
-                        return new cStateResult("FK22304", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.Clear, false); // SAEM 
+                        return new cStateResult("FK22304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false); // SAEM 
                 }
             }
-            return new cStateResult("FK22304", occurrenceNumber, eFieldEnabled.NotRequired, eFieldStatus.DemandedNotExpectedClear);
+            return new cStateResult("FK22304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -1380,11 +1380,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB" && facilityStudyDate.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK22504", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.Clear, false);
+                return new cStateResult("FK22504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22504", occurrenceNumber, eFieldEnabled.Required, eFieldStatus.DemandedNotExpectedClear, false);
+                return new cStateResult("FK22504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
     }

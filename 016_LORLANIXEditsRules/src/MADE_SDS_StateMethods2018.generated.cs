@@ -19,11 +19,11 @@ namespace LORLANIX.EditsRules
                 && institutionType == "A" 
                 && entryCode.ValidateValue == "E" )
             {
-                return new cStateResult( "FK20604", 1, eFieldEnabled.Enabled, eFieldStatus.Clear, false );
+                return new cStateResult( "FK20604", 1, eFieldEnabled.Enable, eFieldStatus.None, false );
             }
             else
             {
-                return new cStateResult( "FK20604", 1, eFieldEnabled.Disabled, eFieldStatus.ConditionallyRequired, true );
+                return new cStateResult( "FK20604", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true );
             }
         }
 
@@ -32,17 +32,17 @@ namespace LORLANIX.EditsRules
             if (   provinceCode == "MB" 
                 && institutionType == "A" )
             {
-                return new cStateResult( "FK20605", 1, eFieldEnabled.Enabled, eFieldStatus.Clear, false );
+                return new cStateResult( "FK20605", 1, eFieldEnabled.Enable, eFieldStatus.None, false );
             }
             else
             {
-                return new cStateResult( "FK20605", 1, eFieldEnabled.Disabled, eFieldStatus.ConditionallyRequired, true );
+                return new cStateResult( "FK20605", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true );
             }
         }
 
         override public IStateResult MADE_Gestation( string provinceCode, List<IFieldEdit> patientServices, IFieldEdit abstractType, IFieldEdit entryCode )
         {
-            return new cStateResult( "FK22116", 1, eFieldEnabled.Disabled, eFieldStatus.ConditionallyRequired, true );
+            return new cStateResult( "FK22116", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true );
        }
     
 
@@ -51,11 +51,11 @@ namespace LORLANIX.EditsRules
             if (provinceCode != "MB" || institutionFrom.ValidateValue.Length == 0)
             {
                 //Hide/Blank/N
-                return new cStateResult( "FK20606", 1, eFieldEnabled.Disabled, eFieldStatus.Clear, true );
+                return new cStateResult( "FK20606", 1, eFieldEnabled.Disable, eFieldStatus.None, true );
             }
             else
             {
-                return new cStateResult( "FK20606", 1, eFieldEnabled.Enabled, eFieldStatus.ConditionallyRequired, false );
+                return new cStateResult( "FK20606", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false );
             }
         }
         
@@ -66,7 +66,7 @@ namespace LORLANIX.EditsRules
 
             if (provinceCode != "MB" || institutionTo.ValidateValue.Length == 0)
             {
-                return new cStateResult( "FK20607", 1, eFieldEnabled.Disabled, eFieldStatus.Clear, true );
+                return new cStateResult( "FK20607", 1, eFieldEnabled.Disable, eFieldStatus.None, true );
             }
 
             if (dispositionCode.ValidateValue == "01" || dispositionCode.ValidateValue == "02")
@@ -81,16 +81,16 @@ namespace LORLANIX.EditsRules
                     case "69599":
                     case "69499":
                     case "69399":
-                        return new cStateResult( "FK20607", 1, eFieldEnabled.Enabled, eFieldStatus.ConditionallyRequired , false);
+                        return new cStateResult( "FK20607", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire , false);
 
                     default:
-                        return new cStateResult( "FK20607", 1, eFieldEnabled.Enabled, eFieldStatus.Error, false );
+                        return new cStateResult( "FK20607", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError, false );
                 }
 
             }
             else
             {
-               return new cStateResult( "FK20607", 1, eFieldEnabled.Enabled, eFieldStatus.ConditionallyRequired, false );
+               return new cStateResult( "FK20607", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false );
             }
         }
 
@@ -101,12 +101,12 @@ namespace LORLANIX.EditsRules
             if (   provinceCode == "MB"
                 && ( autopsyCodes.Contains(dispositionCode.ValidateValue)  || dispositionCode.ValidateValue == "09"  )  ) 
             {
-                return new cStateResult( "FK20610", 1, eFieldEnabled.Enabled, eFieldStatus.Error , false);
+                return new cStateResult( "FK20610", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError , false);
                 
             }
             else
             {
-                return new cStateResult( "FK20610", 1, eFieldEnabled.Disabled, eFieldStatus.ConditionallyRequired, true );
+                return new cStateResult( "FK20610", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true );
             }
 
         }

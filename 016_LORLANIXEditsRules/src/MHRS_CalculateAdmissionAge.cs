@@ -27,10 +27,10 @@ namespace LORLANIX.EditsRules
 			string strAgeDescriptorCode = "0";
 			string strAgeInputValue = "0";
 
-			if (cCommonMethods.IsDate(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]) && cCommonMethods.IsDate(Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]))
+			if (cCommonMethods.IsDate(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.System]) && cCommonMethods.IsDate(Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.System]))
 			{
-				DateTime dtAdmitDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]);
-				DateTime dtBirthDob = cCommonMethods.ParseDateTime(Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]);
+				DateTime dtAdmitDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.System]);
+				DateTime dtBirthDob = cCommonMethods.ParseDateTime(Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.System]);
 
 				// If the birth date comes after the admission, every result stays 0 and the unit
 				// code stays "0".
@@ -93,14 +93,14 @@ namespace LORLANIX.EditsRules
 			}
 			// These settings and fields are written even when the dates are invalid, which resets
 			// them to zero.
-			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_DateOfBirth] = Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT];
+			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_DateOfBirth] = Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.System];
 			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AdmitYears] = intYears.ToString();
 			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AdmitMonths] = intMonths.ToString();
 			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AdmitDays] = intDays.ToString();
 			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AgeDescriptor] = intAgeDescriptor.ToString();
 
-			Module.Fields["FK302712"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = strAgeDescriptorCode;
-			Module.Fields["FK302711"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = strAgeInputValue;
+			Module.Fields["FK302712"].FieldElements[1][eFieldValueKey.System] = strAgeDescriptorCode;
+			Module.Fields["FK302711"].FieldElements[1][eFieldValueKey.System] = strAgeInputValue;
 		}
 	}
 }

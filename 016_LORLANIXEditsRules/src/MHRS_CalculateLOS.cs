@@ -31,13 +31,13 @@ namespace LORLANIX.EditsRules
 
             int intLOSDays = 0;
 
-            DateTime dtAdmitDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]);
-            DateTime dtDischDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]);
+            DateTime dtAdmitDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.System]);
+            DateTime dtDischDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System]);
             // Methods S and D take the end date from FK302405 instead of the discharge date. Every
             // other non-empty method uses FK300601.
             if (strLOSCalcMethod == "S" || strLOSCalcMethod == "D")
             {
-                dtDischDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK302405"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]);
+                dtDischDateTime = cCommonMethods.ParseDateTime(Module.Fields["FK302405"].FieldElements[1][eFieldValueKey.System]);
             }
 
             // Both dates go through a formatted round trip before they are checked. If either
@@ -55,7 +55,7 @@ namespace LORLANIX.EditsRules
             }
 
             Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_LOS_Calculated_Days] = intLOSDays.ToString();
-            Module.Fields["FK302713"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = intLOSDays.ToString();
+            Module.Fields["FK302713"].FieldElements[1][eFieldValueKey.System] = intLOSDays.ToString();
         }
 
     }

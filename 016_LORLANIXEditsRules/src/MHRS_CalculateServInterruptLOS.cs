@@ -19,8 +19,8 @@ namespace LORLANIX.EditsRules
         {
             string strCalcLOS = "";
 
-            string strMedServiceFromDateTime = Module.Fields["FK303303"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_CL_TEXT];
-            string strMedServiceToDateTime = Module.Fields["FK303304"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_CL_TEXT];
+            string strMedServiceFromDateTime = Module.Fields["FK303303"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+            string strMedServiceToDateTime = Module.Fields["FK303304"].FieldElements[occurrenceNumber][eFieldValueKey.System];
 
             // If either date is not valid, an empty string is written, which clears any earlier
             // count.
@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            Module.Fields["FK303306"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_EN_INTEGER] = strCalcLOS.ToString();
+            Module.Fields["FK303306"].FieldElements[occurrenceNumber][eFieldValueKey.System] = strCalcLOS.ToString();
         }
     }
 }

@@ -33,12 +33,12 @@ namespace LORLANIX.EditsRules
 
             // If FK302713 is not numeric, the total stays 0, so the result can be negative once
             // vacation days are subtracted.
-            if (cCommonMethods.IsNumber(Module.Fields["FK302713"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]))
+            if (cCommonMethods.IsNumber(Module.Fields["FK302713"].FieldElements[1][eFieldValueKey.System]))
             {
-                intTotalLOS = cCommonMethods.ParseInteger(Module.Fields["FK302713"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]);
+                intTotalLOS = cCommonMethods.ParseInteger(Module.Fields["FK302713"].FieldElements[1][eFieldValueKey.System]);
             }
 
-            string strMedRecVacationDays = Module.Fields["FK302407"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT];
+            string strMedRecVacationDays = Module.Fields["FK302407"].FieldElements[1][eFieldValueKey.System];
             // Only methods Q, C and D subtract vacation days, and only when the count is positive.
             // For example, a stay of 10 with 3 vacation days gives 7.
             if (strLOSCalcMethod == "Q" || strLOSCalcMethod == "C" || strLOSCalcMethod == "D")
@@ -51,7 +51,7 @@ namespace LORLANIX.EditsRules
 
             intLOSDays = intTotalLOS - intVacationLOS;
 
-            Module.Fields["FK302714"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = intLOSDays.ToString();
+            Module.Fields["FK302714"].FieldElements[1][eFieldValueKey.System] = intLOSDays.ToString();
 
         }
 

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 			double dblVacationDays = 0;
 
 			int intOccurCount = Module.Fields["FK303302"].FieldEdits().Count;
-			int intCheckOT = cCommonMethods.ParseInteger(Module.Fields["FK303305"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_CL_TEXT]);
+			int intCheckOT = cCommonMethods.ParseInteger(Module.Fields["FK303305"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			// The rule stops when there are no interruption occurrences or when FK303305 for the
 			// current occurrence parses to zero, and in that case FK302407 is left as it is.
 			if (intOccurCount < 1 || intCheckOT == 0)
@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
 			}
 
 			string strSearchDate = Module.ModuleElement.RecordElement.SearchDate.ToString();
-			string medRecVacationDays = Module.Fields["FK302407"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT];
+			string medRecVacationDays = Module.Fields["FK302407"].FieldElements[1][eFieldValueKey.System];
 
 			// The vacation-day fallback applies only when DateDiffDays from the search date to
 			// 2012/04/01 is zero or less.
@@ -45,8 +45,8 @@ namespace LORLANIX.EditsRules
 			for (int i = 0; i < intOccurCount; i++)
 			{
 				dblSLOS = 0;
-				string strMedServiceOTFromDateTime = Module.Fields["FK303303"].FieldElements[i][eFieldValueKey.FVALUE_CL_TEXT];
-				string strMedServiceOTToDateTime = Module.Fields["FK303304"].FieldElements[i][eFieldValueKey.FVALUE_CL_TEXT];
+				string strMedServiceOTFromDateTime = Module.Fields["FK303303"].FieldElements[i][eFieldValueKey.System];
+				string strMedServiceOTToDateTime = Module.Fields["FK303304"].FieldElements[i][eFieldValueKey.System];
 
 				if (cCommonMethods.IsDate(strMedServiceOTFromDateTime) && cCommonMethods.IsDate(strMedServiceOTToDateTime))
 				{
@@ -61,7 +61,7 @@ namespace LORLANIX.EditsRules
 					dblSLOS = 1;
 				}
 
-				Module.Fields["FK303306"].FieldElements[i][eFieldValueKey.FVALUE_CL_TEXT] = dblSLOS.ToString();
+				Module.Fields["FK303306"].FieldElements[i][eFieldValueKey.System] = dblSLOS.ToString();
 
 				dblSLOSTotal = dblSLOSTotal + dblSLOS;
 			}
@@ -73,7 +73,7 @@ namespace LORLANIX.EditsRules
 				dblSLOSTotal = dblVacationDays;
 			}
 
-			Module.Fields["FK302407"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = dblSLOSTotal.ToString();
+			Module.Fields["FK302407"].FieldElements[1][eFieldValueKey.System] = dblSLOSTotal.ToString();
 
 		}
 	}

@@ -16,9 +16,9 @@ namespace LORLANIX.EditsRules
             // Resets the three intervention attributes to "0" only for the current occurrence row.
             if (occurrenceNumber > 0)
             {
-                Module.Fields["FK303011"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK303012"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK303010"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = "0";
+                Module.Fields["FK303011"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
+                Module.Fields["FK303012"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
+                Module.Fields["FK303010"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
             }
         }
     }

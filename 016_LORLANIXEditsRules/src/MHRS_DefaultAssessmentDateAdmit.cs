@@ -26,11 +26,11 @@ namespace LORLANIX.EditsRules
                     // Acute
                     case eModuleID.icAcute:
                         // common checks: must have admission date
-                        if (!cCommonMethods.IsDate(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.dbValue]))
+                        if (!cCommonMethods.IsDate(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.System]))
                             return;
 
                         // Admission date plus three days, e.g. 2020/01/10 gives 2020/01/13.
-                        DateTime dt = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue]);
+                        DateTime dt = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                         AdmitDate = dt.AddDays(3);
                         break;
 
@@ -40,10 +40,10 @@ namespace LORLANIX.EditsRules
                         // value.
                         if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.pfREQUIRE_FROM_FACILITY)))
                             return;
-                        if (!cCommonMethods.IsDate(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.dbValue]))
+                        if (!cCommonMethods.IsDate(Module.Fields["FK300401"].FieldElements[1][eFieldValueKey.System]))
                             return;
 
-                        AdmitDate = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue]);
+                        AdmitDate = cCommonMethods.ParseDateTime(Module.Fields["FK300401"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                         break;
 
                     default:
@@ -53,7 +53,7 @@ namespace LORLANIX.EditsRules
                 dateStr = cCommonMethods.FormatDateDataType(AdmitDate);
                 if (cCommonMethods.IsDate(dateStr))
                 {
-                    Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.dbValue] = dateStr;
+                    Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System] = dateStr;
                 }
             }
         }

@@ -27,19 +27,19 @@ namespace LORLANIX.EditsRules
                         // NewBorn defaults only when from-facility is required and a discharge
                         // date exists, the reverse of the admit rule.
                         if (cCommonMethods.ParseBoolean(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.pfREQUIRE_FROM_FACILITY))
-                        && cCommonMethods.IsDate(Module.Fields["FK302405"].FieldElements[1][eFieldValueKey.dbValue]))
+                        && cCommonMethods.IsDate(Module.Fields["FK302405"].FieldElements[1][eFieldValueKey.System]))
                         {
-                            DischDate = cCommonMethods.ParseDateTime(Module.Fields["FK302405"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue]);
+                            DischDate = cCommonMethods.ParseDateTime(Module.Fields["FK302405"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                             break;
                         }
                         return;
 
                     // Continuing Care
                     case eModuleID.icContinuingCare:
-                        if (!cCommonMethods.IsDate(Module.Fields["FK302405"].FieldElements[1][eFieldValueKey.dbValue]))
+                        if (!cCommonMethods.IsDate(Module.Fields["FK302405"].FieldElements[1][eFieldValueKey.System]))
                             return;
 
-                        DischDate = cCommonMethods.ParseDateTime(Module.Fields["FK302405"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue]);
+                        DischDate = cCommonMethods.ParseDateTime(Module.Fields["FK302405"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                         break;
 
                     default:
@@ -50,7 +50,7 @@ namespace LORLANIX.EditsRules
                 dateStr = cCommonMethods.FormatDateDataType(DischDate);
                 if (cCommonMethods.IsDate(dateStr))
                 {
-                    Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.dbValue] = dateStr;
+                    Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System] = dateStr;
                 }
             }
         }

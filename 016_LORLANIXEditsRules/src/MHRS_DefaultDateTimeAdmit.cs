@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
         {
             if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.NewFromSystem || Module.GetUserSaved() == eUserSavedStatus.None)))
             {
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK300401"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue], null);
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK300401"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
             }
         }
     }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         {
             if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.NewFromSystem || Module.GetUserSaved() == eUserSavedStatus.None)))
             {
-                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK302405"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue], null);
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK302405"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
             }
         }
     }

@@ -21,9 +21,9 @@ namespace LORLANIX.EditsRules
 		{
 			// A value entered by the user is never overwritten, and a blank source leaves the
 			// field empty.
-			if (Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER].Trim().Length == 0 && Module.Fields["FK300210"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER].Trim().Length > 0)
+			if (Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 && Module.Fields["FK300210"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0)
 			{
-				Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = Module.Fields["FK300210"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER];
+				Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK300210"].FieldElements[1][eFieldValueKey.System];
 			}
 		}
 	}

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                int ProjectRecordID = cCommonMethods.ParseInteger(Module.Fields["FK303103"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue]);
+                int ProjectRecordID = cCommonMethods.ParseInteger(Module.Fields["FK303103"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 
                 // A project ID of zero or one that does not parse leaves the data fields
                 // unchanged.
@@ -35,30 +35,30 @@ namespace LORLANIX.EditsRules
                     LookUpProjectsRow Row = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(ProjectRecordID);
                     // Defaults 1 to 13 are converted with ToString; defaults 14 to 24 are assigned
                     // directly.
-                    Module.Fields["FK303104"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault1.ToString();
-                    Module.Fields["FK303105"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault2.ToString();
-                    Module.Fields["FK303106"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault3.ToString();
-                    Module.Fields["FK303107"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault4.ToString();
-                    Module.Fields["FK303108"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault5.ToString();
-                    Module.Fields["FK303109"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault6.ToString();
-                    Module.Fields["FK303110"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault7.ToString();
-                    Module.Fields["FK303111"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault8.ToString();
-                    Module.Fields["FK303112"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault9.ToString();
-                    Module.Fields["FK303113"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault10.ToString();
-                    Module.Fields["FK303114"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault11.ToString();
-                    Module.Fields["FK303115"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault12.ToString();
-                    Module.Fields["FK303116"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault13.ToString();
-                    Module.Fields["FK303117"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault14;
-                    Module.Fields["FK303118"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault15;
-                    Module.Fields["FK303119"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault16;
-                    Module.Fields["FK303120"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault17;
-                    Module.Fields["FK303121"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault18;
-                    Module.Fields["FK303122"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault19;
-                    Module.Fields["FK303123"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault20;
-                    Module.Fields["FK303124"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault21;
-                    Module.Fields["FK303125"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault22;
-                    Module.Fields["FK303126"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault23;
-                    Module.Fields["FK303127"].FieldElements[occurrenceNumber][eFieldValueKey.dbValue] = Row.DataFieldDefault24;
+                    Module.Fields["FK303104"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault1.ToString();
+                    Module.Fields["FK303105"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault2.ToString();
+                    Module.Fields["FK303106"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault3.ToString();
+                    Module.Fields["FK303107"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault4.ToString();
+                    Module.Fields["FK303108"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault5.ToString();
+                    Module.Fields["FK303109"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault6.ToString();
+                    Module.Fields["FK303110"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault7.ToString();
+                    Module.Fields["FK303111"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault8.ToString();
+                    Module.Fields["FK303112"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault9.ToString();
+                    Module.Fields["FK303113"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault10.ToString();
+                    Module.Fields["FK303114"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault11.ToString();
+                    Module.Fields["FK303115"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault12.ToString();
+                    Module.Fields["FK303116"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault13.ToString();
+                    Module.Fields["FK303117"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault14;
+                    Module.Fields["FK303118"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault15;
+                    Module.Fields["FK303119"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault16;
+                    Module.Fields["FK303120"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault17;
+                    Module.Fields["FK303121"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault18;
+                    Module.Fields["FK303122"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault19;
+                    Module.Fields["FK303123"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault20;
+                    Module.Fields["FK303124"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault21;
+                    Module.Fields["FK303125"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault22;
+                    Module.Fields["FK303126"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault23;
+                    Module.Fields["FK303127"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Row.DataFieldDefault24;
 
                     // Checks are resumed only on this path; an exception earlier would leave them
                     // suspended.

@@ -18,15 +18,15 @@ namespace LORLANIX.EditsRules
         {
             // Only runs when a provider is set and no service has been chosen yet.
             if (occurrenceNumber == 0 && Module.GetUserSaved() == eUserSavedStatus.None &&
-                cCommonMethods.ParseLong(Module.Fields["FK303204"].FieldElements[1][eFieldValueKey.dbValue]) > 0 &&
-                cCommonMethods.ParseLong(Module.Fields["FK303205"].FieldElements[1][eFieldValueKey.dbValue]) <= 0)
+                cCommonMethods.ParseLong(Module.Fields["FK303204"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+                cCommonMethods.ParseLong(Module.Fields["FK303205"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
                 // populate first service from provider number's services
-                long ServiceRecordID = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK303204"].FieldElements[1][eFieldValueKey.dbValue]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+                long ServiceRecordID = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK303204"].FieldElements[1][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
                 if (ServiceRecordID > 0)
                 {
-                    Module.Fields["FK303205"].FieldElements[1][eFieldValueKey.dbValue] = ServiceRecordID.ToString();
+                    Module.Fields["FK303205"].FieldElements[1][eFieldValueKey.System] = ServiceRecordID.ToString();
                 }
             }
             else if (occurrenceNumber > 0)

@@ -22,17 +22,17 @@ namespace LORLANIX.EditsRules
             if (newBornType != "A" && newBornType != "S")
                 return;
 
-            if (occurrenceNumber > 0 && Module.Fields["FK300314"].FieldElements[1][eFieldValueKey.lookUpRecordID] == "1")
+            if (occurrenceNumber > 0 && Module.Fields["FK300314"].FieldElements[1][eFieldValueKey.System] == "1")
             {
                 // Checks are suspended with prefill during the writes and end at NoEdit, not back
                 // to none.
                 Module.Fields.SuspendChecks(eSuspendLevel.NoEditThenPreFill);
-                Module.Fields["FK300308"].FieldElements[1][eFieldValueKey.dbValue] = "300370";
-                Module.Fields["FK300309"].FieldElements[1][eFieldValueKey.dbValue] = "300370";
-                Module.Fields["FK300310"].FieldElements[1][eFieldValueKey.dbValue] = "300370";
-                Module.Fields["FK300311"].FieldElements[1][eFieldValueKey.dbValue] = "300370";
-                Module.Fields["FK300312"].FieldElements[1][eFieldValueKey.dbValue] = "300370";
-                Module.Fields["FK300313"].FieldElements[1][eFieldValueKey.dbValue] = "300370";
+                Module.Fields["FK300308"].FieldElements[1][eFieldValueKey.System] = "300370";
+                Module.Fields["FK300309"].FieldElements[1][eFieldValueKey.System] = "300370";
+                Module.Fields["FK300310"].FieldElements[1][eFieldValueKey.System] = "300370";
+                Module.Fields["FK300311"].FieldElements[1][eFieldValueKey.System] = "300370";
+                Module.Fields["FK300312"].FieldElements[1][eFieldValueKey.System] = "300370";
+                Module.Fields["FK300313"].FieldElements[1][eFieldValueKey.System] = "300370";
 
                 Module.Fields.SuspendChecks(eSuspendLevel.NoEdit);
             }

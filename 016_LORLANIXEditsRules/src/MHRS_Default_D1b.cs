@@ -19,14 +19,14 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber <= 0)
                 return;
 
-            string discharge = Module.Fields["FK300901"].FieldElements[1][eFieldValueKey.lookUpRecordID];
+            string discharge = Module.Fields["FK300901"].FieldElements[1][eFieldValueKey.System];
             // The database value and lookup ID are set together so they match.
             IFieldElement ndsaOtherFieldElement = Module.Fields["FK300902"].FieldElements[1];
 
             if (discharge == "0") // Dead
             {
-                ndsaOtherFieldElement[eFieldValueKey.dbValue] = "300748";   // "Died Before Ceasing Care"
-                ndsaOtherFieldElement[eFieldValueKey.lookUpRecordID] = "8"; // "Died Before Ceasing Care"
+                ndsaOtherFieldElement[eFieldValueKey.System] = "300748";   // "Died Before Ceasing Care"
+                ndsaOtherFieldElement[eFieldValueKey.System] = "8"; // "Died Before Ceasing Care"
             }
         }
     }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         {
             // Occurrence 0 fills the date only while it is blank; positive occurrences always
             // recompute it.
-            if (occurrenceNumber > 0 || (occurrenceNumber == 0 && !cCommonMethods.IsDate(Module.Fields["FK300130"].FieldElements[1][eFieldValueKey.dbValue])))
+            if (occurrenceNumber > 0 || (occurrenceNumber == 0 && !cCommonMethods.IsDate(Module.Fields["FK300130"].FieldElements[1][eFieldValueKey.System])))
             {
                 #region validate args
                 int AssessmentInterval = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.pfCOUNT_INT_ASSESS));
@@ -40,10 +40,10 @@ namespace LORLANIX.EditsRules
                     case eModuleID.icMentalHealth:
                         // Acute, Rehabilitation and MentalHealth modules need an assessment date;
                         // without one nothing is written.
-                        if (!cCommonMethods.IsDate(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.dbValue]))
+                        if (!cCommonMethods.IsDate(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System]))
                             return;
                         else
-                            BaseAssessmentDate = cCommonMethods.ParseDateTime(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.dbValue]);
+                            BaseAssessmentDate = cCommonMethods.ParseDateTime(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System]);
                         break;
 
                     default:
@@ -62,9 +62,9 @@ namespace LORLANIX.EditsRules
                 if (cCommonMethods.IsDate(strNextAssessmentDateStr))
                 {
                     // Writing only when the value changes avoids a needless field update.
-                    if (strNextAssessmentDateStr != Module.Fields["FK300130"].FieldElements[1][eFieldValueKey.dbValue])
+                    if (strNextAssessmentDateStr != Module.Fields["FK300130"].FieldElements[1][eFieldValueKey.System])
                     {
-                        Module.Fields["FK300130"].FieldElements[1][eFieldValueKey.dbValue] = strNextAssessmentDateStr;
+                        Module.Fields["FK300130"].FieldElements[1][eFieldValueKey.System] = strNextAssessmentDateStr;
                     }
                 }
                 #endregion

@@ -16,31 +16,31 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (occurrenceNumber > 0 && Module.Fields["FK302222"].FieldElements[1][eFieldValueKey.lookUpRecordID] == "1")
+            if (occurrenceNumber > 0 && Module.Fields["FK302222"].FieldElements[1][eFieldValueKey.System] == "1")
             {
                 // Suspending checks first stops each cleared field from setting off its own rules.
                 Module.Fields.SuspendChecks(eSuspendLevel.NoEditThenPreFill);
-                Module.Fields["FK302201"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302202"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302203"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302204"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302205"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302206"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302207"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302208"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302209"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302210"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302211"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302212"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302213"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302214"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302215"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302216"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302217"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302218"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302219"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302220"].FieldElements[1][eFieldValueKey.dbValue] = "0";
-                Module.Fields["FK302221"].FieldElements[1][eFieldValueKey.dbValue] = "0";
+                Module.Fields["FK302201"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302202"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302203"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302204"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302205"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302206"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302207"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302208"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302209"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302210"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302211"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302212"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302213"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302214"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302215"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302216"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302217"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302218"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302219"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302220"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK302221"].FieldElements[1][eFieldValueKey.System] = "0";
 
                 // Ends at NoEdit rather than none, the same as the BB6g rule.
                 Module.Fields.SuspendChecks(eSuspendLevel.NoEdit);

@@ -34,13 +34,13 @@ namespace LORLANIX.EditsRules
 
 		private void AssignX1(int occurrenceNumber)
 		{
-			if (Module.Fields["FK302353"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_EN_INTEGER].Length > 0)
+			if (Module.Fields["FK302353"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length > 0)
 			{
-				if (Module.Fields["FK302359"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_EN_INTEGER].Length == 0)
+				if (Module.Fields["FK302359"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length == 0)
 				{
 					// Only empty values receive a key, so running the rule again does not use up
 					// new keys.
-					Module.Fields["FK302359"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_EN_INTEGER] = cDataAccess.GetInstance().GetNextRecordKey().ToString();
+					Module.Fields["FK302359"].FieldElements[occurrenceNumber][eFieldValueKey.System] = cDataAccess.GetInstance().GetNextRecordKey().ToString();
 				}
 			}
 		}

@@ -33,13 +33,13 @@ namespace LORLANIX.EditsRules
 
 		private void AssignX2(int occurrenceNumber)
 		{
-			if (Module.Fields["FK302353"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_EN_INTEGER].Length > 0)
+			if (Module.Fields["FK302353"].FieldElements[occurrenceNumber][eFieldValueKey.System].Length > 0)
 			{
 				// Empty and non-numeric values both parse as 0 and get the default, so a stored
 				// value that is not a number is replaced.
-				if (cCommonMethods.ParseInteger(Module.Fields["FK302360"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_EN_INTEGER]) == 0)
+				if (cCommonMethods.ParseInteger(Module.Fields["FK302360"].FieldElements[occurrenceNumber][eFieldValueKey.System]) == 0)
 				{
-					Module.Fields["FK302360"].FieldElements[occurrenceNumber][eFieldValueKey.FVALUE_EN_INTEGER] = "300052"; //True
+					Module.Fields["FK302360"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "300052"; //True
 				}
 			}
 		}

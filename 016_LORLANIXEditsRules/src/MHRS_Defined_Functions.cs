@@ -29,19 +29,19 @@ namespace LORLANIX.EditsRules
                 // (FK303018 parses below 1). An entered value is never overwritten, and an
                 // unparsable or empty FK303018 counts as unset.
                 if (Module.GetUserSaved() == eUserSavedStatus.cNotFromUserSave 
-                    && (cCommonMethods.ParseLong(Module.Fields["FK303017"].FieldElements[1][eFieldValueKey.NumericCode]) > 0)
-                    && (cCommonMethods.ParseLong(Module.Fields["FK303018"].FieldElements[1][eFieldValueKey.NumericCode]) < 1))
+                    && (cCommonMethods.ParseLong(Module.Fields["FK303017"].FieldElements[1][eFieldValueKey.System]) > 0)
+                    && (cCommonMethods.ParseLong(Module.Fields["FK303018"].FieldElements[1][eFieldValueKey.System]) < 1))
                 {
                     // The provider lookup is keyed by the FK303017 code, the literal "702" and the
                     // record's search date as a yyyy/MM/dd string. Changing the search date
                     // therefore changes which provider comes back.
-                    long providerID = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK303017"].FieldElements[1][eFieldValueKey.NumericCode]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+                    long providerID = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK303017"].FieldElements[1][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
                 
                     // A lookup that yields 0 or a negative id leaves FK303018 untouched, so the
                     // field stays empty and can be retried on a later pass.
                     if (providerID > 0)
                     {
-                        Module.Fields["FK303018"].FieldElements[1][eFieldValueKey.NumericCode] = providerID.ToString();                    
+                        Module.Fields["FK303018"].FieldElements[1][eFieldValueKey.System] = providerID.ToString();                    
                     }
                 }
             }
@@ -264,19 +264,19 @@ namespace LORLANIX.EditsRules
             // The Unknown cascade runs only for a positive occurrence number; 0 or below returns
             // before any field is read, so a plain default pass never overwrites the other payer
             // fields.
-            if (Module.Fields["FK300323"].FieldElements[1][eFieldValueKey.NumericCode] == "300381")
+            if (Module.Fields["FK300323"].FieldElements[1][eFieldValueKey.System] == "300381")
             {
                 // Each of the eight sibling payer fields, FK300315 through FK300322, is set to
                 // "300380" with no check of its current value, so choices already made there are
                 // replaced. The list must match the fields wired to X50a to X50h.
-                Module.Fields["FK300315"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
-                Module.Fields["FK300316"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
-                Module.Fields["FK300317"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
-                Module.Fields["FK300318"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
-                Module.Fields["FK300319"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
-                Module.Fields["FK300320"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
-                Module.Fields["FK300321"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
-                Module.Fields["FK300322"].FieldElements[1][eFieldValueKey.NumericCode] = "300380";
+                Module.Fields["FK300315"].FieldElements[1][eFieldValueKey.System] = "300380";
+                Module.Fields["FK300316"].FieldElements[1][eFieldValueKey.System] = "300380";
+                Module.Fields["FK300317"].FieldElements[1][eFieldValueKey.System] = "300380";
+                Module.Fields["FK300318"].FieldElements[1][eFieldValueKey.System] = "300380";
+                Module.Fields["FK300319"].FieldElements[1][eFieldValueKey.System] = "300380";
+                Module.Fields["FK300320"].FieldElements[1][eFieldValueKey.System] = "300380";
+                Module.Fields["FK300321"].FieldElements[1][eFieldValueKey.System] = "300380";
+                Module.Fields["FK300322"].FieldElements[1][eFieldValueKey.System] = "300380";
             }
         }
     }
@@ -291,21 +291,21 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Default a submission flag value of 'completed' when the IAR number is populated
-            if (0 < cCommonMethods.ParseLong(Module.Fields["FK303801"].FieldElements[1][eFieldValueKey.NumericCode]))
+            if (0 < cCommonMethods.ParseLong(Module.Fields["FK303801"].FieldElements[1][eFieldValueKey.System]))
             {
                 // Each flag is defaulted only while it parses to 0, so a value the user already
                 // picked is kept. The two flags are checked on their own, so one can be filled
                 // while the other already holds a value.
-                if (0 == cCommonMethods.ParseLong(Module.Fields["FK303808"].FieldElements[1][eFieldValueKey.NumericCode]))
+                if (0 == cCommonMethods.ParseLong(Module.Fields["FK303808"].FieldElements[1][eFieldValueKey.System]))
                 {
                     // Completed
-                    Module.Fields["FK303808"].FieldElements[1][eFieldValueKey.NumericCode] = "312911";
+                    Module.Fields["FK303808"].FieldElements[1][eFieldValueKey.System] = "312911";
                 }
 
-                if (0 == cCommonMethods.ParseLong(Module.Fields["FK303811"].FieldElements[1][eFieldValueKey.NumericCode]))
+                if (0 == cCommonMethods.ParseLong(Module.Fields["FK303811"].FieldElements[1][eFieldValueKey.System]))
                 {
                     // Completed
-                    Module.Fields["FK303811"].FieldElements[1][eFieldValueKey.NumericCode] = "312921";
+                    Module.Fields["FK303811"].FieldElements[1][eFieldValueKey.System] = "312921";
                 }
             }
         }

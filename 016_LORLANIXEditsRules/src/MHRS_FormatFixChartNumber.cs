@@ -17,8 +17,8 @@ namespace LORLANIX.EditsRules
 
 		public override void Execute(int occurrenceNumber)
 		{
-			Module.Fields["FK300105"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = cCommonMethods.FormatFixChart(
-				Module.Fields["FK300103"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT].ToUpper(),
+			Module.Fields["FK300105"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.FormatFixChart(
+				Module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System].ToUpper(),
 				cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ORGANIZATION_FIX_CHART_NUMBER)));
 		}
 	}

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             string InstitutionNumberType = "";
             IInstitution Institution;
 
-            Institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.dbValue]));
+            Institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.System]));
             
             if (Institution != null)
             {

@@ -17,10 +17,10 @@ namespace LORLANIX.EditsRules
         {
             // Occurrence 0 does nothing, and an encounter number that is already entered is never
             // overwritten.
-            if (occurrenceNumber == 0 || Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.dbValue].Length > 0)
+            if (occurrenceNumber == 0 || Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.System].Length > 0)
                 return;
 
-            IInstitution Institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.dbValue]));
+            IInstitution Institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.System]));
             // Stops unless the institution has encounter number defaulting turned on.
             if (Institution == null || !cCommonMethods.ParseBoolean(Institution.InstitutionElements[eProfileElement.pfUSE_ENCOUNTER_NUMBER_DEFAULT]))
                 return;
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             if (NewEncounterNumber == "")
                 return;
 
-            Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.dbValue] = NewEncounterNumber;
+            Module.Fields["FK300122"].FieldElements[1][eFieldValueKey.System] = NewEncounterNumber;
         }
     }
 }

@@ -25,19 +25,19 @@ namespace LORLANIX.EditsRules
 
 			// The lookup is skipped on a record's first save and whenever FK300015 already has
 			// text, so "N/A" or a value found earlier stays in place.
-			if (Module.GetUserSaved() != eUserSavedStatus.FirstTimeSaved && Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.FVALUE_OC_TEXT].Trim().Length == 0)
+			if (Module.GetUserSaved() != eUserSavedStatus.FirstTimeSaved && Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
 			{
 				string strLinkedMRNClinic = cGetOtherSystemMRN_Clinic.Execute(
 					eModuleType.Birth,
-					cCommonMethods.ParseLong(Module.Fields["FK300006"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER]));
+					cCommonMethods.ParseLong(Module.Fields["FK300006"].FieldElements[1][eFieldValueKey.System]));
 
 				if (strLinkedMRNClinic.Length > 0)
 				{
-					Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = strLinkedMRNClinic;
+					Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.System] = strLinkedMRNClinic;
 				}
 				else
 				{
-					Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.FVALUE_OC_TEXT] = "N/A";
+					Module.Fields["FK300015"].FieldElements[1][eFieldValueKey.System] = "N/A";
 				}
 			}
 		}

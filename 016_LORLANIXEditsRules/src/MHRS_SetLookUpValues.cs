@@ -16,16 +16,16 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (cCommonMethods.IsDate(Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.dbValue]))
+            if (cCommonMethods.IsDate(Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.Fields["FK300106"].FieldElements[1][eFieldValueKey.dbValue] = Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.dbValue];
+                Module.Fields["FK300106"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System];
             }
 
             // lookUpPreFill is tested because the label is built from it; an empty value leaves
             // FK300107 unchanged.
-            if (Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.lookUpPreFill].Length > 0)// check to see if FK300211 has selected value
+            if (Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.Filter].Length > 0)// check to see if FK300211 has selected value
             {
-                Module.Fields["FK300107"].FieldElements[1][eFieldValueKey.dbValue] = Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.lookUpPreFill] + ": MHRS ";
+                Module.Fields["FK300107"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK300211"].FieldElements[1][eFieldValueKey.Filter] + ": MHRS ";
             }
         }
     }

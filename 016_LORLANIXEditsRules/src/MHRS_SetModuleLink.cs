@@ -32,7 +32,7 @@ namespace LORLANIX.EditsRules
 					ModuleIdCode = "7055";
 					break;
 			}
-			Module.Fields["FK300004"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = ModuleIdCode;
+			Module.Fields["FK300004"].FieldElements[1][eFieldValueKey.System] = ModuleIdCode;
 		}
 	}
 }

@@ -19,9 +19,9 @@ namespace LORLANIX.EditsRules
 
 		public override void Execute(int occurrenceNumber)
 		{
-			if (cCommonMethods.IsDate(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.FVALUE_CL_TEXT]))
+			if (cCommonMethods.IsDate(Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System]))
 			{
-				Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER] = Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.FVALUE_EN_INTEGER];
+				Module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK300601"].FieldElements[1][eFieldValueKey.System];
 			}
 
 		}

@@ -25,20 +25,20 @@ namespace LORLANIX.EditsRules
             // set, even for admission or short stay.
             if (unallowedReferredFrom.Contains(fieldElement.ValidateValue))
             {
-                return new cStateResult( "FK300414", 1, eFieldEnabled.NoCombination, eFieldStatus.Unknown, true);
+                return new cStateResult( "FK300414", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (!IsAdmission(appID) && !IsShortStay(appID) && allowedReferredFrom.Contains(fieldElement.ValidateValue))
             {
-                return new cStateResult("FK300414", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300414", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else if (allowedReferredFrom.Contains(fieldElement.ValidateValue))
             {
-                return new cStateResult("FK300414", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300414", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
             // Nothing decided from FK300412, so both enabled and status stay Unknown and no rule
             // is imposed.
-            return new cStateResult("FK300414", 1, eFieldEnabled.Unknown, eFieldStatus.Unknown);
+            return new cStateResult("FK300414", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -59,11 +59,11 @@ namespace LORLANIX.EditsRules
                 // ever covers short stay.
                 if (IsAdmission(AppID))
                 {
-                    return new cStateResult("FK300415", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300415", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300415", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                    return new cStateResult("FK300415", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -82,11 +82,11 @@ namespace LORLANIX.EditsRules
             {
                 if (IsAdmission(AppID))
                 {
-                    return new cStateResult("FK300501", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300501", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300501", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                    return new cStateResult("FK300501", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -105,11 +105,11 @@ namespace LORLANIX.EditsRules
             {
                 if (IsAdmission(AppID))
                 {
-                    return new cStateResult("FK300502", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300502", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300502", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                    return new cStateResult("FK300502", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -128,11 +128,11 @@ namespace LORLANIX.EditsRules
             {
                 if (IsAdmission(AppID))
                 {
-                    return new cStateResult("FK300503", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300503", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300503", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                    return new cStateResult("FK300503", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -151,11 +151,11 @@ namespace LORLANIX.EditsRules
             {
                 if (IsAdmission(AppID))
                 {
-                    return new cStateResult("FK300504", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300504", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300504", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                    return new cStateResult("FK300504", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -174,11 +174,11 @@ namespace LORLANIX.EditsRules
             {
                 if (IsAdmission(AppID))
                 {
-                    return new cStateResult("FK300505", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300505", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300505", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                    return new cStateResult("FK300505", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -197,11 +197,11 @@ namespace LORLANIX.EditsRules
             {
                 if (IsAdmission(AppID))
                 {
-                    return new cStateResult("FK300506", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300506", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300506", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                    return new cStateResult("FK300506", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
             }
         }
@@ -217,11 +217,11 @@ namespace LORLANIX.EditsRules
             // Any other value, including empty, keeps the field enabled.
             if (fieldInAbsenceLeave.SystemValue == "312732")
             {
-                return new cStateResult( "FK300601", 1, eFieldEnabled.NoCombination, eFieldStatus.Optional);
+                return new cStateResult( "FK300601", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300601", 1, eFieldEnabled.Unknown, eFieldStatus.Optional);
+                return new cStateResult("FK300601", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -236,22 +236,22 @@ namespace LORLANIX.EditsRules
             // IsDischarge would also match its module ID.
             if ( IsDischargeShort(module))
             {
-                return new cStateResult("FK300602", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300602", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else if (IsAdmission(appId) || IsChangeInStatus(appId) || IsQuarterly(appId) || IsDischarge(appId))
             {
-                return new cStateResult("FK300602", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300602", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
             else if (IsShortStay(appId))
             {
                 // Short stay disables the field but leaves the status Unknown, which differs from
                 // the fallback below.
-                return new cStateResult("FK300602", 1, eFieldEnabled.NoCombination, eFieldStatus.Unknown);
+                return new cStateResult("FK300602", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
             else
             {
                 // Any type not named above is both disabled and NotPossible.
-                return new cStateResult("FK300602", 1, eFieldEnabled.NoCombination, eFieldStatus.NotPossible);
+                return new cStateResult("FK300602", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
         }
 
@@ -268,11 +268,11 @@ namespace LORLANIX.EditsRules
 
             if ((!IsAdmission(appId)) && (!IsShortStay(appId)))
             {
-                return new cStateResult("FK300603", 1, eFieldEnabled.NoCombination, eFieldStatus.Unknown, true);
+                return new cStateResult("FK300603", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK300603", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300603", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -281,7 +281,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_A3b_StatusTimeAssessment(eModuleID AppID)
         {
-            return new cStateResult("FK300604", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300604", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace LORLANIX.EditsRules
             
             if ((!IsAdmission(appId)) && (!IsShortStay(appId)))
             {
-                return new cStateResult("FK300605", 1, eFieldEnabled.NoCombination, eFieldStatus.Unknown, true);
+                return new cStateResult("FK300605", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -302,11 +302,11 @@ namespace LORLANIX.EditsRules
                 // value, including empty, disables it with the extra flag.
                 if (fieldStatusAt.ValidateValue == "5")
                 {
-                    return new cStateResult("FK300605", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                    return new cStateResult("FK300605", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
                 else
                 {
-                    return new cStateResult("FK300605", 1, eFieldEnabled.NoCombination, eFieldStatus.Unknown, true);
+                    return new cStateResult("FK300605", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
                 }
             }
         }
@@ -320,11 +320,11 @@ namespace LORLANIX.EditsRules
 
             if (fieldforeStatusAss.ValidateValue == "5")
             {
-                return new cStateResult("FK300606", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300606", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
             else
             {
-                return new cStateResult("FK300606", 1, eFieldEnabled.NoCombination, eFieldStatus.Unknown, true);
+                return new cStateResult("FK300606", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -338,11 +338,11 @@ namespace LORLANIX.EditsRules
 
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300607", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300607", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300607", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300607", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -352,11 +352,11 @@ namespace LORLANIX.EditsRules
 
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300608", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300608", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300608", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300608", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -366,11 +366,11 @@ namespace LORLANIX.EditsRules
 
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300609", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300609", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300609", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300609", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -380,11 +380,11 @@ namespace LORLANIX.EditsRules
 
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300610", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300610", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300610", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300610", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -393,12 +393,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_A5a_PoliceIntervention()
         {
-            return new cStateResult("FK300611", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300611", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_A5b_PoliceIntervention()
         {
-            return new cStateResult("FK300612", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300612", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -406,212 +406,212 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_B1a_MentalState()
         {
-            return new cStateResult("FK300701", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300701", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1b_MentalState()
         {
-            return new cStateResult("FK300702", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300702", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1c_MentalState()
         {
-            return new cStateResult("FK300703", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300703", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1d_MentalState()
         {
-            return new cStateResult("FK300704", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300704", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1e_MentalState()
         {
-            return new cStateResult("FK300705", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300705", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1f_MentalState()
         {
-            return new cStateResult("FK300706", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300706", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1g_MentalState()
         {
-            return new cStateResult("FK300707", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300707", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1h_MentalState()
         {
-            return new cStateResult("FK300708", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300708", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1i_MentalState()
         {
-            return new cStateResult("FK300709", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300709", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1j_MentalState()
         {
-            return new cStateResult("FK300710", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300710", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1k_MentalState()
         {
-            return new cStateResult("FK300711", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300711", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1l_MentalState()
         {
-            return new cStateResult("FK300712", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300712", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1m_MentalState()
         {
-            return new cStateResult("FK300713", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300713", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1n_MentalState()
         {
-            return new cStateResult("FK300714", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300714", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1o_MentalState()
         {
-            return new cStateResult("FK300715", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300715", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1p_MentalState()
         {
-            return new cStateResult("FK300716", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300716", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1q_MentalState()
         {
-            return new cStateResult("FK300717", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300717", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1r_MentalState()
         {
-            return new cStateResult("FK300718", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300718", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1s_MentalState()
         {
-            return new cStateResult("FK300719", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300719", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1t_MentalState()
         {
-            return new cStateResult("FK300720", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300720", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1u_MentalState()
         {
-            return new cStateResult("FK300721", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300721", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1v_MentalState()
         {
-            return new cStateResult("FK300722", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300722", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1w_MentalState()
         {
-            return new cStateResult("FK300723", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300723", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1x_MentalState()
         {
-            return new cStateResult("FK300724", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300724", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1y_MentalState()
         {
-            return new cStateResult("FK300725", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300725", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1z_MentalState()
         {
-            return new cStateResult("FK300726", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300726", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1aa_MentalState()
         {
-            return new cStateResult("FK300727", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300727", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1bb_MentalState()
         {
-            return new cStateResult("FK300728", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300728", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1cc_MentalState()
         {
-            return new cStateResult("FK300729", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300729", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1dd_MentalState()
         {
-            return new cStateResult("FK300730", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300730", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1ee_MentalState()
         {
-            return new cStateResult("FK300731", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300731", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1ff_MentalState()
         {
-            return new cStateResult("FK300732", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300732", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B1gg_MentalState()
         {
-            return new cStateResult("FK300733", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300733", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_B2_InsightMentalHealth()
         {
-            return new cStateResult("FK300734", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300734", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C1_Alcohol()
         {
-            return new cStateResult("FK300801", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300801", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C2a_SubstanceUse()
         {
-            return new cStateResult("FK300802", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300802", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C2b_SubstanceUse()
         {
-            return new cStateResult("FK300803", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300803", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C2c_SubstanceUse()
         {
-            return new cStateResult("FK300804", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300804", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C2d_SubstanceUse()
         {
-            return new cStateResult("FK300805", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300805", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C2e_SubstanceUse()
         {
-            return new cStateResult("FK300806", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300806", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C2f_SubstanceUse()
         {
-            return new cStateResult("FK300807", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300807", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_C3_WithdrawalSymptoms()
         {
-            return new cStateResult("FK300808", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300808", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -623,11 +623,11 @@ namespace LORLANIX.EditsRules
             eModuleID appId = module.ModuleElement.ModuleID;
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300809", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300809", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300809", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300809", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -636,11 +636,11 @@ namespace LORLANIX.EditsRules
             eModuleID appId = module.ModuleElement.ModuleID;
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300810", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300810", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300810", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300810", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -649,11 +649,11 @@ namespace LORLANIX.EditsRules
             eModuleID appId = module.ModuleElement.ModuleID;
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300811", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300811", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300811", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300811", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -662,11 +662,11 @@ namespace LORLANIX.EditsRules
             eModuleID appId = module.ModuleElement.ModuleID;
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300812", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300812", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300812", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300812", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -675,11 +675,11 @@ namespace LORLANIX.EditsRules
             eModuleID appId = module.ModuleElement.ModuleID;
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300813", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300813", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300813", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300813", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -688,17 +688,17 @@ namespace LORLANIX.EditsRules
             eModuleID appId = module.ModuleElement.ModuleID;
             if (IsShortStay(appId) || IsDischargeShort(module))
             {
-                return new cStateResult("FK300814", 1, eFieldEnabled.Unknown, eFieldStatus.NotPossible);
+                return new cStateResult("FK300814", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300814", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300814", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
         public override IStateResult MHRS_D1a_SelfInjury()
         {
-            return new cStateResult("FK300901", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300901", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -713,22 +713,22 @@ namespace LORLANIX.EditsRules
             // the extra flag. Any other value, including empty, makes it Required.
             if (fieldPSERSingleEpisode.ValidateValue == "0")
             {
-                return new cStateResult("FK300902", 1, eFieldEnabled.NoCombination, eFieldStatus.Unknown);
+                return new cStateResult("FK300902", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
             else
             {
-                return new cStateResult("FK300902", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+                return new cStateResult("FK300902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
         public override IStateResult MHRS_D1c_SelfInjury()
         {
-            return new cStateResult("FK300903", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300903", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         public override IStateResult MHRS_D1da_SelfInjury()
         {
-            return new cStateResult("FK300904", 1, eFieldEnabled.Unknown, eFieldStatus.Required);
+            return new cStateResult("FK300904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
     }
 }

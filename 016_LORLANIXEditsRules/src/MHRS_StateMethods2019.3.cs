@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             // There is no stay-type check here, so this field behaves the same on admission, short
             // stay and discharge.
             return new cStateResult("FK301442", 1,
-            eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+            eFieldEnabled.Enable, eFieldStatus.None);
         }
         #endregion
 
@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
         {
 
             return new cStateResult("FK301443", 1,
-            eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+            eFieldEnabled.Enable, eFieldStatus.None);
         }
 
 
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
         {
 
             return new cStateResult("FK301494", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         #endregion
@@ -57,12 +57,12 @@ namespace LORLANIX.EditsRules
             // IsDischargeShort.
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301501", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             // Any module ID that is not a short stay falls through to here, including admission
             // and short discharge.
             return new cStateResult("FK301501", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
 
@@ -74,10 +74,10 @@ namespace LORLANIX.EditsRules
             // Only the short-stay test decides this field, as in J1a.
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301502", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301502", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -87,10 +87,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301503", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301503", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -101,10 +101,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301504", 1,
-           eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+           eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301504", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -117,10 +117,10 @@ namespace LORLANIX.EditsRules
             // MissingDataAllowMove.
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301505", 1,
-          eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+          eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301505", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -131,10 +131,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301506", 1,
-               eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+               eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301506", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -144,10 +144,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301507", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301507", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -157,10 +157,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301508", 1,
-           eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+           eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301508", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -171,10 +171,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301509", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301509", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -185,10 +185,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301510", 1,
-      eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+      eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301510", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -198,10 +198,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301511", 1,
-      eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+      eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301511", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -211,10 +211,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301512", 1,
-         eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+         eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301512", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
 
@@ -225,22 +225,22 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_J1m_LifeEvents()
         {
             return new cStateResult("FK301513", 1,
-       eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+       eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult MHRS_J1n_LifeEvents()
         {
             return new cStateResult("FK301514", 1,
-      eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+      eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult MHRS_J1o_LifeEvents()
         {
             return new cStateResult("FK301515", 1,
-      eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+      eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override IStateResult MHRS_J1p_LifeEvents()
         {
             return new cStateResult("FK301516", 1,
-      eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+      eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -254,11 +254,11 @@ namespace LORLANIX.EditsRules
             // the whole module, not just its ID.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301517", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             // Only stays that are neither short stay nor short discharge reach this line.
             return new cStateResult("FK301517", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         #endregion
 
@@ -272,10 +272,10 @@ namespace LORLANIX.EditsRules
             // J1l items.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301518", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301518", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -285,10 +285,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301519", 1,
-          eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+          eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301519", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         #endregion
         #region FrmK1k2k3k4
@@ -309,12 +309,12 @@ namespace LORLANIX.EditsRules
             // that outcome.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK301601", 1,
-            eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             // This line is reached only for a short stay, because the guard above has already
             // returned for every other stay type.
             return new cStateResult("FK301601", 1,
-                eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -327,10 +327,10 @@ namespace LORLANIX.EditsRules
             // whereas K5 and K6 return Exceptions for it.
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301602", 1,
-             eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+             eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301602", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -341,10 +341,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK301603", 1,
-             eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+             eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301603", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -355,7 +355,7 @@ namespace LORLANIX.EditsRules
 
             // K4 has no stay-type branch and always allows a move with missing data.
             return new cStateResult("FK301604", 1,
-            eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+            eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -368,10 +368,10 @@ namespace LORLANIX.EditsRules
             // already true.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301605", 1,
-           eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+           eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301605", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -384,10 +384,10 @@ namespace LORLANIX.EditsRules
             // this field.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301606", 1,
-         eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+         eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301606", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
 
@@ -407,10 +407,10 @@ namespace LORLANIX.EditsRules
             // status changes with the stay type, so a code edit must be made in both returns.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301701", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301701", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -420,10 +420,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301702", 1,
-          eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+          eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301702", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -433,10 +433,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301703", 1,
-           eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+           eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301703", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -446,10 +446,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301704", 1,
-          eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+          eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301704", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -459,10 +459,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301705", 1,
-        eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+        eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301705", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -472,9 +472,9 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301706", 1,
-         eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+         eFieldEnabled.Enable, eFieldStatus.None);
             return new cStateResult("FK301706", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -485,10 +485,10 @@ namespace LORLANIX.EditsRules
             // In this rule and the other L1 rules, the code is the same in both returns.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301707", 1,
-      eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+      eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301707", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -498,10 +498,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301708", 1,
-       eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+       eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301708", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
 
@@ -515,10 +515,10 @@ namespace LORLANIX.EditsRules
             // or short discharge, and MissingDataAllowMove for all other stays.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301709", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301709", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L2b_NursingInterventions()
@@ -528,9 +528,9 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301710", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
             return new cStateResult("FK301710", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L2c_NursingInterventions()
@@ -539,10 +539,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301711", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301711", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L2d_NursingInterventions()
@@ -552,10 +552,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301712", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301712", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
 
@@ -570,11 +570,11 @@ namespace LORLANIX.EditsRules
             // own field code.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301713", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
 
             return new cStateResult("FK301713", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -584,10 +584,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301714", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301714", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L3c_TreatmentModalities()
@@ -597,10 +597,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301715", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301715", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -611,10 +611,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301716", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301716", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         #endregion
 
@@ -630,11 +630,11 @@ namespace LORLANIX.EditsRules
             // Their field codes run in sequence after the L3 codes.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301717", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
 
             return new cStateResult("FK301717", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -644,10 +644,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301718", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301718", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L4c_FocusOfIntervention()
@@ -657,10 +657,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301719", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301719", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -671,10 +671,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301720", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301720", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -685,9 +685,9 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301721", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
             return new cStateResult("FK301721", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /*****************************************************************************/
@@ -698,10 +698,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301722", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301722", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L4g_FocusOfIntervention()
@@ -711,10 +711,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301723", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301723", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L4h_FocusOfIntervention()
@@ -724,10 +724,10 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301724", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301724", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         /*****************************************************************************/
         //MHRS_L4i_FocusOfIntervention()
@@ -736,10 +736,10 @@ namespace LORLANIX.EditsRules
         {
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
                 return new cStateResult("FK301725", 1,
-            eFieldEnabled.Enabled, eFieldStatus.Exceptions);
+            eFieldEnabled.Enable, eFieldStatus.None);
 
             return new cStateResult("FK301725", 1,
-                eFieldEnabled.Enabled, eFieldStatus.MissingDataAllowMove);
+                eFieldEnabled.Enable, eFieldStatus.None);
         }
         #endregion
     }

@@ -27,12 +27,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301726", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301726", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_L4j_FocusOfIntervention
 
@@ -48,12 +48,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301727", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301727", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_L4k_FocusOfIntervention
 
@@ -65,12 +65,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301728", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301728", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_L4l_FocusOfIntervention
 
@@ -86,12 +86,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301729", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301729", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_L5_AdherenceToTreatments
 
@@ -107,12 +107,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301730", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301730", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_L6_ECT
 
@@ -131,12 +131,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK301731", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301731", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_X6_ECT
 
@@ -152,12 +152,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301801", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301801", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M1a_ControlInterventions
 
@@ -169,12 +169,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301802", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301802", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M1b_ControlInterventions
 
@@ -186,12 +186,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301803", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301803", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M1c_ControlInterventions
 
@@ -203,12 +203,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301804", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301804", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M1d_ControlInterventions
 
@@ -220,12 +220,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301805", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301805", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M1e_ControlInterventions
 
@@ -237,12 +237,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301806", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301806", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M1f_ControlInterventions
 
@@ -254,12 +254,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301807", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301807", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M2a_ObservationLevels
 
@@ -271,12 +271,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301808", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301808", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M2b_ObservationLevels
 
@@ -288,12 +288,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301809", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301809", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M2c_ObservationLevels
 
@@ -305,12 +305,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301810", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301810", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M2d_ObservationLevels
 
@@ -326,12 +326,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301811", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301811", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M3_PsychiatricIntensiveCare
 
@@ -343,12 +343,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301812", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301812", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M4a_AuthorizedActivitiesOutsideFacility
 
@@ -360,12 +360,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301813", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301813", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_M4b_AuthorizedActivitiesOutsideFacility
 
@@ -381,12 +381,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301901", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301901", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N1a_Height
 
@@ -398,12 +398,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301902", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301902", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N1b_Weight
 
@@ -415,12 +415,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301903", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301903", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N2a_NutritionalProblems
 
@@ -432,12 +432,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301904", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301904", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N2b_NutritionalProblems
 
@@ -449,12 +449,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301905", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301905", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N2c_NutritionalProblems
 
@@ -466,12 +466,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301906", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301906", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N2d_NutritionalProblems
 
@@ -483,12 +483,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301907", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301907", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N3a_EatingDisorderIndicators
 
@@ -500,12 +500,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301908", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301908", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N3b_EatingDisorderIndicators
 
@@ -520,12 +520,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301909", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301909", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N3c_EatingDisorderIndicators
 
@@ -537,12 +537,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK301910", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK301910", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_N4_Polydipsia
 
@@ -558,12 +558,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302001", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302001", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O1_FamilyRoles
 
@@ -581,12 +581,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302002", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302002", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O2a_SocialRelations
 
@@ -597,12 +597,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302003", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302003", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O2b_SocialRelations
 
@@ -613,12 +613,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302004", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302004", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O2c_SocialRelations
 
@@ -629,12 +629,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302005", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302005", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O2d_SocialRelations
 
@@ -645,12 +645,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302006", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302006", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O2e_SocialRelations
 
@@ -661,12 +661,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302007", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302007", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O2f_SocialRelations
 
@@ -677,12 +677,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302008", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302008", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O2g_SocialRelations
 
@@ -699,12 +699,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302009", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302009", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O3_EmploymentStatus
         
@@ -720,12 +720,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302010", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302010", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O4a_RiskUnemploymentDisruptedEducation
 
@@ -737,12 +737,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302011", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302011", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O4b_RiskUnemploymentDisruptedEducation
 
@@ -754,12 +754,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302012", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302012", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O4c_RiskUnemploymentDisruptedEducation
 
@@ -771,12 +771,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302013", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302013", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O4d_RiskUnemploymentDisruptedEducation
 
@@ -791,12 +791,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302014", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302014", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O5_TradeOffs
 
@@ -812,12 +812,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302015", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302015", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O6a_SocialRelationship
 
@@ -829,12 +829,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302016", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302016", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O6b_SocialRelationship
 
@@ -846,12 +846,12 @@ namespace LORLANIX.EditsRules
                     MHRS_BaseModuleMethods.IsDischargeShort(module))
             {
                 return new cStateResult("FK302017", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302017", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_O6c_SocialRelationship
 
@@ -866,12 +866,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302101", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302101", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_P1a_AvailableSocialSupports
 
@@ -885,12 +885,12 @@ namespace LORLANIX.EditsRules
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
             {
                 return new cStateResult("FK302102", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Normal, false);  //Module D or E specify
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Module D or E specify
             }
             else
             {
                 return new cStateResult("FK302102", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, false);  //Blank
+                    eFieldEnabled.Disable, eFieldStatus.None, false);  //Blank
             }
         } //MHRS_P1b_AvailableSocialSupports
 

@@ -16,18 +16,18 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_P1c_AvailableSocialSupports(eModuleID AppID)
         {
             if(IsShortStay(AppID)) {
-                return new cStateResult("FK302103", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                return new cStateResult("FK302103", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302103", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302103", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override IStateResult MHRS_P1d_AvailableSocialSupports(eModuleID AppID)
         {
             if(IsShortStay(AppID)) {
-                return new cStateResult("FK302104", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                return new cStateResult("FK302104", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302104", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302104", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Short-stay assessments, and discharges for which IsDischargeShort holds, skip this
@@ -37,19 +37,19 @@ namespace LORLANIX.EditsRules
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302105", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                    return new cStateResult("FK302105", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302105", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302105", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override IStateResult MHRS_P2b_DischargeReadiness(IModule module)
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302106", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                    return new cStateResult("FK302106", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302106", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302106", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This test uses IsDischarge on the module type, not IsDischargeShort. Every discharge is
@@ -60,10 +60,10 @@ namespace LORLANIX.EditsRules
             eModuleID moduleID = module.ModuleElement.ModuleID;
 
             if(IsShortStay(moduleID) || IsDischarge(moduleID)) {
-                return new cStateResult("FK302107", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                return new cStateResult("FK302107", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302107", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302107", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// The same exclusion applies as for P2: short stay, or a discharge matching
@@ -73,10 +73,10 @@ namespace LORLANIX.EditsRules
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302108", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                    return new cStateResult("FK302108", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302108", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302108", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This field exists only for short-stay and discharge assessments. Other types get null
@@ -90,7 +90,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302109", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302109", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Only short-stay and discharge assessments get a result here; every other type returns
@@ -116,7 +116,7 @@ namespace LORLANIX.EditsRules
             // same values fall through to not applicable.
             if(dataProvider == "D" || dataProvider == "S") {
                 if(disallowedValues.Contains(fieldElement.ValidateValue)) {
-                     return new cStateResult("FK302110", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+                     return new cStateResult("FK302110", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
             }
 
@@ -124,10 +124,10 @@ namespace LORLANIX.EditsRules
             // flag set, whatever the provider is. A value in neither list, including an empty
             // answer, ends as not applicable.
             if(allowedValues.Contains(fieldElement.ValidateValue)) {
-                return new cStateResult("FK302110", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+                return new cStateResult("FK302110", eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
-            return new cStateResult("FK302110", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+            return new cStateResult("FK302110", eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// Q1a through Q1u all share SetQ1FieldStatus and differ only in the field key they pass.
@@ -222,10 +222,10 @@ namespace LORLANIX.EditsRules
             // with the default flag. With a count of zero it is mandatory, so an empty Q1 list
             // forces an answer here.
             if(CheckQ1Fields(module) >= 1) {
-                return new cStateResult("FK302222", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+                return new cStateResult("FK302222", eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
-            return new cStateResult("FK302222", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302222", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override void MHRS_Q2_DSM5Code(IModule module, IStateResults stateResults, int occurrenceNumber)
         {
@@ -252,11 +252,11 @@ namespace LORLANIX.EditsRules
             // assessments are never mandatory here.
             if(IsDischarge(moduleId)&& intAge > 6 && intGenPop==1)
             {
-                return new cStateResult("FK302294", occurrenceNumber, eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+                return new cStateResult("FK302294", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             } 
             else 
             {
-                return new cStateResult("FK302294", occurrenceNumber, eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                return new cStateResult("FK302294", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 
@@ -267,28 +267,28 @@ namespace LORLANIX.EditsRules
         {
             if(IsShortStay(module.ModuleElement.ModuleID) || 
                 IsDischargeShort(module)) {
-                    return new cStateResult("FK302229", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                    return new cStateResult("FK302229", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302229", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302229", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Not applicable regardless of assessment type. AppID is not consulted.
         /// </summary>
         public override IStateResult MHRS_Q4_GAFScore(eModuleID AppID)
         {
-            return new cStateResult("FK302230", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+            return new cStateResult("FK302230", eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// Always optional and underlined, with the default flag set.
         /// </summary>
         public override IStateResult MHRS_Q4_Current_Patient_Type(eModuleID AppID)
         {
-            return new cStateResult("FK302260", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK302260", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_Q5_PatientType_Legacy(eModuleID AppID)
         {
-            return new cStateResult("FK302231", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302231", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Not applicable for short stay and mandatory otherwise, in the same way as P1c.
@@ -296,10 +296,10 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_R1_PrescribedMedications(eModuleID AppID)
         {
             if(IsShortStay(AppID)) {
-                return new cStateResult("FK302301", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                return new cStateResult("FK302301", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302301", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302301", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This returns null outside short-stay and discharge assessments, and X8b and X8c depend
@@ -313,21 +313,21 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302401", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302401", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         public override IStateResult MHRS_X8b_ArrivedOnInpatientUnit(IModule module)
         {
             eModuleID moduleID = module.ModuleElement.ModuleID;
 
-            eFieldEnabled      eFieldEnabled = eFieldEnabled.GRAYED_OUT;
-            eFieldStatus       eFieldStatus  = eFieldStatus.NOT_APPLICABLE;
+            eFieldEnabled      eFieldEnabled = eFieldEnabled.Disable;
+            eFieldStatus       eFieldStatus  = eFieldStatus.None;
             bool               defaultValue  = false;
 
             IFieldElement x8b = cCommonMethods.GetFieldElement(module, "FK302401");
 
             // Mandatory only when the assessment is short stay or discharge and X8a (FK302401) is
             // "1". In every other case the status is GENERAL, not NOT_APPLICABLE.
-            eFieldStatus = (IsShortStay(moduleID) || IsDischarge(moduleID)) && x8b.ValidateValue == "1"  ? eFieldStatus.MANDATORY : eFieldStatus.GENERAL ;
+            eFieldStatus = (IsShortStay(moduleID) || IsDischarge(moduleID)) && x8b.ValidateValue == "1"  ? eFieldStatus.SystemRequire : eFieldStatus.None ;
 
             // When X8a is "0", the field stays grayed out but carries the default flag. An empty
             // X8a leaves it grayed out with no default.
@@ -338,7 +338,7 @@ namespace LORLANIX.EditsRules
             // The field is enabled only for an X8a answer of exactly "1". Any other value keeps
             // the grayed-out state set above.
             if (x8b.ValidateValue == "1") {
-                eFieldEnabled = eFieldEnabled.ENABLED;
+                eFieldEnabled = eFieldEnabled.Enable;
             }
 
             return new cStateResult("FK302402", eFieldEnabled, eFieldStatus, defaultValue);
@@ -347,15 +347,15 @@ namespace LORLANIX.EditsRules
         {
             eModuleID   moduleID = module.ModuleElement.ModuleID;
 
-            eFieldStatus eFieldStatus  = eFieldStatus.GENERAL;
-            eFieldEnabled      eFieldEnabled = eFieldEnabled.GRAYED_OUT;
+            eFieldStatus eFieldStatus  = eFieldStatus.None;
+            eFieldEnabled      eFieldEnabled = eFieldEnabled.Disable;
             IFieldElement x8c = cCommonMethods.GetFieldElement(module, "FK302402");
             
             // An X8b answer of "0" or empty returns early as grayed out with the default flag.
             // This relies on ValidateValue not being null, because Length is read directly.
             if (x8c.ValidateValue == "0" || x8c.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK302403", eFieldEnabled.GRAYED_OUT, eFieldStatus.GENERAL, true);
+                return new cStateResult("FK302403", eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // Only "1" enables the date. Any other non-empty X8b value ends grayed out and GENERAL
@@ -363,10 +363,10 @@ namespace LORLANIX.EditsRules
             // discharge assessments.
             if (x8c.ValidateValue == "1")
             {
-                eFieldEnabled = eFieldEnabled.ENABLED;
+                eFieldEnabled = eFieldEnabled.Enable;
 
                 if(IsShortStay(moduleID) || IsDischarge(moduleID)) {
-                    eFieldStatus  = eFieldStatus.MANDATORY;
+                    eFieldStatus  = eFieldStatus.SystemRequire;
                 }
             }
 
@@ -378,10 +378,10 @@ namespace LORLANIX.EditsRules
         public override IStateResult MHRS_X75_DaysAlternateLevelOfCare(eModuleID AppID)
         {
             if (IsAdmission(AppID) || IsShortStay(AppID)) {
-                return new cStateResult("FK302404", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+                return new cStateResult("FK302404", eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK302404", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302404", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Only short-stay and discharge assessments get a result here; others return null.
@@ -394,7 +394,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302405", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302405", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// This gives FK302405 the GENERAL status, while X80 gives the same key MANDATORY.
@@ -407,7 +407,7 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302405", eFieldEnabled.ENABLED, eFieldStatus.GENERAL);
+            return new cStateResult("FK302405", eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// FK302405 and FK302406 are both read as Q2 conditions, so their answers feed the DSM-5
@@ -421,21 +421,21 @@ namespace LORLANIX.EditsRules
                 return null;
             }
 
-            return new cStateResult("FK302406", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302406", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Mandatory for every assessment type, with no module checks.
         /// </summary>
         public override IStateResult MHRS_X130_TotalDaysAwayFromBed()
         {
-            return new cStateResult("FK302407", eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+            return new cStateResult("FK302407", eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
         /// <summary>
         /// Not applicable for every assessment type.
         /// </summary>
         public override IStateResult MHRS_X131_TotalDaysAwayFromBedPreviousFiscalYear()
         {
-            return new cStateResult("FK302408", eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+            return new cStateResult("FK302408", eFieldEnabled.Enable, eFieldStatus.None);
         }
         /// <summary>
         /// All six medication fields in one row share a single rule. As soon as any one of them
@@ -462,9 +462,9 @@ namespace LORLANIX.EditsRules
             }
 
             if (anyFilled)
-                return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.ENABLED, eFieldStatus.MANDATORY);
+                return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             
-            return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.ENABLED, eFieldStatus.NOT_APPLICABLE);
+            return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
         }
         public override void MHRS_X70_DrugIdentificationNumber(IModule module, IStateResults stateResults, int occurrenceNumber)
         {
@@ -536,7 +536,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_X141_DischargedWithSupportReferral(IModule module)
         {
-            return new cStateResult("FK302114", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, false);
+            return new cStateResult("FK302114", eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         /// <summary>
         /// X160 through X164 and BB8a through BB8j are all unconditionally optional, underlined and
@@ -544,70 +544,70 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_X160_SchizophreniaPrimaryDiagnosis(IModule module)
         {
-            return new cStateResult("FK302253", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK302253", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X161_LongActingInjectableMedication(IModule module)
         {
-            return new cStateResult("FK302254", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK302254", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X162_TreatmentResistant(IModule module)
         {
-            return new cStateResult("FK302255", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK302255", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X163_TreatmentWithClozapine(IModule module)
         {
-            return new cStateResult("FK302256", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK302256", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_X164_CarePlanSent(IModule module)
         {
-            return new cStateResult("FK302257", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK302257", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         /// <summary>
         /// Optional and underlined with the default flag off.
         /// </summary>
         public override IStateResult MHRS_InteruptLOS(IModule module)
         {
-            return new cStateResult("FK303306", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, false);
+            return new cStateResult("FK303306", eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult MHRS_BB8a_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300335", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300335", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8b_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300336", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300336", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8c_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300337", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300337", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8d_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300338", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300338", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8e_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300339", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300339", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8f_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300340", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300340", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8g_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300341", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300341", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8h_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300342", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300342", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8i_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300343", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300343", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         public override IStateResult MHRS_BB8j_RacializedGroup(IModule module)
         {
-            return new cStateResult("FK300344", eFieldEnabled.ENABLED_UNDERLINE, eFieldStatus.GENERAL, true);
+            return new cStateResult("FK300344", eFieldEnabled.Enable, eFieldStatus.None, true);
         }
     }
 }

@@ -11,12 +11,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_BB8k_RacializedGroup(IModule module)
         {
-            return new cStateResult(MHRS_Consts.BB8k_RacializedGroup, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+            return new cStateResult(MHRS_Consts.BB8k_RacializedGroup, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult MHRS_BB8l_RacializedGroup(IModule module)
         {
-            return new cStateResult(MHRS_Consts.BB8l_RacializedGroup, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+            return new cStateResult(MHRS_Consts.BB8l_RacializedGroup, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult MHRS_IAR_DateEffected(IModule module)
@@ -43,22 +43,22 @@ namespace LORLANIX.EditsRules
         {
             // Defaults leave the field hidden and optional whenever the consent answer is anything
             // but "Y", including blank.
-            eFieldStatus iFendStatus = eFieldStatus.Optional;
-            eFieldEnabled iFendEnabled = eFieldEnabled.NotPresent;
+            eFieldStatus iFendStatus = eFieldStatus.None;
+            eFieldEnabled iFendEnabled = eFieldEnabled.Disable;
 
             if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
             {
-                iFendEnabled = eFieldEnabled.Present;
+                iFendEnabled = eFieldEnabled.Enable;
 
                 // Date and time are paired: entering either one makes the other mandatory, so a
                 // half-filled pair is caught but both may stay empty.
                 if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_TimeInformationEnter, 1).ValidateValue.Trim().Length > 0)
                 {
-                    iFendStatus = eFieldStatus.Mandatory;
+                    iFendStatus = eFieldStatus.SystemRequire;
                 }
                 else
                 {
-                    iFendStatus = eFieldStatus.Optional;
+                    iFendStatus = eFieldStatus.None;
                 }
             }
 
@@ -67,22 +67,22 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult MHRS_IAR_TimeInformationEnter(IModule module)
         {
-            eFieldStatus iFendStatus = eFieldStatus.Optional;
-            eFieldEnabled iFendEnabled = eFieldEnabled.NotPresent;
+            eFieldStatus iFendStatus = eFieldStatus.None;
+            eFieldEnabled iFendEnabled = eFieldEnabled.Disable;
 
             // Mirror of the date rule above; the two methods must change together or the pairing
             // breaks.
             if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
             {
-                iFendEnabled = eFieldEnabled.Present;
+                iFendEnabled = eFieldEnabled.Enable;
 
                 if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_DateInformationEnter, 1).ValidateValue.Trim().Length > 0)
                 {
-                    iFendStatus = eFieldStatus.Mandatory;
+                    iFendStatus = eFieldStatus.SystemRequire;
                 }
                 else
                 {
-                    iFendStatus = eFieldStatus.Optional;
+                    iFendStatus = eFieldStatus.None;
                 }
             }
 
@@ -95,24 +95,24 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private IStateResult MHRS_IAR_Status(IModule module, string field)
         {
-            eFieldStatus status = eFieldStatus.Optional;
-            eFieldEnabled iFieldEnabled = eFieldEnabled.NotPresent;
+            eFieldStatus status = eFieldStatus.None;
+            eFieldEnabled iFieldEnabled = eFieldEnabled.Disable;
 
             if (module.ModuleElement.RecordElement.FiscalYear >= 2012)
             {
                 if (cCommonMethods.GetFieldElement(module, MHRS_Consts.IAR_Provided, 1).ValidateValue == "Y")
                 {
-                    iFieldEnabled = eFieldEnabled.Present;
+                    iFieldEnabled = eFieldEnabled.Enable;
 
                     // Users whose profile enables their own consent submission may leave these
                     // fields empty; every other profile must fill them in.
                     if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.Enables)
                     {
-                        status = eFieldStatus.Mandatory;
+                        status = eFieldStatus.SystemRequire;
                     }
                     else
                     {
-                        status = eFieldStatus.Optional;
+                        status = eFieldStatus.None;
                     }
                 }
             }

@@ -71,11 +71,11 @@ namespace LORLANIX.EditsRules
             // Admission makes BB6a to BB6f mandatory and short stay makes them optional. The
             // optional default also covers short stay, so the second check sets the same value
             // again.
-            CASCI.eFieldStatus fieldStatus = CASCI.eFieldStatus.Optional;
+            CASCI.eFieldStatus fieldStatus = CASCI.eFieldStatus.None;
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
-                fieldStatus = CASCI.eFieldStatus.Mandatory;
+                fieldStatus = CASCI.eFieldStatus.SystemRequire;
             if (MHRS_BaseModuleMethods.IsShortStay(AppID))
-                fieldStatus = CASCI.eFieldStatus.Optional;
+                fieldStatus = CASCI.eFieldStatus.None;
 
             // The BB6 field is disabled according to whether BB6g (FK300314) holds "1". When it is
             // not disabled, the admission or short stay status chosen above applies.
@@ -86,14 +86,14 @@ namespace LORLANIX.EditsRules
         {
             var ret = module.GetFieldEdit("FK302222");
             var module_id = module.ModuleElement.ModuleID;
-            var optional = CASCI.eFieldStatus.NotSet;
+            var optional = CASCI.eFieldStatus.None;
 
             // When FK302222 is "1", the field is disabled through the shared helper with status
             // NotSet, and the Q1 boxes are not checked at all.
             if (ret.ValidateValue == "1")
                 return FieldStateHelper.DisableFieldByValue(fieldKey, ret, "1", optional, true);
             else
-                optional = CASCI.eFieldStatus.Mandatory;
+                optional = CASCI.eFieldStatus.SystemRequire;
 
             // Counts how many of the 21 Q1 boxes are ticked. Only zero versus one or more matters:
             // 0 ticked keeps the field Mandatory, while 1 or 3 ticked both drop it to NotSet.
@@ -101,11 +101,11 @@ namespace LORLANIX.EditsRules
 
             // Once any Q1 box is answered, this field stops being required, but it stays editable.
             if (chk >= 1)
-                optional = CASCI.eFieldStatus.NotSet;
+                optional = CASCI.eFieldStatus.None;
 
 
             return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete,
-                               CASCI.eFieldEnabled.Editable,
+                               CASCI.eFieldEnabled.Enable,
                                optional,
                                false);
         }
@@ -162,22 +162,22 @@ namespace LORLANIX.EditsRules
             // Short stay and short discharge make the health condition field optional. Every other
             // module type, including a full discharge, gets Mandatory.
             if (MHRS_BaseModuleMethods.IsShortStay(module.ModuleElement.ModuleID) || MHRS_BaseModuleMethods.IsDischargeShort(module))
-                return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Editable, CASCI.eFieldStatus.Optional, false);
+                return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.None, false);
 
 
-            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Editable, CASCI.eFieldStatus.Mandatory, false);
+            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
         }
         //X50a - X50h
         protected virtual CASCI.IStateResult SetResponsibilityForPayment(CASCI.IModule module, string fieldKey)
         {
             CASCI.eModuleID AppID = module.ModuleElement.ModuleID;
-            CASCI.eFieldEnabled enabled = CASCI.eFieldEnabled.Editable;
-            CASCI.eFieldStatus fieldStatus = CASCI.eFieldStatus.NotSet;
+            CASCI.eFieldEnabled enabled = CASCI.eFieldEnabled.Enable;
+            CASCI.eFieldStatus fieldStatus = CASCI.eFieldStatus.None;
 
             // The payment fields stay editable for every module type, but only admission and short
             // stay make them mandatory. Other module types get NotSet.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID))
-                fieldStatus = CASCI.eFieldStatus.Mandatory;
+                fieldStatus = CASCI.eFieldStatus.SystemRequire;
 
             return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, enabled, fieldStatus, false);
 
@@ -197,7 +197,7 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
 
-            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Editable, CASCI.eFieldStatus.Mandatory, false);
+            return new cStateResult(fieldKey, CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
 
         }
 
@@ -212,8 +212,8 @@ namespace LORLANIX.EditsRules
         {
             // The record ID is always hidden and optional, whatever the module type.
             return new cStateResult("FK300112", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.DisabledAndHidden,
-                    CASCI.eFieldStatus.Optional,
+                    CASCI.eFieldEnabled.Disable,
+                    CASCI.eFieldStatus.None,
                     false);
 
         }
@@ -227,8 +227,8 @@ namespace LORLANIX.EditsRules
         {
             // X2 Local Patient Identifer
             return new cStateResult("FK300113", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.DisabledAndHidden,
-                    CASCI.eFieldStatus.Mandatory,
+                    CASCI.eFieldEnabled.Disable,
+                    CASCI.eFieldStatus.SystemRequire,
                     false);
 
         }
@@ -246,8 +246,8 @@ namespace LORLANIX.EditsRules
                 return null;
 
             return new cStateResult("FK300205", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Mandatory,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.SystemRequire,
                                                 false);
 
 
@@ -262,8 +262,8 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
             return new cStateResult("FK300206", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.Editable,
-                                                    CASCI.eFieldStatus.Mandatory,
+                                                    CASCI.eFieldEnabled.Enable,
+                                                    CASCI.eFieldStatus.SystemRequire,
                                                     false);
         }
 
@@ -278,7 +278,7 @@ namespace LORLANIX.EditsRules
                 return null;
 
             return new cStateResult("FK300207", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable, CASCI.eFieldStatus.Mandatory, false);
+                                                CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
         }
         /// <summary>
         /// AA2 Health Care Number
@@ -290,8 +290,8 @@ namespace LORLANIX.EditsRules
             // The health care number (FK300208) depends on the HCN status field (FK300207), so
             // this must be re-evaluated whenever X4 changes.
             var AppID = module.ModuleElement.ModuleID;
-            var _status1 = CASCI.eFieldStatus.Mandatory;
-            var _enablestatuscode1 = CASCI.eFieldEnabled.Editable;
+            var _status1 = CASCI.eFieldStatus.SystemRequire;
+            var _enablestatuscode1 = CASCI.eFieldEnabled.Enable;
             bool forceValue = false;
 
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
@@ -303,14 +303,14 @@ namespace LORLANIX.EditsRules
             // an empty one, also leaves it editable and mandatory from the defaults above.
             if (eUsual.ValidateValue == "1")
             {
-                _status1 = CASCI.eFieldStatus.Mandatory;
+                _status1 = CASCI.eFieldStatus.SystemRequire;
             }
             else if (eUsual.ValidateValue == "8" || eUsual.ValidateValue == "9")
             {
                 // Status "8" or "9" hides the number, clears its requirement and sets the force
                 // flag.
-                _enablestatuscode1 = CASCI.eFieldEnabled.DisabledAndHidden;
-                _status1 = CASCI.eFieldStatus.NotSet;
+                _enablestatuscode1 = CASCI.eFieldEnabled.Disable;
+                _status1 = CASCI.eFieldStatus.None;
                 forceValue = true;
             }
             return new cStateResult("FK300208", CASCI.eFieldValue.EnabledIfIncomplete, _enablestatuscode1, _status1, forceValue);
@@ -324,10 +324,10 @@ namespace LORLANIX.EditsRules
         public override CASCI.IStateResult MHRS_HCNVersion(CASCI.IModule module)
         {
             var AppID = module.ModuleElement.ModuleID;
-            var _enablestatuscode1 = CASCI.eFieldEnabled.Editable;
+            var _enablestatuscode1 = CASCI.eFieldEnabled.Enable;
             // The version identifier is never mandatory here. It only changes between editable and
             // hidden.
-            var _status1 = CASCI.eFieldStatus.NotSet;
+            var _status1 = CASCI.eFieldStatus.None;
             bool forceValue = false;
 
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
@@ -340,7 +340,7 @@ namespace LORLANIX.EditsRules
             // identifier hide together.
             if (eUsual.ValidateValue == "8" || eUsual.ValidateValue == "9")
             {
-                _enablestatuscode1 = CASCI.eFieldEnabled.DisabledAndHidden;
+                _enablestatuscode1 = CASCI.eFieldEnabled.Disable;
                 forceValue = true;
             }
             return new cStateResult("FK300209", CASCI.eFieldValue.EnabledIfIncomplete, _enablestatuscode1, _status1, forceValue);
@@ -353,8 +353,8 @@ namespace LORLANIX.EditsRules
         {
             // The chart number is always hidden and carries the F2_Validation status for every
             // module type.
-            var enabled = CASCI.eFieldEnabled.DisabledAndHidden;
-            var fieldStatus = CASCI.eFieldStatus.F2_Validation;
+            var enabled = CASCI.eFieldEnabled.Disable;
+            var fieldStatus = CASCI.eFieldStatus.None;
 
             return new cStateResult("FK300103", CASCI.eFieldValue.EnabledIfIncomplete, enabled, fieldStatus, false);
         }
@@ -374,13 +374,13 @@ namespace LORLANIX.EditsRules
             // is editable, and both cases keep F2_Validation.
             if (F55.SystemValue == "312732")
                 return new cStateResult("FK300210", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.DisabledAndHidden,
-                    CASCI.eFieldStatus.F2_Validation,
+                    CASCI.eFieldEnabled.Disable,
+                    CASCI.eFieldStatus.None,
                     false);
 
             return new cStateResult("FK300210", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.Editable,
-                    CASCI.eFieldStatus.F2_Validation,
+                    CASCI.eFieldEnabled.Enable,
+                    CASCI.eFieldStatus.None,
                     false);
         }
 
@@ -397,13 +397,13 @@ namespace LORLANIX.EditsRules
             // or shown together.
             if (F55.SystemValue == "312732")
                 return new cStateResult("FK300211", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.DisabledAndHidden,
-                    CASCI.eFieldStatus.F2_Validation,
+                    CASCI.eFieldEnabled.Disable,
+                    CASCI.eFieldStatus.None,
                     false);
 
             return new cStateResult("FK300211", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.Editable,
-                    CASCI.eFieldStatus.F2_Validation,
+                    CASCI.eFieldEnabled.Enable,
+                    CASCI.eFieldStatus.None,
                     false);
         }
 
@@ -411,7 +411,7 @@ namespace LORLANIX.EditsRules
         public override CASCI.IStateResult MHRS_AA5_UnitIdentifier()
         {
             // The unit identifier is mandatory for every module type, with no module check.
-            return new cStateResult("FK300212", CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Editable,CASCI.eFieldStatus.Mandatory, false);
+            return new cStateResult("FK300212", CASCI.eFieldValue.EnabledIfIncomplete, CASCI.eFieldEnabled.Enable,CASCI.eFieldStatus.SystemRequire, false);
         }
 
         // BB1a Sex at birth
@@ -421,8 +421,8 @@ namespace LORLANIX.EditsRules
                 return null;
 
             return new cStateResult("FK300302", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.Editable,
-                                                    CASCI.eFieldStatus.Mandatory,
+                                                    CASCI.eFieldEnabled.Enable,
+                                                    CASCI.eFieldStatus.SystemRequire,
                                                     false);
         }
         // BB1b Gender
@@ -434,7 +434,7 @@ namespace LORLANIX.EditsRules
             // Gender is hidden with the force flag set for admission and short stay, and returns
             // null for other module types, so it is never offered for entry.
             return new cStateResult("FK300331", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.DisabledAndHidden, CASCI.eFieldStatus.NotSet, true);
+                                                CASCI.eFieldEnabled.Disable, CASCI.eFieldStatus.None, true);
         }
         // BB2 Birthdate
         public override CASCI.IStateResult MHRS_BB2_BirthDate(CASCI.eModuleID AppID)
@@ -443,8 +443,8 @@ namespace LORLANIX.EditsRules
                 return null;
 
             return new cStateResult("FK300303", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Mandatory,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.SystemRequire,
                                                 false);
         }
         // X40 Birthdate estimated
@@ -454,8 +454,8 @@ namespace LORLANIX.EditsRules
                 return null;
 
             return new cStateResult("FK300304", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.Editable,
-                                                    CASCI.eFieldStatus.Mandatory,
+                                                    CASCI.eFieldEnabled.Enable,
+                                                    CASCI.eFieldStatus.SystemRequire,
                                                     false);
         }
 
@@ -468,13 +468,13 @@ namespace LORLANIX.EditsRules
             // on admission, optional on short stay, null otherwise.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300305", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable, 
-                                                CASCI.eFieldStatus.Mandatory,
+                                                CASCI.eFieldEnabled.Enable, 
+                                                CASCI.eFieldStatus.SystemRequire,
                                                 false);
 
             return new cStateResult("FK300305", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Optional,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.None,
                                                 false);
 
         }
@@ -486,13 +486,13 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300306", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Mandatory,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.SystemRequire,
                                                 false);
 
             return new cStateResult("FK300306", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Optional,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.None,
                                                 false);
 
         }
@@ -505,13 +505,13 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300307", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Mandatory,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.SystemRequire,
                                                 false);
 
             return new cStateResult("FK300307", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Optional,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.None,
                                                 false);
 
         }
@@ -558,11 +558,11 @@ namespace LORLANIX.EditsRules
             // drives the disabling of BB6a to BB6f.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300314", CASCI.eFieldValue.EnabledIfIncomplete,
-                CASCI.eFieldEnabled.Editable, CASCI.eFieldStatus.Mandatory, false);
+                CASCI.eFieldEnabled.Enable, CASCI.eFieldStatus.SystemRequire, false);
 
             return new cStateResult("FK300314", CASCI.eFieldValue.EnabledIfIncomplete,
-                                            CASCI.eFieldEnabled.Editable,
-                                            CASCI.eFieldStatus.Optional,
+                                            CASCI.eFieldEnabled.Enable,
+                                            CASCI.eFieldStatus.None,
                                             false);
         }
 
@@ -650,16 +650,16 @@ namespace LORLANIX.EditsRules
             // X50i is editable by default. It is hidden only by the X50a to X50h check below,
             // whatever the module type.
             CASCI.eModuleID AppID = module.ModuleElement.ModuleID;
-            CASCI.eFieldEnabled enablestatuscode1 = CASCI.eFieldEnabled.Editable;
-            CASCI.eFieldStatus _status1 = CASCI.eFieldStatus.NotSet;
+            CASCI.eFieldEnabled enablestatuscode1 = CASCI.eFieldEnabled.Enable;
+            CASCI.eFieldStatus _status1 = CASCI.eFieldStatus.None;
             if (MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID))
-                _status1 = CASCI.eFieldStatus.Mandatory;
+                _status1 = CASCI.eFieldStatus.SystemRequire;
 
             // When any of X50a to X50h holds "300381", X50i is hidden. Its status stays Mandatory
             // for admission and short stay even while hidden, because only the enabled state
             // changes here.
             if (this.CheckX50a_h(module))
-                enablestatuscode1 = CASCI.eFieldEnabled.DisabledAndHidden;
+                enablestatuscode1 = CASCI.eFieldEnabled.Disable;
 
             return new cStateResult("FK300323", CASCI.eFieldValue.EnabledIfIncomplete, enablestatuscode1, _status1, false);
         }
@@ -672,20 +672,20 @@ namespace LORLANIX.EditsRules
             // return null. The field is actively hidden with the force flag set.
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return new cStateResult("FK300324", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.DisabledAndHidden,
-                                                    CASCI.eFieldStatus.NotSet,
+                                                    CASCI.eFieldEnabled.Disable,
+                                                    CASCI.eFieldStatus.None,
                                                     true);
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300324", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.Editable,
-                                                    CASCI.eFieldStatus.Mandatory,
+                                                    CASCI.eFieldEnabled.Enable,
+                                                    CASCI.eFieldStatus.SystemRequire,
                                                     false);
 
 
             return new cStateResult("FK300324", CASCI.eFieldValue.EnabledIfIncomplete,
-                                    CASCI.eFieldEnabled.Editable,
-                                    CASCI.eFieldStatus.Optional,
+                                    CASCI.eFieldEnabled.Enable,
+                                    CASCI.eFieldStatus.None,
                                     false);
         }
         // BB7b Indigenous status
@@ -696,20 +696,20 @@ namespace LORLANIX.EditsRules
             // on admission, optional on short stay.
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return new cStateResult("FK300325", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.DisabledAndHidden,
-                                                    CASCI.eFieldStatus.NotSet,
+                                                    CASCI.eFieldEnabled.Disable,
+                                                    CASCI.eFieldStatus.None,
                                                     true);
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300325", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.Editable,
-                                                    CASCI.eFieldStatus.Mandatory,
+                                                    CASCI.eFieldEnabled.Enable,
+                                                    CASCI.eFieldStatus.SystemRequire,
                                                     false);
 
 
             return new cStateResult("FK300325", CASCI.eFieldValue.EnabledIfIncomplete,
-                                    CASCI.eFieldEnabled.Editable,
-                                    CASCI.eFieldStatus.Optional,
+                                    CASCI.eFieldEnabled.Enable,
+                                    CASCI.eFieldStatus.None,
                                     false);
         }
         // BB7c Indigenous status
@@ -719,20 +719,20 @@ namespace LORLANIX.EditsRules
             // Same pattern as BB7a and BB7b.
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return new cStateResult("FK300326", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.DisabledAndHidden,
-                                                    CASCI.eFieldStatus.NotSet,
+                                                    CASCI.eFieldEnabled.Disable,
+                                                    CASCI.eFieldStatus.None,
                                                     true);
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300326", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.Editable,
-                                                    CASCI.eFieldStatus.Mandatory,
+                                                    CASCI.eFieldEnabled.Enable,
+                                                    CASCI.eFieldStatus.SystemRequire,
                                                     false);
 
 
             return new cStateResult("FK300326", CASCI.eFieldValue.EnabledIfIncomplete,
-                                    CASCI.eFieldEnabled.Editable,
-                                    CASCI.eFieldStatus.Optional,
+                                    CASCI.eFieldEnabled.Enable,
+                                    CASCI.eFieldStatus.None,
                                     false);
         }
         // BB7d Indigenous status
@@ -740,24 +740,24 @@ namespace LORLANIX.EditsRules
         {
             // BB7d to BB7f are always hidden with the force flag set, with no module check.
             return new cStateResult("FK300332", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.DisabledAndHidden,
-                                                    CASCI.eFieldStatus.NotSet,
+                                                    CASCI.eFieldEnabled.Disable,
+                                                    CASCI.eFieldStatus.None,
                                                     true);
         }
         // BB7e Indigenous status
         public override CASCI.IStateResult MHRS_BB7e_IndigenousIdentity(CASCI.IModule module)
         {
             return new cStateResult("FK300333", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.DisabledAndHidden,
-                                                    CASCI.eFieldStatus.NotSet,
+                                                    CASCI.eFieldEnabled.Disable,
+                                                    CASCI.eFieldStatus.None,
                                                     true);
         }
         // BB7f Indigenous status
         public override CASCI.IStateResult MHRS_BB7f_IndigenousIdentity(CASCI.IModule module)
         {
             return new cStateResult("FK300334", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.DisabledAndHidden,
-                                                    CASCI.eFieldStatus.NotSet,
+                                                    CASCI.eFieldEnabled.Disable,
+                                                    CASCI.eFieldStatus.None,
                                                     true);
         }
         public override CASCI.IStateResult MHRS_VisitDate(CASCI.eModuleID AppID)
@@ -766,13 +766,13 @@ namespace LORLANIX.EditsRules
             // hides it, and F2_Validation is kept in both cases.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK300401", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                    CASCI.eFieldEnabled.Editable,
-                                                    CASCI.eFieldStatus.F2_Validation,
+                                                    CASCI.eFieldEnabled.Enable,
+                                                    CASCI.eFieldStatus.None,
                                                     false);
 
             return new cStateResult("FK300401", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.DisabledAndHidden,
-                                                CASCI.eFieldStatus.F2_Validation,
+                                                CASCI.eFieldEnabled.Disable,
+                                                CASCI.eFieldStatus.None,
                                                 false);
 
 
@@ -785,16 +785,16 @@ namespace LORLANIX.EditsRules
             // its state is left alone, and any remaining module type hides the visit time.
             if (MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID))
                 return new cStateResult("FK300422", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                   CASCI.eFieldEnabled.Editable,
-                                                   CASCI.eFieldStatus.NotSet,
+                                                   CASCI.eFieldEnabled.Enable,
+                                                   CASCI.eFieldStatus.None,
                                                    false);
 
             if (MHRS_BaseModuleMethods.IsDischarge(AppID))
                 return null;
 
             return new cStateResult("FK300422", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                 CASCI.eFieldEnabled.DisabledAndHidden,
-                                                 CASCI.eFieldStatus.NotSet,
+                                                 CASCI.eFieldEnabled.Disable,
+                                                 CASCI.eFieldStatus.None,
                                                  false);
 
         }
@@ -847,8 +847,8 @@ namespace LORLANIX.EditsRules
             if (!(MHRS_BaseModuleMethods.IsAdmission(AppID) || MHRS_BaseModuleMethods.IsShortStay(AppID)))
                 return null;
             return new cStateResult("FK300410", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Mandatory, false);
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.SystemRequire, false);
 
         }
 
@@ -859,12 +859,12 @@ namespace LORLANIX.EditsRules
 
             if (MHRS_BaseModuleMethods.IsAdmission(AppID))
                 return new cStateResult("FK300411", CASCI.eFieldValue.EnabledIfIncomplete,
-                        CASCI.eFieldEnabled.Editable,
-                        CASCI.eFieldStatus.Mandatory, false);
+                        CASCI.eFieldEnabled.Enable,
+                        CASCI.eFieldStatus.SystemRequire, false);
 
             return new cStateResult("FK300411", CASCI.eFieldValue.EnabledIfIncomplete,
-                                                CASCI.eFieldEnabled.Editable,
-                                                CASCI.eFieldStatus.Optional,
+                                                CASCI.eFieldEnabled.Enable,
+                                                CASCI.eFieldStatus.None,
                                                 false);
         }
 
@@ -876,8 +876,8 @@ namespace LORLANIX.EditsRules
                 return null;
 
             return new cStateResult("FK300412", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.Editable,
-                    CASCI.eFieldStatus.Mandatory, false);
+                    CASCI.eFieldEnabled.Enable,
+                    CASCI.eFieldStatus.SystemRequire, false);
 
         }
         public override CASCI.IStateResult MHRS_CC4b_UsualResidentialStatus(CASCI.eModuleID AppID)
@@ -886,8 +886,8 @@ namespace LORLANIX.EditsRules
                 return null;
 
             return new cStateResult("FK300413", CASCI.eFieldValue.EnabledIfIncomplete,
-                    CASCI.eFieldEnabled.Editable,
-                    CASCI.eFieldStatus.Mandatory, false);
+                    CASCI.eFieldEnabled.Enable,
+                    CASCI.eFieldStatus.SystemRequire, false);
         }
 
         #endregion

@@ -27,17 +27,17 @@ namespace LORLANIX.EditsRules
                 // shown and mandatory.
                 if (fendC23.ValidateValue != "15")
                 {
-                    return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.Present, eFieldStatus.Mandatory, false);
+                    return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+                    return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
                 }
             }
             else
             {
-                return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+                return new cStateResult(MHRS_Consts.X141_DischargedWithSupportReferral, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
     }

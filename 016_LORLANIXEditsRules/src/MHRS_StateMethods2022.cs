@@ -26,8 +26,8 @@ namespace LORLANIX.EditsRules
         {
             // IFendsX161_164_NewService
             eModuleID moduleID = module.ModuleElement.ModuleID;
-            eFieldEnabled iFEnabled = eFieldEnabled.NotPresent;
-            eFieldStatus iFStatus = eFieldStatus.Optional;
+            eFieldEnabled iFEnabled = eFieldEnabled.Disable;
+            eFieldStatus iFStatus = eFieldStatus.None;
             bool iFEndsUnknownNotPresent = false;
 
             IFieldElement fendC1 = cCommonMethods.GetFieldElement(module, MHRS_Consts.C1_ReferenceDate, 1);
@@ -48,8 +48,8 @@ namespace LORLANIX.EditsRules
             // diagnosis is one of the listed codes, so either answer alone is enough.
             if ((fendPrincipal.ValidateValue == "1") || diagnosisIC10.Contains(fendC21.ValidateValue))
             {
-                iFEnabled = eFieldEnabled.Present;
-                iFStatus = eFieldStatus.Mandatory;
+                iFEnabled = eFieldEnabled.Enable;
+                iFStatus = eFieldStatus.SystemRequire;
             }
             else
             {
@@ -73,17 +73,17 @@ namespace LORLANIX.EditsRules
             if ((!MHRS_BaseModuleMethods.IsDischarge(moduleID)) && (!MHRS_BaseModuleMethods.IsDischargeShort(module)) && (!MHRS_BaseModuleMethods.IsShortStay(moduleID)))
             {
                 // not relevant for this audience
-                return new cStateResult("FK302253", 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+                return new cStateResult("FK302253", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if ((MHRS_BaseModuleMethods.IsDischarge(moduleID)) && (!MHRS_BaseModuleMethods.IsDischargeShort(module)) && (fendQ2.ValidateValue == "1"))
             {
                 // A full discharge with diagnosis answer "1" shows X160 with status Unreported
                 // rather than Mandatory. Short discharge and short stay always fall through to
                 // Mandatory.
-                return new cStateResult("FK302253", 1, eFieldEnabled.Present, eFieldStatus.Unreported, false);
+                return new cStateResult("FK302253", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK302253", 1, eFieldEnabled.Present, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK302253", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult MHRS_X161_LongActingInjectableMedication(IModule module)

@@ -34,8 +34,8 @@ namespace LORLANIX.EditsRules
         {
             // IFendX161_164_NewService
             eModuleID moduleID = module.ModuleElement.ModuleID;
-            eFieldEnabled iFEnabled = eFieldEnabled.NotPresent;
-            eFieldStatus iFStatus = eFieldStatus.Optional;
+            eFieldEnabled iFEnabled = eFieldEnabled.Disable;
+            eFieldStatus iFStatus = eFieldStatus.None;
             bool iFEndsUnknownNotPresent = false;
 
             IFieldElement fendC1 = module.GetFieldElement(MHRS_Consts.C1_ReferenceDate, 1);
@@ -56,8 +56,8 @@ namespace LORLANIX.EditsRules
 
             if ((fendPrincipal.ValidateValue == "1") || diagnosisIC10.Contains(fendC21.ValidateValue))
             {
-                iFEnabled = eFieldEnabled.Present;
-                iFStatus = eFieldStatus.Mandatory;
+                iFEnabled = eFieldEnabled.Enable;
+                iFStatus = eFieldStatus.SystemRequire;
             }
             else
             {
@@ -79,10 +79,10 @@ namespace LORLANIX.EditsRules
             if ((!MHRS_BaseModuleMethods.IsDischarge(moduleID)))
             {
                 // not relevant for this audience
-                return new cStateResult("FK302253", 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+                return new cStateResult("FK302253", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
-            return new cStateResult("FK302253", 1, eFieldEnabled.Present, eFieldStatus.Mandatory, false);
+            return new cStateResult("FK302253", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult MHRS_X161_LongActingInjectableMedication(IModule module)

@@ -29,8 +29,8 @@ namespace LORLANIX.EditsRules
             }
 
             // For admission and short stay records, gender identity is always shown and mandatory.
-            return new cStateResult(MHRS_Consts.BB1b_GenderIdentity, 1, eFieldEnabled.Present,
-                                               eFieldStatus.Mandatory, false);
+            return new cStateResult(MHRS_Consts.BB1b_GenderIdentity, 1, eFieldEnabled.Enable,
+                                               eFieldStatus.SystemRequire, false);
         }
 
         #endregion
@@ -150,7 +150,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_Q4_GAFScore(eModuleID AppID)
         {
-            return new cStateResult(MHRS_Consts.Q4_GAFScore, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+            return new cStateResult(MHRS_Consts.Q4_GAFScore, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -159,12 +159,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult MHRS_Q4_Current_Patient_Type(eModuleID AppID)
         {
-            return new cStateResult(MHRS_Consts.Q4_Current_Patient_Type, 1, eFieldEnabled.Present, eFieldStatus.Mandatory, false);
+            return new cStateResult(MHRS_Consts.Q4_Current_Patient_Type, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult MHRS_Q5_PatientType_Legacy(eModuleID AppID)
         {
-            return new cStateResult(MHRS_Consts.Q5_PatientType_Legacy, 1, eFieldEnabled.NotPresent, eFieldStatus.Optional, true);
+            return new cStateResult(MHRS_Consts.Q5_PatientType_Legacy, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         #endregion

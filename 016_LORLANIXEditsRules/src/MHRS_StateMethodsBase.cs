@@ -540,7 +540,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         {
             // No status is given on this early return, and cAllInvalidValues is true here. The
             // normal path below sets it to false.
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, cAllInvalidValues:true);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, cAllInvalidValues:true);
         }
 
         //Indigenous Qs
@@ -551,10 +551,10 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
 
         // Default status for a field that stays enabled. It is raised to Required only when
         // FK300113 holds "N" or "C". Any other value, including empty, keeps UnableToAssess.
-        eFieldStatus statusActive = eFieldStatus.UnableToAssess;
+        eFieldStatus statusActive = eFieldStatus.None;
         if (provideService.ValidateValue == "N" || provideService.ValidateValue == "C")
         {
-            statusActive = eFieldStatus.Required;
+            statusActive = eFieldStatus.SystemRequire;
         }
 
         //Which of these fields is '1' (if any)
@@ -583,7 +583,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         }
         // A disabled field is always Zeroed, whatever FK300113 holds. An enabled field gets
         // Required or UnableToAssess. Only occurrence 1 is ever reported.
-        return new cStateResult(fieldKey, 1, disabled ? eFieldEnabled.Disabled: eFieldEnabled.Enabled,  disabled ? eFieldStatus.Zeroed: statusActive,
+        return new cStateResult(fieldKey, 1, disabled ? eFieldEnabled.Disable: eFieldEnabled.Enable,  disabled ? eFieldStatus.None: statusActive,
                 cAllInvalidValues:false);
 
     }
@@ -613,7 +613,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         {
             // This return sets no status and skips every answer lookup below, so sibling answers
             // have no effect on such records.
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled,  cAllInvalidValues:true);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable,  cAllInvalidValues:true);
         }
 
         // Array order is the priority order. FK300344 beats FK300345, which beats FK300346, when
@@ -625,10 +625,10 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
 
         // Required only when FK300113 is "N" or "C". Otherwise an enabled field is left as
         // UnableToAssess.
-        eFieldStatus statusActive = eFieldStatus.UnableToAssess;
+        eFieldStatus statusActive = eFieldStatus.None;
         if (provideService.ValidateValue == "N" || provideService.ValidateValue == "C")
         {
-            statusActive = eFieldStatus.Required;
+            statusActive = eFieldStatus.SystemRequire;
         }
 
         //Which of these fields is '1' (if any)
@@ -656,7 +656,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         }
         // Disabled fields are Zeroed so no stale answer survives the lock. Enabled ones carry the
         // status chosen from FK300113.
-        return new cStateResult(fieldKey, 1, disabled ? eFieldEnabled.Disabled : eFieldEnabled.Enabled, disabled ? eFieldStatus.Zeroed : statusActive,
+        return new cStateResult(fieldKey, 1, disabled ? eFieldEnabled.Disable : eFieldEnabled.Enable, disabled ? eFieldStatus.None : statusActive,
                 cAllInvalidValues: false);
     }
 

@@ -857,7 +857,7 @@ namespace LORLANIX.EditsRules
 
             // FK30004 is filled only here. The factory has no edit for it, so the code written
             // here is never checked again on entry.
-            Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.Value] = moduleLinkType;
+            Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.System] = moduleLinkType;
            
             // The record's DataElementID is set to the short index, not the numeric link type. For
             // example, ED2 stores "7006" in FK30004 and "ED2" here.
@@ -878,11 +878,11 @@ namespace LORLANIX.EditsRules
         {
             // Takes the unformatted value so the hidden field keeps the bare chart number the user
             // keyed, not the masked display text.
-            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.UnformattedValue];
+            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System];
 
             // FK30005 has no edits in the factory, so this copy is the only thing that fills it.
             // It must run after FK30022 is entered, or the hidden field keeps its previous value.
-            Module.Fields["FK30005"].FieldElements[1][eFieldValueKey.Value] = chartNumber;
+            Module.Fields["FK30005"].FieldElements[1][eFieldValueKey.System] = chartNumber;
         }
     }
 
@@ -899,7 +899,7 @@ namespace LORLANIX.EditsRules
         {
             // Upper-cases before masking, so a chart typed in lower case maps to the same stored
             // value as one typed in upper case.
-            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.UnformattedValue].ToUpper();
+            string chartNumber = Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System].ToUpper();
 
             // The mask comes from the facility profile linked to this record. Whatever
             // ParseInteger returns for a missing or non-numeric profile entry becomes the format
@@ -908,7 +908,7 @@ namespace LORLANIX.EditsRules
 
             // The unformatted chart number is the source, so any display mask on FK30022 does not
             // carry into FK30033. Only the first occurrence of each field is read and written.
-            Module.Fields["FK30033"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.FormatFixChart(chartNumber, chartFormat);
+            Module.Fields["FK30033"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.FormatFixChart(chartNumber, chartFormat);
 
         }
     }

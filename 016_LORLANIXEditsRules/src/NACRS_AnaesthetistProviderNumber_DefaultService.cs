@@ -24,8 +24,8 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             bool isNewRecord = (Module.GetUserSaved() == eUserSavedStatus.New);
-            bool hasValue = (cCommonMethods.ParseLong(Module.Fields["FK30812"].FieldElements[1][eFieldValueKey.Code]) > 0);
-            bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30829"].FieldElements[1][eFieldValueKey.Code]) <= 0);
+            bool hasValue = (cCommonMethods.ParseLong(Module.Fields["FK30812"].FieldElements[1][eFieldValueKey.System]) > 0);
+            bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30829"].FieldElements[1][eFieldValueKey.System]) <= 0);
 
             // Occurrence 0 is retained for ANAESTHETIST already populated on an existing record, but previously the
             // Anaesthetist service (NACRS) field could not exist without a Anaesthetist provider number (NACRS). THis is our way of handling
@@ -53,16 +53,16 @@ namespace LORLANIX.EditsRules
             string searchDate = Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd");
 
             // An empty or unparsable provider parses to 0 before the service lookup.
-            long AnaesthetistServiceId = cDefaultAnesthesiologyService.Execute(false, cCommonMethods.ParseLong(AnaesthetistProviderNumberField.FieldElements[occNum][eFieldValueKey.Code]), "702", searchDate);
+            long AnaesthetistServiceId = cDefaultAnesthesiologyService.Execute(false, cCommonMethods.ParseLong(AnaesthetistProviderNumberField.FieldElements[occNum][eFieldValueKey.System]), "702", searchDate);
 
             if (AnaesthetistServiceId > 0)
             {
-                AnaesthetistProviderServiceField.FieldElements[occNum][eFieldValueKey.Code] = AnaesthetistServiceId.ToString();
+                AnaesthetistProviderServiceField.FieldElements[occNum][eFieldValueKey.System] = AnaesthetistServiceId.ToString();
             }
-            else if (AnaesthetistProviderNumberField.FieldElements[occNum][eFieldValueKey.Code] == "0")
+            else if (AnaesthetistProviderNumberField.FieldElements[occNum][eFieldValueKey.System] == "0")
             {
                 // If no service id is available because provider number is "0" then give empty value to the Anaesthetist provider service
-                AnaesthetistProviderServiceField.FieldElements[occNum][eFieldValueKey.Code] = "";
+                AnaesthetistProviderServiceField.FieldElements[occNum][eFieldValueKey.System] = "";
             }
             else
             {

@@ -27,11 +27,11 @@ namespace LORLANIX.EditsRules
             string resultAge = "0";
             string resultUOAge = "0";
 
-            if (cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsDate(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.ValueEdit]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsDate(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System]))
             {
-                DateTime birthDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.ValueEdit]);
-                DateTime admitDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.ValueEdit]);
+                DateTime birthDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System]);
+                DateTime admitDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]);
 
 
                 // An admit date before the birth date leaves every result at zero and both coded
@@ -105,14 +105,14 @@ namespace LORLANIX.EditsRules
 
             // These settings are written even when either date is invalid, so they always reflect
             // the current field values.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.UndecodedBirthdate] = Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.ValueEdit];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.UndecodedBirthdate] = Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System];
             Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeInYears] = resultYears.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeInMonths] = resultMonths.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeInDays] = resultDays.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeAlt] = resultIntDaysInt.ToString();
 
-            Module.Fields["FK30122"].FieldElements[1][eFieldValueKey.Value] = resultAge;
-            Module.Fields["FK30123"].FieldElements[1][eFieldValueKey.Value] = resultUOAge;
+            Module.Fields["FK30122"].FieldElements[1][eFieldValueKey.System] = resultAge;
+            Module.Fields["FK30123"].FieldElements[1][eFieldValueKey.System] = resultUOAge;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             else if (result >= 18 && result <= 69)
                 ageGroup = "2";
 
-            Module.Fields["FK30121"].FieldElements[1][eFieldValueKey.Value] = ageGroup;
+            Module.Fields["FK30121"].FieldElements[1][eFieldValueKey.System] = ageGroup;
         }
     }
 }

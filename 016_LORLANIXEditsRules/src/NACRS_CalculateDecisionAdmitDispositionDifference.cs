@@ -16,10 +16,10 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             string resultminval = "0";
-            string decisionedDate = Module.Fields["FK30505"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string decisionedTime = Module.Fields["FK30506"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string dischargeDate = Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string dischargeTime = Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.ValueEdit];
+            string decisionedDate = Module.Fields["FK30505"].FieldElements[1][eFieldValueKey.System];
+            string decisionedTime = Module.Fields["FK30506"].FieldElements[1][eFieldValueKey.System];
+            string dischargeDate = Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System];
+            string dischargeTime = Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System];
 
             if (cCommonMethods.IsDate(decisionedDate) && cCommonMethods.IsTime(decisionedTime)
                 && cCommonMethods.IsDate(dischargeDate) && cCommonMethods.IsTime(dischargeTime))
@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
                 resultminval = cCommonMethods.DateDiffMinutes(decisionedDate + " " + decisionedTime, dischargeDate + " " + dischargeTime).ToString();
             }
 
-            Module.Fields["FK30507"].FieldElements[1][eFieldValueKey.Value] = resultminval;
+            Module.Fields["FK30507"].FieldElements[1][eFieldValueKey.System] = resultminval;
         }
     }
 }

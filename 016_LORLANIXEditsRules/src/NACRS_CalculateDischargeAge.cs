@@ -23,11 +23,11 @@ namespace LORLANIX.EditsRules
             string resultAge = "0";
             string resultUOAge = "0";
 
-            if (cCommonMethods.IsDate(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsDate(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.ValueEdit]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsDate(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System]))
             {
-                DateTime birthDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.ValueEdit]);
-                DateTime dischDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.ValueEdit]);
+                DateTime birthDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System]);
+                DateTime dischDatetime = cCommonMethods.ParseDateTime(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System]);
 
                 // A discharge date before the birth date leaves both fields at "0".
                 if (dischDatetime >= birthDatetime)
@@ -76,8 +76,8 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            Module.Fields["FK30311"].FieldElements[1][eFieldValueKey.ValueDisplay] = resultAge;
-            Module.Fields["FK30312"].FieldElements[1][eFieldValueKey.ValueDisplay] = resultUOAge;
+            Module.Fields["FK30311"].FieldElements[1][eFieldValueKey.Display] = resultAge;
+            Module.Fields["FK30312"].FieldElements[1][eFieldValueKey.Display] = resultUOAge;
         }
     }
 }

@@ -33,11 +33,11 @@ namespace LORLANIX.EditsRules
 
         private void SetInterventionDuration(int occurrenceNumber, bool isInitialLoad)
         {
-            string startDate = Module.Fields["FK30804"].FieldElements[occurrenceNumber][eFieldValueKey.ValueEdit];
-            string startTime = Module.Fields["FK30805"].FieldElements[occurrenceNumber][eFieldValueKey.ValueEdit];
-            string endDate = Module.Fields["FK30820"].FieldElements[occurrenceNumber][eFieldValueKey.ValueEdit];
-            string endTime = Module.Fields["FK30821"].FieldElements[occurrenceNumber][eFieldValueKey.ValueEdit];
-            string currentValue = Module.Fields["FK30822"].FieldElements[occurrenceNumber][eFieldValueKey.ValueEdit];
+            string startDate = Module.Fields["FK30804"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+            string startTime = Module.Fields["FK30805"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+            string endDate = Module.Fields["FK30820"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+            string endTime = Module.Fields["FK30821"].FieldElements[occurrenceNumber][eFieldValueKey.System];
+            string currentValue = Module.Fields["FK30822"].FieldElements[occurrenceNumber][eFieldValueKey.System];
 
             string interimValue = currentValue;
 
@@ -63,7 +63,7 @@ namespace LORLANIX.EditsRules
 
             // Only change the value if different
             if (interimValue.CompareTo(currentValue) != 0)
-                Module.Fields["FK30822"].FieldElements[occurrenceNumber][eFieldValueKey.Value] = interimValue;
+                Module.Fields["FK30822"].FieldElements[occurrenceNumber][eFieldValueKey.System] = interimValue;
         }
     }
 }

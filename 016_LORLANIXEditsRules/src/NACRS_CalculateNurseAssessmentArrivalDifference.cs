@@ -17,18 +17,18 @@ namespace LORLANIX.EditsRules
         {
             string resultminval = "0";
 
-            if (cCommonMethods.IsDate(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsTime(Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsDate(Module.Fields["FK30514"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsTime(Module.Fields["FK30515"].FieldElements[1][eFieldValueKey.ValueEdit]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsTime(Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsDate(Module.Fields["FK30514"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsTime(Module.Fields["FK30515"].FieldElements[1][eFieldValueKey.System]))
             {
                 // Arrival comes first, matching the other arrival intervals, so every interval
                 // keeps the same sign.
-                resultminval = cCommonMethods.DateDiffMinutes(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.ValueEdit] + " " + Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.ValueEdit],
-                    Module.Fields["FK30514"].FieldElements[1][eFieldValueKey.ValueEdit] + " " + Module.Fields["FK30515"].FieldElements[1][eFieldValueKey.ValueEdit]).ToString();
+                resultminval = cCommonMethods.DateDiffMinutes(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK30514"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30515"].FieldElements[1][eFieldValueKey.System]).ToString();
             }
 
-            Module.Fields["FK30516"].FieldElements[1][eFieldValueKey.Value] = resultminval;
+            Module.Fields["FK30516"].FieldElements[1][eFieldValueKey.System] = resultminval;
         }
     }
 }

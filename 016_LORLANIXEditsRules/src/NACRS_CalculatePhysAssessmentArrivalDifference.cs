@@ -16,10 +16,10 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             string resultminval = "0";
-            string arrivalDate = Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string arrivalTime = Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string assessmentDate = Module.Fields["FK30502"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string assessmentTime = Module.Fields["FK30503"].FieldElements[1][eFieldValueKey.ValueEdit];
+            string arrivalDate = Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.System];
+            string arrivalTime = Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.System];
+            string assessmentDate = Module.Fields["FK30502"].FieldElements[1][eFieldValueKey.System];
+            string assessmentTime = Module.Fields["FK30503"].FieldElements[1][eFieldValueKey.System];
 
             if (cCommonMethods.IsDate(arrivalDate) && cCommonMethods.IsTime(arrivalTime)
                 && cCommonMethods.IsDate(assessmentDate) && cCommonMethods.IsTime(assessmentTime))
@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
                 resultminval = cCommonMethods.DateDiffMinutes(arrivalDate + " " + arrivalTime, assessmentDate + " " + assessmentTime).ToString();
             }
 
-            Module.Fields["FK30504"].FieldElements[1][eFieldValueKey.Value] = resultminval;
+            Module.Fields["FK30504"].FieldElements[1][eFieldValueKey.System] = resultminval;
         }
     }
 }

@@ -16,10 +16,10 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             string resultminval = "0";
-            string triageDate = Module.Fields["FK30206"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string triageTime = Module.Fields["FK30207"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string assessmentDate = Module.Fields["FK30502"].FieldElements[1][eFieldValueKey.ValueEdit];
-            string assessmentTime = Module.Fields["FK30503"].FieldElements[1][eFieldValueKey.ValueEdit];
+            string triageDate = Module.Fields["FK30206"].FieldElements[1][eFieldValueKey.System];
+            string triageTime = Module.Fields["FK30207"].FieldElements[1][eFieldValueKey.System];
+            string assessmentDate = Module.Fields["FK30502"].FieldElements[1][eFieldValueKey.System];
+            string assessmentTime = Module.Fields["FK30503"].FieldElements[1][eFieldValueKey.System];
 
             if (cCommonMethods.IsDate(triageDate) && cCommonMethods.IsTime(triageTime)
                 && cCommonMethods.IsDate(assessmentDate) && cCommonMethods.IsTime(assessmentTime))
@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
                 resultminval = cCommonMethods.DateDiffMinutes(triageDate + " " + triageTime, assessmentDate + " " + assessmentTime).ToString();
             }
 
-            Module.Fields["FK30520"].FieldElements[1][eFieldValueKey.Value] = resultminval;
+            Module.Fields["FK30520"].FieldElements[1][eFieldValueKey.System] = resultminval;
         }
     }
 }

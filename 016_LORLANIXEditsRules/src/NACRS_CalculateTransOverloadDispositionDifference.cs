@@ -17,17 +17,17 @@ namespace LORLANIX.EditsRules
         {
             string resultminval = "0";
 
-            if (cCommonMethods.IsDate(Module.Fields["FK30517"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsTime(Module.Fields["FK30518"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsDate(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsTime(Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.ValueEdit]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30517"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsTime(Module.Fields["FK30518"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsDate(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsTime(Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System]))
             {
                 // Discharge is the second argument, so the interval ends at discharge.
-                resultminval = cCommonMethods.DateDiffMinutes(Module.Fields["FK30517"].FieldElements[1][eFieldValueKey.ValueEdit] + " " + Module.Fields["FK30518"].FieldElements[1][eFieldValueKey.ValueEdit],
-                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.ValueEdit] + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.ValueEdit]).ToString();
+                resultminval = cCommonMethods.DateDiffMinutes(Module.Fields["FK30517"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30518"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System]).ToString();
             }
 
-            Module.Fields["FK30519"].FieldElements[1][eFieldValueKey.Value] = resultminval;
+            Module.Fields["FK30519"].FieldElements[1][eFieldValueKey.System] = resultminval;
         }
     }
 }

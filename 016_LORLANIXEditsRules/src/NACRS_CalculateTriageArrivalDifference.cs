@@ -17,18 +17,18 @@ namespace LORLANIX.EditsRules
         {
             string resultminval = "0";
 
-            if (cCommonMethods.IsDate(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsTime(Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsDate(Module.Fields["FK30206"].FieldElements[1][eFieldValueKey.ValueEdit])
-                && cCommonMethods.IsTime(Module.Fields["FK30207"].FieldElements[1][eFieldValueKey.ValueEdit]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsTime(Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsDate(Module.Fields["FK30206"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsTime(Module.Fields["FK30207"].FieldElements[1][eFieldValueKey.System]))
             {
                 // Each date and its time are joined with a space before the difference is taken,
                 // so the order of the two arguments sets the sign.
-                resultminval = cCommonMethods.DateDiffMinutes(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.ValueEdit] + " " + Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.ValueEdit],
-                    Module.Fields["FK30206"].FieldElements[1][eFieldValueKey.ValueEdit] + " " + Module.Fields["FK30207"].FieldElements[1][eFieldValueKey.ValueEdit]).ToString();
+                resultminval = cCommonMethods.DateDiffMinutes(Module.Fields["FK30204"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30205"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK30206"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30207"].FieldElements[1][eFieldValueKey.System]).ToString();
             }
 
-            Module.Fields["FK30208"].FieldElements[1][eFieldValueKey.Value] = resultminval;
+            Module.Fields["FK30208"].FieldElements[1][eFieldValueKey.System] = resultminval;
         }
     }
 }

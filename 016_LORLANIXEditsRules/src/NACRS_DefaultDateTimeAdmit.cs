@@ -40,9 +40,9 @@ namespace LORLANIX.EditsRules
                 // Passes the stored values, not the edit values, of the admit date and time.
                 Module.Fields.DefaultDateTimeAdmit(
                     Module.Fields["FK30210"].FieldElements[occurrenceNumber]
-                        [eFieldValueKey.Value],
+                        [eFieldValueKey.System],
                     Module.Fields["FK30211"].FieldElements[occurrenceNumber]
-                        [eFieldValueKey.Value]);
+                        [eFieldValueKey.System]);
             }
         }
     }

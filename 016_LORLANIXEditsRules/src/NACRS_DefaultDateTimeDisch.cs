@@ -40,9 +40,9 @@ namespace LORLANIX.EditsRules
                 // Passes the stored values, not the edit values, of the discharge date and time.
                 Module.Fields.DefaultDateTimeDisch(
                     Module.Fields["FK30305"].FieldElements[occurrenceNumber]
-                        [eFieldValueKey.Value],
+                        [eFieldValueKey.System],
                     Module.Fields["FK30306"].FieldElements[occurrenceNumber]
-                        [eFieldValueKey.Value]);
+                        [eFieldValueKey.System]);
             }
         }
     }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
         {
             // Occurrence 0 is skipped; an unparsable or zero code counts as empty, so a
             // user-entered sequence is never overwritten.
-            if (occurrenceNumber > 0 && (cCommonMethods.ParseInteger(Module.Fields["FK30404"].FieldElements[occurrenceNumber][eFieldValueKey.Code]) == 0))
+            if (occurrenceNumber > 0 && (cCommonMethods.ParseInteger(Module.Fields["FK30404"].FieldElements[occurrenceNumber][eFieldValueKey.System]) == 0))
             {
-                Module.Fields["FK30404"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "001";
+                Module.Fields["FK30404"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "001";
             }
         }
     }

@@ -27,10 +27,10 @@ namespace LORLANIX.EditsRules
             {
                 // An unparsable or zero value counts as empty, so a chosen Institution To is never
                 // replaced.
-                if (cCommonMethods.ParseLong(Module.Fields["FK30303"].FieldElements[1][eFieldValueKey.Code]) == 0)
+                if (cCommonMethods.ParseLong(Module.Fields["FK30303"].FieldElements[1][eFieldValueKey.System]) == 0)
                 {
-                    Module.Fields["FK30303"].FieldElements[1][eFieldValueKey.Code] =
-                        cDefaultInstitutionToNACRS.Execute(cCommonMethods.ParseLong(Module.Fields["FK30213"].FieldElements[1][eFieldValueKey.Code]),
+                    Module.Fields["FK30303"].FieldElements[1][eFieldValueKey.System] =
+                        cDefaultInstitutionToNACRS.Execute(cCommonMethods.ParseLong(Module.Fields["FK30213"].FieldElements[1][eFieldValueKey.System]),
                         Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")).ToString();
                 }
             }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
 
                 // The skip compares the Text value with "0", so a field already showing "0" is
                 // left alone.
-                if (Module.Fields["FK30814"].FieldElements[occurrenceNumber][eFieldValueKey.Text].ToUpper() == "Y" && fieldValue[eFieldValueKey.Text] != "0")
+                if (Module.Fields["FK30814"].FieldElements[occurrenceNumber][eFieldValueKey.Display].ToUpper() == "Y" && fieldValue[eFieldValueKey.Display] != "0")
                 {
                     var query = new CachedQueryFactory().CreateQuery(fieldValue, "0");
                     var cachedLookUpRow = CachedLookUps.GetInstance().FindByValidationCode(query);
@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
                     // An unmatched lookup leaves the field unchanged.
                     if (cachedLookUpRow != null)
                     {
-                        fieldValue[eFieldValueKey.Code] = cachedLookUpRow.RecordId.ToString();
+                        fieldValue[eFieldValueKey.System] = cachedLookUpRow.RecordId.ToString();
                     }
                 }
             }

@@ -22,9 +22,9 @@ namespace LORLANIX.EditsRules
             {
 
                 // The validity check reads the Text values, while the copy moves the Code value.
-                if (cCommonMethods.IsDate(Module.Fields["FK30804"].FieldElements[occurrenceNumber][eFieldValueKey.Text]) && !cCommonMethods.IsDate(Module.Fields["FK30820"].FieldElements[occurrenceNumber][eFieldValueKey.Text]))
+                if (cCommonMethods.IsDate(Module.Fields["FK30804"].FieldElements[occurrenceNumber][eFieldValueKey.Display]) && !cCommonMethods.IsDate(Module.Fields["FK30820"].FieldElements[occurrenceNumber][eFieldValueKey.Display]))
                 {
-                    Module.Fields["FK30820"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = Module.Fields["FK30804"].FieldElements[occurrenceNumber][eFieldValueKey.Code];
+                    Module.Fields["FK30820"].FieldElements[occurrenceNumber][eFieldValueKey.System] = Module.Fields["FK30804"].FieldElements[occurrenceNumber][eFieldValueKey.System];
                 }
             }
         }

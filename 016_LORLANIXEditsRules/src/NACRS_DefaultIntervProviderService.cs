@@ -24,22 +24,22 @@ namespace LORLANIX.EditsRules
 		public override void Execute(int occurrenceNumber)
 		{
             bool isNewRecord = (Module.GetUserSaved() == eUserSavedStatus.New);
-            bool hasValue = (cCommonMethods.ParseLong(Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.Code]) > 0);
-            bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.Code]) <= 0);
+            bool hasValue = (cCommonMethods.ParseLong(Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.System]) > 0);
+            bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.System]) <= 0);
 
             // Occurrence 0 is retained for service already populated on an existing record, but previously the
             // Provider Service (NACRS) field could not exist without a Provider Number (NACRS). This is our way of handling
             // bad/partial data might be lingering in old records.
             if (occurrenceNumber == 0 && isNewRecord && hasValue && serviceIsEmpty)
             {
-                long providerNumberId = cCommonMethods.ParseLong(Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.Code]);
+                long providerNumberId = cCommonMethods.ParseLong(Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.System]);
                 // Uses the same "703" service lookup as the main provider rule; a result of 0 or
                 // less leaves the service empty.
                 long validProviderServiceId = cDefaultProviderService.Execute(false, providerNumberId, "703", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
                 if (validProviderServiceId > 0)
                 {
-                    Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.Code] = validProviderServiceId.ToString();
+                    Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.System] = validProviderServiceId.ToString();
                 }
             }
             else if (occurrenceNumber > 0)

@@ -21,13 +21,13 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            string effectiveDate = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.Code];
+            string effectiveDate = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System];
             // An invalid or empty effective date leaves both intervention dates unchanged; a valid
             // one overwrites them even if already set.
             if (occurrenceNumber > 0 && cCommonMethods.IsDate(effectiveDate))
             {
-                Module.Fields["FK30804"].FieldElements[1][eFieldValueKey.Code] = effectiveDate;
-                Module.Fields["FK30820"].FieldElements[1][eFieldValueKey.Code] = effectiveDate;
+                Module.Fields["FK30804"].FieldElements[1][eFieldValueKey.System] = effectiveDate;
+                Module.Fields["FK30820"].FieldElements[1][eFieldValueKey.System] = effectiveDate;
             }
         }
     }

@@ -27,11 +27,11 @@ namespace LORLANIX.EditsRules
                 // Outside modify-identity the location is always recomputed, overwriting any
                 // value; under modify-identity it is only filled when the current value parses to
                 // 0.
-                if (Module.ModuleOwner != eModuleOwner.ModifyIdentity || (Module.ModuleOwner == eModuleOwner.ModifyIdentity && cCommonMethods.ParseLong(Module.Fields["FK30811"].FieldElements[1][eFieldValueKey.Code]) == 0))
+                if (Module.ModuleOwner != eModuleOwner.ModifyIdentity || (Module.ModuleOwner == eModuleOwner.ModifyIdentity && cCommonMethods.ParseLong(Module.Fields["FK30811"].FieldElements[1][eFieldValueKey.System]) == 0))
                 {
                     // Always writes occurrence 1, whatever occurrence triggered the rule.
-                    Module.Fields["FK30811"].FieldElements[1][eFieldValueKey.Code] =
-                        cDefaultIntervLocationCodeNACRS.Execute(cCommonMethods.ParseLong(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.Code]),
+                    Module.Fields["FK30811"].FieldElements[1][eFieldValueKey.System] =
+                        cDefaultIntervLocationCodeNACRS.Execute(cCommonMethods.ParseLong(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.System]),
                         Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")).ToString();
                 }
             }

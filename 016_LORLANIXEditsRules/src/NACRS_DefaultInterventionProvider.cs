@@ -22,12 +22,12 @@ namespace LORLANIX.EditsRules
 
             // Only occurrence 1, and only when a provider exists and the intervention provider is
             // still empty.
-            if(occurrenceNumber == 1 && cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.Code]) > 0 &&  cCommonMethods.ParseLong(Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.Code]) == 0)
+            if(occurrenceNumber == 1 && cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.System]) > 0 &&  cCommonMethods.ParseLong(Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
-                Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.Code] = Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.Code];
+                Module.Fields["FK30816"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.System];
                 // The service is copied together with the number, overwriting any intervention
                 // service already present.
-                Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.Code] = Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.Code];
+                Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.System];
             }
         }
 	}

@@ -22,9 +22,9 @@ namespace LORLANIX.EditsRules
             }
 
             // An existing non-zero intervention service is never replaced.
-            if(occurrenceNumber == 1 && cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.Code]) > 0 &&  cCommonMethods.ParseLong(Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.Code]) == 0)
+            if(occurrenceNumber == 1 && cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.System]) > 0 &&  cCommonMethods.ParseLong(Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
-                Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.Code] = Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.Code];
+                Module.Fields["FK30817"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }

@@ -24,10 +24,10 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0)
             {
                 // A non-zero Referred To is kept even if Referred From later changes.
-                if (cCommonMethods.ParseLong(Module.Fields["FK30302"].FieldElements[1][eFieldValueKey.Code]) == 0)
+                if (cCommonMethods.ParseLong(Module.Fields["FK30302"].FieldElements[1][eFieldValueKey.System]) == 0)
                 {
-                    Module.Fields["FK30302"].FieldElements[1][eFieldValueKey.Code] =
-                        cDefaultReferredToNACRS.Execute(cCommonMethods.ParseLong(Module.Fields["FK30212"].FieldElements[1][eFieldValueKey.Code]),
+                    Module.Fields["FK30302"].FieldElements[1][eFieldValueKey.System] =
+                        cDefaultReferredToNACRS.Execute(cCommonMethods.ParseLong(Module.Fields["FK30212"].FieldElements[1][eFieldValueKey.System]),
                         Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd")).ToString();
                 }
             }

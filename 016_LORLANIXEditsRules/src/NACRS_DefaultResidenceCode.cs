@@ -26,15 +26,15 @@ namespace LORLANIX.EditsRules
             {
                 // If Postal code is not empty, get the corresponding
                 // record id of province in lookup table
-                long provinceId = cDefaultResidenceCode.Execute(Module.Fields["FK30106"].FieldElements[occurrenceNumber][eFieldValueKey.Text],
+                long provinceId = cDefaultResidenceCode.Execute(Module.Fields["FK30106"].FieldElements[occurrenceNumber][eFieldValueKey.Display],
                     Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
                 // Only writes when a province was found and differs from the current code, so an
                 // unknown postal code leaves the province as is and an equal value triggers no
                 // change.
-                if (provinceId > 0 && Module.Fields["FK30107"].FieldElements[occurrenceNumber][eFieldValueKey.Code] != provinceId.ToString())
+                if (provinceId > 0 && Module.Fields["FK30107"].FieldElements[occurrenceNumber][eFieldValueKey.System] != provinceId.ToString())
                 {
-                    Module.Fields["FK30107"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = provinceId.ToString();
+                    Module.Fields["FK30107"].FieldElements[occurrenceNumber][eFieldValueKey.System] = provinceId.ToString();
                 }
             }
         }

@@ -28,12 +28,12 @@ namespace LORLANIX.EditsRules
             {
                 // The check is on FK30512 but the blanking below is on FK30513; a non-zero FK30512
                 // raises the verification prompt instead of blanking.
-                bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30512"].FieldElements[1][eFieldValueKey.Code]) == 0);
+                bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30512"].FieldElements[1][eFieldValueKey.System]) == 0);
                 // If the provider service is not yet populated the default provider service cannot happen. As a result, the service is set to blank.
                 if (serviceIsEmpty == true)
                 {
                     // Set the service to blank.
-                    Module.Fields["FK30513"].FieldElements[1][eFieldValueKey.Code] = "";
+                    Module.Fields["FK30513"].FieldElements[1][eFieldValueKey.System] = "";
                 }
                 else
                 {

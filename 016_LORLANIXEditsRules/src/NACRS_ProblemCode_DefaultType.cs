@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             if (occurrenceNumber > 0)
             {
                 cDefaultProblemType.Execute(Module.Fields["FK30705"].FieldElements[occurrenceNumber],
-                    Module.Fields["FK30704"].FieldElements[occurrenceNumber][eFieldValueKey.Text]);
+                    Module.Fields["FK30704"].FieldElements[occurrenceNumber][eFieldValueKey.Display]);
             }
         }
     }

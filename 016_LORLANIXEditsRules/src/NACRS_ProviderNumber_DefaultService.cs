@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             bool isNewRecord = (Module.GetUserSaved() == eUserSavedStatus.New);
-            bool hasValue = (cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.Code]) > 0);
+            bool hasValue = (cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.System]) > 0);
             // Zero, negative or unparsable service codes all count as empty.
-            bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.Code]) <= 0);
+            bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.System]) <= 0);
 
             // Occurrence 0 is retained for service already populated on an existing record, but previously the
             // Provider Service (NACRS) field could not exist without a Provider Number (NACRS). This is our way of handling
@@ -46,14 +46,14 @@ namespace LORLANIX.EditsRules
                 // Iterate through each field group occurrence and set the service for the first valid service result.
                 for (int i = 1; i <= fieldGroupOccurrences; i++)
                 {
-                    long providerNumberId = cCommonMethods.ParseLong(providerNumberField.FieldElements[i][eFieldValueKey.Code]);
+                    long providerNumberId = cCommonMethods.ParseLong(providerNumberField.FieldElements[i][eFieldValueKey.System]);
                     // An unset provider parses to 0; only a positive result writes, so occurrences
                     // without a valid service are left untouched, including any existing service.
                     long validProviderServiceId = cDefaultProviderService.Execute(false, providerNumberId, "703", searchDate);
 
                     if (validProviderServiceId > 0)
                     {
-                        providerServiceField.FieldElements[i][eFieldValueKey.Code] = validProviderServiceId.ToString();
+                        providerServiceField.FieldElements[i][eFieldValueKey.System] = validProviderServiceId.ToString();
                     }
                 }
             }

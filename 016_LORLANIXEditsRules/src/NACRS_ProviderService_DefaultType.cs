@@ -17,21 +17,21 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-            if(occurrenceNumber == 0 && cCommonMethods.ParseInteger(Module.Fields["FK30603"].FieldElements[1][eFieldValueKey.Code]) > 0)
+            if(occurrenceNumber == 0 && cCommonMethods.ParseInteger(Module.Fields["FK30603"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                if(cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.Code]) == 0
-                && cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.Code]) == 0)
+                if(cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[1][eFieldValueKey.System]) == 0
+                && cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[1][eFieldValueKey.System]) == 0)
                 {
                     // Clearing to "0" keeps a type from staying set with no provider number or
                     // service.
-                    Module.Fields["FK30603"].FieldElements[1][eFieldValueKey.Code] = "0";
+                    Module.Fields["FK30603"].FieldElements[1][eFieldValueKey.System] = "0";
                 }
             }
             else if (occurrenceNumber == 1)
             {
                 cDefaultProviderType.Execute(Module.Fields["FK30603"].FieldElements[occurrenceNumber], 
-                    cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[occurrenceNumber][eFieldValueKey.Code]), 
-                    cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[occurrenceNumber][eFieldValueKey.Code]));
+                    cCommonMethods.ParseLong(Module.Fields["FK30604"].FieldElements[occurrenceNumber][eFieldValueKey.System]), 
+                    cCommonMethods.ParseLong(Module.Fields["FK30605"].FieldElements[occurrenceNumber][eFieldValueKey.System]));
             }
 		}
 	}

@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
 
             // A non-numeric or empty code parses to 0 here, which skips the lookup and leaves both
             // settings empty.
-            int eltId = cCommonMethods.ParseInteger(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.Code]);
+            int eltId = cCommonMethods.ParseInteger(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.System]);
             if (eltId > 0)
             {
                 LookUpMISCodesRow row = CachedLookUps.GetInstance().LookUpMISCodesTable.FindByRecordId(eltId);
@@ -72,7 +72,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            fld[eFieldValueKey.Code] = amCareGroupId;
+            fld[eFieldValueKey.System] = amCareGroupId;
         }
         private void SetAmCareTypeCode()
         {
@@ -92,7 +92,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            fld[eFieldValueKey.Code] = amCareTypeCodeId;
+            fld[eFieldValueKey.System] = amCareTypeCodeId;
         }
     }
 

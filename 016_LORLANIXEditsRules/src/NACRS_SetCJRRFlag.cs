@@ -37,59 +37,59 @@ namespace LORLANIX.EditsRules
                 // The deletion workbook is called before the compare below, which reads FK32916.
                 Module.WorkBook(eWorkBookType.DELETION);
                 // If volume of interventions to delete exist
-                if (Module.Fields["FK32916"].FieldElements[1][eFieldValueKey.Value] == "1")
+                if (Module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] == "1")
                 {
                     // If field Side/Score/Codes are changed
-                    if (Module.Fields["FK32913"].FieldElements[1][eFieldValueKey.Value] !=
-                        Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.ValueEdit] ||
-                        Module.Fields["FK32915"].FieldElements[1][eFieldValueKey.Value] !=
-                        Module.Fields["FK30809"].FieldElements[occNumHIP][eFieldValueKey.ValueEdit] ||
-                        Module.Fields["FK32914"].FieldElements[1][eFieldValueKey.Value] !=
-                        Module.Fields["FK30808"].FieldElements[occNumHIP][eFieldValueKey.ValueEdit])
+                    if (Module.Fields["FK32913"].FieldElements[1][eFieldValueKey.System] !=
+                        Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.System] ||
+                        Module.Fields["FK32915"].FieldElements[1][eFieldValueKey.System] !=
+                        Module.Fields["FK30809"].FieldElements[occNumHIP][eFieldValueKey.System] ||
+                        Module.Fields["FK32914"].FieldElements[1][eFieldValueKey.System] !=
+                        Module.Fields["FK30808"].FieldElements[occNumHIP][eFieldValueKey.System])
                     {
                         // Move interventions before setting the side/score code
                         Module.ModuleDataAccess.OtherSaveCommands.Import(cCJRRDeletionIntervNACRS.Execute(Module));
                         // Resets the FK32916 and FK32917 values, set 1 and set 2, after the
                         // interventions have been moved.
-                        Module.Fields["FK32916"].FieldElements[1][eFieldValueKey.Value] = "0";
-                        Module.Fields["FK32916"].FieldElements[2][eFieldValueKey.Value] = "0";
-                        Module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Value] = "0";
-                        Module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Value] = "0";
+                        Module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] = "0";
+                        Module.Fields["FK32916"].FieldElements[2][eFieldValueKey.System] = "0";
+                        Module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "0";
+                        Module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "0";
                     }
                 }
 
                 // Update Hip code
-                Module.Fields["FK32913"].FieldElements[1][eFieldValueKey.ValueEdit] =
-                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.ValueEdit];
+                Module.Fields["FK32913"].FieldElements[1][eFieldValueKey.System] =
+                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.System];
                 // Value 2 mirrors value 1 in each registry field below, so both must always be
                 // written together.
-                Module.Fields["FK32913"].FieldElements[2][eFieldValueKey.ValueEdit] =
-                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.ValueEdit];
+                Module.Fields["FK32913"].FieldElements[2][eFieldValueKey.System] =
+                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.System];
 
-                Module.Fields["FK32913"].FieldElements[1][eFieldValueKey.Value] =
-                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.ValueCode];
-                Module.Fields["FK32913"].FieldElements[2][eFieldValueKey.Value] =
-                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.ValueCode];
+                Module.Fields["FK32913"].FieldElements[1][eFieldValueKey.System] =
+                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.System];
+                Module.Fields["FK32913"].FieldElements[2][eFieldValueKey.System] =
+                    Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.System];
 
-                Module.Fields["FK32915"].FieldElements[1][eFieldValueKey.Value] =
-                    Module.Fields["FK30809"].FieldElements[occNumHIP][eFieldValueKey.ValueCode];
-                Module.Fields["FK32915"].FieldElements[2][eFieldValueKey.Value] =
-                    Module.Fields["FK30809"].FieldElements[occNumHIP][eFieldValueKey.ValueCode];
+                Module.Fields["FK32915"].FieldElements[1][eFieldValueKey.System] =
+                    Module.Fields["FK30809"].FieldElements[occNumHIP][eFieldValueKey.System];
+                Module.Fields["FK32915"].FieldElements[2][eFieldValueKey.System] =
+                    Module.Fields["FK30809"].FieldElements[occNumHIP][eFieldValueKey.System];
 
-                Module.Fields["FK32914"].FieldElements[1][eFieldValueKey.Value] =
-                    Module.Fields["FK30808"].FieldElements[occNumHIP][eFieldValueKey.ValueCode];
-                Module.Fields["FK32914"].FieldElements[2][eFieldValueKey.Value] =
-                    Module.Fields["FK30808"].FieldElements[occNumHIP][eFieldValueKey.ValueCode];
+                Module.Fields["FK32914"].FieldElements[1][eFieldValueKey.System] =
+                    Module.Fields["FK30808"].FieldElements[occNumHIP][eFieldValueKey.System];
+                Module.Fields["FK32914"].FieldElements[2][eFieldValueKey.System] =
+                    Module.Fields["FK30808"].FieldElements[occNumHIP][eFieldValueKey.System];
 
                 // JointType
-                Module.Fields["FK32918"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetJointTypeCJRR(Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.ValueEdit]);
-                Module.Fields["FK32918"].FieldElements[2][eFieldValueKey.Value] = cCommonMethods.GetJointTypeCJRR(Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.ValueEdit]);
+                Module.Fields["FK32918"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetJointTypeCJRR(Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.System]);
+                Module.Fields["FK32918"].FieldElements[2][eFieldValueKey.System] = cCommonMethods.GetJointTypeCJRR(Module.Fields["FK30806"].FieldElements[occNumHIP][eFieldValueKey.System]);
 
                 // Date
-                Module.Fields["FK32919"].FieldElements[1][eFieldValueKey.Value] =
-                Module.Fields["FK30804"].FieldElements[occNumHIP][eFieldValueKey.Value];
-                Module.Fields["FK32919"].FieldElements[2][eFieldValueKey.Value] =
-                Module.Fields["FK30804"].FieldElements[occNumHIP][eFieldValueKey.Value];
+                Module.Fields["FK32919"].FieldElements[1][eFieldValueKey.System] =
+                Module.Fields["FK30804"].FieldElements[occNumHIP][eFieldValueKey.System];
+                Module.Fields["FK32919"].FieldElements[2][eFieldValueKey.System] =
+                Module.Fields["FK30804"].FieldElements[occNumHIP][eFieldValueKey.System];
             }
             else
             {
@@ -112,7 +112,7 @@ namespace LORLANIX.EditsRules
         {
             // The institution is found by the record ID held in FK30015. If none is found, the
             // flag is "0".
-            IInstitution inst = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Value]));
+            IInstitution inst = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
 
             return (inst == null) ? "0" : inst.InstitutionElements[eProfileElement.CJRRFlag];
         }
@@ -128,8 +128,8 @@ namespace LORLANIX.EditsRules
 
             foreach (IFieldElement diag in Module.Fields["FK30806"].FieldElements)
             {
-                string code5 = cCommonMethods.Left(diag[eFieldValueKey.ValueEdit], 5);
-                string sciFlag = Module.Fields["FK30808"].FieldElements[diag.OccurrenceNumber][eFieldValueKey.ValueEdit];
+                string code5 = cCommonMethods.Left(diag[eFieldValueKey.System], 5);
+                string sciFlag = Module.Fields["FK30808"].FieldElements[diag.OccurrenceNumber][eFieldValueKey.System];
                 if (code5 == "1VA53" || code5 == "1SQ53" || code5 == "1VG53" || code5 == "1VP53")
                 {
                     // An intervention whose FK30808 value is "A" does not qualify.

@@ -28,12 +28,12 @@ namespace LORLANIX.EditsRules
             {
                 // Only an exact parse of 0 counts as empty here; negative values lead to the
                 // prompt.
-                bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK31404"].FieldElements[1][eFieldValueKey.Code]) == 0);
+                bool serviceIsEmpty = (cCommonMethods.ParseLong(Module.Fields["FK31404"].FieldElements[1][eFieldValueKey.System]) == 0);
                 // If the provider service is not yet populated the default provider service cannot happen. So the dialog should not be shown
                 if (serviceIsEmpty == true)
                 {
                     // Set the service to blank.
-                    Module.Fields["FK31405"].FieldElements[1][eFieldValueKey.Code] = "";
+                    Module.Fields["FK31405"].FieldElements[1][eFieldValueKey.System] = "";
                 }
                 else
                 {

@@ -12,15 +12,15 @@ namespace LORLANIX.EditsRules
             // through to the date test. The two ambulance transfer fields below use the same gate.
             if (admitAmbulance.ValidateValue == "N")
             {
-                return new cStateResult("FK30215", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30215", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (ambulanceArrivalDate.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30215", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30215", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30215", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30215", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -28,15 +28,15 @@ namespace LORLANIX.EditsRules
         {
             if (admitAmbulance.ValidateValue == "N")
             {
-                return new cStateResult("FK30216", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30216", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (ambulanceTransferTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30216", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30216", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30216", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30216", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -44,15 +44,15 @@ namespace LORLANIX.EditsRules
         {
             if (admitAmbulance.ValidateValue == "N")
             {
-                return new cStateResult("FK30217", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30217", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (ambulanceTransferDate.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30217", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30217", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30217", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30217", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -61,11 +61,11 @@ namespace LORLANIX.EditsRules
             // Outside the ED group this field is disabled and marked Ignore, not Unavailable.
             if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30218", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30218", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30218", 1, eFieldEnabled.Disable, eFieldStatus.Ignore, true);
+                return new cStateResult("FK30218", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -82,11 +82,11 @@ namespace LORLANIX.EditsRules
         {
             if (moduleID == eModuleID.Narcs_CtsSub)
             {
-                return new cStateResult("FK30302", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30302", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30302", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30302", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -96,15 +96,15 @@ namespace LORLANIX.EditsRules
             // so the module check never re-enables it for these codes.
             if (visitDisposition.ValidateValue == "01" || visitDisposition.ValidateValue == "10" || visitDisposition.ValidateValue == "11")
             {
-                return new cStateResult("FK30303", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (moduleID == eModuleID.Narcs_CtsSub)
             {
-                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -112,11 +112,11 @@ namespace LORLANIX.EditsRules
         {
             if (moduleID == eModuleID.Narcs_CtsSub)
             {
-                return new cStateResult("FK30304", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30304", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30304", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30304", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -126,11 +126,11 @@ namespace LORLANIX.EditsRules
             // entered disposition time. Care type is matched as the exact string "31".
             if (ambulatoryCareGroup == "ED" || ambulatoryCareGroup == "DS" || amcareTypeCode == "31" || dispositionTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30305", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30305", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30305", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30305", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -138,11 +138,11 @@ namespace LORLANIX.EditsRules
         {
             if (dispositionDate.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30306", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30306", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30306", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30306", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -155,16 +155,16 @@ namespace LORLANIX.EditsRules
                 // of those values.
                 if ((timeLeftED.ValidateValue.Length > 0) || (visitDisposition.ValidateValue == "06" || visitDisposition.ValidateValue == "07" || visitDisposition.ValidateValue == "08" || visitDisposition.ValidateValue == "09" || visitDisposition.ValidateValue == "12" || visitDisposition.ValidateValue == "13" || visitDisposition.ValidateValue == "14"))
                 {
-                    return new cStateResult("FK30307", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30307", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30307", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                    return new cStateResult("FK30307", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK30307", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30307", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -174,15 +174,15 @@ namespace LORLANIX.EditsRules
             // enables this field outside ED.
             if (ambulatoryCareGroup != "ED")
             {
-                return new cStateResult("FK30308", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30308", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (dateLeftED.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30308", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30308", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30308", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30308", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -220,10 +220,10 @@ namespace LORLANIX.EditsRules
             {
                 if (moduleID == eModuleID.Narcs_CtsSub || provinceCode == "ON" || ambulatorySequenceNumber.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK30403", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30403", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
-            return new cStateResult("FK30403", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+            return new cStateResult("FK30403", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_AmbulatorySequenceNumber(string ambulatoryModuleLevel, IFieldEdit ambulatoryRegistrationNumber)
@@ -232,17 +232,17 @@ namespace LORLANIX.EditsRules
             // above CLT, the sequence number becomes required.
             if (ambulatoryModuleLevel != "CLT" && ambulatoryRegistrationNumber.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30404", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30404", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30404", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
         public override IStateResult NACRS_VisitMISCode()
         {
-            return new cStateResult("FK30405", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+            return new cStateResult("FK30405", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult NACRS_VisitType()
@@ -254,11 +254,11 @@ namespace LORLANIX.EditsRules
         {
             if (moduleID == eModuleID.Narcs_CtsSub)
             {
-                return new cStateResult("FK30407", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30407", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30407", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30407", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -268,17 +268,17 @@ namespace LORLANIX.EditsRules
             // this class, most module-dependent fields test Narcs_CtsSub alone.
             if (moduleID == eModuleID.Narcs_CtsSub || moduleID == eModuleID.Narcs_CtsSub_AB)
             {
-                return new cStateResult("FK30408", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30408", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30408", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30408", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
         public override IStateResult NACRS_VisitDisposition()
         {
-            return new cStateResult("FK30409", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+            return new cStateResult("FK30409", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult NACRS_PCTASIndicator()
@@ -290,11 +290,11 @@ namespace LORLANIX.EditsRules
         {
             if (moduleID == eModuleID.Narcs_CtsSub)
             {
-                return new cStateResult("FK30411", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30411", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30411", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30411", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -323,16 +323,16 @@ namespace LORLANIX.EditsRules
             {
                 if (moduleID == eModuleID.Narcs_CtsSub)
                 {
-                    return new cStateResult("FK30413", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30413", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30413", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                    return new cStateResult("FK30413", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK30413", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30413", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -355,16 +355,16 @@ namespace LORLANIX.EditsRules
             {
                 if (moduleID == eModuleID.Narcs_CtsSub)
                 {
-                    return new cStateResult("FK30414", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30414", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30414", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                    return new cStateResult("FK30414", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK30414", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30414", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -390,16 +390,16 @@ namespace LORLANIX.EditsRules
             {
                 if (moduleID == eModuleID.Narcs_CtsSub)
                 {
-                    return new cStateResult("FK30415", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30415", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30415", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                    return new cStateResult("FK30415", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK30415", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30415", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -407,11 +407,11 @@ namespace LORLANIX.EditsRules
         {
             if (moduleID == eModuleID.Narcs_CtsSub)
             {
-                return new cStateResult("FK30416", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30416", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30416", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30416", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -419,11 +419,11 @@ namespace LORLANIX.EditsRules
         {
             if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30417", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30417", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30417", 1, eFieldEnabled.Disable, eFieldStatus.Ignore, true);
+                return new cStateResult("FK30417", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -473,19 +473,19 @@ namespace LORLANIX.EditsRules
             // "02" or "03" disables the field even when an assessment time has been entered.
             if (ambulatoryCareGroup != "ED" || edVisitIndicator.ValidateValue == "0" || visitDisposition.ValidateValue == "02" || visitDisposition.ValidateValue == "03")
             {
-                return new cStateResult("FK30502", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30502", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if ((edVisitIndicator.ValidateValue == "1") && (provService >= 0 && provService <= 130) && (providerType.ValidateValue == "M") && (dispCode == 1 || (dispCode >= 4 && dispCode <= 15)) || (physicianInitialAssessmentTime.ValidateValue.Length > 0))
             {
-                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -493,19 +493,19 @@ namespace LORLANIX.EditsRules
         {
             if (ambulatoryCareGroup != "ED" || edVisitIndicator.ValidateValue == "0" || visitDisposition.ValidateValue == "02" || visitDisposition.ValidateValue == "03")
             {
-                return new cStateResult("FK30503", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, true);
+                return new cStateResult("FK30503", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if ((edVisitIndicator.ValidateValue == "1" && physicianInitialAssessmentDate.ValidateValue.Length > 0) || physicianInitialAssessmentDate.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.Ignore, false);
+                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -534,7 +534,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult NACRS_SubmissionLevelCode()
         {
-            return new cStateResult("FK30508", 1, eFieldEnabled.Disable, eFieldStatus.Unavailable, false);
+            return new cStateResult("FK30508", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_AccessPrimaryHealthCareCode(eModuleID moduleID, string ambulatoryCareGroup, IFieldEdit edVisitIndicator)
@@ -543,11 +543,11 @@ namespace LORLANIX.EditsRules
             // "1". Anything else leaves the field enabled but Unavailable.
             if (moduleID == eModuleID.Narcs_CtsSub && ambulatoryCareGroup == "ED" && edVisitIndicator.ValidateValue == "1")
             {
-                return new cStateResult("FK30509", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                return new cStateResult("FK30509", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30509", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                return new cStateResult("FK30509", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -566,16 +566,16 @@ namespace LORLANIX.EditsRules
                 // "04".
                 if ((nonPhysicianInitialAssessmentTime.ValidateValue.Length > 0) || (provinceCode == "ON" && edVisitIndicator.ValidateValue == "1" && (visitDisposition.ValidateValue == "01" || visitDisposition.ValidateValue == "04" || visitDisposition.ValidateValue == "05" || visitDisposition.ValidateValue == "06" || visitDisposition.ValidateValue == "07" || visitDisposition.ValidateValue == "08" || visitDisposition.ValidateValue == "09" || visitDisposition.ValidateValue == "10" || visitDisposition.ValidateValue == "11" || visitDisposition.ValidateValue == "12" || visitDisposition.ValidateValue == "13" || visitDisposition.ValidateValue == "14" || visitDisposition.ValidateValue == "15") && mainProviderType.ValidateValue == "M" && (providerService == 11001 || providerService == 11003 || (providerService >= 1000 && providerService <= 1009) || (providerService >= 1012 && providerService <= 1014))))
                 {
-                    return new cStateResult("FK30510", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30510", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30510", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                    return new cStateResult("FK30510", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK30510", 1, eFieldEnabled.Disable, eFieldStatus.Ignore, true);
+                return new cStateResult("FK30510", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -587,16 +587,16 @@ namespace LORLANIX.EditsRules
                 // Outside ED both are disabled and ignored.
                 if (nonPhysicianInitialAssessmentDate.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK30511", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30511", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30511", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                    return new cStateResult("FK30511", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK30511", 1, eFieldEnabled.Disable, eFieldStatus.Ignore, true);
+                return new cStateResult("FK30511", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -613,16 +613,16 @@ namespace LORLANIX.EditsRules
                 // handled by the two methods above.
                 if (nonPhysicianInitialAssessmentTime.ValidateValue.Length != 0)
                 {
-                    return new cStateResult("FK30513", 1, eFieldEnabled.Enable, eFieldStatus.Required, false);
+                    return new cStateResult("FK30513", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30513", 1, eFieldEnabled.Enable, eFieldStatus.Unavailable, false);
+                    return new cStateResult("FK30513", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK30513", 1, eFieldEnabled.Disable, eFieldStatus.Ignore, true);
+                return new cStateResult("FK30513", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 

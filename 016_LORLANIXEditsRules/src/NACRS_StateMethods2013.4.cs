@@ -19,13 +19,13 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
             // every other province is blocking. Non-header modules are always enabled and OK.
             if (provinceCode is "AB" or "BC")
             {
-                return new cStateResult("FK30902", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400);
+                return new cStateResult("FK30902", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
-            return new cStateResult("FK30902", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010);
+            return new cStateResult("FK30902", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
         }
 
-        return new cStateResult("FK30902", 1, eFieldEnabled.Enabled, eFieldStatus.OK);
+        return new cStateResult("FK30902", 1, eFieldEnabled.Enable, eFieldStatus.None);
     }
 
     public override IStateResult NACRS_RedBloodCells(IModule module) => CheckBloodFields("FK30903", module);
@@ -34,29 +34,29 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
     /// "Y" value. Any other value disables them, and the extra true argument is passed only on the
     /// disabled path.
     /// </summary>
-    public override IStateResult NACRS_RedBloodCellsTyped(IFieldEdit redCell) => redCell.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30904", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30904", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+    public override IStateResult NACRS_RedBloodCellsTyped(IFieldEdit redCell) => redCell.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30904", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30904", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     /// <summary>
     /// Unlike the other dependent blood fields, red cell units keeps the missing status even when
     /// enabled.
     /// </summary>
-    public override IStateResult NACRS_RedBloodCellsUnits(eModuleID moduleID, IFieldEdit redCell) => redCell.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30905", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400) : new cStateResult("FK30905", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true);
-    public override IStateResult NACRS_RedBloodCellsCrossMatched(IFieldEdit redCell) => redCell.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30906", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30906", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+    public override IStateResult NACRS_RedBloodCellsUnits(eModuleID moduleID, IFieldEdit redCell) => redCell.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30905", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30905", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_RedBloodCellsCrossMatched(IFieldEdit redCell) => redCell.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30906", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30906", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     public override IStateResult NACRS_Platelets(IModule module) => CheckBloodFields("FK30907", module);
-    public override IStateResult NACRS_PlateletsTyped(IFieldEdit platelets) => platelets.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30908", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30908", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_PlateletsUnits(eModuleID moduleID, IFieldEdit platelets) => platelets.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30909", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30909", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_PlateletsCrossMatched(IFieldEdit platelets) => platelets.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30910", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30910", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+    public override IStateResult NACRS_PlateletsTyped(IFieldEdit platelets) => platelets.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30908", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30908", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_PlateletsUnits(eModuleID moduleID, IFieldEdit platelets) => platelets.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30909", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30909", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_PlateletsCrossMatched(IFieldEdit platelets) => platelets.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30910", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30910", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     public override IStateResult NACRS_Plasma(IModule module) => CheckBloodFields("FK30911", module);
-    public override IStateResult NACRS_PlasmaTyped(IFieldEdit plasma) => plasma.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30912", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30912", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_PlasmaUnits(eModuleID moduleID, IFieldEdit plasma) => plasma.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30913", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30913", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_PlasmaCrossMatched(IFieldEdit plasma) => plasma.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30914", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30914", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+    public override IStateResult NACRS_PlasmaTyped(IFieldEdit plasma) => plasma.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30912", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30912", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_PlasmaUnits(eModuleID moduleID, IFieldEdit plasma) => plasma.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30913", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30913", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_PlasmaCrossMatched(IFieldEdit plasma) => plasma.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30914", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30914", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     public override IStateResult NACRS_Albumin(IModule module) => CheckBloodFields("FK30915", module);
-    public override IStateResult NACRS_AlbuminTyped(IFieldEdit albumin) => albumin.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30916", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30916", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_AlbuminUnits(eModuleID moduleID, IFieldEdit albumin) => albumin.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30917", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30917", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_AlbuminCrossMatched(IFieldEdit albumin) => albumin.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30918", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30918", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+    public override IStateResult NACRS_AlbuminTyped(IFieldEdit albumin) => albumin.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30916", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30916", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_AlbuminUnits(eModuleID moduleID, IFieldEdit albumin) => albumin.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30917", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30917", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_AlbuminCrossMatched(IFieldEdit albumin) => albumin.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30918", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30918", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     public override IStateResult NACRS_OtherBloodProducts(IModule module) => CheckBloodFields("FK30919", module);
-    public override IStateResult NACRS_OtherBloodTyped(IFieldEdit otherBlood) => otherBlood.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30920", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30920", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_OtherBloodUnits(eModuleID moduleID, IFieldEdit otherBlood) => otherBlood.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30921", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30921", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
-    public override IStateResult NACRS_OtherBloodCrossMatched(IFieldEdit otherBlood) => otherBlood.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30922", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK30922", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+    public override IStateResult NACRS_OtherBloodTyped(IFieldEdit otherBlood) => otherBlood.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30920", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30920", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_OtherBloodUnits(eModuleID moduleID, IFieldEdit otherBlood) => otherBlood.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30921", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30921", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
+    public override IStateResult NACRS_OtherBloodCrossMatched(IFieldEdit otherBlood) => otherBlood.ValidateValue.ToUpper() == "Y" ? new cStateResult("FK30922", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK30922", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     public override IStateResult NACRS_AutologousTransfusion(eModuleID moduleID, string provinceCode, IFieldEdit transfusionIndicator)
     {
         // ToUpper makes "y" and "Y" equivalent. A null ValidateValue would throw here.
@@ -64,7 +64,7 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         {
             // When the transfusion indicator is anything other than "Y", including empty, the
             // field is disabled whatever the province.
-            return new cStateResult("FK30923", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true);
+            return new cStateResult("FK30923", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         // Error / Blocking if done.
@@ -72,10 +72,10 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         {
             // Reached only when the indicator is "Y". Provinces outside AB, QC and BC get a
             // blocking status, while those three fall through to the missing status.
-            return new cStateResult("FK30923", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010);
+            return new cStateResult("FK30923", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
         }
 
-        return new cStateResult("FK30923", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400);
+        return new cStateResult("FK30923", 1, eFieldEnabled.Enable, eFieldStatus.None);
     }
 
     /// <summary>
@@ -84,37 +84,37 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
     /// </summary>
     public override IStateResult NACRS_NumberPreviousTermDeliveries(IModule module) => module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] switch
     {
-        "1" => new cStateResult("FK31002", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010),
-        "2" => new cStateResult("FK31002", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400),
-        _ => new cStateResult("FK31002", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true)
+        "1" => new cStateResult("FK31002", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError),
+        "2" => new cStateResult("FK31002", 1, eFieldEnabled.Enable, eFieldStatus.None),
+        _ => new cStateResult("FK31002", 1, eFieldEnabled.Disable, eFieldStatus.None, true)
     };
 
     public override IStateResult NACRS_NumberPreviousPreTermDeliveries(IModule module) => module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] switch
     {
-        "1" => new cStateResult("FK31003", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010),
-        "2" => new cStateResult("FK31003", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400),
-        _ => new cStateResult("FK31003", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true)
+        "1" => new cStateResult("FK31003", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError),
+        "2" => new cStateResult("FK31003", 1, eFieldEnabled.Enable, eFieldStatus.None),
+        _ => new cStateResult("FK31003", 1, eFieldEnabled.Disable, eFieldStatus.None, true)
     };
 
     public override IStateResult NACRS_NumberPreviousSpontaneousAbortions(IModule module) => module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] switch
     {
-        "1" => new cStateResult("FK31004", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010),
-        "2" => new cStateResult("FK31004", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400),
-        _ => new cStateResult("FK31004", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true)
+        "1" => new cStateResult("FK31004", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError),
+        "2" => new cStateResult("FK31004", 1, eFieldEnabled.Enable, eFieldStatus.None),
+        _ => new cStateResult("FK31004", 1, eFieldEnabled.Disable, eFieldStatus.None, true)
     };
 
     public override IStateResult NACRS_NumberPreviousTherapeuticAbortions(IModule module) => module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] switch
     {
-        "1" => new cStateResult("FK31005", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010),
-        "2" => new cStateResult("FK31005", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400),
-        _ => new cStateResult("FK31005", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true)
+        "1" => new cStateResult("FK31005", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError),
+        "2" => new cStateResult("FK31005", 1, eFieldEnabled.Enable, eFieldStatus.None),
+        _ => new cStateResult("FK31005", 1, eFieldEnabled.Disable, eFieldStatus.None, true)
     };
 
     public override IStateResult NACRS_GestationalAge(IModule module) => module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] switch
     {
-        "1" => new cStateResult("FK31007", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010),
-        "2" => new cStateResult("FK31007", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400),
-        _ => new cStateResult("FK31007", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true)
+        "1" => new cStateResult("FK31007", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError),
+        "2" => new cStateResult("FK31007", 1, eFieldEnabled.Enable, eFieldStatus.None),
+        _ => new cStateResult("FK31007", 1, eFieldEnabled.Disable, eFieldStatus.None, true)
     };
 
     // NACRS_DateLastMenses() applies only when the gestational age (FK31007) is 99.
@@ -129,15 +129,15 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         // even with care "1" or "2", disables the last menses date.
         if (reproductiveCare == "1" && gestationalAge.ValidateValue == "99")
         {
-            return new cStateResult("FK31010", 1, eFieldEnabled.Enabled, eFieldStatus.Error_Blocking_02hex_00000010);
+            return new cStateResult("FK31010", 1, eFieldEnabled.Enable, eFieldStatus.CIHIError);
         }
 
         if (reproductiveCare == "2" && gestationalAge.ValidateValue == "99")
         {
-            return new cStateResult("FK31010", 1, eFieldEnabled.Enabled, eFieldStatus.Missing_02hex_0000400);
+            return new cStateResult("FK31010", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
-        return new cStateResult("FK31010", 1, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400, true);
+        return new cStateResult("FK31010", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult NACRS_InitialOR(IModule module)
@@ -146,62 +146,62 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         // setting cannot re-enable it.
         if (module.GetFieldElement("FK30108", 1).ValidateValue == "M")
         {
-            return new cStateResult("FK31012", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+            return new cStateResult("FK31012", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         // Care values "1" and "2" both enable the field with an OK status. These optional fields
         // never become blocking here.
-        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31012", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK31012", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31012", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK31012", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult NACRS_SubsequentOR(IModule module)
     {
         if (module.GetFieldElement("FK30108", 1).ValidateValue == "M")
         {
-            return new cStateResult("FK31013", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+            return new cStateResult("FK31013", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31013", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK31013", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31013", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK31013", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult NACRS_Sterilization(IModule module)
     {
         if (module.GetFieldElement("FK30108", 1).ValidateValue == "M")
         {
-            return new cStateResult("FK31014", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+            return new cStateResult("FK31014", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31014", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK31014", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31014", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK31014", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult NACRS_Complication1(IModule module)
     {
         if (module.GetFieldElement("FK30108", 1).ValidateValue == "M")
         {
-            return new cStateResult("FK31015", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+            return new cStateResult("FK31015", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31015", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK31015", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31015", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK31015", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult NACRS_Complication2(IModule module)
     {
         if (module.GetFieldElement("FK30108", 1).ValidateValue == "M")
         {
-            return new cStateResult("FK31016", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+            return new cStateResult("FK31016", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31016", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK31016", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31016", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK31016", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult NACRS_Complication3(IModule module)
     {
         if (module.GetFieldElement("FK30108", 1).ValidateValue == "M")
         {
-            return new cStateResult("FK31017", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+            return new cStateResult("FK31017", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31017", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK31017", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31017", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK31017", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public override IStateResult NACRS_ReproductiveCareComments(IModule module)
@@ -209,10 +209,10 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         // As with the OR and complication fields, "M" in FK30108 overrides the care setting.
         if (module.GetFieldElement("FK30108", 1).ValidateValue == "M")
         {
-            return new cStateResult("FK31018", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+            return new cStateResult("FK31018", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
-        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31018", 1, eFieldEnabled.Enabled, eFieldStatus.OK) : new cStateResult("FK31018", 1, eFieldEnabled.Disabled, eFieldStatus.OK, true);
+        return module.ModuleElement.RecordElement[eRecordSettingKey.ReproductiveCare] is "1" or "2" ? new cStateResult("FK31018", 1, eFieldEnabled.Enable, eFieldStatus.None) : new cStateResult("FK31018", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     // MIS data fields are no longer used.
@@ -263,7 +263,7 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         var result = CheckProjectDataField(projectDataField1, occurrenceNumber, projectNumber.SystemValueAsInt);
         // Comparing against the 0x40 status alone means any other generic status still goes
         // through the project-number rule.
-        if (result.FieldStatus == eFieldStatus.Error_Blocking_02hex_00000040)
+        if (result.FieldStatus == eFieldStatus.CIHIError)
         {
             // A generic failure with the 0x40 blocking status wins over the project-number rule
             // below, so that status is never replaced by the 0x10 one.
@@ -277,8 +277,8 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
             // The conditional rule only raises the generic result to blocking and enabled. It
             // never lowers it, and for any other project number the generic result passes through
             // unchanged.
-            result.FieldStatus = eFieldStatus.Error_Blocking_02hex_00000010;
-            result.FieldEnabled = eFieldEnabled.Enabled;
+            result.FieldStatus = eFieldStatus.CIHIError;
+            result.FieldEnabled = eFieldEnabled.Enable;
         }
 
         return result;
@@ -309,7 +309,7 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         {
             // Project 065 returns before the generic checks run, so its data field is disabled
             // even if it holds a value that would otherwise fail them.
-            return new cStateResult("FK31205", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400);
+            return new cStateResult("FK31205", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
         }
 
         // Generic checks; OCCURRING conditional is NOT Error/Blocking
@@ -341,14 +341,14 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         {
             // As with data field 2, project 065 disables this field before any generic or blocking
             // check is applied.
-            return new cStateResult("FK31206", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400);
+            return new cStateResult("FK31206", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
         }
 
         // Generic checks
         var result = CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
         // Only the 0x40 generic failure returns early. Any other generic status can still be
         // raised by project 150.
-        if (result.FieldStatus == eFieldStatus.Error_Blocking_02hex_00000040)
+        if (result.FieldStatus == eFieldStatus.CIHIError)
         {
             return result;
         }
@@ -356,8 +356,8 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         // OCCURRING conditional check b: NACRS_ProjectDataField3 is Error/Blocking if NACRS_ProjectNumber==150
         if (projectNumber.ValidateValue == fk31206.ToString("D3"))
         {
-            result.FieldStatus = eFieldStatus.Error_Blocking_02hex_00000010;
-            result.FieldEnabled = eFieldEnabled.Enabled;
+            result.FieldStatus = eFieldStatus.CIHIError;
+            result.FieldEnabled = eFieldEnabled.Enable;
         }
 
         return result;
@@ -386,12 +386,12 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         // OCCURRING conditional check a: NACRS_ProjectDataField4 is Disabled if NACRS_ProjectNumber==065
         if (projectNumber.ValidateValue == fkProjectNumber.ToString("D3"))
         {
-            return new cStateResult("FK31207", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.Missing_02hex_0000400);
+            return new cStateResult("FK31207", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
         }
 
         // Generic checks
         var result = CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
-        if (result.FieldStatus == eFieldStatus.Error_Blocking_02hex_00000040)
+        if (result.FieldStatus == eFieldStatus.CIHIError)
         {
             return result;
         }
@@ -399,8 +399,8 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
         // OCCURRING conditional check b: NACRS_ProjectDataField4 is Error/Blocking if NACRS_ProjectNumber==150
         if (projectNumber.ValidateValue == fk31207.ToString("D3"))
         {
-            result.FieldStatus = eFieldStatus.Error_Blocking_02hex_00000010;
-            result.FieldEnabled = eFieldEnabled.Enabled;
+            result.FieldStatus = eFieldStatus.CIHIError;
+            result.FieldEnabled = eFieldEnabled.Enable;
         }
 
         return result;

@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
             #region 7.11.0
             /// Project Number = 065 - ProjectDataField5 disabled and not required
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK31208", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NotRequired, false);
+                return new cStateResult("FK31208", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             #endregion
 
             #region 7.9.6
@@ -56,12 +56,12 @@ namespace LORLANIX.EditsRules
             IStateResult R = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
             // A SysError from the shared check is returned unchanged, so the 150 override below
             // can never hide it.
-            if (R.FieldStatus == eFieldStatus.SysError)
+            if (R.FieldStatus == eFieldStatus.CIHIError)
                 return R;
             if (projectNumber.ValidateValue == "150")
             {
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             #endregion
 
@@ -100,19 +100,19 @@ namespace LORLANIX.EditsRules
             #region 7.11.0
             /// Project Number = 065 - ProjectDataField6 disabled and not required
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK31209", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NotRequired, false);
+                return new cStateResult("FK31209", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             #endregion
 
             #region 7.9.6
             /// Project Number = "150" – In Year Negative Adjustments field enabled as Required
             IStateResult R = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
             // Returning here keeps the Required override below from replacing a SysError status.
-            if (R.FieldStatus == eFieldStatus.SysError)
+            if (R.FieldStatus == eFieldStatus.CIHIError)
                 return R;
             if (projectNumber.ValidateValue == "150")
             {
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             #endregion
 
@@ -151,7 +151,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult R = CheckProjectDataField(projectDataField7, occurrenceNumber, projectNumber.SystemValueAsInt);
             // Exits early so the Required override cannot turn a SysError into a normal state.
-            if (R.FieldStatus == eFieldStatus.SysError)
+            if (R.FieldStatus == eFieldStatus.CIHIError)
                 return R;
 
             #region 7.9.6
@@ -164,8 +164,8 @@ namespace LORLANIX.EditsRules
                 // This is reached for project 150 in any province. It is also reached for project
                 // 100 only when the province is exactly "ON" (a case-sensitive compare) and
                 // ProjectDataField1 is "N" or "n".
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             #endregion
 
@@ -205,7 +205,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult R = CheckProjectDataField(projectDataField8, occurrenceNumber, projectNumber.SystemValueAsInt);
             // A SysError is returned before any rule below can change its status.
-            if (R.FieldStatus == eFieldStatus.SysError)
+            if (R.FieldStatus == eFieldStatus.CIHIError)
                 return R;
             #region 7.9.6
             /// Project Number = "065" and CCSB Acceptance = "N" - CCSB Rejection Date field disabled and clear value
@@ -213,7 +213,7 @@ namespace LORLANIX.EditsRules
             {
                 // Only the enabled state changes here, so FieldStatus stays whatever the shared
                 // check gave.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 // ClearValue asks for the stored value to be wiped, so the disabled field keeps no
                 // stale date.
                 R.ClearValue = true;
@@ -223,8 +223,8 @@ namespace LORLANIX.EditsRules
             else if (projectNumber.ValidateValue == "150" || (provinceCode == "ON" && projectNumber.ValidateValue == "100" && projectDataField7.ValidateValue.ToUpper() == "Y"))
             {
                 // The acceptance value is compared after ToUpper, so "y" counts as "Y".
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             #endregion
 
@@ -261,7 +261,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult R = CheckProjectDataField(projectDataField9, occurrenceNumber, projectNumber.SystemValueAsInt);
             // Exits before the rules so a SysError is kept as is.
-            if (R.FieldStatus == eFieldStatus.SysError)
+            if (R.FieldStatus == eFieldStatus.CIHIError)
                 return R;
 
             #region 7.9.6
@@ -270,7 +270,7 @@ namespace LORLANIX.EditsRules
             {
                 // FieldStatus is left from the shared check, so a Required status can remain on a
                 // disabled, cleared field.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
@@ -281,8 +281,8 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "150")
             {
                 // For 150 this applies regardless of ProjectDataField7.
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
 
             #endregion
@@ -320,7 +320,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult R = CheckProjectDataField(projectDataField10, occurrenceNumber, projectNumber.SystemValueAsInt);
             // Returning a SysError here keeps every rule below from running.
-            if (R.FieldStatus == eFieldStatus.SysError)
+            if (R.FieldStatus == eFieldStatus.CIHIError)
                 return R;
 
             #region 7.9.6
@@ -328,7 +328,7 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
                 // Only enablement and clearing change; the status comes from the shared check.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
@@ -339,8 +339,8 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "150")
             {
                 // The 150 rule ignores ProjectDataField7.
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             #endregion
 
@@ -349,7 +349,7 @@ namespace LORLANIX.EditsRules
             {
                 // For 960 the field is disabled and cleared whatever ProjectDataField7 holds.
                 // FieldStatus is left untouched.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
@@ -387,7 +387,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult R = CheckProjectDataField(projectDataField11, occurrenceNumber, projectNumber.SystemValueAsInt);
             // A SysError is passed through before any override.
-            if (R.FieldStatus == eFieldStatus.SysError)
+            if (R.FieldStatus == eFieldStatus.CIHIError)
                 return R;
 
             #region 7.9.6
@@ -395,7 +395,7 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
                 // FieldStatus is kept from the shared check.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
@@ -407,8 +407,8 @@ namespace LORLANIX.EditsRules
             {
                 // Project 150 makes this field Required. Its value then drives ProjectDataField12
                 // to ProjectDataField14.
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             #endregion
 
@@ -454,8 +454,8 @@ namespace LORLANIX.EditsRules
             {
                 // The compare is on the raw string, so only the text "0" matches. "00" or " 0"
                 // leave the shared result in place.
-                R.FieldStatus = eFieldStatus.NotRequired;
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldStatus = eFieldStatus.None;
+                R.FieldEnabled = eFieldEnabled.Disable;
             }
             #endregion
 
@@ -499,7 +499,7 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
                 // Clearing leaves FieldStatus as the shared check set it.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
@@ -507,8 +507,8 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
                 // Only the exact string "0" in ProjectDataField11 triggers this.
-                R.FieldStatus = eFieldStatus.NotRequired;
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldStatus = eFieldStatus.None;
+                R.FieldEnabled = eFieldEnabled.Disable;
             }
             #endregion
 
@@ -556,7 +556,7 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
                 // The comparison uses ToUpper, so "n" also clears the field.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
@@ -564,8 +564,8 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
                 // Only the exact string "0" matches.
-                R.FieldStatus = eFieldStatus.NotRequired;
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldStatus = eFieldStatus.None;
+                R.FieldEnabled = eFieldEnabled.Disable;
             }
 
             #endregion
@@ -611,17 +611,17 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
                 // Because of the else below, a cleared field is never also forced to Required.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
             /// Project DataField 15 should remain enabled and required when it contains a value and Project Number = 150
-            else if (R.FieldStatus != eFieldStatus.SysError && projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length > 0)
+            else if (R.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length > 0)
             {
                 // Reached only when the shared check gave no SysError, the project is 150 and the
                 // field's first character is non-empty.
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             #endregion
 
@@ -665,25 +665,25 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
                 // Clearing leaves FieldStatus from the shared check.
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldEnabled = eFieldEnabled.Disable;
                 R.ClearValue = true;
             }
 
             /// Project DataField 16 should remain enabled and required if Project DataField 15 contains a Location Code value and Project Number = 150
-            if (R.FieldStatus != eFieldStatus.SysError && projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length > 0)
+            if (R.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length > 0)
             {
                 // Requires a non-SysError result, project 150 and a non-empty first character in
                 // ProjectDataField15.
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             /// Project DataField 16 should become optional and disabled if Project DataField 15 is blank and Project Number = 150
             else if (projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length == 0)
             {
                 // This branch does not test for SysError, so for 150 with a blank
                 // ProjectDataField15 the status is always NotRequired.
-                R.FieldStatus = eFieldStatus.NotRequired;
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldStatus = eFieldStatus.None;
+                R.FieldEnabled = eFieldEnabled.Disable;
             }
             #endregion
 
@@ -724,20 +724,20 @@ namespace LORLANIX.EditsRules
 
             #region 7.9.6
             /// Project DataField 17 should remain enabled and required as only an entry is created if Project DataField 15 contains a Location Code value and Project Number = 150
-            if (R.FieldStatus != eFieldStatus.SysError && projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length > 0)
+            if (R.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length > 0)
             {
                 // Reached only when there is no SysError and ProjectDataField15 has a first
                 // character.
-                R.FieldStatus = eFieldStatus.Required;
-                R.FieldEnabled = eFieldEnabled.Enabled;
+                R.FieldStatus = eFieldStatus.SystemRequire;
+                R.FieldEnabled = eFieldEnabled.Enable;
             }
             /// Project DataField 17 should become optional and disabled if Project DataField 15 is blank and Project Number = 150
             else if (projectNumber.ValidateValue == "150" && projectDataField15.Left(1).Length == 0)
             {
                 // A blank ProjectDataField15 sets NotRequired even if the shared check returned
                 // SysError.
-                R.FieldStatus = eFieldStatus.NotRequired;
-                R.FieldEnabled = eFieldEnabled.Disabled;
+                R.FieldStatus = eFieldStatus.None;
+                R.FieldEnabled = eFieldEnabled.Disable;
             }
             #endregion
 

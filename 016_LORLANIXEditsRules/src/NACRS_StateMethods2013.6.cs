@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             {
                 // When field 17 is "N" under project 065, this field is switched off and its value
                 // wiped, whatever the base check decided.
-                stateResult.FieldEnabled = eFieldEnabled.disabled;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
 
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.disabled;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -110,7 +110,7 @@ namespace LORLANIX.EditsRules
 
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.disabled;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -152,7 +152,7 @@ namespace LORLANIX.EditsRules
 
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.disabled;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -287,11 +287,11 @@ namespace LORLANIX.EditsRules
         public override IStateResult NACRS_ClinicalDecisionUnitFlag(string provinceCode, string ambulatoryCareGroup, IFieldEdit edVisitIndicator)
         {
             if (ambulatoryCareGroup != "ED")
-                return new cStateResult("FK31302", 1, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31302", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (provinceCode == "ON" && edVisitIndicator.ValidateValue == "1")
-                return new cStateResult("FK31302", 1, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31302", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             else
-                return new cStateResult("FK31302", 1, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+                return new cStateResult("FK31302", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ClinicalDecisionUnitFlag
 
@@ -305,11 +305,11 @@ namespace LORLANIX.EditsRules
         public override IStateResult NACRS_ClinicalDecisionUnitDateIn(string ambulatoryCareGroup, IFieldEdit edVisitIndicator, IFieldEdit clinicalDecisionUnitFlag, IFieldEdit clinicalDecisionUnitTimeIn)
         {
             if ((ambulatoryCareGroup != "ED" && edVisitIndicator.ValidateValue != "1") || clinicalDecisionUnitFlag.ValidateValue != "Y")
-                return new cStateResult("FK31303", 1, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31303", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (clinicalDecisionUnitTimeIn.ValidateValue.Length > 0)
-                return new cStateResult("FK31303", 1, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31303", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             else
-                return new cStateResult("FK31303", 1, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+                return new cStateResult("FK31303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ClinicalDecisionUnitDateIn
 
@@ -322,11 +322,11 @@ namespace LORLANIX.EditsRules
         public override IStateResult NACRS_ClinicalDecisionUnitTimeIn(string ambulatoryCareGroup, IFieldEdit edVisitIndicator, IFieldEdit clinicalDecisionUnitFlag, IFieldEdit clinicalDecisionUnitDateIn)
         {
             if ((ambulatoryCareGroup != "ED" && edVisitIndicator.ValidateValue != "1") || clinicalDecisionUnitFlag.ValidateValue != "Y")
-                return new cStateResult("FK31304", 1, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31304", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (clinicalDecisionUnitDateIn.ValidateValue.Length > 0 || (clinicalDecisionUnitFlag.ValidateValue == "Y" && edVisitIndicator.ValidateValue == "1"))
-                return new cStateResult("FK31304", 1, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31304", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             else
-                return new cStateResult("FK31304", 1, eFieldEnabled.enabled, eFieldStatus.other, false);
+                return new cStateResult("FK31304", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ClinicalDecisionUnitTimeIn
 
@@ -338,11 +338,11 @@ namespace LORLANIX.EditsRules
         public override IStateResult NACRS_ClinicalDecisionUnitDateOut(string ambulatoryCareGroup, IFieldEdit edVisitIndicator, IFieldEdit clinicalDecisionUnitFlag, IFieldEdit clinicalDecisionUnitTimeOut)
         {
             if ((ambulatoryCareGroup != "ED" && edVisitIndicator.ValidateValue != "1") || clinicalDecisionUnitFlag.ValidateValue != "Y")
-                return new cStateResult("FK31305", 1, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31305", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (clinicalDecisionUnitTimeOut.ValidateValue.Length > 0)
-                return new cStateResult("FK31305", 1, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31305", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             else
-                return new cStateResult("FK31305", 1, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+                return new cStateResult("FK31305", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ClinicalDecisionUnitDateOut
 
@@ -354,11 +354,11 @@ namespace LORLANIX.EditsRules
         public override IStateResult NACRS_ClinicalDecisionUnitTimeOut(string ambulatoryCareGroup, IFieldEdit edVisitIndicator, IFieldEdit clinicalDecisionUnitFlag, IFieldEdit clinicalDecisionUnitDateOut)
         {
             if ((ambulatoryCareGroup != "ED" && edVisitIndicator.ValidateValue != "1") || clinicalDecisionUnitFlag.ValidateValue != "Y")
-                return new cStateResult("FK31306", 1, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31306", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (clinicalDecisionUnitDateOut.ValidateValue.Length > 0 || (clinicalDecisionUnitFlag.ValidateValue == "Y" && edVisitIndicator.ValidateValue == "1"))
-                return new cStateResult("FK31306", 1, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31306", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             else
-                return new cStateResult("FK31306", 1, eFieldEnabled.enabled, eFieldStatus.other, false);
+                return new cStateResult("FK31306", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ClinicalDecisionUnitTimeOut
 
@@ -441,13 +441,13 @@ namespace LORLANIX.EditsRules
         {
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (consultRequestService.ValidateValue.Length > 0 || consultRequestTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+            return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ConsultRequestDate
 
@@ -482,13 +482,13 @@ namespace LORLANIX.EditsRules
         {
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (consultRequestDate.ValidateValue.Length > 0 || consultArrivalTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+            return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit methods for NACRS_ConsultRequestTime
 
@@ -533,13 +533,13 @@ namespace LORLANIX.EditsRules
         {
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (consultRequestTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+            return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit methods for NACRS_ConsultRequestService
 
@@ -572,13 +572,13 @@ namespace LORLANIX.EditsRules
         {
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (consultArrivalTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+            return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ConsultArrivalDate
 
@@ -608,9 +608,9 @@ namespace LORLANIX.EditsRules
         {
             if (visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.disabled, eFieldStatus.notRequired, true);
+                return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+            return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_ConsultArrivalTime
 
@@ -646,11 +646,11 @@ namespace LORLANIX.EditsRules
             // Applies to FK31601
             if (ambulatoryCareGroup != "ED")
             {
-                stateResults.Include(new cStateResult("FK31601", 1, eFieldEnabled.disabled, eFieldStatus.other, false));
+                stateResults.Include(new cStateResult("FK31601", 1, eFieldEnabled.Disable, eFieldStatus.None, false));
             }
             else
             {
-                stateResults.Include(new cStateResult("FK31601", 1, eFieldEnabled.enabled, eFieldStatus.other, false));
+                stateResults.Include(new cStateResult("FK31601", 1, eFieldEnabled.Enable, eFieldStatus.None, false));
             }
         }
 
@@ -688,9 +688,9 @@ namespace LORLANIX.EditsRules
             // Applies to FK31603
             if (occurrenceNumber == 1 && ambulatoryCareGroup == "ED" && ambulatoryModuleLevel == "ED2" && edDischargeDiagnosis.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.required, false);
+                return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.notRequired, false);
+            return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit methods for NACRS_PresentingComplaint
 
@@ -721,9 +721,9 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_SNOMED_CD_ID_Discharge(int occurrenceNumber, string ambulatoryCareGroup)
         {
             if (ambulatoryCareGroup != "ED")
-                return new cStateResult("FK31705", occurrenceNumber, eFieldEnabled.disabled, eFieldStatus.other, true);
+                return new cStateResult("FK31705", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             else
-                return new cStateResult("FK31705", occurrenceNumber, eFieldEnabled.enabled, eFieldStatus.other, false);
+                return new cStateResult("FK31705", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion edit method for NACRS_SNOMED_CD_ID_Discharge
 
@@ -738,11 +738,11 @@ namespace LORLANIX.EditsRules
             // Applies to FK31701
             if (ambulatoryCareGroup != "ED")
             {
-                stateResults.Include(new cStateResult("FK31701", 1, eFieldEnabled.disabled, eFieldStatus.other, false));
+                stateResults.Include(new cStateResult("FK31701", 1, eFieldEnabled.Disable, eFieldStatus.None, false));
             }
             else
             {
-                stateResults.Include(new cStateResult("FK31701", 1, eFieldEnabled.enabled, eFieldStatus.other, false));
+                stateResults.Include(new cStateResult("FK31701", 1, eFieldEnabled.Enable, eFieldStatus.None, false));
             }
         }
         #endregion edit method for NACRS_EDDischargeDiagnosisDataHeader

@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
         {
             // Counts are always disabled for occurrence 1 with no status change, whatever the
             // chemo flag holds.
-            return new cStateResult("FK32622", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, false);
+            return new cStateResult("FK32622", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -130,9 +130,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         override public IStateResult NACRS_ZENVAFEN_ArrivedByNotTreatedFlag(IFieldEdit zenvafenChemo)
         {
-            var enabled = eFieldEnabled.Disabled;
-            if (zenvafenChemo.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enabled; }
-            return new cStateResult("FK32634", 1, enabled, eFieldStatus.NoStatusChange, false);
+            var enabled = eFieldEnabled.Disable;
+            if (zenvafenChemo.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enable; }
+            return new cStateResult("FK32634", 1, enabled, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -206,36 +206,36 @@ namespace LORLANIX.EditsRules
         /// </summary>
         override public IStateResult NACRS_ZENVAFEN_SomkeAdvised(IFieldEdit somkeIndicator)
         {
-            var enabled = eFieldEnabled.Disabled;
-            if (somkeIndicator.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enabled; }
-            return new cStateResult("FK32663", 1, enabled, eFieldStatus.NoStatusChange, true);
+            var enabled = eFieldEnabled.Disable;
+            if (somkeIndicator.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enable; }
+            return new cStateResult("FK32663", 1, enabled, eFieldStatus.None, true);
         }
 
         override public IStateResult NACRS_ZENVAFEN_SomkeReferral(IFieldEdit somkeIndicator)
         {
-            var enabled = eFieldEnabled.Disabled;
-            if (somkeIndicator.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enabled; }
-            return new cStateResult("FK32664", 1, enabled, eFieldStatus.NoStatusChange, true);
+            var enabled = eFieldEnabled.Disable;
+            if (somkeIndicator.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enable; }
+            return new cStateResult("FK32664", 1, enabled, eFieldStatus.None, true);
         }
 
         override public IStateResult NACRS_ZENVAFEN_SomkeAskDate(IFieldEdit somkeIndicator)
         {
-            var enabled = eFieldEnabled.Disabled;
-            if (somkeIndicator.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enabled; }
-            return new cStateResult("FK32665", 1, enabled, eFieldStatus.NoStatusChange, true);
+            var enabled = eFieldEnabled.Disable;
+            if (somkeIndicator.ValidateValue.Length > 0) { enabled = eFieldEnabled.Enable; }
+            return new cStateResult("FK32665", 1, enabled, eFieldStatus.None, true);
         }
 
         //Indigenous Identity
         public override IStateResult NACRS_IndigenousIdentity()
         {
             // Disabled with no status change in this year. No entered value is consulted.
-            return new cStateResult("FK30124", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, true);
+            return new cStateResult("FK30124", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         //Racialized Groups
         public override IStateResult NACRS_RacializedGroups()
         {
-            return new cStateResult("FK30125", 1, eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, true);
+            return new cStateResult("FK30125", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         //EDVS Header
@@ -246,7 +246,7 @@ namespace LORLANIX.EditsRules
         {
             // The header is disabled for whatever occurrence is passed. The module level is not
             // consulted.
-            stateResults.Include(new cStateResult("FK32561", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, true));
+            stateResults.Include(new cStateResult("FK32561", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true));
         }
 
         //[Import Required For Init Add EDVS_InterventionType]
@@ -274,7 +274,7 @@ namespace LORLANIX.EditsRules
             int occurrenceNumber)
         {
             // Always disabled with no status change for the given occurrence.
-            return new cStateResult("FK32564", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, true);
+            return new cStateResult("FK32564", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         //[Import Required For Init Add EDVS_NumberEDInterventionTechnologiesPerformed EDVS_InterventionType]
@@ -314,7 +314,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit eDVS_NumberEDInterventionTechnologiesPerformed)
         {
             // Always disabled. The care group and the passed values are not consulted.
-            return new cStateResult("FK32566", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, true);
+            return new cStateResult("FK32566", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         //[Import Required For Init Add EDInterventionValues]
@@ -348,7 +348,7 @@ namespace LORLANIX.EditsRules
           IFieldEdit eDInterventionValue)
         {
             // Always disabled with no status change. The module level and value are not consulted.
-            return new cStateResult("FK32565", occurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, true);
+            return new cStateResult("FK32565", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
     }
 }

@@ -44,28 +44,28 @@ namespace LORLANIX.EditsRules
             switch (coreController.CoreControlDetail.Profile.GetProfileElement(moduleElement.RecordProfileLinks.ProfileElementLinks, basicOptionState))
             {
                 case "C": // Core
-                    enabled = eFieldEnabled.Enabled;
-                    status = eFieldStatus.Required;
+                    enabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.SystemRequire;
                     break;
                 case "E":
-                    enabled = eFieldEnabled.Enabled;
-                    status = eFieldStatus.Highlight;
+                    enabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.None;
                     break;
                 case "HE":
-                    enabled = eFieldEnabled.Enabled;
-                    status = eFieldStatus.Hierarchical;
+                    enabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.None;
                     break;
                 case "HR":
-                    enabled = eFieldEnabled.Enabled;
-                    status = eFieldStatus.HighlightHierarchical;
+                    enabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.None;
                     break;
                 case "HW":
-                    enabled = eFieldEnabled.Enabled;
-                    status = eFieldStatus.Warning;
+                    enabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.CIHIWarn;
                     break;
                 default: // N or missing
-                    enabled = eFieldEnabled.Disabled;
-                    status = eFieldStatus.Normal;
+                    enabled = eFieldEnabled.Disable;
+                    status = eFieldStatus.None;
                     break;
             }
 
@@ -88,8 +88,8 @@ namespace LORLANIX.EditsRules
             // The listed keys are always flagged to be cleared, whatever the indicators hold.
             // Every other key is cleared only when the product indicator is not "Y".
             bool isValueBlank = false;
-            eFieldEnabled enabled = eFieldEnabled.Disabled;
-            eFieldStatus status = eFieldStatus.Normal;
+            eFieldEnabled enabled = eFieldEnabled.Disable;
+            eFieldStatus status = eFieldStatus.None;
 
             // if we're dealing with one of the supplied fields
             if (fieldKey == "FK30924" ||
@@ -116,7 +116,7 @@ namespace LORLANIX.EditsRules
             // if blood issued blood product indicator is NOT set to yes
             if (bld_BloodIssuedBloodProductIndicator.ValidateValue.ToUpper() != "Y")
             {
-                status = eFieldStatus.Highlight;
+                status = eFieldStatus.None;
                 isValueBlank = true;
             }
             else if (bld_BloodIssuedPackedRedBloodCellIndicator.ValidateValue.ToUpper() != "Y" &&
@@ -125,12 +125,12 @@ namespace LORLANIX.EditsRules
                       bld_BloodIssuedRedBloodCellLeukoreducedIndicator.ValidateValue.ToUpper() != "Y" &&
                       bld_BloodIssuedPlateletLeukoreducedIndicator.ValidateValue.ToUpper() != "Y")
             {
-                enabled = eFieldEnabled.Enabled;
-                status = eFieldStatus.Required;
+                enabled = eFieldEnabled.Enable;
+                status = eFieldStatus.SystemRequire;
             }
             else
             {
-                status = eFieldStatus.Highlight;
+                status = eFieldStatus.None;
             }
 
             return new cStateResult(fieldKey, 1, enabled, status, isValueBlank);
@@ -156,11 +156,11 @@ namespace LORLANIX.EditsRules
             // blank, disables it and asks for its value to be cleared.
             if (mobOperationProcedurePerformedToResolveMOBProvided.ValidateValue.Length > 0 && obstetricInterventions.Contains(mobOperationProcedurePerformedToResolveMOBProvided.ValidateValue))
             {
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.Normal, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -176,16 +176,16 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         private IStateResult NACRS_ZENVAFEN_Title(ICoreController coreController, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Disabled;
+            eFieldEnabled enabled = eFieldEnabled.Disable;
 
             // Every permission except Denied enables the title. The title's value is never
             // cleared.
             if (coreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ZENVAFEN] != eCDKeyPermission.Denied)
             {
-                enabled = eFieldEnabled.Enabled;
+                enabled = eFieldEnabled.Enable;
             }
 
-            return new cStateResult(fieldKey, 1, enabled, eFieldStatus.Normal, false);
+            return new cStateResult(fieldKey, 1, enabled, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -196,17 +196,17 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         private IStateResult NACRS_ZENVAFEN_VisitFields(string fieldKey, IFieldEdit zenvafenVisitInfo)
         {
-            eFieldEnabled enabled = eFieldEnabled.Disabled;
+            eFieldEnabled enabled = eFieldEnabled.Disable;
             bool isValueBlank = true;
 
             // A parsed value of zero or below keeps the visit fields disabled and cleared.
             if (cCommonMethods.ParseLong(zenvafenVisitInfo.SystemValue) > 0)
             {
-                enabled = eFieldEnabled.Enabled;
+                enabled = eFieldEnabled.Enable;
                 isValueBlank = false;
             }
 
-            return new cStateResult(fieldKey, 1, enabled, eFieldStatus.Normal, isValueBlank);
+            return new cStateResult(fieldKey, 1, enabled, eFieldStatus.None, isValueBlank);
         }
 
         /// <summary>
@@ -219,14 +219,14 @@ namespace LORLANIX.EditsRules
         /// <param name="drugDeliveryOcc"></param>
         private void NACRS_ZENVAFEN_DrugDeliveryFields(string fieldKey, IStateResults stateResults, int occurrenceNumber, IFieldEdit zenvafenChemo, IFieldEdits drugDeliveryOcc)
         {
-            eFieldEnabled enabled = eFieldEnabled.Disabled;
+            eFieldEnabled enabled = eFieldEnabled.Disable;
             bool isValueBlank = true;
 
             // Any non-blank chemo value enables the delivery fields. A blank one disables them and
             // clears them.
             if (zenvafenChemo.ValidateValue.Length > 0)
             {
-                enabled = eFieldEnabled.Enabled;
+                enabled = eFieldEnabled.Enable;
                 isValueBlank = false;
             }
 
@@ -235,13 +235,13 @@ namespace LORLANIX.EditsRules
             // nothing.
             if (occurrenceNumber > 0)
             {
-                stateResults.Include(new cStateResult(fieldKey, occurrenceNumber, enabled, eFieldStatus.Normal, isValueBlank));
+                stateResults.Include(new cStateResult(fieldKey, occurrenceNumber, enabled, eFieldStatus.None, isValueBlank));
             }
             else if (occurrenceNumber == 0)
             {
                 foreach (IFieldEdit drugDeliveryOccurrence in drugDeliveryOcc)
                 {
-                    stateResults.Include(new cStateResult(fieldKey, drugDeliveryOccurrence.OccurrenceNumber, enabled, eFieldStatus.Normal, isValueBlank));
+                    stateResults.Include(new cStateResult(fieldKey, drugDeliveryOccurrence.OccurrenceNumber, enabled, eFieldStatus.None, isValueBlank));
                 }
             }
         }
@@ -254,17 +254,17 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         private IStateResult NACRS_ZENVAFEN_RadiationFields(string fieldKey, IFieldEdit zenvafenRadiationReview)
         {
-            eFieldEnabled enabled = eFieldEnabled.Disabled;
+            eFieldEnabled enabled = eFieldEnabled.Disable;
             bool isValueBlank = true;
 
             // Only an exact upper-case "R" enables these fields; the comparison is case-sensitive.
             if (zenvafenRadiationReview.ValidateValue == "R")
             {
-                enabled = eFieldEnabled.Enabled;
+                enabled = eFieldEnabled.Enable;
                 isValueBlank = false;
             }
 
-            return new cStateResult(fieldKey, 1, enabled, eFieldStatus.Normal, isValueBlank);
+            return new cStateResult(fieldKey, 1, enabled, eFieldStatus.None, isValueBlank);
         }
 
         #endregion
@@ -277,11 +277,11 @@ namespace LORLANIX.EditsRules
             // is disabled and cleared.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK39996", 1, eFieldEnabled.Enabled, eFieldStatus.Key, false);
+                return new cStateResult("FK39996", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK39996", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, true);
+                return new cStateResult("FK39996", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -294,20 +294,20 @@ namespace LORLANIX.EditsRules
             if (!isAbstractProfile)
             {
                 // Outside an abstract profile the region is disabled, but its value is kept.
-                return new cStateResult("FK30012", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30012", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             else
             {
-                eFieldEnabled enabled = eFieldEnabled.Enabled;
+                eFieldEnabled enabled = eFieldEnabled.Enable;
 
                 // Region and hospital exclude each other: a hospital with a positive ID disables
                 // the region, and the region's value is kept.
                 if (cCommonMethods.ParseLong(hospitalID.SystemValue) > 0)
                 {
-                    enabled = eFieldEnabled.Disabled;
+                    enabled = eFieldEnabled.Disable;
                 }
 
-                return new cStateResult("FK30012", 1, enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30012", 1, enabled, eFieldStatus.None, false);
             }
         }
 
@@ -319,19 +319,19 @@ namespace LORLANIX.EditsRules
         {
             if (!isAbstractProfile)
             {
-                return new cStateResult("FK30013", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30013", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             else
             {
-                eFieldEnabled enabled = eFieldEnabled.Enabled;
+                eFieldEnabled enabled = eFieldEnabled.Enable;
 
                 // Mirror of the region rule: a region with a positive ID disables the hospital.
                 if (cCommonMethods.ParseLong(regionID.SystemValue) > 0)
                 {
-                    enabled = eFieldEnabled.Disabled;
+                    enabled = eFieldEnabled.Disable;
                 }
 
-                return new cStateResult("FK30013", 1, enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30013", 1, enabled, eFieldStatus.None, false);
             }
         }
 
@@ -341,7 +341,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_ReportingFacilityProvince()
         {
-            return new cStateResult("FK30014", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, false);
+            return new cStateResult("FK30014", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         #endregion
@@ -353,7 +353,7 @@ namespace LORLANIX.EditsRules
             // Abstract profiles carry no facility number, so the field is disabled and cleared.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK30015", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, true);
+                return new cStateResult("FK30015", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
@@ -361,11 +361,11 @@ namespace LORLANIX.EditsRules
                 // this code. It stays a key field either way.
                 if (isFileCreate.SystemValue == "4002") //AmbulatoryCare
                 {
-                    return new cStateResult("FK30015", 1, eFieldEnabled.Disabled, eFieldStatus.Key, false);
+                    return new cStateResult("FK30015", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30015", 1, eFieldEnabled.Enabled, eFieldStatus.Key, false);
+                    return new cStateResult("FK30015", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
         }
@@ -376,7 +376,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_SubmissionFiscalYear()
         {
-            return new cStateResult("FK30016", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, false);
+            return new cStateResult("FK30016", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         #endregion
@@ -385,7 +385,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_SubmissionPeriod()
         {
-            return new cStateResult("FK30017", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, false);
+            return new cStateResult("FK30017", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         #endregion
@@ -414,7 +414,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_AbstractIdentificationNumber()
         {
-            return new cStateResult("FK30020", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, false);
+            return new cStateResult("FK30020", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         #endregion
@@ -423,7 +423,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_CoderNumber(string ambulatoryModuleLevel)
         {
-            return new cStateResult("FK30021", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK30021", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion
@@ -436,11 +436,11 @@ namespace LORLANIX.EditsRules
             // profiles, and it is cleared inside them.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK30022", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, true);
+                return new cStateResult("FK30022", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK30022", 1, eFieldEnabled.Disabled, eFieldStatus.Key, false);
+                return new cStateResult("FK30022", 1, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
         }
 
@@ -540,7 +540,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_HealthCareNumber()
         {
-            return new cStateResult("FK30102", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK30102", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion
@@ -553,11 +553,11 @@ namespace LORLANIX.EditsRules
             // it and clears it.
             if (hcnProvince.ValidateValue == "ON")
             {
-                return new cStateResult("FK30103", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30103", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30103", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, true);
+                return new cStateResult("FK30103", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -567,7 +567,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_HCNProvince()
         {
-            return new cStateResult("FK30104", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK30104", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion
@@ -579,11 +579,11 @@ namespace LORLANIX.EditsRules
             // Required at every module level except "CLT", where it is only highlighted.
             if (ambulatoryModuleLevel != "CLT")
             {
-                return new cStateResult("FK30105", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK30105", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30105", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -593,7 +593,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_PostalCode()
         {
-            return new cStateResult("FK30106", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK30106", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion
@@ -608,11 +608,11 @@ namespace LORLANIX.EditsRules
                 (provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NB" ||
                  provinceCode == "ON" || provinceCode == "NT" || provinceCode == "NU"))
             {
-                return new cStateResult("FK30107", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK30107", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30107", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30107", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -622,7 +622,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_Gender()
         {
-            return new cStateResult("FK30108", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK30108", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion
@@ -631,7 +631,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_BirthDate()
         {
-            return new cStateResult("FK30109", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+            return new cStateResult("FK30109", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         #endregion
@@ -644,11 +644,11 @@ namespace LORLANIX.EditsRules
             // cleared. Any other value, including blank, leaves it editable.
             if (birthDate.ValidateValue == "9999/09/01")
             {
-                return new cStateResult("FK30110", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, true);
+                return new cStateResult("FK30110", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK30110", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30110", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -661,11 +661,11 @@ namespace LORLANIX.EditsRules
             // Highlighted for the ED module only. It stays enabled for every module.
             if (moduleID == eModuleID.ED)
             {
-                return new cStateResult("FK30111", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30111", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30111", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30111", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -686,11 +686,11 @@ namespace LORLANIX.EditsRules
         {
            if (moduleID == eModuleID.ED)
             {
-                return new cStateResult("FK30113", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30113", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30113", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30113", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -792,11 +792,11 @@ namespace LORLANIX.EditsRules
         {
             if (ambulatoryModuleLevel != "CLT")
             {
-                return new cStateResult("FK30202", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK30202", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30202", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -808,11 +808,11 @@ namespace LORLANIX.EditsRules
         {
             if (moduleID == eModuleID.ED)
             {
-                return new cStateResult("FK30203", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30203", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -829,17 +829,17 @@ namespace LORLANIX.EditsRules
             // becomes required once an arrival time is entered.
             if (recordType == "DS" || recordType == "CL" || recordType == "CLT")
             {
-                return new cStateResult("FK30204", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 if (ed_ArrivalTime.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK30204", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                    return new cStateResult("FK30204", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30204", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                    return new cStateResult("FK30204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
         }
@@ -857,17 +857,17 @@ namespace LORLANIX.EditsRules
             // date makes the time required.
             if (recordType == "DS" || recordType == "CL" || recordType == "CLT")
             {
-                return new cStateResult("FK30205", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30205", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 if (ed_ArrivalDate.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK30205", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                    return new cStateResult("FK30205", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30205", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                    return new cStateResult("FK30205", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
         }
@@ -891,20 +891,20 @@ namespace LORLANIX.EditsRules
             // up in the highlight branch.
             if (ambulatoryCareGroup != "ED" || edVisitIndicator.ValidateValue == "0" || visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK30206", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, true);
+                return new cStateResult("FK30206", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if ((edVisitIndicator.ValidateValue == "1") && (edVisitDisposition == 1 || (edVisitDisposition >= 3 && edVisitDisposition <= 15)) ||
                        (triageTime.ValidateValue.Length > 0))
             {
-                return new cStateResult("FK30206", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK30206", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30206", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30206", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -923,20 +923,20 @@ namespace LORLANIX.EditsRules
             // that forces this one to be required.
             if (ambulatoryCareGroup != "ED" || edVisitIndicator.ValidateValue == "0" || visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK30207", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, true);
+                return new cStateResult("FK30207", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if ((edVisitIndicator.ValidateValue == "1") && (edVisitDisposition == 1 || (edVisitDisposition >= 3 && edVisitDisposition <= 15)) ||
                        (triageDate.ValidateValue.Length > 0))
             {
-                return new cStateResult("FK30207", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK30207", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30207", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30207", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -965,13 +965,13 @@ namespace LORLANIX.EditsRules
             // entered.
             if (ambulatoryCareGroup != "ED" || edVisitIndicator.ValidateValue == "0" || visitDisposition.ValidateValue == "02")
             {
-                return new cStateResult("FK30209", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, true);
+                return new cStateResult("FK30209", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (edVisitIndicator.ValidateValue == "1")
             {
                 if (edVisitDisposition == 1 || (edVisitDisposition >= 3 && edVisitDisposition <= 15))
                 {
-                    return new cStateResult("FK30209", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                    return new cStateResult("FK30209", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
 
@@ -979,10 +979,10 @@ namespace LORLANIX.EditsRules
             // disposition is 0, 2 or above 15.
             if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30209", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             
-            return new cStateResult("FK30209", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+            return new cStateResult("FK30209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion
@@ -995,11 +995,11 @@ namespace LORLANIX.EditsRules
             // field.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK30210", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, true);
+                return new cStateResult("FK30210", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK30210", 1, eFieldEnabled.Enabled, eFieldStatus.Key, false);
+                return new cStateResult("FK30210", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -1011,18 +1011,18 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK30211", 1, eFieldEnabled.Disabled, eFieldStatus.Normal, true);
+                return new cStateResult("FK30211", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 // At the "CLT" level the time is only highlighted, not treated as a key field.
                 if (ambulatoryModuleLevel == "CLT")
                 {
-                    return new cStateResult("FK30211", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                    return new cStateResult("FK30211", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK30211", 1, eFieldEnabled.Enabled, eFieldStatus.Key, false);
+                    return new cStateResult("FK30211", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
         }
@@ -1036,11 +1036,11 @@ namespace LORLANIX.EditsRules
             // Required only when the module and the care group are both ED.
             if (moduleID == eModuleID.ED && ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30212", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK30212", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30212", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30212", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -1052,11 +1052,11 @@ namespace LORLANIX.EditsRules
         {
             if (moduleID == eModuleID.ED)
             {
-                return new cStateResult("FK30213", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30213", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK30213", 1, eFieldEnabled.Enabled, eFieldStatus.Normal, false);
+                return new cStateResult("FK30213", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -1069,15 +1069,15 @@ namespace LORLANIX.EditsRules
             // Only an explicit "N" clears the date. A blank ambulance answer leaves it enabled.
             if (admitAmbulance.ValidateValue == "N")
             {
-                return new cStateResult("FK30214", 1, eFieldEnabled.Disabled, eFieldStatus.Highlight, true);
+                return new cStateResult("FK30214", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (ambulanceArrivalTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30214", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK30214", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK30214", 1, eFieldEnabled.Enabled, eFieldStatus.Highlight, false);
+                return new cStateResult("FK30214", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         } 
         #endregion

@@ -30,21 +30,21 @@ namespace LORLANIX.EditsRules
                 || fieldKey == "FK30940" || fieldKey == "FK30944" || fieldKey == "FK30948"
                || fieldKey == "FK30936" || fieldKey == "FK30952" || fieldKey == "FK30956")
             {
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled,
-                 eFieldStatus.NoStatusChange, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable,
+                 eFieldStatus.None, true);
             }
             else if (module.Fields["FK30902"].FieldEdit(1).ValidateValue.ToUpper() != "Y")
             {
                 // Every other key follows FK30902 occurrence 1. Any value other than "Y", compared
                 // case-insensitively and including empty, disables and blanks the field.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled,
-                  eFieldStatus.Blank, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable,
+                  eFieldStatus.None, true);
             }
             else
             {
                 // With "Y" the field is enabled, not required and blanked.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Enabled,
-                 eFieldStatus.Blank, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable,
+                 eFieldStatus.None, false);
             }
         }
 
@@ -56,12 +56,12 @@ namespace LORLANIX.EditsRules
             if (transfusionIndicator.ValidateValue.ToUpper() != "Y")
             {
                 return new cStateResult("FK30923", 1,
-                eFieldEnabled.Disabled, eFieldStatus.Blank, true);
+                eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 return new cStateResult("FK30923", 1,
-                eFieldEnabled.Enabled, eFieldStatus.Blank, false);
+                eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -108,7 +108,7 @@ namespace LORLANIX.EditsRules
                 ambulatoryModuleLevel == "ED2" && edDischargeDiagnosis.ValidateValue.Length == 0)
             {
                 return new cStateResult("FK31603",
-                    occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                    occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (ambulatoryModuleLevel == "ED3" &&
                reportingProvince.ValidateValue == "ON")
@@ -116,20 +116,20 @@ namespace LORLANIX.EditsRules
                 // At ED3 every occurrence is required, but only when the reporting province is
                 // "ON".
                 return new cStateResult("FK31603", occurrenceNumber,
-                 eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                 eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if (ambulatoryModuleLevel == "DS" || ambulatoryModuleLevel == "CL"
                 || ambulatoryModuleLevel == "CLT")
             {
                 // Day surgery and clinic levels disable the field and leave its value unchanged.
                 return new cStateResult("FK31603", occurrenceNumber,
-                 eFieldEnabled.Disabled, eFieldStatus.NoStatusChange, true);
+                 eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 // Any other combination is enabled and blanked, not required.
                 return new cStateResult("FK31603", occurrenceNumber,
-                 eFieldEnabled.Enabled, eFieldStatus.Blank, false);
+                 eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
     }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             if (ambulatoryCareGroup != "ED")
             {
                 return new cStateResult("FK31302", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (provinceCode == "ON" || provinceCode == "BC")
             {
@@ -32,16 +32,16 @@ namespace LORLANIX.EditsRules
                 if (edVisitIndicator.ValidateValue == "1")//ED Visit
                 {
                     return new cStateResult("FK31302", 1,
-                        eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                        eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
                 else
                 {
                     return new cStateResult("FK31302", 1,
-                      eFieldEnabled.Enabled, eFieldStatus.Blank, false);
+                      eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             return new cStateResult("FK31302", 1,
-                    eFieldEnabled.Enabled, eFieldStatus.Blank, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         //Clinical Decison Unit Date In
@@ -59,18 +59,18 @@ namespace LORLANIX.EditsRules
                clinicalDecisionUnitFlag.ValidateValue != "Y")
             {
                 return new cStateResult("FK31303", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // The date in becomes required only once a time in has been entered. Otherwise it is
             // enabled and blanked.
             if (clinicalDecisionUnitTimeIn.ValidateValue.Length > 0)
             {
                 return new cStateResult("FK31303", 1,
-                  eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                  eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             return new cStateResult("FK31303", 1,
-                          eFieldEnabled.Enabled,
-                         eFieldStatus.Blank, false);
+                          eFieldEnabled.Enable,
+                         eFieldStatus.None, false);
         }
 
         //Clinical Decison Unit Time In
@@ -85,7 +85,7 @@ namespace LORLANIX.EditsRules
                clinicalDecisionUnitFlag.ValidateValue != "Y")
             {
                 return new cStateResult("FK31304", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Past the gate, the flag is "Y" and the indicator is "1", so this condition always
             // holds here. The time in is therefore required whenever the gate passes.
@@ -94,11 +94,11 @@ namespace LORLANIX.EditsRules
                  edVisitIndicator.ValidateValue == "1"))
             {
                 return new cStateResult("FK31304", 1,
-                  eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                  eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             return new cStateResult("FK31304", 1,
-                          eFieldEnabled.Enabled,
-                         eFieldStatus.NoStatusChange, false);
+                          eFieldEnabled.Enable,
+                         eFieldStatus.None, false);
         }
 
         //Clinical Decison Unit Date Out
@@ -113,17 +113,17 @@ namespace LORLANIX.EditsRules
                clinicalDecisionUnitFlag.ValidateValue != "Y")
             {
                 return new cStateResult("FK31305", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // The date out becomes required only once a time out has been entered.
             if (clinicalDecisionUnitTimeOut.ValidateValue.Length > 0)
             {
                 return new cStateResult("FK31305", 1,
-                  eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                  eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             return new cStateResult("FK31305", 1,
-                          eFieldEnabled.Enabled,
-                         eFieldStatus.Blank, false);
+                          eFieldEnabled.Enable,
+                         eFieldStatus.None, false);
         }
         //Clinical Decison Unit Time Out
         override public IStateResult NACRS_ClinicalDecisionUnitTimeOut(
@@ -137,7 +137,7 @@ namespace LORLANIX.EditsRules
                clinicalDecisionUnitFlag.ValidateValue != "Y")
             {
                 return new cStateResult("FK31306", 1,
-                    eFieldEnabled.Disabled, eFieldStatus.Blank, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // As with time in, the gate already ensures the second part holds, so the time out is
             // required whenever this line is reached.
@@ -146,11 +146,11 @@ namespace LORLANIX.EditsRules
                  edVisitIndicator.ValidateValue == "1"))
             {
                 return new cStateResult("FK31306", 1,
-                  eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                  eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             return new cStateResult("FK31306", 1,
-                          eFieldEnabled.Enabled,
-                         eFieldStatus.NoStatusChange, false);
+                          eFieldEnabled.Enable,
+                         eFieldStatus.None, false);
         }
     }
 }

@@ -28,8 +28,8 @@ namespace LORLANIX.EditsRules
             // fifth result argument false. Only the 'N' branch below changes the enabled flag and
             // that argument.
             bool isMandatory = false;
-            eFieldEnabled fieldEnabled = eFieldEnabled.Yes;
-            eFieldStatus fieldStatus = eFieldStatus.Unmodified;
+            eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fieldStatus = eFieldStatus.None;
 
             //Enable fields required when blood is transfused using option "Entire Visit" or "By Consult Visit"
             if (fieldKey == "FK30924" || fieldKey == "FK30928" || fieldKey == "FK30932" || fieldKey == "FK30940" || fieldKey == "FK30944" || fieldKey == "FK30948" || fieldKey == "FK30936" || fieldKey == "FK30952" || fieldKey == "FK30956")
@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
                 // Only the nine keys listed get NotRequired. Any other blood key that reaches this
                 // method keeps Unmodified, so a new blood field must be added here or it will
                 // report a different status.
-                fieldStatus = eFieldStatus.NotRequired;
+                fieldStatus = eFieldStatus.None;
             }
 
             // The transfusion option is read from occurrence 1 only, so every blood field,
@@ -54,7 +54,7 @@ namespace LORLANIX.EditsRules
                 // When the fields are disabled, the fifth argument is set to true. Across this
                 // class that argument is true on most disabled results, so the two are changed
                 // together here.
-                fieldEnabled = eFieldEnabled.No;
+                fieldEnabled = eFieldEnabled.Disable;
                 isMandatory = true;
             }
 
@@ -81,10 +81,10 @@ namespace LORLANIX.EditsRules
             if (dispositionCode.ValidateValue.Length > 0 && pedsEd.Contains(dispositionCode.ValidateValue))
             {
                 // Enabled but NotRequired: when these fields apply, they may still be left blank.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             // Disabled with the final flag true, for every disposition outside 71 to 74.
-            return new cStateResult(fieldKey, 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         ////3.26.4.0
@@ -95,10 +95,10 @@ namespace LORLANIX.EditsRules
             {
                 // For every module level except 'CLT', the coder number is associated-modifiable.
                 // For 'CLT' it stays enabled but NotRequired. The field is never disabled here.
-                return new cStateResult("FK30021", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30021", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             //Enable but mark as not required for Clinical Pharmaco records (FK30174=’CLT’)
-            return new cStateResult("FK30021", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30021", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.4.0
         public override IStateResult NACRS_AdmitAmbulance(string ambulatoryModuleLevel)
@@ -108,9 +108,9 @@ namespace LORLANIX.EditsRules
             {
                 // The same 'CLT' split as the coder number. Ambulance stays enabled in both
                 // branches, and only its status changes.
-                return new cStateResult("FK30202", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK30202", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -125,11 +125,11 @@ namespace LORLANIX.EditsRules
                 // it is 'ON' with a level other than ED1 or ED2. The sequence number is filled.
                 // For example, 'ON' with 'ED3' and a sequence of "12" is modifiable, but 'ON' with
                 // 'ED1' is not.
-                return new cStateResult("FK30403", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30403", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             // Every other case, including an empty sequence number, leaves the registration number
             // enabled and Unmodified. It is never disabled.
-            return new cStateResult("FK30403", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK30403", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -141,17 +141,17 @@ namespace LORLANIX.EditsRules
             {
                 // The registration and sequence numbers depend on each other. Filling one makes
                 // the other associated-modifiable, except when the level is 'CLT'.
-                return new cStateResult("FK30404", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             if (ambulatoryModuleLevel != "CLT")
             {
                 // This is reached only when the registration number is empty and the level is not
                 // 'CLT'.
-                return new cStateResult("FK30404", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             // Only a 'CLT' level reaches this line, and there the field is NotRequired whatever
             // the registration number holds.
-            return new cStateResult("FK30404", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -185,15 +185,15 @@ namespace LORLANIX.EditsRules
             {
                 // Disposition '61' is tested first, so it disables the field even when an arrival
                 // time is already entered.
-                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (consultArrivalTime.ValidateValue.Length > 0)
             {
                 // An entered consult arrival time makes the matching arrival date
                 // associated-modifiable, for the same occurrence number.
-                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK31507", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -224,9 +224,9 @@ namespace LORLANIX.EditsRules
                 // Apart from disposition '61', the arrival time stays enabled and Unmodified. The
                 // passed arrival date is not read, so an entered date does not change this field's
                 // status.
-                return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK31508", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -258,7 +258,7 @@ namespace LORLANIX.EditsRules
             //Disable when Visit Disposition ‘61’ - Adult Fast Track (not reporting)
             if (visitDisposition.ValidateValue == "61")
             {
-                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // && binds tighter than ||, so the level test guards only the service part. An entered
@@ -266,9 +266,9 @@ namespace LORLANIX.EditsRules
             if ((ambulatoryModuleLevel != "CLT" && consultRequestService.ValidateValue.Length > 0)
                 || consultRequestTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK31503", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -299,7 +299,7 @@ namespace LORLANIX.EditsRules
             //Disable when Visit Disposition ‘61’ - Adult Fast Track (not reporting)
             if (visitDisposition.ValidateValue == "61")
             {
-                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // The 'CLT' guard applies only to the request date. An entered arrival time makes the
             // request time associated-modifiable at any level.
@@ -307,9 +307,9 @@ namespace LORLANIX.EditsRules
                 || consultArrivalTime.ValidateValue.Length > 0
                 )
             {
-                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK31504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -337,16 +337,16 @@ namespace LORLANIX.EditsRules
             //Disable when Visit Disposition ‘61’ - Adult Fast Track (not reporting)
             if (visitDisposition.ValidateValue == "61")
             {
-                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // Unlike the request date rule, this one needs both a non-'CLT' level and an entered
             // request time. A 'CLT' record stays Unmodified.
             if (ambulatoryModuleLevel != "CLT" && consultRequestTime.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK31506", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -390,14 +390,14 @@ namespace LORLANIX.EditsRules
                     )
                     )
                 {
-                    return new cStateResult("FK30510", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK30510", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 // For an ED record, the date stays enabled and Unmodified when neither condition
                 // holds.
-                return new cStateResult("FK30510", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30510", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             ////Disable for Non–Emergency records (FK#30023)
-            return new cStateResult("FK30510", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK30510", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         ////3.26.4.0
@@ -415,7 +415,7 @@ namespace LORLANIX.EditsRules
                 // Four cases disable the date before any other rule is checked: a non-ED record,
                 // an indicator of "0", disposition '61' and disposition '63'. An entered time does
                 // not re-enable it.
-                return new cStateResult("FK30502", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30502", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             ////Enable and make this field mandatory if Flow Sheet option was used (FK#30084=’1’);
             ////AND Main Provider Service indicates Physician Service (valid values 00000-00130)
@@ -438,14 +438,14 @@ namespace LORLANIX.EditsRules
             {
                 // && binds tighter than ||, so an entered physician assessment time alone makes
                 // the date associated-modifiable. This needs no provider or disposition match.
-                return new cStateResult("FK30502", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30502", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             // Every non-ED record returns earlier, so only ED records reach the check at 352.
-            return new cStateResult("FK30502", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30502", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.4.0
         public override IStateResult NACRS_PhysicianInitialAssessmentTime(string ambulatoryCareGroup, IFieldEdit edVisitIndicator, IFieldEdit visitDisposition, IFieldEdit physicianInitialAssessmentDate)
@@ -455,20 +455,20 @@ namespace LORLANIX.EditsRules
             {
                 // The time uses the same disabling rule as the date, so the date and time pair are
                 // always enabled or disabled together.
-                return new cStateResult("FK30503", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30503", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             ////Enable and make this field mandatory if the Physician Initial Assessment Date has a value
             if (edVisitIndicator.ValidateValue == "1" && physicianInitialAssessmentDate.ValidateValue.Length > 0 || physicianInitialAssessmentDate.ValidateValue.Length > 0)
             {
                 // Both parts of this condition need the date to be filled, so the test comes down
                 // to the date being non-empty. The indicator check adds nothing.
-                return new cStateResult("FK30503", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30503", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK30503", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30503", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.4.0
         public override IStateResult NACRS_TriageDate(string ambulatoryCareGroup, IFieldEdit edVisitIndicator, IFieldEdit visitDisposition, IFieldEdit triageTime)
@@ -481,7 +481,7 @@ namespace LORLANIX.EditsRules
             {
                 // Only '61' is excluded here. '63' stays enabled, which differs from the
                 // assessment rules.
-                return new cStateResult("FK30206", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30206", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             ////Enable and make this field mandatory if Flow Sheet option was used (FK#30084=’1’) AND Visit Disposition (FK30409) has a value of
             /// 01 – Discharged home with/without follow-up
@@ -503,13 +503,13 @@ namespace LORLANIX.EditsRules
             {
                 // The triage date and time depend on each other. An entered triage time makes the
                 // date associated-modifiable, even when the disposition is outside the list.
-                return new cStateResult("FK30206", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30206", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK30206", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.4.0
         public override IStateResult NACRS_TriageTime(string ambulatoryCareGroup, IFieldEdit edVisitIndicator, IFieldEdit visitDisposition, IFieldEdit triageDate)
@@ -520,7 +520,7 @@ namespace LORLANIX.EditsRules
             ////Disable when Visit Disposition ‘61’ - Adult Fast Track (not reporting)
             if (ambulatoryCareGroup != "ED" || edVisitIndicator.ValidateValue == "0" || visitDisposition.ValidateValue == "61")
             {
-                return new cStateResult("FK30207", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30207", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             ////Enable and make this field mandatory if Flow Sheet option was used (FK#30084=’1’) AND Visit Disposition (FK30409) has a value of
             /// 01 – Discharged home with/without follow-up
@@ -539,13 +539,13 @@ namespace LORLANIX.EditsRules
             if ((edVisitIndicator.ValidateValue == "1" && edSent.Contains(visitDisposition.ValidateValue)) || triageDate.ValidateValue.Length > 0)
             {
                 // This mirrors the triage date rule, with the triage date as the companion field.
-                return new cStateResult("FK30207", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             if (ambulatoryCareGroup == "ED")
             {
-                return new cStateResult("FK30207", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK30207", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -580,7 +580,7 @@ namespace LORLANIX.EditsRules
             if (ambulatoryCareGroup != "ED" || edVisitIndicator.ValidateValue == "0")
             {
                 ////Disable for Non–Emergency records (FK#30023) - Disable if Flow Sheet (FK30084 not equal to 1)
-                return new cStateResult("FK30209", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30209", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (ambulatoryCareGroup == "ED" 
                 && edVisitIndicator.ValidateValue == "1"
@@ -589,21 +589,21 @@ namespace LORLANIX.EditsRules
                 // The edSent branch is tested before the '61' branch. '61' is not in edSent, so
                 // the order does not change the outcome today. It would if '61' were ever added to
                 // edSent.
-                return new cStateResult("FK30209", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (ambulatoryCareGroup == "ED" && edVisitIndicator.ValidateValue == "1" && visitDisposition.ValidateValue == "61")
             {
                 // With an ED group and an indicator of "1", disposition '61' disables triage
                 // level, as it does for triage date and time.
-                return new cStateResult("FK30209", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30209", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             ////Make this field Unmodifiable for Adult emergency records (FK#30023=C)
             else if (triageLevel.ValidateValue == "1" && edTeenAdult.Contains(visitDisposition.ValidateValue))
                 {
-                    return new cStateResult("FK30209", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedUnmodifiable, false);
+                    return new cStateResult("FK30209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             // This line is the default for anything not matched above: enabled and NotRequired.
-            return new cStateResult("FK30209", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+            return new cStateResult("FK30209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.4.0
         public override IStateResult NACRS_DateLeftED(eModuleID moduleID, string ambulatoryCareGroup, IFieldEdit visitDisposition, IFieldEdit timeLeftED)
@@ -619,13 +619,13 @@ namespace LORLANIX.EditsRules
                     // An entered time left ED, or dispositions 06, 07, 08, 09, 12 or 14, make the
                     // date associated-modifiable. Disposition 13 is not in the list, despite the
                     // comment above.
-                    return new cStateResult("FK30307", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK30307", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
-                return new cStateResult("FK30307", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30307", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             // Non-ED records always disable the date left ED, whatever the time or disposition
             // holds.
-            return new cStateResult("FK30307", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+            return new cStateResult("FK30307", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         ////3.26.4.0
@@ -661,23 +661,23 @@ namespace LORLANIX.EditsRules
             {
                 // This check runs first, so in the ED module a disposition in the accept list
                 // disables the field before the transfer rule is tested.
-                return new cStateResult("FK30303", 1, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if ( acceptTransfer.Contains(visitDisposition.ValidateValue) )
             {
                 //3.25.1.0
                 if( ambulatoryModuleLevel != "ED1" && ambulatoryModuleLevel != "ED2" && ambulatoryModuleLevel != "CLT" )
                 {
-                    return new cStateResult("FK30303", 1, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             // Any level other than 'CLT' reaches NotRequired here. Only a 'CLT' level outside the
             // SDC and SSW modules gets the Unmodified result below.
             if ( moduleID == eModuleID.NACRSSdc || moduleID == eModuleID.NACRSSsw || ambulatoryModuleLevel != "CLT")
             {
-                return new cStateResult("FK30303", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK30303", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.5.0 #15575 Modified so user can not use ED options in the picklist 
@@ -709,7 +709,7 @@ namespace LORLANIX.EditsRules
             // holds.
             if (ambulatoryModuleLevel == "ED1"  || ambulatoryModuleLevel == "ED2")
             {
-                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.NotRequired, false);
+                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             /// '- Ambulatory Care (FK#30086) = '31' - Specialized Services Portion 
@@ -719,9 +719,9 @@ namespace LORLANIX.EditsRules
             {
                 // The start date becomes associated-modifiable only while it is still empty. Once
                 // a date is entered, the field drops back to Unmodified.
-                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #15575 
         //(See comments from NACRS_InterventionStartDate)
@@ -750,10 +750,10 @@ namespace LORLANIX.EditsRules
             {
                 if (interventionStartDate.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -783,15 +783,15 @@ namespace LORLANIX.EditsRules
             {
                 // Disposition '61' disables every provider service occurrence, before the module
                 // and the provider type are checked.
-                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             ////Enabled/Mandatory& Modifiable if ED reporting  and not first occurrence OR Provider Type is not first occurrence OR Visit Didposition is not ‘61’
             if (moduleID == eModuleID.NACRSED && occurrenceNumber >= 1 && visitDisposition.ValidateValue!= "61" || providerType.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #15575
         public override void NACRS_PresentingComplaint(IStateResults stateResults, int occurrenceNumber, string ambulatoryCareGroup, string ambulatoryModuleLevel, IFieldEdit edDischargeDiagnosis, IFieldEdit reportingProvince, List<IFieldEdit> presentingComplaints)
@@ -820,7 +820,7 @@ namespace LORLANIX.EditsRules
             {
                 // 'DS', 'CL' and 'CLT' levels are tested first and disable every occurrence, so
                 // they override the mandatory rules below.
-                return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             //Make this field mandatory for  (first occurrence)
             //Emergency records (FK#30023) AND Level = '2' (FK#30033) AND nothing in FK#30964 (ED Discharge Diagnosis) 
@@ -832,9 +832,9 @@ namespace LORLANIX.EditsRules
                 && edDischargeDiagnosis.ValidateValue.Length == 0 
                 || occurrenceNumber == 1 && ambulatoryModuleLevel == "ED3" && reportingProvince.ValidateValue == "ON")
             {
-                return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK31603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
 
         }
         ////3.26.5.0 #15575
@@ -846,12 +846,12 @@ namespace LORLANIX.EditsRules
                 // The header is always reported as occurrence 1, whatever occurrenceNumber was
                 // passed. When it is disabled, the final flag stays false, unlike the picklist
                 // rows below.
-                stateResults.Include(new cStateResult("FK32501", 1, eFieldEnabled.No, eFieldStatus.NotRequired, false));
+                stateResults.Include(new cStateResult("FK32501", 1, eFieldEnabled.Disable, eFieldStatus.None, false));
                 return;
             }
 
             //Enable and do not make the field mandatory for ED records only (FK#30086=’ED’)
-            stateResults.Include(new cStateResult("FK32501", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false));
+            stateResults.Include(new cStateResult("FK32501", 1, eFieldEnabled.Enable, eFieldStatus.None, false));
             // The ED result is NotRequired, so the header never becomes associated-modifiable.
             return;
         }
@@ -882,11 +882,11 @@ namespace LORLANIX.EditsRules
             {
                 // ED records leave each picklist row enabled and Unmodified. Entries in other rows
                 // never change it.
-                return new cStateResult("FK32504", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK32504", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
             // Non-ED records disable every picklist row, with the final flag true.
-            return new cStateResult("FK32504", occurrenceNumber, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK32504", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         ////3.26.5.0 per client in ACR meeting on Feb 17 2021
         public override void NACRS_EDInvestigativeTechnologyHeader(IStateResults stateResults, int occurrenceNumber, string ambulatoryCareGroup)
@@ -896,12 +896,12 @@ namespace LORLANIX.EditsRules
             {
                 // As with the picklist header, this is always occurrence 1, and the final flag is
                 // false even when the header is disabled.
-                stateResults.Include(new cStateResult("FK32551", 1, eFieldEnabled.No, eFieldStatus.NotRequired, false));
+                stateResults.Include(new cStateResult("FK32551", 1, eFieldEnabled.Disable, eFieldStatus.None, false));
                 return;
             }
 
             //Enable and do not make the field mandatory for ED records only (FK#30086=’ED’)
-            stateResults.Include(new cStateResult("FK32551", 1, eFieldEnabled.Yes, eFieldStatus.NotRequired, false));
+            stateResults.Include(new cStateResult("FK32551", 1, eFieldEnabled.Enable, eFieldStatus.None, false));
             return;
         }
         ////3.26.5.0 per client in ACR meeting on Feb 17 2021
@@ -936,14 +936,14 @@ namespace LORLANIX.EditsRules
                 // Once the technology is filled, it returns to Unmodified.
                 if(numberEDTechnologiesPerformed.ValidateValue.Length > 0 && edInvestigativeTechnologies.ValidateValue.Length == 0)
                 {
-                    return new cStateResult("FK32554", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK32554", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
-                return new cStateResult("FK32554", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);   
+                return new cStateResult("FK32554", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);   
             }
 
             // Non-ED records disable every technology row, whatever the counts hold.
-            return new cStateResult("FK32554", occurrenceNumber, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK32554", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         ////3.26.5.0 per client in ACR meeting on Feb 17 2021
         public override void NACRS_EDNumberInvestigativeTechnologiesPerformed(IStateResults stateResults, int occurrenceNumber, string ambulatoryModuleLevel, string ambulatoryCareGroup,
@@ -975,13 +975,13 @@ namespace LORLANIX.EditsRules
                 // associated-modifiable until a count is entered.
                 if (edInvestigativeTechnologies.ValidateValue.Length > 0 && numberEDTechnologiesPerformed.ValidateValue.Length == 0)
                 {
-                    return new cStateResult("FK32555", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK32555", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
-                return new cStateResult("FK32555", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK32555", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK32555", occurrenceNumber, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK32555", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         ////3.26.4.0
@@ -1012,7 +1012,7 @@ namespace LORLANIX.EditsRules
             {
                     // Disposition '61' disables the provider number for every occurrence, before
                     // the level or the service is looked at.
-                    return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                    return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Three things must all hold: the level is not ED1, ED2 or CLT; the service is filled;
             // and the parsed code is between 0 and 130. For example, "00075" qualifies, but
@@ -1020,10 +1020,10 @@ namespace LORLANIX.EditsRules
             if (ambulatoryModuleLevel != "ED1" && ambulatoryModuleLevel != "ED2" && ambulatoryModuleLevel != "CLT" &&
                  (providerService.ValidateValue.Length > 0 && (physicianType >=0 && physicianType<=130))) //Changed as per Privacy #15082          
             {
-                return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
 
             }
-            return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK30604", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         ////3.26.4.0
@@ -1052,7 +1052,7 @@ namespace LORLANIX.EditsRules
             {
                 // Disposition '61' is tested first, so it disables the type for every province and
                 // level.
-                return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.No, eFieldStatus.Unmodified, true);
+                return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // This non-Alberta block applies only outside ED1, ED2 and CLT. Alberta records skip
             // it and use the block at 887.
@@ -1063,7 +1063,7 @@ namespace LORLANIX.EditsRules
                 // associated-modifiable.
                 if (occurrenceNumber == 1 && visitDisposition.ValidateValue != "61" ||  providerService.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             if (provinceCode == "AB")
@@ -1072,13 +1072,13 @@ namespace LORLANIX.EditsRules
                 // entered service does the same at any level.
                 if ((ambulatoryModuleLevel == "ED3" || ambulatoryModuleLevel== "DS") && visitDisposition.ValidateValue != "61" || providerService.ValidateValue.Length>0)
                 {
-                    return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.AssociatedModifiable, false);
+                    return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
-                return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             // This covers every other case: non-Alberta records on ED1, ED2 or CLT, or a later
             // occurrence with no service entered.
-            return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK30603", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_AutopsyPerformed(IModule module)
@@ -1128,11 +1128,11 @@ namespace LORLANIX.EditsRules
                 // The first three codes are compared with the care group, while 'CLT' is compared
                 // with the module level. Every restraint and legal-status rule below makes the
                 // same four-way test.
-                return new cStateResult("FK32014", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32014", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // For the legal status field, any other group or level leaves it enabled and
             // Unmodified.
-            return new cStateResult("FK32014", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK32014", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_RestraintType01(string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit mhTypeOfRestraint01)
@@ -1143,9 +1143,9 @@ namespace LORLANIX.EditsRules
             {
                 // Restraint type 01 has no prerequisite. Past the exclusion test it is always
                 // enabled.
-                return new cStateResult("FK32015", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32015", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK32015", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK32015", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_FrequencyOfRestraintUse01(string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit mhTypeOfRestraint01)
@@ -1154,15 +1154,15 @@ namespace LORLANIX.EditsRules
             //“DS” – Discharge Summary, “OT” – Out-of- Province Treatment, “CL” – Clinical Pharmaco, "CLT" - Clinical Pharmaco text only
             if (ambulatoryCareGroup == "DS" || ambulatoryCareGroup == "OT" || ambulatoryCareGroup == "CL" || ambulatoryModuleLevel == "CLT")
             {
-                return new cStateResult("FK32016", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32016", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // The frequency for restraint 01 is enabled only once its type has a value. Clearing
             // the type disables the frequency again.
             if(mhTypeOfRestraint01.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK32016", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK32016", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK32016", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK32016", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
       
         ////3.26.5.0 #18649
@@ -1172,15 +1172,15 @@ namespace LORLANIX.EditsRules
             //“DS” – Discharge Summary, “OT” – Out-of- Province Treatment, “CL” – Clinical Pharmaco, "CLT" - Clinical Pharmaco text only
             if (ambulatoryCareGroup == "DS" || ambulatoryCareGroup == "OT" || ambulatoryCareGroup == "CL" || ambulatoryModuleLevel == "CLT")
             {
-                return new cStateResult("FK32017", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32017", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Restraint type 02 opens only after frequency 01 is entered. If type 01 and frequency
             // 01 are both 'N', type 02 stays disabled even though a frequency exists.
             if (mhFrequencyOfRestraint01.ValidateValue.Length == 0 || (mhTypeOfRestraint01.ValidateValue == "N" && mhFrequencyOfRestraint01.ValidateValue == "N"))
             {
-                return new cStateResult("FK32017", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32017", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK32017", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK32017", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_FrequencyOfRestraintUse02(string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit mhTypeOfRestraint02)
@@ -1189,14 +1189,14 @@ namespace LORLANIX.EditsRules
             //“DS” – Discharge Summary, “OT” – Out-of- Province Treatment, “CL” – Clinical Pharmaco, "CLT" - Clinical Pharmaco text only
             if (ambulatoryCareGroup == "DS" || ambulatoryCareGroup == "OT" || ambulatoryCareGroup == "CL" || ambulatoryModuleLevel == "CLT")
             {
-                return new cStateResult("FK32018", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32018", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Frequency 02 follows type 02, in the same way frequency 01 follows type 01.
             if (mhTypeOfRestraint02.ValidateValue.Length > 0 )
             {
-                return new cStateResult("FK32018", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK32018", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK32018", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK32018", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_RestraintType03(string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit mhTypeOfRestraint02, IFieldEdit mhFrequencyOfRestraint02)
@@ -1205,15 +1205,15 @@ namespace LORLANIX.EditsRules
             //“DS” – Discharge Summary, “OT” – Out-of- Province Treatment, “CL” – Clinical Pharmaco, "CLT" - Clinical Pharmaco text only
             if (ambulatoryCareGroup == "DS" || ambulatoryCareGroup == "OT" || ambulatoryCareGroup == "CL" || ambulatoryModuleLevel == "CLT")
             {
-                return new cStateResult("FK32019", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32019", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Type 03 follows slot 02 the way type 02 follows slot 01: frequency 02 must be
             // filled, and type and frequency 02 must not both be 'N'.
             if (mhFrequencyOfRestraint02.ValidateValue.Length == 0 || (mhTypeOfRestraint02.ValidateValue == "N" && mhFrequencyOfRestraint02.ValidateValue == "N"))
             {
-                return new cStateResult("FK32019", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32019", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK32019", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK32019", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_FrequencyOfRestraintUse03(string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit mhTypeOfRestraint03)
@@ -1223,14 +1223,14 @@ namespace LORLANIX.EditsRules
             
             if (ambulatoryCareGroup == "DS" || ambulatoryCareGroup == "OT" || ambulatoryCareGroup == "CL" || ambulatoryModuleLevel == "CLT")
             {
-                return new cStateResult("FK32020", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32020", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Frequency 03 is enabled only while type 03 has a value.
             if (mhTypeOfRestraint03.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK32020", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK32020", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK32020", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK32020", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_RestraintType04(string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit mhTypeOfRestraint03, IFieldEdit mhFrequencyOfRestraint03)
@@ -1239,15 +1239,15 @@ namespace LORLANIX.EditsRules
             //“DS” – Discharge Summary, “OT” – Out-of- Province Treatment, “CL” – Clinical Pharmaco, "CLT" - Clinical Pharmaco text only
             if (ambulatoryCareGroup == "DS" || ambulatoryCareGroup == "OT" || ambulatoryCareGroup == "CL" || ambulatoryModuleLevel == "CLT")
             {
-                return new cStateResult("FK32021", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32021", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Type 04 closes the chain. Each restraint slot opens only when the previous slot
             // holds a frequency and is not 'N' for both type and frequency.
             if (mhFrequencyOfRestraint03.ValidateValue.Length == 0 || (mhTypeOfRestraint03.ValidateValue == "N" && mhFrequencyOfRestraint03.ValidateValue == "N"))
             {
-                return new cStateResult("FK32021", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32021", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK32021", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+            return new cStateResult("FK32021", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         ////3.26.5.0 #18649
         public override IStateResult NACRS_FrequencyOfRestraintUse04(string ambulatoryModuleLevel, string ambulatoryCareGroup, IFieldEdit mhTypeOfRestraint04)
@@ -1256,14 +1256,14 @@ namespace LORLANIX.EditsRules
             //“DS” – Discharge Summary, “OT” – Out-of- Province Treatment, “CL” – Clinical Pharmaco, "CLT" - Clinical Pharmaco text only
             if (ambulatoryCareGroup == "DS" || ambulatoryCareGroup == "OT" || ambulatoryCareGroup == "CL" || ambulatoryModuleLevel == "CLT")
             {
-                return new cStateResult("FK32022", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+                return new cStateResult("FK32022", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // Frequency 04 depends on type 04 alone. No fifth slot follows it.
             if (mhTypeOfRestraint04.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK32022", 1, eFieldEnabled.Yes, eFieldStatus.Unmodified, false);
+                return new cStateResult("FK32022", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK32022", 1, eFieldEnabled.No, eFieldStatus.NotRequired, true);
+            return new cStateResult("FK32022", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
         }
     }

@@ -22,17 +22,17 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult NACRS_HighestLevelEducation(eModuleID moduleID)
         {
-            return new cStateResult("FK30113", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK30113", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_InstitutionFrom(eModuleID moduleID)
         {
-            return new cStateResult("FK30213", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK30213", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_ReferredTo(eModuleID moduleID)
         {
-            return new cStateResult("FK30302", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK30302", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -59,15 +59,15 @@ namespace LORLANIX.EditsRules
             // dispositions fall through to the later branches.
             if (visitDispositionOutpatientDepartmentDcontinuingCare.Contains(visitDisposition.ValidateValue)
                 && moduleID == eModuleID.NACRS_AMBULATORY)
-                return new cStateResult("FK30303", 1, eFieldEnabled.Blank, eFieldStatus.Blank, true);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (visitDispositionAmbulanceEvacHealthCare.Contains(visitDisposition.ValidateValue)
                 && (ambulatoryModuleLevel != "ED1" && ambulatoryModuleLevel != "ED2" && ambulatoryModuleLevel != "CLT"))
-                return new cStateResult("FK30303", 1, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else if (moduleID == eModuleID.NACRS_COMPLEX_CONT || moduleID == eModuleID.NACRS_PALLIATIVE_CARE
                 || ambulatoryModuleLevel != "CLT")
-                return new cStateResult("FK30303", 1, eFieldEnabled.Yes, eFieldStatus.InitialState, false);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK30303", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+                return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -98,9 +98,9 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber == 1 && amcareTypeCode == "31"
                 && !problemCode.Left(3).Equals("Z53") && interventionStartTime.ValidateValue.Length == 0)
-                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+                return new cStateResult("FK30804", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void NACRS_InterventionStartTime(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> interventionStartDates, string ambulatoryModuleLevel)
@@ -121,9 +121,9 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_InterventionStartTime(int occurrenceNumber, IFieldEdit interventionStartDate, string ambulatoryModuleLevel)
         {
             if (interventionStartDate.ValidateValue.Length > 0)
-                return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+                return new cStateResult("FK30805", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void NACRS_AnaestheticTechnique(IStateResults stateResults, int occurrenceNumber, string provinceCode, string ambulatoryModuleLevel, List<IFieldEdit> interventionCodes, List<IFieldEdit> interventionDates, List<IFieldEdit> interventionOccurrences, List<IFieldEdit> anaestheticTechniques)
@@ -150,13 +150,13 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_AnaestheticTechnique(int occurrenceNumber, string provinceCode, string ambulatoryModuleLevel, IFieldEdit interventionCode, IFieldEdit interventionDate, List<IFieldEdit> interventionCodes, List<IFieldEdit> anaestheticTechniques)
         {
             if (provinceCode.Equals("AB") || ambulatoryModuleLevel.Equals("CLT") || interventionCode.ValidateValue.Equals("CANCELLED"))
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             else if (occurrenceNumber == 1 && interventionCode.ValidateValue.Length > 0 && !interventionCode.ValidateValue.Equals("CANCELLED"))
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             else if (occurrenceNumber > 1 && cCommonMethods.IsDate(interventionDate.ValidateValue))
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
-                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+                return new cStateResult("FK30813", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -173,12 +173,12 @@ namespace LORLANIX.EditsRules
             // This test comes before the care-type test, so "M" clears the field even where it
             // would otherwise be required.
             if (previousDelivery.ValidateValue == "M")
-                return new cStateResult("FK31002", 1, eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                return new cStateResult("FK31002", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             List<string> careTypes = new List<string> { "ED3", "CL", "DS" };
             if (erType == "1" && careTypes.Contains(careType))
-                return new cStateResult("FK31002", 1, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK31002", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK31002", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK31002", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_NumberPreviousPreTermDeliveries(IModule module)
@@ -188,12 +188,12 @@ namespace LORLANIX.EditsRules
             string careType = module.ModuleElement.RecordElement[eRecordSettingKey.CareType];
 
             if (previousDelivery.ValidateValue == "M")
-                return new cStateResult("FK31003", 1, eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                return new cStateResult("FK31003", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             List<string> careTypes = new List<string> { "ED3", "CL", "DS" };
             if (erType == "1" && careTypes.Contains(careType))
-                return new cStateResult("FK31003", 1, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK31003", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK31003", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK31003", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_NumberPreviousSpontaneousAbortions(IModule module)
@@ -203,12 +203,12 @@ namespace LORLANIX.EditsRules
             string careType = module.ModuleElement.RecordElement[eRecordSettingKey.CareType];
 
             if (previousDelivery.ValidateValue == "M")
-                return new cStateResult("FK31004", 1, eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                return new cStateResult("FK31004", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             List<string> careTypes = new List<string> { "ED3", "CL", "DS" };
             if (erType == "1" && careTypes.Contains(careType))
-                return new cStateResult("FK31004", 1, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK31004", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK31004", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK31004", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_NumberPreviousTherapeuticAbortions(IModule module)
@@ -218,12 +218,12 @@ namespace LORLANIX.EditsRules
             string careType = module.ModuleElement.RecordElement[eRecordSettingKey.CareType];
 
             if (previousDelivery.ValidateValue == "M")
-                return new cStateResult("FK31005", 1, eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                return new cStateResult("FK31005", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             List<string> careTypes = new List<string> { "ED3", "CL", "DS" };
             if (erType == "1" && careTypes.Contains(careType))
-                return new cStateResult("FK31005", 1, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK31005", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK31005", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK31005", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_GestationalAge(IModule module)
@@ -233,12 +233,12 @@ namespace LORLANIX.EditsRules
             string careType = module.ModuleElement.RecordElement[eRecordSettingKey.CareType];
 
             if (previousDelivery.ValidateValue == "M")
-                return new cStateResult("FK31007", 1, eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                return new cStateResult("FK31007", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             List<string> careTypes = new List<string> { "ED3", "CL", "DS" };
             if (erType == "1" && careTypes.Contains(careType))
-                return new cStateResult("FK31007", 1, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK31007", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK31007", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK31007", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -253,12 +253,12 @@ namespace LORLANIX.EditsRules
             IFieldElement gestationalAge = module.GetFieldElement("FK31007", 1);
 
             if (previousDelivery.ValidateValue == "M")
-                return new cStateResult("FK31010", 1, eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                return new cStateResult("FK31010", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             List<string> careTypes = new List<string> { "ED3", "CL", "DS" };
             if (erType == "1" && careTypes.Contains(careType) && gestationalAge.ValidateValue == "99")
-                return new cStateResult("FK31010", 1, eFieldEnabled.Yes, eFieldStatus.Populated, false);
+                return new cStateResult("FK31010", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
-            return new cStateResult("FK31010", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK31010", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void NACRS_ProjectDataField1(IStateResults stateResults, int occurrenceNumber, string provinceCode, string ambulatoryCareGroup, List<IFieldEdit> projectNumbers, List<IFieldEdit> projectDataField1s)
@@ -280,7 +280,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField1, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-            if (stateResult.FieldStatus == eFieldStatus.Read)
+            if (stateResult.FieldStatus == eFieldStatus.None)
                 return stateResult;
             // The && binds tighter than ||, so project "019" makes the field required in any
             // province and care group. Project "100" makes it required only in Ontario with care
@@ -289,8 +289,8 @@ namespace LORLANIX.EditsRules
                 ((ambulatoryCareGroup.Equals("ED") || ambulatoryCareGroup.Equals("DS")) && projectNumber.ValidateValue.Equals("100"))
                 || projectNumber.ValidateValue.Equals("019")))
             {
-                stateResult.FieldStatus = eFieldStatus.Populated;
-                stateResult.FieldEnabled = eFieldEnabled.Yes;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -312,7 +312,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField2(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField2)
         {
             if (projectNumber.ValidateValue == ("065"))
-                return new cStateResult("FK31205", occurrenceNumber, eFieldEnabled.Blank, eFieldStatus.Blank, false);
+                return new cStateResult("FK31205", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             return CheckProjectDataField(projectDataField2, occurrenceNumber, projectNumber.SystemValueAsInt);
         }
 
@@ -330,7 +330,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField3(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField3)
         {
             if (projectNumber.ValidateValue == ("065"))
-                return new cStateResult("FK31206", occurrenceNumber, eFieldEnabled.Blank, eFieldStatus.Blank, false);
+                return new cStateResult("FK31206", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult stateResult = CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
         }
@@ -349,7 +349,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField4(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField4)
         {
             if (projectNumber.ValidateValue == ("065"))
-                return new cStateResult("FK31207", occurrenceNumber, eFieldEnabled.Blank, eFieldStatus.Blank, false);
+                return new cStateResult("FK31207", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult stateResult = CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
         }
@@ -368,7 +368,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField5(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField5)
         {
             if (projectNumber.ValidateValue == ("065"))
-                return new cStateResult("FK31208", occurrenceNumber, eFieldEnabled.Blank, eFieldStatus.Blank, false);
+                return new cStateResult("FK31208", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult stateResult = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
         }
@@ -387,7 +387,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField6(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField6)
         {
             if (projectNumber.ValidateValue == ("065"))
-                return new cStateResult("FK31209", occurrenceNumber, eFieldEnabled.Blank, eFieldStatus.Blank, false);
+                return new cStateResult("FK31209", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             IStateResult stateResult = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
         }
@@ -410,12 +410,12 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField7(int occurrenceNumber, string provinceCode, IFieldEdit projectNumber, IFieldEdit projectDataField7, IFieldEdit projectDataField1)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField7, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.Read)
+            if (stateResult.FieldStatus == eFieldStatus.None)
                 return stateResult;
             if ((provinceCode.Equals("ON") && projectNumber.ValidateValue.Equals("100") && projectDataField1.ValidateValue.ToUpper().Equals("N")))
             {
-                stateResult.FieldStatus = eFieldStatus.Populated;
-                stateResult.FieldEnabled = eFieldEnabled.Yes;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -434,20 +434,20 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField8(int occurrenceNumber, string provinceCode, IFieldEdit projectNumber, IFieldEdit projectDataField8, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField8, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.Read)
+            if (stateResult.FieldStatus == eFieldStatus.None)
                 return stateResult;
             // A field 7 answer of "N" under project "065" disables and clears this field, but
             // keeps the generic status. The two ifs need different project numbers, so they never
             // both apply.
             if (projectNumber.ValidateValue == ("065") && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             if ((provinceCode.Equals("ON") && projectNumber.ValidateValue.Equals("100") && projectDataField7.ValidateValue.ToUpper().Equals("Y")))
             {
-                stateResult.FieldStatus = eFieldStatus.Populated;
-                stateResult.FieldEnabled = eFieldEnabled.Yes;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -470,11 +470,11 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField9(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField9, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField9, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.Read)
+            if (stateResult.FieldStatus == eFieldStatus.None)
                 return stateResult;
             if (projectNumber.ValidateValue == ("065") && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -494,11 +494,11 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField10(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField10, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField10, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.Read)
+            if (stateResult.FieldStatus == eFieldStatus.None)
                 return stateResult;
             if (projectNumber.ValidateValue == ("065") && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -518,11 +518,11 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_ProjectDataField11(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField11, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField11, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.Read)
+            if (stateResult.FieldStatus == eFieldStatus.None)
                 return stateResult;
             if (projectNumber.ValidateValue == ("065") && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -569,7 +569,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField13, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == ("065") && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -591,7 +591,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField14, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == ("065") && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -613,7 +613,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField15, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == ("065") && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -635,7 +635,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField16, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == ("065") && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Blank;
+                stateResult.FieldEnabled = eFieldEnabled.Disable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -667,17 +667,17 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult NACRS_IndigenousIdentity()
         {
-            return new cStateResult("FK30124", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK30124", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult NACRS_RacializedGroups()
         {
-            return new cStateResult("FK30125", 1, eFieldEnabled.Yes, eFieldStatus.Blank, false);
+            return new cStateResult("FK30125", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void NACRS_EDInterventionPicklistHeader(IStateResults stateResults, int occurrenceNumber, string ambulatoryCareGroup)
         {
-            stateResults.Include(new cStateResult("FK32501", 1, eFieldEnabled.Blank, eFieldStatus.InitialState, false));
+            stateResults.Include(new cStateResult("FK32501", 1, eFieldEnabled.Disable, eFieldStatus.None, false));
         }
 
         public override void NACRS_EDInterventionPicklist(IStateResults stateResults, int occurrenceNumber,
@@ -703,13 +703,13 @@ namespace LORLANIX.EditsRules
             string ambulatoryCareGroup, IFieldEdit edInterventionPickLists)
         {
             return new cStateResult("FK32504", occurrenceNumber,
-                eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                eFieldEnabled.Disable, eFieldStatus.None, true);
         }
         public override void NACRS_EDInvestigativeTechnologyHeader(IStateResults stateResults,
             int occurrenceNumber, string ambulatoryCareGroup)
         {
             stateResults.Include(new cStateResult("FK32551", 1,
-                eFieldEnabled.Blank, eFieldStatus.InitialState, false));
+                eFieldEnabled.Disable, eFieldStatus.None, false));
         }
 
         public override void NACRS_EDInvestigativeTechnology(IStateResults stateResults, int occurrenceNumber,
@@ -738,7 +738,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit edInvestigativeTechnologies, IFieldEdit numberEDTechnologiesPerformed)
         {
             return new cStateResult("FK32554", occurrenceNumber,
-                eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override void NACRS_EDNumberInvestigativeTechnologiesPerformed(IStateResults stateResults,
@@ -767,7 +767,7 @@ namespace LORLANIX.EditsRules
             string ambulatoryModuleLevel, IFieldEdit edInvestigativeTechnologies, IFieldEdit numberEDTechnologiesPerformed)
         {
             return new cStateResult("FK32555",
-                occurrenceNumber, eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -779,12 +779,12 @@ namespace LORLANIX.EditsRules
             if (ambulatoryCareGroup != "ED")
             {
                 stateResults.Include(new cStateResult("FK32561", 1,
-                    eFieldEnabled.Blank, eFieldStatus.InitialState, false));
+                    eFieldEnabled.Disable, eFieldStatus.None, false));
             }
             else
             {
                     stateResults.Include(new cStateResult("FK32561", 1,
-                    eFieldEnabled.Yes, eFieldStatus.InitialState, false));
+                    eFieldEnabled.Enable, eFieldStatus.None, false));
             }
         }
 
@@ -806,7 +806,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_EDVS_InterventionType(int occurrenceNumber)
         {
             return new cStateResult("FK32564", occurrenceNumber,
-                eFieldEnabled.Blank, eFieldStatus.InitialState, false);
+                eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         public override void NACRS_EDInterventionValueSet(IStateResults stateResults, int occurrenceNumber,
@@ -834,12 +834,12 @@ namespace LORLANIX.EditsRules
             if (ambulatoryCareGroup == "ED")
             {
                 return new cStateResult("FK32565", occurrenceNumber,
-                    eFieldEnabled.Yes, eFieldStatus.Blank, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 return new cStateResult("FK32565", occurrenceNumber,
-                    eFieldEnabled.Blank, eFieldStatus.InitialState, true);
+                    eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -870,8 +870,8 @@ namespace LORLANIX.EditsRules
             IFieldEdit eDVS_NumberEDInterventionTechnologiesPerformed)
         {
             bool clearValue = true;
-            eFieldEnabled fieldEnabled = eFieldEnabled.Blank;
-            eFieldStatus fieldStatus = eFieldStatus.InitialState;
+            eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+            eFieldStatus fieldStatus = eFieldStatus.None;
             if (ambulatoryCareGroup == "ED" && eDInterventionValue.ValidateValue.Length > 0)
             {
                 // The stored system value is the record id used for the cached lookup, so the id
@@ -881,8 +881,8 @@ namespace LORLANIX.EditsRules
 
                 if (value1.InterventionType == 1)
                 {
-                    fieldEnabled = eFieldEnabled.Yes;
-                    fieldStatus = eFieldStatus.Blank;
+                    fieldEnabled = eFieldEnabled.Enable;
+                    fieldStatus = eFieldStatus.None;
                 }
             }
             return new cStateResult("FK32566", occurrenceNumber,
@@ -897,11 +897,11 @@ namespace LORLANIX.EditsRules
             if (moduleID == eModuleID.NACRS_AMBULATORY && cjrrFlag == "1")
             {
                 return new cStateResult("FK32901", 1,
-                    eFieldEnabled.Yes, eFieldStatus.InitialState, false);
+                    eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
                 return new cStateResult("FK32901", 1,
-                    eFieldEnabled.Blank, eFieldStatus.InitialState, false);
+                    eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         public override void NACRS_CJRR_RevisionReason(IStateResults stateResults, int occurrenceNumber,
@@ -935,18 +935,18 @@ namespace LORLANIX.EditsRules
                 if (intvAttributeStatus.ValidateValue.Length > 0
                    && intvAttributeStatus.ValidateValue == "A" && interventionCodeSet.Contains(icdCode))
                 {
-                    return new cStateResult("FK30828", occurrenceNumber, eFieldEnabled.Blank,
-                        eFieldStatus.InitialState, true);
+                    return new cStateResult("FK30828", occurrenceNumber, eFieldEnabled.Disable,
+                        eFieldStatus.None, true);
                 }
                 else if (intvAttributeStatus.ValidateValue.Length > 0
                    && intvAttributeStatus.ValidateValue != "A" && interventionCodeSet.Contains(icdCode))
                 {
-                    return new cStateResult("FK30828", occurrenceNumber, eFieldEnabled.Yes,
-                        eFieldStatus.InitialState, false);
+                    return new cStateResult("FK30828", occurrenceNumber, eFieldEnabled.Enable,
+                        eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK30828", occurrenceNumber, eFieldEnabled.Blank,
-                eFieldStatus.InitialState, true);
+            return new cStateResult("FK30828", occurrenceNumber, eFieldEnabled.Disable,
+                eFieldStatus.None, true);
         }
     }
 }

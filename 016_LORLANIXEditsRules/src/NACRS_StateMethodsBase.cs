@@ -636,18 +636,18 @@ public abstract class NACRS_StateMethodsBase
         // Mandatory_Optional instead of Mandatory; moving this below the next test would make
         // Manitoba abstracts fully mandatory.
         if (provinceCode == "MB" && mentalHealthFlag == "1")
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Mandatory, eFieldStatus.Mandatory_Optional, false);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         // A flag of "1" outside Manitoba makes the mental health field enabled and mandatory.
         if (mentalHealthFlag == "1")
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Mandatory, eFieldStatus.Mandatory, false);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         // A flag of "2" keeps the field enabled but only optional.
         if (mentalHealthFlag == "2")
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Mandatory, eFieldStatus.Optional, false);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         // Any other flag value, including an empty string, disables the field, leaves it optional
         // and sets the final flag to true, the same shape other disabled results in this class
         // use.
-        return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.Optional, true);
+        return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
     }
 
     public virtual IStateResult NACRS_MH_ReferredTo() => default;
@@ -692,7 +692,7 @@ public abstract class NACRS_StateMethodsBase
         // module.Fields.
         if (fieldKey == "FK30924" || fieldKey == "FK30928" || fieldKey == "FK30932" || fieldKey == "FK30940" ||
             fieldKey == "FK30944" || fieldKey == "FK30948" || fieldKey == "FK30936" || fieldKey == "FK30952" || fieldKey == "FK30956")
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.Optional, true);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         // From here on the method indexes module.Fields by fixed keys and reads occurrence 1 of
         // each, so the module must carry all six of these fields. ValidateValue is upper-cased
         // without a null check, so each must hold a non-null string.
@@ -706,14 +706,14 @@ public abstract class NACRS_StateMethodsBase
         // When red cells is not "Y" the field is disabled. The key list in this condition repeats
         // keys that already returned above, so that part never changes the outcome here.
         if (redCells.ValidateValue.ToUpper() != "Y" || fieldKey == "FK30924" || fieldKey == "FK30928" || fieldKey == "FK30932" || fieldKey == "FK30940" || fieldKey == "FK30944")
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.Mandatory_Optional, true);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         // Red cells is "Y" here. If none of the other five products (platelets, plasma and the
         // three mother_ fields) is "Y", the field stays enabled but is marked Excluded.
         if (platelets.ValidateValue.ToUpper() != "Y" && plasma.ValidateValue.ToUpper() != "Y" && mother_red_cells.ValidateValue.ToUpper() != "Y" && mother_platelets.ValidateValue.ToUpper() != "Y" && mother_plasma.ValidateValue.ToUpper() != "Y")
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Mandatory, eFieldStatus.Excluded, false); 
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false); 
         // Red cells plus at least one other product marked "Y" makes the field enabled and
         // Mandatory_Optional.
-        return  new cStateResult(fieldKey, 1, eFieldEnabled.Mandatory, eFieldStatus.Mandatory_Optional, false); 
+        return  new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false); 
     }
 
     /// <summary>

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             // hold an element at index 1, and is parsed to a long by ParseLong before the method
             // sees it. The same field is also passed as its edit value. A null factory result
             // skips the edit.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.VisitMISFunctionalCentreAccountCode_W1302(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.CIHITempDataRecordID], cCommonMethods.ParseLong(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.OrigValue]), Module.Fields["FK30405"].FieldEdit(), Module.Fields["FK32304"].FieldEdit());
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.VisitMISFunctionalCentreAccountCode_W1302(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.CIHITempDataRecordID], cCommonMethods.ParseLong(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.Original]), Module.Fields["FK30405"].FieldEdit(), Module.Fields["FK32304"].FieldEdit());
         }
     }
 }

@@ -47,9 +47,9 @@ namespace LORLANIX.EditsRules
             Module.ModuleElement.RecordElement.RecordDate = "";
 
             // *** DISCHARGE DATE IS DEFAULT ***
-            if (cCommonMethods.IsDate(Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.FVE_DEFAULT]))
+            if (cCommonMethods.IsDate(Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Default]))
             {
-                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Default];
             }
             // The clinic search date is derived after RecordDate is set here, so this assignment
             // must come before the call.
@@ -78,12 +78,12 @@ namespace LORLANIX.EditsRules
             int _LOS = 0;
             DateTime _admitDate;
             DateTime _dischargeDate;
-            string _OCANAdmissionDate = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+            string _OCANAdmissionDate = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Default];
             // Without a valid FK600113 date the stay stays 0 and the discharge field is not read.
             if (cCommonMethods.IsDate(_OCANAdmissionDate))
             {
                 _admitDate = cCommonMethods.ParseDateTime(_OCANAdmissionDate);
-                string _OCANDischargeDate = Module.Fields["FK600114"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+                string _OCANDischargeDate = Module.Fields["FK600114"].FieldElements[1][eFieldValueKey.Default];
                 // With no valid discharge date the stay runs to the current clock time, so the
                 // value changes from day to day until discharge is entered.
                 _dischargeDate = cCommonMethods.IsDate(_OCANDischargeDate) ? cCommonMethods.ParseDateTime(_OCANDischargeDate) : DateTime.Now;
@@ -107,9 +107,9 @@ namespace LORLANIX.EditsRules
         {
             // The date test uses the default value of FK600113, but the value copied to FK600007
             // is its stored value.
-            if (cCommonMethods.IsDate(Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.FVE_DEFAULT]))
+            if (cCommonMethods.IsDate(Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Default]))
             {
-                Module.Fields["FK600007"].FieldElements[1][eFieldValueKey.FVE_VALUE] = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.FVE_VALUE];
+                Module.Fields["FK600007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }
@@ -126,8 +126,8 @@ namespace LORLANIX.EditsRules
             int _tDays = 0;
 
             // Calculate Admission Age
-            string _OCAN1313 = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
-            string _OCAN1318 = Module.Fields["FK600212"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+            string _OCAN1313 = Module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Default];
+            string _OCAN1318 = Module.Fields["FK600212"].FieldElements[1][eFieldValueKey.Default];
             if (cCommonMethods.IsDate(_OCAN1313) && cCommonMethods.IsDate(_OCAN1318))
             {
                 DateTime _tAdmit = cCommonMethods.ParseDateTime(_OCAN1313);
@@ -180,7 +180,7 @@ namespace LORLANIX.EditsRules
             }
             // All five age settings are written even when either date is missing or invalid. In
             // that case they hold 0, and the DOB setting holds the raw field text.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_CLIENT_DOB] = Module.Fields["FK600212"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_CLIENT_DOB] = Module.Fields["FK600212"].FieldElements[1][eFieldValueKey.Default];
             Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_AGE_YEARS] = _tYears.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_AGE_MONTHS] = _tMonths.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_AGE_DAYS] = _tDays.ToString();
@@ -195,13 +195,13 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // *** TESTS FOR VALID HCN ***
-            string _sTemp = Module.Fields["FK600214"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+            string _sTemp = Module.Fields["FK600214"].FieldElements[1][eFieldValueKey.Default];
             string _sCode = "ON";
 
             // *** SAVES OHIP CODE TO VALUE ***
             if (occurrenceNumber > 0 && _sTemp.Length > 1 && cHealthCareNumberProvincialValidations.Execute(_sTemp, _sCode))
             {
-                Module.Fields["FK600216"].FieldElements[1][eFieldValueKey.FVE_VALUE] = "320049";
+                Module.Fields["FK600216"].FieldElements[1][eFieldValueKey.System] = "320049";
             }
         }
     }
@@ -223,7 +223,7 @@ namespace LORLANIX.EditsRules
             {
                 _FC = "7062";
             }
-            Module.Fields["FK600004"].FieldElements[1][eFieldValueKey.FVE_VALUE] = _FC;
+            Module.Fields["FK600004"].FieldElements[1][eFieldValueKey.System] = _FC;
         }
     }
 
@@ -248,7 +248,7 @@ namespace LORLANIX.EditsRules
         {
             // The hidden chart number copies the default value of FK600106 every time, overwriting
             // any earlier value.
-            Module.Fields["FK600005"].FieldElements[1][eFieldValueKey.FVE_VALUE] = Module.Fields["FK600106"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+            Module.Fields["FK600005"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK600106"].FieldElements[1][eFieldValueKey.Default];
         }
     }
 
@@ -259,7 +259,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // This sets the validation key of FK600105, not its value.
-            Module.Fields["FK600105"].FieldElements[1][eFieldValueKey.FVE_NEEDS_VALIDATION] = "600000";
+            Module.Fields["FK600105"].FieldElements[1][eFieldValueKey.Validate] = "600000";
         }
     }
 
@@ -271,15 +271,15 @@ namespace LORLANIX.EditsRules
         {
             // The visit date is copied on only when it parses as a date, so an invalid one leaves
             // FK600011 unchanged.
-            if (cCommonMethods.IsDate(Module.Fields["FK600007"].FieldElements[1][eFieldValueKey.FVE_VALUE]))	//MHA 19761
+            if (cCommonMethods.IsDate(Module.Fields["FK600007"].FieldElements[1][eFieldValueKey.System]))	//MHA 19761
             {
-                Module.Fields["FK600011"].FieldElements[1][eFieldValueKey.FVE_VALUE] = Module.Fields["FK600007"].FieldElements[1][eFieldValueKey.FVE_VALUE];
+                Module.Fields["FK600011"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK600007"].FieldElements[1][eFieldValueKey.System];
             }
             // With an empty display text FK600012 keeps its earlier value. Otherwise it becomes
             // the display text followed by ": OCAN ".
-            if (Module.Fields["FK600105"].FieldElements[1][eFieldValueKey.FVE_DISPLAY].Length > 0)
+            if (Module.Fields["FK600105"].FieldElements[1][eFieldValueKey.Display].Length > 0)
             {
-                Module.Fields["FK600012"].FieldElements[1][eFieldValueKey.FVE_VALUE] = Module.Fields["FK600105"].FieldElements[1][eFieldValueKey.FVE_DISPLAY] + ": OCAN ";
+                Module.Fields["FK600012"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK600105"].FieldElements[1][eFieldValueKey.Display] + ": OCAN ";
             }
         }
     }
@@ -291,7 +291,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             eRecordSettingKey _rs = eRecordSettingKey.ERS_GENDER;
-            string _sTemp = Module.Fields["FK600219"].FieldElements[1][eFieldValueKey.FVE_DEFAULT];
+            string _sTemp = Module.Fields["FK600219"].FieldElements[1][eFieldValueKey.Default];
             // Gender is copied as given, so an empty field clears the record gender.
             Module.ModuleElement.RecordElement[_rs] = _sTemp;
         }
@@ -316,7 +316,7 @@ namespace LORLANIX.EditsRules
             {
                 // Unlike most rules here, this reads the occurrence passed in rather than
                 // occurrence 1.
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK600113"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE]);
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK600113"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
             }
         }
     }
@@ -337,7 +337,7 @@ namespace LORLANIX.EditsRules
             if (verifyLevel == eVerifyLevel.File || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.NEW
                 || Module.GetUserSaved() == eUserSavedStatus.NO)))
             {
-                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK600114"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE]);
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK600114"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
             }
         }
     }
@@ -360,11 +360,11 @@ namespace LORLANIX.EditsRules
             // Occurrence 0 makes no change.
             if (occurrenceNumber > 0)
             {
-                string accomArraInputed = Module.Fields["FK601510"].FieldElements[1][eFieldValueKey.FVE_VALUE];
+                string accomArraInputed = Module.Fields["FK601510"].FieldElements[1][eFieldValueKey.System];
 
                 if (items.Contains(accomArraInputed))
                 {
-                    Module.Fields["FK601512"].FieldElements[1][eFieldValueKey.FVE_VALUE] = "320774";
+                    Module.Fields["FK601512"].FieldElements[1][eFieldValueKey.System] = "320774";
                 }
             }
         }
@@ -387,7 +387,7 @@ namespace LORLANIX.EditsRules
             {
                 string name = "";
                 // *** LOOK UP ORGANIZATION NAME ***
-                int organizationNumber = cCommonMethods.ParseInteger(Module.Fields["FK600409"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE]);
+                int organizationNumber = cCommonMethods.ParseInteger(Module.Fields["FK600409"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 
                 // Zero, a negative number or text that does not parse gives an empty name, and the
                 // cache is not searched.
@@ -403,7 +403,7 @@ namespace LORLANIX.EditsRules
                 }
 
                 // *** SET ORGANIZATION NAME ***
-                Module.Fields["FK600410"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE] = name;
+                Module.Fields["FK600410"].FieldElements[occurrenceNumber][eFieldValueKey.System] = name;
             }
         }
     }
@@ -425,7 +425,7 @@ namespace LORLANIX.EditsRules
             {
                 string name = "";
                 // *** LOOK UP PROGRAM NAME ***
-                int programNumber = cCommonMethods.ParseInteger(Module.Fields["FK600413"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE]);
+                int programNumber = cCommonMethods.ParseInteger(Module.Fields["FK600413"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 
                 if (programNumber > 0)
                 {
@@ -437,7 +437,7 @@ namespace LORLANIX.EditsRules
                 }
 
                 // *** SET PROGRAM NAME ***
-                Module.Fields["FK600414"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE] = name;
+                Module.Fields["FK600414"].FieldElements[occurrenceNumber][eFieldValueKey.System] = name;
             }
         }
     }
@@ -459,7 +459,7 @@ namespace LORLANIX.EditsRules
             {
                 string name = "";
                 // *** LOOK UP FUNCTIONAL CENTRE NAME ***
-                int funcCentreNumber = cCommonMethods.ParseInteger(Module.Fields["FK600417"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE]);
+                int funcCentreNumber = cCommonMethods.ParseInteger(Module.Fields["FK600417"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 
                 if (funcCentreNumber > 0)
                 {
@@ -471,7 +471,7 @@ namespace LORLANIX.EditsRules
                 }
 
                 // *** SET FUNCTIONAL CENTRE NAME ***
-                Module.Fields["FK600418"].FieldElements[occurrenceNumber][eFieldValueKey.FVE_VALUE] = name;
+                Module.Fields["FK600418"].FieldElements[occurrenceNumber][eFieldValueKey.System] = name;
             }
         }
     }

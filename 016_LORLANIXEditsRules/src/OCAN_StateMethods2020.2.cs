@@ -7,8 +7,8 @@ namespace LORLANIX.EditsRules {
 
         /* private methods */
         private void SetLivingFieldsByRestrictedFields(IStateResults stateResults, string fieldKey) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotRequired;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
             bool restrictedField = false, otherActive = false, disable = false;
 
             // returns true if a restricted field other than the one passed into the method has "Y"
@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules {
 
             // disable the field passed into this method
             if (otherActive) {
-                fldEnabled = eFieldEnabled.Disabled;
+                fldEnabled = eFieldEnabled.Disable;
                 fldStatus = eFieldStatus.None;
                 disable = true;
             }
@@ -57,8 +57,8 @@ namespace LORLANIX.EditsRules {
         }
 
         private void SetBarriersFieldsByRestrictedFields(IStateResults stateResults, string fieldKey) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotRequired;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
             bool restrictedField = false, otherActive = false, disable = false;
 
             // returns true if barriersCDA has "Y" and the field passed into the method is another field
@@ -84,7 +84,7 @@ namespace LORLANIX.EditsRules {
 
             // disable the field passed into this method
             if (restrictedField) {
-                fldEnabled = eFieldEnabled.Disabled;
+                fldEnabled = eFieldEnabled.Disable;
                 fldStatus = eFieldStatus.None;
                 disable = true;
             }
@@ -94,8 +94,8 @@ namespace LORLANIX.EditsRules {
         }
 
         private void SetMedicalFieldsByRestrictedFields(IStateResults stateResults, string fieldKey) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotRequired;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
             bool restrictedField = false, otherActive = false, disable = false;
 
             // Same exclusion rule as the living group. UNK and CDA exclude every listed medical
@@ -142,7 +142,7 @@ namespace LORLANIX.EditsRules {
 
             // disable the field passed into this method
             if (otherActive) {
-                fldEnabled = eFieldEnabled.Disabled;
+                fldEnabled = eFieldEnabled.Disable;
                 fldStatus = eFieldStatus.None;
                 disable = true;
             }
@@ -150,8 +150,8 @@ namespace LORLANIX.EditsRules {
         }
 
         private void SetDisabiltiesFieldsByRestrictedFields(IStateResults stateResults, string fieldKey) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotRequired;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
             bool restrictedField = false, otherActive = false, disable = false;
 
             // This group has three restricted choices. None, UNK and CDA each exclude the numbered
@@ -190,7 +190,7 @@ namespace LORLANIX.EditsRules {
 
             // disable the field passed into this method
             if (otherActive) {
-                fldEnabled = eFieldEnabled.Disabled;
+                fldEnabled = eFieldEnabled.Disable;
                 fldStatus = eFieldStatus.None;
                 disable = true;
             }
@@ -203,8 +203,8 @@ namespace LORLANIX.EditsRules {
         /// disabled here.
         /// </summary>
         private void SetPresentingIssue(IStateResults stateResults) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotApplicable;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
 
             List<IFieldElement> presentFields = new List<IFieldElement>{ record.PresIssues_P11(), record.PresIssues_ATMPS(), record.PresIssues_P04(), record.PresIssues_P07(),
                                                 record.PresIssues_P06(), record.PresIssues_P08(), record.PresIssues_P05(), record.PresIssues_PHYSAB(), record.PresIssues_PWA(),
@@ -213,7 +213,7 @@ namespace LORLANIX.EditsRules {
 
             foreach (var fieldElement in presentFields) {
                 if (fieldElement.ValidateValue == "Y") {
-                    fldStatus = eFieldStatus.NotRequired;
+                    fldStatus = eFieldStatus.None;
                     break;  // looking for at least one "Y"; found it
                 }
             }
@@ -248,14 +248,14 @@ namespace LORLANIX.EditsRules {
         }
 
         public override void ReasonChangeOCAN(IStateResults stateResults, IModule module) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotApplicable;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
             bool disable = false;
 
             // The change-reason field is open only when the reason code is exactly "SC". Any other
             // value, blank included, disables it and clears its status.
             if (record.ReasonOCAN().ValidateValue != "SC") {
-                fldEnabled = eFieldEnabled.Disabled;
+                fldEnabled = eFieldEnabled.Disable;
                 fldStatus = eFieldStatus.None;
                 disable = true;
             }
@@ -285,7 +285,7 @@ namespace LORLANIX.EditsRules {
         public override void FirstName(IStateResults stateResults, IModule module) {
             // First and last name are always enabled and not required, with no dependency on other
             // answers.
-            stateResults.Include(new cStateResult("FK600202", 1, eFieldEnabled.Enabled, eFieldStatus.NotRequired, false));
+            stateResults.Include(new cStateResult("FK600202", 1, eFieldEnabled.Enable, eFieldStatus.None, false));
         }
 
         public override void MiddleName(IStateResults stateResults, IModule module) {
@@ -294,7 +294,7 @@ namespace LORLANIX.EditsRules {
         }
 
         public override void LastName(IStateResults stateResults, IModule module) {
-            stateResults.Include(new cStateResult("FK600204", 1, eFieldEnabled.Enabled, eFieldStatus.NotRequired, false));
+            stateResults.Include(new cStateResult("FK600204", 1, eFieldEnabled.Enable, eFieldStatus.None, false));
         }
 
         public override void PreferredName(IStateResults stateResults, IModule module) {
@@ -342,12 +342,12 @@ namespace LORLANIX.EditsRules {
         }
 
         public override void BirthDate(IStateResults stateResults, IModule module) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotApplicable;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
             bool disable = false;
                                                                                                 // "UNK" is valid when "Estimated" field has a value
             if (record.BirthDateEstimated().ValidateValue == "UNK") {
-                fldEnabled = eFieldEnabled.Disabled;
+                fldEnabled = eFieldEnabled.Disable;
                 fldStatus = eFieldStatus.None;
                 disable = true;
             }
@@ -355,12 +355,12 @@ namespace LORLANIX.EditsRules {
         }
         
         public override void BirthDateEstimated(IStateResults stateResults, IModule module) {
-            eFieldEnabled fldEnabled = eFieldEnabled.Enabled;
-            eFieldStatus fldStatus = eFieldStatus.NotRequired;
+            eFieldEnabled fldEnabled = eFieldEnabled.Enable;
+            eFieldStatus fldStatus = eFieldStatus.None;
             IFieldElement birthDateElement = record.BirthDate(), birthDateEstElement = record.BirthDateEstimated();
                                                                                                 // if birthDate is blank or birthDate does not have a value and "Estimated" field = "UNK", "Estimated" field is mandatory
             if (birthDateElement.ValidateValue.Length == 0 || (birthDateElement.ValidateValue.Length > 0 && birthDateEstElement.ValidateValue == "UNK")) {
-                fldStatus = eFieldStatus.NotApplicable;
+                fldStatus = eFieldStatus.None;
             }
             stateResults.Include(new cStateResult("FK600213", 1, fldEnabled, fldStatus, false));
         }
@@ -543,7 +543,7 @@ namespace LORLANIX.EditsRules {
             foreach (var e in module.GetFieldElements("FK600403")) {                            // multi-occurring
                 // The sub-function is always disabled with status None, for every occurrence, and
                 // the disable flag is false.
-                stateResults.Include(new cStateResult("FK600421", e.OccurrenceNumber, eFieldEnabled.Disabled, eFieldStatus.None, false));
+                stateResults.Include(new cStateResult("FK600421", e.OccurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false));
             }
         }
 

@@ -96,8 +96,8 @@ namespace LORLANIX.EditsRules
                     stateResults.Include(new cStateResult(
                         "FK600430",
                         f.OccurrenceNumber,
-                        eFieldEnabled.Disabled,
-                        eFieldStatus.NotApplicable,
+                        eFieldEnabled.Disable,
+                        eFieldStatus.None,
                         true));
                 }
             }
@@ -578,8 +578,8 @@ namespace LORLANIX.EditsRules
                 stateResults.Include(new cStateResult(
                     "FK601113",
                     1,
-                    eFieldEnabled.Disabled,
-                    eFieldStatus.NotApplicable,
+                    eFieldEnabled.Disable,
+                    eFieldStatus.None,
                     true));
             }
         }
@@ -600,8 +600,8 @@ namespace LORLANIX.EditsRules
                 stateResults.Include(new cStateResult(
                     "FK601114",
                     1,
-                    eFieldEnabled.Enabled,
-                    eFieldStatus.Unrated,
+                    eFieldEnabled.Enable,
+                    eFieldStatus.None,
                     false));
             }
             else
@@ -609,8 +609,8 @@ namespace LORLANIX.EditsRules
                 stateResults.Include(new cStateResult(
                     "FK601114",
                     1,
-                    eFieldEnabled.Disabled,
-                    eFieldStatus.NotApplicable,
+                    eFieldEnabled.Disable,
+                    eFieldStatus.None,
                     true));
             }
         }
@@ -688,8 +688,8 @@ namespace LORLANIX.EditsRules
                 stateResults.Include(new cStateResult(
                     "FK601313",
                     1,
-                    eFieldEnabled.Disabled,
-                    eFieldStatus.NotApplicable,
+                    eFieldEnabled.Disable,
+                    eFieldStatus.None,
                     true));
             }
         }

@@ -23,19 +23,19 @@ namespace LORLANIX.EditsRules
         private void Set_OCAN_IAR_Status(IStateResults stateResults, IModule module, string fieldkey)
         {
             eFieldStatus status = eFieldStatus.None;
-            eFieldEnabled enabled = eFieldEnabled.Disabled;
+            eFieldEnabled enabled = eFieldEnabled.Disable;
 
             // Fiscal years from 2012 onward allow the IAR field only when FK608009 at occurrence 1
             // equals the exact string "TRUE". In any other year the field stays disabled and
             // cleared.
             if (module.ModuleElement.RecordElement.FiscalYear >= 2012 && cCommonMethods.GetFieldElement(module, "FK608009", 1).ValidateValue == "TRUE")
             {
-                enabled = eFieldEnabled.Enabled;
+                enabled = eFieldEnabled.Enable;
                 // Without Submit permission on the profile, the field is marked Partial. With it,
                 // the status stays None, so the field is enabled but no status is added.
                 if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.Submit)
                 {
-                    status = eFieldStatus.Partial;
+                    status = eFieldStatus.None;
                 }
                 else
                 {
@@ -49,14 +49,14 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldOther(IStateResults stateResults, string fieldKey, int occNumber, IFieldElement refField)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.Partial;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             // "OTH", "Other" and "Y" all count as choosing Other, because the referring fields use
             // different codes. Any other value, including empty, disables the field and clears it.
             if (refField.ValidateValue != "OTH" && refField.ValidateValue != "Other" && refField.ValidateValue != "Y")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -65,14 +65,14 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldByReferringFieldValue(IStateResults stateResults, string fieldKey, int occNumber, IFieldElement refField, string value)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.Partial;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             // This is an exact, case-sensitive string match against the expected value. Any
             // mismatch disables and clears the dependent field.
             if (refField.ValidateValue != value)
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -81,8 +81,8 @@ namespace LORLANIX.EditsRules
 
         private void SetMentalHealthFunctionalCentreField(IStateResults stateResults, IModule module, string fieldKey, int occNumber)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             bool fieldsEntered = false;
 
@@ -104,7 +104,7 @@ namespace LORLANIX.EditsRules
             // result is the same as '||'.
             if (occNumber == 1 | fieldsEntered)
             {
-                status = eFieldStatus.Partial;
+                status = eFieldStatus.None;
             }
 
             stateResults.Include(new cStateResult(fieldKey, occNumber, enabled, status, reset));
@@ -192,14 +192,14 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldOther_MixedHeritage(IStateResults stateResults, string fieldKey, IFieldElement refField)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.Partial;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             // For mixed heritage, Other is either "OTH" or code "16". The result always applies to
             // occurrence 1.
             if (refField.ValidateValue != "OTH" && refField.ValidateValue != "16")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -208,13 +208,13 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldOther_Drug_Other(IStateResults stateResults, string fieldKey, int occNumber, IFieldElement refField)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.Partial;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             // The dependent field is enabled only when the referring drug answer is "5" or "6".
             if (refField.ValidateValue != "5" && refField.ValidateValue != "6")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -223,29 +223,29 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldCIHISubmit(IStateResults stateResults, string fieldKey, int occNum = 1)
         {
-            stateResults.Include(new cStateResult(fieldKey, occNum, eFieldEnabled.Enabled, eFieldStatus.NotApplicable));
+            stateResults.Include(new cStateResult(fieldKey, occNum, eFieldEnabled.Enable, eFieldStatus.None));
         }
 
         private void SetFieldCIHIError(IStateResults stateResults, string fieldKey, int occNum = 1)
         {
-            stateResults.Include(new cStateResult(fieldKey, occNum, eFieldEnabled.Enabled, eFieldStatus.Partial));
+            stateResults.Include(new cStateResult(fieldKey, occNum, eFieldEnabled.Enable, eFieldStatus.None));
         }
 
         private void SetFieldNone(IStateResults stateResults, string fieldKey, int occNum = 1)
         {
-            stateResults.Include(new cStateResult(fieldKey, occNum, eFieldEnabled.Enabled, eFieldStatus.None));
+            stateResults.Include(new cStateResult(fieldKey, occNum, eFieldEnabled.Enable, eFieldStatus.None));
         }
 
         private void SetFieldByContactField(IStateResults stateResults, string fieldKey, IFieldElement refField, int occNumber)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             // Only "TRUE" enables the field. Empty, "FALSE" or any other value disables it and
             // clears its value.
             if (refField.ValidateValue != "TRUE")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -311,14 +311,14 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldStatusByPACare(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             // The record must have been supplied to the constructor, because the null-forgiving
             // dereference throws if it is null.
             if (record!.PACare().ValidateValue != "TRUE")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -327,12 +327,12 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldStatusByPAProperty(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             if (record!.PAProperty().ValidateValue != "TRUE")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -341,14 +341,14 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldStatusByBornCanada(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.Partial;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             // This rule is inverted compared with the other flag checks. The field is enabled only
             // when the born-in-Canada answer is exactly "FALSE". An empty answer disables it.
             if (record!.BornCanada().ValidateValue != "FALSE")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -357,12 +357,12 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldStatusByGuardian(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             if (record!.Guardian().ValidateValue != "TRUE")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -371,12 +371,12 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldStatusByDoctor(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             if (record!.FamilyDoctor().ValidateValue != "TRUE")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -385,12 +385,12 @@ namespace LORLANIX.EditsRules
 
         private void SetFieldStatusByPsychiatrist(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool reset = false;
             if (record!.Psychiatrist().ValidateValue != "TRUE")
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -399,8 +399,8 @@ namespace LORLANIX.EditsRules
 
         private void SetImmigrationFieldsByRestrictedFields(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool restrict = false;
             bool active = false;
             bool reset = false;
@@ -459,7 +459,7 @@ namespace LORLANIX.EditsRules
 
             if (active)
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -469,8 +469,8 @@ namespace LORLANIX.EditsRules
 
         private void SetDiscriminationFieldsByRestrictedFields(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool restrict = false;
             bool active = false;
             bool reset = false;
@@ -520,7 +520,7 @@ namespace LORLANIX.EditsRules
 
             if (active)
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -530,8 +530,8 @@ namespace LORLANIX.EditsRules
 
         private void SetLegalIssuesFieldsByRestrictedFields(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool restrict = false;
             bool active = false;
             bool reset = false;
@@ -581,7 +581,7 @@ namespace LORLANIX.EditsRules
 
             if (active)
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -591,8 +591,8 @@ namespace LORLANIX.EditsRules
 
         private void SetLegalStatusFieldsByRestrictedFields(IStateResults stateResults, string fieldKey)
         {
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             bool restrict = false;
             bool active = false;
             bool reset = false;
@@ -646,7 +646,7 @@ namespace LORLANIX.EditsRules
 
             if (active)
             {
-                enabled = eFieldEnabled.Disabled;
+                enabled = eFieldEnabled.Disable;
                 status = eFieldStatus.None;
                 reset = true;
             }
@@ -663,11 +663,11 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            eFieldEnabled enabled = eFieldEnabled.Enabled;
-            eFieldStatus status = eFieldStatus.NotApplicable;
+            eFieldEnabled enabled = eFieldEnabled.Enable;
+            eFieldStatus status = eFieldStatus.None;
             if (refField.ValidateValue == "1" || refField.ValidateValue == "2")
             {
-                status = eFieldStatus.Partial;
+                status = eFieldStatus.None;
             }
             stateResults.Include(new cStateResult(fieldKey, 1, enabled, status));
         }

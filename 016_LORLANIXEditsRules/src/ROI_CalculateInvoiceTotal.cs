@@ -59,7 +59,7 @@ namespace LORLANIX.EditsRules
             // Calc GST and PST if taxable items
             estimatedInvoiceTotal += gstBase * gstRate + pstBase * pstRate;
 
-            Module.Fields["FK2081005"].FieldElements[1][eFieldValueKey.eOriginalValue] = estimatedInvoiceTotal.ToString("0.00");
+            Module.Fields["FK2081005"].FieldElements[1][eFieldValueKey.Original] = estimatedInvoiceTotal.ToString("0.00");
 
         }
 

@@ -37,12 +37,12 @@ namespace LORLANIX.EditsRules
             // 0.00. For example, 12.5 × 3 gives 37.50.
             itemAmountDue = cCommonMethods.ParseDecimal(Module.Fields["FK2080908"].FieldEdit(occurrenceNumber).ValidateValue) * cCommonMethods.ParseDecimal(Module.Fields["FK2080905"].FieldEdit(occurrenceNumber).ValidateValue);
 
-            Module.Fields["FK2080910"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue] = itemAmountDue.ToString("0.00");
+            Module.Fields["FK2080910"].FieldElements[occurrenceNumber][eFieldValueKey.Original] = itemAmountDue.ToString("0.00");
 
             // Fix amount to 2 decimal pts if needed
             if (cCommonMethods.ParseDecimal(Module.Fields["FK2080908"].FieldEdit(occurrenceNumber).ValidateValue).ToString("0.00") != Module.Fields["FK2080908"].FieldEdit(occurrenceNumber).ValidateValue)
             {
-                Module.Fields["FK2080908"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue] = cCommonMethods.ParseDecimal(Module.Fields["FK2080908"].FieldEdit(occurrenceNumber).ValidateValue).ToString("0.00");
+                Module.Fields["FK2080908"].FieldElements[occurrenceNumber][eFieldValueKey.Original] = cCommonMethods.ParseDecimal(Module.Fields["FK2080908"].FieldEdit(occurrenceNumber).ValidateValue).ToString("0.00");
             }
 
         }

@@ -42,16 +42,16 @@ namespace LORLANIX.EditsRules
 
             // Writes only when the text differs, so an unchanged total does not trigger another
             // field write.
-            if (Module.Fields["FK2081008"].FieldElements[1][eFieldValueKey.eOriginalValue] != paymentTotal.ToString("0.00"))
+            if (Module.Fields["FK2081008"].FieldElements[1][eFieldValueKey.Original] != paymentTotal.ToString("0.00"))
             {
-                Module.Fields["FK2081008"].FieldElements[1][eFieldValueKey.eOriginalValue] = paymentTotal.ToString("0.00");
+                Module.Fields["FK2081008"].FieldElements[1][eFieldValueKey.Original] = paymentTotal.ToString("0.00");
             }
 
             // Balance = invoice − payments. It can go negative on overpayment, for example 161.00
             // − 200 gives -39.00.
-            if (Module.Fields["FK2081009"].FieldElements[1][eFieldValueKey.eOriginalValue] != (invoiceTotal - paymentTotal).ToString("0.00"))
+            if (Module.Fields["FK2081009"].FieldElements[1][eFieldValueKey.Original] != (invoiceTotal - paymentTotal).ToString("0.00"))
             {
-                Module.Fields["FK2081009"].FieldElements[1][eFieldValueKey.eOriginalValue] = (invoiceTotal - paymentTotal).ToString("0.00");
+                Module.Fields["FK2081009"].FieldElements[1][eFieldValueKey.Original] = (invoiceTotal - paymentTotal).ToString("0.00");
             }
         }
 
@@ -65,7 +65,7 @@ namespace LORLANIX.EditsRules
                 {
                     if (cCommonMethods.ParseDecimal(Module.Fields["FK2081108"].FieldEdit(occurrenceNumber).ValidateValue).ToString("0.00") != Module.Fields["FK2081108"].FieldEdit(occurrenceNumber).ValidateValue)
                     {
-                        Module.Fields["FK2081108"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue] = cCommonMethods.ParseDecimal(Module.Fields["FK2081108"].FieldEdit(occurrenceNumber).ValidateValue).ToString("0.00");
+                        Module.Fields["FK2081108"].FieldElements[occurrenceNumber][eFieldValueKey.Original] = cCommonMethods.ParseDecimal(Module.Fields["FK2081108"].FieldEdit(occurrenceNumber).ValidateValue).ToString("0.00");
                     }
                 }
             }

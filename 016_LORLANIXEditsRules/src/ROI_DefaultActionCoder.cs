@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 
             if (occurrenceNumber > 0)
             {
-                actionStaffID = cCommonMethods.ParseLong(Module.Fields["FK2080604"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue]);
+                actionStaffID = cCommonMethods.ParseLong(Module.Fields["FK2080604"].FieldElements[occurrenceNumber][eFieldValueKey.Original]);
 
                 if (actionStaffID > 0)
                 {
@@ -37,14 +37,14 @@ namespace LORLANIX.EditsRules
             // Existing coder IDs above 10 are kept, and users 1, 2, 3, 4, 6 and 7 are never
             // written in as coder. Otherwise, including when a coder of 10 or lower is already
             // set, it is overwritten with the current user.
-            if (cCommonMethods.ParseLong(Module.Fields["FK2080608"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue]) > 10 ||
+            if (cCommonMethods.ParseLong(Module.Fields["FK2080608"].FieldElements[occurrenceNumber][eFieldValueKey.Original]) > 10 ||
                 userID == 1 || userID == 2 || userID == 3 || userID == 4 || userID == 6 || userID == 7)
             {
                 return;
             }
             else
             {
-                Module.Fields["FK2080608"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue] = userID.ToString();
+                Module.Fields["FK2080608"].FieldElements[occurrenceNumber][eFieldValueKey.Original] = userID.ToString();
             }
         }
     }

@@ -34,24 +34,24 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetDescription()
         {
-            DataSet ds = cFetchChartPatientInformation.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.ValidateValue]));
+            DataSet ds = cFetchChartPatientInformation.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.Validate]));
             using (ds)
             {
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
-                    Module.Fields["FK2080203"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0][0].ToString();
-                    Module.Fields["FK2080204"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0][1].ToString();
-                    Module.Fields["FK2080205"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0][2].ToString();
+                    Module.Fields["FK2080203"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0][0].ToString();
+                    Module.Fields["FK2080204"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0][1].ToString();
+                    Module.Fields["FK2080205"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0][2].ToString();
                     // FK2080102 and FK2080103 are written only when they differ, which leaves an
                     // equal value untouched.
-                    if (Module.Fields["FK2080102"].FieldElements[1][eFieldValueKey.ValidateValue] != ds.Tables[0].Rows[0][3].ToString())
+                    if (Module.Fields["FK2080102"].FieldElements[1][eFieldValueKey.Validate] != ds.Tables[0].Rows[0][3].ToString())
                     {
-                        Module.Fields["FK2080102"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0][3].ToString();
+                        Module.Fields["FK2080102"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0][3].ToString();
                     }
 
-                    if (Module.Fields["FK2080103"].FieldElements[1][eFieldValueKey.ValidateValue] != ds.Tables[0].Rows[0][4].ToString())
+                    if (Module.Fields["FK2080103"].FieldElements[1][eFieldValueKey.Validate] != ds.Tables[0].Rows[0][4].ToString())
                     {
-                        Module.Fields["FK2080103"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0][4].ToString();
+                        Module.Fields["FK2080103"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0][4].ToString();
                     }
                 }
             }
@@ -63,7 +63,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void CheckHighRiskChart()
         {
-            bool result = cCheckHighRisk.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.ValidateValue]));
+            bool result = cCheckHighRisk.Execute(cCommonMethods.ParseLong(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.Validate]));
             if (result == true)
             {
                 MessageBox.Show("HIGH RISK RECORDS- Review Records/ROI Section in chart for more Information prior to Release Records", "Warning",
@@ -153,9 +153,9 @@ namespace LORLANIX.EditsRules
             }
 
             // ROI ClientAgeType
-            Module.Fields["FK2080206"].FieldElements[1][eFieldValueKey.ValidateValue] = ageType;
+            Module.Fields["FK2080206"].FieldElements[1][eFieldValueKey.Validate] = ageType;
             // ROI ClientAgeValue
-            Module.Fields["FK2080207"].FieldElements[1][eFieldValueKey.ValidateValue] = ageValue;
+            Module.Fields["FK2080207"].FieldElements[1][eFieldValueKey.Validate] = ageValue;
 
         }
     }

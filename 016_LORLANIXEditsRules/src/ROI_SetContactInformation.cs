@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void ContactInformation()
         {
-            long lookupValue = cCommonMethods.ParseLong(Module.Fields["FK2080502"].FieldElements[1][eFieldValueKey.ValidateValue]);
+            long lookupValue = cCommonMethods.ParseLong(Module.Fields["FK2080502"].FieldElements[1][eFieldValueKey.Validate]);
             if (lookupValue > 0)
             {
                 DataSet ds = cGetContactInformation.Execute(lookupValue);
@@ -32,13 +32,13 @@ namespace LORLANIX.EditsRules
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
-                        Module.Fields["FK2080503"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0]["ContactName"].ToString();
-                        Module.Fields["FK2080504"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0]["ContactEMail"].ToString();
+                        Module.Fields["FK2080503"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0]["ContactName"].ToString();
+                        Module.Fields["FK2080504"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0]["ContactEMail"].ToString();
                         // Fields are written out of key order; each is matched to its column by
                         // name.
-                        Module.Fields["FK2080506"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0]["ContactExtention"].ToString();
-                        Module.Fields["FK2080507"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0]["ContactFax"].ToString();
-                        Module.Fields["FK2080505"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0]["ContactPhone"].ToString();
+                        Module.Fields["FK2080506"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0]["ContactExtention"].ToString();
+                        Module.Fields["FK2080507"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0]["ContactFax"].ToString();
+                        Module.Fields["FK2080505"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0]["ContactPhone"].ToString();
                     }
                 }
             }

@@ -34,11 +34,11 @@ namespace LORLANIX.EditsRules
         {
             StringBuilder sbInformation = new StringBuilder();
 
-            sbInformation.Append(Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.eSelectionText] + " - ");
-            sbInformation.Append(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.eSelectionText] + ": ");
-            sbInformation.Append(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.eSelectionDescription] + " - ");
-            sbInformation.Append(Module.Fields["FK2080302"].FieldElements[1][eFieldValueKey.eSelectionText] + ": ");
-            sbInformation.Append(Module.Fields["FK2080303"].FieldElements[1][eFieldValueKey.eSelectionDescription] + " - ");
+            sbInformation.Append(Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.Display] + " - ");
+            sbInformation.Append(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.Display] + ": ");
+            sbInformation.Append(Module.Fields["FK2080202"].FieldElements[1][eFieldValueKey.Description] + " - ");
+            sbInformation.Append(Module.Fields["FK2080302"].FieldElements[1][eFieldValueKey.Display] + ": ");
+            sbInformation.Append(Module.Fields["FK2080303"].FieldElements[1][eFieldValueKey.Description] + " - ");
         }
 
     }

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // Recalculates for any positive occurrence. At occurrence 0 it only fills in a
             // duration that is still zero or unparsable.
-            if ((cCommonMethods.ParseInteger(Module.Fields["FK2080410"].FieldElements[1][eFieldValueKey.eOriginalValue]) == 0) || occurrenceNumber > 0)
+            if ((cCommonMethods.ParseInteger(Module.Fields["FK2080410"].FieldElements[1][eFieldValueKey.Original]) == 0) || occurrenceNumber > 0)
             {
                 CalculateDuration();
             }
@@ -63,7 +63,7 @@ namespace LORLANIX.EditsRules
             {
             }
 
-            Module.Fields["FK2080410"].FieldElements[1][eFieldValueKey.eOriginalValue] = days.ToString();
+            Module.Fields["FK2080410"].FieldElements[1][eFieldValueKey.Original] = days.ToString();
         }
 
     }

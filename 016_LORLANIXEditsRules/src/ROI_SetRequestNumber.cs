@@ -25,17 +25,17 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void RequestNumber()
         {
-            if (((string)Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.DisplayValue]).Trim() == "" &&
-                Common.cCommonMethods.IsDate(Module.Fields["FK2080404"].FieldElements[1][eFieldValueKey.DisplayValue]))
+            if (((string)Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.Display]).Trim() == "" &&
+                Common.cCommonMethods.IsDate(Module.Fields["FK2080404"].FieldElements[1][eFieldValueKey.Display]))
             {
                 // Numbers come per year of the received date, so the same request number can come
                 // back in different years.
-                DataSet ds = cGetRequestNumber.Execute(Common.cCommonMethods.ParseDateTime(Module.Fields["FK2080404"].FieldElements[1][eFieldValueKey.ValidateValue]).Year);
+                DataSet ds = cGetRequestNumber.Execute(Common.cCommonMethods.ParseDateTime(Module.Fields["FK2080404"].FieldElements[1][eFieldValueKey.Validate]).Year);
                 using (ds)
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
-                        Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0][0].ToString();
+                        Module.Fields["FK2080107"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0][0].ToString();
                     }
                 }
             }

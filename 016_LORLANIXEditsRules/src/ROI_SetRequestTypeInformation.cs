@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetRequestType()
         {
-            long lookupValue = cCommonMethods.ParseLong(Module.Fields["FK2080408"].FieldElements[1][eFieldValueKey.ValidateValue]);
+            long lookupValue = cCommonMethods.ParseLong(Module.Fields["FK2080408"].FieldElements[1][eFieldValueKey.Validate]);
             if (lookupValue > 0)
             {
                 DataSet ds = cGetRequestTypeInformation.Execute(lookupValue);
@@ -39,18 +39,18 @@ namespace LORLANIX.EditsRules
                     {
                         // "0" and blank both count as unset, so an explicit value other than "0"
                         // survives a request type change.
-                        if (Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.ValidateValue] == "0" ||
-                            Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.ValidateValue].Trim() == "")
+                        if (Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.Validate] == "0" ||
+                            Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.Validate].Trim() == "")
                         {
-                            Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0]["RequestChargeable"].ToString();
+                            Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0]["RequestChargeable"].ToString();
                         }
 
                         // Checked on its own, so one field can be filled while the other keeps the
                         // user's entry.
-                        if (Module.Fields["FK2080508"].FieldElements[1][eFieldValueKey.ValidateValue] == "0" ||
-                            Module.Fields["FK2080508"].FieldElements[1][eFieldValueKey.ValidateValue].Trim() == "")
+                        if (Module.Fields["FK2080508"].FieldElements[1][eFieldValueKey.Validate] == "0" ||
+                            Module.Fields["FK2080508"].FieldElements[1][eFieldValueKey.Validate].Trim() == "")
                         {
-                            Module.Fields["FK2080508"].FieldElements[1][eFieldValueKey.ValidateValue] = ds.Tables[0].Rows[0]["AuthorizationRequired"].ToString();
+                            Module.Fields["FK2080508"].FieldElements[1][eFieldValueKey.Validate] = ds.Tables[0].Rows[0]["AuthorizationRequired"].ToString();
                         }
                     }
                 }

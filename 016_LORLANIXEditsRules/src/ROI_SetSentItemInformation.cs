@@ -30,12 +30,12 @@ namespace LORLANIX.EditsRules
         {
             // Item fields change only when the fee flag validates to exactly "Y". With any other
             // value, price and tax type are left as they are.
-            if (Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.eValidatedValue] == "Y")  // Use ministry fee flag
+            if (Module.Fields["FK2080409"].FieldElements[1][eFieldValueKey.Validate] == "Y")  // Use ministry fee flag
             {
-                long itemID = cCommonMethods.ParseLong(Module.Fields["FK2080906"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue]);
+                long itemID = cCommonMethods.ParseLong(Module.Fields["FK2080906"].FieldElements[occurrenceNumber][eFieldValueKey.Original]);
                 // A value from 1 to 5 picks one fee column. Any other value, including 0 when
                 // unparsable, falls through to taking the highest of the five fees.
-                int feeColumn = cCommonMethods.ParseInteger(Module.Fields["FK2080412"].FieldElements[1][eFieldValueKey.eValidatedValue]);
+                int feeColumn = cCommonMethods.ParseInteger(Module.Fields["FK2080412"].FieldElements[1][eFieldValueKey.Validate]);
 
                 if (itemID > 0)
                 {
@@ -47,11 +47,11 @@ namespace LORLANIX.EditsRules
                         // 1 to 5 of the first row are read as fees.
                         if (itemSet != null && itemSet.Tables[0].Rows.Count > 0)
                         {
-                            Module.Fields["FK2080909"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue] = itemSet.Tables[0].Rows[0]["TaxType"].ToString();
+                            Module.Fields["FK2080909"].FieldElements[occurrenceNumber][eFieldValueKey.Original] = itemSet.Tables[0].Rows[0]["TaxType"].ToString();
 
                             if (feeColumn > 0 && feeColumn < 6)
                             {
-                                Module.Fields["FK2080908"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue] = itemSet.Tables[0].Rows[0][feeColumn].ToString();
+                                Module.Fields["FK2080908"].FieldElements[occurrenceNumber][eFieldValueKey.Original] = itemSet.Tables[0].Rows[0][feeColumn].ToString();
                             }
                             else
                             {
@@ -80,7 +80,7 @@ namespace LORLANIX.EditsRules
 
                                 // Written unformatted, for example "12.5". Rounding to two places
                                 // happens later, in ROI_CalculateItemAmount.
-                                Module.Fields["FK2080908"].FieldElements[occurrenceNumber][eFieldValueKey.eOriginalValue] = price.ToString();
+                                Module.Fields["FK2080908"].FieldElements[occurrenceNumber][eFieldValueKey.Original] = price.ToString();
                             }
                         }
                     }

@@ -24,11 +24,11 @@ namespace LORLANIX.EditsRules {
 		/// The requester must always be entered, whatever else is on the form.
 		/// </summary>
 		public override IStateResult ROI_RequesterID() {
-			return new cStateResult(ROI_Field.FK2080302, cState.FIRST_OCCURRENCE, eFieldEnabled.READWRITE, eFieldStatus.REQUIRED);
+			return new cStateResult(ROI_Field.FK2080302, cState.FIRST_OCCURRENCE, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 		} // ROI_RequesterID
 
 		public override IStateResult ROI_RequestReceiveDate() {
-			return new cStateResult(ROI_Field.FK2080404, cState.FIRST_OCCURRENCE, eFieldEnabled.READWRITE, eFieldStatus.REQUIRED);
+			return new cStateResult(ROI_Field.FK2080404, cState.FIRST_OCCURRENCE, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 		} // ROI_RequestReceiveDate
 
 		/// <summary>
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules {
 			// SystemValue is used here, not ValidateValue, because the link is a numeric key. For
 			// example "1042" makes the field read-only, and "0" keeps it editable.
 			if (cs.ParseLong(PatientID.SystemValue) > 0) {
-				return new cStateResult(ROI_Field.FK2080204, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY);
+				return new cStateResult(ROI_Field.FK2080204, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable);
 			} else {
 				return new cStateResult(ROI_Field.FK2080204, cState.FIRST_OCCURRENCE);
 			}
@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules {
 
 		public override IStateResult ROI_LastName(IFieldEdit PatientID) {
 			if (cs.ParseLong(PatientID.SystemValue) > 0) {
-				return new cStateResult(ROI_Field.FK2080203, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY);
+				return new cStateResult(ROI_Field.FK2080203, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable);
 			} else {
 				return new cStateResult(ROI_Field.FK2080203, cState.FIRST_OCCURRENCE);
 			}
@@ -55,7 +55,7 @@ namespace LORLANIX.EditsRules {
 
 		public override IStateResult ROI_BirthDate(IFieldEdit PatientID) {
 			if (cs.ParseLong(PatientID.SystemValue) > 0) {
-				return new cStateResult(ROI_Field.FK2080205, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY);
+				return new cStateResult(ROI_Field.FK2080205, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable);
 			} else {
 				return new cStateResult(ROI_Field.FK2080205, cState.FIRST_OCCURRENCE);
 			}
@@ -65,11 +65,11 @@ namespace LORLANIX.EditsRules {
 		/// The age fields are always read-only, whatever the patient link.
 		/// </summary>
 		public override IStateResult ROI_AgeCode() {
-			return new cStateResult(ROI_Field.FK2080206, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY);
+			return new cStateResult(ROI_Field.FK2080206, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable);
 		} // ROI_AgeCode
 
 		public override IStateResult ROI_AgeNumber() {
-			return new cStateResult(ROI_Field.FK2080207, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY);
+			return new cStateResult(ROI_Field.FK2080207, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable);
 		} // ROI_AgeNumber
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace LORLANIX.EditsRules {
 			if (authRequired.ValidateValue.ToUpper() == "Y") {
 				return new cStateResult(ROI_Field.FK2080510, cState.FIRST_OCCURRENCE);
 			} else {
-				return new cStateResult(ROI_Field.FK2080510, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY, eFieldStatus.NORMAL, true);
+				return new cStateResult(ROI_Field.FK2080510, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable, eFieldStatus.None, true);
 			}
 		} // ROI_AuthorizationType
 
@@ -90,7 +90,7 @@ namespace LORLANIX.EditsRules {
 			if (authRequired.ValidateValue.ToUpper() == "Y") {
 				return new cStateResult(ROI_Field.FK2080509, cState.FIRST_OCCURRENCE);
 			} else {
-				return new cStateResult(ROI_Field.FK2080509, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY, eFieldStatus.NORMAL, true);
+				return new cStateResult(ROI_Field.FK2080509, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable, eFieldStatus.None, true);
 			}
 		} // ROI_AuthorizationReceived
 
@@ -103,7 +103,7 @@ namespace LORLANIX.EditsRules {
 			if (authReceived.ValidateValue.ToUpper() == "Y") {
 				return new cStateResult(ROI_Field.FK2080511, cState.FIRST_OCCURRENCE);
 			} else {
-				return new cStateResult(ROI_Field.FK2080511, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY, eFieldStatus.NORMAL, true);
+				return new cStateResult(ROI_Field.FK2080511, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable, eFieldStatus.None, true);
 			}
 		} // ROI_AuthorizationSignedID
 
@@ -263,9 +263,9 @@ namespace LORLANIX.EditsRules {
 		/// </summary>
 		public override IStateResult ROI_ExtensionDays(IFieldEdit extensionNotice) {
 			if (extensionNotice.ValidateValue.ToUpper() == "Y") {
-				return new cStateResult(ROI_Field.FK2080810, cState.FIRST_OCCURRENCE, eFieldEnabled.READWRITE, eFieldStatus.VISIBLE);
+				return new cStateResult(ROI_Field.FK2080810, cState.FIRST_OCCURRENCE, eFieldEnabled.Enable, eFieldStatus.None);
 			} else {
-				return new cStateResult(ROI_Field.FK2080810, cState.FIRST_OCCURRENCE, eFieldEnabled.INFO_ONLY, eFieldStatus.NORMAL, true);
+				return new cStateResult(ROI_Field.FK2080810, cState.FIRST_OCCURRENCE, eFieldEnabled.Disable, eFieldStatus.None, true);
 			}
 		} // ROI_ExtensionDays
 

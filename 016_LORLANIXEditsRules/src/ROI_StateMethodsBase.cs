@@ -120,7 +120,7 @@ namespace LORLANIX.EditsRules {
 			if (requestChargeable.ValidateValue.ToUpper() == "Y" || requestChargeable.ValidateValue.ToUpper() == "1") {
 				return new cStateResult(fieldKey, occurrenceNumber);
 			} else {
-				return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.INFO_ONLY, eFieldStatus.NORMAL, true);
+				return new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 			}
 		} // Chargeable
 

@@ -70,7 +70,7 @@ namespace LORLANIX.EditsRules
                 {
                     diffMinutes = "";
                 }
-                Module.Fields["FK21308"].FieldElements[birth.OccurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue] = diffMinutes;
+                Module.Fields["FK21308"].FieldElements[birth.OccurrenceNumber][ClassInterfaces.eFieldValueKey.Validate] = diffMinutes;
             }
         }
         #endregion // Methods

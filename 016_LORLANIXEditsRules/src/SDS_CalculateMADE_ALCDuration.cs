@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
                 // if the end date isn't a date, and the start date is the last one, use the disposition date of care
                 else if (!cCommonMethods.IsDate(sdEnd[cihiField.OccurrenceNumber - 1].ValidateValue) && cihiField.OccurrenceNumber == sdEnd.Count)
                 {
-                    strEnd = this.Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.MostAccurateValue];
+                    strEnd = this.Module.Fields["FK20402"].FieldElements[1][eFieldValueKey.System];
                 }
 
                 // if both the start and end dates are valid, calculate the number of ALC days
@@ -52,14 +52,14 @@ namespace LORLANIX.EditsRules
                 }
 
                 // populate the ALC days field
-                this.Module.Fields["FK22306"].FieldElements[cihiField.OccurrenceNumber][eFieldValueKey.RecordID] = lngAlcDays.ToString();
+                this.Module.Fields["FK22306"].FieldElements[cihiField.OccurrenceNumber][eFieldValueKey.System] = lngAlcDays.ToString();
 
                 // add to the count of ALC days
                 lngALCDuration += lngAlcDays;
             }
 
             // populate the total ALC duration field
-            this.Module.Fields["FK20611"].FieldElements[1][eFieldValueKey.RecordID] = lngALCDuration.ToString();
+            this.Module.Fields["FK20611"].FieldElements[1][eFieldValueKey.System] = lngALCDuration.ToString();
         }
     }
 }

@@ -20,10 +20,10 @@ namespace LORLANIX.EditsRules
         {
             string strStg1LabourDuration = "";
 
-            string sdStartLabour = this.Module.Fields["FK22017"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string stStartLabour = this.Module.Fields["FK22018"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string sdStartStg1 = this.Module.Fields["FK22020"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string stStartStg1 = this.Module.Fields["FK22021"].FieldElements[1][eFieldValueKey.MostAccurateValue];
+            string sdStartLabour = this.Module.Fields["FK22017"].FieldElements[1][eFieldValueKey.System];
+            string stStartLabour = this.Module.Fields["FK22018"].FieldElements[1][eFieldValueKey.System];
+            string sdStartStg1 = this.Module.Fields["FK22020"].FieldElements[1][eFieldValueKey.System];
+            string stStartStg1 = this.Module.Fields["FK22021"].FieldElements[1][eFieldValueKey.System];
 
             // if the start stage 1 and start labour date and times are available, calculate the stage 1 duration
             if (cCommonMethods.IsDate(sdStartLabour) && cCommonMethods.IsTime(stStartLabour) && cCommonMethods.IsDate(sdStartStg1) && cCommonMethods.IsTime(stStartStg1))
@@ -36,7 +36,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Always written, so invalid inputs clear any earlier value.
-            this.Module.Fields["FK22019"].FieldElements[1][eFieldValueKey.RecordID] = strStg1LabourDuration;
+            this.Module.Fields["FK22019"].FieldElements[1][eFieldValueKey.System] = strStg1LabourDuration;
         }
     }
 }

@@ -20,10 +20,10 @@ namespace LORLANIX.EditsRules
         {
             string strStg2LabourDuration = "";
 
-            string sdStartStg1 = this.Module.Fields["FK22020"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string stStartStg1 = this.Module.Fields["FK22021"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string sdEndLabour = this.Module.Fields["FK21908"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string stEndLabour = this.Module.Fields["FK21909"].FieldElements[1][eFieldValueKey.MostAccurateValue];
+            string sdStartStg1 = this.Module.Fields["FK22020"].FieldElements[1][eFieldValueKey.System];
+            string stStartStg1 = this.Module.Fields["FK22021"].FieldElements[1][eFieldValueKey.System];
+            string sdEndLabour = this.Module.Fields["FK21908"].FieldElements[1][eFieldValueKey.System];
+            string stEndLabour = this.Module.Fields["FK21909"].FieldElements[1][eFieldValueKey.System];
 
             if (cCommonMethods.IsDate(sdStartStg1) && cCommonMethods.IsTime(stStartStg1) && cCommonMethods.IsDate(sdEndLabour) && cCommonMethods.IsTime(stEndLabour))
             {
@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Always written, so invalid inputs clear any earlier value.
-            this.Module.Fields["FK22022"].FieldElements[1][eFieldValueKey.RecordID] = strStg2LabourDuration;
+            this.Module.Fields["FK22022"].FieldElements[1][eFieldValueKey.System] = strStg2LabourDuration;
         }
     }
 }

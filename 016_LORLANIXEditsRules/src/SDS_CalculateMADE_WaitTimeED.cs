@@ -20,10 +20,10 @@ namespace LORLANIX.EditsRules
         {
             string strWaitTimeED = "";
 
-            string sdAmbulCallTo = this.Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string stAmbulCallTo = this.Module.Fields["FK20303"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string sdED = this.Module.Fields["FK20309"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string stED = this.Module.Fields["FK20310"].FieldElements[1][eFieldValueKey.MostAccurateValue];
+            string sdAmbulCallTo = this.Module.Fields["FK20302"].FieldElements[1][eFieldValueKey.System];
+            string stAmbulCallTo = this.Module.Fields["FK20303"].FieldElements[1][eFieldValueKey.System];
+            string sdED = this.Module.Fields["FK20309"].FieldElements[1][eFieldValueKey.System];
+            string stED = this.Module.Fields["FK20310"].FieldElements[1][eFieldValueKey.System];
 
             if (cCommonMethods.IsDate(sdAmbulCallTo) && cCommonMethods.IsTime(stAmbulCallTo) && cCommonMethods.IsDate(sdED) && cCommonMethods.IsTime(stED))
             {
@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Incomplete dates or times leave the field empty.
-            this.Module.Fields["FK20311"].FieldElements[1][eFieldValueKey.RecordID] = strWaitTimeED;
+            this.Module.Fields["FK20311"].FieldElements[1][eFieldValueKey.System] = strWaitTimeED;
         }
     }
 }

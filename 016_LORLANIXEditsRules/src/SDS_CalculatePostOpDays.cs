@@ -85,11 +85,11 @@ namespace LORLANIX.EditsRules
                 }
             }
             if (CommonMethods.IsDate(surgeryDate)
-                && CommonMethods.IsDate(Module.Fields["FK20402"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue]))
+                && CommonMethods.IsDate(Module.Fields["FK20402"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate]))
             {
                 // This is the discharge date (FK20402, first occurrence) minus the surgery date.
                 // For example, surgery on 03/05 with discharge on 03/09 gives 4.
-                TimeSpan diff = CommonMethods.ParseDateTime(Module.Fields["FK20402"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue]).Subtract(
+                TimeSpan diff = CommonMethods.ParseDateTime(Module.Fields["FK20402"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate]).Subtract(
                     CommonMethods.ParseDateTime(surgeryDate));
                 // TimeSpan.Days keeps only whole days, so a time of day carried by either date
                 // could lower the count by one.
@@ -99,11 +99,11 @@ namespace LORLANIX.EditsRules
             // blank, and so is a missing date.
             if (haveSurgery && postOpDay > 0)
             {
-                Module.Fields["FK22711"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] = postOpDay.ToString();
+                Module.Fields["FK22711"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] = postOpDay.ToString();
             }
             else
             {
-                Module.Fields["FK22711"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] = "";
+                Module.Fields["FK22711"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] = "";
             }
         }
         #endregion // Methods

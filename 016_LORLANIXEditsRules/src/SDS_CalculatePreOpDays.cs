@@ -86,23 +86,23 @@ namespace LORLANIX.EditsRules
                 }
             }
             if( CommonMethods.IsDate(surgeryDate)
-                && CommonMethods.IsDate(Module.Fields["FK20302"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue]) )
+                && CommonMethods.IsDate(Module.Fields["FK20302"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate]) )
             {
                 // This is the surgery date minus the arrival date (FK20302, first occurrence). For
                 // example, an arrival on 03/01 with surgery on 03/04 gives 3.
                 TimeSpan diff = CommonMethods.ParseDateTime(surgeryDate).Subtract(
-                    CommonMethods.ParseDateTime(Module.Fields["FK20302"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] ) );
+                    CommonMethods.ParseDateTime(Module.Fields["FK20302"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] ) );
                 preOpDay = diff.Days;
             }
             // Zero or a negative count, as when surgery falls on the arrival day or before it, is
             // stored as blank, and so is a missing date.
             if (haveSurgery && preOpDay > 0 )
             {
-                Module.Fields["FK22710"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] = preOpDay.ToString();
+                Module.Fields["FK22710"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] = preOpDay.ToString();
             }
             else
             {
-                Module.Fields["FK22710"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] = "";
+                Module.Fields["FK22710"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] = "";
             }
         }
         #endregion // Methods

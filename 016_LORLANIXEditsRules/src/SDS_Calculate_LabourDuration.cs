@@ -20,12 +20,12 @@ namespace LORLANIX.EditsRules
         {
             string strLabourDuration = "";
             // Read first so that it can rebuild FK21919 when the dates and times are incomplete.
-            int intBirtheringDuration = cCommonMethods.ParseInteger(this.Module.Fields["FK21920"].FieldElements[1][eFieldValueKey.RecordID]);
+            int intBirtheringDuration = cCommonMethods.ParseInteger(this.Module.Fields["FK21920"].FieldElements[1][eFieldValueKey.System]);
 
-            string strStartLabourDate = this.Module.Fields["FK22017"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string strStartLabourTime = this.Module.Fields["FK22018"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string strEndLabourDate = this.Module.Fields["FK21908"].FieldElements[1][eFieldValueKey.MostAccurateValue];
-            string strEndLabourTime = this.Module.Fields["FK21909"].FieldElements[1][eFieldValueKey.MostAccurateValue];
+            string strStartLabourDate = this.Module.Fields["FK22017"].FieldElements[1][eFieldValueKey.System];
+            string strStartLabourTime = this.Module.Fields["FK22018"].FieldElements[1][eFieldValueKey.System];
+            string strEndLabourDate = this.Module.Fields["FK21908"].FieldElements[1][eFieldValueKey.System];
+            string strEndLabourTime = this.Module.Fields["FK21909"].FieldElements[1][eFieldValueKey.System];
 
             if (cCommonMethods.IsDate(strStartLabourDate) && cCommonMethods.IsTime(strStartLabourTime) && cCommonMethods.IsDate(strEndLabourDate) && cCommonMethods.IsTime(strEndLabourTime))
             {
@@ -42,14 +42,14 @@ namespace LORLANIX.EditsRules
                 }
 
                 // Writes only when the value changed, so unchanged values cause no new writes.
-                if (this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.RecordID] != strLabourDuration)
+                if (this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.System] != strLabourDuration)
                 {
-                    this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.RecordID] = strLabourDuration;
+                    this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.System] = strLabourDuration;
                 }
 
-                if (this.Module.Fields["FK21920"].FieldElements[1][eFieldValueKey.RecordID] != intBirtheringDuration.ToString())
+                if (this.Module.Fields["FK21920"].FieldElements[1][eFieldValueKey.System] != intBirtheringDuration.ToString())
                 {
-                    this.Module.Fields["FK21920"].FieldElements[1][eFieldValueKey.RecordID] = intBirtheringDuration.ToString();
+                    this.Module.Fields["FK21920"].FieldElements[1][eFieldValueKey.System] = intBirtheringDuration.ToString();
                 }
             }
             else
@@ -59,17 +59,17 @@ namespace LORLANIX.EditsRules
                 if (intBirtheringDuration > 0)
                 {
                     strLabourDuration = ((int)(intBirtheringDuration / 24)).ToString("00") + ":" + ((int)(intBirtheringDuration % 24)).ToString("00") + ":00";
-                    if (this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.RecordID] != strLabourDuration)
+                    if (this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.System] != strLabourDuration)
                     {
-                        this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.RecordID] = strLabourDuration;
+                        this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.System] = strLabourDuration;
                     }
                 }
                 else
                 {
                     // With no hours either, FK21919 is set to an empty string.
-                    if (this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.RecordID] != strLabourDuration)
+                    if (this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.System] != strLabourDuration)
                     {
-                        this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.RecordID] = strLabourDuration;
+                        this.Module.Fields["FK21919"].FieldElements[1][eFieldValueKey.System] = strLabourDuration;
                     }
                 }
             }

@@ -54,8 +54,8 @@ namespace LORLANIX.EditsRules
             {
                 // Passes the FK20302 date and the FK20303 time of this occurrence. Under import
                 // the occurrence can be 0 or less, so the field elements must accept that index.
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue],
-                    Module.Fields["FK20303"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue]);
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate],
+                    Module.Fields["FK20303"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate]);
             }
         }
         #endregion // Methods

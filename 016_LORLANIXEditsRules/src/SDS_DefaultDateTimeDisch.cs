@@ -51,8 +51,8 @@ namespace LORLANIX.EditsRules
             {
                 // Passes the FK20402 date and the FK20403 time of this occurrence. Under import
                 // the occurrence can be 0 or less, so the field elements must accept that index.
-                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK20402"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue],
-                    Module.Fields["FK20403"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue]);
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK20402"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate],
+                    Module.Fields["FK20403"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate]);
             }
         }
         #endregion // Methods

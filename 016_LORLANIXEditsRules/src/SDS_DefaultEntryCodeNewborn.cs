@@ -30,28 +30,28 @@ namespace LORLANIX.EditsRules
         {
             // This runs only when the admit category SystemValue is exactly "N"; the match is
             // case-sensitive, unlike the upper-cased checks elsewhere.
-            if (Module.Fields["FK20306"].FieldElements[1][ClassInterfaces.eFieldValueKey.SystemValue] == "N")
+            if (Module.Fields["FK20306"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] == "N")
             {
                 // The birth date is set to the admit date only when the admit date is valid and
                 // the two differ. An invalid admit date leaves the birth date unchanged.
-                if (CommonMethods.IsDate(Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue])
-                    && (Module.Fields["FK20109"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue]
-                        != Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue]))
+                if (CommonMethods.IsDate(Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate])
+                    && (Module.Fields["FK20109"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate]
+                        != Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate]))
                 {
-                    Module.Fields["FK20109"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue]
-                        = Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue];
+                    Module.Fields["FK20109"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate]
+                        = Module.Fields["FK20302"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate];
                 }
                 ClassInterfaces.IFieldElement refEntry = Module.Fields["FK20903"].FieldElements[1];
                 // The entry code lookup runs only when the current code does not already start
                 // with "54", so repeated calls leave an existing 54 entry unchanged.
-                if (CommonMethods.Left(refEntry[ClassInterfaces.eFieldValueKey.SystemValue], 2) != "54")
+                if (CommonMethods.Left(refEntry[ClassInterfaces.eFieldValueKey.System], 2) != "54")
                 {
                     string filter = "54";
                     DataAccess.Cache.LookUps.CachedQuery query = new DataAccess.Cache.LookUps.CachedQueryFactory().CreateQuery(refEntry, filter);
                     DataAccess.Cache.LookUps.ICachedLookUpRow foundRow = DataAccess.Cache.LookUps.CachedLookUps.GetInstance().FindByValidationCode(query);
                     // The found row is cast to a record-id row and its id is stored, not the code
                     // text; the code assumes the lookup finds a row for "54".
-                    refEntry[ClassInterfaces.eFieldValueKey.ValidatedValue] = ((DataAccess.Cache.LookUps.ICachedRecordIdRow)foundRow).RecordId.ToString();
+                    refEntry[ClassInterfaces.eFieldValueKey.Validate] = ((DataAccess.Cache.LookUps.ICachedRecordIdRow)foundRow).RecordId.ToString();
                 }
             }
         }

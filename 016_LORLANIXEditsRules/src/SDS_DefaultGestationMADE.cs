@@ -19,10 +19,10 @@ namespace LORLANIX.EditsRules
             {
                 // A disabled target keeps its value, so the copy only lands where the user could
                 // enter it.
-                if (this.Module.Fields["FK22116"].FieldElements[1].FieldEnabled == eFieldEnabled.Enabled)
+                if (this.Module.Fields["FK22116"].FieldElements[1].FieldEnabled == eFieldEnabled.Enable)
                 {
-                    this.Module.Fields["FK22116"].FieldElements[1][eFieldValueKey.RecordID] =
-                        this.Module.Fields["FK21907"].FieldElements[1][eFieldValueKey.RecordID];
+                    this.Module.Fields["FK22116"].FieldElements[1][eFieldValueKey.System] =
+                        this.Module.Fields["FK21907"].FieldElements[1][eFieldValueKey.System];
                 }
             }
         }

@@ -18,16 +18,16 @@ namespace LORLANIX.EditsRules
             // Only runs for a real occurrence; occurrence 0 leaves the fields unchanged.
             if (occurrenceNumber > 0)
             {
-                if (this.Module.Fields["FK22105"].FieldElements[1][eFieldValueKey.MostAccurateValue] == "Y")
+                if (this.Module.Fields["FK22105"].FieldElements[1][eFieldValueKey.System] == "Y")
                 {
                     // GetLookUpRecordID turns the display value "N" into the record ID that the
                     // field stores.
-                    this.Module.Fields["FK22106"].FieldElements[1][eFieldValueKey.RecordID] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22106"].FieldElements[1], "N");
-                    this.Module.Fields["FK22107"].FieldElements[1][eFieldValueKey.RecordID] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22107"].FieldElements[1], "N");
-                    this.Module.Fields["FK22108"].FieldElements[1][eFieldValueKey.RecordID] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22108"].FieldElements[1], "N");
-                    this.Module.Fields["FK22109"].FieldElements[1][eFieldValueKey.RecordID] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22109"].FieldElements[1], "N");
-                    this.Module.Fields["FK22110"].FieldElements[1][eFieldValueKey.RecordID] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22110"].FieldElements[1], "N");
-                    this.Module.Fields["FK22111"].FieldElements[1][eFieldValueKey.RecordID] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22111"].FieldElements[1], "N");
+                    this.Module.Fields["FK22106"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22106"].FieldElements[1], "N");
+                    this.Module.Fields["FK22107"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22107"].FieldElements[1], "N");
+                    this.Module.Fields["FK22108"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22108"].FieldElements[1], "N");
+                    this.Module.Fields["FK22109"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22109"].FieldElements[1], "N");
+                    this.Module.Fields["FK22110"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22110"].FieldElements[1], "N");
+                    this.Module.Fields["FK22111"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetLookUpRecordID(this.Module.Fields["FK22111"].FieldElements[1], "N");
                 }
             }
         }

@@ -56,13 +56,13 @@ namespace LORLANIX.EditsRules
                 // The lookup uses the province SystemValue from FK20104, not its validated text,
                 // and the record search date formatted yyyy/MM/dd, so the result depends on the
                 // point in the fiscal year.
-                rescode = cDefaultResidenceCode.Execute(Module.Fields["FK20104"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.SystemValue],
+                rescode = cDefaultResidenceCode.Execute(Module.Fields["FK20104"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.System],
                     Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
                 // A result of 0 or less means no code was found; the current residence code is
                 // then kept rather than cleared.
-                if (rescode > 0 && Module.Fields["FK20105"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue] != rescode.ToString())
+                if (rescode > 0 && Module.Fields["FK20105"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate] != rescode.ToString())
                 {
-                    Module.Fields["FK20105"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.ValidatedValue] = rescode.ToString();
+                    Module.Fields["FK20105"].FieldElements[occurrenceNumber][ClassInterfaces.eFieldValueKey.Validate] = rescode.ToString();
                 }
             }
         }

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             }
 
             // A comma is accepted as the decimal separator and treated as a point.
-            string ht = this.Module.Fields["FK20119"].FieldElements[1][eFieldValueKey.RecordID].Replace(",", ".");
+            string ht = this.Module.Fields["FK20119"].FieldElements[1][eFieldValueKey.System].Replace(",", ".");
             if (ht.Trim().Length == 0)
             {
                 return;
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             if (!cCommonMethods.IsDecimal(ht))
             {
                 // A value that is not a decimal is cleared.
-                this.Module.Fields["FK20119"].FieldElements[1][eFieldValueKey.RecordID] = "";
+                this.Module.Fields["FK20119"].FieldElements[1][eFieldValueKey.System] = "";
                 return;
             }
 
@@ -80,7 +80,7 @@ namespace LORLANIX.EditsRules
                 ht = cCommonMethods.Right(ht, 6);
             }
 
-            this.Module.Fields["FK20119"].FieldElements[1][eFieldValueKey.RecordID] = ht;
+            this.Module.Fields["FK20119"].FieldElements[1][eFieldValueKey.System] = ht;
         }
     }
 }

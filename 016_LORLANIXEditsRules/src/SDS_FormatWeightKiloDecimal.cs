@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             }
 
             // A comma is accepted as the decimal separator and treated as a point.
-            string wt = this.Module.Fields["FK20120"].FieldElements[1][eFieldValueKey.RecordID].Replace(",", ".");
+            string wt = this.Module.Fields["FK20120"].FieldElements[1][eFieldValueKey.System].Replace(",", ".");
             if (wt.Trim().Length == 0)
             {
                 return;
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             if (!cCommonMethods.IsDecimal(wt))
             {
                 // A value that is not a decimal is cleared rather than kept.
-                this.Module.Fields["FK20120"].FieldElements[1][eFieldValueKey.RecordID] = "";
+                this.Module.Fields["FK20120"].FieldElements[1][eFieldValueKey.System] = "";
                 return;
             }
 
@@ -43,13 +43,13 @@ namespace LORLANIX.EditsRules
             // Stays 9999 when FK20111 is not a number, so the birth-weight check then fails.
             int birthWt = 9999;
 
-            if (cCommonMethods.IsNumber(this.Module.Fields["FK20111"].FieldElements[1][eFieldValueKey.RecordID]))
+            if (cCommonMethods.IsNumber(this.Module.Fields["FK20111"].FieldElements[1][eFieldValueKey.System]))
             {
-                birthWt = cCommonMethods.ParseInteger(this.Module.Fields["FK20111"].FieldElements[1][eFieldValueKey.RecordID]);
+                birthWt = cCommonMethods.ParseInteger(this.Module.Fields["FK20111"].FieldElements[1][eFieldValueKey.System]);
             }
 
             // Under these conditions the entered digits are grams and become kilos.
-            if (this.Module.Fields["FK20306"].FieldElements[1][eFieldValueKey.RecordID] == "N" || this.Module.Fields["FK20306"].FieldElements[1][eFieldValueKey.RecordID] == "S" || (this.Module.Fields["FK20112"].FieldElements[1][eFieldValueKey.MostAccurateValue] == "D" && birthWt < 29))
+            if (this.Module.Fields["FK20306"].FieldElements[1][eFieldValueKey.System] == "N" || this.Module.Fields["FK20306"].FieldElements[1][eFieldValueKey.System] == "S" || (this.Module.Fields["FK20112"].FieldElements[1][eFieldValueKey.System] == "D" && birthWt < 29))
             {
                 grams = true;
             }
@@ -123,7 +123,7 @@ namespace LORLANIX.EditsRules
                 wt = cCommonMethods.Right(wt, 7);
             }
 
-            this.Module.Fields["FK20120"].FieldElements[1][eFieldValueKey.RecordID] = wt;
+            this.Module.Fields["FK20120"].FieldElements[1][eFieldValueKey.System] = wt;
         }
     }
 }

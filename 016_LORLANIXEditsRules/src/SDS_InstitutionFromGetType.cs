@@ -36,7 +36,7 @@ namespace LORLANIX.EditsRules
             string typeString = "";
             // FK20304 holds the record id of the institution the patient came from; a blank or
             // non-numeric value gives 0 or less and skips the lookup.
-            int currentRow = CommonMethods.ParseInteger(Module.Fields["FK20304"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue]);
+            int currentRow = CommonMethods.ParseInteger(Module.Fields["FK20304"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate]);
             if (currentRow > 0)
             {
                 // When no cached institution row matches the id, the type stays empty, so an
@@ -55,9 +55,9 @@ namespace LORLANIX.EditsRules
             cihi = cGetCIHIInstitutionType.Execute(typeString);
             // FK20317 is written only when the mapped CIHI type differs, so an unchanged value is
             // not assigned again.
-            if (Module.Fields["FK20317"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] != cihi)
+            if (Module.Fields["FK20317"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] != cihi)
             {
-                Module.Fields["FK20317"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] = cihi;
+                Module.Fields["FK20317"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] = cihi;
             }
         }
         #endregion // Methods

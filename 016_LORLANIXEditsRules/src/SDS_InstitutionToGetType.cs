@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
             string typeString = "";
             // FK20404 holds the record id of the institution the patient went to; a blank or
             // non-numeric value gives 0 or less and skips the lookup.
-            int currentRow = CommonMethods.ParseInteger(Module.Fields["FK20404"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue]);
+            int currentRow = CommonMethods.ParseInteger(Module.Fields["FK20404"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate]);
             if (currentRow > 0)
             {
                 // When no cached institution row matches the id, the type stays empty, so an
@@ -56,9 +56,9 @@ namespace LORLANIX.EditsRules
             cihi = cGetCIHIInstitutionType.Execute(typeString);
             // FK20412 is written only when the mapped CIHI type differs, so an unchanged value is
             // not assigned again.
-            if (Module.Fields["FK20412"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] != cihi)
+            if (Module.Fields["FK20412"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] != cihi)
             {
-                Module.Fields["FK20412"].FieldElements[1][ClassInterfaces.eFieldValueKey.ValidatedValue] = cihi;
+                Module.Fields["FK20412"].FieldElements[1][ClassInterfaces.eFieldValueKey.Validate] = cihi;
             }
         }
         #endregion // Methods

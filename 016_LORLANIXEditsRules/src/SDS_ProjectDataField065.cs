@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // value leaves the codes untouched.
             if (
                 occurrenceNumber == 0 ||
-                Module.Fields["FK21703"].FieldElements[occurrenceNumber][eFieldValueKey.Base] != "065"
+                Module.Fields["FK21703"].FieldElements[occurrenceNumber][eFieldValueKey.System] != "065"
             )
             {
                 return;
@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
 
             // An unparsable or empty code reaches the default branch only if ParseLong returns a
             // value outside 9020 to 9028.
-            long projectDataFieldName = cCommonMethods.ParseLong(Module.Fields["FK21704"].FieldElements[occurrenceNumber][eFieldValueKey.Code]);
+            long projectDataFieldName = cCommonMethods.ParseLong(Module.Fields["FK21704"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
             // Each case writes all five codes, so switching the data field overwrites any earlier
             // set rather than merging with it.
             switch (projectDataFieldName)
@@ -84,29 +84,29 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetBHKR01(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9051";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9051";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9062";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9062";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9073";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9073";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9091";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9091";
 
         }
 
         private void SetCABG01(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9050";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9050";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9060";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9060";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9072";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9072";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9091";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9091";
 
         }
 
@@ -115,57 +115,57 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetCABG02(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9050";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9050";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9060";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9060";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9072";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9072";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9092";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9092";
 
         }
 
         private void SetHIPR01(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9052";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9052";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9064";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9064";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9073";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9073";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9091";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9091";
 
         }
 
         private void SetKNER01(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9053";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9053";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9061";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9061";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9073";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9073";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9091";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9091";
 
         }
 
         private void SetSHOD01(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9051";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9051";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9063";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9063";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9070";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9070";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9091";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9091";
 
         }
 
@@ -174,29 +174,29 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetSHOD02(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9051";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9051";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9063";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9063";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9070";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9070";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9092";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9092";
 
         }
 
         private void SetSTKE01(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9054";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9054";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9062";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9062";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9071";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9071";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9091";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9091";
 
         }
 
@@ -205,15 +205,15 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void SetSTKE02(int occurrenceNumber)
         {
-            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9054";
+            Module.Fields["FK21705"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9054";
 
-            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9062";
+            Module.Fields["FK21706"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9062";
 
-            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9071";
+            Module.Fields["FK21707"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9071";
 
-            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9080";
+            Module.Fields["FK21708"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9080";
 
-            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.Code] = "9092";
+            Module.Fields["FK21709"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "9092";
 
         }
     }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             {
                 // Reads and writes the same occurrence index, so each intervention row gets its
                 // own category.
-                this.Module.Fields["FK21329"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.RecordID] = cGetFlaggedInterventionCategory.Execute(this.Module.ModuleElement.RecordElement.FiscalYear, this.Module.Fields["FK21329"].FieldDetail.LookUpID, this.Module.Fields["FK21309"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.MostAccurateValue], this.Module.Fields["FK21311"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.MostAccurateValue], this.Module.Fields["FK21312"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.MostAccurateValue], this.Module.Fields["FK21313"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.MostAccurateValue]).ToString();
+                this.Module.Fields["FK21329"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.System] = cGetFlaggedInterventionCategory.Execute(this.Module.ModuleElement.RecordElement.FiscalYear, this.Module.Fields["FK21329"].FieldDetail.LookUpID, this.Module.Fields["FK21309"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.System], this.Module.Fields["FK21311"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.System], this.Module.Fields["FK21312"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.System], this.Module.Fields["FK21313"].FieldElements[occurrenceNumber][LORLANIX.ClassInterfaces.eFieldValueKey.System]).ToString();
             }
         }
     }

@@ -15,10 +15,10 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Only "N" triggers the reset; other answers leave the values as they are.
-            if (occurrenceNumber > 0 && this.Module.Fields["FK22012"].FieldElements[1][eFieldValueKey.MostAccurateValue] == "N")
+            if (occurrenceNumber > 0 && this.Module.Fields["FK22012"].FieldElements[1][eFieldValueKey.System] == "N")
             {
-                this.Module.Fields["FK22013"].FieldElements[1][eFieldValueKey.RecordID] = "0";
-                this.Module.Fields["FK22014"].FieldElements[1][eFieldValueKey.RecordID] = "00";
+                this.Module.Fields["FK22013"].FieldElements[1][eFieldValueKey.System] = "0";
+                this.Module.Fields["FK22014"].FieldElements[1][eFieldValueKey.System] = "00";
             }
         }
     }

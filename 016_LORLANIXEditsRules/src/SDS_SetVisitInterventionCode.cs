@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             // Runs for occurrence 0 or 1, since only the first intervention feeds this field.
             if (occurrenceNumber <= 1)
             {
-                this.Module.Fields["FK29998"].FieldElements[1][eFieldValueKey.RecordID] = this.Module.Fields["FK21309"].FieldElements[1][eFieldValueKey.RecordID];
+                this.Module.Fields["FK29998"].FieldElements[1][eFieldValueKey.System] = this.Module.Fields["FK21309"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }

@@ -32,9 +32,9 @@ namespace LORLANIX.EditsRules
             // Only the first provider number is mandatory. Additional occurrences are optional.
             if (occurrenceNumber == 1)
             {
-                return new cStateResult("FK21004", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                return new cStateResult("FK21004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK21004", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21004", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         IStateResult CheckSDS_DiagnosisPrefix(int occurrenceNumber, IFieldEdit diagnosisCode)
         {
-            return new cStateResult("FK21103", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21103", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_DiagnosisCode(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> diagnosisCodes)
@@ -81,9 +81,9 @@ namespace LORLANIX.EditsRules
             // At least one diagnosis is needed, so only occurrence 1 is mandatory.
             if (occurrenceNumber == 1)
             {
-                return new cStateResult("FK21104", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                return new cStateResult("FK21104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK21104", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_DiagnosisCluster(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> diagnosisCodes)
@@ -110,7 +110,7 @@ namespace LORLANIX.EditsRules
             // raises a mandatory cluster.
             if (diagnosisCode.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK21106", occurrenceNumber, eFieldEnabled.FieldReadOnly, eFieldStatus.FieldContentsValidForOccurrenceNumber, true);
+                return new cStateResult("FK21106", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // A cluster is required only for diagnosis codes starting U82 to U84, Y4 to Y7, or Y80
             // to Y84. Codes Y85 and above fall through to optional. For example, "Y831" and "Y52"
@@ -119,9 +119,9 @@ namespace LORLANIX.EditsRules
                 codeRoot == "Y4" || codeRoot == "Y5" || codeRoot == "Y6" || codeRoot == "Y7" ||
                 left3 == "Y80" || left3 == "Y81" || left3 == "Y82" || left3 == "Y83" || left3 == "Y84")
             {
-                return new cStateResult("FK21106", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                return new cStateResult("FK21106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK21106", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_DiagnosisType(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> diagnosisCodes)
@@ -144,9 +144,9 @@ namespace LORLANIX.EditsRules
             // is read-only and skipped.
             if (diagnosisCode.ValidateValue.Length == 0)
             {
-                return new cStateResult("FK21105", occurrenceNumber, eFieldEnabled.FieldReadOnly, eFieldStatus.FieldContentsValidForOccurrenceNumber, true);
+                return new cStateResult("FK21105", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK21105", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+            return new cStateResult("FK21105", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         #endregion
 
@@ -172,9 +172,9 @@ namespace LORLANIX.EditsRules
             // 1 is filled. All later start dates stay optional.
             if (occurrenceNumber == 1 && interventionCode.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK21304", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                return new cStateResult("FK21304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK21304", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21304", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_InterventionCode(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> episodeStartDates, List<IFieldEdit> episodeStartTimes, List<IFieldEdit> episodeEndDates, List<IFieldEdit> episodeEndTimes, List<IFieldEdit> episodeDurations, List<IFieldEdit> statusAttributes, List<IFieldEdit> locationAttributes, List<IFieldEdit> extentAttributes, List<IFieldEdit> locationCodes, List<IFieldEdit> tissueCodes, List<IFieldEdit> providerNumbers, List<IFieldEdit> providerServices, List<IFieldEdit> anaesthetists, List<IFieldEdit> anaestheticTechniques, List<IFieldEdit> oohIndicators, List<IFieldEdit> oohInstitutions, List<IFieldEdit> unplanReturnToLocations, List<IFieldEdit> preAdmitFlags)
@@ -277,10 +277,10 @@ namespace LORLANIX.EditsRules
                     unplanReturnToLocation.ValidateValue.Length > 0 ||
                     preAdmitFlag.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK21309", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                    return new cStateResult("FK21309", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
-            return new cStateResult("FK21309", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21309", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_StatusAttribute(IStateResults stateResults, int occurrenceNumber, string searchDate, List<IFieldEdit> interventionCodes)
@@ -305,15 +305,15 @@ namespace LORLANIX.EditsRules
             // for an empty intervention.
             if (interventionCode.SystemValueAsInt == 0 || LORLANIX.EditsRules.cCheckAttributeList.Execute("ICD_IntervAttStatusList", searchDate, interventionCode.SystemValueAsInt) == false)
             {
-                return new cStateResult("FK21311", occurrenceNumber, eFieldEnabled.FieldReadOnly, eFieldStatus.FieldContentsValidForOccurrenceNumber, true);
+                return new cStateResult("FK21311", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             // When the attribute may be left blank for this intervention on the search date, the
             // field stays enabled but optional. Otherwise a value is required.
             if (LORLANIX.EditsRules.cCheckAttributeBlank.Execute("ICD_IntervAttStatus", "ICD_IntervAttStatusList", searchDate, interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK21311", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+                return new cStateResult("FK21311", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21311", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+            return new cStateResult("FK21311", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override void SDS_LocationAttribute(IStateResults stateResults, int occurrenceNumber, string searchDate, List<IFieldEdit> interventionCodes)
@@ -336,13 +336,13 @@ namespace LORLANIX.EditsRules
             // lists. Read-only takes priority, then optional if blank is allowed, then mandatory.
             if (interventionCode.SystemValueAsInt == 0 || LORLANIX.EditsRules.cCheckAttributeList.Execute("ICD_IntervAttLocationList", searchDate, interventionCode.SystemValueAsInt) == false)
             {
-                return new cStateResult("FK21312", occurrenceNumber, eFieldEnabled.FieldReadOnly, eFieldStatus.FieldContentsValidForOccurrenceNumber, true);
+                return new cStateResult("FK21312", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (LORLANIX.EditsRules.cCheckAttributeBlank.Execute("ICD_IntervAttLocation", "ICD_IntervAttLocationList", searchDate, interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK21312", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+                return new cStateResult("FK21312", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21312", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+            return new cStateResult("FK21312", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override void SDS_ExtentAttribute(IStateResults stateResults, int occurrenceNumber, string searchDate, List<IFieldEdit> interventionCodes)
@@ -365,13 +365,13 @@ namespace LORLANIX.EditsRules
             // lists.
             if (interventionCode.SystemValueAsInt == 0 || LORLANIX.EditsRules.cCheckAttributeList.Execute("ICD_IntervAttExtentList", searchDate, interventionCode.SystemValueAsInt) == false)
             {
-                return new cStateResult("FK21313", occurrenceNumber, eFieldEnabled.FieldReadOnly, eFieldStatus.FieldContentsValidForOccurrenceNumber, true);
+                return new cStateResult("FK21313", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             if (LORLANIX.EditsRules.cCheckAttributeBlank.Execute("ICD_IntervAttExtent", "ICD_IntervAttExtentList", searchDate, interventionCode.SystemValueAsInt))
             {
-                return new cStateResult("FK21313", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+                return new cStateResult("FK21313", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21313", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+            return new cStateResult("FK21313", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override void SDS_InterventionProviderNumber(
@@ -432,7 +432,7 @@ namespace LORLANIX.EditsRules
             // pre-admit, cancelled or status "A" intervention.
             if (intervProviderService.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK21316", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                return new cStateResult("FK21316", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             // Only institution numbers whose first character is "6" or "9" get the extra rule
             // below. For any other institution, an empty service leaves the number optional.
@@ -449,10 +449,10 @@ namespace LORLANIX.EditsRules
                     intervPreAdmitFlag.ValidateValue.ToUpper() != "Y" && 
                     interventionCode.ValidateValue.ToUpper() != "CANCELLED")
                 {
-                    return new cStateResult("FK21316", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                    return new cStateResult("FK21316", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
-            return new cStateResult("FK21316", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21316", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_InterventionProviderService(
@@ -511,7 +511,7 @@ namespace LORLANIX.EditsRules
             // checked.
             if (intervProviderNumber.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             // The institution rule matches the one for FK21316, so a change to either rule should
             // be made to both. Otherwise the pair can disagree on whether one field of the pair is
@@ -524,10 +524,10 @@ namespace LORLANIX.EditsRules
                     intervPreAdmitFlag.ValidateValue.ToUpper() != "Y" &&
                     interventionCode.ValidateValue.ToUpper() != "CANCELLED")
                 {
-                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldMandatoryButEmptyAndCannotBe, false);
+                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
-            return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_TissueCode(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> interventionCodes, List<IFieldEdit> intervTissueCodes)
@@ -550,7 +550,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         IStateResult CheckSDS_TissueCode(int occurrenceNumber, IFieldEdit interventionCode, List<IFieldEdit> intervTissueCodes)
         {
-            return new cStateResult("FK21315", occurrenceNumber, eFieldEnabled.FieldEnabled, eFieldStatus.FieldContentsValidForOccurrenceNumber, false);
+            return new cStateResult("FK21315", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override void SDS_LocationCode(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> intervEpisodeStartDates, List<IFieldEdit> interventionCodes, List<IFieldEdit> intervAttStatuses, List<IFieldEdit> intervOOHIndicators)

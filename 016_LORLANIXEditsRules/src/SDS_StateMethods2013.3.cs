@@ -30,13 +30,13 @@ namespace LORLANIX.EditsRules
             // conditions never see an occurrence that has no date.
             if (!cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue))
             {
-                return new cStateResult("FK21314", occurrenceNumber, eFieldEnabled.DisabledCleared, eFieldStatus.NotEvaluated_NullForNull, true);
+                return new cStateResult("FK21314", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue) && intervAttStatus.Left(1) != "A" && intervOOHIndicator.ValidateValue.ToUpper() != "Y" && interventionCode.ValidateValue.ToUpper() != "CANCELLED")
             {
-                return new cStateResult("FK21314", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Rejected, false);
+                return new cStateResult("FK21314", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
             }
-            return new cStateResult("FK21314", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21314", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -112,10 +112,10 @@ namespace LORLANIX.EditsRules
                 // excluded codes, so it still makes the anaesthetist required.
                 if (cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue) && intervAnaestTechnique.ValidateValue != "5" && intervAnaestTechnique.ValidateValue != "7" && intervAnaestTechnique.ValidateValue != "8" && intervAnaestTechnique.ValidateValue != "9" && intervAnaestTechnique.ValidateValue != "U" && intervAttStatus.Left(1) != "A" && intervOOHIndicator.ValidateValue.ToUpper() != "Y" && interventionCode.ValidateValue.ToUpper() != "CANCELLED")
                 {
-                    return new cStateResult("FK21318", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Rejected, false);
+                    return new cStateResult("FK21318", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
                 }
             }
-            return new cStateResult("FK21318", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21318", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -161,9 +161,9 @@ namespace LORLANIX.EditsRules
             // flag play no part.
             if (cCommonMethods.IsDate(intervEpisodeStartDate.ValidateValue) && interventionCode.ValidateValue.ToUpper() != "CANCELLED")
             {
-                return new cStateResult("FK21319", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Rejected, false);
+                return new cStateResult("FK21319", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
             }
-            return new cStateResult("FK21319", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21319", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace LORLANIX.EditsRules
         {
             // The out-of-hospital indicator is always enabled and optional. The episode start date
             // is passed but is not used in the decision.
-            return new cStateResult("FK21320", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21320", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -240,9 +240,9 @@ namespace LORLANIX.EditsRules
             // value typed earlier is lost once the flag is unset.
             if (intervOOHIndicator.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK21321", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Rejected, false);
+                return new cStateResult("FK21321", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
             }
-            return new cStateResult("FK21321", occurrenceNumber, eFieldEnabled.DisabledCleared, eFieldStatus.NotEvaluated_NullForNull, true);
+            return new cStateResult("FK21321", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace LORLANIX.EditsRules
         {
             // Unplanned return to location is always enabled and optional, whatever the episode
             // data.
-            return new cStateResult("FK21322", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21322", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -334,10 +334,10 @@ namespace LORLANIX.EditsRules
             {
                 if (intervAttStatus.Left(1) != "A" && interventionCode.ValidateValue.ToUpper() != "CANCELLED" && intervOOHIndicator.ValidateValue.ToUpper() != "Y")
                 {
-                    return new cStateResult("FK21305", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Rejected, false);
+                    return new cStateResult("FK21305", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
                 }
             }
-            return new cStateResult("FK21305", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21305", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -393,10 +393,10 @@ namespace LORLANIX.EditsRules
             {
                 if (intervAttStatus.Left(1) != "A" && interventionCode.ValidateValue.ToUpper() != "CANCELLED" && intervOOHIndicator.ValidateValue.ToUpper() != "Y")
                 {
-                    return new cStateResult("FK21306", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Rejected, false);
+                    return new cStateResult("FK21306", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
                 }
             }
-            return new cStateResult("FK21306", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21306", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -451,10 +451,10 @@ namespace LORLANIX.EditsRules
             {
                 if(intervAttStatus.Left(1) != "A" && interventionCode.ValidateValue.ToUpper() != "CANCELLED" && intervOOHIndicator.ValidateValue.ToUpper() != "Y")
                 {
-                    return new cStateResult("FK21307", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Rejected, false);
+                    return new cStateResult("FK21307", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.CIHIError, false);
                 }
             }
-            return new cStateResult("FK21307", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21307", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -507,9 +507,9 @@ namespace LORLANIX.EditsRules
             // The start and end times do not affect the decision.
             if (cCommonMethods.IsDate(episodeStartDate.ValidateValue) && cCommonMethods.IsDate(episodeEndDate.ValidateValue))
             {
-                return new cStateResult("FK21308", occurrenceNumber, eFieldEnabled.DisabledCleared, eFieldStatus.NotEvaluated_NullForNull, false);
+                return new cStateResult("FK21308", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21308", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21308", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace LORLANIX.EditsRules
         {
             // The pre-admit flag is always enabled and optional. The institution type and the
             // intervention fields are passed but are not used.
-            return new cStateResult("FK21323", occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+            return new cStateResult("FK21323", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -602,15 +602,15 @@ namespace LORLANIX.EditsRules
             // value, including empty, leaves it enabled but not evaluated.
             if (dischargeDisposition.ValidateValue != "06" || mentalHealthFlag == "0")
             {
-                return new cStateResult("FK21605", 1, eFieldEnabled.DisabledCleared, eFieldStatus.NotEvaluated, true);
+                return new cStateResult("FK21605", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (mentalHealthFlag == "1")
             {
-                return new cStateResult("FK21605", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+                return new cStateResult("FK21605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK21605", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated, false);
+                return new cStateResult("FK21605", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -626,15 +626,15 @@ namespace LORLANIX.EditsRules
             // disposition "07".
             if (dischargeDisposition.ValidateValue != "07" || mentalHealthFlag == "0")
             {
-                return new cStateResult("FK21606", 1, eFieldEnabled.DisabledCleared, eFieldStatus.NotEvaluated, true);
+                return new cStateResult("FK21606", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (mentalHealthFlag == "1")
             {
-                return new cStateResult("FK21606", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+                return new cStateResult("FK21606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK21606", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated, false);
+                return new cStateResult("FK21606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -664,16 +664,16 @@ namespace LORLANIX.EditsRules
             // disposition, or a flag of "0", disables and clears it.
             if ((dischargeDisposition.ValidateValue != "01" && dischargeDisposition.ValidateValue != "02" && dischargeDisposition.ValidateValue != "03" && dischargeDisposition.ValidateValue != "04" && dischargeDisposition.ValidateValue != "05" && dischargeDisposition.ValidateValue != "12") || mentalHealthFlag == "0")
             {
-                return new cStateResult("FK21608", 1, eFieldEnabled.DisabledCleared, eFieldStatus.NotEvaluated, true);
+                return new cStateResult("FK21608", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (mentalHealthFlag == "1")
             {
                 //  Mental Health Indicator = 1 and Discharge Disposition = 01, 02, 03, 04, 05 or 12
-                return new cStateResult("FK21608", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+                return new cStateResult("FK21608", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             // This is reached only when the disposition is in the allowed set and the flag is
             // neither "0" nor "1". The field is then enabled but not evaluated.
-            return new cStateResult("FK21608", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated, false);
+            return new cStateResult("FK21608", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -700,14 +700,14 @@ namespace LORLANIX.EditsRules
             // but not required until ECT treatment is answered.
             if (ectTreatment.ValidateValue == "1" || mentalHealthFlag == "0")
             {
-                return new cStateResult("FK21610", 1, eFieldEnabled.DisabledCleared, eFieldStatus.NotEvaluated, true);
+                return new cStateResult("FK21610", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (ectTreatment.ValidateValue.Length > 0 && ectTreatment.ValidateValue != "1" && mentalHealthFlag == "1")
             {
-                return new cStateResult("FK21610", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated_NullForNull, false);
+                return new cStateResult("FK21610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK21610", 1, eFieldEnabled.Enabled, eFieldStatus.NotEvaluated, false);
+            return new cStateResult("FK21610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -791,7 +791,7 @@ namespace LORLANIX.EditsRules
             // when the institution number starts with "5" and the institution type is "1". A
             // Failed result from the generic check is passed back untouched, so a failure is never
             // turned into a requirement.
-            if (stateResult.FieldStatus != eFieldStatus.Failed && (
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && (
                 projectNumber.ValidateValue == "150" ||
                 (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1") ||
                 projectNumber.ValidateValue == "019"))
@@ -799,8 +799,8 @@ namespace LORLANIX.EditsRules
                 // Both properties are overwritten on the result returned by CheckProjectDataField.
                 // Any enabled state it set, such as disabled-cleared, is replaced, so a required
                 // field is always editable.
-                stateResult.FieldStatus = eFieldStatus.Rejected;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIError;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return stateResult;

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             // Project "065" fails and clears the field at once, before the base check runs, so its
             // code "FK21705" is reported even when the field would be INCOMPLETE.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK21705", occurrenceNumber, eFieldEnabled.CLEAR, eFieldStatus.FAIL, false);  // typically cascades behind 'edss065'
+                return new cStateResult("FK21705", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);  // typically cascades behind 'edss065'
 
             // The base check uses the numeric project code from SystemValueAsInt, while the
             // special cases below compare the text ValidateValue with leading zeros, such as
@@ -27,14 +27,14 @@ namespace LORLANIX.EditsRules
             IStateResult psr = this.CheckProjectDataField(projectDataField2, occurrenceNumber, projectNumber.SystemValueAsInt);
             // INCOMPLETE results are returned unchanged, so the project-specific overrides below
             // never apply to them.
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             // Projects "150" and "019" downgrade the base result to a warning and keep the field
             // enabled, overriding any FAIL or CLEAR from the base check.
             if (projectNumber.ValidateValue == "150" || projectNumber.ValidateValue == "019")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -68,16 +68,16 @@ namespace LORLANIX.EditsRules
         {
             // "065" fails at once with "FK21706", skipping the base check.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK21706", occurrenceNumber, eFieldEnabled.CLEAR, eFieldStatus.FAIL, false);  // typically cascades behind 'edss065'
+                return new cStateResult("FK21706", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);  // typically cascades behind 'edss065'
 
             // Early return keeps INCOMPLETE results free of the "150"/"019" override.
             IStateResult psr = this.CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             if (projectNumber.ValidateValue == "150" || projectNumber.ValidateValue == "019")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -105,15 +105,15 @@ namespace LORLANIX.EditsRules
 
             // "065" fails at once with "FK21707"; otherwise the rules match field 2.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK21707", occurrenceNumber, eFieldEnabled.CLEAR, eFieldStatus.FAIL, false);  // typically cascades behind 'edss065'
+                return new cStateResult("FK21707", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);  // typically cascades behind 'edss065'
 
             IStateResult psr = this.CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             if (projectNumber.ValidateValue == "150" || projectNumber.ValidateValue == "019")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -142,16 +142,16 @@ namespace LORLANIX.EditsRules
 
             // "065" fails at once with "FK21708" before the base check.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK21708", occurrenceNumber, eFieldEnabled.CLEAR, eFieldStatus.FAIL, false);  // typically cascades behind 'edss065'
+                return new cStateResult("FK21708", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);  // typically cascades behind 'edss065'
 
             IStateResult psr = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             // Unlike fields 2–4, project "019" gets no override here; only "150" warns.
             if (projectNumber.ValidateValue == "150")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -177,17 +177,17 @@ namespace LORLANIX.EditsRules
 
             // "065" fails at once with "FK21709" before the base check.
             if (projectNumber.ValidateValue == "065")
-                return new cStateResult("FK21709", occurrenceNumber, eFieldEnabled.CLEAR, eFieldStatus.FAIL, false);  // typically cascades behind 'edss065'
+                return new cStateResult("FK21709", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.CIHIError, false);  // typically cascades behind 'edss065'
 
             IStateResult psr = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
 
             // As in field 5, only "150" warns; "019" keeps the base result.
             if (projectNumber.ValidateValue == "150")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -223,7 +223,7 @@ namespace LORLANIX.EditsRules
             // There is no "065" early fail for field 7, unlike fields 2–6; "065" goes through the
             // base check like any other code.
             IStateResult psr = CheckProjectDataField(projectDataField7, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
 
             // && binds tighter than ||, so project "150" alone warns, while "100" warns only when
@@ -233,8 +233,8 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "150" ||
                 projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && projectDataField1.ValidateValue.ToUpper() == "N")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -270,13 +270,13 @@ namespace LORLANIX.EditsRules
             // INCOMPLETE returns before the "065" clear, so an incomplete field 8 is never cleared
             // here.
             IStateResult psr = CheckProjectDataField(projectDataField8, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             // Project "065" with field 7 "N" (any case) clears the field and marks its value for
             // clearing. Later steps can only change this for "150" or "100".
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldEnabled = eFieldEnabled.Disable;
                 psr.ClearValue = true;
             }
 
@@ -286,8 +286,8 @@ namespace LORLANIX.EditsRules
             if (projectNumber.ValidateValue == "150" || projectNumber.ValidateValue == "100" &&
                       institutionNumber.Left(1) == "5" && instutionType == "1" && projectDataField7.ValidateValue.ToUpper() == "Y")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
 
@@ -323,13 +323,13 @@ namespace LORLANIX.EditsRules
 
             // INCOMPLETE returns before the clear and the "100" FAIL rule.
             IStateResult psr = CheckProjectDataField(projectDataField9, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             // Project "065" with field 7 "N" clears the field and its value. Neither branch below
             // matches "065", so the clear is never overridden.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldEnabled = eFieldEnabled.Disable;
                 psr.ClearValue = true;
             }
 
@@ -338,14 +338,14 @@ namespace LORLANIX.EditsRules
             // "Y" to warn.
             if (projectNumber.ValidateValue == "150")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "100" &&
                 institutionNumber.Left(1) == "5" && instutionType == "1")
             {
-                psr.FieldStatus = eFieldStatus.FAIL;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIError;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
 
@@ -375,20 +375,20 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectDataField10, IFieldEdit projectDataField7)
         {
             IStateResult psr = CheckProjectDataField(projectDataField10, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             // Same "065" with field 7 "N" clear as fields 8, 9 and 11; only "150" overrides it to
             // a warning.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldEnabled = eFieldEnabled.Disable;
                 psr.ClearValue = true;
             }
 
             if (projectNumber.ValidateValue == "150")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -417,19 +417,19 @@ namespace LORLANIX.EditsRules
         {
 
             IStateResult psr = CheckProjectDataField(projectDataField11, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (psr.FieldStatus == eFieldStatus.INCOMPLETE) return psr;
+            if (psr.FieldStatus == eFieldStatus.None) return psr;
 
             // Same "065" with field 7 "N" clear as fields 8–10.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldEnabled = eFieldEnabled.Disable;
                 psr.ClearValue = true;
             }
 
             if (projectNumber.ValidateValue == "150")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return psr;
@@ -463,15 +463,15 @@ namespace LORLANIX.EditsRules
 
             // Only the WARN branch checks for INCOMPLETE. For project "150" with field 11 "0", the
             // else-if below fails and clears the field even when the base result is INCOMPLETE.
-            if (psr.FieldStatus != eFieldStatus.INCOMPLETE && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
+            if (psr.FieldStatus != eFieldStatus.None && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                psr.FieldStatus = eFieldStatus.FAIL;
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldStatus = eFieldStatus.CIHIError;
+                psr.FieldEnabled = eFieldEnabled.Disable;
             }
 
             return psr;
@@ -510,21 +510,21 @@ namespace LORLANIX.EditsRules
             // Field 13 keys its "065" clear on field 12 being "N", not on field 7.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldEnabled = eFieldEnabled.Disable;
                 psr.ClearValue = true;
             }
 
             // The "065" clear step above runs before this check and regardless of INCOMPLETE,
             // since this method has no early return after the base check.
-            if (psr.FieldStatus != eFieldStatus.INCOMPLETE && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
+            if (psr.FieldStatus != eFieldStatus.None && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0")
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                psr.FieldStatus = eFieldStatus.FAIL;
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldStatus = eFieldStatus.CIHIError;
+                psr.FieldEnabled = eFieldEnabled.Disable;
             }
 
             return psr;
@@ -586,7 +586,7 @@ namespace LORLANIX.EditsRules
             // INCOMPLETE result.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldEnabled = eFieldEnabled.Disable;
                 psr.ClearValue = true;
             }
 
@@ -595,19 +595,19 @@ namespace LORLANIX.EditsRules
             // "150", field 11 not "0") or (project "100", institution number starting "5", type
             // "1", any of fields 14–17 or 21–24 non-empty). The second alternative applies even
             // when the base result is INCOMPLETE, so it can turn an INCOMPLETE result into WARN.
-            if (psr.FieldStatus != eFieldStatus.INCOMPLETE && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0" ||
+            if (psr.FieldStatus != eFieldStatus.None && projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue != "0" ||
                 projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" &&
                 (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 ||
                 projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 ||
                 projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
             {
-                psr.FieldStatus = eFieldStatus.WARN;
-                psr.FieldEnabled = eFieldEnabled.ENABLED;
+                psr.FieldStatus = eFieldStatus.CIHIWarn;
+                psr.FieldEnabled = eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                psr.FieldStatus = eFieldStatus.FAIL;
-                psr.FieldEnabled = eFieldEnabled.CLEAR;
+                psr.FieldStatus = eFieldStatus.CIHIError;
+                psr.FieldEnabled = eFieldEnabled.Disable;
             }
 
             return psr;

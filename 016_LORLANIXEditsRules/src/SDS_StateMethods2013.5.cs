@@ -50,13 +50,13 @@ namespace LORLANIX.EditsRules
                 // Only the enabled state and the clear flag change here, not FieldStatus. None of
                 // the later rules match code "065", so this disabled state is the final answer for
                 // that code.
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
             
 
             // A base error is kept as it is and is not turned into a required status.
-            if (result.FieldStatus != eFieldStatus.IsError)
+            if (result.FieldStatus != eFieldStatus.CIHIError)
             {
                 // There are three separate ways to make field 15 required. First, code "150" with
                 // field 11 anything other than "0", and an empty field 11 counts too. Second, code
@@ -75,8 +75,8 @@ namespace LORLANIX.EditsRules
                                                                                                                           projectDataField24.ValidateValue.Length > 0)) ||
                     (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9")))
                 {
-                    result.FieldStatus = eFieldStatus.IsRequired;
-                    result.FieldEnabled = eFieldEnabled.EnabledAndValueRequired;
+                    result.FieldStatus = eFieldStatus.SystemRequire;
+                    result.FieldEnabled = eFieldEnabled.Enable;
                     // The early return stops the field 11 = "0" rule below from overriding a
                     // required result. Under code "150" the two rules already exclude each other.
                     return result;
@@ -92,8 +92,8 @@ namespace LORLANIX.EditsRules
             // even when the base check gave an error, so that error is replaced by the warning.
             if (projectNumber.ValidateValue == "150" && projectDataField11.ValidateValue == "0")
             {
-                result.FieldStatus = eFieldStatus.IsNotRequiredWarning;
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldStatus = eFieldStatus.CIHIWarn;
+                result.FieldEnabled = eFieldEnabled.Disable;
             }
             
 
@@ -136,12 +136,12 @@ namespace LORLANIX.EditsRules
             // status.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
 
 
-            if (result.FieldStatus != eFieldStatus.IsError)
+            if (result.FieldStatus != eFieldStatus.CIHIError)
             {
                 // The code "100" group rule includes field 16 itself. With institution "5…" and
                 // type "1", filling any one of fields 14 to 17 or 21 to 24 makes all of them
@@ -158,8 +158,8 @@ namespace LORLANIX.EditsRules
                 {
                     // No return follows, because no later rule exists in this method. If a rule is
                     // added below, add an early return here as the sibling methods do.
-                    result.FieldStatus = eFieldStatus.IsRequired;
-                    result.FieldEnabled = eFieldEnabled.EnabledAndValueRequired;
+                    result.FieldStatus = eFieldStatus.SystemRequire;
+                    result.FieldEnabled = eFieldEnabled.Enable;
                 }
 
             }
@@ -194,7 +194,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult result = CheckProjectDataField(projectDataField17, occurrenceNumber, projectNumber.SystemValueAsInt);
 
-            if (result.FieldStatus != eFieldStatus.IsError)
+            if (result.FieldStatus != eFieldStatus.CIHIError)
             {
                 // Under code "150", field 16 values "1", "2" and "3" require this field. Any other
                 // non-empty value, for example "4", matches neither this rule nor the empty rule
@@ -212,8 +212,8 @@ namespace LORLANIX.EditsRules
                                                                                                                           projectDataField24.ValidateValue.Length > 0)) ||
                     (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9")))
                 {
-                    result.FieldStatus = eFieldStatus.IsRequired;
-                    result.FieldEnabled = eFieldEnabled.EnabledAndValueRequired;
+                    result.FieldStatus = eFieldStatus.SystemRequire;
+                    result.FieldEnabled = eFieldEnabled.Enable;
                     // Returning here keeps the empty field 16 rule below from clearing a value
                     // that was just made required.
                     return result;
@@ -224,8 +224,8 @@ namespace LORLANIX.EditsRules
             // overwrites a base error with the warning.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                result.FieldStatus = eFieldStatus.IsNotRequiredWarning;
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldStatus = eFieldStatus.CIHIWarn;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
             
@@ -264,21 +264,21 @@ namespace LORLANIX.EditsRules
             // The "065" switch here is field 17, not field 12 as in fields 15 and 16.
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
 
             // Only codes "150" (field 16 is "1" to "3") and "225" (institution starting "7" or
             // "9") can require field 18.
-            if (result.FieldStatus != eFieldStatus.IsError)
+            if (result.FieldStatus != eFieldStatus.CIHIError)
             {
                 if ((projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" ||
                                                               projectDataField16.ValidateValue == "2" ||
                                                               projectDataField16.ValidateValue == "3")) ||
                     (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9")))
                 {
-                    result.FieldStatus = eFieldStatus.IsRequired;
-                    result.FieldEnabled = eFieldEnabled.EnabledAndValueRequired;
+                    result.FieldStatus = eFieldStatus.SystemRequire;
+                    result.FieldEnabled = eFieldEnabled.Enable;
                     return result;
                 }
             }
@@ -287,8 +287,8 @@ namespace LORLANIX.EditsRules
             // place of any base status.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                result.FieldStatus = eFieldStatus.IsNotRequiredWarning;
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldStatus = eFieldStatus.CIHIWarn;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
             return result;
@@ -325,11 +325,11 @@ namespace LORLANIX.EditsRules
             // Code "065" with field 17 "N" disables and clears field 19.
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
 
-            if (result.FieldStatus != eFieldStatus.IsError)
+            if (result.FieldStatus != eFieldStatus.CIHIError)
             {
                 // Field 19 is required under code "150" when field 16 is "1", "2" or "3", and
                 // under code "225" when the institution number starts with "7" or "9".
@@ -338,8 +338,8 @@ namespace LORLANIX.EditsRules
                                                               projectDataField16.ValidateValue == "3")) ||
                     (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9")))
                 {
-                    result.FieldStatus = eFieldStatus.IsRequired;
-                    result.FieldEnabled = eFieldEnabled.EnabledAndValueRequired;
+                    result.FieldStatus = eFieldStatus.SystemRequire;
+                    result.FieldEnabled = eFieldEnabled.Enable;
                     return result;
                 }
             }
@@ -347,8 +347,8 @@ namespace LORLANIX.EditsRules
             // Code "150" with field 16 empty disables and clears field 19 and sets a warning.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                result.FieldStatus = eFieldStatus.IsNotRequiredWarning;
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldStatus = eFieldStatus.CIHIWarn;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
             
@@ -385,11 +385,11 @@ namespace LORLANIX.EditsRules
             // Code "065" with field 17 "N" disables and clears field 20.
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
 
-            if (result.FieldStatus != eFieldStatus.IsError)
+            if (result.FieldStatus != eFieldStatus.CIHIError)
             {
                 // Field 20 is required under code "150" when field 16 is "1" to "3", and under
                 // code "225" for institutions whose number starts with "7" or "9".
@@ -398,8 +398,8 @@ namespace LORLANIX.EditsRules
                                                               projectDataField16.ValidateValue == "3")) ||
                     (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9")))
                 {
-                    result.FieldStatus = eFieldStatus.IsRequired;
-                    result.FieldEnabled = eFieldEnabled.EnabledAndValueRequired;
+                    result.FieldStatus = eFieldStatus.SystemRequire;
+                    result.FieldEnabled = eFieldEnabled.Enable;
                     return result;
                 }
             }
@@ -408,8 +408,8 @@ namespace LORLANIX.EditsRules
             // status with the warning.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                result.FieldStatus = eFieldStatus.IsNotRequiredWarning;
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldStatus = eFieldStatus.CIHIWarn;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
             
@@ -448,12 +448,12 @@ namespace LORLANIX.EditsRules
 
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
 
             // A base error is kept, and the required rules are skipped.
-            if (result.FieldStatus != eFieldStatus.IsError)
+            if (result.FieldStatus != eFieldStatus.CIHIError)
             {
                 // Field 21 is itself part of the code "100" group. With institution "5…" and type
                 // "1", a value in field 21 alone makes the whole group required, including this
@@ -470,8 +470,8 @@ namespace LORLANIX.EditsRules
                                                                                                                           projectDataField23.ValidateValue.Length > 0 ||
                                                                                                                           projectDataField24.ValidateValue.Length > 0)))
                 {
-                    result.FieldStatus = eFieldStatus.IsRequired;
-                    result.FieldEnabled = eFieldEnabled.EnabledAndValueRequired;
+                    result.FieldStatus = eFieldStatus.SystemRequire;
+                    result.FieldEnabled = eFieldEnabled.Enable;
                     return result;
                 }
             }
@@ -483,8 +483,8 @@ namespace LORLANIX.EditsRules
             // outside "1" to "3" leaves the base result unchanged.
             if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
-                result.FieldStatus = eFieldStatus.IsNotRequiredWarning;
-                result.FieldEnabled = eFieldEnabled.DisabledAndValueNotRequired;
+                result.FieldStatus = eFieldStatus.CIHIWarn;
+                result.FieldEnabled = eFieldEnabled.Disable;
                 result.ClearValue = true;
             }
             

@@ -36,19 +36,19 @@ namespace LORLANIX.EditsRules
             // NotApplicable. Example: project "100", institution "5…", type "1" and only field 22
             // filled gives Error. The field's own value counts among the eight being checked, so
             // filling it can trigger its own Error.
-            if (ret.FieldStatus != ClassInterfaces.eFieldStatus.NotApplicable && (projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) || (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
+            if (ret.FieldStatus != ClassInterfaces.eFieldStatus.None && (projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) || (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
                 // An errored field is always forced visible so the user can see and correct it.
-                ret.FieldStatus = ClassInterfaces.eFieldStatus.Error;
-                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Enabled;
+                ret.FieldStatus = ClassInterfaces.eFieldStatus.CIHIError;
+                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // Project 150 with no answer in field 16 hides this field and clears it. A stale
                 // value therefore cannot survive once field 16 is blanked. An answer in field 16
                 // other than "1" to "3" leaves the base result untouched.
-                ret.FieldStatus = ClassInterfaces.eFieldStatus.NotRequired;
-                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.NotPresented;
+                ret.FieldStatus = ClassInterfaces.eFieldStatus.None;
+                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Disable;
                 ret.ClearValue = true;
             }
 
@@ -83,18 +83,18 @@ namespace LORLANIX.EditsRules
             // Because of precedence, only the "150" clause respects NotApplicable. The "100"
             // clause fires for institutions starting with "5" and type "1" whenever any of fields
             // 14–17 or 21–24 holds text.
-            if (ret.FieldStatus != ClassInterfaces.eFieldStatus.NotApplicable && (projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) || (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
+            if (ret.FieldStatus != ClassInterfaces.eFieldStatus.None && (projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) || (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
                 // Error always comes with Enabled so the field stays editable.
-                ret.FieldStatus = ClassInterfaces.eFieldStatus.Error;
-                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Enabled;
+                ret.FieldStatus = ClassInterfaces.eFieldStatus.CIHIError;
+                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // Project 150 with field 16 empty means the field is hidden, not required, and its
                 // value wiped.
-                ret.FieldStatus = ClassInterfaces.eFieldStatus.NotRequired;
-                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.NotPresented;
+                ret.FieldStatus = ClassInterfaces.eFieldStatus.None;
+                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Disable;
                 ret.ClearValue = true;
             }
 
@@ -125,17 +125,17 @@ namespace LORLANIX.EditsRules
 
             // This has the same precedence as fields 22 and 23: the NotApplicable guard covers
             // only the "150" clause.
-            if (ret.FieldStatus != ClassInterfaces.eFieldStatus.NotApplicable && (projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) || (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
+            if (ret.FieldStatus != ClassInterfaces.eFieldStatus.None && (projectNumber.ValidateValue == "150" && (projectDataField16.ValidateValue == "1" || projectDataField16.ValidateValue == "2" || projectDataField16.ValidateValue == "3")) || (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0 || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0 || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0)))
             {
                 // The field is forced enabled alongside the Error status.
-                ret.FieldStatus = ClassInterfaces.eFieldStatus.Error;
-                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Enabled;
+                ret.FieldStatus = ClassInterfaces.eFieldStatus.CIHIError;
+                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Enable;
             }
             else if (projectNumber.ValidateValue == "150" && projectDataField16.ValidateValue.Length == 0)
             {
                 // Clearing happens only on the project-150, empty field-16 path.
-                ret.FieldStatus = ClassInterfaces.eFieldStatus.NotRequired;
-                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.NotPresented;
+                ret.FieldStatus = ClassInterfaces.eFieldStatus.None;
+                ret.FieldEnabled = ClassInterfaces.eFieldEnabled.Disable;
                 ret.ClearValue = true;
             }
 
@@ -155,9 +155,9 @@ namespace LORLANIX.EditsRules
             // Example: institution "6…", type "2", category "u" is an Error. Institution "4…",
             // type "1" is NotRequired.
             if (institutionNumber.Left(1) != "4" && institutionNumber.Left(1) != "9" && institutionType == "1" && admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R" || ((institutionNumber.Left(1) == "3" || institutionNumber.Left(1) == "6") && (admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R")))
-                return new cStateResult("FK21802", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Error, false);
+                return new cStateResult("FK21802", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.CIHIError, false);
             else
-                return new cStateResult("FK21802", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.NotRequired, false);
+                return new cStateResult("FK21802", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -179,9 +179,9 @@ namespace LORLANIX.EditsRules
             // Status is Valid on both paths. This method only controls visibility and clearing,
             // never requiredness.
             if (redCell.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21804", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21804", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21804", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21804", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -191,9 +191,9 @@ namespace LORLANIX.EditsRules
         {
             // Only a yes answer keeps the units visible.
             if (redCell.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21805", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21805", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21805", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21805", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -203,9 +203,9 @@ namespace LORLANIX.EditsRules
         {
             // Any answer other than Y hides the crossmatch field.
             if (redCell.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21806", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21806", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21806", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21806", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -223,9 +223,9 @@ namespace LORLANIX.EditsRules
         {
             // Valid is returned in both branches, so only visibility changes.
             if (platelets.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21808", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21808", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21808", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21808", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -235,9 +235,9 @@ namespace LORLANIX.EditsRules
         {
             // A non-Y or empty answer hides the units.
             if (platelets.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21809", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21809", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21809", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21809", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -247,9 +247,9 @@ namespace LORLANIX.EditsRules
         {
             // The crossmatch field is shown only for Y.
             if (platelets.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21810", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21810", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21810", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21810", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -267,9 +267,9 @@ namespace LORLANIX.EditsRules
         {
             // Status stays Valid whether the field is shown or hidden.
             if (plasma.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21812", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21812", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21812", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21812", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -279,9 +279,9 @@ namespace LORLANIX.EditsRules
         {
             // Any other answer hides them.
             if (plasma.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21813", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21813", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21813", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21813", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -291,9 +291,9 @@ namespace LORLANIX.EditsRules
         {
             // It is shown only for a yes answer.
             if (plasma.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21814", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21814", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21814", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21814", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -311,9 +311,9 @@ namespace LORLANIX.EditsRules
         {
             // Anything but Y hides it.
             if (albumin.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21816", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21816", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21816", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21816", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -323,9 +323,9 @@ namespace LORLANIX.EditsRules
         {
             // They are visible only for Y.
             if (albumin.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21817", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21817", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21817", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21817", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -335,9 +335,9 @@ namespace LORLANIX.EditsRules
         {
             // A non-Y answer hides it.
             if (albumin.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21818", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21818", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21818", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21818", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -355,9 +355,9 @@ namespace LORLANIX.EditsRules
         {
             // It is visible only when that answer is Y.
             if (otherBlood.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21820", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21820", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21820", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21820", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -367,9 +367,9 @@ namespace LORLANIX.EditsRules
         {
             // Any non-Y value hides them.
             if (otherBlood.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21821", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21821", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21821", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21821", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -379,9 +379,9 @@ namespace LORLANIX.EditsRules
         {
             // It is shown only for Y.
             if (otherBlood.ValidateValue.ToUpper() == "Y")
-                return new cStateResult("FK21822", 1, ClassInterfaces.eFieldEnabled.Enabled, ClassInterfaces.eFieldStatus.Valid, false);
+                return new cStateResult("FK21822", 1, ClassInterfaces.eFieldEnabled.Enable, ClassInterfaces.eFieldStatus.None, false);
             else
-                return new cStateResult("FK21822", 1, ClassInterfaces.eFieldEnabled.NotPresented, ClassInterfaces.eFieldStatus.Valid, true);
+                return new cStateResult("FK21822", 1, ClassInterfaces.eFieldEnabled.Disable, ClassInterfaces.eFieldStatus.None, true);
         }
     }
 }

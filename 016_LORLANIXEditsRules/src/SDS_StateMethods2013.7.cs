@@ -18,8 +18,8 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21823",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Normal,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			// Institutions whose number starts with "4" or "9" never reach the Normal result; with
@@ -30,8 +30,8 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21823",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -39,8 +39,8 @@ namespace LORLANIX.EditsRules
 			// Out_of_Scope with the last flag true.
 			return new cStateResult("FK21823",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -61,16 +61,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21902",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21902",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -84,16 +84,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21902",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21902",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -106,16 +106,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21902",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21902",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -123,8 +123,8 @@ namespace LORLANIX.EditsRules
 			// Conditional, Out_of_Scope and a true last flag.
 			return new cStateResult("FK21902",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -146,16 +146,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21903",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21903",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -167,16 +167,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21903",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21903",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -187,23 +187,23 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21903",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21903",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
 			return new cStateResult("FK21903",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -224,16 +224,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21904",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21904",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -245,16 +245,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21904",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21904",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -265,23 +265,23 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21904",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21904",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
 			return new cStateResult("FK21904",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -302,16 +302,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21905",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21905",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -323,16 +323,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21905",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21905",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -343,23 +343,23 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21905",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21905",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
 			return new cStateResult("FK21905",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -380,16 +380,16 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21906",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21906",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -401,23 +401,23 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21906",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21906",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
 			return new cStateResult("FK21906",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -431,8 +431,8 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21907",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Normal,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 
@@ -445,23 +445,23 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21907",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 				else
 				{
 					return new cStateResult("FK21907",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Out_of_Scope,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
 			return new cStateResult("FK21907",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -473,8 +473,8 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21908",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Load_Without_Edits,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			// Reached for every province other than MB, and for MB when the service check fails;
@@ -483,14 +483,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21908",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK21908",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -503,8 +503,8 @@ namespace LORLANIX.EditsRules
 				{
 					return new cStateResult("FK21909",
 											1,
-											eFieldEnabled.Required,
-											eFieldStatus.Normal,
+											eFieldEnabled.Enable,
+											eFieldStatus.None,
 											false);
 				}
 			}
@@ -512,14 +512,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21909",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Out_of_Scope,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK21909",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -528,10 +528,10 @@ namespace LORLANIX.EditsRules
 														 IFieldEdit firstStageDate, IFieldEdit firstStageTime)
 		{
 			//FK21920
-			eFieldEnabled requiredEnabled = eFieldEnabled.Conditional;
+			eFieldEnabled requiredEnabled = eFieldEnabled.Enable;
 			if (reproductiveCare == "3")
 			{
-				requiredEnabled = eFieldEnabled.Required;
+				requiredEnabled = eFieldEnabled.Enable;
 				// All four values must parse as a date or time; if any is blank or malformed the
 				// field stays Required. Example: delivery date and time filled but first-stage
 				// time empty gives Required.
@@ -540,18 +540,18 @@ namespace LORLANIX.EditsRules
 				{
 					// With all four values valid the hours can be worked out from them, so the
 					// field drops back to Conditional while keeping the last flag false.
-					requiredEnabled = eFieldEnabled.Conditional;
+					requiredEnabled = eFieldEnabled.Enable;
 				}
 				return new cStateResult("FK21920",
 										1,
 										requiredEnabled,
-										eFieldStatus.Default,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK21920",
 									1,
 									requiredEnabled,
-									eFieldStatus.Default,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -562,8 +562,8 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21910",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Normal,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			// Code "4" with any other gestational age still makes the field Required, only
@@ -572,14 +572,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21910",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Out_of_Scope,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK21910",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -592,14 +592,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21911",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Out_of_Scope,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK21911",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -610,14 +610,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21912",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										true);
 			}
 			return new cStateResult("FK21912",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -631,14 +631,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21913",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										true);
 			}
 			return new cStateResult("FK21913",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -652,14 +652,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21914",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										true);
 			}
 			return new cStateResult("FK21914",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -674,14 +674,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21915",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										true);
 			}
 			return new cStateResult("FK21915",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -692,14 +692,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21916",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										true);
 			}
 			return new cStateResult("FK21916",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -710,14 +710,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21917",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										true);
 			}
 			return new cStateResult("FK21917",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -728,14 +728,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK21918",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										true);
 			}
 			return new cStateResult("FK21918",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -748,14 +748,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22204",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22204",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -771,14 +771,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22205",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22205",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -794,23 +794,23 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22202",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			if (dischargeDisposition.ValidateValue == "07" && mainInterventionLine.ValidateValue.Length == 0)
 			{
 				return new cStateResult("FK22202",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 
 			return new cStateResult("FK22202",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -821,14 +821,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22206",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22206",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -839,14 +839,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22207",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22207",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -857,14 +857,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22208",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22208",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -875,14 +875,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22209",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22209",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -893,14 +893,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22210",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22210",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -911,14 +911,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22211",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22211",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -929,14 +929,14 @@ namespace LORLANIX.EditsRules
 			{
 				return new cStateResult("FK22212",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return new cStateResult("FK22212",
 									1,
-									eFieldEnabled.Conditional,
-									eFieldStatus.Default,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									true);
 		}
 
@@ -948,8 +948,8 @@ namespace LORLANIX.EditsRules
 			//FK22702
 			return new cStateResult("FK22702",
 									1,
-									eFieldEnabled.Required,
-									eFieldStatus.Out_of_Scope,
+									eFieldEnabled.Enable,
+									eFieldStatus.None,
 									false);
 		}
 
@@ -964,16 +964,16 @@ namespace LORLANIX.EditsRules
 			{
 				results = new cStateResult("FK22603",
 										1,
-										eFieldEnabled.Conditional,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			else
 			{
 				results = new cStateResult("FK22603",
 										1,
-										eFieldEnabled.Required,
-										eFieldStatus.Default,
+										eFieldEnabled.Enable,
+										eFieldStatus.None,
 										false);
 			}
 			return results;

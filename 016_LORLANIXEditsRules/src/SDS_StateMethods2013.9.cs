@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_IndigenousIdentity(IModule module)
         {
-            return new cStateResult("FK20121", 1, eFieldEnabled.Disabled, eFieldStatus.None, true);
+            return new cStateResult("FK20121", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_RacializedGroups(IModule module)
         {
-            return new cStateResult("FK20122", 1, eFieldEnabled.Disabled, eFieldStatus.None, true);
+            return new cStateResult("FK20122", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
     }
 }

@@ -38,28 +38,28 @@ namespace LORLANIX.EditsRules
             switch (coreController.CoreControlDetail.Profile.GetProfileElement(moduleElement.RecordProfileLinks.ProfileElementLinks, basicOptionState))
             {
                 case "C":
-                    isEnabled = eFieldEnabled.True;
-                    status = eFieldStatus.ConditionalRequired;
+                    isEnabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.SystemRequire;
                     break;
                 case "E":
-                    isEnabled = eFieldEnabled.True;
-                    status = eFieldStatus.Required;
+                    isEnabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.SystemRequire;
                     break;
                 case "HE":
-                    isEnabled = eFieldEnabled.True;
-                    status = eFieldStatus.ExpectedHidden;
+                    isEnabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.SystemRequire;
                     break;
                 case "HR":
-                    isEnabled = eFieldEnabled.True;
-                    status = eFieldStatus.RequiredHidden;
+                    isEnabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.SystemRequire;
                     break;
                 case "HW":
-                    isEnabled = eFieldEnabled.True;
-                    status = eFieldStatus.ExpectedWarning;
+                    isEnabled = eFieldEnabled.Enable;
+                    status = eFieldStatus.CIHIWarn;
                     break;
                 default:
-                    isEnabled = eFieldEnabled.False;
-                    status = eFieldStatus.Normal;
+                    isEnabled = eFieldEnabled.Disable;
+                    status = eFieldStatus.None;
                     break;
             }
 
@@ -73,11 +73,11 @@ namespace LORLANIX.EditsRules
             // constructor flag is false here and true when the field is disabled.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK29996", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Expected, false);
+                return new cStateResult("FK29996", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK29996", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal, true);
+                return new cStateResult("FK29996", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -85,38 +85,38 @@ namespace LORLANIX.EditsRules
         {
             if (!isAbstractProfile)
             {
-                return new cStateResult("FK20012", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal);
+                return new cStateResult("FK20012", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
-            eFieldEnabled isEnabled = eFieldEnabled.True;
+            eFieldEnabled isEnabled = eFieldEnabled.Enable;
 
             // A region is editable only while no hospital is chosen. A hospital value that parses
             // to a number greater than zero locks the region.
             if (cCommonMethods.ParseLong(hospitalID.SystemValue) > 0)
             {
-                isEnabled = eFieldEnabled.False;
+                isEnabled = eFieldEnabled.Disable;
             }
 
-            return new cStateResult("FK20012", cPrimaryOccurrence, isEnabled, eFieldStatus.Normal);
+            return new cStateResult("FK20012", cPrimaryOccurrence, isEnabled, eFieldStatus.None);
         }
 
         public override IStateResult SDS_HospitalID(int hospitalCount, bool isAbstractProfile, IFieldEdit regionID)
         {
             if (!isAbstractProfile)
             {
-                return new cStateResult("FK20013", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal);
+                return new cStateResult("FK20013", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
-            eFieldEnabled isEnabled = eFieldEnabled.True;
+            eFieldEnabled isEnabled = eFieldEnabled.Enable;
 
             // The mirror of SDS_RegionID: a region value that parses to a number greater than zero
             // locks the hospital. When both hold values, both end up disabled.
             if (cCommonMethods.ParseLong(regionID.SystemValue) > 0)
             {
-                isEnabled = eFieldEnabled.False;
+                isEnabled = eFieldEnabled.Disable;
             }
 
-            return new cStateResult("FK20013", cPrimaryOccurrence, isEnabled, eFieldStatus.Normal);
+            return new cStateResult("FK20013", cPrimaryOccurrence, isEnabled, eFieldStatus.None);
         }
 
         /// <summary>
@@ -130,12 +130,12 @@ namespace LORLANIX.EditsRules
             // constructor flag.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK20020", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal, true);
+                return new cStateResult("FK20020", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 // If it is not AbstractProfile, then disable the field.
-                return new cStateResult("FK20020", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Expected);
+                return new cStateResult("FK20020", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -148,18 +148,18 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK20014", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal, true);
+                return new cStateResult("FK20014", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // When file creation is flagged "Y", in any case, the institution number is locked to
             // the value already set.
             if (isFileCreate.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK20014", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Expected);
+                return new cStateResult("FK20014", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
             }
             else
             {
-                return new cStateResult("FK20014", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Expected);
+                return new cStateResult("FK20014", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -169,7 +169,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_BatchYear()
         {
-            return new cStateResult("FK20015", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required);
+            return new cStateResult("FK20015", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_BatchPeriod()
         {
-            return new cStateResult("FK20016", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required);
+            return new cStateResult("FK20016", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_BatchNumber()
         {
-            return new cStateResult("FK20017", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required);
+            return new cStateResult("FK20017", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_AbstractNumber()
         {
-            return new cStateResult("FK20018", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required);
+            return new cStateResult("FK20018", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_CoderNumber()
         {
-            return new cStateResult("FK20019", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired);
+            return new cStateResult("FK20019", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
         }
 
         /// <summary>
@@ -219,17 +219,17 @@ namespace LORLANIX.EditsRules
             // province comparison below is exact.
             if ((entryCode.ValidateValue.ToUpper() == "S") || (admissionCategory.ValidateValue.ToUpper() == "R"))
             {
-                return new cStateResult("FK20022", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20022", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             // These three provinces get ConditionalRequired. Every other province, including an
             // empty one, gets Required.
             if ((submittingProvince == "NB") || (submittingProvince == "ON") || (submittingProvince == "YT"))
             {
-                return new cStateResult("FK20022", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20022", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
 
-            return new cStateResult("FK20022", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+            return new cStateResult("FK20022", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_SecondChartRegisterNumber()
         {
-            return new cStateResult("FK20023", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+            return new cStateResult("FK20023", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_HealthCareNumber()
         {
-            return new cStateResult("FK20102", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20102", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -260,11 +260,11 @@ namespace LORLANIX.EditsRules
             // the version field; a lower-case "on" disables it.
             if (hcnProvince.ValidateValue == "ON")
             {
-                return new cStateResult("FK20103", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                return new cStateResult("FK20103", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK20103", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal, true);
+                return new cStateResult("FK20103", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 
@@ -274,7 +274,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_HCNProvince()
         {
-            return new cStateResult("FK20107", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20107", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -287,11 +287,11 @@ namespace LORLANIX.EditsRules
             // Either "R" or "S" admission category, in any case, disables responsible-for-payment.
             if ((admissionCategory.ValidateValue.ToUpper() == "R") || (admissionCategory.ValidateValue.ToUpper() == "S"))
             {
-                return new cStateResult("FK20108", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20108", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
             else
             {
-                return new cStateResult("FK20108", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20108", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
 
@@ -301,7 +301,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_PostalCode()
         {
-            return new cStateResult("FK20104", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20104", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -313,31 +313,31 @@ namespace LORLANIX.EditsRules
             switch (submittingProvince)
             {
                 case "NF":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "NB":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "NT":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "NU":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "MB":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "YT":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "PE":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "SK":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 case "BC":
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
                 // Nova Scotia disables residence code under the same "S" entry or "R" category
                 // condition that disables register number. Every other value leaves the field
@@ -345,11 +345,11 @@ namespace LORLANIX.EditsRules
                 case "NS":
                     if ((entryCode.ValidateValue.ToUpper() != "S") && (admissionCategory.ValidateValue.ToUpper() != "R"))
                     {
-                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                     }
                     else
                     {
-                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
                     }
 
                 case "AB":
@@ -357,27 +357,27 @@ namespace LORLANIX.EditsRules
                     // empty string, takes the Required branch.
                     if (institutionType == "1")
                     {
-                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                     }
                     else
                     {
-                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                     }
 
                 case "ON":
                     if (institutionType == "1")
                     {
-                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                     }
                     else
                     {
-                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                        return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                     }
 
                 // Any province not listed, including an empty one, disables residence code with
                 // Required status.
                 default:
-                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                    return new cStateResult("FK20105", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
         }
 
@@ -387,7 +387,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_Gender()
         {
-            return new cStateResult("FK20106", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20106", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_BirthDate()
         {
-            return new cStateResult("FK20109", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20109", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -409,11 +409,11 @@ namespace LORLANIX.EditsRules
             // including an empty one, leaves the flag editable.
             if (birthDate.ValidateValue == "9999/09/01")
             {
-                return new cStateResult("FK20113", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20113", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
             else
             {
-                return new cStateResult("FK20113", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                return new cStateResult("FK20113", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
 
@@ -425,11 +425,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB")
             {
-                return new cStateResult("FK20115", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ExpectedRequired, false);
+                return new cStateResult("FK20115", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK20115", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Normal, false);
+                return new cStateResult("FK20115", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -441,11 +441,11 @@ namespace LORLANIX.EditsRules
         {
             if (provinceCode == "MB")
             {
-                return new cStateResult("FK20117", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ExpectedRequired, false);
+                return new cStateResult("FK20117", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK20117", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Normal, false);
+                return new cStateResult("FK20117", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -459,21 +459,21 @@ namespace LORLANIX.EditsRules
             // record with ageDays under 29 still comes out Required and enabled.
             if (entryCode.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else if ((entryCode.ValidateValue.ToUpper() == "N") || (ageDays < 29))
             {
                 if (cCommonMethods.IsDate(birthDate.ValidateValue))
                 {
-                    return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                    return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
             else if ((institutionNumber.Left(1) == "6") && (entryCode.ValidateValue.ToUpper() == "S"))
             {
-                return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
 
-            return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+            return new cStateResult("FK20502", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         }
 
         /// <summary>
@@ -484,11 +484,11 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK20302", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal, true);
+                return new cStateResult("FK20302", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK20302", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Expected);
+                return new cStateResult("FK20302", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -500,11 +500,11 @@ namespace LORLANIX.EditsRules
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK20303", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal, true);
+                return new cStateResult("FK20303", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK20303", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Expected);
+                return new cStateResult("FK20303", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -516,17 +516,17 @@ namespace LORLANIX.EditsRules
         {
             if (entryCode.ValidateValue.ToUpper() == "N")
             {
-                return new cStateResult("FK20304", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20304", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             // Either of these two main patient service values disables institution-from, just as
             // an "N" entry code does above.
             if ((mainPatientService.ValidateValue == "54") || (mainPatientService.ValidateValue == "89"))
             {
-                return new cStateResult("FK20304", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20304", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
-            return new cStateResult("FK20304", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+            return new cStateResult("FK20304", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_AdmitCategory()
         {
-            return new cStateResult("FK20305", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20305", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_EntryCode()
         {
-            return new cStateResult("FK20306", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20306", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_AdmitAmbulance()
         {
-            return new cStateResult("FK20307", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20307", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -567,15 +567,15 @@ namespace LORLANIX.EditsRules
             // "S".
             if (institutionType != "1")
             {
-                return new cStateResult("FK20308", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20308", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             if (entryCode.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK20308", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20308", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
-            return new cStateResult("FK20308", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+            return new cStateResult("FK20308", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -588,17 +588,17 @@ namespace LORLANIX.EditsRules
             // anything else disables it.
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
-                return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             if (institutionType != "1")
             {
-                return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             if (timePatientLeftED.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
 
             if ((institutionNumber.Left(1) == "5") || (institutionNumber.Left(1) == "6") || (institutionNumber.Left(1) == "9"))
@@ -608,7 +608,7 @@ namespace LORLANIX.EditsRules
                 // decides this branch.
                 if ((institutionType == "1") && (entryCode.ValidateValue.ToUpper() == "E"))
                 {
-                    return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                    return new cStateResult("FK20309", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
             }
 
@@ -627,19 +627,19 @@ namespace LORLANIX.EditsRules
             // The same "E" entry code and institution type "1" gate as the date left ED.
             if (entryCode.ValidateValue.ToUpper() != "E")
             {
-                return new cStateResult("FK20310", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20310", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             if (institutionType != "1")
             {
-                return new cStateResult("FK20310", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20310", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             // The date and time left ED each become ConditionalRequired once the other one holds a
             // value. Filling either field changes the state of its partner.
             if (datePatientLeftED.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK20310", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20310", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
 
             // Returns null when the entry code is "E", the institution type is "1" and the
@@ -654,7 +654,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_WaitTimeED()
         {
-            return new cStateResult("FK20311", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Normal);
+            return new cStateResult("FK20311", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -664,7 +664,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult SDS_DischargeDate(bool isAbstractProfile)
         {
             // isAbstractProfile is ignored here, so the result is the same for both profile kinds.
-            return new cStateResult("FK20402", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20402", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -674,7 +674,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult SDS_DischargeTime(bool isAbstractProfile)
         {
             // isAbstractProfile is ignored here, as it is for the discharge date.
-            return new cStateResult("FK20403", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20403", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -687,11 +687,11 @@ namespace LORLANIX.EditsRules
             // strings, so "5" does not match "05".
             if ((dischargeDisposition.ValidateValue == "05") || (dischargeDisposition.ValidateValue == "06") || (dischargeDisposition.ValidateValue == "07") || (dischargeDisposition.ValidateValue == "08") || (dischargeDisposition.ValidateValue == "09") || (dischargeDisposition.ValidateValue == "12"))
             {
-                return new cStateResult("FK20404", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20404", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
             else
             {
-                return new cStateResult("FK20404", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                return new cStateResult("FK20404", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
 
@@ -701,7 +701,7 @@ namespace LORLANIX.EditsRules
         /// <returns></returns>
         public override IStateResult SDS_DischargeDisposition()
         {
-            return new cStateResult("FK20405", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+            return new cStateResult("FK20405", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -715,11 +715,11 @@ namespace LORLANIX.EditsRules
             switch (CheckMaternalNewborn(institutionType, entryCode, admissionCategory, diagnosisCodes, diagnosisTypes))
             {
                 case 0:
-                    return new cStateResult("FK20024", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                    return new cStateResult("FK20024", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
                 case 1:
-                    return new cStateResult("FK20024", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                    return new cStateResult("FK20024", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 default:
-                    return new cStateResult("FK20024", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20024", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
 
@@ -734,11 +734,11 @@ namespace LORLANIX.EditsRules
             switch (CheckMaternalNewborn(institutionType, entryCode, admissionCategory, diagnosisCodes, diagnosisTypes))
             {
                 case 0:
-                    return new cStateResult("FK20409", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                    return new cStateResult("FK20409", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
                 case 1:
-                    return new cStateResult("FK20409", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20409", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 default:
-                    return new cStateResult("FK20409", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+                    return new cStateResult("FK20409", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
         }
 
@@ -750,7 +750,7 @@ namespace LORLANIX.EditsRules
         {
             if (submittingProvince != "AB")
             {
-                return new cStateResult("FK20505", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.HideRequired);
+                return new cStateResult("FK20505", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
             // For Alberta, the identifier is ExpectedRequired unless the admission category is
@@ -758,11 +758,11 @@ namespace LORLANIX.EditsRules
             // HideRequired.
             if ((admissionCategory.ValidateValue.ToUpper() != "S") && (admissionCategory.ValidateValue.ToUpper() != "R") && (admissionCategory.ValidateValue.ToUpper() != "C"))
             {
-                return new cStateResult("FK20505", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ExpectedRequired);
+                return new cStateResult("FK20505", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
             else
             {
-                return new cStateResult("FK20505", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.HideRequired);
+                return new cStateResult("FK20505", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -798,14 +798,14 @@ namespace LORLANIX.EditsRules
 
             if (!isRequired)
             {
-                return new cStateResult("FK20504", cPrimaryOccurrence, eFieldEnabled.False, eFieldStatus.Required, true);
+                return new cStateResult("FK20504", cPrimaryOccurrence, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
             else if (isRequired && (cCommonMethods.ParseInteger(ageYears) > 3))
             {
-                return new cStateResult("FK20504", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20504", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
 
-            return new cStateResult("FK20504", cPrimaryOccurrence, eFieldEnabled.True, eFieldStatus.Required, false);
+            return new cStateResult("FK20504", cPrimaryOccurrence, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         /// <summary>
@@ -840,11 +840,11 @@ namespace LORLANIX.EditsRules
             // ConditionalRequired only once its paired transfer day holds a value.
             if ((occurrenceNumber == 1) || (transferDay.ValidateValue.Length > 0))
             {
-                return new cStateResult("FK20903", occurrenceNumber, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20903", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK20903", occurrenceNumber, eFieldEnabled.True, eFieldStatus.Required);
+                return new cStateResult("FK20903", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -881,11 +881,11 @@ namespace LORLANIX.EditsRules
             // qualify.
             if ((occurrenceNumber >= 2) && (patientService.ValidateValue.Length > 0))
             {
-                return new cStateResult("FK20905", occurrenceNumber, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK20905", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK20905", occurrenceNumber, eFieldEnabled.True, eFieldStatus.Required);
+                return new cStateResult("FK20905", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
 
@@ -920,11 +920,11 @@ namespace LORLANIX.EditsRules
             // once their paired provider number is filled.
             if ((occurrenceNumber == 1) || (providerNumber.ValidateValue.Length > 0))
             {
-                return new cStateResult("FK21003", occurrenceNumber, eFieldEnabled.True, eFieldStatus.ConditionalRequired, false);
+                return new cStateResult("FK21003", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
-                return new cStateResult("FK21003", occurrenceNumber, eFieldEnabled.True, eFieldStatus.Required);
+                return new cStateResult("FK21003", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
         }
         #endregion

@@ -31,19 +31,19 @@ namespace LORLANIX.EditsRules
             {
                 // The returned state carries the caller's key, so one result shape serves every
                 // product field.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.None, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else if (transfusionIndicator.ValidateValue.ToUpper() != "Y")
             {
                 // Any indicator value other than "Y" disables the product, including blank. The
                 // comparison is case-insensitive, so "y" also counts as yes.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Disabled, eFieldStatus.None, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 // Enabled only when the indicator is "Y" and the field is not one of the nine
                 // always-disabled products.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Enabled, eFieldStatus.Valid, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -63,12 +63,12 @@ namespace LORLANIX.EditsRules
                 (institutionNumber.Left(1) == "3" || institutionNumber.Left(1) == "6") && (admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R"))
             {
                 // Required makes the entry screen insist on a value for this record.
-                return new cStateResult("FK21802", 1, eFieldEnabled.Enabled, eFieldStatus.Required, false);
+                return new cStateResult("FK21802", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
             else
             {
                 // Outside those cases the field can still be filled, but it may be left empty.
-                return new cStateResult("FK21802", 1, eFieldEnabled.Enabled, eFieldStatus.Valid, false);
+                return new cStateResult("FK21802", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
 
@@ -136,13 +136,13 @@ namespace LORLANIX.EditsRules
             // institution or admit category checks.
             if (transfusionIndicator.ValidateValue.ToUpper() == "Y")
             {
-                return new cStateResult("FK21823", 1, eFieldEnabled.Enabled, eFieldStatus.Valid, false);
+                return new cStateResult("FK21823", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 // Unlike the product fields, the disabled state here is paired with Valid rather
                 // than None.
-                return new cStateResult("FK21823", 1, eFieldEnabled.Disabled, eFieldStatus.Valid, true);
+                return new cStateResult("FK21823", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
         }
 

@@ -46,11 +46,11 @@ namespace LORLANIX.EditsRules
             }
             if (validTraumticBrainInjury == false)
             {
-                return new cStateResult("FK20504", 1, eFieldEnabled.Disabled, eFieldStatus.Valid, true);
+                return new cStateResult("FK20504", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
-                return new cStateResult("FK20504", 1, eFieldEnabled.Enabled, eFieldStatus.Valid, false);
+                return new cStateResult("FK20504", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
     }

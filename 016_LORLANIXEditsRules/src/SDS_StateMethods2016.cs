@@ -29,22 +29,22 @@ namespace LORLANIX.EditsRules
       // PE is the only province that differs for care type "3", and it also gets a different field
       // code (FK11902 instead of FK21902); every other province is Mandatory.
       if (reproductiveCare == "3")
-        return provinceCode == "PE" ? new cStateResult("FK11902", 1, eFieldEnabled.Editable, eFieldStatus.Required, false) :
-               new cStateResult("FK21902", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false);
+        return provinceCode == "PE" ? new cStateResult("FK11902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false) :
+               new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       // For care type "5" the province plays no part: CheckReprodFieldsObs alone chooses between
       // Mandatory and Required.
       if (reproductiveCare == "5")
         return CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-          ? new cStateResult("FK21902", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false) :
-          new cStateResult("FK21902", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+          ? new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false) :
+          new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       // Therapeutic-abortion care ("4"): ON and MB always get Mandatory; elsewhere
       // CheckReprodfieldsTA decides, using gestational age instead of previous live births.
       return reproductiveCare == "4"
         ? provinceCode is "ON" or "MB" ||
                         CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)
-          ? new cStateResult("FK21902", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21902", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
-        : new cStateResult("FK21902", 1, eFieldEnabled.ReadOnly, eFieldStatus.Required, true);
+          ? new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+        : new cStateResult("FK21902", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
     }
 
     public override IStateResult SDS_PrevPreTermDelivery(string reproductiveCare,
@@ -60,21 +60,21 @@ namespace LORLANIX.EditsRules
       // province check.
       if (reproductiveCare == "3")
       {
-        return new cStateResult("FK21903", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+        return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       }
 
       if (reproductiveCare == "5")
         return CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-          ? new cStateResult("FK21903", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21903", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+          ? new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       // Same "4" rule as the term field: ON or MB, or CheckReprodfieldsTA, gives Mandatory, else
       // Required; any code other than "3", "4" or "5" falls through to read-only.
       return reproductiveCare == "4"
         ? provinceCode is "ON" or "MB" ||
                         CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)
-          ? new cStateResult("FK21903", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21903", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
-        : new cStateResult("FK21903", 1, eFieldEnabled.ReadOnly, eFieldStatus.Required, true);
+          ? new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+        : new cStateResult("FK21903", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
     }
 
     public override IStateResult SDS_PrevSpontAbortions(string reproductiveCare,
@@ -91,21 +91,21 @@ namespace LORLANIX.EditsRules
       // CheckReprodFieldsObs alone.
       if (reproductiveCare == "3")
         return provinceCode is "NL" or "NS" or "NB" or "BC"
-          ? new cStateResult("FK21904", 1, eFieldEnabled.Editable, eFieldStatus.Required, false) :
+          ? new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false) :
           provinceCode is "ON" or "MB" or "PE" ||
           CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-            ? new cStateResult("FK21904", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-            : new cStateResult("FK21904", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+            ? new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+            : new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       if (reproductiveCare == "5")
         return CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-          ? new cStateResult("FK21904", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21904", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+          ? new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       return reproductiveCare == "4"
         ? provinceCode is "ON" or "MB" ||
                         CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)
-          ? new cStateResult("FK21904", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21904", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
-        : new cStateResult("FK21904", 1, eFieldEnabled.ReadOnly, eFieldStatus.Required, true);
+          ? new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+        : new cStateResult("FK21904", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
     }
 
     public override IStateResult SDS_PrevTherAbortions(string reproductiveCare,
@@ -121,21 +121,21 @@ namespace LORLANIX.EditsRules
       // or CheckReprodFieldsObs, gives Mandatory.
       if (reproductiveCare == "3")
         return provinceCode is "NL" or "NS" or "NB" or "BC"
-          ? new cStateResult("FK21905", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
+          ? new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
           : provinceCode is "ON" or "MB" or "PE" ||
                           CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-            ? new cStateResult("FK21905", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-            : new cStateResult("FK21905", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+            ? new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+            : new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       if (reproductiveCare == "5")
         return CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-          ? new cStateResult("FK21905", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21905", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+          ? new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       return reproductiveCare == "4"
         ? provinceCode is "ON" or "MB" ||
                         CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge)
-          ? new cStateResult("FK21905", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21905", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
-        : new cStateResult("FK21905", 1, eFieldEnabled.ReadOnly, eFieldStatus.Required, true);
+          ? new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+        : new cStateResult("FK21905", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
     }
 
     /// <summary>
@@ -152,18 +152,18 @@ namespace LORLANIX.EditsRules
     {
       if (reproductiveCare == "3")
         return provinceCode is "NL" or "NS" or "NB" or "BC"
-          ? new cStateResult("FK21906", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
+          ? new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
           : provinceCode is "ON" or "MB" or "PE" ||
                           CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-            ? new cStateResult("FK21906", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-            : new cStateResult("FK21906", 1, eFieldEnabled.Editable, eFieldStatus.Required, false);
+            ? new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+            : new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       // Live births have no "4" branch and take no gestational age, so care type "4" lands in the
       // read-only result here, unlike the other four fields.
       return reproductiveCare == "5"
         ? CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth)
-          ? new cStateResult("FK21906", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false)
-          : new cStateResult("FK21906", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
-        : new cStateResult("FK21906", 1, eFieldEnabled.ReadOnly, eFieldStatus.Required, true);
+          ? new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+          : new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+        : new cStateResult("FK21906", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
     }
 
     /// <summary>
@@ -173,10 +173,10 @@ namespace LORLANIX.EditsRules
     public override IStateResult SDS_BreastFeedingDischarge(string reproductiveCare, string provinceCode)
     {
       if (reproductiveCare == "3" && provinceCode == "PE")
-        return new cStateResult("FK21911", 1, eFieldEnabled.Editable, eFieldStatus.Mandatory, false);
+        return new cStateResult("FK21911", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
       return reproductiveCare is "2" or "3"
-        ? new cStateResult("FK21911", 1, eFieldEnabled.Editable, eFieldStatus.Required, false)
-        : new cStateResult("FK21911", 1, eFieldEnabled.ReadOnly, eFieldStatus.Required, true);
+        ? new cStateResult("FK21911", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false)
+        : new cStateResult("FK21911", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
     }
   }
 }

@@ -58,7 +58,7 @@ namespace LORLANIX.EditsRules
             {
                 // This is the only branch that returns a dependent, soft result; every later
                 // branch makes the field mandatory.
-                return new cStateResult(fieldKey, 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
             else if (   institutionNumber.Left(1) == "6"  
@@ -79,12 +79,12 @@ namespace LORLANIX.EditsRules
             )
             {
                 //MED-2363 BR6-019-33666
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Mandatory, eFieldStatus.Ok, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 //MED-2363 BR6-019-33681
-                return new cStateResult(fieldKey, 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
         }
@@ -114,28 +114,28 @@ namespace LORLANIX.EditsRules
                 case "NB":
                 case "NT":
                 case "NU":
-                    return new cStateResult("FK20105", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 //LORLANIX-4532
                 case "MB":
-                    return new cStateResult("FK20105", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 //MED-2236
                 case "YT":
                 case "PE":
                 case "SK":
                 case "BC":    
-                    return new cStateResult("FK20105", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 // For NS, NotApplicable needs entry code other than "S" and admission category
                 // other than "R". Either one of those values makes the field soft.
                 case "NS":
                     if (entryCode.ValidateValue.ToUpper()  != "S" && admissionCategory.ValidateValue.ToUpper()  != "R")
                     {
-                        return new cStateResult("FK20105", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                     }
                     else
                     {
-                        return new cStateResult("FK20105", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                        return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                     }
                 // AB and ON split on institution type: type "1" gives NotApplicable, and any other
                 // type gives Unknown.
@@ -143,17 +143,17 @@ namespace LORLANIX.EditsRules
                 case "ON":
                     if (institutionType == "1")
                     {
-                        return new cStateResult("FK20105", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                     else
                     {
-                        return new cStateResult("FK20105", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                        return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
 
                 //MED-2363
                 default:
                     // Provinces not listed above get a soft result rather than a mandatory one.
-                    return new cStateResult("FK20105", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                    return new cStateResult("FK20105", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -175,20 +175,20 @@ namespace LORLANIX.EditsRules
             // NotApplicable.
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper()  == "R")            
             {
-                return new cStateResult("FK20022", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK20022", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else
             {
                 // These five provinces get NotApplicable. Every other province gets Unknown.
                 if (submittingProvince == "NB" || submittingProvince == "ON" || submittingProvince == "YT" || submittingProvince == "NL" || submittingProvince == "NS")
                 {
-                    return new cStateResult("FK20022", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK20022", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 }
                 else
                 {
                     //MED-2018  BR6-019-33512
-                    return new cStateResult("FK20022", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);   
+                    return new cStateResult("FK20022", 1, eFieldEnabled.Enable, eFieldStatus.None, false);   
 
                 }
             }
@@ -204,7 +204,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult SDS_Weight(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate)
         {
             //8/6/2020 - Remove this Edit - confirmed on August 5, 2020 call with Web Team
-            return new cStateResult("FK20502", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);           
+            return new cStateResult("FK20502", 1, eFieldEnabled.Enable, eFieldStatus.None, true);           
         }
         #endregion
 
@@ -225,7 +225,7 @@ namespace LORLANIX.EditsRules
                 // date. With no valid date, it falls through to the institution checks below.
                 if (cCommonMethods.IsDate(birthDate.ValidateValue))
                 {
-                    return new cStateResult("FK20120", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK20120", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }                
             }
             // For institution numbers starting with "6" or "0", entry code "S" gives
@@ -234,11 +234,11 @@ namespace LORLANIX.EditsRules
             {
                 if (entryCode.ValidateValue.ToUpper()  == "S")
                 {
-                    return new cStateResult("FK20120", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK20120", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             // Every case that reaches this line is Mandatory with Unknown.
-            return new cStateResult("FK20120", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK20120", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -259,15 +259,15 @@ namespace LORLANIX.EditsRules
             // other combination is soft.
             if (entryCode.ValidateValue.ToUpper()  != "E")
             {
-                return new cStateResult("FK20309", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK20309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else if (institutionType != "1")
             {
-                return new cStateResult("FK20309", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK20309", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else if (timePatientLeftED.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK20309", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);              
+                return new cStateResult("FK20309", 1, eFieldEnabled.Enable, eFieldStatus.None, false);              
             }
             else
             {
@@ -279,7 +279,7 @@ namespace LORLANIX.EditsRules
                     if (institutionType == "1" && entryCode.ValidateValue.ToUpper()  == "E")
                     {
                         //MED-2363 BR6-019-26478 
-                        return new cStateResult("FK20309", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK20309", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                     }
                 }            
@@ -305,15 +305,15 @@ namespace LORLANIX.EditsRules
             // institution goes further.
             if (entryCode.ValidateValue.ToUpper()  != "E")
             {
-                return new cStateResult("FK20310", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK20310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else if (institutionType != "1")
             {
-                return new cStateResult("FK20310", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK20310", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else if (datePatientLeftED.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK20310", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK20310", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
@@ -338,15 +338,15 @@ namespace LORLANIX.EditsRules
             // match either list.
             if (inpatientDDICodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK20404", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK20404", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             else if (nonInpatientDDICodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK20404", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK20404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20404", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK20404", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
         }
         #endregion
@@ -445,7 +445,7 @@ namespace LORLANIX.EditsRules
             // institution check is made.
             if (intervProviderNumber.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (interventionCode.ValidateValue.Length == 0 
                 && occurrenceNumber>1)
@@ -458,7 +458,7 @@ namespace LORLANIX.EditsRules
                     (intervProviderServices[occurrenceNumber - 2].ValidateValue.Length==0))
                 {
                     //10-APR-2024 indexing of the list of strings was off; changed param to -2 instead of -1
-                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
                 }
             }
             else if (institutionNumber.Left(1) == "6" || institutionNumber.Left(1) == "9")
@@ -471,11 +471,11 @@ namespace LORLANIX.EditsRules
                     && intervPreAdmitFlag.ValidateValue.ToUpper()  != "Y"
                     && interventionCode.ValidateValue.ToUpper() != "CANCELLED")
                 {
-                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
 
-            return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK21317", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             #endregion
         }
 
@@ -501,11 +501,11 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "PE")
                 {
-                    return new cStateResult("FK21902", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21902", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }                                         
             }
 
@@ -515,11 +515,11 @@ namespace LORLANIX.EditsRules
                 // five previous-delivery fields.
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK21902", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21902", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "4")
@@ -530,18 +530,18 @@ namespace LORLANIX.EditsRules
                     || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT" || provinceCode == "AB"
                     || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK21902", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21902", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
             } 
             else
             {
                 // Care values other than "3", "4" and "5", including empty, make the field soft.
-                return new cStateResult("FK21902", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21902", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -567,22 +567,22 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "PE")
                 {
-                    return new cStateResult("FK21903", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21903", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }                          
             }
             else if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK21903", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21903", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "4")
@@ -591,17 +591,17 @@ namespace LORLANIX.EditsRules
                     || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT" || provinceCode == "AB"
                     || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK21903", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21903", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
             }
             else
             {
-                return new cStateResult("FK21903", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21903", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -628,7 +628,7 @@ namespace LORLANIX.EditsRules
                 // those four always get Unknown under care "3".
                 if (provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK21904", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else if (
                     provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NU" 
@@ -638,22 +638,22 @@ namespace LORLANIX.EditsRules
                      previousSpontaneous,
                      previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK21904", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21904", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }                         
             }
             else if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK21904", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21904", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "4")
@@ -662,17 +662,17 @@ namespace LORLANIX.EditsRules
                     || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT" || provinceCode == "AB"
                     || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK21904", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21904", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
             }
             else
             {
-                return new cStateResult("FK21904", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21904", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -698,29 +698,29 @@ namespace LORLANIX.EditsRules
             {
                 if (provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK21905", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NT" || provinceCode == "NU"
                  || provinceCode == "PE" || provinceCode == "YT" || CheckReprodFieldsObs(previousTerm, previousPreTerm,
                      previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK21905", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21905", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }              
             }
             else if (reproductiveCare == "5")
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK21905", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 }
                 else
                 {
-                    return new cStateResult("FK21905", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else if (reproductiveCare == "4")
@@ -730,17 +730,17 @@ namespace LORLANIX.EditsRules
                     || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT"
                     || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK21905", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21905", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
 
             }
             else
             {
-                return new cStateResult("FK21905", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21905", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -767,7 +767,7 @@ namespace LORLANIX.EditsRules
                 // below.
                 if (provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NB" || provinceCode == "BC")
                 {
-                    return new cStateResult("FK21906", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 }
                 else if 
@@ -778,11 +778,11 @@ namespace LORLANIX.EditsRules
                         previousSpontaneous, previousTherapeutic, previousLiveBirth)
                     )
                 {
-                    return new cStateResult("FK21906", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21906", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }                          
 
             }
@@ -790,17 +790,17 @@ namespace LORLANIX.EditsRules
             {
                 if (CheckReprodFieldsObs(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, previousLiveBirth))
                 {
-                    return new cStateResult("FK21906", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21906", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
 
                 }
             }
             else
             {
-                return new cStateResult("FK21906", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21906", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -823,7 +823,7 @@ namespace LORLANIX.EditsRules
                 // give Unknown.
                 if (provinceCode == "PE" || provinceCode == "NL") 
                 {
-                    return new cStateResult("FK21911", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21911", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 
             }
@@ -832,11 +832,11 @@ namespace LORLANIX.EditsRules
             // make the field soft.
             if (reproductiveCare == "2" || reproductiveCare == "3")
             {
-                return new cStateResult("FK21911", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK21911", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK21911", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21911", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -861,7 +861,7 @@ namespace LORLANIX.EditsRules
             if (reproductiveCare == "1" || reproductiveCare == "3" || reproductiveCare == "5"
                         || reproductiveCare == "7")
             {
-                return new cStateResult("FK21907", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (reproductiveCare == "4")
             {
@@ -870,16 +870,16 @@ namespace LORLANIX.EditsRules
                                 || CheckReprodfieldsTA(previousTerm, previousPreTerm,
                                  previousSpontaneous, previousTherapeutic, gestationalAge))
                 {
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 else
                 {
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
             else
             {
-                return new cStateResult("FK21907", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -902,17 +902,17 @@ namespace LORLANIX.EditsRules
             {
                 if (reproductiveCare == "3")
                 {
-                    return new cStateResult("FK21909", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21909", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }                             
             }          
 
             if (reproductiveCare == "3")
             {
-                return new cStateResult("FK21909", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK21909", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK21909", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21909", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         } 
         #endregion
@@ -931,15 +931,15 @@ namespace LORLANIX.EditsRules
             // under care "4", including empty, gives Unknown.
             if (reproductiveCare == "4" && gestationalAge.ValidateValue == "99")
             {
-                return new cStateResult("FK21910", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK21910", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else if (reproductiveCare == "4")
             {
-                return new cStateResult("FK21910", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK21910", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK21910", 1, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21910", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -962,11 +962,11 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper()  == "S" || admissionCategory.ValidateValue.ToUpper() == "S"
                 || mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22204", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22204", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22204", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -987,11 +987,11 @@ namespace LORLANIX.EditsRules
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "S"
                 || mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22205", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22205", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22205", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22205", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1010,7 +1010,7 @@ namespace LORLANIX.EditsRules
             {
                 if (mainInterventionLine.ValidateValue.Length > 0)
                 {
-                    return new cStateResult("FK22202", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                    return new cStateResult("FK22202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
 
@@ -1018,10 +1018,10 @@ namespace LORLANIX.EditsRules
             {
                 if (mainInterventionLine.ValidateValue.Length == 0)
                 {
-                    return new cStateResult("FK22202", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                    return new cStateResult("FK22202", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK22202", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+            return new cStateResult("FK22202", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -1039,11 +1039,11 @@ namespace LORLANIX.EditsRules
             // soft.
             if (mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22206", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22206", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22206", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22206", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1060,11 +1060,11 @@ namespace LORLANIX.EditsRules
 
             if (mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22207", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22207", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22207", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22207", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1081,11 +1081,11 @@ namespace LORLANIX.EditsRules
 
             if (mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22208", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22208", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22208", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22208", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1103,11 +1103,11 @@ namespace LORLANIX.EditsRules
 
             if (mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22209", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22209", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22209", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22209", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1124,11 +1124,11 @@ namespace LORLANIX.EditsRules
 
             if (mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22210", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22210", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22210", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22210", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1145,11 +1145,11 @@ namespace LORLANIX.EditsRules
 
             if (mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22211", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22211", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22211", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22211", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1166,11 +1166,11 @@ namespace LORLANIX.EditsRules
 
             if (mortalityCodes.Contains(dischargeDisposition.ValidateValue))
             {
-                return new cStateResult("FK22212", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22212", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22212", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK22212", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1188,7 +1188,7 @@ namespace LORLANIX.EditsRules
         {
             // The field is always mandatory with status NotEntered. The mental health flag and the
             // province are not read.
-            return new cStateResult("FK21602", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21602", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Edit leaved
 
@@ -1201,7 +1201,7 @@ namespace LORLANIX.EditsRules
             string mentalHealthFlag,
             string provinceCode)
         {
-            return new cStateResult("FK21603", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21603", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -1223,10 +1223,10 @@ namespace LORLANIX.EditsRules
             {
                 if (CheckPatientServiceMentalHealth(patientServices))
                 {
-                    return new cStateResult("FK21604", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21604", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK21604", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21604", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Edit leaved
 
@@ -1239,7 +1239,7 @@ namespace LORLANIX.EditsRules
             string mentalHealthFlag,
             IFieldEdit dischargeDisposition)
         {
-            return new cStateResult("FK21605", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered,false);           
+            return new cStateResult("FK21605", 1, eFieldEnabled.Enable, eFieldStatus.None,false);           
         }
         #endregion
 
@@ -1252,7 +1252,7 @@ namespace LORLANIX.EditsRules
             string mentalHealthFlag,
             IFieldEdit dischargeDisposition)
         {
-            return new cStateResult("FK21606", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);           
+            return new cStateResult("FK21606", 1, eFieldEnabled.Enable, eFieldStatus.None, false);           
         }
         #endregion
 
@@ -1273,10 +1273,10 @@ namespace LORLANIX.EditsRules
             {
                 if (CheckPatientServiceMentalHealth(patientServices))
                 {
-                    return new cStateResult("FK21607", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK21607", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21607", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Edit leaved
 
@@ -1289,7 +1289,7 @@ namespace LORLANIX.EditsRules
              string mentalHealthFlag,
              IFieldEdit dischargeDisposition)
         {
-            return new cStateResult("FK21608", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered,false);
+            return new cStateResult("FK21608", 1, eFieldEnabled.Enable, eFieldStatus.None,false);
         }
         #endregion LORLANIX-6309 - Edit leaved
 
@@ -1302,7 +1302,7 @@ namespace LORLANIX.EditsRules
             string mentalHealthFlag,
             string provinceCode)
         {
-            return new cStateResult("FK21609", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21609", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Remove leaved
 
@@ -1326,13 +1326,13 @@ namespace LORLANIX.EditsRules
                     // compared against the inclusive range 1 to 99.
                     if (ct.ParseInteger(numECTTreatments.ValidateValue) < 01 || ct.ParseInteger(numECTTreatments.ValidateValue) > 99)
                     {
-                        return new cStateResult("FK21610", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                        return new cStateResult("FK21610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
-                return new cStateResult("FK21610", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK21610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }                  
             // All other institution types get NotEntered, whatever count was entered.
-            return new cStateResult("FK21610", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21610", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Edit leaved
 
@@ -1345,7 +1345,7 @@ namespace LORLANIX.EditsRules
             string mentalHealthFlag,
             string provinceCode)
         {
-            return new cStateResult("FK21611", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21611", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Edit leaved
 
@@ -1358,7 +1358,7 @@ namespace LORLANIX.EditsRules
             string mentalHealthFlag,
             string provinceCode)
         {
-            return new cStateResult("FK21612", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21612", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Edit leaved
 
@@ -1371,7 +1371,7 @@ namespace LORLANIX.EditsRules
             string mentalHealthFlag,
             string provinceCode)
         {
-            return new cStateResult("FK21613", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21613", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion LORLANIX-6309 - Edit leaved
         #endregion LORLANIX-6309  SDS 2018 & 2019 remove MH only edits (MEDS Portal files)
@@ -1388,11 +1388,11 @@ namespace LORLANIX.EditsRules
             // An entered height gives NotApplicable, and an empty height gives Unknown.
             if (height.ValidateValue.Length > 0)
             {
-                return new cStateResult("FK20119", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK20119", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK20119", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                return new cStateResult("FK20119", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }            
         }
         #endregion
@@ -1482,7 +1482,7 @@ namespace LORLANIX.EditsRules
             if (cjrrInstitutionFlag != "1")
             {
                 //MED-2363 BR6-019-34964
-                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown,true);
+                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None,true);
             }
 
             // Only the first five characters of the intervention code are compared. For example,
@@ -1495,13 +1495,13 @@ namespace LORLANIX.EditsRules
                 "1VA53", "1SQ53", "1VG53", "1VP53" };
             if (!cjrrJointIntervCodes.Contains(theIntervention))
             {
-                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
             //MED-2453
             if (oohIndicator.ValidateValue == "Y")
             {
-                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
             // These flags are collected across all occurrences of the joint identifier, not only
@@ -1538,19 +1538,19 @@ namespace LORLANIX.EditsRules
                         //MED-2453
                         if (!ind1found && !ind2found)
                         {                           
-                            return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, //MED-2485
+                            return new cStateResult("FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, //MED-2485
                                 false);
                         }
                         else
                         {
                             return new cStateResult(
-                                "FK21331", occurrenceNumber, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);//MED-2459
+                                "FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);//MED-2459
                         }                       
                     }
                 }
             }
             return new cStateResult (
-                "FK21331", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true); 
+                "FK21331", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true); 
             #endregion
 
             
@@ -1630,7 +1630,7 @@ namespace LORLANIX.EditsRules
             #region LORLANIX-6413 CJRR - Revision Reason
             if (cjrrInstitutionFlag != "1")
             {
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
             string theIntervention = interventionCode.Left(5);
@@ -1639,13 +1639,13 @@ namespace LORLANIX.EditsRules
             if (!cjrrJointIntervCodes.Contains(theIntervention))
             {
                 //MED-2259
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
 
             if (oohIndicator.ValidateValue == "Y")
             {
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
             //FK - FK23432 51.37 - condition added per GBR document comment
@@ -1654,7 +1654,7 @@ namespace LORLANIX.EditsRules
                 && intervJointIdentifier.ValidateValue.Length > 0
                 && statusAttribute.ValidateValue != "R")
             {
-                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+                return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
               
 
@@ -1685,17 +1685,17 @@ namespace LORLANIX.EditsRules
                         if (!rev1found)
                         {
                             return new cStateResult(
-                                "FK21332", occurrenceNumber, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                                "FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                         else
                         {
                             return new cStateResult(
-                                "FK21332", occurrenceNumber, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                                "FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
                 }
             }
-            return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.DependentEdit, eFieldStatus.Unknown, true);
+            return new cStateResult("FK21332", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
             #endregion
         }       
         #endregion LORLANIX-6413 2018 Provider Updates -Revision Reason
@@ -1715,11 +1715,11 @@ namespace LORLANIX.EditsRules
             // dependent, but the last argument is still false.
             if (cjrrFlag == "1")
             {
-                return new cStateResult("FK22901", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
-                return new cStateResult("FK22901", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK22901", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
         }
@@ -1753,13 +1753,13 @@ namespace LORLANIX.EditsRules
                             || ct.ParseInteger(mhLegalStatusUponArrivalToED.ValidateValue) > 99
                             )
                         {
-                            return new cStateResult("FK21614", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                            return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
-                    return new cStateResult("FK21614", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                    return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK21614", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -1786,12 +1786,12 @@ namespace LORLANIX.EditsRules
                             )
                         )
                     {
-                        return new cStateResult("FK21615", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                        return new cStateResult("FK21615", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
-                    return new cStateResult("FK21615", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                    return new cStateResult("FK21615", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
-            return new cStateResult("FK21615", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21615", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -1817,15 +1817,15 @@ namespace LORLANIX.EditsRules
                     if (mhTypeOfRestraint01.ValidateValue.Length > 0
                            && validValues.Contains(mhTypeOfRestraint01.ValidateValue))
                     {
-                        return new cStateResult("FK21616", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, true);
+                        return new cStateResult("FK21616", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                     }
                     else
                     {
-                        return new cStateResult("FK21616", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, true);
+                        return new cStateResult("FK21616", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                     }
                 }
             }
-            return new cStateResult("FK21616", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+            return new cStateResult("FK21616", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         #endregion
 
@@ -1844,7 +1844,7 @@ namespace LORLANIX.EditsRules
             // type soft, and this check runs before any other.
             if (mhTypeOfRestraint01.ValidateValue == "N" && mhFrequencyOfRestraint01.ValidateValue == "N")
             {
-                return new cStateResult("FK21618", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK21618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             // The previous period's frequency must be entered before this type is mandatory. Only
             // types "1" and "5" with a mental health service get Unknown.
@@ -1854,16 +1854,16 @@ namespace LORLANIX.EditsRules
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
                     {
-                        return new cStateResult("FK21618", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                        return new cStateResult("FK21618", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
                 //LORLANIX-721 a NULL field should allow entry - LORLANIX-875 added else here
-                return new cStateResult("FK21618", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK21618", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 //LORLANIX-721 Soft Edit for null field, if sd-Frequency Restraint-Period 1 is null
-                return new cStateResult("FK21618", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK21618", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1882,7 +1882,7 @@ namespace LORLANIX.EditsRules
             // This follows the same rule as period 2, using period 2's type and frequency.
             if (mhTypeOfRestraint02.ValidateValue == "N" && mhFrequencyOfRestraint02.ValidateValue == "N")
             {
-                return new cStateResult("FK21620", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK21620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             if (mhFrequencyOfRestraint02.ValidateValue.Length > 0)
             {
@@ -1890,16 +1890,16 @@ namespace LORLANIX.EditsRules
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
                     {
-                        return new cStateResult("FK21620", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                        return new cStateResult("FK21620", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
                 //LORLANIX-721 a NULL field should allow entry - LORLANIX-875 added else here
-                return new cStateResult("FK21620", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK21620", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 //LORLANIX-721 Soft Edit for null field, if sd-Frequency Restraint-Period 2 is null
-                return new cStateResult("FK21620", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK21620", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1918,7 +1918,7 @@ namespace LORLANIX.EditsRules
             // This follows the same rule as period 2, using period 3's type and frequency.
             if (mhTypeOfRestraint03.ValidateValue == "N" && mhFrequencyOfRestraint03.ValidateValue == "N")
             {
-                return new cStateResult("FK21622", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK21622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             if (mhFrequencyOfRestraint03.ValidateValue.Length > 0)
             {
@@ -1926,15 +1926,15 @@ namespace LORLANIX.EditsRules
                 {
                     if (CheckPatientServiceMentalHealth(patientServices))
                     {
-                        return new cStateResult("FK21622", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                        return new cStateResult("FK21622", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
                 }
-                return new cStateResult("FK21622", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK21622", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             else
             {
                 //LORLANIX-721 Soft Edit for null field, if sd-Frequency Restraint-Period 3 is null
-                return new cStateResult("FK21622", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+                return new cStateResult("FK21622", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
         }
         #endregion
@@ -1968,20 +1968,20 @@ namespace LORLANIX.EditsRules
                             if (mhFrequencyOfRestraint01.ValidateValue.Length > 0
                                 && frequencyOfRestraint.Contains(mhFrequencyOfRestraint01.ValidateValue))
                                     {
-                                return new cStateResult("FK21617", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                                return new cStateResult("FK21617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                             else
                             {
-                                return new cStateResult("FK21617", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                                return new cStateResult("FK21617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                         }
                     }
                 }
                 // Institutions other than types "1" and "5", or records without a mental health
                 // service, get NotEntered once a type is entered.
-                return new cStateResult("FK21617", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK21617", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21617", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+            return new cStateResult("FK21617", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -2010,18 +2010,18 @@ namespace LORLANIX.EditsRules
                             if (mhFrequencyOfRestraint02.ValidateValue.Length > 0
                                 && frequencyOfRestraint.Contains(mhFrequencyOfRestraint02.ValidateValue))
                             {
-                                return new cStateResult("FK21619", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                                return new cStateResult("FK21619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                             else
                             {
-                                return new cStateResult("FK21619", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                                return new cStateResult("FK21619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                         }
                     }
                 }
-                return new cStateResult("FK21619", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK21619", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21619", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+            return new cStateResult("FK21619", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -2050,18 +2050,18 @@ namespace LORLANIX.EditsRules
                         if (mhFrequencyOfRestraint03.ValidateValue.Length > 0
                             && frequencyOfRestraint.Contains(mhFrequencyOfRestraint03.ValidateValue))
                         {
-                            return new cStateResult("FK21621", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                            return new cStateResult("FK21621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                         else
                         {
-                            return new cStateResult("FK21621", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                            return new cStateResult("FK21621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                         }
                     }
                 }
                 }
-                return new cStateResult("FK21621", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK21621", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21621", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+            return new cStateResult("FK21621", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         #endregion
 
@@ -2091,18 +2091,18 @@ namespace LORLANIX.EditsRules
                             if (mhFrequencyOfRestraint04.ValidateValue.Length > 0
                                 && frequencyOfRestraint.Contains(mhFrequencyOfRestraint04.ValidateValue))
                             {
-                                return new cStateResult("FK21623", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+                                return new cStateResult("FK21623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                             else
                             {
-                                return new cStateResult("FK21623", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                                return new cStateResult("FK21623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                             }
                         }
                     }
                 }
-                return new cStateResult("FK21623", 1, eFieldEnabled.Mandatory, eFieldStatus.NotEntered, false);
+                return new cStateResult("FK21623", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21623", 1, eFieldEnabled.DependentEdit, eFieldStatus.NotEntered, true);
+            return new cStateResult("FK21623", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
         }
         #endregion
         #endregion Blood fields 2018/2019
@@ -2120,9 +2120,9 @@ namespace LORLANIX.EditsRules
             // "S" nor "R". Everything else gets Unknown.
             if ((institutionNumber.Left(1) != "4" && institutionType == "1" && admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R") || ((institutionNumber.Left(1) == "3" || institutionNumber.Left(1) == "6") && (admitCategory.ValidateValue.ToUpper() != "S" && admitCategory.ValidateValue.ToUpper() != "R")))//LORLANIX-2152, LORLANIX-2400
             {
-                return new cStateResult("FK21802", 1, eFieldEnabled.Mandatory, eFieldStatus.NotApplicable, false);
+                return new cStateResult("FK21802", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK21802", 1, eFieldEnabled.Mandatory, eFieldStatus.Unknown, false);
+            return new cStateResult("FK21802", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>

@@ -35,22 +35,22 @@ namespace LORLANIX.EditsRules
                     // "10" and "99" pass. The value is parsed twice, once for each bound.
                     if (cCommonMethods.ParseInteger(mhLegalStatusUponArrivalToED.ValidateValue) < 10 || cCommonMethods.ParseInteger(mhLegalStatusUponArrivalToED.ValidateValue) > 99)
                     {
-                        return new cStateResult("FK21614", 1, eFieldEnabled.Enabled, eFieldStatus.RequiredWarning);
+                        return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.CIHIWarn);
                     }
                 }
-                return new cStateResult("FK21614", 1, eFieldEnabled.Enabled, eFieldStatus.Valid);
+                return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
             // This is the same institution and mental-health test with any entry code other than
             // "E". The field is shown read-only with the trailing flag set, like the other
             // display-only results in this class.
             if ((institutionType == "1" || institutionType == "5") && CheckPatientServiceMentalHealth(patientServices) && entryCode.ValidateValue.ToUpper() != "E")
             {
-                return new cStateResult("FK21614", 1, eFieldEnabled.Display, eFieldStatus.Blank, true);
+                return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
             // This covers every other combination, such as another institution type or no
             // mental-health service. The field stays editable and is reported Blank rather than
             // required.
-            return new cStateResult("FK21614", 1, eFieldEnabled.Enabled, eFieldStatus.Blank);
+            return new cStateResult("FK21614", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -68,14 +68,14 @@ namespace LORLANIX.EditsRules
                     // so they must be upper-case two-letter codes.
                     if (provinceCode == "ON" || provinceCode == "MB" || provinceCode == "NB" || provinceCode == "NL" || provinceCode == "NS" || provinceCode == "NU" || provinceCode == "YT" || provinceCode == "AB" || CheckReprodfieldsTA(previousTerm, previousPreTerm, previousSpontaneous, previousTherapeutic, gestationalAge))
                     {
-                        return new cStateResult("FK21907", 1, eFieldEnabled.Enabled, eFieldStatus.RequiredWarning);
+                        return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.CIHIWarn);
                     }
 
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Enabled, eFieldStatus.Valid);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 // With reproductive care "2", the field is display-only with the trailing flag
                 // set, and it is never required.
                 case "2":
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Display, eFieldStatus.Valid, true);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                 // With reproductive care "0", the field opens for entry only if a diagnosis shows
                 // one of the listed pregnancy outcomes. Otherwise it is display-only like case
                 // "2".
@@ -103,14 +103,14 @@ namespace LORLANIX.EditsRules
                     }
                     if (pregnancyEndedInMiscarriage)
                     {
-                        return new cStateResult("FK21907", 1, eFieldEnabled.Enabled, eFieldStatus.Valid);
+                        return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     }
 
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Display, eFieldStatus.Valid, true);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
                 // The default branch covers any reproductive-care value other than "4", "2" or
                 // "0", including empty and null. All of them make the field required.
                 default:
-                    return new cStateResult("FK21907", 1, eFieldEnabled.Enabled, eFieldStatus.RequiredWarning);
+                    return new cStateResult("FK21907", 1, eFieldEnabled.Enable, eFieldStatus.CIHIWarn);
             }
         }
 
@@ -147,7 +147,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckSDS_ProjectDataField1(int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField1)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField1, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError)
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError)
             {
                 return stateResult;
             }
@@ -155,8 +155,8 @@ namespace LORLANIX.EditsRules
             // and whose type is "1". It is also required for project "019" at any institution.
             if ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1") || projectNumber.ValidateValue == "019")
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -190,20 +190,20 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21705", occurrenceNumber, eFieldEnabled.Display, eFieldStatus.Valid);
+                return new cStateResult("FK21705", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField2, occurrenceNumber, projectNumber.SystemValueAsInt);
             // A SystemError from the base check is kept as is. Only a non-error result is upgraded
             // for project "019".
-            if (stateResult.FieldStatus == eFieldStatus.SystemError) { return stateResult; }
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError) { return stateResult; }
 
             // For project "019" this field must be filled. The result is forced Enabled with a
             // required warning.
             if (projectNumber.ValidateValue == "019")
             {
                 {
-                    stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                 }
             }
             return stateResult;
@@ -238,16 +238,16 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21706", occurrenceNumber, eFieldEnabled.Display, eFieldStatus.Valid);
+                return new cStateResult("FK21706", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError) { return stateResult; }
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError) { return stateResult; }
 
             if (projectNumber.ValidateValue == "019")
             {
                 {
-                    stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                 }
             }
             return stateResult;
@@ -281,16 +281,16 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21707", occurrenceNumber, eFieldEnabled.Display, eFieldStatus.Valid);
+                return new cStateResult("FK21707", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError) { return stateResult; }
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError) { return stateResult; }
 
             if (projectNumber.ValidateValue == "019")
             {
                 {
-                    stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                    stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                 }
             }
             return stateResult;
@@ -324,7 +324,7 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21708", occurrenceNumber, eFieldEnabled.Display, eFieldStatus.Valid);
+                return new cStateResult("FK21708", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
@@ -357,7 +357,7 @@ namespace LORLANIX.EditsRules
         {
             if (projectNumber.ValidateValue == "065")
             {
-                return new cStateResult("FK21709", occurrenceNumber, eFieldEnabled.Display, eFieldStatus.Valid);
+                return new cStateResult("FK21709", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
             IStateResult stateResult = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
             return stateResult;
@@ -391,7 +391,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectNumber, IFieldEdit projectDataField7, IFieldEdit projectDataField1)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField7, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError)
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError)
             {
                 return stateResult;
             }
@@ -400,8 +400,8 @@ namespace LORLANIX.EditsRules
             // result.
             if (projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1" && projectDataField1.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -433,7 +433,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectNumber, IFieldEdit projectDataField8, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField8, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError)
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError)
             {
                 return stateResult;
             }
@@ -441,7 +441,7 @@ namespace LORLANIX.EditsRules
             // clears its value. The status from the base check is kept.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             // Under project "100" at type "1" institutions starting with "5", a "Y" in field 7
@@ -450,8 +450,8 @@ namespace LORLANIX.EditsRules
             if ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1"
                     && projectDataField7.ValidateValue.ToUpper() == "Y"))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -479,20 +479,20 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectNumber, IFieldEdit projectDataField9, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField9, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError)
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError)
             {
                 return stateResult;
             }
             // Project "065" with field 7 "N" hides and clears the field.
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             else if ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1"))
             {
-                stateResult.FieldStatus = eFieldStatus.Valid;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.None;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
 
             return stateResult;
@@ -524,13 +524,13 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckSDS_ProjectDataField10(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField10, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField10, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError)
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError)
             {
                 return stateResult;
             }
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -562,13 +562,13 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckSDS_ProjectDataField11(int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField11, IFieldEdit projectDataField7)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField11, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus == eFieldStatus.SystemError)
+            if (stateResult.FieldStatus == eFieldStatus.CIHIError)
             {
                 return stateResult;
             }
             if (projectNumber.ValidateValue == "065" && projectDataField7.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -634,7 +634,7 @@ namespace LORLANIX.EditsRules
             // Project "065" with field 12 "N" in any case hides and clears this field.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             return stateResult;
@@ -677,20 +677,20 @@ namespace LORLANIX.EditsRules
             // the edit state and the clear flag.
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             // The SystemError test sits inside this condition rather than as an early return. An
             // error result can still be hidden by the "065" rule above, but it is never turned
             // into a required warning. The field's own value counts toward "any filled", so a
             // filled field 14 keeps itself required.
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                     && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -724,16 +724,16 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField15, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                     && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -769,18 +769,18 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField16, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField12.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             // Either branch forces a required warning, but never over a SystemError.
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1"
                     && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
                     || (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -812,14 +812,14 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField17, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && ((projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5" && instutionType == "1"
                     && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
                     || (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -853,7 +853,7 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField18, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             // Project "225" at institutions starting with "7" or "9" makes the field required.
@@ -861,8 +861,8 @@ namespace LORLANIX.EditsRules
             // check returned.
             if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -896,13 +896,13 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField19, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -936,13 +936,13 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField20, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
             if (projectNumber.ValidateValue == "225" && (institutionNumber.Left(1) == "7" || institutionNumber.Left(1) == "9"))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -977,16 +977,16 @@ namespace LORLANIX.EditsRules
             IStateResult stateResult = CheckProjectDataField(projectDataField21, occurrenceNumber, projectNumber.SystemValueAsInt);
             if (projectNumber.ValidateValue == "065" && projectDataField17.ValidateValue.ToUpper() == "N")
             {
-                stateResult.FieldEnabled = eFieldEnabled.Display;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
                 stateResult.ClearValue = true;
             }
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                     && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -1018,13 +1018,13 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField22, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                     && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -1055,13 +1055,13 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField23, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                     && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -1092,13 +1092,13 @@ namespace LORLANIX.EditsRules
             IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24)
         {
             IStateResult stateResult = CheckProjectDataField(projectDataField24, occurrenceNumber, projectNumber.SystemValueAsInt);
-            if (stateResult.FieldStatus != eFieldStatus.SystemError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
+            if (stateResult.FieldStatus != eFieldStatus.CIHIError && projectNumber.ValidateValue == "100" && institutionNumber.Left(1) == "5"
                     && instutionType == "1" && (projectDataField14.ValidateValue.Length > 0 || projectDataField15.ValidateValue.Length > 0
                     || projectDataField16.ValidateValue.Length > 0 || projectDataField17.ValidateValue.Length > 0 || projectDataField21.ValidateValue.Length > 0
                     || projectDataField22.ValidateValue.Length > 0 || projectDataField23.ValidateValue.Length > 0 || projectDataField24.ValidateValue.Length > 0))
             {
-                stateResult.FieldStatus = eFieldStatus.RequiredWarning;
-                stateResult.FieldEnabled = eFieldEnabled.Enabled;
+                stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                stateResult.FieldEnabled = eFieldEnabled.Enable;
             }
             return stateResult;
         }
@@ -1109,7 +1109,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_IndigenousIdentity(IModule module)
         {
-            return new cStateResult("FK20121", 1, eFieldEnabled.Enabled, eFieldStatus.Valid);
+            return new cStateResult("FK20121", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         /// <summary>
@@ -1117,7 +1117,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult SDS_RacializedGroups(IModule module)
         {
-            return new cStateResult("FK20122", 1, eFieldEnabled.Enabled, eFieldStatus.Valid);
+            return new cStateResult("FK20122", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
     }
 }

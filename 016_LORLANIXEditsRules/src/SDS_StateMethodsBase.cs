@@ -1887,8 +1887,8 @@ namespace LORLANIX.EditsRules
                 (
                     fieldKey,
                     (int)eFieldState.ENABLED,
-                    eFieldEnabled.REQUIRED,
-                    eFieldStatus.POTENTIAL,
+                    eFieldEnabled.Enable,
+                    eFieldStatus.None,
                     false
                 );
             }
@@ -1898,8 +1898,8 @@ namespace LORLANIX.EditsRules
                 (
                     fieldKey,
                     (int)eFieldState.ENABLED,
-                    eFieldEnabled.REQUIRED,
-                    eFieldStatus.REQUIRED,
+                    eFieldEnabled.Enable,
+                    eFieldStatus.SystemRequire,
                     false
                 );
             }
@@ -1910,8 +1910,8 @@ namespace LORLANIX.EditsRules
                 (
                     fieldKey,
                     (int)eFieldState.ENABLED,
-                    eFieldEnabled.REQUIRED,
-                    eFieldStatus.NSP,
+                    eFieldEnabled.Enable,
+                    eFieldStatus.None,
                     false
                 );
             }
@@ -1920,8 +1920,8 @@ namespace LORLANIX.EditsRules
             (
                 fieldKey,
                 (int)eFieldState.ENABLED,
-                eFieldEnabled.OPTIONAL,
-                eFieldStatus.NSP,
+                eFieldEnabled.Enable,
+                eFieldStatus.None,
                 true
             );            
         }
@@ -1970,8 +1970,8 @@ namespace LORLANIX.EditsRules
                 (
                     fieldKey,
                     (int)eFieldState.ENABLED,
-                    eFieldEnabled.OPTIONAL,
-                    eFieldStatus.NSP,
+                    eFieldEnabled.Enable,
+                    eFieldStatus.None,
                     true
                 );
             }
@@ -1982,8 +1982,8 @@ namespace LORLANIX.EditsRules
                 (
                     fieldKey,
                     (int)eFieldState.ENABLED,
-                    eFieldEnabled.OPTIONAL,
-                    eFieldStatus.NSP,
+                    eFieldEnabled.Enable,
+                    eFieldStatus.None,
                     true
                 );
             }
@@ -2017,8 +2017,8 @@ namespace LORLANIX.EditsRules
                         (
                             fieldKey,
                             (int)eFieldState.ENABLED,
-                            eFieldEnabled.REQUIRED,
-                            eFieldStatus.INVALID,
+                            eFieldEnabled.Enable,
+                            eFieldStatus.CIHIError,
                             false
                         );
                     }
@@ -2028,8 +2028,8 @@ namespace LORLANIX.EditsRules
                         (
                             fieldKey,
                             (int)eFieldState.ENABLED,
-                            eFieldEnabled.REQUIRED,
-                            eFieldStatus.POTENTIAL,
+                            eFieldEnabled.Enable,
+                            eFieldStatus.None,
                             false
                         );
                     }
@@ -2042,8 +2042,8 @@ namespace LORLANIX.EditsRules
                     (
                         fieldKey,
                         (int)eFieldState.ENABLED,
-                        eFieldEnabled.REQUIRED,
-                        eFieldStatus.POTENTIAL,
+                        eFieldEnabled.Enable,
+                        eFieldStatus.None,
                         false
                     );
                 }

@@ -224,7 +224,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Sets only the initial value of FK30015, leaving its current value unchanged.
-            Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Initial_Value] = "30000";
+            Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Default] = "30000";
         }
     }
 
@@ -242,7 +242,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             string sInstitutionType = "";
-            int iRecordID = cCommonMethods.ParseInteger(Module.Fields["FK30213"].FieldElements[1][eFieldValueKey.Value]);
+            int iRecordID = cCommonMethods.ParseInteger(Module.Fields["FK30213"].FieldElements[1][eFieldValueKey.System]);
             // A zero, negative or unparseable ID, or an ID with no cached row, leaves the type
             // empty. The empty string is still stored and converted, so stale values are
             // overwritten.
@@ -256,9 +256,9 @@ namespace LORLANIX.EditsRules
             }
             Module.ModuleElement.RecordElement[eRecordSettingKey.OTHER_1] = sInstitutionType;
             string sCIHIInstitutionType = cGetCIHIInstitutionType.Execute(sInstitutionType);
-            if (Module.Fields["FK30221"].FieldElements[1][eFieldValueKey.Value] != sCIHIInstitutionType)
+            if (Module.Fields["FK30221"].FieldElements[1][eFieldValueKey.System] != sCIHIInstitutionType)
             {
-                Module.Fields["FK30221"].FieldElements[1][eFieldValueKey.Value] = sCIHIInstitutionType;
+                Module.Fields["FK30221"].FieldElements[1][eFieldValueKey.System] = sCIHIInstitutionType;
             }
         }
     }
@@ -277,7 +277,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             string sInstitutionType = "";
-            int iRecordID = cCommonMethods.ParseInteger(Module.Fields["FK30303"].FieldElements[1][eFieldValueKey.Value]);
+            int iRecordID = cCommonMethods.ParseInteger(Module.Fields["FK30303"].FieldElements[1][eFieldValueKey.System]);
             if (iRecordID > 0)
             {
                 LookUpInstitutionsRow row = CachedLookUps.GetInstance().LookUpInstitutionsTable.FindByRecordId(iRecordID);
@@ -288,9 +288,9 @@ namespace LORLANIX.EditsRules
             }
             Module.ModuleElement.RecordElement[eRecordSettingKey.OTHER_2] = sInstitutionType;
             string sCIHIInstitutionType = cGetCIHIInstitutionType.Execute(sInstitutionType);
-            if (Module.Fields["FK30313"].FieldElements[1][eFieldValueKey.Value] != sCIHIInstitutionType)
+            if (Module.Fields["FK30313"].FieldElements[1][eFieldValueKey.System] != sCIHIInstitutionType)
             {
-                Module.Fields["FK30313"].FieldElements[1][eFieldValueKey.Value] = sCIHIInstitutionType;
+                Module.Fields["FK30313"].FieldElements[1][eFieldValueKey.System] = sCIHIInstitutionType;
             }
         }
     }
@@ -311,7 +311,7 @@ namespace LORLANIX.EditsRules
         {
             Module.ModuleElement.RecordElement[eRecordSettingKey.PROVINCE_ID] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceCode));
 
-            if (Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.LookUpDatabase].Length == 0)
+            if (Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
                 return;
             }
@@ -320,9 +320,9 @@ namespace LORLANIX.EditsRules
             string sProvinceID = "";
             // A five-character lookup value overrides the profile province code with its first
             // character. Any other non-empty length keeps the profile code.
-            if (Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.LookUpDatabase].Length == 5)
+            if (Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System].Length == 5)
             {
-                sProvinceType = Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.LookUpDatabase].Substring(0, 1);
+                sProvinceType = Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System].Substring(0, 1);
             }
             switch (sProvinceType)
             {
@@ -370,9 +370,9 @@ namespace LORLANIX.EditsRules
             // rather than cleared.
             if (sProvinceID.Length > 0)
             {
-                if (Module.Fields["FK30014"].FieldElements[1][eFieldValueKey.Value] != sProvinceID)
+                if (Module.Fields["FK30014"].FieldElements[1][eFieldValueKey.System] != sProvinceID)
                 {
-                    Module.Fields["FK30014"].FieldElements[1][eFieldValueKey.Value] = sProvinceID;
+                    Module.Fields["FK30014"].FieldElements[1][eFieldValueKey.System] = sProvinceID;
                 }
             }
         }
@@ -394,14 +394,14 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //  Set fiscal year
-            Module.ModuleElement.RecordElement.FiscalYear = cCommonMethods.GetFiscalYear(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase]);
+            Module.ModuleElement.RecordElement.FiscalYear = cCommonMethods.GetFiscalYear(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]);
 
-            string sDate = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase];
-            if (cCommonMethods.IsDate(sDate) && Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.LookUpDatabase] == "N")
+            string sDate = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System];
+            if (cCommonMethods.IsDate(sDate) && Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "N")
             {
-                if (Module.Fields["FK30016"].FieldElements[1][eFieldValueKey.LookUpDatabase] != Module.ModuleElement.RecordElement.FiscalYear.ToString())
+                if (Module.Fields["FK30016"].FieldElements[1][eFieldValueKey.System] != Module.ModuleElement.RecordElement.FiscalYear.ToString())
                 {
-                    Module.Fields["FK30016"].FieldElements[1][eFieldValueKey.Value] = Module.ModuleElement.RecordElement.FiscalYear.ToString();
+                    Module.Fields["FK30016"].FieldElements[1][eFieldValueKey.System] = Module.ModuleElement.RecordElement.FiscalYear.ToString();
                 }
 
                 string sNewValidationCode;
@@ -432,9 +432,9 @@ namespace LORLANIX.EditsRules
                 {
                     // The value is written only when it differs, so an equal RecordId is never
                     // rewritten.
-                    if (IFE[eFieldValueKey.Value] != fetchRow.RecordId.ToString())
+                    if (IFE[eFieldValueKey.System] != fetchRow.RecordId.ToString())
                     {
-                        IFE[eFieldValueKey.Value] = fetchRow.RecordId.ToString();
+                        IFE[eFieldValueKey.System] = fetchRow.RecordId.ToString();
                     }
                 }
             }
@@ -457,10 +457,10 @@ namespace LORLANIX.EditsRules
         {
             Module.ModuleElement.RecordElement.RecordDate = DateTime.Now.ToString("yyyy/MM/dd");
             Module.ModuleElement.RecordElement.SearchDate = DateTime.Now;
-            if (cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase];
-                Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase]);
+                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System];
+                Module.ModuleElement.RecordElement.SearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]);
             }
         }
     }
@@ -479,7 +479,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            IInstitution inst = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Value]));
+            IInstitution inst = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
 
             if (inst != null)
             {
@@ -503,12 +503,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.Fields["FK30403"].FieldElements[1][eFieldValueKey.Value].Length > 0)
+            if (Module.Fields["FK30403"].FieldElements[1][eFieldValueKey.System].Length > 0)
             {
                 return;
             }
 
-            IInstitution inst = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Value]));
+            IInstitution inst = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
             if (inst == null || !cCommonMethods.ParseBoolean(inst.InstitutionElements[eProfileElement.UsingDefaultEncounter]))
             {
                 return;
@@ -522,7 +522,7 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            Module.Fields["FK30403"].FieldElements[1][eFieldValueKey.Value] = encounterNumber;
+            Module.Fields["FK30403"].FieldElements[1][eFieldValueKey.System] = encounterNumber;
 
         }
     }
@@ -542,13 +542,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if (cCommonMethods.IsDate(Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.Fields["FK30034"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.Value];
+                Module.Fields["FK30034"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.System];
             }
             if (Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Display].Length > 0)
             {
-                Module.Fields["FK30035"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Display] + ": NACRS ";
+                Module.Fields["FK30035"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.Display] + ": NACRS ";
             }
         }
     }
@@ -574,14 +574,14 @@ namespace LORLANIX.EditsRules
             int iLOSMinutes = 0;
 
             //Set LOS
-            if (cCommonMethods.IsDate(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.LookUpDatabase] + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.LookUpDatabase])
-                && cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase] + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.LookUpDatabase]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System])
+                && cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System] + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System]))
             {
 
-                DateTime dDischDate = cCommonMethods.ParseDateTime(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.LookUpDatabase]);
-                DateTime dAdmitDate = cCommonMethods.ParseDateTime(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.LookUpDatabase]);
+                DateTime dDischDate = cCommonMethods.ParseDateTime(Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System]);
+                DateTime dAdmitDate = cCommonMethods.ParseDateTime(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System]);
 
                 TimeSpan TSTemp = dDischDate.Subtract(dAdmitDate);
 
@@ -594,18 +594,18 @@ namespace LORLANIX.EditsRules
                 // These three totals come from separate DateDiff helpers, not from the TimeSpan
                 // above. Each is a whole-span count in its own unit rather than the remainder
                 // shown in the formatted string.
-                iLOSDays = (int)cCommonMethods.DateDiffDays(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.LookUpDatabase],
-                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.LookUpDatabase]);
-                iLOSHours = (int)cCommonMethods.DateDiffHours(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.LookUpDatabase],
-                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.LookUpDatabase]);
-                iLOSMinutes = (int)cCommonMethods.DateDiffMinutes(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.LookUpDatabase],
-                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.LookUpDatabase]
-                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.LookUpDatabase]);
+                iLOSDays = (int)cCommonMethods.DateDiffDays(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System]);
+                iLOSHours = (int)cCommonMethods.DateDiffHours(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System]);
+                iLOSMinutes = (int)cCommonMethods.DateDiffMinutes(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK30305"].FieldElements[1][eFieldValueKey.System]
+                    + " " + Module.Fields["FK30306"].FieldElements[1][eFieldValueKey.System]);
             }
 
             // Record settings and fields FK32402 to FK32405 are always written, including the zero
@@ -616,10 +616,10 @@ namespace LORLANIX.EditsRules
             Module.ModuleElement.RecordElement[eRecordSettingKey.LOS_MINS] = iLOSMinutes.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.LOS] = sLOS;
 
-            Module.Fields["FK32402"].FieldElements[1][eFieldValueKey.Value] = iLOSDays.ToString();
-            Module.Fields["FK32403"].FieldElements[1][eFieldValueKey.Value] = iLOSHours.ToString();
-            Module.Fields["FK32404"].FieldElements[1][eFieldValueKey.Value] = iLOSMinutes.ToString();
-            Module.Fields["FK32405"].FieldElements[1][eFieldValueKey.Value] = sLOS.ToString();
+            Module.Fields["FK32402"].FieldElements[1][eFieldValueKey.System] = iLOSDays.ToString();
+            Module.Fields["FK32403"].FieldElements[1][eFieldValueKey.System] = iLOSHours.ToString();
+            Module.Fields["FK32404"].FieldElements[1][eFieldValueKey.System] = iLOSMinutes.ToString();
+            Module.Fields["FK32405"].FieldElements[1][eFieldValueKey.System] = sLOS.ToString();
         }
     }
 
@@ -639,9 +639,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if (cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCommonMethods.IsDate(Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.Value];
+                Module.Fields["FK30007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }
@@ -658,9 +658,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if (cCommonMethods.IsTime(Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCommonMethods.IsTime(Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System]))
             {
-                Module.Fields["FK30008"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.Value];
+                Module.Fields["FK30008"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }
@@ -677,7 +677,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = Module.Fields["FK30108"].FieldElements[1][eFieldValueKey.LookUpDatabase];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = Module.Fields["FK30108"].FieldElements[1][eFieldValueKey.System];
         }
     }
 }

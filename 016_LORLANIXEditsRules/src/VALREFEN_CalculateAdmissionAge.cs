@@ -24,11 +24,11 @@ namespace LORLANIX.EditsRules
             string admitAgeUnit = "0";
             string admitAge = "0";
 
-            if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]) &&  //admission date
-                cCommonMethods.IsDate(Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.Value]))  //patient birthdate
+            if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&  //admission date
+                cCommonMethods.IsDate(Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.System]))  //patient birthdate
             {
-                DateTime today = cCommonMethods.ParseDateTime(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]);
-                DateTime birthday = cCommonMethods.ParseDateTime(Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.Value]);
+                DateTime today = cCommonMethods.ParseDateTime(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]);
+                DateTime birthday = cCommonMethods.ParseDateTime(Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.System]);
                 if (today >= birthday)
                 {
                     admitYearsAge = today.Year - birthday.Year;
@@ -89,7 +89,7 @@ namespace LORLANIX.EditsRules
             }
             // Record values are written even when dates are invalid, so they reset to 0 rather
             // than keeping stale ages.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.Birthdate] =Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.Value];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.Birthdate] =Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.System];
             Module.ModuleElement.RecordElement[eRecordSettingKey.AdmitAgeinYears] = admitYearsAge.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.AdmitAgeinMonths] = admitMonthsAge.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.AdmitAgeinDays] = daysExpired.ToString();

@@ -13,14 +13,14 @@ namespace LORLANIX.EditsRules
             // Stays 0 when there is no admission date, so both length of stay outputs become "0".
             int length_stay = 0;
              //Encounter Los Calculation
-             if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]))
+             if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]))
              {
-                    DateTime admit_date = cCommonMethods.ParseDateTime(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]);
+                    DateTime admit_date = cCommonMethods.ParseDateTime(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]);
                     DateTime discharge_date;
 
-                    if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Value]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.System]))
                     {
-                        discharge_date = cCommonMethods.ParseDateTime(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Value]);
+                        discharge_date = cCommonMethods.ParseDateTime(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.System]);
                     }
                     else 
                     {

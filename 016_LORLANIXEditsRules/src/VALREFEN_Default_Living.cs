@@ -82,38 +82,38 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static void SetNoA(IModule module)
         {
-            if (cCommonMethods.ParseInteger(module.Fields["FK100311"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100311"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100311"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100311"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Input] = "9101";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK100312"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100312"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100312"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100312"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
-            }
-
-            if (cCommonMethods.ParseInteger(module.Fields["FK100313"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Value] == "-70")
-            {
-                module.Fields["FK100313"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Input] = "9101";
             }
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100314"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100313"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100313"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100314"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Input] = "9101";
             }
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100315"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100314"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100314"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100315"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Input] = "9101";
             }
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100316"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100315"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100315"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100316"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Input] = "9101";
             }
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100317"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100316"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100316"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100317"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Input] = "9101";
+            }
+
+            if (cCommonMethods.ParseInteger(module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100317"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100317"].FieldElements[1][eFieldValueKey.System] == "-70")
+            {
+                module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Input] = "9101";
             }
 
         }
@@ -127,49 +127,49 @@ namespace LORLANIX.EditsRules
             {
                 // As in the other sets, an item is filled only when it is empty or holds a
                 // "-50"/"-70" value.
-                if (cCommonMethods.ParseInteger(module.Fields["FK100411"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100411"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100411"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100411"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100412"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100412"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100412"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100412"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100413"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100413"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100413"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100413"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100414"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100414"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100414"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100414"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100415"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100415"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100415"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100415"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100416"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100416"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100416"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100416"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100417"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100417"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100417"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100417"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100418"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100418"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100418"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100418"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
-                if (cCommonMethods.ParseInteger(module.Fields["FK100419"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Value] == "-70")
+                if (cCommonMethods.ParseInteger(module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100419"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100419"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
-                    module.Fields["FK100419"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                    module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Input] = "9101";
                 }
 
             }
@@ -181,51 +181,51 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static void SetNoF(IModule module)
         {
-            if (cCommonMethods.ParseInteger(module.Fields["FK100511"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100511"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100511"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100511"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Input] = "9101";
 
             }
 
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100512"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100512"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100512"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100512"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Input] = "9101";
 
             }
 
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100513"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100513"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100513"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100513"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Input] = "9101";
 
             }
 
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100514"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100514"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100514"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100514"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Input] = "9101";
 
             }
 
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100515"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100515"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100515"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100515"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Input] = "9101";
 
             }
 
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100516"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100516"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100516"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100516"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Input] = "9101";
 
             }
 
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK100517"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK100517"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK100517"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK100517"].FieldElements[1][eFieldValueKey.EnteredValue] = "9101";
+                module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Input] = "9101";
 
             }
         }
@@ -236,13 +236,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static void Set50A(IModule module)
         {
-            module.Fields["FK100311"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100312"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100313"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100314"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100315"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100316"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100317"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
+            module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Input] = "9103";
         }
 
         private static void Set50D(IModule module)
@@ -251,15 +251,15 @@ namespace LORLANIX.EditsRules
             // existing living answers.
             if (GetFieldValidValue(GetFieldElement(module, "FK100915", 1)) != "8")
             {
-                module.Fields["FK100411"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100412"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100413"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100414"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100415"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100416"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100417"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100418"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-                module.Fields["FK100419"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
+                module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Input] = "9103";
+                module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Input] = "9103";
             }
         }
 
@@ -268,13 +268,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static void Set50F(IModule module)
         {
-            module.Fields["FK100511"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100512"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100513"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100514"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100515"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100516"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
-            module.Fields["FK100517"].FieldElements[1][eFieldValueKey.EnteredValue] = "9103";
+            module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Input] = "9103";
+            module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Input] = "9103";
 
         }
         /// <summary>
@@ -282,13 +282,13 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static void Set70A(IModule module)
         {
-            module.Fields["FK100311"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100312"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100313"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100314"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100315"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100316"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100317"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
+            module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Input] = "9104";
         }
 
         private static void Set70D(IModule module)
@@ -296,15 +296,15 @@ namespace LORLANIX.EditsRules
             // Same FK100915 = "8" exclusion as in SetNoD and Set50D.
             if (GetFieldValidValue(GetFieldElement(module, "FK100915", 1)) != "8")
             {
-                module.Fields["FK100411"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100412"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100413"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100414"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100415"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100416"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100417"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100418"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-                module.Fields["FK100419"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
+                module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Input] = "9104";
+                module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Input] = "9104";
             }
         }
 
@@ -314,13 +314,13 @@ namespace LORLANIX.EditsRules
         private static void Set70F(IModule module)
         {
 
-            module.Fields["FK100511"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100512"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100513"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100514"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100515"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100516"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
-            module.Fields["FK100517"].FieldElements[1][eFieldValueKey.EnteredValue] = "9104";
+            module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Input] = "9104";
+            module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Input] = "9104";
         }
 
     }

@@ -20,47 +20,47 @@ namespace LORLANIX.EditsRules
             // A field is filled only when its entered value parses to zero or its value is "-50"
             // or "-70"; any other answer is left as it stands. Only element index 1 of each field
             // is read or written.
-            if (cCommonMethods.ParseInteger(module.Fields["FK101021"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101021"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101021"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101021"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101021"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101021"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101021"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101021"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK101022"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101022"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101022"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101022"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101022"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101022"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101022"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101022"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK101023"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101023"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101023"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101023"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101023"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101023"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101023"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101023"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK101024"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101024"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101024"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101024"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101024"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101024"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101024"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101024"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK101025"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101025"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101025"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101025"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101025"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101025"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101025"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101025"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK101026"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101026"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101026"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101026"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101026"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101026"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101026"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101026"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK101027"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101027"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101027"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101027"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101027"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101027"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101027"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101027"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
-            if (cCommonMethods.ParseInteger(module.Fields["FK101028"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101028"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101028"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101028"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101028"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101028"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101028"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
-            }
-
-            if (cCommonMethods.ParseInteger(module.Fields["FK101029"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101029"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101029"].FieldElements[1][eFieldValueKey.Value] == "-70")
-            {
-                module.Fields["FK101029"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101028"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
 
-            if (cCommonMethods.ParseInteger(module.Fields["FK101030"].FieldElements[1][eFieldValueKey.EnteredValue]) == 0 || module.Fields["FK101030"].FieldElements[1][eFieldValueKey.Value] == "-50" || module.Fields["FK101030"].FieldElements[1][eFieldValueKey.Value] == "-70")
+            if (cCommonMethods.ParseInteger(module.Fields["FK101029"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101029"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101029"].FieldElements[1][eFieldValueKey.System] == "-70")
             {
-                module.Fields["FK101030"].FieldElements[1][eFieldValueKey.EnteredValue] = "9521";
+                module.Fields["FK101029"].FieldElements[1][eFieldValueKey.Input] = "9521";
+            }
+
+            if (cCommonMethods.ParseInteger(module.Fields["FK101030"].FieldElements[1][eFieldValueKey.Input]) == 0 || module.Fields["FK101030"].FieldElements[1][eFieldValueKey.System] == "-50" || module.Fields["FK101030"].FieldElements[1][eFieldValueKey.System] == "-70")
+            {
+                module.Fields["FK101030"].FieldElements[1][eFieldValueKey.Input] = "9521";
             }
 
         }
@@ -95,16 +95,16 @@ namespace LORLANIX.EditsRules
         private static void Set50rfp(IModule module)
         {
 
-            module.Fields["FK101021"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101022"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101023"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101024"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101025"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101026"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101027"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101028"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101029"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
-            module.Fields["FK101030"].FieldElements[1][eFieldValueKey.EnteredValue] = "9523";
+            module.Fields["FK101021"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101022"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101023"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101024"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101025"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101026"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101027"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101028"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101029"].FieldElements[1][eFieldValueKey.Input] = "9523";
+            module.Fields["FK101030"].FieldElements[1][eFieldValueKey.Input] = "9523";
         }
 
         /// <summary>
@@ -114,16 +114,16 @@ namespace LORLANIX.EditsRules
         private static void Set70rfp(IModule module)
         {
 
-            module.Fields["FK101021"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101022"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101023"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101024"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101025"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101026"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101027"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101028"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101029"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
-            module.Fields["FK101030"].FieldElements[1][eFieldValueKey.EnteredValue] = "9524";
+            module.Fields["FK101021"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101022"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101023"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101024"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101025"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101026"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101027"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101028"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101029"].FieldElements[1][eFieldValueKey.Input] = "9524";
+            module.Fields["FK101030"].FieldElements[1][eFieldValueKey.Input] = "9524";
 
 
         }

@@ -320,7 +320,7 @@ namespace LORLANIX.EditsRules
             string vocationNoneFieldKey = GetVocationNoneFieldKey(module);
             // The value is parsed from occurrence element 1, whatever occurrenceNumber the caller
             // passed.
-            int vocationNoneValue = cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.ValidatedValue]);
+            int vocationNoneValue = cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.Validate]);
             
             if (occurrenceNumber < 0)
                 return;
@@ -424,15 +424,15 @@ namespace LORLANIX.EditsRules
         {
             // A non-numeric key goes through cCommonMethods.ParseInteger, so the result depends on
             // that helper's fallback value and not on an exception.
-            if (cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.ValidValueKey]) == 9202)
+            if (cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.Validate]) == 9202)
             {
                 foreach (var vocationFieldKey in vocationFields)
                 {
                     // These locals are read but never used, so only the assignment below affects
                     // state.
-                    var vocationField_CurrentValue = module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.ValidValueKey];
-                    var vocationField_CurrentVaildatedValue = module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.ValidatedValue];
-                    module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.ValidValueKey] = "9201";
+                    var vocationField_CurrentValue = module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.Validate];
+                    var vocationField_CurrentVaildatedValue = module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.Validate];
+                    module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.Validate] = "9201";
                 }
             }
             else
@@ -441,11 +441,11 @@ namespace LORLANIX.EditsRules
                 // become 9201. The "none" field itself is then reset to 9201 as well.
                 foreach (var vocationFieldKey in vocationFields)
                 {
-                    var vocationField_CurrentValue = module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.ValidValueKey];
-                    if (module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.ValidatedValue] != "1")
-                        module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.ValidValueKey] = "9201";
+                    var vocationField_CurrentValue = module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.Validate];
+                    if (module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.Validate] != "1")
+                        module.Fields[vocationFieldKey].FieldElements[1][eFieldValueKey.Validate] = "9201";
                 }
-                module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.ValidValueKey] = "9201";
+                module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.Validate] = "9201";
             }
         }
 
@@ -529,19 +529,19 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static void Set50A(IModule module)
         {
-            module.Fields["FK100611"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100612"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100613"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100614"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100615"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100616"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100617"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100618"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100619"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100620"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100621"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100622"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100623"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
+            module.Fields["FK100611"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100612"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100613"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100614"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100615"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100616"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100617"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100618"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100619"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100620"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100621"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100622"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100623"].FieldElements[1][eFieldValueKey.Validate] = "9203";
         }
 
         private static void Set50D(IModule module)
@@ -549,37 +549,37 @@ namespace LORLANIX.EditsRules
             var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915"));
             if (type != "8")
             {
-                module.Fields["FK100711"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100712"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100713"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100714"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100715"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100716"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100717"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100718"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100719"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100720"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100721"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100722"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-                module.Fields["FK100723"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
+                module.Fields["FK100711"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100712"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100713"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100714"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100715"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100716"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100717"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100718"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100719"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100720"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100721"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100722"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+                module.Fields["FK100723"].FieldElements[1][eFieldValueKey.Validate] = "9203";
             }
         }
 
         private static void Set50F(IModule module)
         {
-            module.Fields["FK100811"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100812"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100813"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100814"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100815"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100816"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100817"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100818"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100819"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100820"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100821"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100822"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
-            module.Fields["FK100823"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9203";
+            module.Fields["FK100811"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100812"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100813"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100814"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100815"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100816"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100817"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100818"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100819"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100820"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100821"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100822"].FieldElements[1][eFieldValueKey.Validate] = "9203";
+            module.Fields["FK100823"].FieldElements[1][eFieldValueKey.Validate] = "9203";
 
         }
 
@@ -589,19 +589,19 @@ namespace LORLANIX.EditsRules
         private static void Set70A(IModule module)
         {
 
-            module.Fields["FK100611"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100612"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100613"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100614"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100615"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100616"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100617"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100618"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100619"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100620"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100621"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100622"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100623"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
+            module.Fields["FK100611"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100612"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100613"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100614"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100615"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100616"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100617"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100618"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100619"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100620"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100621"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100622"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100623"].FieldElements[1][eFieldValueKey.Validate] = "9204";
 
         }
 
@@ -610,38 +610,38 @@ namespace LORLANIX.EditsRules
             var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915"));
             if (type != "8")
             {
-                module.Fields["FK100711"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100712"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100713"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100714"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100715"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100716"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100717"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100718"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100719"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100720"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100721"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100722"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-                module.Fields["FK100723"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
+                module.Fields["FK100711"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100712"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100713"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100714"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100715"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100716"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100717"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100718"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100719"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100720"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100721"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100722"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+                module.Fields["FK100723"].FieldElements[1][eFieldValueKey.Validate] = "9204";
             }
         }
 
         private static void Set70F(IModule module)
         {
 
-            module.Fields["FK100811"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100812"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100813"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100814"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100815"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100816"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100817"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100818"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100819"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100820"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100821"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100822"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
-            module.Fields["FK100823"].FieldElements[1][eFieldValueKey.ValidValueKey] = "9204";
+            module.Fields["FK100811"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100812"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100813"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100814"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100815"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100816"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100817"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100818"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100819"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100820"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100821"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100822"].FieldElements[1][eFieldValueKey.Validate] = "9204";
+            module.Fields["FK100823"].FieldElements[1][eFieldValueKey.Validate] = "9204";
         }
     }
 }

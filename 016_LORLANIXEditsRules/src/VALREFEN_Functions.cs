@@ -25,14 +25,14 @@ namespace LORLANIX.EditsRules
 
                 // Code "1" on the selected option sets the other options to no. The three checks
                 // are exclusive and each returns, so only one helper runs per call.
-                if ((recordType == "AA" && Module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "DA" && Module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "FA" && Module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Code] == "1"))
+                if ((recordType == "AA" && Module.Fields["FK100311"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "DA" && Module.Fields["FK100411"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "FA" && Module.Fields["FK100511"].FieldElements[1][eFieldValueKey.System] == "1"))
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
                 // Code "-50" is copied across the living options through Set50.
-                if ((recordType == "AA" && Module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "DA" && Module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "FA" && Module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Code] == "-50"))
+                if ((recordType == "AA" && Module.Fields["FK100311"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "DA" && Module.Fields["FK100411"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "FA" && Module.Fields["FK100511"].FieldElements[1][eFieldValueKey.System] == "-50"))
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
 
                 // Code "-70" is copied through Set70. Any other code, including an empty one,
                 // leaves the form unchanged.
-                if ((recordType == "AA" && Module.Fields["FK100311"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "DA" && Module.Fields["FK100411"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "FA" && Module.Fields["FK100511"].FieldElements[1][eFieldValueKey.Code] == "-70"))
+                if ((recordType == "AA" && Module.Fields["FK100311"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "DA" && Module.Fields["FK100411"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "FA" && Module.Fields["FK100511"].FieldElements[1][eFieldValueKey.System] == "-70"))
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -62,19 +62,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if ((recordType == "AA" && Module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "DA" && Module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "FA" && Module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Code] == "1"))
+                if ((recordType == "AA" && Module.Fields["FK100312"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "DA" && Module.Fields["FK100412"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "FA" && Module.Fields["FK100512"].FieldElements[1][eFieldValueKey.System] == "1"))
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "DA" && Module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "FA" && Module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Code] == "-50"))
+                if ((recordType == "AA" && Module.Fields["FK100312"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "DA" && Module.Fields["FK100412"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "FA" && Module.Fields["FK100512"].FieldElements[1][eFieldValueKey.System] == "-50"))
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100312"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "DA" && Module.Fields["FK100412"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "FA" && Module.Fields["FK100512"].FieldElements[1][eFieldValueKey.Code] == "-70"))
+                if ((recordType == "AA" && Module.Fields["FK100312"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "DA" && Module.Fields["FK100412"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "FA" && Module.Fields["FK100512"].FieldElements[1][eFieldValueKey.System] == "-70"))
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -96,19 +96,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if ((recordType == "AA" && Module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "DA" && Module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "FA" && Module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Code] == "1"))
+                if ((recordType == "AA" && Module.Fields["FK100313"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "DA" && Module.Fields["FK100413"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "FA" && Module.Fields["FK100513"].FieldElements[1][eFieldValueKey.System] == "1"))
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "DA" && Module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "FA" && Module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Code] == "-50"))
+                if ((recordType == "AA" && Module.Fields["FK100313"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "DA" && Module.Fields["FK100413"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "FA" && Module.Fields["FK100513"].FieldElements[1][eFieldValueKey.System] == "-50"))
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100313"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "DA" && Module.Fields["FK100413"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "FA" && Module.Fields["FK100513"].FieldElements[1][eFieldValueKey.Code] == "-70"))
+                if ((recordType == "AA" && Module.Fields["FK100313"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "DA" && Module.Fields["FK100413"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "FA" && Module.Fields["FK100513"].FieldElements[1][eFieldValueKey.System] == "-70"))
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -130,19 +130,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if ((recordType == "AA" && Module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "DA" && Module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "FA" && Module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Code] == "1"))
+                if ((recordType == "AA" && Module.Fields["FK100314"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "DA" && Module.Fields["FK100414"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "FA" && Module.Fields["FK100514"].FieldElements[1][eFieldValueKey.System] == "1"))
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "DA" && Module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "FA" && Module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Code] == "-50"))
+                if ((recordType == "AA" && Module.Fields["FK100314"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "DA" && Module.Fields["FK100414"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "FA" && Module.Fields["FK100514"].FieldElements[1][eFieldValueKey.System] == "-50"))
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100314"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "DA" && Module.Fields["FK100414"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "FA" && Module.Fields["FK100514"].FieldElements[1][eFieldValueKey.Code] == "-70"))
+                if ((recordType == "AA" && Module.Fields["FK100314"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "DA" && Module.Fields["FK100414"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "FA" && Module.Fields["FK100514"].FieldElements[1][eFieldValueKey.System] == "-70"))
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -164,19 +164,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if ((recordType == "AA" && Module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "DA" && Module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "FA" && Module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Code] == "1"))
+                if ((recordType == "AA" && Module.Fields["FK100315"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "DA" && Module.Fields["FK100415"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "FA" && Module.Fields["FK100515"].FieldElements[1][eFieldValueKey.System] == "1"))
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "DA" && Module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "FA" && Module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Code] == "-50"))
+                if ((recordType == "AA" && Module.Fields["FK100315"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "DA" && Module.Fields["FK100415"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "FA" && Module.Fields["FK100515"].FieldElements[1][eFieldValueKey.System] == "-50"))
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100315"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "DA" && Module.Fields["FK100415"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "FA" && Module.Fields["FK100515"].FieldElements[1][eFieldValueKey.Code] == "-70"))
+                if ((recordType == "AA" && Module.Fields["FK100315"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "DA" && Module.Fields["FK100415"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "FA" && Module.Fields["FK100515"].FieldElements[1][eFieldValueKey.System] == "-70"))
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -198,19 +198,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if ((recordType == "AA" && Module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "DA" && Module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "FA" && Module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Code] == "1"))
+                if ((recordType == "AA" && Module.Fields["FK100316"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "DA" && Module.Fields["FK100416"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "FA" && Module.Fields["FK100516"].FieldElements[1][eFieldValueKey.System] == "1"))
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "DA" && Module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "FA" && Module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Code] == "-50"))
+                if ((recordType == "AA" && Module.Fields["FK100316"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "DA" && Module.Fields["FK100416"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "FA" && Module.Fields["FK100516"].FieldElements[1][eFieldValueKey.System] == "-50"))
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100316"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "DA" && Module.Fields["FK100416"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "FA" && Module.Fields["FK100516"].FieldElements[1][eFieldValueKey.Code] == "-70"))
+                if ((recordType == "AA" && Module.Fields["FK100316"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "DA" && Module.Fields["FK100416"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "FA" && Module.Fields["FK100516"].FieldElements[1][eFieldValueKey.System] == "-70"))
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -232,19 +232,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if ((recordType == "AA" && Module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "DA" && Module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Code] == "1") || (recordType == "FA" && Module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Code] == "1"))
+                if ((recordType == "AA" && Module.Fields["FK100317"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "DA" && Module.Fields["FK100417"].FieldElements[1][eFieldValueKey.System] == "1") || (recordType == "FA" && Module.Fields["FK100517"].FieldElements[1][eFieldValueKey.System] == "1"))
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "DA" && Module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Code] == "-50") || (recordType == "FA" && Module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Code] == "-50"))
+                if ((recordType == "AA" && Module.Fields["FK100317"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "DA" && Module.Fields["FK100417"].FieldElements[1][eFieldValueKey.System] == "-50") || (recordType == "FA" && Module.Fields["FK100517"].FieldElements[1][eFieldValueKey.System] == "-50"))
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if ((recordType == "AA" && Module.Fields["FK100317"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "DA" && Module.Fields["FK100417"].FieldElements[1][eFieldValueKey.Code] == "-70") || (recordType == "FA" && Module.Fields["FK100517"].FieldElements[1][eFieldValueKey.Code] == "-70"))
+                if ((recordType == "AA" && Module.Fields["FK100317"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "DA" && Module.Fields["FK100417"].FieldElements[1][eFieldValueKey.System] == "-70") || (recordType == "FA" && Module.Fields["FK100517"].FieldElements[1][eFieldValueKey.System] == "-70"))
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -267,19 +267,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if (recordType == "DA" && Module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Code] == "1")
+                if (recordType == "DA" && Module.Fields["FK100418"].FieldElements[1][eFieldValueKey.System] == "1")
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if (recordType == "DA" && Module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Code] == "-50")
+                if (recordType == "DA" && Module.Fields["FK100418"].FieldElements[1][eFieldValueKey.System] == "-50")
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if (recordType == "DA" && Module.Fields["FK100418"].FieldElements[1][eFieldValueKey.Code] == "-70")
+                if (recordType == "DA" && Module.Fields["FK100418"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -301,19 +301,19 @@ namespace LORLANIX.EditsRules
             {
                 string recordType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
-                if (recordType == "DA" && Module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Code] == "1")
+                if (recordType == "DA" && Module.Fields["FK100419"].FieldElements[1][eFieldValueKey.System] == "1")
                 {
                     VALREFEN_Default_Living.SetNo(Module);
                     return;
                 }
 
-                if (recordType == "DA" && Module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Code] == "-50")
+                if (recordType == "DA" && Module.Fields["FK100419"].FieldElements[1][eFieldValueKey.System] == "-50")
                 {
                     VALREFEN_Default_Living.Set50(Module);
                     return;
                 }
 
-                if (recordType == "DA" && Module.Fields["FK100419"].FieldElements[1][eFieldValueKey.Code] == "-70")
+                if (recordType == "DA" && Module.Fields["FK100419"].FieldElements[1][eFieldValueKey.System] == "-70")
                 {
                     VALREFEN_Default_Living.Set70(Module);
                     return;
@@ -544,13 +544,13 @@ namespace LORLANIX.EditsRules
             // lookup.
             if (occurrenceNumber == 0
                 && Module.GetUserSaved() == eUserSavedStatus.Unsaved
-                && cCommonMethods.ParseLong(Module.Fields["FK101205"].FieldElements[1][eFieldValueKey.Value]) > 0
-                && cCommonMethods.ParseLong(Module.Fields["FK101206"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+                && cCommonMethods.ParseLong(Module.Fields["FK101205"].FieldElements[1][eFieldValueKey.System]) > 0
+                && cCommonMethods.ParseLong(Module.Fields["FK101206"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
                 // The lookup uses code "702" and the search date formatted as yyyy/MM/dd.
                 long serviceId = cDefaultProviderService.Execute(
                     false,
-                    cCommonMethods.ParseLong(Module.Fields["FK101205"].FieldElements[1][eFieldValueKey.Value]),
+                    cCommonMethods.ParseLong(Module.Fields["FK101205"].FieldElements[1][eFieldValueKey.System]),
                     "702",
                     Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
@@ -558,7 +558,7 @@ namespace LORLANIX.EditsRules
                 // was.
                 if (serviceId > 0)
                 {
-                    Module.Fields["FK101206"].FieldElements[1][eFieldValueKey.Value] = serviceId.ToString();
+                    Module.Fields["FK101206"].FieldElements[1][eFieldValueKey.System] = serviceId.ToString();
                 }
             }
             else if (occurrenceNumber > 0)
@@ -581,18 +581,18 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber == 0
                 && Module.GetUserSaved() == eUserSavedStatus.Unsaved
-                && cCommonMethods.ParseLong(Module.Fields["FK101617"].FieldElements[1][eFieldValueKey.Value]) > 0
-                && cCommonMethods.ParseLong(Module.Fields["FK101618"].FieldElements[1][eFieldValueKey.Value]) <= 0)
+                && cCommonMethods.ParseLong(Module.Fields["FK101617"].FieldElements[1][eFieldValueKey.System]) > 0
+                && cCommonMethods.ParseLong(Module.Fields["FK101618"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
                 long serviceId = cDefaultProviderService.Execute(
                     false,
-                    cCommonMethods.ParseLong(Module.Fields["FK101617"].FieldElements[1][eFieldValueKey.Value]),
+                    cCommonMethods.ParseLong(Module.Fields["FK101617"].FieldElements[1][eFieldValueKey.System]),
                     "702",
                     Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
                 if (serviceId > 0)
                 {
-                    Module.Fields["FK101618"].FieldElements[1][eFieldValueKey.Value] = serviceId.ToString();
+                    Module.Fields["FK101618"].FieldElements[1][eFieldValueKey.System] = serviceId.ToString();
                 }
             }
             else if (occurrenceNumber > 0)
@@ -617,9 +617,9 @@ namespace LORLANIX.EditsRules
             {
                 // The write happens only when the two values differ, so an unchanged value is
                 // never assigned again.
-                if (Module.Fields["FK100099"].FieldElements[1][eFieldValueKey.Value] != Module.Fields["FK101504"].FieldElements[1][eFieldValueKey.Value])
+                if (Module.Fields["FK100099"].FieldElements[1][eFieldValueKey.System] != Module.Fields["FK101504"].FieldElements[1][eFieldValueKey.System])
                 {
-                    Module.Fields["FK100099"].FieldElements[1][eFieldValueKey.Value] = Module.Fields["FK101504"].FieldElements[1][eFieldValueKey.Value];
+                    Module.Fields["FK100099"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK101504"].FieldElements[1][eFieldValueKey.System];
                 }
             }
         }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         {
             //copy from Chart
             Module.Fields["FK100005"].FieldElements[1][DisplayValueKey] = 
-                Module.Fields["FK100107"].FieldElements[1][eFieldValueKey.Value];
+                Module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System];
         }
     }
 }

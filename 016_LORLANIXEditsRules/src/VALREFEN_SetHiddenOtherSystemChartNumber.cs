@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             }
             // Looks up only for records not yet user saved with an empty FK100015, so an existing
             // value is never replaced.
-            if (Module.GetUserSaved() != eUserSavedStatus.Saved && Module.Fields["FK100015"].FieldElements[1][eFieldValueKey.DisplayKey].Trim().Length == 0)
+            if (Module.GetUserSaved() != eUserSavedStatus.Saved && Module.Fields["FK100015"].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
             {
                 //Emed MR = from Emed to Iclass 
                 string MRN = cGetOtherSystemMRN_Clinic.Execute(eModuleType.VALREFEN, cCommonMethods.ParseLong(Module.Fields["FK100006"].FieldElements[1][DisplayValueKey]));
@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
                 else
                 {
                     //if no iclass value exists, set to NA
-                    Module.Fields["FK100015"].FieldElements[1][eFieldValueKey.DisplayKey] = "N/A";
+                    Module.Fields["FK100015"].FieldElements[1][eFieldValueKey.Display] = "N/A";
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Care type is forced to this common code id on every run, whatever was chosen before.
-            Module.Fields["FK100104"].FieldElements[1][eFieldValueKey.CommonCodeIdKey] = "100000";  //Care Type
+            Module.Fields["FK100104"].FieldElements[1][eFieldValueKey.System] = "100000";  //Care Type
         }
     }
 }

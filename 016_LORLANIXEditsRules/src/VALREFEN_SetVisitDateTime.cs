@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
                 case eModuleID.VALREFENBirthMother:
                     // The mother visit is always the admission date and never uses the discharge
                     // date.
-                    if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]))
                     {
                         Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
                     }
@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
                 case eModuleID.VALREFENBirthInfant:
                     // For these modules a valid discharge date overwrites the visit even when one
                     // is already set.
-                    if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Value]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
                         Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100905"].FieldElements[1][DisplayValueKey];
@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
                     else
                     {
                         //if discharge is not present and visit is empty, set visit using birth dates
-                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]) &&
+                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
                             Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
                         {
                             Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
                     }
                     break;
                 case eModuleID.VALREFENMaternalCare:
-                    if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Value]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
                         Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100926"].FieldElements[1][DisplayValueKey];
@@ -45,7 +45,7 @@ namespace LORLANIX.EditsRules
                     else
                     {
                         //if discharge is not present and visit is empty, set visit using birth date
-                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]) &&
+                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
                             Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
                         {
                             Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];
@@ -55,7 +55,7 @@ namespace LORLANIX.EditsRules
                 // Both support modules share the FK100919 discharge field.
                 case eModuleID.VALREFENSuportPerson:
                 case eModuleID.VALREFENSuportChild:
-                    if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Value]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.System]))
                     {
                         //use discharge date time if present
                         Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100919"].FieldElements[1][DisplayValueKey];
@@ -63,7 +63,7 @@ namespace LORLANIX.EditsRules
                     else
                     {
                         //if discharge is not present and visit is empty, set visit using birth date
-                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Value]) &&
+                        if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System]) &&
                             Module.Fields["FK100007"].FieldElements[1][DisplayValueKey].Length == 0)
                         {
                             Module.Fields["FK100007"].FieldElements[1][DisplayValueKey] = Module.Fields["FK100908"].FieldElements[1][DisplayValueKey];

@@ -27,8 +27,8 @@ namespace LORLANIX.EditsRules {
 			    string dischargeReasonFieldValue = Common.cCommonMethods.GetFieldValidValue(dischargeReasonFieldElement);
 
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmClear;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    // Clients aged 13 or under get the field disabled and cleared, with the value
 			    // updated. A non-numeric age goes through ParseInteger and takes this branch when
@@ -37,23 +37,23 @@ namespace LORLANIX.EditsRules {
 				    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus, true);
 			    }
 
-			    fieldEnabled = eFieldEnabled.yes;
+			    fieldEnabled = eFieldEnabled.Enable;
 
 			    // When none of the form checks match, the status stays confirmClear. That covers a
 			    // discharge for any reason other than "1" or "2", and an admission with class "4".
 			    if (IsAdmission(appID) && admissionClassFieldValue != "4") {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    } else if ((IsDischarge(appID) && (dischargeReasonFieldValue == "1" || dischargeReasonFieldValue == "2")) ||
 						    IsFollowUp(appID)) {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    } else if (IsInterim(appID) || IsPost(appID)) {
-				    fieldStatus = eFieldStatus.confirmBlank;
+				    fieldStatus = eFieldStatus.None;
 			    }
 
 			    // A filled FIM item overrides every earlier status, including confirmBlank on
 			    // interim and post forms. Once one item is entered, all FIM items become required.
 			    if (CheckFIMValues(module)) {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
@@ -116,12 +116,12 @@ namespace LORLANIX.EditsRules {
 				    return null;
 			    }
 
-			    eFieldEnabled fieldEnabled = eFieldEnabled.yes;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    IFieldElement admissionClassFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100902", 1);
 			    if (admissionClassFieldElement.ValidateValue != "4") {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
@@ -137,20 +137,20 @@ namespace LORLANIX.EditsRules {
                 // The "none" box value at occurrence 1 is parsed as an integer. A value of 1
                 // disables every other vocation field on the form, while the "none" box itself
                 // stays enabled.
-                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.validateValue]);
+                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.Validate]);
 
-			    eFieldEnabled fieldEnabled = eFieldEnabled.yes;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
 			    // This compares the key to the "none" key, so the "none" box is never disabled by
 			    // its own value.
 			    if (fieldKey != vocationNoneFieldKey && vocationNoneValidateValue == 1) {
-				    fieldEnabled = eFieldEnabled.no;
+				    fieldEnabled = eFieldEnabled.Disable;
 			    }
 
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    IFieldElement admissionClassFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100902", 1);
 			    if (admissionClassFieldElement.ValidateValue != "4") {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
@@ -163,8 +163,8 @@ namespace LORLANIX.EditsRules {
             /// </summary>
             private IStateResult DischargeClassField(IModule module, string fieldKey) {
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.yes;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 			    if (!IsDischarge(appID) && !IsInterim(appID)) {
 				    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
 			    }
@@ -172,7 +172,7 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement dischargeReasonFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
 			    string dischargeReasonFieldValue = Common.cCommonMethods.GetFieldValidValue(dischargeReasonFieldElement);
 			    if (dischargeReasonFieldValue == "1" || dischargeReasonFieldValue == "2") {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
@@ -181,23 +181,23 @@ namespace LORLANIX.EditsRules {
 
             private IStateResult DischargeClassVocationField(IModule module, string fieldKey) {
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.yes;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 			    if (!IsDischarge(appID) && !IsInterim(appID)) {
 				    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
 			    }
 
 			    string vocationNoneFieldKey = VALREFEN_Default_VocationStatus.GetVocationNoneFieldKey(module);
-                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.validateValue]);
+                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.Validate]);
 
 			    if (fieldKey != vocationNoneFieldKey && vocationNoneValidateValue == 1) {
-				    fieldEnabled = eFieldEnabled.no;
+				    fieldEnabled = eFieldEnabled.Disable;
 			    }
 
 			    IFieldElement dischargeReasonFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
 			    string dischargeReasonFieldValue = Common.cCommonMethods.GetFieldValidValue(dischargeReasonFieldElement);
 			    if (dischargeReasonFieldValue == "1" || dischargeReasonFieldValue == "2") {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
@@ -210,20 +210,20 @@ namespace LORLANIX.EditsRules {
             /// </summary>
             private IStateResult FollowUpClassVocationField(IModule module, string fieldKey) {
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 			    if (!IsFollowUp(appID)) {
 				    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus, false);
 			    }
 
-			    fieldStatus = eFieldStatus.infoRequired;
+			    fieldStatus = eFieldStatus.SystemRequire;
 
 			    string vocationNoneFieldKey = VALREFEN_Default_VocationStatus.GetVocationNoneFieldKey(module);
-                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.validateValue]);
+                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.Validate]);
 
-			    fieldEnabled = eFieldEnabled.yes;
+			    fieldEnabled = eFieldEnabled.Enable;
 			    if (fieldKey != vocationNoneFieldKey && vocationNoneValidateValue == 1) {
-				    fieldEnabled = eFieldEnabled.no;
+				    fieldEnabled = eFieldEnabled.Disable;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
@@ -236,17 +236,17 @@ namespace LORLANIX.EditsRules {
             /// </summary>
             private IStateResult PostClassVocationField(IModule module, string fieldKey) {
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.yes;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 			    if (!IsPost(appID)) {
 				    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus, false);
 			    }
 
 			    string vocationNoneFieldKey = VALREFEN_Default_VocationStatus.GetVocationNoneFieldKey(module);
-                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.validateValue]);
+                int vocationNoneValidateValue = Common.cCommonMethods.ParseInteger(module.Fields[vocationNoneFieldKey].FieldElements[1][eFieldValueKey.Validate]);
 
 			    if (fieldKey != vocationNoneFieldKey && vocationNoneValidateValue == 1) {
-				    fieldEnabled = eFieldEnabled.no;
+				    fieldEnabled = eFieldEnabled.Disable;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
@@ -263,8 +263,8 @@ namespace LORLANIX.EditsRules {
             private IStateResult SetLivingSetting(IModule module, string fieldKey) {
 			    eModuleID appID = module.ModuleElement.ModuleID;
 			    bool updateValue = false;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    if (IsAdmission(appID)) {
 				    return AdmissionClassField(module, fieldKey);
@@ -280,11 +280,11 @@ namespace LORLANIX.EditsRules {
 					    return DischargeClassField(module, fieldKey);
 				    }
 			    } else if (IsFollowUp(appID)) {
-				    fieldEnabled = eFieldEnabled.yes;
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldEnabled = eFieldEnabled.Enable;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    } else if (IsPost(appID)) {
-				    fieldEnabled = eFieldEnabled.yes;
-				    fieldStatus = eFieldStatus.confirmBlank;
+				    fieldEnabled = eFieldEnabled.Enable;
+				    fieldStatus = eFieldStatus.None;
 			    }
 
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus, updateValue);
@@ -298,8 +298,8 @@ namespace LORLANIX.EditsRules {
             private IStateResult SetVocationalStatus(IModule module, string fieldKey) {
 			    eModuleID appID = module.ModuleElement.ModuleID;
 			    bool updateValue = false;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    if (IsAdmission(appID)) {
 				    return AdmissionClassVocationField(module, fieldKey);
@@ -331,8 +331,8 @@ namespace LORLANIX.EditsRules {
 		    /// <param name="module">Current Module</param>
 		    /// <returns>StateResult of the fields</returns>
 		    private IStateResult SetTherapyTime(IModule module, string fieldKey) {
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    if (!IsDischarge(module.ModuleElement.ModuleID)) {
 				    return null;
@@ -353,14 +353,14 @@ namespace LORLANIX.EditsRules {
                 serviceItemIdList.Add("019");
 
 			    IFieldElement providerType = Common.cCommonMethods.GetFieldElement(module, "FK101402", 1);
-			    fieldEnabled = eFieldEnabled.yes;
+			    fieldEnabled = eFieldEnabled.Enable;
 			    // The client group must be one of these five exact codes for therapy time to be
 			    // required. Any other value, including empty, leaves the field enabled but
 			    // optional.
 			    if (serviceItemIdList.Contains(providerType.ValidateValue)) {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    } else {
-				    fieldStatus = eFieldStatus.confirmClear;
+				    fieldStatus = eFieldStatus.None;
 			    }
 			    return new cStateResult(fieldKey, 1, fieldEnabled, fieldStatus);
 
@@ -380,11 +380,11 @@ namespace LORLANIX.EditsRules {
 			    // The "Y" test is case-insensitive because the value is upper-cased first. A
 			    // file-create record locks the institution number as posted.
 			    if (isFileCreate.ValidateValue.ToUpper() == "Y") {
-				    return new cStateResult("FK100104", 1, eFieldEnabled.no, eFieldStatus.completePost);
+				    return new cStateResult("FK100104", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    } else if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100104", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100104", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
-			    return new cStateResult("FK100104", 1, eFieldEnabled.yes, eFieldStatus.completePost);
+			    return new cStateResult("FK100104", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -394,9 +394,9 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_AssessmentType(eModuleID appID) {
                 if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100105", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100105", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    } else {
-				    return new cStateResult("FK100105", 1, eFieldEnabled.no, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100105", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
 			    }
             }
 
@@ -407,9 +407,9 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_ProgramType(eModuleID appID) {
                 if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100106", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100106", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    } else if (IsAdmission(appID)) {
-				    return new cStateResult("FK100106", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+				    return new cStateResult("FK100106", 1, eFieldEnabled.Enable, eFieldStatus.None);
 			    }
 
                 return null;
@@ -422,9 +422,9 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_ChartNumber(eModuleID appID) {
                 if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100107", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100107", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    } else {
-				    return new cStateResult("FK100107", 1, eFieldEnabled.no, eFieldStatus.completePost);
+				    return new cStateResult("FK100107", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
             }
 
@@ -437,18 +437,18 @@ namespace LORLANIX.EditsRules {
                 // This FK102404 system value locks the health card number as posted on every form,
                 // and it is checked before the module type.
                 if (module.GetFieldElement("FK102404").SystemValue == "9972") {
-				    return new cStateResult("FK100110", 1, eFieldEnabled.no, eFieldStatus.completePost);
+				    return new cStateResult("FK100110", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
 
 			    eModuleID appID = module.ModuleElement.ModuleID;
 
 			    if (IsAdmission(appID)) {
-				    return new cStateResult("FK100110", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100110", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    } else if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100110", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100110", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
 
-			    return new cStateResult("FK100110", 1, eFieldEnabled.no, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100110", 1, eFieldEnabled.Disable, eFieldStatus.SystemRequire);
             }
 
             /// <summary>
@@ -458,10 +458,10 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_HCNVersion(eModuleID appID) {
                 if (IsAdmission(appID)) {
-				    return new cStateResult("FK100111", 1, eFieldEnabled.yes, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100111", 1, eFieldEnabled.Enable, eFieldStatus.None);
 			    }
 
-			    return new cStateResult("FK100111", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+			    return new cStateResult("FK100111", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -471,10 +471,10 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_HCNProvince(eModuleID appID) {
                 if (IsAdmission(appID)) {
-				    return new cStateResult("FK100112", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100112", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
 
-			    return new cStateResult("FK100112", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+			    return new cStateResult("FK100112", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -487,7 +487,7 @@ namespace LORLANIX.EditsRules {
 				    return null;
 			    }
 
-			    return new cStateResult("FK100207", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100207", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
             /// <summary>
@@ -497,10 +497,10 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_BirthDate(eModuleID appID) {
                 if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100208", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100208", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
 
-			    return new cStateResult("FK100208", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100208", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
             /// <summary>
@@ -510,10 +510,10 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_BirthDateEstimated(eModuleID appID) {
                 if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100209", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100209", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
 
-			    return new cStateResult("FK100209", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100209", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
             /// <summary>
@@ -543,9 +543,9 @@ namespace LORLANIX.EditsRules {
 			    // Any filled address part makes the country required, even when the admission
 			    // class is "4".
 			    if (admissionClassFieldElement.ValidateValue != "4" || residenceCountryFieldElement.ValidateValue.Length != 0 || provinceFieldElement.ValidateValue.Length != 0 || postalCodeFieldElement.ValidateValue.Length != 0) {
-				    return new cStateResult("FK100211", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100211", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100211", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100211", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -555,8 +555,8 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_PostalCode(IModule module) {
                 eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 			    if (!IsAdmission(appID) && !IsFollowUp(appID)) {
 				    return null;
 			    }
@@ -566,18 +566,18 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement provinceFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100213", 1);
 			    IFieldElement postalCodeFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100212", 1);
 
-			    fieldEnabled = eFieldEnabled.yes;
+			    fieldEnabled = eFieldEnabled.Enable;
 			    if (IsAdmission(appID)) {
 				    // On admission, a class other than "4" or any filled address part makes postal
 				    // code required. Follow-up always requires it.
 				    if (admissionClassFieldElement.ValidateValue != "4" || residenceCountryFieldElement.ValidateValue.Length != 0 || provinceFieldElement.ValidateValue.Length != 0 || postalCodeFieldElement.ValidateValue.Length != 0) {
-					    fieldStatus = eFieldStatus.infoRequired;
+					    fieldStatus = eFieldStatus.SystemRequire;
 				    } else {
-					    fieldStatus = eFieldStatus.confirmClear;
+					    fieldStatus = eFieldStatus.None;
 				    }
 			    }
 			    if (IsFollowUp(appID)) {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    }
 			    return new cStateResult("FK100212", 1, fieldEnabled, fieldStatus);
             }
@@ -589,8 +589,8 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             public override IStateResult VALREFEN_Province(IModule module) {
                 eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 			    if (!IsAdmission(appID) && !IsFollowUp(appID)) {
 				    return null;
 			    }
@@ -600,18 +600,18 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement provinceFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100213", 1);
 			    IFieldElement postalCodeFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100212", 1);
 
-			    fieldEnabled = eFieldEnabled.yes;
+			    fieldEnabled = eFieldEnabled.Enable;
 			    if (IsAdmission(appID)) {
 				    // This uses the same rule as postal code: admission depends on the class and
 				    // the address parts, and follow-up is always required.
 				    if (admissionClassFieldElement.ValidateValue != "4" || residenceCountryFieldElement.ValidateValue.Length != 0 || provinceFieldElement.ValidateValue.Length != 0 || postalCodeFieldElement.ValidateValue.Length != 0) {
-					    fieldStatus = eFieldStatus.infoRequired;
+					    fieldStatus = eFieldStatus.SystemRequire;
 				    } else {
-					    fieldStatus = eFieldStatus.confirmClear;
+					    fieldStatus = eFieldStatus.None;
 				    }
 			    }
 			    if (IsFollowUp(appID)) {
-				    fieldStatus = eFieldStatus.infoRequired;
+				    fieldStatus = eFieldStatus.SystemRequire;
 			    }
 			    return new cStateResult("FK100213", 1, fieldEnabled, fieldStatus);
             }
@@ -631,9 +631,9 @@ namespace LORLANIX.EditsRules {
 			    // The residence code is required when the institution number starts with "3" or
 			    // FK100112 is "NB". Otherwise it is enabled and optional.
 			    if (institutionNumber.Left(1) == "3" || postalCode.ValidateValue == "NB") {
-				    return new cStateResult("FK100214", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100214", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100214", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100214", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -833,8 +833,8 @@ namespace LORLANIX.EditsRules {
             /// <param name="module"></param>
             /// <returns></returns>
             public override IStateResult VALREFEN_InformalSupport(IModule module) {
-                eFieldEnabled enabled = eFieldEnabled.no;
-			    eFieldStatus status = eFieldStatus.confirmBlank;
+                eFieldEnabled enabled = eFieldEnabled.Disable;
+			    eFieldStatus status = eFieldStatus.None;
 			    string fieldKey = "FK100219";
 			    IStateResult stateResult = null;
 
@@ -848,8 +848,8 @@ namespace LORLANIX.EditsRules {
 
 			    string dischargeReasonFieldValue = Common.cCommonMethods.GetFieldValidValue(dischargeReasonFieldElement);
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    enabled = eFieldEnabled.no;
-			    status = eFieldStatus.confirmBlank;
+			    enabled = eFieldEnabled.Disable;
+			    status = eFieldStatus.None;
 			    bool updateValue = false;
 			    if (IsAdmission(appID)) {
 				    stateResult = AdmissionClassField(module, fieldKey);
@@ -868,8 +868,8 @@ namespace LORLANIX.EditsRules {
 			    // Interim and post forms fall through to return stateResult, which is still null
 			    // for them.
 			    if (IsFollowUp(appID)) {
-				    status = eFieldStatus.confirmClear;
-				    enabled = eFieldEnabled.yes;
+				    status = eFieldStatus.None;
+				    enabled = eFieldEnabled.Enable;
 				    long individualID = Common.cCommonMethods.ParseLong(Common.cCommonMethods.GetFieldElement(module, "FK100006",1).ValidateValue);
 				    // The discharge value and the discharge reason are both read through
 				    // CheckRehabDischValue. The second one reads DischReason from the
@@ -881,7 +881,7 @@ namespace LORLANIX.EditsRules {
 				    // follow-up leaves it enabled and optional.
 				    if (rehabDischVal != "0" && rehabDischVal.Length > 0) {
 					    if (rehabAdmitVal == "9451" || rehabAdmitVal == "9452") {
-						    status = eFieldStatus.infoRequired;
+						    status = eFieldStatus.SystemRequire;
 					    }
 				    }
 				    return new cStateResult(fieldKey, 1, enabled, status);
@@ -1170,7 +1170,7 @@ namespace LORLANIX.EditsRules {
 				    return null;
 			    }
 
-			    return new cStateResult("FK100902", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100902", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
             /// <summary>
@@ -1187,9 +1187,9 @@ namespace LORLANIX.EditsRules {
 			    // Re-admit is enabled only for admission class "3". Otherwise it is disabled and
 			    // its value is updated.
 			    if (admissionClassFieldElement.ValidateValue == "3") {
-				    return new cStateResult("FK100903", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100903", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100903", 1, eFieldEnabled.no, eFieldStatus.confirmClear, true);
+			    return new cStateResult("FK100903", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -1205,9 +1205,9 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement reAdmitFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100903", 1);
 			    // Planned re-admit depends on the re-admit answer being "1".
 			    if (reAdmitFieldElement.ValidateValue == "1") {
-				    return new cStateResult("FK100904", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100904", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100904", 1, eFieldEnabled.no, eFieldStatus.confirmClear, true);
+			    return new cStateResult("FK100904", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -1232,9 +1232,9 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement admissionReadyFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100906", 1);
 			    // The ready date is enabled only when the ready-known answer is "1".
 			    if (admissionReadyFieldElement.ValidateValue == "1") {
-				    return new cStateResult("FK100907", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100907", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100907", 1, eFieldEnabled.no, eFieldStatus.confirmBlank, true);
+			    return new cStateResult("FK100907", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
 
@@ -1246,17 +1246,17 @@ namespace LORLANIX.EditsRules {
             public override IStateResult VALREFEN_AdmissionDate(IModule module) {
                 // The same FK102404 value locks the admission date as posted on every form.
                 if (module.GetFieldElement("FK102404").SystemValue == "9972") {
-				    return new cStateResult("FK100908", 1, eFieldEnabled.no, eFieldStatus.completePost);
+				    return new cStateResult("FK100908", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
 
 			    eModuleID appID = module.ModuleElement.ModuleID;
 
 			    if (IsAdmission(appID)) {
-				    return new cStateResult("FK100908", 1, eFieldEnabled.yes, eFieldStatus.completePost);
+				    return new cStateResult("FK100908", 1, eFieldEnabled.Enable, eFieldStatus.None);
 			    } else if (IsInterim(appID) || IsPost(appID)) {
-				    return new cStateResult("FK100908", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+				    return new cStateResult("FK100908", 1, eFieldEnabled.Disable, eFieldStatus.None);
 			    }
-			    return new cStateResult("FK100908", 1, eFieldEnabled.no, eFieldStatus.completePost);
+			    return new cStateResult("FK100908", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -1282,9 +1282,9 @@ namespace LORLANIX.EditsRules {
 			    // Discharge reasons "1", "2" and "3" make referred-to required; reason "3" is
 			    // included here, unlike most reason checks.
 			    if (dischargeReasonFieldElement.ValidateValue == "1" || dischargeReasonFieldElement.ValidateValue == "2" || dischargeReasonFieldElement.ValidateValue == "3") {
-				    return new cStateResult("FK100916", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100916", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100916", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100916", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
 
@@ -1302,9 +1302,9 @@ namespace LORLANIX.EditsRules {
 			    // The referral province is required on admission unless the admission class is
 			    // "4".
 			    if (admissionClassFieldElement.ValidateValue != "4") {
-				    return new cStateResult("FK100910", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100910", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100910", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100910", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
 
@@ -1327,9 +1327,9 @@ namespace LORLANIX.EditsRules {
 			    if (referredFromFieldElement.ValidateValue == "02" || referredFromFieldElement.ValidateValue == "03" || referredFromFieldElement.ValidateValue == "04" || referredFromFieldElement.ValidateValue == "05" ||
 				    referredFromFieldElement.ValidateValue == "06" || referredFromFieldElement.ValidateValue == "10" || referralProvinceFieldElement.ValidateValue == "-50" ||
 				    referralProvinceFieldElement.ValidateValue == "-70" || referralProvinceFieldElement.ValidateValue == "-90") {
-				    return new cStateResult("FK100911", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100911", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100911", 1, eFieldEnabled.no, eFieldStatus.confirmBlank, true);
+			    return new cStateResult("FK100911", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             #endregion
@@ -1349,9 +1349,9 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement dischargeReasonFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
 			    // The ready-to-discharge date is required for discharge reasons "1" and "2" only.
 			    if (dischargeReasonFieldElement.ValidateValue == "1" || dischargeReasonFieldElement.ValidateValue == "2") {
-				    return new cStateResult("FK100912", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100912", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100912", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100912", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -1365,7 +1365,7 @@ namespace LORLANIX.EditsRules {
 			    }
 
 			    IFieldElement dischargeReasonFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
-			    return new cStateResult("FK100915", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100915", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
 		    #endregion
@@ -1555,9 +1555,9 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement reasonFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK101106", occurrenceNumber);
 			    // A filled return date or reason on the same row makes the start date required.
 			    if (conditionFieldElement.ValidateValue.Length > 0 || reasonFieldElement.ValidateValue.Length > 0) {
-				    return new cStateResult("FK101104", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK101104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK101104", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.confirmBlank);
+			    return new cStateResult("FK101104", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
 
@@ -1594,9 +1594,9 @@ namespace LORLANIX.EditsRules {
 			    // The return date is required when the start date on the same row is a valid date
 			    // or the reason is filled. A start that is not a valid date does not count.
 			    if (Common.cCommonMethods.IsDate(startDateFieldElement.ValidateValue) || reasonFieldElement.ValidateValue.Length > 0) {
-				    return new cStateResult("FK101105", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK101105", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK101105", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.confirmBlank);
+			    return new cStateResult("FK101105", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -1626,7 +1626,7 @@ namespace LORLANIX.EditsRules {
                 if (!IsDischarge(module.ModuleElement.ModuleID)) {
 				    return null;
 			    }
-			    return new cStateResult("FK101108", occurrenceNumber, eFieldEnabled.no, eFieldStatus.confirmBlank);
+			    return new cStateResult("FK101108", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
 
@@ -1661,9 +1661,9 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement startDateFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK101104", occurrenceNumber);
 			    IFieldElement returnDateFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK101105", occurrenceNumber);
 			    if (Common.cCommonMethods.IsDate(startDateFieldElement.ValidateValue) || Common.cCommonMethods.IsDate(returnDateFieldElement.ValidateValue)) {
-				    return new cStateResult("FK101106", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK101106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK101106", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK101106", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -1697,9 +1697,9 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement returnDateFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK101105", occurrenceNumber);
 			    IFieldElement reasonFieldElement = Common.cCommonMethods.GetFieldElement(module, "FK101106", occurrenceNumber);
 			    if (Common.cCommonMethods.IsDate(startDateFieldElement.ValidateValue) || Common.cCommonMethods.IsDate(returnDateFieldElement.ValidateValue) || reasonFieldElement.ValidateValue.Length > 0) {
-				    return new cStateResult("FK101107", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK101107", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK101107", occurrenceNumber, eFieldEnabled.yes, eFieldStatus.confirmBlank);
+			    return new cStateResult("FK101107", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -1717,9 +1717,9 @@ namespace LORLANIX.EditsRules {
 			    // 13 inclusive or is exactly 97. "02" and "2" both parse to 2 and count the same;
 			    // 1, 14 and 96 do not count.
 			    if ((Common.cCommonMethods.ParseInteger(referredToFieldElement.ValidateValue) >= 2 && Common.cCommonMethods.ParseInteger(referredToFieldElement.ValidateValue) <= 13) || Common.cCommonMethods.ParseInteger(referredToFieldElement.ValidateValue) == 97) {
-				    return new cStateResult("FK100917", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100917", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100917", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100917", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -1746,9 +1746,9 @@ namespace LORLANIX.EditsRules {
 			    // matches but "2" does not, which is unlike the integer range test in
 			    // VALREFEN_ReferredToProvince.
 			    if (referredToList.Contains(referredToFieldElement.ValidateValue) || referredToProvinceFieldElement.ValidateValue == "-50" || referredToProvinceFieldElement.ValidateValue == "-70" || referredToProvinceFieldElement.ValidateValue == "-90") {
-				    return new cStateResult("FK100918", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100918", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100918", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100918", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
 
@@ -1760,22 +1760,22 @@ namespace LORLANIX.EditsRules {
 		    /// <returns>StateResult of the Discharge Date field</returns>
 		    public override IStateResult VALREFEN_DischargeDate(IModule module) {
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+			    eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 			    bool updateValue = false;
 
 			    if (IsAdmission(appID)) {
 				    // An admission with class "4" requires the discharge date. Any other class
 				    // disables it and updates its value.
 				    if (Common.cCommonMethods.GetFieldValidValue(module, "FK100902", 1) == "4") {
-					    fieldEnabled = eFieldEnabled.yes;
-					    fieldStatus = eFieldStatus.infoRequired;
+					    fieldEnabled = eFieldEnabled.Enable;
+					    fieldStatus = eFieldStatus.SystemRequire;
 				    } else {
 					    updateValue = true;
 				    }
 			    } else if (IsDischargeOnly(appID) || IsFollowUp(appID)) {
-				    fieldEnabled = eFieldEnabled.yes;
-				    fieldStatus = eFieldStatus.completePost;
+				    fieldEnabled = eFieldEnabled.Enable;
+				    fieldStatus = eFieldStatus.None;
 			    }
 
 			    return new cStateResult("FK100905", 1, fieldEnabled, fieldStatus, updateValue);
@@ -1792,7 +1792,7 @@ namespace LORLANIX.EditsRules {
             public override IStateResult VALREFEN_InterimDate(IModule module) {
                 eModuleID appID = module.ModuleElement.ModuleID;
                 if (IsInterim(appID)) {
-                    return new cStateResult("FK100926", 1, eFieldEnabled.yes, eFieldStatus.completePost, false);
+                    return new cStateResult("FK100926", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 return null;
             }
@@ -1805,7 +1805,7 @@ namespace LORLANIX.EditsRules {
             public override IStateResult VALREFEN_FollowUpDate(IModule module) {
                 eModuleID appID = module.ModuleElement.ModuleID;
                 if (IsFollowUp(appID) || IsPost(appID)) {
-                    return new cStateResult("FK100919", 1, eFieldEnabled.yes, eFieldStatus.completePost, false);
+                    return new cStateResult("FK100919", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
                 return null;
             }
@@ -1818,9 +1818,9 @@ namespace LORLANIX.EditsRules {
             public override IStateResult VALREFEN_ClientGroup(IModule module) {
                 eModuleID appID = module.ModuleElement.ModuleID;
                 if (IsInterim(appID) || IsPost(appID)) {
-                    return new cStateResult("FK101402", 1, eFieldEnabled.yes, eFieldStatus.confirmBlank, false);
+                    return new cStateResult("FK101402", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
-                return new cStateResult("FK101402", 1, eFieldEnabled.yes, eFieldStatus.infoRequired, false);
+                return new cStateResult("FK101402", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
 
             /// <summary>
@@ -1852,11 +1852,11 @@ namespace LORLANIX.EditsRules {
                 // Any other client group disables the field and updates its value. Codes are
                 // matched exactly, so "042" does not cover "0421".
                 if (serviceItemID.Contains(providerTypeField.ValidateValue)) {
-                    return new cStateResult("FK101403", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+                    return new cStateResult("FK101403", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 } else if (serviceItemID2.Contains(providerTypeField.ValidateValue)) {
-                    return new cStateResult("FK101403", 1, eFieldEnabled.yes, eFieldStatus.confirmBlank);
+                    return new cStateResult("FK101403", 1, eFieldEnabled.Enable, eFieldStatus.None);
                 }
-                return new cStateResult("FK101403", 1, eFieldEnabled.no, eFieldStatus.confirmBlank, true);
+                return new cStateResult("FK101403", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -1876,11 +1876,11 @@ namespace LORLANIX.EditsRules {
             /// <returns>StateResult for the field</returns>
             public override IStateResult VALREFEN_Height (IModule module) {
                 eModuleID appID = module.ModuleElement.ModuleID;
-                eFieldEnabled fieldEnabled = eFieldEnabled.yes;
-                eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
+                eFieldStatus fieldStatus = eFieldStatus.None;
                 if (IsAdmission(appID)) {
                     if (Common.cCommonMethods.GetFieldElement(module, "FK100902", 1).ValidateValue != "4") {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
                 } else if (IsDischarge(appID)) {
                     IFieldElement dischargeReason = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
@@ -1892,7 +1892,7 @@ namespace LORLANIX.EditsRules {
                             // both dates are valid and more than 30 days apart. Exactly 30 days
                             // stays optional.
                             if (Common.cCommonMethods.DateDiffDays(admissionDate.ValidateValue, dischargeDate.ValidateValue) > 30) {
-                                fieldStatus = eFieldStatus.infoRequired;
+                                fieldStatus = eFieldStatus.SystemRequire;
                             }
                         }
                     }
@@ -1908,12 +1908,12 @@ namespace LORLANIX.EditsRules {
             /// <returns>StateResult for the field</returns>
             public override IStateResult VALREFEN_Weight(IModule module) {
                 eModuleID appID = module.ModuleElement.ModuleID;
-                eFieldEnabled fieldEnabled = eFieldEnabled.yes;
-                eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Enable;
+                eFieldStatus fieldStatus = eFieldStatus.None;
 
                 if (IsAdmission(appID)) {
                     if (Common.cCommonMethods.GetFieldElement(module, "FK100902", 1).ValidateValue != "4") {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
 
                 } else if (IsDischarge(appID)) {
@@ -1925,7 +1925,7 @@ namespace LORLANIX.EditsRules {
                             // Weight follows the same rule as height: required on discharge for
                             // reason "1" or "2" only when the stay is longer than 30 days.
                             if (Common.cCommonMethods.DateDiffDays(admissionDate.ValidateValue, dischargeDate.ValidateValue) > 30) {
-                                fieldStatus = eFieldStatus.infoRequired;
+                                fieldStatus = eFieldStatus.SystemRequire;
                             }
                         }
                     }
@@ -2052,38 +2052,38 @@ namespace LORLANIX.EditsRules {
             /// <returns> StateResult for the walkMode field </returns>
             public override IStateResult VALREFEN_WalkMode(IModule module, string ageYears) {
                 eModuleID appID = module.ModuleElement.ModuleID;
-                eFieldEnabled fieldEnabled = eFieldEnabled.no;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
 
-                eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldStatus fieldStatus = eFieldStatus.None;
 
                 if (Common.cCommonMethods.ParseInteger(ageYears) <= 13) {
                     return new cStateResult("FK101832", 1, fieldEnabled, fieldStatus, true);
                 }
 
-                fieldEnabled = eFieldEnabled.yes;
+                fieldEnabled = eFieldEnabled.Enable;
                 // Both checks on admission set confirmClear, so on admission only the final FIM
                 // check can make the field required.
                 if (IsAdmission(appID)) {
                     if (Common.cCommonMethods.GetFieldValidValue(Common.cCommonMethods.GetFieldElement(module, "FK100902", 1)) != "4") {
-                        fieldStatus = eFieldStatus.confirmClear;
+                        fieldStatus = eFieldStatus.None;
                     }
                     if (CheckFIMValues(module)) {
-                        fieldStatus = eFieldStatus.confirmClear;
+                        fieldStatus = eFieldStatus.None;
                     }
                 } else if (IsDischarge(appID)) {
                     string dischargeReasonValidValue = Common.cCommonMethods.GetFieldValidValue(Common.cCommonMethods.GetFieldElement(module, "FK100915", 1));
                     if (dischargeReasonValidValue == "1" || dischargeReasonValidValue == "2") {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
                 } else if (IsFollowUp(appID)) {
-                    fieldStatus = eFieldStatus.confirmClear;
+                    fieldStatus = eFieldStatus.None;
                 }
 
                 // This runs after the form-specific status and takes precedence over it. Any
                 // filled FIM item makes walk mode required on every form, including the admission
                 // case just above.
                 if (CheckFIMValues(module)) {
-                    fieldStatus = eFieldStatus.infoRequired;
+                    fieldStatus = eFieldStatus.SystemRequire;
                 }
 
                 return new cStateResult("FK101832", 1, fieldEnabled, fieldStatus);
@@ -2121,12 +2121,12 @@ namespace LORLANIX.EditsRules {
                 string admissionClassValidValue = Common.cCommonMethods.GetFieldValidValue(admissionClass);
                 string dischargeReasonValidValue = Common.cCommonMethods.GetFieldValidValue(dischargeReasonElement);
                 eModuleID appID = module.ModuleElement.ModuleID;
-                eFieldEnabled fieldEnabled = eFieldEnabled.no;
-                eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+                eFieldStatus fieldStatus = eFieldStatus.None;
                 if (Common.cCommonMethods.ParseInteger(ageYears) <= 13) {
                     return new cStateResult("FK101837", 1, fieldEnabled, fieldStatus, true);
                 }
-                fieldEnabled = eFieldEnabled.yes;
+                fieldEnabled = eFieldEnabled.Enable;
 
                 string setValue = "";
                 long individualID = Common.cCommonMethods.ParseLong(Common.cCommonMethods.GetFieldElement(module, "FK100006", 1).ValidateValue);
@@ -2134,7 +2134,7 @@ namespace LORLANIX.EditsRules {
                 // (class "4" and some FIM item filled). The second half does not check the module,
                 // so it can also mark the field required on non-admission forms.
                 if ((IsAdmission(appID)) && admissionClassValidValue != "4" || (admissionClassValidValue == "4" && CheckFIMValues(module))) {
-                    fieldStatus = eFieldStatus.infoRequired;
+                    fieldStatus = eFieldStatus.SystemRequire;
                 }
 
                 // On every form other than discharge, the admission class is what decides the
@@ -2157,11 +2157,11 @@ namespace LORLANIX.EditsRules {
                     // An empty setValue is also not "4", so a missing admission class makes the
                     // field required.
                     if (setValue != "4") {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
                 } else if (Common.cCommonMethods.DateDiffCompare(module.ModuleElement.RecordElement.SearchDate.ToString(), "2012/04/01") <= 0) {
                     if (dischargeReasonValidValue == "1" || dischargeReasonValidValue == "2") {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
                 }
 
@@ -2174,14 +2174,14 @@ namespace LORLANIX.EditsRules {
 
                 if (IsAdmission(appID) || (IsDischarge(appID) && Common.cCommonMethods.DateDiffCompare(module.ModuleElement.RecordElement.SearchDate.ToString(), "2012/04/01") <= 0)) {
                     if (CheckFIMValues(module)) {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
                 }
 
                 // This forces interim and post forms back to optional. It overrides whatever the
                 // steps above decided, but only for records old enough to get past the 2008 check.
                 if (IsInterim(appID) || IsPost(appID)) {
-                    fieldStatus = eFieldStatus.confirmBlank;
+                    fieldStatus = eFieldStatus.None;
                 }
 
                 return new cStateResult("FK101837", 1, fieldEnabled, fieldStatus);
@@ -2205,14 +2205,14 @@ namespace LORLANIX.EditsRules {
             /// <returns>StateResult of the expression mode field</returns>
             public override IStateResult VALREFEN_ExpressionMode (IModule module, string ageYears) {
                 eModuleID appID = module.ModuleElement.ModuleID;
-                eFieldEnabled fieldEnabled = eFieldEnabled.no;
-                eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+                eFieldStatus fieldStatus = eFieldStatus.None;
 
                 if (Common.cCommonMethods.ParseInteger(ageYears) <= 13) {
                     return new cStateResult("FK101839", 1, fieldEnabled, fieldStatus, true);
                 }
 
-                fieldEnabled = eFieldEnabled.yes;
+                fieldEnabled = eFieldEnabled.Enable;
 
                 // On admission every path here sets confirmClear. Only the shared FIM check below
                 // can raise the field to required.
@@ -2221,28 +2221,28 @@ namespace LORLANIX.EditsRules {
                     IFieldElement admissionClass = Common.cCommonMethods.GetFieldElement(module, "FK100902", 1);
                     string admissionValidValue = Common.cCommonMethods.GetFieldValidValue(admissionClass);
                     if (admissionValidValue != "4") {
-                        fieldStatus = eFieldStatus.confirmClear;
+                        fieldStatus = eFieldStatus.None;
                     }
                     if ((admissionValidValue == "4") && expressionFieldElement.ValidateValue.Length == 0) {
-                        fieldStatus = eFieldStatus.confirmClear;
+                        fieldStatus = eFieldStatus.None;
                     }
                     if (CheckFIMValues(module)) {
-                        fieldStatus = eFieldStatus.confirmClear;
+                        fieldStatus = eFieldStatus.None;
                     }
                 } else if (IsDischarge(appID) || IsInterim(appID)) {
                     IFieldElement dischargeReasonField = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
                     string dischargeReasonValidValue = Common.cCommonMethods.GetFieldValidValue(dischargeReasonField);
                     if (dischargeReasonValidValue == "1" || dischargeReasonValidValue == "2") {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
                 } else if (IsFollowUp(appID) || IsPost(appID)) {
-                    fieldStatus = eFieldStatus.confirmClear;
+                    fieldStatus = eFieldStatus.None;
                 }
 
                 // A filled FIM item overrides the form-specific result, so expression mode becomes
                 // required on all forms once any FIM item has a value.
                 if (CheckFIMValues(module)) {
-                    fieldStatus = eFieldStatus.infoRequired;
+                    fieldStatus = eFieldStatus.SystemRequire;
                 }
 
 
@@ -2304,18 +2304,18 @@ namespace LORLANIX.EditsRules {
                 long individualID = Common.cCommonMethods.ParseLong(Common.cCommonMethods.GetFieldElement(module, "FK100006", 1).ValidateValue);
 
                 eModuleID appID = module.ModuleElement.ModuleID;
-                eFieldEnabled fieldEnabled = eFieldEnabled.no;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
 
-                eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldStatus fieldStatus = eFieldStatus.None;
 
                 if (Common.cCommonMethods.ParseInteger(ageYears) <= 13) {
                     return new cStateResult("FK101846", 1, fieldEnabled, fieldStatus, true);
                 }
 
-                fieldEnabled = eFieldEnabled.yes;
+                fieldEnabled = eFieldEnabled.Enable;
                 if (IsAdmission(appID)) {
                     if (admissionClassValidValue != "4") {
-                        fieldStatus = eFieldStatus.infoRequired;
+                        fieldStatus = eFieldStatus.SystemRequire;
                     }
                 } else if (IsDischarge(appID) || IsInterim(appID)) {
                     // On discharge or interim, both conditions must hold: the pain value stored on
@@ -2324,7 +2324,7 @@ namespace LORLANIX.EditsRules {
                     string rehabAdmitVal = VALREFEN.cVALREFEN_DataAccessMethods.CheckRehabAdmitValue("PainPresence", "VALREFEN_Activity", individualID);
                     if (rehabAdmitVal == "9802" || rehabAdmitVal == "9803") {
                         if (dischargeReasonValidValue == "1" || dischargeReasonValidValue == "2") {
-                            fieldStatus = eFieldStatus.infoRequired;
+                            fieldStatus = eFieldStatus.SystemRequire;
                         }
                     }
                 } else if (IsFollowUp(appID) || IsPost(appID)) {
@@ -2335,7 +2335,7 @@ namespace LORLANIX.EditsRules {
                     dischargeReasonValidValue = VALREFEN.cVALREFEN_DataAccessMethods.CheckRehabDischValue("DischReason", "VALREFEN_Administrative", individualID);
                     if (rehabDischVal == "9802" || rehabDischVal == "9803") {
                         if (dischargeReasonValidValue == "9451" || dischargeReasonValidValue == "9452") {
-                            fieldStatus = eFieldStatus.infoRequired;
+                            fieldStatus = eFieldStatus.SystemRequire;
                         }
                     }
                 }
@@ -2349,8 +2349,8 @@ namespace LORLANIX.EditsRules {
             /// <param name="painPresence">fieldEdit of the painPresence field to check values</param>
             /// <returns>StateResult of the painIntensity field</returns>
             public override IStateResult VALREFEN_PainIntensity(string ageYears, IFieldEdit painPresence) {
-                eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    // Pain intensity uses "< 13", while pain presence uses "<= 13". At age exactly 13,
 			    // presence is disabled but intensity can still be required when presence is "1".
@@ -2359,9 +2359,9 @@ namespace LORLANIX.EditsRules {
 			    } else if (painPresence.ValidateValue == "1") {
 				    // Only a presence value of "1" enables the field. Any other value, including
 				    // empty, disables it and clears the value.
-				    return new cStateResult("FK101847", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK101847", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK101847", 1, eFieldEnabled.no, eFieldStatus.confirmClear, true);
+			    return new cStateResult("FK101847", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -2371,17 +2371,17 @@ namespace LORLANIX.EditsRules {
             /// <param name="painPresence">fieldEdit of the painPresence field to check values</param>
             /// <returns>StateResult of the painImpact field</returns>
             public override IStateResult VALREFEN_PainImpact(string ageYears, IFieldEdit painPresence) {
-                eFieldEnabled fieldEnabled = eFieldEnabled.no;
-			    eFieldStatus fieldStatus = eFieldStatus.confirmBlank;
+                eFieldEnabled fieldEnabled = eFieldEnabled.Disable;
+			    eFieldStatus fieldStatus = eFieldStatus.None;
 
 			    // This is the same "< 13" boundary as pain intensity, so age 13 is treated
 			    // differently here than in VALREFEN_PainPresence.
 			    if (Common.cCommonMethods.ParseInteger(ageYears) < 13) {
 				    return new cStateResult("FK101848", 1, fieldEnabled, fieldStatus, true);
 			    } else if (painPresence.ValidateValue == "1") {
-				    return new cStateResult("FK101848", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK101848", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK101848", 1, eFieldEnabled.no, eFieldStatus.confirmClear, true);
+			    return new cStateResult("FK101848", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -2393,16 +2393,16 @@ namespace LORLANIX.EditsRules {
             /// <param name="activityName">The selected activity to check</param>
             /// <returns>StateResult of the field</returns>
 		    private IStateResult Check_60_61_62(IModule module, string fieldKey, string activityName) {
-			    eFieldEnabled enabled = eFieldEnabled.yes;
-			    eFieldStatus status = eFieldStatus.confirmBlank;
+			    eFieldEnabled enabled = eFieldEnabled.Enable;
+			    eFieldStatus status = eFieldStatus.None;
 
 			    eModuleID appID = module.ModuleElement.ModuleID;
 			    //all pages but follow up and post
 			    if (!IsAdmission(appID) && !IsDischarge(appID) && !IsInterim(appID)) {
 				    return new cStateResult(fieldKey, 1, enabled, status, false);
 			    }
-			    enabled = eFieldEnabled.yes;
-			    status = eFieldStatus.confirmClear;
+			    enabled = eFieldEnabled.Enable;
+			    status = eFieldStatus.None;
 
 			    // interim or discharge page with discharge reason in (1,2)
 			    if (IsDischarge(appID) || IsInterim(appID)) {
@@ -2414,7 +2414,7 @@ namespace LORLANIX.EditsRules {
 				    // reason is "1" or "2".
 				    if (Common.cCommonMethods.ParseInteger(VALREFEN.cVALREFEN_DataAccessMethods.CheckRehabAdmitValue(activityName, "VALREFEN_Activity", individualID)) != 0) {
 					    if (dischargeReasonField.ValidateValue == "1" || dischargeReasonField.ValidateValue == "2") {
-						    status = eFieldStatus.infoRequired;
+						    status = eFieldStatus.SystemRequire;
 					    }
 				    }
 			    }
@@ -2456,7 +2456,7 @@ namespace LORLANIX.EditsRules {
             /// <param name="module"></param>
             /// <returns></returns>
             public override IStateResult VALREFEN_ImpairmentPresence(IModule module) {
-                return new cStateResult("FK101854", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+                return new cStateResult("FK101854", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
 
@@ -2473,8 +2473,8 @@ namespace LORLANIX.EditsRules {
 			    // otherwise handed to the admission, discharge or follow-up rule.
 			    eModuleID appID = module.ModuleElement.ModuleID;
 			    string ageYears = module.ModuleElement.RecordElement[eRecordSettingKey.Age];
-			    eFieldEnabled enabled = eFieldEnabled.no;
-			    eFieldStatus status = eFieldStatus.confirmBlank;
+			    eFieldEnabled enabled = eFieldEnabled.Disable;
+			    eFieldStatus status = eFieldStatus.None;
 
 			    if (Common.cCommonMethods.ParseInteger(ageYears) <= 13) {
 				    return new cStateResult(fieldKey, 1, enabled, status, true);
@@ -2488,7 +2488,7 @@ namespace LORLANIX.EditsRules {
                     return CognitiveInstrumentFollow(module, fieldKey, tableName);
                 }
 
-			    return new cStateResult(fieldKey, 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult(fieldKey, 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -2498,11 +2498,11 @@ namespace LORLANIX.EditsRules {
             /// <param name="fieldKey"></param>
             /// <returns></returns>
             public override IStateResult CognitiveInstrumentAdmit(IModule module, string fieldKey) {
-                eFieldEnabled enabled = eFieldEnabled.yes;
-                eFieldStatus status = eFieldStatus.confirmClear;
+                eFieldEnabled enabled = eFieldEnabled.Enable;
+                eFieldStatus status = eFieldStatus.None;
 
                 if (CheckAdmitClass_ClientGroup(module)) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 }
 
                 IFieldElement verbalCom = Common.cCommonMethods.GetFieldElement(module, "FK101856", 1);
@@ -2516,7 +2516,7 @@ namespace LORLANIX.EditsRules {
                 // admit-class and client-group rule above.
                 if (verbalCom.ValidateValue.Length != 0 || writtenCom.ValidateValue.Length != 0 || auditoryCom.ValidateValue.Length != 0 ||
                 readingCom.ValidateValue.Length != 0 || finance.ValidateValue.Length != 0 || orientation.ValidateValue.Length != 0) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 }
 
                 return new cStateResult(fieldKey, 1, enabled, status);
@@ -2530,8 +2530,8 @@ namespace LORLANIX.EditsRules {
             /// <param name="fieldName"></param>
             /// <returns></returns>
             public override IStateResult CognitiveInstrumentDisch(IModule module, string fieldKey, string fieldName) {
-                eFieldEnabled enabled = eFieldEnabled.yes;
-                eFieldStatus status = eFieldStatus.confirmClear;
+                eFieldEnabled enabled = eFieldEnabled.Enable;
+                eFieldStatus status = eFieldStatus.None;
 
                 long individualID = Common.cCommonMethods.ParseLong(Common.cCommonMethods.GetFieldElement(module, "FK100006", 1).ValidateValue);
 			    IFieldElement dischargeReasonField = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
@@ -2541,7 +2541,7 @@ namespace LORLANIX.EditsRules {
 			    // 0, and the discharge reason must be "1" or "2", for the field to be required.
 			    if (Common.cCommonMethods.ParseInteger(VALREFEN.cVALREFEN_DataAccessMethods.CheckRehabAdmitValue(fieldName, "VALREFEN_Activity", individualID)) != 0) {
 				    if (dischargeReasonField.ValidateValue == "1" || dischargeReasonField.ValidateValue == "2") {
-					    status = eFieldStatus.infoRequired;
+					    status = eFieldStatus.SystemRequire;
 				    }
 			    }
 			    IFieldElement verbalCom = Common.cCommonMethods.GetFieldElement(module, "FK101856", 1);
@@ -2552,7 +2552,7 @@ namespace LORLANIX.EditsRules {
 			    IFieldElement orientation = Common.cCommonMethods.GetFieldElement(module, "FK101861", 1);
 			    if (verbalCom.ValidateValue.Length != 0 || writtenCom.ValidateValue.Length != 0 || auditoryCom.ValidateValue.Length != 0 ||
 					    readingCom.ValidateValue.Length != 0 || finance.ValidateValue.Length != 0 || orientation.ValidateValue.Length != 0) {
-				    status = eFieldStatus.infoRequired;
+				    status = eFieldStatus.SystemRequire;
 			    }
 			    return new cStateResult(fieldKey, 1, enabled, status);
             }
@@ -2565,8 +2565,8 @@ namespace LORLANIX.EditsRules {
             /// <param name="fieldName"></param>
             /// <returns></returns>
             public override IStateResult CognitiveInstrumentFollow(IModule module, string fieldKey, string fieldName) {
-                eFieldEnabled enabled = eFieldEnabled.yes;
-                eFieldStatus status = eFieldStatus.confirmClear;
+                eFieldEnabled enabled = eFieldEnabled.Enable;
+                eFieldStatus status = eFieldStatus.None;
 
                 long individualID = Common.cCommonMethods.ParseLong(Common.cCommonMethods.GetFieldElement(module, "FK100006", 1).ValidateValue);
 
@@ -2578,7 +2578,7 @@ namespace LORLANIX.EditsRules {
                 // Follow-up requires the field only when both the stored admission value and the
                 // stored discharge value parse to something other than 0.
                 if (Common.cCommonMethods.ParseInteger(rehabAdmitVal) != 0 && Common.cCommonMethods.ParseInteger(rehabDischVal) != 0) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 }
                 IFieldElement verbalCom = Common.cCommonMethods.GetFieldElement(module, "FK101856", 1);
                 IFieldElement writtenCom = Common.cCommonMethods.GetFieldElement(module, "FK101857", 1);
@@ -2588,7 +2588,7 @@ namespace LORLANIX.EditsRules {
                 IFieldElement orientation = Common.cCommonMethods.GetFieldElement(module, "FK101861", 1);
                 if (verbalCom.ValidateValue.Length != 0 || writtenCom.ValidateValue.Length != 0 || auditoryCom.ValidateValue.Length != 0 ||
                         readingCom.ValidateValue.Length != 0 || finance.ValidateValue.Length != 0 || orientation.ValidateValue.Length != 0) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 }
                 return new cStateResult(fieldKey, 1, enabled, status);
             }
@@ -2717,20 +2717,20 @@ namespace LORLANIX.EditsRules {
 
                 string ageYears = module.ModuleElement.RecordElement[eRecordSettingKey.Age];
 
-                eFieldEnabled enabled = eFieldEnabled.no;
-                eFieldStatus status = eFieldStatus.confirmBlank;
+                eFieldEnabled enabled = eFieldEnabled.Disable;
+                eFieldStatus status = eFieldStatus.None;
 
                 if (Common.cCommonMethods.ParseInteger(ageYears) <= 13) {
                     return new cStateResult(fieldKey, 1, enabled, status, true);
                 }
-                enabled = eFieldEnabled.yes;
+                enabled = eFieldEnabled.Enable;
                 // Ages 14 to 17 get an optional field and ages over 17 get a required one.
                 // Anything 13 or under has already returned disabled.
                 if (Common.cCommonMethods.ParseInteger(ageYears) > 13 && Common.cCommonMethods.ParseInteger(ageYears) <= 17) {
-                    status = eFieldStatus.confirmClear;
+                    status = eFieldStatus.None;
                 }
                 if (Common.cCommonMethods.ParseInteger(ageYears) > 17) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 }
 
                 return new cStateResult(fieldKey, 1, enabled, status);
@@ -2743,8 +2743,8 @@ namespace LORLANIX.EditsRules {
             /// <param name="module">Current Module</param>
             /// <returns>StateResult for the healthStatRespondent field</returns>
             public override IStateResult VALREFEN_HealthStatRespondent(IModule module) {
-                eFieldEnabled enabled = eFieldEnabled.no;
-                eFieldStatus status = eFieldStatus.confirmBlank;
+                eFieldEnabled enabled = eFieldEnabled.Disable;
+                eFieldStatus status = eFieldStatus.None;
                 eModuleID appID = module.ModuleElement.ModuleID;
                 if (Common.cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.Age]) <= 13) {
                     return new cStateResult("FK101862", 1, enabled, status, true);
@@ -2753,18 +2753,18 @@ namespace LORLANIX.EditsRules {
                 string admissionClassValidValue = Common.cCommonMethods.GetFieldValidValue(Common.cCommonMethods.GetFieldElement(module, "FK100902", 1));
                 string dischargeReasonValidValue = Common.cCommonMethods.GetFieldValidValue(Common.cCommonMethods.GetFieldElement(module, "FK100915", 1));
 
-                enabled = eFieldEnabled.yes;
-                status = eFieldStatus.confirmClear;
+                enabled = eFieldEnabled.Enable;
+                status = eFieldStatus.None;
 
                 // Follow-up always requires the respondent. Admission requires it unless the class
                 // is "4", and discharge requires it only for reasons "1" and "2".
                 if (IsAdmission(appID) && admissionClassValidValue != "4") {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
 
                 } else if (IsDischarge(appID) && (dischargeReasonValidValue == "1" || dischargeReasonValidValue == "2")) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 } else if (IsFollowUp(appID)) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 }
                 return new cStateResult("FK101862", 1, enabled, status);
             }
@@ -2777,8 +2777,8 @@ namespace LORLANIX.EditsRules {
             /// <param name="healthStatRespondent">fieldEdit of healthStatRespondent to check values</param>
             /// <returns>StateResult for the healthStatus field</returns>
             public override IStateResult VALREFEN_HealthStatus(string ageYears, IFieldEdit healthStatRespondent) {
-                eFieldEnabled enabled = eFieldEnabled.no;
-                eFieldStatus status = eFieldStatus.confirmBlank;
+                eFieldEnabled enabled = eFieldEnabled.Disable;
+                eFieldStatus status = eFieldStatus.None;
 
                 if (Common.cCommonMethods.ParseInteger(ageYears) <= 13) {
                     return new cStateResult("FK101863", 1, enabled, status, true);
@@ -2788,9 +2788,9 @@ namespace LORLANIX.EditsRules {
                 // other answer disables it and clears the value.
                 if (healthStatRespondent.ValidateValue == "1" || healthStatRespondent.ValidateValue == "2" ||
                     healthStatRespondent.ValidateValue == "3") {
-                    return new cStateResult("FK101863", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+                    return new cStateResult("FK101863", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
                 }
-                return new cStateResult("FK101863", 1, eFieldEnabled.no, eFieldStatus.confirmClear, true);
+                return new cStateResult("FK101863", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -2920,7 +2920,7 @@ namespace LORLANIX.EditsRules {
                     (Common.cCommonMethods.Left(serviceItemElement.ValidateValue, 2) == "01" || Common.cCommonMethods.Left(serviceItemElement.ValidateValue, 2) == "02" ||
                     serviceItemElement.ValidateValue == "151" || serviceItemElement.ValidateValue == "141" || serviceItemElement.ValidateValue == "142")) {
 
-                    return new cStateResult("FK101855", 1, eFieldEnabled.no, eFieldStatus.confirmBlank, true);
+                    return new cStateResult("FK101855", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
 
                 } else if (((c == 6 && (ex == 6 || ex == 7) && (so == 6 || so == 7) && (p == 6 || p == 7) && (m == 6 || m == 7)) ||
                             (ex == 6 && (c == 6 || c == 7) && (so == 6 || so == 7) && (p == 6 || p == 7) && (m == 6 || m == 7)) ||
@@ -2934,7 +2934,7 @@ namespace LORLANIX.EditsRules {
                     if (Common.cCommonMethods.Left(serviceItemElement.ValidateValue, 2) != "01" && Common.cCommonMethods.Left(serviceItemElement.ValidateValue, 2) != "02" &&
                         serviceItemElement.ValidateValue != "151" && serviceItemElement.ValidateValue != "141" && serviceItemElement.ValidateValue != "142") {
 
-                        return new cStateResult("FK101855", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+                        return new cStateResult("FK101855", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 
                     }
 
@@ -2943,7 +2943,7 @@ namespace LORLANIX.EditsRules {
                 // This is the fallthrough when the scores neither force the field off nor require
                 // it, for example any score above 7. The field stays enabled and optional, and
                 // false leaves its value as it is.
-                return new cStateResult("FK101855", 1, eFieldEnabled.yes, eFieldStatus.confirmClear, false);
+                return new cStateResult("FK101855", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
             #endregion
 
@@ -2982,22 +2982,22 @@ namespace LORLANIX.EditsRules {
 		    private IStateResult CheckVALREFEN_DiagnosticCode(IModule module, int occNum) {
 			    // This sets the diagnosis code state for one occurrence row.
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled enabled = eFieldEnabled.yes;
-			    eFieldStatus status = eFieldStatus.confirmClear;
+			    eFieldEnabled enabled = eFieldEnabled.Enable;
+			    eFieldStatus status = eFieldStatus.None;
 
 			    if (IsAdmission(appID) || IsDischarge(appID)) {
 				    // Only the first diagnosis row is required on admission and discharge. Later
 				    // rows become required only when their diagnosis type is filled.
 				    if (occNum == 1) {
-					    status = eFieldStatus.infoRequired;
+					    status = eFieldStatus.SystemRequire;
 				    }
 			    } else if (IsFollowUp(appID) && Common.cCommonMethods.GetFieldElement(module, "FK100920", 1).ValidateValue == "1" && occNum == 1) {
-				    status = eFieldStatus.infoRequired;
+				    status = eFieldStatus.SystemRequire;
 			    }
                 // A filled diagnosis type makes the code on the same row required on every form,
                 // and this is checked last.
                 if (Common.cCommonMethods.GetFieldElement(module, "FK101505", occNum).ValidateValue.Length > 0) {
-                    status = eFieldStatus.infoRequired;
+                    status = eFieldStatus.SystemRequire;
                 }
 			    return new cStateResult("FK101504", occNum, enabled, status);
             }
@@ -3034,16 +3034,16 @@ namespace LORLANIX.EditsRules {
 			    // The diagnosis type follows the same first-row rules as the code, but has no
 			    // cross-row trigger.
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    eFieldEnabled enabled = eFieldEnabled.yes;
-			    eFieldStatus status = eFieldStatus.confirmBlank;
+			    eFieldEnabled enabled = eFieldEnabled.Enable;
+			    eFieldStatus status = eFieldStatus.None;
 
 
 			    if (IsAdmission(appID) || IsDischarge(appID)) {
 				    if (occNum == 1) {
-					    status = eFieldStatus.infoRequired;
+					    status = eFieldStatus.SystemRequire;
 				    }
 			    } else if (IsFollowUp(appID) && Common.cCommonMethods.GetFieldElement(module, "FK100920", 1).ValidateValue == "1" && occNum == 1) {
-				    status = eFieldStatus.infoRequired;
+				    status = eFieldStatus.SystemRequire;
 			    }
 
 			    return new cStateResult("FK101505", occNum, enabled, status);
@@ -3058,7 +3058,7 @@ namespace LORLANIX.EditsRules {
             /// <param name="occNum">occurrence number to set</param>
             /// <returns>StateResults </returns>
             public override IStateResult VALREFEN_DiagnosticConditionCode(eModuleID appID, int occNum) {
-                return new cStateResult("FK101506", occNum, eFieldEnabled.no, eFieldStatus.confirmBlank);
+                return new cStateResult("FK101506", occNum, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
 
@@ -3067,7 +3067,7 @@ namespace LORLANIX.EditsRules {
             /// </summary>
             /// <returns>StateResult</returns>
             public override IStateResult VALREFEN_InterventionCode() {
-                return new cStateResult("FK101610", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+                return new cStateResult("FK101610", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
 		    /// <summary>
@@ -3083,9 +3083,9 @@ namespace LORLANIX.EditsRules {
                 // The aboriginal status field is required on admission unless the admission class
                 // is "4".
                 if (admissionClass.ValidateValue != "4") {
-				    return new cStateResult("FK100206", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100206", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100206", 1, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK100206", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             #endregion
@@ -3121,14 +3121,14 @@ namespace LORLANIX.EditsRules {
                 IFieldElement projectNumber = Common.cCommonMethods.GetFieldElement(module, "FK102004", occurrenceNumber);
 			    // A posted project number keeps its posted state, whatever occurrence or value it
 			    // has.
-			    if (projectNumber.FieldStatus == eFieldStatus.completePost) {
+			    if (projectNumber.FieldStatus == eFieldStatus.None) {
 				    // The result is always reported against occurrence 1, whatever occurrence was
 				    // checked.
-				    return new cStateResult("FK102004", 1, eFieldEnabled.yes, eFieldStatus.completePost);
+				    return new cStateResult("FK102004", 1, eFieldEnabled.Enable, eFieldStatus.None);
 			    } else if (projectNumber.ValidateValue.Length > 0 && occurrenceNumber <= 2) {
-				    return new cStateResult("FK102004", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK102004", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK102004", 1, eFieldEnabled.yes, eFieldStatus.confirmBlank);
+			    return new cStateResult("FK102004", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             /// <summary>
@@ -3171,7 +3171,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField1(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField1) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField1, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3210,7 +3210,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField2(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField2) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField2, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3249,7 +3249,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
 		    private IStateResult CheckVALREFEN_ProjectDataField3(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField3) {
 			    IStateResult stateresults = CheckProjectDataField(projectDataField3, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    return stateresults;
@@ -3287,7 +3287,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField4(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField4) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField4, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    return stateresults;
@@ -3325,7 +3325,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField5(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField5) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField5, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    return stateresults;
@@ -3363,7 +3363,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField6(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField6) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField6, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    return stateresults;
@@ -3409,7 +3409,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField7(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField7, IFieldEdit projectDataField1) {
                 IStateResult stateresults = CheckProjectDataField( projectDataField7, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3453,7 +3453,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField8(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField8, IFieldEdit projectDataField7) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField8, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3495,7 +3495,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField9(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField9) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField9, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    return stateresults;
@@ -3533,7 +3533,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField10(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField10) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField10, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3571,7 +3571,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField11(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField11) {
 			    IStateResult stateresults = CheckProjectDataField( projectDataField11, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    IFieldElement projectDataField16 = Common.cCommonMethods.GetFieldElement(module, "FK102015", 1);
@@ -3613,7 +3613,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField12(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField12, IFieldEdit projectDataField11) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField12, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    return stateresults;
@@ -3653,7 +3653,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField13(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField13, IFieldEdit projectDataField11) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField13, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3711,7 +3711,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField14(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField11, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField14, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3769,7 +3769,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField15(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField11, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField15, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3825,7 +3825,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField16(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField16, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3881,7 +3881,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField17(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField17, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3922,7 +3922,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField18(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField16, IFieldEdit projectDataField18) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField18, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -3962,7 +3962,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField19(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField16, IFieldEdit projectDataField19) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField19, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    IFieldElement projectDataField20 = Common.cCommonMethods.GetFieldElement(module, "FK102023", 1);
@@ -4004,7 +4004,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField20(IModule module, int occurrenceNumber, IFieldEdit projectNumber, IFieldEdit projectDataField16, IFieldEdit projectDataField20) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField20, occurrenceNumber, projectNumber.SystemValueAsInt);
-			    if (stateresults.FieldStatus == eFieldStatus.completePost) {
+			    if (stateresults.FieldStatus == eFieldStatus.None) {
 				    return stateresults;
 			    }
 			    return stateresults;
@@ -4060,7 +4060,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField21(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField21, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -4116,7 +4116,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField22(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField22, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -4172,7 +4172,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField23(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField23, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -4229,7 +4229,7 @@ namespace LORLANIX.EditsRules {
             /// <returns></returns>
             private IStateResult CheckVALREFEN_ProjectDataField24(IModule module, int occurrenceNumber, string instutionType, IFieldEdit institutionNumber, IFieldEdit projectNumber, IFieldEdit projectDataField14, IFieldEdit projectDataField15, IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField21, IFieldEdit projectDataField22, IFieldEdit projectDataField23, IFieldEdit projectDataField24) {
                 IStateResult stateresults = CheckProjectDataField(projectDataField24, occurrenceNumber, projectNumber.SystemValueAsInt);
-                if (stateresults.FieldStatus == eFieldStatus.completePost) {
+                if (stateresults.FieldStatus == eFieldStatus.None) {
                     return stateresults;
                 }
                 return stateresults;
@@ -4242,7 +4242,7 @@ namespace LORLANIX.EditsRules {
             /// </summary>
             /// <returns></returns>
             public override IStateResult VALREFEN_TherapyStartDate() {
-                return new cStateResult("FK100923", 1, eFieldEnabled.yes, eFieldStatus.confirmBlank, true);
+                return new cStateResult("FK100923", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -4250,7 +4250,7 @@ namespace LORLANIX.EditsRules {
             /// </summary>
             /// <returns></returns>
             public override IStateResult VALREFEN_TherapyEndDate() {
-                return new cStateResult("FK100924", 1, eFieldEnabled.yes, eFieldStatus.confirmBlank, true);
+                return new cStateResult("FK100924", 1, eFieldEnabled.Enable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -4258,7 +4258,7 @@ namespace LORLANIX.EditsRules {
             /// </summary>
             /// <returns></returns>
             public override IStateResult VALREFEN_LOSDays() {
-                return new cStateResult("FK100925", 1, eFieldEnabled.no, eFieldStatus.confirmBlank);
+                return new cStateResult("FK100925", 1, eFieldEnabled.Disable, eFieldStatus.None);
             }
 
 
@@ -4286,21 +4286,21 @@ namespace LORLANIX.EditsRules {
             /// <param name="occurenceNumber"></param>
             /// <returns></returns>
             private IStateResult CheckProviderType(IModule module, int occurenceNumber) {
-                eFieldEnabled enabled = eFieldEnabled.no;
-			    eFieldStatus status = eFieldStatus.confirmBlank;
+                eFieldEnabled enabled = eFieldEnabled.Disable;
+			    eFieldStatus status = eFieldStatus.None;
 			    if (!IsDischarge(module.ModuleElement.ModuleID)) {
 				    return null;
 			    }
 
 			    IFieldElement dischargeReason = Common.cCommonMethods.GetFieldElement(module, "FK100915", 1);
 
-			    enabled = eFieldEnabled.yes;
+			    enabled = eFieldEnabled.Enable;
 			    // Only the first provider row is required, and only for discharge reason "1" or
 			    // "2". Later rows are always optional.
 			    if (occurenceNumber == 1 && (dischargeReason.ValidateValue == "1" || dischargeReason.ValidateValue == "2")) {
-				    status = eFieldStatus.infoRequired;
+				    status = eFieldStatus.SystemRequire;
 			    } else {
-				    status = eFieldStatus.confirmClear;
+				    status = eFieldStatus.None;
 			    }
 
 			    return new cStateResult("FK101206", occurenceNumber, enabled, status);
@@ -4334,7 +4334,7 @@ namespace LORLANIX.EditsRules {
 				    return null;
 			    }
 
-			    return new cStateResult("FK101205", occurenceNumber, eFieldEnabled.yes, eFieldStatus.confirmClear);
+			    return new cStateResult("FK101205", occurenceNumber, eFieldEnabled.Enable, eFieldStatus.None);
             }
 
             #endregion
@@ -4348,7 +4348,7 @@ namespace LORLANIX.EditsRules {
                 if (!IsFollowUp(appID)) {
 				    return null;
 			    }
-			    return new cStateResult("FK100920", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100920", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 
             /// <summary>
@@ -4365,9 +4365,9 @@ namespace LORLANIX.EditsRules {
 			    // Days in hospital is required only when the hospitalization answer is "1".
 			    // Otherwise it is disabled and its value is updated.
 			    if (Common.cCommonMethods.GetFieldElement(module, "FK100920", 1).ValidateValue == "1") {
-				    return new cStateResult("FK100921", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+				    return new cStateResult("FK100921", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
 			    }
-			    return new cStateResult("FK100921", 1, eFieldEnabled.no, eFieldStatus.confirmBlank, true);
+			    return new cStateResult("FK100921", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             /// <summary>
@@ -4379,7 +4379,7 @@ namespace LORLANIX.EditsRules {
                 if (!IsFollowUp(appID)) {
 				    return null;
 			    }
-			    return new cStateResult("FK100922", 1, eFieldEnabled.yes, eFieldStatus.infoRequired);
+			    return new cStateResult("FK100922", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire);
             }
 		    #endregion
 
@@ -4397,8 +4397,8 @@ namespace LORLANIX.EditsRules {
 				    return null;
 			    }
 
-			    eFieldEnabled enabled = eFieldEnabled.no;
-			    eFieldStatus status = eFieldStatus.confirmBlank;
+			    eFieldEnabled enabled = eFieldEnabled.Disable;
+			    eFieldStatus status = eFieldStatus.None;
 			    bool updateValue = false;
 
 			    IFieldElement reason = Common.cCommonMethods.GetFieldElement(module, "FK100912", 1);
@@ -4413,8 +4413,8 @@ namespace LORLANIX.EditsRules {
 
 			    if (Common.cCommonMethods.IsDate(reason.ValidateValue) && Common.cCommonMethods.IsDate(dischargeDate.ValidateValue) &&
 					    Common.cCommonMethods.DateDiffCompare(reason.ValidateValue, dischargeDate.ValidateValue) == 1) {
-				    enabled = eFieldEnabled.yes;
-				    status = eFieldStatus.infoRequired;
+				    enabled = eFieldEnabled.Enable;
+				    status = eFieldStatus.SystemRequire;
 			    }
 			    return new cStateResult("FK100913", 1, enabled, status, updateValue);
             }
@@ -4430,8 +4430,8 @@ namespace LORLANIX.EditsRules {
 				    return null;
 			    }
 
-			    eFieldEnabled enabled = eFieldEnabled.no;
-			    eFieldStatus status = eFieldStatus.confirmBlank;
+			    eFieldEnabled enabled = eFieldEnabled.Disable;
+			    eFieldStatus status = eFieldStatus.None;
 			    bool updateValue = false;
 
 			    IFieldElement tertiary = Common.cCommonMethods.GetFieldElement(module, "FK100913", 1);
@@ -4443,7 +4443,7 @@ namespace LORLANIX.EditsRules {
 			    }
 
 			    if (tertiary.ValidateValue.Length > 0 && tertiary.ValidateValue != "-70") {
-				    enabled = eFieldEnabled.yes;
+				    enabled = eFieldEnabled.Enable;
 			    }
 			    return new cStateResult("FK100914", 1, enabled, status, updateValue);
             }

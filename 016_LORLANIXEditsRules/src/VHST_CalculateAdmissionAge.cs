@@ -14,11 +14,11 @@ namespace LORLANIX.EditsRules
             // before birth; zeros are still written below.
             int AgeNow = 0, AgeYears = 0, AgeMonths = 0, AgeDays = 0;
 
-            if (LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther]) 
-                && LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050306"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther]))
+            if (LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System]) 
+                && LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050306"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System]))
             {
-                System.DateTime admittingDate = LORLANIX.Common.cCommonMethods.ParseDateTime(Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther]);
-                System.DateTime birthDate = LORLANIX.Common.cCommonMethods.ParseDateTime(Module.Fields["FK2050306"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther]);
+                System.DateTime admittingDate = LORLANIX.Common.cCommonMethods.ParseDateTime(Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System]);
+                System.DateTime birthDate = LORLANIX.Common.cCommonMethods.ParseDateTime(Module.Fields["FK2050306"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System]);
 
                 if (admittingDate >= birthDate)
                 {
@@ -67,7 +67,7 @@ namespace LORLANIX.EditsRules
 
             // These five settings are written on every run, so a previous result is overwritten
             // even when the dates are invalid.
-            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.BirthDate] = Module.Fields["FK2050306"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther];
+            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.BirthDate] = Module.Fields["FK2050306"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System];
             Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AdmitCalendarAgeInYears] = AgeYears.ToString();
             Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AdmitCalendarAgeInMonths] = AgeMonths.ToString();
             Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AdmitCalendarAgeInDays] = AgeDays.ToString();

@@ -19,8 +19,8 @@ namespace LORLANIX.EditsRules
             if (verifyLevel == LORLANIX.ClassInterfaces.eVerifyLevel.ModuleLoad || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.New || Module.GetUserSaved() == LORLANIX.ClassInterfaces.eUserSavedStatus.Manual)))
             {
                 // Uses the given occurrence, unlike most functions here, which read occurrence 1.
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK2050205"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit],
-                    Module.Fields["FK2050206"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit]);
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK2050205"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.Display],
+                    Module.Fields["FK2050206"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]);
             }
         }
     }

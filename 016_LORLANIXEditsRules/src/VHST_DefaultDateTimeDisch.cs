@@ -18,8 +18,8 @@ namespace LORLANIX.EditsRules
             // on a new record or a manual save.
             if (verifyLevel == LORLANIX.ClassInterfaces.eVerifyLevel.ModuleLoad || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.New || Module.GetUserSaved() == LORLANIX.ClassInterfaces.eUserSavedStatus.Manual)))
             {
-                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK2050207"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit],
-                    Module.Fields["FK2050208"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit]);
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK2050207"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.Display],
+                    Module.Fields["FK2050208"].FieldElements[occurrenceNumber][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]);
             }
         }
     }

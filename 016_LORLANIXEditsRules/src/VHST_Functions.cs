@@ -17,13 +17,13 @@ namespace LORLANIX.EditsRules
         {
             // The visit date is copied into FK2050110 only when it parses as a date. Otherwise
             // FK2050110 keeps its previous value.
-            if (cCommonMethods.IsDate(Module.Fields["FK2050203"].FieldElements[1][eFieldValueKey.FieldText]))
-                Module.Fields["FK2050110"].FieldElements[1][eFieldValueKey.FieldText] = Module.Fields["FK2050203"].FieldElements[1][eFieldValueKey.FieldText];
+            if (cCommonMethods.IsDate(Module.Fields["FK2050203"].FieldElements[1][eFieldValueKey.Display]))
+                Module.Fields["FK2050110"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK2050203"].FieldElements[1][eFieldValueKey.Display];
 
             // If the institution has no lookup description, FK2050111 is left unchanged rather
             // than being set to just the suffix.
-            if (Module.Fields["FK2050202"].FieldElements[1][eFieldValueKey.FieldDescription].Length > 0)
-                Module.Fields["FK2050111"].FieldElements[1][eFieldValueKey.FieldText] = Module.Fields["FK2050202"].FieldElements[1][eFieldValueKey.FieldDescription] + ": VH ";
+            if (Module.Fields["FK2050202"].FieldElements[1][eFieldValueKey.Description].Length > 0)
+                Module.Fields["FK2050111"].FieldElements[1][eFieldValueKey.Display] = Module.Fields["FK2050202"].FieldElements[1][eFieldValueKey.Description] + ": VH ";
         }
     }
 
@@ -36,7 +36,7 @@ namespace LORLANIX.EditsRules
         {
             // The raw text is used rather than the display text, so the filter holds the stored
             // code.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.FilterGender] = Module.Fields["FK2050305"].FieldElements[1][eFieldValueKey.RawText];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.FilterGender] = Module.Fields["FK2050305"].FieldElements[1][eFieldValueKey.Input];
         }
     }
 
@@ -55,14 +55,14 @@ namespace LORLANIX.EditsRules
             var months  = 0;
             var days    = 0;
 
-            var hasDischargeDate = cCommonMethods.IsDate(Module.Fields["FK2050207"].FieldElements[1][eFieldValueKey.RawText]);
-            var hasBirthDate     = cCommonMethods.IsDate(Module.Fields["FK2050306"].FieldElements[1][eFieldValueKey.RawText]);
+            var hasDischargeDate = cCommonMethods.IsDate(Module.Fields["FK2050207"].FieldElements[1][eFieldValueKey.Input]);
+            var hasBirthDate     = cCommonMethods.IsDate(Module.Fields["FK2050306"].FieldElements[1][eFieldValueKey.Input]);
 
             // Both dates must parse. Otherwise years, months and days all stay 0.
             if (hasDischargeDate && hasBirthDate)
             {
-                var dischargeDate = cCommonMethods.ParseDateTime(Module.Fields["FK2050207"].FieldElements[1][eFieldValueKey.RawText]);
-                var birthDate     = cCommonMethods.ParseDateTime(Module.Fields["FK2050306"].FieldElements[1][eFieldValueKey.RawText]);
+                var dischargeDate = cCommonMethods.ParseDateTime(Module.Fields["FK2050207"].FieldElements[1][eFieldValueKey.Input]);
+                var birthDate     = cCommonMethods.ParseDateTime(Module.Fields["FK2050306"].FieldElements[1][eFieldValueKey.Input]);
 
                 // A discharge before the birth is ignored, so no negative age is produced.
                 if (dischargeDate >= birthDate)

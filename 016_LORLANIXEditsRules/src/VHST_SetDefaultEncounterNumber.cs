@@ -11,10 +11,10 @@ namespace LORLANIX.EditsRules
         {
             // Does nothing at occurrence 0 or when an encounter number is already present, so an
             // existing number is never replaced.
-            if (occurrenceNumber == 0 || Module.Fields["FK2050402"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit].Length > 0)
+            if (occurrenceNumber == 0 || Module.Fields["FK2050402"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display].Length > 0)
                 return;
 
-            LORLANIX.ClassInterfaces.IInstitution institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(LORLANIX.Common.cCommonMethods.ParseLong(Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit]));
+            LORLANIX.ClassInterfaces.IInstitution institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(LORLANIX.Common.cCommonMethods.ParseLong(Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]));
             // Requires a known institution whose RightJustification3 element parses as true.
             if (institution == null || !LORLANIX.Common.cCommonMethods.ParseBoolean(institution.InstitutionElements[LORLANIX.ClassInterfaces.eProfileElement.RightJustification3]))
                 return;
@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
             if (encounterNumber == "")
                 return;
 
-            Module.Fields["FK2050402"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit] = encounterNumber;
+            Module.Fields["FK2050402"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display] = encounterNumber;
         }
     }
 }

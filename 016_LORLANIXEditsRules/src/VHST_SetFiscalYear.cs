@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         {
             // The fiscal year is derived from the ValueOther entry of FK2050203. The edits
             // factories read it to choose their method set.
-            Module.ModuleElement.RecordElement.FiscalYear = LORLANIX.Common.cCommonMethods.GetFiscalYear(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther]);
+            Module.ModuleElement.RecordElement.FiscalYear = LORLANIX.Common.cCommonMethods.GetFiscalYear(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System]);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         {
             // Overwritten on every run with the ValueOther entry of FK2050106, so any value
             // already in FK2050005 is lost.
-            Module.Fields["FK2050005"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit] = Module.Fields["FK2050106"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther];
+            Module.Fields["FK2050005"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display] = Module.Fields["FK2050106"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System];
         }
     }
 }

@@ -11,8 +11,8 @@ namespace LORLANIX.EditsRules
         {
             // Clears any barcode value stored on FK2050202. The other values of the field are left
             // as they are.
-            if (Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.BarcodeCode].Length > 0)
-                Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.BarcodeCode] = "";
+            if (Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System].Length > 0)
+                Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System] = "";
         }
     }
 }

@@ -17,12 +17,12 @@ namespace LORLANIX.EditsRules
             Module.ModuleElement.RecordElement.RecordDate = System.DateTime.Now.ToString("yyyy/MM/dd");
             Module.ModuleElement.RecordElement.SearchDate = System.DateTime.Now;
 
-            if (LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther]))
+            if (LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System]))
             {
-                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther];
+                Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System];
                 // Reads the ValueOther entry, not the text edit value that the visit date function
                 // writes.
-                Module.ModuleElement.RecordElement.SearchDate = LORLANIX.Common.cCommonMethods.ParseDateTime(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueOther]);
+                Module.ModuleElement.RecordElement.SearchDate = LORLANIX.Common.cCommonMethods.ParseDateTime(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System]);
             }
         }
     }

@@ -14,10 +14,10 @@ namespace LORLANIX.EditsRules
         {
             // Copies the admitting date into FK2050203 only when FK2050203 holds no valid date, so
             // a date already entered is kept.
-            if (!LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit]) 
-                && LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit]))
+            if (!LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]) 
+                && LORLANIX.Common.cCommonMethods.IsDate(Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]))
             {
-                Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit] = Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit];
+                Module.Fields["FK2050203"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display] = Module.Fields["FK2050205"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display];
             }
         }
     }

@@ -11,10 +11,10 @@ namespace LORLANIX.EditsRules
         {
             // Copies the admit time into FK2050204 only when FK2050204 holds no valid time,
             // mirroring the visit date function.
-            if (! LORLANIX.Common.cCommonMethods.IsTime(Module.Fields["FK2050204"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit]) 
-                && LORLANIX.Common.cCommonMethods.IsTime(Module.Fields["FK2050206"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit]))
+            if (! LORLANIX.Common.cCommonMethods.IsTime(Module.Fields["FK2050204"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]) 
+                && LORLANIX.Common.cCommonMethods.IsTime(Module.Fields["FK2050206"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]))
             {
-                Module.Fields["FK2050204"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit] = Module.Fields["FK2050206"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.ValueTextEdit];
+                Module.Fields["FK2050204"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display] = Module.Fields["FK2050206"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display];
             }
         }
     }

@@ -26,12 +26,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult VH_RegionID()
         {
-            return SetFieldsStatus("FK2050104", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050104", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_HospitalID()
         {
-            return SetFieldsStatus("FK2050105", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050105", 1, eFieldEnabled.Enable);
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult VH_ChartNumber()
         {
-            return new cStateResult("FK2050106", 1, eFieldEnabled.mandatory, eFieldStatus.changed, false);
+            return new cStateResult("FK2050106", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         /// <summary>
@@ -50,20 +50,20 @@ namespace LORLANIX.EditsRules
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050109", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050109", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050109", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050109", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_InstitutionNumber(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050202", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050202", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050202", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050202", 1, eFieldEnabled.Enable);
         }
 
         /// <summary>
@@ -74,60 +74,60 @@ namespace LORLANIX.EditsRules
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return new cStateResult("FK2050203", 1, eFieldEnabled.optional, eFieldStatus.changed, false);
+                return new cStateResult("FK2050203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK2050203", 1, eFieldEnabled.mandatory, eFieldStatus.changed, false);
+            return new cStateResult("FK2050203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult VH_VisitTime(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return new cStateResult("FK2050204", 1, eFieldEnabled.optional, eFieldStatus.changed, false);
+                return new cStateResult("FK2050204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK2050204", 1, eFieldEnabled.mandatory, eFieldStatus.changed, false);
+            return new cStateResult("FK2050204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult VH_AdmissionDate(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050205", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050205", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050205", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050205", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_AdmissionTime(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050206", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050206", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050206", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050206", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_DischargeDate(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050207", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050207", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050207", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050207", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_DischargeTime(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050208", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050208", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050208", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050208", 1, eFieldEnabled.Enable);
         }
 
         /// <summary>
@@ -139,170 +139,170 @@ namespace LORLANIX.EditsRules
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050302", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050302", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050302", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050302", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_HCNVersion(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050303", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050303", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050303", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050303", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_HCNProvince(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050304", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050304", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050304", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050304", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_Gender(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050305", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050305", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050305", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050305", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_BirthDate(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050306", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050306", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050306", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050306", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_PostalCode(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050307", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050307", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050307", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050307", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_LastName(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050308", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050308", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050308", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050308", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_MiddleName(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050309", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050309", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050309", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050309", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_FirstName(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050310", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050310", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050310", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050310", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_MaidenName(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050311", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050311", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050311", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050311", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_DeathIndicator(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050312", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050312", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050312", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050312", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_EncounterNumber(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050402", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050402", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050402", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050402", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_EncounterSequence(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050403", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050403", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050403", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050403", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_RegisterNumber(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050404", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050404", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050404", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050404", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_SecondChartRegisterNumber(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050405", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050405", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050405", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050405", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_MaternalNewbornChartNumber(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050406", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050406", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050406", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050406", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_MISCode(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050407", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050407", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050407", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050407", 1, eFieldEnabled.Enable);
         }
 
         /// <summary>
@@ -313,50 +313,50 @@ namespace LORLANIX.EditsRules
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050409", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050409", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050409", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050409", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_ReferringProvider(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050410", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050410", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050410", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050410", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_VisitNurseArea(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050408", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050408", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050408", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050408", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_MainDiagnosisCode(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050411", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050411", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050411", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050411", 1, eFieldEnabled.Enable);
         }
 
         public override IStateResult VH_MainInterventionCode(IFieldEdit moduleType)
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050412", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050412", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050412", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050412", 1, eFieldEnabled.Enable);
         }
 
         /// <summary>
@@ -366,10 +366,10 @@ namespace LORLANIX.EditsRules
         {
             if (moduleType.SystemValue == EraModuleType.ToString())
             {
-                return SetFieldsStatus("FK2050503", 1, eFieldEnabled.optional);
+                return SetFieldsStatus("FK2050503", 1, eFieldEnabled.Enable);
             }
 
-            return SetFieldsStatus("FK2050503", 1, eFieldEnabled.mandatory);
+            return SetFieldsStatus("FK2050503", 1, eFieldEnabled.Enable);
         }
     }
 }

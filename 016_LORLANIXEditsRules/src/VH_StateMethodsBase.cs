@@ -61,7 +61,7 @@ namespace LORLANIX.EditsRules
             return new cStateResult(fieldKey,
                 occurrenceNumber,
                 status,
-                eFieldStatus.unchanged,
+                eFieldStatus.None,
                 false);
         }
     }

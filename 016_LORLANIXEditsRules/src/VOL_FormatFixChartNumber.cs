@@ -17,8 +17,8 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Module.Fields["FK2040113"].FieldElements[1][eFieldValueKey.SystemValue] = 
-                    cCommonMethods.FormatFixChart(Module.Fields["FK2040104"].FieldElements[1][eFieldValueKey.RealTimeValue].ToUpper(), 
+            Module.Fields["FK2040113"].FieldElements[1][eFieldValueKey.System] = 
+                    cCommonMethods.FormatFixChart(Module.Fields["FK2040104"].FieldElements[1][eFieldValueKey.System].ToUpper(), 
                                     cCommonMethods.ParseInteger(
                                         Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SiteChartFormatLength)));
         }

@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
             string volumeNumStr = "";
             string testResult = "";
 
-            string FixChart = Module.Fields["FK2040108"].FieldElements[1][eFieldValueKey.SystemValue].Trim();
+            string FixChart = Module.Fields["FK2040108"].FieldElements[1][eFieldValueKey.System].Trim();
 
             // An empty or all-blank value produces an empty result, which clears the field.
             if (FixChart.Length > 0)
@@ -82,7 +82,7 @@ namespace LORLANIX.EditsRules
 
                 testResult = ABSRegion + testResult;
             }
-            Module.Fields["FK2040108"].FieldElements[1][eFieldValueKey.SystemValue] = testResult;
+            Module.Fields["FK2040108"].FieldElements[1][eFieldValueKey.System] = testResult;
         }
 
     }

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             string absoluteChart = "";
             string alternateChart = "";
 
-            using (var outLengths = cFetchFixLength_RegionalPatientID.Execute(cCommonMethods.ParseLong(Module.Fields["FK2040104"].FieldElements[1][eFieldValueKey.SystemValue])))
+            using (var outLengths = cFetchFixLength_RegionalPatientID.Execute(cCommonMethods.ParseLong(Module.Fields["FK2040104"].FieldElements[1][eFieldValueKey.System])))
             {
                 // Columns 0 and 1 of the first row are taken as the absolute and alternate values.
                 if (outLengths != null && outLengths.Tables[0].Rows.Count > 0)
@@ -37,8 +37,8 @@ namespace LORLANIX.EditsRules
             }
 
             // Written even when the lookup found nothing, so a stale value is cleared to empty.
-            Module.Fields["FK2040113"].FieldElements[1][eFieldValueKey.SystemValue] = absoluteChart;
-            Module.Fields["FK2040115"].FieldElements[1][eFieldValueKey.SystemValue] = alternateChart;
+            Module.Fields["FK2040113"].FieldElements[1][eFieldValueKey.System] = absoluteChart;
+            Module.Fields["FK2040115"].FieldElements[1][eFieldValueKey.System] = alternateChart;
         }
 
 

@@ -17,12 +17,12 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.Fields["FK2040107"].FieldElements[1][eFieldValueKey.RealTimeDescription].Length > 0)
+            if (Module.Fields["FK2040107"].FieldElements[1][eFieldValueKey.Description].Length > 0)
             {
-                Module.Fields["FK2040114"].FieldElements[1][eFieldValueKey.SystemValue] =
-                    Module.Fields["FK2040107"].FieldElements[1][eFieldValueKey.RealTimeDescription] + " - " +
-                        Module.Fields["FK2040110"].FieldElements[1][eFieldValueKey.SystemValue] + " - " +
-                            Module.Fields["FK2040111"].FieldElements[1][eFieldValueKey.SystemValue];
+                Module.Fields["FK2040114"].FieldElements[1][eFieldValueKey.System] =
+                    Module.Fields["FK2040107"].FieldElements[1][eFieldValueKey.Description] + " - " +
+                        Module.Fields["FK2040110"].FieldElements[1][eFieldValueKey.System] + " - " +
+                            Module.Fields["FK2040111"].FieldElements[1][eFieldValueKey.System];
             }
         }
     }

@@ -17,30 +17,30 @@ namespace LORLANIX.EditsRules
         {
             // A patient ID of zero or a non-numeric value leaves the chart number editable.
             if (cCommonMethods.ParseLong(PatientID.SystemValue) > 0)
-                return new cStateResult("FK2040104", 1, eFieldEnabled.Disabled, eFieldStatus.EMPTY);
+                return new cStateResult("FK2040104", 1, eFieldEnabled.Disable, eFieldStatus.None);
             else
-                return new cStateResult("FK2040104", 1, eFieldEnabled.Enabled, eFieldStatus.EMPTY);
+                return new cStateResult("FK2040104", 1, eFieldEnabled.Enable, eFieldStatus.None);
 
         }
 
         public override IStateResult VOL_Volume()
         {
-            return new cStateResult("FK2040108", 1, eFieldEnabled.Enabled, eFieldStatus.EMPTY);
+            return new cStateResult("FK2040108", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult VOL_PermanentLocation()
         {
-            return new cStateResult("FK2040303", 1, eFieldEnabled.Enabled, eFieldStatus.EMPTY);
+            return new cStateResult("FK2040303", 1, eFieldEnabled.Enable, eFieldStatus.None);
         }
 
         public override IStateResult VOL_CurrentLocation(eFieldEnabled enable)
         {
-            return new cStateResult("FK2040305", 1, enable, eFieldStatus.EMPTY);
+            return new cStateResult("FK2040305", 1, enable, eFieldStatus.None);
         }
 
         public override IStateResult VOL_CurrentTransactionType()
         {
-            return new cStateResult("FK2040306", 1, eFieldEnabled.Disabled, eFieldStatus.BLANK);
+            return new cStateResult("FK2040306", 1, eFieldEnabled.Disable, eFieldStatus.None);
         }
 
         public override IStateResult VOL_MircoFilmNumber(IFieldEdit containsMicrofilm)
@@ -49,12 +49,12 @@ namespace LORLANIX.EditsRules
             // extra true flag only applies to that case.
             if (containsMicrofilm.ValidateValue != "Y")
             {
-                return new cStateResult("FK2040204", 1, eFieldEnabled.Disabled, eFieldStatus.BLANK, true);
+                return new cStateResult("FK2040204", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
             else
             {
                 // With microfilm, the number starts incomplete so it must be entered.
-                return new cStateResult("FK2040204", 1, eFieldEnabled.Enabled, eFieldStatus.INCOMPLETE);
+                return new cStateResult("FK2040204", 1, eFieldEnabled.Enable, eFieldStatus.None);
             }
         }
 

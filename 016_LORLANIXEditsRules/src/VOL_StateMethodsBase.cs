@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected virtual IStateResult SetFieldsStatus(string fieldKey, int occurrenceNumber, eFieldEnabled status)
         {
-            return new cStateResult(fieldKey, occurrenceNumber, status, eFieldStatus.BLANK);
+            return new cStateResult(fieldKey, occurrenceNumber, status, eFieldStatus.None);
         }
     }
 }

@@ -24,12 +24,12 @@ namespace LORLANIX.EditsRules
             String sAgeAtDischarge = "0";
             String sAgeTypeAtDichage = "0";
 
-            if (Common.cCommonMethods.IsDate(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.edvkDBModified]) &&// Discharge Date
-                 Common.cCommonMethods.IsDate(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.edvkDBModified])) // Birth Date
+            if (Common.cCommonMethods.IsDate(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.System]) &&// Discharge Date
+                 Common.cCommonMethods.IsDate(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.System])) // Birth Date
             {
 
-                DateTime dt1 = Common.cCommonMethods.ParseDateTime(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.edvkDBModified]);
-                DateTime dt2 = Common.cCommonMethods.ParseDateTime(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.edvkDBModified]);
+                DateTime dt1 = Common.cCommonMethods.ParseDateTime(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.System]);
+                DateTime dt2 = Common.cCommonMethods.ParseDateTime(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.System]);
                 if (dt1 >= dt2)
                 {
                     // Whole years between birth and discharge, taken down by one below when the
@@ -76,8 +76,8 @@ namespace LORLANIX.EditsRules
 
             // Both fields are written on every run, so a missing date or a discharge before birth
             // resets them to "0".
-            Module.Fields["FK400705"].FieldElements[1][eFieldValueKey.edvkValue] = sAgeAtDischarge;
-            Module.Fields["FK400704"].FieldElements[1][eFieldValueKey.edvkValue] = sAgeTypeAtDichage;
+            Module.Fields["FK400705"].FieldElements[1][eFieldValueKey.System] = sAgeAtDischarge;
+            Module.Fields["FK400704"].FieldElements[1][eFieldValueKey.System] = sAgeTypeAtDichage;
         }
     }
 }

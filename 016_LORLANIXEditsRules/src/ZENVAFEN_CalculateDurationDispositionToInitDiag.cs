@@ -16,11 +16,11 @@ namespace LORLANIX.EditsRules
             int iLosMonth = 0;
 
             // Calendar months between the service date and the discharge date, days ignored.
-            if (cCommonMethods.IsDate(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.edvkDBModified]) // Discharge date
-                && cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified])) // Service date
+            if (cCommonMethods.IsDate(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.System]) // Discharge date
+                && cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System])) // Service date
             {
-                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.edvkDBModified]);
-                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified]);
+                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400702"].FieldElements[1][eFieldValueKey.System]);
+                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System]);
                 int iYears1 = dt1.Year;
                 int iYears2 = dt2.Year;
                 int iMonths1 = dt1.Month;
@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
                 // although only about a month passed.
                 iLosMonth = iYears1 * 12 + iMonths1 - (iYears2 * 12 + iMonths2);
             }
-            Module.Fields["FK400706"].FieldElements[1][eFieldValueKey.edvkValue] = iLosMonth.ToString();
+            Module.Fields["FK400706"].FieldElements[1][eFieldValueKey.System] = iLosMonth.ToString();
         }
     }
 }

@@ -22,11 +22,11 @@ namespace LORLANIX.EditsRules
             String sInitDiagAge = "0";
             String sInitDiagAgeType = "0";
 
-            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified]) // Service date
-                && cCommonMethods.IsDate(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.edvkDBModified])) // Birth date
+            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System]) // Service date
+                && cCommonMethods.IsDate(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.System])) // Birth date
             {
-                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified]);
-                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.edvkDBModified]);
+                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System]);
+                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.System]);
                 // Same year, month and day rules as the discharge age, but measured to the service
                 // date.
                 if (dt1 >= dt2)
@@ -77,7 +77,7 @@ namespace LORLANIX.EditsRules
             }
             // These record settings are written even when a date is missing, so they then hold
             // zeros.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ersDateOfEvent] = Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.edvkDBModified];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.ersDateOfEvent] = Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.System];
             Module.ModuleElement.RecordElement[eRecordSettingKey.ersNumberOfYears1] = iYears.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.ersNumberOfMonths1] = iMonths.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.ersNumberOfDays1] = iDays.ToString();
@@ -85,8 +85,8 @@ namespace LORLANIX.EditsRules
 
             // Both fields are reset to "0" when a date is missing or the service date comes before
             // birth.
-            Module.Fields["FK400211"].FieldElements[1][eFieldValueKey.edvkValue] = sInitDiagAge;
-            Module.Fields["FK400210"].FieldElements[1][eFieldValueKey.edvkValue] = sInitDiagAgeType;
+            Module.Fields["FK400211"].FieldElements[1][eFieldValueKey.System] = sInitDiagAge;
+            Module.Fields["FK400210"].FieldElements[1][eFieldValueKey.System] = sInitDiagAgeType;
         }
     }
 }

@@ -20,14 +20,14 @@ namespace LORLANIX.EditsRules
 
             // Days from the service date to the nutritional advice date; negative if the advice is
             // earlier, 0 if either date is missing.
-            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified])// service date
-                && cCommonMethods.IsDate(Module.Fields["FK400514"].FieldElements[1][eFieldValueKey.edvkDBModified]))// nutritional advise
+            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System])// service date
+                && cCommonMethods.IsDate(Module.Fields["FK400514"].FieldElements[1][eFieldValueKey.System]))// nutritional advise
             {
-                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400514"].FieldElements[1][eFieldValueKey.edvkDBModified]);
-                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified]);
+                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400514"].FieldElements[1][eFieldValueKey.System]);
+                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System]);
                 iLos = dt1.Subtract(dt2).Days;
             }
-            Module.Fields["FK400515"].FieldElements[1][eFieldValueKey.edvkValue] = iLos.ToString();
+            Module.Fields["FK400515"].FieldElements[1][eFieldValueKey.System] = iLos.ToString();
         }
     }
 }

@@ -20,11 +20,11 @@ namespace LORLANIX.EditsRules
         {
             int numOfDays = 0;
 
-            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.ui_element_value]) &&
-                cCommonMethods.IsDate(Module.Fields["FK400522"].FieldElements[1][eFieldValueKey.ui_element_value]))
+            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.Input]) &&
+                cCommonMethods.IsDate(Module.Fields["FK400522"].FieldElements[1][eFieldValueKey.Input]))
             {
-                DateTime dtReferralDate = cCommonMethods.ParseDateTime(Module.Fields["FK400522"].FieldElements[1][eFieldValueKey.ui_element_value]),
-                    dtSearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.ui_element_value]);
+                DateTime dtReferralDate = cCommonMethods.ParseDateTime(Module.Fields["FK400522"].FieldElements[1][eFieldValueKey.Input]),
+                    dtSearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.Input]);
                 // Referral minus search date, so a referral before the search date gives a
                 // negative count. Days truncates partial days.
                 TimeSpan timeSpan = dtReferralDate.Subtract(dtSearchDate);
@@ -32,7 +32,7 @@ namespace LORLANIX.EditsRules
             }
 
             // Always overwritten; "0" when either date fails IsDate.
-            Module.Fields["FK400523"].FieldElements[1][eFieldValueKey.value] = numOfDays.ToString();
+            Module.Fields["FK400523"].FieldElements[1][eFieldValueKey.System] = numOfDays.ToString();
         }
     }
 }

@@ -20,11 +20,11 @@ namespace LORLANIX.EditsRules
         {
             int numOfDays = 0;
 
-            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.ui_element_value]) &&
-                cCommonMethods.IsDate(Module.Fields["FK400516"].FieldElements[1][eFieldValueKey.ui_element_value]))
+            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.Input]) &&
+                cCommonMethods.IsDate(Module.Fields["FK400516"].FieldElements[1][eFieldValueKey.Input]))
             {
-                DateTime dtReferralDate = cCommonMethods.ParseDateTime(Module.Fields["FK400516"].FieldElements[1][eFieldValueKey.ui_element_value]),
-                    dtSearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.ui_element_value]);
+                DateTime dtReferralDate = cCommonMethods.ParseDateTime(Module.Fields["FK400516"].FieldElements[1][eFieldValueKey.Input]),
+                    dtSearchDate = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.Input]);
                 // Referral minus search date, so a referral before the search date gives a
                 // negative count. TimeSpan.Days drops partial days, e.g. 1.9 days gives 1.
                 TimeSpan timeSpan = dtReferralDate.Subtract(dtSearchDate);
@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
 
             // Written even when either date is missing or invalid, so the result falls back to
             // "0".
-            Module.Fields["FK400517"].FieldElements[1][eFieldValueKey.value] = numOfDays.ToString();
+            Module.Fields["FK400517"].FieldElements[1][eFieldValueKey.System] = numOfDays.ToString();
         }
     }
 }

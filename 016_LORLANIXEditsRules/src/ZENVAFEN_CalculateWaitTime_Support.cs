@@ -18,14 +18,14 @@ namespace LORLANIX.EditsRules
 
             // Days from the service date to the support service date; negative if support is
             // earlier, 0 if either date is missing.
-            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified])// service date
-                && cCommonMethods.IsDate(Module.Fields["FK400508"].FieldElements[1][eFieldValueKey.edvkDBModified]))// support service
+            if (cCommonMethods.IsDate(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System])// service date
+                && cCommonMethods.IsDate(Module.Fields["FK400508"].FieldElements[1][eFieldValueKey.System]))// support service
             {
-                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400508"].FieldElements[1][eFieldValueKey.edvkDBModified]);
-                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.edvkDBModified]);
+                DateTime dt1 = cCommonMethods.ParseDateTime(Module.Fields["FK400508"].FieldElements[1][eFieldValueKey.System]);
+                DateTime dt2 = cCommonMethods.ParseDateTime(Module.Fields["FK400209"].FieldElements[1][eFieldValueKey.System]);
                 iLos = dt1.Subtract(dt2).Days;
             }
-            Module.Fields["FK400509"].FieldElements[1][eFieldValueKey.edvkValue] = iLos.ToString();
+            Module.Fields["FK400509"].FieldElements[1][eFieldValueKey.System] = iLos.ToString();
         }
     }
 }

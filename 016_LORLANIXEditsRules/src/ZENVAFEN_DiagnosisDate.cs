@@ -31,27 +31,27 @@ namespace LORLANIX.EditsRules
             // Skip when the edition is below 9 or no pathological chapter is chosen. Also skip on
             // the first pass when a stage is already stored, so a loaded value is not overwritten;
             // later passes may still raise it.
-            if (cCommonMethods.ParseInteger(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue]) < 9 ||
-                Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0 ||
-                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0 && occurrenceNumber == 0)
+            if (cCommonMethods.ParseInteger(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System]) < 9 ||
+                Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 ||
+                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0 && occurrenceNumber == 0)
             {
                 return;
             }
 
             // All three of T, N and M must be filled, because a partial set gives no single stage.
-            if (Module.Fields["FK400310"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0 && 
-                Module.Fields["FK400311"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0 && 
-                Module.Fields["FK400312"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0)
+            if (Module.Fields["FK400310"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0 && 
+                Module.Fields["FK400311"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0 && 
+                Module.Fields["FK400312"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0)
             {
                 // FK400202 is passed with the edition and chapter as part of the lookup key, with
                 // "P" selecting pathological rows.
                 using var dataResults = cGetZENVAFEN_Stage_ByTNM.Execute(
-                    Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400202"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400310"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400311"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400312"].FieldElements[1][eFieldValueKey.DBStoreValue],
+                    Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400202"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400310"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400311"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400312"].FieldElements[1][eFieldValueKey.System],
                     "P"
                     );
 
@@ -59,7 +59,7 @@ namespace LORLANIX.EditsRules
                 // empty code counts as no match.
                 if (dataResults != null && dataResults.Tables[0].Rows.Count > 0 && !string.IsNullOrEmpty(dataResults.Tables[0].Rows[0][0].ToString()))
                 {
-                    var oldValue = Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.DBStoreValue];
+                    var oldValue = Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.System];
                     var newValue = dataResults.Tables[0].Rows[0][1].ToString();
 
                     // The stage is only ever raised, never lowered. It is set when empty, or when
@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
                     // sorts below "9".
                     if (oldValue.Length == 0 && newValue.Length > 0 || oldValue.CompareTo(newValue) < 0)
                     {
-                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0][0].ToString();
+                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0][0].ToString();
                     }
                 }
             }
@@ -97,10 +97,10 @@ namespace LORLANIX.EditsRules
         {
             // UserValue holds "edition;chapter" as the lookup filter, e.g. "9;12". It is only
             // rewritten on change, so an unchanged pair does not trigger another refresh.
-            if (Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.UserValue] != Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue] + ";" + Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue])
+            if (Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.Input] != Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System] + ";" + Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System])
             {
-                Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.UserValue] = Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue] + ";" +
-                                                                                       Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue];
+                Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.Input] = Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System] + ";" +
+                                                                                       Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System];
             }
 
             // Only edits to an existing record revalidate; adding, removing and the first pass
@@ -108,27 +108,27 @@ namespace LORLANIX.EditsRules
             if (Module.ModuleAction != eModuleAction.Add && Module.ModuleAction != eModuleAction.Remove && occurrenceNumber > 0)
             {
                 // Without a chapter no stage can hold, so "0" resets the stage.
-                if (Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue].Length == 0)
+                if (Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System].Length == 0)
                 {
-                    Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
+                    Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.Display] = "0";
                     return;
                 }
 
-                var stageValue = Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DBStoreValue];
+                var stageValue = Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.System];
                 if (stageValue.Length > 0)
                 {
                     // Re-resolves the stored stage under the current edition and chapter. No row
                     // means it is no longer valid and is reset to "0".
-                    using var dataResults = cGetZENVAFEN_StageValue.Execute(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                                                                       Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue],
+                    using var dataResults = cGetZENVAFEN_StageValue.Execute(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System],
+                                                                       Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System],
                                                                        stageValue);
                     if (dataResults != null && dataResults.Tables[0].Rows.Count > 0)
                     {
-                        Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0][0].ToString();
+                        Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0][0].ToString();
                         return;
                     }
 
-                    Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
+                    Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.Display] = "0";
                 }
             }
         }
@@ -159,25 +159,25 @@ namespace LORLANIX.EditsRules
                 return;
 
             // Needs edition 9 or later plus both a chapter and a stage before any lookup.
-            if (cCommonMethods.ParseInteger(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue]) < 9 ||
-                Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0 ||
-                Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0)
+            if (cCommonMethods.ParseInteger(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System]) < 9 ||
+                Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 ||
+                Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
             {
                 return;
             }
 
             // Only runs when every post-therapy T, N and M field, including the paired fields 330
             // and 332, is empty, so entered values are never overwritten.
-            if (Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0 &&
-                Module.Fields["FK400330"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0 &&
-                Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0 &&
-                Module.Fields["FK400332"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0 &&
-                Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0)
+            if (Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 &&
+                Module.Fields["FK400330"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 &&
+                Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 &&
+                Module.Fields["FK400332"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 &&
+                Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
             {
                 using var dataResults = cGetZENVAFEN_TNM_ByStage.Execute(
-                    Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DBStoreValue]
+                    Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.System]
                 );
 
                 if (dataResults != null && dataResults.Tables[0].Rows.Count > 0)
@@ -186,15 +186,15 @@ namespace LORLANIX.EditsRules
                     // untouched.
                     if (!string.IsNullOrEmpty(dataResults.Tables[0].Rows[0]["T"].ToString()))
                     {
-                        Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0]["T"].ToString();
+                        Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0]["T"].ToString();
                     }
                     if (!string.IsNullOrEmpty(dataResults.Tables[0].Rows[0]["N"].ToString()))
                     {
-                       Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0]["N"].ToString();
+                       Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0]["N"].ToString();
                     }
                     if (!string.IsNullOrEmpty(dataResults.Tables[0].Rows[0]["M"].ToString()))
                     {
-                        Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0]["M"].ToString();
+                        Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0]["M"].ToString();
                     }
                 }
             }
@@ -226,37 +226,37 @@ namespace LORLANIX.EditsRules
                 return;
 
             // On the first pass an already stored post-therapy stage is kept.
-            if (cCommonMethods.ParseInteger(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue]) < 9 ||
-                Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0 ||
-                Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0 && occurrenceNumber == 0)
+            if (cCommonMethods.ParseInteger(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System]) < 9 ||
+                Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0 ||
+                Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0 && occurrenceNumber == 0)
             {
                 return;
             }
 
-            if (Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0 &&
-                Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0 &&
-                Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length > 0)
+            if (Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0 &&
+                Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0 &&
+                Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.System].Trim().Length > 0)
             {
                 using var dataResults = cGetZENVAFEN_Stage_ByTNM.Execute(
-                    Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400202"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                     Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.DBStoreValue],
-                    Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.DBStoreValue],
+                    Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400202"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.System],
+                     Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.System],
+                    Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.System],
                     "C"
                 );
 
                 if (dataResults != null && dataResults.Tables[0].Rows.Count > 0 && !string.IsNullOrEmpty(dataResults.Tables[0].Rows[0][0].ToString()))
                 {
-                    var oldValue = Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DBStoreValue];
+                    var oldValue = Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.System];
                     var newValue = dataResults.Tables[0].Rows[0][1].ToString();
 
                     // Same raise-only rule: the sort key in column 1 must compare greater than the
                     // stored key.
                     if (oldValue.Length == 0 && newValue.Length > 0 || oldValue.CompareTo(newValue) < 0)
                     {
-                        Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0][0].ToString();
+                        Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0][0].ToString();
                     }
                 }
             }
@@ -284,11 +284,11 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.Fields["FK400313"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0)
+            if (Module.Fields["FK400313"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
             {
-                Module.Fields["FK400314"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-                Module.Fields["FK400315"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-                Module.Fields["FK400316"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
+                Module.Fields["FK400314"].FieldElements[1][eFieldValueKey.Display] = "";
+                Module.Fields["FK400315"].FieldElements[1][eFieldValueKey.Display] = "";
+                Module.Fields["FK400316"].FieldElements[1][eFieldValueKey.Display] = "";
             }
         }
 
@@ -313,11 +313,11 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.Fields["FK400317"].FieldElements[1][eFieldValueKey.DBStoreValue].Trim().Length == 0)
+            if (Module.Fields["FK400317"].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
             {
-                Module.Fields["FK400318"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-                Module.Fields["FK400319"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-                Module.Fields["FK400320"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
+                Module.Fields["FK400318"].FieldElements[1][eFieldValueKey.Display] = "";
+                Module.Fields["FK400319"].FieldElements[1][eFieldValueKey.Display] = "";
+                Module.Fields["FK400320"].FieldElements[1][eFieldValueKey.Display] = "";
             }
         }
 

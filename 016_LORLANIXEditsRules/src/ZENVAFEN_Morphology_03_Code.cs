@@ -31,9 +31,9 @@ namespace LORLANIX.EditsRules
 
             // A blank morphology clears the chapter, stages and TNM fields; otherwise staging is
             // rebuilt with this field as the trigger.
-            if (Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length > 0)
+            if (Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.Input].Trim().Length > 0)
             {
-                setupStageFields.Execute(Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value], "FK400222");
+                setupStageFields.Execute(Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.Input], Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.Input], Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.Input], "FK400222");
             }
             else
             {

@@ -21,9 +21,9 @@ namespace LORLANIX.EditsRules
         {
             // The key is always refreshed first, even on amend or delete, e.g. version 9 and
             // chapter 12 give "9;12".
-            if (Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.textbox_value] != (Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value] + ";" + Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value]))
+            if (Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.Input] != (Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.Input] + ";" + Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Input]))
             {
-                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.textbox_value] = Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value] + ";" + Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value];
+                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.Input] = Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.Input] + ";" + Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Input];
             }
 
             // Value resolution runs only on add and only for a positive occurrence number.
@@ -31,27 +31,27 @@ namespace LORLANIX.EditsRules
                 return;
 
             // Without a pathological chapter the stage group is reset to "0".
-            if (Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value].Length == 0)
+            if (Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Input].Length == 0)
             {
-                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.value] = "0";
+                Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.System] = "0";
                 return;
             }
 
-            string stagegroup = Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.ui_element_value];
+            string stagegroup = Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.Input];
 
             if (stagegroup.Length > 0)
             {
-                using (DataSet ds = cGetZENVAFEN_StageValue.Execute(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.ui_element_value], stagegroup))
+                using (DataSet ds = cGetZENVAFEN_StageValue.Execute(Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.Input], Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Input], stagegroup))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
                         // The first column of the first row is taken; when there is no match the
                         // group falls back to "0".
-                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.value] = ds.Tables[0].Rows[0][0].ToString();
+                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0][0].ToString();
                         return;
                     }
                     else
-                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.value] = "0";
+                        Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.System] = "0";
                 }
             }
         }

@@ -49,7 +49,7 @@ namespace LORLANIX.EditsRules
         {            
             // The chart number is parsed from FK400020; only the first row of the first table is
             // read.
-            DataSet ds = cFetchChartPatientInformation.Execute(Common.cCommonMethods.ParseLong(Module.Fields["FK400020"].FieldElements[1][eFieldValueKey.edvkValue]));//Chart number from logic
+            DataSet ds = cFetchChartPatientInformation.Execute(Common.cCommonMethods.ParseLong(Module.Fields["FK400020"].FieldElements[1][eFieldValueKey.System]));//Chart number from logic
             using (ds)
             {
                 // A null set or no rows leaves every patient field unchanged.
@@ -57,24 +57,24 @@ namespace LORLANIX.EditsRules
                 {
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        Module.Fields["FK400102"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["LastName"].ToString();
-                        Module.Fields["FK400104"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["FirstName"].ToString();
-                        Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["BirthDate"].ToString();
+                        Module.Fields["FK400102"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["LastName"].ToString();
+                        Module.Fields["FK400104"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["FirstName"].ToString();
+                        Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["BirthDate"].ToString();
 
                         // Region and hospital are assigned only when they differ, which avoids
                         // writing a value that is already there.
-                        if (Module.Fields["FK400012"].FieldElements[1][eFieldValueKey.edvkValue] != ds.Tables[0].Rows[0]["RegionID"].ToString())
+                        if (Module.Fields["FK400012"].FieldElements[1][eFieldValueKey.System] != ds.Tables[0].Rows[0]["RegionID"].ToString())
                         {
-                            Module.Fields["FK400012"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["RegionID"].ToString();
+                            Module.Fields["FK400012"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["RegionID"].ToString();
                         }
-                        if (Module.Fields["FK400013"].FieldElements[1][eFieldValueKey.edvkValue] != ds.Tables[0].Rows[0]["HospitalID"].ToString())
+                        if (Module.Fields["FK400013"].FieldElements[1][eFieldValueKey.System] != ds.Tables[0].Rows[0]["HospitalID"].ToString())
                         {
-                            Module.Fields["FK400013"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["HospitalID"].ToString();
+                            Module.Fields["FK400013"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["HospitalID"].ToString();
                         }
 
-                        Module.Fields["FK400103"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["MiddleName"].ToString();
-                        Module.Fields["FK400105"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["MaidenName"].ToString();
-                        Module.Fields["FK400116"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["ResidenceCode"].ToString();
+                        Module.Fields["FK400103"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["MiddleName"].ToString();
+                        Module.Fields["FK400105"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["MaidenName"].ToString();
+                        Module.Fields["FK400116"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["ResidenceCode"].ToString();
                         // Gender letters map to codes 22001 to 22003; any other value, including
                         // empty, gives 0.
                         int OutStat = 0;
@@ -90,7 +90,7 @@ namespace LORLANIX.EditsRules
                                 OutStat = 22003;
                                 break;
                         }
-                        Module.Fields["FK400106"].FieldElements[1][eFieldValueKey.edvkValue] = OutStat.ToString();
+                        Module.Fields["FK400106"].FieldElements[1][eFieldValueKey.System] = OutStat.ToString();
                         // Both the older and the current two-letter codes for Newfoundland and
                         // Quebec map to one code each; an unknown province gives 0.
                         int nHCNProvince = 0;
@@ -144,13 +144,13 @@ namespace LORLANIX.EditsRules
                                 nHCNProvince = 22035;        //Canada
                                 break;
                         }
-                        Module.Fields["FK400117"].FieldElements[1][eFieldValueKey.edvkValue] = nHCNProvince.ToString();
-                        Module.Fields["FK400118"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["HealthCareNumber"].ToString();
-                        Module.Fields["FK400119"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["HCNVersion"].ToString();
-                        Module.Fields["FK400112"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["City"].ToString();
-                        Module.Fields["FK400113"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["Province"].ToString();
-                        Module.Fields["FK400114"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["Country"].ToString();
-                        Module.Fields["FK400115"].FieldElements[1][eFieldValueKey.edvkValue] = ds.Tables[0].Rows[0]["PostalCode"].ToString();
+                        Module.Fields["FK400117"].FieldElements[1][eFieldValueKey.System] = nHCNProvince.ToString();
+                        Module.Fields["FK400118"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["HealthCareNumber"].ToString();
+                        Module.Fields["FK400119"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["HCNVersion"].ToString();
+                        Module.Fields["FK400112"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["City"].ToString();
+                        Module.Fields["FK400113"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["Province"].ToString();
+                        Module.Fields["FK400114"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["Country"].ToString();
+                        Module.Fields["FK400115"].FieldElements[1][eFieldValueKey.System] = ds.Tables[0].Rows[0]["PostalCode"].ToString();
                     }   //if
                 }//if
             }//using

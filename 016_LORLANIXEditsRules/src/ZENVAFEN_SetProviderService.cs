@@ -35,21 +35,21 @@ namespace LORLANIX.EditsRules
                 return;
 
             // A provider number that does not parse above zero takes the clearing branch below.
-            long ProviderNumber = Common.cCommonMethods.ParseLong(Module.Fields["FK400604"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue]); // Provider number
+            long ProviderNumber = Common.cCommonMethods.ParseLong(Module.Fields["FK400604"].FieldElements[occurrenceNumber][eFieldValueKey.System]); // Provider number
             if (ProviderNumber > 0)
             {
                 // Looks up the default service with code "702" as of the record's search date,
                 // formatted yyyy/MM/dd.
-                long ProviderServiceNumber = cDefaultProviderService.Execute(false, Common.cCommonMethods.ParseLong(Module.Fields["FK400604"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+                long ProviderServiceNumber = cDefaultProviderService.Execute(false, Common.cCommonMethods.ParseLong(Module.Fields["FK400604"].FieldElements[occurrenceNumber][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
                 if (ProviderServiceNumber > 0)
                 {
                     // When editing, a field is filled only if its stored database value is blank,
                     // so saved values are kept; in other modes it is always filled.
                     if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
                         (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
-                        Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length == 0))
+                        Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                     {
-                        Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue] = ProviderServiceNumber.ToString();
+                        Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.System] = ProviderServiceNumber.ToString();
                     }
                 }
 
@@ -61,33 +61,33 @@ namespace LORLANIX.EditsRules
                     {
                         if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
                             (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
-                            Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length == 0))
+                            Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
-                            Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue]
+                            Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.System]
                                 = ds.Tables[0].Rows[0]["HCPProgramCode"].ToString();
                         }
 
                         if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
                             (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
-                            Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length == 0))
+                            Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
-                            Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue]
+                            Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.System]
                                 = ds.Tables[0].Rows[0]["HCPStatus"].ToString();
                         }
 
                         if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
                             (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
-                            Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length == 0))
+                            Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
-                            Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue]
+                            Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.System]
                                 = ds.Tables[0].Rows[0]["ProvdrFirstName"].ToString();
                         }
 
                         if (Module.ModuleAction != eModuleAction.ModuleActionEdit ||
                             (Module.ModuleAction == eModuleAction.ModuleActionEdit &&
-                            Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length == 0))
+                            Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length == 0))
                         {
-                            Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue]
+                            Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.System]
                                 = ds.Tables[0].Rows[0]["ProvdrSurName"].ToString();
                         }
                     }
@@ -102,20 +102,20 @@ namespace LORLANIX.EditsRules
                 {
                     if (occurrenceNumber > 0)
                     {
-                        if (Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length > 0)
-                            Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue] = "0";
+                        if (Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length > 0)
+                            Module.Fields["FK400607"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
 
-                        if (Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length > 0)
-                            Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue] = "";
+                        if (Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length > 0)
+                            Module.Fields["FK400606"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "";
 
-                        if (Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length > 0)
-                            Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue] = "";
+                        if (Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length > 0)
+                            Module.Fields["FK400605"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "";
 
-                        if (Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length > 0)
-                            Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue] = "0";
+                        if (Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length > 0)
+                            Module.Fields["FK400609"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
 
-                        if (Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.edvkDBModified].Trim().Length > 0)
-                            Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.edvkValue] = "0";
+                        if (Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.System].Trim().Length > 0)
+                            Module.Fields["FK400608"].FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
                     }
                 }
             }

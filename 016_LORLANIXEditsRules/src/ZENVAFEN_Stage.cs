@@ -33,13 +33,13 @@ namespace LORLANIX.EditsRules
         public void Execute(string topography, string morphology, string stageVersion, string field)
         {
             // check if staging fields should be cleared
-            if (Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.UserValue] != $"{topography};{morphology};{stageVersion}")
+            if (Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Input] != $"{topography};{morphology};{stageVersion}")
             {
                 // The same "topography;morphology;edition" key is stored on all three chapters.
                 // The block therefore runs once per change of inputs, e.g. "C50.9;8500/3;9".
-                Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.UserValue] = $"{topography};{morphology};{stageVersion}";
-                Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.UserValue] = Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.UserValue];
-                Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.UserValue] = Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.UserValue];
+                Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Input] = $"{topography};{morphology};{stageVersion}";
+                Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Input] = Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Input];
+                Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.Input] = Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Input];
 
                 // check if data is valid
                 if (topography.Length > 0 && morphology.Length > 0 && stageVersion.Length > 0)
@@ -65,9 +65,9 @@ namespace LORLANIX.EditsRules
                                 // Any chapter already chosen on any of the three fields that
                                 // appears among the allowed chapters keeps every current
                                 // selection.
-                                if (Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.DisplayValue] == chapterId ||
-                                    Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.DisplayValue] == chapterId ||
-                                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DisplayValue] == chapterId)
+                                if (Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Display] == chapterId ||
+                                    Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Display] == chapterId ||
+                                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.Display] == chapterId)
                                 {
                                     isCodeFound = true;
                                     break;
@@ -82,9 +82,9 @@ namespace LORLANIX.EditsRules
                                 // after clearing.
                                 if (dataResults.Tables[0].Rows.Count == 1)
                                 {
-                                    Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0]["ChapterID"].ToString();
-                                    Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0]["ChapterID"].ToString();
-                                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DisplayValue] = dataResults.Tables[0].Rows[0]["ChapterID"].ToString();
+                                    Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0]["ChapterID"].ToString();
+                                    Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0]["ChapterID"].ToString();
+                                    Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.Display] = dataResults.Tables[0].Rows[0]["ChapterID"].ToString();
                                     return;
                                 }
                                 else // clear fields, not enough information to find a chapter
@@ -122,17 +122,17 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public void ClearStageChapter()
         {
-            var topography = Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.DBStoreValue];
-            var morphology = Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.DBStoreValue];
-            var stageversion = Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.DBStoreValue];
+            var topography = Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.System];
+            var morphology = Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.System];
+            var stageversion = Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.System];
 
-            Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.UserValue] = $"{topography};{morphology};{stageversion}";
-            Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.UserValue] = $"{topography};{morphology};{stageversion}";
-            Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.UserValue] = $"{topography};{morphology};{stageversion}";
+            Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Input] = $"{topography};{morphology};{stageversion}";
+            Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Input] = $"{topography};{morphology};{stageversion}";
+            Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.Input] = $"{topography};{morphology};{stageversion}";
 
-            Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
+            Module.Fields["FK400303"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400308"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400334"].FieldElements[1][eFieldValueKey.Display] = "0";
         }
 
         public void ClearStages()
@@ -145,9 +145,9 @@ namespace LORLANIX.EditsRules
 
             // "0" is the cleared value for the coded stage fields, unlike the empty string used
             // for free values.
-            Module.Fields["FK400304"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
+            Module.Fields["FK400304"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400309"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400328"].FieldElements[1][eFieldValueKey.Display] = "0";
         }
 
         public void ClearStagingFields_TNM()
@@ -160,33 +160,33 @@ namespace LORLANIX.EditsRules
         
             // Each group runs T, paired coded field, N, paired coded field, M. The coded pairs
             // reset to "0" and the others to an empty string.
-            Module.Fields["FK400305"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400324"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400306"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400325"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400307"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
+            Module.Fields["FK400305"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400324"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400306"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400325"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400307"].FieldElements[1][eFieldValueKey.Display] = "";
 
-            Module.Fields["FK400310"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400326"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400311"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400327"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400312"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
+            Module.Fields["FK400310"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400326"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400311"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400327"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400312"].FieldElements[1][eFieldValueKey.Display] = "";
 
-            Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400330"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400332"].FieldElements[1][eFieldValueKey.DisplayValue] = "0";
-            Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
+            Module.Fields["FK400329"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400330"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400331"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400332"].FieldElements[1][eFieldValueKey.Display] = "0";
+            Module.Fields["FK400333"].FieldElements[1][eFieldValueKey.Display] = "";
 
-            Module.Fields["FK400313"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400314"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400315"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400316"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
+            Module.Fields["FK400313"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400314"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400315"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400316"].FieldElements[1][eFieldValueKey.Display] = "";
 
-            Module.Fields["FK400317"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400318"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400319"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
-            Module.Fields["FK400320"].FieldElements[1][eFieldValueKey.DisplayValue] = "";
+            Module.Fields["FK400317"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400318"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400319"].FieldElements[1][eFieldValueKey.Display] = "";
+            Module.Fields["FK400320"].FieldElements[1][eFieldValueKey.Display] = "";
         }
 
         #endregion

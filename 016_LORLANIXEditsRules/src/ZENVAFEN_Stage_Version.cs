@@ -32,10 +32,10 @@ namespace LORLANIX.EditsRules
 
 
 
-            if (Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length > 0)
+            if (Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.Input].Trim().Length > 0)
             {
                 // Rebuilding needs a morphology; the trigger passed is the stage version field.
-                setupStageFields.Execute(Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value], "FK400302");
+                setupStageFields.Execute(Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.Input], Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.Input], Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.Input], "FK400302");
             }
             else
             {

@@ -16,8 +16,8 @@ namespace LORLANIX.EditsRules
         /// shared stage state comes back disabled with Normal status.
         /// </summary>
         internal ZENVAFEN_StateMethods2014() {
-            this.stageStatus = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            this.stageStatus = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
         }
 
         /// <summary>
@@ -28,112 +28,112 @@ namespace LORLANIX.EditsRules
         private LORLANIX.ClassInterfaces.eFieldEnabled stageEnable { get; set; }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_RegionID() {
-            return new cStateResult( "FK400012", 1, LORLANIX.ClassInterfaces.eFieldEnabled.No, LORLANIX.ClassInterfaces.eFieldStatus.Normal, false );
+            return new cStateResult( "FK400012", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Disable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_HospitalID() {
-            return new cStateResult( "FK400013", 1, LORLANIX.ClassInterfaces.eFieldEnabled.No, LORLANIX.ClassInterfaces.eFieldStatus.Normal, false );
+            return new cStateResult( "FK400013", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Disable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_ChartNumber() {
-            return new cStateResult( "FK400020", 1, LORLANIX.ClassInterfaces.eFieldEnabled.No, LORLANIX.ClassInterfaces.eFieldStatus.AlwaysProtect, false );
+            return new cStateResult( "FK400020", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Disable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_InstitutionNumber() {
-            return new cStateResult( "FK400203", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false );
+            return new cStateResult( "FK400203", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_RegistrationDate() {
-            return new cStateResult( "FK400202", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.AlwaysProtect, false );
+            return new cStateResult( "FK400202", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_DiseaseSequence() {
-            return new cStateResult( "FK400204", 1, LORLANIX.ClassInterfaces.eFieldEnabled.No, LORLANIX.ClassInterfaces.eFieldStatus.AlwaysProtect, false );
+            return new cStateResult( "FK400204", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Disable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_FirstName() {
-            return new cStateResult( "FK400104", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false );
+            return new cStateResult( "FK400104", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_BirthDate() {
-            return new cStateResult( "FK400109", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false );
+            return new cStateResult( "FK400109", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_Gender() {
-            return new cStateResult( "FK400106", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false );
+            return new cStateResult( "FK400106", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_DeathDate( LORLANIX.ClassInterfaces.IFieldEdit deathIndicator ) {
-            LORLANIX.ClassInterfaces.eFieldEnabled enable = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldEnabled enable = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             // Only the exact value "1" enables the death date. An empty value or any other code
             // leaves it disabled.
             if ( deathIndicator.ValidateValue == "1" ) {
-                enable = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enable = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
-            return new cStateResult( "FK400111", 1, enable, LORLANIX.ClassInterfaces.eFieldStatus.Normal, true );
+            return new cStateResult( "FK400111", 1, enable, LORLANIX.ClassInterfaces.eFieldStatus.None, true );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_PostalCode() {
-            return new cStateResult( "FK400115", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false );
+            return new cStateResult( "FK400115", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_HealthCareNumber() {
-            return new cStateResult("FK400118", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false);
+            return new cStateResult("FK400118", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_HCNProvince() { 
-            return new cStateResult("FK400117", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false);
+            return new cStateResult("FK400117", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_ResponsiblePayment() {
-            return new cStateResult("FK400120", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.Normal, false);
+            return new cStateResult("FK400120", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_InitialDiagnosisDate( string reginalCancerCentres ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
 
             // Both "Y" and "1" count as a yes here. Any other value, including an empty string,
             // keeps Normal status.
             if ( reginalCancerCentres == "Y" || reginalCancerCentres == "1") {
-                status = LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect;
+                status = LORLANIX.ClassInterfaces.eFieldStatus.None;
             }
 
             // This uses the same field key as ZENVAFEN_BirthDate, so both results address the same
             // field.
-            return new cStateResult( "FK400109", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, status, false );
+            return new cStateResult( "FK400109", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, status, false );
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_FirstSurgTreatFlag() {
-            return new cStateResult("FK400215", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.Normal, false);
+            return new cStateResult("FK400215", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_FirstSurgTreatDate( LORLANIX.ClassInterfaces.IFieldEdit firstSurgFlag ) {
             // The match is case-sensitive and only "Y" passes. Unlike ZENVAFEN_InitialDiagnosisDate,
             // "1" is not accepted, so a flag stored as "1" leaves the date disabled.
             if ( firstSurgFlag.ValidateValue == "Y") {
-                return new cStateResult("FK400216", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false);
+                return new cStateResult("FK400216", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK400216", 1, LORLANIX.ClassInterfaces.eFieldEnabled.No, LORLANIX.ClassInterfaces.eFieldStatus.Normal, true);
+            return new cStateResult("FK400216", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Disable, LORLANIX.ClassInterfaces.eFieldStatus.None, true);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_DiagnosisCode() {
-            return new cStateResult("FK400218", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false);
+            return new cStateResult("FK400218", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
         }
 
         private LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_Topography_State( LORLANIX.ClassInterfaces.IFieldEdit diagnosisCode, string field ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             // An empty diagnosis enables topography so it can be entered first. Checking the
             // length before Substring keeps Substring(0, 1) from throwing on an empty string.
             if ( diagnosisCode.ValidateValue.Length == 0 ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
             else if ( "CD".IndexOf( diagnosisCode.ValidateValue.Substring( 0, 1 )) >= 0 ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             return new cStateResult(field, 1, enabled, status, true );
@@ -144,34 +144,34 @@ namespace LORLANIX.EditsRules
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_TopoMorphVersion( LORLANIX.ClassInterfaces.IFieldEdit diagnosisCode ) {
-            return new cStateResult("FK400220", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, true);
+            return new cStateResult("FK400220", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, true);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_MorphologyCode02( LORLANIX.ClassInterfaces.IFieldEdit topoMorphVersion ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             // Morphology 02 and 03 are mutually exclusive: version "2" enables this one and "3"
             // enables the other. Any other version leaves both disabled.
             if ( topoMorphVersion.ValidateValue == "2" ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
-                status = LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
+                status = LORLANIX.ClassInterfaces.eFieldStatus.None;
             }
 
             return new cStateResult("FK400221", 1, enabled, status, true);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_MorphologyCode03( LORLANIX.ClassInterfaces.IFieldEdit topoMorphVersion, LORLANIX.ClassInterfaces.IFieldEdit topographyCode ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             if ( topoMorphVersion.ValidateValue == "3" ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
 
                 // The field is enabled for version 3 even with no topography. It is only protected
                 // once a topography code exists.
                 if ( topographyCode.ValidateValue.Length > 0 ) {
-                    status = LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect;
+                    status = LORLANIX.ClassInterfaces.eFieldStatus.None;
                 }
             }
 
@@ -179,26 +179,26 @@ namespace LORLANIX.EditsRules
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_Laterality( LORLANIX.ClassInterfaces.IFieldEdit topographyCode ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             if ( topographyCode.ValidateValue.Length > 0 ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             return new cStateResult("FK400223", 1, enabled, status, true);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_AnalyticCaseFlag() { 
-            return new cStateResult("FK400224", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.Normal, true);
+            return new cStateResult("FK400224", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, true);
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_ClincalStageChapter( LORLANIX.ClassInterfaces.IFieldEdit topographyCode, LORLANIX.ClassInterfaces.IFieldEdit morphologyCode, LORLANIX.ClassInterfaces.IFieldEdit stageVersion, string searchDate ) {
             // The shared stage state is reset on every call, so any stage sub-field read
             // afterwards reflects only this lookup. A stale Yes from an earlier record cannot
             // carry over.
-            this.stageStatus = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            this.stageStatus = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             // The staging lookup runs only when topography, morphology and stage version are all
             // filled. If any one is empty, every dependent stage field stays disabled.
@@ -208,7 +208,7 @@ namespace LORLANIX.EditsRules
                     // the fields disabled, but if the dataset has no tables, Tables[0] would
                     // throw.
                     if (dataset != null && dataset.Tables[0].Rows.Count > 0) {
-                        this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                        this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
                     }
                 }
             }
@@ -217,11 +217,11 @@ namespace LORLANIX.EditsRules
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_ClincalStageDiagnosis( LORLANIX.ClassInterfaces.IFieldEdit clincalStageChapter ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             if ( clincalStageChapter.ValidateValue.Length > 0 ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             return new cStateResult("FK400304", 1, enabled, status, true);
@@ -260,11 +260,11 @@ namespace LORLANIX.EditsRules
             // (pathological T/N/M, post-therapy and extent-of-disease sub-fields) follows the
             // pathological chapter instead of the clinical lookup. Calling this before
             // ZENVAFEN_PathologicalStageChapter changes what the chapter gets.
-            this.stageStatus = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            this.stageStatus = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             if ( pathologicalStageChapter.ValidateValue.Length > 0 ) {
-                this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                this.stageEnable = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             return new cStateResult("FK400309", 1, this.stageEnable, this.stageStatus, true);
@@ -299,11 +299,11 @@ namespace LORLANIX.EditsRules
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_PostTherapyStage( LORLANIX.ClassInterfaces.IFieldEdit postTherapyStageChapter ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             if ( postTherapyStageChapter.ValidateValue.Length > 0 ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             return new cStateResult("FK400328", 1, enabled, status, true);
@@ -330,11 +330,11 @@ namespace LORLANIX.EditsRules
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_ExtentDisease_cTNM(LORLANIX.ClassInterfaces.IFieldEdit clincalStageChapter) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             if ( clincalStageChapter.ValidateValue.Length > 0 ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             return new cStateResult("FK400313", 1, enabled, status, true);
@@ -353,11 +353,11 @@ namespace LORLANIX.EditsRules
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_ExtentDisease_pTNM( LORLANIX.ClassInterfaces.IFieldEdit pathologicalStageChapter ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             if ( pathologicalStageChapter.ValidateValue.Length > 0 ) {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             return new cStateResult("FK400317", 1, enabled, status, true);
@@ -376,13 +376,13 @@ namespace LORLANIX.EditsRules
         }
 
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_IsCompleted( string ShowCompletedMessage ) {
-            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.Normal;
-            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.No;
+            LORLANIX.ClassInterfaces.eFieldStatus status = LORLANIX.ClassInterfaces.eFieldStatus.None;
+            LORLANIX.ClassInterfaces.eFieldEnabled enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Disable;
 
             // The logic is inverted: the field is enabled only when the message flag is neither
             // "Y" nor "1". An empty string therefore enables it.
             if ( ShowCompletedMessage != "Y" && ShowCompletedMessage != "1") {
-                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Yes;
+                enabled = LORLANIX.ClassInterfaces.eFieldEnabled.Enable;
             }
 
             // This reuses key FK400320, which ZENVAFEN_ExtentDisease_pM also returns.

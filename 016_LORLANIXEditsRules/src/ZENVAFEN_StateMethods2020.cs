@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         /// argument, where 2014 used Normal and true.
         /// </summary>
         public override LORLANIX.ClassInterfaces.IStateResult ZENVAFEN_AnalyticCaseFlag() { 
-            return new cStateResult("FK400224", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Yes, LORLANIX.ClassInterfaces.eFieldStatus.ConditionalProtect, false);
+            return new cStateResult("FK400224", 1, LORLANIX.ClassInterfaces.eFieldEnabled.Enable, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
         }
     }
 }

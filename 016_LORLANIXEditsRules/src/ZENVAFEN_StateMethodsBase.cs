@@ -88,7 +88,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected virtual LORLANIX.ClassInterfaces.IStateResult SetFieldsStatus(string fieldKey, int occurrenceNumber, LORLANIX.ClassInterfaces.eFieldEnabled status)
         {
-            return new cStateResult(fieldKey, occurrenceNumber, status, LORLANIX.ClassInterfaces.eFieldStatus.Normal, false);
+            return new cStateResult(fieldKey, occurrenceNumber, status, LORLANIX.ClassInterfaces.eFieldStatus.None, false);
         }
     }
 }

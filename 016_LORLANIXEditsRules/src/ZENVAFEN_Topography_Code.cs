@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             }
 
             //HACK: Site is from Diagnosis but 'hidden from sync' loses value so set on the fly
-            Module.Fields["FK400223"].FieldElements[1][eFieldValueKey.textbox_value] = Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.ui_element_value] ?? "";
+            Module.Fields["FK400223"].FieldElements[1][eFieldValueKey.Input] = Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.Input] ?? "";
 
             // FK400223 is copied before this return, so it stays in step even on delete or amend.
             if (Module.ModuleAction == eModuleAction.Delete || Module.ModuleAction == eModuleAction.Amend)
@@ -34,10 +34,10 @@ namespace LORLANIX.EditsRules
 
             // A blank topography clears the chapter, stages and TNM fields instead of rebuilding
             // them.
-            if (Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.ui_element_value].Trim().Length > 0)
+            if (Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.Input].Trim().Length > 0)
             {
                 // The last argument names this field as the trigger for the rebuild.
-                setupStageFields.Execute(Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.ui_element_value], Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.ui_element_value], "FK400219");
+                setupStageFields.Execute(Module.Fields["FK400219"].FieldElements[1][eFieldValueKey.Input], Module.Fields["FK400222"].FieldElements[1][eFieldValueKey.Input], Module.Fields["FK400302"].FieldElements[1][eFieldValueKey.Input], "FK400219");
             }
             else
             {

@@ -55,7 +55,7 @@ namespace LORLANIX.EditsRules
                 ICachedLookUpRow lookUpRow = CachedLookUps.GetInstance().FindByValidationCode(query);
                 if (lookUpRow != null)
                 {
-                    fieldElement[eFieldValueKey.RecordId] = lookUpRow.RecordId.ToString();
+                    fieldElement[eFieldValueKey.System] = lookUpRow.RecordId.ToString();
                 }
             }
         }

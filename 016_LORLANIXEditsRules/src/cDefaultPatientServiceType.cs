@@ -49,9 +49,9 @@ namespace LORLANIX.EditsRules
                 ICachedLookUpRow lookUpRow = CachedLookUps.GetInstance().FindByValidationCode(query);
                 // The field is written only when the record ID actually changes, so an equal value
                 // is not set again.
-                if (lookUpRow != null && fieldElement[eFieldValueKey.RecordId] != lookUpRow.RecordId.ToString())
+                if (lookUpRow != null && fieldElement[eFieldValueKey.System] != lookUpRow.RecordId.ToString())
                 {
-                    fieldElement[eFieldValueKey.RecordId] = lookUpRow.RecordId.ToString();
+                    fieldElement[eFieldValueKey.System] = lookUpRow.RecordId.ToString();
                 }
             }
         }

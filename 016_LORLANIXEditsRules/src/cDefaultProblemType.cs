@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
                 CachedQuery query = new CachedQueryFactory().CreateQuery(fieldElement, validateCode);
                 ICachedLookUpRow lookUpRow = CachedLookUps.GetInstance().FindByValidationCode(query);
                 if (lookUpRow != null)
-                    fieldElement[eFieldValueKey.RecordId] = lookUpRow.RecordId.ToString();
+                    fieldElement[eFieldValueKey.System] = lookUpRow.RecordId.ToString();
             }
         }
     }

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             ICachedLookUpRow lookUpRow = CachedLookUps.GetInstance().FindByValidationCode(query);
 
             // When no look up row is found the record ID is set to empty.
-            fieldElement[eFieldValueKey.RecordId] = lookUpRow?.RecordId.ToString() ?? "";
+            fieldElement[eFieldValueKey.System] = lookUpRow?.RecordId.ToString() ?? "";
         }
     }
 }

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
         public static IStateResult Execute(CachedLookUps cachedLookUps, string fieldKey, int occurrenceNumber, int projectID, string dataFieldColumn)
         {
             // Set default return value
-            IStateResult stateResult = new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Enabled, eFieldStatus.Valid, true);
+            IStateResult stateResult = new cStateResult(fieldKey, occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, true);
 
             if (projectID == 0 || dataFieldColumn.Length == 0)
                 return stateResult;
@@ -27,53 +27,53 @@ namespace LORLANIX.EditsRules
             switch (status)
             {
                 case 451:
-                    stateResult.FieldStatus = eFieldStatus.Valid;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 452:
-                    stateResult.FieldStatus = eFieldStatus.Invalid_Do_Not_Dispose;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.CIHIError;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 453:
-                    stateResult.FieldStatus = eFieldStatus.Invalid_Reset_Value_To_Default;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.CIHIError;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 454:
-                    stateResult.FieldStatus = eFieldStatus.Mandatory_Supercede_Level;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 455:
-                    stateResult.FieldStatus = eFieldStatus.Enabled_Edit_Level;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 456:
-                    stateResult.FieldStatus = eFieldStatus.Mandatory_Edit_Level;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 457:
-                    stateResult.FieldStatus = eFieldStatus.Mandatory;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.SystemRequire;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 458:
-                    stateResult.FieldStatus = eFieldStatus.Valid_StrongWrn;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.CIHIWarn;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 459:
-                    stateResult.FieldStatus = eFieldStatus.Invalid;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.CIHIError;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
                 case 460:
-                    stateResult.FieldStatus = eFieldStatus.Unknown;
-                    stateResult.FieldEnabled = eFieldEnabled.Enabled_Read_Write;
+                    stateResult.FieldStatus = eFieldStatus.None;
+                    stateResult.FieldEnabled = eFieldEnabled.Enable;
                     stateResult.ClearValue = false;
                     break;
             }

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             // the same result.
             if (totalOccurrences == 1 && !HasValidOccurrenceValue(module, fieldKey, 1, fieldDataType))
             {
-                module.Fields[occCountFieldKey].FieldElements[1][eFieldValueKey.Max] = "0";
+                module.Fields[occCountFieldKey].FieldElements[1][eFieldValueKey.System] = "0";
                 return;
             }
 
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            module.Fields[occCountFieldKey].FieldElements[1][eFieldValueKey.Max] = populatedOccurrences.ToString();
+            module.Fields[occCountFieldKey].FieldElements[1][eFieldValueKey.System] = populatedOccurrences.ToString();
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static bool HasValidOccurrenceValue(IModule module, string fieldKey, int occurrenceNumber, eFieldDataType fieldDataType)
         {
-            string value = module.Fields[fieldKey].FieldElements[occurrenceNumber][eFieldValueKey.Max];
+            string value = module.Fields[fieldKey].FieldElements[occurrenceNumber][eFieldValueKey.System];
 
             switch (fieldDataType)
             {

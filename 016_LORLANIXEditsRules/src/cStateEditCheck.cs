@@ -20,22 +20,22 @@ namespace LORLANIX.EditsRules
                 // addMessage false and so record a not-applicable key.
                 switch (fieldEdit.FieldStatus)
                 {
-                    case eFieldStatus.ReportDependentRequired:
-                    case eFieldStatus.Invalid:
+                    case eFieldStatus.SystemRequire:
+                    case eFieldStatus.CIHIError:
                         break;
-                    case eFieldStatus.SystemRequired:
+                    case eFieldStatus.SystemRequire:
                         // Save-required statuses map to Coded; submission-required ones to
                         // Gatherable; warnings to OptionallyGatherable.
                         messageType = eMessageType.Coded;
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a system required field that must be coded before the record is saved";
                         break;
-                    case eFieldStatus.HospitalSaveRequired:
+                    case eFieldStatus.HospitalRequire:
                         messageType = eMessageType.Coded;
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a hospital required field that must be coded before the record is saved";
                         break;
-                    case eFieldStatus.CihiSupplementRequired:
+                    case eFieldStatus.CIHISubmit:
                         messageType = eMessageType.Gatherable;
                         addMessage = true;
                         // OCAN modules name the OCAN requirement in the message text; every other
@@ -49,17 +49,17 @@ namespace LORLANIX.EditsRules
                             messageLine = fieldEdit.UserHeader + " is a CIHI required field that must be coded before submission";
                         }
                         break;
-                    case eFieldStatus.ProvincialSupplementRequired:
+                    case eFieldStatus.ProvinceSubmit:
                         messageType = eMessageType.Gatherable;
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a provincial required field that must be coded before submission";
                         break;
-                    case eFieldStatus.HospitalSubmissionRequired:
+                    case eFieldStatus.HospitalRequire:
                         messageType = eMessageType.Gatherable;
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a hospital required field that must be coded before submission";
                         break;
-                    case eFieldStatus.CihiSupplementWarning:
+                    case eFieldStatus.CIHIWarn:
                         messageType = eMessageType.OptionallyGatherable;
                         addMessage = true;
                         if (moduleType == eModuleType.Ocan)
@@ -71,12 +71,12 @@ namespace LORLANIX.EditsRules
                             messageLine = fieldEdit.UserHeader + " is a CIHI warning field that should be coded before submission";
                         }
                         break;
-                    case eFieldStatus.ProvincialSupplementWarning:
+                    case eFieldStatus.ProvinceWarn:
                         messageType = eMessageType.OptionallyGatherable;
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a provincial warning field that should be coded before submission";
                         break;
-                    case eFieldStatus.HospitalSubmissionCodedWarning:
+                    case eFieldStatus.HospitalWarn:
                         messageType = eMessageType.OptionallyGatherable;
                         addMessage = true;
                         messageLine = fieldEdit.UserHeader + " is a hospital warning field that should be coded";

@@ -42,7 +42,7 @@ namespace LORLANIX.Tools{
             commandString.Append("select * from [dbo].[CPI_ChartLocked] with (nolock) where RecordID = ");
             // recordID is a long, so appending it yields only digits in the SQL text.
             commandString.Append(recordID);
-            return new cCommand(eCommandType.SQLStatement, commandString.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, commandString.ToString(), "");
         }
     }
 }

@@ -36,7 +36,7 @@ namespace LORLANIX.Tools{
             StringBuilder commandString = new StringBuilder();
             commandString.Append("select IsMerge from CPI_Record with (nolock) where RecordID = ");
             commandString.Append(recordID);
-            return new cCommand(eCommandType.SQLStatement, commandString.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, commandString.ToString(), "");
         }
     }
 }

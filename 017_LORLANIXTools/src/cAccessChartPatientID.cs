@@ -63,7 +63,7 @@ namespace LORLANIX.Tools{
                 }
                 commandString.Append(")) ");
             }
-            return new cCommand(eCommandType.SQLStatement, commandString.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, commandString.ToString(), "");
         }
     }
 }

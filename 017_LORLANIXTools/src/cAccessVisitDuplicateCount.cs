@@ -47,7 +47,7 @@ namespace LORLANIX.Tools
             command.Append(" and s.VisitDate = t.VisitDate ");
             command.Append(" and s.VisitTime = t.VisitTime ");
 
-            return new cCommand(eCommandType.SQL, command.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, command.ToString());
         }
     }
 }

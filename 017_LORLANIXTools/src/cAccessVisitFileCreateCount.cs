@@ -32,7 +32,7 @@ namespace LORLANIX.Tools
             command.Append(" where isnull(r.IsProfile, 0) = 0 and isnull(r.IsDelete, 0) = 0 and isnull(s.IsFileCreate, 0) in (2082, 4002, 4003, 5152, 6152) and r.PatientID = ");
             command.Append(source);
 
-            return new cCommand(eCommandType.SQL, command.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, command.ToString());
         }
     }
 }

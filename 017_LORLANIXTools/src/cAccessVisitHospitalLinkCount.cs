@@ -36,7 +36,7 @@ namespace LORLANIX.Tools
             command.Append(" and HospitalID > 0 and HospitalID <> ");
             command.Append(hospitalID);
 
-            return new cCommand(eCommandType.SQL, command.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, command.ToString());
         }
     }
 }

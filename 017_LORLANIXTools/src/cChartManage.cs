@@ -316,13 +316,13 @@ namespace LORLANIX.Tools
                     // other module types fall through to the next row.
                     switch (moduleType)
                     {
-                        case eModuleType.DadClin:
+                        case eModuleType.DAD:
                             return true;
 
-                        case eModuleType.NacrsClin:
+                        case eModuleType.NACRS:
                             return true;
 
-                        case eModuleType.SdsClin:
+                        case eModuleType.SDS:
                             return true;
 
                         default:

@@ -118,18 +118,18 @@ namespace LORLANIX.Tools
             // Progress step 1 of the 3 chart steps counted in Execute.
             OnChartManageProgressUpdateValue(++value);
 
-            IModule module = CoreController.GetModule(eModuleOwner.LORLANIX, eModuleID.Chart);
+            IModule module = CoreController.GetModule(eModuleOwner.ChartManagement, eModuleID.CentralPatientIndex);
             cRecordFill.Execute(module, SourceID);
 
             // set to edit
             module.Edit();
 
             // set the Chart Number
-            module.Fields["FK1016"].FieldElements[1][eFieldValueKey.Value] = TargetChart.ToUpper(); //! ChartNumber
+            module.Fields["FK1016"].FieldElements[1][eFieldValueKey.System] = TargetChart.ToUpper(); //! ChartNumber
             // get the RegionPatientID
-            TargetRegionPatientID = module.Fields["FK1014"].FieldElements[1][eFieldValueKey.Value]; //! RegionPatientID
+            TargetRegionPatientID = module.Fields["FK1014"].FieldElements[1][eFieldValueKey.System]; //! RegionPatientID
             // get the FixLengthChart
-            TargetFixLengthChart = module.Fields["FK1017"].FieldElements[1][eFieldValueKey.Value]; //! FixLengthChart
+            TargetFixLengthChart = module.Fields["FK1017"].FieldElements[1][eFieldValueKey.System]; //! FixLengthChart
             OnChartManageProgressUpdateValue(++value);
 
             // The record is saved before the module is closed and released, and the chart audit is
@@ -198,9 +198,9 @@ namespace LORLANIX.Tools
             bool executeCorrectFlag = false;
 
             //2a. if ReSend == 'true' - Legacy VBA code to VisitResend in cChartManageChange - generate a cloned CaseXXX.xml file + record
-            if (moduleType != eModuleType.Registration
+            if (moduleType != eModuleType.IRRS
                  && cCommonMethods.ParseBoolean(visitElement[eVisitElement.ReSend])
-                 && moduleID != eModuleID.Living)
+                 && moduleID != eModuleID.CurrentVALREFEN_Admit)
             {
                 // The clone is tied to this run's AuditID and to the clone chart created in
                 // ExecuteChart. The module it returns is the one edited below.
@@ -211,13 +211,13 @@ namespace LORLANIX.Tools
             {   //2b. get ref to the record as is
                 // The correct flag is cleared for every in-place edit except a Registration visit
                 // flagged ReSend.
-                if (moduleType != eModuleType.Registration
+                if (moduleType != eModuleType.IRRS
                     || !cCommonMethods.ParseBoolean(visitElement[eVisitElement.ReSend]))
                 {
                     executeCorrectFlag = true;
                 }
 
-                module = CoreController.GetModule(eModuleOwner.LORLANIX, moduleID);
+                module = CoreController.GetModule(eModuleOwner.ChartManagement, moduleID);
                 cRecordFill.Execute(module, recordID);
                 module.Edit();
             }
@@ -226,27 +226,27 @@ namespace LORLANIX.Tools
             // for the type it reports. Types not listed are saved without any field changes.
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.RapidAbstraction:
+                case eModuleType.DAD:
                     ProcessRecordDAD(module, SourceID);
                     break;
 
-                case eModuleType.SameDayAbstraction:
+                case eModuleType.SDS:
                     ProcessRecordSDS(module, SourceID);
                     break;
 
-                case eModuleType.RapidReporting:
+                case eModuleType.NACRS:
                     ProcessRecordNACRS(module, SourceID);
                     break;
 
-                case eModuleType.CornerJointRapidReporting:
+                case eModuleType.CJRRH:
                     ProcessRecordCJRRH(module, SourceID);
                     break;
 
-                case eModuleType.CornerJointRapidKpmg:
+                case eModuleType.CJRRK:
                     ProcessRecordCJRRK(module, SourceID);
                     break;
 
-                case eModuleType.NationalRepatriation:
+                case eModuleType.VALREFEN:
                     ProcessRecordVALREFEN(module, SourceID);
                     break;
 
@@ -254,18 +254,18 @@ namespace LORLANIX.Tools
                     ProcessRecordCCRS(module, SourceID);
                     break;
 
-                case eModuleType.MentalHealth:
+                case eModuleType.MHRS:
                     ProcessRecordMHRS(module, SourceID);
                     break;
 
-                case eModuleType.ClientCorrectionMessage:
+                case eModuleType.ZENVAFEN:
                     ProcessRecordZENVAFEN(module, SourceID);
                     break;
 
-                case eModuleType.VascularAccessRapidReporting:
+                case eModuleType.VHIST:
                     ProcessRecordVH(module, SourceID);
                     break;
-                case eModuleType.Registration:
+                case eModuleType.IRRS:
                     ProcessRecordIRRS(module, SourceID);
                     break;
                 default:
@@ -300,12 +300,12 @@ namespace LORLANIX.Tools
             // Each ProcessRecord method follows the same pattern. The patient ID field is first
             // written as "0" and then set to the source patient ID, and the target region patient
             // ID and fixed-length chart are copied in from the chart record.
-            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK2050108"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK2050107"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK2050108"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK2050107"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         /// <summary>
@@ -315,12 +315,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordDAD(IModule module, long patientID)
         {
-            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK10033"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK10025"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK10033"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK10025"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         /// <summary>
@@ -330,12 +330,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordSDS(IModule module, long patientID)
         {
-            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK20033"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK20025"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK20033"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK20025"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         /// <summary>
@@ -345,12 +345,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordNACRS(IModule module, long patientID)
         {
-            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK30036"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID; //!! RegionPatientID
-            module.Fields["FK30033"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart; //!! FixLengthChart
+            module.Fields["FK30036"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID; //!! RegionPatientID
+            module.Fields["FK30033"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart; //!! FixLengthChart
         }
 
         /// <summary>
@@ -360,12 +360,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordCJRRH(IModule module, long patientID)
         {
-            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK40129"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK40128"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK40129"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK40128"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         /// <summary>
@@ -375,12 +375,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordCJRRK(IModule module, long patientID)
         {
-            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK50129"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK50128"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK50129"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK50128"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         /// <summary>
@@ -390,12 +390,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordVALREFEN(IModule module, long patientID)
         {
-            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK100126"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID; //!! RegionPatientID
-            module.Fields["FK100108"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart; //!! FixLengthChart
+            module.Fields["FK100126"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID; //!! RegionPatientID
+            module.Fields["FK100108"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart; //!! FixLengthChart
         }
 
         /// <summary>
@@ -405,12 +405,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordCCRS(IModule module, long patientID)
         {
-            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK200214"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK200213"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK200214"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK200213"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         /// <summary>
@@ -420,19 +420,19 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordIRRS(IModule module, long patientID)
         {
-            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK700308"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK700307"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK700308"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK700307"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
 
             // no overwrite other value
             // IRRS18 could be yes or no with blank on RegisterPriorTarget
             // IRRS17 RegisterPriorSource depends on IRRS18
-            if (module.Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335522")
+            if (module.Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335522")
             {
-                module.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335534";
+                module.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335534";
             }
         }
 
@@ -443,12 +443,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordMHRS(IModule module, long patientID)
         {
-            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK300108"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK300105"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK300108"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK300105"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         /// <summary>
@@ -458,12 +458,12 @@ namespace LORLANIX.Tools
         /// <param name="patientID">the sourceID to reference.</param>
         private void ProcessRecordZENVAFEN(IModule module, long patientID)
         {
-            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.Value] = "0";
-            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.System] = "0";
+            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //targetID
-            module.Fields["FK400033"].FieldElements[1][eFieldValueKey.Value] = TargetRegionPatientID;
-            module.Fields["FK400025"].FieldElements[1][eFieldValueKey.Value] = TargetFixLengthChart;
+            module.Fields["FK400033"].FieldElements[1][eFieldValueKey.System] = TargetRegionPatientID;
+            module.Fields["FK400025"].FieldElements[1][eFieldValueKey.System] = TargetFixLengthChart;
         }
 
         #endregion Private Methods

@@ -76,16 +76,16 @@ namespace LORLANIX.Tools
         {
             int progressValue = 0;
 
-            IModule mergeModule = this.CoreController.GetModule(eModuleOwner.Core, eModuleID.Chart);
-            IModule masterModule = this.CoreController.GetModule(eModuleOwner.Core, eModuleID.Chart);
+            IModule mergeModule = this.CoreController.GetModule(eModuleOwner.ChartManagement, eModuleID.CentralPatientIndex);
+            IModule masterModule = this.CoreController.GetModule(eModuleOwner.ChartManagement, eModuleID.CentralPatientIndex);
 
             cRecordFill.Execute(mergeModule, this.SourceID);
             cRecordFill.Execute(masterModule, this.TargetID);
 
             // These target values are read before any edits. Every ProcessRecord method later
             // copies them into each visit.
-            TargetRegionPatientID = masterModule.Fields["FK1014"].FieldElements[1][eFieldValueKey.RecordList];
-            TargetFixLengthChart = masterModule.Fields["FK1017"].FieldElements[1][eFieldValueKey.RecordList];
+            TargetRegionPatientID = masterModule.Fields["FK1014"].FieldElements[1][eFieldValueKey.System];
+            TargetFixLengthChart = masterModule.Fields["FK1017"].FieldElements[1][eFieldValueKey.System];
 
             mergeModule.Edit();
             masterModule.Edit();
@@ -94,19 +94,19 @@ namespace LORLANIX.Tools
             OnChartManageProgressUpdateValue(++progressValue);
 
             // set up important key fields for merge chart
-            MasterID = cCommonMethods.ParseLong(mergeModule.Fields["FK1015"].FieldElements[1][eFieldValueKey.RecordList]);
+            MasterID = cCommonMethods.ParseLong(mergeModule.Fields["FK1015"].FieldElements[1][eFieldValueKey.System]);
             // FK1015 is read into MasterID on the line above, so that read must stay ahead of this
             // overwrite or the old value is lost.
-            mergeModule.Fields["FK1015"].FieldElements[1][eFieldValueKey.RecordList] = TargetID.ToString();
-            mergeModule.Fields["FK1023"].FieldElements[1][eFieldValueKey.RecordList] = "1";
+            mergeModule.Fields["FK1015"].FieldElements[1][eFieldValueKey.System] = TargetID.ToString();
+            mergeModule.Fields["FK1023"].FieldElements[1][eFieldValueKey.System] = "1";
 
             // The term is copied only when the source has one and the target has none, so an
             // existing target value is never replaced.
-            if (cCommonMethods.ParseLong(mergeModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.RecordList]) > 0 &&
-                cCommonMethods.ParseLong(masterModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.RecordList]) == 0)
+            if (cCommonMethods.ParseLong(mergeModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.System]) > 0 &&
+                cCommonMethods.ParseLong(masterModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 // no term in master chart, add one from merge chart
-                masterModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.RecordList] = mergeModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.RecordList];
+                masterModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.System] = mergeModule.Fields["FK1019"].FieldElements[1][eFieldValueKey.System];
             }
 
             // account for any linked baby charts
@@ -118,18 +118,18 @@ namespace LORLANIX.Tools
             // it. Zero or unparsable entries are skipped.
             foreach (IFieldElement element in mergeGroup["FK1803"].FieldElements)
             {
-                if (cCommonMethods.ParseLong(element[eFieldValueKey.RecordList]) > 0 && 
-                    !this.CheckBabyChart(masterGroup["FK1803"].FieldElements, cCommonMethods.ParseLong(element[eFieldValueKey.RecordList])))
+                if (cCommonMethods.ParseLong(element[eFieldValueKey.System]) > 0 && 
+                    !this.CheckBabyChart(masterGroup["FK1803"].FieldElements, cCommonMethods.ParseLong(element[eFieldValueKey.System])))
                 {
                     // Occurrence 1 is reused while it is still empty, and a new occurrence is
                     // created only once the first one holds a value.
                     int fieldOccurrence = 1;
-                    if (cCommonMethods.ParseLong(masterGroup["FK1803"].FieldElements[1][eFieldValueKey.RecordList]) > 0)
+                    if (cCommonMethods.ParseLong(masterGroup["FK1803"].FieldElements[1][eFieldValueKey.System]) > 0)
                     {
                         fieldOccurrence = masterGroup.CreateOccurrence();
                     }
 
-                    masterGroup["FK1803"].FieldElements[fieldOccurrence][eFieldValueKey.RecordList] = element[eFieldValueKey.RecordList];
+                    masterGroup["FK1803"].FieldElements[fieldOccurrence][eFieldValueKey.System] = element[eFieldValueKey.System];
                 }
             }
 
@@ -143,8 +143,8 @@ namespace LORLANIX.Tools
             cRecordSave.Execute(masterModule);
 
             // set up the mother/baby links
-            cSaveChartManageMotherChart.Execute(this, cCommonMethods.ParseLong(mergeModule.Fields["FK1012"].FieldElements[1][eFieldValueKey.RecordList]), cCommonMethods.ParseLong(mergeModule.Fields["FK1013"].FieldElements[1][eFieldValueKey.RecordList]));
-            cSaveChartManageBabyChart.Execute(this, cCommonMethods.ParseLong(mergeModule.Fields["FK1012"].FieldElements[1][eFieldValueKey.RecordList]), cCommonMethods.ParseLong(mergeModule.Fields["FK1013"].FieldElements[1][eFieldValueKey.RecordList]));
+            cSaveChartManageMotherChart.Execute(this, cCommonMethods.ParseLong(mergeModule.Fields["FK1012"].FieldElements[1][eFieldValueKey.System]), cCommonMethods.ParseLong(mergeModule.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]));
+            cSaveChartManageBabyChart.Execute(this, cCommonMethods.ParseLong(mergeModule.Fields["FK1012"].FieldElements[1][eFieldValueKey.System]), cCommonMethods.ParseLong(mergeModule.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]));
 
             // set up the audit from chart to chart
             cSaveChartManageAuditChart.Execute(this);
@@ -168,7 +168,7 @@ namespace LORLANIX.Tools
         {
             foreach (IFieldElement element in fieldElements)
             {
-                if (cCommonMethods.ParseLong(element[eFieldValueKey.RecordList]) == babyChart)
+                if (cCommonMethods.ParseLong(element[eFieldValueKey.System]) == babyChart)
                     return true;
             }
 
@@ -202,7 +202,7 @@ namespace LORLANIX.Tools
             // to the visit audit.
             int processStatus = 0;
 
-            eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(visitElement[eVisitElement.ModuleID], eModuleID.Undefined);
+            eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(visitElement[eVisitElement.ModuleID], eModuleID.None);
             eModuleType moduleType = cCommonMethods.GetModuleType(moduleID);
             long moduleDataRecordID = cCommonMethods.ParseLong(visitElement[eVisitElement.RecordID]);
             IModule visitModule = null;
@@ -211,7 +211,7 @@ namespace LORLANIX.Tools
             // if the visit is already sent do a clone
             // if the visit gets judged into a chart it changes from unsent to a sent status
             // 2013-10-22 should allow files judged to be cloned
-            if (moduleType != eModuleType.IRRS && cCommonMethods.ParseBoolean(visitElement[eVisitElement.ReSend]) && moduleID != eModuleID.VALREFEN)
+            if (moduleType != eModuleType.IRRS && cCommonMethods.ParseBoolean(visitElement[eVisitElement.ReSend]) && moduleID != eModuleID.CurrentVALREFEN_Admit)
             {
                 visitModule = this.CloneVisitFile.Execute(this.AuditID, moduleID, moduleDataRecordID);
                 processStatus = 2;
@@ -225,7 +225,7 @@ namespace LORLANIX.Tools
                     createAudit = true;
                 }
 
-                visitModule = this.CoreController.GetModule(eModuleOwner.Core, moduleID);
+                visitModule = this.CoreController.GetModule(eModuleOwner.ChartManagement, moduleID);
                 cRecordFill.Execute(visitModule, moduleDataRecordID);
                 visitModule.Edit();
             }
@@ -273,7 +273,7 @@ namespace LORLANIX.Tools
                     this.ProcessRecordZENVAFEN(visitModule, this.TargetID);
                     break;
 
-                case eModuleType.VH:
+                case eModuleType.VHIST:
                     this.ProcessRecordVH(visitModule, this.TargetID);
                     break;
             }
@@ -302,58 +302,58 @@ namespace LORLANIX.Tools
         /// </summary>
         private void ProcessRecordVH(IModule module, long patientID)
         {
-            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK2050108"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK2050107"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK2050108"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK2050107"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordDAD(IModule module, long patientID)
         {
-            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK10033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK10025"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK10033"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK10025"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordSDS(IModule module, long patientID)
         {
-            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK20033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK20025"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK20033"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK20025"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordNACRS(IModule module, long patientID)
         {
-            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK30036"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK30033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK30036"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK30033"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordCJRRH(IModule module, long patientID)
         {
-            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK40129"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK40128"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK40129"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK40128"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordCJRRK(IModule module, long patientID)
         {
-            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK50129"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK50128"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK50129"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK50128"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordVALREFEN(IModule module, long patientID)
         {
-            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK100126"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK100108"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK100126"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK100108"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordCCRS(IModule module, long patientID)
         {
-            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK200214"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK200213"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK200214"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK200213"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         /// <summary>
@@ -362,29 +362,29 @@ namespace LORLANIX.Tools
         /// </summary>
         private void ProcessRecordIRRS(IModule module, long patientID)
         {
-            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK700308"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK700307"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK700308"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK700307"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
 
             // 2013-06-06 if death change return code to requested
-            if (module.Fields["FK704505"].FieldElements[1][eFieldValueKey.RecordList] == "335522")
+            if (module.Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335522")
             {
-                module.Fields["FK704506"].FieldElements[1][eFieldValueKey.RecordList] = "335534"; // ret code = requested
+                module.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335534"; // ret code = requested
             }
         }
 
         private void ProcessRecordMHRS(IModule module, long patientID)
         {
-            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK300108"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK300105"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK300108"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK300105"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordZENVAFEN(IModule module, long patientID)
         {
-            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK400033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK400025"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK400033"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK400025"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
     }
 }

@@ -115,11 +115,11 @@ namespace LORLANIX.Tools
         /// </summary>
         private void SetTargetChartInfo()
         {
-            IModule chartModule = this.CoreController.GetModule(eModuleOwner.Core, eModuleID.Chart);
+            IModule chartModule = this.CoreController.GetModule(eModuleOwner.ChartManagement, eModuleID.CentralPatientIndex);
             cRecordFill.Execute(chartModule, this.TargetID);
 
-            TargetRegionPatientID = chartModule.Fields["FK1014"].FieldElements[1][eFieldValueKey.RecordList];
-            TargetFixLengthChart = chartModule.Fields["FK1017"].FieldElements[1][eFieldValueKey.RecordList];
+            TargetRegionPatientID = chartModule.Fields["FK1014"].FieldElements[1][eFieldValueKey.System];
+            TargetFixLengthChart = chartModule.Fields["FK1017"].FieldElements[1][eFieldValueKey.System];
 
             chartModule.Close();
             this.CoreController.CloseModule(chartModule);
@@ -153,7 +153,7 @@ namespace LORLANIX.Tools
 
             int processStatus = 0;
 
-            eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(element[eVisitElement.ModuleID], eModuleID.Undefined);
+            eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(element[eVisitElement.ModuleID], eModuleID.None);
             eModuleType moduleType = cCommonMethods.GetModuleType(moduleID);
             long moduleDataRecordID = cCommonMethods.ParseLong(element[eVisitElement.RecordID]);
             IModule visitModule = null;
@@ -162,7 +162,7 @@ namespace LORLANIX.Tools
             // 2013-10-08 added VALREFEN as submission class ignored
             // if the visit is already sent do a clone
             // if the visit gets judged into a chart it changes from unsent to a sent status
-            if (moduleType != eModuleType.IRRS && cCommonMethods.ParseBoolean(element[eVisitElement.ReSend]) && moduleID != eModuleID.VALREFEN)
+            if (moduleType != eModuleType.IRRS && cCommonMethods.ParseBoolean(element[eVisitElement.ReSend]) && moduleID != eModuleID.CurrentVALREFEN_Admit)
             {
                 visitModule = this.CloneVisitFile.Execute(this.AuditID, moduleID, moduleDataRecordID);
                 processStatus = 2;
@@ -176,7 +176,7 @@ namespace LORLANIX.Tools
                     createAudit = true;
                 }
 
-                visitModule = this.CoreController.GetModule(eModuleOwner.Core, moduleID);
+                visitModule = this.CoreController.GetModule(eModuleOwner.ChartManagement, moduleID);
                 cRecordFill.Execute(visitModule, moduleDataRecordID);
                 visitModule.Edit();
             }
@@ -224,7 +224,7 @@ namespace LORLANIX.Tools
                     this.ProcessRecordZENVAFEN(visitModule, this.TargetID);
                     break;
 
-                case eModuleType.VH:
+                case eModuleType.VHIST:
                     this.ProcessRecordVH(visitModule, this.TargetID);
                     break;
             }
@@ -292,7 +292,7 @@ namespace LORLANIX.Tools
                     this.ProcessRecordZENVAFEN(module, targetPatientID);
                     break;
 
-                case eModuleType.VH:
+                case eModuleType.VHIST:
                     this.ProcessRecordVH(module, targetPatientID);
                     break;
 
@@ -307,58 +307,58 @@ namespace LORLANIX.Tools
 
         private void ProcessRecordVH(IModule module, long patientID)
         {
-            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK2050108"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK2050107"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK2050106"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK2050108"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK2050107"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordDAD(IModule module, long patientID)
         {
-            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK10033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK10025"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK10033"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK10025"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordSDS(IModule module, long patientID)
         {
-            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK20033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK20025"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK20033"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK20025"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordNACRS(IModule module, long patientID)
         {
-            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK30036"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK30033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK30036"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK30033"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordCJRRH(IModule module, long patientID)
         {
-            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK40129"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK40128"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK40129"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK40128"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordCJRRK(IModule module, long patientID)
         {
-            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK50129"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK50128"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK50129"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK50128"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordVALREFEN(IModule module, long patientID)
         {
-            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK100126"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK100108"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK100126"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK100108"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordCCRS(IModule module, long patientID)
         {
-            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK200214"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK200213"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK200211"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK200214"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK200213"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         /// <summary>
@@ -367,29 +367,29 @@ namespace LORLANIX.Tools
         /// </summary>
         private void ProcessRecordIRRS(IModule module, long patientID)
         {
-            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK700308"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK700307"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK700308"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK700307"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
 
             // 2013-06-06 if death change return code to requested
-            if (module.Fields["FK704505"].FieldElements[1][eFieldValueKey.RecordList] == "335522")
+            if (module.Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335522")
             {
-                module.Fields["FK704506"].FieldElements[1][eFieldValueKey.RecordList] = "335534"; // ret code = requested
+                module.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335534"; // ret code = requested
             }
         }
 
         private void ProcessRecordMHRS(IModule module, long patientID)
         {
-            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK300108"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK300105"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK300108"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK300105"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
 
         private void ProcessRecordZENVAFEN(IModule module, long patientID)
         {
-            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.RecordList] = patientID.ToString();
-            module.Fields["FK400033"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetRegionPatientID;
-            module.Fields["FK400025"].FieldElements[1][eFieldValueKey.RecordList] = this.TargetFixLengthChart;
+            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
+            module.Fields["FK400033"].FieldElements[1][eFieldValueKey.System] = this.TargetRegionPatientID;
+            module.Fields["FK400025"].FieldElements[1][eFieldValueKey.System] = this.TargetFixLengthChart;
         }
     }
 }

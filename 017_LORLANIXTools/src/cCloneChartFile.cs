@@ -22,7 +22,7 @@ namespace LORLANIX.Tools
 
         private long CloneSource(long recordID)
         {
-            IModule module = CoreController.GetModule(eModuleOwner.Chart, eModuleID.ProACCHART);
+            IModule module = CoreController.GetModule(eModuleOwner.ChartManagement, eModuleID.CentralPatientIndex);
             cRecordFill.Execute(module, recordID);
             module.Edit();
             // The record is cloned and saved before the delete, so RecordKey is read after both
@@ -30,7 +30,7 @@ namespace LORLANIX.Tools
             module.ModuleDataAccess.Clone();
             cRecordSave.Execute(module);
             cRecordDelete.Execute(module);
-            cOperationAudit.Insert(CoreController.CoreControlDetail, module, 1, eOperation.Deleted);
+            cOperationAudit.Insert(CoreController.CoreControlDetail, module, 1, eOperation.Delete);
             long key = module.ModuleDataAccess.RecordKey;
             module.Close();
             CoreController.CloseModule(module);

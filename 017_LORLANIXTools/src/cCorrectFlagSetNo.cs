@@ -24,18 +24,18 @@ namespace LORLANIX.Tools
             // gets null.
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.Discharge           : return CommandsDAD(module);
-                case eModuleType.SelectedDiagnostics : return CommandsSDS(module);
+                case eModuleType.DAD           : return CommandsDAD(module);
+                case eModuleType.SDS : return CommandsSDS(module);
                 case eModuleType.NACRS               : return CommandsNACRS(module);
-                case eModuleType.JointReplacementH   : return CommandsCJRRH(module);
-                case eModuleType.JointReplacementK   : return CommandsCJRRK(module);
-                case eModuleType.NeedleRegistry      : return CommandsVALREFEN(module);
-                case eModuleType.CorneaRegistry      : return CommandsCCRS(module);
-                case eModuleType.IrradiatedBlood     : return CommandsIRRS(module);
-                case eModuleType.ChildhoodImmunizationsRegistry: return CommandsMHRS(module);
-                case eModuleType.CancerCareMinnesota: return CommandsZENVAFEN(module);
-                case eModuleType.OccupationalCancer  : return CommandsOCAN(module);
-                case eModuleType.VisitHistory      : return CommandsVH(module);
+                case eModuleType.CJRRH   : return CommandsCJRRH(module);
+                case eModuleType.CJRRK   : return CommandsCJRRK(module);
+                case eModuleType.VALREFEN      : return CommandsVALREFEN(module);
+                case eModuleType.CCRS      : return CommandsCCRS(module);
+                case eModuleType.IRRS     : return CommandsIRRS(module);
+                case eModuleType.MHRS: return CommandsMHRS(module);
+                case eModuleType.ZENVAFEN: return CommandsZENVAFEN(module);
+                case eModuleType.OCAN  : return CommandsOCAN(module);
+                case eModuleType.VHIST      : return CommandsVH(module);
                 default                              : return null;
             }
         }
@@ -46,7 +46,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsVH(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 0 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 0 where RecordID = @recordID ");
             // Every command is keyed by the module's current RecordKey, so RecordKey must be set
             // before this runs.
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
@@ -57,7 +57,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsDAD(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 2091 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 2091 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -66,7 +66,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsSDS(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 16091 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 16091 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -80,10 +80,10 @@ namespace LORLANIX.Tools
         {
             ICommands commands = new cCommands();
 
-            ICommand commandStatus = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 4011 where RecordID = @recordID ");
+            ICommand commandStatus = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 4011 where RecordID = @recordID ");
             commandStatus.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
 
-            ICommand commandCJRR = new cCommand(eCommandType.SQLParameter, " update VH_CJRR set IsCorrect = 0 where RecordID = @recordID ");
+            ICommand commandCJRR = new cCommand(eCommandType.TextStatement, " update VH_CJRR set IsCorrect = 0 where RecordID = @recordID ");
             commandCJRR.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
 
             // The VH_Status update is included before the VH_CJRR update.
@@ -96,7 +96,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsCJRRH(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 5161 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 5161 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -105,7 +105,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsCJRRK(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 6161 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 6161 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -114,7 +114,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsVALREFEN(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 9981 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 9981 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -123,7 +123,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsCCRS(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 27091 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 27091 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -132,7 +132,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsIRRS(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 335531 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 335531 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -141,7 +141,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsMHRS(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 312741 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 312741 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -150,7 +150,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsZENVAFEN(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 22391 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 22391 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;
@@ -159,7 +159,7 @@ namespace LORLANIX.Tools
         private static ICommands CommandsOCAN(IModule module)
         {
             ICommands commands = new cCommands();
-            ICommand command = new cCommand(eCommandType.SQLParameter, " update VH_Status set IsCorrect = 321350 where RecordID = @recordID ");
+            ICommand command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 321350 where RecordID = @recordID ");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(command);
             return commands;

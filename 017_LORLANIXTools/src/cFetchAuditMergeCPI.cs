@@ -25,7 +25,7 @@ namespace LORLANIX.Tools
             command.Append(auditID);
             command.Append("'");
 
-            return new cCommand(eCommandType.SQL, command.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, command.ToString());
         }
     }
 }

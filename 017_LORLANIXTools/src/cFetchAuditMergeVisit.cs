@@ -26,7 +26,7 @@ namespace LORLANIX.Tools
             // Sorted by FileType so callers receive visits grouped by file type.
             command.Append("' order by a.FileType ");
 
-            return new cCommand(eCommandType.SQL, command.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, command.ToString());
         }
     }
 }

@@ -30,7 +30,7 @@ namespace LORLANIX.Tools
             command.Append(recordID);
             command.Append(" order by AuditDate desc ");
 
-            return new cCommand(eCommandType.SQL, command.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, command.ToString());
         }
     }
 }

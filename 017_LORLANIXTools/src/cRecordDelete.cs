@@ -30,7 +30,7 @@ namespace LORLANIX.Tools
             command.Append(" = ");
             command.Append(module.ModuleDataAccess.RecordKey);
 
-            return new cCommand(eCommandType.SQL, command.ToString());
+            return new cCommand(eCommandType.TextStatement, command.ToString());
         }
     }
 }

@@ -12,7 +12,7 @@ namespace LORLANIX.Tools
     {
         public static void Execute(IModule module)
         {
-            if (module.ModuleElement.ModuleType == eModuleType.CorneaRegistry)
+            if (module.ModuleElement.ModuleType == eModuleType.CCRS)
                 cDataAccess.GetInstance().ExecuteStatements(Commands(module));
         }
 
@@ -24,12 +24,12 @@ namespace LORLANIX.Tools
         {
             ICommands commands = new cCommands();
 
-            ICommand commandPatientChart = new cCommand(eCommandType.SQLParameter, " update CCRS_SecAA set Y3 = 26057 where RecordID = @recordID ");
+            ICommand commandPatientChart = new cCommand(eCommandType.TextStatement, " update CCRS_SecAA set Y3 = 26057 where RecordID = @recordID ");
             // Both updates use the module's current RecordKey.
             commandPatientChart.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(commandPatientChart);
 
-            ICommand commandMedication = new cCommand(eCommandType.SQLParameter, " update CCRS_SecU_Medication set Y3 = 26057 where RecordID = @recordID ");
+            ICommand commandMedication = new cCommand(eCommandType.TextStatement, " update CCRS_SecU_Medication set Y3 = 26057 where RecordID = @recordID ");
             commandMedication.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(commandMedication);
 

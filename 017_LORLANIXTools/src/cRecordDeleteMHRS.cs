@@ -13,7 +13,7 @@ namespace LORLANIX.Tools
     {
         public static void Execute(IModule module)
         {
-            if (module.ModuleElement.ModuleType == eModuleType.ChildhoodImmunizationsRegistry)
+            if (module.ModuleElement.ModuleType == eModuleType.MHRS)
                 cDataAccess.GetInstance().ExecuteStatements(Commands(module));
         }
 
@@ -25,12 +25,12 @@ namespace LORLANIX.Tools
         {
             ICommands commands = new cCommands();
 
-            ICommand commandPatientChart = new cCommand(eCommandType.SQLParameter, " update MHRS_SecAA set X2 = 300051 where RecordID = @recordID ");
+            ICommand commandPatientChart = new cCommand(eCommandType.TextStatement, " update MHRS_SecAA set X2 = 300051 where RecordID = @recordID ");
             // Both updates use the module's current RecordKey.
             commandPatientChart.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(commandPatientChart);
 
-            ICommand commandMedication = new cCommand(eCommandType.SQLParameter, " update MHRS_Medication set X2 = 300051 where RecordID = @recordID ");
+            ICommand commandMedication = new cCommand(eCommandType.TextStatement, " update MHRS_Medication set X2 = 300051 where RecordID = @recordID ");
             commandMedication.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             commands.Include(commandMedication);
 

@@ -12,12 +12,12 @@ namespace LORLANIX.Tools
         public static IVerifyType Execute(IModule module)
         {
             if (!cRecordVerifyPre.Execute(module))
-                return new cVerifyType(eVerifyType.Warning, eVerifyType.Warning);
+                return new cVerifyType(eVerifyType.Warn, eVerifyType.Warn);
 
             // Messages are closed before verifying, ahead of the new run.
             module.Messages.Close();
 
-            IVerifyType VerifyType = module.Verify(eVerifyLevel.Parameter, eEditLibrary.ModuleDataAccess);
+            IVerifyType VerifyType = module.Verify(eVerifyLevel.Full, eEditLibrary.System);
 
             cRecordVerifyPost.Execute(module);
 

@@ -43,7 +43,7 @@ namespace LORLANIX.Tools
             sc.Append((int)chartManage.ChartManageType);
             sc.Append(")");
 
-            commands.Include(new cCommand(eCommandType.SQL, sc.ToString()));
+            commands.Include(new cCommand(eCommandType.TextStatement, sc.ToString()));
 
             // A lock row is added only for Merge or Relocate, and only when the
             // LockForMergeRelocate profile setting parses as true.
@@ -61,7 +61,7 @@ namespace LORLANIX.Tools
                     sc.Append("',");
                     sc.Append(chartManage.TargetID);
                     sc.Append(")");
-                    commands.Include(new cCommand(eCommandType.SQL, sc.ToString()));
+                    commands.Include(new cCommand(eCommandType.TextStatement, sc.ToString()));
                 }
             }
 

@@ -34,7 +34,7 @@ namespace LORLANIX.Tools
             c.Append(fileType);
             c.Append(")");
 
-            return new cCommand(eCommandType.SQL, c.ToString());
+            return new cCommand(eCommandType.TextStatement, c.ToString());
         }
     }
 }

@@ -32,6 +32,6 @@ internal static class cSaveChartManageMotherChart
         result.Append(", 0) or ");
         result.Append(hospitalLink);
         result.Append("= 0)");
-        return new cCommand(eCommandType.Statement, result.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, result.ToString(), "");
     }
 }

@@ -26,17 +26,17 @@ internal static class cSaveCloneLinks
     /// Each IsDelete 3 row takes as its LinkID the RecordID of an AppID 100000 row that has the
     /// same LinkID. Rows with no such match keep their LinkID.
     /// </summary>
-    private static ICommand CommandVALREFEN() => new cCommand(eCommandType.Statement,
+    private static ICommand CommandVALREFEN() => new cCommand(eCommandType.TextStatement,
         "update VH_Record set VH_Record.LinkID = u.RecordID " +
         "from (select RecordID, LinkID from VH_Record where AppID = 100000 and IsDelete = 3) u " +
         "where VH_Record.IsDelete = 3 and VH_Record.LinkID = u.LinkID ", "");
 
-    private static ICommand CommandCCRS() => new cCommand(eCommandType.Statement,
+    private static ICommand CommandCCRS() => new cCommand(eCommandType.TextStatement,
         "update VH_Record set VH_Record.LinkID = u.RecordID " +
         "from (select RecordID, LinkID from VH_Record where AppID = 200000 and IsDelete = 3) u " +
         "where VH_Record.IsDelete = 3 and VH_Record.LinkID = u.LinkID ", "");
 
-    private static ICommand CommandMHRS() => new cCommand(eCommandType.Statement,
+    private static ICommand CommandMHRS() => new cCommand(eCommandType.TextStatement,
         "update VH_Record set VH_Record.LinkID = u.RecordID " +
         "from (select RecordID, LinkID from VH_Record where AppID = 300000 and IsDelete = 3) u " +
         "where VH_Record.IsDelete = 3 and VH_Record.LinkID = u.LinkID ", "");

@@ -21,6 +21,6 @@ internal static class cSaveUnMergeStatusUndo
         // The Guid is written in its default hyphenated form inside quotes.
         result.Append(auditID);
         result.Append("'");
-        return new cCommand(eCommandType.Statement, result.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, result.ToString(), "");
     }
 }

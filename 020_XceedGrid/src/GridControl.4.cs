@@ -347,12 +347,12 @@ namespace Xceed.Grid
 
         [EditorBrowsable( EditorBrowsableState.Never ), StrongNameIdentityPermission( System.Security.Permissions.SecurityAction.LinkDemand, PublicKey = StrongNamePublicKey )]
         [StrongNameIdentityPermission( System.Security.Permissions.SecurityAction.InheritanceDemand, PublicKey = StrongNamePublicKey )]
-        public void VerifyLicense( Xceed.Utils.LicenseValidation.FeatureID featureID )
+        public void VerifyLicense( FeatureID featureID )
         {
             if( m_fullyUnlock )
                 return;
 
-            Xceed.Utils.LicenseValidation.Licenser.VerifyLicense( featureID );
+            Licenser.VerifyLicense( featureID );
         }
 
         #region Internal Features Access

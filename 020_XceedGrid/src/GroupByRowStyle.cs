@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using System.Drawing;
-using ComponentModelSerialization = System.ComponentModel.Design.Serialization;
+using ComponentModelSerialization = System.ComponentModel;
 using Xceed.Utils.XmlSerialization;
 using Xceed.Editors;
 using System.ComponentModel;

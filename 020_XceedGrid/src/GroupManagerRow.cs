@@ -370,7 +370,7 @@ namespace Xceed.Grid
             return;
 
          if( parentGroup.Collapsed )
-            this.Theme.PaintGroup( graphics, ButtonRect, new Xceed.UI.GroupUIState( Xceed.UI.GroupUIState.ThemedIndex.CollapsedNormal ), 1d );
+            this.Theme.PaintGroup( graphics, ButtonRect, new Xceed.UI.GroupUIState( 0 ), 1d );
          else
             this.Theme.PaintGroup( graphics, ButtonRect, new Xceed.UI.GroupUIState( Xceed.UI.GroupUIState.Expanded ), 1d );
 

@@ -105,7 +105,7 @@ namespace Xceed.Grid
 
     #region Font Property
 
-    [ApplyToDesigner]
+    [ApplyToDesigner( true )]
     [Browsable( false )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [AmbientValue( null )]
@@ -128,7 +128,7 @@ namespace Xceed.Grid
 
     #region ForeColor Property
 
-    [ApplyToDesigner]
+    [ApplyToDesigner( true )]
     [Browsable( false )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [Category( "Appearance" )]
@@ -149,7 +149,7 @@ namespace Xceed.Grid
 
     #region HorizontalAlignment Property
 
-    [ApplyToDesigner]
+    [ApplyToDesigner( true )]
     [Browsable( false )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [Category( "Appearance" )]
@@ -172,7 +172,7 @@ namespace Xceed.Grid
 
     #region VerticalAlignment Property
 
-    [ApplyToDesigner]
+    [ApplyToDesigner( true )]
     [Browsable( false )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [Category( "Appearance" )]
@@ -195,7 +195,7 @@ namespace Xceed.Grid
 
     #region ClipPartialLine Property
 
-    [ApplyToDesigner]
+    [ApplyToDesigner( true )]
     [Browsable( false )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [Category( "Appearance" )]
@@ -216,7 +216,7 @@ namespace Xceed.Grid
 
     #region Trimming Property
 
-    [ApplyToDesigner]
+    [ApplyToDesigner( true )]
     [Browsable( false )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [Category( "Appearance" )]
@@ -277,7 +277,7 @@ namespace Xceed.Grid
 
     #region WordWrap Property
 
-    [ApplyToDesigner]
+    [ApplyToDesigner( true )]
     [Browsable( false )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [Category( "Appearance" )]

@@ -211,7 +211,7 @@ namespace Xceed.Grid
     System.ComponentModel.Browsable( false ),
     System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Hidden ),
     System.ComponentModel.Localizable( true ),
-    System.ComponentModel.AmbientValue( VerticalAlignment.None ),
+    System.ComponentModel.AmbientValue( VerticalAlignment.Default ),
     System.ComponentModel.Category( "Appearance" ),
     System.ComponentModel.Description( "The vertical alignment of the grid element's content." )
     ]
@@ -232,7 +232,7 @@ namespace Xceed.Grid
     System.ComponentModel.Browsable( false ),
     System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Hidden ),
     System.ComponentModel.Localizable( true ),
-    System.ComponentModel.AmbientValue( HorizontalAlignment.None ),
+    System.ComponentModel.AmbientValue( HorizontalAlignment.Default ),
     System.ComponentModel.Category( "Appearance" ),
     System.ComponentModel.Description( "The horizontal alignment of the grid element's content." )
     ]

@@ -7,7 +7,6 @@ using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.EditsRules;
 using LORLANIX.GrouperEngine;
-using LORLANIX.Logging;
 using LORLANIX.Utility;
 
 namespace LORLANIX.ModuleManagement

@@ -9,7 +9,6 @@ using LORLANIX.Utils.Logging;
 using LORLANIX.DataAccess;
 using LORLANIX.EditsRules;
 using LORLANIX.GrouperEngine;
-using LORLANIX.ModuleManagement.BusinessLayer;
 
 namespace LORLANIX.ModuleManagement
 {

@@ -3,8 +3,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.EditsRules;
-using LORLANIX.Utility.FieldFormatting;
-using LORLANIX.Utility.FieldValidation;
 
 namespace LORLANIX.ModuleManagement
 {

@@ -1,7 +1,5 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.GrouperEngine.DTO;
 using LORLANIX.Utility;
-using static LORLANIX.DataAccess.cSQLStatement;
 using static LORLANIX.ModuleManagement.cModules;
 using Microsoft.Data.SqlClient;
 using LORLANIX.DataAccess;

@@ -1,5 +1,4 @@
 using System;
-using LORLANIX.ModuleManagement.Common;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.ModuleManagement

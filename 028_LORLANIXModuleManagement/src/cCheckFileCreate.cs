@@ -7,7 +7,6 @@ using LORLANIX.Utility;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 using LORLANIX.EditsRules;
-using Logger = LORLANIX.Utils.Logging.Logger;
 using LORLANIX.Utils.Logging;
 using System.Security.Policy;
 using System.Windows.Forms;

@@ -1,8 +1,5 @@
 using System;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ModuleManagement.LookUp.Cached;
-using LORLANIX.ModuleManagement.LookUp.ZENVAFEN;
-using LORLANIX.ModuleManagement.LookUp.SNOMED;
 using LORLANIX.DataAccess.Cache.LookUps;
 
 namespace LORLANIX.ModuleManagement

@@ -84,7 +84,7 @@ namespace Xceed.Grid
 
     [Description( "The horizontal alignment of the grid element's content." )]
     [Category( "Appearance" )]
-    [AmbientValue( HorizontalAlignment.Amb )]
+    [AmbientValue( HorizontalAlignment.Default )]
     [Localizable( true )]
     [ApplyToDesigner( true )]
     [Browsable( false ), DesignerSerializationVisibility(
@@ -103,7 +103,7 @@ namespace Xceed.Grid
 
     [Description( "The vertical alignment of the grid element's content." )]
     [Category( "Appearance" )]
-    [AmbientValue( VerticalAlignment.Amb )]
+    [AmbientValue( VerticalAlignment.Default )]
     [Localizable( true )]
     [ApplyToDesigner( true )]
     [Browsable( false ), DesignerSerializationVisibility(

@@ -94,9 +94,9 @@ namespace LORLANIX.EditsRules.MHRS
             if (occurrenceNumber <= 0) return; // No need to validate this instance when the occurance is out of range.
             // Only occurrence 1 of the triggering field and of FK300323 is read or written,
             // whatever occurrenceNumber is passed.
-            if (module.Fields[fieldKey].FieldElements[1][eFieldValueKey.ValidateValue] == "300381")
+            if (module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Validate] == "300381")
             {
-                module.Fields["FK300323"].FieldElements[1][eFieldValueKey.ValidateValue] = "300380";
+                module.Fields["FK300323"].FieldElements[1][eFieldValueKey.Validate] = "300380";
             }
         }
 
@@ -157,7 +157,7 @@ namespace LORLANIX.EditsRules.MHRS
             string[] singleAllowedElements = indigenousParents.Concat(indigenousChildren).ToArray();
 
             // Retrieve user's select/VALIDATE_VALUE item
-            string currentFieldValidateValue = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.ValidateValue];
+            string currentFieldValidateValue = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Validate];
 
             // Check if major indigenous group child fields were used
             bool isSpecificIndigenousRole = indigenousChildren.Contains(fieldKey);
@@ -172,8 +172,8 @@ namespace LORLANIX.EditsRules.MHRS
                 {
                     if (indigenousAllEle != fieldKey)
                     {
-                        module.Fields[indigenousAllEle].FieldElements[1][eFieldValueKey.ValidateValue] = "";
-                        module.Fields[indigenousAllEle].FieldElements[1][eFieldValueKey.Web_Value] = "";
+                        module.Fields[indigenousAllEle].FieldElements[1][eFieldValueKey.Validate] = "";
+                        module.Fields[indigenousAllEle].FieldElements[1][eFieldValueKey.Input] = "";
                     }
                 }
                 return;
@@ -188,7 +188,7 @@ namespace LORLANIX.EditsRules.MHRS
                     {
                         // Only ValidateValue is set here; unlike the clearing branch, Web_Value is
                         // not touched.
-                        module.Fields[indigenousAllEle].FieldElements[1][eFieldValueKey.ValidateValue] = "300390";
+                        module.Fields[indigenousAllEle].FieldElements[1][eFieldValueKey.Validate] = "300390";
                     }
                 }
                 return;
@@ -204,7 +204,7 @@ namespace LORLANIX.EditsRules.MHRS
                     // user already gave survive this step.
                     if (indigenousEle != fieldKey && module.Fields[indigenousEle].FieldElements[1].ValidateValue.Length == 0)
                     {
-                        module.Fields[indigenousEle].FieldElements[1][eFieldValueKey.ValidateValue] = "300390";
+                        module.Fields[indigenousEle].FieldElements[1][eFieldValueKey.Validate] = "300390";
                     }
                 }
 
@@ -213,7 +213,7 @@ namespace LORLANIX.EditsRules.MHRS
                 {
                     // Children are overwritten without any check, including any child answers
                     // already entered.
-                    module.Fields[indigenousChildEle].FieldElements[1][eFieldValueKey.ValidateValue] = "300390";
+                    module.Fields[indigenousChildEle].FieldElements[1][eFieldValueKey.Validate] = "300390";
                 }
             }
         }
@@ -231,7 +231,7 @@ namespace LORLANIX.EditsRules.MHRS
             string[] singleAllowedElements = racializedParents.Concat(racializedChildren).ToArray();
 
             // Retrieve user's select/VALIDATE_VALUE item
-            string currentFieldValidateValue = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.ValidateValue];
+            string currentFieldValidateValue = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Validate];
 
             // Check if major Racialized group child fields were used
             bool isSpecificRacializedRole = racializedChildren.Contains(fieldKey);
@@ -245,8 +245,8 @@ namespace LORLANIX.EditsRules.MHRS
                 {
                     if (racializedAllEle != fieldKey)
                     {
-                        module.Fields[racializedAllEle].FieldElements[1][eFieldValueKey.ValidateValue] = "";
-                        module.Fields[racializedAllEle].FieldElements[1][eFieldValueKey.Web_Value] = "";
+                        module.Fields[racializedAllEle].FieldElements[1][eFieldValueKey.Validate] = "";
+                        module.Fields[racializedAllEle].FieldElements[1][eFieldValueKey.Input] = "";
                     }
                 }
                 return;
@@ -259,7 +259,7 @@ namespace LORLANIX.EditsRules.MHRS
                 {
                     if (racializedAllEle != fieldKey)
                     {
-                        module.Fields[racializedAllEle].FieldElements[1][eFieldValueKey.ValidateValue] = "313070";
+                        module.Fields[racializedAllEle].FieldElements[1][eFieldValueKey.Validate] = "313070";
                     }
                 }
                 return;
@@ -275,7 +275,7 @@ namespace LORLANIX.EditsRules.MHRS
                     // them.
                     if (racializedEle != fieldKey && module.Fields[racializedEle].FieldElements[1].ValidateValue.Length == 0)
                     {
-                        module.Fields[racializedEle].FieldElements[1][eFieldValueKey.ValidateValue] = "313070";
+                        module.Fields[racializedEle].FieldElements[1][eFieldValueKey.Validate] = "313070";
                     }
                 }
 
@@ -283,7 +283,7 @@ namespace LORLANIX.EditsRules.MHRS
                 foreach (string racializedChildEle in racializedChildren)
                 {
                     // Children are set to "313070" without any check on what they held.
-                    module.Fields[racializedChildEle].FieldElements[1][eFieldValueKey.ValidateValue] = "313070";
+                    module.Fields[racializedChildEle].FieldElements[1][eFieldValueKey.Validate] = "313070";
                 }
             }
         }

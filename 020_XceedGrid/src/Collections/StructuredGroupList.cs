@@ -42,7 +42,7 @@ namespace Xceed.Grid.Collections
 			set { m_structuredListImpl.Parent = value; }
 		}
 
-		public Xceed.Grid.StructuredListType ListType
+		public Xceed.Grid.Collections.StructuredListType ListType
 		{
 			get
 			{

@@ -12,7 +12,7 @@ namespace Xceed.Grid.Collections
 		/// </summary>
 		private IStructuredListImpl m_structuredListImpl = null;
 
-		internal StructuredRowList( Xceed.Grid.StructuredListType listType, GroupBase parentGroup )
+		internal StructuredRowList( Xceed.Grid.Collections.StructuredListType listType, GroupBase parentGroup )
 			: base( 0 )
 		{
 			m_structuredListImpl = new IStructuredListImpl( listType, parentGroup );
@@ -203,7 +203,7 @@ namespace Xceed.Grid.Collections
 			set { m_structuredListImpl.Parent = value; }
 		}
 
-		public Xceed.Grid.StructuredListType ListType
+		public Xceed.Grid.Collections.StructuredListType ListType
 		{
 			get
 			{

@@ -364,8 +364,8 @@ namespace Xceed.Grid.Editors
     /// <summary>
     /// -1 is returned from both fitted sizes; no fitted size is computed for the wrapped control.
     /// </summary>
-    int Xceed.Grid.Editors.ICellEditor.GetFittedWidth() { return -1; }
-    int Xceed.Grid.Editors.ICellEditor.GetFittedHeight( AutoHeightMode mode ) { return -1; }
+    int Xceed.Grid.ICellEditor.GetFittedWidth() { return -1; }
+    int Xceed.Grid.ICellEditor.GetFittedHeight( AutoHeightMode mode ) { return -1; }
     #endregion
   }
 }

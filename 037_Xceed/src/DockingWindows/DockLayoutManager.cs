@@ -1822,7 +1822,7 @@ namespace Xceed.DockingWindows
 			throw new ArgumentOutOfRangeException("position", position, "The specified position is not a valid DockPosition enum value.");
 		}
 
-		private void m_dockHost_Layout(object sender, LayoutEventArgs e)
+		private void m_dockHost_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
 		{
 			this.UpdateLayout();
 		}

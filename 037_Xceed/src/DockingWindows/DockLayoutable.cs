@@ -5,6 +5,7 @@ using System.Xml;
 using Xceed.Utils.Win32;
 using Xceed.DockingWindows;
 using Xceed.DockingWindows.Layout;
+using static Xceed.DockingWindows.Layout.AreaResults;
 
 namespace Xceed.DockingWindows
 {

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 
 using Xceed.DockingWindows;
 using Xceed.DockingWindows.Layout;
+using static Xceed.DockingWindows.Layout.AreaResults;
 
 namespace Xceed.DockingWindows
 {

@@ -1017,14 +1017,14 @@ namespace Xceed.Editors
       [Category("Appearance")]
       [Description("The style with which the image is displayed.")]
       [Localizable(true)]
-      public ImageStyle ImageStyle
+      public UI.ImageStyle ImageStyle
       {
          get
          {
             object o = this.GetPropertyValue( WinComboBox.ImageStylePropertyKey );
 
             if( o != null )
-               return (ImageStyle)o;
+               return (UI.ImageStyle)o;
 
             return this.DefaultImageStyle;
          }
@@ -1040,12 +1040,12 @@ namespace Xceed.Editors
          }
       }
 
-      protected virtual ImageStyle DefaultImageStyle
+      protected virtual UI.ImageStyle DefaultImageStyle
       {
          get
          {
 #pragma warning disable CS0618
-            return UI.ImageStyle.StretchTo;
+            return UI.ImageStyle.Stretch;
 #pragma warning restore CS0618
          }
       }

@@ -253,7 +253,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 			get
 			{
 				// VS2003 style uses a 23 pixel strip and every other style uses 19.
-				if( this.m_mdiManager.Style == DockingStyle.VS2003 )
+				if( this.m_mdiManager.Style == RenderStyle.VS2003 )
 					return 23;
 
 				return 19;
@@ -337,7 +337,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 			{ 
 				// A style dependent default has no DefaultValueAttribute on the property.
 				// Resetting is handled by ResetBackColor and ShouldSerializeBackColor instead.
-				if( this.m_mdiManager.Style == DockingStyle.VS2003 )
+				if( this.m_mdiManager.Style == RenderStyle.VS2003 )
 					return AppearanceHelper.TabStripBackground2003;
 
 				return SystemColors.Control; 
@@ -750,7 +750,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 		{
 			get
 			{
-				if( this.m_mdiManager.Style == DockingStyle.VS2003 )
+				if( this.m_mdiManager.Style == RenderStyle.VS2003 )
 					return SystemColors.Control;
 
 				return SystemColors.Window;
@@ -832,7 +832,7 @@ namespace Xceed.DockingWindows.TabbedMdi
 		{
 			get
 			{ 
-				if( this.m_mdiManager.Style == DockingStyle.VS2003 )
+				if( this.m_mdiManager.Style == RenderStyle.VS2003 )
 					return SystemColors.ControlText; 
 
 				return SystemColors.WindowText; 
