@@ -178,7 +178,7 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" inner join dbo.AUD_OperationAudit n with (nolock) on m.RecordID = n.RecordID and n.AppID between 300000 and 399999 ");
             stringBuilder.AppendLine(" where m.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + " ");
             stringBuilder.AppendLine(" and m.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]) + " ");
-            stringBuilder.AppendLine(" and n.Operation = " + ((int)eCommandType.Update).ToString() + " ");
+            stringBuilder.AppendLine(" and n.Operation = " + ((int)eOperation.Save).ToString() + " ");
             stringBuilder.AppendLine(" group by m.RecordID) u on r.RecordID = u.RecordID ");
             stringBuilder.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + ((int)eModuleType.IAR_Module).ToString() + " ");
             stringBuilder.AppendLine(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + " ");
@@ -213,7 +213,7 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" inner join dbo.AUD_OperationAudit n with (nolock) on m.RecordID = n.RecordID and n.AppID between 300000 and 399999 ");
             stringBuilder.AppendLine(" where m.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + " ");
             stringBuilder.AppendLine(" and m.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]) + " ");
-            stringBuilder.AppendLine(" and n.Operation = " + ((int)eCommandType.Update).ToString() + " ");
+            stringBuilder.AppendLine(" and n.Operation = " + ((int)eOperation.Save).ToString() + " ");
             stringBuilder.AppendLine(" group by m.RecordID) u on r.RecordID = u.RecordID ");
             stringBuilder.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + ((int)eModuleType.IAR_Module).ToString() + " ");
             stringBuilder.AppendLine(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + "");

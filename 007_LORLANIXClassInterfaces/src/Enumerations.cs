@@ -142,7 +142,9 @@ namespace LORLANIX.ClassInterfaces
         Room,
         Bed,
         Inpatient,
-        SCULink
+        SCULink,
+        ServiceCode,
+        UseOrNot
     }
 
     /// <summary>
@@ -168,7 +170,18 @@ namespace LORLANIX.ClassInterfaces
         OutTime,
         TransferDuration,
         TransferDurationDays,
-        PatientServiceLink
+        PatientServiceLink,
+        Administrative_Event,
+        Hospital_Service,
+        Number_Of_Care_Days,
+        Out_Patient_Location_Code,
+        Planned,
+        SCU,
+        Service_User_Type,
+        Service_User_Type_Text,
+        Surgical_Intervention,
+        Surgical_Intervention_Text,
+        bedCountUpdated
     }
 
     /// <summary>
@@ -212,7 +225,16 @@ namespace LORLANIX.ClassInterfaces
         CancelDate,
         CancelTime,
         CancelReason,
-        CancelReasonDescription
+        CancelReasonDescription,
+        AFTPostOPService,
+        DC_Max_Level,
+        EpisodeProcedure,
+        HFID,
+        SessionStartTime,
+        Submission_Identificator,
+        Surgeon_User_ID,
+        SurgicalEpisodeRef,
+        SurgicalProcedureRef
     }
 
     /// <summary>
@@ -256,7 +278,25 @@ namespace LORLANIX.ClassInterfaces
         PS,
         PSDescription,
         Wound,
-        WoundDescription
+        WoundDescription,
+        Anaesthetist_User_ID,
+        DOSType,
+        DayCategory1,
+        DayCategory2,
+        DayCategory3,
+        Dominant_Dehiscence,
+        HFID,
+        IsPrincipal,
+        Minimum_Severity_Level,
+        Most_Severe_Complication_Level,
+        Procedure_Date,
+        Procedure_Duration,
+        Procedure_Text,
+        Productor_User,
+        Repaired_Hernia,
+        Submission_Identificator,
+        SurgicalProcedureRef,
+        Surgical_Closure_Technique
     }
 
     /// <summary>

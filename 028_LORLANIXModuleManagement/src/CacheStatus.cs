@@ -14,7 +14,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand Command(eLogInType logType, eCacheType cacheType)
         {
-            var command = new cCommand(eCommandType.NonQuery, "select isnull(IsDirty, 0) from W3_CacheStatus where [CacheType] = @cacheType and [LogInType] = @logType");
+            var command = new cCommand(eCommandType.TextStatement, "select isnull(IsDirty, 0) from W3_CacheStatus where [CacheType] = @cacheType and [LogInType] = @logType");
             command.Parameters.Include(new cParameter("@cacheType", DbType.Int32, 0, (int)cacheType));
             command.Parameters.Include(new cParameter("@logType", DbType.Int32, 0, (int)logType));
             return command;
@@ -30,7 +30,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand Command(eLogInType logType, eCacheType cacheType)
         {
-            var command = new cCommand(eCommandType.NonQuery, "update W3_CacheStatus set IsDirty = @isDirty where [CacheType] = @cacheType and [LogInType] = @logType");
+            var command = new cCommand(eCommandType.TextStatement, "update W3_CacheStatus set IsDirty = @isDirty where [CacheType] = @cacheType and [LogInType] = @logType");
             command.Parameters.Include(new cParameter("@isDirty", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@cacheType", DbType.Int32, 0, (int)cacheType));
             command.Parameters.Include(new cParameter("@logType", DbType.Int32, 0, (int)logType));

@@ -25,24 +25,24 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.NotVerified, eVerifyType.NotVerified);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 if (ModuleElement.RecordElement.RecordState != eRecordState.New)
                 {
                     // Maps the stored confirmation code to a verify type; new records skip this
                     // and always report NotVerified on both sides.
-                    switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.ValueValidKey])
+                    switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
                     {
                         case "27081": //未確認
                         case "27084": //系統確認
-                            verifyType.VerifyTypeSystem = eVerifyType.NotVerified;
+                            verifyType.VerifyTypeSystem = eVerifyType.Idle;
                             break;
                         case "27083": //檢附申報
-                            verifyType.VerifyTypeSystem = eVerifyType.ManualVerified;
+                            verifyType.VerifyTypeSystem = eVerifyType.Pass;
                             break;
                         // Any code not listed, including an empty value, counts as auto-verified.
                         default: //27082+27085+27086
-                            verifyType.VerifyTypeSystem = eVerifyType.AutoVerified;
+                            verifyType.VerifyTypeSystem = eVerifyType.Pass;
                             break;
                     }
                 }
@@ -66,19 +66,19 @@ namespace LORLANIX.ModuleManagement
         {
             IOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.TitleDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalLockDate), this),
-                [eOperationElement.CheckFileCreate] = CheckFileCreate(),
-                [eOperationElement.Noverify] = CheckHistoricalNoVerify()
+                [eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
 
             operationElement.Import(base.PostFill());
 
             // Only clinic-owned entries the user has never saved get default assessments on load,
             // so saved values are not replaced.
-            if (ModuleOwner == eModuleOwner.Clinic && GetUserSaved() == eUserSavedStatus.None)
+            if (ModuleOwner == eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                string profKey = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DefaultAssessmentCCRS);
-                cDefaultAssessmentCCRS.Execute(this, cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.ValueValidKey]), profKey);
+                string profKey = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CopyAssessment);
+                cDefaultAssessmentCCRS.Execute(this, cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), profKey);
             }
 
             // SetInputFields runs after the defaults so the reviewer stamp reflects the filled
@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
 
             IOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.Default] = true
+                [eOperationElement.NeedDefaultChart] = true
             };
 
             operationElement.Import(base.PreNew());
@@ -110,50 +110,50 @@ namespace LORLANIX.ModuleManagement
             ModuleDataAccess.LinkKey = linkID;
 
             // 路徑
-            Fields["FK200002"].FieldElements[1][eFieldValueKey.ValueValidKey] = "200000";
+            Fields["FK200002"].FieldElements[1][eFieldValueKey.System] = "200000";
 
             // 模組類型
-            Fields["FK200003"].FieldElements[1][eFieldValueKey.ValueValidKey] = "200007";
+            Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = "200007";
 
             // 建檔方式
-            Fields["FK203506"].FieldElements[1][eFieldValueKey.ValueValidKey] = "0";
+            Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
 
             // 病歷突襲抽查結果
-            Fields["FK203505"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27091";
+            Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
 
             // 申報方式
-            Fields["FK203504"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27090";
+            Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
 
             // 病歷查核狀態
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27085";
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
 
             // 病歷確認類型
-            Fields["FK203502"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27081";
+            Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";
 
             // 送審類型
-            Fields["FK200151"].FieldElements[1][eFieldValueKey.ValueValidKey] = "26045";
+            Fields["FK200151"].FieldElements[1][eFieldValueKey.System] = "26045";
 
             // 紙本病歷序號
-            Fields["FK200014"].FieldElements[1][eFieldValueKey.ValueValidKey] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
 
             // 申報類別
-            Fields["FK200102"].FieldElements[1][eFieldValueKey.ValueValidKey] = "26002";
+            Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26002";
 
             // 送審檔狀態
-            Fields["FK200153"].FieldElements[1][eFieldValueKey.ValueValidKey] = "26055";
+            Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
 
             // Any positive FK200140 value is reset to 0; zero or negative values are kept.
-            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.ValueValidKey]) > 0)
+            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields["FK200140"].FieldElements[1][eFieldValueKey.ValueValidKey] = "0";
+                Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             // Order matters: the assessment defaults use linkID, and the chart defaults read
             // FK200211, which the earlier helpers may have filled.
             cDefaultCCRS.Execute(this, linkID);
-            string profKey = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DefaultAssessmentCCRS);
+            string profKey = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CopyAssessment);
             cDefaultAssessmentCCRS.Execute(this, linkID, profKey);
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.ValueValidKey]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
             cDefaultCoderNumber.Execute(this, "FK200155");
 
             DefaultVolume();
@@ -168,16 +168,16 @@ namespace LORLANIX.ModuleManagement
         {
 
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.TitleDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalLockDate), this);
+            operationElement[eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // Same rule as in PreSave: Historical takes the place of Noverify.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.Historical] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.Noverify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
             operationElement.Import(base.PreEdit());
@@ -195,23 +195,23 @@ namespace LORLANIX.ModuleManagement
             }
 
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.TitleDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalLockDate), this);
+            operationElement[eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // CheckDuplicate and CheckFileCorrectPrompt always return false, so these entries
             // never raise their prompts.
-            operationElement[eOperationElement.CheckDuplicate] = CheckDuplicate();
-            operationElement[eOperationElement.CompletePrompt] = CheckCompletePrompt();
-            operationElement[eOperationElement.CheckFileCorrect] = CheckFileCorrectPrompt();
-            operationElement[eOperationElement.CheckAdmissionDate] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.ValueValidKey]), Fields["FK200302"].FieldElements[1][eFieldValueKey.LabelValue]);
+            operationElement[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), Fields["FK200302"].FieldElements[1][eFieldValueKey.System]);
 
             // A historical record with saving disabled by profile is flagged Historical instead of
             // reporting Noverify.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.Historical] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.Noverify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
             operationElement.Import(base.PreSave());
@@ -225,14 +225,14 @@ namespace LORLANIX.ModuleManagement
 
             // 當審查判定為系統確認時，判斷是否需要
             // 更新審查備註的申辦檔狀態
-            if (VerifyType.VerifyTypeSystem == eVerifyType.AutoVerified && Fields["FK203504"].FieldElements[1][eFieldValueKey.ValueValidKey] == "27090")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Pass && Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueValidKey]));
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // Always added after the base commands, so the current-flag procedure runs for the
             // link in FK200006 on every save.
-            cCommand command = new cCommand(eCommandType.Run, "SetCurrentFlagCCRS", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "SetCurrentFlagCCRS", "");
             command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK200006")));
             commands.Include(command);
 
@@ -251,16 +251,16 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.TitleDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalLockDate), this);
+            operationElement[eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // 申辦檔是否下載到送審檔
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueValidKey]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
-                operationElement[eOperationElement.Fileclose] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             }
             else if (CheckFileCorrectDelete())
             {
-                operationElement[eOperationElement.Correct] = true;
+                operationElement[eOperationElement.IsCorrectPendingPrompt] = true;
             }
 
             operationElement.Import(base.PreDelete());
@@ -272,7 +272,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Repeats the PreDelete check so a direct Delete call on an exported entry does
             // nothing at all, including skipping the CCRS cleanup.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.ValueValidKey]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -292,7 +292,7 @@ namespace LORLANIX.ModuleManagement
         {
             IOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.Noverify] = IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify
             };
 
             operationElement.Import(base.PreVerify());
@@ -318,19 +318,19 @@ namespace LORLANIX.ModuleManagement
             // reads the same state; 27081 is never written here, only set on new records.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.System:
-                case eVerifyType.NotVerified:
+                case eVerifyType.Idle:
+                case eVerifyType.Warn:
                     // 病歷確認類型
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27084";
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
-                case eVerifyType.ManualVerified:
+                case eVerifyType.Pass:
                     // 病歷確認類型
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27083";
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.AutoVerified:
-                case eVerifyType.AfterVerified:
+                case eVerifyType.Error:
+                case eVerifyType.Critical:
                     // 病歷確認類型
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27082";
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
 
@@ -352,13 +352,13 @@ namespace LORLANIX.ModuleManagement
         public override void SetComplete()
         {
             // 病歷查核狀態
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27088";
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27088";
 
             // 審查完成日期
-            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.ValueValidKey]))
+            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203407"].FieldElements[1][eFieldValueKey.ValueValidKey] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                Fields["FK203408"].FieldElements[1][eFieldValueKey.ValueValidKey] = System.DateTime.Now.ToString("HH:mm");
+                Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -370,18 +370,18 @@ namespace LORLANIX.ModuleManagement
             // 這裡要先判斷是否符合條件 若為補 則要更新抽查結果值
             if (CheckFileCreate())
             {
-                Fields["FK203505"].FieldElements[1][eFieldValueKey.ValueValidKey] = "27092";
+                Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
 
                 // 申報檔狀態
-                Fields["FK200153"].FieldElements[1][eFieldValueKey.ValueValidKey] = "26056";
+                Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
 
                 // 序號
                 foreach (IFieldElement FK202411 in Fields["FK202411"].FieldElements)
                 {
-                    if (Fields["FK202412"].FieldElements[FK202411.OccurrenceNumber][eFieldValueKey.ValueValidKey] == "1")
+                    if (Fields["FK202412"].FieldElements[FK202411.OccurrenceNumber][eFieldValueKey.System] == "1")
                     {
                         // 審查狀態
-                        FK202411[eFieldValueKey.ValueValidKey] = "26056";
+                        FK202411[eFieldValueKey.System] = "26056";
                     }
                 }
             }
@@ -397,15 +397,15 @@ namespace LORLANIX.ModuleManagement
         private void SetInputFields()
         {
             // 21進來的才要設定審查人員
-            if (ModuleOwner == eModuleOwner.Clinic)
+            if (ModuleOwner == eModuleOwner.Module)
             {
                 // 審查者 院所
-                if (!cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.ValueValidKey]))
+                if (!cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    Fields["FK203404"].FieldElements[1][eFieldValueKey.ValueValidKey] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                    Fields["FK203405"].FieldElements[1][eFieldValueKey.ValueValidKey] = System.DateTime.Now.ToString("HH:mm");
+                    Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                    Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
                     // Stores the current user's ID as the reviewer along with the date and time.
-                    Fields["FK203406"].FieldElements[1][eFieldValueKey.ValueValidKey] = CoreController.CoreControlDetail.User.UserID.ToString();
+                    Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -428,12 +428,12 @@ namespace LORLANIX.ModuleManagement
         /// <returns></returns>
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != eModuleOwner.Clinic)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
-            bool returnValue = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UpdateVerified));
+            bool returnValue = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AccessDatabaseUpdate));
             // 先取預設值 不做判斷
             string fk203503 = "27085";
             // Any verify type not listed here (System, AfterVerified) leaves the default 27085 in
@@ -442,7 +442,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // When the profile flag is off, a not-verified record is treated as complete at
                 // once; when it is on, the status stays 27085 and the caller is told to prompt.
-                case eVerifyType.NotVerified:
+                case eVerifyType.Idle:
                     // 若需更新審查狀態則 FK203502 病歷確認類別不會一開始就確認
                     if (!returnValue)
                     {
@@ -450,8 +450,8 @@ namespace LORLANIX.ModuleManagement
 
                         // 當資料儲存狀態為 已確認 但病歷檢核狀態沒有為已確認 或者 審查完成時間存空值時 卻病歷檢核狀態判定為已確認
                         // 則需設定病歷檢核狀態為已確認
-                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.ValueValidKey] != "27088" ||
-                            !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.ValueValidKey]))
+                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] != "27088" ||
+                            !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                         {
                             // Repairs records whose status says confirmed without a completion
                             // date, or the reverse, so the status and FK203407 agree.
@@ -460,8 +460,8 @@ namespace LORLANIX.ModuleManagement
                     }
                     break;
 
-                case eVerifyType.ManualVerified:
-                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.ValueValidKey] == "27088")
+                case eVerifyType.Pass:
+                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                     {
                         fk203503 = "27088";
                     }
@@ -481,7 +481,7 @@ namespace LORLANIX.ModuleManagement
 
                 // An auto-verified record never triggers the complete prompt, whatever the profile
                 // says, and its check status is forced to 27086.
-                case eVerifyType.AutoVerified:
+                case eVerifyType.Warn:
                     returnValue = false;
                     fk203503 = "27086";
                     break;
@@ -489,7 +489,7 @@ namespace LORLANIX.ModuleManagement
             // 病歷檢核狀態 
 
 
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.ValueValidKey] = fk203503;
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = fk203503;
 
             return returnValue;
         }
@@ -500,7 +500,7 @@ namespace LORLANIX.ModuleManagement
         /// <returns></returns>
         protected override Boolean CheckFileCreate()
         {
-            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.ValueValidKey] == "27089")
+            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 return true;
             }
@@ -560,7 +560,7 @@ namespace LORLANIX.ModuleManagement
             // Saving is blocked only when the record is no-verify and the profile does not allow
             // updating saved records; a missing or unparsable flag counts as not allowed if
             // ParseBoolean returns false for it.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UpdateSaved));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AccessDatabaseUpdate));
         }
         #endregion Private
     }

@@ -324,7 +324,7 @@ public abstract class LookUpSqlQueryBuilder
     /// </summary>
     private string GetFilterValue(IFieldElement fieldElement)
     {
-        string value = fieldElement[eFieldValueKey.LinkRecordID];
+        string value = fieldElement[eFieldValueKey.System];
         if (value.Length == 0)
         {
             return "0";
@@ -334,7 +334,7 @@ public abstract class LookUpSqlQueryBuilder
 
     private string GetFilterListValue(IFieldElement fieldElement)
     {
-        string value = fieldElement[eFieldValueKey.SubGroupLookUp];
+        string value = fieldElement[eFieldValueKey.System];
         if (value.Length == 0)
         {
             return "0";

@@ -104,7 +104,7 @@ namespace LORLANIX.ModuleManagement
                 if (item != null)
                 {
                     item.NewSystem = fieldElement[eFieldValueKey.System];
-                    item.NewValue = fieldElement[eFieldValueKey.CurrentDisplay];
+                    item.NewValue = fieldElement[eFieldValueKey.Display];
                     return;
                 }
                 // SaveSort only grows between Fills and fixes the order in which the insert
@@ -125,7 +125,7 @@ namespace LORLANIX.ModuleManagement
             foreach (IField field in fieldGroup)
             {
                 // OtherDate and RepDate fields are never written as deleted or moved.
-                if ((field.FieldDetail.FieldDataType != eFieldDataType.OtherDate) && (field.FieldDetail.FieldDataType != eFieldDataType.RepDate))
+                if ((field.FieldDetail.FieldDataType != eFieldDataType.Date) && (field.FieldDetail.FieldDataType != eFieldDataType.Date))
                 {
                     IFieldElement fieldElement = field.FieldElements[occurrence];
                     if (fieldElement != null && fieldElement.FieldDetail.AuditElement == 1)
@@ -153,7 +153,7 @@ namespace LORLANIX.ModuleManagement
             {
                 foreach (IField field in fieldGroup)
                 {
-                    if ((field.FieldDetail.FieldDataType != eFieldDataType.OtherDate) && (field.FieldDetail.FieldDataType != eFieldDataType.RepDate))
+                    if ((field.FieldDetail.FieldDataType != eFieldDataType.Date) && (field.FieldDetail.FieldDataType != eFieldDataType.Date))
                     {
                         // FieldElements is indexed here with Count as the last occurrence, the
                         // same indexer used above with the occurrence number.

@@ -103,9 +103,9 @@ namespace LORLANIX.ModuleManagement
         public bool CheckAudit()
         {
             // RepUntil is compared as text even when its main data type is Numeric or Generic.
-            if (FieldDataType != eFieldDataType.RepUntil)
+            if (FieldDataType != eFieldDataType.Date)
             {
-                if (MainDataType == eMainDataType.Numeric || MainDataType == eMainDataType.Generic)
+                if (MainDataType == eMainDataType.Number || MainDataType == eMainDataType.String)
                 {
                     return CheckAuditNumber();
                 }
@@ -119,7 +119,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public bool CheckOriginalValue()
         {
-            if (MainDataType == eMainDataType.Numeric || MainDataType == eMainDataType.Generic)
+            if (MainDataType == eMainDataType.Number || MainDataType == eMainDataType.String)
             {
                 return CheckOriginaltNumber();
             }
@@ -134,7 +134,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append("@moduleOwner, @moduleType, @moduleID, @recordID, @occurrence, @fieldID, @userID, @dateChange, @oldValue, @newValue, @oldSystem, @newSystem)");
 
             // Values are passed as parameters rather than joined into the SQL text.
-            cCommand command = new cCommand(eCommandType.Text, sql.ToString(), "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@moduleOwner", DbType.Int32, 0, (int)moduleOwner));
             command.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)ModuleType));
             command.Parameters.Include(new cParameter("@moduleID", DbType.Int32, 0, (int)ModuleID));

@@ -50,53 +50,53 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType VT = new cVerifyType(eVerifyType.Auto, eVerifyType.Auto);
+                cVerifyType VT = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
                 // A cleared record has no stored verify codes to read, so it reports Auto for both
                 // system and EMT.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.Clear)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 {
                     return VT;
                 }
 
                 // Any code other than auto or batch, including an empty value, aborts the system
                 // verify.
-                switch (Fields["FK12602"].FieldElements[1][eFieldValueKey.ValueCode])
+                switch (Fields["FK12602"].FieldElements[1][eFieldValueKey.System])
                 {
                     // auto
                     case "2061":
-                        VT.VerifyTypeSystem = eVerifyType.Auto;
+                        VT.VerifyTypeSystem = eVerifyType.Pass;
                         break;
 
                     // batch
                     case "2062":
-                        VT.VerifyTypeSystem = eVerifyType.Batch;
+                        VT.VerifyTypeSystem = eVerifyType.Idle;
                         break;
 
                     // others
                     default:
-                        VT.VerifyTypeSystem = eVerifyType.Abort;
+                        VT.VerifyTypeSystem = eVerifyType.Error;
                         break;
                 }
 
                 // The auto and auto-reject EMT codes both read back as Auto, so reading a stored
                 // auto-reject does not give back AutoReject.
-                switch (Fields["FK12608"].FieldElements[1][eFieldValueKey.ValueCode])
+                switch (Fields["FK12608"].FieldElements[1][eFieldValueKey.System])
                 {
                     // auto
                     case "2176":
                     // auto reject
                     case "2179":
-                        VT.VerifyTypeEMT = eVerifyType.Auto;
+                        VT.VerifyTypeEMT = eVerifyType.Pass;
                         break;
 
                     // batch
                     case "2177":
-                        VT.VerifyTypeEMT = eVerifyType.Batch;
+                        VT.VerifyTypeEMT = eVerifyType.Idle;
                         break;
 
                     // others
                     default:
-                        VT.VerifyTypeEMT = eVerifyType.Abort;
+                        VT.VerifyTypeEMT = eVerifyType.Error;
                         break;
                 }
 
@@ -124,11 +124,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Stores the profile flag as "1" or "0" on every fill, so it follows the loaded record
             // and not what was last saved.
-            Fields["FK19997"].FieldElements[1][eFieldValueKey.ValueCode] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+            Fields["FK19997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.CheckDateLocked] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DAD_CM_FillDADDateLocked), this),
-                [eOperationElement.CheckFileCreate] = CheckFileCreate(),
+                [eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
             };
 
             // The base results are imported after the lock-date and file-create checks are set.
@@ -154,14 +154,14 @@ namespace LORLANIX.ModuleManagement
         {
             // The screen is built only for GALNEVIK and only while FK12802 is shown; otherwise
             // customerScreen keeps its old value.
-            if (ModuleOwner == eModuleOwner.GALNEVIK && Fields["FK12802"].FieldDetail.FieldVisible == eFieldVisible.Yes)
+            if (ModuleOwner == eModuleOwner.Module && Fields["FK12802"].FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
             {
                 customerScreen = new GALNEVIK_CustomerScreen(this);
                 // Each count field is set only if its list is present; when a list is null the
                 // stored count is kept. For example, three admitting areas give "3".
-                if (customerScreen.AdmittingArea != null) { Fields["FK12802"].FieldElements[1][eFieldValueKey.ValueCode] = customerScreen.AdmittingArea.Count().ToString(); }
-                if (customerScreen.NursingArea != null) { Fields["FK12803"].FieldElements[1][eFieldValueKey.ValueCode] = customerScreen.NursingArea.Count().ToString(); }
-                if (customerScreen.ORProcedure != null) { Fields["FK12807"].FieldElements[1][eFieldValueKey.ValueCode] = customerScreen.ORProcedure.Count().ToString(); }
+                if (customerScreen.AdmittingArea != null) { Fields["FK12802"].FieldElements[1][eFieldValueKey.System] = customerScreen.AdmittingArea.Count().ToString(); }
+                if (customerScreen.NursingArea != null) { Fields["FK12803"].FieldElements[1][eFieldValueKey.System] = customerScreen.NursingArea.Count().ToString(); }
+                if (customerScreen.ORProcedure != null) { Fields["FK12807"].FieldElements[1][eFieldValueKey.System] = customerScreen.ORProcedure.Count().ToString(); }
             }
         }
 
@@ -175,7 +175,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.EditLibrary_Required] = !ModuleElement.IsProfile
+                [eOperationElement.InvalidEditSubmit] = !ModuleElement.IsProfile
             };
 
             Operation.Import(base.PreNew());
@@ -193,17 +193,17 @@ namespace LORLANIX.ModuleManagement
         /// <returns>The return value is a IOperationElement type object.</returns>
         public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
         {
-            Fields["FK19997"].FieldElements[1][eFieldValueKey.ValueCode] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+            Fields["FK19997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
             // Fixed starting codes for a new record. FK12602 and FK12608 start at codes that
             // VerifyType reads as Abort until a verify sets them.
-            Fields["FK10002"].FieldElements[1][eFieldValueKey.ValueCode] = "10000";
-            Fields["FK10003"].FieldElements[1][eFieldValueKey.ValueCode] = "10001";
-            Fields["FK12606"].FieldElements[1][eFieldValueKey.ValueCode] = "0";
-            Fields["FK12605"].FieldElements[1][eFieldValueKey.ValueCode] = "2091";
-            Fields["FK12604"].FieldElements[1][eFieldValueKey.ValueCode] = "2081";
-            Fields["FK12603"].FieldElements[1][eFieldValueKey.ValueCode] = "2074";
-            Fields["FK12602"].FieldElements[1][eFieldValueKey.ValueCode] = "2064";
-            Fields["FK12608"].FieldElements[1][eFieldValueKey.ValueCode] = "2180";
+            Fields["FK10002"].FieldElements[1][eFieldValueKey.System] = "10000";
+            Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = "10001";
+            Fields["FK12606"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK12605"].FieldElements[1][eFieldValueKey.System] = "2091";
+            Fields["FK12604"].FieldElements[1][eFieldValueKey.System] = "2081";
+            Fields["FK12603"].FieldElements[1][eFieldValueKey.System] = "2074";
+            Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2064";
+            Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2180";
             // This module is designed to support Complete status, EMT.
             cDefaultChartDAD.Execute(this, parentID);
             cDefaultCoderNumber.Execute(this, "FK10019");
@@ -222,7 +222,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.CheckDateLocked] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DAD_CM_FillDADDateLocked), this)
+                [eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this)
             };
 
             Operation.Import(base.PreEdit());
@@ -245,10 +245,10 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.CheckDateLocked] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DAD_CM_FillDADDateLocked), this),
-                [eOperationElement.CheckDuplicate] = CheckDuplicate(),
-                [eOperationElement.COMP_PromptToSace] = CheckCompletePrompt(),
-                [eOperationElement.CheckFilecorrction_Prompt] = CheckFileCorrectPrompt()
+                [eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+                [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+                [eOperationElement.IsCompletePrompt] = CheckFileCorrectPrompt()
             };
 
             Operation.Import(base.PreSave());
@@ -264,7 +264,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Runs right after the save so the stored procedure reads the record as it now is in
             // the database; the record key is sent as an Int32 parameter.
-            ICommand cmd = new cCommand(eCommandType.StoreProcedure, "DAD_ReplicateIntervention", "");
+            ICommand cmd = new cCommand(eCommandType.StoredProcedure, "DAD_ReplicateIntervention", "");
             cmd.Parameters.Include(new cParameter("@RecordID", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 0, ModuleDataAccess.RecordKey.ToString()));
             cDataAccess.GetInstance().ExecuteStatement(cmd);
             cOperationElement Operation = new cOperationElement();
@@ -273,11 +273,11 @@ namespace LORLANIX.ModuleManagement
             // value, so only records on or after it use the profile setting.
             if (ModuleElement.RecordElement.SearchDate < DateTime.Parse("2018-04-01"))
             {
-                Operation[eOperationElement.ADD_LINK_CJRR] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0);
+                Operation[eOperationElement.LaunchCJRR] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0);
             }
             else
             {
-                Operation[eOperationElement.ADD_LINK_CJRR] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CM_FillCJRRLinks), ModuleDataAccess.RecordKey, 0);
+                Operation[eOperationElement.LaunchCJRR] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteCJRR), ModuleDataAccess.RecordKey, 0);
             }
 
             Operation.Import(base.PostSave());
@@ -302,14 +302,14 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement Operation = new cOperationElement();
-            Operation[eOperationElement.CheckDateLocked] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DAD_CM_FillDADDateLocked), this);
+            Operation[eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
 
             // When a file-creation record is deleted, it is marked as a file correction and the
             // user is asked to save.
             if (CheckFileCorrectDelete())
             {
                 SetFileCorrection();
-                Operation[eOperationElement.Save_Prompt] = true;
+                Operation[eOperationElement.IsCompletePrompt] = true;
             }
 
             Operation.Import(base.PreDelete());
@@ -375,12 +375,12 @@ namespace LORLANIX.ModuleManagement
 
             // System and custom results are written back on their own, so a verify that runs only
             // one library leaves the other field as it was.
-            if (editLibrary == eEditLibrary.All || editLibrary == eEditLibrary.System)
+            if (editLibrary == eEditLibrary.Both || editLibrary == eEditLibrary.System)
             {
                 SetSystemVerify(VT.VerifyTypeSystem);
             }
 
-            if (editLibrary == eEditLibrary.Custom || editLibrary == eEditLibrary.All)
+            if (editLibrary == eEditLibrary.Custom || editLibrary == eEditLibrary.Both)
             {
                 SetCustomVerify(VT.VerifyTypeEMT);
             }
@@ -401,14 +401,14 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields["FK12603"].FieldElements[1][eFieldValueKey.ValueCode] = "2071";
+            Fields["FK12603"].FieldElements[1][eFieldValueKey.System] = "2071";
 
             // Completion date and time are set together, and only when FK10029 does not hold a
             // valid date, so an earlier completion is kept.
-            if (!cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.ValueCode]))
+            if (!cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK10029"].FieldElements[1][eFieldValueKey.ValueCode] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK10030"].FieldElements[1][eFieldValueKey.ValueCode] = DateTime.Now.ToString("HH:mm");
+                Fields["FK10029"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK10030"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -421,7 +421,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // Only records whose FK12604 holds the file-create code become a file correction;
                 // otherwise this does nothing.
-                Fields["FK12605"].FieldElements[1][eFieldValueKey.ValueCode] = "2092";
+                Fields["FK12605"].FieldElements[1][eFieldValueKey.System] = "2092";
             }
         }
 
@@ -450,15 +450,15 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private void SetInputFields()
         {
-            if (ModuleOwner == eModuleOwner.GALNEVIK)
+            if (ModuleOwner == eModuleOwner.Module)
             {
                 // Review date, time and user are filled together, and only when the date is not a
                 // valid date, so an entered review is never overwritten.
-                if (!cCommonMethods.IsDate(Fields["FK10026"].FieldElements[1][eFieldValueKey.ValueCode]))
+                if (!cCommonMethods.IsDate(Fields["FK10026"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    Fields["FK10026"].FieldElements[1][eFieldValueKey.ValueCode] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                    Fields["FK10027"].FieldElements[1][eFieldValueKey.ValueCode] = DateTime.Now.ToString("HH:mm");
-                    Fields["FK10028"].FieldElements[1][eFieldValueKey.ValueCode] = CoreController.CoreControlDetail.User.UserID.ToString();
+                    Fields["FK10026"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                    Fields["FK10027"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                    Fields["FK10028"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -469,7 +469,7 @@ namespace LORLANIX.ModuleManagement
         private void DefaultVolume()
         {
             // Volume defaulting is skipped when the profile's VOL_CM permission is Delete.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.VOL_CM] != eCDKeyPermission.Delete)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
             {
                 cDefaultVisitVOL.Execute(this, "FK10020", "FK10021", "FK10013");
             }
@@ -485,10 +485,10 @@ namespace LORLANIX.ModuleManagement
         {
             // Both VOL_CM and DEF_CM must be something other than Delete. A non-numeric FK10021 is
             // parsed with ParseLong.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.VOL_CM] != eCDKeyPermission.Delete &&
-                CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.DEF_CM] != eCDKeyPermission.Delete)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE &&
+                CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
             {
-                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK10021"].FieldElements[1][eFieldValueKey.ValueCode]));
+                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK10021"].FieldElements[1][eFieldValueKey.System]));
             }
         }
 
@@ -512,7 +512,7 @@ namespace LORLANIX.ModuleManagement
 
             // Regional and hospital links match either a null column or an exact value, so records
             // with no region or hospital still count as duplicates.
-            ICommand cmdSQL = new cCommand(eCommandType.SQLStatement, "", "");
+            ICommand cmdSQL = new cCommand(eCommandType.TextStatement, "", "");
             StringBuilder sbSql = new StringBuilder();
 
             sbSql.Append(" select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
@@ -532,14 +532,14 @@ namespace LORLANIX.ModuleManagement
             cmdSQL.Parameters.Include(new cParameter("@AppType", System.Data.DbType.Int32, 0, 10000));
 
             cmdSQL.Parameters.Include(new cParameter("@recordKey", System.Data.DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-            cmdSQL.Parameters.Include(new cParameter("@regionalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10012"].FieldElements[1][eFieldValueKey.ValueCode])));
-            cmdSQL.Parameters.Include(new cParameter("@hospitalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10013"].FieldElements[1][eFieldValueKey.ValueCode])));
+            cmdSQL.Parameters.Include(new cParameter("@regionalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10012"].FieldElements[1][eFieldValueKey.System])));
+            cmdSQL.Parameters.Include(new cParameter("@hospitalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10013"].FieldElements[1][eFieldValueKey.System])));
 
-            cmdSQL.Parameters.Include(new cParameter("@patientID", System.Data.DbType.Int64, 0, Fields["FK10020"].FieldElements[1][eFieldValueKey.ValueCode]));
-            cmdSQL.Parameters.Include(new cParameter("@institutionNumber", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10014"].FieldElements[1][eFieldValueKey.ValueCode])));
+            cmdSQL.Parameters.Include(new cParameter("@patientID", System.Data.DbType.Int64, 0, Fields["FK10020"].FieldElements[1][eFieldValueKey.System]));
+            cmdSQL.Parameters.Include(new cParameter("@institutionNumber", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10014"].FieldElements[1][eFieldValueKey.System])));
             // The admit date is compared as a string of up to 50 characters, so the stored text
             // format must match exactly.
-            cmdSQL.Parameters.Include(new cParameter("@admitDate", System.Data.DbType.String, 50, Fields["FK10302"].FieldElements[1][eFieldValueKey.ValueCode]));
+            cmdSQL.Parameters.Include(new cParameter("@admitDate", System.Data.DbType.String, 50, Fields["FK10302"].FieldElements[1][eFieldValueKey.System]));
 
             return cCheckRecordDuplicate.Execute(cmdSQL);
         }
@@ -554,18 +554,18 @@ namespace LORLANIX.ModuleManagement
             // the two cannot be told apart later.
             switch (verifyType)
             {
-                case eVerifyType.None:
+                case eVerifyType.Idle:
                     break;
-                case eVerifyType.Auto:
-                case eVerifyType.AutoReject:
-                    Fields["FK12602"].FieldElements[1][eFieldValueKey.ValueCode] = "2061";
+                case eVerifyType.Pass:
+                case eVerifyType.Error:
+                    Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2061";
                     break;
-                case eVerifyType.Batch:
-                    Fields["FK12602"].FieldElements[1][eFieldValueKey.ValueCode] = "2062";
+                case eVerifyType.Warn:
+                    Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2062";
                     break;
-                case eVerifyType.Abort:
-                case eVerifyType.Test:
-                    Fields["FK12602"].FieldElements[1][eFieldValueKey.ValueCode] = "2063";
+                case eVerifyType.Critical:
+                case eVerifyType.Information:
+                    Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2063";
                     break;
             }
         }
@@ -580,20 +580,20 @@ namespace LORLANIX.ModuleManagement
             // unchanged.
             switch (verifyType)
             {
-                case eVerifyType.None:
+                case eVerifyType.Idle:
                     break;
-                case eVerifyType.AutoReject:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.ValueCode] = "2179";
+                case eVerifyType.Error:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2179";
                     break;
-                case eVerifyType.Auto:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.ValueCode] = "2176";
+                case eVerifyType.Pass:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2176";
                     break;
-                case eVerifyType.Batch:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.ValueCode] = "2177";
+                case eVerifyType.Warn:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2177";
                     break;
-                case eVerifyType.Abort:
-                case eVerifyType.Test:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.ValueCode] = "2178";
+                case eVerifyType.Critical:
+                case eVerifyType.Information:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2178";
                     break;
             }
         }
@@ -606,12 +606,12 @@ namespace LORLANIX.ModuleManagement
         {
             // Only GALNEVIK records have their completion status changed here; for every other
             // owner FK12603 is left as is and no prompt is asked.
-            if (ModuleOwner != eModuleOwner.GALNEVIK)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
-            bool Prompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DAD_CM_PromptToSave));
+            bool Prompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             // Starts from the same FK12603 value that PostNew gives new records; each verify
             // branch below may replace it, and the result is always written back at the end.
             string complete = "2074";
@@ -619,14 +619,14 @@ namespace LORLANIX.ModuleManagement
             {
                 // An aborting system verify never prompts, whatever the profile says, and stores
                 // the status used for abort.
-                case eVerifyType.Abort:
+                case eVerifyType.Error:
                     Prompt = false;
                     complete = "2073";
                     break;
                 // Batch keeps "2071" only if it was already set, so a batch save can keep a
                 // completed record but never mark one complete.
-                case eVerifyType.Batch:
-                    if (Fields["FK12603"].FieldElements[1][eFieldValueKey.ValueCode] == "2071")
+                case eVerifyType.Idle:
+                    if (Fields["FK12603"].FieldElements[1][eFieldValueKey.System] == "2071")
                     {
                         complete = "2071";
                     }
@@ -636,14 +636,14 @@ namespace LORLANIX.ModuleManagement
                     }
 
                     break;
-                case eVerifyType.Auto:
+                case eVerifyType.Pass:
                     // With no prompt the record is completed now. SetComplete runs only when the
                     // status or the completion date FK10029 is missing, so an existing completion
                     // date is never overwritten.
                     if (!Prompt)
                     {
                         complete = "2071";
-                        if (Fields["FK12603"].FieldElements[1][eFieldValueKey.ValueCode] != "2071" || !cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.ValueCode]))
+                        if (Fields["FK12603"].FieldElements[1][eFieldValueKey.System] != "2071" || !cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.System]))
                         {
                             SetComplete();
                         }
@@ -656,7 +656,7 @@ namespace LORLANIX.ModuleManagement
 
             // Also undoes any status that SetComplete wrote if a different value was chosen above;
             // in the Auto branch both values are "2071".
-            Fields["FK12603"].FieldElements[1][eFieldValueKey.ValueCode] = complete;
+            Fields["FK12603"].FieldElements[1][eFieldValueKey.System] = complete;
             return Prompt;
         }
 
@@ -668,7 +668,7 @@ namespace LORLANIX.ModuleManagement
         /// </returns>
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK12604"].FieldElements[1][eFieldValueKey.ValueCode] == "2082")
+            if (Fields["FK12604"].FieldElements[1][eFieldValueKey.System] == "2082")
             {
                 return true;
             }

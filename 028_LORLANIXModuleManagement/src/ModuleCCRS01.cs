@@ -49,9 +49,9 @@ namespace LORLANIX.ModuleManagement
             {
                 // Both parts start at No. An unsaved record returns this as is, because FK203502
                 // holds only the PostNew default until the first save.
-                cVerifyType verifyType = new cVerifyType(eVerifyType.No, eVerifyType.No);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
-                if (ModuleElement.RecordElement.RecordState == eRecordState.Unsaved)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Edit)
                 {
                     return verifyType;
                 }
@@ -59,12 +59,12 @@ namespace LORLANIX.ModuleManagement
                 // Maps the stored status in FK203502 back to a verify type. Verify writes the same
                 // codes, so the two switches must stay in step. 27082 and any unknown value count
                 // as Keyed.
-                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
-                    case "27084": verifyType.VerifyTypeSystem = eVerifyType.No; break;
-                    case "27083": verifyType.VerifyTypeSystem = eVerifyType.Loaded; break;
-                    default: verifyType.VerifyTypeSystem = eVerifyType.Keyed; break;
+                    case "27084": verifyType.VerifyTypeSystem = eVerifyType.Idle; break;
+                    case "27083": verifyType.VerifyTypeSystem = eVerifyType.Idle; break;
+                    default: verifyType.VerifyTypeSystem = eVerifyType.Idle; break;
                 }
 
                 return verifyType;
@@ -91,18 +91,18 @@ namespace LORLANIX.ModuleManagement
 
             // Each lifecycle step (PostFill, PreEdit, PreSave, PreDelete) re-checks the lock-down
             // date from the profile.
-            operationElement[eOperationElement.DisplayInvalidLockDownDateMessageBox] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ELockDownDate), this);
-            operationElement[eOperationElement.CreateFile] = CheckFileCreate();
-            operationElement[eOperationElement.NoVerify] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.IsFileCreate] = CheckFileCreate();
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify();
             // Base results are imported after the local flags are set.
             operationElement.Import(base.PostFill());
 
             // A MED-owned record that the user has not saved yet gets its assessment defaults
             // re-applied on every load, keyed by the link in FK200006.
-            if (ModuleOwner == eModuleOwner.MED && GetUserSaved() == eUserSavedStatus.No)
+            if (ModuleOwner == eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                string useDefaultAssessment = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CC_UseDefaultAssessment);
-                cDefaultAssessmentCCRS.Execute(this, Common.cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.Value]), useDefaultAssessment);
+                string useDefaultAssessment = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UseQueue);
+                cDefaultAssessmentCCRS.Execute(this, Common.cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), useDefaultAssessment);
             }
 
             // Coder defaults run before the input stamp and volume defaults, the same relative
@@ -122,7 +122,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement();
             // A new record opens with "No" preselected.
-            operationElement[eOperationElement.DefaultNoSelected] = true;
+            operationElement[eOperationElement.NeedDefaultChart] = true;
             operationElement.Import(base.PreNew());
 
             return operationElement;
@@ -137,32 +137,32 @@ namespace LORLANIX.ModuleManagement
             // Fixed starting codes for a new assessment. The FK2035xx values are the same codes
             // that CheckFileCreate, SetComplete, Verify and Commands later test and replace. For
             // example, 27081 reads as verify "No", and 27090 is the file state Commands checks.
-            Fields["FK200002"].FieldElements[1][eFieldValueKey.Value] = "200000";
-            Fields["FK200003"].FieldElements[1][eFieldValueKey.Value] = "200005";
-            Fields["FK203506"].FieldElements[1][eFieldValueKey.Value] = "0";
-            Fields["FK203505"].FieldElements[1][eFieldValueKey.Value] = "27091";
-            Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] = "27090";
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = "27085";
-            Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27081";
-            Fields["FK200151"].FieldElements[1][eFieldValueKey.Value] = "26043";
+            Fields["FK200002"].FieldElements[1][eFieldValueKey.System] = "200000";
+            Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = "200005";
+            Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
+            Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
+            Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";
+            Fields["FK200151"].FieldElements[1][eFieldValueKey.System] = "26043";
             // Copies the record key into the record's own field.
-            Fields["FK200014"].FieldElements[1][eFieldValueKey.Value] = ModuleDataAccess.RecordKey.ToString();
-            Fields["FK200102"].FieldElements[1][eFieldValueKey.Value] = "26002";
-            Fields["FK200153"].FieldElements[1][eFieldValueKey.Value] = "26055";
+            Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26002";
+            Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
             // A positive FK200140 is reset to "0". Zero, negative or unparsable values are left as
             // they are.
-            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields["FK200140"].FieldElements[1][eFieldValueKey.Value] = "0";
+                Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             // Order matters. The general defaults come first, then the assessment defaults from
             // the profile, then the chart defaults read FK200211 as filled by the earlier steps.
             cDefaultCCRS.Execute(this, linkID);
 
-            string useDefaultAssessment = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CC_UseDefaultAssessment);
+            string useDefaultAssessment = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UseQueue);
             cDefaultAssessmentCCRS.Execute(this, linkID, useDefaultAssessment);
-            cDefaultChartCCRS0A.Execute(this, Common.cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.Value]));
+            cDefaultChartCCRS0A.Execute(this, Common.cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
             cDefaultCoderNumber.Execute(this, "FK200155");
             DefaultVolume();
             SetInputFields();
@@ -174,16 +174,16 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement();
 
-            operationElement[eOperationElement.DisplayInvalidLockDownDateMessageBox] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ELockDownDate), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // Historical no-save takes precedence. When it is set, NoVerify is not reported.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.HistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
             operationElement.Import(base.PreEdit());
@@ -201,20 +201,20 @@ namespace LORLANIX.ModuleManagement
             }
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.DisplayInvalidLockDownDateMessageBox] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ELockDownDate), this);
-            operationElement[eOperationElement.Duplicate] = CheckDuplicate();
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
             // CheckCompletePrompt also writes FK203503, and may stamp the finish date, as a side
             // effect.
-            operationElement[eOperationElement.CompletePrompt] = CheckCompletePrompt();
-            operationElement[eOperationElement.CorrectionPrompt] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckFileCorrectPrompt();
 
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.HistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
             operationElement.Import(base.PreSave());
@@ -228,14 +228,14 @@ namespace LORLANIX.ModuleManagement
 
             // A keyed record still at file state 27090 gets the link-error commands for its
             // assessment.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Keyed && Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] == "27090")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle && Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]));
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // Every save also runs SetCurrentFlagCCRS for the link in FK200006, marking the
             // current assessment.
-            cCommand command = new cCommand(eCommandType.Function, "SetCurrentFlagCCRS", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "SetCurrentFlagCCRS", "");
             command.Parameters.Include(new cParameter("@linkID", System.Data.DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK200006", 1)));
             commands.Include(command);
 
@@ -252,17 +252,17 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.DisplayInvalidLockDownDateMessageBox] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ELockDownDate), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // A linked assessment file blocks deletion entirely. The correction-delete check only
             // runs when no link exists.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
-                operationElement[eOperationElement.NoDelete] = true;
+                operationElement[eOperationElement.InvalidDeleteLock] = true;
             }
             else if (this.CheckFileCorrectDelete())
             {
-                operationElement[eOperationElement.CorrectionDelete] = true;
+                operationElement[eOperationElement.InvalidDeleteLock] = true;
             }
 
             operationElement.Import(base.PreDelete());
@@ -273,7 +273,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Repeats the PreDelete link check, so a direct Delete call cannot remove a linked
             // assessment.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -292,7 +292,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreVerify()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.NoVerify] = IsNoVerify;
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             operationElement.Import(base.PreVerify());
             return operationElement;
         }
@@ -317,11 +317,11 @@ namespace LORLANIX.ModuleManagement
             // leaves the field unchanged.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.No:
-                case eVerifyType.Yes: Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27084"; break;
-                case eVerifyType.Loaded: Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27083"; break;
-                case eVerifyType.Partial:
-                case eVerifyType.Keyed: Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27082"; break;
+                case eVerifyType.Idle:
+                case eVerifyType.Pass: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084"; break;
+                case eVerifyType.Error: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083"; break;
+                case eVerifyType.Warn:
+                case eVerifyType.Critical: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082"; break;
             }
             return verifyType;
         }
@@ -334,12 +334,12 @@ namespace LORLANIX.ModuleManagement
         {
             // Marks the record complete. The finish date and time are stamped only when no valid
             // date exists, so an earlier finish time is kept.
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = "27088";
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27088";
 
-            if (!Common.cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.Value]))
+            if (!Common.cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203407"].FieldElements[1][eFieldValueKey.Value] = Common.cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                Fields["FK203408"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
+                Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = Common.cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -349,14 +349,14 @@ namespace LORLANIX.ModuleManagement
             // occurrences are flagged only where the matching FK202412 occurrence is "1".
             if (CheckFileCreate())
             {
-                Fields["FK203505"].FieldElements[1][eFieldValueKey.Value] = "27092";
-                Fields["FK200153"].FieldElements[1][eFieldValueKey.Value] = "26056";
+                Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+                Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
 
                 foreach (IFieldElement fieldElement in Fields["FK202411"].FieldElements)
                 {
-                    if (Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Value] == "1")
+                    if (Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] == "1")
                     {
-                        fieldElement[eFieldValueKey.Value] = "26056";
+                        fieldElement[eFieldValueKey.System] = "26056";
                     }
                 }
             }
@@ -366,11 +366,11 @@ namespace LORLANIX.ModuleManagement
         {
             // For MED only, the input date, time and user are stamped once, when the date is empty
             // or invalid.
-            if (ModuleOwner == eModuleOwner.MED && !Common.cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.Value]))
+            if (ModuleOwner == eModuleOwner.Module && !Common.cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203404"].FieldElements[1][eFieldValueKey.Value] = Common.cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                Fields["FK203405"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
-                Fields["FK203406"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = Common.cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
+                Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -389,26 +389,26 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != eModuleOwner.MED)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
-            bool completePrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CompletePrompt));
+            bool completePrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             // 27085 is kept for verify types with no case here.
             string value = "27085";
 
             switch (VerifyType.VerifyTypeSystem)
             {
                 // Keyed records never prompt and are set to 27086.
-                case eVerifyType.Keyed:
+                case eVerifyType.Idle:
                     completePrompt = false;
                     value = "27086";
                     break;
 
                 // Loaded records keep 27088 if already complete, otherwise they are set to 27087.
-                case eVerifyType.Loaded:
-                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] == "27088")
+                case eVerifyType.Pass:
+                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                     {
                         value = "27088";
                     }
@@ -427,12 +427,12 @@ namespace LORLANIX.ModuleManagement
 
                 // With no prompt, the record completes silently. SetComplete is called only when
                 // the status or finish date still needs setting.
-                case eVerifyType.No:
+                case eVerifyType.Warn:
                     if (!completePrompt)
                     {
                         value = "27088";
 
-                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] != "27088" || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.Value]))
+                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                         {
                             SetComplete();
                         }
@@ -440,13 +440,13 @@ namespace LORLANIX.ModuleManagement
                     break;
             }
 
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = value;
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = value;
             return completePrompt;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] == "27089")
+            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 return true;
             }
@@ -487,7 +487,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Saving is blocked only for a historical record in a profile that does not allow
             // historical verification.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowHistoricalVerified));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD));
         }
     }
 }

@@ -27,23 +27,23 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.Typical, eVerifyType.Typical);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 //no event
-                if (ModuleElement.RecordElement.RecordState == eRecordState.NEW)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.New)
                     return verifyType;
 
-                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":   //"Unverified UB-04"
                     case "27084":
-                        verifyType.VerifyTypeSystem = eVerifyType.Typical;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "27083":   //verified
-                        verifyType.VerifyTypeSystem = eVerifyType.NoncriticalNonTypical;
+                        verifyType.VerifyTypeSystem = eVerifyType.Critical;
                         break;
                     default:    //missinginfo
-                        verifyType.VerifyTypeSystem = eVerifyType.CriticalNonTypical;
+                        verifyType.VerifyTypeSystem = eVerifyType.Critical;
                         break;
                 }
 
@@ -72,15 +72,15 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostFill()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.LockDownDateReturn] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CostReportLock), this);
-            operationElement[eOperationElement.FileCreate] = CheckFileCreate();
-            operationElement[eOperationElement.IsHistoricalNoVerify] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ReportPath), this);
+            operationElement[eOperationElement.IsFileCreate] = CheckFileCreate();
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify();
             operationElement.Import(base.PostFill());
-            if (ModuleOwner == eModuleOwner.Software && GetUserSaved() == eUserSavedStatus.NoSavedCase)
+            if (ModuleOwner == eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                string server = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.StorageServer);
-                cDefaultAssessmentCCRS.Execute(this, cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.Value]), server);
+                string server = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SMTPServer);
+                cDefaultAssessmentCCRS.Execute(this, cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), server);
             }
             cDefaultCoderNumber.Execute(this, "FK200155");
 
@@ -94,7 +94,7 @@ namespace LORLANIX.ModuleManagement
         {
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.NewIsSizeable] = true;
+            operationElement[eOperationElement.IsIdleMode] = true;
             operationElement.Import(base.PreNew());
             return operationElement;
         }
@@ -106,29 +106,29 @@ namespace LORLANIX.ModuleManagement
         {
             ModuleDataAccess.LinkKey = linkID;
 
-            Fields["FK200002"].FieldElements[1][eFieldValueKey.Value] = Convert.ToString(200000);
-            Fields["FK200003"].FieldElements[1][eFieldValueKey.Value] = Convert.ToString(200006);
-            Fields["FK203506"].FieldElements[1][eFieldValueKey.Value] = "0";
-            Fields["FK203505"].FieldElements[1][eFieldValueKey.Value] = "27091";
-            Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] = "27090";
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = "27085";
-            Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27081";
-            Fields["FK200151"].FieldElements[1][eFieldValueKey.Value] = "26044";
-            Fields["FK200014"].FieldElements[1][eFieldValueKey.Value] = Convert.ToString(ModuleDataAccess.RecordKey);
-            Fields["FK200102"].FieldElements[1][eFieldValueKey.Value] = "26002";
-            Fields["FK200153"].FieldElements[1][eFieldValueKey.Value] = "26055";
+            Fields["FK200002"].FieldElements[1][eFieldValueKey.System] = Convert.ToString(200000);
+            Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = Convert.ToString(200006);
+            Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
+            Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
+            Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";
+            Fields["FK200151"].FieldElements[1][eFieldValueKey.System] = "26044";
+            Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = Convert.ToString(ModuleDataAccess.RecordKey);
+            Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26002";
+            Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
             // Only a positive FK200140 is reset; zero, negative or unparsable values are left as
             // they are.
-            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.Value]) > 0)
-                Fields["FK200140"].FieldElements[1][eFieldValueKey.Value] = "0";
+            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
+                Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = "0";
 
             // The order matters. The base CCRS defaults run first, then the assessment defaults,
             // then the chart defaults. The chart defaults read FK200211, which the earlier helpers
             // may fill.
             cDefaultCCRS.Execute(this, linkID);
-            string server = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.StorageServer);
+            string server = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SMTPServer);
             cDefaultAssessmentCCRS.Execute(this, linkID, server);
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.Value]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
             cDefaultCoderNumber.Execute(this, "FK200155");
             DefaultVolume();
             SetInputFields();
@@ -143,15 +143,15 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreEdit()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.LockDownDateReturn] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CostReportLock), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ReportPath), this);
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.AlertSave] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.IsHistoricalNoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             operationElement.Import(base.PreEdit());
             return operationElement;
@@ -167,20 +167,20 @@ namespace LORLANIX.ModuleManagement
                 SetFileCorrection();
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.LockDownDateReturn] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CostReportLock), this);
-            operationElement[eOperationElement.DuplicateReturn] = CheckDuplicate();
-            operationElement[eOperationElement.CompletePromptYes] = CheckCompletePrompt();
-            operationElement[eOperationElement.FileCorrectPromptYes] = CheckFileCorrectPrompt();
-            operationElement[eOperationElement.ProblemValue] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(
-                Fields["FK200006"].FieldElements[1][eFieldValueKey.Value]), Fields["FK200302"].FieldElements[1][eFieldValueKey.Popup]);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ReportPath), this);
+            operationElement[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsIdleMode] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(
+                Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), Fields["FK200302"].FieldElements[1][eFieldValueKey.System]);
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.AlertSave] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.IsHistoricalNoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             operationElement.Import(base.PreSave());
             return operationElement;
@@ -191,12 +191,12 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
             // The link error command is queued only for CriticalNonTypical records whose FK203504
             // still holds the value PostNew assigns to it.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.CriticalNonTypical &&Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] == "27090")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Critical &&Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
                 commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey,
-                ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]));
+                ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             // This call is always appended after the base commands and any link error command. Its
             // @linkID comes from FK200006.
-            cCommand current = new cCommand(eCommandType.ExecuteStoredProcedure, "SetCurrentFlagCCRS", "");
+            cCommand current = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagCCRS", "");
             current.Parameters.Include(new cParameter("@linkID", System.Data.DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK200006", 1)));
             commands.Include(current);
             return commands;
@@ -216,15 +216,15 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.LockDownDateReturn] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CostReportLock), this);
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]))
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ReportPath), this);
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
-                operationElement[eOperationElement.AlertCancel] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             }
             else if (CheckFileCorrectDelete())
             {
-                operationElement[eOperationElement.FileCorrectDelete] = true;
+                operationElement[eOperationElement.IsFileCorrectDelete] = true;
             }
             operationElement.Import(base.PreDelete());
             return operationElement;
@@ -236,7 +236,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void Delete()
         {
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
                 return;
 
             base.Delete();
@@ -251,7 +251,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreVerify()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.IsHistoricalNoVerify] = IsNoVerify;
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             operationElement.Import(base.PreVerify());
             return operationElement;
         }
@@ -278,16 +278,16 @@ namespace LORLANIX.ModuleManagement
             // Any verify type not listed here leaves FK203502 unchanged from its previous value.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Typical:
-                case eVerifyType.Noncritical:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27084";
+                case eVerifyType.Idle:
+                case eVerifyType.Critical:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
-                case eVerifyType.NoncriticalNonTypical:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27083";
+                case eVerifyType.Pass:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.NoncriticalTypical:
-                case eVerifyType.CriticalNonTypical:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27082";
+                case eVerifyType.Warn:
+                case eVerifyType.Error:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
 
@@ -305,11 +305,11 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = "27088";
-            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.Value]))
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27088";
+            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203407"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK203408"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+                Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -322,12 +322,12 @@ namespace LORLANIX.ModuleManagement
         {
             if (CheckFileCreate())
             {
-                Fields["FK203505"].FieldElements[1][eFieldValueKey.Value] = "27092";
-                Fields["FK200153"].FieldElements[1][eFieldValueKey.Value] = "26056";
+                Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+                Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
                 foreach (IFieldElement fieldElement in Fields["FK202411"].FieldElements)
                 {
-                    if (Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Value] == "1")
-                        fieldElement[eFieldValueKey.Value] = "26056";
+                    if (Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] == "1")
+                        fieldElement[eFieldValueKey.System] = "26056";
                 }
             }
         }
@@ -339,11 +339,11 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private void SetInputFields()
         {
-            if (ModuleOwner == eModuleOwner.Software &&!cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.Value]))
+            if (ModuleOwner == eModuleOwner.Module &&!cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203404"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK203405"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-                Fields["FK203406"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -363,23 +363,23 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != eModuleOwner.Software)
+            if (ModuleOwner != eModuleOwner.Module)
                 return false;
 
             bool isAlerted = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CostReportComplete));
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ReportPath));
             string codeStatusDescription = "27085";     //To Code
             // VerifyType is recomputed from FK203502 on each read, so this switch sees the status
             // as stored before this save's verify.
             switch(VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.CriticalNonTypical:
+                case eVerifyType.Critical:
                     isAlerted = false;
                     codeStatusDescription = "27086";    //Pending
                     break;
-                case eVerifyType.NoncriticalNonTypical:
+                case eVerifyType.Pass:
                     // An already complete record keeps "27088". Any other status moves to "27087".
-                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] == "27088")
+                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                         codeStatusDescription = "27088";
                     else
                         codeStatusDescription = "27087";
@@ -387,7 +387,7 @@ namespace LORLANIX.ModuleManagement
                     if (!isAlerted && Fields["FK203503"].FieldDetail.DefaultValue == "27088")
                         SetFinishDate("FK203407", "FK203408");     //VV
                     break;
-                case eVerifyType.Typical:
+                case eVerifyType.Idle:
                     // With the prompt enabled, a Typical record keeps "27085" here; with it
                     // disabled, the record is completed directly.
                     if (!isAlerted)
@@ -396,19 +396,19 @@ namespace LORLANIX.ModuleManagement
                         // Completion is re-stamped only when the status was not yet complete or
                         // the finish date is not a valid date, so an existing finish date survives
                         // repeated saves.
-                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] != "27088" || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.Value]))
+                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                             SetComplete();      //VV
                     }
                     break;
             }
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = codeStatusDescription;
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = codeStatusDescription;
 
             return isAlerted;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] == "27089")
+            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
                 return true;
 
             return false;
@@ -451,7 +451,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckHistoricalNoSave()
         {
             return IsNoVerify && (!cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EnforceVerifyOverride)));
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ClearDisabledVerify)));
         }
     }
 }

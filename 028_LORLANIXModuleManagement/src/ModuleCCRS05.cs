@@ -35,23 +35,23 @@ namespace LORLANIX.ModuleManagement
 			{
 				// Both the system and user verify types start as none; a new record is returned
 				// unchanged because it has no stored verification status yet.
-				var verifyType = new cVerifyType(eVerifyType.VerifyTypeNone, eVerifyType.VerifyTypeNone);
+				var verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
 
-				if (ModuleElement.RecordElement.RecordState == eRecordState.NewRecord) return verifyType;
+				if (ModuleElement.RecordElement.RecordState == eRecordState.New) return verifyType;
 
 				// Maps the stored FK203502 code back to a verify type; any code other than the
 				// three listed is treated as assessed.
-				switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.Number])
+				switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
 				{
 					case "27081":
 					case "27084":
-						verifyType.VerifyTypeSystem = eVerifyType.VerifyTypeNone;
+						verifyType.VerifyTypeSystem = eVerifyType.Pass;
 						break;
 					case "27083":
-						verifyType.VerifyTypeSystem = eVerifyType.VerifyTypeAssessedOnly;
+						verifyType.VerifyTypeSystem = eVerifyType.Pass;
 						break;
 					default:
-						verifyType.VerifyTypeSystem = eVerifyType.VerifyTypeAssessed;
+						verifyType.VerifyTypeSystem = eVerifyType.Pass;
 						break;
 				}
 
@@ -79,19 +79,19 @@ namespace LORLANIX.ModuleManagement
 					CoreController.CoreControlDetail.Profile.GetProfileElement(
 						ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate),
 					this),
-				[eOperationElement.FileCreatePrompt] = CheckFileCreate(),
-				[eOperationElement.NoVerify] = CheckHistoricalNoVerify(),
+				[eOperationElement.IsFileCreate] = CheckFileCreate(),
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify(),
 			};
 			postFill.Import(base.PostFill());
 
 			// Assessment defaults are applied on fill only for the clinic-online owner and only
 			// while the record has not yet been saved by a user.
-			if (ModuleOwner == eModuleOwner.CCRMClinicOnline
-				&& GetUserSaved() == eUserSavedStatus.NotSaved)
+			if (ModuleOwner == eModuleOwner.Module
+				&& GetUserSaved() == eUserSavedStatus.Unknown)
 			{
 				string defaultAssessorCode = CoreController.CoreControlDetail.Profile
-					.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DefaultAssessorCode);
-				cDefaultAssessmentCCRS.Execute(this, cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.Number]),
+					.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LanguageCode);
+				cDefaultAssessmentCCRS.Execute(this, cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.System]),
 					defaultAssessorCode);
 			}
 
@@ -108,7 +108,7 @@ namespace LORLANIX.ModuleManagement
 
 			IOperationElement preNew = new cOperationElement();
 			// A new record of this kind cannot be created without a parent link.
-			preNew[eOperationElement.ParentLinkRequired] = true;
+			preNew[eOperationElement.AssessmentLink] = true;
 			preNew.Import(base.PreNew());
 
 			return preNew;
@@ -119,37 +119,37 @@ namespace LORLANIX.ModuleManagement
 			// The link key is set first because the default routines below run against this link.
 			ModuleDataAccess.LinkKey = linkID;
 
-			Fields["FK200002"].FieldElements[1][eFieldValueKey.Number]
+			Fields["FK200002"].FieldElements[1][eFieldValueKey.System]
 				= "200000";
-			Fields["FK200003"].FieldElements[1][eFieldValueKey.Number]
+			Fields["FK200003"].FieldElements[1][eFieldValueKey.System]
 				= "200003";
-			Fields["FK203506"].FieldElements[1][eFieldValueKey.Number] = "0";
-			Fields["FK203505"].FieldElements[1][eFieldValueKey.Number] = "27091";
-			Fields["FK203504"].FieldElements[1][eFieldValueKey.Number] = "27090";
-			Fields["FK203503"].FieldElements[1][eFieldValueKey.Number] = "27085";
-			Fields["FK203502"].FieldElements[1][eFieldValueKey.Number] = "27081";
-			Fields["FK200158"].FieldElements[1][eFieldValueKey.Number] = "26047";
+			Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
+			Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
+			Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
+			Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
+			Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";
+			Fields["FK200158"].FieldElements[1][eFieldValueKey.System] = "26047";
 			// FK200014 takes the record key, so it has to be assigned after the record key exists.
-			Fields["FK200014"].FieldElements[1][eFieldValueKey.Number] = ModuleDataAccess.RecordKey.ToString();
-			Fields["FK200102"].FieldElements[1][eFieldValueKey.Number] = "26003";
-			Fields["FK200153"].FieldElements[1][eFieldValueKey.Number] = "26055";
+			Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+			Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26003";
+			Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
 
 			// Any positive FK200140 value is reset to zero; zero and negative values are kept.
-			if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.Number]) > 0)
+			if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
 			{
-				Fields["FK200140"].FieldElements[1][eFieldValueKey.Number] = "0";
+				Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = "0";
 			}
 
 			cDefaultCCRS.Execute(this, linkID);
 
 			string defaultAssessorCode = CoreController.CoreControlDetail.Profile
-				.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DefaultAssessorCode);
+				.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LanguageCode);
 			cDefaultAssessmentCCRS.Execute(this, linkID, defaultAssessorCode);
 
 			// Chart defaults are read from FK200211, so this call must follow cDefaultCCRS, which
 			// fills the record from the link.
 			cDefaultChartCCRS0A.Execute(this,
-				cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.Number]));
+				cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
 			cDefaultCoderNumber.Execute(this, "FK200155");
 			DefaultVolume();
 			SetInputFields();
@@ -170,11 +170,11 @@ namespace LORLANIX.ModuleManagement
 			// no-verify flag is not reported.
 			if (CheckHistoricalNoSave())
 			{
-				preEdit[eOperationElement.NoSave] = true;
+				preEdit[eOperationElement.IsNoSaveClinicHist] = true;
 			}
 			else
 			{
-				preEdit[eOperationElement.NoVerify] = IsNoVerify;
+				preEdit[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 			}
 
 			preEdit.Import(base.PreEdit());
@@ -196,20 +196,20 @@ namespace LORLANIX.ModuleManagement
 					CoreController.CoreControlDetail.Profile.GetProfileElement(
 						ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate),
 					this),
-				[eOperationElement.DuplicateCharts] = CheckDuplicate(),
-				[eOperationElement.CompletePrompt] = CheckCompletePrompt(),
-				[eOperationElement.FileCorrectPrompt] = CheckFileCorrectPrompt(),
+				[eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+				[eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+				[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
 				[eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(
-					cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.Number]),
-					Fields["FK200302"].FieldElements[1][eFieldValueKey.DateTime]),
+					cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.System]),
+					Fields["FK200302"].FieldElements[1][eFieldValueKey.System]),
 			};
 			if (CheckHistoricalNoSave())
 			{
-				preSave[eOperationElement.NoSave] = true;
+				preSave[eOperationElement.IsNoSaveClinicHist] = true;
 			}
 			else
 			{
-				preSave[eOperationElement.NoVerify] = IsNoVerify;
+				preSave[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 			}
 			preSave.Import(base.PreSave());
 			return preSave;
@@ -221,11 +221,11 @@ namespace LORLANIX.ModuleManagement
 
 			// The assessment link error command is added only for an assessed record whose
 			// FK203504 still holds its default value 27090.
-			if (VerifyType.VerifyTypeSystem == eVerifyType.VerifyTypeAssessed
-				&& Fields["FK203504"].FieldElements[1][eFieldValueKey.Number] == "27090")
+			if (VerifyType.VerifyTypeSystem == eVerifyType.Pass
+				&& Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
 			{
 				commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey,
-					Fields["FK200007"].FieldElements[1][eFieldValueKey.Number]));
+					Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
 			}
 
 			// Always queues the current-flag stored procedure for the link held in FK200006, so
@@ -260,13 +260,13 @@ namespace LORLANIX.ModuleManagement
 			// A record with linked assessments raises an exception instead of a delete prompt; the
 			// file-correction prompt is checked only when no link exists.
 			if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey,
-				Fields["FK200007"].FieldElements[1][eFieldValueKey.Number]))
+				Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
 			{
-				preDelete[eOperationElement.Exception] = true;
+				preDelete[eOperationElement.IsIdleMode] = true;
 			}
 			else if (CheckFileCorrectDelete())
 			{
-				preDelete[eOperationElement.DeletePrompt] = true;
+				preDelete[eOperationElement.InvalidDeleteLock] = true;
 			}
 
 			preDelete.Import(base.PreDelete());
@@ -279,7 +279,7 @@ namespace LORLANIX.ModuleManagement
 			// Checked again at delete time so that a record with linked assessments is never
 			// removed, even if the pre-delete result was ignored.
 			if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey,
-				Fields["FK200007"].FieldElements[1][eFieldValueKey.Number]))
+				Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
 			{
 				return;
 			}
@@ -301,7 +301,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			var preVerify = new cOperationElement
 			{
-				[eOperationElement.NoVerify] = IsNoVerify,
+				[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify,
 			};
 
 			preVerify.Import(base.PreVerify());
@@ -328,18 +328,18 @@ namespace LORLANIX.ModuleManagement
 			// unchanged.
 			switch (verifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.VerifyTypeNone:
-				case eVerifyType.VerifyTypeIncomplete:
-					Fields["FK203502"].FieldElements[1][eFieldValueKey.Number]
+				case eVerifyType.Pass:
+				case eVerifyType.Idle:
+					Fields["FK203502"].FieldElements[1][eFieldValueKey.System]
 						= "27084";
 					break;
-				case eVerifyType.VerifyTypeAssessedOnly:
-					Fields["FK203502"].FieldElements[1][eFieldValueKey.Number]
+				case eVerifyType.Warn:
+					Fields["FK203502"].FieldElements[1][eFieldValueKey.System]
 						= "27083";
 					break;
-				case eVerifyType.VerifyTypeRejected:
-				case eVerifyType.VerifyTypeAssessed:
-					Fields["FK203502"].FieldElements[1][eFieldValueKey.Number]
+				case eVerifyType.Error:
+				case eVerifyType.Critical:
+					Fields["FK203502"].FieldElements[1][eFieldValueKey.System]
 						= "27082";
 					break;
 			}
@@ -358,16 +358,16 @@ namespace LORLANIX.ModuleManagement
 
 		public override void SetComplete()
 		{
-			Fields["FK203503"].FieldElements[1][eFieldValueKey.Number]
+			Fields["FK203503"].FieldElements[1][eFieldValueKey.System]
 				= "27088";
 
 			// The finish date and time are stamped only when FK203407 does not already hold a
 			// valid date, so an earlier completion time is kept.
-			if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.Number]))
+			if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
 			{
-				Fields["FK203407"].FieldElements[1][eFieldValueKey.Number] =
+				Fields["FK203407"].FieldElements[1][eFieldValueKey.System] =
 					cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-				Fields["FK203408"].FieldElements[1][eFieldValueKey.Number] = DateTime.Now.ToString("HH:mm");
+				Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 			}
 		}
 
@@ -377,16 +377,16 @@ namespace LORLANIX.ModuleManagement
 			// FK203504 is 27089.
 			if (CheckFileCreate())
 			{
-				Fields["FK203505"].FieldElements[1][eFieldValueKey.Number] = "27092";
-				Fields["FK200153"].FieldElements[1][eFieldValueKey.Number] = "26056";
+				Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+				Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
 
 				foreach (var item in Fields["FK202411"].FieldElements)
 				{
 					// Only occurrences whose matching FK202412 entry is "1" are switched to the
 					// corrected code.
-					if (Fields["FK202412"].FieldElements[item.OccurrenceNumber][eFieldValueKey.Number] == "1")
+					if (Fields["FK202412"].FieldElements[item.OccurrenceNumber][eFieldValueKey.System] == "1")
 					{
-						item[eFieldValueKey.Number] = "26056";
+						item[eFieldValueKey.System] = "26056";
 					}
 				}
 			}
@@ -396,14 +396,14 @@ namespace LORLANIX.ModuleManagement
 		{
 			// For the clinic-online owner, the input date, time and user are stamped once and only
 			// while FK203404 has no valid date.
-			if (ModuleOwner == eModuleOwner.CCRMClinicOnline
-				&& !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.Number]))
+			if (ModuleOwner == eModuleOwner.Module
+				&& !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
 			{
-				Fields["FK203404"].FieldElements[1][eFieldValueKey.Number]
+				Fields["FK203404"].FieldElements[1][eFieldValueKey.System]
 					= cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-				Fields["FK203405"].FieldElements[1][eFieldValueKey.Number]
+				Fields["FK203405"].FieldElements[1][eFieldValueKey.System]
 					= DateTime.Now.ToString("HH:mm");
-				Fields["FK203406"].FieldElements[1][eFieldValueKey.Number]
+				Fields["FK203406"].FieldElements[1][eFieldValueKey.System]
 					= CoreController.CoreControlDetail.User.UserID.ToString();
 			}
 		}
@@ -421,23 +421,23 @@ namespace LORLANIX.ModuleManagement
 		private bool CheckCompletePrompt()
 		{
 			// Only the clinic-online owner gets the completion prompt or any status change here.
-			if (ModuleOwner != eModuleOwner.CCRMClinicOnline) return false;
+			if (ModuleOwner != eModuleOwner.Module) return false;
 
 			bool complete = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(
 				ModuleElement.RecordProfileLinks.ProfileElementLinks,
-				eProfileElement.PromptComplete));
+				eProfileElement.PromptLoc));
 
 			// Stays at the default status for any verify type not handled below.
 			string fileStatus = "27085";
 			switch (VerifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.VerifyTypeAssessed:
+				case eVerifyType.Pass:
 					// An assessed record never prompts and always takes status 27086.
 					complete = false;
 					fileStatus = "27086";
 					break;
-				case eVerifyType.VerifyTypeAssessedOnly:
-					if (Fields["FK203503"].FieldElements[1][eFieldValueKey.Number]
+				case eVerifyType.Warn:
+					if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System]
 						== "27088")
 					{
 						fileStatus = "27088";
@@ -456,16 +456,16 @@ namespace LORLANIX.ModuleManagement
 					}
 					break;
 
-				case eVerifyType.VerifyTypeNone:
+				case eVerifyType.Error:
 					// With no verification and the prompt disabled, the record is completed
 					// silently. SetComplete runs only if the status or the finish date is still
 					// missing.
 					if (!complete)
 					{
 						fileStatus = "27088";
-						if (Fields["FK203503"].FieldElements[1][eFieldValueKey.Number]
+						if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System]
 							!= "27088"
-							|| !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.Number]))
+							|| !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
 						{
 							SetComplete();
 						}
@@ -474,14 +474,14 @@ namespace LORLANIX.ModuleManagement
 			}
 
 			// Overwrites whatever SetComplete wrote to FK203503 with the status derived above.
-			Fields["FK203503"].FieldElements[1][eFieldValueKey.Number] = fileStatus;
+			Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = fileStatus;
 
 			return complete;
 		}
 
 		protected override bool CheckFileCreate()
 		{
-			if (Fields["FK203504"].FieldElements[1][eFieldValueKey.Number]
+			if (Fields["FK203504"].FieldElements[1][eFieldValueKey.System]
 				== "27089")
 			{
 				return true;
@@ -529,7 +529,7 @@ namespace LORLANIX.ModuleManagement
 			// in its place.
 			return (IsNoVerify
 				&& !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(
-				ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptNoSave)));
+				ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc)));
 		}
 	}
 }

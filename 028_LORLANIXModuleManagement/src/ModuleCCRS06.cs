@@ -35,24 +35,24 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType _ = new cVerifyType(eVerifyType.NoError, eVerifyType.NoError);
+                cVerifyType _ = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 // A new record has not been verified yet, so it always reports no error whatever
                 // FK203502 holds.
                 if (this.ModuleElement.RecordElement.RecordState == eRecordState.New)
                     return _;
 
-                switch (this.Fields["FK203502"].FieldElements[1][eFieldValueKey.Value])
+                switch (this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
-                        _.VerifyTypeSystem = eVerifyType.NoError;
+                        _.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "27083":
-                        _.VerifyTypeSystem = eVerifyType.Saved;
+                        _.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     default:
-                        _.VerifyTypeSystem = eVerifyType.PartialError;
+                        _.VerifyTypeSystem = eVerifyType.Warn;
                         break;
                 }
                 return _;
@@ -73,9 +73,9 @@ namespace LORLANIX.ModuleManagement
         {
             var _ = new cOperationElement
             {
-                [eOperationElement.DoBatchVerifyOneOfErrorChart] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidChartLockDownDateCheck), this),
-                [eOperationElement.ShowMonitorFileCreate] = CheckFileCreate(),
-                [eOperationElement.SetDoNoErrorCheckHistoricalClinicSearchDateBase] = CheckHistoricalNoVerify()
+                [eOperationElement.InvalidRecordBatch] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
             };
             // The module's own flags are set first. The base flags are imported after them.
             _.Import(base.PostFill());
@@ -95,7 +95,7 @@ namespace LORLANIX.ModuleManagement
             this.IsNoVerify = false;
             var _ = new cOperationElement
             {
-                [eOperationElement.SetModuleStart] = true
+                [eOperationElement.InvalidModuleUpdate] = true
             };
             _.Import(base.PreNew());
 
@@ -105,30 +105,30 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
         {
             this.ModuleDataAccess.LinkKey = linkID;
-            this.Fields["FK200002"].FieldElements[1][eFieldValueKey.Value] = "200000";
-            this.Fields["FK200003"].FieldElements[1][eFieldValueKey.Value] = "200009";
+            this.Fields["FK200002"].FieldElements[1][eFieldValueKey.System] = "200000";
+            this.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = "200009";
 
             //Set file status
-            this.Fields["FK203506"].FieldElements[1][eFieldValueKey.Value] = "0";
-            this.Fields["FK203505"].FieldElements[1][eFieldValueKey.Value] = "27091";
-            this.Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] = "27090";
-            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = "27085";
-            this.Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27081";
+            this.Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
+            this.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
+            this.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
+            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
+            this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";
 
-            this.Fields["FK200152"].FieldElements[1][eFieldValueKey.Value] = "26049";
-            this.Fields["FK200014"].FieldElements[1][eFieldValueKey.Value] = this.ModuleDataAccess.RecordKey.ToString();
-            this.Fields["FK200102"].FieldElements[1][eFieldValueKey.Value] = "26005";
-            this.Fields["FK200153"].FieldElements[1][eFieldValueKey.Value] = "26055";
+            this.Fields["FK200152"].FieldElements[1][eFieldValueKey.System] = "26049";
+            this.Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = this.ModuleDataAccess.RecordKey.ToString();
+            this.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26005";
+            this.Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
 
             // A positive FK200140 is reset to 0. A zero, negative or unparseable value is left as
             // is.
-            if (cCommonMethods.ParseLong(this.Fields["FK200140"].FieldElements[1][eFieldValueKey.Value]) > 0)
-                this.Fields["FK200140"].FieldElements[1][eFieldValueKey.Value] = "0";
+            if (cCommonMethods.ParseLong(this.Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
+                this.Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = "0";
 
             // The CCRS defaults run after the fixed codes above and may override them. The chart
             // defaults read FK200211, which may have been set by cDefaultCCRS.
             cDefaultCCRS.Execute(this, linkID);
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(this.Fields["FK200211"].FieldElements[1][eFieldValueKey.Value]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(this.Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
             cDefaultCoderNumber.Execute(this, "FK200155");
 
             this.DefaultVolume();
@@ -141,14 +141,14 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreEdit()
         {
             var _ = new cOperationElement();
-            _[eOperationElement.DoBatchVerifyOneOfErrorChart] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidChartLockDownDateCheck), this);
+            _[eOperationElement.InvalidRecordBatch] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // Historical records that may not be saved hide all tabs. Otherwise the historical
             // no-error flag passes on the current IsNoVerify.
             if (CheckHistoricalNoSave())
-                _[eOperationElement.SetStartAllTabsHidden] = true;
+                _[eOperationElement.IsIdleMode] = true;
             else
-                _[eOperationElement.SetDoNoErrorCheckHistoricalClinicSearchDateBase] = this.IsNoVerify;
+                _[eOperationElement.NoEditHistorical] = this.IsNoVerify;
 
             _.Import(base.PreEdit());
             return _;
@@ -163,18 +163,18 @@ namespace LORLANIX.ModuleManagement
                 this.SetFileCorrection();
 
             var _ = new cOperationElement();
-            _[eOperationElement.DoBatchVerifyOneOfErrorChart] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidChartLockDownDateCheck), this);
-            _[eOperationElement.ShowDuplicate] = CheckDuplicate();
-            _[eOperationElement.ShowCompletePrompt] = CheckCompletePrompt();
-            _[eOperationElement.ShowMonitorFileCorrectPrompt] = CheckFileCorrectPrompt();
+            _[eOperationElement.InvalidRecordBatch] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            _[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
+            _[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            _[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
             // The admission date check uses the OldValue of FK200302, the value before this edit,
             // not the current one.
-            _[eOperationElement.DoBatchVerifyOneOfErrorAdmissionDateTime] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(this.Fields["FK200006"].FieldElements[1][eFieldValueKey.Value]), this.Fields["FK200302"].FieldElements[1][eFieldValueKey.OldValue]);
+            _[eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(this.Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), this.Fields["FK200302"].FieldElements[1][eFieldValueKey.Original]);
 
             if (CheckHistoricalNoSave())
-                _[eOperationElement.SetStartAllTabsHidden] = true;
+                _[eOperationElement.IsIdleMode] = true;
             else
-                _[eOperationElement.SetDoNoErrorCheckHistoricalClinicSearchDateBase] = this.IsNoVerify;
+                _[eOperationElement.NoEditHistorical] = this.IsNoVerify;
 
             _.Import(base.PreSave());
             return _;
@@ -187,12 +187,12 @@ namespace LORLANIX.ModuleManagement
             // The assessment link is marked in error only when the record reads as partially
             // failed and FK203504 still holds the PostNew default 27090. Once FK203504 is 27089,
             // CheckFileCreate treats it as file-created and this step is skipped.
-            if (this.VerifyType.VerifyTypeSystem == eVerifyType.PartialError && this.Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] == "27090")
-                _.Import(cSetAssessmentLinkErrorCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]));
+            if (this.VerifyType.VerifyTypeSystem == eVerifyType.Warn && this.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
+                _.Import(cSetAssessmentLinkErrorCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
 
             // This command is always queued, on every save, whether or not the link-error step
             // above ran. It passes the FK200006 value as @linkID, not ModuleDataAccess.LinkKey.
-            cCommand command = new cCommand(eCommandType.CreateDynamicSQLCommandNoReturn, "SetCurrentFlagCCRS", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "SetCurrentFlagCCRS", "");
             command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK200006", 1)));
             _.Include(command);
 
@@ -209,14 +209,14 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             var _ = new cOperationElement();
-            _[eOperationElement.DoBatchVerifyOneOfErrorChart] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidChartLockDownDateCheck), this);
+            _[eOperationElement.InvalidRecordBatch] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // A record linked to a submitted file blocks deletion outright. The file-created check
             // applies only when no such link exists.
-            if (cCheckAssessmentLinkFileCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]))
-                _[eOperationElement.ShowErrorAssessmentLinkInUse] = true;
+            if (cCheckAssessmentLinkFileCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
+                _[eOperationElement.AssessmentLink] = true;
             else if (CheckFileCorrectDelete())
-                _[eOperationElement.ShowMonitorFileCorrectDeleteError] = true;
+                _[eOperationElement.IsFileCorrectDelete] = true;
 
             _.Import(base.PreDelete());
             return _;
@@ -226,7 +226,7 @@ namespace LORLANIX.ModuleManagement
         {
             // This repeats the PreDelete link check, so Delete is a no-op for linked records even
             // when PreDelete's result was not honoured.
-            if (cCheckAssessmentLinkFileCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
                 return;
 
             // The base delete runs before the CCRS-specific cleanup.
@@ -243,7 +243,7 @@ namespace LORLANIX.ModuleManagement
         {
             var _ = new cOperationElement
             {
-                [eOperationElement.SetDoNoErrorCheckHistoricalClinicSearchDateBase] = this.IsNoVerify
+                [eOperationElement.NoEditHistorical] = this.IsNoVerify
             };
             _.Import(base.PreVerify());
             return _;
@@ -264,22 +264,22 @@ namespace LORLANIX.ModuleManagement
             IVerifyType _ = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             switch (_.VerifyTypeSystem)
             {
-                case eVerifyType.NoError:
-                case eVerifyType.VerifiedWithWarnings:
+                case eVerifyType.Idle:
+                case eVerifyType.Warn:
                     // Warnings count as verified. The getter maps 27084 back to NoError, so a
                     // record with warnings reads as error-free after a reload.
-                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27084";
+                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
-                case eVerifyType.Saved:
+                case eVerifyType.Pass:
                     // Saved means stored without full verification; the VerifyType getter maps
                     // 27083 back to Saved.
-                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27083";
+                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.FatalError:
-                case eVerifyType.PartialError:
+                case eVerifyType.Critical:
+                case eVerifyType.Error:
                     // Fatal and partial errors both store 27082. The getter has no case for it, so
                     // both read back as PartialError.
-                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.Value] = "27082";
+                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
             return _;
@@ -291,14 +291,14 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = "27088";
+            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27088";
 
             // The finish date and time are set only when no valid finish date exists. The
             // completion status itself is always set.
-            if (!cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[1][eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
-                this.Fields["FK203407"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                this.Fields["FK203408"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
+                this.Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                this.Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -308,8 +308,8 @@ namespace LORLANIX.ModuleManagement
             // FK203504 is 27089.
             if (CheckFileCreate())
             {
-                this.Fields["FK203505"].FieldElements[1][eFieldValueKey.Value] = "27092";
-                this.Fields["FK200153"].FieldElements[1][eFieldValueKey.Value] = "26056";
+                this.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+                this.Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
             }
         }
 
@@ -318,11 +318,11 @@ namespace LORLANIX.ModuleManagement
             // Entry date, time and user are stamped only for MedicalPreValidation, and only when
             // FK203404 holds no valid date. This keeps the first entry stamp in place on later
             // fills.
-            if (this.ModuleOwner == eModuleOwner.MedicalPreValidation && !cCommonMethods.IsDate(this.Fields["FK203404"].FieldElements[1][eFieldValueKey.Value]))
+            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(this.Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
             {
-                this.Fields["FK203404"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                this.Fields["FK203405"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
-                this.Fields["FK203406"].FieldElements[1][eFieldValueKey.Value] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                this.Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                this.Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
+                this.Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -339,21 +339,21 @@ namespace LORLANIX.ModuleManagement
         {
             // Completion prompting applies only to the MedicalPreValidation owner. For other
             // owners FK203503 is left untouched.
-            if (this.ModuleOwner != eModuleOwner.MedicalPreValidation)
+            if (this.ModuleOwner != eModuleOwner.Module)
                 return false;
 
-            bool isPrompt = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CheckCompletePromptCheck));
+            bool isPrompt = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             string completeValue = "27085";
             switch (this.VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.PartialError:
+                case eVerifyType.Warn:
                     isPrompt = false;
                     completeValue = "27086";
                     break;
-                case eVerifyType.Saved:
+                case eVerifyType.Pass:
                     // For a Saved record, a completion already set to 27088 is kept. Otherwise the
                     // status becomes 27087.
-                    if (this.Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] == "27088")
+                    if (this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                         completeValue = "27088";
                     else
                         completeValue = "27087";
@@ -363,7 +363,7 @@ namespace LORLANIX.ModuleManagement
                     if (!isPrompt && this.Fields["FK203503"].FieldDetail.DefaultValue == "27088")
                         SetFinishDate("FK203407", "FK203408");
                     break;
-                case eVerifyType.NoError:
+                case eVerifyType.Idle:
                     // With no errors and prompting turned off, the record is completed
                     // automatically. SetComplete runs only if the status is not yet 27088 or the
                     // finish date is missing, so an existing finish date is never overwritten.
@@ -371,20 +371,20 @@ namespace LORLANIX.ModuleManagement
                     {
                         completeValue = "27088";
 
-                        if (this.Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] != "27088" || !cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[1][eFieldValueKey.Value]))
+                        if (this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                             this.SetComplete();
                     }
                     break;
             }
             // This always overwrites FK203503. A PartialError forces 27086 and suppresses the
             // prompt. Any other verify state keeps the starting value 27085.
-            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.Value] = completeValue;
+            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = completeValue;
             return isPrompt;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (this.Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] == "27089")
+            if (this.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
                 return true;
             else
                 return false;
@@ -422,7 +422,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Saving is blocked only when the record is historical (IsNoVerify) and the profile
             // does not allow saving historical records.
-            return this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CheckSaveHistoricalClinicSearchDateBaseNoSave));
+            return this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoSearch));
         }
     }
 }

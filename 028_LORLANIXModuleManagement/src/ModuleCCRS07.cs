@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(LORLANIX.ClassInterfaces.eVerifyType.None, LORLANIX.ClassInterfaces.eVerifyType.None);
+                cVerifyType verifyType = new cVerifyType(LORLANIX.ClassInterfaces.eVerifyType.Idle, LORLANIX.ClassInterfaces.eVerifyType.Idle);
                 // A new record has no saved status yet, so both system and user verify types stay
                 // None whatever FK203502 holds.
                 if (ModuleElement.RecordElement.RecordState == eRecordState.New)
@@ -45,17 +45,17 @@ namespace LORLANIX.ModuleManagement
                 // Maps the stored status code back to a verify type. It is the reverse of the
                 // mapping written in Verify, except that "27081" (the PostNew default) also reads
                 // as None. Any code not listed here, including an empty value, reads as Verified.
-                switch (Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
-                        verifyType.VerifyTypeSystem = eVerifyType.None;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "27083":
-                        verifyType.VerifyTypeSystem = eVerifyType.SelfCompleted;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Verified;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
 
                 }
@@ -87,10 +87,10 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.MonthLock] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CCRS_InvalidLockDownDate), this),
-                [eOperationElement.FileCreate] = CheckFileCreate(),
-                [eOperationElement.NoVerify] = CheckHistoricalNoVerify()
+                [eOperationElement.InvalidRecordLock] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
 
             // The base results are imported after the local entries are set, so where both set the
@@ -115,7 +115,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.HomeNewRefresh] = true
+                [eOperationElement.IsIdleMode] = true
             };
             operationElement.Import(base.PreNew());
 
@@ -130,29 +130,29 @@ namespace LORLANIX.ModuleManagement
             // LinkKey must be set before the defaults below run, because they depend on the link.
             ModuleDataAccess.LinkKey = linkID;
             //デフォルト値設定
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200002].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "200000";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200003].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "200010";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203506].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "0";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203505].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "27091";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203504].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "27090";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203503].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "27085";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203502].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "27081";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200152].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "26050";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200002].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "200000";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200003].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "200010";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203506].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "0";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203505].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27091";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203504].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27090";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203503].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27085";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203502].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27081";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200152].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26050";
             // Stores this record's own key in the record's fields.
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200014].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = ModuleDataAccess.RecordKey.ToString();
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200102].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "26005";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200153].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value] = "26055";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200014].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200102].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26005";
+            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200153].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26055";
             // A positive FK200140 value is reset to "0" on a new record. Values of zero or below
             // are left as they are.
-            if (LORLANIX.Common.cCommonMethods.ParseLong(Fields[eFieldKey.FK200140].FieldElements[1][eFieldValueKey.Value]) > 0)
+            if (LORLANIX.Common.cCommonMethods.ParseLong(Fields[eFieldKey.FK200140].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields[eFieldKey.FK200140].FieldElements[1][eFieldValueKey.Value] = "0";
+                Fields[eFieldKey.FK200140].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             // The module defaults are applied before the chart defaults. The chart defaults are
             // keyed on FK200211, which those earlier defaults may fill in.
             cDefaultCCRS.Execute(this, linkID);
-            cDefaultChartCCRS0A.Execute(this, LORLANIX.Common.cCommonMethods.ParseLong(Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200211].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value]));
+            cDefaultChartCCRS0A.Execute(this, LORLANIX.Common.cCommonMethods.ParseLong(Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200211].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System]));
 
             // Coders the default value
             cDefaultCoderNumber.Execute(this, eFieldKey.FK200155);
@@ -171,18 +171,18 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.MonthLock] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CCRS_InvalidLockDownDate), this)
+                [eOperationElement.InvalidRecordLock] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
             // Same rule as in PreSave. Editing a record that is locked by the historical rule is
             // refused unless the DataCorrectionSave profile setting allows it.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoSave] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerify] = this.IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
             }
 
             operationElement.Import(base.PreEdit());
@@ -204,23 +204,23 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.MonthLock] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CCRS_InvalidLockDownDate), this),
-                [eOperationElement.Exists] = CheckDuplicate(),
-                [eOperationElement.SaveConfirm] = CheckCompletePrompt(),
-                [eOperationElement.FileCorrection] = CheckFileCorrectPrompt(),
-                [eOperationElement.CheckDateRange] = cCheckAdmissionDate.Execute(LORLANIX.Common.cCommonMethods.ParseLong(Fields[eFieldKey.FK200006].FieldElements[1][eFieldValueKey.Value]), Fields[eFieldKey.FK200302].FieldElements[1][eFieldValueKey.FieldValueChecked])
+                [eOperationElement.InvalidRecordLock] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+                [eOperationElement.IsNoSaveClinicHist] = CheckCompletePrompt(),
+                [eOperationElement.FileCreated] = CheckFileCorrectPrompt(),
+                [eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(LORLANIX.Common.cCommonMethods.ParseLong(Fields[eFieldKey.FK200006].FieldElements[1][eFieldValueKey.System]), Fields[eFieldKey.FK200302].FieldElements[1][eFieldValueKey.System])
             };
 
             // The historical no-save rule overrides the verify flag. When saving is blocked,
             // NoVerify is left unset instead of being set to false.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoSave] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerify] = this.IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
             }
 
             operationElement.Import(base.PreSave());
@@ -235,17 +235,17 @@ namespace LORLANIX.ModuleManagement
         {
             ICommands commands = base.Commands();
 
-            if (VerifyType.VerifyTypeSystem == ClassInterfaces.eVerifyType.Verified
-                && Fields[eFieldKey.FK203504].FieldElements[1][eFieldValueKey.Value] == "27090")
+            if (VerifyType.VerifyTypeSystem == ClassInterfaces.eVerifyType.Pass
+                && Fields[eFieldKey.FK203504].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 // Only a verified record whose FK203504 is still "27090" (the value PostNew sets
                 // as default) queues the assessment link error commands. A new record has no
                 // status yet and reports None in VerifyType, so the first save never adds them.
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.Value]));
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.System]));
             }
 
             //CCRS(在宅)レコードにてメニュー変更を行った際に、CCRS(通所)専用フラグが先に保存されてしまっているとCCRS(在宅)のチャート出力が「0」になってしまうため、同日付レコードがあれば通所フラグを消す
-            cCommand cSetCurrentFlagCCRS = new cCommand(eCommandType.Sql, "SetCurrentFlagCCRS", @"");
+            cCommand cSetCurrentFlagCCRS = new cCommand(eCommandType.TextStatement, "SetCurrentFlagCCRS", @"");
             cSetCurrentFlagCCRS.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, eFieldKey.FK200006, 1)));
             commands.Include(cSetCurrentFlagCCRS);
 
@@ -269,20 +269,20 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.MonthLock] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CCRS_InvalidLockDownDate), this)
+                [eOperationElement.InvalidRecordLock] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
 
             // A record that linked assessments depend on can never be deleted. This takes
             // priority, so the file-correction delete flag is only raised when no link blocks the
             // delete.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.System]))
             {
-                operationElement[eOperationElement.DeleteNo] = true;
+                operationElement[eOperationElement.InvalidDeleteLock] = true;
             }
             else if (CheckFileCorrectDelete())
             {
-                operationElement[eOperationElement.FileCorrectionDelete] = true;
+                operationElement[eOperationElement.IsFileCorrectDelete] = true;
             }
 
             operationElement.Import(base.PreDelete());
@@ -295,7 +295,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             // This check must be done because it wouldn't allow to delete an assessment in which it's corrected parent assessment exists
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -321,7 +321,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.NoVerify] = this.IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify
             };
 
             operationElement.Import(base.PreVerify());
@@ -354,19 +354,19 @@ namespace LORLANIX.ModuleManagement
 
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.None:
-                case eVerifyType.VerifyPending:
+                case eVerifyType.Idle:
+                case eVerifyType.Warn:
                     // Writes the status code back for VerifyType to read. None and VerifyPending
                     // both store "27084", and VerifyType reads that as None, so a pending state is
                     // not kept across a reload.
-                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.Value] = "27084";     //作成中
+                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System] = "27084";     //作成中
                     break;
-                case eVerifyType.SelfCompleted:
-                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.Value] = "27083";     //医療機関完了
+                case eVerifyType.Pass:
+                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System] = "27083";     //医療機関完了
                     break;
-                case eVerifyType.Verified:
-                case eVerifyType.Authorized:
-                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.Value] = "27082";     //センター完了
+                case eVerifyType.Error:
+                case eVerifyType.Critical:
+                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System] = "27082";     //センター完了
                     break;
 
             }
@@ -389,13 +389,13 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.Value] = "27088";
+            Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] = "27088";
             // The completion date and time are stamped only once. If a valid date already exists,
             // the date and the time are both kept.
-            if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.Value]))
+            if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.Value] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields[eFieldKey.FK203408].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+                Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.System] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields[eFieldKey.FK203408].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -408,8 +408,8 @@ namespace LORLANIX.ModuleManagement
             // records are left unchanged.
             if (CheckFileCreate())
             {
-                Fields[eFieldKey.FK203505].FieldElements[1][eFieldValueKey.Value] = "27092";    //要訂正
-                Fields[eFieldKey.FK200153].FieldElements[1][eFieldValueKey.Value] = "26056";    //訂正
+                Fields[eFieldKey.FK203505].FieldElements[1][eFieldValueKey.System] = "27092";    //要訂正
+                Fields[eFieldKey.FK200153].FieldElements[1][eFieldValueKey.System] = "26056";    //訂正
             }
         }
 
@@ -421,13 +421,13 @@ namespace LORLANIX.ModuleManagement
             // Input date, time and user are filled in only for Iryo-owned records, and only while
             // no valid input date exists. For example, a record opened again after its input date
             // was set keeps its original values.
-            if (ModuleOwner == ClassInterfaces.eModuleOwner.Iryo)
+            if (ModuleOwner == ClassInterfaces.eModuleOwner.Module)
             {
-                if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[eFieldKey.FK203404].FieldElements[1][eFieldValueKey.Value]))
+                if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[eFieldKey.FK203404].FieldElements[1][eFieldValueKey.System]))
                 {
-                    Fields[eFieldKey.FK203404].FieldElements[1][eFieldValueKey.Value] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                    Fields[eFieldKey.FK203405].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-                    Fields[eFieldKey.FK203406].FieldElements[1][eFieldValueKey.Value] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                    Fields[eFieldKey.FK203404].FieldElements[1][eFieldValueKey.System] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                    Fields[eFieldKey.FK203405].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                    Fields[eFieldKey.FK203406].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -455,12 +455,12 @@ namespace LORLANIX.ModuleManagement
         /// <returns></returns>
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != ClassInterfaces.eModuleOwner.Iryo)
+            if (ModuleOwner != ClassInterfaces.eModuleOwner.Module)
             {
                 return false;
             }
 
-            bool savePrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CCRS_Confirmation));
+            bool savePrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SetCorrectCCRS));
             string completeStatus = "27085";       //未完了
 
             // The save prompt and completion status depend on who is saving. An Iryo-owned
@@ -469,14 +469,14 @@ namespace LORLANIX.ModuleManagement
             // becomes "27088" only when the profile turns off confirmation.
             switch (this.VerifyType.VerifyTypeSystem)
             {
-                case ClassInterfaces.eVerifyType.Verified:
+                case ClassInterfaces.eVerifyType.Pass:
                     savePrompt = false;                  // センターで保存する場合には、プロンプトしない
                     completeStatus = "27086";            //点検済み
                     break;
 
-                case ClassInterfaces.eVerifyType.SelfCompleted:                                            // 医療機関側でチェックする場合
+                case ClassInterfaces.eVerifyType.Warn:                                            // 医療機関側でチェックする場合
                     //医療機関完了
-                    if (Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.Value] == "27088")      //記録完了/エラー修正中ならドロップダウンの値引継ぎ
+                    if (Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] == "27088")      //記録完了/エラー修正中ならドロップダウンの値引継ぎ
                     {
                         completeStatus = "27088";
                     }
@@ -493,7 +493,7 @@ namespace LORLANIX.ModuleManagement
                     }
                     break;
 
-                case ClassInterfaces.eVerifyType.None:
+                case ClassInterfaces.eVerifyType.Idle:
                     //未完了にして、保存確認をしない場合は記録完了にする
                     if (!savePrompt)
                     {
@@ -501,7 +501,7 @@ namespace LORLANIX.ModuleManagement
                         // SetComplete is called again only when the status is not yet "27088" or
                         // no valid completion date is recorded, so an existing date is not
                         // overwritten.
-                        if (Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.Value] != "27088" || !cCommonMethods.IsDate(Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.Value]))
+                        if (Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.System]))
                         {
                             this.SetComplete();
                         }
@@ -510,7 +510,7 @@ namespace LORLANIX.ModuleManagement
             }
             // Always overwrites FK203503. For a non-Iryo owner this line is never reached, because
             // the method returns early.
-            Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.Value] = completeStatus;
+            Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] = completeStatus;
 
             return savePrompt;
         }
@@ -521,7 +521,7 @@ namespace LORLANIX.ModuleManagement
         /// <returns></returns>
         protected override bool CheckFileCreate()
         {
-            if (Fields[eFieldKey.FK203504].FieldElements[1][eFieldValueKey.Value] == "27089")
+            if (Fields[eFieldKey.FK203504].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 return true;
             }
@@ -584,7 +584,7 @@ namespace LORLANIX.ModuleManagement
             // CheckHistoricalNoVerify in PostFill) and the DataCorrectionSave profile flag is not
             // true.
             return this.IsNoVerify
-                && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DataCorrectionSave));
+                && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowRegionData));
         }
 
         #endregion

@@ -29,27 +29,27 @@ namespace LORLANIX.ModuleManagement
             get
             {
                 cVerifyType verifyType =
-                    new cVerifyType(eVerifyType.VerifyOk, eVerifyType.VerifyOk);
+                    new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
 
                 // No verification needed if there are no fields.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.Empty)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                     return verifyType;
 
                 // Maps the stored status back to a system verify state: 27081 (the default set in
                 // PostNew) and 27084 count as OK, 27083 as needing correction, and any other
                 // value, including 27082 written by Verify, as incomplete. Only the system part
                 // changes; the user part always stays VerifyOk.
-                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.NameOrValue])
+                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
-                        verifyType.VerifyTypeSystem = eVerifyType.VerifyOk;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "27083":
-                        verifyType.VerifyTypeSystem = eVerifyType.VerifyNeedsCorrection;
+                        verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.VerifyIncomplete;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
@@ -81,9 +81,9 @@ namespace LORLANIX.ModuleManagement
 
             // The lockdown and historical checks run before base.PostFill, so their flags are set
             // in the result before the base flags are imported.
-            operationElement[eOperationElement.SetLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDown_CCRS_DataCreateYm), this);
-            operationElement[eOperationElement.CheckFileCreate] = CheckFileCreate();
-            operationElement[eOperationElement.CheckHistoricalNoVerify] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleCreateBehaviour), this);
+            operationElement[eOperationElement.IsFileCreate] = CheckFileCreate();
+            operationElement[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify();
 
             // Do the PostFill
             operationElement.Import(base.PostFill());
@@ -107,7 +107,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
 
             cOperationElement operationElement =
-                new cOperationElement() { [eOperationElement.CheckClinic] = true };
+                new cOperationElement() { [eOperationElement.IsNoVerifyClinicHist] = true };
 
             // Do the Pre New
             operationElement.Import(base.PreNew());
@@ -129,29 +129,29 @@ namespace LORLANIX.ModuleManagement
             ModuleDataAccess.LinkKey = linkID;
 
             // Defaults
-            Fields["FK200002"].FieldElements[1][eFieldValueKey.NameOrValue] = 200000.ToString();
-            Fields["FK200003"].FieldElements[1][eFieldValueKey.NameOrValue] = 200011.ToString();
-            Fields["FK203506"].FieldElements[1][eFieldValueKey.NameOrValue] = "0";
-            Fields["FK203505"].FieldElements[1][eFieldValueKey.NameOrValue] = "27091";  //Status = Normal
-            Fields["FK203504"].FieldElements[1][eFieldValueKey.NameOrValue] = "27090";  //Status = Normal
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.NameOrValue] = "27085";
-            Fields["FK203502"].FieldElements[1][eFieldValueKey.NameOrValue] = "27081";  //Status = Unverified
+            Fields["FK200002"].FieldElements[1][eFieldValueKey.System] = 200000.ToString();
+            Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = 200011.ToString();
+            Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";  //Status = Normal
+            Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";  //Status = Normal
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
+            Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";  //Status = Unverified
 
-            Fields["FK200152"].FieldElements[1][eFieldValueKey.NameOrValue] = "26051";  //HistoricalStatus
+            Fields["FK200152"].FieldElements[1][eFieldValueKey.System] = "26051";  //HistoricalStatus
 
-            Fields["FK200014"].FieldElements[1][eFieldValueKey.NameOrValue] = ModuleDataAccess.RecordKey.ToString();
-            Fields["FK200102"].FieldElements[1][eFieldValueKey.NameOrValue] = "26005";  //EncounterDataBlock = 26005	Long-term Care – Care item (US:Skilled Nursing Facility - Care Items)
-            Fields["FK200153"].FieldElements[1][eFieldValueKey.NameOrValue] = "26055"; //FileStatus = 26055	Normal
+            Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26005";  //EncounterDataBlock = 26005	Long-term Care – Care item (US:Skilled Nursing Facility - Care Items)
+            Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055"; //FileStatus = 26055	Normal
             // The collating order is reset to 0 only when it parses as positive. Zero, negative
             // and unparsable values are left as they are.
-            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.NameOrValue]) > 0)
-                Fields["FK200140"].FieldElements[1][eFieldValueKey.NameOrValue] = "0"; //DocumentCollatingOrderPoint = 0
+            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
+                Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = "0"; //DocumentCollatingOrderPoint = 0
 
             // Default PolicyNumber
             cDefaultCCRS.Execute(this, linkID);
 
             // Default ChartDefaultValue
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.NameOrValue]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
 
             //CoderNumber
             cDefaultCoderNumber.Execute(this, "FK200155");
@@ -173,18 +173,18 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             //Check Lockdown
-            operationElement[eOperationElement.SetLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDown_CCRS_DataCreateYm), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleCreateBehaviour), this);
 
             // A blocked historical save takes precedence. The no-verify flag is reported only when
             // saving is allowed.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.CheckHistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
                 //Check NonVerify
-                operationElement[eOperationElement.CheckHistoricalNoVerify] = IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
 
             // Do the Pre Edit
@@ -211,29 +211,29 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             //Check Lockdown
-            operationElement[eOperationElement.SetLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDown_CCRS_DataCreateYm), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleCreateBehaviour), this);
 
             // Check for duplicates
-            operationElement[eOperationElement.CheckDuplicate] = CheckDuplicate();
+            operationElement[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
 
             //Check Complete
-            operationElement[eOperationElement.CheckCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
 
             //Check CorrectAdjustment
-            operationElement[eOperationElement.CheckFileCorrectPrompt] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
 
             //Check Admission Date
-            operationElement[eOperationElement.CheckAdmissionDate] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.NameOrValue]),
-                                                                                                                           Fields["FK200302"].FieldElements[1][eFieldValueKey.CodeOrNumber]);
+            operationElement[eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(cCommonMethods.ParseLong(Fields["FK200006"].FieldElements[1][eFieldValueKey.System]),
+                                                                                                                           Fields["FK200302"].FieldElements[1][eFieldValueKey.System]);
             // Same precedence as in PreEdit: the no-save flag replaces the no-verify flag.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.CheckHistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
                 //Check NonVerify
-                operationElement[eOperationElement.CheckHistoricalNoVerify] = IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
             // Do the PreSave
             operationElement.Import(base.PreSave());
@@ -250,15 +250,15 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             //デイサービス計画書（変更）に作成連携
-            if (VerifyType.VerifyTypeSystem == eVerifyType.VerifyIncomplete &&
-                Fields["FK203504"].FieldElements[1][eFieldValueKey.NameOrValue] == "27090")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle &&
+                Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.NameOrValue]));
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // The current-flag command is always appended, whatever the verify state, and takes
             // FK200006 as the link ID.
-            cCommand Command = new cCommand(eCommandType.Execute, "SetCurrentFlagCCRS");
+            cCommand Command = new cCommand(eCommandType.TextStatement, "SetCurrentFlagCCRS");
             Command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK200006", 1)));
             commands.Include(Command);
 
@@ -288,18 +288,18 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             //Check Lockdown
-            operationElement[eOperationElement.SetLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDown_CCRS_DataCreateYm), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleCreateBehaviour), this);
 
             // A linked assessment file blocks deletion before the correction check is looked at,
             // so only one of the two flags is set.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.NameOrValue]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
                 //Cannot Delete AssessmentLinkFile 
-                operationElement[eOperationElement.CheckAssessmentLinkFile] = true;
+                operationElement[eOperationElement.AssessmentLink] = true;
             }
             else if (CheckFileCorrectDelete())
             {
-                operationElement[eOperationElement.CheckFileCorrectDelete] = true;
+                operationElement[eOperationElement.IsFileCorrectDelete] = true;
             }
 
             // Do the PreDelete
@@ -311,7 +311,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             //Cannot Delete AssessmentLinkFile 
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.NameOrValue]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
                 return;
 
             base.Delete();
@@ -334,7 +334,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreVerify()
         {
             cOperationElement operationElement =
-                new cOperationElement() { [eOperationElement.CheckHistoricalNoVerify] = IsNoVerify };
+                new cOperationElement() { [eOperationElement.NoEditHistorical] = IsNoVerify };
 
             // Verify Base
             operationElement.Import(base.PreVerify());
@@ -380,18 +380,18 @@ namespace LORLANIX.ModuleManagement
 
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.VerifyOk:
-                case eVerifyType.VerifyNoCheck:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.NameOrValue] = "27084";
+                case eVerifyType.Pass:
+                case eVerifyType.Idle:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
 
-                case eVerifyType.VerifyNeedsCorrection:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.NameOrValue] = "27083";
+                case eVerifyType.Error:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
 
-                case eVerifyType.VerifyFatalError:
-                case eVerifyType.VerifyIncomplete:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.NameOrValue] = "27082";
+                case eVerifyType.Critical:
+                case eVerifyType.Warn:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
 
@@ -411,14 +411,14 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.NameOrValue] = "27088";  //CompleteStatus = 27088 Complete
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27088";  //CompleteStatus = 27088 Complete
 
             // Date and time are stamped only if no valid finish date exists, so setting the record
             // complete again keeps the first stamp.
-            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.NameOrValue]))
+            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203407"].FieldElements[1][eFieldValueKey.NameOrValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK203408"].FieldElements[1][eFieldValueKey.NameOrValue] = DateTime.Now.ToString("HH:mm");
+                Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -430,8 +430,8 @@ namespace LORLANIX.ModuleManagement
             // Correction status is set only when FK203504 holds 27089.
             if (CheckFileCreate())
             {
-                Fields["FK203505"].FieldElements[1][eFieldValueKey.NameOrValue] = "27092";
-                Fields["FK200153"].FieldElements[1][eFieldValueKey.NameOrValue] = "26056";
+                Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+                Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
             }
         }
 
@@ -439,11 +439,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Only batch-owned records are stamped, and only once: an existing valid input date is
             // left unchanged.
-            if (ModuleOwner == eModuleOwner.Batch && !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.NameOrValue]))
+            if (ModuleOwner == eModuleOwner.FileCreateBatch && !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203404"].FieldElements[1][eFieldValueKey.NameOrValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now); //InputDate = Now
-                Fields["FK203405"].FieldElements[1][eFieldValueKey.NameOrValue] = DateTime.Now.ToString("HH:mm");  //InputTime = Now
-                Fields["FK203406"].FieldElements[1][eFieldValueKey.NameOrValue] = CoreController.CoreControlDetail.User.UserID.ToString(); //InputPerson
+                Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now); //InputDate = Now
+                Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");  //InputTime = Now
+                Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString(); //InputPerson
             }
         }
 
@@ -466,27 +466,27 @@ namespace LORLANIX.ModuleManagement
         private bool CheckCompletePrompt()
         {
             //引き当て処理
-            if (ModuleOwner != eModuleOwner.Batch)
+            if (ModuleOwner != eModuleOwner.FileCreateBatch)
                 return false;
 
-            bool prompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleVerify_CCRS_VerifyComplete));
+            bool prompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteCCRS));
 
             string completeStatus = "27085"; //Incomplete
 
             switch (VerifyType.VerifyTypeSystem)
             {
                 // Incomplete records never prompt. They get 27086 whatever the profile says.
-                case eVerifyType.VerifyIncomplete:
+                case eVerifyType.Idle:
                     prompt = false;
                     completeStatus = "27086";  //Incomplete（ComCompleteFlag = 1）
                     break;
 
-                case eVerifyType.VerifyNeedsCorrection:
+                case eVerifyType.Error:
                     {
                         // A record already marked 27088 stays 27088 even though it needs
                         // correction. Any other status becomes 27087.
                         completeStatus =
-                            Fields["FK203503"].FieldElements[1][eFieldValueKey.NameOrValue] == "27088" ?
+                            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088" ?
                             "27088" : "27087";  //Complete
 
                         // The finish date is stamped only when the field's default value is 27088
@@ -497,7 +497,7 @@ namespace LORLANIX.ModuleManagement
 
                     break;
 
-                case eVerifyType.VerifyOk:
+                case eVerifyType.Pass:
                     {
                         if (!prompt)
                         {
@@ -506,22 +506,22 @@ namespace LORLANIX.ModuleManagement
                             // SetComplete is called only when the status is not yet 27088 or the
                             // finish date is not a valid date, so an existing completion stamp is
                             // kept.
-                            if (Fields["FK203503"].FieldElements[1][eFieldValueKey.NameOrValue] != "27088" ||
-                                !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.NameOrValue]))
+                            if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] != "27088" ||
+                                !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                                 SetComplete();
                         }
                     }
                     break;
             }
 
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.NameOrValue] = completeStatus;
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = completeStatus;
 
             return prompt;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.NameOrValue] == "27089")
+            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
                 return true;
 
             return false;
@@ -566,7 +566,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckHistoricalNoSave()
         {
             return IsNoVerify &&
-                !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleHistoricalVerify_CCRS_HistoricalForceSave));
+                !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalCCRS));
         }
 
         #endregion

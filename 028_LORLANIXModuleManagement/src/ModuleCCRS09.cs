@@ -24,7 +24,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.None, eVerifyType.None);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 // New records never report a system verify type, whatever FK203502 holds.
                 if (this.ModuleElement.RecordElement.RecordState == eRecordState.New)
@@ -33,17 +33,17 @@ namespace LORLANIX.ModuleManagement
                 // The system verify type comes from the stored FK203502 value. "27081" (the
                 // new-record default) and "27084" count as none, "27083" as critical, and any
                 // other value, including "27082" or an empty value, counts as minor.
-                switch (this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value])
+                switch (this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
-                        verifyType.VerifyTypeSystem = eVerifyType.None;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "27083":
                         verifyType.VerifyTypeSystem = eVerifyType.Critical;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Minor;
+                        verifyType.VerifyTypeSystem = eVerifyType.Warn;
                         break;
                 }
 
@@ -67,9 +67,9 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement opElement = new cOperationElement()
             {
-                [eOperationElement.LockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockdownSite), this),
-                [eOperationElement.FileCreate] = CheckFileCreate(),
-                [eOperationElement.NoVerify] = CheckHistoricalNoVerify()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
 
             opElement.Import(base.PostFill());
@@ -87,7 +87,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement opElement = new cOperationElement()
             {
-                [eOperationElement.BackupValue] = true
+                [eOperationElement.IsIdleMode] = true
             };
 
             opElement.Import(base.PreNew());
@@ -98,31 +98,31 @@ namespace LORLANIX.ModuleManagement
         {
             this.ModuleDataAccess.LinkKey = linkID;
 
-            this.Fields["FK200002"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "200000";
-            this.Fields["FK200003"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "200001";
+            this.Fields["FK200002"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "200000";
+            this.Fields["FK200003"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "200001";
 
             //fixed values
-            this.Fields["FK203506"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "0";
-            this.Fields["FK203505"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27091";
-            this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27090";
-            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27085";
-            this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27081";
-            this.Fields["FK200150"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "26042";
-            this.Fields["FK200014"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = ModuleDataAccess.RecordKey.ToString();
-            this.Fields["FK200102"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "26001";
-            this.Fields["FK200153"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "26055";
+            this.Fields["FK203506"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "0";
+            this.Fields["FK203505"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27091";
+            this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27090";
+            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27085";
+            this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27081";
+            this.Fields["FK200150"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26042";
+            this.Fields["FK200014"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            this.Fields["FK200102"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26001";
+            this.Fields["FK200153"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26055";
 
             // A positive FK200140 is reset to "0". A zero, negative or unparsable value is left as
             // it is.
-            if (cCommonMethods.ParseLong(this.Fields["FK200140"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(this.Fields["FK200140"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]) > 0)
             {
-                this.Fields["FK200140"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "0";
+                this.Fields["FK200140"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "0";
             }
 
             cDefaultCCRS09.Execute(this, linkID);
             // This runs after cDefaultCCRS09 so that FK200211, the module title field, already
             // holds its value when it is parsed for the chart defaults.
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(this.Fields["FK200211"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(this.Fields["FK200211"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]));
 
             // Defaults are set after the field presets and record defaults above, so they can rely
             // on those values.
@@ -137,16 +137,16 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement opElement = new cOperationElement()
             {
-                [eOperationElement.LockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockdownSite), this)
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
 
             if (this.CheckHistoricalNoSave())
             {
-                opElement[eOperationElement.NoSaveButPreFill] = true;
+                opElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                opElement[eOperationElement.NoVerify] = this.IsNoVerify;
+                opElement[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
             }
 
             opElement.Import(base.PreEdit());
@@ -167,20 +167,20 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement opElement = new cOperationElement();
 
-            opElement[eOperationElement.LockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockdownSite), this);
-            opElement[eOperationElement.Duplicate] = this.CheckDuplicate();
-            opElement[eOperationElement.AllowComplete] = this.CheckCompletePrompt();
-            opElement[eOperationElement.FileCorrection] = this.CheckFileCorrectPrompt();
+            opElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            opElement[eOperationElement.WarnDuplicateRecord] = this.CheckDuplicate();
+            opElement[eOperationElement.IsCompletePrompt] = this.CheckCompletePrompt();
+            opElement[eOperationElement.FileCreated] = this.CheckFileCorrectPrompt();
 
             // A historical record without the SaveHistChart permission is pre-filled but not
             // saved. In that case the NoVerify flag is not passed on at all.
             if (this.CheckHistoricalNoSave())
             {
-                opElement[eOperationElement.NoSaveButPreFill] = true;
+                opElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                opElement[eOperationElement.NoVerify] = this.IsNoVerify;
+                opElement[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
             }
 
             opElement.Import(base.PreSave());
@@ -194,11 +194,11 @@ namespace LORLANIX.ModuleManagement
             // The link error is added only for a minor outcome while FK203504 still holds the
             // new-record value "27090". Once FK203504 becomes "27089", CheckFileCreate() takes
             // over instead.
-            if (this.VerifyType.VerifyTypeSystem == eVerifyType.Minor && this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] == "27090")
+            if (this.VerifyType.VerifyTypeSystem == eVerifyType.Warn && this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] == "27090")
             {
                 //CCRS78c
                 //Add the ECT link with missing quality assessment for each newly created ECT.
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]));
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]));
             }
 
             cCommand command = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagCCRS", "");
@@ -220,18 +220,18 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement opElement = new cOperationElement()
             {
-                [eOperationElement.LockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockdownSite), this)
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
 
             // A record with a linked assessment file cannot be deleted. This check wins over the
             // file-correction delete flag.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
             {
-                opElement[eOperationElement.NoDeleteFileCorrect] = true;
+                opElement[eOperationElement.IsFileCorrectDelete] = true;
             }
             else if (this.CheckFileCorrectDelete())
             {
-                opElement[eOperationElement.FileCorrectDelete] = true;
+                opElement[eOperationElement.IsFileCorrectDelete] = true;
             }
 
             opElement.Import(base.PreDelete());
@@ -241,7 +241,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             //first check with fixed message
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
             {
                 return;
             }
@@ -264,7 +264,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement opElement = new cOperationElement()
             {
-                [eOperationElement.NoVerify] = this.IsNoVerify,
+                [eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify,
             };
             opElement.Import(base.PreVerify());
             return opElement;
@@ -290,16 +290,16 @@ namespace LORLANIX.ModuleManagement
             // with them.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Pre:
-                case eVerifyType.None:
-                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27084";
+                case eVerifyType.Idle:
+                case eVerifyType.Error:
+                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27084";
                     break;
                 case eVerifyType.Critical:
-                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27083";
+                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.PostOnce:
-                case eVerifyType.Minor:
-                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27082";
+                case eVerifyType.Pass:
+                case eVerifyType.Warn:
+                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27082";
                     break;
             }
 
@@ -322,14 +322,14 @@ namespace LORLANIX.ModuleManagement
         {
             //Set Complete status to the HC assessment.
 
-            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27088";
+            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27088";
 
             // Completion keeps an existing valid finish date. Only a missing or invalid date is
             // replaced with the current date and time.
-            if (!cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
             {
-                this.Fields["FK203407"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK203408"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK203407"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK203408"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -339,8 +339,8 @@ namespace LORLANIX.ModuleManagement
             // file-created ("27089").
             if (this.CheckFileCreate())
             {
-                this.Fields["FK203505"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "27092";
-                this.Fields["FK200153"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = "26056";
+                this.Fields["FK203505"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27092";
+                this.Fields["FK200153"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26056";
             }
         }
 
@@ -351,11 +351,11 @@ namespace LORLANIX.ModuleManagement
         {
             // The entry date, time and user are stamped only for UEs-owned records, and only when
             // FK203404 has no valid date yet, so re-filling never moves the original entry stamp.
-            if (this.ModuleOwner == eModuleOwner.UEs && !cCommonMethods.IsDate(this.Fields["FK203404"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]))
+            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(this.Fields["FK203404"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
             {
-                this.Fields["FK203404"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK203405"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-                this.Fields["FK203406"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = base.CoreController.CoreControlDetail.User.UserID.ToString();
+                this.Fields["FK203404"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK203405"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK203406"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = base.CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -386,12 +386,12 @@ namespace LORLANIX.ModuleManagement
         {
             // Records not owned by UEs never get the prompt, and their FK203503 status is left
             // unchanged.
-            if (this.ModuleOwner != eModuleOwner.UEs)
+            if (this.ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
-            Boolean allow = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CCRSAllowSetComplete));
+            Boolean allow = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SetCorrectCCRS));
 
             String status = "27085";
             // VerifyType reads FK203502 as stored, not the result of the current edit run. So the
@@ -400,12 +400,12 @@ namespace LORLANIX.ModuleManagement
             {
                 // A minor outcome always blocks the prompt, whatever the profile allows, and sets
                 // the status to "27086".
-                case eVerifyType.Minor:
+                case eVerifyType.Warn:
                     allow = false;
                     status = "27086";
                     break;
                 case eVerifyType.Critical:
-                    if (this.Fields["FK203503"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] == "27088")
+                    if (this.Fields["FK203503"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] == "27088")
                     {
                         status = "27088";
                     }
@@ -422,14 +422,14 @@ namespace LORLANIX.ModuleManagement
                         SetFinishDate("FK203407", "FK203408");
                     }
                     break;
-                case eVerifyType.None:
+                case eVerifyType.Idle:
                     // Without the permission there is no prompt, so the record is completed here
                     // directly. SetComplete() runs only when the status is not yet "27088" or the
                     // finish date is missing, so an existing finish date is never overwritten.
                     if (!allow)
                     {
                         status = "27088";
-                        if (this.Fields["FK203503"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] != "27088" || !cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value]))
+                        if (this.Fields["FK203503"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
                         {
                             this.SetComplete();
                         }
@@ -439,13 +439,13 @@ namespace LORLANIX.ModuleManagement
 
             // The status is always written back, even when none of the cases matched. In that
             // default path "27085" replaces whatever value was there before.
-            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] = status;
+            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = status;
             return allow;
         }
 
         protected override Boolean CheckFileCreate()
         {
-            if (this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.Value] == "27089")
+            if (this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] == "27089")
             { return true; }
             else
             { return false; }
@@ -485,7 +485,7 @@ namespace LORLANIX.ModuleManagement
         {
             // IsNoVerify is reset to false in Fill() and PreNew(), so this check depends on it
             // being set again elsewhere, after those calls, for historical dates.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SaveHistChart));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
         }
         #endregion
     }

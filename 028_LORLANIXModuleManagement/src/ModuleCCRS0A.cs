@@ -38,7 +38,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                IVerifyType verifyType = new cVerifyType(eVerifyType.None, eVerifyType.None);
+                IVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 // A record that has not been saved yet always reports None/None, whatever FK203502
                 // holds. This keeps the defaults set in PostNew from being read as a verify
@@ -46,17 +46,17 @@ namespace LORLANIX.ModuleManagement
                 if (ModuleElement.RecordElement.RecordState == eRecordState.New)
                     return verifyType;
 
-                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.FK123002])
+                switch (Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081": // Incomplete
                     case "27084": // Quality Assurance
-                        verifyType.VerifyTypeSystem = eVerifyType.None;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "27083": // Completed
-                        verifyType.VerifyTypeSystem = eVerifyType.Complete;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     default: // Most versions
-                        verifyType.VerifyTypeSystem = eVerifyType.Medium;
+                        verifyType.VerifyTypeSystem = eVerifyType.Warn;
                         break;
                 }
 
@@ -91,11 +91,11 @@ namespace LORLANIX.ModuleManagement
 
             #region PostFill
             // Check Invalid Lock Down Date for OperationElement
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // Like the lock-down check, these two checks run before base.PostFill, so they see the
             // record as it was loaded.
-            operationElement[eOperationElement.FileCorrect] = CheckFileCreate();
-            operationElement[eOperationElement.NoVerify] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCreate();
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify();
             #endregion
 
             operationElement.Import(base.PostFill());
@@ -131,7 +131,7 @@ namespace LORLANIX.ModuleManagement
             // from a record loaded earlier does not carry into it.
             IsNoVerify = false;
 
-            operationElement[eOperationElement.SystemClear] = true;
+            operationElement[eOperationElement.IsIdleMode] = true;
             operationElement.Import(base.PreNew());
 
             return operationElement;
@@ -153,59 +153,59 @@ namespace LORLANIX.ModuleManagement
 
             #region Set Field 2, 3
             // On a new record, FK200002 and FK200003 both start at 200000.
-            Fields["FK200002"].FieldElements[1][eFieldValueKey.FK123002] = 200000.ToString();
-            Fields["FK200003"].FieldElements[1][eFieldValueKey.FK123002] = 200000.ToString();
+            Fields["FK200002"].FieldElements[1][eFieldValueKey.System] = 200000.ToString();
+            Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = 200000.ToString();
             #endregion
 
             #region Set Field 203506 = 0
-            Fields["FK203506"].FieldElements[1][eFieldValueKey.FK123002] = "0";
+            Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
             #endregion
 
             #region Set Field 203505 = 27091
-            Fields["FK203505"].FieldElements[1][eFieldValueKey.FK123002] = "27091";
+            Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
             #endregion
 
             #region Set Field 203504 = 27090
-            Fields["FK203504"].FieldElements[1][eFieldValueKey.FK123002] = "27090";
+            Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
             #endregion
 
             #region Set Field 203503 = 27085
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.FK123002] = "27085";
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
             #endregion
 
             #region Set Field 203502 = 27081
             // A new record starts with FK203502 = 27081, which VerifyType maps to None until the
             // record is first verified.
-            Fields["FK203502"].FieldElements[1][eFieldValueKey.FK123002] = "27081";
+            Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";
             #endregion
 
             #region Set Field 200150 = 26041
-            Fields["FK200150"].FieldElements[1][eFieldValueKey.FK123002] = "26041";
+            Fields["FK200150"].FieldElements[1][eFieldValueKey.System] = "26041";
             #endregion
 
             #region Set Field 200014 = RecordKey
             // FK200014 and FK200006 both take the record key. Commands later passes FK200006 to
             // SetCurrentFlagCCRS as @linkID.
-            Fields["FK200014"].FieldElements[1][eFieldValueKey.FK123002] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
             #endregion
 
             #region Set Field 200102 = 26001
-            Fields["FK200102"].FieldElements[1][eFieldValueKey.FK123002] = "26001";
+            Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26001";
             #endregion
 
             #region Set Field 200153 = 26055
-            Fields["FK200153"].FieldElements[1][eFieldValueKey.FK123002] = "26055";
+            Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
             #endregion
 
             #region Set Field 200006 = RecordKey
-            Fields["FK200006"].FieldElements[1][eFieldValueKey.FK123002] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK200006"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
             #endregion
 
             #region Set Profile Elements for 200140
             // Profile elements are applied only when FK200140 parses to a value above zero. An
             // empty or non-numeric value is skipped, provided ParseLong returns zero or less for
             // those.
-            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.FK123002]) > 0)
+            if (cCommonMethods.ParseLong(Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
                 SetProfileElements(Fields["FK200140"]);
             #endregion
             #endregion
@@ -244,13 +244,13 @@ namespace LORLANIX.ModuleManagement
 
             #region PreEdit
             // Check Invalid Lock Down Date for OperationElement
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // When historical saving is not allowed for a no-verify record, ISR is raised instead
             // of NoVerify. The two flags are never set together.
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.ISR] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             else
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             #endregion
 
             #region Module
@@ -280,17 +280,17 @@ namespace LORLANIX.ModuleManagement
 
             #region PreSave
             // Check Invalid Lock Down Date for OperationElement
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // Check if there are any Duplicates for OperationElement
-            operationElement[eOperationElement.ForceDupEdit] = CheckDuplicate();
+            operationElement[eOperationElement.InvalidEditSubmit] = CheckDuplicate();
             // CheckCompletePrompt also writes FK203503 and may stamp completion times, so it
             // changes the record as well as returning the prompt flag.
-            operationElement[eOperationElement.VerifyComplete] = CheckCompletePrompt();
-            operationElement[eOperationElement.FileCorrectAndResubmit] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.ISR] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             else
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             #endregion
 
             #region Module
@@ -313,8 +313,8 @@ namespace LORLANIX.ModuleManagement
             #region Set AssessmentLink Error
             // An assessment-link error is queued only when the record verifies at Medium level and
             // FK203504 is still at its new-record default, 27090.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Medium && Fields["FK203504"].FieldElements[1][eFieldValueKey.FK123002] == "27090")
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.FK123002]));
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Warn && Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             #endregion
 
             #region Set Current Flag
@@ -340,7 +340,7 @@ namespace LORLANIX.ModuleManagement
             #region PostSave
             // FK123013 of FK203504 is compared, not its FK123002 value. Both "0" and "N" count as
             // false and trigger the update.
-            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.FK123013] == "0" || Fields["FK203504"].FieldElements[1][eFieldValueKey.FK123013] == "N")
+            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "0" || Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "N")
                 cUpdateAA1.Execute(this);
             #endregion
 
@@ -363,13 +363,13 @@ namespace LORLANIX.ModuleManagement
 
             #region PreDelete
             // Check Invalid Lock Down Date for OperationElement
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // The assessment-link check takes priority over the file-correct check. When the link
             // check hits, FileCorrectFlag is not set.
             if (cCheckAssessmentLink0A.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey))
-                operationElement[eOperationElement.AssessmentLinkError] = true;
+                operationElement[eOperationElement.AssessmentLink] = true;
             else if (CheckFileCorrectDelete())
-                operationElement[eOperationElement.FileCorrectFlag] = true;
+                operationElement[eOperationElement.IsFileCorrectPrompt] = true;
             #endregion
 
             #region Module
@@ -420,7 +420,7 @@ namespace LORLANIX.ModuleManagement
             #endregion
 
             #region PreVerify
-            operationElement[eOperationElement.NoVerify] = IsNoVerify;
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             #endregion
 
             #region Module
@@ -471,16 +471,16 @@ namespace LORLANIX.ModuleManagement
             // Any other level leaves FK203502 as it was.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.None:
-                case eVerifyType.Unknown:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.FK123002] = "27084";
+                case eVerifyType.Idle:
+                case eVerifyType.Error:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
-                case eVerifyType.Complete:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.FK123002] = "27083";
+                case eVerifyType.Pass:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.Minimum:
-                case eVerifyType.Medium:
-                    Fields["FK203502"].FieldElements[1][eFieldValueKey.FK123002] = "27082";
+                case eVerifyType.Critical:
+                case eVerifyType.Warn:
+                    Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
             #endregion
@@ -501,16 +501,16 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.FK123002] = "27088";
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27088";
 
             // An existing finish date is never overwritten. Date and time are stamped only when
             // FK203407 does not hold a valid date.
-            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.FK123002]))
+            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
                 // Both stamps come from separate DateTime.Now calls, so near midnight the time can
                 // fall on the day after the date.
-                Fields["FK203407"].FieldElements[1][eFieldValueKey.FK123002] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK203408"].FieldElements[1][eFieldValueKey.FK123002] = DateTime.Now.ToString("HH:mm");
+                Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -522,8 +522,8 @@ namespace LORLANIX.ModuleManagement
             // File correction applies only when FK203504 is 27089.
             if (CheckFileCreate())
             {
-                Fields["FK203505"].FieldElements[1][eFieldValueKey.FK123002] = "27092";
-                Fields["FK200153"].FieldElements[1][eFieldValueKey.FK123002] = "26056";
+                Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+                Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
             }
         }
 
@@ -534,11 +534,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Input date, time and user are stamped only for electronic records, and only once:
             // when FK203404 already holds a valid date, nothing changes.
-            if (ModuleOwner == eModuleOwner.Electronic && !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.FK123002]))
+            if (ModuleOwner == eModuleOwner.Interface && !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203404"].FieldElements[1][eFieldValueKey.FK123002] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK203405"].FieldElements[1][eFieldValueKey.FK123002] = DateTime.Now.ToString("HH:mm");
-                Fields["FK203406"].FieldElements[1][eFieldValueKey.FK123002] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -570,12 +570,12 @@ namespace LORLANIX.ModuleManagement
             #region Exclude Checking for Chart or Load Imaging
             // Records not owned electronically never prompt, and their processing status is left
             // as it is.
-            if (ModuleOwner != eModuleOwner.Electronic)
+            if (ModuleOwner != eModuleOwner.Interface)
                 return false;
             #endregion
 
             #region Local Variables
-            bool promptUser = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptComplete));
+            bool promptUser = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             // When the verify level is Minimum or Unknown, no case below matches and FK203503 is
             // set to this value, 27085.
             string processingStatus = "27085"; // Changeable Processing Status
@@ -586,14 +586,14 @@ namespace LORLANIX.ModuleManagement
             // stored it, not from a fresh verify.
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Medium: // Quality Assurance
+                case eVerifyType.Warn: // Quality Assurance
                     promptUser = false;
                     // At Medium the user is never prompted, whatever the profile says.
                     processingStatus = "27086";
                     break;
-                case eVerifyType.Complete: // Complete
+                case eVerifyType.Pass: // Complete
                     // Complete keeps 27088 if it is already set and uses 27087 otherwise.
-                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.FK123002] == "27088")
+                    if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                         processingStatus = "27088";
                     else processingStatus = "27087";
 
@@ -603,7 +603,7 @@ namespace LORLANIX.ModuleManagement
 
 
                     break;
-                case eVerifyType.None:
+                case eVerifyType.Idle:
                     // At None, when no prompt is configured, the record is marked complete at
                     // once. SetComplete is called only when the status is not yet 27088 or the
                     // finish date is missing, so an existing finish stamp is kept.
@@ -611,7 +611,7 @@ namespace LORLANIX.ModuleManagement
                     {
                         processingStatus = "27088";
 
-                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.FK123002] != "27088" || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.FK123002]))
+                        if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                             SetComplete();
                     }
 
@@ -623,7 +623,7 @@ namespace LORLANIX.ModuleManagement
             // This write always happens for electronic records. It overrides the 27088 that
             // SetComplete may have just written with the chosen status, which is 27088 itself in
             // that path.
-            Fields["FK203503"].FieldElements[1][eFieldValueKey.FK123002] = processingStatus;
+            Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = processingStatus;
             #endregion
 
             return promptUser;
@@ -635,7 +635,7 @@ namespace LORLANIX.ModuleManagement
         /// <returns>bool</returns>
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.FK123002] == "27089")
+            if (Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
                 return true;
 
             return false;
@@ -693,7 +693,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Saving is blocked only when the record is flagged no-verify and the HistoricalSave
             // profile element does not parse as true.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalSave));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD));
         }
         #endregion
     }

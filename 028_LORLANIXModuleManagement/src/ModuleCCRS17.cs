@@ -34,8 +34,8 @@ namespace LORLANIX.ModuleManagement
             {
                 // An empty record always reports NotVerified for both the system and user verify
                 // types.
-                cVerifyType verifyType = new cVerifyType(eVerifyType.NotVerified, eVerifyType.NotVerified);
-                if (ModuleElement.RecordElement.RecordState == eRecordState.Empty)
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 {
                     return verifyType;
                 }
@@ -43,19 +43,19 @@ namespace LORLANIX.ModuleManagement
                 // Reads back the status code that Verify() wrote. 27081 (the new-record default)
                 // and 27084 mean NotVerified, 27083 means DeviateFrom, and any other code,
                 // including 27082, counts as Unverified.
-                switch (Fields[LORLANIX.Common.cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.FieldValue])
+                switch (Fields[LORLANIX.Common.cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
-                        verifyType.VerifyTypeSystem = eVerifyType.NotVerified;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
 
                     case "27083":
-                        verifyType.VerifyTypeSystem = eVerifyType.DeviateFrom;
+                        verifyType.VerifyTypeSystem = eVerifyType.Warn;
                         break;
 
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Unverified;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
@@ -80,11 +80,11 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.IsOpen] = cCheckInvalidLockDownDate.Execute(
+                [eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(
                     CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks
                     , eProfileElement.LockDownDate), this),
-                [eOperationElement.CanClose] = CheckFileCreate(),
-                [eOperationElement.IsSilentVerify] = CheckHistoricalNoVerify()
+                [eOperationElement.IsIdleMode] = CheckFileCreate(),
+                [eOperationElement.IsVerifyLevel3] = CheckHistoricalNoVerify()
             };
 
             // Values set in this method are imported before the base values, so how Import handles
@@ -107,7 +107,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.CanChangeFacilitySubmission] = true
+                [eOperationElement.IsIdleMode] = true
             };
 
             operationElement.Import(base.PreNew());
@@ -119,28 +119,28 @@ namespace LORLANIX.ModuleManagement
             // LinkKey must be set before the defaults below, because cDefaultCCRS17 and later
             // steps depend on it.
             ModuleDataAccess.LinkKey = linkID;
-            Fields[cFieldDialogCCRS.FK200002.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "200000";
-            Fields[cFieldDialogCCRS.FK200003.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "200002";
-            Fields[cFieldDialogCCRS.FK203506.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "0";
-            Fields[cFieldDialogCCRS.FK203505.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27091";
-            Fields[cFieldDialogCCRS.FK203504.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27090";
-            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27085";
-            Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27081";
-            Fields[cFieldDialogCCRS.FK200150.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "26052";
-            Fields[cFieldDialogCCRS.FK200014.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = ModuleDataAccess.RecordKey.ToString();
-            Fields[cFieldDialogCCRS.FK200102.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "26006";
-            Fields[cFieldDialogCCRS.FK200153.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "26055";
+            Fields[cFieldDialogCCRS.FK200002.ToString()].FieldElements[1][eFieldValueKey.System] = "200000";
+            Fields[cFieldDialogCCRS.FK200003.ToString()].FieldElements[1][eFieldValueKey.System] = "200002";
+            Fields[cFieldDialogCCRS.FK203506.ToString()].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields[cFieldDialogCCRS.FK203505.ToString()].FieldElements[1][eFieldValueKey.System] = "27091";
+            Fields[cFieldDialogCCRS.FK203504.ToString()].FieldElements[1][eFieldValueKey.System] = "27090";
+            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] = "27085";
+            Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27081";
+            Fields[cFieldDialogCCRS.FK200150.ToString()].FieldElements[1][eFieldValueKey.System] = "26052";
+            Fields[cFieldDialogCCRS.FK200014.ToString()].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields[cFieldDialogCCRS.FK200102.ToString()].FieldElements[1][eFieldValueKey.System] = "26006";
+            Fields[cFieldDialogCCRS.FK200153.ToString()].FieldElements[1][eFieldValueKey.System] = "26055";
             // A positive FK200140 is reset to 0. Zero, negative or unparsable values are left as
             // they are.
-            if (cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200140.ToString()].FieldElements[1][eFieldValueKey.FieldValue]) > 0)
+            if (cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200140.ToString()].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields[cFieldDialogCCRS.FK200140.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "0";
+                Fields[cFieldDialogCCRS.FK200140.ToString()].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             cDefaultCCRS17.Execute(this, linkID);
             // This reads FK200211, the field the constructor marks as the module title. It must
             // run after cDefaultCCRS17, which may fill it.
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200211.ToString()].FieldElements[1][eFieldValueKey.FieldValue]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200211.ToString()].FieldElements[1][eFieldValueKey.System]));
             // リンクIDの取得とコーダーをセットする記入者入力が終わっているので、ここでフォーマットする
             cDefaultCoderNumber.Execute(this, cFieldDialogCCRS.FK200155.ToString());
 
@@ -154,7 +154,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreEdit()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.IsOpen] =
+            operationElement[eOperationElement.IsIdleMode] =
                 cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks
                     , eProfileElement.LockDownDate), this);
 
@@ -162,11 +162,11 @@ namespace LORLANIX.ModuleManagement
             // silent-verify flag follows IsNoVerify.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.IsClose] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             }
             else
             {
-                operationElement[eOperationElement.IsSilentVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsVerifyLevel3] = IsNoVerify;
             }
 
             operationElement.Import(base.PreEdit());
@@ -183,24 +183,24 @@ namespace LORLANIX.ModuleManagement
             }
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.IsOpen] =
+            operationElement[eOperationElement.IsIdleMode] =
                 cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks
                     , eProfileElement.LockDownDate), this);
-            operationElement[eOperationElement.IsDuplicate] = CheckDuplicate();
-            operationElement[eOperationElement.CanClosePrompt] = CheckCompletePrompt();
-            operationElement[eOperationElement.IsResetCheckConditionPrompt] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsIdleMode] = CheckDuplicate();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckFileCorrectPrompt();
             // The text of FK200302 is passed, not its stored value.
-            operationElement[eOperationElement.IsOtherCheckIgnorePrompt] = cCheckAdmissionDate.Execute(
-                    cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200006.ToString()].FieldElements[1][eFieldValueKey.FieldValue])
-                    , Fields[cFieldDialogCCRS.FK200302.ToString()].FieldElements[1][eFieldValueKey.Text]);
+            operationElement[eOperationElement.IsCompletePrompt] = cCheckAdmissionDate.Execute(
+                    cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200006.ToString()].FieldElements[1][eFieldValueKey.System])
+                    , Fields[cFieldDialogCCRS.FK200302.ToString()].FieldElements[1][eFieldValueKey.Display]);
 
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.IsClose] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             }
             else
             {
-                operationElement[eOperationElement.IsSilentVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsVerifyLevel3] = IsNoVerify;
             }
 
             operationElement.Import(base.PreSave());
@@ -212,11 +212,11 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             // 確定時、アセスメント回答の表紙記録と紐づけ直す
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Unverified
-                && Fields["FK203504"].FieldElements[1][eFieldValueKey.FieldValue] == "27090")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle
+                && Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey
-                    , Fields["FK200007"].FieldElements[1][eFieldValueKey.FieldValue]));
+                    , Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // 制度別の最新フラグはセーブ時常にセットする
@@ -240,20 +240,20 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.IsOpen] =
+            operationElement[eOperationElement.IsIdleMode] =
                 cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks
                 , eProfileElement.LockDownDate), this);
 
             // 修正情報ファイルの表紙記録は削除できないようにしておく
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
-                operationElement[eOperationElement.IsExitCancellationPrompt] = true;
+                operationElement[eOperationElement.IsCompletePrompt] = true;
             }
             else
             {
                 if (CheckFileCorrectDelete())
                 {
-                    operationElement[eOperationElement.IsDepthReleaseCheckPrompt] = true;
+                    operationElement[eOperationElement.IsCompletePrompt] = true;
                 }
             }
 
@@ -264,7 +264,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             // 修正情報ファイルの表紙記録は削除できないようにしておく
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -282,7 +282,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.IsSilentVerify] = IsNoVerify
+                [eOperationElement.IsVerifyLevel3] = IsNoVerify
             };
 
             operationElement.Import(base.PreVerify());
@@ -305,16 +305,16 @@ namespace LORLANIX.ModuleManagement
             /*検証状態の制度対応*/
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.NotVerified:
-                case eVerifyType.AllDeletion:
-                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27084";
+                case eVerifyType.Idle:
+                case eVerifyType.Delete:
+                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
-                case eVerifyType.DeviateFrom:
-                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27083";
+                case eVerifyType.Warn:
+                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.ConditionBasedDeletion:
-                case eVerifyType.Unverified:
-                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27082";
+                case eVerifyType.Pass:
+                case eVerifyType.Error:
+                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
             /* ここまで */
@@ -332,12 +332,12 @@ namespace LORLANIX.ModuleManagement
         {
             // The date and time are filled only when FK203407 is not a valid date, so repeated
             // calls keep the first completion time.
-            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = "27088";
+            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] = "27088";
             // 完了目の入力完了時刻を入れておく
-            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203407"].FieldElements[1][eFieldValueKey.FieldValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK203408"].FieldElements[1][eFieldValueKey.FieldValue] = DateTime.Now.ToString("HH:mm");
+                Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
         public override void SetFileCorrection()
@@ -345,19 +345,19 @@ namespace LORLANIX.ModuleManagement
             /* 修正情報ファイルは作成されているか */
             if (CheckFileCreate())
             {
-                Fields["FK203505"].FieldElements[1][eFieldValueKey.FieldValue] = "27092";
-                Fields["FK200153"].FieldElements[1][eFieldValueKey.FieldValue] = "26056";
+                Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+                Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
             }
         }
         private void SetInputFields()
         {
             // Entry date, time and user are filled only for clinic-owned records that have no
             // valid entry date yet. Once set, they are kept.
-            if (ModuleOwner == eModuleOwner.Clinic && !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.FieldValue]))
+            if (ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK203404"].FieldElements[1][eFieldValueKey.FieldValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK203405"].FieldElements[1][eFieldValueKey.FieldValue] = DateTime.Now.ToString("HH:mm");
-                Fields["FK203406"].FieldElements[1][eFieldValueKey.FieldValue] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
         private void DefaultVolume()
@@ -377,14 +377,14 @@ namespace LORLANIX.ModuleManagement
         private bool CheckCompletePrompt()
         {
             // クリニック側のみチェックする
-            if (ModuleOwner != eModuleOwner.Clinic)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
             // 完了目確認確認有無を保持しておく
             bool promptValue = cCommonMethods.ParseBoolean(
-                CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RequestCompleteCheck));
+                CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteDAD));
 
             string completeCheckValue = "27085";
 
@@ -393,13 +393,13 @@ namespace LORLANIX.ModuleManagement
             switch (VerifyType.VerifyTypeSystem)
             {
                 // An Unverified record never prompts, whatever the profile setting says.
-                case eVerifyType.Unverified:
+                case eVerifyType.Idle:
                     promptValue = false;
                     completeCheckValue = "27086";
                     break;
-                case eVerifyType.DeviateFrom:
+                case eVerifyType.Warn:
                     /* 完了目の検証が外れ値になった場合も、完了確認日は初期入力する */
-                    if (Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.FieldValue] == "27088")
+                    if (Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] == "27088")
                     {
                         completeCheckValue = "27088";
                     }
@@ -418,15 +418,15 @@ namespace LORLANIX.ModuleManagement
                 // With prompting off, completion is stamped automatically. SetComplete is called
                 // only if the record is not already 27088 or has no valid completion date, so an
                 // existing timestamp is never overwritten.
-                case eVerifyType.NotVerified:
+                case eVerifyType.Pass:
                     /* システムが問題なしを検証完了とする場合は、完了者は常に確認済みをセットする */
                     if (!promptValue)
                     {
                         completeCheckValue = "27088";
 
                         // 完了目の入力完了時刻を入れておく
-                        if (Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.FieldValue] != "27088"
-                            || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.FieldValue]))
+                        if (Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] != "27088"
+                            || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                         {
                             SetComplete();
                         }
@@ -436,14 +436,14 @@ namespace LORLANIX.ModuleManagement
 
             // This write always happens, including the 27085 fallback. When the record is not
             // Unverified, DeviateFrom or NotVerified, it resets any earlier completion code.
-            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.FieldValue] = completeCheckValue;
+            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] = completeCheckValue;
 
             return promptValue;
         }
         protected override bool CheckFileCreate()
         {
             // A correction file counts as created only when FK203504 is exactly 27089.
-            if (Fields[cFieldDialogCCRS.FK203504.ToString()].FieldElements[1][eFieldValueKey.FieldValue] == "27089")
+            if (Fields[cFieldDialogCCRS.FK203504.ToString()].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 return true;
             }
@@ -488,7 +488,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckHistoricalNoSave()
         {
             return IsNoVerify && !cCommonMethods.ParseBoolean(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RequestHistoricalCheck));
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD));
         }
         #endregion
     }

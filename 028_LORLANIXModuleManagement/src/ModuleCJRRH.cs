@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType( eVerifyType.NoError, eVerifyType.NoError );
+                cVerifyType verifyType = new cVerifyType( eVerifyType.Idle, eVerifyType.Idle );
 
                 // A new record has no verification state yet, so both parts report NoError without
                 // reading FK40203.
@@ -45,23 +45,23 @@ namespace LORLANIX.ModuleManagement
                 }
 
                 // system
-                switch ( Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.Code ] )
+                switch ( Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] )
                 {
                     case "5131":	//	unverified
-                        verifyType.VerifyTypeSystem = eVerifyType.NoError;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "5132":	//	coding
-                       verifyType.VerifyTypeSystem = eVerifyType.Coding;
+                       verifyType.VerifyTypeSystem = eVerifyType.Pass;
                          break;
                      // Any other record-state code, including "5133" and the new-record default
                      // "5134", is reported as Batch.
                      default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Batch;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
                 // EMT
-                verifyType.VerifyTypeEMT = eVerifyType.NoError;
+                verifyType.VerifyTypeEMT = eVerifyType.Idle;
             
                 return verifyType;
             }
@@ -93,17 +93,17 @@ namespace LORLANIX.ModuleManagement
         {
             // Stores the profile flag as "1" or "0" so the field always reflects the loaded
             // record.
-            Fields[ "FK49997" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = Convert.ToInt32( ModuleElement.IsProfile ).ToString();
+            Fields[ "FK49997" ].FieldElements[ 1 ][ eFieldValueKey.System ] = Convert.ToInt32( ModuleElement.IsProfile ).ToString();
 
             cOperationElement operationElement = new cOperationElement();
 
             // The lock-down date comes from the profile linked to this record; the result decides
             // whether module processing is allowed.
-            operationElement[ eOperationElement.CheckModuleProcessing ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDateCJRRH ), this );
-            operationElement[ eOperationElement.CheckFileCreatePrompt ] = CheckFileCreate();
+            operationElement[ eOperationElement.InvalidModuleUpdate ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate ), this );
+            operationElement[ eOperationElement.IsFileCreate ] = CheckFileCreate();
             // This must run before any PreEdit, PreSave or PreVerify, because those read
             // IsNoVerify instead of recomputing it.
-            operationElement[ eOperationElement.CheckHistoricalNoSave ] = CheckHistoricalNoVerify();
+            operationElement[ eOperationElement.NoEditHistorical ] = CheckHistoricalNoVerify();
             // Checks specific to this module are set before base results are imported.
             operationElement.Import( base.PostFill() );
 
@@ -128,7 +128,7 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             // Access is checked for normal records but not for profile records.
-            operationElement[ eOperationElement.CheckUserAccess ] = !ModuleElement.IsProfile;
+            operationElement[ eOperationElement.InvalidOperationAccess ] = !ModuleElement.IsProfile;
             operationElement.Import( base.PreNew() );
 
             return operationElement;
@@ -141,24 +141,24 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override IOperationElement PostNew( long parentID, long linkID, long enctrID )
         {
-            Fields[ "FK49997" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = Convert.ToInt32( ModuleElement.IsProfile ).ToString();
+            Fields[ "FK49997" ].FieldElements[ 1 ][ eFieldValueKey.System ] = Convert.ToInt32( ModuleElement.IsProfile ).ToString();
             // Both fields are stamped with 40000, the same AppType value that CheckDuplicate
             // matches on.
-            Fields[ "FK40002" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = ( 40000 ).ToString();
-            Fields[ "FK40003" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = ( 40000 ).ToString();
+            Fields[ "FK40002" ].FieldElements[ 1 ][ eFieldValueKey.System ] = ( 40000 ).ToString();
+            Fields[ "FK40003" ].FieldElements[ 1 ][ eFieldValueKey.System ] = ( 40000 ).ToString();
           
             // A new record starts with no files created and file correction at "5151", so
             // CheckFileCreate is false until that code changes.
-            Fields[ "FK40207" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "0";	//	number of files created
-            Fields[ "FK40206" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5161";	//	file creation status
-            Fields[ "FK40205" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5151";	//	file correction
-            Fields[ "FK40102" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5001";	//	episode type
-            Fields[ "FK40105" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5031";	//	patient location
-            Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5144";	//	complete/incomplete
+            Fields[ "FK40207" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "0";	//	number of files created
+            Fields[ "FK40206" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5161";	//	file creation status
+            Fields[ "FK40205" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5151";	//	file correction
+            Fields[ "FK40102" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5001";	//	episode type
+            Fields[ "FK40105" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5031";	//	patient location
+            Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5144";	//	complete/incomplete
             // New records start in state "5134", which the VerifyType getter treats as Batch once
             // the record is no longer new.
-            Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5134";	//	record state
-            Fields[ "FK40208" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5168";	//	ods site update needed
+            Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5134";	//	record state
+            Fields[ "FK40208" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5168";	//	ods site update needed
 
             // Chart defaults are applied after the fixed codes above, so any field they also set
             // keeps the chart value.
@@ -177,8 +177,8 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement();
 
-            operationElement[ eOperationElement.CheckModuleProcessing ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDateCJRRH ), this );
-            operationElement[ eOperationElement.CheckHistoricalNoSave ] = CheckHistoricalNoSave();
+            operationElement[ eOperationElement.InvalidModuleUpdate ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate ), this );
+            operationElement[ eOperationElement.NoEditHistorical ] = CheckHistoricalNoSave();
             operationElement.Import( base.PreEdit() );
 
             return operationElement;
@@ -203,11 +203,11 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement();
 
-            operationElement[ eOperationElement.CheckModuleProcessing ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDateCJRRH ), this );
-            operationElement[ eOperationElement.CheckDuplicate ] = CheckDuplicate();
-            operationElement[ eOperationElement.CheckCompletePrompt ] = CheckCompletePrompt();
-            operationElement[ eOperationElement.CheckFileCorrectPrompt ] = CheckFileCorrectPrompt();
-            operationElement[ eOperationElement.CheckHistoricalNoSave ] = CheckHistoricalNoSave();
+            operationElement[ eOperationElement.InvalidModuleUpdate ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate ), this );
+            operationElement[ eOperationElement.WarnDuplicateRecord ] = CheckDuplicate();
+            operationElement[ eOperationElement.IsCompletePrompt ] = CheckCompletePrompt();
+            operationElement[ eOperationElement.IsFileCorrectPrompt ] = CheckFileCorrectPrompt();
+            operationElement[ eOperationElement.NoEditHistorical ] = CheckHistoricalNoSave();
             operationElement.Import( base.PreSave() );
 
             return operationElement;
@@ -221,14 +221,14 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement();
 
-            operationElement[ eOperationElement.CheckModuleProcessing ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDateCJRRH ), this );
+            operationElement[ eOperationElement.InvalidModuleUpdate ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate ), this );
 
             // When a file was already created, deleting the record flags the file for update, and
             // the delete prompt is delayed.
             if ( CheckFileCorrectDelete() )
             {
                 SetFileCorrection();
-                operationElement[ eOperationElement.DelayDeletePrompt ] = true;
+                operationElement[ eOperationElement.InvalidDeleteLock ] = true;
             }
 
             operationElement.Import( base.PreDelete() );
@@ -256,7 +256,7 @@ namespace LORLANIX.ModuleManagement
 
             // Uses the stored flag directly, without the AllowSaveAfterVerify profile override
             // that CheckHistoricalNoSave applies.
-            operationElement[ eOperationElement.CheckHistoricalNoSave ] = IsNoVerify;
+            operationElement[ eOperationElement.NoEditHistorical ] = IsNoVerify;
             operationElement.Import( base.PreVerify() );
 
             return operationElement;
@@ -284,7 +284,7 @@ namespace LORLANIX.ModuleManagement
         public override IVerifyType Verify( IMessages messages, eVerifyLevel verifyLevel, eEditLibrary editLibrary, bool allowDisableClear )
         {
             // The caller's library is always replaced with Inpatient before the base verify runs.
-            editLibrary = eEditLibrary.Inpatient;
+            editLibrary = eEditLibrary.System;
             IVerifyType verifyType = base.Verify( messages, verifyLevel, editLibrary, allowDisableClear );
 
             // Writes the result back to FK40203 so the VerifyType getter and CheckCompletePrompt
@@ -303,16 +303,16 @@ namespace LORLANIX.ModuleManagement
             // type leaves FK40203 unchanged.
             switch ( verifyType )
             {
-                case eVerifyType.NoError:
-                case eVerifyType.Finance:
-                    Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5131";		//	record state
+                case eVerifyType.Idle:
+                case eVerifyType.Pass:
+                    Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5131";		//	record state
                     break;
-                case eVerifyType.Coding:
-                    Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5132";		//	record state
+                case eVerifyType.Warn:
+                    Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5132";		//	record state
                     break;
-                case eVerifyType.BoundsEdit:
-                case eVerifyType.Batch:
-                    Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5133";		//	record state
+                case eVerifyType.Error:
+                case eVerifyType.Critical:
+                    Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5133";		//	record state
                     break;
             }
         }
@@ -323,7 +323,7 @@ namespace LORLANIX.ModuleManagement
         public override void SaveChartDefaultValue()
         {
             // A chart ID that cannot be parsed is passed as whatever ParseLong returns for it.
-            cSaveChartCJRRH.Execute( this, cCommonMethods.ParseLong( Fields[ "FK40121" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) );
+            cSaveChartCJRRH.Execute( this, cCommonMethods.ParseLong( Fields[ "FK40121" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) );
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5141";	//	complete
+            Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5141";	//	complete
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace LORLANIX.ModuleManagement
             // status is left unchanged.
             if ( CheckFileCreate() )
             {
-                Fields[ "FK40206" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = "5162";	//	file update needed
+                Fields[ "FK40206" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5162";	//	file update needed
             }
         }
 
@@ -381,7 +381,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Keeps FK40001 equal to the data-access record key, which may change after the first
             // save; the duplicate check relies on that key to exclude this record.
-            Fields[ "FK40001" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = ModuleDataAccess.RecordKey.ToString();
+            Fields[ "FK40001" ].FieldElements[ 1 ][ eFieldValueKey.System ] = ModuleDataAccess.RecordKey.ToString();
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace LORLANIX.ModuleManagement
                 return false;
             }
 
-            cCommand cmd = new cCommand( eCommandType.SQLText, "", "" );
+            cCommand cmd = new cCommand( eCommandType.TextStatement, "", "" );
             StringBuilder sb = new StringBuilder();
 
             // A duplicate is another record (not this RecordID) with the same patient,
@@ -428,17 +428,17 @@ namespace LORLANIX.ModuleManagement
             // Missing numeric codes become zero through IsNullDefaultZero, so blank fields are
             // compared as 0 rather than skipped.
             cmd.Parameters.Include( new cParameter( "@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero( ModuleDataAccess.RecordKey.ToString() ) ) );
-            cmd.Parameters.Include( new cParameter( "@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40012" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) ) );
-            cmd.Parameters.Include( new cParameter( "@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40013" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) ) );
+            cmd.Parameters.Include( new cParameter( "@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40012" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) ) );
+            cmd.Parameters.Include( new cParameter( "@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40013" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) ) );
             // The patient ID is passed as the raw field string, without the zero default the other
             // parameters use.
-            cmd.Parameters.Include( new cParameter( "@patientID", DbType.Int64, 0, Fields[ "FK40121" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) );
-            cmd.Parameters.Include( new cParameter( "@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40120" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) ) );
+            cmd.Parameters.Include( new cParameter( "@patientID", DbType.Int64, 0, Fields[ "FK40121" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) );
+            cmd.Parameters.Include( new cParameter( "@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40120" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) ) );
             // The visit date is compared as text, so it must match the stored format exactly.
-            cmd.Parameters.Include( new cParameter( "@visitDate", DbType.String, 50, Fields[ "FK40122" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) );
-            cmd.Parameters.Include( new cParameter( "@recordType", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40102" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) ) );
-            cmd.Parameters.Include( new cParameter( "@replacementType", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40124" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) ) );
-            cmd.Parameters.Include( new cParameter( "@sideLocation", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40123" ].FieldElements[ 1 ][ eFieldValueKey.Code ] ) ) );
+            cmd.Parameters.Include( new cParameter( "@visitDate", DbType.String, 50, Fields[ "FK40122" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) );
+            cmd.Parameters.Include( new cParameter( "@recordType", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40102" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) ) );
+            cmd.Parameters.Include( new cParameter( "@replacementType", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40124" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) ) );
+            cmd.Parameters.Include( new cParameter( "@sideLocation", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero( Fields[ "FK40123" ].FieldElements[ 1 ][ eFieldValueKey.System ] ) ) );
 
             return cCheckRecordDuplicate.Execute( cmd );
         }
@@ -455,7 +455,7 @@ namespace LORLANIX.ModuleManagement
                 return false;
             }
 
-            bool showCheckCompletePrompt = cCommonMethods.ParseBoolean( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCheckComplete ) );
+            bool showCheckCompletePrompt = cCommonMethods.ParseBoolean( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteDAD ) );
 
             string fk = "5144"; // incomplete
 
@@ -465,14 +465,14 @@ namespace LORLANIX.ModuleManagement
             {
                 // Batch errors never prompt and always force the batch state, whatever the profile
                 // says.
-                case eVerifyType.Batch:
+                case eVerifyType.Idle:
                     showCheckCompletePrompt = false;
                     fk = "5143"; // batch
                     break;
-                case eVerifyType.Coding:
+                case eVerifyType.Pass:
                     // A coding error keeps "5141" if the record was already marked complete;
                     // otherwise it becomes "5142".
-                    if ( Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.Code ] == "5141" )
+                    if ( Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.System ] == "5141" )
                     {
                         fk = "5141";
                     }
@@ -481,13 +481,13 @@ namespace LORLANIX.ModuleManagement
                         fk = "5142";
                     }
                     break;
-                case eVerifyType.NoError:
+                case eVerifyType.Warn:
                     // With no errors and the prompt switched off, the record is completed
                     // silently; with the prompt on, it stays "5144" until the user answers.
                     if ( !showCheckCompletePrompt )
                     {
                         fk = "5141"; // complete
-                        if ( Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.Code ] != "5141" )
+                        if ( Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.System ] != "5141" )
                         {
                             SetComplete();
                         }
@@ -497,7 +497,7 @@ namespace LORLANIX.ModuleManagement
 
             // This always overwrites FK40204, so any value set above, including the one from
             // SetComplete, ends up as fk.
-            Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.Code ] = fk;
+            Fields[ "FK40204" ].FieldElements[ 1 ][ eFieldValueKey.System ] = fk;
 
             return showCheckCompletePrompt;
         }
@@ -507,7 +507,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         protected override bool CheckFileCreate()
         {
-            if ( Fields[ "FK40205" ].FieldElements[ 1 ][ eFieldValueKey.Code ] == "5152" )
+            if ( Fields[ "FK40205" ].FieldElements[ 1 ][ eFieldValueKey.System ] == "5152" )
             {
                 return true;
             }
@@ -580,7 +580,7 @@ namespace LORLANIX.ModuleManagement
             // Blocks the save only when the record was flagged historical and the profile does not
             // allow saving after verify; an unparseable profile value is treated as whatever
             // ParseBoolean returns for it.
-            return IsNoVerify && !cCommonMethods.ParseBoolean( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowSaveAfterVerify ) );
+            return IsNoVerify && !cCommonMethods.ParseBoolean( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ClearDisabledVerify ) );
         }
         #endregion
     }

@@ -34,27 +34,27 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.AutoPass, eVerifyType.AutoPass);
-                if (ModuleElement.RecordElement.RecordState.Equals(eRecordState.NoRecord)) { return verifyType; }
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
+                if (ModuleElement.RecordElement.RecordState.Equals(eRecordState.Idle)) { return verifyType; }
 
-                switch (Fields["FK50203"].FieldElements[1][eFieldValueKey.Model])
+                switch (Fields["FK50203"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "6131":
-                        verifyType.VerifyTypeSystem = eVerifyType.AutoPass;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
 
                     case "6132":
-                        verifyType.VerifyTypeSystem = eVerifyType.NonEditable;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
 
                     // Any other stored code, including the new-record default 6134, reads as
                     // EditNotVerified.
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.EditNotVerified;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                 }
 
-                verifyType.VerifyTypeEMT = eVerifyType.AutoPass;
+                verifyType.VerifyTypeEMT = eVerifyType.Pass;
                 return verifyType;
             }
         }
@@ -71,13 +71,13 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostFill()
         {
             // FK59997 stores the profile flag as "1" or "0", taken from ModuleElement.IsProfile.
-            Fields["FK59997"].FieldElements[1][eFieldValueKey.Model] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+            Fields["FK59997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.IsInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.HasFileCreate] = CheckFileCreate(),
-                [eOperationElement.IsHistoricalNoSave] = CheckHistoricalNoVerify(),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.IsNoSaveClinicHist] = CheckHistoricalNoVerify(),
             };
 
             // The base results are imported after the local entries have been set.
@@ -94,7 +94,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.IsNotProfile] = !(ModuleElement.IsProfile)
+                [eOperationElement.IsIdleMode] = !(ModuleElement.IsProfile)
             };
             operationElement.Import(base.PreNew());
 
@@ -103,21 +103,21 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
         {
-            Fields["FK59997"].FieldElements[1][eFieldValueKey.Model] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+            Fields["FK59997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
             // Both FK50002 and FK50003 take the value 50000, the same app type that CheckDuplicate
             // filters on.
-            Fields["FK50002"].FieldElements[1][eFieldValueKey.Model] = 50000.ToString();
-            Fields["FK50003"].FieldElements[1][eFieldValueKey.Model] = 50000.ToString();
-            Fields["FK50207"].FieldElements[1][eFieldValueKey.Model] = "0";
-            Fields["FK50206"].FieldElements[1][eFieldValueKey.Model] = "6161";
-            Fields["FK50205"].FieldElements[1][eFieldValueKey.Model] = "6151";
-            Fields["FK50102"].FieldElements[1][eFieldValueKey.Model] = "6001";
-            Fields["FK50105"].FieldElements[1][eFieldValueKey.Model] = "6031";
-            Fields["FK50204"].FieldElements[1][eFieldValueKey.Model] = "6144";
+            Fields["FK50002"].FieldElements[1][eFieldValueKey.System] = 50000.ToString();
+            Fields["FK50003"].FieldElements[1][eFieldValueKey.System] = 50000.ToString();
+            Fields["FK50207"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK50206"].FieldElements[1][eFieldValueKey.System] = "6161";
+            Fields["FK50205"].FieldElements[1][eFieldValueKey.System] = "6151";
+            Fields["FK50102"].FieldElements[1][eFieldValueKey.System] = "6001";
+            Fields["FK50105"].FieldElements[1][eFieldValueKey.System] = "6031";
+            Fields["FK50204"].FieldElements[1][eFieldValueKey.System] = "6144";
             // 6134 does not match any case in VerifyType, so a new record reads as EditNotVerified
             // until it is verified.
-            Fields["FK50203"].FieldElements[1][eFieldValueKey.Model] = "6134";
-            Fields["FK50208"].FieldElements[1][eFieldValueKey.Model] = "6168";
+            Fields["FK50203"].FieldElements[1][eFieldValueKey.System] = "6134";
+            Fields["FK50208"].FieldElements[1][eFieldValueKey.System] = "6168";
             // Patient details are copied after the fixed defaults are set. The helper fills only
             // blank fields and does nothing when parentID is 0 or less.
             cDefaultChartCJRRK.Execute(this, parentID);
@@ -130,8 +130,8 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.IsInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.IsHistoricalNoSave] = CheckHistoricalNoSave(),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsNoSaveClinicHist] = CheckHistoricalNoSave(),
             };
             operationElement.Import(base.PreEdit());
 
@@ -150,11 +150,11 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.IsInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.IsDuplicate] = CheckDuplicate(),
-                [eOperationElement.CheckCompletePrompt] = CheckCompletePrompt(),
-                [eOperationElement.HasFileCorrectPrompt] = CheckFileCorrectPrompt(),
-                [eOperationElement.IsHistoricalNoSave] = CheckHistoricalNoSave(),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsIdleMode] = CheckDuplicate(),
+                [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+                [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
+                [eOperationElement.IsNoSaveClinicHist] = CheckHistoricalNoSave(),
             };
             operationElement.Import(base.PreSave());
 
@@ -164,13 +164,13 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.IsInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // Deleting a record that has already gone into a file marks it for correction.
             // IsFieldsChangedFalse is set so that this change does not count as an unsaved edit.
             if (CheckFileCorrectDelete())
             {
                 SetFileCorrection();
-                operationElement[eOperationElement.IsFieldsChangedFalse] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             }
             operationElement.Import(base.PreDelete());
 
@@ -186,7 +186,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.IsHistoricalNoSave] = IsNoVerify
+                [eOperationElement.IsNoSaveClinicHist] = IsNoVerify
             };
 
             operationElement.Import(base.PreVerify());
@@ -215,7 +215,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The caller's library is always replaced, so these abstracts are only checked against
             // CJRRK edits.
-            editLibrary = eEditLibrary.CJRRK;
+            editLibrary = eEditLibrary.System;
             IVerifyType verifyTypeReturn = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             // The result is stored as a status code, which the VerifyType getter later reads back.
             SetSystemVerify(verifyTypeReturn.VerifyTypeSystem);
@@ -225,12 +225,12 @@ namespace LORLANIX.ModuleManagement
 
         public override void SaveChartDefaultValue()
         {
-            cSaveChartCJRRK.Execute(this, cCommonMethods.ParseLong(Fields["FK50121"].FieldElements[1][eFieldValueKey.Model]));
+            cSaveChartCJRRK.Execute(this, cCommonMethods.ParseLong(Fields["FK50121"].FieldElements[1][eFieldValueKey.System]));
         }
 
         public override void SetComplete()
         {
-            Fields["FK50204"].FieldElements[1][eFieldValueKey.Model] = "6141";            
+            Fields["FK50204"].FieldElements[1][eFieldValueKey.System] = "6141";            
         }
 
         public override void SetFileCorrection()
@@ -239,7 +239,7 @@ namespace LORLANIX.ModuleManagement
             // 6152.
             if (CheckFileCreate())
             {
-                Fields["FK50206"].FieldElements[1][eFieldValueKey.Model] = "6162";
+                Fields["FK50206"].FieldElements[1][eFieldValueKey.System] = "6162";
             }
         }
 
@@ -261,7 +261,7 @@ namespace LORLANIX.ModuleManagement
         private void SetRecordElements()
         {
             // Keeps FK50001 in step with the current record key on fill, verify and save.
-            Fields["FK50001"].FieldElements[1][eFieldValueKey.Model] = this.ModuleDataAccess.RecordKey.ToString();
+            Fields["FK50001"].FieldElements[1][eFieldValueKey.System] = this.ModuleDataAccess.RecordKey.ToString();
         }
 
         private void SetInputFields()
@@ -275,7 +275,7 @@ namespace LORLANIX.ModuleManagement
 
             bool isDuplicate;
 
-            ICommand cmdDuplicate = new cCommand(eCommandType.Select, "", "");
+            ICommand cmdDuplicate = new cCommand(eCommandType.TextAdHocQuery, "", "");
             string commandText;
             commandText = " select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID inner join CJRRK_Abstract a with (nolock) on r.RecordID = a.RecordID ";
             // A NULL IsProfile, RegionID or HospitalID counts as a match. The record being saved
@@ -296,16 +296,16 @@ namespace LORLANIX.ModuleManagement
             cmdDuplicate.Parameters.Include(new cParameter("@AppType", System.Data.DbType.Int32, 0, 50000));
             // A new record has no key yet. It is bound as 0, so no existing record is excluded.
             cmdDuplicate.Parameters.Include(new cParameter("@recordKey", System.Data.DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-            cmdDuplicate.Parameters.Include(new cParameter("@regionalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50012"].FieldElements[1][eFieldValueKey.Model])));
-            cmdDuplicate.Parameters.Include(new cParameter("@hospitalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50013"].FieldElements[1][eFieldValueKey.Model])));
+            cmdDuplicate.Parameters.Include(new cParameter("@regionalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50012"].FieldElements[1][eFieldValueKey.System])));
+            cmdDuplicate.Parameters.Include(new cParameter("@hospitalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50013"].FieldElements[1][eFieldValueKey.System])));
             // Patient ID and visit date are passed as their raw field strings, without the zero
             // default the other parameters get.
-            cmdDuplicate.Parameters.Include(new cParameter("@patientID", System.Data.DbType.Int64, 0, Fields["FK50121"].FieldElements[1][eFieldValueKey.Model]));
-            cmdDuplicate.Parameters.Include(new cParameter("@institutionNumber", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50120"].FieldElements[1][eFieldValueKey.Model])));
-            cmdDuplicate.Parameters.Include(new cParameter("@visitDate", System.Data.DbType.String, 50, Fields["FK50122"].FieldElements[1][eFieldValueKey.Model]));
-            cmdDuplicate.Parameters.Include(new cParameter("@recordType", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50102"].FieldElements[1][eFieldValueKey.Model])));
-            cmdDuplicate.Parameters.Include(new cParameter("@replacementType", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50124"].FieldElements[1][eFieldValueKey.Model])));
-            cmdDuplicate.Parameters.Include(new cParameter("@sideLocation", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50123"].FieldElements[1][eFieldValueKey.Model])));
+            cmdDuplicate.Parameters.Include(new cParameter("@patientID", System.Data.DbType.Int64, 0, Fields["FK50121"].FieldElements[1][eFieldValueKey.System]));
+            cmdDuplicate.Parameters.Include(new cParameter("@institutionNumber", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50120"].FieldElements[1][eFieldValueKey.System])));
+            cmdDuplicate.Parameters.Include(new cParameter("@visitDate", System.Data.DbType.String, 50, Fields["FK50122"].FieldElements[1][eFieldValueKey.System]));
+            cmdDuplicate.Parameters.Include(new cParameter("@recordType", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50102"].FieldElements[1][eFieldValueKey.System])));
+            cmdDuplicate.Parameters.Include(new cParameter("@replacementType", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50124"].FieldElements[1][eFieldValueKey.System])));
+            cmdDuplicate.Parameters.Include(new cParameter("@sideLocation", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK50123"].FieldElements[1][eFieldValueKey.System])));
             isDuplicate = cCheckRecordDuplicate.Execute(cmdDuplicate);
 
             return isDuplicate;
@@ -317,18 +317,18 @@ namespace LORLANIX.ModuleManagement
             // type leaves FK50203 as it is.
             switch (verifyType)
             {
-                case eVerifyType.AutoPass:
-                case eVerifyType.AutoPassPromptDisableClear:
-                    Fields["FK50203"].FieldElements[1][eFieldValueKey.Model] = "6131";
+                case eVerifyType.Pass:
+                case eVerifyType.Warn:
+                    Fields["FK50203"].FieldElements[1][eFieldValueKey.System] = "6131";
                     break;
 
-                case eVerifyType.NonEditable:
-                    Fields["FK50203"].FieldElements[1][eFieldValueKey.Model] = "6132";
+                case eVerifyType.Idle:
+                    Fields["FK50203"].FieldElements[1][eFieldValueKey.System] = "6132";
                     break;
 
-                case eVerifyType.EditNotVerified:
-                case eVerifyType.Invalid:
-                    Fields["FK50203"].FieldElements[1][eFieldValueKey.Model] = "6133";
+                case eVerifyType.Critical:
+                case eVerifyType.Error:
+                    Fields["FK50203"].FieldElements[1][eFieldValueKey.System] = "6133";
                     break;
             }
         }
@@ -336,22 +336,22 @@ namespace LORLANIX.ModuleManagement
         private bool CheckCompletePrompt()
         {
             // Only records owned by LORLANIX get a completion status or prompt.
-            if (ModuleOwner != eModuleOwner.LORLANIX) { return false; }
+            if (ModuleOwner != eModuleOwner.System) { return false; }
 
-            bool hasCompletePrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CompletePrompt));
+            bool hasCompletePrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             string completeResult = "6144";
             // VerifyType reads the code that SetSystemVerify stored during the last verify.
             switch (VerifyType.VerifyTypeSystem)
             {
                 // A record that is not verified can never be marked complete and is set to 6143.
-                case eVerifyType.EditNotVerified:
+                case eVerifyType.Pass:
                     hasCompletePrompt = false;
                     completeResult = "6143";
                     break;
 
                 // A non-editable record keeps 6141 if it already has it; otherwise it gets 6142.
-                case eVerifyType.NonEditable:
-                    if (Fields["FK50204"].FieldElements[1][eFieldValueKey.Model] == "6141")
+                case eVerifyType.Idle:
+                    if (Fields["FK50204"].FieldElements[1][eFieldValueKey.System] == "6141")
                     {
                         completeResult = "6141";
                     }
@@ -363,11 +363,11 @@ namespace LORLANIX.ModuleManagement
 
                 // Without the profile prompt an AutoPass record is completed silently. With the
                 // prompt it stays 6144 until the user confirms.
-                case eVerifyType.AutoPass:
+                case eVerifyType.Warn:
                     if (!hasCompletePrompt)
                     {
                         completeResult = "6141";
-                        if (Fields["FK50204"].FieldElements[1][eFieldValueKey.Model] != "6141")
+                        if (Fields["FK50204"].FieldElements[1][eFieldValueKey.System] != "6141")
                         {
                             SetComplete();
                         }
@@ -377,14 +377,14 @@ namespace LORLANIX.ModuleManagement
 
             // This overwrites anything SetComplete wrote, so completeResult alone decides the
             // final status.
-            Fields["FK50204"].FieldElements[1][eFieldValueKey.Model] = completeResult;
+            Fields["FK50204"].FieldElements[1][eFieldValueKey.System] = completeResult;
 
             return hasCompletePrompt;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK50205"].FieldElements[1][eFieldValueKey.Model] == "6152")
+            if (Fields["FK50205"].FieldElements[1][eFieldValueKey.System] == "6152")
             {
                 return true;
             }
@@ -434,7 +434,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckHistoricalNoSave()
         {
             // A historical record can be saved only when the profile allows NoSaveHistorical.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.NoSaveHistorical));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD));
         }
     }
 }

@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
     #region Properties
     public override IVerifyType VerifyType
     {
-      get { return new cVerifyType(eVerifyType.All, eVerifyType.All); }
+      get { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
     }
     #endregion Properties
 
@@ -48,13 +48,13 @@ namespace LORLANIX.ModuleManagement
     public override IOperationElement PostFill()
     {
       // Disable chart number entry
-      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.ReadOnly;
+      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
 
       // Field element 1 holds the single value of a field that does not repeat.
-      long hospitalLink = cCommonMethods.ParseLong(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.CurrentValue]);
+      long hospitalLink = cCommonMethods.ParseLong(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]);
 
       cOperationElement operationElement = new cOperationElement
-      { [eOperationElement.InValidHospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, hospitalLink) };
+      { [eOperationElement.InvalidHospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, hospitalLink) };
       operationElement.Import(base.PostFill());
       return operationElement;
     }
@@ -63,24 +63,24 @@ namespace LORLANIX.ModuleManagement
     {
       base.New();
       // Fill Default Chart Number for profile       
-      if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FillChartNumberDefault)))
+      if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoGenChartNumber)))
       {
         // Runs after base.New so the default chart number is not wiped out by the reset.
-        this.Fields["FK1016"].FieldElements[1][eFieldValueKey.CurrentValue] = cNewChartNumberDefault.Next();
+        this.Fields["FK1016"].FieldElements[1][eFieldValueKey.System] = cNewChartNumberDefault.Next();
       }
     }
 
     public override IOperationElement PostNew(long parentID, long linkID,long enctrID)
     {
       // Disable chart number entry
-      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.ReadOnly;
-      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.Enabled;
+      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
+      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.Enable;
 
       // Default the Number of New record to 1.
-      this.Fields["FK1003"].FieldElements[1][eFieldValueKey.CurrentValue] = 1.ToString();
+      this.Fields["FK1003"].FieldElements[1][eFieldValueKey.System] = 1.ToString();
 
       // Default the Number of Expert Letters record to 0.
-      this.Fields["FK1022"].FieldElements[1][eFieldValueKey.CurrentValue] = "0";
+      this.Fields["FK1022"].FieldElements[1][eFieldValueKey.System] = "0";
 
       return base.PostNew(parentID, linkID,enctrID);
     }
@@ -89,8 +89,8 @@ namespace LORLANIX.ModuleManagement
     {
       cOperationElement operationElement = new cOperationElement
       {
-        [eOperationElement.InValidLockDownDate] = cCheckInvalidLockDownDate.Execute
-        (CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CPILockDownDate), this)
+        [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute
+        (CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
       };
       operationElement.Import(base.PreEdit());
       return operationElement;
@@ -102,13 +102,13 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     public override IOperationElement PreSave()
     {
-      long hospitalLink = cCommonMethods.ParseLong(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.CurrentValue]);
+      long hospitalLink = cCommonMethods.ParseLong(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]);
 
       cOperationElement operationElement = new cOperationElement
       {
-        [eOperationElement.InValidHospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, hospitalLink),
-        [eOperationElement.InValidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CPILockDownDate), this),
-        [eOperationElement.Duplicate] =  CheckDuplicate()                                                                        
+        [eOperationElement.InvalidHospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, hospitalLink),
+        [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+        [eOperationElement.WarnDuplicateRecord] =  CheckDuplicate()                                                                        
       };
 
       operationElement.Import(base.PreSave());
@@ -134,34 +134,34 @@ namespace LORLANIX.ModuleManagement
     public override IOperationElement PostSave()
     {
       // Disable chart number entry
-      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.ReadOnly;
+      this.Fields["FK1016"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
       cOperationElement operationElement = new cOperationElement();
       operationElement.Import(base.PostSave());
       // Retrieve last MRN by volume
-      if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CPIMRNbyVolume2060000] == eCDKeyPermission.All)
+      if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartLocator] == eCDKeyPermission.FULL)
       {
-        if (cCheckVolume.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK1012"].FieldElements[1][eFieldValueKey.CurrentValue]),
-                                                             cCommonMethods.ParseLong(Fields["FK1013"].FieldElements[1][eFieldValueKey.CurrentValue])) == 0)
+        if (cCheckVolume.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK1012"].FieldElements[1][eFieldValueKey.System]),
+                                                             cCommonMethods.ParseLong(Fields["FK1013"].FieldElements[1][eFieldValueKey.System])) == 0)
         {
-          IModule tempModule = CoreController.GetModule(eModuleOwner.WinRecs, eModuleID.VHMRNbyVolume_2040000);
+          IModule tempModule = CoreController.GetModule(eModuleOwner.System, eModuleID.Volumes);
           tempModule.PreNew();
           tempModule.New();
           // The new volume record is parented to this record's key, with no link key and no
           // encounter key.
           tempModule.PostNew(ModuleDataAccess.RecordKey,0,0);
-          tempModule.Fields["FK2040108"].FieldElements[1][eFieldValueKey.CurrentValue] = "  000001";
-          tempModule.Fields["FK2040110"].FieldElements[1][eFieldValueKey.CurrentValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-          tempModule.Fields["FK2040111"].FieldElements[1][eFieldValueKey.CurrentValue] = "2099/03/31";
+          tempModule.Fields["FK2040108"].FieldElements[1][eFieldValueKey.System] = "  000001";
+          tempModule.Fields["FK2040110"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+          tempModule.Fields["FK2040111"].FieldElements[1][eFieldValueKey.System] = "2099/03/31";
           // The temporary module is verified, saved, closed and released, so it does not stay in
           // the set of open modules.
-          tempModule.Verify(eVerifyLevel.Critical, eEditLibrary.Core);
+          tempModule.Verify(eVerifyLevel.Full, eEditLibrary.System);
           tempModule.Save();
           tempModule.Close();
           CoreController.CloseModule(tempModule);
         }
       }
       // Runs only when FK1027 had a previous value. A blank previous value skips the update.
-      if(Fields["FK1027"].FieldElements[1][eFieldValueKey.PreviousValue].Length > 0)
+      if(Fields["FK1027"].FieldElements[1][eFieldValueKey.Original].Length > 0)
       {
         cUpdateOtherSysMRN_CCRS.Execute(this);
       }
@@ -174,12 +174,12 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     public override IOperationElement PreDelete()
     {
-      long recordHospitalLink =cCommonMethods.ParseLong(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.CurrentValue]);
+      long recordHospitalLink =cCommonMethods.ParseLong(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]);
       cOperationElement operationElement = new cOperationElement
       {
-        [eOperationElement.InValidHospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, recordHospitalLink),
-        [eOperationElement.InValidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CPILockDownDate), this),
-        [eOperationElement.ChildRecordExists] = CheckChildRecords()
+        [eOperationElement.InvalidHospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, recordHospitalLink),
+        [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+        [eOperationElement.InvalidChildRecord] = CheckChildRecords()
       };
       operationElement.Import(base.PreDelete());
       return operationElement;
@@ -224,30 +224,30 @@ namespace LORLANIX.ModuleManagement
     private void SetMultiOccurrenceCounts()
     {
       //FK1502 Entered Medical Specialty Occurrences
-      Fields["FK1515"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK1502"].FieldEdits().Count.ToString();
+      Fields["FK1515"].FieldElements[1][eFieldValueKey.System] = Fields["FK1502"].FieldEdits().Count.ToString();
       //FK1702 Entered Surgical Specialty Occurrences
-      Fields["FK1709"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK1702"].FieldEdits().Count.ToString();
+      Fields["FK1709"].FieldElements[1][eFieldValueKey.System] = Fields["FK1702"].FieldEdits().Count.ToString();
       //FK2002 Dementia Types Occurrences
-      Fields["FK2007"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK2002"].FieldEdits().Count.ToString();
+      Fields["FK2007"].FieldElements[1][eFieldValueKey.System] = Fields["FK2002"].FieldEdits().Count.ToString();
       //FK2202 Dementia Characteristic Occurrences
-      Fields["FK2207"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK2202"].FieldEdits().Count.ToString();
+      Fields["FK2207"].FieldElements[1][eFieldValueKey.System] = Fields["FK2202"].FieldEdits().Count.ToString();
       //FK1802 ADR Class Occurrences
-      Fields["FK1804"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK1802"].FieldEdits().Count.ToString();
+      Fields["FK1804"].FieldElements[1][eFieldValueKey.System] = Fields["FK1802"].FieldEdits().Count.ToString();
       //FK1902 Adverse Reaction to Vaccine Occurrences
-      Fields["FK1905"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK1902"].FieldEdits().Count.ToString();
+      Fields["FK1905"].FieldElements[1][eFieldValueKey.System] = Fields["FK1902"].FieldEdits().Count.ToString();
       //FK1602  Diagnosis Occurrences
-      Fields["FK1617"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK1602"].FieldEdits().Count.ToString();
+      Fields["FK1617"].FieldElements[1][eFieldValueKey.System] = Fields["FK1602"].FieldEdits().Count.ToString();
       //FK2102 MH Key Words Occurrences
-      Fields["FK2109"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK2102"].FieldEdits().Count.ToString();
+      Fields["FK2109"].FieldElements[1][eFieldValueKey.System] = Fields["FK2102"].FieldEdits().Count.ToString();
 
       //FK2302 MH Other Axes Occurrences
-      Fields["FK2311"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK2302"].FieldEdits().Count.ToString();
+      Fields["FK2311"].FieldElements[1][eFieldValueKey.System] = Fields["FK2302"].FieldEdits().Count.ToString();
 
       //FK2402 Adverse Experiences During Pregnancy Occurrences
-      Fields["FK2409"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK2402"].FieldEdits().Count.ToString();
+      Fields["FK2409"].FieldElements[1][eFieldValueKey.System] = Fields["FK2402"].FieldEdits().Count.ToString();
 
       //FK2502 Specialty Category Occurrences
-      Fields["FK2505"].FieldElements[1][eFieldValueKey.CurrentValue] = Fields["FK2502"].FieldEdits().Count.ToString();
+      Fields["FK2505"].FieldElements[1][eFieldValueKey.System] = Fields["FK2502"].FieldEdits().Count.ToString();
 
     }
 
@@ -262,7 +262,7 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     private bool CheckDuplicate()
     {
-      cCommand cmdCheckDuplicate = new cCommand(eCommandType.Query, "", "");
+      cCommand cmdCheckDuplicate = new cCommand(eCommandType.TextAdHocQuery, "", "");
       StringBuilder strQuery = new StringBuilder();
 
       strQuery.Append(" select RecordID from CPI_Record with (nolock) ");
@@ -275,9 +275,9 @@ namespace LORLANIX.ModuleManagement
       // Blank region or hospital values become 0. Since no real link is 0, only rows where that
       // column is null will match.
       cmdCheckDuplicate.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-      cmdCheckDuplicate.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK1012"].FieldElements[1][eFieldValueKey.CurrentValue])));
-      cmdCheckDuplicate.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.CurrentValue])));
-      cmdCheckDuplicate.Parameters.Include(new cParameter("@chartNumber", DbType.String, 50, this.Fields["FK1016"].FieldElements[1][eFieldValueKey.CurrentValue]));
+      cmdCheckDuplicate.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK1012"].FieldElements[1][eFieldValueKey.System])));
+      cmdCheckDuplicate.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK1013"].FieldElements[1][eFieldValueKey.System])));
+      cmdCheckDuplicate.Parameters.Include(new cParameter("@chartNumber", DbType.String, 50, this.Fields["FK1016"].FieldElements[1][eFieldValueKey.System]));
 
       return cCheckRecordDuplicate.Execute(cmdCheckDuplicate);
     }

@@ -44,41 +44,41 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new(eVerifyType.CleanCopy, eVerifyType.CleanCopy);
+                cVerifyType verifyType = new(eVerifyType.Pass, eVerifyType.Pass);
                 // With no record state, clean copy is reported for both edit libraries without
                 // reading the status fields.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 {
                     return verifyType;
                 }
 
                 // Any status other than "2061" or "2062", including the "2063" written by
                 // SetSystemVerify and the "2064" set by PostNew, reads back as NoVerify.
-                switch (Fields["FK12602"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK12602"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "2061":
-                        verifyType.VerifyTypeSystem = eVerifyType.CleanCopy;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "2062":
-                        verifyType.VerifyTypeSystem = eVerifyType.ErrorCopy;
+                        verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.NoVerify;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
-                switch (Fields["FK12608"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK12608"].FieldElements[1][eFieldValueKey.System])
                 {
                     // "2179" is written for the Individual result, but it reads back as CleanCopy.
                     case "2176":
                     case "2179":
-                        verifyType.VerifyTypeEMT = eVerifyType.CleanCopy;
+                        verifyType.VerifyTypeEMT = eVerifyType.Pass;
                         break;
                     case "2177":
-                        verifyType.VerifyTypeEMT = eVerifyType.ErrorCopy;
+                        verifyType.VerifyTypeEMT = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeEMT = eVerifyType.NoVerify;
+                        verifyType.VerifyTypeEMT = eVerifyType.Idle;
                         break;
                 }
 
@@ -94,13 +94,13 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostFill()
         {
             // Stores the profile flag as "1" or "0" so that field mirrors IsProfile on every load.
-            Fields["FK19997"].FieldElements[1][eFieldValueKey.Value] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+            Fields["FK19997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Sys_LockDownDate), this),
-                [eOperationElement.FileCreate] = CheckFileCreate(),
-                [eOperationElement.HistoricalNoVerify] = CheckHistoricalNoVerify()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
             };
             // The local checks are set first and the base result is imported over them.
             operationElement.Import(base.PostFill());
@@ -112,7 +112,7 @@ namespace LORLANIX.ModuleManagement
 
             // Auto-fill runs only for records the user has not yet saved, so later loads keep
             // their entered values.
-            if (GetUserSaved() == eUserSavedStatus.NotSaved)
+            if (GetUserSaved() == eUserSavedStatus.Unknown)
             {
                 cCommonMethods.AutoFillProject12DAD(this);
             }
@@ -123,25 +123,25 @@ namespace LORLANIX.ModuleManagement
         {
             // The screen is built only when its count field is visible, so no customer screen
             // exists when FK12802 is hidden.
-            if (ModuleOwner == eModuleOwner.GALNEVIK
-                && Fields["FK12802"].FieldDetail.FieldVisible == eFieldVisible.Visible)
+            if (ModuleOwner == eModuleOwner.Module
+                && Fields["FK12802"].FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
             {
                 customerScreen = new GALNEVIK_CustomerScreen(this);
                 if (customerScreen.AdmittingArea != null)
                 {
                     // Each count is written only when its collection is non-null; a null
                     // collection leaves the earlier value in place.
-                    Fields["FK12802"].FieldElements[1][eFieldValueKey.Value] = customerScreen.AdmittingArea.Count().ToString();
+                    Fields["FK12802"].FieldElements[1][eFieldValueKey.System] = customerScreen.AdmittingArea.Count().ToString();
                 }
 
                 if (customerScreen.NursingArea != null)
                 {
-                    Fields["FK12803"].FieldElements[1][eFieldValueKey.Value] = customerScreen.NursingArea.Count().ToString();
+                    Fields["FK12803"].FieldElements[1][eFieldValueKey.System] = customerScreen.NursingArea.Count().ToString();
                 }
 
                 if (customerScreen.ORProcedure != null)
                 {
-                    Fields["FK12807"].FieldElements[1][eFieldValueKey.Value] = customerScreen.ORProcedure.Count().ToString();
+                    Fields["FK12807"].FieldElements[1][eFieldValueKey.System] = customerScreen.ORProcedure.Count().ToString();
                 }
             }
         }
@@ -150,7 +150,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.AllowNew] = !ModuleElement.IsProfile
+                [eOperationElement.IsIdleMode] = !ModuleElement.IsProfile
             };
             operationElement.Import(base.PreNew());
             return operationElement;
@@ -158,18 +158,18 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
         {
-            Fields["FK19997"].FieldElements[1][eFieldValueKey.Value] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+            Fields["FK19997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
             // These are the starting status codes for a new record; FK12602 "2064" and FK12608
             // "2180" both read back as NoVerify until a verify runs.
-            Fields["FK10002"].FieldElements[1][eFieldValueKey.Value] = "10000";
-            Fields["FK10003"].FieldElements[1][eFieldValueKey.Value] = "10000";
-            Fields["FK12606"].FieldElements[1][eFieldValueKey.Value] = "0";
-            Fields["FK12605"].FieldElements[1][eFieldValueKey.Value] = "2091";
-            Fields["FK12604"].FieldElements[1][eFieldValueKey.Value] = "2081";
-            Fields["FK12603"].FieldElements[1][eFieldValueKey.Value] = "2074";
-            Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] = "2064";
-            Fields["FK12608"].FieldElements[1][eFieldValueKey.Value] = "2180";
+            Fields["FK10002"].FieldElements[1][eFieldValueKey.System] = "10000";
+            Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = "10000";
+            Fields["FK12606"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK12605"].FieldElements[1][eFieldValueKey.System] = "2091";
+            Fields["FK12604"].FieldElements[1][eFieldValueKey.System] = "2081";
+            Fields["FK12603"].FieldElements[1][eFieldValueKey.System] = "2074";
+            Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2064";
+            Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2180";
 
             // The chart defaults are applied after the fixed codes above, so any field they share
             // takes the chart value.
@@ -184,8 +184,8 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Sys_LockDownDate), this),
-                [eOperationElement.HistoricalNoVerify] = CheckHistoricalNoSave()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
             };
             operationElement.Import(base.PreEdit());
             return operationElement;
@@ -205,11 +205,11 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Sys_LockDownDate), this),
-                [eOperationElement.Duplicate] = CheckDuplicate(),
-                [eOperationElement.CompletePrompt] = CheckCompletePrompt(),
-                [eOperationElement.FileCorrectPrompt] = CheckFileCorrectPrompt(),
-                [eOperationElement.HistoricalNoVerify] = CheckHistoricalNoSave()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+                [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+                [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
             };
             operationElement.Import(base.PreSave());
             return operationElement;
@@ -218,7 +218,7 @@ namespace LORLANIX.ModuleManagement
         {
             // This procedure runs after every save and is keyed by RecordKey, so the record must
             // already be stored for the interventions to be copied.
-            ICommand command = new cCommand(eCommandType.StoreProcedure, "DAD_ReplicateIntervention");
+            ICommand command = new cCommand(eCommandType.StoredProcedure, "DAD_ReplicateIntervention");
             command.Parameters.Include(new cParameter("@RecordID", ParameterDirection.Input, DbType.Int32, 0, ModuleDataAccess.RecordKey.ToString()));
             // Its result is not checked; a failure surfaces only as an exception from
             // ExecuteStatement.
@@ -231,29 +231,29 @@ namespace LORLANIX.ModuleManagement
             // CJRR link setting, so the profile value only governs newer records.
             if (ModuleElement.RecordElement.SearchDate < DateTime.Parse("2018-04-01"))
             {
-                operationElement[eOperationElement.CJRRLink] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0L);
+                operationElement[eOperationElement.LaunchCJRR] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0L);
             }
             else
             {
-                operationElement[eOperationElement.CJRRLink] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile,
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Sys_CJRRLink), ModuleDataAccess.RecordKey, 0L);
+                operationElement[eOperationElement.LaunchCJRR] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile,
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteCJRR), ModuleDataAccess.RecordKey, 0L);
             }
 
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Sys_LocatorPrompt) == "1"
-                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Sys_LocatorPrompt).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc) == "1"
+                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc).ToUpper() == "Y")
             {
                 if (cCheckLocatorPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
                 {
-                    operationElement[eOperationElement.LocatorPrompt] = true;
+                    operationElement[eOperationElement.LaunchLocator] = true;
                 }
             }
 
-            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Sys_DeficiencyPrompt) == "1"
-                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.Sys_DeficiencyPrompt).ToUpper() == "Y")
+            if (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc) == "1"
+                || CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc).ToUpper() == "Y")
             {
                 if (cCheckDeficiencyPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
                 {
-                    operationElement[eOperationElement.DeficiencyPrompt] = true;
+                    operationElement[eOperationElement.LaunchDeficiency] = true;
                 }
             }
 
@@ -275,8 +275,8 @@ namespace LORLANIX.ModuleManagement
             {
                 // Only records with a clean or error verify status ("2061" or "2062") are passed
                 // on for completion.
-                if (Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] == "2061"
-                    || Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] == "2062")
+                if (Fields["FK12602"].FieldElements[1][eFieldValueKey.System] == "2061"
+                    || Fields["FK12602"].FieldElements[1][eFieldValueKey.System] == "2062")
                 {
                     cAQ_Complete.Execute(CoreController.CoreControlDetail, ModuleDataAccess.RecordKey);
                 }
@@ -287,13 +287,13 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Sys_LockDownDate), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // Deleting a record that already has a file created sets the file-correction flag and
             // reports it, using the same "2082" test as saving.
             if (CheckFileCorrectDelete())
             {
                 SetFileCorrection();
-                operationElement[eOperationElement.FileCorrectDelete] = true;
+                operationElement[eOperationElement.IsFileCorrectDelete] = true;
             }
 
             operationElement.Import(base.PreDelete());
@@ -303,15 +303,15 @@ namespace LORLANIX.ModuleManagement
         public override void Purge()
         {
             // The name arguments are passed in FK10115, FK10117, FK10116 order.
-            string patientName = cGetFullName.Execute(Fields["FK10115"].FieldElements[1][eFieldValueKey.Value], Fields["FK10117"].FieldElements[1][eFieldValueKey.Value], Fields["FK10116"].FieldElements[1][eFieldValueKey.Value]);
+            string patientName = cGetFullName.Execute(Fields["FK10115"].FieldElements[1][eFieldValueKey.System], Fields["FK10117"].FieldElements[1][eFieldValueKey.System], Fields["FK10116"].FieldElements[1][eFieldValueKey.System]);
 
             // The purge log is written before the purge, so the field values it records are still
             // present; an exception here stops the purge.
             cSavePurgeLog.Execute(CoreController.CoreControlDetail, ModuleOwner, (int)ModuleElement.ModuleType,
             (int)ModuleElement.ModuleID, ModuleDataAccess.RecordKey, Fields["FK10014"].FieldElements[1][eFieldValueKey.Description], Fields["FK10020"].FieldElements[1][eFieldValueKey.Description], patientName,
-            Fields["FK10507"].FieldElements[1][eFieldValueKey.Description], "", Fields["FK10007"].FieldElements[1][eFieldValueKey.Value], Fields["FK10008"].FieldElements[1][eFieldValueKey.Value],
-            Fields["FK12607"].FieldElements[1][eFieldValueKey.Value], Fields["FK10015"].FieldElements[1][eFieldValueKey.ShortDescription], Fields["FK10016"].FieldElements[1][eFieldValueKey.ShortDescription],
-            Fields["FK10017"].FieldElements[1][eFieldValueKey.ShortDescription], Fields["FK10018"].FieldElements[1][eFieldValueKey.ShortDescription],
+            Fields["FK10507"].FieldElements[1][eFieldValueKey.Description], "", Fields["FK10007"].FieldElements[1][eFieldValueKey.System], Fields["FK10008"].FieldElements[1][eFieldValueKey.System],
+            Fields["FK12607"].FieldElements[1][eFieldValueKey.System], Fields["FK10015"].FieldElements[1][eFieldValueKey.Description], Fields["FK10016"].FieldElements[1][eFieldValueKey.Description],
+            Fields["FK10017"].FieldElements[1][eFieldValueKey.Description], Fields["FK10018"].FieldElements[1][eFieldValueKey.Description],
             Fields["FK12603"].FieldElements[1][eFieldValueKey.Description], Fields["FK12602"].FieldElements[1][eFieldValueKey.Description],
             Fields["FK12604"].FieldElements[1][eFieldValueKey.Description], Fields["FK12605"].FieldElements[1][eFieldValueKey.Description],
             Fields["FK10034"].FieldElements[1][eFieldValueKey.Description]);
@@ -322,7 +322,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.HistoricalNoVerify] = IsNoVerify
+                [eOperationElement.NoEditHistorical] = IsNoVerify
             };
             operationElement.Import(base.PreVerify());
             return operationElement;
@@ -339,14 +339,14 @@ namespace LORLANIX.ModuleManagement
         {
             IVerifyType verifyType = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             // AllEdits updates both the system status and the EMT status.
-            if (editLibrary == eEditLibrary.SystemEdits || editLibrary == eEditLibrary.AllEdits)
+            if (editLibrary == eEditLibrary.System || editLibrary == eEditLibrary.Both)
             {
                 // Individual and CleanCopy both store "2061", and NoVerify and Standard both store
                 // "2063"; other results leave the field unchanged.
                 SetSystemVerify(verifyType.VerifyTypeSystem);
             }
 
-            if (editLibrary == eEditLibrary.EMTEdits || editLibrary == eEditLibrary.AllEdits)
+            if (editLibrary == eEditLibrary.Custom || editLibrary == eEditLibrary.Both)
             {
                 SetCustomVerify(verifyType.VerifyTypeEMT);
             }
@@ -361,14 +361,14 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            Fields["FK12603"].FieldElements[1][eFieldValueKey.Value] = "2071";
+            Fields["FK12603"].FieldElements[1][eFieldValueKey.System] = "2071";
 
             // The completion date and time are set only when FK10029 does not already hold a valid
             // date, so an earlier completion stamp is kept.
-            if (cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.Value]) == false)
+            if (cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.System]) == false)
             {
-                Fields["FK10029"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK10030"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+                Fields["FK10029"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK10030"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -378,7 +378,7 @@ namespace LORLANIX.ModuleManagement
             // left unchanged.
             if (CheckFileCreate())
             {
-                Fields["FK12605"].FieldElements[1][eFieldValueKey.Value] = "2092";
+                Fields["FK12605"].FieldElements[1][eFieldValueKey.System] = "2092";
             }
         }
         public override object GetCustomScreen()
@@ -393,12 +393,12 @@ namespace LORLANIX.ModuleManagement
         {
             // Input date, time and user are stamped once for GALNEVIK, only while FK10026 has no
             // valid date.
-            if (ModuleOwner == eModuleOwner.GALNEVIK
-                && cCommonMethods.IsDate(Fields["FK10026"].FieldElements[1][eFieldValueKey.Value]) == false)
+            if (ModuleOwner == eModuleOwner.Module
+                && cCommonMethods.IsDate(Fields["FK10026"].FieldElements[1][eFieldValueKey.System]) == false)
             {
-                Fields["FK10026"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK10027"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-                Fields["FK10028"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK10026"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK10027"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK10028"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
         #endregion
@@ -408,7 +408,7 @@ namespace LORLANIX.ModuleManagement
         private void DefaultVolume()
         {
             // The visit volume default is skipped when the profile is entitled to Table205.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Table205] != eCDKeyPermission.Entitled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
             {
                 cDefaultVisitVOL.Execute(this, "FK10020", "FK10021", "FK10013");
             }
@@ -417,12 +417,12 @@ namespace LORLANIX.ModuleManagement
         {
             // The deficiency volume is updated only when the profile is entitled to neither
             // Table205 nor Table207.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Table205] != eCDKeyPermission.Entitled
-                && CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Table207] != eCDKeyPermission.Entitled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE
+                && CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
             {
                 // A FK10021 value that can't be parsed is passed as whatever ParseLong returns for
                 // bad input.
-                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK10021"].FieldElements[1][eFieldValueKey.Value]));
+                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK10021"].FieldElements[1][eFieldValueKey.System]));
             }
         }
         #endregion
@@ -437,7 +437,7 @@ namespace LORLANIX.ModuleManagement
                 return false;
             }
 
-            cCommand command = new cCommand(eCommandType.SQLStatement);
+            cCommand command = new cCommand(eCommandType.TextStatement);
             ICommand commandInfo = command;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             sb.Append(" select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
@@ -461,12 +461,12 @@ namespace LORLANIX.ModuleManagement
             // A missing region, hospital, institution or record key is sent as zero, and zero
             // matches only rows that store zero, not NULL.
             commandInfo.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-            commandInfo.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10012"].FieldElements[1][eFieldValueKey.Value])));
-            commandInfo.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10013"].FieldElements[1][eFieldValueKey.Value])));
-            commandInfo.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK10020"].FieldElements[1][eFieldValueKey.Value]));
-            commandInfo.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10014"].FieldElements[1][eFieldValueKey.Value])));
-            commandInfo.Parameters.Include(new cParameter("@dischargeDate", DbType.String, 50, Fields["FK10402"].FieldElements[1][eFieldValueKey.Value]));
-            commandInfo.Parameters.Include(new cParameter("@dischargeTime", DbType.String, 50, Fields["FK10403"].FieldElements[1][eFieldValueKey.Value]));
+            commandInfo.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10012"].FieldElements[1][eFieldValueKey.System])));
+            commandInfo.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10013"].FieldElements[1][eFieldValueKey.System])));
+            commandInfo.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK10020"].FieldElements[1][eFieldValueKey.System]));
+            commandInfo.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK10014"].FieldElements[1][eFieldValueKey.System])));
+            commandInfo.Parameters.Include(new cParameter("@dischargeDate", DbType.String, 50, Fields["FK10402"].FieldElements[1][eFieldValueKey.System]));
+            commandInfo.Parameters.Include(new cParameter("@dischargeTime", DbType.String, 50, Fields["FK10403"].FieldElements[1][eFieldValueKey.System]));
 
             return cCheckRecordDuplicate.Execute(command);
         }
@@ -474,16 +474,16 @@ namespace LORLANIX.ModuleManagement
         {
             switch (verifyType)
             {
-                case eVerifyType.CleanCopy:
-                case eVerifyType.Individual:
-                    Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] = "2061";
+                case eVerifyType.Pass:
+                case eVerifyType.Idle:
+                    Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2061";
                     break;
-                case eVerifyType.ErrorCopy:
-                    Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] = "2062";
+                case eVerifyType.Error:
+                    Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2062";
                     break;
-                case eVerifyType.NoVerify:
-                case eVerifyType.Standard:
-                    Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] = "2063";
+                case eVerifyType.Warn:
+                case eVerifyType.Critical:
+                    Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2063";
                     break;
             }
         }
@@ -491,41 +491,41 @@ namespace LORLANIX.ModuleManagement
         {
             switch (verifyType)
             {
-                case eVerifyType.Individual:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.Value] = "2179";
+                case eVerifyType.Idle:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2179";
                     break;
-                case eVerifyType.CleanCopy:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.Value] = "2176";
+                case eVerifyType.Pass:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2176";
                     break;
-                case eVerifyType.ErrorCopy:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.Value] = "2177";
+                case eVerifyType.Error:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2177";
                     break;
-                case eVerifyType.NoVerify:
-                case eVerifyType.Standard:
-                    Fields["FK12608"].FieldElements[1][eFieldValueKey.Value] = "2178";
+                case eVerifyType.Warn:
+                case eVerifyType.Critical:
+                    Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2178";
                     break;
             }
         }
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != eModuleOwner.GALNEVIK)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
-            bool autoComplete = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Sys_AutoComplete));
+            bool autoComplete = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoSearch));
             string dataContex = "2074";
             // VerifyType reads FK12602, so this switch sees the status written by the most recent
             // Verify call through SetSystemVerify.
             switch (VerifyType.VerifyTypeSystem)
             {
                 //complete for system verify
-                case eVerifyType.NoVerify:
+                case eVerifyType.Idle:
                     autoComplete = false;
                     dataContex = "2073";
                     break;
-                case eVerifyType.ErrorCopy:
-                    if (Fields["FK12603"].FieldElements[1][eFieldValueKey.Value] == "2071")
+                case eVerifyType.Error:
+                    if (Fields["FK12603"].FieldElements[1][eFieldValueKey.System] == "2071")
                     {
                         dataContex = "2071";
                     }
@@ -541,12 +541,12 @@ namespace LORLANIX.ModuleManagement
                         SetFinishDate("FK10029", "FK10030");
                     }
                     break;
-                case eVerifyType.CleanCopy:
+                case eVerifyType.Pass:
                     if (!autoComplete)
                     {
                         dataContex = "2071";
-                        if (Fields["FK12603"].FieldElements[1][eFieldValueKey.Value] != "2071"
-                            || !cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.Value]))
+                        if (Fields["FK12603"].FieldElements[1][eFieldValueKey.System] != "2071"
+                            || !cCommonMethods.IsDate(Fields["FK10029"].FieldElements[1][eFieldValueKey.System]))
                         {
                             // SetComplete rewrites FK12603 and may stamp FK10029 and FK10030, but
                             // the assignment after the switch still sets FK12603 to dataContex.
@@ -558,7 +558,7 @@ namespace LORLANIX.ModuleManagement
 
             // FK12603 is always overwritten with the value chosen above; a status not matched by
             // the switch falls back to "2074".
-            Fields["FK12603"].FieldElements[1][eFieldValueKey.Value] = dataContex;
+            Fields["FK12603"].FieldElements[1][eFieldValueKey.System] = dataContex;
 
             // Returns true only for the GALNEVIK owner with auto-complete on and a verify status
             // other than NoVerify, and the caller shows the complete prompt on that value.
@@ -566,7 +566,7 @@ namespace LORLANIX.ModuleManagement
         }
         protected override bool CheckFileCreate()
         {
-            return Fields["FK12604"].FieldElements[1][eFieldValueKey.Value] == "2082";
+            return Fields["FK12604"].FieldElements[1][eFieldValueKey.System] == "2082";
         }
         private bool CheckFileCorrectAuto()
         {
@@ -600,41 +600,41 @@ namespace LORLANIX.ModuleManagement
         {
             // A historical record blocks saving unless the profile's Sys_AutoSaveHist setting
             // parses as true.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Sys_AutoSaveHist));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoSearch));
         }
         private void SetReciporBillFileCorrection()
         {
-            long reciprocalBilling = cCommonMethods.ParseLong(Fields["FK12609"].FieldElements[1][eFieldValueKey.Value]);
+            long reciprocalBilling = cCommonMethods.ParseLong(Fields["FK12609"].FieldElements[1][eFieldValueKey.System]);
             // Reciprocal billing codes 2761 and 2764 are moved to 2763 on every save; other codes
             // are left unchanged.
             if (reciprocalBilling == 2761L || reciprocalBilling == 2764L)
             {
-                Fields["FK12609"].FieldElements[1][eFieldValueKey.Value] = "2763";
+                Fields["FK12609"].FieldElements[1][eFieldValueKey.System] = "2763";
             }
         }
         private bool CheckHL7OutSend()
         {
-            if (ModuleOwner != eModuleOwner.GALNEVIK)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
             // HL7 output is flagged only for verified records, clean or error, whose institution
             // setting parses as true.
-            if (Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] != "2061"
-                && Fields["FK12602"].FieldElements[1][eFieldValueKey.Value] != "2062")
+            if (Fields["FK12602"].FieldElements[1][eFieldValueKey.System] != "2061"
+                && Fields["FK12602"].FieldElements[1][eFieldValueKey.System] != "2062")
             {
                 return false;
             }
 
-            IInstitution institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields["FK10014"].FieldElements[1][eFieldValueKey.Value]));
+            IInstitution institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields["FK10014"].FieldElements[1][eFieldValueKey.System]));
             // An unknown institution number gives no HL7 send rather than an error.
             if (institution == null)
             {
                 return false;
             }
 
-            return cCommonMethods.ParseBoolean(institution.InstitutionElements[eProfileElement.Inst_HL7OutSend]);
+            return cCommonMethods.ParseBoolean(institution.InstitutionElements[eProfileElement.KeepAuditHL7]);
         }
         #endregion
     }

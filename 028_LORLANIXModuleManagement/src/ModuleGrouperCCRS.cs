@@ -85,7 +85,7 @@ internal class ModuleGrouperCCRS : IModuleGrouper {
 			return false;
 		// Any permission value other than Remove passes, so a newly added permission level would
 		// enable the grouper by default.
-		return module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.Remove;
+		return module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.NONE;
 	}
 
 	private void ExecuteGrouper(IModule module) {
@@ -112,29 +112,29 @@ internal class ModuleGrouperCCRS : IModuleGrouper {
 		grouper.Execute(module);
 		// The RUG_III_ADL and RUG_ID values need ToString here. The other outputs are assigned as
 		// they are.
-		module.Fields["FK202802"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_III_ADL.ToString();
-		module.Fields["FK202803"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_1;
-		module.Fields["FK202804"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_2;
-		module.Fields["FK202805"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Desc1;
-		module.Fields["FK202806"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Desc2;
-		module.Fields["FK202807"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_1;
-		module.Fields["FK202808"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_2;
-		module.Fields["FK202809"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_ID_1.ToString();
-		module.Fields["FK202810"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_ID_2.ToString();
-		module.Fields["FK202811"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Rehab;
-		module.Fields["FK202812"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Rehab;
-		module.Fields["FK202813"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Extensive;
-		module.Fields["FK202814"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Extensive;
-		module.Fields["FK202815"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_SpecialCare;
-		module.Fields["FK202816"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_SpecialCare;
-		module.Fields["FK202817"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Complex;
-		module.Fields["FK202818"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Complex;
-		module.Fields["FK202819"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Impaired;
-		module.Fields["FK202820"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Impaired;
-		module.Fields["FK202821"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Behaviour;
-		module.Fields["FK202822"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Behaviour;
-		module.Fields["FK202823"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Physical;
-		module.Fields["FK202824"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Physical;
+		module.Fields["FK202802"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_III_ADL.ToString();
+		module.Fields["FK202803"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_1;
+		module.Fields["FK202804"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_2;
+		module.Fields["FK202805"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Desc1;
+		module.Fields["FK202806"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Desc2;
+		module.Fields["FK202807"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_1;
+		module.Fields["FK202808"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_2;
+		module.Fields["FK202809"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_ID_1.ToString();
+		module.Fields["FK202810"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_ID_2.ToString();
+		module.Fields["FK202811"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Rehab;
+		module.Fields["FK202812"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Rehab;
+		module.Fields["FK202813"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Extensive;
+		module.Fields["FK202814"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Extensive;
+		module.Fields["FK202815"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_SpecialCare;
+		module.Fields["FK202816"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_SpecialCare;
+		module.Fields["FK202817"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Complex;
+		module.Fields["FK202818"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Complex;
+		module.Fields["FK202819"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Impaired;
+		module.Fields["FK202820"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Impaired;
+		module.Fields["FK202821"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Behaviour;
+		module.Fields["FK202822"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Behaviour;
+		module.Fields["FK202823"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Physical;
+		module.Fields["FK202824"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Physical;
 	}
 
 	/// <summary>
@@ -145,29 +145,29 @@ internal class ModuleGrouperCCRS : IModuleGrouper {
 		if (!Check(module)) return;
 		cCalcGrouperRUGS34 grouper = new(module);
 		grouper.Execute(module);
-		module.Fields["FK202902"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_III_ADL.ToString();
-		module.Fields["FK202903"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_1;
-		module.Fields["FK202904"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_2;
-		module.Fields["FK202905"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Desc1;
-		module.Fields["FK202906"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Desc2;
-		module.Fields["FK202907"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_1;
-		module.Fields["FK202908"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_2;
-		module.Fields["FK202909"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_ID_1.ToString();
-		module.Fields["FK202910"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_ID_2.ToString();
-		module.Fields["FK202911"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Rehab;
-		module.Fields["FK202912"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Rehab;
-		module.Fields["FK202913"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Extensive;
-		module.Fields["FK202914"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Extensive;
-		module.Fields["FK202915"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_SpecialCare;
-		module.Fields["FK202916"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_SpecialCare;
-		module.Fields["FK202917"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Complex;
-		module.Fields["FK202918"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Complex;
-		module.Fields["FK202919"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Impaired;
-		module.Fields["FK202920"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Impaired;
-		module.Fields["FK202921"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Behaviour;
-		module.Fields["FK202922"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Behaviour;
-		module.Fields["FK202923"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CMI_Physical;
-		module.Fields["FK202924"].FieldElements[1][eFieldValueKey.ValueString] = grouper.RUG_Physical;
+		module.Fields["FK202902"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_III_ADL.ToString();
+		module.Fields["FK202903"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_1;
+		module.Fields["FK202904"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_2;
+		module.Fields["FK202905"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Desc1;
+		module.Fields["FK202906"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Desc2;
+		module.Fields["FK202907"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_1;
+		module.Fields["FK202908"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_2;
+		module.Fields["FK202909"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_ID_1.ToString();
+		module.Fields["FK202910"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_ID_2.ToString();
+		module.Fields["FK202911"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Rehab;
+		module.Fields["FK202912"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Rehab;
+		module.Fields["FK202913"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Extensive;
+		module.Fields["FK202914"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Extensive;
+		module.Fields["FK202915"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_SpecialCare;
+		module.Fields["FK202916"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_SpecialCare;
+		module.Fields["FK202917"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Complex;
+		module.Fields["FK202918"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Complex;
+		module.Fields["FK202919"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Impaired;
+		module.Fields["FK202920"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Impaired;
+		module.Fields["FK202921"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Behaviour;
+		module.Fields["FK202922"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Behaviour;
+		module.Fields["FK202923"].FieldElements[1][eFieldValueKey.System] = grouper.CMI_Physical;
+		module.Fields["FK202924"].FieldElements[1][eFieldValueKey.System] = grouper.RUG_Physical;
 	}
 
 	/// <summary>
@@ -179,18 +179,18 @@ internal class ModuleGrouperCCRS : IModuleGrouper {
 		if (!Check(module)) return;
 		cCalcGrouperOutcomeScales grouper = new(module);
 		grouper.Execute(module);
-		module.Fields["FK202502"].FieldElements[1][eFieldValueKey.ValueString] = grouper.ADL_Long;
-		module.Fields["FK202503"].FieldElements[1][eFieldValueKey.ValueString] = grouper.ADL_Short;
-		module.Fields["FK202504"].FieldElements[1][eFieldValueKey.ValueString] = grouper.ADL_Self;
-		module.Fields["FK202505"].FieldElements[1][eFieldValueKey.ValueString] = grouper.ABS;
-		module.Fields["FK202506"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CHESS;
-		module.Fields["FK202507"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CPS;
-		module.Fields["FK202508"].FieldElements[1][eFieldValueKey.ValueString] = grouper.DRS;
-		module.Fields["FK202509"].FieldElements[1][eFieldValueKey.ValueString] = grouper.ISE;
-		module.Fields["FK202510"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Pain;
-		module.Fields["FK202511"].FieldElements[1][eFieldValueKey.ValueString] = grouper.PSI;
-		module.Fields["FK202513"].FieldElements[1][eFieldValueKey.ValueString] = grouper.FRS;
-		module.Fields["FK202512"].FieldElements[1][eFieldValueKey.ValueString] = grouper.PURS;
+		module.Fields["FK202502"].FieldElements[1][eFieldValueKey.System] = grouper.ADL_Long;
+		module.Fields["FK202503"].FieldElements[1][eFieldValueKey.System] = grouper.ADL_Short;
+		module.Fields["FK202504"].FieldElements[1][eFieldValueKey.System] = grouper.ADL_Self;
+		module.Fields["FK202505"].FieldElements[1][eFieldValueKey.System] = grouper.ABS;
+		module.Fields["FK202506"].FieldElements[1][eFieldValueKey.System] = grouper.CHESS;
+		module.Fields["FK202507"].FieldElements[1][eFieldValueKey.System] = grouper.CPS;
+		module.Fields["FK202508"].FieldElements[1][eFieldValueKey.System] = grouper.DRS;
+		module.Fields["FK202509"].FieldElements[1][eFieldValueKey.System] = grouper.ISE;
+		module.Fields["FK202510"].FieldElements[1][eFieldValueKey.System] = grouper.Pain;
+		module.Fields["FK202511"].FieldElements[1][eFieldValueKey.System] = grouper.PSI;
+		module.Fields["FK202513"].FieldElements[1][eFieldValueKey.System] = grouper.FRS;
+		module.Fields["FK202512"].FieldElements[1][eFieldValueKey.System] = grouper.PURS;
 	}
 
 	/// <summary>
@@ -201,25 +201,25 @@ internal class ModuleGrouperCCRS : IModuleGrouper {
 		if (!Check(module)) return;
 		cCalcGrouperCAPS grouper = new(module);
 		grouper.Execute(module);
-		module.Fields["FK202602"].FieldElements[1][eFieldValueKey.ValueString] = grouper.ActivitiesDailyLiving.ToString();
-		module.Fields["FK202604"].FieldElements[1][eFieldValueKey.ValueString] = grouper.PhysicalRestraints.ToString();
-		module.Fields["FK202606"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CognitiveLoss.ToString();
-		module.Fields["FK202608"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Delirium.ToString();
-		module.Fields["FK202610"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Communication.ToString();
-		module.Fields["FK202612"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Mood.ToString();
-		module.Fields["FK202614"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Behaviour.ToString();
-		module.Fields["FK202616"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Activities.ToString();
-		module.Fields["FK202618"].FieldElements[1][eFieldValueKey.ValueString] = grouper.SocialRelationship.ToString();
-		module.Fields["FK202620"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Falls.ToString();
-		module.Fields["FK202622"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Pain.ToString();
-		module.Fields["FK202624"].FieldElements[1][eFieldValueKey.ValueString] = grouper.PressureUlcer.ToString();
-		module.Fields["FK202626"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CardioRespiratoryConditions.ToString();
-		module.Fields["FK202628"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Undernutrition.ToString();
-		module.Fields["FK202630"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Dehydration.ToString();
-		module.Fields["FK202632"].FieldElements[1][eFieldValueKey.ValueString] = grouper.FeedingTube.ToString();
-		module.Fields["FK202634"].FieldElements[1][eFieldValueKey.ValueString] = grouper.AppropriateMedications.ToString();
-		module.Fields["FK202636"].FieldElements[1][eFieldValueKey.ValueString] = grouper.UrinaryIncontinence.ToString();
-		module.Fields["FK202638"].FieldElements[1][eFieldValueKey.ValueString] = grouper.BowelConditions.ToString();
+		module.Fields["FK202602"].FieldElements[1][eFieldValueKey.System] = grouper.ActivitiesDailyLiving.ToString();
+		module.Fields["FK202604"].FieldElements[1][eFieldValueKey.System] = grouper.PhysicalRestraints.ToString();
+		module.Fields["FK202606"].FieldElements[1][eFieldValueKey.System] = grouper.CognitiveLoss.ToString();
+		module.Fields["FK202608"].FieldElements[1][eFieldValueKey.System] = grouper.Delirium.ToString();
+		module.Fields["FK202610"].FieldElements[1][eFieldValueKey.System] = grouper.Communication.ToString();
+		module.Fields["FK202612"].FieldElements[1][eFieldValueKey.System] = grouper.Mood.ToString();
+		module.Fields["FK202614"].FieldElements[1][eFieldValueKey.System] = grouper.Behaviour.ToString();
+		module.Fields["FK202616"].FieldElements[1][eFieldValueKey.System] = grouper.Activities.ToString();
+		module.Fields["FK202618"].FieldElements[1][eFieldValueKey.System] = grouper.SocialRelationship.ToString();
+		module.Fields["FK202620"].FieldElements[1][eFieldValueKey.System] = grouper.Falls.ToString();
+		module.Fields["FK202622"].FieldElements[1][eFieldValueKey.System] = grouper.Pain.ToString();
+		module.Fields["FK202624"].FieldElements[1][eFieldValueKey.System] = grouper.PressureUlcer.ToString();
+		module.Fields["FK202626"].FieldElements[1][eFieldValueKey.System] = grouper.CardioRespiratoryConditions.ToString();
+		module.Fields["FK202628"].FieldElements[1][eFieldValueKey.System] = grouper.Undernutrition.ToString();
+		module.Fields["FK202630"].FieldElements[1][eFieldValueKey.System] = grouper.Dehydration.ToString();
+		module.Fields["FK202632"].FieldElements[1][eFieldValueKey.System] = grouper.FeedingTube.ToString();
+		module.Fields["FK202634"].FieldElements[1][eFieldValueKey.System] = grouper.AppropriateMedications.ToString();
+		module.Fields["FK202636"].FieldElements[1][eFieldValueKey.System] = grouper.UrinaryIncontinence.ToString();
+		module.Fields["FK202638"].FieldElements[1][eFieldValueKey.System] = grouper.BowelConditions.ToString();
 	}
 
 	/// <summary>
@@ -229,24 +229,24 @@ internal class ModuleGrouperCCRS : IModuleGrouper {
 		if (!Check(module)) return;
 		cCalcGrouperRAPS grouper = new(module);
 		grouper.Execute(module);
-		module.Fields["FK202702"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Delirium.ToString();
-		module.Fields["FK202704"].FieldElements[1][eFieldValueKey.ValueString] = grouper.CognitiveDementia.ToString();
-		module.Fields["FK202706"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Visual.ToString();
-		module.Fields["FK202708"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Communication.ToString();
-		module.Fields["FK202710"].FieldElements[1][eFieldValueKey.ValueString] = grouper.ADL_FunctionRehab.ToString();
-		module.Fields["FK202712"].FieldElements[1][eFieldValueKey.ValueString] = grouper.UrinaryCatheter.ToString();
-		module.Fields["FK202714"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Psychosocial.ToString();
-		module.Fields["FK202716"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Mood.ToString();
-		module.Fields["FK202718"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Behavioural.ToString();
-		module.Fields["FK202720"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Activities.ToString();
-		module.Fields["FK202722"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Falls.ToString();
-		module.Fields["FK202724"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Nutritional.ToString();
-		module.Fields["FK202726"].FieldElements[1][eFieldValueKey.ValueString] = grouper.FeedingTubes.ToString();
-		module.Fields["FK202728"].FieldElements[1][eFieldValueKey.ValueString] = grouper.DehydrationFluid.ToString();
-		module.Fields["FK202730"].FieldElements[1][eFieldValueKey.ValueString] = grouper.Dental.ToString();
-		module.Fields["FK202732"].FieldElements[1][eFieldValueKey.ValueString] = grouper.PressureUlcer.ToString();
-		module.Fields["FK202734"].FieldElements[1][eFieldValueKey.ValueString] = grouper.PsychotropicDrug.ToString();
-		module.Fields["FK202736"].FieldElements[1][eFieldValueKey.ValueString] = grouper.PhysicalRestraint.ToString();
+		module.Fields["FK202702"].FieldElements[1][eFieldValueKey.System] = grouper.Delirium.ToString();
+		module.Fields["FK202704"].FieldElements[1][eFieldValueKey.System] = grouper.CognitiveDementia.ToString();
+		module.Fields["FK202706"].FieldElements[1][eFieldValueKey.System] = grouper.Visual.ToString();
+		module.Fields["FK202708"].FieldElements[1][eFieldValueKey.System] = grouper.Communication.ToString();
+		module.Fields["FK202710"].FieldElements[1][eFieldValueKey.System] = grouper.ADL_FunctionRehab.ToString();
+		module.Fields["FK202712"].FieldElements[1][eFieldValueKey.System] = grouper.UrinaryCatheter.ToString();
+		module.Fields["FK202714"].FieldElements[1][eFieldValueKey.System] = grouper.Psychosocial.ToString();
+		module.Fields["FK202716"].FieldElements[1][eFieldValueKey.System] = grouper.Mood.ToString();
+		module.Fields["FK202718"].FieldElements[1][eFieldValueKey.System] = grouper.Behavioural.ToString();
+		module.Fields["FK202720"].FieldElements[1][eFieldValueKey.System] = grouper.Activities.ToString();
+		module.Fields["FK202722"].FieldElements[1][eFieldValueKey.System] = grouper.Falls.ToString();
+		module.Fields["FK202724"].FieldElements[1][eFieldValueKey.System] = grouper.Nutritional.ToString();
+		module.Fields["FK202726"].FieldElements[1][eFieldValueKey.System] = grouper.FeedingTubes.ToString();
+		module.Fields["FK202728"].FieldElements[1][eFieldValueKey.System] = grouper.DehydrationFluid.ToString();
+		module.Fields["FK202730"].FieldElements[1][eFieldValueKey.System] = grouper.Dental.ToString();
+		module.Fields["FK202732"].FieldElements[1][eFieldValueKey.System] = grouper.PressureUlcer.ToString();
+		module.Fields["FK202734"].FieldElements[1][eFieldValueKey.System] = grouper.PsychotropicDrug.ToString();
+		module.Fields["FK202736"].FieldElements[1][eFieldValueKey.System] = grouper.PhysicalRestraint.ToString();
 	}
 
 	/// <summary>

@@ -71,11 +71,11 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool Check(IModule module)
         {
-            if (module.ModuleElement.ModuleType != eModuleType.CoreGrouperMHRS)
+            if (module.ModuleElement.ModuleType != eModuleType.MHRS)
             {
                 return false;
             }
-            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MHRS_Grouper == eCDKeyPermission.NotOrdered)
+            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MHRS_Grouper == eCDKeyPermission.NONE)
             {
                 return false;
             }
@@ -119,10 +119,10 @@ namespace LORLANIX.ModuleManagement
             }
             cCalcGrouperSCIPP tSCIPP = new cCalcGrouperSCIPP(module);
             tSCIPP.Execute(module);
-            module.Fields["FK303701"].FieldElements[1][eFieldValueKey.CalculatedValue] = tSCIPP.SCIPP_ID;
-            module.Fields["FK303702"].FieldElements[1][eFieldValueKey.CalculatedValue] = tSCIPP.Category;
-            module.Fields["FK303703"].FieldElements[1][eFieldValueKey.CalculatedValue] = tSCIPP.Group;
-            module.Fields["FK303704"].FieldElements[1][eFieldValueKey.CalculatedValue] = tSCIPP.CMI;
+            module.Fields["FK303701"].FieldElements[1][eFieldValueKey.System] = tSCIPP.SCIPP_ID;
+            module.Fields["FK303702"].FieldElements[1][eFieldValueKey.System] = tSCIPP.Category;
+            module.Fields["FK303703"].FieldElements[1][eFieldValueKey.System] = tSCIPP.Group;
+            module.Fields["FK303704"].FieldElements[1][eFieldValueKey.System] = tSCIPP.CMI;
         }
 
         /// <summary>
@@ -138,18 +138,18 @@ namespace LORLANIX.ModuleManagement
             cCalcGrouperOutcomeScalesMHRS tCalc = new cCalcGrouperOutcomeScalesMHRS(module);
             // The second argument is passed as 0.
             tCalc.Execute(module, 0);
-            module.Fields["FK303401"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.ABS;
-            module.Fields["FK303402"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.CPS;
-            module.Fields["FK303403"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.DRS;
-            module.Fields["FK303404"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.ADL_S;
-            module.Fields["FK303405"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.ADL_H;
-            module.Fields["FK303406"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.DSI;
-            module.Fields["FK303407"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.RHO;
-            module.Fields["FK303408"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SCI;
-            module.Fields["FK303409"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SOS;
-            module.Fields["FK303410"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.PSS_Short;
-            module.Fields["FK303411"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.PSS_Long;
-            module.Fields["FK303412"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Pain_MH.ToString();
+            module.Fields["FK303401"].FieldElements[1][eFieldValueKey.System] = tCalc.ABS;
+            module.Fields["FK303402"].FieldElements[1][eFieldValueKey.System] = tCalc.CPS;
+            module.Fields["FK303403"].FieldElements[1][eFieldValueKey.System] = tCalc.DRS;
+            module.Fields["FK303404"].FieldElements[1][eFieldValueKey.System] = tCalc.ADL_S;
+            module.Fields["FK303405"].FieldElements[1][eFieldValueKey.System] = tCalc.ADL_H;
+            module.Fields["FK303406"].FieldElements[1][eFieldValueKey.System] = tCalc.DSI;
+            module.Fields["FK303407"].FieldElements[1][eFieldValueKey.System] = tCalc.RHO;
+            module.Fields["FK303408"].FieldElements[1][eFieldValueKey.System] = tCalc.SCI;
+            module.Fields["FK303409"].FieldElements[1][eFieldValueKey.System] = tCalc.SOS;
+            module.Fields["FK303410"].FieldElements[1][eFieldValueKey.System] = tCalc.PSS_Short;
+            module.Fields["FK303411"].FieldElements[1][eFieldValueKey.System] = tCalc.PSS_Long;
+            module.Fields["FK303412"].FieldElements[1][eFieldValueKey.System] = tCalc.Pain_MH.ToString();
         }
 
         /// <summary>
@@ -164,26 +164,26 @@ namespace LORLANIX.ModuleManagement
             }
             cCalcGrouperCAPS_MHRS tCalc = new cCalcGrouperCAPS_MHRS(module);
             tCalc.Execute(module);
-            module.Fields["FK303501"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.HarmOther;
-            module.Fields["FK303502"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.HarmSelf;
-            module.Fields["FK303503"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SelfCare;
-            module.Fields["FK303504"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SocialRelationships;
-            module.Fields["FK303505"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SupportSystemsForDischarge;
-            module.Fields["FK303506"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.InterpersonalConflict;
-            module.Fields["FK303507"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.TraumaticLifeEvents;
-            module.Fields["FK303508"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.CriminalActivity;
-            module.Fields["FK303509"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.FinancialIssues;
-            module.Fields["FK303510"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.VocationalRehabilitation;
-            module.Fields["FK303511"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Interventions;
-            module.Fields["FK303512"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.MedicationManagement;
-            module.Fields["FK303513"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Rehospitalization;
-            module.Fields["FK303514"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.TobaccoUse;
-            module.Fields["FK303515"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SubstanceUse;
-            module.Fields["FK303516"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.WeightManagement;
-            module.Fields["FK303517"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Excercise;
-            module.Fields["FK303518"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SleepDisturbance;
-            module.Fields["FK303519"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Pain;
-            module.Fields["FK303520"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Falls;
+            module.Fields["FK303501"].FieldElements[1][eFieldValueKey.System] = tCalc.HarmOther;
+            module.Fields["FK303502"].FieldElements[1][eFieldValueKey.System] = tCalc.HarmSelf;
+            module.Fields["FK303503"].FieldElements[1][eFieldValueKey.System] = tCalc.SelfCare;
+            module.Fields["FK303504"].FieldElements[1][eFieldValueKey.System] = tCalc.SocialRelationships;
+            module.Fields["FK303505"].FieldElements[1][eFieldValueKey.System] = tCalc.SupportSystemsForDischarge;
+            module.Fields["FK303506"].FieldElements[1][eFieldValueKey.System] = tCalc.InterpersonalConflict;
+            module.Fields["FK303507"].FieldElements[1][eFieldValueKey.System] = tCalc.TraumaticLifeEvents;
+            module.Fields["FK303508"].FieldElements[1][eFieldValueKey.System] = tCalc.CriminalActivity;
+            module.Fields["FK303509"].FieldElements[1][eFieldValueKey.System] = tCalc.FinancialIssues;
+            module.Fields["FK303510"].FieldElements[1][eFieldValueKey.System] = tCalc.VocationalRehabilitation;
+            module.Fields["FK303511"].FieldElements[1][eFieldValueKey.System] = tCalc.Interventions;
+            module.Fields["FK303512"].FieldElements[1][eFieldValueKey.System] = tCalc.MedicationManagement;
+            module.Fields["FK303513"].FieldElements[1][eFieldValueKey.System] = tCalc.Rehospitalization;
+            module.Fields["FK303514"].FieldElements[1][eFieldValueKey.System] = tCalc.TobaccoUse;
+            module.Fields["FK303515"].FieldElements[1][eFieldValueKey.System] = tCalc.SubstanceUse;
+            module.Fields["FK303516"].FieldElements[1][eFieldValueKey.System] = tCalc.WeightManagement;
+            module.Fields["FK303517"].FieldElements[1][eFieldValueKey.System] = tCalc.Excercise;
+            module.Fields["FK303518"].FieldElements[1][eFieldValueKey.System] = tCalc.SleepDisturbance;
+            module.Fields["FK303519"].FieldElements[1][eFieldValueKey.System] = tCalc.Pain;
+            module.Fields["FK303520"].FieldElements[1][eFieldValueKey.System] = tCalc.Falls;
         }
 
         /// <summary>
@@ -201,37 +201,37 @@ namespace LORLANIX.ModuleManagement
             tCalc.Execute(module);
             // Every MHAPS value is stored through ToString, so the field holds its text form
             // rather than the raw value.
-            module.Fields["FK303601"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Violence.ToString();
-            module.Fields["FK303603"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SelfHarm.ToString();
-            module.Fields["FK303605"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.AbuseByOthers.ToString();
-            module.Fields["FK303607"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.CriminalActivity.ToString();
-            module.Fields["FK303609"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SelfCare.ToString();
-            module.Fields["FK303611"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SelfCareB.ToString();
-            module.Fields["FK303613"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SocialFunction.ToString();
-            module.Fields["FK303615"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.InterPersonalConflict.ToString();
-            module.Fields["FK303617"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.VocationalRehab.ToString();
-            module.Fields["FK303619"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SupportSystems.ToString();
-            module.Fields["FK303621"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SupportSystemsB.ToString();
-            module.Fields["FK303623"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.EconomicStatus.ToString();
-            module.Fields["FK303625"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Adherence.ToString();
-            module.Fields["FK303627"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.PsychotropicDrugReview.ToString();
-            module.Fields["FK303629"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.PhysicalRestraintSeclusion.ToString();
-            module.Fields["FK303631"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.AcuteControlMedication.ToString();
-            module.Fields["FK303633"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.RevolvingDoor.ToString();
-            module.Fields["FK303635"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.DischargeResources.ToString();
-            module.Fields["FK303637"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.AddictiveBehaviours.ToString();
-            module.Fields["FK303639"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Nutrition.ToString();
-            module.Fields["FK303641"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Dehydration.ToString();
-            module.Fields["FK303643"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Polydipsia.ToString();
-            module.Fields["FK303645"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.SkinFootConditions.ToString();
-            module.Fields["FK303647"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.OralHealth.ToString();
-            module.Fields["FK303649"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Pain.ToString();
-            module.Fields["FK303651"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.BladderBowel.ToString();
-            module.Fields["FK303653"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.BladderBowelB.ToString();
-            module.Fields["FK303655"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.Cognition.ToString();
-            module.Fields["FK303657"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.CommunicationDisorders.ToString();
-            module.Fields["FK303659"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.BehaviourDisturbance.ToString();
-            module.Fields["FK303661"].FieldElements[1][eFieldValueKey.CalculatedValue] = tCalc.DecisionalIntegrity.ToString();
+            module.Fields["FK303601"].FieldElements[1][eFieldValueKey.System] = tCalc.Violence.ToString();
+            module.Fields["FK303603"].FieldElements[1][eFieldValueKey.System] = tCalc.SelfHarm.ToString();
+            module.Fields["FK303605"].FieldElements[1][eFieldValueKey.System] = tCalc.AbuseByOthers.ToString();
+            module.Fields["FK303607"].FieldElements[1][eFieldValueKey.System] = tCalc.CriminalActivity.ToString();
+            module.Fields["FK303609"].FieldElements[1][eFieldValueKey.System] = tCalc.SelfCare.ToString();
+            module.Fields["FK303611"].FieldElements[1][eFieldValueKey.System] = tCalc.SelfCareB.ToString();
+            module.Fields["FK303613"].FieldElements[1][eFieldValueKey.System] = tCalc.SocialFunction.ToString();
+            module.Fields["FK303615"].FieldElements[1][eFieldValueKey.System] = tCalc.InterPersonalConflict.ToString();
+            module.Fields["FK303617"].FieldElements[1][eFieldValueKey.System] = tCalc.VocationalRehab.ToString();
+            module.Fields["FK303619"].FieldElements[1][eFieldValueKey.System] = tCalc.SupportSystems.ToString();
+            module.Fields["FK303621"].FieldElements[1][eFieldValueKey.System] = tCalc.SupportSystemsB.ToString();
+            module.Fields["FK303623"].FieldElements[1][eFieldValueKey.System] = tCalc.EconomicStatus.ToString();
+            module.Fields["FK303625"].FieldElements[1][eFieldValueKey.System] = tCalc.Adherence.ToString();
+            module.Fields["FK303627"].FieldElements[1][eFieldValueKey.System] = tCalc.PsychotropicDrugReview.ToString();
+            module.Fields["FK303629"].FieldElements[1][eFieldValueKey.System] = tCalc.PhysicalRestraintSeclusion.ToString();
+            module.Fields["FK303631"].FieldElements[1][eFieldValueKey.System] = tCalc.AcuteControlMedication.ToString();
+            module.Fields["FK303633"].FieldElements[1][eFieldValueKey.System] = tCalc.RevolvingDoor.ToString();
+            module.Fields["FK303635"].FieldElements[1][eFieldValueKey.System] = tCalc.DischargeResources.ToString();
+            module.Fields["FK303637"].FieldElements[1][eFieldValueKey.System] = tCalc.AddictiveBehaviours.ToString();
+            module.Fields["FK303639"].FieldElements[1][eFieldValueKey.System] = tCalc.Nutrition.ToString();
+            module.Fields["FK303641"].FieldElements[1][eFieldValueKey.System] = tCalc.Dehydration.ToString();
+            module.Fields["FK303643"].FieldElements[1][eFieldValueKey.System] = tCalc.Polydipsia.ToString();
+            module.Fields["FK303645"].FieldElements[1][eFieldValueKey.System] = tCalc.SkinFootConditions.ToString();
+            module.Fields["FK303647"].FieldElements[1][eFieldValueKey.System] = tCalc.OralHealth.ToString();
+            module.Fields["FK303649"].FieldElements[1][eFieldValueKey.System] = tCalc.Pain.ToString();
+            module.Fields["FK303651"].FieldElements[1][eFieldValueKey.System] = tCalc.BladderBowel.ToString();
+            module.Fields["FK303653"].FieldElements[1][eFieldValueKey.System] = tCalc.BladderBowelB.ToString();
+            module.Fields["FK303655"].FieldElements[1][eFieldValueKey.System] = tCalc.Cognition.ToString();
+            module.Fields["FK303657"].FieldElements[1][eFieldValueKey.System] = tCalc.CommunicationDisorders.ToString();
+            module.Fields["FK303659"].FieldElements[1][eFieldValueKey.System] = tCalc.BehaviourDisturbance.ToString();
+            module.Fields["FK303661"].FieldElements[1][eFieldValueKey.System] = tCalc.DecisionalIntegrity.ToString();
         }
         private void FillSCIPP(IModule module)
         {

@@ -45,25 +45,25 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                var verifyTypeState = new cVerifyType(eVerifyType.Valid, eVerifyType.Valid);
+                var verifyTypeState = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
                 // A voided record always reports Valid, so it raises no link errors or prompts.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.Void)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 {
                     return verifyTypeState;
                 }
                 // Any code other than the two Valid codes and the Informational code, including an
                 // empty value, reads as Invalid.
-                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "335504":
                     case "335501":
-                        verifyTypeState.VerifyTypeSystem = eVerifyType.Valid;
+                        verifyTypeState.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "335502":
-                        verifyTypeState.VerifyTypeSystem = eVerifyType.Informational;
+                        verifyTypeState.VerifyTypeSystem = eVerifyType.Information;
                         break;
                     default:
-                        verifyTypeState.VerifyTypeSystem = eVerifyType.Invalid;
+                        verifyTypeState.VerifyTypeSystem = eVerifyType.Error;
                         break;
                 }
                 return verifyTypeState;
@@ -90,21 +90,21 @@ namespace LORLANIX.ModuleManagement
         {
             ICommands commands = new cOperationElement
             {
-                [eOperationElement.SetUpdatePendingUpdateAfterSaveState] = this.CheckChartUpdatePending(),
-                [eOperationElement.SetFinalClinicalDemographicInfo] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartLockDownDate), this),
-                [eOperationElement.SetFileCreateInputField] = this.CheckFileCreate(),
-                [eOperationElement.CheckNoVerifyState] = CheckHistoricalNoVerify()
+                [eOperationElement.IsUpdatePendingPrompt] = this.CheckChartUpdatePending(),
+                [eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = this.CheckFileCreate(),
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
             // The base commands are imported after the module's own, so a base entry for the same
             // key is applied last.
             commands.Import(base.PostFill());
             // A sync discharge record that the user has never saved is defaulted from the FK700108
             // key; one already saved is loaded from the synced discharge data instead.
-            if (ModuleOwner == eModuleOwner.SyncDischarge && GetUserSaved() == eUserSavedStatus.False)
+            if (ModuleOwner == eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                cDefaultIRRS05.Execute(this, cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[1][eFieldValueKey.Value]));
+                cDefaultIRRS05.Execute(this, cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[1][eFieldValueKey.System]));
             }
-            else if (ModuleOwner == eModuleOwner.SyncDischarge)
+            else if (ModuleOwner == eModuleOwner.Module)
             {
                 cLoadSyncDischargeIRRS.Execute(this);
             }
@@ -120,7 +120,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
             ICommands commands = new cOperationElement
             {
-                [eOperationElement.SetShowChartWindow] = true
+                [eOperationElement.NeedDefaultChart] = true
             };
             commands.Import(base.PreNew());
             return commands;
@@ -134,22 +134,22 @@ namespace LORLANIX.ModuleManagement
         {
             ModuleDataAccess.LinkKey = parentID;
             ModuleDataAccess.EnctrKey = parentID;
-            Fields["FK700001"].FieldElements[1][eFieldValueKey.Value] = 700000.ToString();
-            Fields["FK700002"].FieldElements[1][eFieldValueKey.Value] = 700000.ToString();
+            Fields["FK700001"].FieldElements[1][eFieldValueKey.System] = 700000.ToString();
+            Fields["FK700002"].FieldElements[1][eFieldValueKey.System] = 700000.ToString();
             // New records start with these status codes: not mode active, correction status
             // 335531, submission not submitted, completion 335514 and verify 335504, which
             // VerifyType reads as Valid.
-            Fields["FK704502"].FieldElements[1][eFieldValueKey.Value] = "0"; // IsModeActive
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531";
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335521";
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335514";
-            Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335504";
-            Fields["FK700110"].FieldElements[1][eFieldValueKey.Value] = "330001";
+            Fields["FK704502"].FieldElements[1][eFieldValueKey.System] = "0"; // IsModeActive
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335521";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335514";
+            Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335504";
+            Fields["FK700110"].FieldElements[1][eFieldValueKey.System] = "330001";
             // FK700103 and FK700108 start as this record's own key; FK700103 is later passed as
             // @linkID to SetCurrentFlagIRRS.
-            Fields["FK700103"].FieldElements[1][eFieldValueKey.Value] = ModuleDataAccess.RecordKey.ToString();
-            Fields["FK700108"].FieldElements[1][eFieldValueKey.Value] = ModuleDataAccess.RecordKey.ToString();
-            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.Value]) > 0)
+            Fields["FK700103"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
                 SetProfileElements(Fields["FK700111"]);
             }
@@ -166,16 +166,16 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreEdit()
         {
             ICommands commands = new cOperationElement();
-            commands[eOperationElement.SetFinalClinicalDemographicInfo] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartLockDownDate), this);
+            commands[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // When saving is blocked for historical records, that check replaces the ordinary no
             // verify state check.
             if (this.CheckHistoricalNoSave())
             {
-                commands[eOperationElement.CheckHistoricalNoVerifyNoSave] = true;
+                commands[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                commands[eOperationElement.CheckNoVerifyState] = IsNoVerify;
+                commands[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             commands.Import(base.PreEdit());
             return commands;
@@ -195,19 +195,19 @@ namespace LORLANIX.ModuleManagement
             // CheckCorrectPendingPrompt reads it.
             ICommands commands = new cOperationElement
             {
-                [eOperationElement.SetFinalClinicalDemographicInfo] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartLockDownDate), this),
-                [eOperationElement.CheckMedicalRecordNumberDuplicate] = this.CheckDuplicate(),
-                [eOperationElement.PromptSetSubmitPendingChart] = this.CheckSubmitPendingPrompt(),
-                [eOperationElement.PromptSetPendingUpdate] = this.CheckUpdatePendingPrompt(),
-                [eOperationElement.PromptSetPendingCorrection] = this.CheckCorrectPendingPrompt()
+                [eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.WarnDuplicateRecord] = this.CheckDuplicate(),
+                [eOperationElement.IsSubmitPendingPrompt] = this.CheckSubmitPendingPrompt(),
+                [eOperationElement.IsUpdatePendingPrompt] = this.CheckUpdatePendingPrompt(),
+                [eOperationElement.IsSubmitPendingPrompt] = this.CheckCorrectPendingPrompt()
             };
             if (this.CheckHistoricalNoSave())
             {
-                commands[eOperationElement.CheckHistoricalNoVerifyNoSave] = true;
+                commands[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                commands[eOperationElement.CheckNoVerifyState] = IsNoVerify;
+                commands[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             commands.Import(base.PreSave());
             return commands;
@@ -218,14 +218,14 @@ namespace LORLANIX.ModuleManagement
             var commands = base.Commands();
             // The link error command is added only for an Invalid record whose submission code is
             // still the not submitted default.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Invalid && Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335521")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Error && Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335521")
             {
-                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]));
+                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // SetCurrentFlagIRRS is always queued with every save, keyed by the FK700103 link
             // value.
-            var cmdCurrentFlagIRRS = new cCommand(eCommandType.Function, "SetCurrentFlagIRRS", "");
+            var cmdCurrentFlagIRRS = new cCommand(eCommandType.TextStatement, "SetCurrentFlagIRRS", "");
             cmdCurrentFlagIRRS.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK700103", 1)));
             commands.Include(cmdCurrentFlagIRRS);
             return commands;
@@ -240,10 +240,10 @@ namespace LORLANIX.ModuleManagement
             // cannot be edited further.
             if (IsSubmitFlagSet)
             {
-                ModuleAction = eModuleAction.EditDelete;
+                ModuleAction = eModuleAction.Save;
                 Messages.Close();
                 ModuleDataAccess.RecordKey = 0;
-                OnUpdateRecordState(eRecordState.Void);
+                OnUpdateRecordState(eRecordState.Idle);
                 OnRecordInfoChanged();
                 OnRecordDeleted();
                 OnModuleTitleChanged(ModuleElement.ModuleTitle);
@@ -256,17 +256,17 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             ICommands commands = new cOperationElement();
-            commands[eOperationElement.SetFinalClinicalDemographicInfo] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartLockDownDate), this);
+            commands[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // A delete linked to this assessment link takes priority over the correction prompt;
             // the two commands never appear together.
             if (cCheckAssessmentLink0A.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey))
             {
-                commands[eOperationElement.CheckPreDeleteLinkedPreAdmissionIRRS] = true;
+                commands[eOperationElement.InvalidDeleteLock] = true;
             }
             else if (this.CheckFileCorrectDelete())
             {
-                commands[eOperationElement.PromptCorrectionAfterCreate] = true;
+                commands[eOperationElement.IsCompletePrompt] = true;
             }
 
             commands.Import(base.PreDelete());
@@ -296,7 +296,7 @@ namespace LORLANIX.ModuleManagement
         {
             ICommands commands = new cOperationElement
             {
-                [eOperationElement.CheckNoVerifyState] = IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify
             };
             commands.Import(base.PreVerify());
             return commands;
@@ -322,16 +322,16 @@ namespace LORLANIX.ModuleManagement
             var verifyType = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Valid:
-                case eVerifyType.System:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335501";
+                case eVerifyType.Pass:
+                case eVerifyType.Idle:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                     break;
-                case eVerifyType.Informational:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335502";
+                case eVerifyType.Information:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                     break;
-                case eVerifyType.Warning:
-                case eVerifyType.Invalid:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335503";
+                case eVerifyType.Warn:
+                case eVerifyType.Error:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335503";
                     break;
             }
             return verifyType;
@@ -352,11 +352,11 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335511";
-            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.Value]))
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335511";
+            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK704407"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK704408"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -366,21 +366,21 @@ namespace LORLANIX.ModuleManagement
         public override void SetPendingSubmit()
         {
             SetComplete();
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335523";
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335523";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingCorrect()
         {
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335535";
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335535";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingUpdate()
         {
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335536";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335536";
             IsSubmitFlagSet = true;
         }
 
@@ -391,18 +391,18 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetFileCorrection()
         {
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
                 return;
-            if (CheckFileCreate() && Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335533")
+            if (CheckFileCreate() && Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533")
             {
                 if (IsUpdateFieldChange == 1)
                 {
-                    Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533";
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533";
                     return;
                 }
                 if (IsUpdateFieldChange == 2)
                 {
-                    Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532";
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532";
                 }
             }
         }
@@ -428,11 +428,11 @@ namespace LORLANIX.ModuleManagement
         private void SetInputFields()
         {
             // Ready Info
-            if (ModuleOwner == eModuleOwner.SyncDischarge && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.Value]))
+            if (ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK704404"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK704405"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-                Fields["FK704406"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK704404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -452,7 +452,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckSubmitPendingPrompt()
         {
-            if (ModuleOwner != eModuleOwner.SyncDischarge)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
@@ -460,12 +460,12 @@ namespace LORLANIX.ModuleManagement
             var status = "335514";
             switch (this.VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Invalid:
+                case eVerifyType.Error:
                     isPromptDialog = false;
                     status = "335513";
                     break;
-                case eVerifyType.Informational:
-                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] == "335511")
+                case eVerifyType.Information:
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.System] == "335511")
                     {
                         status = "335511"; // Completed
                     }
@@ -480,16 +480,16 @@ namespace LORLANIX.ModuleManagement
                         this.SetFinishDate("FK704407", "FK704408");
                     }
                     break;
-                case eVerifyType.Valid:
+                case eVerifyType.Pass:
                     status = "335511"; // Completed
-                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] != "335511" || !cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.Value]))
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.System] != "335511" || !cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))
                     {
                         this.SetComplete();
                     }
                     break;
             }
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = status;
-            if (this.CheckFileCreate() || Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335523")
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = status;
+            if (this.CheckFileCreate() || Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335523")
             {
                 isPromptDialog = false;
             }
@@ -498,7 +498,7 @@ namespace LORLANIX.ModuleManagement
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335522")  // Submitted
+            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335522")  // Submitted
             {
                 return true;
             }
@@ -516,7 +516,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckChartUpdatePending()
         {
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
             {
                 return true;
             }
@@ -532,30 +532,30 @@ namespace LORLANIX.ModuleManagement
         {
             if (!this.CheckFileCreate())
             {
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";
                 return false;
             }
             if (IsUpdateFieldChange == 2)
             {
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532"; // Pending Update after Save
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532"; // Pending Update after Save
                 return false;
             }
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335532" || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335535" || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335536")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335532" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536")
             {
                 return false;
             }
 
-            if (IsUpdateFieldChange == 1 || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335533" || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534")
+            if (IsUpdateFieldChange == 1 || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
             {
                 switch (VerifyType.VerifyTypeSystem)
                 {
-                    case eVerifyType.Valid:
-                    case eVerifyType.Informational:
+                    case eVerifyType.Pass:
+                    case eVerifyType.Information:
                         return true;
                 }
             }
 
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533"; // Update Flag is on (Register date is expired)
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533"; // Update Flag is on (Register date is expired)
             return false;
         }
 
@@ -563,15 +563,15 @@ namespace LORLANIX.ModuleManagement
         {
             // The correction prompt is shown only for a submitted, Valid or Informational record
             // that is not already pending correction or update.
-            if (!CheckFileCreate() || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335535" || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335536")
+            if (!CheckFileCreate() || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536")
             {
                 return false;
             }
 
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Valid:
-                case eVerifyType.Informational:
+                case eVerifyType.Pass:
+                case eVerifyType.Information:
                     return true;
             }
             return false;
@@ -599,7 +599,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Blocks saving only when no verify is set and the user's profile does not have the
             // supervisor flag.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UserSupervisor));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AccessUserProfile));
         }
     }
 }

@@ -30,27 +30,27 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.NoVerify, eVerifyType.NoVerify);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 // A form with no record reports NoVerify for both the system and the user verify
                 // type.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.NoRecord)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                     return verifyType;
 
                 // FK704503 stores the verify status that Verify writes: 335501 for no verify,
                 // 335502 for correction, 335503 for not verified. 335504 is the default from
                 // PostNew and is read as no verify.
-                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "335504":
                     case "335501":
-                        verifyType.VerifyTypeSystem = eVerifyType.NoVerify;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "335502":
-                        verifyType.VerifyTypeSystem = eVerifyType.VerifyCorrection;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.NotVerifed;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
@@ -82,36 +82,36 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operations = new cOperationElement();
 
             //200921DP Check if there is a chart update pending.
-            operations[eOperationElement.HaltFillProcess] = CheckChartUpdatePending();
+            operations[eOperationElement.InvalidRecordLock] = CheckChartUpdatePending();
 
-            operations[eOperationElement.HaltLockDownDate] = cCheckInvalidLockDownDate.Execute(
+            operations[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                 CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditRulesAnonymousString), this);
+                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage), this);
 
-            operations[eOperationElement.PromptFillProcess] = CheckFileCreate(); //201122WS
+            operations[eOperationElement.IsCompletePrompt] = CheckFileCreate(); //201122WS
             
-            operations[eOperationElement.HaltVerifyProcess] = CheckHistoricalNoVerify();  //190211WS
+            operations[eOperationElement.IsVerifyLevel3] = CheckHistoricalNoVerify();  //190211WS
 
             operations.Import(base.PostFill());
 
-            long caseID = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[1][eFieldValueKey.Value]);
-            long patientID = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[1][eFieldValueKey.Value]);
+            long caseID = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[1][eFieldValueKey.System]);
+            long patientID = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[1][eFieldValueKey.System]);
 
             // The first time the discharge workflow opens an unsaved record, the defaults are
             // filled in; after a save, the synced patient, encounter and discharge data are loaded
             // instead.
-            if ((ModuleOwner == eModuleOwner.ActionDischarge) && (GetUserSaved() == eUserSavedStatus.NotSaved))
+            if ((ModuleOwner == eModuleOwner.Module) && (GetUserSaved() == eUserSavedStatus.Unknown))
             {
                 cDefaultIRRS01.Execute(this, caseID, patientID);
 
                 string dischargeDate = CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateOfDischarge);
+                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat);
 
                 cDefaultAssessmentIRRS.Execute(this, caseID, dischargeDate);
 
                 cDefaultIRRS05.Execute(this, patientID);
             }
-            else if (ModuleOwner == eModuleOwner.ActionDischarge)
+            else if (ModuleOwner == eModuleOwner.Module)
             {
                 cLoadSyncPatientIRRS.Execute(this);
                 cLoadSyncEncounterIRRS.Execute(this);
@@ -134,7 +134,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operations = new cOperationElement();
 
-            operations[eOperationElement.UseScreenClipboardAndCompleteCopy] = true;
+            operations[eOperationElement.IsCompletePrompt] = true;
 
             operations.Import(base.PreNew());
 
@@ -148,37 +148,37 @@ namespace LORLANIX.ModuleManagement
             ModuleDataAccess.EnctrKey = enctrID;
 
             //200925DP Default the module title by block index 1 (700000.1).
-            Fields["FK700001"].FieldElements[1][eFieldValueKey.Value] = "700000";
-            Fields["FK700002"].FieldElements[1][eFieldValueKey.Value] = "700001";
+            Fields["FK700001"].FieldElements[1][eFieldValueKey.System] = "700000";
+            Fields["FK700002"].FieldElements[1][eFieldValueKey.System] = "700001";
 
             //190926DP Set to NotAssessed
-            Fields["FK704502"].FieldElements[1][eFieldValueKey.Value] = "0";
+            Fields["FK704502"].FieldElements[1][eFieldValueKey.System] = "0";
 
             //200706MP Default the Status Field to Incomplete.
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531";
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335521";
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335514";
-            Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335504";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335521";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335514";
+            Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335504";
 
             //200914DP Default the Data Source field.
-            Fields["FK700110"].FieldElements[1][eFieldValueKey.Value] = "330002";
+            Fields["FK700110"].FieldElements[1][eFieldValueKey.System] = "330002";
 
             // Any positive value in FK700111 is cleared to 0 on a new record; zero or a value that
             // does not parse is left unchanged.
-            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields["FK700111"].FieldElements[1][eFieldValueKey.Value] = "0";
+                Fields["FK700111"].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             cDefaultIRRS01.Execute(this, linkID, enctrID); //170703CN
 
             //190304WS
             string dischargeDate = CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateOfDischarge);
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat);
 
             cDefaultAssessmentIRRS.Execute(this, linkID, dischargeDate);
 
-            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[1][eFieldValueKey.Value]));
+            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[1][eFieldValueKey.System]));
 
             cDefaultCoderNumber.Execute(this, "FK700407");
 
@@ -197,18 +197,18 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operations = new cOperationElement();
 
             //201216SW
-            operations[eOperationElement.HaltLockDownDate] = cCheckInvalidLockDownDate.Execute(
+            operations[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                 CoreController.CoreControlDetail.Profile.GetProfileElement(
-                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditRulesAnonymousString), this);
+                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage), this);
 
             //190211WS: Historical Record
             if (CheckHistoricalNoSave())
             {
-                operations[eOperationElement.HaltHistoricalProcess] = true;
+                operations[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operations[eOperationElement.HaltVerifyProcess] = IsNoVerify;
+                operations[eOperationElement.IsVerifyLevel3] = IsNoVerify;
             }
 
             operations.Import(base.PreEdit());
@@ -227,26 +227,26 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operations = new cOperationElement();
 
-            operations[eOperationElement.HaltLockDownDate] = cCheckInvalidLockDownDate.Execute(
+            operations[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                 CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditRulesAnonymousString), this);
+                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage), this);
 
-            operations[eOperationElement.PromptSaveProcess] = CheckDuplicate();
+            operations[eOperationElement.IsCompletePrompt] = CheckDuplicate();
 
-            operations[eOperationElement.AllowSubmitSave] = CheckSubmitPendingPrompt();
+            operations[eOperationElement.InvalidEditSubmit] = CheckSubmitPendingPrompt();
 
-            operations[eOperationElement.AllowChartUpdateSave] = CheckUpdatePendingPrompt();
+            operations[eOperationElement.IsChartUpdatePending] = CheckUpdatePendingPrompt();
 
-            operations[eOperationElement.AllowChartCorrectSave] = CheckCorrectPendingPrompt();
+            operations[eOperationElement.NeedDefaultChart] = CheckCorrectPendingPrompt();
 
             //190211WS: Historical Record
             if (CheckHistoricalNoSave())
             {
-                operations[eOperationElement.HaltHistoricalProcess] = true;
+                operations[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operations[eOperationElement.HaltVerifyProcess] = IsNoVerify;
+                operations[eOperationElement.IsVerifyLevel3] = IsNoVerify;
             }
 
             operations.Import(base.PreSave());
@@ -259,15 +259,15 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             //If there is a reset in the Assessment, then reset the Sync IRRS05 link to unavailable.
-            if ((VerifyType.VerifyTypeSystem == eVerifyType.NotVerifed)
-                && (Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335521"))
+            if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle)
+                && (Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335521"))
             {
                 commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey,
-                    Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]));
+                    Fields["FK700005"].FieldElements[1][eFieldValueKey.System]));
             }
 
             //commandSet to update the current flag in IRRS02
-            cCommand command = new cCommand(eCommandType.SQLStoredProcCommand, "SetCurrentFlagIRRS", "");
+            cCommand command = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagIRRS", "");
 
             // The current-flag stored procedure runs on every save and is keyed on the valid value
             // of FK700103, passed as the link id.
@@ -290,13 +290,13 @@ namespace LORLANIX.ModuleManagement
             // from it.
             if (IsSubmitFlagSet)
             {
-                ModuleAction = eModuleAction.View;
+                ModuleAction = eModuleAction.Load;
 
                 Messages.Close();
 
                 ModuleDataAccess.RecordKey = 0;
 
-                OnUpdateRecordState(eRecordState.NoRecord);
+                OnUpdateRecordState(eRecordState.Idle);
                 
                 OnRecordInfoChanged();
                 OnRecordDeleted();
@@ -312,23 +312,23 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operations = new cOperationElement();
 
-            operations[eOperationElement.HaltLockDownDate] = cCheckInvalidLockDownDate.Execute(
+            operations[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                 CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditRulesAnonymousString), this);
+                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage), this);
 
             // A record that is still linked to an assessment cannot be deleted, and this check
             // takes priority over the pending-submit halt.
             if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey,
-                Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]))
+                Fields["FK700005"].FieldElements[1][eFieldValueKey.System]))
             {
-                operations[eOperationElement.HaltDeleteProcess] = true;
+                operations[eOperationElement.InvalidDeleteLock] = true;
             }
 
             //170829CN - Delete File process
             //190304WS
             else if (CheckFileCorrectDelete())
             {
-                operations[eOperationElement.HaltFileCorrectDelete] = true;
+                operations[eOperationElement.IsFileCorrectDelete] = true;
             }
             
             operations.Import(base.PreDelete());
@@ -341,7 +341,7 @@ namespace LORLANIX.ModuleManagement
             // Delete repeats the link check, so a linked record is never removed even if PreDelete
             // was skipped; in that case nothing is deleted and no error is raised.
             if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey,
-                Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]))
+                Fields["FK700005"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -362,7 +362,7 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operations = new cOperationElement();
 
             //190211WS: Prevent Verify during Bulk Verify
-            operations[eOperationElement.HaltVerifyProcess] = IsNoVerify;
+            operations[eOperationElement.IsVerifyLevel3] = IsNoVerify;
 
             operations.Import(base.PreVerify());
 
@@ -387,18 +387,18 @@ namespace LORLANIX.ModuleManagement
             // the next read; this is the reverse of the mapping in VerifyType.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.NoVerify:
-                case eVerifyType.VerifyNoChange:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335501";
+                case eVerifyType.Idle:
+                case eVerifyType.Pass:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                     break;
 
-                case eVerifyType.VerifyCorrection:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335502";
+                case eVerifyType.Warn:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                     break;
 
-                case eVerifyType.VerifyChange:
-                case eVerifyType.NotVerifed:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335503";
+                case eVerifyType.Error:
+                case eVerifyType.Critical:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335503";
                     break;
             }
 
@@ -413,14 +413,14 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335511";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335511";
 
             // 20200925MP Prevents the FinishDate and Time from being reset.
-            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))
             {
                 // 20200707MP Added default finish Date and Time when user goes from no data to complete.
-                Fields["FK704407"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                Fields["FK704408"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
+                Fields["FK704407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                Fields["FK704408"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -429,8 +429,8 @@ namespace LORLANIX.ModuleManagement
             // Submitting also marks the record complete; the user id in FK700015 records who
             // submitted, and the flag makes PostSave clear the form.
             SetComplete();
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335523";
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335523";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
@@ -438,22 +438,22 @@ namespace LORLANIX.ModuleManagement
         {
             // A correction request clears the form after saving, the same way a submit does, but
             // it does not mark the record complete.
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335535";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335535";
 
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingUpdate()
         {
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335536";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335536";
         }
 
         public override void SetFileCorrection()
         {
             // A pending chart update (335534) is left as it is; PostFill halts filling on this
             // status.
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System]
                 == "335534")
             {
                 return;
@@ -461,15 +461,15 @@ namespace LORLANIX.ModuleManagement
 
             // The status changes only when FK704505 is 335522 and FK704506 is 335533; then the
             // change flag chooses between keeping 335533 and lowering it to 335532.
-            if (CheckFileCreate() && (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335533"))
+            if (CheckFileCreate() && (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533"))
             {
                 if (IsUpdateFieldChange == 1) //Correction is required
                 {
-                    Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533"; //Need to update
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533"; //Need to update
                 }
                 else if (IsUpdateFieldChange == 2)
                 {
-                    Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532"; //No need to update
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532"; //No need to update
                 }
             }
         }
@@ -495,15 +495,15 @@ namespace LORLANIX.ModuleManagement
 
         private void SetInputFields()
         {
-            if (ModuleOwner == eModuleOwner.ActionDischarge)
+            if (ModuleOwner == eModuleOwner.Module)
             {
                 // On discharge, the start date, time and user are stamped only once, when no valid
                 // date exists yet.
-                if (!cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.Value]))
+                if (!cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    Fields["FK704404"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                    Fields["FK704405"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
-                    Fields["FK704406"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                    Fields["FK704404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                    Fields["FK704405"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
+                    Fields["FK704406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -523,7 +523,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Only the discharge workflow prompts for a submit; in every other owner the allowance
             // stays false.
-            if (ModuleOwner != eModuleOwner.ActionDischarge)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
@@ -538,13 +538,13 @@ namespace LORLANIX.ModuleManagement
             {
                 // A record that is not verified cannot be submitted, and its completion status
                 // becomes 335513.
-                case eVerifyType.NotVerifed:
+                case eVerifyType.Idle:
                     Result = false;
                     strStatus = "335513";
                     break;
 
-                case eVerifyType.VerifyCorrection:
-                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] == "335511")
+                case eVerifyType.Pass:
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.System] == "335511")
                     {
                         strStatus = "335511";
                     }
@@ -563,10 +563,10 @@ namespace LORLANIX.ModuleManagement
 
                 // NoVerify stamps the finish date and time through SetComplete, but only if the
                 // record is not yet complete or has no valid finish date.
-                case eVerifyType.NoVerify:
+                case eVerifyType.Warn:
                     strStatus = "335511";
-                    if ((Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] != "335511")
-                        || (!cCommonMethods.IsDate((Fields["FK704407"].FieldElements[1][eFieldValueKey.Value]))))
+                    if ((Fields["FK704504"].FieldElements[1][eFieldValueKey.System] != "335511")
+                        || (!cCommonMethods.IsDate((Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))))
                     {
                         SetComplete();   // Change 0926 BD
                     }
@@ -576,11 +576,11 @@ namespace LORLANIX.ModuleManagement
 
             // This overwrites the status set inside SetComplete; for the NoVerify and
             // VerifyCorrection cases the value matches.
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = strStatus;   // Change 0926 BD
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = strStatus;   // Change 0926 BD
 
             // No submit prompt is raised while a submit is already pending, whether FK704505 is
             // 335522 or 335523.
-            if ((CheckFileCreate() || (Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335523")))
+            if ((CheckFileCreate() || (Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335523")))
             {
                 Result = false;
             }
@@ -590,7 +590,7 @@ namespace LORLANIX.ModuleManagement
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == 
+            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == 
                 "335522")
             {
                 return true; //submit pending save
@@ -611,7 +611,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckChartUpdatePending()
         {
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
             {
                 return true;
             }
@@ -625,7 +625,7 @@ namespace LORLANIX.ModuleManagement
             // is reset to 335531 on every save.
             if (!CheckFileCreate())
             {
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";
                 return false;
             }
 
@@ -633,30 +633,30 @@ namespace LORLANIX.ModuleManagement
             // the status becomes 335532 and no prompt is raised.
             if (IsUpdateFieldChange == 2)
             {
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532";
                 return false;
             }
 
             //if user answer no to previous prompt, no prompt anymore after the first prompt
-            if ((Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335532")
-                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335535")
-                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335536"))
+            if ((Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335532")
+                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535")
+                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536"))
             {
                 return false;
             }
 
             if ((IsUpdateFieldChange == 1) //causes an update request
-                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335533")
-                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534"))
+                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533")
+                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534"))
             {
-                if ((VerifyType.VerifyTypeSystem == eVerifyType.NoVerify)
-                    || (VerifyType.VerifyTypeSystem == eVerifyType.VerifyCorrection))
+                if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle)
+                    || (VerifyType.VerifyTypeSystem == eVerifyType.Pass))
                     return true;
             }
 
             // Every path that does not prompt, including an update request on a record still not
             // verified, leaves the update status at 335533.
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533";
             return false;
         }
 
@@ -664,14 +664,14 @@ namespace LORLANIX.ModuleManagement
         private bool CheckCorrectPendingPrompt()
         {
             if (!CheckFileCreate()
-                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335535")
-                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335536"))
+                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535")
+                || (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536"))
             {
                 return false;
             }
 
-            if ((VerifyType.VerifyTypeSystem == eVerifyType.NoVerify)
-                || (VerifyType.VerifyTypeSystem == eVerifyType.VerifyCorrection))
+            if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle)
+                || (VerifyType.VerifyTypeSystem == eVerifyType.Pass))
             {
                 return true;
             }
@@ -701,7 +701,7 @@ namespace LORLANIX.ModuleManagement
             // not mark the user as a supervisor.
             return (IsNoVerify
                 && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Supervisor)));
+                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AccessUserProfile)));
         }
     }
 }

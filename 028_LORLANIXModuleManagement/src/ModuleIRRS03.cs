@@ -56,26 +56,26 @@ namespace LORLANIX.ModuleManagement
             {
                 // Both parts start as Completed, so a record that does not exist yet reports
                 // Completed without reading any field.
-                IVerifyType verifyType = new cVerifyType(eVerifyType.Completed, eVerifyType.Completed);
+                IVerifyType verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
 
                 //UAT1-5410: HD Ambulatory visit - detailed analysis and editing 
-                if (ModuleElement.RecordElement.RecordState == eRecordState.NotExist)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                     return verifyType;
 
                 // FK704503 holds the stored verify status. 335504 (the new-record default) and
                 // 335501 map to Completed, 335502 maps to NoVerify, and any other value, including
                 // 335503 or an empty string, maps to Incomplete.
-                switch ((string)this.Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String])
+                switch ((string)this.Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System])
                 {
                     case "335504":
                     case "335501":
-                        verifyType.VerifyTypeSystem = eVerifyType.Completed;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "335502":
-                        verifyType.VerifyTypeSystem = eVerifyType.NoVerify;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Incomplete;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
                 return verifyType;
@@ -118,11 +118,11 @@ namespace LORLANIX.ModuleManagement
             // new element
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.ChartUpdatePending] = CheckChartUpdatePending(),
-                [eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDown), this),
+                [eOperationElement.IsChartUpdatePending] = CheckChartUpdatePending(),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
 
-                [eOperationElement.FileCreate] = CheckFileCreate(),
-                [eOperationElement.NoVerify] = CheckHistoricalNoVerify()
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
 
             // parent element
@@ -130,22 +130,22 @@ namespace LORLANIX.ModuleManagement
 
             // Parsed before the sync branch. Both keys come from the freshly loaded fields and
             // feed the defaulting calls.
-            long patientKey = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String]);
-            long encounterKey = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String]);
+            long patientKey = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]);
+            long encounterKey = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]);
             // An unsaved sync record gets the full new-record defaults. A sync record the user has
             // saved only reloads the patient, encounter and discharge data.
-            if (this.ModuleOwner == eModuleOwner.Sync && this.GetUserSaved() == eUserSavedStatus.NotSaved)
+            if (this.ModuleOwner == eModuleOwner.Module && this.GetUserSaved() == eUserSavedStatus.Unknown)
             {
                 cDefaultIRRS01.Execute(this, patientKey, encounterKey);
 
                 // Default 3M common field
-                string profileElement = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.OtherUniversalField);
+                string profileElement = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FieldDisableBehaviour);
                 cDefaultAssessmentIRRS.Execute(this, patientKey, profileElement);
 
                 cDefaultIRRS05.Execute(this, encounterKey);
 
             }
-            else if (this.ModuleOwner == eModuleOwner.Sync)
+            else if (this.ModuleOwner == eModuleOwner.Module)
             {
                 cLoadSyncPatientIRRS.Execute(this);
                 cLoadSyncEncounterIRRS.Execute(this);
@@ -177,7 +177,7 @@ namespace LORLANIX.ModuleManagement
             //new element
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.NewRecordCreateLink] = true
+                [eOperationElement.AssessmentLink] = true
             };
 
             //parent element
@@ -202,32 +202,32 @@ namespace LORLANIX.ModuleManagement
             this.ModuleDataAccess.EnctrKey = enctrID;
             // The status fields are seeded before the defaulting calls below, which may read or
             // override them.
-            Fields["FK700001"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = 700000.ToString();
-            Fields["FK700002"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = 700002.ToString();
-            Fields["FK704502"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "0";
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335531";
+            Fields["FK700001"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = 700000.ToString();
+            Fields["FK700002"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = 700002.ToString();
+            Fields["FK704502"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "0";
+            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335531";
             // Review 
-            Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335521";
+            Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335521";
             // Data Ready
-            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335514";
+            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335514";
             //Default Verify Status to Not Verify
-            Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335504";
+            Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335504";
             //set chart collection status field
-            Fields["FK700110"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "330003";
+            Fields["FK700110"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "330003";
             //clear Reject field
-            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String]) > 0)
-                Fields["FK700111"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "0";
+            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]) > 0)
+                Fields["FK700111"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "0";
 
             //default new IRRS record
             cDefaultIRRS01.Execute(this, linkID, enctrID);
 
             // Default 3M common field
-            string profileElement = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.OtherUniversalField);
+            string profileElement = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FieldDisableBehaviour);
             cDefaultAssessmentIRRS.Execute(this, linkID, profileElement);
 
             // The chart defaulting reads FK700305, the field marked as the module title in the
             // constructor. It must run after cDefaultIRRS01 and cDefaultAssessmentIRRS.
-            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String]));
+            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]));
 
             // default MRT
             cDefaultCoderNumber.Execute(this, "FK700407");
@@ -250,14 +250,14 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement();
 
-            operationElement[eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDown), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // Same historical rule as PreSave, so editing is refused up front rather than only at
             // save time.
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.CheckHistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             else
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 
             operationElement.Import(base.PreEdit());
 
@@ -280,18 +280,18 @@ namespace LORLANIX.ModuleManagement
             // The order matters: CheckSubmitPendingPrompt rewrites FK704504, and
             // CheckUpdatePendingPrompt rewrites FK704506. CheckCorrectPendingPrompt then reads
             // that rewritten FK704506.
-            operationElement[eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDown), this);
-            operationElement[eOperationElement.CheckDuplicate] = CheckDuplicate();
-            operationElement[eOperationElement.SubmitPendingPrompt] = CheckSubmitPendingPrompt();
-            operationElement[eOperationElement.UpdatePendingPrompt] = CheckUpdatePendingPrompt();
-            operationElement[eOperationElement.CorrectPendingPrompt] = CheckCorrectPendingPrompt();
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
+            operationElement[eOperationElement.IsSubmitPendingPrompt] = CheckSubmitPendingPrompt();
+            operationElement[eOperationElement.IsUpdatePendingPrompt] = CheckUpdatePendingPrompt();
+            operationElement[eOperationElement.IsCorrectPendingPrompt] = CheckCorrectPendingPrompt();
 
             // When historical saving is blocked, NoVerify is not reported at all. The two flags
             // are mutually exclusive in the result.
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.CheckHistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             else
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 
             // Local flags are set before the base result is imported, so whether base entries
             // override them depends on Import.
@@ -308,9 +308,9 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             // 3M Scenary 
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Incomplete && Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335521")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle && Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335521")
             {
-                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String]));
+                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]));
             }
 
             // The current-flag procedure is always appended last. Its @linkID is taken from
@@ -337,14 +337,14 @@ namespace LORLANIX.ModuleManagement
             //case22379 force close for submit
             if (IsSubmitFlagSet)
             {
-                ModuleAction = eModuleAction.None;
+                ModuleAction = eModuleAction.Idle;
                 Messages.Close();
 
                 //clear record key
                 ModuleDataAccess.RecordKey = 0;
 
                 //Fire all required event
-                OnUpdateRecordState(eRecordState.NotExist);
+                OnUpdateRecordState(eRecordState.Idle);
                 OnRecordInfoChanged();
                 OnRecordDeleted();
                 OnModuleTitleChanged(ModuleElement.ModuleTitle);
@@ -364,14 +364,14 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement();
 
-            operationElement[eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDown), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // A record with a linked assessment file is reported as submitted. The pending-delete
             // check is not evaluated for it.
-            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String].ToString()))
-                operationElement[eOperationElement.CheckIRRSSubmitted] = true;
+            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.System].ToString()))
+                operationElement[eOperationElement.IsRecordSubmit] = true;
             else if (CheckFileCorrectDelete())
-                operationElement[eOperationElement.DeletePending] = true;
+                operationElement[eOperationElement.IsCorrectPendingDelete] = true;
 
             operationElement.Import(base.PreDelete());
             return operationElement;
@@ -386,7 +386,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The same check guards the actual delete. A linked record returns silently, without
             // the base delete or the post-delete step.
-            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String].ToString()))
+            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.System].ToString()))
                 return;
 
             base.Delete();
@@ -413,7 +413,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.NoVerify] = IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify
             };
 
             operationElement.Import(base.PreVerify());
@@ -462,18 +462,18 @@ namespace LORLANIX.ModuleManagement
             IVerifyType Result = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             switch (Result.VerifyTypeSystem)
             {
-                case eVerifyType.Completed:
-                case eVerifyType.Warning:
-                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335501";
+                case eVerifyType.Pass:
+                case eVerifyType.Warn:
+                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335501";
                     break;
 
-                case eVerifyType.NoVerify:
-                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335502";
+                case eVerifyType.Idle:
+                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335502";
                     break;
 
                 case eVerifyType.Error:
-                case eVerifyType.Incomplete:
-                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335503";
+                case eVerifyType.Critical:
+                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335503";
                     break;
             }
             return Result;
@@ -495,12 +495,12 @@ namespace LORLANIX.ModuleManagement
         {
             // FK704504 is always set to 335511. The date and time are only stamped when FK704407
             // holds no valid date, so an existing completion time is kept.
-            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335511";
-            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String]))
+            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335511";
+            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]))
             {
-                Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
                 // The time uses the 24-hour format, for example 14:05.
-                Fields["FK704408"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704408"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -513,8 +513,8 @@ namespace LORLANIX.ModuleManagement
             // records the acting user in FK700015.
             SetComplete();
 
-            Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335523";
-            Fields["FK700015"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335523";
+            Fields["FK700015"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             // This flag makes PostSave close the form after saving.
             IsSubmitFlagSet = true;
         }
@@ -524,8 +524,8 @@ namespace LORLANIX.ModuleManagement
         //********************************************************************
         public override void SetPendingCorrect()
         {
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335535";
-            Fields["FK700015"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335535";
+            Fields["FK700015"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             // A correct request also closes the form after saving, just like a submit.
             IsSubmitFlagSet = true;
         }
@@ -536,7 +536,7 @@ namespace LORLANIX.ModuleManagement
         public override void SetPendingUpdate()
         {
             // An update request changes only the indicator and does not set the close flag.
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335536";
+            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335536";
         }
 
         //********************************************************************
@@ -545,17 +545,17 @@ namespace LORLANIX.ModuleManagement
         public override void SetFileCorrection()
         {
             // A 335534 indicator is never changed here.
-            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335534")
+            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335534")
                 return;
 
             // The indicator is only touched for a file-created record already at 335533. A
             // NoChange state leaves it as it is.
-            if (CheckFileCreate() && Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335533")
+            if (CheckFileCreate() && Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335533")
             {
                 if (this.IsUpdateFieldChange == (int)eIsUpdateFieldChange.AutoSave)
-                    Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335533";
+                    Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335533";
                 else if (this.IsUpdateFieldChange == (int)eIsUpdateFieldChange.ManualSave)
-                    Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335532";
+                    Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335532";
             }
         }
         #endregion
@@ -597,11 +597,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Only sync records get stamped, and only when FK704404 has no valid date. The date,
             // the time and the user are written together.
-            if (this.ModuleOwner == eModuleOwner.Sync && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String]))
+            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]))
             {
-                Fields["FK704404"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK704405"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = DateTime.Now.ToString("HH:mm");
-                Fields["FK704406"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK704404"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704405"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704406"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -628,7 +628,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckSubmitPendingPrompt()
         {
             //UAT-1074 - Update server clone system to sync version for Archive\Re-open
-            if (this.ModuleOwner != eModuleOwner.Sync)
+            if (this.ModuleOwner != eModuleOwner.Module)
                 return false;
 
             // The prompt is offered only for sync-owned records. Non-sync records return false
@@ -640,15 +640,15 @@ namespace LORLANIX.ModuleManagement
             // state comes from the current FK704503 value.
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Incomplete:
+                case eVerifyType.Idle:
                     result = false;
                     dataStatus = "335513"; // Not Ready
                     break;
 
-                case eVerifyType.NoVerify:
+                case eVerifyType.Warn:
                     // A record already at 335511 keeps that status under NoVerify, so its stored
                     // completion date is not re-stamped.
-                    if (Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335511") //when record is complete, do not change the date complete
+                    if (Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335511") //when record is complete, do not change the date complete
                         dataStatus = "335511";
                     else
                         dataStatus = "335512"; // Ready but not verified
@@ -658,20 +658,20 @@ namespace LORLANIX.ModuleManagement
                         SetFinishDate("FK704407", "FK704408");
                     break;
 
-                case eVerifyType.Completed:
+                case eVerifyType.Pass:
                     dataStatus = "335511"; // Complete
                     //UAT-5307 - Completed date and time will only be set if not previously saved as complete
-                    if ((Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] != "335511" ||
-                        !cCommonMethods.IsDate(this.Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String])))
+                    if ((Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] != "335511" ||
+                        !cCommonMethods.IsDate(this.Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.System])))
                         SetComplete();
                     break;
             }
             // Data Status: Incomplete, Ready but not verified, Complete
-            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = dataStatus;
+            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = dataStatus;
 
             // Check for File Create / Record Submit
             // File Update Expected & File Correction Expected
-            if (CheckFileCreate() || Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335523")
+            if (CheckFileCreate() || Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335523")
                 result = false;
 
             return result;
@@ -684,7 +684,7 @@ namespace LORLANIX.ModuleManagement
         protected override bool CheckFileCreate()
         {
             // A record counts as file-created only when FK704505 is exactly 335522.
-            if (Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335522")
+            if (Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335522")
                 return true;
 
             return false;
@@ -711,7 +711,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckChartUpdatePending()
         {
             // A chart update is pending only when the indicator is 335534.
-            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335534")
+            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335534")
                 return true;
 
             return false;
@@ -728,7 +728,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // A record whose file status is not 335522 has no correction context. The
                 // indicator is forced back to 335531 on every pre-save, whatever it held before.
-                Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335531"; // Corection Indicator: N/A
+                Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335531"; // Corection Indicator: N/A
                 return false;
             }
 
@@ -737,19 +737,19 @@ namespace LORLANIX.ModuleManagement
             {
                 // A manual-save change wins over any stored indicator and rewrites it to 335532
                 // without prompting.
-                Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335532";
+                Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335532";
                 return false;
             }
 
             // Correction Indicator is Manual Save or Correction Pending or Submitted
-            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335532" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335535" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335536")
+            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335532" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335536")
                 return false;
 
             // AutoSave or Chart update Expected or Chat update Pending or Chart updated
-            if (IsUpdateFieldChange == (int)eIsUpdateFieldChange.AutoSave || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335533" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335534")
+            if (IsUpdateFieldChange == (int)eIsUpdateFieldChange.AutoSave || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335533" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335534")
             {
                 // Record is Complete or verify status is No Verify
-                if (VerifyType.VerifyTypeSystem == eVerifyType.Completed || VerifyType.VerifyTypeSystem == eVerifyType.NoVerify)
+                if (VerifyType.VerifyTypeSystem == eVerifyType.Pass || VerifyType.VerifyTypeSystem == eVerifyType.Idle)
                     return true;
             }
 
@@ -757,7 +757,7 @@ namespace LORLANIX.ModuleManagement
             // pending-indicator branch returned. It also covers an auto-save, 335533 or 335534
             // record that is not Completed or NoVerify. The indicator is set to 335533 and no
             // prompt is shown.
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] = "335533";
+            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335533";
             return false;
         }
 
@@ -769,12 +769,12 @@ namespace LORLANIX.ModuleManagement
         {
             // File Status is Submitted?
             // Correction Indicator is Pending or Submitted
-            if (!CheckFileCreate() || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335535" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.field3_String] == "335536")
+            if (!CheckFileCreate() || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335536")
                 return false;
 
             // Record is Complete
             // verify status is No Verify
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Completed || VerifyType.VerifyTypeSystem == eVerifyType.NoVerify)
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Pass || VerifyType.VerifyTypeSystem == eVerifyType.Idle)
                 return true;
 
             return false;
@@ -803,7 +803,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Saving is blocked only when the record is flagged NoVerify and the SaveAllHistorical
             // profile element does not parse as true.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SaveAllHistorical));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD));
         }
         #endregion
 

@@ -53,11 +53,11 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new(eVerifyType.Clean, eVerifyType.Clean);
+                cVerifyType verifyType = new(eVerifyType.Pass, eVerifyType.Pass);
                 // A record that is only loaded reports Clean for both parts without reading
                 // FK704503. Only records being edited or created reflect the stored verification
                 // code.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.LoadedState)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Read)
                 {
                     return verifyType;
                 }
@@ -65,17 +65,17 @@ namespace LORLANIX.ModuleManagement
                 // This reads back the code that Verify writes into FK704503. "335504" is the
                 // new-record default from PostNew and is treated like "335501". "335503" and any
                 // other value fall to NotVerified.
-                switch (Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.Value])
+                switch (Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System])
                 {
                     case "335504":
                     case "335501":
-                        verifyType.VerifyTypeSystem = eVerifyType.Clean;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "335502":
-                        verifyType.VerifyTypeSystem = eVerifyType.Complete;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.NotVerified;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
@@ -106,28 +106,28 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operations = new()
             {
-                [eOperationElement.ShowChartUpdatePending] = CheckChartUpdatePending(),
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.ShowFileCreated] = CheckFileCreate(),
-                [eOperationElement.ShowNoVerifyHistorical] = CheckHistoricalNoVerify()
+                [eOperationElement.IsChartUpdatePending] = CheckChartUpdatePending(),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.FileCreated] = CheckFileCreate(),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
             };
             operations.Import(base.PostFill());
        
-            long chartLinkID = cCommonMethods.ParseLong(Fields[cFieldName.FK700103].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]);
-            long encrID = cCommonMethods.ParseLong(Fields[cFieldName.FK700108].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]);
+            long chartLinkID = cCommonMethods.ParseLong(Fields[cFieldName.FK700103].FieldElements[cFieldGroup.Data][eFieldValueKey.System]);
+            long encrID = cCommonMethods.ParseLong(Fields[cFieldName.FK700108].FieldElements[cFieldGroup.Data][eFieldValueKey.System]);
 
             // A new record opened under GrouperIRRS03 gets the same defaults as PostNew. Existing
             // ones instead pull patient, encounter and discharge data in.
-            if ((ModuleOwner == eModuleOwner.GrouperIRRS03) && (GetUserSaved() == eUserSavedStatus.NewInitialized))
+            if ((ModuleOwner == eModuleOwner.Grouper) && (GetUserSaved() == eUserSavedStatus.New))
             {
                 // Initialize new module.
                 cDefaultIRRS01.Execute(this, chartLinkID, encrID);   
                 // The prefill type comes from the profile, so it can differ between sites.
-                string assessmentTypePrefill = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AssessmentPrefillType);
+                string assessmentTypePrefill = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InstitutionType);
                 cDefaultAssessmentIRRS.Execute(this, chartLinkID, assessmentTypePrefill);
                 cDefaultIRRS05.Execute(this, encrID);
             }
-            else if (ModuleOwner == eModuleOwner.GrouperIRRS03)
+            else if (ModuleOwner == eModuleOwner.Grouper)
             {
                 // Online nursing submission.
                 cLoadSyncPatientIRRS.Execute(this);
@@ -151,7 +151,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operations = new()
             {
-                [eOperationElement.ShowInvalidChartLink] = true
+                [eOperationElement.InvalidHospitalLink] = true
             };
             operations.Import(base.PreNew());
 
@@ -165,27 +165,27 @@ namespace LORLANIX.ModuleManagement
 
             // These are the starting codes for every status field. VerifyType, CheckFileCreate and
             // the prompts compare against these exact strings.
-            Fields[cFieldName.FK700001].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = 700000.ToString();
-            Fields[cFieldName.FK700002].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = 700003.ToString();
-            Fields[cFieldName.FK704502].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "0";
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335531";
-            Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335521";
-            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335514";
-            Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335504";
-            Fields[cFieldName.FK700110].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "330004";
+            Fields[cFieldName.FK700001].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = 700000.ToString();
+            Fields[cFieldName.FK700002].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = 700003.ToString();
+            Fields[cFieldName.FK704502].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "0";
+            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335531";
+            Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335521";
+            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335514";
+            Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335504";
+            Fields[cFieldName.FK700110].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "330004";
             // Only a positive FK700111 is cleared. Zero, negative or unparsable values are left as
             // they are.
-            if (cCommonMethods.ParseLong(Fields[cFieldName.FK700111].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(Fields[cFieldName.FK700111].FieldElements[cFieldGroup.Data][eFieldValueKey.System]) > 0)
             {
-                Fields[cFieldName.FK700111].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "0";
+                Fields[cFieldName.FK700111].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "0";
             }
 
             cDefaultIRRS01.Execute(this, linkID, enctrID);
-            string assessmentTypePrefill = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AssessmentPrefillType);
+            string assessmentTypePrefill = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InstitutionType);
             cDefaultAssessmentIRRS.Execute(this, linkID, assessmentTypePrefill);
             // This runs after cDefaultIRRS01 and cDefaultAssessmentIRRS, because it reads FK700305
             // as a number once those have filled it.
-            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields[cFieldName.FK700305].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]));
+            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields[cFieldName.FK700305].FieldElements[cFieldGroup.Data][eFieldValueKey.System]));
             cDefaultCoderNumber.Execute(this, cFieldName.FK700407);
             DefaultVolume();
             SetInputFields();
@@ -200,17 +200,17 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operations = new()
             {
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
             // When saving is blocked for a historical record, HistoricalNoSave replaces the
             // no-verify notice rather than adding to it.
             if (CheckHistoricalNoSave())
             {
-                operations[eOperationElement.HistoricalNoSave] = true;
+                operations[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operations[eOperationElement.ShowNoVerifyHistorical] = IsNoVerify;
+                operations[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
             operations.Import(base.PreEdit());
 
@@ -231,19 +231,19 @@ namespace LORLANIX.ModuleManagement
             // CheckCorrectPendingPrompt reads it.
             cOperationElement operations = new()
             {
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.ShowDuplicateRecord] = CheckDuplicate(),
-                [eOperationElement.ShowSubmitPendingPrompt] = CheckSubmitPendingPrompt(),
-                [eOperationElement.ShowUpdatePendingPrompt] = CheckUpdatePendingPrompt(),
-                [eOperationElement.ShowCorrectPendingPrompt] = CheckCorrectPendingPrompt()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+                [eOperationElement.IsSubmitPendingPrompt] = CheckSubmitPendingPrompt(),
+                [eOperationElement.IsUpdatePendingPrompt] = CheckUpdatePendingPrompt(),
+                [eOperationElement.IsCorrectPendingPrompt] = CheckCorrectPendingPrompt()
             };
             if (CheckHistoricalNoSave())
             {
-                operations[eOperationElement.HistoricalNoSave] = true;
+                operations[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operations[eOperationElement.ShowNoVerifyHistorical] = IsNoVerify;
+                operations[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
             operations.Import(base.PreSave());
 
@@ -256,15 +256,15 @@ namespace LORLANIX.ModuleManagement
 
             // The link error flag is queued only for unverified records whose FK704505 still holds
             // the new-record default "335521".
-            if ((VerifyType.VerifyTypeSystem == eVerifyType.NotVerified) && 
-                (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335521"))
+            if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle) && 
+                (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335521"))
             {
                 // If not verified, set assessment link error flag.
-                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]));
+                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.System]));
             }
 
             // Set current record flag.
-            cCommand updateCurrentFlag = new(eCommandType.StoreProcedureNoDataReturn, "SetCurrentFlagIRRS", string.Empty);
+            cCommand updateCurrentFlag = new(eCommandType.StoredProcedure, "SetCurrentFlagIRRS", string.Empty);
             // This is added after the base commands, so the current flag is recalculated for the
             // chart link from FK700103 after the record itself is stored.
             updateCurrentFlag.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, cFieldName.FK700103)));
@@ -283,12 +283,12 @@ namespace LORLANIX.ModuleManagement
             // so the form returns to a loaded, empty state.
             if (IsSubmitFlagSet)
             {
-                ModuleAction = eModuleAction.Normal;
+                ModuleAction = eModuleAction.Idle;
                 Messages.Close();
                 // The key is cleared before the events are raised, so handlers see no current
                 // record.
                 ModuleDataAccess.RecordKey = 0;
-                OnUpdateRecordState(eRecordState.LoadedState);
+                OnUpdateRecordState(eRecordState.Read);
                 OnRecordInfoChanged();
                 OnRecordDeleted();
                 OnModuleTitleChanged(ModuleElement.ModuleTitle);
@@ -302,17 +302,17 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operations = new()
             {
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
             // A record that this check rejects shows only the correction prompt. Delete below then
             // returns without deleting anything.
-            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
             {
-                operations[eOperationElement.ShowCorrectPrompt] = true;
+                operations[eOperationElement.IsCorrectPendingPrompt] = true;
             }
             else if (CheckFileCorrectDelete())
             {
-                operations[eOperationElement.ShowCorrectDeletePrompt] = true;
+                operations[eOperationElement.IsCorrectPendingPrompt] = true;
             }
             operations.Import(base.PreDelete());
 
@@ -322,7 +322,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             // Check file link and assessment correctted for current CIHI record.
-            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]))
+            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
             {
                 // Leave both the base delete and cRecordDeleteIRRS untouched, so the record and
                 // its linked data stay consistent.
@@ -344,7 +344,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operations = new()
             {
-                [eOperationElement.ShowNoVerifyHistorical] = IsNoVerify
+                [eOperationElement.NoEditHistorical] = IsNoVerify
             };
             operations.Import(base.PreVerify());
 
@@ -368,16 +368,16 @@ namespace LORLANIX.ModuleManagement
 
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Clean:
-                case eVerifyType.Warning:
-                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335501";
+                case eVerifyType.Pass:
+                case eVerifyType.Warn:
+                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335501";
                     break;
-                case eVerifyType.Complete:
-                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335502";
+                case eVerifyType.Critical:
+                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335502";
                     break;
                 case eVerifyType.Error:
-                case eVerifyType.NotVerified:
-                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335503";
+                case eVerifyType.Idle:
+                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335503";
                     break;
                 default:
                     break;
@@ -394,13 +394,13 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335511";
+            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335511";
             // An existing valid completion date is kept. FK704408 is only stamped together with a
             // missing date, so an old time is never paired with a new date.
-            if (!cCommonMethods.IsDate(Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
             {
-                Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields[cFieldName.FK704408].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+                Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields[cFieldName.FK704408].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -408,42 +408,42 @@ namespace LORLANIX.ModuleManagement
         {
             // A pending submit always implies completion, so the date is also filled here.
             SetComplete();
-            Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335523";
-            Fields[cFieldName.FK700015].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335523";
+            Fields[cFieldName.FK700015].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingCorrect()
         {
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335535";
-            Fields[cFieldName.FK700015].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335535";
+            Fields[cFieldName.FK700015].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingUpdate()
         {
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335536";
+            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335536";
         }
 
         public override void SetFileCorrection()
         {
             // A record already at "335534" is never changed here.
-            if (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335534") 
+            if (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335534") 
             {
                 return;
             }
 
             // This only acts when the file exists and FK704506 is "335533". With
             // IsUpdateFieldChange at 2 it moves to "335532". At 0 nothing changes.
-            if (CheckFileCreate() && (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335533"))
+            if (CheckFileCreate() && (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335533"))
             {
                 if (IsUpdateFieldChange == 1)
                 {
-                    Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335533";
+                    Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335533";
                 }
                 else if (IsUpdateFieldChange == 2)
                 {
-                    Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335532";
+                    Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335532";
                 }
             }
         }
@@ -482,11 +482,11 @@ namespace LORLANIX.ModuleManagement
         {
             // The start date, time and user are stamped once, for GrouperIRRS03 only. A valid
             // FK704404 is left alone.
-            if ((ModuleOwner == eModuleOwner.GrouperIRRS03) && !cCommonMethods.IsDate(Fields[cFieldName.FK704404].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]))
+            if ((ModuleOwner == eModuleOwner.Grouper) && !cCommonMethods.IsDate(Fields[cFieldName.FK704404].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
             {
-                Fields[cFieldName.FK704404].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields[cFieldName.FK704405].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-                Fields[cFieldName.FK704406].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields[cFieldName.FK704404].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields[cFieldName.FK704405].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields[cFieldName.FK704406].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -501,7 +501,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckSubmitPendingPrompt()
         {
-            if (ModuleOwner != eModuleOwner.GrouperIRRS03)
+            if (ModuleOwner != eModuleOwner.Grouper)
             {
                 return false;
             }
@@ -512,12 +512,12 @@ namespace LORLANIX.ModuleManagement
             string submission = "335514";
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.NotVerified:
+                case eVerifyType.Idle:
                     promptPendingUpdate = false;
                     submission = "335513";
                     break;
-                case eVerifyType.Complete:
-                    if (Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335511")
+                case eVerifyType.Pass:
+                    if (Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335511")
                     {
                         submission = "335511";
                     }
@@ -534,12 +534,12 @@ namespace LORLANIX.ModuleManagement
                         SetFinishDate(cFieldName.FK704407, cFieldName.FK704408);
                     }
                     break;
-                case eVerifyType.Clean:
+                case eVerifyType.Warn:
                     submission = "335511";
                     // SetComplete runs even if FK704504 is already "335511" when the FK704407 date
                     // is missing, so a clean record always gets a completion date.
-                    if ((Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] != "335511") ||
-                        !cCommonMethods.IsDate(Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.Value]))
+                    if ((Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] != "335511") ||
+                        !cCommonMethods.IsDate(Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
                     {
                         // Record has not been marked complete, set complete.
                         SetComplete();
@@ -550,10 +550,10 @@ namespace LORLANIX.ModuleManagement
             }
 
             // Update IRRS submission status.
-            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = submission;
+            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = submission;
 
             // Check submission is already marked, and file is created.
-            if (CheckFileCreate() || (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335523"))
+            if (CheckFileCreate() || (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335523"))
             {
                 promptPendingUpdate = false;
             }
@@ -567,7 +567,7 @@ namespace LORLANIX.ModuleManagement
         /// <returns>True if yes, otherwise false.</returns>
         protected override bool CheckFileCreate()
         {
-            if (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335522")
+            if (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335522")
             {
                 return true;
             }
@@ -587,7 +587,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckChartUpdatePending()
         {
-            if (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335534")
+            if (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335534")
             {
                 return true;
             }
@@ -602,18 +602,18 @@ namespace LORLANIX.ModuleManagement
             if (!CheckFileCreate())
             {
                 // File is not created, auto flag updates are not required.
-                Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335531";
+                Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335531";
                 return false;
             }
             else if (IsUpdateFieldChange == 2)
             {
                 // Chart fields are updated only where in UI, auoto-flag as updates are not required.
-                Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335532";
+                Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335532";
                 return false;
             }
-            else if ((Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335532") || 
-                     (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335535") || 
-                     (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335536"))
+            else if ((Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335532") || 
+                     (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335535") || 
+                     (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335536"))
             {
                 // Complete record flag updated to will not update, not required or is pending updates, no prompt.
                 return false;
@@ -621,11 +621,11 @@ namespace LORLANIX.ModuleManagement
             else
             {   // Prompt to flag CIHI record will update or will send corrections.
                 if ((IsUpdateFieldChange == 1) || 
-                    (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335533") || 
-                    (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335534"))
+                    (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335533") || 
+                    (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335534"))
                 {
-                    if ((VerifyType.VerifyTypeSystem == eVerifyType.Clean) || 
-                        (VerifyType.VerifyTypeSystem == eVerifyType.Complete))
+                    if ((VerifyType.VerifyTypeSystem == eVerifyType.Pass) || 
+                        (VerifyType.VerifyTypeSystem == eVerifyType.Pass))
                     {
                         return true;    // Assessment is verified and complete.
                     }
@@ -633,7 +633,7 @@ namespace LORLANIX.ModuleManagement
             }
 
             // Assessment fields are changed, but complete flag is not set, auto-set to pending correction status.
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] = "335533";
+            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335533";
 
             return false;
         }
@@ -643,16 +643,16 @@ namespace LORLANIX.ModuleManagement
             // The correction prompt is offered only for a created file that is not already
             // "335535" or "335536", and only when verification is Clean or Complete.
             if (!CheckFileCreate() || 
-                 (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335535") || 
-                 (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.Value] == "335536"))
+                 (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335535") || 
+                 (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335536"))
             {
                 // File not created, already flagged as updates pending, no prompt.
                 return false;
             }
             else
             {   // Prompt to flag CIHI record correction status.
-                if ((VerifyType.VerifyTypeSystem == eVerifyType.Clean) || 
-                    (VerifyType.VerifyTypeSystem == eVerifyType.Complete))
+                if ((VerifyType.VerifyTypeSystem == eVerifyType.Pass) || 
+                    (VerifyType.VerifyTypeSystem == eVerifyType.Pass))
                 {
                     return true;    // Record is verified.
                 }
@@ -682,7 +682,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Saving is blocked only when verification is off for history and the profile element
             // does not parse as true.
-            return (IsNoVerify && (!cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalMergeOrCoder))));
+            return (IsNoVerify && (!cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD))));
         }        
     }
 }

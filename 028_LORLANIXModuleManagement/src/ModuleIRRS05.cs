@@ -42,7 +42,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                var result = new cVerifyType(eVerifyType.None, eVerifyType.None);
+                var result = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 // A new record has no stored verify status, so both verify types stay None.
                 if (ModuleElement.RecordElement.RecordState == eRecordState.New)
@@ -52,20 +52,20 @@ namespace LORLANIX.ModuleManagement
 
                 // The stored verify status in FK704503 is mapped back to a system verify type;
                 // unknown values, including 335503 from a failed verify, count as Warning.
-                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "335504":
                     case "335501":
-                        result.VerifyTypeSystem = eVerifyType.None;
+                        result.VerifyTypeSystem = eVerifyType.Idle;
                         break;
 
                     case "335502":
-                        result.VerifyTypeSystem = eVerifyType.Complete;
+                        result.VerifyTypeSystem = eVerifyType.Pass;
                         break;
 
                     default:
                         {
-                            result.VerifyTypeSystem = eVerifyType.Warning;
+                            result.VerifyTypeSystem = eVerifyType.Warn;
                         }
                         break;
                 }
@@ -99,14 +99,14 @@ namespace LORLANIX.ModuleManagement
         {
             var result = new cOperationElement
             {
-                [eOperationElement.CheckChartUpdatePending] = CheckChartUpdatePending(),
-                [eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+                [eOperationElement.IsChartUpdatePending] = CheckChartUpdatePending(),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                     CoreController.CoreControlDetail.Profile.GetProfileElement(
                         ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                        eProfileElement.IRRS_DATE_BASE),
+                        eProfileElement.DateFormat),
                     this),
-                [eOperationElement.CheckFileCreate] = CheckFileCreate(),
-                [eOperationElement.CheckHistoricalNoVerify] = CheckHistoricalNoVerify()
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
             };
 
             result.Import(base.PostFill());
@@ -114,18 +114,18 @@ namespace LORLANIX.ModuleManagement
             // A blank user-saved status in Syncroom means the record has not been saved by a user
             // yet, so patient, encounter and assessment defaults are applied; otherwise the sync
             // patient and encounter data are loaded.
-            if (ModuleOwner == eModuleOwner.Syncroom
-                && GetUserSaved() == eUserSavedStatus.Blank)
+            if (ModuleOwner == eModuleOwner.Module
+                && GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                var patID = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[1][eFieldValueKey.Value]);
-                var encID = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[1][eFieldValueKey.Value]);
+                var patID = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[1][eFieldValueKey.System]);
+                var encID = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[1][eFieldValueKey.System]);
                 cDefaultIRRS01.Execute(this, patID, encID); //for patient and encounter (inpatient) level
                 var autoAssessmentFlag = CoreController.CoreControlDetail.Profile.GetProfileElement(
                          ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                         eProfileElement.IRRS_AUTO_ASSESSMENT);
+                         eProfileElement.AutoSearch);
                 cDefaultAssessmentIRRS.Execute(this, patID, autoAssessmentFlag);
             }
-            else if (ModuleOwner == eModuleOwner.Syncroom)
+            else if (ModuleOwner == eModuleOwner.Module)
             {
                 cLoadSyncPatientIRRS.Execute(this);
                 cLoadSyncEncounterIRRS.Execute(this);
@@ -143,7 +143,7 @@ namespace LORLANIX.ModuleManagement
             IsSubmitFlagSet = false;
             IsNoVerify = false;
 
-            var result = new cOperationElement { [eOperationElement.CancelInvalid] = true };
+            var result = new cOperationElement { [eOperationElement.InvalidOperationAccess] = true };
             result.Import(base.PreNew());
 
             return result;
@@ -154,31 +154,31 @@ namespace LORLANIX.ModuleManagement
             ModuleDataAccess.LinkKey = linkID;
             ModuleDataAccess.EnctrKey = enctrID;
 
-            Fields["FK700001"].FieldElements[1][eFieldValueKey.Value] = 700000.ToString();
-            Fields["FK700002"].FieldElements[1][eFieldValueKey.Value] = 700004.ToString();
+            Fields["FK700001"].FieldElements[1][eFieldValueKey.System] = 700000.ToString();
+            Fields["FK700002"].FieldElements[1][eFieldValueKey.System] = 700004.ToString();
 
-            Fields["FK704502"].FieldElements[1][eFieldValueKey.Value] = Convert.ToString(0);
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531";
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335521";
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335514";
-            Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335504";
+            Fields["FK704502"].FieldElements[1][eFieldValueKey.System] = Convert.ToString(0);
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335521";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335514";
+            Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335504";
 
-            Fields["FK700110"].FieldElements[1][eFieldValueKey.Value] = "330005"; //Clinical Review Stage = Fill
+            Fields["FK700110"].FieldElements[1][eFieldValueKey.System] = "330005"; //Clinical Review Stage = Fill
             // Clears a positive value carried over from a replaced record so the new record does
             // not reopen the popup.
-            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.Value]) > 0L)
+            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.System]) > 0L)
             {
-                Fields["FK700111"].FieldElements[1][eFieldValueKey.Value] = "0";//avoid auto popup when replace new
+                Fields["FK700111"].FieldElements[1][eFieldValueKey.System] = "0";//avoid auto popup when replace new
             }
 
             cDefaultIRRS01.Execute(this, linkID, enctrID);
 
             var autoAssessmentFlag = CoreController.CoreControlDetail.Profile.GetProfileElement(
                  ModuleElement.RecordProfileLinks.ProfileElementLinks, 
-                 eProfileElement.IRRS_AUTO_ASSESSMENT);
+                 eProfileElement.AutoSearch);
             cDefaultAssessmentIRRS.Execute(this, linkID, autoAssessmentFlag);
 
-            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[1][eFieldValueKey.Value]));
+            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[1][eFieldValueKey.System]));
             cDefaultCoderNumber.Execute(this, "FK700407"); //for finish by
             DefaultVolume();
             SetInputFields();
@@ -194,21 +194,21 @@ namespace LORLANIX.ModuleManagement
         {
             var result = new cOperationElement();
 
-            result[eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+            result[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                 CoreController.CoreControlDetail.Profile.GetProfileElement(
                     ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                    eProfileElement.IRRS_DATE_BASE),
+                    eProfileElement.DateFormat),
                 this);
 
             // A historical record that the profile does not allow to be saved disables saving;
             // otherwise the no-verify flag is passed on.
             if (CheckHistoricalNoSave())
             {
-                result[eOperationElement.DisableSave] = true;
+                result[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                result[eOperationElement.CheckHistoricalNoVerify] = IsNoVerify;
+                result[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
 
             result.Import(base.PreEdit());
@@ -228,28 +228,28 @@ namespace LORLANIX.ModuleManagement
 
             var result = new cOperationElement();
 
-            result[eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+            result[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                 CoreController.CoreControlDetail.Profile.GetProfileElement(
                     ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                    eProfileElement.IRRS_DATE_BASE),
+                    eProfileElement.DateFormat),
                 this);
 
             // CheckDuplicate always returns false, so this entry never flags a duplicate.
-            result[eOperationElement.CheckDuplicate] = CheckDuplicate();
+            result[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
 
             // The order matters: the submit check may overwrite FK704504 and call SetComplete
             // before the update and correction checks read the status fields.
-            result[eOperationElement.CheckSubmitPendingPrompt] = CheckSubmitPendingPrompt();
-            result[eOperationElement.CheckUpdatePendingPrompt] = CheckUpdatePendingPrompt();
-            result[eOperationElement.CheckCorrectPendingPrompt] = CheckCorrectPendingPrompt();
+            result[eOperationElement.IsSubmitPendingPrompt] = CheckSubmitPendingPrompt();
+            result[eOperationElement.IsUpdatePendingPrompt] = CheckUpdatePendingPrompt();
+            result[eOperationElement.IsCorrectPendingPrompt] = CheckCorrectPendingPrompt();
 
             if (CheckHistoricalNoSave())
             {
-                result[eOperationElement.DisableSave] = true;
+                result[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                result[eOperationElement.CheckHistoricalNoVerify] = IsNoVerify;
+                result[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
 
             result.Import(base.PreSave());
@@ -262,14 +262,14 @@ namespace LORLANIX.ModuleManagement
             var result = base.Commands();
             // Only a warning on a record whose FK704505 still holds its new default 335521 adds
             // the assessment link error commands.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Warning
-                && Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335521")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Warn
+                && Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335521")
             {
                 result.Import(
                     cSetAssessmentLinkErrorIRRS.Execute(
                         ModuleDataAccess.LinkKey,
                         ModuleDataAccess.RecordKey,
-                        Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]));
+                        Fields["FK700005"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // Always queued after the base commands, keyed by the FK700103 value, so it runs on
@@ -291,7 +291,7 @@ namespace LORLANIX.ModuleManagement
             // IsUpdateValue is cleared so closing does not ask to save the emptied record.
             if (IsSubmitFlagSet)
             {
-                ModuleAction = eModuleAction.None;
+                ModuleAction = eModuleAction.Idle;
                 Messages.Close();
                 // RecordKey must be zeroed before the state and deletion events fire so that
                 // listeners see no current record.
@@ -310,23 +310,23 @@ namespace LORLANIX.ModuleManagement
         {
             var result = new cOperationElement();
 
-            result[eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+            result[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                 CoreController.CoreControlDetail.Profile.GetProfileElement(
                     ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                    eProfileElement.IRRS_DATE_BASE),
+                    eProfileElement.DateFormat),
                 this);
 
             // A record with a linked assessment file cannot be deleted at all; one with a created
             // file only asks for confirmation to cancel.
             if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey,
                 ModuleDataAccess.RecordKey,
-                Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]))
+                Fields["FK700005"].FieldElements[1][eFieldValueKey.System]))
             {
-                result[eOperationElement.DisableDelete] = true;
+                result[eOperationElement.InvalidDeleteLock] = true;
             }
             else if (CheckFileCorrectDelete())
             {
-                result[eOperationElement.CancelDelete] = true;
+                result[eOperationElement.InvalidDeleteLock] = true;
             }
 
             result.Import(base.PreDelete());
@@ -340,7 +340,7 @@ namespace LORLANIX.ModuleManagement
             // record in place.
             if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey,
                 ModuleDataAccess.RecordKey,
-                Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]))
+                Fields["FK700005"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -358,7 +358,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PreVerify()
         {
-            var result = new cOperationElement { [eOperationElement.CheckHistoricalNoVerify] = IsNoVerify };
+            var result = new cOperationElement { [eOperationElement.NoEditHistorical] = IsNoVerify };
 
             result.Import(base.PreVerify());
 
@@ -383,18 +383,18 @@ namespace LORLANIX.ModuleManagement
             // 335501, Complete as 335502, Error/Warning as 335503.
             switch (result.VerifyTypeSystem)
             {
-                case eVerifyType.None:
-                case eVerifyType.OK:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335501";
+                case eVerifyType.Idle:
+                case eVerifyType.Pass:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                     break;
 
-                case eVerifyType.Complete:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335502";
+                case eVerifyType.Critical:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                     break;
 
                 case eVerifyType.Error:
-                case eVerifyType.Warning:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335503";
+                case eVerifyType.Warn:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335503";
                     break;
             }
 
@@ -414,14 +414,14 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335511";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335511";
 
             // The finish date and time are stamped only when no valid date is present, so a later
             // SetComplete keeps the first completion time.
-            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK704407"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                Fields["FK704408"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
+                Fields["FK704407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                Fields["FK704408"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
             }
             
         }
@@ -432,44 +432,44 @@ namespace LORLANIX.ModuleManagement
 
             // Requesting a submit also sets the completed state, records the requesting user, and
             // makes PostSave clear the form.
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335523"; //force insert ireport
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335523"; //force insert ireport
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingCorrect()
         {
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335535";
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335535";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingUpdate()
         {
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335536";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335536";
         }
 
         public override void SetFileCorrection()
         {
             // Status 335534 is left as it is, so auto correction on save never overwrites it.
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534") // Pending update and not modification
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534") // Pending update and not modification
             {
                 return;
             }
 
             if (CheckFileCreate()
-                && Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335533")
+                && Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533")
             {
                 // Flag 1 keeps the status at pending update; flag 2 turns it into pending
                 // correction; flag 0 leaves it unchanged.
                 if (IsUpdateFieldChange == 1) //update from cDefaultChartIRRS01
                 {
-                   Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533"; // Pending update
+                   Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533"; // Pending update
                    return;
                 }
                 else if (IsUpdateFieldChange == 2) // standard edit
                 {
-                    Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532"; // Pending correction
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532"; // Pending correction
                 }
             }
         }
@@ -501,12 +501,12 @@ namespace LORLANIX.ModuleManagement
         {
             // Entry date, time and user are stamped once, on the first fill in Syncroom; a valid
             // existing date is never replaced.
-            if (ModuleOwner == eModuleOwner.Syncroom
-                && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.Value]))
+            if (ModuleOwner == eModuleOwner.Module
+                && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK704404"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                Fields["FK704405"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
-                Fields["FK704406"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK704404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                Fields["FK704405"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
+                Fields["FK704406"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -525,7 +525,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Submission prompts apply only in Syncroom; other owners never get this prompt and
             // keep FK704504 unchanged.
-            if (ModuleOwner != eModuleOwner.Syncroom)//only sync
+            if (ModuleOwner != eModuleOwner.Module)//only sync
             {
                 return false;
             }
@@ -538,13 +538,13 @@ namespace LORLANIX.ModuleManagement
             // warning, 335511 or 335512 for a manual complete, and 335511 when verify passed.
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Warning:
+                case eVerifyType.Warn:
                     result = false;
                     finishStatusPending = "335513"; // pending validation
                     break;
 
-                case eVerifyType.Complete: //only happen if user manually change it to Compete/Verifed
-                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] == "335511")
+                case eVerifyType.Pass: //only happen if user manually change it to Compete/Verifed
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.System] == "335511")
                     {
                         finishStatusPending = "335511"; //do not allow user to reset date and time
                     }
@@ -561,22 +561,22 @@ namespace LORLANIX.ModuleManagement
                     }
                     break;
 
-                case eVerifyType.None:
+                case eVerifyType.Idle:
                     finishStatusPending = "335511"; //force complete
                     // SetComplete runs only when the finish status or finish date is missing, so
                     // an existing completion time is kept.
-                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] != "335511"
-                        || !cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.Value]))
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.System] != "335511"
+                        || !cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))
                     {
                         SetComplete(); //set date time as new as verify pass
                     }
                     break;
             }
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = finishStatusPending;
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = finishStatusPending;
 
             // If a file was already created, or a submit was forced with 335523, the prompt is
             // shown only once, so it is suppressed here.
-            if (CheckFileCreate() || Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335523") //prompt once if file create or force from ireports csv
+            if (CheckFileCreate() || Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335523") //prompt once if file create or force from ireports csv
             {
                 result = false;
             }
@@ -586,7 +586,7 @@ namespace LORLANIX.ModuleManagement
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] == "335522") //file create
+            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335522") //file create
             {
                 return true;
             }
@@ -605,7 +605,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckChartUpdatePending() //update mode
         {
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
             {
                 return true;
             }
@@ -619,7 +619,7 @@ namespace LORLANIX.ModuleManagement
             // new-record default 335531.
             if (!CheckFileCreate()) // no file don't prompt
             {
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";
                 return false;
             }
 
@@ -627,15 +627,15 @@ namespace LORLANIX.ModuleManagement
             // the record is marked pending correction and the update prompt is skipped.
             if (IsUpdateFieldChange == 2) // system set correct
             {
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532";
                 return false;
             }
 
             // Once a correction or update status is already set, the prompt is not repeated on
             // later saves.
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335532"
-                || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335535"
-                || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335536") // correct! return once
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335532"
+                || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535"
+                || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536") // correct! return once
             {
                 return false;
             }
@@ -644,15 +644,15 @@ namespace LORLANIX.ModuleManagement
             // this session (flag 1) or by stored status 335533/335534, and the system verify
             // result is None or Complete; warnings and errors fall through to the
             // chart-without-file status.
-            if ((IsUpdateFieldChange == 1 || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335533" || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335534")
-                && (VerifyType.VerifyTypeSystem == eVerifyType.None || VerifyType.VerifyTypeSystem == eVerifyType.Complete))
+            if ((IsUpdateFieldChange == 1 || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
+                && (VerifyType.VerifyTypeSystem == eVerifyType.Idle || VerifyType.VerifyTypeSystem == eVerifyType.Pass))
             {
                 return true;
             }
 
             // Any other case with a file leaves the status at 335533, which SetFileCorrection
             // later reads to decide between update and correction.
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533";// chart without file
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533";// chart without file
 
             return false;
         }
@@ -660,13 +660,13 @@ namespace LORLANIX.ModuleManagement
         private bool CheckCorrectPendingPrompt()
         {
             if (!CheckFileCreate()
-                || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335535"
-                || Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] == "335536")
+                || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535"
+                || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536")
             {
                 return false;
             }
 
-            if (VerifyType.VerifyTypeSystem == eVerifyType.None || VerifyType.VerifyTypeSystem == eVerifyType.Complete)
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle || VerifyType.VerifyTypeSystem == eVerifyType.Pass)
             {
                 return true;
             }
@@ -703,7 +703,7 @@ namespace LORLANIX.ModuleManagement
             // records parses as false.
             var result = IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(
                 ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                eProfileElement.IRREPORT_ALLOW_HISTORIAL_RECORD));
+                eProfileElement.ViewDeleteRecord));
 
             return result;
         }

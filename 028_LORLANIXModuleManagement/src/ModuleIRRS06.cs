@@ -59,11 +59,11 @@ internal class ModuleIRRS06 : cModule
         get
         {
 
-            var verifyType = new cVerifyType(eVerifyType.Current, eVerifyType.Current);
+            var verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
             // A record still in its default state is always reported as Current for both sides,
             // whatever its patient type.
-            if (this.ModuleElement.RecordElement.RecordState == eRecordState.Default)
+            if (this.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return verifyType;
             }
@@ -72,17 +72,17 @@ internal class ModuleIRRS06 : cModule
                 // The patient type stored by Verify decides the system verify type: 335501 and the
                 // new-record default 335504 give Current, 335502 gives Historical, and anything
                 // else, including 335503, gives CurrentAfterVerify.
-                switch(Convert.ToString(this.Fields["FK704503"].FieldElements[1][eFieldValueKey.Value]))
+                switch(Convert.ToString(this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System]))
                 {
                     case "335504":
                     case "335501":
-                        verifyType.VerifyTypeSystem = eVerifyType.Current;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "335502":
-                        verifyType.VerifyTypeSystem = eVerifyType.Historical;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.CurrentAfterVerify;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
             }
@@ -124,25 +124,25 @@ internal class ModuleIRRS06 : cModule
     {
         cOperationElement retReturnValue = new cOperationElement
         {
-            [eOperationElement.ForceChartOrOrder] = CheckChartUpdatePending(),
-            [eOperationElement.AllergiesAndADEs]  = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-            [eOperationElement.CreateFile]        = CheckFileCreate(),
-            [eOperationElement.NoVerify]          = CheckHistoricalNoVerify()
+            [eOperationElement.NeedDefaultChart] = CheckChartUpdatePending(),
+            [eOperationElement.IsIdleMode]  = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+            [eOperationElement.IsFileCreate]        = CheckFileCreate(),
+            [eOperationElement.IsNoVerifyClinicHist]          = CheckHistoricalNoVerify()
         };
         retReturnValue.Import(base.PostFill());
         // A new IRR record gets its patient and assessment defaults; an existing IRR record
         // re-syncs its patient and encounter data instead. Coder number and input-field defaulting
         // run for all owners.
-        if (this.ModuleOwner == eModuleOwner.IRR && this.GetUserSaved() == eUserSavedStatus.New)
+        if (this.ModuleOwner == eModuleOwner.Module && this.GetUserSaved() == eUserSavedStatus.New)
         {
-            long linkID   = cCommonMethods.ParseLong(this.Fields["FK700103"].FieldElements[1][eFieldValueKey.Value]);
-            long enctr_ID = cCommonMethods.ParseLong(this.Fields["FK700108"].FieldElements[1][eFieldValueKey.Value]);
+            long linkID   = cCommonMethods.ParseLong(this.Fields["FK700103"].FieldElements[1][eFieldValueKey.System]);
+            long enctr_ID = cCommonMethods.ParseLong(this.Fields["FK700108"].FieldElements[1][eFieldValueKey.System]);
 
             cDefaultIRRS01.Execute(this, linkID, enctr_ID);
-            string setting = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ToStorageAssessment);
+            string setting = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CopyAssessment);
             cDefaultAssessmentIRRS.Execute(this, linkID, setting);
         }
-        else if (this.ModuleOwner == eModuleOwner.IRR)
+        else if (this.ModuleOwner == eModuleOwner.Module)
         {
             cLoadSyncPatientIRRS.Execute(this);
             cLoadSyncEncounterIRRS.Execute(this);
@@ -165,7 +165,7 @@ internal class ModuleIRRS06 : cModule
 
         cOperationElement retReturnValue = new cOperationElement
         {
-            [eOperationElement.FieldEditableAssessment] = true
+            [eOperationElement.AssessmentLink] = true
         };
         retReturnValue.Import(base.PreNew());
 
@@ -184,24 +184,24 @@ internal class ModuleIRRS06 : cModule
 
         // The new-record status codes set here are the baseline values that later checks compare
         // against, such as 335521 in Commands and 335504 in VerifyType.
-        this.Fields["FK700001"].FieldElements[1][eFieldValueKey.Value] = "700000";
-        this.Fields["FK700002"].FieldElements[1][eFieldValueKey.Value] = "700005";
-        this.Fields["FK704502"].FieldElements[1][eFieldValueKey.Value] = "0";
-        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531";//ChartUpdatePending
-        this.Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335521";//FilePending
-        this.Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335514";//RecordStatus
-        this.Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335504";//Patienttype
-        this.Fields["FK700110"].FieldElements[1][eFieldValueKey.Value] = "330006";//Load type
+        this.Fields["FK700001"].FieldElements[1][eFieldValueKey.System] = "700000";
+        this.Fields["FK700002"].FieldElements[1][eFieldValueKey.System] = "700005";
+        this.Fields["FK704502"].FieldElements[1][eFieldValueKey.System] = "0";
+        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";//ChartUpdatePending
+        this.Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335521";//FilePending
+        this.Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335514";//RecordStatus
+        this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335504";//Patienttype
+        this.Fields["FK700110"].FieldElements[1][eFieldValueKey.System] = "330006";//Load type
 
         // Default off stillbirth input
-        if (cCommonMethods.ParseLong(this.Fields["FK700111"].FieldElements[1][eFieldValueKey.Value]) > 0)
+        if (cCommonMethods.ParseLong(this.Fields["FK700111"].FieldElements[1][eFieldValueKey.System]) > 0)
         {
-            this.Fields["FK700111"].FieldElements[1][eFieldValueKey.Value] = "0";
+            this.Fields["FK700111"].FieldElements[1][eFieldValueKey.System] = "0";
         }
         cDefaultIRRS01.Execute(this, linkID, enctrID);
-        string retSetting = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ToStorageAssessment);
+        string retSetting = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CopyAssessment);
         cDefaultAssessmentIRRS.Execute(this, linkID, retSetting);
-        cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(this.Fields["FK700305"].FieldElements[1][eFieldValueKey.Value]));
+        cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(this.Fields["FK700305"].FieldElements[1][eFieldValueKey.System]));
         cDefaultCoderNumber.Execute(this, "FK700407");
         this.DefaultVolume();
         this.SetInputFields();
@@ -220,14 +220,14 @@ internal class ModuleIRRS06 : cModule
     {
         cOperationElement retReturnValue = new cOperationElement();
 
-        retReturnValue[eOperationElement.AllergiesAndADEs] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+        retReturnValue[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
         if(this.CheckHistoricalNoSave())
         {
-            retReturnValue[eOperationElement.HistoricalCoder] = true;
+            retReturnValue[eOperationElement.NoEditHistorical] = true;
         }
         else
         {
-            retReturnValue[eOperationElement.NoVerify] = this.IsNoVerify;
+            retReturnValue[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
         }
         retReturnValue.Import(base.PreEdit());
         return retReturnValue;
@@ -249,20 +249,20 @@ internal class ModuleIRRS06 : cModule
         // Check for duplicate on pre-save
         cOperationElement retReturnValue = new cOperationElement
         {
-            [eOperationElement.AllergiesAndADEs] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-            [eOperationElement.DocumentAssessment] = CheckDuplicate(),
-            [eOperationElement.NewAssessment] = CheckSubmitPendingPrompt(),
-            [eOperationElement.ExistingAssessment] = CheckUpdatePendingPrompt(),
-            [eOperationElement.OpenNewChart] = CheckCorrectPendingPrompt()
+            [eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+            [eOperationElement.AssessmentLink] = CheckDuplicate(),
+            [eOperationElement.AssessmentLink] = CheckSubmitPendingPrompt(),
+            [eOperationElement.AssessmentLink] = CheckUpdatePendingPrompt(),
+            [eOperationElement.NeedDefaultChart] = CheckCorrectPendingPrompt()
         };
 
         if (this.CheckHistoricalNoSave())
         {
-            retReturnValue[eOperationElement.HistoricalCoder] = true;
+            retReturnValue[eOperationElement.NoEditHistorical] = true;
         }
         else
         {
-            retReturnValue[eOperationElement.NoVerify] = this.IsNoVerify;
+            retReturnValue[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
         }
         retReturnValue.Import(base.PreSave());
 
@@ -277,14 +277,14 @@ internal class ModuleIRRS06 : cModule
         ICommands retReturnValue = base.Commands();
         // A link error is recorded only for a CurrentAfterVerify record whose file status is still
         // the new-record value 335521.
-        if (this.VerifyType.VerifyTypeSystem == eVerifyType.CurrentAfterVerify &&
-            Convert.ToString(Fields["FK704505"].FieldElements[1][eFieldValueKey.Value]) == "335521")
+        if (this.VerifyType.VerifyTypeSystem == eVerifyType.Idle &&
+            Convert.ToString(Fields["FK704505"].FieldElements[1][eFieldValueKey.System]) == "335521")
         {
-            retReturnValue.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]));
+            retReturnValue.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK700005"].FieldElements[1][eFieldValueKey.System]));
         }
         // The current flag is always recomputed for the whole link on every save, using the link
         // value held in FK700103.
-        cCommand Command = new cCommand(eCommandType.Sproc, "SetCurrentFlagIRRS", "");
+        cCommand Command = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagIRRS", "");
         Command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK700103", 1)));
         retReturnValue.Include (Command);
         return retReturnValue;
@@ -302,10 +302,10 @@ internal class ModuleIRRS06 : cModule
         if (this.IsSubmitFlagSet)
         {
             // Reset ...
-            this.ModuleAction = eModuleAction.Default;
+            this.ModuleAction = eModuleAction.Idle;
             this.Messages.Close();
             this.ModuleDataAccess.RecordKey = 0;
-            this.OnUpdateRecordState(eRecordState.Default);
+            this.OnUpdateRecordState(eRecordState.Idle);
             this.OnRecordInfoChanged();
             this.OnRecordDeleted();
             this.OnModuleTitleChanged(this.ModuleElement.ModuleTitle);
@@ -321,20 +321,20 @@ internal class ModuleIRRS06 : cModule
     {
         cOperationElement retReturnValue = new cOperationElement
         {
-            [eOperationElement.AllergiesAndADEs] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
+            [eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
         };
 
         // Linked files block deletion; the file-correct flag is raised only when no linked file
         // exists.
-        if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]))
+        if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK700005"].FieldElements[1][eFieldValueKey.System]))
         {
-            retReturnValue[eOperationElement.AssessmentLinkFile] = true;
+            retReturnValue[eOperationElement.AssessmentLink] = true;
         }
         else
         {
             if (this.CheckFileCorrectDelete())
             {
-                retReturnValue[eOperationElement.FileCorrectDelete] = true;
+                retReturnValue[eOperationElement.IsFileCorrectDelete] = true;
             }
         }
 
@@ -350,7 +350,7 @@ internal class ModuleIRRS06 : cModule
     {
         // The linked-file check is repeated here, so the delete is skipped even if the caller
         // ignores the PreDelete flag.
-        if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey,this.ModuleDataAccess.RecordKey,this.Fields["FK700005"].FieldElements[1][eFieldValueKey.Value]))
+        if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey,this.ModuleDataAccess.RecordKey,this.Fields["FK700005"].FieldElements[1][eFieldValueKey.System]))
         {
             return;
         }
@@ -377,7 +377,7 @@ internal class ModuleIRRS06 : cModule
     {
         cOperationElement retReturnValue = new cOperationElement
         {
-            [eOperationElement.NoVerify] = this.IsNoVerify
+            [eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify
         };
         retReturnValue.Import(base.PreVerify());
 
@@ -406,16 +406,16 @@ internal class ModuleIRRS06 : cModule
         // CurrentAfterVerify. Results with no case here leave the field unchanged.
         switch (verifyType.VerifyTypeSystem)
         {
-            case eVerifyType.Current:
-            case eVerifyType.NothingChanged:
-                this.Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335501";
+            case eVerifyType.Idle:
+            case eVerifyType.Pass:
+                this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                 break;
-            case eVerifyType.Historical:
-                this.Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335502";
+            case eVerifyType.Warn:
+                this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                 break;
-            case eVerifyType.Red:
-            case eVerifyType.CurrentAfterVerify:
-                this.Fields["FK704503"].FieldElements[1][eFieldValueKey.Value] = "335503";
+            case eVerifyType.Critical:
+            case eVerifyType.Error:
+                this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335503";
                 break;
         }
         return verifyType;
@@ -439,13 +439,13 @@ internal class ModuleIRRS06 : cModule
     /// </summary>
     public override void SetComplete()
     {
-        this.Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = "335511"; // Completed record by MRP
+        this.Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335511"; // Completed record by MRP
         // The completion date and time are stamped only when no valid date is present, so repeated
         // completion keeps the first timestamp.
-        if (!cCommonMethods.IsDate(this.Fields["FK704407"].FieldElements[1][eFieldValueKey.Value]))
+        if (!cCommonMethods.IsDate(this.Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))
         {
-            this.Fields["FK704407"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);// sysdate;
-            this.Fields["FK704408"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");                  //sysdate;
+            this.Fields["FK704407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);// sysdate;
+            this.Fields["FK704408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");                  //sysdate;
         }
     }
 
@@ -457,8 +457,8 @@ internal class ModuleIRRS06 : cModule
     {
         // Submit always completes the record first, then flags the post-save reset.
         SetComplete();
-        this.Fields["FK704505"].FieldElements[1][eFieldValueKey.Value] = "335523";
-        this.Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+        this.Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335523";
+        this.Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
         this.IsSubmitFlagSet = true;
     }
     /// <summary>
@@ -466,8 +466,8 @@ internal class ModuleIRRS06 : cModule
     /// </summary>
     public override void SetPendingCorrect()
     {
-        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335535";
-        this.Fields["FK700015"].FieldElements[1][eFieldValueKey.Value] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335535";
+        this.Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
         this.IsSubmitFlagSet = true;
     }
 
@@ -477,7 +477,7 @@ internal class ModuleIRRS06 : cModule
     public override void SetPendingUpdate()
     {
         // Unlike submit and correct, an update does not set the reset flag or record the user.
-        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335536";
+        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335536";
     }
 
     /// <summary>
@@ -486,22 +486,22 @@ internal class ModuleIRRS06 : cModule
     public override void SetFileCorrection()
     {
         // A chart-update code of 335534 is final for this method and is never overwritten here.
-        if (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335534")
+        if (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335534")
         {
             return;
         }
 
         // The code is rewritten only when a file exists and the code is 335533. A state of 1 keeps
         // 335533 and a state of 2 moves it to 335532; a state of 0 leaves it unchanged.
-        if (CheckFileCreate() && Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335533")
+        if (CheckFileCreate() && Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335533")
         {
             if (this.IsUpdateFieldChange == 1)
             {
-                this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533";
+                this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533";
             }
             else if (this.IsUpdateFieldChange == 2)
             {
-                this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532";
+                this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532";
             }
         }
     }
@@ -547,11 +547,11 @@ internal class ModuleIRRS06 : cModule
     {
         // The input date, time and user are stamped once, for the IRR owner only, when no valid
         // date is present yet.
-        if (this.ModuleOwner == eModuleOwner.IRR && !cCommonMethods.IsDate(Convert.ToString(this.Fields["FK704404"].FieldElements[1][eFieldValueKey.Value])))
+        if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Convert.ToString(this.Fields["FK704404"].FieldElements[1][eFieldValueKey.System])))
         {
-            this.Fields["FK704404"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);//sysdate;
-            this.Fields["FK704405"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");                  //sysdate;
-            this.Fields["FK704406"].FieldElements[1][eFieldValueKey.Value] = this.CoreController.CoreControlDetail.User.UserID.ToString(); //SECURITY.CURRENT_USER;
+            this.Fields["FK704404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);//sysdate;
+            this.Fields["FK704405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");                  //sysdate;
+            this.Fields["FK704406"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString(); //SECURITY.CURRENT_USER;
         }
 
     }
@@ -568,7 +568,7 @@ internal class ModuleIRRS06 : cModule
 
     private bool CheckSubmitPendingPrompt()
     {
-        if (this.ModuleOwner != eModuleOwner.IRR)
+        if (this.ModuleOwner != eModuleOwner.Module)
         {
             return false;
         }
@@ -580,13 +580,13 @@ internal class ModuleIRRS06 : cModule
         switch (this.VerifyType.VerifyTypeSystem)
         {
             //red
-            case eVerifyType.CurrentAfterVerify:
+            case eVerifyType.Idle:
                 retReturnValue = false;
                 assessmentLinkStatus = "335513";
                 break;
             // Historical
-            case eVerifyType.Historical:
-                if (Convert.ToString(this.Fields["FK704504"].FieldElements[1][eFieldValueKey.Value]) == "335511")
+            case eVerifyType.Pass:
+                if (Convert.ToString(this.Fields["FK704504"].FieldElements[1][eFieldValueKey.System]) == "335511")
                 {
                     assessmentLinkStatus = "335511";
                 }
@@ -599,11 +599,11 @@ internal class ModuleIRRS06 : cModule
                     this.SetFinishDate("FK704407", "FK704408");
                 }
                 break;
-            case eVerifyType.Current:
+            case eVerifyType.Warn:
                 assessmentLinkStatus = "335511"; // Set to currrent and assume that the instance has been distibuted to MRP
 
                 // Set complete if record status is not complete by MRP or date/time is not a date
-                if (Convert.ToString(this.Fields["FK704504"].FieldElements[1][eFieldValueKey.Value]) != "335511" || !cCommonMethods.IsDate(Convert.ToString(this.Fields["FK704407"].FieldElements[1][eFieldValueKey.Value])))
+                if (Convert.ToString(this.Fields["FK704504"].FieldElements[1][eFieldValueKey.System]) != "335511" || !cCommonMethods.IsDate(Convert.ToString(this.Fields["FK704407"].FieldElements[1][eFieldValueKey.System])))
                 {
                     this.SetComplete();
                 }
@@ -612,10 +612,10 @@ internal class ModuleIRRS06 : cModule
 
         // The status chosen above is always written back, replacing whatever SetComplete stored
         // for the Current case.
-        this.Fields["FK704504"].FieldElements[1][eFieldValueKey.Value] = assessmentLinkStatus;
+        this.Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = assessmentLinkStatus;
 
         // Do not prompt window if opening the record from historical to yellow
-        if (this.CheckFileCreate() || Convert.ToString(this.Fields["FK704505"].FieldElements[1][eFieldValueKey.Value]) == "335523")
+        if (this.CheckFileCreate() || Convert.ToString(this.Fields["FK704505"].FieldElements[1][eFieldValueKey.System]) == "335523")
         {
             retReturnValue = false;
         }
@@ -628,7 +628,7 @@ internal class ModuleIRRS06 : cModule
     /// </summary>
     protected override bool CheckFileCreate()
     {
-        if (Convert.ToString(this.Fields["FK704505"].FieldElements[1][eFieldValueKey.Value]) == "335522")
+        if (Convert.ToString(this.Fields["FK704505"].FieldElements[1][eFieldValueKey.System]) == "335522")
         {
             return true; //  Create Document after prompt
         }
@@ -652,7 +652,7 @@ internal class ModuleIRRS06 : cModule
 
     private bool CheckChartUpdatePending()
     {
-        if (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335534")
+        if (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335534")
         {
             return true;
         }
@@ -663,17 +663,17 @@ internal class ModuleIRRS06 : cModule
     {
         if (!this.CheckFileCreate())
         {
-            this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335531"; // Create New
+            this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531"; // Create New
             return false;
         }
         if (this.IsUpdateFieldChange == 2)
         {
-            this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335532"; // Create New
+            this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532"; // Create New
             return false;
         }
-        if (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335532" ||
-            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335535" ||
-            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335536")
+        if (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335532" ||
+            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335535" ||
+            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335536")
         {
             return false;
         }
@@ -681,17 +681,17 @@ internal class ModuleIRRS06 : cModule
         // The prompt is offered only for Current or Historical verify results; every other path
         // falls through and stores the prompt code without prompting.
         if (this.IsUpdateFieldChange == 1 ||
-            (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335533" ||
-             Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335534"))
+            (Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335533" ||
+             Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335534"))
         {
             // Do not prompt window if opening the record from historical to yellow
-            if ((this.VerifyType.VerifyTypeSystem == eVerifyType.Current ||
-                this.VerifyType.VerifyTypeSystem == eVerifyType.Historical))
+            if ((this.VerifyType.VerifyTypeSystem == eVerifyType.Idle ||
+                this.VerifyType.VerifyTypeSystem == eVerifyType.Idle))
             {
                 return true;
             }
         }
-        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value] = "335533"; // Prompt
+        this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533"; // Prompt
         return false;
     }
 
@@ -702,15 +702,15 @@ internal class ModuleIRRS06 : cModule
         // b. opening a new record in correct/update process
         
         if (!this.CheckFileCreate() ||
-            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335535" ||
-            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.Value]) == "335536")
+            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335535" ||
+            Convert.ToString(this.Fields["FK704506"].FieldElements[1][eFieldValueKey.System]) == "335536")
         {
             return false;
         }
 
         // Do not prompt window if opening the record from historical to yellow
-        if (this.VerifyType.VerifyTypeSystem == eVerifyType.Current ||
-            this.VerifyType.VerifyTypeSystem == eVerifyType.Historical)
+        if (this.VerifyType.VerifyTypeSystem == eVerifyType.Idle ||
+            this.VerifyType.VerifyTypeSystem == eVerifyType.Idle)
         {
             return true;
         }
@@ -745,7 +745,7 @@ internal class ModuleIRRS06 : cModule
     {
         // Saving is blocked as historical only when no-verify is set and the profile is not
         // view-only.
-        return (this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ViewOnly)));
+        return (this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ViewDeleteRecord)));
     }
 
     #endregion Private Methods

@@ -47,23 +47,23 @@ namespace LORLANIX.ModuleManagement
             get
             {
                 // Only the system verify level is derived here. The user level always stays None.
-                cVerifyType verifyType = new cVerifyType(eVerifyType.None, eVerifyType.None);
-                if (ModuleElement.RecordElement.RecordState == eRecordState.Empty)
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                     return verifyType;
 
                 // Reads the stored verify result and does not re-run the edits. The codes written
                 // by Verify map back as 335501 to None, 335502 to Warning and 335503 to Error. Any
                 // code not listed, including an empty value, counts as Error.
-                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.InputValue])
+                switch (Fields["FK704503"].FieldElements[1][eFieldValueKey.Input])
                 {
                     // 335504 is the unverified default set by PostNew. It reads as no error so
                     // that a new chart is not blocked.
                     case "335504": //Select
                     case "335501":
-                        verifyType.VerifyTypeSystem = eVerifyType.None;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "335502":
-                        verifyType.VerifyTypeSystem = eVerifyType.Warning;
+                        verifyType.VerifyTypeSystem = eVerifyType.Warn;
                         break;
                     default:
                         verifyType.VerifyTypeSystem = eVerifyType.Error;
@@ -97,10 +97,10 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.CheckChartUpdatePending] = CheckChartUpdatePending(),
+                [eOperationElement.IsChartUpdatePending] = CheckChartUpdatePending(),
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.CheckFileCreate] = CheckFileCreate(), //SOLRENEX-4162
-                [eOperationElement.HistoricalNoVerify] = CheckHistoricalNoVerify(), //SOLRENEX-3858 //SOLRENEX-4162
+                [eOperationElement.IsFileCreate] = CheckFileCreate(), //SOLRENEX-4162
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify(), //SOLRENEX-3858 //SOLRENEX-4162
             };
             // Local checks are placed first and the base results are merged into them.
             operationElement.Import(base.PostFill());
@@ -123,7 +123,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.NewFromParent] = true,
+                [eOperationElement.NeedDefaultLink] = true,
             };
             operationElement.Import(base.PreNew());
 
@@ -136,21 +136,21 @@ namespace LORLANIX.ModuleManagement
             // and enctrID arguments are not used here.
             ModuleDataAccess.LinkKey = parentID; //SOLRENEX-925
             ModuleDataAccess.EnctrKey = parentID;
-            Fields["FK700001"].FieldElements[1][eFieldValueKey.InputValue] = "700000";
-            Fields["FK700002"].FieldElements[1][eFieldValueKey.InputValue] = "700015";
-            Fields["FK704502"].FieldElements[1][eFieldValueKey.InputValue] = "0";
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335531";
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.InputValue] = "335521";
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.InputValue] = "335514";
-            Fields["FK704503"].FieldElements[1][eFieldValueKey.InputValue] = "335504";
-            Fields["FK700110"].FieldElements[1][eFieldValueKey.InputValue] = "330000";
+            Fields["FK700001"].FieldElements[1][eFieldValueKey.Input] = "700000";
+            Fields["FK700002"].FieldElements[1][eFieldValueKey.Input] = "700015";
+            Fields["FK704502"].FieldElements[1][eFieldValueKey.Input] = "0";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335531";
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.Input] = "335521";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.Input] = "335514";
+            Fields["FK704503"].FieldElements[1][eFieldValueKey.Input] = "335504";
+            Fields["FK700110"].FieldElements[1][eFieldValueKey.Input] = "330000";
 
             // FK700103 and FK700108 both take the new record's own key. Commands later reads
             // FK700103 as @linkID.
-            Fields["FK700103"].FieldElements[1][eFieldValueKey.InputValue] = ModuleDataAccess.RecordKey.ToString();
-            Fields["FK700108"].FieldElements[1][eFieldValueKey.InputValue] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK700103"].FieldElements[1][eFieldValueKey.Input] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK700108"].FieldElements[1][eFieldValueKey.Input] = ModuleDataAccess.RecordKey.ToString();
 
-            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.InputValue]) > 0)
+            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.Input]) > 0)
                 SetProfileElements(Fields["FK700111"]);
 
             // Fills resident details from the patient master record. This must come before
@@ -175,9 +175,9 @@ namespace LORLANIX.ModuleManagement
 
             // SOLRENEX-3858 used to restrict chart edit
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.HistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             else
-                operationElement[eOperationElement.HistoricalNoVerify] = IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
 
             operationElement.Import(base.PreEdit());
 
@@ -194,17 +194,17 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement
             {
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.CheckDuplicate] = CheckDuplicate(),
-                [eOperationElement.CheckSubmitPendingPrompt] = CheckSubmitPendingPrompt(), //SOLRENEX-3835 //SOLRENEX-3858 //SOLRENEX-925
-                [eOperationElement.CheckUpdatePendingPrompt] = CheckUpdatePendingPrompt(), //SOLRENEX-3858 //SOLRENEX-4162
-                [eOperationElement.CheckCorrectPendingPrompt] = CheckCorrectPendingPrompt(), //SOLRENEX-3858 //SOLRENEX-4162
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+                [eOperationElement.IsSubmitPendingPrompt] = CheckSubmitPendingPrompt(), //SOLRENEX-3835 //SOLRENEX-3858 //SOLRENEX-925
+                [eOperationElement.IsUpdatePendingPrompt] = CheckUpdatePendingPrompt(), //SOLRENEX-3858 //SOLRENEX-4162
+                [eOperationElement.IsCorrectPendingPrompt] = CheckCorrectPendingPrompt(), //SOLRENEX-3858 //SOLRENEX-4162
             };
 
             // SOLRENEX-3858 used to restrict chart save
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.HistoricalNoSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             else
-                operationElement[eOperationElement.HistoricalNoVerify] = IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
 
             operationElement.Import(base.PreSave());
 
@@ -216,11 +216,11 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
             // 335521 is the link status set on new charts. An error on such a chart is copied to
             // its assessment link.
-            if ((VerifyType.VerifyTypeSystem == eVerifyType.Error) && (Fields["FK704505"].FieldElements[1][eFieldValueKey.InputValue] == "335521"))//SOLRENEX-3858
-                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[1][eFieldValueKey.InputValue]));
+            if ((VerifyType.VerifyTypeSystem == eVerifyType.Error) && (Fields["FK704505"].FieldElements[1][eFieldValueKey.Input] == "335521"))//SOLRENEX-3858
+                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[1][eFieldValueKey.Input]));
 
             //Fix 37254 set current false on IRRS assessment in update
-            cCommand command = new cCommand(eCommandType.Others, "SetCurrentFlagIRRS", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "SetCurrentFlagIRRS", "");
             // Always queued, whatever the verify result. The @linkID value is taken from FK700103.
             command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK700103", 1)));
             commands.Include(command);
@@ -238,7 +238,7 @@ namespace LORLANIX.ModuleManagement
                 ModuleAction = eModuleAction.Idle;
                 Messages.Close();
                 ModuleDataAccess.RecordKey = 0;
-                OnUpdateRecordState(eRecordState.Empty);
+                OnUpdateRecordState(eRecordState.Idle);
                 OnRecordInfoChanged();
                 OnRecordDeleted();
                 OnModuleTitleChanged(ModuleElement.ModuleTitle);
@@ -258,9 +258,9 @@ namespace LORLANIX.ModuleManagement
             // A chart with a link is never deleted. Delete repeats this check, so it holds even if
             // the prompt is bypassed.
             if (cCheckAssessmentLink0A.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey)) //SOLRENEX-873 //SOLRENEX-906
-                operationElement[eOperationElement.HasAssessmentLink] = true;
+                operationElement[eOperationElement.AssessmentLink] = true;
             else if (CheckFileCorrectDelete()) //SOLRENEX-3371
-                operationElement[eOperationElement.DeleteFileCorrection] = true;
+                operationElement[eOperationElement.IsFileCorrectDelete] = true;
 
             operationElement.Import(base.PreDelete());
 
@@ -292,7 +292,7 @@ namespace LORLANIX.ModuleManagement
             //Bug #39493 not run edit flow
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.HistoricalNoVerify] = IsNoVerify,
+                [eOperationElement.NoEditHistorical] = IsNoVerify,
             };
             operationElement.Import(base.PreVerify());
 
@@ -319,16 +319,16 @@ namespace LORLANIX.ModuleManagement
             // Error.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.None:
+                case eVerifyType.Idle:
                 case eVerifyType.Information:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.InputValue] = "335501";
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Input] = "335501";
                     break;
-                case eVerifyType.Warning:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.InputValue] = "335502";
+                case eVerifyType.Warn:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Input] = "335502";
                     break;
                 case eVerifyType.Error:
-                case eVerifyType.Severe:
-                    Fields["FK704503"].FieldElements[1][eFieldValueKey.InputValue] = "335503";
+                case eVerifyType.Critical:
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.Input] = "335503";
                     break;
             }
 
@@ -347,13 +347,13 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.InputValue] = "335511";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.Input] = "335511";
             // Keeps an existing completion date and time. They are stamped only when no valid date
             // is present.
-            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.InputValue]))
+            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.Input]))
             {
-                Fields["FK704407"].FieldElements[1][eFieldValueKey.InputValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK704408"].FieldElements[1][eFieldValueKey.InputValue] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704407"].FieldElements[1][eFieldValueKey.Input] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704408"].FieldElements[1][eFieldValueKey.Input] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -361,38 +361,38 @@ namespace LORLANIX.ModuleManagement
         {
             // Submitting also completes the chart. FK700015 records the user who submitted it.
             SetComplete();
-            Fields["FK704505"].FieldElements[1][eFieldValueKey.InputValue] = "335523";
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.InputValue] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.Input] = "335523";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.Input] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;//Fix #33101
         }
 
         public override void SetPendingCorrect()
         {
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335535";
-            Fields["FK700015"].FieldElements[1][eFieldValueKey.InputValue] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335535";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.Input] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;//Fix #33101
         }
 
         public override void SetPendingUpdate()
         {
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335536";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335536";
             IsSubmitFlagSet = true;//Fix #33101
         }
 
         public override void SetFileCorrection()
         {
             // 335534 is never overwritten here.
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335534")
                 return;
 
             // Changes status only for a chart with link status 335522 that is in 335533. Change
             // level 1 keeps 335533, level 2 moves it to 335532, and level 0 leaves it as is.
-            if (CheckFileCreate() && (Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335533"))
+            if (CheckFileCreate() && (Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335533"))
             {
                 if (IsUpdateFieldChange == 1)
-                { Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335533"; return; }
+                { Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335533"; return; }
                 else if (IsUpdateFieldChange == 2)
-                    Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335532";
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335532";
             }
         }
 
@@ -424,11 +424,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Stamps the input date, time and user only for this owner, and only when the chart
             // has no valid input date yet.
-            if ((ModuleOwner == eModuleOwner.IRRS0R) && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.InputValue]))
+            if ((ModuleOwner == eModuleOwner.Module) && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.Input]))
             {
-                Fields["FK704404"].FieldElements[1][eFieldValueKey.InputValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK704405"].FieldElements[1][eFieldValueKey.InputValue] = DateTime.Now.ToString("HH:mm");
-                Fields["FK704406"].FieldElements[1][eFieldValueKey.InputValue] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK704404"].FieldElements[1][eFieldValueKey.Input] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704405"].FieldElements[1][eFieldValueKey.Input] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704406"].FieldElements[1][eFieldValueKey.Input] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -445,7 +445,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckSubmitPendingPrompt()
         {
             //SOLRENEX-3823 //SOLRENEX-3890 //SOLRENEX-3858
-            if (ModuleOwner != eModuleOwner.IRRS0R)
+            if (ModuleOwner != eModuleOwner.Module)
                 return false;
 
             bool result = true;
@@ -457,8 +457,8 @@ namespace LORLANIX.ModuleManagement
                     result = false;
                     chartingStatus = "335513";
                     break;
-                case eVerifyType.Warning: //SOLRENEX-3891
-                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.InputValue] == "335511")
+                case eVerifyType.Warn: //SOLRENEX-3891
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.Input] == "335511")
                     { 
                         chartingStatus = "335511";
                     }
@@ -471,20 +471,20 @@ namespace LORLANIX.ModuleManagement
                     if (Fields["FK704504"].FieldDetail.DefaultValue == "335511")
                         SetFinishDate("FK704407", "FK704408");
                     break;
-                case eVerifyType.None: chartingStatus = "335511";
-                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.InputValue] != "335511" ||
-                        !cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.InputValue]))
+                case eVerifyType.Idle: chartingStatus = "335511";
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.Input] != "335511" ||
+                        !cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.Input]))
                         SetComplete();
                     break;
             }
 
             // The status is written back for every verify type. Information and Severe keep the
             // 335514 default.
-            Fields["FK704504"].FieldElements[1][eFieldValueKey.InputValue] = chartingStatus;
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.Input] = chartingStatus;
 
             // No submit prompt for a chart already created (335522) or already pending submit
             // (335523).
-            if (CheckFileCreate() || (Fields["FK704505"].FieldElements[1][eFieldValueKey.InputValue] == "335523"))//SOLRENEX-3858
+            if (CheckFileCreate() || (Fields["FK704505"].FieldElements[1][eFieldValueKey.Input] == "335523"))//SOLRENEX-3858
                 result = false;
 
             return result;
@@ -495,7 +495,7 @@ namespace LORLANIX.ModuleManagement
         {
             // 335522 marks a chart that has already been created for reporting. This drives the
             // update, correct and delete paths.
-            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.InputValue] == "335522")
+            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.Input] == "335522")
                 return true;
 
             return false;
@@ -512,7 +512,7 @@ namespace LORLANIX.ModuleManagement
         //SOLRENEX-3371
         private bool CheckChartUpdatePending()
         {
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335534")
                 return true;
 
             return false;
@@ -526,34 +526,34 @@ namespace LORLANIX.ModuleManagement
             if (!CheckFileCreate())
             {
                 // A chart that has not been created always goes back to 335531.
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335531";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335531";
                 return false;
             }
 
             if (IsUpdateFieldChange == 2)
             {
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335532";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335532";
                 return false;
             }
 
             // 335532, 335535 and 335536 are settled states. They are left unchanged and give no
             // prompt.
-            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335532" ||
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335535" ||
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335536")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335532" ||
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335535" ||
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335536")
                 return false;
 
             if ((IsUpdateFieldChange == 1) ||
-                (Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335533") ||
-                (Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335534"))
+                (Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335533") ||
+                (Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335534"))
             {
-                if ((VerifyType.VerifyTypeSystem == eVerifyType.None) ||
-                    (VerifyType.VerifyTypeSystem == eVerifyType.Warning))
+                if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle) ||
+                    (VerifyType.VerifyTypeSystem == eVerifyType.Warn))
                     return true;
             }
 
             // Any other case falls back to 335533, including an Error result.
-            Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] = "335533";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] = "335533";
             return false;
         }
 
@@ -563,12 +563,12 @@ namespace LORLANIX.ModuleManagement
             // Correction is offered only for created charts that are not already pending, and only
             // when they verify without errors.
             if (!CheckFileCreate() ||
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335535" ||
-                Fields["FK704506"].FieldElements[1][eFieldValueKey.InputValue] == "335536")
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335535" ||
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.Input] == "335536")
                 return false;
 
-            if ((VerifyType.VerifyTypeSystem == eVerifyType.None) ||
-                (VerifyType.VerifyTypeSystem == eVerifyType.Warning))
+            if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle) ||
+                (VerifyType.VerifyTypeSystem == eVerifyType.Warn))
                 return true;
 
             return false;
@@ -596,7 +596,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Save is blocked only for historical charts when the profile's HistoricalEditSave
             // flag parses as false.
-            return (IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalEditSave)));
+            return (IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD)));
         }
 
         #endregion  

@@ -30,7 +30,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IVerifyType VerifyType
         {
-            get { return new cVerifyType(eVerifyType.None, eVerifyType.None); }
+            get { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
         }
 
         public override void Close()
@@ -44,14 +44,14 @@ namespace LORLANIX.ModuleManagement
         {
             base.New();
             // Shows the new record's key in the header field, written as the key's decimal text.
-            this.Fields["FK2060001"].FieldElements[1][eFieldValueKey.Value] = this.ModuleDataAccess.RecordKey.ToString();
+            this.Fields["FK2060001"].FieldElements[1][eFieldValueKey.System] = this.ModuleDataAccess.RecordKey.ToString();
         }
 
         public override IOperationElement PostFill()
         {
             // Refills the header from the record key after a load, so the field never keeps
             // another record's number.
-            this.Fields["FK2060001"].FieldElements[1][eFieldValueKey.Value] = this.ModuleDataAccess.RecordKey.ToString();
+            this.Fields["FK2060001"].FieldElements[1][eFieldValueKey.System] = this.ModuleDataAccess.RecordKey.ToString();
 
             cOperationElement operationElement = new cOperationElement();
 
@@ -77,7 +77,7 @@ namespace LORLANIX.ModuleManagement
             // Import.
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.RecordState] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.WarnDuplicateRecord] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
             };
 
             operationElement.Import(base.PreEdit());
@@ -88,11 +88,11 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreSave()
         {
             // The hospital link is read from FK2060014 and parsed to a long before it is checked.
-            long hospitalLinkID = cCommonMethods.ParseLong(this.Fields["FK2060014"].FieldElements[1][eFieldValueKey.Value]);
+            long hospitalLinkID = cCommonMethods.ParseLong(this.Fields["FK2060014"].FieldElements[1][eFieldValueKey.System]);
 
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.HospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, hospitalLinkID),
+                [eOperationElement.InvalidHospitalLink] = cCheckInvalidHospitalLink.Execute(this.CoreController.CoreControlDetail, hospitalLinkID),
             };
 
             // The base checks are merged after the hospital link result.
@@ -106,7 +106,7 @@ namespace LORLANIX.ModuleManagement
             // Save writes nothing here; it clears the change flag, marks the record as modified,
             // and always returns true.
             this.IsUpdateValue = false;
-            this.OnUpdateRecordState(eRecordState.Modified);
+            this.OnUpdateRecordState(eRecordState.Edit);
             return true;
         }
 
@@ -114,7 +114,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Writes the record key into the header again after saving, in case the key changed
             // during the save.
-            this.Fields["FK2060001"].FieldElements[1][eFieldValueKey.Value] = this.ModuleDataAccess.RecordKey.ToString();
+            this.Fields["FK2060001"].FieldElements[1][eFieldValueKey.System] = this.ModuleDataAccess.RecordKey.ToString();
 
             cOperationElement operationElement = new cOperationElement();
 

@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.OK, eVerifyType.OK);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
 
                 if (this.ModuleElement.RecordElement.RecordState == eRecordState.New)
                 {
@@ -36,17 +36,17 @@ namespace LORLANIX.ModuleManagement
                 // New records are always OK; otherwise the stored lock state decides: 312704
                 // (initial default) and 312701 are OK, 312702 is FailedBatch, and any other value,
                 // including an empty or unset one, counts as Failed.
-                switch (this.Fields["FK302701"].FieldElements[1][eFieldValueKey.FieldValueID])
+                switch (this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "312704":
                     case "312701":
-                        verifyType.VerifyTypeSystem = eVerifyType.OK;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "312702":
-                        verifyType.VerifyTypeSystem = eVerifyType.FailedBatch;
+                        verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Failed;
+                        verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                 }
 
@@ -71,21 +71,21 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.LockDownDate] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidLockDownDate), this),
-                [eOperationElement.CreateFile] = this.CheckFileCreate(),
-                [eOperationElement.NoVerifyHistorical] = this.CheckHistoricalNoVerify()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = this.CheckFileCreate(),
+                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoVerify()
             };
             operationElement.Import(base.PostFill());
 
             // Default values are keyed by the link ID stored in FK300006, parsed to a long.
-            cDefaultMHRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK300006"].FieldElements[1][eFieldValueKey.FieldValueID]));
+            cDefaultMHRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK300006"].FieldElements[1][eFieldValueKey.System]));
             // Assessment defaults apply only to hospital-assessment records the user has not yet
             // saved, so saved entries are not overwritten on load.
-            if (this.ModuleOwner == eModuleOwner.HospitalAssessment && this.GetUserSaved() == eUserSavedStatus.OFF)
+            if (this.ModuleOwner == eModuleOwner.Module && this.GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                string allowAutomationValue = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowAutomation);
-                cDefaultAssessmentMHRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK300006"].FieldElements[1][eFieldValueKey.FieldValueID]), allowAutomationValue);
+                string allowAutomationValue = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowPasswordAttempts);
+                cDefaultAssessmentMHRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK300006"].FieldElements[1][eFieldValueKey.System]), allowAutomationValue);
             }
 
             cDefaultCoderNumber.Execute(this, "FK302603");
@@ -99,7 +99,7 @@ namespace LORLANIX.ModuleManagement
         {
             this.IsNoVerify = false;
 
-            cOperationElement operationElement = new cOperationElement { [eOperationElement.Diag] = true };
+            cOperationElement operationElement = new cOperationElement { [eOperationElement.IsIdleMode] = true };
             operationElement.Import(base.PreNew());
 
             return operationElement;
@@ -110,29 +110,29 @@ namespace LORLANIX.ModuleManagement
             // LinkKey must be set before the defaults below, which read linked data.
             this.ModuleDataAccess.LinkKey = linkID;
 
-            this.Fields["FK300002"].FieldElements[1][eFieldValueKey.FieldValueID] = "300000";
-            this.Fields["FK300003"].FieldElements[1][eFieldValueKey.FieldValueID] = "300004";
-            this.Fields["FK302706"].FieldElements[1][eFieldValueKey.FieldValueID] = "0";
-            this.Fields["FK302705"].FieldElements[1][eFieldValueKey.FieldValueID] = "312741";
-            this.Fields["FK302704"].FieldElements[1][eFieldValueKey.FieldValueID] = "312731";
-            this.Fields["FK302703"].FieldElements[1][eFieldValueKey.FieldValueID] = "312724";
+            this.Fields["FK300002"].FieldElements[1][eFieldValueKey.System] = "300000";
+            this.Fields["FK300003"].FieldElements[1][eFieldValueKey.System] = "300004";
+            this.Fields["FK302706"].FieldElements[1][eFieldValueKey.System] = "0";
+            this.Fields["FK302705"].FieldElements[1][eFieldValueKey.System] = "312741";
+            this.Fields["FK302704"].FieldElements[1][eFieldValueKey.System] = "312731";
+            this.Fields["FK302703"].FieldElements[1][eFieldValueKey.System] = "312724";
             // 312704 is the new-record lock state that VerifyType treats as OK.
-            this.Fields["FK302701"].FieldElements[1][eFieldValueKey.FieldValueID] = "312704"; // Lock State
-            this.Fields["FK300111"].FieldElements[1][eFieldValueKey.FieldValueID] = "300005";
+            this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312704"; // Lock State
+            this.Fields["FK300111"].FieldElements[1][eFieldValueKey.System] = "300005";
             // The record's own key is stored as its reference value.
-            this.Fields["FK300112"].FieldElements[1][eFieldValueKey.FieldValueID] = this.ModuleDataAccess.RecordKey.ToString(); // set value equal to RecordKey
-            this.Fields["FK300113"].FieldElements[1][eFieldValueKey.FieldValueID] = "300052";
+            this.Fields["FK300112"].FieldElements[1][eFieldValueKey.System] = this.ModuleDataAccess.RecordKey.ToString(); // set value equal to RecordKey
+            this.Fields["FK300113"].FieldElements[1][eFieldValueKey.System] = "300052";
             // Any positive value here is reset to "0" for a new record; zero or unparsable values
             // stay as they are.
-            if (cCommonMethods.ParseLong(this.Fields["FK300211"].FieldElements[1][eFieldValueKey.FieldValueID]) > 0)
-                this.Fields["FK300211"].FieldElements[1][eFieldValueKey.FieldValueID] = "0";
+            if (cCommonMethods.ParseLong(this.Fields["FK300211"].FieldElements[1][eFieldValueKey.System]) > 0)
+                this.Fields["FK300211"].FieldElements[1][eFieldValueKey.System] = "0";
 
             cDefaultMHRS.Execute(this, linkID);
-            string allowAutomationValue = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowAutomation);
+            string allowAutomationValue = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowPasswordAttempts);
             cDefaultAssessmentMHRS.Execute(this, linkID, allowAutomationValue);
             // Chart defaults are keyed by the value in FK300103, the module title field set in the
             // constructor.
-            cDefaultChartMHRSA.Execute(this, cCommonMethods.ParseLong(this.Fields["FK300103"].FieldElements[1][eFieldValueKey.FieldValueID]));
+            cDefaultChartMHRSA.Execute(this, cCommonMethods.ParseLong(this.Fields["FK300103"].FieldElements[1][eFieldValueKey.System]));
             cDefaultCoderNumber.Execute(this, "FK302603");
             this.DefaultVolume();
             this.SetInputFields();
@@ -143,15 +143,15 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement();
 
-            operationElement[eOperationElement.LockDownDate] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidLockDownDate), this);
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             if (this.CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoSaveHistorical] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerifyHistorical] = this.IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = this.IsNoVerify;
             }
             
             operationElement.Import(base.PreEdit());
@@ -169,20 +169,20 @@ namespace LORLANIX.ModuleManagement
             }
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.LockDownDate] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidLockDownDate), this);
-            operationElement[eOperationElement.Duplicate] = this.CheckDuplicate();
-            operationElement[eOperationElement.Variable] = this.CheckCompletePrompt();
-            operationElement[eOperationElement.FileGeneration] = this.CheckFileCorrectPrompt();
+            operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.WarnDuplicateRecord] = this.CheckDuplicate();
+            operationElement[eOperationElement.IsIdleMode] = this.CheckCompletePrompt();
+            operationElement[eOperationElement.FileCreated] = this.CheckFileCorrectPrompt();
             // When saving a historical record is blocked, NoSaveHistorical is raised instead of
             // NoVerifyHistorical; both never appear together.
             if (this.CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoSaveHistorical] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerifyHistorical] = this.IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = this.IsNoVerify;
             }
 
             operationElement.Import(base.PreSave());
@@ -195,12 +195,12 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
             // Verification errors are linked only when the record failed and its file status is
             // 312731, the new-record default.
-            if ((this.VerifyType.VerifyTypeSystem == eVerifyType.Failed) && (this.Fields["FK302704"].FieldElements[1][eFieldValueKey.FieldValueID] == "312731"))
+            if ((this.VerifyType.VerifyTypeSystem == eVerifyType.Error) && (this.Fields["FK302704"].FieldElements[1][eFieldValueKey.System] == "312731"))
             {
-                commands.Import(cSetAssessmentLinkErrorMHRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK300007"].FieldElements[1][eFieldValueKey.FieldValueID]));
+                commands.Import(cSetAssessmentLinkErrorMHRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]));
             }
 
-            cCommand command = new cCommand(eCommandType.StoreProcedure, "SetCurrentFlagMHRS", "");
+            cCommand command = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagMHRS", "");
             // The current-flag procedure runs on every save for the link ID in FK300006.
             command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK300006", 1)));
             commands.Include(command);
@@ -232,17 +232,17 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElementPredelete = new cOperationElement();
 
-            operationElementPredelete[eOperationElement.LockDownDate] = cCheckInvalidLockDownDate.Execute(
-                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InvalidLockDownDate), this);
+            operationElementPredelete[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
+                    CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // A record already linked to a submitted file raises Delete to block removal;
             // otherwise a created file raises FileCorrectDelete.
-            if (cCheckAssessmentLinkFileMHRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK300007"].FieldElements[1][eFieldValueKey.FieldValueID]))
+            if (cCheckAssessmentLinkFileMHRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]))
             {
-                operationElementPredelete[eOperationElement.Delete] = true;
+                operationElementPredelete[eOperationElement.InvalidDeleteLock] = true;
             }
             else if (this.CheckFileCorrectDelete())
             {
-                operationElementPredelete[eOperationElement.FileCorrectDelete] = true;
+                operationElementPredelete[eOperationElement.IsFileCorrectDelete] = true;
             }
 
             operationElementPredelete.Import(base.PreDelete());
@@ -254,7 +254,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Repeats the linked-file check so a submitted record is never deleted, even if the
             // PreDelete result is ignored.
-            if (cCheckAssessmentLinkFileMHRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK300007"].FieldElements[1][eFieldValueKey.FieldValueID]))
+            if (cCheckAssessmentLinkFileMHRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -274,7 +274,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.NoVerifyHistorical] = this.IsNoVerify
+                [eOperationElement.NoEditHistorical] = this.IsNoVerify
             };
             operationElement.Import(base.PreVerify());
             return operationElement;
@@ -299,16 +299,16 @@ namespace LORLANIX.ModuleManagement
             IVerifyType verifyType = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.OK:
-                case eVerifyType.Warning:
-                    this.Fields["FK302701"].FieldElements[1][eFieldValueKey.FieldValueID] = "312701";
+                case eVerifyType.Pass:
+                case eVerifyType.Warn:
+                    this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312701";
                     break;
-                case eVerifyType.FailedBatch:
-                    this.Fields["FK302701"].FieldElements[1][eFieldValueKey.FieldValueID] = "312702";
+                case eVerifyType.Error:
+                    this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312702";
                     break;
-                case eVerifyType.Diagnosis:
-                case eVerifyType.Failed:
-                    this.Fields["FK302701"].FieldElements[1][eFieldValueKey.FieldValueID] = "312703";
+                case eVerifyType.Critical:
+                case eVerifyType.Information:
+                    this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312703";
                     break;
             }
 
@@ -322,14 +322,14 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            this.Fields["FK302703"].FieldElements[1][eFieldValueKey.FieldValueID] = "312721";
+            this.Fields["FK302703"].FieldElements[1][eFieldValueKey.System] = "312721";
 
             // The completion date and time are filled only when no valid date exists, keeping an
             // earlier completion.
-            if (!cCommonMethods.IsDate(this.Fields["FK302610"].FieldElements[1][eFieldValueKey.FieldValueID]))
+            if (!cCommonMethods.IsDate(this.Fields["FK302610"].FieldElements[1][eFieldValueKey.System]))
             {
-                this.Fields["FK302610"].FieldElements[1][eFieldValueKey.FieldValueID] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK302611"].FieldElements[1][eFieldValueKey.FieldValueID] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK302610"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK302611"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -338,16 +338,16 @@ namespace LORLANIX.ModuleManagement
             // Correction applies only when a file was created (file status 312732).
             if (this.CheckFileCreate())
             {
-                this.Fields["FK302705"].FieldElements[1][eFieldValueKey.FieldValueID] = "312742";
-                this.Fields["FK300113"].FieldElements[1][eFieldValueKey.FieldValueID] = "300053";
+                this.Fields["FK302705"].FieldElements[1][eFieldValueKey.System] = "312742";
+                this.Fields["FK300113"].FieldElements[1][eFieldValueKey.System] = "300053";
 
                 // Every occurrence whose paired FK302361 value is "1" is marked with the
                 // correction code 300053, matching the record-level value.
                 foreach (IFieldElement fieldElement in this.Fields["FK302360"].FieldElements)
                 {
-                    if (this.Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.FieldValueID] == "1")
+                    if (this.Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] == "1")
                     {
-                        fieldElement[eFieldValueKey.FieldValueID] = "300053";
+                        fieldElement[eFieldValueKey.System] = "300053";
                     }
                 }
             }
@@ -355,15 +355,15 @@ namespace LORLANIX.ModuleManagement
 
         private void SetInputFields()
         {
-            if (this.ModuleOwner == eModuleOwner.HospitalAssessment)
+            if (this.ModuleOwner == eModuleOwner.Module)
             {
                 // Start date, time and user are stamped once, on the first load without a valid
                 // date, and only for hospital assessments.
-                if (!cCommonMethods.IsDate(this.Fields["FK302607"].FieldElements[1][eFieldValueKey.FieldValueID]))
+                if (!cCommonMethods.IsDate(this.Fields["FK302607"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    this.Fields["FK302607"].FieldElements[1][eFieldValueKey.FieldValueID] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                    this.Fields["FK302608"].FieldElements[1][eFieldValueKey.FieldValueID] = DateTime.Now.ToString("HH:mm");
-                    this.Fields["FK302609"].FieldElements[1][eFieldValueKey.FieldValueID] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                    this.Fields["FK302607"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                    this.Fields["FK302608"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                    this.Fields["FK302609"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -379,13 +379,13 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckCompletePrompt()
         {
-            if (this.ModuleOwner != eModuleOwner.HospitalAssessment)
+            if (this.ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
             bool skipComplete = cCommonMethods.ParseBoolean(
-                this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SkipComplete));
+                this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteDAD));
 
             string assessmentStatus = "312724";
             // Assessment status starts as 312724 and is set from the last verify result; because
@@ -394,14 +394,14 @@ namespace LORLANIX.ModuleManagement
             switch (this.VerifyType.VerifyTypeSystem)
             {
                 // A failed record can never be skipped past completion and is marked 312723.
-                case eVerifyType.Failed:
+                case eVerifyType.Error:
                     skipComplete = false;
                     assessmentStatus = "312723";
                     break;
-                case eVerifyType.FailedBatch:
+                case eVerifyType.Warn:
                     // FailedBatch keeps an already completed status 312721, otherwise marks
                     // 312722.
-                    if (this.Fields["FK302703"].FieldElements[1][eFieldValueKey.FieldValueID] == "312721")
+                    if (this.Fields["FK302703"].FieldElements[1][eFieldValueKey.System] == "312721")
                     {
                         assessmentStatus = "312721";
                     }
@@ -417,14 +417,14 @@ namespace LORLANIX.ModuleManagement
                         this.SetFinishDate("FK302610", "FK302611");
                     }
                     break;
-                case eVerifyType.OK:
+                case eVerifyType.Pass:
                     if (!skipComplete)
                     {
                         assessmentStatus = "312721";
                         // SetComplete runs only when status is not yet 312721 or the finish date
                         // is not a valid date, so an existing completion date is never
                         // overwritten.
-                        if ((this.Fields["FK302703"].FieldElements[1][eFieldValueKey.FieldValueID] != "312721") || (!cCommonMethods.IsDate(this.Fields["FK302610"].FieldElements[1][eFieldValueKey.FieldValueID])))
+                        if ((this.Fields["FK302703"].FieldElements[1][eFieldValueKey.System] != "312721") || (!cCommonMethods.IsDate(this.Fields["FK302610"].FieldElements[1][eFieldValueKey.System])))
                         {
                             this.SetComplete();
                         }
@@ -433,7 +433,7 @@ namespace LORLANIX.ModuleManagement
             }
             // The status is written even when no case matched, resetting it to 312724 for results
             // such as Warning or Diagnosis.
-            this.Fields["FK302703"].FieldElements[1][eFieldValueKey.FieldValueID] = assessmentStatus;
+            this.Fields["FK302703"].FieldElements[1][eFieldValueKey.System] = assessmentStatus;
 
             // The returned flag reports whether the completion prompt was skipped.
             return skipComplete;
@@ -441,7 +441,7 @@ namespace LORLANIX.ModuleManagement
 
         protected override bool CheckFileCreate()
         {
-            if (this.Fields["FK302704"].FieldElements[1][eFieldValueKey.FieldValueID] == "312732")
+            if (this.Fields["FK302704"].FieldElements[1][eFieldValueKey.System] == "312732")
             {
                 return true;
             }
@@ -485,7 +485,7 @@ namespace LORLANIX.ModuleManagement
             // Saving is blocked only for historical records when the profile does not allow saving
             // them.
             return this.IsNoVerify && !cCommonMethods.ParseBoolean(
-                this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowNoSaveHistorical));
+                this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD));
         }
     }
 }

@@ -40,7 +40,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				cVerifyType verifyType = new cVerifyType(eVerifyType.VerifiedNoDiscrepancies, eVerifyType.VerifiedNoDiscrepancies);
+				cVerifyType verifyType = new cVerifyType(eVerifyType.Warn, eVerifyType.Warn);
 
 				// New records always report no discrepancies, whatever the stored status field
 				// holds, so a blank form is not flagged.
@@ -55,13 +55,13 @@ namespace LORLANIX.ModuleManagement
 				{
 					case "312704":
 					case "312701":
-						verifyType.VerifyTypeSystem = eVerifyType.VerifiedNoDiscrepancies;
+						verifyType.VerifyTypeSystem = eVerifyType.Warn;
 						break;
 					case "312702":
-						verifyType.VerifyTypeSystem = eVerifyType.VerifyIgnoreDiscrepancies;
+						verifyType.VerifyTypeSystem = eVerifyType.Warn;
 						break;
 					default:
-						verifyType.VerifyTypeSystem = eVerifyType.Discrepancies;
+						verifyType.VerifyTypeSystem = eVerifyType.Warn;
 						break;
 				}
 				return verifyType;
@@ -94,8 +94,8 @@ namespace LORLANIX.ModuleManagement
 			cOperationElement operationElement = new cOperationElement()
 			{
 				[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-				[eOperationElement.FileCorrect_PromptOnCreate] = CheckFileCreate(),
-				[eOperationElement.UnlockRecords_VerifyAfter2355LockdownDisplayMessage] = CheckHistoricalNoVerify()
+				[eOperationElement.IsFileCorrectPrompt] = CheckFileCreate(),
+				[eOperationElement.HasChildRecords] = CheckHistoricalNoVerify()
 			};
 
 			// The results from base are imported after the local flags are set. Defaults are then
@@ -105,9 +105,9 @@ namespace LORLANIX.ModuleManagement
 			cDefaultMHRS.Execute(this, cCommonMethods.ParseLong(Fields[cModuleMHRS.cFK300006].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]));
 			// Assessment defaults are applied only to assessment records the user has not saved
 			// yet, so saved data is not overwritten.
-			if (ModuleOwner == eModuleOwner.Assessment && GetUserSaved() == eUserSavedStatus.NotSaved)
+			if (ModuleOwner == eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
 			{
-				string defaultChart = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LogonChart);
+				string defaultChart = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask);
 				cDefaultAssessmentMHRS.Execute(this, cCommonMethods.ParseLong(Fields[cModuleMHRS.cFK300006].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]), defaultChart);
 			}
 			cDefaultCoderNumber.Execute(this, cModuleMHRS.cFK302603);
@@ -125,7 +125,7 @@ namespace LORLANIX.ModuleManagement
 			IsNoVerify = false;
 			cOperationElement operationElement = new cOperationElement()
 			{
-				[eOperationElement.ProfileChartCopyFlag] = true
+				[eOperationElement.NeedDefaultChart] = true
 			};
 			operationElement.Import(base.PreNew());
 			return operationElement;
@@ -161,7 +161,7 @@ namespace LORLANIX.ModuleManagement
 			// The default helpers run after the fixed codes above, so they may override them. The
 			// chart defaults read the field set by the assessment defaults.
 			cDefaultMHRS.Execute(this, linkID);
-			string defaultChart = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LogonChart);
+			string defaultChart = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask);
 			cDefaultAssessmentMHRS.Execute(this, linkID, defaultChart);
 			cDefaultChartMHRSA.Execute(this, cCommonMethods.ParseLong(Fields[cModuleMHRS.cFK300103].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]));
 			cDefaultCoderNumber.Execute(this, cModuleMHRS.cFK302603);
@@ -181,11 +181,11 @@ namespace LORLANIX.ModuleManagement
 
 			if (CheckHistoricalNoSave())
 			{
-				operationElement[eOperationElement.UnlockRecords_VerifyAfter2355LockdownCancelSave] = true;
+				operationElement[eOperationElement.HasChildRecords] = true;
 			}
 			else
 			{
-				operationElement[eOperationElement.UnlockRecords_VerifyAfter2355LockdownDisplayMessage] = IsNoVerify;
+				operationElement[eOperationElement.HasChildRecords] = IsNoVerify;
 			}
 
 			operationElement.Import(base.PreEdit());
@@ -206,19 +206,19 @@ namespace LORLANIX.ModuleManagement
 
 			cOperationElement operationElement = new cOperationElement();
 			operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
-			operationElement[eOperationElement.CompleteNotSave_ChartForDuplicate] = CheckDuplicate();
-			operationElement[eOperationElement.Complete_DisplayMessage] = CheckCompletePrompt();
-			operationElement[eOperationElement.FileCorrect_PromptOnFileChange] = CheckFileCorrectPrompt();
+			operationElement[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
+			operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+			operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
 
 			// When a historical record may not be saved, the cancel flag is raised instead of the
 			// message flag, so the user never gets both.
 			if (CheckHistoricalNoSave())
 			{
-				operationElement[eOperationElement.UnlockRecords_VerifyAfter2355LockdownCancelSave] = true;
+				operationElement[eOperationElement.HasChildRecords] = true;
 			}
 			else
 			{
-				operationElement[eOperationElement.UnlockRecords_VerifyAfter2355LockdownDisplayMessage] = IsNoVerify;
+				operationElement[eOperationElement.HasChildRecords] = IsNoVerify;
 			}
 
 			operationElement.Import(base.PreSave());
@@ -234,14 +234,14 @@ namespace LORLANIX.ModuleManagement
 
 			// A link error is submitted only when the record has discrepancies and the file status
 			// is still at its new-record default.
-			if (VerifyType.VerifyTypeSystem == eVerifyType.Discrepancies &&
+			if (VerifyType.VerifyTypeSystem == eVerifyType.Warn &&
 				Fields[cModuleMHRS.cFK302704].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] == "312731")
 			{
 				commands.Import(cSetAssessmentLinkErrorMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cModuleMHRSA.cFK300007].FieldElements[cModuleMHRSA.cOccurrence1][cModuleMHRSA.cSequence_Field_Value]));
 			}
 
 			// The current-flag command is always queued, using the link field's valid value.
-			cCommand command = new cCommand(eCommandType.SubmittingData, "SetCurrentFlagMHRS");
+			cCommand command = new cCommand(eCommandType.TextStatement, "SetCurrentFlagMHRS");
 			command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, cModuleMHRS.cFK300006, cModuleMHRS.cOccurrence1)));
 			commands.Include(command);
 
@@ -286,11 +286,11 @@ namespace LORLANIX.ModuleManagement
 			// not-allowed flag, never the warning.
 			if (cCheckAssessmentLinkFileMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cModuleMHRS.cFK300007].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]))
 			{
-				operationElement[eOperationElement.Delete_NotAllowRecordChanges] = true;
+				operationElement[eOperationElement.WarnDuplicateRecord] = true;
 			}
 			else if (CheckFileCorrectDelete())
 			{
-				operationElement[eOperationElement.FileCorrect_WarningOnSaveCorrectDelete] = true;
+				operationElement[eOperationElement.IsFileCorrectDelete] = true;
 			}
 
 			operationElement.Import(base.PreDelete());
@@ -330,7 +330,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement operationElement = new cOperationElement()
 			{
-				[eOperationElement.UnlockRecords_VerifyAfter2355LockdownDisplayMessage] = IsNoVerify
+				[eOperationElement.HasChildRecords] = IsNoVerify
 			};
 
 			operationElement.Import(base.PreVerify());
@@ -371,17 +371,17 @@ namespace LORLANIX.ModuleManagement
 			// reads, so the two mappings must stay consistent.
 			switch (verifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.VerifiedNoDiscrepancies:
-				case eVerifyType.VerifiedHadDiscrepancies:
+				case eVerifyType.Warn:
+				case eVerifyType.Pass:
 					Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312701";
 					break;
-				case eVerifyType.VerifyIgnoreDiscrepancies:
+				case eVerifyType.Error:
 					Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312702";
 					break;
-				case eVerifyType.Discrepancies:
+				case eVerifyType.Critical:
 				// NoVerify_WithEdits is stored as having discrepancies; any other verify type
 				// leaves the field unchanged.
-				case eVerifyType.NoVerify_WithEdits:
+				case eVerifyType.Idle:
 					Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312703";
 					break;
 			}
@@ -441,7 +441,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Coded date, time and coder are stamped once, and only for assessment records; an
 			// existing valid date keeps all three values.
-			if (ModuleOwner == eModuleOwner.Assessment)
+			if (ModuleOwner == eModuleOwner.Module)
 			{
 				if (!cCommonMethods.IsDate(Fields[cModuleMHRS.cFK302607].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]))
 				{
@@ -472,7 +472,7 @@ namespace LORLANIX.ModuleManagement
 		/// </summary>
 		private bool CheckCompletePrompt()
 		{
-			if (ModuleOwner != eModuleOwner.Assessment)
+			if (ModuleOwner != eModuleOwner.Module)
 			{
 				return false;
 			}
@@ -480,16 +480,16 @@ namespace LORLANIX.ModuleManagement
 			// The return value tells the caller whether to show the complete prompt. When it is
 			// false, this method sets the final completion code itself, and that code may
 			// auto-complete the chart.
-			bool promptOnChartSaved = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SetChartCompleteOnSave));
+			bool promptOnChartSaved = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SetCorrect));
 			string finalCode = "312724";
 			switch (VerifyType.VerifyTypeSystem)
 			{
 				// A record with discrepancies is never prompted and never marked complete.
-				case eVerifyType.Discrepancies:
+				case eVerifyType.Warn:
 					promptOnChartSaved = false;
 					finalCode = "312723";
 					break;
-				case eVerifyType.VerifyIgnoreDiscrepancies:
+				case eVerifyType.Pass:
 					// Ignored discrepancies keep an existing complete code and otherwise get the
 					// alternate code. The finish date is stamped only when no prompt follows and
 					// the field defaults to complete.
@@ -507,7 +507,7 @@ namespace LORLANIX.ModuleManagement
 						SetFinishDate(cModuleMHRS.cFK302610, cModuleMHRS.cFK302611);
 					}
 					break;
-				case eVerifyType.VerifiedNoDiscrepancies:
+				case eVerifyType.Error:
 					// A clean verification auto-completes when no prompt follows. SetComplete is
 					// called again if the code is not complete yet or the finish date is missing,
 					// so the date gets filled.
@@ -590,7 +590,7 @@ namespace LORLANIX.ModuleManagement
 			// Saving is blocked only when the record is flagged as no-verify and the profile does
 			// not allow historical saves; a profile value that does not parse as true counts as
 			// not allowed.
-			return (IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.UnlockRecordsHistoricalAllowSave)));
+			return (IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditHistoricalDAD)));
 		}
 
 		#endregion Methods

@@ -36,24 +36,24 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.Clean);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Pass);
                 if (ModuleElement.RecordElement.RecordState == eRecordState.New)
                 {
                     return verifyType;
                 }
-                switch (Fields["FK302701"].FieldElements[1][eFieldValueKey.ValueKey])
+                switch (Fields["FK302701"].FieldElements[1][eFieldValueKey.System])
                 {
                     // Codes 312704 and 312701 both count as clean; 312702 is error, and any other
                     // code, including 312703 written by Verify, falls to SaveData.
                     case "312704":
                     case "312701":
-                        verifyType.VerifyTypeSystem = eVerifyType.Clean;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "312702":
                         verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.SaveData;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                 }
                 return verifyType;
@@ -79,9 +79,9 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostFill()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.EditMenu] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
-            operationElement[eOperationElement.FileCreate] = CheckFileCreate();
-            operationElement[eOperationElement.NoVerify] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.InvalidEditSubmit] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.IsFileCreate] = CheckFileCreate();
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify();
             operationElement.Import(base.PostFill());
 
             // Defaults run after the base fill so they see the loaded field values.
@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
 
             IsNoVerify = false;
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.NewLinkMenu] = true;
+            operationElement[eOperationElement.AssessmentLink] = true;
             operationElement.Import(base.PreNew());
             return operationElement;
         }
@@ -109,22 +109,22 @@ namespace LORLANIX.ModuleManagement
         {
             ModuleDataAccess.LinkKey = linkID;
 
-            Fields["FK300002"].FieldElements[1][eFieldValueKey.ValueKey] = "300000";
-            Fields["FK300003"].FieldElements[1][eFieldValueKey.ValueKey] = "300001";
-            Fields["FK302706"].FieldElements[1][eFieldValueKey.ValueKey] = "0";
-            Fields["FK302705"].FieldElements[1][eFieldValueKey.ValueKey] = "312741";
-            Fields["FK302704"].FieldElements[1][eFieldValueKey.ValueKey] = "312731";
-            Fields["FK302703"].FieldElements[1][eFieldValueKey.ValueKey] = "312724";
+            Fields["FK300002"].FieldElements[1][eFieldValueKey.System] = "300000";
+            Fields["FK300003"].FieldElements[1][eFieldValueKey.System] = "300001";
+            Fields["FK302706"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK302705"].FieldElements[1][eFieldValueKey.System] = "312741";
+            Fields["FK302704"].FieldElements[1][eFieldValueKey.System] = "312731";
+            Fields["FK302703"].FieldElements[1][eFieldValueKey.System] = "312724";
             // 312704 is one of the codes VerifyType treats as clean, so a fresh record reads as
             // clean until verified.
-            Fields["FK302701"].FieldElements[1][eFieldValueKey.ValueKey] = "312704";
-            Fields["FK300111"].FieldElements[1][eFieldValueKey.ValueKey] = "300007";
-            Fields["FK300112"].FieldElements[1][eFieldValueKey.ValueKey] = ModuleDataAccess.RecordKey.ToString();
-            Fields["FK300113"].FieldElements[1][eFieldValueKey.ValueKey] = "300052";
-            Fields["FK300006"].FieldElements[1][eFieldValueKey.ValueKey] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312704";
+            Fields["FK300111"].FieldElements[1][eFieldValueKey.System] = "300007";
+            Fields["FK300112"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK300113"].FieldElements[1][eFieldValueKey.System] = "300052";
+            Fields["FK300006"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
 
             // Profile elements are applied only when FK300211 parses to a positive number.
-            if (cCommonMethods.ParseLong(Fields["FK300211"].FieldElements[1][eFieldValueKey.ValueKey]) > 0)
+            if (cCommonMethods.ParseLong(Fields["FK300211"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
                 SetProfileElements(Fields["FK300211"]);
             }
@@ -142,16 +142,16 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreEdit()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.EditMenu] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.InvalidEditSubmit] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // When historical saving is blocked the whole menu is disabled and NoVerify is not
             // reported.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoMenu] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             operationElement.Import(base.PreEdit());
             return operationElement;
@@ -168,19 +168,19 @@ namespace LORLANIX.ModuleManagement
                 SetFileCorrection();
             }
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.EditMenu] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.InvalidEditSubmit] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // CheckCompletePrompt also writes the progress status and may set the completion date,
             // so it has to run on every save, not only when a prompt is wanted.
-            operationElement[eOperationElement.SaveToComplete] = CheckDuplicate();
-            operationElement[eOperationElement.CompleteToSave] = CheckCompletePrompt();
-            operationElement[eOperationElement.FileCorrect] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckDuplicate();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoMenu] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerify] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             operationElement.Import(base.PreSave());
             return operationElement;
@@ -192,15 +192,15 @@ namespace LORLANIX.ModuleManagement
             
             // A SaveData record that still carries 312731 in FK302704 marks its assessment link as
             // in error, using the visit date in FK300007.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.SaveData &&
-                Fields["FK302704"].FieldElements[1][eFieldValueKey.ValueKey] == "312731")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Pass &&
+                Fields["FK302704"].FieldElements[1][eFieldValueKey.System] == "312731")
             {
-                commands.Import(cSetAssessmentLinkErrorMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK300007"].FieldElements[1][eFieldValueKey.ValueKey]));
+                commands.Import(cSetAssessmentLinkErrorMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK300007"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // Always queued so the current flag for the link in FK300006 is recalculated after
             // each save.
-            cCommand command1 = new cCommand(eCommandType.Module, "SetCurrentFlagMHRS", "");
+            cCommand command1 = new cCommand(eCommandType.TextStatement, "SetCurrentFlagMHRS", "");
             command1.Parameters.Include(new cParameter("@linkID", System.Data.DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK300006")));
             commands.Include(command1);
             return commands;
@@ -234,16 +234,16 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.EditMenu] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.InvalidEditSubmit] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             if (cCheckAssessmentLink0A.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey))
             {
-                operationElement[eOperationElement.Cancel] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
             }
             else
             {
                 if (CheckFileCorrectDelete())
                 {
-                    operationElement[eOperationElement.Delete] = true;
+                    operationElement[eOperationElement.InvalidDeleteLock] = true;
                 }
             }
             operationElement.Import(base.PreDelete());
@@ -277,7 +277,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreVerify()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.NoVerify] = IsNoVerify;
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             operationElement.Import(base.PreVerify());
             return operationElement;
         }
@@ -301,16 +301,16 @@ namespace LORLANIX.ModuleManagement
             IVerifyType verifyType = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Clean:
-                case eVerifyType.Warnings:
-                    Fields["FK302701"].FieldElements[1][eFieldValueKey.ValueKey] = "312701";
+                case eVerifyType.Pass:
+                case eVerifyType.Warn:
+                    Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312701";
                     break;
                 case eVerifyType.Error:
-                    Fields["FK302701"].FieldElements[1][eFieldValueKey.ValueKey] = "312702";
+                    Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312702";
                     break;
-                case eVerifyType.SaveData:
-                case eVerifyType.FatalError:
-                    Fields["FK302701"].FieldElements[1][eFieldValueKey.ValueKey] = "312703";
+                case eVerifyType.Information:
+                case eVerifyType.Critical:
+                    Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312703";
                     break;
             }
 
@@ -327,11 +327,11 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields["FK302703"].FieldElements[1][eFieldValueKey.ValueKey] = "312721";
-            if (!cCommonMethods.IsDate(Fields["FK302610"].FieldElements[1][eFieldValueKey.ValueKey]))
+            Fields["FK302703"].FieldElements[1][eFieldValueKey.System] = "312721";
+            if (!cCommonMethods.IsDate(Fields["FK302610"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK302610"].FieldElements[1][eFieldValueKey.ValueKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK302611"].FieldElements[1][eFieldValueKey.ValueKey] = DateTime.Now.ToString("HH:mm");
+                Fields["FK302610"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK302611"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -343,13 +343,13 @@ namespace LORLANIX.ModuleManagement
         {
             if (CheckFileCreate())
             {
-                Fields["FK302705"].FieldElements[1][eFieldValueKey.ValueKey] = "312742";
-                Fields["FK300113"].FieldElements[1][eFieldValueKey.ValueKey] = "300053";
+                Fields["FK302705"].FieldElements[1][eFieldValueKey.System] = "312742";
+                Fields["FK300113"].FieldElements[1][eFieldValueKey.System] = "300053";
             }
             foreach (IFieldElement fieldElement in Fields["FK302360"].FieldElements)
             {
-                if (Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.ValueKey] == "1")
-                    fieldElement[eFieldValueKey.ValueKey] = "300053";
+                if (Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] == "1")
+                    fieldElement[eFieldValueKey.System] = "300053";
             }
         }
 
@@ -358,11 +358,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Entry date, time and user are stamped once, only for the TariffAssessment2 owner and
             // only while FK302607 has no valid date.
-            if (ModuleOwner == eModuleOwner.TariffAssessment2 && !cCommonMethods.IsDate(Fields["FK302607"].FieldElements[1][eFieldValueKey.ValueKey]))       
+            if (ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Fields["FK302607"].FieldElements[1][eFieldValueKey.System]))       
             {
-                Fields["FK302607"].FieldElements[1][eFieldValueKey.ValueKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK302608"].FieldElements[1][eFieldValueKey.ValueKey] = DateTime.Now.ToString("HH:mm");
-                Fields["FK302609"].FieldElements[1][eFieldValueKey.ValueKey] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK302607"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK302608"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK302609"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -381,51 +381,51 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != eModuleOwner.TariffAssessment2)
+            if (ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
-            bool promptAlways = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SavePrompt));
+            bool promptAlways = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             string progressStatus = "312724";
             // Starts at 312724; SaveData forces 312723 with no prompt. Error keeps 312721 if
             // already complete, else 312722. Clean without a prompt completes the record.
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.SaveData:
+                case eVerifyType.Pass:
                     promptAlways = false;
                     progressStatus = "312723";
                     break;
                 case eVerifyType.Error:
-                    if (Fields["FK302703"].FieldElements[1][eFieldValueKey.ValueKey] == "312721")
+                    if (Fields["FK302703"].FieldElements[1][eFieldValueKey.System] == "312721")
                         progressStatus = "312721";
                     else
                         progressStatus = "312722";
                     if (!promptAlways && Fields["FK302703"].FieldDetail.DefaultValue == "312721")
                         SetFinishDate("FK302610", "FK302611");
                     break;
-                case eVerifyType.Clean:
+                case eVerifyType.Warn:
                     if (!promptAlways)
                     {
                         progressStatus = "312721";
 
                         // SetComplete is called again only when the record is not yet complete or
                         // lacks a valid completion date.
-                        if (Fields["FK302703"].FieldElements[1][eFieldValueKey.ValueKey] != "312721" ||
-                        !cCommonMethods.IsDate(Fields["FK302610"].FieldElements[1][eFieldValueKey.ValueKey]))
+                        if (Fields["FK302703"].FieldElements[1][eFieldValueKey.System] != "312721" ||
+                        !cCommonMethods.IsDate(Fields["FK302610"].FieldElements[1][eFieldValueKey.System]))
                         {
                             SetComplete();
                         }
                     }
                     break;
             }
-            Fields["FK302703"].FieldElements[1][eFieldValueKey.ValueKey] = progressStatus;
+            Fields["FK302703"].FieldElements[1][eFieldValueKey.System] = progressStatus;
             return promptAlways;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK302704"].FieldElements[1][eFieldValueKey.ValueKey] == "312732")
+            if (Fields["FK302704"].FieldElements[1][eFieldValueKey.System] == "312732")
             {
                 return true;
             }
@@ -466,7 +466,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckHistoricalNoSave()
         {
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.NoPromptHistorical));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
         }
         #endregion
     }

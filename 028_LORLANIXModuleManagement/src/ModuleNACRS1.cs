@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
 
 				// A record already in the Verification state returns the default type without
 				// reading the status field.
-				if (ModuleElement.RecordElement.RecordState == eRecordState.Verification)
+				if (ModuleElement.RecordElement.RecordState == eRecordState.Read)
 				{
 					return verifyType;
 				}
@@ -43,7 +43,7 @@ namespace LORLANIX.ModuleManagement
 				// This mapping must stay in step with the codes written by SetSystemVerify. Codes
 				// 4005, 4007 and 4008 are absent, so a record holding them reports the default
 				// system type of a new cVerifyType.
-				switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.LogicalValue])
+				switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.System])
 				{
 					case "3981":
 					case "3984":
@@ -53,10 +53,10 @@ namespace LORLANIX.ModuleManagement
 						break;
 					case "3982":
 					case "3987":
-						verifyType.VerifyTypeSystem = eVerifyType.PendingPass;
+						verifyType.VerifyTypeSystem = eVerifyType.Idle;
 						break;
 					case "3983":
-						verifyType.VerifyTypeSystem = eVerifyType.Fail;
+						verifyType.VerifyTypeSystem = eVerifyType.Error;
 						break;
 				}
 
@@ -82,17 +82,17 @@ namespace LORLANIX.ModuleManagement
 
 		public override IOperationElement PostFill()
 		{
-			Fields["FK39997"].FieldElements[1][eFieldValueKey.LogicalValue] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+			Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
 			var operationElement = new cOperationElement
 			{
-				[eOperationElement.ConfidentialWarning] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDate), this),
+				[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
 				[eOperationElement.NACRSLevelNotMatch] = CheckNACRSLevelNotMatch(),
-				[eOperationElement.FileCreateLevel3] = CheckFileCreateLevel3(),
-				[eOperationElement.FileCreate] = CheckFileCreate(),
+				[eOperationElement.IsFileCreateLevel3] = CheckFileCreateLevel3(),
+				[eOperationElement.IsFileCreate] = CheckFileCreate(),
 				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteFlag(),
-				[eOperationElement.NACRSLiteSubmit] = CheckNACRSLiteSubmit(),
-				[eOperationElement.HistoricalNoVerify] = CheckHistoricalNoVerify()
+				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteSubmit(),
+				[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
 			};
 
 			// Base results are imported after this module's checks are built.
@@ -111,7 +111,7 @@ namespace LORLANIX.ModuleManagement
 
 			var operationElement = new cOperationElement
 			{
-				[eOperationElement.ProfileRecordCreate] = !ModuleElement.IsProfile
+				[eOperationElement.WarnDuplicateRecord] = !ModuleElement.IsProfile
 			};
 
 			operationElement.Import(base.PreNew());
@@ -122,16 +122,16 @@ namespace LORLANIX.ModuleManagement
 		{
 			// PostNew writes the initial state codes; the verification and completion logic above
 			// reads them back as its starting values.
-			Fields["FK39997"].FieldElements[1][eFieldValueKey.LogicalValue] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
-			Fields["FK30002"].FieldElements[1][eFieldValueKey.LogicalValue] = ((int)eRecordType.NACRS).ToString();
-			Fields["FK30003"].FieldElements[1][eFieldValueKey.LogicalValue] = ((int)eModuleType.Abstracting).ToString();
-			Fields["FK32306"].FieldElements[1][eFieldValueKey.LogicalValue] = "0";
-			Fields["FK32305"].FieldElements[1][eFieldValueKey.LogicalValue] = "4011";
-			Fields["FK32304"].FieldElements[1][eFieldValueKey.LogicalValue] = "4001";
-			Fields["FK32303"].FieldElements[1][eFieldValueKey.LogicalValue] = "3994";
-			Fields["FK32302"].FieldElements[1][eFieldValueKey.LogicalValue] = "4005";
-			Fields["FK32308"].FieldElements[1][eFieldValueKey.LogicalValue] = "4006";
-			Fields["FK32309"].FieldElements[1][eFieldValueKey.LogicalValue] = "4552";
+			Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+			Fields["FK30002"].FieldElements[1][eFieldValueKey.System] = ((int)eRecordType.NACRS).ToString();
+			Fields["FK30003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.NACRS).ToString();
+			Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "0";
+			Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
+			Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+			Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = "3994";
+			Fields["FK32302"].FieldElements[1][eFieldValueKey.System] = "4005";
+			Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4006";
+			Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4552";
 
 			cDefaultChartNACRS.Execute(this, parentID);
 			cDefaultCoderNumber.Execute(this, "FK30021");
@@ -145,8 +145,8 @@ namespace LORLANIX.ModuleManagement
 		{
 			var operationElement = new cOperationElement
 			{
-				[eOperationElement.ConfidentialWarning] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDate), this),
-				[eOperationElement.HistoricalNoVerify] = CheckHistoricalNoSave()
+				[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
 			};
 
 			operationElement.Import(base.PreEdit());
@@ -164,11 +164,11 @@ namespace LORLANIX.ModuleManagement
 
 			var operationElement = new cOperationElement
 			{
-				[eOperationElement.ConfidentialWarning] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDate), this),
-				[eOperationElement.Duplicate] = CheckDuplicate(),
-				[eOperationElement.CompleteConfirm] = CheckCompletePrompt(),
-				[eOperationElement.FileCorrectPrompt] = CheckFileCorrectPrompt(),
-				[eOperationElement.HistoricalNoVerify] = CheckHistoricalNoSave()
+				[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+				[eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+				[eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+				[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
+				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
 			};
 
 			operationElement.Import(base.PreSave());
@@ -179,26 +179,26 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Replication runs before the base save steps and the completion call below, for the
 			// saved record key.
-			ICommand command = new cCommand(eCommandType.Procedure, "NACRS_ReplicateIntervention");
+			ICommand command = new cCommand(eCommandType.StoredProcedure, "NACRS_ReplicateIntervention");
 			command.Parameters.Include(new cParameter("@RecordID", ParameterDirection.Input, DbType.Int32, 0, ModuleDataAccess.RecordKey.ToString()));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 
 			var operationElement = new cOperationElement();
 			// The profile flag is accepted as "1" or as "Y" in any case.
-			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.QuickLoadDQILocator) == "1") ||
-				(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.QuickLoadDQILocator).ToUpper() == "Y"))
+			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc) == "1") ||
+				(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc).ToUpper() == "Y"))
 			{
 				if (cCheckLocatorPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
 				{
-					operationElement[eOperationElement.LocatorViewEdit] = true;
+					operationElement[eOperationElement.LaunchLocator] = true;
 				}
 			}
-			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.QuickLoadDQIDeficiency) == "1") ||
-				(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.QuickLoadDQIDeficiency).ToUpper() == "Y"))
+			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency) == "1") ||
+				(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency).ToUpper() == "Y"))
 			{
 				if (cCheckDeficiencyPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
 				{
-					operationElement[eOperationElement.DefViewEdit] = true;
+					operationElement[eOperationElement.InvalidEditSubmit] = true;
 				}
 			}
 
@@ -211,8 +211,8 @@ namespace LORLANIX.ModuleManagement
 			{
 				// Only a record that is not a profile, whose system status is 3981 or 3982 after
 				// the save, triggers completion.
-				if ((Fields["FK32302"].FieldElements[1][eFieldValueKey.LogicalValue] == "3981") ||
-					(Fields["FK32302"].FieldElements[1][eFieldValueKey.LogicalValue] == "3982"))
+				if ((Fields["FK32302"].FieldElements[1][eFieldValueKey.System] == "3981") ||
+					(Fields["FK32302"].FieldElements[1][eFieldValueKey.System] == "3982"))
 				{
 					cAQ_Complete.Execute(CoreController.CoreControlDetail, ModuleDataAccess.RecordKey);
 				}
@@ -223,13 +223,13 @@ namespace LORLANIX.ModuleManagement
 		public override IOperationElement PreDelete()
 		{
 			var operationElement = new cOperationElement();
-			operationElement[eOperationElement.ConfidentialWarning] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleLockDate), this);
+			operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 			// Deleting a file-created record (level 4003) first marks it for correction and asks
 			// for the task view.
 			if (CheckFileCorrectDelete())
 			{
 				SetFileCorrection();
-				operationElement[eOperationElement.ShowTask] = true;
+				operationElement[eOperationElement.IsIdleMode] = true;
 			}
 			
 			operationElement.Import(base.PreDelete());
@@ -240,18 +240,18 @@ namespace LORLANIX.ModuleManagement
 		{
 			// The name is built from FK30117, FK30119 and FK30118 in that order, as cGetFullName
 			// receives them.
-			var fullName = cGetFullName.Execute(Fields["FK30117"].FieldElements[1][eFieldValueKey.LogicalValue], Fields["FK30119"].FieldElements[1][eFieldValueKey.LogicalValue], Fields["FK30118"].FieldElements[1][eFieldValueKey.LogicalValue]);
+			var fullName = cGetFullName.Execute(Fields["FK30117"].FieldElements[1][eFieldValueKey.System], Fields["FK30119"].FieldElements[1][eFieldValueKey.System], Fields["FK30118"].FieldElements[1][eFieldValueKey.System]);
 
 			// The log entry is written before the purge, while the fields still hold the record's
 			// values.
-			cSavePurgeLog.Execute(CoreController.CoreControlDetail, ModuleOwner, (int)ModuleElement.ModuleType, (int)ModuleElement.ModuleID, ModuleDataAccess.RecordKey, Fields["FK30015"].FieldElements[1][eFieldValueKey.DisplayValue], Fields["FK30022"].FieldElements[1][eFieldValueKey.DisplayValue], fullName,
-				Fields["FK30403"].FieldElements[1][eFieldValueKey.DisplayValue], Fields["FK30404"].FieldElements[1][eFieldValueKey.DisplayValue],
-				Fields["FK30007"].FieldElements[1][eFieldValueKey.LogicalValue], Fields["FK30008"].FieldElements[1][eFieldValueKey.LogicalValue],
-				Fields["FK30018"].FieldElements[1][eFieldValueKey.LogicalValue], Fields["FK30016"].FieldElements[1][eFieldValueKey.DatabaseValue],
-				Fields["FK30017"].FieldElements[1][eFieldValueKey.DatabaseValue], "", Fields["FK30020"].FieldElements[1][eFieldValueKey.DatabaseValue],
-				Fields["FK32303"].FieldElements[1][eFieldValueKey.DisplayValue], Fields["FK32302"].FieldElements[1][eFieldValueKey.DisplayValue],
-				Fields["FK32304"].FieldElements[1][eFieldValueKey.DisplayValue], Fields["FK32305"].FieldElements[1][eFieldValueKey.DisplayValue],
-				Fields["FK30037"].FieldElements[1][eFieldValueKey.DisplayValue]);
+			cSavePurgeLog.Execute(CoreController.CoreControlDetail, ModuleOwner, (int)ModuleElement.ModuleType, (int)ModuleElement.ModuleID, ModuleDataAccess.RecordKey, Fields["FK30015"].FieldElements[1][eFieldValueKey.Display], Fields["FK30022"].FieldElements[1][eFieldValueKey.Display], fullName,
+				Fields["FK30403"].FieldElements[1][eFieldValueKey.Display], Fields["FK30404"].FieldElements[1][eFieldValueKey.Display],
+				Fields["FK30007"].FieldElements[1][eFieldValueKey.System], Fields["FK30008"].FieldElements[1][eFieldValueKey.System],
+				Fields["FK30018"].FieldElements[1][eFieldValueKey.System], Fields["FK30016"].FieldElements[1][eFieldValueKey.Original],
+				Fields["FK30017"].FieldElements[1][eFieldValueKey.Original], "", Fields["FK30020"].FieldElements[1][eFieldValueKey.Original],
+				Fields["FK32303"].FieldElements[1][eFieldValueKey.Display], Fields["FK32302"].FieldElements[1][eFieldValueKey.Display],
+				Fields["FK32304"].FieldElements[1][eFieldValueKey.Display], Fields["FK32305"].FieldElements[1][eFieldValueKey.Display],
+				Fields["FK30037"].FieldElements[1][eFieldValueKey.Display]);
 
 			// The purge runs only after the log call returns.
 			cPurgeNACRS.Execute(ModuleDataAccess.RecordKey);
@@ -261,8 +261,8 @@ namespace LORLANIX.ModuleManagement
 		{
 			var operationElement = new cOperationElement
 			{
-				[eOperationElement.VerifyLevel3] = CheckVerifyLevel3(),
-				[eOperationElement.HistoricalNoVerify] = this.IsNoVerify,
+				[eOperationElement.IsVerifyLevel3] = CheckVerifyLevel3(),
+				[eOperationElement.NoEditHistorical] = this.IsNoVerify,
 			};
 
 			operationElement.Import(base.PreVerify());
@@ -297,18 +297,18 @@ namespace LORLANIX.ModuleManagement
 
 		public override void SaveChartDefaultValue()
 		{
-			cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(Fields["FK30022"].FieldElements[1][eFieldValueKey.LogicalValue]));
+			cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(Fields["FK30022"].FieldElements[1][eFieldValueKey.System]));
 		}
 
 		public override void SetComplete()
 		{
-			Fields["FK32303"].FieldElements[1][eFieldValueKey.LogicalValue] = "3991";
+			Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = "3991";
 			// An existing valid completion date and time are kept; only a missing or invalid date
 			// is stamped with now.
-			if (cCommonMethods.IsDate(Fields["FK30029"].FieldElements[1][eFieldValueKey.LogicalValue]) == false)
+			if (cCommonMethods.IsDate(Fields["FK30029"].FieldElements[1][eFieldValueKey.System]) == false)
 			{
-				Fields["FK30029"].FieldElements[1][eFieldValueKey.LogicalValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-				Fields["FK30030"].FieldElements[1][eFieldValueKey.LogicalValue] = DateTime.Now.ToString("HH:mm");
+				Fields["FK30029"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+				Fields["FK30030"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 			}
 		}
 
@@ -318,7 +318,7 @@ namespace LORLANIX.ModuleManagement
 			// get 4015.
 			if ((IsBatchVerify == false) && CheckFileCreate())
 			{
-				Fields["FK32305"].FieldElements[1][eFieldValueKey.LogicalValue] = "4015";
+				Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4015";
 			}
 		}
 
@@ -330,20 +330,20 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Input date, time and user are stamped once, for active LTC charts with no valid
 			// input date.
-			if (ModuleElement.RecordElement[eRecordSettingKey.State] == "A" &&
-				ModuleOwner == eModuleOwner.LTC &&
-				cCommonMethods.IsDate(Fields["FK30026"].FieldElements[1][eFieldValueKey.LogicalValue]) == false)
+			if (ModuleElement.RecordElement[eRecordSettingKey.OperationType] == "A" &&
+				ModuleOwner == eModuleOwner.Module &&
+				cCommonMethods.IsDate(Fields["FK30026"].FieldElements[1][eFieldValueKey.System]) == false)
 			{
-				Fields["FK30026"].FieldElements[1][eFieldValueKey.LogicalValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-				Fields["FK30027"].FieldElements[1][eFieldValueKey.LogicalValue] = DateTime.Now.ToString("HH:mm");
-				Fields["FK30028"].FieldElements[1][eFieldValueKey.LogicalValue] = CoreController.CoreControlDetail.User.UserID.ToString();
+				Fields["FK30026"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+				Fields["FK30027"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+				Fields["FK30028"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
 			}
 		}
 
 		private void DefaultVolume()
 		{
 			// Visit volume defaulting is skipped when the encounter key is Required.
-			if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Encounter] != eCDKeyPermission.Required)
+			if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
 			{
 				cDefaultVisitVOL.Execute(this, "FK30022", "FK30023", "FK30013");
 			}
@@ -353,10 +353,10 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Both the encounter key and the abstracting key must be non-Required to update the
 			// deficiency volume.
-			if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Encounter] != eCDKeyPermission.Required &&
-				CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Abstracting] != eCDKeyPermission.Required)
+			if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE &&
+				CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
 			{
-				cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK30023"].FieldElements[1][eFieldValueKey.LogicalValue]));
+				cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK30023"].FieldElements[1][eFieldValueKey.System]));
 			}
 		}
 
@@ -368,7 +368,7 @@ namespace LORLANIX.ModuleManagement
 				return false;
 			}
 
-			var cmdCheckDuplicate = new cCommand(eCommandType.Text);
+			var cmdCheckDuplicate = new cCommand(eCommandType.TextStatement);
 			var sbCommand = new StringBuilder();
 
 			sbCommand.Append(" select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
@@ -394,15 +394,15 @@ namespace LORLANIX.ModuleManagement
 			cmdCheckDuplicate.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eRecordType.NACRS));
 			// Excluding the current record key keeps a record from matching itself on a re-save.
 			cmdCheckDuplicate.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30012"].FieldElements[1][eFieldValueKey.LogicalValue])));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30013"].FieldElements[1][eFieldValueKey.LogicalValue])));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK30022"].FieldElements[1][eFieldValueKey.LogicalValue]));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30015"].FieldElements[1][eFieldValueKey.LogicalValue])));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, Fields["FK30210"].FieldElements[1][eFieldValueKey.LogicalValue]));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, Fields["FK30211"].FieldElements[1][eFieldValueKey.LogicalValue]));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, Fields["FK30403"].FieldElements[1][eFieldValueKey.LogicalValue]));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, Fields["FK30404"].FieldElements[1][eFieldValueKey.LogicalValue]));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30020"].FieldElements[1][eFieldValueKey.LogicalValue])));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30012"].FieldElements[1][eFieldValueKey.System])));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30013"].FieldElements[1][eFieldValueKey.System])));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK30022"].FieldElements[1][eFieldValueKey.System]));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30015"].FieldElements[1][eFieldValueKey.System])));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, Fields["FK30210"].FieldElements[1][eFieldValueKey.System]));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, Fields["FK30211"].FieldElements[1][eFieldValueKey.System]));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, Fields["FK30403"].FieldElements[1][eFieldValueKey.System]));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, Fields["FK30404"].FieldElements[1][eFieldValueKey.System]));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30020"].FieldElements[1][eFieldValueKey.System])));
 
 			return cCheckRecordDuplicate.Execute(cmdCheckDuplicate);
 		}
@@ -411,7 +411,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			var verifyResult = "N";
 			var textStatus = string.Empty;
-			var chartStatus = ModuleElement.RecordElement[eRecordSettingKey.State];
+			var chartStatus = ModuleElement.RecordElement[eRecordSettingKey.OperationType];
 			var isDischarged = false;
 
 			if (chartStatus == "D")
@@ -422,7 +422,7 @@ namespace LORLANIX.ModuleManagement
 			// SetSystemVerify reads the stored status before overwriting it, so the prior code
 			// decides Y, N, W or E. Any code not listed, including the new-record default 4005,
 			// stays "N".
-			switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.LogicalValue])
+			switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.System])
 			{
 				case "3981":
 					verifyResult = "Y";
@@ -448,8 +448,8 @@ namespace LORLANIX.ModuleManagement
 			// cases writes an empty status.
 			switch (verifyType)
 			{
-				case eVerifyType.Clear:
 				case eVerifyType.Pass:
+				case eVerifyType.Warn:
 					if (isDischarged == true)
 					{
 						if (verifyResult == "N")
@@ -474,7 +474,7 @@ namespace LORLANIX.ModuleManagement
 						textStatus = "3981";
 					}
 					break;
-				case eVerifyType.PendingPass:
+				case eVerifyType.Idle:
 					if (isDischarged == true)
 					{
 						if (verifyResult == "N")
@@ -495,8 +495,8 @@ namespace LORLANIX.ModuleManagement
 						textStatus = "3982";
 					}
 					break;
-				case eVerifyType.Fail:
-				case eVerifyType.PendingFail:
+				case eVerifyType.Error:
+				case eVerifyType.Critical:
 					if (isDischarged == true)
 					{
 						if (verifyResult == "N")
@@ -516,7 +516,7 @@ namespace LORLANIX.ModuleManagement
 			}
 			// The field is written even when textStatus is still empty, which clears the stored
 			// status.
-			Fields["FK32302"].FieldElements[1][eFieldValueKey.LogicalValue] = textStatus;
+			Fields["FK32302"].FieldElements[1][eFieldValueKey.System] = textStatus;
 		}
 
 		private void SetCustomVerify(eVerifyType verifyType)
@@ -524,17 +524,17 @@ namespace LORLANIX.ModuleManagement
 			switch (verifyType)
 			{
 				case eVerifyType.Pass:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.LogicalValue] = "3988";
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3988";
 					break;
-				case eVerifyType.Clear:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.LogicalValue] = "4010";
+				case eVerifyType.Warn:
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4010";
 					break;
-				case eVerifyType.PendingPass:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.LogicalValue] = "3989";
+				case eVerifyType.Idle:
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3989";
 					break;
-				case eVerifyType.Fail:
-				case eVerifyType.PendingFail:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.LogicalValue] = "3990";
+				case eVerifyType.Error:
+				case eVerifyType.Critical:
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3990";
 					break;
 			}
 		}
@@ -543,39 +543,39 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Only LTC-owned records that are not at file-create level 4002 go through the
 			// complete-state logic.
-			if ((ModuleOwner != eModuleOwner.LTC) || (CheckFileCreateLevel3()))
+			if ((ModuleOwner != eModuleOwner.Module) || (CheckFileCreateLevel3()))
 			{
 				return false;
 			}
 
 			// 3994 is the complete-state default that PostNew also writes, so an active chart that
 			// does not fall into a case below keeps it.
-			string completeState = "3994", chartStatus = ModuleElement.RecordElement[eRecordSettingKey.State];
-			var defaultPrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptForCompleteState));
+			string completeState = "3994", chartStatus = ModuleElement.RecordElement[eRecordSettingKey.OperationType];
+			var defaultPrompt = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
 			// A discharged chart never prompts and starts from its current complete state, so a
 			// state already stored is not reset to 3994.
 			if (chartStatus == "D")
 			{
 				defaultPrompt = false;
-				completeState = Fields["FK32303"].FieldElements[1][eFieldValueKey.LogicalValue];
+				completeState = Fields["FK32303"].FieldElements[1][eFieldValueKey.System];
 			}
 
 			// The VerifyType property reads FK32302 as it stands, so this depends on the status
 			// written by the last Verify call.
 			switch (this.VerifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.Fail:
+				case eVerifyType.Error:
 					defaultPrompt = false;
 					completeState = "3993";
 					break;
-				case eVerifyType.PendingPass:
+				case eVerifyType.Idle:
 					completeState = "3992";
 					// A pending pass keeps 3991 or 3995 if already set; otherwise it becomes 3992.
-					if (Fields["FK32303"].FieldElements[1][eFieldValueKey.LogicalValue] == "3991")
+					if (Fields["FK32303"].FieldElements[1][eFieldValueKey.System] == "3991")
 					{
 						completeState = "3991";
 					}
-					else if (Fields["FK32303"].FieldElements[1][eFieldValueKey.LogicalValue] == "3995")
+					else if (Fields["FK32303"].FieldElements[1][eFieldValueKey.System] == "3995")
 					{
 						completeState = "3995";
 					}
@@ -607,7 +607,7 @@ namespace LORLANIX.ModuleManagement
 
 			// The complete state is written back even when the method returns false, so PreSave
 			// changes FK32303 as a side effect.
-			Fields["FK32303"].FieldElements[1][eFieldValueKey.LogicalValue] = completeState;
+			Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = completeState;
 			return defaultPrompt;
 		}
 
@@ -618,7 +618,7 @@ namespace LORLANIX.ModuleManagement
 
 		private bool CheckFileCreateLevel3()
 		{
-			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.LogicalValue] == "4002")
+			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002")
 			{
 				return true;
 			}
@@ -627,7 +627,7 @@ namespace LORLANIX.ModuleManagement
 
 		protected override bool CheckFileCreate()
 		{
-			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.LogicalValue] == "4003")
+			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4003")
 			{
 				return true;
 			}
@@ -661,12 +661,12 @@ namespace LORLANIX.ModuleManagement
 		
 		private bool CheckNACRSLevelNotMatch()
 		{
-			return cCheckInstitutionReportLevel.Execute(eModuleID.NACRSAbstraction, cCommonMethods.ParseLong(Fields["FK30015"].FieldElements[1][eFieldValueKey.LogicalValue]));
+			return cCheckInstitutionReportLevel.Execute(eModuleID.CurrentNACRS1, cCommonMethods.ParseLong(Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
 		}
 
 		private bool CheckNACRSLiteFlag()
 		{
-			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.LogicalValue] == "4550")
+			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "4550")
 			{
 				return true;
 			}
@@ -675,7 +675,7 @@ namespace LORLANIX.ModuleManagement
 	
 		private bool CheckNACRSLiteSubmit()
 		{
-			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.LogicalValue] == "4551")
+			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "4551")
 			{
 				return true;
 			}
@@ -703,7 +703,7 @@ namespace LORLANIX.ModuleManagement
 			// Saving a historical record is blocked only when the profile does not allow
 			// prior-year abstracts.
 			return this.IsNoVerify == true &&
-				cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowedAbstractPriorYear)) == false;
+				cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CIHIYear)) == false;
 		}
 		#endregion
 	}

@@ -30,7 +30,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				cVerifyType verifyType = new cVerifyType(eVerifyType.None, eVerifyType.None);
+				cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
 				// A new record has no saved status yet. PostNew seeds the new-record status 4005,
 				// which would otherwise fall through the switch anyway.
@@ -39,24 +39,24 @@ namespace LORLANIX.ModuleManagement
 					return verifyType;
 				}
 
-				switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.Value])
+				switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.System])
 				{
 					case "3981":
 					case "3984":
 					case "3985":
 					case "3986":
-						verifyType.VerifyTypeSystem = eVerifyType.None;
+						verifyType.VerifyTypeSystem = eVerifyType.Idle;
 						break;
 					case "3982":
 					case "3987":
-						verifyType.VerifyTypeSystem = eVerifyType.SystemErrors;
+						verifyType.VerifyTypeSystem = eVerifyType.Idle;
 						break;
 					case "3983":
-						verifyType.VerifyTypeSystem = eVerifyType.Locked;
+						verifyType.VerifyTypeSystem = eVerifyType.Error;
 						break;
 				}
 
-				verifyType.VerifyTypeEMT = eVerifyType.None;
+				verifyType.VerifyTypeEMT = eVerifyType.Idle;
 
 				return verifyType;
 			}
@@ -73,18 +73,18 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Stores the profile flag as "0" or "1" so that field-level rules can tell profile
 			// records apart from patient records.
-			Fields["FK39997"].FieldElements[1][eFieldValueKey.Value] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+			Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
 
 			cOperationElement operationElements = new cOperationElement
 			{
-				[eOperationElement.CheckLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-				[eOperationElement.CheckNACRSLevelNotMatch] = CheckNACRSLevelNotMatch(),
-				[eOperationElement.CheckFileCreateLevel3] = CheckFileCreateLevel3(),
-				[eOperationElement.CheckFileCreate] = CheckFileCreate(),
-				[eOperationElement.CheckNACRSLiteFlag] = CheckNACRSLiteFlag(),
-				[eOperationElement.CheckNACRSLiteSubmit] = CheckNACRSLiteSubmit(),
-				[eOperationElement.CheckHistoricalNoVerify] = CheckHistoricalNoVerify()
+				[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+				[eOperationElement.NACRSLevelNotMatch] = CheckNACRSLevelNotMatch(),
+				[eOperationElement.IsFileCreateLevel3] = CheckFileCreateLevel3(),
+				[eOperationElement.IsFileCreate] = CheckFileCreate(),
+				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteFlag(),
+				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteSubmit(),
+				[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
 			};
 
 			// This module's checks are built before base.PostFill runs. The imported base results
@@ -106,7 +106,7 @@ namespace LORLANIX.ModuleManagement
 
 			cOperationElement operationElements = new cOperationElement()
 			{
-				[eOperationElement.ReadOnlyNACRSDataFields] = (!ModuleElement.IsProfile)
+				[eOperationElement.IsReadMode] = (!ModuleElement.IsProfile)
 			};
 
 			operationElements.Import(base.PreNew());
@@ -119,17 +119,17 @@ namespace LORLANIX.ModuleManagement
 			// These are the seed codes for a new abstract. SetSystemVerify, SetCustomVerify and
 			// CheckCompletePrompt later replace FK32302, FK32308 and FK32303, so the values here
 			// only need to be valid starting codes.
-			Fields["FK39997"].FieldElements[1][eFieldValueKey.Value] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
+			Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
-			Fields["FK30002"].FieldElements[1][eFieldValueKey.Value] = ((int)eModuleID.AcuteNACRS2).ToString();
-			Fields["FK30003"].FieldElements[1][eFieldValueKey.Value] = ((int)eModuleID.NACRS).ToString();
-			Fields["FK32306"].FieldElements[1][eFieldValueKey.Value] = "0";
-			Fields["FK32305"].FieldElements[1][eFieldValueKey.Value] = "4011";
-			Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] = "4001";
-			Fields["FK32303"].FieldElements[1][eFieldValueKey.Value] = "3994";
-			Fields["FK32302"].FieldElements[1][eFieldValueKey.Value] = "4005";
-			Fields["FK32308"].FieldElements[1][eFieldValueKey.Value] = "4006";
-			Fields["FK32309"].FieldElements[1][eFieldValueKey.Value] = "4552";
+			Fields["FK30002"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentNACRS2).ToString();
+			Fields["FK30003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentNACRS3).ToString();
+			Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "0";
+			Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
+			Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+			Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = "3994";
+			Fields["FK32302"].FieldElements[1][eFieldValueKey.System] = "4005";
+			Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4006";
+			Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4552";
 
 			// The chart defaults need parentID, and they run before the coder number and the
 			// volume defaults, which may read the fields that chart defaulting has just filled.
@@ -147,8 +147,8 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement operationElements = new cOperationElement()
 			{
-				[eOperationElement.CheckLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-				[eOperationElement.CheckHistoricalNoVerify] = CheckHistoricalNoSave()
+				[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
 			};
 
 			operationElements.Import(base.PreEdit());
@@ -173,11 +173,11 @@ namespace LORLANIX.ModuleManagement
 			// base.PreSave runs.
 			cOperationElement operationElements = new cOperationElement()
 			{
-				[eOperationElement.CheckLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-				[eOperationElement.CheckDuplicate] = CheckDuplicate(),
-				[eOperationElement.CheckCompletePrompt] = CheckCompletePrompt(),
-				[eOperationElement.CheckFileCorrectPrompt] = CheckFileCorrectPrompt(),
-				[eOperationElement.CheckHistoricalNoVerify] = CheckHistoricalNoSave()
+				[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+				[eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+				[eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+				[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
+				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
 			};
 
 			operationElements.Import(base.PreSave());
@@ -190,32 +190,32 @@ namespace LORLANIX.ModuleManagement
 			// Replication runs first, before any HL7, CJRR, locator or deficiency decision is
 			// made. Those later checks therefore see the record as it stands after the stored
 			// procedure has run.
-			ICommand command = new cCommand(eCommandType.StoredProc, "NACRS_ReplicateIntervention", "");
+			ICommand command = new cCommand(eCommandType.StoredProcedure, "NACRS_ReplicateIntervention", "");
 
 			command.Parameters.Include(new cParameter("@RecordID", ParameterDirection.Input, DbType.Int32, 0, ModuleDataAccess.RecordKey.ToString()));
 
 			cDataAccess.GetInstance().ExecuteStatement(command);
 
 			cOperationElement operationElements = new cOperationElement();
-			operationElements[eOperationElement.CheckHL7OutSend] = CheckHL7OutSend();
+			operationElements[eOperationElement.HL7OutSend] = CheckHL7OutSend();
 
-			operationElements[eOperationElement.CheckCJRRLink] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0L);
+			operationElements[eOperationElement.LaunchCJRR] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0L);
 
 			// The profile flag counts as on when it is "1" or a "Y" of either case. Any other
 			// value, including blank, leaves the locator off.
-			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultLocatorSubmit) == "1") || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultLocatorSubmit).ToUpper() == "Y"))
+			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultModuleID) == "1") || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultModuleID).ToUpper() == "Y"))
 			{
 				if (cCheckLocatorPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
 				{
-					operationElements[eOperationElement.Locator] = true;
+					operationElements[eOperationElement.LaunchLocator] = true;
 				}
 			}
 
-			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultDeficiencySubmit) == "1") || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultDeficiencySubmit).ToUpper() == "Y"))
+			if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency) == "1") || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency).ToUpper() == "Y"))
 			{
 				if (cCheckDeficiencyPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
 				{
-					operationElements[eOperationElement.Deficiency] = true;
+					operationElements[eOperationElement.LaunchDeficiency] = true;
 				}
 			}
 
@@ -227,7 +227,7 @@ namespace LORLANIX.ModuleManagement
 			// status is 3981 or 3982, the same two codes that allow an HL7 send.
 			if (!ModuleElement.IsProfile)
 			{
-				if ((Fields["FK32302"].FieldElements[1][eFieldValueKey.Value] == "3981") || (Fields["FK32302"].FieldElements[1][eFieldValueKey.Value] == "3982"))
+				if ((Fields["FK32302"].FieldElements[1][eFieldValueKey.System] == "3981") || (Fields["FK32302"].FieldElements[1][eFieldValueKey.System] == "3982"))
 				{
 					cAQ_Complete.Execute(CoreController.CoreControlDetail, ModuleDataAccess.RecordKey);
 				}
@@ -240,7 +240,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement operationElements = new cOperationElement
 			{
-				[eOperationElement.CheckLockDown] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
+				[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
 			};
 
 			// Deleting a record at file-create level 4003 first marks it as a correction with code
@@ -248,7 +248,7 @@ namespace LORLANIX.ModuleManagement
 			if (CheckFileCorrectDelete())
 			{
 				SetFileCorrection();
-				operationElements[eOperationElement.CheckFileCorrectDelete] = true;
+				operationElements[eOperationElement.IsFileCorrectDelete] = true;
 			}
 
 			operationElements.Import(base.PreDelete());
@@ -258,12 +258,12 @@ namespace LORLANIX.ModuleManagement
 
 		public override void Purge()
 		{
-			string caseNameFlat = cGetFullName.Execute(Fields["FK30117"].FieldElements[1][eFieldValueKey.Value], Fields["FK30119"].FieldElements[1][eFieldValueKey.Value], Fields["FK30118"].FieldElements[1][eFieldValueKey.Value]);
+			string caseNameFlat = cGetFullName.Execute(Fields["FK30117"].FieldElements[1][eFieldValueKey.System], Fields["FK30119"].FieldElements[1][eFieldValueKey.System], Fields["FK30118"].FieldElements[1][eFieldValueKey.System]);
 
 			// The log takes a snapshot of the identifying fields before cPurgeNACRS removes the
 			// record. After the purge these values can no longer be read, so this order must not
 			// be reversed.
-			cSavePurgeLog.Execute(CoreController.CoreControlDetail, ModuleOwner, (int)ModuleElement.ModuleType, (int)ModuleElement.ModuleID, ModuleDataAccess.RecordKey, Fields["FK30015"].FieldElements[1][eFieldValueKey.ValueNumeric], Fields["FK30022"].FieldElements[1][eFieldValueKey.ValueNumeric], caseNameFlat, Fields["FK30403"].FieldElements[1][eFieldValueKey.ValueNumeric], Fields["FK30404"].FieldElements[1][eFieldValueKey.ValueNumeric], Fields["FK30007"].FieldElements[1][eFieldValueKey.Value], Fields["FK30008"].FieldElements[1][eFieldValueKey.Value], Fields["FK30018"].FieldElements[1][eFieldValueKey.Value], Fields["FK30016"].FieldElements[1][eFieldValueKey.ValueDate], Fields["FK30017"].FieldElements[1][eFieldValueKey.ValueDate], "", Fields["FK30020"].FieldElements[1][eFieldValueKey.ValueDate], Fields["FK32303"].FieldElements[1][eFieldValueKey.ValueNumeric], Fields["FK32302"].FieldElements[1][eFieldValueKey.ValueNumeric], Fields["FK32304"].FieldElements[1][eFieldValueKey.ValueNumeric], Fields["FK32305"].FieldElements[1][eFieldValueKey.ValueNumeric], Fields["FK30037"].FieldElements[1][eFieldValueKey.ValueNumeric]);
+			cSavePurgeLog.Execute(CoreController.CoreControlDetail, ModuleOwner, (int)ModuleElement.ModuleType, (int)ModuleElement.ModuleID, ModuleDataAccess.RecordKey, Fields["FK30015"].FieldElements[1][eFieldValueKey.System], Fields["FK30022"].FieldElements[1][eFieldValueKey.System], caseNameFlat, Fields["FK30403"].FieldElements[1][eFieldValueKey.System], Fields["FK30404"].FieldElements[1][eFieldValueKey.System], Fields["FK30007"].FieldElements[1][eFieldValueKey.System], Fields["FK30008"].FieldElements[1][eFieldValueKey.System], Fields["FK30018"].FieldElements[1][eFieldValueKey.System], Fields["FK30016"].FieldElements[1][eFieldValueKey.System], Fields["FK30017"].FieldElements[1][eFieldValueKey.System], "", Fields["FK30020"].FieldElements[1][eFieldValueKey.System], Fields["FK32303"].FieldElements[1][eFieldValueKey.System], Fields["FK32302"].FieldElements[1][eFieldValueKey.System], Fields["FK32304"].FieldElements[1][eFieldValueKey.System], Fields["FK32305"].FieldElements[1][eFieldValueKey.System], Fields["FK30037"].FieldElements[1][eFieldValueKey.System]);
 
 			cPurgeNACRS.Execute(ModuleDataAccess.RecordKey);
 		}
@@ -279,8 +279,8 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement operationElements = new cOperationElement
 			{
-				[eOperationElement.CheckVerifyLevel3] = CheckVerifyLevel3(),
-				[eOperationElement.CheckHistoricalNoVerify] = IsNoVerify
+				[eOperationElement.IsVerifyLevel3] = CheckVerifyLevel3(),
+				[eOperationElement.NoEditHistorical] = IsNoVerify
 			};
 
 			operationElements.Import(base.PreVerify());
@@ -320,17 +320,17 @@ namespace LORLANIX.ModuleManagement
 
 		public override void SaveChartDefaultValue()
 		{
-			cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(Fields["FK30022"].FieldElements[1][eFieldValueKey.Value]));
+			cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(Fields["FK30022"].FieldElements[1][eFieldValueKey.System]));
 		}
 
 		public override void SetComplete()
 		{
-			Fields["FK32303"].FieldElements[1][eFieldValueKey.Value] = "3991";
+			Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = "3991";
 			
-			if (!cCommonMethods.IsDate(Fields["FK30029"].FieldElements[1][eFieldValueKey.Value]))
+			if (!cCommonMethods.IsDate(Fields["FK30029"].FieldElements[1][eFieldValueKey.System]))
 			{
-				Fields["FK30029"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-				Fields["FK30030"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+				Fields["FK30029"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+				Fields["FK30030"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 			}
 		}
 
@@ -344,7 +344,7 @@ namespace LORLANIX.ModuleManagement
 			{
 				if (CheckFileCreate())
 				{
-					Fields["FK32305"].FieldElements[1][eFieldValueKey.Value] = "4015";
+					Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4015";
 				}
 			}
 		}
@@ -354,13 +354,13 @@ namespace LORLANIX.ModuleManagement
 			// The create date, time and user are stamped only for Acute records with permission
 			// "C", and only when no valid create date exists yet, so reopening a record keeps its
 			// original stamp.
-			if ((ModuleElement.RecordElement[eRecordSettingKey.ModifyPermission] == "C") && (ModuleOwner == eModuleOwner.Acute))
+			if ((ModuleElement.RecordElement[eRecordSettingKey.OperationType] == "C") && (ModuleOwner == eModuleOwner.Module))
 			{
-				if (!cCommonMethods.IsDate(Fields["FK30026"].FieldElements[1][eFieldValueKey.Value]))
+				if (!cCommonMethods.IsDate(Fields["FK30026"].FieldElements[1][eFieldValueKey.System]))
 				{
-					Fields["FK30026"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-					Fields["FK30027"].FieldElements[1][eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-					Fields["FK30028"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+					Fields["FK30026"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+					Fields["FK30027"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+					Fields["FK30028"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
 				}
 			}
 		}
@@ -368,7 +368,7 @@ namespace LORLANIX.ModuleManagement
 		private void DefaultVolume()
 		{
 			// The visit volume is skipped when the PSTHVistaCIS key is RegionalServicesOnly.
-			if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.PSTHVistaCIS] != eCDKeyPermission.RegionalServicesOnly) //don't populate visit if its HVIC
+			if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE) //don't populate visit if its HVIC
 			{
 				cDefaultVisitVOL.Execute(this, "FK30022", "FK30023", "FK30013");
 			}
@@ -376,9 +376,9 @@ namespace LORLANIX.ModuleManagement
 
 		private void UpdateDeficiencyVolume()
 		{
-			if ((CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.PSTHVistaCIS] != eCDKeyPermission.RegionalServicesOnly) && (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Deficiency] != eCDKeyPermission.RegionalServicesOnly))  //don't update deficiency if its HVIC or HVDS
+			if ((CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE) && (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE))  //don't update deficiency if its HVIC or HVDS
 			{
-				cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK30023"].FieldElements[1][eFieldValueKey.Value]));
+				cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK30023"].FieldElements[1][eFieldValueKey.System]));
 			}
 		}
 
@@ -391,7 +391,7 @@ namespace LORLANIX.ModuleManagement
 				return false;
 			}
 
-			cCommand command = new cCommand(eCommandType.SqlText, "", "");
+			cCommand command = new cCommand(eCommandType.TextStatement, "", "");
 
 			StringBuilder commandText = new StringBuilder();
 			commandText.Append(" select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
@@ -417,18 +417,18 @@ namespace LORLANIX.ModuleManagement
 			command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
 			// SQL Server parameter names are not case-sensitive by default, so "@AppType" binds to
 			// @appType in the query text.
-			command.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleID.AcuteNACRS2));
+			command.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleID.CurrentNACRS2));
 			command.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-			command.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30012"].FieldElements[1][eFieldValueKey.Value])));
-			command.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30013"].FieldElements[1][eFieldValueKey.Value])));
+			command.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30012"].FieldElements[1][eFieldValueKey.System])));
+			command.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30013"].FieldElements[1][eFieldValueKey.System])));
 			// The patient ID is passed without a zero default, unlike the other numeric keys.
-			command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK30022"].FieldElements[1][eFieldValueKey.Value]));
-			command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30015"].FieldElements[1][eFieldValueKey.Value])));
-			command.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, Fields["FK30210"].FieldElements[1][eFieldValueKey.Value]));
-			command.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, Fields["FK30211"].FieldElements[1][eFieldValueKey.Value]));
-			command.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, Fields["FK30403"].FieldElements[1][eFieldValueKey.Value]));
-			command.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, Fields["FK30404"].FieldElements[1][eFieldValueKey.Value]));
-			command.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30020"].FieldElements[1][eFieldValueKey.Value])));
+			command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK30022"].FieldElements[1][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30015"].FieldElements[1][eFieldValueKey.System])));
+			command.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, Fields["FK30210"].FieldElements[1][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, Fields["FK30211"].FieldElements[1][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, Fields["FK30403"].FieldElements[1][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, Fields["FK30404"].FieldElements[1][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30020"].FieldElements[1][eFieldValueKey.System])));
 
 			return cCheckRecordDuplicate.Execute(command);
 		}
@@ -443,7 +443,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			string visitStatus = "N";
 			string newFieldValueCoded = "";
-			string modifyPermission = ModuleElement.RecordElement[eRecordSettingKey.ModifyPermission];
+			string modifyPermission = ModuleElement.RecordElement[eRecordSettingKey.OperationType];
 			bool fieldValueBlank = false;
 			if (modifyPermission == "E")
 			{
@@ -453,7 +453,7 @@ namespace LORLANIX.ModuleManagement
 			// Codes outside these cases keep visitStatus at "N". That includes blank and the
 			// new-record default 4005, so they are treated like the "N" group when the permission
 			// is "E".
-			switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.Value])
+			switch (Fields["FK32302"].FieldElements[1][eFieldValueKey.System])
 			{
 				case "3981":
 					visitStatus = "Y";
@@ -478,8 +478,8 @@ namespace LORLANIX.ModuleManagement
 			// below then clears FK32302.
 			switch (verifyType)
 			{
-				case eVerifyType.None:
-				case eVerifyType.EMTErrors:
+				case eVerifyType.Idle:
+				case eVerifyType.Error:
 					if (fieldValueBlank == true)
 					{
 						if (visitStatus == "N")
@@ -508,7 +508,7 @@ namespace LORLANIX.ModuleManagement
 						newFieldValueCoded = "3981";
 					}
 					break;
-				case eVerifyType.SystemErrors:
+				case eVerifyType.Pass:
 					if (fieldValueBlank == true)
 					{
 						if (visitStatus == "N")
@@ -532,8 +532,8 @@ namespace LORLANIX.ModuleManagement
 						newFieldValueCoded = "3982";
 					}
 					break;
-				case eVerifyType.OverrideErrors:
-				case eVerifyType.Locked:
+				case eVerifyType.Warn:
+				case eVerifyType.Critical:
 
 					if (fieldValueBlank == true)
 					{
@@ -554,25 +554,25 @@ namespace LORLANIX.ModuleManagement
 					break;
 			}
 
-			Fields["FK32302"].FieldElements[1][eFieldValueKey.Value] = newFieldValueCoded;
+			Fields["FK32302"].FieldElements[1][eFieldValueKey.System] = newFieldValueCoded;
 		}
 
 		private void SetCustomVerify(eVerifyType verifyType)
 		{
 			switch (verifyType)
 			{
-				case eVerifyType.None:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.Value] = "3988";
+				case eVerifyType.Idle:
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3988";
 					break;
-				case eVerifyType.SystemErrors:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.Value] = "3989";
+				case eVerifyType.Pass:
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3989";
 					break;
-				case eVerifyType.Locked:
-				case eVerifyType.OverrideErrors:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.Value] = "3990";
+				case eVerifyType.Error:
+				case eVerifyType.Warn:
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3990";
 					break;
-				case eVerifyType.EMTErrors:
-					Fields["FK32308"].FieldElements[1][eFieldValueKey.Value] = "4010";
+				case eVerifyType.Critical:
+					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4010";
 					break;
 			}
 		}
@@ -584,7 +584,7 @@ namespace LORLANIX.ModuleManagement
 		/// <returns>Whether the user should be prompted to complete the record.</returns>
 		private bool CheckCompletePrompt()
 		{
-			if ((ModuleOwner != eModuleOwner.Acute) || CheckFileCreateLevel3())
+			if ((ModuleOwner != eModuleOwner.Module) || CheckFileCreateLevel3())
 			{
 				return false;
 			}
@@ -593,16 +593,16 @@ namespace LORLANIX.ModuleManagement
 			// reaches the end of this method goes back to that starting state.
 			string newFieldValueCoded = "3994";
 
-			string modifyPermission = ModuleElement.RecordElement[eRecordSettingKey.ModifyPermission];
+			string modifyPermission = ModuleElement.RecordElement[eRecordSettingKey.OperationType];
 
-			bool promptFlag = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptComplete));
+			bool promptFlag = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
 
 			// With permission "E" the user is never prompted, and the existing FK32303 code is
 			// kept as the starting point, not reset to 3994.
 			if (modifyPermission == "E")
 			{
 				promptFlag = false;
-				newFieldValueCoded = Fields["FK32303"].FieldElements[1][eFieldValueKey.Value];
+				newFieldValueCoded = Fields["FK32303"].FieldElements[1][eFieldValueKey.System];
 			}
 
 			// This reads the VerifyType property, which maps FK32302 back to a type. It only
@@ -610,19 +610,19 @@ namespace LORLANIX.ModuleManagement
 			// FK32302. A new record always reads as None here.
 			switch (VerifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.Locked:
+				case eVerifyType.Error:
 					promptFlag = false;
 					newFieldValueCoded = "3993";
 					break;
-				case eVerifyType.SystemErrors:
+				case eVerifyType.Idle:
 					newFieldValueCoded = "3992";
 					// Codes 3991 and 3995 set earlier survive a save with system errors, so a
 					// record that is already completed is not moved back by new errors.
-					if (Fields["FK32303"].FieldElements[1][eFieldValueKey.Value] == "3991")
+					if (Fields["FK32303"].FieldElements[1][eFieldValueKey.System] == "3991")
 					{
 						newFieldValueCoded = "3991";
 					}
-					else if (Fields["FK32303"].FieldElements[1][eFieldValueKey.Value] == "3995")
+					else if (Fields["FK32303"].FieldElements[1][eFieldValueKey.System] == "3995")
 					{
 						newFieldValueCoded = "3995";
 					}
@@ -635,7 +635,7 @@ namespace LORLANIX.ModuleManagement
 						SetFinishDate("FK30029", "FK30030");
 					}
 					break;
-				case eVerifyType.None:
+				case eVerifyType.Pass:
 					if ((promptFlag == false))
 					{
 						// Under "E", any code other than 3991 becomes 3995. Under "C", the record
@@ -656,7 +656,7 @@ namespace LORLANIX.ModuleManagement
 
 			// This write happens on every path that gets past the first guard, so FK32303 is
 			// always overwritten during PreSave for Acute records that are not level 3.
-			Fields["FK32303"].FieldElements[1][eFieldValueKey.Value] = newFieldValueCoded;
+			Fields["FK32303"].FieldElements[1][eFieldValueKey.System] = newFieldValueCoded;
 
 			return promptFlag;
 		}
@@ -668,7 +668,7 @@ namespace LORLANIX.ModuleManagement
 
 		private bool CheckFileCreateLevel3()
 		{
-			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] == "4002")
+			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002")
 			{
 				return true;
 			}
@@ -677,7 +677,7 @@ namespace LORLANIX.ModuleManagement
 
 		protected override bool CheckFileCreate()
 		{
-			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] == "4003")
+			if (Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4003")
 			{
 				return true;
 			}
@@ -709,12 +709,12 @@ namespace LORLANIX.ModuleManagement
 
 		private bool CheckNACRSLevelNotMatch()
 		{
-			return cCheckInstitutionReportLevel.Execute(eModuleID.NACRS, cCommonMethods.ParseLong(Fields["FK30015"].FieldElements[1][eFieldValueKey.Value]));
+			return cCheckInstitutionReportLevel.Execute(eModuleID.CurrentNACRS3, cCommonMethods.ParseLong(Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
 		}
 
 		private bool CheckNACRSLiteFlag()
 		{
-			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.Value] == "4550")
+			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "4550")
 			{
 				return true;
 			}
@@ -723,7 +723,7 @@ namespace LORLANIX.ModuleManagement
 
 		private bool CheckNACRSLiteSubmit()
 		{
-			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.Value] == "4551")
+			if (Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "4551")
 			{
 				return true;
 			}
@@ -748,26 +748,26 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Blocks editing or saving historical records unless the profile's ModifyHistorical
 			// setting allows it.
-			return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModifyHistorical));
+			return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModifyCharts));
 		}
 
 		private bool CheckHL7OutSend()
 		{
-			if (ModuleOwner != eModuleOwner.Acute)
+			if (ModuleOwner != eModuleOwner.Module)
 			{
 				return false;
 			}
-			if ((Fields["FK32302"].FieldElements[1][eFieldValueKey.Value] != "3981") && (Fields["FK32302"].FieldElements[1][eFieldValueKey.Value] != "3982"))
+			if ((Fields["FK32302"].FieldElements[1][eFieldValueKey.System] != "3981") && (Fields["FK32302"].FieldElements[1][eFieldValueKey.System] != "3982"))
 			{
 				return false;
 			}
 
-			IInstitution institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields["FK30015"].FieldElements[1][eFieldValueKey.Value]));
+			IInstitution institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
 			if (institution == null)
 			{
 				return false;
 			}
-			return cCommonMethods.ParseBoolean(institution.InstitutionElements[eProfileElement.HL7NACRSSave]);
+			return cCommonMethods.ParseBoolean(institution.InstitutionElements[eProfileElement.HL7OSave]);
 		}
 
 

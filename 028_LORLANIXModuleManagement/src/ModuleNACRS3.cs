@@ -25,42 +25,42 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verify = new cVerifyType(eVerifyType.None, eVerifyType.None);
+                cVerifyType verify = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
                 // A record with no state reports None for both the system and the view
                 // verification.
-                if (this.ModuleElement.RecordElement.RecordState == eRecordState.None)
+                if (this.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 {
                     return verify;
                 }
                 //System Verification Status
-                switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.DefaultKey])
+                switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default])
                 {
                     case "3981":
-                        verify.VerifyTypeSystem = eVerifyType.None;
+                        verify.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "3982":
                     case "3985":
-                        verify.VerifyTypeSystem = eVerifyType.QuickClear;
+                        verify.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "3983":
                     case "3984":
                     case "3986":
                     case "3987":
-                        verify.VerifyTypeSystem = eVerifyType.Column;
+                        verify.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
                 //View Verification Status
-                switch (this.Fields["FK32308"].FieldElements[1][eFieldValueKey.DefaultKey])
+                switch (this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default])
                 {
                     case "3988":
                     case "4010":
-                        verify.VerifyTypeEMT = eVerifyType.None;
+                        verify.VerifyTypeEMT = eVerifyType.Idle;
                         break;
                     case "3989":
-                        verify.VerifyTypeEMT = eVerifyType.QuickClear;
+                        verify.VerifyTypeEMT = eVerifyType.Pass;
                         break;
                     default:
-                        verify.VerifyTypeEMT = eVerifyType.Column;
+                        verify.VerifyTypeEMT = eVerifyType.Idle;
                         break;
                 }
                 return verify;
@@ -79,17 +79,17 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostFill()
         {
             // The profile flag is stored as "1" or "0".
-            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.DefaultKey] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
+            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.Default] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
 
             cOperationElement operations = new cOperationElement
             {
                 //Retrieve from profile
-                [eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.CheckNACRSLevelNotMatch] = this.CheckNACRSLevelNotMatch(),
-                [eOperationElement.CheckFileCreate] = this.CheckFileCreate(),
-                [eOperationElement.CheckNACRSLiteFlag] = this.CheckNACRSLiteFlag(),
-                [eOperationElement.CheckNACRSLiteSubmit] = this.CheckNACRSLiteSubmit(),
-                [eOperationElement.CheckHistoricalNoVerify] = this.CheckHistoricalNoVerify()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.NACRSLevelNotMatch] = this.CheckNACRSLevelNotMatch(),
+                [eOperationElement.IsFileCreate] = this.CheckFileCreate(),
+                [eOperationElement.NACRSLiteFlag] = this.CheckNACRSLiteFlag(),
+                [eOperationElement.NACRSLiteFlag] = this.CheckNACRSLiteSubmit(),
+                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoVerify()
 
             };
             // The module checks are built first, and the base operations are imported after them.
@@ -111,7 +111,7 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement operations = new cOperationElement
             {
-                [eOperationElement.CheckRecordNotProfile] = !this.ModuleElement.IsProfile
+                [eOperationElement.WarnDuplicateRecord] = !this.ModuleElement.IsProfile
 
             };
             operations.Import(base.PreNew());
@@ -121,18 +121,18 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostNew(Int64 parentID, Int64 linkID, Int64 enctrID)
         {
             //Set Profile Flag
-            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.DefaultKey] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
+            this.Fields["FK39997"].FieldElements[1][eFieldValueKey.Default] = Convert.ToInt32(this.ModuleElement.IsProfile).ToString();
 
             //Set Default Values
-            this.Fields["FK30002"].FieldElements[1][eFieldValueKey.DefaultKey] = "30000";
-            this.Fields["FK30003"].FieldElements[1][eFieldValueKey.DefaultKey] = "30000";
-            this.Fields["FK32306"].FieldElements[1][eFieldValueKey.DefaultKey] = "0";
-            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.DefaultKey] = "4011";
-            this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] = "4001";
-            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.DefaultKey] = "3994";
-            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.DefaultKey] = "4005";
-            this.Fields["FK32308"].FieldElements[1][eFieldValueKey.DefaultKey] = "4006";
-            this.Fields["FK32309"].FieldElements[1][eFieldValueKey.DefaultKey] = "4552";
+            this.Fields["FK30002"].FieldElements[1][eFieldValueKey.Default] = "30000";
+            this.Fields["FK30003"].FieldElements[1][eFieldValueKey.Default] = "30000";
+            this.Fields["FK32306"].FieldElements[1][eFieldValueKey.Default] = "0";
+            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.Default] = "4011";
+            this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] = "4001";
+            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] = "3994";
+            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] = "4005";
+            this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "4006";
+            this.Fields["FK32309"].FieldElements[1][eFieldValueKey.Default] = "4552";
 
             //Default Chart Defaults
             cDefaultChartNACRS.Execute(this, parentID);
@@ -150,8 +150,8 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operations = new cOperationElement
             {
                 //Retrieve from profile
-                [eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.CheckHistoricalNoSave] = this.CheckHistoricalNoSave()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoSave()
 
             };
             operations.Import(base.PreEdit());
@@ -174,11 +174,11 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operations = new cOperationElement
             {
                 //Retrieve from profile
-                [eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.CheckDuplicate] = this.CheckDuplicate(),
-                [eOperationElement.CheckCompletePrompt] = this.CheckCompletePrompt(),
-                [eOperationElement.CheckFileCorrectPrompt] = this.CheckFileCorrectPrompt(),
-                [eOperationElement.CheckHistoricalNoSave] = this.CheckHistoricalNoSave()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.WarnDuplicateRecord] = this.CheckDuplicate(),
+                [eOperationElement.IsCompletePrompt] = this.CheckCompletePrompt(),
+                [eOperationElement.IsFileCorrectPrompt] = this.CheckFileCorrectPrompt(),
+                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoSave()
 
             };
             operations.Import(base.PreSave());
@@ -202,25 +202,25 @@ namespace LORLANIX.ModuleManagement
             //CJRR-CIHI Migration
             if (this.ModuleElement.RecordElement.SearchDate < DateTime.Parse("2022-04-01"))
             { 
-                operations[eOperationElement.CheckCJRRLink] = cCheckCJRRLink.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile, "0", this.ModuleDataAccess.RecordKey, 0); // Global
+                operations[eOperationElement.LaunchCJRR] = cCheckCJRRLink.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile, "0", this.ModuleDataAccess.RecordKey, 0); // Global
             }
             else
             {
-                operations[eOperationElement.CheckCJRRLink] = cCheckCJRRLink.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile, this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.InstitutionNumber), this.ModuleDataAccess.RecordKey, 0); // Global
+                operations[eOperationElement.LaunchCJRR] = cCheckCJRRLink.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile, this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber), this.ModuleDataAccess.RecordKey, 0); // Global
             }
 
             //Locator
-            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LocatorFlag) == "1" || 
-                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LocatorFlag).ToUpper() == "Y")
+            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc) == "1" || 
+                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.PromptLoc).ToUpper() == "Y")
             {
-                if (cCheckLocatorPermission.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile)) operations[eOperationElement.CheckLocatorPermission] = true;
+                if (cCheckLocatorPermission.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile)) operations[eOperationElement.LaunchLocator] = true;
             }
 
             //Deficiency
-            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DeficiencyFlag) == "1" || 
-                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DeficiencyFlag).ToUpper() == "Y")
+            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency) == "1" || 
+                this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency).ToUpper() == "Y")
             {
-                if (cCheckDeficiencyPermission.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile)) operations[eOperationElement.CheckDeficiencyPermission] = true;
+                if (cCheckDeficiencyPermission.Execute(this.CoreController.CoreControlDetail.UserModuleOperations, this.ModuleOwner, this.ModuleElement.IsProfile)) operations[eOperationElement.LaunchDeficiency] = true;
             }
             operations.Import(base.PostSave());
 
@@ -230,9 +230,9 @@ namespace LORLANIX.ModuleManagement
             //Update A&Q complete status.
             if (!this.ModuleElement.IsProfile)
             {
-                if (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.DefaultKey] == "3981" ||
-                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.DefaultKey] == "3982" ||
-                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.DefaultKey] == "3985")
+                if (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] == "3981" ||
+                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] == "3982" ||
+                    this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] == "3985")
                 {
                     cAQ_Complete.Execute(this.CoreController.CoreControlDetail, this.ModuleDataAccess.RecordKey);
                 }
@@ -246,14 +246,14 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operations = new cOperationElement();
 
             //Delete Check
-            operations[eOperationElement.CheckInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operations[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // A record already marked Transferred or Deleted gets a file correction and a delete
             // prompt. Other records are deleted without any correction.
             if (this.CheckFileCorrectDelete())
             {
                 this.SetFileCorrection();
-                operations[eOperationElement.CheckDeletePrompt] = true;
+                operations[eOperationElement.InvalidDeleteLock] = true;
             }
             operations.Import(base.PreDelete());
             return operations;
@@ -275,7 +275,7 @@ namespace LORLANIX.ModuleManagement
 
             // The provider name is built before the purge because cPurgeNACRS removes the record
             // the fields came from. The purge log must likewise be saved first.
-            providerNbrType = cGetFullName.Execute(this.Fields["FK30117"].FieldElements[1][eFieldValueKey.DefaultKey], this.Fields["FK30119"].FieldElements[1][eFieldValueKey.DefaultKey], this.Fields["FK30118"].FieldElements[1][eFieldValueKey.DefaultKey]);
+            providerNbrType = cGetFullName.Execute(this.Fields["FK30117"].FieldElements[1][eFieldValueKey.Default], this.Fields["FK30119"].FieldElements[1][eFieldValueKey.Default], this.Fields["FK30118"].FieldElements[1][eFieldValueKey.Default]);
 
 
             cSavePurgeLog.Execute(this.CoreController.CoreControlDetail,
@@ -283,23 +283,23 @@ namespace LORLANIX.ModuleManagement
                 (int) this.ModuleElement.ModuleType, 
                 (int) this.ModuleElement.ModuleID, 
                 this.ModuleDataAccess.RecordKey, 
-                this.Fields["FK30015"].FieldElements[1][eFieldValueKey.PrintFormat],
-                this.Fields["FK30022"].FieldElements[1][eFieldValueKey.PrintFormat], 
+                this.Fields["FK30015"].FieldElements[1][eFieldValueKey.Display],
+                this.Fields["FK30022"].FieldElements[1][eFieldValueKey.Display], 
                 providerNbrType,
-                this.Fields["FK30403"].FieldElements[1][eFieldValueKey.PrintFormat], 
-                this.Fields["FK30404"].FieldElements[1][eFieldValueKey.PrintFormat],
-                this.Fields["FK30007"].FieldElements[1][eFieldValueKey.DefaultKey],
-                this.Fields["FK30008"].FieldElements[1][eFieldValueKey.DefaultKey], 
-                this.Fields["FK30018"].FieldElements[1][eFieldValueKey.DefaultKey],
-                this.Fields["FK30016"].FieldElements[1][eFieldValueKey.DisplayFormat], 
-                this.Fields["FK30017"].FieldElements[1][eFieldValueKey.DisplayFormat],
+                this.Fields["FK30403"].FieldElements[1][eFieldValueKey.Display], 
+                this.Fields["FK30404"].FieldElements[1][eFieldValueKey.Display],
+                this.Fields["FK30007"].FieldElements[1][eFieldValueKey.Default],
+                this.Fields["FK30008"].FieldElements[1][eFieldValueKey.Default], 
+                this.Fields["FK30018"].FieldElements[1][eFieldValueKey.Default],
+                this.Fields["FK30016"].FieldElements[1][eFieldValueKey.Display], 
+                this.Fields["FK30017"].FieldElements[1][eFieldValueKey.Display],
                 "",
-                this.Fields["FK30020"].FieldElements[1][eFieldValueKey.DisplayFormat],
-                this.Fields["FK32303"].FieldElements[1][eFieldValueKey.PrintFormat],
-                this.Fields["FK32302"].FieldElements[1][eFieldValueKey.PrintFormat],
-                this.Fields["FK32304"].FieldElements[1][eFieldValueKey.PrintFormat],
-                this.Fields["FK32305"].FieldElements[1][eFieldValueKey.PrintFormat],
-                this.Fields["FK30037"].FieldElements[1][eFieldValueKey.PrintFormat]);
+                this.Fields["FK30020"].FieldElements[1][eFieldValueKey.Display],
+                this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Display],
+                this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Display],
+                this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Display],
+                this.Fields["FK32305"].FieldElements[1][eFieldValueKey.Display],
+                this.Fields["FK30037"].FieldElements[1][eFieldValueKey.Display]);
 
             // This runs last, once every field value the log needs has been read.
             cPurgeNACRS.Execute(this.ModuleDataAccess.RecordKey);
@@ -309,7 +309,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operations = new cOperationElement
             {
-                [eOperationElement.NoVerify] = this.IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify
             };
             operations.Import(base.PreVerify());
             return operations;
@@ -334,11 +334,11 @@ namespace LORLANIX.ModuleManagement
         {
             IVerifyType verify;
             verify = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
-            if (editLibrary == eEditLibrary.System || editLibrary == eEditLibrary.SystemAndCustom)
+            if (editLibrary == eEditLibrary.System || editLibrary == eEditLibrary.System)
             {
                 this.SetSystemVerify(verify.VerifyTypeSystem);
             }
-            if (editLibrary == eEditLibrary.Custom || editLibrary == eEditLibrary.SystemAndCustom)
+            if (editLibrary == eEditLibrary.Custom || editLibrary == eEditLibrary.System)
             {
                 this.SetCustomVerify(verify.VerifyTypeEMT);
             }
@@ -347,19 +347,19 @@ namespace LORLANIX.ModuleManagement
 
         public override void SaveChartDefaultValue()
         {
-            cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK30022"].FieldElements[1][eFieldValueKey.DefaultKey]));
+            cSaveChartNACRS.Execute(this, cCommonMethods.ParseLong(this.Fields["FK30022"].FieldElements[1][eFieldValueKey.Default]));
         }
 
         public override void SetComplete()
         {
-            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.DefaultKey] = "3991"; //complete
+            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] = "3991"; //complete
 
             // An existing finish date is kept. Otherwise the date and the HH:mm time are both
             // stamped now.
-            if (!cCommonMethods.IsDate(this.Fields["FK30029"].FieldElements[1][eFieldValueKey.DefaultKey])) //If a date has already been entered do not supersede
+            if (!cCommonMethods.IsDate(this.Fields["FK30029"].FieldElements[1][eFieldValueKey.Default])) //If a date has already been entered do not supersede
             {
-                this.Fields["FK30029"].FieldElements[1][eFieldValueKey.DefaultKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK30030"].FieldElements[1][eFieldValueKey.DefaultKey] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK30029"].FieldElements[1][eFieldValueKey.Default] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK30030"].FieldElements[1][eFieldValueKey.Default] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -370,23 +370,23 @@ namespace LORLANIX.ModuleManagement
             // File status "4002" (Transferred) yields TRANSFER, unless the deleted-file rule below
             // applies. A deleted file ("4003") maps to "4015" for sources C and A, and for sources
             // E and D only when the module code is "ED". Otherwise it falls back to ORIGINAL.
-            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] == "4002") //Transferred File
+            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4002") //Transferred File
             {
                 newFile = "4012"; // TRANSFER
             }
 
-            switch (this.ModuleElement.RecordElement[eRecordSettingKey.SourceCode])
+            switch (this.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince])
             {
                 case "C":
                 case "A":
-                    if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] == "4003") //Deleted file
+                    if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
                     {
                         newFile = "4015"; 
                     }
                     break;
                 case "E":
                 case "D":
-                    if (this.ModuleElement.RecordElement[eRecordSettingKey.ModuleCode] == "ED" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] == "4003") //Deleted file
+                    if (this.ModuleElement.RecordElement[eRecordSettingKey.RecordType] == "ED" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
                     {
                         newFile = "4015"; 
                     }
@@ -396,19 +396,19 @@ namespace LORLANIX.ModuleManagement
 
             // FK32305 always receives a value here, so any earlier file-correction code is
             // replaced.
-            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.DefaultKey] = newFile;
+            this.Fields["FK32305"].FieldElements[1][eFieldValueKey.Default] = newFile;
             
             //MIQ#1142, reset patient flag
             if (newFile == "4012")
             {
                 if (cCommonMethods.ParseInteger(cCommonMethods.GetFieldElementSystem(this.Fields["FK32905"], 1)) > 0)
                 {
-                    this.Fields["FK32917"].FieldElements[1][eFieldValueKey.DefaultKey] = "1";
+                    this.Fields["FK32917"].FieldElements[1][eFieldValueKey.Default] = "1";
                 }
                 
                 if (cCommonMethods.ParseInteger(cCommonMethods.GetFieldElementSystem(this.Fields["FK32905"], 2)) > 0)
                 {
-                    this.Fields["FK32917"].FieldElements[2][eFieldValueKey.DefaultKey] = "1";
+                    this.Fields["FK32917"].FieldElements[2][eFieldValueKey.Default] = "1";
                 }
             }
         }
@@ -417,15 +417,15 @@ namespace LORLANIX.ModuleManagement
         #region "Internal Methods"
         private void SetInputFields()
         {
-            if (this.ModuleOwner == eModuleOwner.EMS)
+            if (this.ModuleOwner == eModuleOwner.Module)
             {
                 // Only EMS-owned records whose FK30026 holds no valid date get today's date and
                 // time and the current user.
-                if (!cCommonMethods.IsDate(this.Fields["FK30026"].FieldElements[1][eFieldValueKey.DefaultKey]))
+                if (!cCommonMethods.IsDate(this.Fields["FK30026"].FieldElements[1][eFieldValueKey.Default]))
                 {
-                    this.Fields["FK30026"].FieldElements[1][eFieldValueKey.DefaultKey] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                    this.Fields["FK30027"].FieldElements[1][eFieldValueKey.DefaultKey] = DateTime.Now.ToString("HH:mm");
-                    this.Fields["FK30028"].FieldElements[1][eFieldValueKey.DefaultKey] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                    this.Fields["FK30026"].FieldElements[1][eFieldValueKey.Default] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                    this.Fields["FK30027"].FieldElements[1][eFieldValueKey.Default] = DateTime.Now.ToString("HH:mm");
+                    this.Fields["FK30028"].FieldElements[1][eFieldValueKey.Default] = this.CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -434,7 +434,7 @@ namespace LORLANIX.ModuleManagement
         {
             //The configure condition stops the general default from updating volume when data is copied.
 
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.General] != eCDKeyPermission.Configure)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
             {
                 cDefaultVisitVOL.Execute(this, "FK30022", "FK30023", "FK30013");
             }
@@ -442,10 +442,10 @@ namespace LORLANIX.ModuleManagement
 
         private void UpdateDeficiencyVolume()
         {
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.General] != eCDKeyPermission.Configure && 
-                this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Deficiency] != eCDKeyPermission.Configure)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE && 
+                this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
             {
-                cUpdateDeficiencyVOL.Execute(this.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(this.Fields["FK30023"].FieldElements[1][eFieldValueKey.DefaultKey]));
+                cUpdateDeficiencyVOL.Execute(this.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(this.Fields["FK30023"].FieldElements[1][eFieldValueKey.Default]));
             }
         }
 
@@ -454,7 +454,7 @@ namespace LORLANIX.ModuleManagement
             if (this.ModuleElement.IsProfile) return false;
 
             //MIQ#3601. The search query is a performance offender and the general purpose cCheckRecordDuplicate is not constructed well.  Created a customized sql to query and double check the database later.
-            cCommand command = new cCommand(eCommandType.SQLStatement, "", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "", "");
 
             StringBuilder sb = new StringBuilder();
 
@@ -481,20 +481,20 @@ namespace LORLANIX.ModuleManagement
             // The profile flag is fixed at 0. Profile records already return false above, so only
             // non-profile rows are compared.
             command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
-            command.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleID.ModuleNACRS)); 
+            command.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleID.CurrentNACRS3)); 
             command.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(this.ModuleDataAccess.RecordKey.ToString())));
-            command.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30012"].FieldElements[1][eFieldValueKey.DefaultKey])));
-            command.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30013"].FieldElements[1][eFieldValueKey.DefaultKey])));
+            command.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30012"].FieldElements[1][eFieldValueKey.Default])));
+            command.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30013"].FieldElements[1][eFieldValueKey.Default])));
             // The patient ID is passed raw, without the zero default used for the other keys.
-            command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, this.Fields["FK30022"].FieldElements[1][eFieldValueKey.DefaultKey]));
-            command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.DefaultKey])));
+            command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, this.Fields["FK30022"].FieldElements[1][eFieldValueKey.Default]));
+            command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.Default])));
             // Admit date and time are compared as stored strings, so a difference in format alone
             // is enough to miss a duplicate.
-            command.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, this.Fields["FK30210"].FieldElements[1][eFieldValueKey.DefaultKey])); 
-            command.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, this.Fields["FK30211"].FieldElements[1][eFieldValueKey.DefaultKey])); 
-            command.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, this.Fields["FK30403"].FieldElements[1][eFieldValueKey.DefaultKey])); 
-            command.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, this.Fields["FK30404"].FieldElements[1][eFieldValueKey.DefaultKey])); 
-            command.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30020"].FieldElements[1][eFieldValueKey.DefaultKey])));
+            command.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, this.Fields["FK30210"].FieldElements[1][eFieldValueKey.Default])); 
+            command.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, this.Fields["FK30211"].FieldElements[1][eFieldValueKey.Default])); 
+            command.Parameters.Include(new cParameter("@encounterNumber", DbType.String, 50, this.Fields["FK30403"].FieldElements[1][eFieldValueKey.Default])); 
+            command.Parameters.Include(new cParameter("@encounterSequence", DbType.String, 50, this.Fields["FK30404"].FieldElements[1][eFieldValueKey.Default])); 
+            command.Parameters.Include(new cParameter("@abstractNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(this.Fields["FK30020"].FieldElements[1][eFieldValueKey.Default])));
 
             return cCheckRecordDuplicate.Execute(command);
 
@@ -514,7 +514,7 @@ namespace LORLANIX.ModuleManagement
 
             // Codes missing from this switch keep status at "E", so an unlisted previous value
             // leads to ASH or AQIP rather than a finished state.
-            switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.DefaultKey])
+            switch (this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default])
             {
                 case "3981": //ACF
                 case "3984": //SAF
@@ -535,12 +535,12 @@ namespace LORLANIX.ModuleManagement
 
             switch (verifyType)
             {
-                case eVerifyType.VerifyAll:
-                case eVerifyType.None:
+                case eVerifyType.Idle:
+                case eVerifyType.Warn:
                     //Setting verification status to all fields verified assume the others flags are ignored
                     databystatus = "3981"; //System Generated "ACF"
                     break;
-                case eVerifyType.QuickClear:
+                case eVerifyType.Pass:
                     if (useqar)
                     {
                         if (status == "Y")
@@ -557,8 +557,8 @@ namespace LORLANIX.ModuleManagement
                         databystatus = "3982"; //AQIP
                     }
                     break;
-                case eVerifyType.Column:
-                case eVerifyType.Custom:
+                case eVerifyType.Error:
+                case eVerifyType.Critical:
                     if (useqar)
                     {
                         if (status == "Y")
@@ -585,7 +585,7 @@ namespace LORLANIX.ModuleManagement
             // The status read above comes from the value this method is about to overwrite, so the
             // previous FK32302 code decides which new code is chosen. An unrecognised verify type
             // leaves databystatus empty and clears the field.
-            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.DefaultKey] = databystatus;
+            this.Fields["FK32302"].FieldElements[1][eFieldValueKey.Default] = databystatus;
 
         }
 
@@ -593,18 +593,18 @@ namespace LORLANIX.ModuleManagement
         {
             switch (verifyType)
             {
-                case eVerifyType.VerifyAll:
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.DefaultKey] = "4010"; // EMT Verification Partially Complete
+                case eVerifyType.Idle:
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "4010"; // EMT Verification Partially Complete
                     break;
-                case eVerifyType.None:
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.DefaultKey] = "3988"; // O : Not Coded
+                case eVerifyType.Warn:
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3988"; // O : Not Coded
                     break;
-                case eVerifyType.QuickClear: 
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.DefaultKey] = "3989"; // Q : EMT Verification (QA)
+                case eVerifyType.Pass: 
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3989"; // Q : EMT Verification (QA)
                     break;
-                case eVerifyType.Column:
-                case eVerifyType.Custom:
-                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.DefaultKey] = "3990"; // E : EMT Verification In Progress
+                case eVerifyType.Error:
+                case eVerifyType.Critical:
+                    this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3990"; // E : EMT Verification In Progress
                     break;
                 default:  // Unrecognized Verify Type
                     break;
@@ -613,9 +613,9 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckCompletePrompt()
         {
-            if (this.ModuleOwner != eModuleOwner.EMS) return false;
+            if (this.ModuleOwner != eModuleOwner.Module) return false;
 
-            bool completePrompt = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CompletePrompt));
+            bool completePrompt = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc));
             string complete = "3994"; //Incomplete
 
             // VerifyType is derived from FK32302 as last written. This prompt check therefore
@@ -623,19 +623,19 @@ namespace LORLANIX.ModuleManagement
             // before base.PreSave.
             switch (this.VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Column: //ASH has missing data don't set anything
+                case eVerifyType.Idle: //ASH has missing data don't set anything
                     completePrompt = false;
                     complete = "3993"; //Don't Know
                     break;
-                case eVerifyType.QuickClear: //AQIP
+                case eVerifyType.Pass: //AQIP
                     complete = "3992"; //Unknown
-                    if (this.Fields["FK32303"].FieldElements[1][eFieldValueKey.DefaultKey] == "3991") complete = "3991"; //Complete
+                    if (this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] == "3991") complete = "3991"; //Complete
                     // This reads the field's configured default, not its current value. With the
                     // prompt off and the default set to "3991", the finish date is stamped even
                     // when the record still says Unknown.
                     if (!completePrompt && this.Fields["FK32303"].FieldDetail.DefaultValue == "3991") this.SetFinishDate("FK30029", "FK30030"); //Complete
                     break;
-                case eVerifyType.None: //ACF
+                case eVerifyType.Warn: //ACF
                     if (!completePrompt)
                     {
                         complete = "3991"; //Complete
@@ -645,13 +645,13 @@ namespace LORLANIX.ModuleManagement
             }
             // Every path writes FK32303, so a Column result always replaces an earlier "3991" with
             // "3993". This is why the Column case also turns the prompt off.
-            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.DefaultKey] = complete;
+            this.Fields["FK32303"].FieldElements[1][eFieldValueKey.Default] = complete;
             return completePrompt;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] == "4002") 
+            if (this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4002") 
             {
                 return true;
             }
@@ -660,7 +660,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckFileCreateAny()
         {
-            if (this.CheckFileCreate() || this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] == "4003")
+            if (this.CheckFileCreate() || this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003")
             {
                 return true;
             }
@@ -677,14 +677,14 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckFileCorrectManual()
         {
-            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptFileCorrection) == "M" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] == "4003") //Deleted file
+            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc) == "M" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
                 return true;
             return false;
         }
 
         private bool CheckFileCorrectPrompt()
         {
-            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptFileCorrection) == "P" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.DefaultKey] == "4003") //Deleted file
+            if (this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PromptLoc) == "P" && this.Fields["FK32304"].FieldElements[1][eFieldValueKey.Default] == "4003") //Deleted file
                 return true;
 
             return false;
@@ -701,12 +701,12 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckNACRSLevelNotMatch()
         {
-            return cCheckInstitutionReportLevel.Execute(eModuleID.ModuleNACRS, cCommonMethods.ParseLong(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.DefaultKey]));
+            return cCheckInstitutionReportLevel.Execute(eModuleID.CurrentNACRS3, cCommonMethods.ParseLong(this.Fields["FK30015"].FieldElements[1][eFieldValueKey.Default]));
         }
 
         private bool CheckNACRSLiteFlag()
         {
-            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.DefaultKey] == "4550") // NACRS-LITE Flag
+            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.Default] == "4550") // NACRS-LITE Flag
                 return true;
             
             return false;
@@ -714,7 +714,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckNACRSLiteSubmit()
         {
-            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.DefaultKey] == "4551") // NACRS-LITE Submit
+            if (this.Fields["FK32309"].FieldElements[1][eFieldValueKey.Default] == "4551") // NACRS-LITE Submit
                 return true;
             
             return false;
@@ -740,18 +740,18 @@ namespace LORLANIX.ModuleManagement
         {
             // Saving is blocked only for historical records, and only when the profile does not
             // allow verifying history.
-            return (this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AllowVerifyHistory)));
+            return (this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AccessUpdateHistory)));
         }
 
         private void SetReciporBillFileCorrection()
         {
-            long reciprocalBilling = cCommonMethods.ParseLong(this.Fields["FK32307"].FieldElements[1][eFieldValueKey.DefaultKey]);
+            long reciprocalBilling = cCommonMethods.ParseLong(this.Fields["FK32307"].FieldElements[1][eFieldValueKey.Default]);
 
             // Reciprocal billing values 4111 and 4114 are both rewritten to 4113 on every save.
             // Other values are left unchanged.
             if (reciprocalBilling == 4111 || reciprocalBilling == 4114)
             {
-                this.Fields["FK32307"].FieldElements[1][eFieldValueKey.DefaultKey] = "4113";
+                this.Fields["FK32307"].FieldElements[1][eFieldValueKey.Default] = "4113";
             }
         }
         #endregion

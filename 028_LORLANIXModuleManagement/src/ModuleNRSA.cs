@@ -32,28 +32,28 @@ namespace LORLANIX.ModuleManagement
             get
             {
 
-                cVerifyType verifyType = new cVerifyType(eVerifyType.None, eVerifyType.None);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
                 // Records still awaiting discharge always report None, whatever the stored status
                 // code is.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.ExpectDischarge)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.Edit)
                 {
                     return verifyType;
                 }
 
                 // This reads the status code that Verify writes: 9951 or 9954 gives None, 9952
                 // gives Exists, and any other value, including 9953, gives Incomplete.
-                switch (Fields["FK102402"].FieldElements[1][eFieldValueKey.Value])
+                switch (Fields["FK102402"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "9954":
                     case "9951":
-                        verifyType.VerifyTypeSystem = eVerifyType.None;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "9952":
-                        verifyType.VerifyTypeSystem = eVerifyType.Exists;
+                        verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Incomplete;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
@@ -85,9 +85,9 @@ namespace LORLANIX.ModuleManagement
 
             // The result of the lockout-date check is stored as CreateForm; the same check runs
             // again in PreEdit, PreSave and PreDelete.
-            operationElement[eOperationElement.CreateForm] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.VALREFENAckLockoutDate), this);
-            operationElement[eOperationElement.FileCreate] = CheckFileCreate();
-            operationElement[eOperationElement.NoVerifyHistorical] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.IsFileCreate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
+            operationElement[eOperationElement.IsFileCreate] = CheckFileCreate();
+            operationElement[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify();
             operationElement.Import(base.PostFill());
 
             //Default coder number
@@ -106,7 +106,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.AllowEdit] = true;
+            operationElement[eOperationElement.InvalidEditSubmit] = true;
             operationElement.Import(base.PreNew());
             return operationElement;
 
@@ -116,36 +116,36 @@ namespace LORLANIX.ModuleManagement
         {
 
             // Both module fields are set to the same VALREFEN module ID.
-            Fields["FK100002"].FieldElements[1][eFieldValueKey.Value] = ((int)eModuleID.VALREFEN).ToString();
-            Fields["FK100003"].FieldElements[1][eFieldValueKey.Value] = ((int)eModuleID.VALREFEN).ToString();
+            Fields["FK100002"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentVALREFEN_Admit).ToString();
+            Fields["FK100003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentVALREFEN_Admit).ToString();
 
             //File correction
-            Fields["FK102407"].FieldElements[1][eFieldValueKey.Value] = "0";
+            Fields["FK102407"].FieldElements[1][eFieldValueKey.System] = "0";
 
             //File status
-            Fields["FK102405"].FieldElements[1][eFieldValueKey.Value] = "9981";
+            Fields["FK102405"].FieldElements[1][eFieldValueKey.System] = "9981";
 
             //Complete
-            Fields["FK102404"].FieldElements[1][eFieldValueKey.Value] = "9971";
+            Fields["FK102404"].FieldElements[1][eFieldValueKey.System] = "9971";
 
             //Coder review
-            Fields["FK102403"].FieldElements[1][eFieldValueKey.Value] = "9964";
+            Fields["FK102403"].FieldElements[1][eFieldValueKey.System] = "9964";
 
             //Medicare status
-            Fields["FK102402"].FieldElements[1][eFieldValueKey.Value] = "9954";
+            Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9954";
 
             //Current status
-            Fields["FK100105"].FieldElements[1][eFieldValueKey.Value] = "9001";
+            Fields["FK100105"].FieldElements[1][eFieldValueKey.System] = "9001";
 
             //Record key
-            Fields["FK100006"].FieldElements[1][eFieldValueKey.Value] = ModuleDataAccess.RecordKey.ToString();
+            Fields["FK100006"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
 
             //Link key
             ModuleDataAccess.LinkKey = ModuleDataAccess.RecordKey;
 
 
             //Chart key
-            if (cCommonMethods.ParseLong(Fields["FK100104"].FieldElements[1][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(Fields["FK100104"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
                 SetProfileElements(Fields["FK100104"]);
             }
@@ -170,17 +170,17 @@ namespace LORLANIX.ModuleManagement
         {
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.CreateForm] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.VALREFENAckLockoutDate), this);
+            operationElement[eOperationElement.IsFileCreate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
 
             // Historical records that cannot be saved get the HistoricalOptionsSave option and no
             // NoVerifyHistorical flag; all others pass on IsNoVerify.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.HistoricalOptionsSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerifyHistorical] = IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
 
 
@@ -205,20 +205,20 @@ namespace LORLANIX.ModuleManagement
 
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.CreateForm] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.VALREFENAckLockoutDate), this);
-            operationElement[eOperationElement.FileDuplicate] = CheckDuplicate();
+            operationElement[eOperationElement.IsFileCreate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
+            operationElement[eOperationElement.FileCreated] = CheckDuplicate();
             // CheckCompletePrompt also writes FK102403 and may set the finish date, so it has to
             // run before base.PreSave.
-            operationElement[eOperationElement.CompletePrompt] = CheckCompletePrompt();
-            operationElement[eOperationElement.FileCorrectPrompt] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
 
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.HistoricalOptionsSave] = true;
+                operationElement[eOperationElement.NoEditHistorical] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoVerifyHistorical] = IsNoVerify;
+                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
             }
 
                 operationElement.Import(base.PreSave());
@@ -234,7 +234,7 @@ namespace LORLANIX.ModuleManagement
 
             // A link error is queued only when verification is Incomplete and the record still
             // carries the initial Complete code 9971. The base commands are gathered first.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Incomplete && Fields["FK102404"].FieldElements[1][eFieldValueKey.Value] == "9971")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle && Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
                 commands.Import(cSetAssessmentLinkErrorVALREFEN.Execute(ModuleElement.ModuleID, ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey));
             }
@@ -256,16 +256,16 @@ namespace LORLANIX.ModuleManagement
         {
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.CreateForm] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.VALREFENAckLockoutDate), this);
+            operationElement[eOperationElement.IsFileCreate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
             if (CheckFileCorrectDelete())
             {
-                operationElement[eOperationElement.FileCorrectDelete] = true;
+                operationElement[eOperationElement.IsFileCorrectDelete] = true;
             }
 
             // Deletion is flagged when a linked NRSR record exists.
-            if (cCheckAssessmentLinkVALREFEN.Execute(ModuleDataAccess.LinkKey, eModuleID.NRSR))
+            if (cCheckAssessmentLinkVALREFEN.Execute(ModuleDataAccess.LinkKey, eModuleID.CurrentVALREFEN_Admit))
             {
-                operationElement[eOperationElement.HasLink] = true;
+                operationElement[eOperationElement.AssessmentLink] = true;
             }
 
             operationElement.Import(base.PreDelete());
@@ -292,7 +292,7 @@ namespace LORLANIX.ModuleManagement
         {
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.NoVerifyHistorical] = IsNoVerify;
+            operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
             operationElement.Import(base.PreVerify());
             return operationElement;
 
@@ -321,16 +321,16 @@ namespace LORLANIX.ModuleManagement
             // result values leave the field unchanged.
             switch (verifyType.VerifyTypeSystem)
             {
-                case eVerifyType.None:
-                case eVerifyType.Autocorrect:
-                    Fields["FK102402"].FieldElements[1][eFieldValueKey.Value] = "9951";
+                case eVerifyType.Idle:
+                case eVerifyType.Pass:
+                    Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9951";
                     break;
-                case eVerifyType.Exists:
-                    Fields["FK102402"].FieldElements[1][eFieldValueKey.Value] = "9952";
+                case eVerifyType.Error:
+                    Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9952";
                     break;
-                case eVerifyType.Medicare:
-                case eVerifyType.Incomplete:
-                    Fields["FK102402"].FieldElements[1][eFieldValueKey.Value] = "9953";
+                case eVerifyType.Warn:
+                case eVerifyType.Critical:
+                    Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9953";
                     break;
             }
 
@@ -350,13 +350,13 @@ namespace LORLANIX.ModuleManagement
 
             // The coder review is set to 9961, and the finish date and time are stamped only when
             // no valid date is stored yet, so an existing date is kept.
-            Fields["FK102403"].FieldElements[1][eFieldValueKey.Value] = "9961";
+            Fields["FK102403"].FieldElements[1][eFieldValueKey.System] = "9961";
 
 
-            if (!cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK102308"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                Fields["FK102309"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
+                Fields["FK102308"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                Fields["FK102309"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
             }
 
         }
@@ -366,7 +366,7 @@ namespace LORLANIX.ModuleManagement
 
             if (CheckFileCreate())
             {
-                Fields["FK102405"].FieldElements[1][eFieldValueKey.Value] = "9982";
+                Fields["FK102405"].FieldElements[1][eFieldValueKey.System] = "9982";
             }
 
         }
@@ -380,13 +380,13 @@ namespace LORLANIX.ModuleManagement
 
             // The start date, time and user are stamped once, only for nursing-assessment owners,
             // and only when no valid start date exists.
-            if (ModuleOwner == eModuleOwner.NursingAssessment)
+            if (ModuleOwner == eModuleOwner.Module)
             {
-                if (!cCommonMethods.IsDate(Fields["FK102305"].FieldElements[1][eFieldValueKey.Value]))
+                if (!cCommonMethods.IsDate(Fields["FK102305"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    Fields["FK102305"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
-                    Fields["FK102306"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("HH:mm");
-                    Fields["FK102307"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+                    Fields["FK102305"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+                    Fields["FK102306"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("HH:mm");
+                    Fields["FK102307"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
 
@@ -408,10 +408,10 @@ namespace LORLANIX.ModuleManagement
 
             // For owners other than nursing assessment there is no prompt, and the coder-review
             // status is left untouched.
-            if (ModuleOwner != eModuleOwner.NursingAssessment) return false;
+            if (ModuleOwner != eModuleOwner.Module) return false;
 
             //Combined
-            IProfileElement profileElement = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AssessmentCombined);
+            IProfileElement profileElement = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CopyAssessment);
             bool combined = cCommonMethods.ParseBoolean(profileElement);
             // 9964 is the fallback status when the verify type is not Incomplete, Exists or None.
             string status = "9964";
@@ -419,13 +419,13 @@ namespace LORLANIX.ModuleManagement
 
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Incomplete:
+                case eVerifyType.Idle:
                     // An incomplete record is never treated as combined, so there is no prompt.
                     combined = false;
                     status = "9963";
                     break;
-                case eVerifyType.Exists:
-                    if (Fields["FK102403"].FieldElements[1][eFieldValueKey.Value] == "9961")
+                case eVerifyType.Error:
+                    if (Fields["FK102403"].FieldElements[1][eFieldValueKey.System] == "9961")
                     {
                         status = "9961";
                     }
@@ -444,14 +444,14 @@ namespace LORLANIX.ModuleManagement
 
                     }
                     break;
-                case eVerifyType.None:
+                case eVerifyType.Pass:
                     if (!combined)
                     {
                         status = "9961";
                         // Completion is re-stamped only if the review is not already 9961 or no
                         // valid finish date exists.
-                        if (Fields["FK102403"].FieldElements[1][eFieldValueKey.Value] != "9961" ||
-                            !cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.Value]))
+                        if (Fields["FK102403"].FieldElements[1][eFieldValueKey.System] != "9961" ||
+                            !cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.System]))
                         {
                             SetComplete();
                         }
@@ -463,7 +463,7 @@ namespace LORLANIX.ModuleManagement
 
             // This overwrites FK102403 after any SetComplete call, so the status chosen above is
             // the one that stays.
-            Fields["FK102403"].FieldElements[1][eFieldValueKey.Value] = status;
+            Fields["FK102403"].FieldElements[1][eFieldValueKey.System] = status;
 
             return combined;
 
@@ -474,7 +474,7 @@ namespace LORLANIX.ModuleManagement
 
             // Only Complete code 9972 counts as a created file, and auto correction, delete
             // flagging and SetFileCorrection all depend on it.
-            if (Fields["FK102404"].FieldElements[1][eFieldValueKey.Value] == "9972")
+            if (Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9972")
             {
                 return true;
             }
@@ -528,7 +528,7 @@ namespace LORLANIX.ModuleManagement
         {
             // A save is blocked only for records flagged no-verify when the profile lacks
             // historical verify access.
-            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AccessHistoricalVerify));
+            return IsNoVerify && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AccessScheduler));
         }
         #endregion
     }

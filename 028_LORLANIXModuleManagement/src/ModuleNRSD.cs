@@ -43,8 +43,8 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				cVerifyType verifyType = new cVerifyType(eVerifyType.Processing,
-					eVerifyType.Processing);
+				cVerifyType verifyType = new cVerifyType(eVerifyType.Idle,
+					eVerifyType.Idle);
 
 				switch (ModuleElement.RecordElement.RecordState)
 				{
@@ -53,23 +53,23 @@ namespace LORLANIX.ModuleManagement
 						return verifyType;
 				}
 
-				string strField = Fields["FK102402"].FieldElements[1][eFieldValueKey.Code];
+				string strField = Fields["FK102402"].FieldElements[1][eFieldValueKey.System];
 
 				switch (strField)
 				{
 					//PreVerify
 					case "9954": //"Unverified No Edits"
 					case "9951": //"Unverified Minor Edits"
-						verifyType.VerifyTypeSystem = eVerifyType.Processing;
+						verifyType.VerifyTypeSystem = eVerifyType.Idle;
 						break;
 
 					//VerifyFail
 					case "9952": //"Unverified Major Edits"
-						verifyType.VerifyTypeSystem = eVerifyType.NotVerified;
+						verifyType.VerifyTypeSystem = eVerifyType.Idle;
 						break;
 
 					default: //"Verified"
-						verifyType.VerifyTypeSystem = eVerifyType.Verified;
+						verifyType.VerifyTypeSystem = eVerifyType.Pass;
 						break;
 				}
 
@@ -97,31 +97,31 @@ namespace LORLANIX.ModuleManagement
 
 			output = new cOperationElement()
 			{
-				[eOperationElement.DateOfLockDown] =
+				[eOperationElement.InvalidLockDownDate] =
 					cCheckInvalidLockDownDate.Execute(
 						CoreController.CoreControlDetail.Profile.
 							GetProfileElement(
 								ModuleElement.RecordProfileLinks.ProfileElementLinks,
-								eProfileElement.RestrictLockDownBeforeDate),
+								eProfileElement.LockDownDate),
 						this),
-				[eOperationElement.FileCreate] = CheckFileCreate(),
-				[eOperationElement.PreEditNoVerify] = CheckHistoricalNoVerify(),
+				[eOperationElement.IsFileCreate] = CheckFileCreate(),
+				[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify(),
 			};
 
 			output.Import(base.PostFill());
 
-			if (ModuleOwner == eModuleOwner.Hospital)
+			if (ModuleOwner == eModuleOwner.Module)
 			{
 				if (GetUserSaved() == eUserSavedStatus.New)
 				{
 					string type = CoreController.CoreControlDetail.Profile.
 						GetProfileElement(
 							ModuleElement.RecordProfileLinks.ProfileElementLinks,
-							eProfileElement.AssessmentNRSD);
+							eProfileElement.CopyAssessment);
 
 					cDefaultAssessmentVALREFEN.Execute(
 						this,
-						cCommonMethods.ParseLong(Fields["FK100006"].FieldElements[1][eFieldValueKey.Code]),
+						cCommonMethods.ParseLong(Fields["FK100006"].FieldElements[1][eFieldValueKey.System]),
 						type);
 				}
 			}
@@ -136,7 +136,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			IsNoVerify = false;
 			cOperationElement output = new cOperationElement();
-			output[eOperationElement.PreNewForceSave] = true;
+			output[eOperationElement.IsNoSaveClinicHist] = true;
 			output.Import(base.PreNew());
 			return output;
 		}
@@ -146,19 +146,19 @@ namespace LORLANIX.ModuleManagement
 			long linkID,
 			long enctrID)
 		{
-			Fields["FK100002"].FieldElements[1][eFieldValueKey.Code] =
+			Fields["FK100002"].FieldElements[1][eFieldValueKey.System] =
                 100000.ToString();
-			Fields["FK100003"].FieldElements[1][eFieldValueKey.Code] =
+			Fields["FK100003"].FieldElements[1][eFieldValueKey.System] =
                 100001.ToString();
-			Fields["FK102407"].FieldElements[1][eFieldValueKey.Code] = "0";
-			Fields["FK102405"].FieldElements[1][eFieldValueKey.Code] = "9981"; //No file create
-			Fields["FK102404"].FieldElements[1][eFieldValueKey.Code] = "9971"; //Create
-			Fields["FK102403"].FieldElements[1][eFieldValueKey.Code] = "9964"; //"Incomplete No Prompt";
-			Fields["FK102402"].FieldElements[1][eFieldValueKey.Code] = "9954"; //"Unverified No Edits";
-			Fields["FK100105"].FieldElements[1][eFieldValueKey.Code] = "9002";
-			if (cCommonMethods.ParseLong(Fields["FK100104"].FieldElements[1][eFieldValueKey.Code]) > 0)
+			Fields["FK102407"].FieldElements[1][eFieldValueKey.System] = "0";
+			Fields["FK102405"].FieldElements[1][eFieldValueKey.System] = "9981"; //No file create
+			Fields["FK102404"].FieldElements[1][eFieldValueKey.System] = "9971"; //Create
+			Fields["FK102403"].FieldElements[1][eFieldValueKey.System] = "9964"; //"Incomplete No Prompt";
+			Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9954"; //"Unverified No Edits";
+			Fields["FK100105"].FieldElements[1][eFieldValueKey.System] = "9002";
+			if (cCommonMethods.ParseLong(Fields["FK100104"].FieldElements[1][eFieldValueKey.System]) > 0)
 			{
-				Fields["FK100104"].FieldElements[1][eFieldValueKey.Code] = "0";
+				Fields["FK100104"].FieldElements[1][eFieldValueKey.System] = "0";
 			}
 
 			cDefaultVALREFEN.Execute(this, linkID);
@@ -166,9 +166,9 @@ namespace LORLANIX.ModuleManagement
 			string type = CoreController.CoreControlDetail.Profile.
 				GetProfileElement(
 					ModuleElement.RecordProfileLinks.ProfileElementLinks,
-					eProfileElement.AssessmentNRSD);
+					eProfileElement.CopyAssessment);
 			cDefaultAssessmentVALREFEN.Execute(this, linkID, type);
-			cDefaultChartVALREFEN.Execute(this, cCommonMethods.ParseLong(Fields["FK100107"].FieldElements[1][eFieldValueKey.Code]));
+			cDefaultChartVALREFEN.Execute(this, cCommonMethods.ParseLong(Fields["FK100107"].FieldElements[1][eFieldValueKey.System]));
 			cDefaultCoderNumber.Execute(this, "FK100122");
 			DefaultVolume();
 			SetInputFields();
@@ -179,21 +179,21 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement output = new cOperationElement();
 
-			output[eOperationElement.DateOfLockDown] =
+			output[eOperationElement.InvalidLockDownDate] =
 				cCheckInvalidLockDownDate.Execute(
 					CoreController.CoreControlDetail.Profile.GetProfileElement(
 						ModuleElement.RecordProfileLinks.ProfileElementLinks,
-						eProfileElement.RestrictLockDownBeforeDate),
+						eProfileElement.LockDownDate),
 					this);
 
 			if (CheckHistoricalNoSave())
 			{
 				//not show verify type in PreEdit because it will show again Modify window.
-				output[eOperationElement.PreEditNoSave] = true;
+				output[eOperationElement.NoEditHistorical] = true;
 			}
 			else
 			{
-				output[eOperationElement.PreEditNoVerify] = IsNoVerify;
+				output[eOperationElement.NoEditHistorical] = IsNoVerify;
 			}
 
 			output.Import(base.PreEdit());
@@ -212,24 +212,24 @@ namespace LORLANIX.ModuleManagement
 
 			cOperationElement output = new cOperationElement();
 
-			output[eOperationElement.DateOfLockDown] =
+			output[eOperationElement.InvalidLockDownDate] =
 				cCheckInvalidLockDownDate.Execute(
 					CoreController.CoreControlDetail.Profile.GetProfileElement(
 						ModuleElement.RecordProfileLinks.ProfileElementLinks,
-						eProfileElement.RestrictLockDownBeforeDate),
+						eProfileElement.LockDownDate),
 					this);
-			output[eOperationElement.CheckDuplicate] = CheckDuplicate();
-			output[eOperationElement.CompletePrompt] = CheckCompletePrompt();
-			output[eOperationElement.PreSaveFileCorrectPrompt] = CheckFileCorrectPrompt();
+			output[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
+			output[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
+			output[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
 
 			if (CheckHistoricalNoSave())
 			{
 				//not show verify type in PreSave because it will show again Modify window.
-				output[eOperationElement.PreEditNoSave] = true;
+				output[eOperationElement.NoEditHistorical] = true;
 			}
 			else
 			{
-				output[eOperationElement.PreEditNoVerify] = IsNoVerify;
+				output[eOperationElement.NoEditHistorical] = IsNoVerify;
 			}
 
 			output.Import(base.PreSave());
@@ -240,8 +240,8 @@ namespace LORLANIX.ModuleManagement
 		{
 			ICommands output = base.Commands();
 
-			if (VerifyType.VerifyTypeSystem == eVerifyType.Verified && 
-				Fields["FK102404"].FieldElements[1][eFieldValueKey.Code] == "9971")
+			if (VerifyType.VerifyTypeSystem == eVerifyType.Pass && 
+				Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
 			{
 				output.Import(cSetAssessmentLinkErrorVALREFEN.Execute(
 					ModuleElement.ModuleID,
@@ -263,23 +263,23 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement output = new cOperationElement();
 
-			output[eOperationElement.DateOfLockDown] =
+			output[eOperationElement.InvalidLockDownDate] =
 				cCheckInvalidLockDownDate.Execute(
 					CoreController.CoreControlDetail.Profile.GetProfileElement(
 						ModuleElement.RecordProfileLinks.ProfileElementLinks,
-						eProfileElement.RestrictLockDownBeforeDate),
+						eProfileElement.LockDownDate),
 					this);
 
 			if (CheckFileCorrectDelete())
 			{
-				output[eOperationElement.FileCorrectPromptDelete] = true;
+				output[eOperationElement.IsFileCorrectPrompt] = true;
 			}
 
 			if (cCheckAssessmentLinkVALREFEN.Execute(
 				ModuleDataAccess.LinkKey,
-				eModuleID.NRSD))
+				eModuleID.CurrentVALREFEN_Disch))
 			{
-				output[eOperationElement.IsAssessmentLinked] = true;
+				output[eOperationElement.AssessmentLink] = true;
 			}
 			output.Import(base.PreDelete());
 			return output;
@@ -304,7 +304,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement output = new cOperationElement();
 
-			output[eOperationElement.PreEditNoVerify] = IsNoVerify;
+			output[eOperationElement.NoEditHistorical] = IsNoVerify;
 
 			output.Import(base.PreVerify());
 			return output;
@@ -361,16 +361,16 @@ namespace LORLANIX.ModuleManagement
 
 			switch (output.VerifyTypeSystem)
 			{
-				case eVerifyType.Processing:
-				case eVerifyType.Unverified:
-					Fields["FK102402"].FieldElements[1][eFieldValueKey.Code] = "9951"; //"Unverified Minor Edits";
+				case eVerifyType.Idle:
+				case eVerifyType.Warn:
+					Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9951"; //"Unverified Minor Edits";
 					break;
-				case eVerifyType.NotVerified:
-					Fields["FK102402"].FieldElements[1][eFieldValueKey.Code] = "9952"; //"Unverified Major Edits";
+				case eVerifyType.Error:
+					Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9952"; //"Unverified Major Edits";
 					break;
-				case eVerifyType.Verified:
-				case eVerifyType.Verified2:
-					Fields["FK102402"].FieldElements[1][eFieldValueKey.Code] = "9953"; //"Verified";
+				case eVerifyType.Pass:
+				case eVerifyType.Critical:
+					Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9953"; //"Verified";
 					break;
 			}
 
@@ -384,12 +384,12 @@ namespace LORLANIX.ModuleManagement
 
 		public override void SetComplete()
 		{
-			Fields["FK102403"].FieldElements[1][eFieldValueKey.Code] = "9961";
-			if (!cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.Code]))
+			Fields["FK102403"].FieldElements[1][eFieldValueKey.System] = "9961";
+			if (!cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.System]))
 			{
-				Fields["FK102308"].FieldElements[1][eFieldValueKey.Code] =
+				Fields["FK102308"].FieldElements[1][eFieldValueKey.System] =
 					cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-				Fields["FK102309"].FieldElements[1][eFieldValueKey.Code] =
+				Fields["FK102309"].FieldElements[1][eFieldValueKey.System] =
 					DateTime.Now.ToString("HH:mm");
 			}
 		}
@@ -398,7 +398,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			if (CheckFileCreate())
 			{
-				Fields["FK102405"].FieldElements[1][eFieldValueKey.Code] = "9982"; //"File Create"
+				Fields["FK102405"].FieldElements[1][eFieldValueKey.System] = "9982"; //"File Create"
 			}
 		}
 
@@ -408,15 +408,15 @@ namespace LORLANIX.ModuleManagement
 
 		private void SetInputFields()
 		{
-			if (ModuleOwner == eModuleOwner.Hospital)
+			if (ModuleOwner == eModuleOwner.Module)
 			{
-				if (!cCommonMethods.IsDate(Fields["FK102305"].FieldElements[1][eFieldValueKey.Code]))
+				if (!cCommonMethods.IsDate(Fields["FK102305"].FieldElements[1][eFieldValueKey.System]))
 				{
-					Fields["FK102305"].FieldElements[1][eFieldValueKey.Code] =
+					Fields["FK102305"].FieldElements[1][eFieldValueKey.System] =
 						cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-					Fields["FK102306"].FieldElements[1][eFieldValueKey.Code] =
+					Fields["FK102306"].FieldElements[1][eFieldValueKey.System] =
 						DateTime.Now.ToString("HH:mm");
-					Fields["FK102307"].FieldElements[1][eFieldValueKey.Code] =
+					Fields["FK102307"].FieldElements[1][eFieldValueKey.System] =
 						CoreController.CoreControlDetail.User.UserID.ToString();
 				}
 			}
@@ -433,7 +433,7 @@ namespace LORLANIX.ModuleManagement
 
 		private bool CheckCompletePrompt()
 		{
-			if (ModuleOwner != eModuleOwner.Hospital)
+			if (ModuleOwner != eModuleOwner.Module)
 			{
 				return false;
 			}
@@ -441,17 +441,17 @@ namespace LORLANIX.ModuleManagement
 			bool reviewProfile = cCommonMethods.ParseBoolean(
 				CoreController.CoreControlDetail.Profile.GetProfileElement(
 					ModuleElement.RecordProfileLinks.ProfileElementLinks,
-					eProfileElement.ReviewProcess));
+					eProfileElement.SelectQueue));
 
 			string strStatus = "9964";
 			switch (VerifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.Verified:
+				case eVerifyType.Pass:
 					reviewProfile = false;
 					strStatus = "9963";
 					break;
-				case eVerifyType.NotVerified:
-					if (Fields["FK102403"].FieldElements[1][eFieldValueKey.Code] == "9961")
+				case eVerifyType.Idle:
+					if (Fields["FK102403"].FieldElements[1][eFieldValueKey.System] == "9961")
 					{
 						strStatus = "9961";
 					}
@@ -464,12 +464,12 @@ namespace LORLANIX.ModuleManagement
 						SetFinishDate("FK102308", "FK102309");
 					}
 					break;
-				case eVerifyType.Processing:
+				case eVerifyType.Warn:
 					if (!reviewProfile)
 					{
 						strStatus = "9961";
-						if (Fields["FK102403"].FieldElements[1][eFieldValueKey.Code] != "9961"
-							|| !cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.Code])
+						if (Fields["FK102403"].FieldElements[1][eFieldValueKey.System] != "9961"
+							|| !cCommonMethods.IsDate(Fields["FK102308"].FieldElements[1][eFieldValueKey.System])
 							)
 						{
 							SetComplete();
@@ -479,14 +479,14 @@ namespace LORLANIX.ModuleManagement
 				default:
 					break;
 			}
-			Fields["FK102403"].FieldElements[1][eFieldValueKey.Code] = strStatus;
+			Fields["FK102403"].FieldElements[1][eFieldValueKey.System] = strStatus;
 
 			return reviewProfile;
 		}
 
 		protected override bool CheckFileCreate()
 		{
-			if (Fields["FK102404"].FieldElements[1][eFieldValueKey.Code] == "9972")
+			if (Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9972")
 			{
 				return true;
 			}
@@ -543,7 +543,7 @@ namespace LORLANIX.ModuleManagement
 			return IsNoVerify && !cCommonMethods.ParseBoolean(
 				CoreController.CoreControlDetail.Profile.GetProfileElement(
 					ModuleElement.RecordProfileLinks.ProfileElementLinks,
-					eProfileElement.EditSubmittedData));
+					eProfileElement.EditMessage));
 		}
 
 		#endregion

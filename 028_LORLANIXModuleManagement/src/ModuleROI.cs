@@ -21,7 +21,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IVerifyType VerifyType
         {
-            get { return new cVerifyType(eVerifyType.None, eVerifyType.None); }
+            get { return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle); }
         }
 
         /// <summary>post fill - executes after the module elements have been loaded, field elements are populated
@@ -30,23 +30,23 @@ namespace LORLANIX.ModuleManagement
         {
             // Locking the chart field keeps its element count at one even when earlier contacts
             // load several occurrences.
-            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.No;//do this so the field count remains one even if the previous contact multiple occurrences are loaded
+            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;//do this so the field count remains one even if the previous contact multiple occurrences are loaded
 
             //read the hospital link to check for 'X-All' alert
-            long hospitalID = cCommonMethods.ParseLong(Fields["FK2080103"].FieldElements[1][eFieldValueKey.Value]);
+            long hospitalID = cCommonMethods.ParseLong(Fields["FK2080103"].FieldElements[1][eFieldValueKey.System]);
             var operationElement = new cOperationElement();
 
             //check for legal comments
-            long recordID = cCommonMethods.ParseLong(Fields["FK2080202"].FieldElements[1][eFieldValueKey.Value]);
+            long recordID = cCommonMethods.ParseLong(Fields["FK2080202"].FieldElements[1][eFieldValueKey.System]);
             // Legal comments are only fetched when the chart field holds a positive record id.
             if (recordID > 0)
             {
-                Fields["FK2080209"].FieldElements[1][eFieldValueKey.Value] = cGetROILegalComments.Execute(recordID);
+                Fields["FK2080209"].FieldElements[1][eFieldValueKey.System] = cGetROILegalComments.Execute(recordID);
             }
 
             // The hospital-link alert is set before the base results are imported into the same
             // operation element.
-            operationElement[eOperationElement.Alert] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail, hospitalID);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail, hospitalID);
 
             //call through to batch class for multiple occurrences
             operationElement.Import(base.PostFill());
@@ -61,17 +61,17 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostNew(long parentID, long linkID, long enctrID)
         {
             //Enable editing of chart number (may have been disabled at create)......
-            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.No;
+            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
             // Disabling and then enabling in turn leaves the chart number editable whatever state
             // it was created in.
-            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.Yes;
+            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.Enable;
 
             //get profile details
-            Fields["FK2081007"].FieldElements[1][eFieldValueKey.Value] = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CompID);
+            Fields["FK2081007"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DefaultModuleID);
             // Site and department are parsed to integers, so a missing profile value is stored as
             // its parsed default rather than as blank text.
-            Fields["FK2080105"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CoreCustomerSite)).ToString();
-            Fields["FK2080106"].FieldElements[1][eFieldValueKey.Value] = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CoreCustomerDepartment)).ToString();
+            Fields["FK2080105"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber)).ToString();
+            Fields["FK2080106"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.ParseInteger(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber)).ToString();
 
             DefaultCoderNumber();
             CheckHighRiskChart();
@@ -86,8 +86,8 @@ namespace LORLANIX.ModuleManagement
             //check for site outside lock down date
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.SaveProhibited] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CoreCustomerAlias2), this)
+                [eOperationElement.IsNoSaveClinicHist] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                    ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BOP_Text2), this)
             };
 
             // The lock-down result is set first and the base checks are merged in afterwards.
@@ -100,15 +100,15 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreSave()
         {
             //read the hospital link to check for 'X-All' alert
-            long hospitalID = cCommonMethods.ParseLong(Fields["FK2080103"].FieldElements[1][eFieldValueKey.Value]);
+            long hospitalID = cCommonMethods.ParseLong(Fields["FK2080103"].FieldElements[1][eFieldValueKey.System]);
             // Save can be blocked by the lock-down date; duplicates are never reported because
             // CheckDuplicate always returns false.
             var operationElement = new cOperationElement
             {
-                [eOperationElement.Alert] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail, hospitalID),
-                [eOperationElement.SaveProhibited] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail
-                    .Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CoreCustomerAlias2), this),
-                [eOperationElement.DuplicateExists] = CheckDuplicate()
+                [eOperationElement.IsIdleMode] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail, hospitalID),
+                [eOperationElement.IsNoSaveClinicHist] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail
+                    .Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BOP_Text2), this),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate()
             };
 
             operationElement.Import(base.PreSave());
@@ -120,13 +120,13 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostSave()
         {
             // The chart number is locked again once the record has been saved.
-            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.No;
-            long patientID = cCommonMethods.ParseLong(Fields["FK2080202"].FieldElements[1][eFieldValueKey.Value]);
+            Fields["FK2080202"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
+            long patientID = cCommonMethods.ParseLong(Fields["FK2080202"].FieldElements[1][eFieldValueKey.System]);
             // Comments are written only for a positive patient id with a non-empty validate code
             // on the comment field.
-            if (patientID > 0 && Fields["FK2080209"].FieldElements[1][eFieldValueKey.ValidateCode].Length > 0)
+            if (patientID > 0 && Fields["FK2080209"].FieldElements[1][eFieldValueKey.Validate].Length > 0)
             {
-                cSaveROILegalComments.Execute(patientID, Fields["FK2080209"].FieldElements[1][eFieldValueKey.Value]);
+                cSaveROILegalComments.Execute(patientID, Fields["FK2080209"].FieldElements[1][eFieldValueKey.System]);
             }
 
             var operationElement = new cOperationElement();
@@ -139,15 +139,15 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override IOperationElement PreDelete()
         {
-            long hospitalID = cCommonMethods.ParseLong(Fields["FK2080103"].FieldElements[1][eFieldValueKey.Value]);
+            long hospitalID = cCommonMethods.ParseLong(Fields["FK2080103"].FieldElements[1][eFieldValueKey.System]);
 
             // Deletion is blocked whenever the record still has child records.
             var operationElement = new cOperationElement
             {
-                [eOperationElement.Alert] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail, hospitalID),
-                [eOperationElement.SaveProhibited] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail
-                    .Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CoreCustomerAlias2), this),
-                [eOperationElement.DeleteProhibited] = CheckChildRecords()
+                [eOperationElement.IsIdleMode] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail, hospitalID),
+                [eOperationElement.IsNoSaveClinicHist] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail
+                    .Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.BOP_Text2), this),
+                [eOperationElement.InvalidDeleteLock] = CheckChildRecords()
             };
 
             operationElement.Import(base.PreDelete());
@@ -195,38 +195,38 @@ namespace LORLANIX.ModuleManagement
             int count = cCommonMethods.ParseInteger(Fields["FK2080603"].FieldEdits().Count.ToString());
             // A single occurrence whose key field is blank counts as none, so the stored count is
             // 0 instead of 1.
-            if (count == 1 && Fields["FK2080604"].FieldElements[1][eFieldValueKey.ValidateCode].ToString().Trim().Length == 0)
+            if (count == 1 && Fields["FK2080604"].FieldElements[1][eFieldValueKey.Validate].ToString().Trim().Length == 0)
             {
                 count = 0;
             }
 
-            Fields["FK2080602"].FieldElements[1][eFieldValueKey.Value] = count.ToString();
+            Fields["FK2080602"].FieldElements[1][eFieldValueKey.System] = count.ToString();
 
             count = cCommonMethods.ParseInteger(Fields["FK2080703"].FieldEdits().Count.ToString());
-            if (count == 1 && Fields["FK2080706"].FieldElements[1][eFieldValueKey.ValidateCode].ToString().Trim().Length == 0)
+            if (count == 1 && Fields["FK2080706"].FieldElements[1][eFieldValueKey.Validate].ToString().Trim().Length == 0)
             {
                 count = 0;
             }
 
-            Fields["FK2080702"].FieldElements[1][eFieldValueKey.Value] = count.ToString();
+            Fields["FK2080702"].FieldElements[1][eFieldValueKey.System] = count.ToString();
 
             count = cCommonMethods.ParseInteger(Fields["FK2080903"].FieldEdits().Count.ToString());
-            if (count == 1 && Fields["FK2080906"].FieldElements[1][eFieldValueKey.ValidateCode].ToString().Trim().Length == 0)
+            if (count == 1 && Fields["FK2080906"].FieldElements[1][eFieldValueKey.Validate].ToString().Trim().Length == 0)
             {
                 count = 0;
             }
 
-            Fields["FK2080902"].FieldElements[1][eFieldValueKey.Value] = count.ToString();
+            Fields["FK2080902"].FieldElements[1][eFieldValueKey.System] = count.ToString();
 
             // Unlike the other three groups, this count is written back into the same field it was
             // counted from.
             count = cCommonMethods.ParseInteger(Fields["FK2081102"].FieldEdits().Count.ToString());
-            if (count == 1 && Fields["FK2081106"].FieldElements[1][eFieldValueKey.ValidateCode].ToString().Trim().Length == 0)
+            if (count == 1 && Fields["FK2081106"].FieldElements[1][eFieldValueKey.Validate].ToString().Trim().Length == 0)
             {
                 count = 0;
             }
 
-            Fields["FK2081102"].FieldElements[1][eFieldValueKey.Value] = count.ToString();
+            Fields["FK2081102"].FieldElements[1][eFieldValueKey.System] = count.ToString();
         }
 
         private bool CheckChildRecords()
@@ -245,7 +245,7 @@ namespace LORLANIX.ModuleManagement
         {
 
             // Core client modules keep their template coder values.
-            if (ModuleOwner == eModuleOwner.CoreClient)
+            if (ModuleOwner == eModuleOwner.Module)
             {
                 return;
             }
@@ -261,22 +261,22 @@ namespace LORLANIX.ModuleManagement
 
             // A coder value of 10 or less, including blank which parses to 0, is replaced by the
             // current user id.
-            if (cCommonMethods.ParseLong(Fields["FK2080406"].FieldElements[1][eFieldValueKey.Value]) <= 10)
+            if (cCommonMethods.ParseLong(Fields["FK2080406"].FieldElements[1][eFieldValueKey.System]) <= 10)
             {
-                Fields["FK2080406"].FieldElements[1][eFieldValueKey.Value] = userID.ToString();
+                Fields["FK2080406"].FieldElements[1][eFieldValueKey.System] = userID.ToString();
             }
 
             //level 3
-            if (cCommonMethods.ParseLong(Fields["FK2080805"].FieldElements[1][eFieldValueKey.Value]) <= 10)
+            if (cCommonMethods.ParseLong(Fields["FK2080805"].FieldElements[1][eFieldValueKey.System]) <= 10)
             {
-                Fields["FK2080805"].FieldElements[1][eFieldValueKey.Value] = userID.ToString();
+                Fields["FK2080805"].FieldElements[1][eFieldValueKey.System] = userID.ToString();
             }
         }
 
         private void CheckHighRiskChart()
         {
             // The warning box is modal and stops the fill or new operation until it is closed.
-            if (cCheckHighRisk.Execute(cCommonMethods.ParseLong(Fields["FK2080202"].FieldElements[1][eFieldValueKey.Value])))
+            if (cCheckHighRisk.Execute(cCommonMethods.ParseLong(Fields["FK2080202"].FieldElements[1][eFieldValueKey.System])))
             {
                 MessageBox.Show(@"HIGH RISK RECORDS- Review Records/ROI Section in chart for more Information prior to Release Records", @"Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

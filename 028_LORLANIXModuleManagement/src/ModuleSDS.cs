@@ -33,10 +33,10 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.Valid, eVerifyType.Valid);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
                 // A profile record still being created has no stored status yet, so both sides
                 // report Valid rather than being read from the fields.
-                if (ModuleElement.RecordElement.RecordState == eRecordState.ProfileNew)
+                if (ModuleElement.RecordElement.RecordState == eRecordState.New)
                 {
                     return verifyType;
                 }
@@ -44,33 +44,33 @@ namespace LORLANIX.ModuleManagement
                 // The stored codes map back onto verify states in a way that mirrors
                 // SetSystemVerify: 16061 reads as Valid, 16062 as Completed, and any other code,
                 // including the new-record default 16068, reads as Unverified.
-                switch (Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp])
+                switch (Fields["FK22602"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "16061":
-                        verifyType.VerifyTypeSystem = eVerifyType.Valid;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "16062":
-                        verifyType.VerifyTypeSystem = eVerifyType.Completed;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Unverified;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
                 // The EMT status has two codes that read back as Valid, because SetCustomVerify
                 // writes 16067 for Temporary and 16064 for Valid. A Temporary result therefore
                 // comes back here as Valid.
-                switch (Fields["FK22608"].FieldElements[1][eFieldValueKey.Temp])
+                switch (Fields["FK22608"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "16064":
                     case "16067":
-                        verifyType.VerifyTypeEMT = eVerifyType.Valid;
+                        verifyType.VerifyTypeEMT = eVerifyType.Pass;
                         break;
                     case "16065":
-                        verifyType.VerifyTypeEMT = eVerifyType.Completed;
+                        verifyType.VerifyTypeEMT = eVerifyType.Pass;
                         break;
                     default:
-                        verifyType.VerifyTypeEMT = eVerifyType.Unverified;
+                        verifyType.VerifyTypeEMT = eVerifyType.Idle;
                         break;
                 }
 
@@ -91,16 +91,16 @@ namespace LORLANIX.ModuleManagement
         {
             #region 設定基本欄位值
             // The flag is stored as "1" for a profile record and "0" otherwise.
-            Fields["FK29997"].FieldElements[1][eFieldValueKey.Temp] =
+            Fields["FK29997"].FieldElements[1][eFieldValueKey.System] =
                 Convert.ToInt32(ModuleElement.IsProfile).ToString();
             #endregion
 
             #region 檢查要做何種動作
             cOperationElement postFillOperation = new cOperationElement
             {
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DischargeDateLockDownDate), this),
-                [eOperationElement.ForceCreateFile] = CheckFileCreate(),
-                [eOperationElement.HistoricalNoUpdate] = CheckHistoricalNoVerify()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsFileCreate] = CheckFileCreate(),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
             };
 
             // Flags from the base class are merged after this module's own flags have been set.
@@ -130,14 +130,14 @@ namespace LORLANIX.ModuleManagement
 
         private void BuildCustomScreen_GALNEVIK()
         {
-            if (ModuleOwner == eModuleOwner.GALNEVIK
-                && Fields["FK22807"].FieldDetail.FieldVisible == eFieldVisible.Yes)
+            if (ModuleOwner == eModuleOwner.Module
+                && Fields["FK22807"].FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
             {
                 customerScreen = new GALNEVIK_CustomerScreen(this);
 
                 if (customerScreen.AdmittingArea != null)
                 {
-                    Fields["FK22802"].FieldElements[1][eFieldValueKey.Temp] =
+                    Fields["FK22802"].FieldElements[1][eFieldValueKey.System] =
                         customerScreen.AdmittingArea.Count().ToString();
                 }
 
@@ -145,13 +145,13 @@ namespace LORLANIX.ModuleManagement
                 {
                     // When both lists are present, this count overwrites the admitting-area count
                     // written just above, so the field ends up holding the nursing-area count.
-                    Fields["FK22802"].FieldElements[1][eFieldValueKey.Temp] =
+                    Fields["FK22802"].FieldElements[1][eFieldValueKey.System] =
                         customerScreen.NursingArea.Count().ToString();
                 }
 
                 if (customerScreen.ORProcedure != null)
                 {
-                    Fields["FK22807"].FieldElements[1][eFieldValueKey.Temp] =
+                    Fields["FK22807"].FieldElements[1][eFieldValueKey.System] =
                         customerScreen.ORProcedure.Count().ToString();
                 }
             }
@@ -167,7 +167,7 @@ namespace LORLANIX.ModuleManagement
             #region 檢查要做何種動作
             cOperationElement operation = new cOperationElement
             {
-                [eOperationElement.CheckSecurityDischargeDate] = !ModuleElement.IsProfile
+                [eOperationElement.InvalidAdmissionDate] = !ModuleElement.IsProfile
             };
 
             operation.Import(base.PreNew());
@@ -185,31 +185,31 @@ namespace LORLANIX.ModuleManagement
             // These status defaults set the starting codes that the verify, case and file-creation
             // checks compare against later. For example, FK22604 must differ from 16082, or
             // CheckFileCreate would report true.
-            Fields["FK29997"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK29997"].FieldElements[1][eFieldValueKey.System]
                     = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
-            Fields["FK20002"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK20002"].FieldElements[1][eFieldValueKey.System]
                     = ((int)eAppType.IP).ToString();
 
-            Fields["FK20003"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK20003"].FieldElements[1][eFieldValueKey.System]
                     = 20000.ToString();
 
-            Fields["FK22606"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK22606"].FieldElements[1][eFieldValueKey.System]
                     = "0";
 
-            Fields["FK22605"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK22605"].FieldElements[1][eFieldValueKey.System]
                     = "16091";
 
-            Fields["FK22604"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK22604"].FieldElements[1][eFieldValueKey.System]
                     = "16081";
 
-            Fields["FK22603"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK22603"].FieldElements[1][eFieldValueKey.System]
                     = "16074";
 
-            Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK22602"].FieldElements[1][eFieldValueKey.System]
                     = "16068";
 
-            Fields["FK22608"].FieldElements[1][eFieldValueKey.Temp]
+            Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                     = "16069";
             #endregion
 
@@ -240,8 +240,8 @@ namespace LORLANIX.ModuleManagement
             #region 檢查要做何種動作
             cOperationElement operation =  new cOperationElement
             {
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DischargeDateLockDownDate), this),
-                [eOperationElement.HistoricalNoUpdate] = CheckHistoricalNoSave()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
             };
 
             operation.Import(base.PreEdit());
@@ -266,11 +266,11 @@ namespace LORLANIX.ModuleManagement
             #region 檢查要做何種動作
             cOperationElement operation = new cOperationElement
             {
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DischargeDateLockDownDate), this),
-                [eOperationElement.ShowDupluicate] = CheckDuplicate(),
-                [eOperationElement.CheckCompletePrompt] = CheckCompletePrompt(),
-                [eOperationElement.CheckFileCorrectPrompt] = CheckFileCorrectPrompt(),
-                [eOperationElement.HistoricalNoUpdate] = CheckHistoricalNoSave()
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
+                [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+                [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
+                [eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
             };
 
             operation.Import(base.PreSave());
@@ -284,7 +284,7 @@ namespace LORLANIX.ModuleManagement
             #region Replicate intervention
             // The replicate procedure runs before any operation flags are computed, so it fires on
             // every save, including saves whose later prompts are declined.
-            ICommand replicateInterventionCommand = new cCommand(eCommandType.StoreProcedure, "SDS_ReplicateIntervention", "");
+            ICommand replicateInterventionCommand = new cCommand(eCommandType.StoredProcedure, "SDS_ReplicateIntervention", "");
             replicateInterventionCommand.Parameters.Include(new cParameter("@RecordID", ParameterDirection.Input, DbType.Int32, 0, ModuleDataAccess.RecordKey.ToString()));
             cDataAccess.GetInstance().ExecuteStatement(replicateInterventionCommand);
             #endregion
@@ -292,36 +292,36 @@ namespace LORLANIX.ModuleManagement
             #region 檢查要做何種動作
             cOperationElement postSaveOperation = new cOperationElement
             {
-                [eOperationElement.CheckHL7OutSend] = CheckHL7OutSend()
+                [eOperationElement.HL7OutSend] = CheckHL7OutSend()
             };
             // Records dated before this cutoff pass "0" as the auto-interface setting instead of
             // the profile's CJRAutoInterface2018 element.
             if (ModuleElement.RecordElement.SearchDate < DateTime.Parse("2018-04-01"))
             {
-                postSaveOperation[eOperationElement.CheckCJRTransLink] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0);
+                postSaveOperation[eOperationElement.AssessmentLink] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, "0", ModuleDataAccess.RecordKey, 0);
             }
             else
             {
-                postSaveOperation[eOperationElement.CheckCJRTransLink] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CJRAutoInterface2018), ModuleDataAccess.RecordKey, 0);
+                postSaveOperation[eOperationElement.AssessmentLink] = cCheckCJRRLink.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile, CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AutoSearch), ModuleDataAccess.RecordKey, 0);
             }
 
             // The profile flag is accepted as either "1" or a case-insensitive "Y". The permission
             // check only runs when the flag is set.
-            if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LocatorPermissionByVerify) == "1")
-                || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LocatorPermissionByVerify).ToUpper() == "Y"))
+            if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearDisabledVerify) == "1")
+                || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ClearDisabledVerify).ToUpper() == "Y"))
             {
                 if (cCheckLocatorPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
                 {
-                    postSaveOperation[eOperationElement.CheckLocatorPermission] = true;
+                    postSaveOperation[eOperationElement.LaunchLocator] = true;
                 }
             }
 
-            if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CheckDeficiencyPermission) == "1")
-                || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.CheckDeficiencyPermission).ToUpper() == "Y"))
+            if ((CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency) == "1")
+                || (CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.MininumDeficiency).ToUpper() == "Y"))
             {
                 if (cCheckDeficiencyPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
                 {
-                    postSaveOperation[eOperationElement.CheckDeficiencyPermission] = true;
+                    postSaveOperation[eOperationElement.LaunchDeficiency] = true;
                 }
             }
             postSaveOperation.Import(base.PostSave());
@@ -345,8 +345,8 @@ namespace LORLANIX.ModuleManagement
             // is 16061 or 16062, the two codes that read back as Valid or Completed.
             if (!ModuleElement.IsProfile)
             {
-                if (Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp] == "16061"
-                    || Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp] == "16062")
+                if (Fields["FK22602"].FieldElements[1][eFieldValueKey.System] == "16061"
+                    || Fields["FK22602"].FieldElements[1][eFieldValueKey.System] == "16062")
                 {
                     cAQ_Complete.Execute(CoreController.CoreControlDetail, ModuleDataAccess.RecordKey);
                 }
@@ -361,7 +361,7 @@ namespace LORLANIX.ModuleManagement
             #region 檢查要做何種動作
             cOperationElement preDeleteOperation = new cOperationElement
             {
-                [eOperationElement.ShowInvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DischargeDateLockDownDate), this)
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
 
             // A record that has had a file-creation purge is marked for correction before
@@ -370,7 +370,7 @@ namespace LORLANIX.ModuleManagement
             {
                 SetFileCorrection();
 
-                preDeleteOperation[eOperationElement.CheckFileCorrect] = true;
+                preDeleteOperation[eOperationElement.IsFileCorrectPrompt] = true;
             }
 
             preDeleteOperation.Import(base.PreDelete());
@@ -385,9 +385,9 @@ namespace LORLANIX.ModuleManagement
             // The log is written before the detail rows are purged, while the field values are
             // still loaded.
             string patientName = cGetFullName.Execute(
-                Fields[FieldKey.LastNameKey].FieldElements[1][eFieldValueKey.Temp],
-                Fields[FieldKey.FirstNameKey].FieldElements[1][eFieldValueKey.Temp],
-                Fields[FieldKey.MiddleNameKey].FieldElements[1][eFieldValueKey.Temp]);
+                Fields[FieldKey.LastNameKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.FirstNameKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.MiddleNameKey].FieldElements[1][eFieldValueKey.System]);
 
             cSavePurgeLog.Execute(
                 CoreController.CoreControlDetail,
@@ -395,21 +395,21 @@ namespace LORLANIX.ModuleManagement
                 (int)ModuleElement.ModuleType,
                 (int)ModuleElement.ModuleID,
                 ModuleDataAccess.RecordKey,
-                Fields[FieldKey.ChartNumberKey].FieldElements[1][eFieldValueKey.Value],
-                Fields[FieldKey.MRNOKey].FieldElements[1][eFieldValueKey.Value],
+                Fields[FieldKey.ChartNumberKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.MRNOKey].FieldElements[1][eFieldValueKey.System],
                 patientName,
-                Fields[FieldKey.InHospitalDateKey].FieldElements[1][eFieldValueKey.Value],
+                Fields[FieldKey.InHospitalDateKey].FieldElements[1][eFieldValueKey.System],
                 "",
-                Fields[FieldKey.DischargeDateKey].FieldElements[1][eFieldValueKey.Temp],
-                Fields[FieldKey.DischargeTimeKey].FieldElements[1][eFieldValueKey.Temp],
-                Fields[FieldKey.DischargeStatusKey].FieldElements[1][eFieldValueKey.Temp],
-                Fields[FieldKey.BirthDateKey].FieldElements[1][eFieldValueKey.Value],
-                Fields[FieldKey.BirthTimeKey].FieldElements[1][eFieldValueKey.Value],
-                Fields[FieldKey.SexKey].FieldElements[1][eFieldValueKey.Value],
-                Fields[FieldKey.CaseStatusKey].FieldElements[1][eFieldValueKey.Value],
-                Fields[FieldKey.VerifyTypeKey].FieldElements[1][eFieldValueKey.Value],
-                Fields[FieldKey.VerifyTypeEMTKey].FieldElements[1][eFieldValueKey.Value],
-                Fields[FieldKey.VerifyDateKey].FieldElements[1][eFieldValueKey.Value]);
+                Fields[FieldKey.DischargeDateKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.DischargeTimeKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.DischargeStatusKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.BirthDateKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.BirthTimeKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.SexKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.CaseStatusKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.VerifyTypeKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.VerifyTypeEMTKey].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKey.VerifyDateKey].FieldElements[1][eFieldValueKey.System]);
             #endregion
 
             #region 刪除明細檔
@@ -423,7 +423,7 @@ namespace LORLANIX.ModuleManagement
             #region 檢查要做何種動作
             cOperationElement operation = new cOperationElement
             {
-                [eOperationElement.HistoricalNoUpdate] = IsNoVerify
+                [eOperationElement.NoEditHistorical] = IsNoVerify
             };
 
             operation.Import(base.PreVerify());
@@ -455,12 +455,12 @@ namespace LORLANIX.ModuleManagement
 
             // SystemCustomer writes both statuses. System alone leaves the EMT field unchanged,
             // and Customer alone leaves the system field unchanged.
-            if (editLibrary == eEditLibrary.System || editLibrary == eEditLibrary.SystemCustomer)
+            if (editLibrary == eEditLibrary.System || editLibrary == eEditLibrary.System)
             {
                 SetSystemVerify(verifyType.VerifyTypeSystem);
             }
 
-            if (editLibrary == eEditLibrary.Customer || editLibrary == eEditLibrary.SystemCustomer)
+            if (editLibrary == eEditLibrary.Custom || editLibrary == eEditLibrary.System)
             {
                 SetCustomVerify(verifyType.VerifyTypeEMT);
             }
@@ -472,22 +472,22 @@ namespace LORLANIX.ModuleManagement
         {
             // A non-numeric patient field is handed to ParseLong unchanged, and this method does
             // no validation of its own.
-            cSaveChartSDS.Execute(this, cCommonMethods.ParseLong(Fields["FK20020"].FieldElements[1][eFieldValueKey.Temp]));
+            cSaveChartSDS.Execute(this, cCommonMethods.ParseLong(Fields["FK20020"].FieldElements[1][eFieldValueKey.System]));
         }
 
         public override void SetComplete()
         {
             #region 設定審查狀態狀態
-            Fields["FK22603"].FieldElements[1][eFieldValueKey.Temp] = "16071";
+            Fields["FK22603"].FieldElements[1][eFieldValueKey.System] = "16071";
             #endregion
 
             #region 自動帶入完成日期
             // The completion date and time are only stamped when no valid date is present, so an
             // existing date is never overwritten.
-            if (!cCommonMethods.IsDate(Fields["FK20029"].FieldElements[1][eFieldValueKey.Temp]))
+            if (!cCommonMethods.IsDate(Fields["FK20029"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK20029"].FieldElements[1][eFieldValueKey.Temp] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK20030"].FieldElements[1][eFieldValueKey.Temp] = DateTime.Now.ToString("HH:mm");
+                Fields["FK20029"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK20030"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
             #endregion
         }
@@ -500,7 +500,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // This marks the record for file correction only when CheckFileCreate reports the
                 // 16082 code.
-                Fields["FK22605"].FieldElements[1][eFieldValueKey.Temp] = "16092";
+                Fields["FK22605"].FieldElements[1][eFieldValueKey.System] = "16092";
             }
             #endregion
         }
@@ -518,16 +518,16 @@ namespace LORLANIX.ModuleManagement
 
         private void SetInputFields()
         {
-            if (ModuleOwner == eModuleOwner.GALNEVIK)
+            if (ModuleOwner == eModuleOwner.Module)
             {
                 #region review in date
                 // The review-in date, time and user are filled only when the date is not valid, so
                 // reopening a record keeps the first reviewer.
-                if (!cCommonMethods.IsDate(Fields["FK20026"].FieldElements[1][eFieldValueKey.Temp]))
+                if (!cCommonMethods.IsDate(Fields["FK20026"].FieldElements[1][eFieldValueKey.System]))
                 {
-                    Fields["FK20026"].FieldElements[1][eFieldValueKey.Temp] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                    Fields["FK20027"].FieldElements[1][eFieldValueKey.Temp] = DateTime.Now.ToString("HH:mm");
-                    Fields["FK20028"].FieldElements[1][eFieldValueKey.Temp] = CoreController.CoreControlDetail.User.UserID.ToString();
+                    Fields["FK20026"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                    Fields["FK20027"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                    Fields["FK20028"].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
                 }
                 #endregion
             }
@@ -537,7 +537,7 @@ namespace LORLANIX.ModuleManagement
         {
             #region 預設數量
             // Volume defaults apply unless the quantity feature is set to Disabled.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Record_Quantity_On] != eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
             {
                 cDefaultVisitVOL.Execute(this, "FK20020", "FK20021", "FK20013");
             }
@@ -549,10 +549,10 @@ namespace LORLANIX.ModuleManagement
             #region 更新缺失數量
             // Both the record-quantity and deficiency-quantity features must be enabled before the
             // deficiency volume is updated.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Record_Quantity_On] != eCDKeyPermission.Disabled
-                && CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Deficiency_Quantity_On] != eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE
+                && CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
             {
-                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK20021"].FieldElements[1][eFieldValueKey.Temp]));
+                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK20021"].FieldElements[1][eFieldValueKey.System]));
             }
             #endregion
         }
@@ -566,7 +566,7 @@ namespace LORLANIX.ModuleManagement
             }
 
             #region SQL
-            cCommand command = new cCommand(eCommandType.SQLStatement, string.Empty, string.Empty);
+            cCommand command = new cCommand(eCommandType.TextStatement, string.Empty, string.Empty);
             ICommand commandDetail = command;
             StringBuilder sb = new StringBuilder();
 
@@ -588,12 +588,12 @@ namespace LORLANIX.ModuleManagement
             // Empty key fields become zero, so an empty region or hospital only matches records
             // where that column is 0 or null.
             commandDetail.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-            commandDetail.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK20012"].FieldElements[1][eFieldValueKey.Temp])));
-            commandDetail.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK20013"].FieldElements[1][eFieldValueKey.Temp])));
-            commandDetail.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK20020"].FieldElements[1][eFieldValueKey.Temp]));
-            commandDetail.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK20014"].FieldElements[1][eFieldValueKey.Temp])));
-            commandDetail.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, Fields["FK20302"].FieldElements[1][eFieldValueKey.Temp]));
-            commandDetail.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, Fields["FK20303"].FieldElements[1][eFieldValueKey.Temp]));
+            commandDetail.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK20012"].FieldElements[1][eFieldValueKey.System])));
+            commandDetail.Parameters.Include(new cParameter("@hospitalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK20013"].FieldElements[1][eFieldValueKey.System])));
+            commandDetail.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, Fields["FK20020"].FieldElements[1][eFieldValueKey.System]));
+            commandDetail.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK20014"].FieldElements[1][eFieldValueKey.System])));
+            commandDetail.Parameters.Include(new cParameter("@admitDate", DbType.String, 50, Fields["FK20302"].FieldElements[1][eFieldValueKey.System]));
+            commandDetail.Parameters.Include(new cParameter("@admitTime", DbType.String, 50, Fields["FK20303"].FieldElements[1][eFieldValueKey.System]));
             #endregion
 
             return cCheckRecordDuplicate.Execute(command);
@@ -606,18 +606,18 @@ namespace LORLANIX.ModuleManagement
             {
                 // Temporary and Valid share one system code, and Warning shares one with
                 // Unverified. Any other state leaves the field unchanged.
-                case eVerifyType.Temporary:
-                case eVerifyType.Valid:
-                    Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp]
+                case eVerifyType.Idle:
+                case eVerifyType.Pass:
+                    Fields["FK22602"].FieldElements[1][eFieldValueKey.System]
                         = "16061";
                     break;
-                case eVerifyType.Completed:
-                    Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp]
+                case eVerifyType.Error:
+                    Fields["FK22602"].FieldElements[1][eFieldValueKey.System]
                         = "16062";
                     break;
-                case eVerifyType.Warning:
-                case eVerifyType.Unverified:
-                    Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp]
+                case eVerifyType.Warn:
+                case eVerifyType.Critical:
+                    Fields["FK22602"].FieldElements[1][eFieldValueKey.System]
                         = "16063";
                     break;
             }
@@ -630,21 +630,21 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType)
             {
                 // Unlike the system status, Temporary gets its own EMT code here.
-                case eVerifyType.Temporary:
-                    Fields["FK22608"].FieldElements[1][eFieldValueKey.Temp]
+                case eVerifyType.Idle:
+                    Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16067";
                     break;
-                case eVerifyType.Valid:
-                    Fields["FK22608"].FieldElements[1][eFieldValueKey.Temp]
+                case eVerifyType.Pass:
+                    Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16064";
                     break;
-                case eVerifyType.Completed:
-                    Fields["FK22608"].FieldElements[1][eFieldValueKey.Temp]
+                case eVerifyType.Error:
+                    Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16065";
                     break;
-                case eVerifyType.Warning:
-                case eVerifyType.Unverified:
-                    Fields["FK22608"].FieldElements[1][eFieldValueKey.Temp]
+                case eVerifyType.Warn:
+                case eVerifyType.Critical:
+                    Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16066";
                     break;
             }
@@ -654,28 +654,28 @@ namespace LORLANIX.ModuleManagement
         #region 顯示相關檢查
         private bool CheckCompletePrompt()
         {
-            if(ModuleOwner != eModuleOwner.GALNEVIK)
+            if(ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
-            bool isComplete = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DefaultReviewItem));
+            bool isComplete = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DefaultModuleID));
             string caseStatus = "16074";
 
             // This reads the VerifyType property, so it uses the system status code that Verify
             // last wrote, not a fresh verification run.
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Unverified:
+                case eVerifyType.Idle:
                     #region 審查狀態為｢未檢｣
                     isComplete = false;
                     caseStatus = "16073";
                     #endregion
                     break;
 
-                case eVerifyType.Completed:
+                case eVerifyType.Pass:
                     #region 審查狀態為｢已完成｣ - 檢查檔(人工項目)
-                    if (Fields["FK22603"].FieldElements[1][eFieldValueKey.Temp] == "16071")
+                    if (Fields["FK22603"].FieldElements[1][eFieldValueKey.System] == "16071")
                     {
                         caseStatus = "16071";
                     }
@@ -698,7 +698,7 @@ namespace LORLANIX.ModuleManagement
                     #endregion
 
                     break;
-                case eVerifyType.Valid:
+                case eVerifyType.Warn:
                     #region 審查狀態為｢未抽換｣
                     // SetComplete runs again only when the status is not already 16071 or the
                     // finish date is missing. An existing finish date is kept unless the status
@@ -707,8 +707,8 @@ namespace LORLANIX.ModuleManagement
                     {
                         caseStatus = "16071";
 
-                        if (Fields["FK22603"].FieldElements[1][eFieldValueKey.Temp] != "16071"
-                            || cCommonMethods.IsDate(Fields["FK20029"].FieldElements[1][eFieldValueKey.Temp]) == false)
+                        if (Fields["FK22603"].FieldElements[1][eFieldValueKey.System] != "16071"
+                            || cCommonMethods.IsDate(Fields["FK20029"].FieldElements[1][eFieldValueKey.System]) == false)
                         {
                             SetComplete();
                         }
@@ -719,7 +719,7 @@ namespace LORLANIX.ModuleManagement
             }
             // The case status is always overwritten here. With no matching verify state it falls
             // back to the initial 16074, which is also the code PostNew gives new records.
-            Fields["FK22603"].FieldElements[1][eFieldValueKey.Temp] = caseStatus;
+            Fields["FK22603"].FieldElements[1][eFieldValueKey.System] = caseStatus;
 
             // The return value drives the complete prompt. It is always false for an Unverified
             // record, whatever the profile says.
@@ -731,7 +731,7 @@ namespace LORLANIX.ModuleManagement
             #region 有執行過刪檔的病歷
             // Code 16082 in FK22604 marks a record that has been through a purge.
             // CheckFileCorrectAuto and CheckFileCorrectDelete both depend on this test.
-            if (Fields["FK22604"].FieldElements[1][eFieldValueKey.Temp] == "16082")
+            if (Fields["FK22604"].FieldElements[1][eFieldValueKey.System] == "16082")
             {
                 return true;
             }
@@ -797,34 +797,34 @@ namespace LORLANIX.ModuleManagement
         private bool CheckHistoricalNoSave()
         {
             return (IsNoVerify
-                    && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.AndIsNoVerify)));
+                    && !cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ClearDisabledVerify)));
         }
         #endregion
 
         #region 結帳相關檢查
         private bool CheckHL7OutSend()
         {
-            if(ModuleOwner != eModuleOwner.GALNEVIK)
+            if(ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
             // HL7 sending is considered only when the system status is 16061 or 16062.
-            if(Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp] != "16061"
-                && Fields["FK22602"].FieldElements[1][eFieldValueKey.Temp] != "16062")
+            if(Fields["FK22602"].FieldElements[1][eFieldValueKey.System] != "16061"
+                && Fields["FK22602"].FieldElements[1][eFieldValueKey.System] != "16062")
             {
                 return false;
             }
 
             // When no institution is found for the institution number, nothing is sent.
-            IInstitution institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields["FK20014"].FieldElements[1][eFieldValueKey.Temp]));
+            IInstitution institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields["FK20014"].FieldElements[1][eFieldValueKey.System]));
 
             if (institution == null)
             {
                 return false;
             }
 
-            return cCommonMethods.ParseBoolean(institution.InstitutionElements[eProfileElement.AutoSendHL7PreSDS]);
+            return cCommonMethods.ParseBoolean(institution.InstitutionElements[eProfileElement.KeepAuditHL7]);
         }
         #endregion
     }

@@ -26,24 +26,24 @@ namespace LORLANIX.ModuleManagement
             {
                 // A record with no stored state is reported as unverified on both sides, whatever
                 // the status field holds.
-                IVerifyType verifyTypes = new cVerifyType(eVerifyType.Unverified, eVerifyType.Unverified);
+                IVerifyType verifyTypes = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
                 //check for new module, or not editable by setting
-                if (this.ModuleElement.RecordElement.RecordState == ClassInterfaces.eRecordState.NoValue) return verifyTypes;
+                if (this.ModuleElement.RecordElement.RecordState == ClassInterfaces.eRecordState.Idle) return verifyTypes;
 
                 // The system verify status code stored on the record decides the system verify
                 // type; any code other than 9951, 9952 or 9954 is treated as valid.
-                switch (this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value])
+                switch (this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System])
                 {
                     case "9954":
                     case "9951"://SystemVerifyOverride and System Verified
-                        verifyTypes.VerifyTypeSystem = eVerifyType.Unverified;
+                        verifyTypes.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "9952": //Invalid
-                        verifyTypes.VerifyTypeSystem = eVerifyType.Invalid;
+                        verifyTypes.VerifyTypeSystem = eVerifyType.Error;
                         break;
 
                     default: //Not Verifiy, Retrieved, Completed
-                        verifyTypes.VerifyTypeSystem = eVerifyType.Valid;
+                        verifyTypes.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                 }
 
@@ -64,24 +64,24 @@ namespace LORLANIX.ModuleManagement
 
             // This runs after base.Fill so the copy uses the values just loaded and is not
             // overwritten by them.
-            this.Fields["FK100926"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = this.Fields["FK100007"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value];
+            this.Fields["FK100926"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = this.Fields["FK100007"].FieldElements[1][ClassInterfaces.eFieldValueKey.System];
         }
 
         public override IOperationElement PostFill()
         {
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LinkDateLockDown), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             //VALREFEN_SYSTEMVERIFICATION is from e-Audit Criteria, eAuditNoVerify
-            operationElement[eOperationElement.ContinueResultMessage] = this.CheckHistoricalNoVerify();
+            operationElement[eOperationElement.IsIdleMode] = this.CheckHistoricalNoVerify();
             // The lock-down and historical checks are set before the base result is imported, so
             // the base result can add to them.
             operationElement.Import(base.PostFill());
 
             //Default Assessor
-            if (this.ModuleOwner == eModuleOwner.Patient && this.GetUserSaved() == eUserSavedStatus.NoUseData)
+            if (this.ModuleOwner == eModuleOwner.Module && this.GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                string enctrDateTime = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EnctrDateTime);
-                cDefaultAssessmentVALREFEN.Execute(this, cCommonMethods.ParseLong(this.Fields["FK100006"].FieldElements[1][eFieldValueKey.Value]), enctrDateTime);
+                string enctrDateTime = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat);
+                cDefaultAssessmentVALREFEN.Execute(this, cCommonMethods.ParseLong(this.Fields["FK100006"].FieldElements[1][eFieldValueKey.System]), enctrDateTime);
             }
 
             //Default fields for Coder and Numerator
@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
         {
             this.IsNoVerify = false;
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.UpdateCOCComments] = true;
+            operationElement[eOperationElement.InvalidModuleUpdate] = true;
             operationElement.Import(base.PreNew());
 
             return operationElement;
@@ -107,37 +107,37 @@ namespace LORLANIX.ModuleManagement
             // These are defaults for a new record: a not-attempted retrieval state, a pending
             // complete status and a no-verify system status, which VerifyType reports as
             // unverified.
-            this.Fields["FK100002"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = 100000 + ""; //LinkEntity Delete
-            this.Fields["FK100003"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = 100003 + ""; //initial
-            this.Fields["FK102407"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "0"; //provest
+            this.Fields["FK100002"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = 100000 + ""; //LinkEntity Delete
+            this.Fields["FK100003"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = 100003 + ""; //initial
+            this.Fields["FK102407"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "0"; //provest
 
             //RetrievalState
-            this.Fields["FK102405"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9981"; //noattempt
+            this.Fields["FK102405"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9981"; //noattempt
 
-            this.Fields["FK102404"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9971";
+            this.Fields["FK102404"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9971";
 
             //CompleteStatus
-            this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9964"; //pending
+            this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9964"; //pending
 
-            this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9954";//noverify
+            this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9954";//noverify
 
-            this.Fields["FK100105"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9004";//valrefen-i
+            this.Fields["FK100105"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9004";//valrefen-i
 
             // A positive value is reset to "0"; zero, negative and unparseable values are left as
             // they are.
-            if (cCommonMethods.ParseLong(this.Fields["FK100104"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(this.Fields["FK100104"].FieldElements[1][ClassInterfaces.eFieldValueKey.System]) > 0)
             {
-                this.Fields["FK100104"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "0"; //default head
+                this.Fields["FK100104"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "0"; //default head
             }
 
             cDefaultVALREFEN.Execute(this, linkID);
 
-            string enctrDateTime = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EnctrDateTime);
+            string enctrDateTime = this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat);
             cDefaultAssessmentVALREFEN.Execute(this, linkID, enctrDateTime);
 
             // This runs after cDefaultAssessmentVALREFEN, so it reads the chart field after the
             // assessment defaults have been applied.
-            cDefaultChartVALREFEN.Execute(this, cCommonMethods.ParseLong(this.Fields["FK100107"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value]));
+            cDefaultChartVALREFEN.Execute(this, cCommonMethods.ParseLong(this.Fields["FK100107"].FieldElements[1][ClassInterfaces.eFieldValueKey.System]));
 
             //Default fields for Coder and Numerator
             cDefaultCoderNumber.Execute(this, "FK100122");
@@ -152,17 +152,17 @@ namespace LORLANIX.ModuleManagement
         {
             IOperationElement operationElement = new cOperationElement();
 
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LinkDateLockDown), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // When a historical no-verify block applies, the result asks for the save path;
             // otherwise it passes IsNoVerify on so the caller can show a message.
             if (this.CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.ContinueResultSave] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             //VALREFEN_SYSTEMVERIFICATION is from e-Audit Criteria, eAuditNoVerify
             else
             {
-                operationElement[eOperationElement.ContinueResultMessage] = this.IsNoVerify;
+                operationElement[eOperationElement.IsIdleMode] = this.IsNoVerify;
             }
             operationElement.Import(base.PreEdit());
 
@@ -179,19 +179,19 @@ namespace LORLANIX.ModuleManagement
 
             IOperationElement operationElement = new cOperationElement();
 
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LinkDateLockDown), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // The duplicate and complete prompts are worked out before the historical check, and
             // CheckCompletePrompt may change the complete status and finish date as it runs.
-            operationElement[eOperationElement.ContinueResultYesNo] = this.CheckDuplicate();
-            operationElement[eOperationElement.ContinueResultTwo] = this.CheckCompletePrompt();
+            operationElement[eOperationElement.NoEditHistorical] = this.CheckDuplicate();
+            operationElement[eOperationElement.IsIdleMode] = this.CheckCompletePrompt();
 
             if (this.CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.ContinueResultSave] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.ContinueResultMessage] = this.IsNoVerify;
+                operationElement[eOperationElement.IsIdleMode] = this.IsNoVerify;
             }
             operationElement.Import(base.PreSave());
 
@@ -214,7 +214,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.Message] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LinkDateLockDown), this);
+            operationElement[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             operationElement.Import(base.PreDelete());
 
             return operationElement;
@@ -232,7 +232,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreVerify()
         {
             IOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.ContinueResultMessage] = this.IsNoVerify;
+            operationElement[eOperationElement.IsIdleMode] = this.IsNoVerify;
             operationElement.Import(base.PreVerify());
 
             return operationElement;
@@ -257,16 +257,16 @@ namespace LORLANIX.ModuleManagement
             // record reads back as valid.
             switch (verifyTypes.VerifyTypeSystem)
             {
-                case eVerifyType.Unverified://System Verified
-                case eVerifyType.FailsOptionalRules://SystemVerifyOverride
-                    this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9951";
+                case eVerifyType.Idle://System Verified
+                case eVerifyType.Error://SystemVerifyOverride
+                    this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9951";
                     break;
-                case eVerifyType.Invalid://Invalid
-                    this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9952";
+                case eVerifyType.Warn://Invalid
+                    this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9952";
                     break;
-                case eVerifyType.Valid:
-                case eVerifyType.Confirmed: //Not Verified, Retrieved, Complete
-                    this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9953";
+                case eVerifyType.Pass:
+                case eVerifyType.Critical: //Not Verified, Retrieved, Complete
+                    this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9953";
                     break;
             }
 
@@ -283,13 +283,13 @@ namespace LORLANIX.ModuleManagement
         public override void SetComplete()
         {
             //Set
-            this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = "9961";//CompleteStatus
+            this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9961";//CompleteStatus
             // The finish date and time are stamped only when no valid finish date is stored, so
             // completing a record again keeps its first finish time.
-            if (!cCommonMethods.IsDate(this.Fields["FK102308"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value]))
+            if (!cCommonMethods.IsDate(this.Fields["FK102308"].FieldElements[1][ClassInterfaces.eFieldValueKey.System]))
             {
-                this.Fields["FK102308"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK102309"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK102308"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK102309"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -303,11 +303,11 @@ namespace LORLANIX.ModuleManagement
         private void SetInputFields()
         {
             //Set Interviewer
-            if (this.ModuleOwner == eModuleOwner.Patient && !cCommonMethods.IsDate(this.Fields["FK102305"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value]))
+            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(this.Fields["FK102305"].FieldElements[1][ClassInterfaces.eFieldValueKey.System]))
             {
-                this.Fields["FK102305"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK102306"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = DateTime.Now.ToString("HH:mm");
-                this.Fields["FK102307"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                this.Fields["FK102305"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK102306"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK102307"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -329,14 +329,14 @@ namespace LORLANIX.ModuleManagement
         private bool CheckCompletePrompt()
         {
             //Not for coders
-            if (this.ModuleOwner != eModuleOwner.Patient)
+            if (this.ModuleOwner != eModuleOwner.Module)
             {
                 return false;
             }
 
             // The CompleteIfVerified profile setting turns on the prompt. When it is off,
             // unverified records are completed at once without asking.
-            bool check = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CompleteIfVerified));
+            bool check = cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteDAD));
             // Pending is the fallback, so any verify type not handled below is saved as pending.
             string currentAbstractStatus = "9964";
 
@@ -345,12 +345,12 @@ namespace LORLANIX.ModuleManagement
             // no prompt is needed.
             switch (this.VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Valid:
+                case eVerifyType.Pass:
                     check = false;
                     currentAbstractStatus = "9963";
                     break;
-                case eVerifyType.Invalid:
-                    if (this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] == "9961")
+                case eVerifyType.Error:
+                    if (this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] == "9961")
                     {
                         currentAbstractStatus = "9961";
                     }
@@ -366,14 +366,14 @@ namespace LORLANIX.ModuleManagement
                         this.SetFinishDate("FK102308", "FK102309");
                     }
                     break;
-                case eVerifyType.Unverified:
+                case eVerifyType.Idle:
                     if (!check)
                     {
                         currentAbstractStatus = "9961";
                         // SetComplete is called again if the stored status is not complete or the
                         // finish date is missing, so both get filled in.
-                        if (this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] != "9961" ||
-                            !cCommonMethods.IsDate(this.Fields["FK102308"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value]))
+                        if (this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] != "9961" ||
+                            !cCommonMethods.IsDate(this.Fields["FK102308"].FieldElements[1][ClassInterfaces.eFieldValueKey.System]))
                         {
                             this.SetComplete();
                         }
@@ -381,7 +381,7 @@ namespace LORLANIX.ModuleManagement
                     break;
             }
 
-            this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.Value] = currentAbstractStatus;
+            this.Fields["FK102403"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = currentAbstractStatus;
             return check;
         }
 
@@ -421,7 +421,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Saving is blocked only when the record is no-verify and the profile does not limit
             // historical no-verify to reporting.
-            return this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HistoricalNoVerifyReportOnly));
+            return this.IsNoVerify && !cCommonMethods.ParseBoolean(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ReportPath));
         }
 
         #endregion Events
@@ -455,7 +455,7 @@ namespace LORLANIX.ModuleManagement
         public static bool Execute(long linkID, eModuleID moduleID)
         {
             if (linkID <= 0) return false;
-            if (moduleID != eModuleID.VALREFEN_DAILY && moduleID != eModuleID.VALREFEN_INCIDENT)
+            if (moduleID != eModuleID.CurrentVALREFEN_Admit && moduleID != eModuleID.CurrentVALREFEN_Disch)
             {
                 return false;
             }
@@ -463,7 +463,7 @@ namespace LORLANIX.ModuleManagement
             // Deleted records are excluded, and a null IsDelete counts as not deleted. Daily
             // interviews look for assessment type 9002 and incident interviews for 9003.
             string query = "select RecordID from VH_Record where (IsDelete is null or IsDelete = 0) and AssessmentType = 9002 and LinkID = @lID";
-            if (moduleID == eModuleID.VALREFEN_INCIDENT)
+            if (moduleID == eModuleID.CurrentVALREFEN_Disch)
             {
                 query = "select RecordID from VH_Record where (IsDelete is null or IsDelete = 0) and AssessmentType = 9003 and LinkID = @lID";
             }

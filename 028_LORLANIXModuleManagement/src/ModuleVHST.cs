@@ -27,7 +27,7 @@ namespace LORLANIX.ModuleManagement {
         public override IVerifyType VerifyType {
             get {
                 eRecordState myRecordState = ModuleElement.RecordElement.RecordState;
-                return new cVerifyType(eVerifyType.None, eVerifyType.None);
+                return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
             }
         }
         #endregion
@@ -43,9 +43,9 @@ namespace LORLANIX.ModuleManagement {
 
             // The lockdown check uses the LockDownOptions element from the profile links of this
             // record.
-            operationElement[eOperationElement.CheckStatus] =
+            operationElement[eOperationElement.IsRecordSubmit] =
                                                     cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownOptions), this);
+                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // Volume is set again after every fill, so it reflects the current permissions.
             DefaultVolume();
             
@@ -59,7 +59,7 @@ namespace LORLANIX.ModuleManagement {
 
             // This is set before base.PreNew is imported, so if the base also sets DefaultChart,
             // the base value wins.
-            operationElement[eOperationElement.DefaultChart] = true;
+            operationElement[eOperationElement.NeedDefaultChart] = true;
 
             operationElement.Import(base.PreNew());
 
@@ -72,13 +72,13 @@ namespace LORLANIX.ModuleManagement {
         /// </summary>
         public override IOperationElement PostNew(long parentID, long linkID, long enctrID) {
             //  Default values
-            Fields["FK2050102"].FieldElements[1][eFieldValueKey.DDValue] = (2050000).ToString();
-            Fields["FK2050002"].FieldElements[1][eFieldValueKey.DDValue] = (2050000).ToString();
-            Fields["FK2050103"].FieldElements[1][eFieldValueKey.DDValue] = "7046";
-            Fields["FK2050506"].FieldElements[1][eFieldValueKey.DDValue] = "0";     //  Flowsheet
+            Fields["FK2050102"].FieldElements[1][eFieldValueKey.System] = (2050000).ToString();
+            Fields["FK2050002"].FieldElements[1][eFieldValueKey.System] = (2050000).ToString();
+            Fields["FK2050103"].FieldElements[1][eFieldValueKey.System] = "7046";
+            Fields["FK2050506"].FieldElements[1][eFieldValueKey.System] = "0";     //  Flowsheet
             // A new record starts as 7254. SetComplete moves it to 7251.
-            Fields["FK2050503"].FieldElements[1][eFieldValueKey.DDValue] = "7254"; //  NotStrtd
-            Fields["FK2050502"].FieldElements[1][eFieldValueKey.DDValue] = "5134";
+            Fields["FK2050503"].FieldElements[1][eFieldValueKey.System] = "7254"; //  NotStrtd
+            Fields["FK2050502"].FieldElements[1][eFieldValueKey.System] = "5134";
 
             cDefaultChartVHST.Execute(this, parentID);
 
@@ -104,9 +104,9 @@ namespace LORLANIX.ModuleManagement {
         #region Edit / Pre Edit [confirm]
         public override IOperationElement PreEdit() {
             IOperationElement operationElement = new cOperationElement {
-                [eOperationElement.CanEdit] = (Fields["FK2050102"].FieldElements[1][eFieldValueKey.DDValue] != (2050000).ToString()),
-                [eOperationElement.CheckStatus] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownOptions), this)
+                [eOperationElement.InvalidEditSubmit] = (Fields["FK2050102"].FieldElements[1][eFieldValueKey.System] != (2050000).ToString()),
+                [eOperationElement.IsRecordSubmit] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
             operationElement.Import(base.PreEdit());
 
@@ -117,11 +117,11 @@ namespace LORLANIX.ModuleManagement {
         #region Save / Pre Save [confirm]
         public override IOperationElement PreSave() {
             IOperationElement operationElement = new cOperationElement {
-                [eOperationElement.CanEdit] = (Fields["FK2050102"].FieldElements[1][eFieldValueKey.DDValue] != (2050000).ToString()),
-                [eOperationElement.CheckStatus] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownOptions), this),
-                [eOperationElement.CheckComplete] = CheckCompletePrompt(),
-                [eOperationElement.CheckDuplicate] = CheckDuplicate()
+                [eOperationElement.InvalidEditSubmit] = (Fields["FK2050102"].FieldElements[1][eFieldValueKey.System] != (2050000).ToString()),
+                [eOperationElement.IsRecordSubmit] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
+                [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
+                [eOperationElement.WarnDuplicateRecord] = CheckDuplicate()
             };
             operationElement.Import(base.PreSave());
 
@@ -132,8 +132,8 @@ namespace LORLANIX.ModuleManagement {
         #region Delete / Pre Delete [confirm]
         public override IOperationElement PreDelete() {
             IOperationElement operationElement = new cOperationElement {
-                [eOperationElement.CheckStatus] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
-                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownOptions), this)
+                [eOperationElement.IsRecordSubmit] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(
+                                                                                ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this)
             };
             operationElement.Import(base.PreDelete());
             return operationElement;
@@ -159,13 +159,13 @@ namespace LORLANIX.ModuleManagement {
         #region Save As Default Value [confirm]
         public override void SaveChartDefaultValue() {
             // If FK2050106 is empty or not a number, the parse result goes to the chart save.
-            cSaveChartVHST.Execute(this, cCommonMethods.ParseLong(Fields["FK2050106"].FieldElements[1][eFieldValueKey.DDValue]));
+            cSaveChartVHST.Execute(this, cCommonMethods.ParseLong(Fields["FK2050106"].FieldElements[1][eFieldValueKey.System]));
         }
         #endregion
 
         #region Set Complete [confirm]
         public override void SetComplete() {
-            Fields["FK2050503"].FieldElements[1][eFieldValueKey.DDValue] = "7251";      //  Complete 
+            Fields["FK2050503"].FieldElements[1][eFieldValueKey.System] = "7251";      //  Complete 
         }
         #endregion
 
@@ -186,7 +186,7 @@ namespace LORLANIX.ModuleManagement {
         /// changes status unless the owner is Security, and it always returns false.
         /// </summary>
         private bool CheckCompletePrompt() {
-            if (ModuleOwner != eModuleOwner.Security)
+            if (ModuleOwner != eModuleOwner.Module)
                 return false;
 
             bool checkCompleteOption = false;
@@ -196,42 +196,42 @@ namespace LORLANIX.ModuleManagement {
             // The status mapping is: CloseRecord gives 7253, RemoveRecord keeps 7251 or gives
             // 7252, None gives 7251. Any other verify type writes 7254.
             switch (VerifyType.VerifyTypeSystem) {
-                case eVerifyType.CloseRecord: //  Promote encounter
+                case eVerifyType.Pass: //  Promote encounter
                     {
                         checkCompleteOption = false;
                         fileStatusID = "7253";
                         break;
                     }
-                case eVerifyType.RemoveRecord: //  Delete Encounter
+                case eVerifyType.Delete: //  Delete Encounter
                     {
-                        if (Fields["FK2050503"].FieldElements[1][eFieldValueKey.DDValue] == "7251")
+                        if (Fields["FK2050503"].FieldElements[1][eFieldValueKey.System] == "7251")
                             fileStatusID = "7251";
                         else
                             fileStatusID = "7252";
 
                         break;
                     }
-                case eVerifyType.None:
+                case eVerifyType.Idle:
                     {
                         if (!checkCompleteOption) {
                             fileStatusID = "7251";
 
                             // SetComplete writes the same 7251 that is written again just below,
                             // so this call does not change the result.
-                            if (Fields["FK2050503"].FieldElements[1][eFieldValueKey.DDValue] != "7251")
+                            if (Fields["FK2050503"].FieldElements[1][eFieldValueKey.System] != "7251")
                                 SetComplete();
                         }
                         break;
                     }
             }
-            Fields["FK2050503"].FieldElements[1][eFieldValueKey.DDValue] = fileStatusID;
+            Fields["FK2050503"].FieldElements[1][eFieldValueKey.System] = fileStatusID;
             return checkCompleteOption;
         }
 
         #region Default Visit Volume [confirm]
         private void DefaultVolume() {
             // Visit volume is set only when the user's profile is not denied Encounter.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Encounter] != eCDKeyPermission.Denied)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE)
                 cDefaultVisitVOL.Execute(this, "FK2050106", "FK2050109", "FK2050105");       //  Assessment (VHAR), MergeCaseID, VolumeID (VOL), AcuityID, 
         }
         #endregion
@@ -240,10 +240,10 @@ namespace LORLANIX.ModuleManagement {
         private void UpdateDeficiencyVolume() {
             // The deficiency update needs both Encounter and HealthMaintenance to be allowed. It
             // uses the volume id held in FK2050109.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Encounter] != eCDKeyPermission.Denied &&
-                CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.HealthMaintenance] != eCDKeyPermission.Denied)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.Volumes] != eCDKeyPermission.NONE &&
+                CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NONE)
 
-                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK2050109"].FieldElements[1][eFieldValueKey.DDValue]));
+                cUpdateDeficiencyVOL.Execute(ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Fields["FK2050109"].FieldElements[1][eFieldValueKey.System]));
         }
         #endregion
 

@@ -20,7 +20,7 @@ namespace LORLANIX.ModuleManagement
             get
             {
                 C.eRecordState recordState = this.ModuleElement.RecordElement.RecordState;
-                return new cVerifyType(C.eVerifyType.None, C.eVerifyType.None);
+                return new cVerifyType(C.eVerifyType.Idle, C.eVerifyType.Idle);
             }
         }
 
@@ -34,8 +34,8 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void Delete()
         {
-            long permanentLocationID = Common.cCommonMethods.ParseLong(this.Fields["FK2040303"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]);
-            long parentLocationID = Common.cCommonMethods.ParseLong(this.Fields["FK2040305"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]);
+            long permanentLocationID = Common.cCommonMethods.ParseLong(this.Fields["FK2040303"].FieldElements[1][C.eFieldValueKey.System]);
+            long parentLocationID = Common.cCommonMethods.ParseLong(this.Fields["FK2040305"].FieldElements[1][C.eFieldValueKey.System]);
             if (parentLocationID > 0 && parentLocationID != permanentLocationID)
             {
                 MessageBox.Show("Cannot purge this volume. Volume is not in Permanent Location", "Chart Volume", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -48,7 +48,7 @@ namespace LORLANIX.ModuleManagement
         public override C.IOperationElement PreNew()
         {
             C.IOperationElement opElement = new cOperationElement();
-            opElement[C.eOperationElement.ConfirmAutoQuickLink] = true;
+            opElement[C.eOperationElement.AssessmentLink] = true;
             opElement.Import(base.PreNew());
             return opElement;
         }
@@ -56,8 +56,8 @@ namespace LORLANIX.ModuleManagement
         {
             // This field is locked on new volumes, and FK2040112 starts at zero before patient
             // defaults are copied in.
-            this.Fields["FK2040306"].FieldElements[C.eFieldElementIndex.Data].FieldEnabled = C.eFieldEnabled.No;
-            this.Fields["FK2040112"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = "0";
+            this.Fields["FK2040306"].FieldElements[1].FieldEnabled = C.eFieldEnabled.Disable;
+            this.Fields["FK2040112"].FieldElements[1][C.eFieldValueKey.System] = "0";
             cDefaultChartVOL.Execute(this, parentID);
             return base.PostNew(parentID, linkID, enctrID);
         }
@@ -66,28 +66,28 @@ namespace LORLANIX.ModuleManagement
             C.IOperationElement opElement = new cOperationElement();
             // Edit, save and delete all ask the same lock-down date check, using the record's own
             // profile links.
-            opElement[C.eOperationElement.ConfirmInvalidLockedVolume] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, C.eProfileElement.DataAllowEditInvalidLockDownDateFlag), this);
+            opElement[C.eOperationElement.InvalidOperationAccess] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, C.eProfileElement.LockDownDate), this);
             opElement.Import(base.PreEdit());
             return opElement;
         }
         public override C.IOperationElement PreSave()
         {
             // Once FK2040305 has a value it is locked so it cannot be changed.
-            if (Fields["FK2040305"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString].Trim().Length > 0)
+            if (Fields["FK2040305"].FieldElements[1][C.eFieldValueKey.System].Trim().Length > 0)
             {
-                Fields["FK2040305"].FieldElements[C.eFieldElementIndex.Data].FieldEnabled = C.eFieldEnabled.No;
+                Fields["FK2040305"].FieldElements[1].FieldEnabled = C.eFieldEnabled.Disable;
             }
 
             C.IOperationElement opElement = new cOperationElement();
-            opElement[C.eOperationElement.ConfirmInvalidLockedVolume] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, C.eProfileElement.DataAllowEditInvalidLockDownDateFlag), this);
-            opElement[C.eOperationElement.ConfirmDuplicateData] = CheckDuplicate();
+            opElement[C.eOperationElement.InvalidOperationAccess] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, C.eProfileElement.LockDownDate), this);
+            opElement[C.eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
             opElement.Import(base.PreSave());
             return opElement;
         }
         public override C.IOperationElement PreDelete()
         {
             C.IOperationElement opElement = new cOperationElement();
-            opElement[C.eOperationElement.ConfirmInvalidLockedVolume] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, C.eProfileElement.DataAllowEditInvalidLockDownDateFlag), this);
+            opElement[C.eOperationElement.InvalidOperationAccess] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, C.eProfileElement.LockDownDate), this);
             opElement.Import(base.PreDelete());
             return opElement;
         }
@@ -107,7 +107,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SaveChartDefaultValue()
         {
-            cSaveChartVOL.Execute(this, Common.cCommonMethods.ParseLong(Fields["FK2040104"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]));
+            cSaveChartVOL.Execute(this, Common.cCommonMethods.ParseLong(Fields["FK2040104"].FieldElements[1][C.eFieldValueKey.System]));
         }
         public override void SetComplete()
         {
@@ -117,13 +117,13 @@ namespace LORLANIX.ModuleManagement
         }
         public override C.IOperationElement PostFill()
         {
-            string dCIndicator = Fields["FK2040305"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString];
+            string dCIndicator = Fields["FK2040305"].FieldElements[1][C.eFieldValueKey.System];
             if(dCIndicator.Trim().Length > 0)
             {
-                Fields["FK2040305"].FieldElements[C.eFieldElementIndex.Data].FieldEnabled = C.eFieldEnabled.No;
+                Fields["FK2040305"].FieldElements[1].FieldEnabled = C.eFieldEnabled.Disable;
             }
 
-            Fields["FK2040306"].FieldElements[C.eFieldElementIndex.Data].FieldEnabled = C.eFieldEnabled.No;
+            Fields["FK2040306"].FieldElements[1].FieldEnabled = C.eFieldEnabled.Disable;
             C.IOperationElement opElement = new cOperationElement();
             opElement.Import(base.PostFill());
             return opElement;

@@ -29,20 +29,20 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.vtMachineVerify, eVerifyType.vtMachineVerify);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
                 // Maps the stored system-verify code back to a verify type. Any code other than
                 // the two machine codes, including the coder default set in PostNew, counts as
                 // coder verify.
-                switch (Fields["FK400802"].FieldElements[1][eFieldValueKey.fdValue])
+                switch (Fields["FK400802"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "22364":
-                        verifyType.VerifyTypeSystem = eVerifyType.vtMachineVerify;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "22363":
-                        verifyType.VerifyTypeSystem = eVerifyType.vtMachineSuspect;
+                        verifyType.VerifyTypeSystem = eVerifyType.Warn;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.vtCoderVerify;
+                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                 }
 
@@ -62,9 +62,9 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PostFill()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.oeRequestSendMessage] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.peUseLockDownRegister), this);
+            operationElement[eOperationElement.HL7OutSend] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // Must run after Fill, because it reads the loaded record's fiscal year.
-            operationElement[eOperationElement.oeRequestContinue] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckHistoricalNoVerify();
 
             operationElement.Import(base.PostFill());
 
@@ -80,7 +80,7 @@ namespace LORLANIX.ModuleManagement
             IsNoVerify = false;
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.oeRequestFill] = true;
+            operationElement[eOperationElement.IsIdleMode] = true;
 
             operationElement.Import(base.PreNew());
 
@@ -91,14 +91,14 @@ namespace LORLANIX.ModuleManagement
         {
             // New records start with these defaults: not complete, coder-verified, no file
             // created, not corrected.
-            Fields["FK400002"].FieldElements[1][eFieldValueKey.fdValue] = 400000.ToString();
-            Fields["FK400003"].FieldElements[1][eFieldValueKey.fdValue] = 400000.ToString();
-            Fields["FK400004"].FieldElements[1][eFieldValueKey.fdValue] = 7041.ToString();
-            Fields["FK400813"].FieldElements[1][eFieldValueKey.fdValue] = "0";
-            Fields["FK400803"].FieldElements[1][eFieldValueKey.fdValue] = "22371";
-            Fields["FK400802"].FieldElements[1][eFieldValueKey.fdValue] = "22361"; // coder
-            Fields["FK400804"].FieldElements[1][eFieldValueKey.fdValue] = "22382"; // not create file
-            Fields["FK400805"].FieldElements[1][eFieldValueKey.fdValue] = "22391"; // not corrected
+            Fields["FK400002"].FieldElements[1][eFieldValueKey.System] = 400000.ToString();
+            Fields["FK400003"].FieldElements[1][eFieldValueKey.System] = 400000.ToString();
+            Fields["FK400004"].FieldElements[1][eFieldValueKey.System] = 7041.ToString();
+            Fields["FK400813"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK400803"].FieldElements[1][eFieldValueKey.System] = "22371";
+            Fields["FK400802"].FieldElements[1][eFieldValueKey.System] = "22361"; // coder
+            Fields["FK400804"].FieldElements[1][eFieldValueKey.System] = "22382"; // not create file
+            Fields["FK400805"].FieldElements[1][eFieldValueKey.System] = "22391"; // not corrected
 
             // Chart defaults must come before the sequence lookup, because the lookup reads the
             // patient and the chart fields FK400118/FK400117 that this call copies.
@@ -106,8 +106,8 @@ namespace LORLANIX.ModuleManagement
             cDefaultCoderNumber.Execute(this, "FK400206");
             SetInputFields();
 
-            long patientID = cCommonMethods.ParseLong(Fields["FK400020"].FieldElements[1][eFieldValueKey.fdValue]);
-            Fields["FK400204"].FieldElements[1][eFieldValueKey.fdValue] = cGetDiseaseSequence.Execute(patientID, Fields["FK400118"].FieldElements[1][eFieldValueKey.fdCurrentValue], Fields["FK400117"].FieldElements[1][eFieldValueKey.fdCurrentValue]);
+            long patientID = cCommonMethods.ParseLong(Fields["FK400020"].FieldElements[1][eFieldValueKey.System]);
+            Fields["FK400204"].FieldElements[1][eFieldValueKey.System] = cGetDiseaseSequence.Execute(patientID, Fields["FK400118"].FieldElements[1][eFieldValueKey.System], Fields["FK400117"].FieldElements[1][eFieldValueKey.System]);
 
             return base.PostNew(parentID, linkID, enctrID);
         }
@@ -125,9 +125,9 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
             // Editing begins only for records whose FK400002 differs from the new-record default
             // 400000.
-            operationElement[eOperationElement.oeRequestBeginEdit] = Fields["FK400002"].FieldElements[1][eFieldValueKey.fdValue] != 400000.ToString();
-            operationElement[eOperationElement.oeRequestSendMessage] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.peUseLockDownRegister), this);
-            operationElement[eOperationElement.oeRequestContinue] = CheckHistoricalNoSave();
+            operationElement[eOperationElement.InvalidEditSubmit] = Fields["FK400002"].FieldElements[1][eFieldValueKey.System] != 400000.ToString();
+            operationElement[eOperationElement.HL7OutSend] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
+            operationElement[eOperationElement.IsCompletePrompt] = CheckHistoricalNoSave();
             operationElement.Import(base.PreEdit());
 
             return operationElement;
@@ -143,14 +143,14 @@ namespace LORLANIX.ModuleManagement
                 SetFileCorrection();
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.oeRequestBeginEdit] = Fields["FK400002"].FieldElements[1][eFieldValueKey.fdValue] != 400000.ToString();
-            operationElement[eOperationElement.oeRequestSendMessage] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.peUseLockDownRegister), this);
+            operationElement[eOperationElement.InvalidEditSubmit] = Fields["FK400002"].FieldElements[1][eFieldValueKey.System] != 400000.ToString();
+            operationElement[eOperationElement.HL7OutSend] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // Also rewrites FK400803 as a side effect, so it must run before base.PreSave persists
             // the fields.
-            operationElement[eOperationElement.oeRequestYesNo] = CheckCompletePrompt();
-            operationElement[eOperationElement.oeRequestSendMessageDuplicate] = CheckDuplicate();
-            operationElement[eOperationElement.oeRequestSendMessageZENVAFENTask] = CheckFileCorrectPrompt();
-            operationElement[eOperationElement.oeRequestContinue] = CheckHistoricalNoSave();
+            operationElement[eOperationElement.NoEditHistorical] = CheckCompletePrompt();
+            operationElement[eOperationElement.WarnDuplicateRecord] = CheckDuplicate();
+            operationElement[eOperationElement.HL7OutSend] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsCompletePrompt] = CheckHistoricalNoSave();
             operationElement.Import(base.PreSave());
 
             return operationElement;
@@ -159,7 +159,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.oeRequestSendMessage] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.peUseLockDownRegister), this);
+            operationElement[eOperationElement.HL7OutSend] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             operationElement.Import(base.PreDelete());
 
             return operationElement;
@@ -173,7 +173,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreVerify()
         {
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.oeRequestContinue] = IsNoVerify;
+            operationElement[eOperationElement.IsCompletePrompt] = IsNoVerify;
             operationElement.Import(base.PreVerify());
 
             return operationElement;
@@ -194,7 +194,7 @@ namespace LORLANIX.ModuleManagement
             IVerifyType verifyType = base.Verify(messages, verifyLevel, editLibrary, allowDisableClear);
             // The system-verify field is written back only when server edits ran; client-only
             // verification leaves it unchanged.
-            if (editLibrary == eEditLibrary.elServer || editLibrary == eEditLibrary.elAll)
+            if (editLibrary == eEditLibrary.System || editLibrary == eEditLibrary.Both)
                 SetSystemVerify(verifyType.VerifyTypeSystem);
 
             return verifyType;
@@ -202,18 +202,18 @@ namespace LORLANIX.ModuleManagement
 
         public override void SaveChartDefaultValue()
         {
-            cSaveChartZENVAFEN.Execute(this, cCommonMethods.ParseLong(Fields["FK400020"].FieldElements[1][eFieldValueKey.fdValue]));
+            cSaveChartZENVAFEN.Execute(this, cCommonMethods.ParseLong(Fields["FK400020"].FieldElements[1][eFieldValueKey.System]));
         }
 
         public override void SetComplete()
         {
-            Fields["FK400803"].FieldElements[1][eFieldValueKey.fdValue] = "22374"; // yes - completed
+            Fields["FK400803"].FieldElements[1][eFieldValueKey.System] = "22374"; // yes - completed
         }
 
         public override void SetFileCorrection()
         {
             if (CheckFileCreate())
-                Fields["FK400805"].FieldElements[1][eFieldValueKey.fdValue] = "22392"; // created
+                Fields["FK400805"].FieldElements[1][eFieldValueKey.System] = "22392"; // created
         }
 
      
@@ -221,10 +221,10 @@ namespace LORLANIX.ModuleManagement
         private void SetInputFields()
         {
             // Stamps the admin entry date and time only once; an existing valid date is kept.
-            if (ModuleOwner == eModuleOwner.ZENVAFENAdmin && !cCommonMethods.IsDate(Fields["FK400811"].FieldElements[1][eFieldValueKey.fdValue]))
+            if (ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Fields["FK400811"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK400811"].FieldElements[1][eFieldValueKey.fdValue] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK400812"].FieldElements[1][eFieldValueKey.fdValue] = DateTime.Now.ToString("HH:mm");
+                Fields["FK400811"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK400812"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -234,7 +234,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckDuplicate()
         {
-            cCommand command = new cCommand(eCommandType.ctSQLStatement, "", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "", "");
             string sqlCommand = " select r.RecordID from VH_Record r inner join CC_DiseaseRegister v on r.RecordID = v.RecordID " +
                                 " where r.RecordID <> @recordKey " +
                                 " and isnull(r.RegionID, 0) = @regionalLink " +
@@ -244,10 +244,10 @@ namespace LORLANIX.ModuleManagement
 
             command.CommandText = sqlCommand;
             command.Parameters.Include(new DataAccess.cParameter("@recordKey", System.Data.DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
-            command.Parameters.Include(new DataAccess.cParameter("@regionalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK400012"].FieldElements[1][eFieldValueKey.fdValue])));
-            command.Parameters.Include(new DataAccess.cParameter("@hospitalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK400013"].FieldElements[1][eFieldValueKey.fdValue])));
-            command.Parameters.Include(new DataAccess.cParameter("@patientID", System.Data.DbType.Int64, 0, Fields["FK400020"].FieldElements[1][eFieldValueKey.fdValue]));
-            command.Parameters.Include(new DataAccess.cParameter("@diseaseSequenceNum", System.Data.DbType.Int32, 0, Fields["FK400204"].FieldElements[1][eFieldValueKey.fdValue]));
+            command.Parameters.Include(new DataAccess.cParameter("@regionalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK400012"].FieldElements[1][eFieldValueKey.System])));
+            command.Parameters.Include(new DataAccess.cParameter("@hospitalLink", System.Data.DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK400013"].FieldElements[1][eFieldValueKey.System])));
+            command.Parameters.Include(new DataAccess.cParameter("@patientID", System.Data.DbType.Int64, 0, Fields["FK400020"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new DataAccess.cParameter("@diseaseSequenceNum", System.Data.DbType.Int32, 0, Fields["FK400204"].FieldElements[1][eFieldValueKey.System]));
 
             return cCheckRecordDuplicate.Execute(command);
         }
@@ -257,16 +257,16 @@ namespace LORLANIX.ModuleManagement
             // Verify types not listed here leave the stored code untouched.
             switch (verifyType)
             {
-                case eVerifyType.vtMachineSuspect:
-                    Fields["FK400802"].FieldElements[1][eFieldValueKey.fdValue] = 22363.ToString();
+                case eVerifyType.Warn:
+                    Fields["FK400802"].FieldElements[1][eFieldValueKey.System] = 22363.ToString();
                     break;
-                case eVerifyType.vtMachineVerify:
-                case eVerifyType.vtMachineVerifyComplete:
-                    Fields["FK400802"].FieldElements[1][eFieldValueKey.fdValue] = 22364.ToString();
+                case eVerifyType.Pass:
+                case eVerifyType.Error:
+                    Fields["FK400802"].FieldElements[1][eFieldValueKey.System] = 22364.ToString();
                     break;
-                case eVerifyType.vtCoderVerify:
-                case eVerifyType.vtCoderVerifyComplete:
-                    Fields["FK400802"].FieldElements[1][eFieldValueKey.fdValue] = 22362.ToString();
+                case eVerifyType.Critical:
+                case eVerifyType.Information:
+                    Fields["FK400802"].FieldElements[1][eFieldValueKey.System] = 22362.ToString();
                     break;
             }
         }
@@ -277,30 +277,30 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != eModuleOwner.ZENVAFENAdmin)
+            if (ModuleOwner != eModuleOwner.Module)
                 return false;
 
-            bool show = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.peDisplayZENVAFENAdmCompChartMsg));
+            bool show = cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
             string valueData = "22371"; // no - not complete
 
             switch (VerifyType.VerifyTypeSystem)
             {
                 // Coder-verified records are forced to not complete, with no prompt.
-                case eVerifyType.vtCoderVerify:
+                case eVerifyType.Pass:
 
                     show = false;
                     valueData = "22372";
 
                     break;
-                case eVerifyType.vtMachineSuspect:
+                case eVerifyType.Warn:
 
-                    if (Fields["FK400803"].FieldElements[1][eFieldValueKey.fdValue] == "22374")
+                    if (Fields["FK400803"].FieldElements[1][eFieldValueKey.System] == "22374")
                         valueData = "22374"; // yes - completed
                     else
                         valueData = "22373"; // ask prompt
 
                     break;
-                case eVerifyType.vtMachineVerify:
+                case eVerifyType.Error:
 
                     // When prompting is off, machine-verified records are marked complete
                     // silently. When prompting is on, the status is reset to not complete pending
@@ -309,21 +309,21 @@ namespace LORLANIX.ModuleManagement
                     {
                         valueData = "22374"; // yes - completed.
 
-                        if (Fields["FK400803"].FieldElements[1][eFieldValueKey.fdValue] != "22374")
+                        if (Fields["FK400803"].FieldElements[1][eFieldValueKey.System] != "22374")
                             SetComplete();
                     }
 
                     break;
             }
 
-            Fields["FK400803"].FieldElements[1][eFieldValueKey.fdValue] = valueData;
+            Fields["FK400803"].FieldElements[1][eFieldValueKey.System] = valueData;
 
             return show;
         }
 
         protected override bool CheckFileCreate()
         {
-            if (Fields["FK400804"].FieldElements[1][eFieldValueKey.fdValue] == 22381.ToString()) // yes - file created
+            if (Fields["FK400804"].FieldElements[1][eFieldValueKey.System] == 22381.ToString()) // yes - file created
                 return true;
 
             return false;
@@ -359,7 +359,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckHistoricalNoSave()
         {
             // Historical records block saving unless the profile allows ZENVAFEN updates.
-            return IsNoVerify && !(cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.peAllowZENVAFENUpdates)));
+            return IsNoVerify && !(cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ShowCompleteZENVAFEN)));
         }
     }
 }

@@ -55,9 +55,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public void Fill(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.MDS30 
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep7_PPS_HH_IRF_or_Skilled_NH_Swing_Bed
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep20_PPS_HH_IRF_or_Skilled_NH_Swing_Bed)
+            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS 
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
                 return;
 
             FillGrouperRUG(module);
@@ -69,9 +69,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public void Calculate(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.MDS30
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep7_PPS_HH_IRF_or_Skilled_NH_Swing_Bed
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep20_PPS_HH_IRF_or_Skilled_NH_Swing_Bed)
+            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
                 return;
 
             ExecuteGrouper(module);
@@ -88,9 +88,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public bool CheckChange(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.MDS30
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep7_PPS_HH_IRF_or_Skilled_NH_Swing_Bed
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep20_PPS_HH_IRF_or_Skilled_NH_Swing_Bed)
+            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
                 return false;
 
             // When the gate fails, the method reports no change even if result fields were edited,
@@ -119,9 +119,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public ICommands Commands(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.MDS30
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep7_PPS_HH_IRF_or_Skilled_NH_Swing_Bed
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep20_PPS_HH_IRF_or_Skilled_NH_Swing_Bed)
+            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
                 return null;
 
             cCommands commands = new cCommands();
@@ -145,15 +145,15 @@ namespace LORLANIX.ModuleManagement
         #region Helper Methods
         private bool Check(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.MDS30
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep7_PPS_HH_IRF_or_Skilled_NH_Swing_Bed
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.MDS30_Rep20_PPS_HH_IRF_or_Skilled_NH_Swing_Bed)
+            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
                 return false;
 
             // This is the gate for every grouper step in this class. It returns true only when the
             // record is an MDS30 module, is not one of the two excluded swing-bed modules, and the
-            // profile's MDS_Grouper permission is anything other than eCDKeyPermission.Authorized.
-            return (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.Authorized);
+            // profile's MDS_Grouper permission is anything other than eCDKeyPermission.FULL.
+            return (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.MDS_Grouper != eCDKeyPermission.FULL);
         }
 
         private void ExecuteGrouper(IModule module)
@@ -185,19 +185,19 @@ namespace LORLANIX.ModuleManagement
 
             // Every result is written to element 1 of its field. The change check and the reset
             // read the same element, so they stay consistent with this write.
-            module.Fields["FK703652"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.ADL_Long;
-            module.Fields["FK703653"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.ADL_Short;
-            module.Fields["FK703654"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.ADL_Self;
-            module.Fields["FK703655"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.ABS;
-            module.Fields["FK703656"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.CHESS;
-            module.Fields["FK703657"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.CPS;
-            module.Fields["FK703658"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.COMM;
-            module.Fields["FK703659"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.DbSI;
-            module.Fields["FK703660"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.DRS;
-            module.Fields["FK703661"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.FRS;
-            module.Fields["FK703662"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.Pain;
-            module.Fields["FK703663"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.PURS;
-            module.Fields["FK703664"].FieldElements[1][eFieldValueKey.Value] = ResultsOutcomes.RISE;
+            module.Fields["FK703652"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.ADL_Long;
+            module.Fields["FK703653"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.ADL_Short;
+            module.Fields["FK703654"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.ADL_Self;
+            module.Fields["FK703655"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.ABS;
+            module.Fields["FK703656"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.CHESS;
+            module.Fields["FK703657"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.CPS;
+            module.Fields["FK703658"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.COMM;
+            module.Fields["FK703659"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.DbSI;
+            module.Fields["FK703660"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.DRS;
+            module.Fields["FK703661"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.FRS;
+            module.Fields["FK703662"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.Pain;
+            module.Fields["FK703663"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.PURS;
+            module.Fields["FK703664"].FieldElements[1][eFieldValueKey.System] = ResultsOutcomes.RISE;
         }
         /// <summary>
         /// Writes the CAP triggers as strings through ToString. The field numbers are not
@@ -212,28 +212,28 @@ namespace LORLANIX.ModuleManagement
             var ResultsCAPS = new cCalcGrouperIRRS_CAPS(module);
             ResultsCAPS.Execute(module);
 
-            module.Fields["FK703702"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.PhysicalActivitiesPromotion.ToString();
-            module.Fields["FK703706"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.ActivitiesDailyLiving.ToString();
-            module.Fields["FK703712"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.PhysicalRestraints.ToString();
-            module.Fields["FK703722"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.CognitiveLoss.ToString();
-            module.Fields["FK703724"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Delirium.ToString();
-            module.Fields["FK703726"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Communication.ToString();
-            module.Fields["FK703728"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Mood.ToString();
-            module.Fields["FK703730"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Behaviour.ToString();
-            module.Fields["FK703742"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Activities.ToString();
-            module.Fields["FK703746"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.SocialRelationship.ToString();
-            module.Fields["FK703762"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Falls.ToString();
-            module.Fields["FK703764"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Pain.ToString();
-            module.Fields["FK703766"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.PressureUlcer.ToString();
-            module.Fields["FK703768"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.CardioRespiratoryConditions.ToString();
-            module.Fields["FK703770"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Undernutrition.ToString();
-            module.Fields["FK703772"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Dehydration.ToString();
-            module.Fields["FK703774"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.FeedingTube.ToString();
-            module.Fields["FK703776"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.Prevention.ToString();
-            module.Fields["FK703778"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.AppropriateMedications.ToString();
-            module.Fields["FK703780"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.TobaccoAlcoholUse.ToString();
-            module.Fields["FK703782"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.UrinaryIncontinence.ToString();
-            module.Fields["FK703784"].FieldElements[1][eFieldValueKey.Value] = ResultsCAPS.BowelConditions.ToString();
+            module.Fields["FK703702"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.PhysicalActivitiesPromotion.ToString();
+            module.Fields["FK703706"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.ActivitiesDailyLiving.ToString();
+            module.Fields["FK703712"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.PhysicalRestraints.ToString();
+            module.Fields["FK703722"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.CognitiveLoss.ToString();
+            module.Fields["FK703724"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Delirium.ToString();
+            module.Fields["FK703726"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Communication.ToString();
+            module.Fields["FK703728"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Mood.ToString();
+            module.Fields["FK703730"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Behaviour.ToString();
+            module.Fields["FK703742"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Activities.ToString();
+            module.Fields["FK703746"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.SocialRelationship.ToString();
+            module.Fields["FK703762"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Falls.ToString();
+            module.Fields["FK703764"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Pain.ToString();
+            module.Fields["FK703766"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.PressureUlcer.ToString();
+            module.Fields["FK703768"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.CardioRespiratoryConditions.ToString();
+            module.Fields["FK703770"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Undernutrition.ToString();
+            module.Fields["FK703772"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Dehydration.ToString();
+            module.Fields["FK703774"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.FeedingTube.ToString();
+            module.Fields["FK703776"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.Prevention.ToString();
+            module.Fields["FK703778"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.AppropriateMedications.ToString();
+            module.Fields["FK703780"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.TobaccoAlcoholUse.ToString();
+            module.Fields["FK703782"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.UrinaryIncontinence.ToString();
+            module.Fields["FK703784"].FieldElements[1][eFieldValueKey.System] = ResultsCAPS.BowelConditions.ToString();
         }
         /// <summary>
         /// Writes the ADL value, the first and second RUG with their ID, code, description and CMI,
@@ -249,32 +249,32 @@ namespace LORLANIX.ModuleManagement
 
             // ADL and the two RUG IDs are converted with ToString, while the CMI, code and
             // description values are assigned as returned by the calculator.
-            module.Fields["FK703802"].FieldElements[1][eFieldValueKey.Value] = Results.ADL.ToString();
+            module.Fields["FK703802"].FieldElements[1][eFieldValueKey.System] = Results.ADL.ToString();
 
-            module.Fields["FK703803"].FieldElements[1][eFieldValueKey.Value] = Results.CMI_1;
-            module.Fields["FK703804"].FieldElements[1][eFieldValueKey.Value] = Results.RUG_ID_1.ToString();
-            module.Fields["FK703805"].FieldElements[1][eFieldValueKey.Value] = Results.RUG_1;
-            module.Fields["FK703806"].FieldElements[1][eFieldValueKey.Value] = Results.RUG_Desc1;
+            module.Fields["FK703803"].FieldElements[1][eFieldValueKey.System] = Results.CMI_1;
+            module.Fields["FK703804"].FieldElements[1][eFieldValueKey.System] = Results.RUG_ID_1.ToString();
+            module.Fields["FK703805"].FieldElements[1][eFieldValueKey.System] = Results.RUG_1;
+            module.Fields["FK703806"].FieldElements[1][eFieldValueKey.System] = Results.RUG_Desc1;
 
-            module.Fields["FK703807"].FieldElements[1][eFieldValueKey.Value] = Results.CMI_2;
-            module.Fields["FK703808"].FieldElements[1][eFieldValueKey.Value] = Results.RUG_ID_2.ToString();
-            module.Fields["FK703809"].FieldElements[1][eFieldValueKey.Value] = Results.RUG_2;
-            module.Fields["FK703810"].FieldElements[1][eFieldValueKey.Value] = Results.RUG_Desc2;
+            module.Fields["FK703807"].FieldElements[1][eFieldValueKey.System] = Results.CMI_2;
+            module.Fields["FK703808"].FieldElements[1][eFieldValueKey.System] = Results.RUG_ID_2.ToString();
+            module.Fields["FK703809"].FieldElements[1][eFieldValueKey.System] = Results.RUG_2;
+            module.Fields["FK703810"].FieldElements[1][eFieldValueKey.System] = Results.RUG_Desc2;
 
-            module.Fields["FK703821"].FieldElements[1][eFieldValueKey.Value] = Results.SpecialRehabilitationCMI;
-            module.Fields["FK703822"].FieldElements[1][eFieldValueKey.Value] = Results.SpecialRehabilitationRUG;
-            module.Fields["FK703823"].FieldElements[1][eFieldValueKey.Value] = Results.ExtensiveServicesCMI;
-            module.Fields["FK703824"].FieldElements[1][eFieldValueKey.Value] = Results.ExtensiveServicesRUG;
-            module.Fields["FK703825"].FieldElements[1][eFieldValueKey.Value] = Results.SpecialCareCMI;
-            module.Fields["FK703826"].FieldElements[1][eFieldValueKey.Value] = Results.SpecialCareRUG;
-            module.Fields["FK703827"].FieldElements[1][eFieldValueKey.Value] = Results.ClinicallyComplexCMI;
-            module.Fields["FK703828"].FieldElements[1][eFieldValueKey.Value] = Results.ClinicallyComplexRUG;
-            module.Fields["FK703829"].FieldElements[1][eFieldValueKey.Value] = Results.BehaviorProblemsCMI;
-            module.Fields["FK703830"].FieldElements[1][eFieldValueKey.Value] = Results.BehaviorProblemsRUG;
-            module.Fields["FK703831"].FieldElements[1][eFieldValueKey.Value] = Results.ImpairedCognitionCMI;
-            module.Fields["FK703832"].FieldElements[1][eFieldValueKey.Value] = Results.ImpairedCognitionRUG;
-            module.Fields["FK703833"].FieldElements[1][eFieldValueKey.Value] = Results.ReducedPhysicalFunctionCMI;
-            module.Fields["FK703834"].FieldElements[1][eFieldValueKey.Value] = Results.ReducedPhysicalFunctionRUG;
+            module.Fields["FK703821"].FieldElements[1][eFieldValueKey.System] = Results.SpecialRehabilitationCMI;
+            module.Fields["FK703822"].FieldElements[1][eFieldValueKey.System] = Results.SpecialRehabilitationRUG;
+            module.Fields["FK703823"].FieldElements[1][eFieldValueKey.System] = Results.ExtensiveServicesCMI;
+            module.Fields["FK703824"].FieldElements[1][eFieldValueKey.System] = Results.ExtensiveServicesRUG;
+            module.Fields["FK703825"].FieldElements[1][eFieldValueKey.System] = Results.SpecialCareCMI;
+            module.Fields["FK703826"].FieldElements[1][eFieldValueKey.System] = Results.SpecialCareRUG;
+            module.Fields["FK703827"].FieldElements[1][eFieldValueKey.System] = Results.ClinicallyComplexCMI;
+            module.Fields["FK703828"].FieldElements[1][eFieldValueKey.System] = Results.ClinicallyComplexRUG;
+            module.Fields["FK703829"].FieldElements[1][eFieldValueKey.System] = Results.BehaviorProblemsCMI;
+            module.Fields["FK703830"].FieldElements[1][eFieldValueKey.System] = Results.BehaviorProblemsRUG;
+            module.Fields["FK703831"].FieldElements[1][eFieldValueKey.System] = Results.ImpairedCognitionCMI;
+            module.Fields["FK703832"].FieldElements[1][eFieldValueKey.System] = Results.ImpairedCognitionRUG;
+            module.Fields["FK703833"].FieldElements[1][eFieldValueKey.System] = Results.ReducedPhysicalFunctionCMI;
+            module.Fields["FK703834"].FieldElements[1][eFieldValueKey.System] = Results.ReducedPhysicalFunctionRUG;
         }
         private void FillGrouperRUG(IModule module)
         {

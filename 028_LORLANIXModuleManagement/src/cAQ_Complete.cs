@@ -24,6 +24,6 @@ internal static class cAQ_Complete
         sql.AppendLine("from VH_AbstractQueue ");
         sql.AppendLine("where RecordID = " + recordID + " ");
         sql.AppendLine("delete from VH_AbstractQueue where RecordID = " + recordID + " ");
-        return new cCommand(eCommandType.NonQuery, sql.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
 }

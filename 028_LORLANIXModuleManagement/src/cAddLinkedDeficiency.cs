@@ -82,9 +82,9 @@ namespace LORLANIX.ModuleManagement
             fe16.Include(occNumberToAdd);
             // FK2070403 holds the occurrence's own number, FK2070408 holds the linked code, and
             // the first FK2070402 element is set to the new count.
-            fe3[occNumberToAdd][eFieldValueKey.FieldStatus] = occNumberToAdd.ToString();
-            fe8[occNumberToAdd][eFieldValueKey.FieldStatus] = linkDeficiencyCode.ToString();
-            Module.Fields["FK2070402"].FieldElements[1][eFieldValueKey.FieldStatus] = occNumberToAdd.ToString();
+            fe3[occNumberToAdd][eFieldValueKey.System] = occNumberToAdd.ToString();
+            fe8[occNumberToAdd][eFieldValueKey.System] = linkDeficiencyCode.ToString();
+            Module.Fields["FK2070402"].FieldElements[1][eFieldValueKey.System] = occNumberToAdd.ToString();
         }
     }
 }

@@ -24,19 +24,19 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public void Expand()
         {
-            if (Module.ModuleElement.RecordElement[eRecordSettingKey.CJRREnabled] == "1" && !Built)
+            if (Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] == "1" && !Built)
             {
                 Built = true;
 
                 // Checks stay suspended while the fields are cleared and rewritten. This keeps
                 // half-built values from being checked. They are resumed only after both lists are
                 // done.
-                Module.Fields.SuspendChecks(eSuspendLevel.SuspendAll);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
                 this.BuildCJRR();
                 BuildPartsList();
 
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
 
@@ -46,18 +46,18 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public void Contract()
         {
-            if (Module.ModuleElement.RecordElement[eRecordSettingKey.CJRREnabled] == "1" && Built)
+            if (Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] == "1" && Built)
             {
                 Built = false;
 
-                Module.Fields.SuspendChecks(eSuspendLevel.SuspendAll);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
                 // The joint list is reconciled before the parts list, matching the order of
                 // Expand.
                 ReconcileCJRR();
                 ReconcilePartsList();
 
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
 
@@ -71,19 +71,19 @@ namespace LORLANIX.ModuleManagement
             {
                 Built = false;
 
-                Module.Fields.SuspendChecks(eSuspendLevel.SuspendAll);
+                Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
                 cClearFieldValues.Execute(Module, GetCJRROccurrenceFieldKey(Module.ModuleElement.ModuleType));
                 cClearFieldValues.Execute(Module, GetPartOccurrenceFieldKey(Module.ModuleElement.ModuleType));
 
                 // After clearing, the first part slot gets file, joint, component and part 1, the
                 // same state Contract leaves behind.
-                Module.Fields[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
-                Module.Fields[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
-                Module.Fields[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
-                Module.Fields[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
+                Module.Fields[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
+                Module.Fields[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
+                Module.Fields[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
+                Module.Fields[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
 
-                Module.Fields.SuspendChecks(eSuspendLevel.None);
+                Module.Fields.SuspendChecks(eSuspendLevel.Off);
             }
         }
 
@@ -114,31 +114,31 @@ namespace LORLANIX.ModuleManagement
 
                 if (bufferFieldValue != null)
                 {
-                    occurrenceGroup[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                     // ACRS stores file and correctness flags where the other record types store a
                     // joint. Their key getters throw for any type other than the one they support,
                     // so the branch must stay.
-                    if (Module.ModuleElement.ModuleType == eModuleType.ModuleACRS)
+                    if (Module.ModuleElement.ModuleType == eModuleType.NACRS)
                     {
-                        occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                        occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                        occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                        occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                     }
                     else
                     {
-                        occurrenceGroup[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                        occurrenceGroup[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                     }
-                    occurrenceGroup[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldValue;
-                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldValue;
-                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldValue;
+                    occurrenceGroup[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldValue;
+                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldValue;
+                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldValue;
                 }
             }
 
@@ -254,10 +254,10 @@ namespace LORLANIX.ModuleManagement
 
                 // The identifier fields are written to every slot, filled or not. Contract relies
                 // on them being present when it copies filled parts back.
-                occurrenceGroup[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = file_group.ToString();
-                occurrenceGroup[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = joint.ToString();
-                occurrenceGroup[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = comp.ToString();
-                occurrenceGroup[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = part.ToString();
+                occurrenceGroup[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = file_group.ToString();
+                occurrenceGroup[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = joint.ToString();
+                occurrenceGroup[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = comp.ToString();
+                occurrenceGroup[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = part.ToString();
 
                 // Saved part values are matched by their stored file number, not by position. An
                 // entry therefore returns to the same joint, component and part slot it was saved
@@ -265,10 +265,10 @@ namespace LORLANIX.ModuleManagement
                 var partbufferFieldValue = partbufferOccurrence.GetImportBuffersByFileOccurrence(index);
                 if (partbufferFieldValue != null)
                 {
-                    occurrenceGroup[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = partbufferFieldValue[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = partbufferFieldValue[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = partbufferFieldValue[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.FieldValue] = partbufferFieldValue[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = partbufferFieldValue[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = partbufferFieldValue[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = partbufferFieldValue[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occ][eFieldValueKey.System] = partbufferFieldValue[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                 }
             }
         }
@@ -293,7 +293,7 @@ namespace LORLANIX.ModuleManagement
                 bool fShow = false;
                 // ACRS has no joint field, since GetJointFieldKey throws for it. This is why side
                 // stands in as the fill test for that record type.
-                if (Module.ModuleElement.ModuleType == eModuleType.ModuleACRS)
+                if (Module.ModuleElement.ModuleType == eModuleType.NACRS)
                 {
                     fShow = cCommonMethods.ParseLong(bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue) > 0;
                 }
@@ -309,39 +309,39 @@ namespace LORLANIX.ModuleManagement
                     {
                         lngOccurrence = occurrenceGroup.CreateOccurrence(true);
                     }
-                    occurrenceGroup[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    if (Module.ModuleElement.ModuleType == eModuleType.ModuleACRS)
+                    occurrenceGroup[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    if (Module.ModuleElement.ModuleType == eModuleType.NACRS)
                     {
-                        occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                        occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                         // A blank file flag is stored as "0". Kept entries then always hold a
                         // number instead of an empty string.
-                        if (occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue].Trim().Length == 0)
+                        if (occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System].Trim().Length == 0)
                         {
-                            occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = "0";
+                            occurrenceGroup[GetIsFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = "0";
                         }
-                        occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                        occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                         // issue 2851: DSS final interval stayed at 2012 - The CJRR which was not filled out, caused an age calculating issue due to GetIsCorrectFieldKey not being enssintially NULL.
-                        if (occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue].Trim().Length == 0)
+                        if (occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System].Trim().Length == 0)
                         {
-                            occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = "0";
+                            occurrenceGroup[GetIsCorrectFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = "0";
                         }
                     }
                     else
                     {
-                        occurrenceGroup[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                        occurrenceGroup[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                     }
-                    occurrenceGroup[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldValue;
-                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldValue;
-                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldElements[lngOccurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldValue;
+                    occurrenceGroup[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldValue;
+                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldValue;
+                    occurrenceGroup[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldElements[lngOccurrence][eFieldValueKey.System] = bufferFieldValue[GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldValue;
                 }
             }
         }
@@ -371,25 +371,25 @@ namespace LORLANIX.ModuleManagement
                     {
                         occurrence = occurrenceGroup.CreateOccurrence(true);
                     }
-                    occurrenceGroup[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
 
-                    occurrenceGroup[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
-                    occurrenceGroup[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.FieldValue] = bufferFieldValue[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
+                    occurrenceGroup[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = bufferFieldValue[GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldValue;
                 }
             }
 
             // After collapsing, the first occurrence always carries file, joint, component and
             // part 1. This holds even when no part was kept, so the lone remaining slot still has
             // valid identifiers.
-            occurrenceGroup[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
-            occurrenceGroup[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
-            occurrenceGroup[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
-            occurrenceGroup[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.FieldValue] = "1";
+            occurrenceGroup[GetPartOccurrenceFileFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
+            occurrenceGroup[GetPartOccurrenceJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
+            occurrenceGroup[GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
+            occurrenceGroup[GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System] = "1";
         }
 
         /// <summary>
@@ -400,11 +400,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12903";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22903";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32903";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -415,11 +415,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12913";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22913";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32913";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -430,11 +430,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12915";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22915";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32915";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -445,11 +445,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12914";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22914";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32914";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -460,11 +460,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12918";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22918";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32918";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -475,11 +475,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12919";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22919";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32919";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -491,7 +491,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         static public string GetIsFileFieldKey(eModuleType moduleType)
         {
-            if (moduleType == eModuleType.ModuleACRS)
+            if (moduleType == eModuleType.NACRS)
                 return "FK32916";
             else
                 throw new Exception("Invalid Module Type for CJRR");
@@ -499,7 +499,7 @@ namespace LORLANIX.ModuleManagement
 
         static public string GetIsCorrectFieldKey(eModuleType moduleType)
         {
-            if (moduleType == eModuleType.ModuleACRS)
+            if (moduleType == eModuleType.NACRS)
                 return "FK32917";
             else
                 throw new Exception("Invalid Module Type for CJRR");
@@ -512,9 +512,9 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12904";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22904";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -525,11 +525,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12905";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22905";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32905";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -540,11 +540,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12906";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22906";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32906";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -555,11 +555,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12907";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22907";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32907";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -570,11 +570,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12908";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22908";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32908";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -585,11 +585,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12909";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22909";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32909";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -601,11 +601,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return GetComponentFieldKeyDAD(componentNumber);
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return GetComponentFieldKeySDS(componentNumber);
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return GetComponentFieldKeyNACRS(componentNumber);
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -654,11 +654,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12953";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22953";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32953";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -669,11 +669,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12954";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22954";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32954";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -684,11 +684,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12955";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22955";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32955";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -699,11 +699,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12956";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22956";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32956";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -714,11 +714,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12957";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22957";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32957";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -729,11 +729,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12958";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22958";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32958";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -744,11 +744,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12959";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22959";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32959";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -759,11 +759,11 @@ namespace LORLANIX.ModuleManagement
         {
            switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12960";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22960";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32960";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -774,11 +774,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
+                case eModuleType.DAD:
                     return "FK12961";
-                case eModuleType.ModuleSDS:
+                case eModuleType.SDS:
                     return "FK22961";
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return "FK32961";
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -793,10 +793,10 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
-                case eModuleType.ModuleSDS:
+                case eModuleType.DAD:
+                case eModuleType.SDS:
                     return 4;
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return 2;
                 default:
                     return 0;
@@ -811,10 +811,10 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.ModuleBesterman:
-                case eModuleType.ModuleSDS:
+                case eModuleType.DAD:
+                case eModuleType.SDS:
                     return 84;
-                case eModuleType.ModuleACRS:
+                case eModuleType.NACRS:
                     return 42;
                 default:
                     return 0;

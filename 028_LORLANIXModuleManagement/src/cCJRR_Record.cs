@@ -29,10 +29,10 @@ namespace LORLANIX.ModuleManagement
                 {
                     case "1VG53":
                     case "1VP53":
-                        return eModuleID.CJRR_Knee;
+                        return eModuleID.CurrentCJRRK;
                     case "1VA53":
                     case "1SQ53":
-                        return eModuleID.CJRR_Hip;
+                        return eModuleID.CurrentCJRRH;
                     default:
                         return eModuleID.None;
                 }
@@ -111,14 +111,14 @@ namespace LORLANIX.ModuleManagement
                 {
                     case "M":
                     case "1":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5061 : 6061;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5061 : 6061;
                     case "F":
                     case "2":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5062 : 6062;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5062 : 6062;
                     case "":
                         return 0;
                     default:
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5063 : 6063;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5063 : 6063;
                 }
             }
         }
@@ -135,57 +135,57 @@ namespace LORLANIX.ModuleManagement
                 // code as "99"/"N/A".
                 if (HealthCareNumber.Length == 0 || HealthCareNumber == "0" || HealthCareNumber == "1")
                 {
-                    return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5055 : 6055;
+                    return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5055 : 6055;
                 }
                 switch (HealthCareProvince)
                 {
                     case "00":
                     case "NF":
                     case "NL":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5041 : 6041;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5041 : 6041;
                     case "01":
                     case "PE":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5042 : 6042;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5042 : 6042;
                     case "02":
                     case "NS":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5043 : 6043;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5043 : 6043;
                     case "03":
                     case "NB":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5044 : 6044;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5044 : 6044;
                     case "04":
                     case "QC":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5045 : 6045;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5045 : 6045;
                     case "05":
                     case "ON":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5046 : 6046;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5046 : 6046;
                     case "06":
                     case "MB":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5047 : 6047;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5047 : 6047;
                     case "07":
                     case "SK":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5048 : 6048;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5048 : 6048;
                     case "08":
                     case "AB":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5049 : 6049;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5049 : 6049;
                     case "09":
                     case "BC":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5050 : 6050;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5050 : 6050;
                     case "10":
                     case "NT":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5051 : 6051;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5051 : 6051;
                     case "11":
                     case "YT":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5052 : 6052;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5052 : 6052;
                     case "15":
                     case "NU":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5053 : 6053;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5053 : 6053;
                     // "CA" has its own code, separate from "99"/"N/A", and is not treated as
                     // unknown.
                     case "CA":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5054 : 6054;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5054 : 6054;
                     case "99":
                     case "N/A":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5055 : 6055;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5055 : 6055;
                     // An unrecognised province gives 0, not the "N/A" code.
                     default:
                         return 0;
@@ -201,7 +201,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                return (ReplacementType == "2") ? ((CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5082 : 6082) : ((CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5081 : 6081);
+                return (ReplacementType == "2") ? ((CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5082 : 6082) : ((CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5081 : 6081);
             }
         }
 
@@ -216,13 +216,13 @@ namespace LORLANIX.ModuleManagement
                 switch(SideLocation)
                 {
                     case "1":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5071 : 6071;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5071 : 6071;
                     case "2":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5072 : 6072;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5072 : 6072;
                     case "3":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5073 : 6073;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5073 : 6073;
                     case "4":
-                        return (CJRR_ModuleID == eModuleID.CJRR_Hip) ? 5074 : 6074;
+                        return (CJRR_ModuleID == eModuleID.CurrentCJRRH) ? 5074 : 6074;
                     default:
                         return 0;
                 }

@@ -1773,7 +1773,7 @@ namespace LORLANIX.ModuleManagement
             int fYear = GetSCIPP_FiscalYear();
             string cmdText = " select s.SGroup, v.CMI from LU_SCIPP s inner join LU_SCIPP_Values v on s.RecordID = v.RecordID where s.RecordID = @rID and v.FiscalYear = @fYear ";
 
-            ICommand cmd = new cCommand(eCommandType.SqlText, cmdText, "");
+            ICommand cmd = new cCommand(eCommandType.TextStatement, cmdText, "");
             // SCIPP_ID is a string of digits such as "49". It is bound as an Int32 parameter, so
             // it has to stay numeric text.
             cmd.Parameters.Include(new cParameter("@rID", DbType.Int32, 0, this.SCIPP_ID));

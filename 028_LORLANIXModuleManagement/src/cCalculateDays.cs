@@ -32,7 +32,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			ICommand		command;
 
-			command = new cCommand(eCommandType.Procedure,"DEF_CalculateDays");
+			command = new cCommand(eCommandType.StoredProcedure,"DEF_CalculateDays");
 			// The record key is sent as Int32, so a key beyond the Int32 range cannot be passed as
 			// is.
 			command.Parameters.Include(new cParameter("@RecordID",ParameterDirection.Input,DbType.Int32,0,RecordID.ToString()));

@@ -15,7 +15,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			try
 			{
-				if (logType == eLogInType.Login || logType == eLogInType.Logout)
+				if (logType == eLogInType.WinRecs || logType == eLogInType.None)
 					cDataAccess.GetInstance().ExecuteStatement(Command(Coder));
 			}
 			catch (Exception ex)
@@ -28,7 +28,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			ICommand		command;
 
-			command = new cCommand(eCommandType.Procedure,"DEF_CalculateDays_Login");
+			command = new cCommand(eCommandType.StoredProcedure,"DEF_CalculateDays_Login");
 			command.Parameters.Include(new cParameter("@Coder",ParameterDirection.Input,DbType.Int32,0,Coder.ToString()));
 			// The login flag is always sent as 1, for logouts too.
 			command.Parameters.Include(new cParameter("@Login",ParameterDirection.Input,DbType.Int32,0,"1"));

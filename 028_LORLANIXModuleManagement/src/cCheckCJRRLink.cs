@@ -12,12 +12,12 @@ namespace LORLANIX.ModuleManagement
         public static bool Execute(IUserModuleOperations userModuleOperations, eModuleOwner moduleOwner, bool isProfile, string useWorkSheet, long abstractID, long cjrrID)
         {
             // | evaluates all three operands; none has side effects, so this behaves like ||.
-            if ((moduleOwner != eModuleOwner.meditechTeldedex) | isProfile | useWorkSheet != "0")
+            if ((moduleOwner != eModuleOwner.Module) | isProfile | useWorkSheet != "0")
             {
                 return false;
             }
 
-            if (userModuleOperations[eModuleID.hipPreview][eOperation.Setup] != eOperationAccess.None && userModuleOperations[eModuleID.hipPreview][eOperation.Execute] != eOperationAccess.None && userModuleOperations[eModuleID.hipReport][eOperation.Setup] != eOperationAccess.None && userModuleOperations[eModuleID.hipReport][eOperation.Execute] != eOperationAccess.None)
+            if (userModuleOperations[eModuleID.CurrentCJRRH][eOperation.Edit] != eOperationAccess.No && userModuleOperations[eModuleID.CurrentCJRRH][eOperation.Read] != eOperationAccess.No && userModuleOperations[eModuleID.CurrentCJRRK][eOperation.Edit] != eOperationAccess.No && userModuleOperations[eModuleID.CurrentCJRRK][eOperation.Read] != eOperationAccess.No)
             {
                 var launchCJRR = new cLaunchCJRR();
                 return launchCJRR.Build(abstractID, cjrrID);

@@ -21,7 +21,7 @@ namespace LORLANIX.ModuleManagement
 
     private static ICommand Command(long patientID)
     {
-      cCommand command = new cCommand(eCommandType.Query, "select RecordID from VH_Record with (nolock) where PatientID = @patientID ", "");
+      cCommand command = new cCommand(eCommandType.TextAdHocQuery, "select RecordID from VH_Record with (nolock) where PatientID = @patientID ", "");
       command.Parameters.Include(new cParameter("@patientID", System.Data.DbType.Int64, 0, patientID));
       return command;
     }

@@ -8,14 +8,14 @@ namespace LORLANIX.ModuleManagement
         {
             // Deficiency rights are checked only for DAD modules outside profile mode. Everything
             // else reports false.
-            if ((moduleOwner != eModuleOwner.DAD) || isProfile)
+            if ((moduleOwner != eModuleOwner.Module) || isProfile)
             {
                 return false;
             }
 
             // Returns true when the user has full access to neither Add nor Edit on the deficiency
             // grid. Full access to either one gives false.
-            if ((userModuleOperations[eModuleID.DeficiencyGrid][eOperation.Add] != eOperationAccess.FullAccess) && (userModuleOperations[eModuleID.DeficiencyGrid][eOperation.Edit] != eOperationAccess.FullAccess))
+            if ((userModuleOperations[eModuleID.ChartDeficiency][eOperation.New] != eOperationAccess.Yes) && (userModuleOperations[eModuleID.ChartDeficiency][eOperation.Edit] != eOperationAccess.Yes))
             {
                 return true;
             }

@@ -33,7 +33,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append("select RecordID from USER_Elements with(nolock) where KeyCode like 'NTAuth_' and KeyValue = @keyValue");
             sql.Append(" and RecordID <> @recordID");
 
-            ICommand command = new cCommand(eCommandType.NonQuery, sql.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString());
             command.Parameters.Include(new cParameter("@keyValue", DbType.String, 0, userName));
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 

@@ -19,13 +19,13 @@ namespace LORLANIX.ModuleManagement
         public static bool Execute(IModule module)
         {
             // Only PELRARO records can raise this warning; every other type returns false here.
-            if (module.ModuleElement.ModuleType != eModuleType.PELRARO)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS)
             {
                 return false;
             }
 
             // A profile setting of "1", "Y" or a true boolean turns the warning off.
-            if (ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EditSubmitWarning)))
+            if (ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EditSubmitIRRS)))
             {
                 return false;
             }
@@ -87,34 +87,34 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleType)
             {
-                case eModuleType.CIHIDAD:
+                case eModuleType.DAD:
                     return "FK12604";
 
-                case eModuleType.CIHIMHRS:
+                case eModuleType.SDS:
                     return "FK22604";
 
                 case eModuleType.NACRS:
                     return "FK32304";
 
-                case eModuleType.CIHICC:
+                case eModuleType.CJRRH:
                     return "FK40205";
 
-                case eModuleType.CIHIDAY:
+                case eModuleType.CJRRK:
                     return "FK50205";
 
-                case eModuleType.CIHIOACIS:
+                case eModuleType.VALREFEN:
                     return "FK102404";
 
-                case eModuleType.CIHINRS:
+                case eModuleType.CCRS:
                     return "FK203504";
 
-                case eModuleType.PELRARO:
+                case eModuleType.IRRS:
                     return "FK704505";
 
-                case eModuleType.HM:
+                case eModuleType.MHRS:
                     return "FK302704";
 
-                case eModuleType.HAL:
+                case eModuleType.ZENVAFEN:
                     return "FK400804";
 
                 case eModuleType.OCAN:
@@ -133,13 +133,13 @@ namespace LORLANIX.ModuleManagement
         private static bool CheckFileCreateValue(IModule module, string fkey)
         {
             // Only the first occurrence of the file create field is read.
-            string value = module.Fields[fkey].FieldElements[1][eFieldValueKey.DatabaseValue];
+            string value = module.Fields[fkey].FieldElements[1][eFieldValueKey.Original];
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.CIHIDAD:
+                case eModuleType.DAD:
                     return value == "2082"; //is file create = Yes
 
-                case eModuleType.CIHIMHRS:
+                case eModuleType.SDS:
                     return value == "16082"; //is file create = Yes
 
                 case eModuleType.NACRS:
@@ -147,25 +147,25 @@ namespace LORLANIX.ModuleManagement
                     // are checked per module ID.
                     return CheckFileCreateValueNACRS(module.ModuleElement.ModuleID, value);
 
-                case eModuleType.CIHICC:
+                case eModuleType.CJRRH:
                     return value == "5152"; //is file create = Yes
 
-                case eModuleType.CIHIDAY:
+                case eModuleType.CJRRK:
                     return value == "6152"; //is file create = Yes
 
-                case eModuleType.CIHIOACIS:
+                case eModuleType.VALREFEN:
                     return value == "9972"; //is file create = Yes
 
-                case eModuleType.CIHINRS:
+                case eModuleType.CCRS:
                     return value == "27089"; //is file create = Yes
 
-                case eModuleType.PELRARO:
+                case eModuleType.IRRS:
                     return value == "335522"; //is file create = Yes
 
-                case eModuleType.HM:
+                case eModuleType.MHRS:
                     return value == "312732";
 
-                case eModuleType.HAL:
+                case eModuleType.ZENVAFEN:
                     return value == "22381";
 
                 case eModuleType.OCAN:
@@ -184,11 +184,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleID)
             {
-                case eModuleID.NACRS2006_2007:
-                case eModuleID.NACRS2006_2007_OEC:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
                     return flag == "4002";
-                case eModuleID.NACRS2007_2008:
-                case eModuleID.NACRS2010_2011CTAS:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     // These later NACRS modules accept either of two values as file create.
                     return flag == "4002" || flag == "4003";
             }
@@ -205,11 +205,11 @@ namespace LORLANIX.ModuleManagement
         {
             switch (moduleID)
             {
-                case eModuleID.OntarioCancer2008_2009:
+                case eModuleID.CurrentOCAN_Core:
                     return flag == "321341";
-                case eModuleID.OntarioCancer2010:
+                case eModuleID.CurrentOCAN_Self:
                     return flag == "321342";
-                case eModuleID.OntarioCancer2011_2012:
+                case eModuleID.CurrentOCAN_Full:
                     return flag == "321343";
             }
             return false;

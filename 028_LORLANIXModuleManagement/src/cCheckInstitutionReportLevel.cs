@@ -25,19 +25,19 @@ namespace LORLANIX.ModuleManagement
                 switch (dataSet.Tables[0].Rows[0][0].ToString())
                 {
                     case "A":
-                        if (moduleID != eModuleID.INSTProvider && moduleID != eModuleID.INSTMIS) { return true; }
+                        if (moduleID != eModuleID.None && moduleID != eModuleID.None) { return true; }
                         break;
                     case "B":
-                        if (moduleID != eModuleID.INSTProvider && moduleID != eModuleID.INSTIntervention) { return true; }
+                        if (moduleID != eModuleID.None && moduleID != eModuleID.None) { return true; }
                         break;
                     case "C":
-                        if (moduleID != eModuleID.INSTProvider && moduleID != eModuleID.INSTPerfusion) { return true; }
+                        if (moduleID != eModuleID.None && moduleID != eModuleID.None) { return true; }
                         break;
                     case "D":
-                        if (moduleID != eModuleID.INSTProvider && moduleID != eModuleID.INSTMIS && moduleID != eModuleID.INSTIntervention) { return true; }
+                        if (moduleID != eModuleID.None && moduleID != eModuleID.None && moduleID != eModuleID.None) { return true; }
                         break;
                     case "E":
-                        if (moduleID != eModuleID.INSTProvider && moduleID != eModuleID.INSTPerfusion && moduleID != eModuleID.INSTIntervention) { return true; }
+                        if (moduleID != eModuleID.None && moduleID != eModuleID.None && moduleID != eModuleID.None) { return true; }
                         break;
                 }
                 return false;
@@ -46,7 +46,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand Command(long institutionNumber)
         {
-            cCommand command = new cCommand(eCommandType.Select,
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery,
               " select KeyValue from INST_Elements with (nolock) where KeyCode = 'NFI_ReportingLevelCode' and RecordID = @institutionNumber ");
 
             // Bound as Int32 while the argument is a long, so an institution number outside the

@@ -17,15 +17,15 @@ namespace LORLANIX.ModuleManagement
         public static bool Execute(IModule module)
         {
             // Applies only when the profile turns record hold on; directory imports skip it.
-            if (module.ModuleOwner == eModuleOwner.IMPORT_DIRECTORY ||
+            if (module.ModuleOwner == eModuleOwner.Interface ||
                 !cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditRecordHold)))
+                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage)))
             {
                 return false;
             }
 
             // Any state other than Valid counts as held.
-            if (cRecordLock.CheckRecord(module) == eRecordState.Valid)
+            if (cRecordLock.CheckRecord(module) == eRecordState.Read)
             {
                 return false;
             }

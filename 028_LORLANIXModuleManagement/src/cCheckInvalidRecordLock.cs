@@ -19,14 +19,14 @@ namespace LORLANIX.ModuleManagement
         {
             // The opposite profile condition to the hold check: this lock check runs only when
             // record hold is off.
-            if (module.ModuleOwner == eModuleOwner.IMPORT_DIRECTORY || 
+            if (module.ModuleOwner == eModuleOwner.Interface || 
                 cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(
-                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditRecordHold)))
+                    module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EditMessage)))
             {
                 return false;
             }
 
-            if (cRecordLock.CheckRecord(module) == eRecordState.Valid)
+            if (cRecordLock.CheckRecord(module) == eRecordState.Read)
             {
                 return false;
             }

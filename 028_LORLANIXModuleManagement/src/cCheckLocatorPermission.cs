@@ -8,14 +8,14 @@ namespace LORLANIX.ModuleManagement
         {
             // Locator rights are checked only for DAD modules outside profile mode. Everything
             // else reports false.
-            if ((moduleOwner != eModuleOwner.DAD) || isProfile)
+            if ((moduleOwner != eModuleOwner.Module) || isProfile)
             {
                 return false;
             }
 
             // Returns true when the user has full access to neither Add nor Edit on the lifetime
             // locator. Full access to either one gives false.
-            if ((userModuleOperations[eModuleID.LifeTimeLocator][eOperation.Add] != eOperationAccess.FullAccess) && (userModuleOperations[eModuleID.LifeTimeLocator][eOperation.Edit] != eOperationAccess.FullAccess))
+            if ((userModuleOperations[eModuleID.ChartLocator][eOperation.New] != eOperationAccess.Yes) && (userModuleOperations[eModuleID.ChartLocator][eOperation.Edit] != eOperationAccess.Yes))
             {
                 return true;
             }

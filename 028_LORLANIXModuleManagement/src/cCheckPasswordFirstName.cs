@@ -11,7 +11,7 @@ namespace LORLANIX.ModuleManagement
             password = password.ToUpper();
             firstName = firstName.ToUpper();
 
-            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordFirstName)) ||
+            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordSameFirstName)) ||
                 firstName.Length == 0 ||
                 (cCommonMethods.InStr(password, firstName) < 0 && cCommonMethods.InStr(firstName, password) < 0))
             {

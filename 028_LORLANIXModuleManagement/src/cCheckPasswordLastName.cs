@@ -11,7 +11,7 @@ namespace LORLANIX.ModuleManagement
             password = password.ToUpper();
             lastName = lastName.ToUpper();
 
-            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordLastName)) ||
+            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordSameLastName)) ||
                 lastName.Length == 0 ||
                 (cCommonMethods.InStr(password, lastName) < 0 && cCommonMethods.InStr(lastName, password) < 0))
             {

@@ -8,7 +8,7 @@ namespace LORLANIX.ModuleManagement
     {
         public static bool Execute(IProfile profile, String password)
         {
-            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordLowerUpperCase)))
+            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordLowerCase)))
             {
                 return true;
             }

@@ -8,7 +8,7 @@ namespace LORLANIX.ModuleManagement
     {
         public static bool Execute(IProfile profile, String password)
         {
-            int passwordMinimum = cCommonMethods.ParseInteger(profile.GetProfileElement(eProfileElement.PasswordMinimum));
+            int passwordMinimum = cCommonMethods.ParseInteger(profile.GetProfileElement(eProfileElement.PasswordMinimumSize));
 
             if (passwordMinimum > 0)
             {

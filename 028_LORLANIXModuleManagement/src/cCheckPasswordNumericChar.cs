@@ -8,7 +8,7 @@ namespace LORLANIX.ModuleManagement
     {
         public static bool Execute(IProfile profile, String password)
         {
-            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordNumericChar)))
+            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordNumericCharacter)))
             {
                 return true;
             }

@@ -8,7 +8,7 @@ namespace LORLANIX.ModuleManagement
     {
         public static bool Execute(IProfile profile, String password)
         {
-            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordSpecialChar)) ||
+            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordSpecialCharacter)) ||
                 (cCommonMethods.InStr(password, @"`") >= 0) || (cCommonMethods.InStr(password, "") >= 0) ||
                 (cCommonMethods.InStr(password, @"~") >= 0) || (cCommonMethods.InStr(password, @"!") >= 0) ||
                 (cCommonMethods.InStr(password, @"@") >= 0) || (cCommonMethods.InStr(password, @"#") >= 0) ||

@@ -11,7 +11,7 @@ namespace LORLANIX.ModuleManagement
             password = password.ToUpper();
             userName = userName.ToUpper();
 
-            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordUserName)) ||
+            if (!cCommonMethods.ParseBoolean(profile.GetProfileElement(eProfileElement.PasswordSameUserName)) ||
                  (cCommonMethods.InStr(password, userName) < 0 && cCommonMethods.InStr(userName, password) < 0))
             {
                 return true;

@@ -33,7 +33,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append("select UserName from USER_Authenticate with(nolock) where UserName = @userName");
             sql.Append(" and RecordID <> @recordID");
 
-            ICommand command = new cCommand(eCommandType.NonQuery, sql.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString());
             command.Parameters.Include(new cParameter("@userName", DbType.String, 0, userName));
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 

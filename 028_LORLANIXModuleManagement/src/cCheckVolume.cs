@@ -51,7 +51,7 @@ namespace LORLANIX.ModuleManagement
         result.AppendLine(String.Format(" and (HospitalID is null or HospitalID in (0, {0})) ", hospital.ToString()));
       }
 
-      return new cCommand(eCommandType.Statement, result.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, result.ToString(), "");
     }
   }
 }

@@ -14,11 +14,11 @@ internal static class cClientFactory
     internal static eClientProfile Create()
     {
         using DataSet dataSet =
-            cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.ExecuteOnce,"select [RecordID] from CLNT_LookUp with (nolock) "));
+            cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement,"select [RecordID] from CLNT_LookUp with (nolock) "));
         // No row defaults to Regions.
         if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
         {
-            return eClientProfile.Regions;
+            return eClientProfile.UnKnown;
         }
 
         // An unparseable value falls back to the parse default of 0.

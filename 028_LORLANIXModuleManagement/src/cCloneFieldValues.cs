@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
                 // parsed by ParseInteger.
                 if (fileFieldKey.Length > 0)
                 {
-                    fileOccurrence = cCommonMethods.ParseInteger(module.Fields[fileFieldKey].FieldElements[occurance.OccurrenceNumber][eFieldValueKey.DatabaseValue]);
+                    fileOccurrence = cCommonMethods.ParseInteger(module.Fields[fileFieldKey].FieldElements[occurance.OccurrenceNumber][eFieldValueKey.Original]);
                 }
                 cImportBuffers buffers = new cImportBuffers(occurance.OccurrenceNumber, fileOccurrence);
                                 
@@ -36,11 +36,11 @@ namespace LORLANIX.ModuleManagement
                     string value = "";
                     // Only standard, non-phantom fields are copied; a missing element for this
                     // occurrence gives an empty string instead of skipping the field.
-                    if (field.FieldDetail.GroupType == eGroupType.Standard && field.FieldDetail.FieldDataType != eFieldDataType.Phantom && field.FieldElements[occurance.OccurrenceNumber] != null)
+                    if (field.FieldDetail.GroupType == eGroupType.NONE && field.FieldDetail.FieldDataType != eFieldDataType.VarChar && field.FieldElements[occurance.OccurrenceNumber] != null)
                     {
-                        value = field.FieldElements[occurance.OccurrenceNumber][eFieldValueKey.DatabaseValue];
+                        value = field.FieldElements[occurance.OccurrenceNumber][eFieldValueKey.Original];
                     }                    
-                    if (field.FieldDetail.GroupType == eGroupType.Standard && field.FieldDetail.FieldDataType != eFieldDataType.Phantom)
+                    if (field.FieldDetail.GroupType == eGroupType.NONE && field.FieldDetail.FieldDataType != eFieldDataType.VarChar)
                     {
                         buffers.Include(new cImportBuffer(fieldKey, value));
                     }

@@ -183,14 +183,14 @@ namespace LORLANIX.ModuleManagement
             }
             switch (ModuleID)
             {
-                case eModuleID.DAD:
+                case eModuleID.CurrentDAD:
                     return cFetchAbstractInterventionCJRR.Execute(LinkID, "DAD_Intervention");
-                case eModuleID.SDS:
+                case eModuleID.CurrentSDS:
                     return cFetchAbstractInterventionCJRR.Execute(LinkID, "SDS_Intervention");
-                case eModuleID.NACRS:
-                case eModuleID.NACRS_Scale:
-                case eModuleID.NACRS_Billing:
-                case eModuleID.NACRS_Hospice:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     return cFetchAbstractInterventionCJRR.Execute(LinkID, "NACRS_Intervention");
             }
             return null;
@@ -638,15 +638,15 @@ namespace LORLANIX.ModuleManagement
            
             if (careType == "B")
             {
-                return eModuleID.NACRS;
+                return eModuleID.CurrentNACRS3;
             }
             if (careType == "A")
             {
-                return eModuleID.DAD;
+                return eModuleID.CurrentDAD;
             }
             if (careType == "D")
             {
-                return eModuleID.SDS;
+                return eModuleID.CurrentSDS;
             }
             return eModuleID.None;
         }

@@ -8,7 +8,7 @@ namespace LORLANIX.ModuleManagement
         public cCoreControlDetail()
         {
             SessionID = System.Guid.NewGuid();
-            LogInType = eLogInType.Unknown;
+            LogInType = eLogInType.None;
             User = null;
             Profile = null;
             StringResource = null;

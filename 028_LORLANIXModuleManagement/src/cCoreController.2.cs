@@ -25,14 +25,14 @@ namespace LORLANIX.ModuleManagement
         {
             foreach (var module in this[moduleID])
             {
-                if (moduleOwner == eModuleOwner.LoadProfile ||
-                    moduleOwner == eModuleOwner.LoadProfileLibrary ||
-                    moduleOwner == eModuleOwner.LoadProfileQA)
+                if (moduleOwner == eModuleOwner.Profile ||
+                    moduleOwner == eModuleOwner.Profile ||
+                    moduleOwner == eModuleOwner.Profile)
                 {
                     return module;
                 }
 
-                if (module.ModuleState == eModuleState.Free)
+                if (module.ModuleState == eModuleState.Idle)
                 {
                     return module;
                 }

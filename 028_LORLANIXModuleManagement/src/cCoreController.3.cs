@@ -50,8 +50,8 @@ namespace LORLANIX.ModuleManagement
 
             ((cCoreControlDetail)CoreControlDetail).UserModuleOperations = cModuleOperationsFactory.Create(CoreControlDetail.User.UserModuleOperations, CoreControlDetail.Profile.ProfileCDKey);
             ((cCoreControlDetail)CoreControlDetail).StringResource = cStringResourceFactory.Create(CoreControlDetail.Profile);
-            ((cCoreControlDetail)CoreControlDetail).VisitHistoryFields = new cVisitHistoryFields(eVisitHistoryType.Standard, CoreControlDetail.User.UserProfile.RoleID);
-            ((cCoreControlDetail)CoreControlDetail).VisitHistoryFieldsFull = new cVisitHistoryFields(eVisitHistoryType.StandardPlus, CoreControlDetail.User.UserProfile.RoleID);
+            ((cCoreControlDetail)CoreControlDetail).VisitHistoryFields = new cVisitHistoryFields(eVisitHistoryType.Basic, CoreControlDetail.User.UserProfile.RoleID);
+            ((cCoreControlDetail)CoreControlDetail).VisitHistoryFieldsFull = new cVisitHistoryFields(eVisitHistoryType.Full, CoreControlDetail.User.UserProfile.RoleID);
 
             CoreControlDetail.UserLogInTrack.Insert(CoreControlDetail.User);
             cLogInAudit.Insert(1, CoreControlDetail.User.UserName, "*****");
@@ -59,7 +59,7 @@ namespace LORLANIX.ModuleManagement
             cRecordLock.Clear(CoreControlDetail.User);
             cBatchLock.Clear(CoreControlDetail.User);
 
-            result.CoreInitializeStatus = eCoreInitializeStatus.Ok;
+            result.CoreInitializeStatus = eCoreInitializeStatus.Pass;
 
             cCalculateDaysLogin.Execute(logType, CoreControlDetail.User.UserID);
 

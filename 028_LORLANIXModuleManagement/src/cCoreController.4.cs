@@ -35,9 +35,9 @@ namespace LORLANIX.ModuleManagement
                 module = this[moduleID].Include(moduleID);
             }
 
-            if (moduleOwner != eModuleOwner.LoadProfile &&
-                moduleOwner != eModuleOwner.LoadProfileLibrary &&
-                moduleOwner != eModuleOwner.LoadProfileQA)
+            if (moduleOwner != eModuleOwner.Profile &&
+                moduleOwner != eModuleOwner.Profile &&
+                moduleOwner != eModuleOwner.Profile)
             {
                 module.ModuleOwner = moduleOwner;
                 module.ModuleState = eModuleState.InUse;

@@ -11,17 +11,17 @@ namespace LORLANIX.ModuleManagement
         {
             switch(module.ModuleElement.ModuleType)
             {
-                case eModuleType.Visit:
+                case eModuleType.VHIST:
 
-                    return CheckModuleOpenRecord(eModuleType.Visit, eModuleID.ProfileVisit, module.ModuleKey, recordKey) ||
-                           CheckModuleOpenRecord(eModuleType.Visit, eModuleID.ProfileLibraryVisit, module.ModuleKey, recordKey);
+                    return CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey) ||
+                           CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey);
 
-                case eModuleType.VisitNote:
+                case eModuleType.None:
 
-                    return CheckModuleOpenRecord(eModuleType.VisitNote, eModuleID.ProfileVisitNote, module.ModuleKey, recordKey) ||
-                           CheckModuleOpenRecord(eModuleType.VisitNote, eModuleID.ProfileeVisitNoteAttachment, module.ModuleKey, recordKey) ||
-                           CheckModuleOpenRecord(eModuleType.VisitNote, eModuleID.ProfileLibraryVisitNote, module.ModuleKey, recordKey) ||
-                           CheckModuleOpenRecord(eModuleType.VisitNote, eModuleID.ProfileeLibraryVisitNoteAttachment, module.ModuleKey, recordKey);
+                    return CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey) ||
+                           CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey) ||
+                           CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey) ||
+                           CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey);
                 default:
 
                     return CheckModuleOpenRecord(module.ModuleElement.ModuleType, module.ModuleElement.ModuleID, module.ModuleKey, recordKey);

@@ -28,15 +28,15 @@ namespace LORLANIX.ModuleManagement
             ICoreController coreController = new cCoreController();
 
             var initializeResult = coreController.Initialize(false,
-                                                             eLogInType.Lorlanix,
+                                                             eLogInType.WinRecs,
                                                              force,
                                                              dataSource,
                                                              serverName,
                                                              databaseName,
                                                              userID);
 
-            return initializeResult.CoreInitializeStatus == eCoreInitializeStatus.DatabaseError ||
-                   initializeResult.CoreInitializeStatus == eCoreInitializeStatus.GenericError ? null : coreController;
+            return initializeResult.CoreInitializeStatus == eCoreInitializeStatus.Fail ||
+                   initializeResult.CoreInitializeStatus == eCoreInitializeStatus.Fail ? null : coreController;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace LORLANIX.ModuleManagement
     {
         internal cCoreInitializeResult()
         {
-            CoreInitializeStatus = eCoreInitializeStatus.GenericError;
+            CoreInitializeStatus = eCoreInitializeStatus.Fail;
             CoreInitializeMessage = "";
         }
 

@@ -13,7 +13,7 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     public static void Execute(IModule module, long linkID, string copyAssessment)
     {
-      if (linkID <= 0 || copyAssessment == "" || copyAssessment == "N" || (copyAssessment == "Y" && module.ModuleOwner != eModuleOwner.CCRS))
+      if (linkID <= 0 || copyAssessment == "" || copyAssessment == "N" || (copyAssessment == "Y" && module.ModuleOwner != eModuleOwner.Module))
       {
         return;
       }
@@ -21,13 +21,13 @@ namespace LORLANIX.ModuleManagement
       // When the visit date field holds no valid date, today's date is used as the cutoff for
       // finding the previous assessment.
       string visitDate = DateTime.Now.ToString("yyyy/MM/dd");
-      if (cCommonMethods.IsDate(module.Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]))
+      if (cCommonMethods.IsDate(module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
       {
-        visitDate = cCommonMethods.FormatDate(module.Fields["FK200007"].FieldElements[1][eFieldValueKey.Value]);
+        visitDate = cCommonMethods.FormatDate(module.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]);
       }
 
       cSearchResult retVal = cGetRecordLastAssessmentCCRS.Execute(linkID, module.ModuleDataAccess.RecordKey, visitDate);
-      if (retVal == null || retVal.ModuleID == eModuleID.Undefined || retVal.RecordKey == 0)
+      if (retVal == null || retVal.ModuleID == eModuleID.None || retVal.RecordKey == 0)
       {
         return;
       }
@@ -37,11 +37,11 @@ namespace LORLANIX.ModuleManagement
 
       // When the previous assessment is of type RO and this module is CS, CYA or CYB, the last
       // full assessment is coded on top of it.
-      if (retVal.ModuleID == eModuleID.RetentionCCRSRO)
+      if (retVal.ModuleID == eModuleID.CurrentCCRS_03)
       {
-        if ((module.ModuleElement.ModuleID == eModuleID.RetentionCCRSCS) ||
-            (module.ModuleElement.ModuleID == eModuleID.RetentionCCRSCYA) ||
-            (module.ModuleElement.ModuleID == eModuleID.RetentionCCRSCYB))
+        if ((module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_01) ||
+            (module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_05) ||
+            (module.ModuleElement.ModuleID == eModuleID.CurrentCCRS_02))
         {
           long recordID = cGetRecordLastFullAssessmentCCRS.Execute(linkID);
           if (recordID == 0)
@@ -57,9 +57,9 @@ namespace LORLANIX.ModuleManagement
     {
       if (module.Fields.FieldExists(fKey))
       {
-        if (module.Fields[fKey].FieldElements[1][eFieldValueKey.Led].Length == 0)
+        if (module.Fields[fKey].FieldElements[1][eFieldValueKey.System].Length == 0)
         {
-          module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.Value];
+          module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
         }
       }
     }

@@ -12,18 +12,18 @@ namespace LORLANIX.ModuleManagement
             // Only Y for the IRRS0R owner, or a value other than blank, N or Y, goes on. Values
             // are case-sensitive.
             if (linkID <= 0 || copyAssessment == "" ||copyAssessment =="N" ||
-                (copyAssessment=="Y"&& module.ModuleOwner != eModuleOwner.IRRS0R)) return;
+                (copyAssessment=="Y"&& module.ModuleOwner != eModuleOwner.Module)) return;
             // Uses today's date unless FK700005 holds a valid date.
             string strDate = DateTime.Now.ToString("yyyy/MM/dd");
-            if (cCommonMethods.IsDate(module.Fields["FK700005"].FieldElements[1][eFieldValueKey.InputValue]))
+            if (cCommonMethods.IsDate(module.Fields["FK700005"].FieldElements[1][eFieldValueKey.Input]))
             {
-                strDate = cCommonMethods.FormatDate(module.Fields["FK700005"].FieldElements[1][eFieldValueKey.InputValue]);
+                strDate = cCommonMethods.FormatDate(module.Fields["FK700005"].FieldElements[1][eFieldValueKey.Input]);
             }
 
             cSearchResult  lastAssessment = cGetRecordLastAssessmentIRRS.Execute(linkID, module.ModuleDataAccess.RecordKey, strDate);
             
             // Without a usable earlier assessment nothing is copied.
-            if (lastAssessment == null || lastAssessment.ModuleID == eModuleID.Unknown || lastAssessment.RecordKey == 0) return;
+            if (lastAssessment == null || lastAssessment.ModuleID == eModuleID.None || lastAssessment.RecordKey == 0) return;
 
             new cAutoCodeVisit(module, lastAssessment.ModuleID).Execute(lastAssessment.RecordKey);
         }

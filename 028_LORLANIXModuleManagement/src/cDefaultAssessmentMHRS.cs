@@ -13,29 +13,29 @@ namespace LORLANIX.ModuleManagement
     {
         public static void Execute(IModule module, long linkID, string copyAssessment)
         {
-            if (linkID <= 0 || copyAssessment == "" || copyAssessment == "N" || (copyAssessment == "Y" && module.ModuleOwner != eModuleOwner.TariffAssessment2))
+            if (linkID <= 0 || copyAssessment == "" || copyAssessment == "N" || (copyAssessment == "Y" && module.ModuleOwner != eModuleOwner.Module))
             {
                 return;
             }
 
             // With no valid visit date in FK300007, today's date is used as the cut-off.
             string visitDate = DateTime.Now.ToString("yyyy/MM/dd");
-            if (cCommonMethods.IsDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.ValueKey]))
+            if (cCommonMethods.IsDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]))
             {
-                visitDate = cCommonMethods.FormatDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.ValueKey]);
+                visitDate = cCommonMethods.FormatDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]);
             }
 
             cSearchResult searchResult = cGetRecordLastAssessmentMHRS.Execute(linkID, module.ModuleDataAccess.RecordKey, visitDate);
             // Prefers the latest assessment on or before the visit date, then falls back to the
             // latest at any date.
             if (searchResult == null ||
-               (searchResult.ModuleID == eModuleID.NoModule || searchResult.RecordKey <= 0))
+               (searchResult.ModuleID == eModuleID.None || searchResult.RecordKey <= 0))
             {
                 searchResult = cGetRecordLastAssessmentMHRS.Execute(linkID, module.ModuleDataAccess.RecordKey);
             }
 
             if (searchResult == null ||
-               (searchResult.ModuleID == eModuleID.NoModule || searchResult.RecordKey == 0))
+               (searchResult.ModuleID == eModuleID.None || searchResult.RecordKey == 0))
             {
                 return;
             }

@@ -11,13 +11,13 @@ namespace LORLANIX.ModuleManagement
             // Nothing is copied for a missing link, a blank or "N" flag, or a "Y" flag outside the
             // Nursing module; any other non-empty flag value goes ahead.
             if (linkID <= 0 || copyAssessment == "" || copyAssessment == "N" || 
-                (copyAssessment == "Y" && module.ModuleOwner != eModuleOwner.Nursing))
+                (copyAssessment == "Y" && module.ModuleOwner != eModuleOwner.Module))
                 return;
 
             //-- get last assessment record id --//
             string visitDate = DateTime.Now.ToString("yyyy/MM/dd");
-            if (Common.cCommonMethods.IsDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Value]))
-                visitDate = Common.cCommonMethods.FormatDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Value]);
+            if (Common.cCommonMethods.IsDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System]))
+                visitDate = Common.cCommonMethods.FormatDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System]);
 
             // The first lookup takes the newest earlier record dated on or before the visit date;
             // if that finds nothing, it retries with no date limit.

@@ -22,18 +22,18 @@ namespace LORLANIX.ModuleManagement
       // ID.
       if (recordID > 0)
       {
-        core = module.CoreController.GetModule(eModuleOwner.RetentionCCRS, eModuleID.RetentionCCRSCEA);
+        core = module.CoreController.GetModule(eModuleOwner.Module, eModuleID.CurrentCCRS_09);
         core.ModuleDataAccess.RecordKey = recordID;
       }
       else
       {
-        core = module.CoreController.GetModule(eModuleOwner.RetentionCCRS, eModuleID.RetentionCCRSCEO);
+        core = module.CoreController.GetModule(eModuleOwner.Module, eModuleID.CurrentCCRS_0A);
         core.ModuleDataAccess.RecordKey = linkID;
       }
       core.Fill();
 
       // The link ID is always written, even over a value already entered.
-      module.Fields["FK200006"].FieldElements[1][eFieldValueKey.Value] = linkID.ToString();
+      module.Fields["FK200006"].FieldElements[1][eFieldValueKey.System] = linkID.ToString();
       // Each field is copied only if it exists on this module and its Led value is empty, so
       // entries already made are kept.
       AssignInputValue(module, core, "FK200211");
@@ -85,9 +85,9 @@ namespace LORLANIX.ModuleManagement
     {
       if (module.Fields.FieldExists(fKey))
       {
-        if (module.Fields[fKey].FieldElements[1][eFieldValueKey.Led].Length == 0)
+        if (module.Fields[fKey].FieldElements[1][eFieldValueKey.System].Length == 0)
         {
-          module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.Value];
+          module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
         }
       }
     }
@@ -97,15 +97,15 @@ namespace LORLANIX.ModuleManagement
       eModuleID moduleID = module.ModuleElement.ModuleID;
       // For CS, the reference date comes from field FK200209 of the core record, and only when
       // that field has a Led value.
-      if (moduleID == eModuleID.RetentionCCRSCS)
+      if (moduleID == eModuleID.CurrentCCRS_01)
       {
-        if (module.Fields["FK200208"].FieldElements[1][eFieldValueKey.Led].Length == 0)
+        if (module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System].Length == 0)
         {
           if (parent.Fields.FieldExists("FK200209"))
           {
-            if (parent.Fields["FK200209"].FieldElements[1][eFieldValueKey.Led].Length > 0)
+            if (parent.Fields["FK200209"].FieldElements[1][eFieldValueKey.System].Length > 0)
             {
-              module.Fields["FK200208"].FieldElements[1][eFieldValueKey.Value] = parent.Fields["FK200209"].FieldElements[1][eFieldValueKey.Value];
+              module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System] = parent.Fields["FK200209"].FieldElements[1][eFieldValueKey.System];
             }
           }
         }
@@ -113,14 +113,14 @@ namespace LORLANIX.ModuleManagement
 
       // For CYA, CYB and RO, the reference date comes from the next date after the last
       // assessment; a blank result leaves the field alone.
-      if (moduleID == eModuleID.RetentionCCRSCYA || moduleID == eModuleID.RetentionCCRSCYB || moduleID == eModuleID.RetentionCCRSRO)
+      if (moduleID == eModuleID.CurrentCCRS_05 || moduleID == eModuleID.CurrentCCRS_02 || moduleID == eModuleID.CurrentCCRS_03)
       {
-        if (module.Fields["FK200208"].FieldElements[1][eFieldValueKey.Led].Length == 0)
+        if (module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System].Length == 0)
         {
           string refDate = cGetLastAssessmentCCRSNextDate.Execute(linkID);
           if (refDate.Trim().Length > 0)
           {
-            module.Fields["FK200208"].FieldElements[1][eFieldValueKey.Value] = refDate;
+            module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System] = refDate;
           }
         }
       }

@@ -14,14 +14,14 @@ namespace LORLANIX.ModuleManagement
             // Without a positive patient ID nothing is loaded and no field is changed.
             if (patientID <= 0) { return; }
 
-            IModule cpi = module.CoreController.GetModule(eModuleOwner.Registry, eModuleID.PatientInformation);
+            IModule cpi = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             cpi.ModuleDataAccess.RecordKey = patientID;
             cpi.Fill();
 
-            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.Model] = patientID.ToString();
+            module.Fields["FK40121"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             // The FK1013 value is copied only when it parses to a number above 0.
-            if (cCommonMethods.ParseLong(cpi.Fields["FK1013"].FieldElements[1][eFieldValueKey.Model]) > 0)
+            if (cCommonMethods.ParseLong(cpi.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
                 AssignValue(module, cpi, "FK40013", "FK1013");
             }
@@ -50,7 +50,7 @@ namespace LORLANIX.ModuleManagement
             // internal value is written as input so that it goes through normal input handling.
             if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
             {
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Internal];
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
             }
         }
 
@@ -62,7 +62,7 @@ namespace LORLANIX.ModuleManagement
             // This check does not trim, so a display of spaces counts as filled.
             if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
             {
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Model] = lookUpRecordID;
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = lookUpRecordID;
             }
         }
 
@@ -91,7 +91,7 @@ namespace LORLANIX.ModuleManagement
             string lookUpRecordID = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], genderValue);
             if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
             {
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Model] = lookUpRecordID;
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = lookUpRecordID;
             }
         }
 

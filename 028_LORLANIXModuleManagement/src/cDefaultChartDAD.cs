@@ -19,19 +19,19 @@ namespace LORLANIX.ModuleManagement
 
             // Opens and fills a separate CPI demographic module for this patient. It is closed
             // again at the end of Execute.
-            IModule cp = module.CoreController.GetModule(eModuleOwner.CPI, eModuleID.PatientDemographicSummary);
+            IModule cp = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             cp.ModuleDataAccess.RecordKey = patientID;
             cp.Fill();
 
             // Links the visit to the patient before any values are copied.
-            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.SearchValue] = patientID.ToString();
+            module.Fields["FK10020"].FieldElements[1][eFieldValueKey.InputSearch] = patientID.ToString();
 
             // These two fields are copied only when the CPI value parses to a positive number. A
             // zero or empty ID is never written into the visit.
-            if (cCommonMethods.ParseLong(cp.Fields["FK1012"].FieldElements[1][eFieldValueKey.SearchValue]) > 0)
+            if (cCommonMethods.ParseLong(cp.Fields["FK1012"].FieldElements[1][eFieldValueKey.InputSearch]) > 0)
                 AssignValue(module, cp, "FK10012", "FK1012");
 
-            if (cCommonMethods.ParseLong(cp.Fields["FK1013"].FieldElements[1][eFieldValueKey.SearchValue]) > 0)
+            if (cCommonMethods.ParseLong(cp.Fields["FK1013"].FieldElements[1][eFieldValueKey.InputSearch]) > 0)
                 AssignValue(module, cp, "FK10013", "FK1013");
 
             // Plain values copy SearchValue across as it is. The visit field is filled only when
@@ -68,24 +68,24 @@ namespace LORLANIX.ModuleManagement
 
         private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.FormattedValue].Trim().Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.SearchValue] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.SearchValue];
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputSearch] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.InputSearch];
         }
 
         private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
             // The lookup ID is resolved before the emptiness check, so it is worked out even when
             // it is not used.
-            string value = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.FormattedValue]);
+            string value = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Display]);
 
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.FormattedValue].Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.SearchValue] = value;
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputSearch] = value;
         }
 
         private static string GetGenderSystemValue(IModule module)
         {
             // Each mapper returns "0" for any unlisted code.
-            switch (module.Fields["FK1113"].FieldElements[1][eFieldValueKey.FormattedValue])
+            switch (module.Fields["FK1113"].FieldElements[1][eFieldValueKey.Display])
             {
                 case "M": return "1021";
                 case "F": return "1022";
@@ -97,7 +97,7 @@ namespace LORLANIX.ModuleManagement
 
         private static string GetBirthdateEstimateSystemValue(IModule module)
         {
-            switch (module.Fields["FK1110"].FieldElements[1][eFieldValueKey.FormattedValue])
+            switch (module.Fields["FK1110"].FieldElements[1][eFieldValueKey.Display])
             {
                 case "Y": return "1081";
                 // An empty code maps to its own value and is not treated as unknown.
@@ -108,7 +108,7 @@ namespace LORLANIX.ModuleManagement
 
         private static string GetMaritalStatusSystemValue(IModule module)
         {
-            switch (module.Fields["FK1115"].FieldElements[1][eFieldValueKey.FormattedValue])
+            switch (module.Fields["FK1115"].FieldElements[1][eFieldValueKey.Display])
             {
                 case "1": return "1091";
                 case "2": return "1092";
@@ -123,7 +123,7 @@ namespace LORLANIX.ModuleManagement
 
         private static string GetHCNProvinceSystemValue(IModule module)
         {
-            switch (module.Fields["FK1204"].FieldElements[1][eFieldValueKey.FormattedValue])
+            switch (module.Fields["FK1204"].FieldElements[1][eFieldValueKey.Display])
             {
                 // "NL" and "NF" map to the same value, as do the five codes grouped below.
                 case "NL":
@@ -153,7 +153,7 @@ namespace LORLANIX.ModuleManagement
 
         private static string GetSensitivityLevelSystemValue(IModule module)
         {
-            switch (module.Fields["FK1021"].FieldElements[1][eFieldValueKey.FormattedValue])
+            switch (module.Fields["FK1021"].FieldElements[1][eFieldValueKey.Display])
             {
                 case "0": return "1221";
                 case "1": return "1222";

@@ -23,7 +23,7 @@ namespace LORLANIX.ModuleManagement
                 return;
 
             //Get Patient record
-            IModule itemPatient = (IModule)module.CoreController.GetModule(eModuleOwner.Custom_Assembly, eModuleID.Patient);
+            IModule itemPatient = (IModule)module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             // The record key must be set before Fill so that Fill loads this patient's record.
             itemPatient.ModuleDataAccess.RecordKey = patientID;
             itemPatient.Fill();
@@ -31,7 +31,7 @@ namespace LORLANIX.ModuleManagement
 
             // The patient id is written to Data on every call, unlike the fields below, which are
             // skipped when they carry an error.
-            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.Data] = patientID.ToString();
+            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             //assign inputs
             AssignInputValue(module, itemPatient, "FK700156", "FK1106");
@@ -60,15 +60,15 @@ namespace LORLANIX.ModuleManagement
         {
             // An empty Error_ID means no recorded error. Only then is the patient's
             // Medium_Length_Value copied into the visit field's Input_Value.
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Error_ID].Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input_Value] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Medium_Length_Value];
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
         }
 
         private static void AssignInputValueMarital(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Error_ID].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
-                string t = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Error_ID];
+                string t = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
                 switch (t)
                 {
                     case "4":
@@ -81,7 +81,7 @@ namespace LORLANIX.ModuleManagement
                         t = "9";
                         break;
                 }
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input_Value] = t;
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input] = t;
             }
         }
     }

@@ -12,13 +12,13 @@ namespace LORLANIX.ModuleManagement
                 return;
 
             // Get the CPI module based on the patient = patientID
-            IModule cpi = module.CoreController.GetModule(eModuleOwner.CPI, eModuleID.One);
+            IModule cpi = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             // The key must be set before Fill, which loads the patient by it.
             cpi.ModuleDataAccess.RecordKey = patientID;
             cpi.Fill();
 
             // Park the patientID
-            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.InputValue] = patientID.ToString();
+            module.Fields["FK700305"].FieldElements[1][eFieldValueKey.Input] = patientID.ToString();
 
             // Defile the Resident fields if not already set based on CPI fields
             AssignInputValue(module, cpi, "FK700156", "FK1106");
@@ -62,8 +62,8 @@ namespace LORLANIX.ModuleManagement
         private static void AssignInputValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
             // Note that this fails if the visit field is set to unknown or does not exist.
-            if (visit.Fields.FieldExists(visitKey) && cpi.Fields.FieldExists(cpiKey) && visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Value].Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.LoadValue] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.EditValue];
+            if (visit.Fields.FieldExists(visitKey) && cpi.Fields.FieldExists(cpiKey) && visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Input];
         }
 
         /// <summary>
@@ -75,9 +75,9 @@ namespace LORLANIX.ModuleManagement
         {
             // This field is indexed without an existence check, so a missing key throws. An
             // unmapped code leaves the field empty.
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Value].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
-                string g = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Value];
+                string g = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
                 switch (g)
                 {
                     case "M":
@@ -95,7 +95,7 @@ namespace LORLANIX.ModuleManagement
                         break;
                 }
                 if (g.Length > 0)
-                    visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputValue] = g;
+                    visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input] = g;
             }
         }
 
@@ -108,9 +108,9 @@ namespace LORLANIX.ModuleManagement
         {
             // The null-conditional only guards a null field. An unmapped code leaves the field
             // empty.
-            if (visit.Fields[visitKey]?.FieldElements[1][eFieldValueKey.Value].Length == 0)
+            if (visit.Fields[visitKey]?.FieldElements[1][eFieldValueKey.System].Length == 0)
             {
-                string g = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Value];
+                string g = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
                 switch (g)
                 {
                     case "W":
@@ -139,7 +139,7 @@ namespace LORLANIX.ModuleManagement
                         break;
                 }
                 if (g.Length > 0)
-                   visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputValue] = g;
+                   visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input] = g;
             }
         }
 
@@ -151,9 +151,9 @@ namespace LORLANIX.ModuleManagement
         private static void AssignInputValueMarital(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
             // An empty or unmapped code from the patient record leaves the field unchanged.
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Value].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
-                string m = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Value];
+                string m = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
                 switch (m)
                 {
                     case "1":
@@ -179,7 +179,7 @@ namespace LORLANIX.ModuleManagement
                         break;
                 }
                 if (m.Length > 0)
-                    visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputValue] = m;
+                    visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input] = m;
             }
         }
     }

@@ -14,13 +14,13 @@ namespace LORLANIX.ModuleManagement
             {
                 return;
             }
-            IModule cmp = module.CoreController.GetModule(eModuleOwner.Workqueue2019POC, eModuleID.ClinicalPatientInformation);
+            IModule cmp = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             cmp.ModuleDataAccess.RecordKey = patientID;
             cmp.Fill();
 
             // The patient id is written whatever the other fields hold; the other copies go
             // through helpers that only fill empty fields.
-            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.ValueKey] = patientID.ToString();
+            module.Fields["FK300103"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             AssignInputValue(module, cmp, "FK300204", "FK1106");
             AssignInputValue(module, cmp, "FK300201", "FK1103");
@@ -49,9 +49,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignInputValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.FormattedValue].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
             {
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.DefaultValue] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Value];
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Default] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
             }
         }
 
@@ -62,9 +62,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignInputValueMarital(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.FormattedValue].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
             {
-                string value = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.FormattedValue];
+                string value = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Display];
                 switch (value)
                 {
                     case "2"://divoree
@@ -80,7 +80,7 @@ namespace LORLANIX.ModuleManagement
                         value = "2";
                         break;
                 }
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.DefaultValue] = value;
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Default] = value;
             }
         }
 
@@ -89,12 +89,12 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignInputValueCountry(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.FormattedValue].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
             {
-                string value = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.FormattedValue];
+                string value = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Display];
                 if (value == "1" || value == "2" || value == "3" || value == "4")
                 {
-                    visit.Fields[visitKey].FieldElements[1][eFieldValueKey.DefaultValue] = value;
+                    visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Default] = value;
                 }
             }
         }

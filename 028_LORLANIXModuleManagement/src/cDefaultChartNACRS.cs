@@ -20,19 +20,19 @@ namespace LORLANIX.ModuleManagement
             if (patientID <= 0) { return; }
 
             // grab CPI
-            IModule cpi = module.CoreController.GetModule(eModuleOwner.LORLANIX, eModuleID.CPIProfile);
+            IModule cpi = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             // The key must be set before Fill so that the patient index module loads this
             // patient's record.
             cpi.ModuleDataAccess.RecordKey = patientID;
             cpi.Fill();
 
             // set CPI ID
-            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             // These two fields are copied only when the index holds a positive number, so zero or
             // unparsable values never overwrite the visit.
-            if (cCommonMethods.ParseLong(cpi.Fields["FK1012"].FieldElements[1][eFieldValueKey.Value]) > 0) { AssignValue(module, cpi, "FK30012", "FK1012"); }
-            if (cCommonMethods.ParseLong(cpi.Fields["FK1013"].FieldElements[1][eFieldValueKey.Value]) > 0) { AssignValue(module, cpi, "FK30013", "FK1013"); }
+            if (cCommonMethods.ParseLong(cpi.Fields["FK1012"].FieldElements[1][eFieldValueKey.System]) > 0) { AssignValue(module, cpi, "FK30012", "FK1012"); }
+            if (cCommonMethods.ParseLong(cpi.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]) > 0) { AssignValue(module, cpi, "FK30013", "FK1013"); }
                                                                                                                                                                                       
             // Plain values copy only into visit fields whose code is still blank, so data already
             // entered on the visit wins over the index.
@@ -82,9 +82,9 @@ namespace LORLANIX.ModuleManagement
         private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
 
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Code].Trim().Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
             {
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Value] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Value];
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
             }
         }
 
@@ -92,13 +92,13 @@ namespace LORLANIX.ModuleManagement
         {
             // The lookup is resolved before the emptiness check, so it runs even when the result
             // is discarded.
-            string value = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Code]);
+            string value = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System]);
 
             // Unlike AssignValue this does not trim, so a code holding only spaces blocks the
             // copy.
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Code].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Value] = value;
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = value;
             }
         }
 
@@ -108,7 +108,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetGenderSystemValue(IModule module)
         {
-            switch (module.Fields["FK1113"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1113"].FieldElements[1][eFieldValueKey.System])
             {
                 case "M": return "3071"; // Male
                 case "F": return "3072"; // Female
@@ -124,7 +124,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetBirthDateEstimateSystemValue(IModule module)
         {
-            switch (module.Fields["FK1110"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1110"].FieldElements[1][eFieldValueKey.System])
             {
                 case "Y": return "3081"; // Known
                 case "": return "3082"; // Estimated
@@ -137,7 +137,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetMaritalStatusSystemValue(IModule module)
         {
-            switch (module.Fields["FK1115"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1115"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1": return "3121"; // Married / Common-Law
                 case "2": return "3122"; // Single
@@ -156,7 +156,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetLanguageCodeSystemValue(IModule module)
         {
-            switch (module.Fields["FK1114"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1114"].FieldElements[1][eFieldValueKey.System])
             {
                 case "01": return "3131"; // English
                 case "02": return "3132"; // French
@@ -245,7 +245,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetHighestEducationSystemValue(IModule module)
         {
-            switch (module.Fields["FK1116"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1116"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1": return "3111"; // Primary School Education
                 case "2": return "3112"; // High School Diploma (rec'd < 15 years old)
@@ -264,7 +264,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetOccupationSystemValue(IModule module)
         {
-            switch (module.Fields["FK1117"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1117"].FieldElements[1][eFieldValueKey.System])
             {
                 case "01": return "3211"; // Working at paid employment
                 case "02": return "3212"; // Working immediately prior to current job/occupation
@@ -290,7 +290,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetLivingArrangementSystemValue(IModule module)
         {
-            switch (module.Fields["FK1118"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1118"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1": return "3091"; // Unassisted living at home/apartment(s) with family
                 case "2": return "3092"; // Nursing Facility
@@ -307,7 +307,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetResidenceTypeSystemValue(IModule module)
         {
-            switch (module.Fields["FK1120"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1120"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1": return "3101"; // Single-dwelling residence, a detached house or Moveable Dwelling
                 case "2": return "3102"; // A complex, apartment, condominium, single room, or other Building with more than one dwelling 
@@ -323,7 +323,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetHCNProvinceSystemValue(IModule module)
         {
-            switch (module.Fields["FK1204"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1204"].FieldElements[1][eFieldValueKey.System])
             {
                 case "NL":
                 case "NF": return "3041";
@@ -356,7 +356,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetSensitivityLevelSystemValue(IModule module)
         {
-            switch (module.Fields["FK1021"].FieldElements[1][eFieldValueKey.Code])
+            switch (module.Fields["FK1021"].FieldElements[1][eFieldValueKey.System])
             {                                                          
                 case "0": return "3461"; // Not Sensitive                                             
                 case "1": return "3462"; // HIV/AIDS

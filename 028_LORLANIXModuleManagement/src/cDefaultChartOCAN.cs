@@ -44,13 +44,13 @@ namespace LORLANIX.ModuleManagement
             }
 
             // Get the associated Profile Demongraphics module to use the data to fill this module
-            IModule dcpp = module.CoreController.GetModule(eModuleOwner.OCANPersistentClient, eModuleID.OCANPersistentClient_Profile);
+            IModule dcpp = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             // The record key must be set before Fill, or Fill has no client to load.
             dcpp.ModuleDataAccess.RecordKey = patientID;
             dcpp.Fill();
 
             // update the link / profile
-            module.Fields["FK600106"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString();
+            module.Fields["FK600106"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
             // Each pair is visit field, then profile field. A visit field may appear more than
             // once: the second call sees it already filled and does nothing.
             AssignInputValue(module, dcpp, "FK600204", "FK1103");
@@ -85,11 +85,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Index 13 is the is-empty flag, stored as a string. An empty string means the flag
             // was never set, and only then is the field filled.
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.IsEmpty].Length == 0)
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
                 // The profile's name element (index 11) goes into the visit's encoded value (index
                 // 7), not its plain value (index 3).
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.EncodedValue] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Name];
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
             }
         }
 

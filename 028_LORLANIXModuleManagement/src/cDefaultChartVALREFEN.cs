@@ -15,13 +15,13 @@ namespace LORLANIX.ModuleManagement
 
             // The general-info module is opened just for this copy and is closed and released at
             // the end; an exception before that leaves it open.
-            IModule cpi = module.CoreController.GetModule(eModuleOwner.SharedRecords, eModuleID.SharedRecords_PatientGeneralInfo);
+            IModule cpi = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             cpi.ModuleDataAccess.RecordKey = patientID;
             cpi.Fill();
 
             // The hospital number is always set from the patient id, even when the user has typed
             // one.
-            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.Value] = patientID.ToString(); //hcn
+            module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System] = patientID.ToString(); //hcn
             AssignInputValue(module, cpi, "FK100202", "FK1106"); //fullname
             AssignInputValue(module, cpi, "FK100203", "FK1103"); //mrm
             AssignInputValue(module, cpi, "FK100204", "FK1104"); //address
@@ -46,8 +46,8 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignInputValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputValue].Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Control] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Text];
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Input].Length == 0)
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.Display];
         }
     }
 }

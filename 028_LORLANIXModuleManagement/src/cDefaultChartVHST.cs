@@ -15,18 +15,18 @@ namespace LORLANIX.ModuleManagement
             if (patientID <= 0)
                 return;
 
-            C.IModule patientModule = module.CoreController.GetModule(C.eModuleOwner.MEDCORE, C.eModuleID.PTBD);
+            C.IModule patientModule = module.CoreController.GetModule(C.eModuleOwner.System, C.eModuleID.CentralPatientIndex);
             // The patient module is loaded read-only here; it is filled but never edited or saved.
             patientModule.ModuleDataAccess.RecordKey = patientID;
             patientModule.Fill();
 
             // The patient link is always written, even if the visit field already holds a value.
-            module.Fields["FK2050106"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = patientID.ToString();
+            module.Fields["FK2050106"].FieldElements[1][C.eFieldValueKey.System] = patientID.ToString();
             // The two fields mapped from FK1012 and FK1013 are copied only when the patient holds
             // a positive record ID for them, so an empty patient value never clears them.
-            if (Method.ParseLong(patientModule.Fields["FK1012"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]) > 0)
+            if (Method.ParseLong(patientModule.Fields["FK1012"].FieldElements[1][C.eFieldValueKey.System]) > 0)
                 AssignValue(module, patientModule, "FK2050104", "FK1012");
-            if (Method.ParseLong(patientModule.Fields["FK1013"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]) > 0)
+            if (Method.ParseLong(patientModule.Fields["FK1013"].FieldElements[1][C.eFieldValueKey.System]) > 0)
                 AssignValue(module, patientModule, "FK2050105", "FK1013");
             AssignValue(module, patientModule, "FK2050107", "FK1017");
             AssignValue(module, patientModule, "FK2050108", "FK1014");
@@ -53,8 +53,8 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignValue(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
         {
-            if (visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString].Trim().Length == 0)
-                visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID];
+            if (visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System].Trim().Length == 0)
+                visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][C.eFieldValueKey.System];
         }
         /// <summary>
         /// The lookup is resolved before the blank check, but it is written only when the visit
@@ -62,13 +62,13 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignLookUp(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
         {
-            string systemValue = Method.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data], cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString]);
-            if (visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString].Length == 0)
-                visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = systemValue;
+            string systemValue = Method.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][C.eFieldValueKey.System]);
+            if (visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System].Length == 0)
+                visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System] = systemValue;
         }
         private static string GetGenderSystemValue(C.IModule module)
         {
-            switch (module.Fields["FK1113"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString])
+            switch (module.Fields["FK1113"].FieldElements[1][C.eFieldValueKey.System])
             {
                 case "M":
                     return "7221";
@@ -84,7 +84,7 @@ namespace LORLANIX.ModuleManagement
         }
         private static string GetHCNProvinceSystemValue(C.IModule module)
         {
-            switch (module.Fields["FK1204"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString])
+            switch (module.Fields["FK1204"].FieldElements[1][C.eFieldValueKey.System])
             {
                 case "NL":
                 case "NF":

@@ -15,18 +15,18 @@ namespace LORLANIX.ModuleManagement
             if (patientID <= 0)
                 return;
 
-            IModule chart = module.CoreController.GetModule(eModuleOwner.CPIAdmin, eModuleID.chPatient);
+            IModule chart = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             chart.ModuleDataAccess.RecordKey = patientID;
             chart.Fill();
 
-            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.fdValue] = patientID.ToString();
+            module.Fields["FK400020"].FieldElements[1][eFieldValueKey.System] = patientID.ToString();
 
             // Region and hospital are copied only when the chart has a positive ID, so an existing
             // value is not blanked with 0.
-            if (cCommonMethods.ParseLong(chart.Fields["FK1012"].FieldElements[1][eFieldValueKey.fdValue]) > 0)
+            if (cCommonMethods.ParseLong(chart.Fields["FK1012"].FieldElements[1][eFieldValueKey.System]) > 0)
                 AssignValue(module, chart, "FK400012", "FK1012");
 
-            if (cCommonMethods.ParseLong(chart.Fields["FK1013"].FieldElements[1][eFieldValueKey.fdValue]) > 0)
+            if (cCommonMethods.ParseLong(chart.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]) > 0)
                 AssignValue(module, chart, "FK400013", "FK1013");
 
             AssignValue(module, chart, "FK400025", "FK1017");
@@ -54,23 +54,23 @@ namespace LORLANIX.ModuleManagement
         static private void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
             // Copies only into blank fields; whitespace counts as blank.
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.fdCurrentValue].Trim().Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.fdValue] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.fdValue];
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Trim().Length == 0)
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System];
         }
 
         static private void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
             // Lookup fields store a record ID, so the chart's display code is resolved to an ID
             // first.
-            string recordID = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.fdCurrentValue]);
+            string recordID = cCommonMethods.GetLookUpRecordID(visit.Fields[visitKey].FieldElements[1], cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System]);
 
-            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.fdCurrentValue].Length == 0)
-                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.fdValue] = recordID;
+            if (visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System].Length == 0)
+                visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System] = recordID;
         }
 
         static private string GetGenderSystemValue(IModule module)
         {
-            switch (module.Fields["FK1113"].FieldElements[1][eFieldValueKey.fdCurrentValue])
+            switch (module.Fields["FK1113"].FieldElements[1][eFieldValueKey.System])
             {
                 case "M": return 7221.ToString();
                 case "F": return 7222.ToString();
@@ -83,7 +83,7 @@ namespace LORLANIX.ModuleManagement
 
         static private string GetHCNProvinceSystemValue(IModule module)
         {
-            switch (module.Fields["FK1204"].FieldElements[1][eFieldValueKey.fdCurrentValue])
+            switch (module.Fields["FK1204"].FieldElements[1][eFieldValueKey.System])
             {
                 case "NL":
                 case "NF": return 7201.ToString();

@@ -32,15 +32,15 @@ namespace LORLANIX.ModuleManagement
             {
                 return;
             }
-            IModule? linkModule =module.CoreController.GetModule(eModuleOwner.StandaloneModule, LinkModule);
+            IModule? linkModule =module.CoreController.GetModule(eModuleOwner.Module, LinkModule);
             // The key must be set before Fill so that the linked record's values, not an empty
             // form, are the copy source.
             linkModule.ModuleDataAccess.RecordKey = LinkKey;
             linkModule.Fill();
             // The link and encounter are always written, even over saved values, unlike the fields
             // copied below.
-            module.Fields["FK700103"].FieldElements[1][eFieldValueKey.CurrentValue]=linkID.ToString();
-            module.Fields["FK700108"].FieldElements[1][eFieldValueKey.CurrentValue] = enctrID.ToString();
+            module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System]=linkID.ToString();
+            module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = enctrID.ToString();
             AssignInputValue(module, linkModule,"FK704409");
             AssignInputValue(module, linkModule, "FK700305");
             AssignInputValue(module, linkModule, "FK700156");
@@ -60,7 +60,7 @@ namespace LORLANIX.ModuleManagement
             AssignInputValue(module, linkModule, "FK700752");
             AssignInputValue(module, linkModule, "FK700753");
             // Episode approval records do not take these two fields from the linked record.
-            if (module.ModuleElement.ModuleID!= eModuleID.EpisodeApproval)
+            if (module.ModuleElement.ModuleID!= eModuleID.CurrentIRRS_0R)
             {
                 AssignInputValue(module, linkModule, "FK704410");
                 AssignInputValue(module, linkModule, "FK704413");
@@ -109,9 +109,9 @@ namespace LORLANIX.ModuleManagement
                 // A field is overwritten only when its past value is empty, so data already saved
                 // on this record is never replaced; a field the user typed into but has not saved
                 // can still be overwritten.
-                if (module.Fields[fKey].FieldElements[1][eFieldValueKey.PastValue].Length == 0)
+                if (module.Fields[fKey].FieldElements[1][eFieldValueKey.Original].Length == 0)
                 {
-                    module.Fields[fKey].FieldElements[1][eFieldValueKey.CurrentValue] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.CurrentValue];
+                    module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
                 }
 
             }

@@ -68,14 +68,14 @@ namespace LORLANIX.ModuleManagement
             }
 
             // get parent module
-            parent = module.CoreController.GetModule(eModuleOwner.Agency, moduleID);
+            parent = module.CoreController.GetModule(eModuleOwner.Module, moduleID);
             // The key must be set before Fill, because Fill loads whatever record the key names.
             parent.ModuleDataAccess.RecordKey = recordID;
             parent.Fill();
 
             // set using module data
-            module.Fields["FK700103"].FieldElements[1][eFieldValueKey.Value] = linkID.ToString();
-            module.Fields["FK700108"].FieldElements[1][eFieldValueKey.Value] = enctrID.ToString();
+            module.Fields["FK700103"].FieldElements[1][eFieldValueKey.System] = linkID.ToString();
+            module.Fields["FK700108"].FieldElements[1][eFieldValueKey.System] = enctrID.ToString();
 
             // Section A Items
             AssignInputValue(module, parent, "FK704409");
@@ -118,7 +118,7 @@ namespace LORLANIX.ModuleManagement
             AssignInputValue(module, parent, "FK700873");
 
             // track
-            if (module.ModuleElement.ModuleID != eModuleID.IRRS02)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_02)
             {
                 // IRRS02 forms do not take the tracking fields from the parent. Every other module
                 // ID does.
@@ -188,7 +188,7 @@ namespace LORLANIX.ModuleManagement
                 {
                     // Only Value is copied, and the parent's Value is taken as it stands, even
                     // when it is empty.
-                    module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.Value];
+                    module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
                 }
             }
         }

@@ -43,13 +43,13 @@ namespace LORLANIX.ModuleManagement
             long recordID = recordData[1];
 
             // invalid module
-            if (moduleID != eModuleID.IRRS04 && moduleID != eModuleID.IRRS05 || moduleID == eModuleID.None || recordID <= 0)
+            if (moduleID != eModuleID.CurrentIRRS_04 && moduleID != eModuleID.CurrentIRRS_05 || moduleID == eModuleID.None || recordID <= 0)
             {
                 return;
             }
 
             // get parent module
-            parent = module.CoreController.GetModule(eModuleOwner.Agency, moduleID);
+            parent = module.CoreController.GetModule(eModuleOwner.Module, moduleID);
             // The parent must be keyed to the discharge record before Fill, so that Fill loads
             // that record.
             parent.ModuleDataAccess.RecordKey = recordID;
@@ -86,7 +86,7 @@ namespace LORLANIX.ModuleManagement
                 // parent's Value.
                 if (module.Fields[fKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
                 {
-                    module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.Value];
+                    module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
                 }
             }
         }

@@ -21,32 +21,32 @@ namespace LORLANIX.ModuleManagement
             IModule currgAssessment = null;
 
             string visitDate = DateTime.Now.ToString("yyyy/MM/dd");
-            if (cCommonMethods.IsDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.ValueKey]))
+            if (cCommonMethods.IsDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]))
             {
-                visitDate = cCommonMethods.FormatDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.ValueKey]);
+                visitDate = cCommonMethods.FormatDate(module.Fields["FK300007"].FieldElements[1][eFieldValueKey.System]);
             }
 
             cSearchResult searchResult = cGetRecordLastAssessmentMHRS.Execute(linkID, module.ModuleDataAccess.RecordKey, visitDate);
             if (searchResult == null ||
-               (searchResult.ModuleID == eModuleID.NoModule || searchResult.RecordKey <= 0))
+               (searchResult.ModuleID == eModuleID.None || searchResult.RecordKey <= 0))
             {
                 searchResult = cGetRecordLastAssessmentMHRS.Execute(linkID, module.ModuleDataAccess.RecordKey);
             }
             if (searchResult == null ||
-                (searchResult.ModuleID == eModuleID.NoModule || searchResult.RecordKey <= 0))
+                (searchResult.ModuleID == eModuleID.None || searchResult.RecordKey <= 0))
             {
                 return;
             }
 
             // The source assessment is opened under the Workqueue2019POC owner with its own module
             // id, then closed and released at the end.
-            currgAssessment = module.CoreController.GetModule(eModuleOwner.Workqueue2019POC, searchResult.ModuleID);
+            currgAssessment = module.CoreController.GetModule(eModuleOwner.System, searchResult.ModuleID);
             currgAssessment.ModuleDataAccess.RecordKey = searchResult.RecordKey;
             currgAssessment.Fill();
 
             // The link is set before copying so the record stays tied to the link even if every
             // other field is already filled.
-            module.Fields["FK300006"].FieldElements[1][eFieldValueKey.ValueKey] = linkID.ToString();
+            module.Fields["FK300006"].FieldElements[1][eFieldValueKey.System] = linkID.ToString();
             AssignInputValue(module, currgAssessment, "FK300103");
             AssignInputValue(module, currgAssessment, "FK300204");
             AssignInputValue(module, currgAssessment, "FK300201");
@@ -76,9 +76,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignInputValue(IModule module, IModule parent, string fKey)
         {
-            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.FormattedValue].Length == 0)
+            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
             {
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.ValueKey] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.ValueKey];
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
             }
         }
 

@@ -28,12 +28,12 @@ namespace LORLANIX.ModuleManagement
 
                     // Column positions follow the select list order in Command, so reordering the
                     // select changes which field gets which value.
-                    module.Fields["FK101104"].FieldElements[row][eFieldValueKey.Value] = dr[0].ToString(); //interupt start
-                    module.Fields["FK101105"].FieldElements[row][eFieldValueKey.Value] = dr[1].ToString(); //interupt return
-                    module.Fields["FK101108"].FieldElements[row][eFieldValueKey.Value] = dr[2].ToString(); //interupt reason
-                    module.Fields["FK101107"].FieldElements[row][eFieldValueKey.Value] = dr[3].ToString(); //interupt transfer
-                    module.Fields["FK101109"].FieldElements[row][eFieldValueKey.Value] = dr[4].ToString(); //interupt LOS
-                    module.Fields["FK101106"].FieldElements[row][eFieldValueKey.Value] = dr[5].ToString(); //interupt reason icd code
+                    module.Fields["FK101104"].FieldElements[row][eFieldValueKey.System] = dr[0].ToString(); //interupt start
+                    module.Fields["FK101105"].FieldElements[row][eFieldValueKey.System] = dr[1].ToString(); //interupt return
+                    module.Fields["FK101108"].FieldElements[row][eFieldValueKey.System] = dr[2].ToString(); //interupt reason
+                    module.Fields["FK101107"].FieldElements[row][eFieldValueKey.System] = dr[3].ToString(); //interupt transfer
+                    module.Fields["FK101109"].FieldElements[row][eFieldValueKey.System] = dr[4].ToString(); //interupt LOS
+                    module.Fields["FK101106"].FieldElements[row][eFieldValueKey.System] = dr[5].ToString(); //interupt reason icd code
 
                     row += 1;
                 }
@@ -42,7 +42,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand Command(long linkID)
         {
-            cCommand command = new cCommand(eCommandType.ParameterizedText,
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery,
             @"select [InteruptStartDate], [InteruptReturnDate], [InteruptReason], [InteruptTransfer], [InteruptLOS], [InteruptReasonICD] " +
              "from [VALREFEN_ServiceInterupt] where [RecordID] = @recordID order by [Occurrence] ");
             command.Parameters.Include(new cParameter("@recordID", System.Data.DbType.Int64, 0, linkID));

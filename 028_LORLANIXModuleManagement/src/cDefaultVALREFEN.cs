@@ -19,8 +19,8 @@ namespace LORLANIX.ModuleManagement
 
             //-- get last visit record id --//
             string visitDate = DateTime.Now.ToString("yyyy/MM/dd");
-            if (Common.cCommonMethods.IsDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Value]))
-                visitDate = Common.cCommonMethods.FormatDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.Value]);
+            if (Common.cCommonMethods.IsDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System]))
+                visitDate = Common.cCommonMethods.FormatDate(module.Fields["FK100007"].FieldElements[1][eFieldValueKey.System]);
 
             // Uses the same two-step lookup as the assessment default: latest record on or before
             // the visit date first, then any other record for the link.
@@ -32,12 +32,12 @@ namespace LORLANIX.ModuleManagement
 
             // The prior record is loaded as its own module so field values can be read from it; it
             // is closed and released at the end.
-            lastModule = module.CoreController.GetModule(eModuleOwner.SharedRecords, recordResult.ModuleID);
+            lastModule = module.CoreController.GetModule(eModuleOwner.System, recordResult.ModuleID);
             lastModule.ModuleDataAccess.RecordKey = recordResult.RecordKey;
             lastModule.Fill();
 
             //-- assign values --//
-            module.Fields["FK100006"].FieldElements[1][eFieldValueKey.Value] = linkID.ToString();
+            module.Fields["FK100006"].FieldElements[1][eFieldValueKey.System] = linkID.ToString();
             // The record is tied to the link both in the field and in the data-access layer, so
             // saving stores it under this patient.
             module.ModuleDataAccess.LinkKey = linkID;
@@ -55,7 +55,7 @@ namespace LORLANIX.ModuleManagement
 
 
             // admin
-            if (module.ModuleElement.ModuleID == eModuleID.VALREFEN_Admin_CCAC || module.ModuleElement.ModuleID == eModuleID.VALREFEN_Admin_Hospital)
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Admit || module.ModuleElement.ModuleID == eModuleID.CurrentVALREFEN_Admit)
             {
                 // Admission comments and self-management are copied only into the two admin
                 // modules.
@@ -68,7 +68,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // Care category and funding source are copied only when the earlier record's
                 // care-level type is input "1" or "2".
-                if (lastModule.Fields["FK100915"].FieldElements[1][eFieldValueKey.InputValue] == "1" || lastModule.Fields["FK100915"].FieldElements[1][eFieldValueKey.InputValue] == "2") //MERGED OR MULTI-SITE
+                if (lastModule.Fields["FK100915"].FieldElements[1][eFieldValueKey.Input] == "1" || lastModule.Fields["FK100915"].FieldElements[1][eFieldValueKey.Input] == "2") //MERGED OR MULTI-SITE
                 {
                     AssignInputValue(module, lastModule, "FK101837"); //Care/Service Category
                     AssignInputValue(module, lastModule, "FK101839"); //Client Funding Source
@@ -85,8 +85,8 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignInputValue(IModule module, IModule parent, string fKey)
         {
-            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.InputValue].Length == 0)
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.Value];
+            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.Input].Length == 0)
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
         }
     }
 }

@@ -14,32 +14,32 @@ namespace LORLANIX.ModuleManagement
     {
         public static void Execute(C.IModule module, string patientKey, string volumeKey, string hospitalKey)
         {
-            long patientID = Method.ParseLong(module.Fields[patientKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]);
+            long patientID = Method.ParseLong(module.Fields[patientKey].FieldElements[1][C.eFieldValueKey.System]);
             if (patientID <= 0)
                 return;
-            if (Method.ParseLong(module.Fields[volumeKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]) > 0)
+            if (Method.ParseLong(module.Fields[volumeKey].FieldElements[1][C.eFieldValueKey.System]) > 0)
                 return;
 
             try
             {
                 // The first query is limited to the record's search date and the first row wins;
                 // if it finds nothing, the same query runs again without a date.
-                using (DataSet ds = RuleSet.cGetVolumesByPatient.Execute(patientID, Method.ParseLong(module.Fields[hospitalKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]), Method.GetDateFormatWithBackSlash(module.ModuleElement.RecordElement.SearchDate)))
+                using (DataSet ds = RuleSet.cGetVolumesByPatient.Execute(patientID, Method.ParseLong(module.Fields[hospitalKey].FieldElements[1][C.eFieldValueKey.System]), Method.GetDateFormatWithBackSlash(module.ModuleElement.RecordElement.SearchDate)))
                 {
                     if (ds != null)
                     {
                         if (ds.Tables[0].Rows.Count > 0)
-                            module.Fields[volumeKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = ds.Tables[0].Rows[0][0].ToString();
+                            module.Fields[volumeKey].FieldElements[1][C.eFieldValueKey.System] = ds.Tables[0].Rows[0][0].ToString();
                     }
                 }
-                if (Method.ParseLong(module.Fields[volumeKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]) > 0)
+                if (Method.ParseLong(module.Fields[volumeKey].FieldElements[1][C.eFieldValueKey.System]) > 0)
                     return;
-                using (DataSet resultDataSet = RuleSet.cGetVolumesByPatient.Execute(patientID, Method.ParseLong(module.Fields[hospitalKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID]), ""))
+                using (DataSet resultDataSet = RuleSet.cGetVolumesByPatient.Execute(patientID, Method.ParseLong(module.Fields[hospitalKey].FieldElements[1][C.eFieldValueKey.System]), ""))
                 {
                     if (resultDataSet != null)
                     {
                         if (resultDataSet.Tables[0].Rows.Count > 0)
-                            module.Fields[volumeKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = resultDataSet.Tables[0].Rows[0][0].ToString();
+                            module.Fields[volumeKey].FieldElements[1][C.eFieldValueKey.System] = resultDataSet.Tables[0].Rows[0][0].ToString();
                     }
                 }
             }

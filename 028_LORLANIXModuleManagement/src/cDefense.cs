@@ -23,7 +23,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return new cVerifyType(eVerifyType.None,eVerifyType.None);
+				return new cVerifyType(eVerifyType.Idle,eVerifyType.Idle);
 			}
 		}
 
@@ -34,9 +34,9 @@ namespace LORLANIX.ModuleManagement
 
 			// The title field is locked once a record is loaded and again after save, so it can
 			// only be entered on a new record.
-			Fields["FK2070202"].FieldElements[1].FieldEnabled = eFieldEnabled.Disabled;
-			primaryEncounterID = cCommonMethods.ParseLong(Fields["FK2070103"].FieldElements[1][eFieldValueKey.SystemKey]);
-			Fields["FK2070001"].FieldElements[1][eFieldValueKey.SystemKey] = ModuleDataAccess.RecordKey.ToString();
+			Fields["FK2070202"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
+			primaryEncounterID = cCommonMethods.ParseLong(Fields["FK2070103"].FieldElements[1][eFieldValueKey.System]);
+			Fields["FK2070001"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
 			operationElement = new cOperationElement();
 			// The hospital-link result is placed before the base results are imported, so base
 			// checks are merged in after this module's own check.
@@ -51,10 +51,10 @@ namespace LORLANIX.ModuleManagement
 		{
 			DataSet	maxKeyDS;
 
-			Fields["FK2070001"].FieldElements[1][eFieldValueKey.SystemKey] = ModuleDataAccess.RecordKey.ToString();
-			Fields["FK2070206"].FieldElements[1].FieldEnabled = eFieldEnabled.Disabled;
-			Fields["FK2070206"].FieldElements[1].FieldEnabled = eFieldEnabled.Enabled;
-			Fields["FK2070001"].FieldElements[1][eFieldValueKey.SystemKey] = ModuleDataAccess.RecordKey.ToString();
+			Fields["FK2070001"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+			Fields["FK2070206"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
+			Fields["FK2070206"].FieldElements[1].FieldEnabled = eFieldEnabled.Enable;
+			Fields["FK2070001"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
 
 			// The header number is copied only when the query returns at least one row; otherwise
 			// the field keeps its value and the next number below becomes 1.
@@ -64,15 +64,15 @@ namespace LORLANIX.ModuleManagement
 				if (maxKeyDS != null)
 				{
 					if (maxKeyDS.Tables[0].Rows.Count > 0)
-						Fields["FK2070105"].FieldElements[1][eFieldValueKey.SystemKey] = maxKeyDS.Tables[0].Rows[0][0].ToString();
+						Fields["FK2070105"].FieldElements[1][eFieldValueKey.System] = maxKeyDS.Tables[0].Rows[0][0].ToString();
 				}
 			}
 			maxKeyDS = null;
-			Fields["FK2070503"].FieldElements[1][eFieldValueKey.SystemKey] = "7";
+			Fields["FK2070503"].FieldElements[1][eFieldValueKey.System] = "7";
 			// The next number is one above the header number, so a header of 41 gives 42; an
 			// unparseable header counts as zero.
-			Fields["FK2070404"].FieldElements[1][eFieldValueKey.SystemKey] = (cCommonMethods.ParseLong(Fields["FK2070105"].FieldElements[1][eFieldValueKey.SystemKey]) + 1).ToString();
-			Fields["FK2070414"].FieldElements[1][eFieldValueKey.SystemKey] = "7";
+			Fields["FK2070404"].FieldElements[1][eFieldValueKey.System] = (cCommonMethods.ParseLong(Fields["FK2070105"].FieldElements[1][eFieldValueKey.System]) + 1).ToString();
+			Fields["FK2070414"].FieldElements[1][eFieldValueKey.System] = "7";
 
 			DefaultCoderNumber();
 			return base.PostNew(parentID,linkID,enctrID);
@@ -83,7 +83,7 @@ namespace LORLANIX.ModuleManagement
 			cOperationElement operationElement;
 
 			operationElement = new cOperationElement();
-			operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.SPL_LockDownDefenseGroup),this);
+			operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.LockDownDate),this);
 			operationElement.Import(base.PreEdit()); 
 			return operationElement;
 		}
@@ -97,14 +97,14 @@ namespace LORLANIX.ModuleManagement
 			string		recordID;
 			string		systemStatus;
 
-			recordID = Fields["FK2070202"].FieldElements[1][eFieldValueKey.SystemKey];
-			systemStatus = Fields["FK2070206"].FieldElements[1][eFieldValueKey.SystemKey];
+			recordID = Fields["FK2070202"].FieldElements[1][eFieldValueKey.System];
+			systemStatus = Fields["FK2070206"].FieldElements[1][eFieldValueKey.System];
 
 			New();
 			// The saved title value is passed as the parent ID, then written back after the reset.
 			PostNew(cCommonMethods.ParseLong(recordID),0,0);
-			Fields["FK2070202"].FieldElements[1][eFieldValueKey.SystemKey] = recordID;
-			Fields["FK2070206"].FieldElements[1][eFieldValueKey.SystemKey] = systemStatus;
+			Fields["FK2070202"].FieldElements[1][eFieldValueKey.System] = recordID;
+			Fields["FK2070206"].FieldElements[1][eFieldValueKey.System] = systemStatus;
 			cFieldNavigate.Move(Fields,Fields["FK2070302"],0,1);
 		}
 
@@ -113,14 +113,14 @@ namespace LORLANIX.ModuleManagement
 			long		primaryEncounterID;
 			cOperationElement   operationElement;
 
-			primaryEncounterID = cCommonMethods.ParseLong(Fields["FK2070103"].FieldElements[1][eFieldValueKey.SystemKey]);
+			primaryEncounterID = cCommonMethods.ParseLong(Fields["FK2070103"].FieldElements[1][eFieldValueKey.System]);
 			operationElement = new cOperationElement();
 
 			// Completion is set before the checks so they and the base save see the updated status
 			// and date.
 			SetDeficiencyComplete();
 			operationElement[eOperationElement.InvalidHospitalLink] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail,primaryEncounterID);
-			operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.SPL_LockDownDefenseGroup),this);
+			operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.LockDownDate),this);
 			operationElement.Import(base.PreSave()); 
 			return operationElement;
 		}
@@ -129,7 +129,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement operationElement;
 
-			Fields["FK2070202"].FieldElements[1].FieldEnabled = eFieldEnabled.Disabled;
+			Fields["FK2070202"].FieldElements[1].FieldEnabled = eFieldEnabled.Disable;
 			operationElement = new cOperationElement();
 			operationElement.Import(base.PostSave());
 
@@ -140,12 +140,12 @@ namespace LORLANIX.ModuleManagement
 			DataSet ds = cGetCalculateDays.Execute(ModuleDataAccess.RecordKey);
 			// Columns are read by position, so their order must match the select in
 			// cGetCalculateDays; an empty result throws here.
-			Fields["FK2070507"].FieldElements[1][eFieldValueKey.SystemKey]  = ds.Tables[0].Rows[0][0].ToString();
-			Fields["FK2070508"].FieldElements[1][eFieldValueKey.SystemKey]    = ds.Tables[0].Rows[0][1].ToString();
-			Fields["FK2070509"].FieldElements[1][eFieldValueKey.SystemKey]     = ds.Tables[0].Rows[0][2].ToString();
-			Fields["FK2070510"].FieldElements[1][eFieldValueKey.SystemKey]       = ds.Tables[0].Rows[0][3].ToString();
-			Fields["FK2070512"].FieldElements[1][eFieldValueKey.SystemKey]          = ds.Tables[0].Rows[0][4].ToString();
-			Fields["FK2070506"].FieldElements[1][eFieldValueKey.SystemKey]      = ds.Tables[0].Rows[0][5].ToString();
+			Fields["FK2070507"].FieldElements[1][eFieldValueKey.System]  = ds.Tables[0].Rows[0][0].ToString();
+			Fields["FK2070508"].FieldElements[1][eFieldValueKey.System]    = ds.Tables[0].Rows[0][1].ToString();
+			Fields["FK2070509"].FieldElements[1][eFieldValueKey.System]     = ds.Tables[0].Rows[0][2].ToString();
+			Fields["FK2070510"].FieldElements[1][eFieldValueKey.System]       = ds.Tables[0].Rows[0][3].ToString();
+			Fields["FK2070512"].FieldElements[1][eFieldValueKey.System]          = ds.Tables[0].Rows[0][4].ToString();
+			Fields["FK2070506"].FieldElements[1][eFieldValueKey.System]      = ds.Tables[0].Rows[0][5].ToString();
 			return operationElement;
 		}
 
@@ -154,10 +154,10 @@ namespace LORLANIX.ModuleManagement
 			long					primaryEncounterID;
 			cOperationElement   operationElement;
 
-			primaryEncounterID = cCommonMethods.ParseLong(Fields["FK2070103"].FieldElements[1][eFieldValueKey.SystemKey]);
+			primaryEncounterID = cCommonMethods.ParseLong(Fields["FK2070103"].FieldElements[1][eFieldValueKey.System]);
 			operationElement = new cOperationElement();
 			operationElement[eOperationElement.InvalidHospitalLink] = cCheckInvalidHospitalLink.Execute(CoreController.CoreControlDetail,primaryEncounterID);
-			operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.SPL_LockDownDefenseGroup),this);
+			operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.LockDownDate),this);
 
 			operationElement.Import(base.PreDelete());
 			return operationElement;
@@ -190,14 +190,14 @@ namespace LORLANIX.ModuleManagement
 			// External auditor logins never get a default coder.
 			systemOwner = (long) ModuleOwner;
 			// do not default for external auditor logins.
-			if (systemOwner == (long)eModuleOwner.ExternalAuditor)
+			if (systemOwner == (long)eModuleOwner.Module)
 				return;
 
 			coder = CoreController.CoreControlDetail.User.UserID;
 			// do not default for the following logins
 			// these values could already be set from the external feed
 			// or the login is a system login.
-			if ( (cCommonMethods.ParseLong(Fields["FK2070413"].FieldElements[1][eFieldValueKey.SystemKey]) > 10) ||
+			if ( (cCommonMethods.ParseLong(Fields["FK2070413"].FieldElements[1][eFieldValueKey.System]) > 10) ||
 				coder == 1 || 
 				coder == (long) eSystemLogin.SuperUser || 
 				coder == (long) eSystemLogin.GrouperMED || 
@@ -205,7 +205,7 @@ namespace LORLANIX.ModuleManagement
 				coder == (long) eSystemLogin.Allevex || 
 				coder == (long) eSystemLogin.Columbia)
 				return;
-		Fields["FK2070413"].FieldElements[1][eFieldValueKey.SystemKey] = coder.ToString();
+		Fields["FK2070413"].FieldElements[1][eFieldValueKey.System] = coder.ToString();
 		}
 
 		protected override void SetRecordElementsFill()
@@ -220,9 +220,9 @@ namespace LORLANIX.ModuleManagement
 
 			// One occurrence with an empty first deficiency value is counted as zero deficiencies.
 			deficiencyCount = cCommonMethods.ParseInteger(Fields["FK2070403"].FieldEdits().Count.ToString());
-			if (deficiencyCount == 1 && Fields["FK2070408"].FieldElements[1][eFieldValueKey.Value].ToString().Trim().Length == 0)
+			if (deficiencyCount == 1 && Fields["FK2070408"].FieldElements[1][eFieldValueKey.System].ToString().Trim().Length == 0)
 				deficiencyCount = 0;
-			Fields["FK2070402"].FieldElements[1][eFieldValueKey.SystemKey] = deficiencyCount.ToString();
+			Fields["FK2070402"].FieldElements[1][eFieldValueKey.System] = deficiencyCount.ToString();
 		}
 
 		/// <summary>
@@ -235,22 +235,22 @@ namespace LORLANIX.ModuleManagement
 
 			foreach (IFieldElement fieldElement in Fields["FK2070403"].FieldElements)
 			{
-				occurrence = cCommonMethods.ParseInteger(fieldElement[eFieldValueKey.SystemKey]);
+				occurrence = cCommonMethods.ParseInteger(fieldElement[eFieldValueKey.System]);
 				// An occurrence number of zero or less also stops the method, leaving the record
 				// unchanged.
 				if (occurrence <= 0) return;
 
-				if (Fields["FK2070408"].FieldElements[occurrence][eFieldValueKey.Value].Trim().Length == 0) return;
-				if (Fields["FK2070414"].FieldElements[occurrence][eFieldValueKey.Value] != "C") return;
+				if (Fields["FK2070408"].FieldElements[occurrence][eFieldValueKey.System].Trim().Length == 0) return;
+				if (Fields["FK2070414"].FieldElements[occurrence][eFieldValueKey.System] != "C") return;
 			}
 
-			if (Fields["FK2070503"].FieldElements[1][eFieldValueKey.Value] != "C")
-                Fields["FK2070503"].FieldElements[1][eFieldValueKey.SystemKey] = "8";
+			if (Fields["FK2070503"].FieldElements[1][eFieldValueKey.System] != "C")
+                Fields["FK2070503"].FieldElements[1][eFieldValueKey.System] = "8";
             
 			// A completion date already holding a valid date is kept; only a missing or invalid
 			// one is set to today.
-			if (!cCommonMethods.IsDate(Fields["FK2070505"].FieldElements[1][eFieldValueKey.Value]))
-				Fields["FK2070505"].FieldElements[1][eFieldValueKey.SystemKey] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
+			if (!cCommonMethods.IsDate(Fields["FK2070505"].FieldElements[1][eFieldValueKey.System]))
+				Fields["FK2070505"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(System.DateTime.Now);
 			Edit();
 		}
 	}

@@ -57,7 +57,7 @@ namespace LORLANIX.ModuleManagement
             // non-profile.
             sb.Append(" where (r.IsProfile is null or r.IsProfile = @isProfile) and r.RecordID = @recordID ");
 
-            var command = new cCommand(eCommandType.Text, sb.ToString());
+            var command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, abstractID));
 

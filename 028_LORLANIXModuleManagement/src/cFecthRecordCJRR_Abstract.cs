@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" and v.AdmitDate = @admitDate ");
             sb.Append(" and v.AdmitTime = @admitTime ");
 
-            var command = new cCommand(eCommandType.Text, sb.ToString());
+            var command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@linkID", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int32, 0, institutionNumber));

@@ -54,7 +54,7 @@ namespace LORLANIX.ModuleManagement
                 sb.Append(")");
             }
 
-            var command = new cCommand(eCommandType.Text, sb.ToString());
+            var command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@institutionNumber", DbType.Int64, 0, institutionNumber));
             command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, patientID));
             command.Parameters.Include(new cParameter("@interventionDate", DbType.String, 50, interventionDate));

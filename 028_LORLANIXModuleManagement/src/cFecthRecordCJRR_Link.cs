@@ -22,7 +22,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(cSelectRecordCJRR.Execute(cjrrType));
             sb.Append(" where (r.IsProfile is null or r.IsProfile = @isProfile) and r.LinkID = @linkID ");
 
-            var command = new cCommand(eCommandType.Text, sb.ToString());
+            var command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
             // The link ID is sent as Int32, so it must fit in 32 bits even though the argument is
             // a long.

@@ -22,7 +22,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(cSelectRecordCJRR.Execute(cjrrType));
             sb.Append(" where (r.IsProfile is null or r.IsProfile = @isProfile) and (r.LinkID is null or r.LinkID = @linkID) and r.RecordID = @recordID ");
 
-            var command = new cCommand(eCommandType.Text, sb.ToString());
+            var command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@linkID", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));

@@ -40,7 +40,7 @@ namespace LORLANIX.ModuleManagement
 
             sb.Append(" where i.RecordID = @recordID order by i.Occurrence ");
 
-            var command = new cCommand(eCommandType.Text, sb.ToString());
+            var command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 
             return command;

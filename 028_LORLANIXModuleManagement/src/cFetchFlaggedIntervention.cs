@@ -36,6 +36,6 @@ internal static class cFetchFlaggedIntervention
         // Dots and dashes are removed to match the stored form of the code, so "1.AB.50" becomes
         // "1AB50".
         CommandSQL.Append(cCommonMethods.FormatVarchar(SearchValue.Replace(".", "").Replace("-", "")));
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

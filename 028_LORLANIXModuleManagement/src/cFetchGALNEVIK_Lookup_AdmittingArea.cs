@@ -42,6 +42,6 @@ internal static class cFetchGALNEVIK_Lookup_AdmittingArea
         // The hospital and region filter is appended after the date test, so it has to begin with
         // its own connector to the where clause.
         if (HospitalLink > 0 || RegionLink > 0) CommandSQL.Append(cGet_Lookup_HospitalRegionOption.Execute(HospitalLink, RegionLink, true));
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

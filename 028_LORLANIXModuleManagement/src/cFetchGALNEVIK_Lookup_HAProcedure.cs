@@ -63,6 +63,6 @@ internal static class cFetchGALNEVIK_Lookup_HAProcedure
         CommandSQL.Append(" between l.ValidFrom and l.ValidTo ");
 
         if (HospitalLink > 0 || RegionLink > 0) CommandSQL.Append(cGet_Lookup_HospitalRegionOption.Execute(HospitalLink, RegionLink, true));
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

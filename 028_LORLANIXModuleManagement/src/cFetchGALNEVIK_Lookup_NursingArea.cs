@@ -53,6 +53,6 @@ internal static class cFetchGALNEVIK_Lookup_NursingArea
         // example, room 12 sorts before a blank room.
         CommandSQL.Append(
             "(case when isnull(Room, '') in ('All', '') then 'zzAll' else Room end), (case when isnull(Bed, '') in ('All' ,'') then 'zzAll' else Bed end) ");
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

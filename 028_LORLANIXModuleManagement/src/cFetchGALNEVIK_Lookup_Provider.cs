@@ -39,6 +39,6 @@ internal static class cFetchGALNEVIK_Lookup_Provider
         CommandSQL.Append(" between ValidFrom and ValidTo ");
 
         if (HospitalLink > 0 || RegionLink > 0) CommandSQL.Append(cGet_Lookup_HospitalRegionOption.Execute(HospitalLink, RegionLink, true));
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

@@ -53,6 +53,6 @@ internal static class cFetchGALNEVIK_NursingArea
         CommandSQL.Append(" where RecordID = ");
         CommandSQL.Append(recordID);
         CommandSQL.Append(" order by Occurrence ");
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

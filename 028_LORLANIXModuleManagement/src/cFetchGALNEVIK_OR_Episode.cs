@@ -81,6 +81,6 @@ internal static class cFetchGALNEVIK_OR_Episode
         // Episodes are sorted by number, then by start and end date, so rows with the same episode
         // number keep the order they happened in.
         CommandSQL.Append(" order by OREpisode, ORStartDate, OREndDate ");
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

@@ -67,6 +67,6 @@ internal static class cFetchGALNEVIK_OR_Procedure
         // Rows are sorted by episode number first, so procedures follow the order of their
         // episodes.
         CommandSQL.Append(" order by b.OREpisode, a.ORURN, OREpisodeSubOccurrence ");
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

@@ -27,7 +27,7 @@ namespace LORLANIX.ModuleManagement
             sqlCommand.Append(" select CACSPartition,MIT_Category_01,MIT_Category_Count_01,MIT_Category_02,MIT_Category_Count_02,MIT_Category_03,MIT_Category_Count_03,MIT_Category_04,MIT_Category_Count_04,MIT_Category_05,MIT_Category_Count_05 ");
             sqlCommand.Append(" ,MIT_Category_06,MIT_Category_Count_06,MIT_Category_07,MIT_Category_Count_07,MIT_Category_08,MIT_Category_Count_08,MIT_Category_09,MIT_Category_Count_09,MIT_Category_10,MIT_Category_Count_10 ");
             sqlCommand.Append(" from NACRS_GrouperCACS_Investigative with (nolock) where RecordID = @recordID and GrouperYear = @grouperYear order by Occurrence ");
-            cCommand command = new cCommand(eCommandType.Select, sqlCommand.ToString());
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery, sqlCommand.ToString());
 
             // RecordID is Int64 and GrouperYear is Int32, which matches the method's parameter
             // types.

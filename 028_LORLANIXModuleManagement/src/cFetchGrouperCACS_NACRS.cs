@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
             // affects consumers of the result.
             sqlCommand.Append(" select InterventionCode,CACSCell,CACSDescription,MAC,ACW,ACW_HBAM,ACW_Base,AgeCategory,AnaestheticCategory,MITTotalCount,CACSInterventionStatus,CACSInterventionLocation,CACSInterventionExtent,BatchGroupDate,IsFixed ");
 			sqlCommand.Append(" from NACRS_GrouperCACS with (nolock) where RecordID = @recordID and GrouperYear = @grouperYear order by Occurrence ");
-			cCommand command = new cCommand(eCommandType.Select, sqlCommand.ToString());
+			cCommand command = new cCommand(eCommandType.TextAdHocQuery, sqlCommand.ToString());
 
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             command.Parameters.Include(new cParameter("@grouperYear", DbType.Int32, 0, grouperYear));

@@ -27,7 +27,7 @@ namespace LORLANIX.ModuleManagement
             // that year yields an empty table, not an error.
             sb.Append(" from DAD_GrouperCMG with (nolock) where RecordID = @recordID and GrouperYear = @grouperYear order by Occurrence ");
 
-            cCommand command = new cCommand(eCommandType.Sql, sb.ToString());
+            cCommand command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             command.Parameters.Include(new cParameter("@grouperYear", DbType.Int32, 0, grouperYear));
 

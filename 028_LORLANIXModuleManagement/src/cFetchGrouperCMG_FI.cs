@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
             // still in progress can be read.
             sb.Append(" from DAD_GrouperCMG_FI with (nolock) where RecordID = @recordID and GrouperYear = @grouperYear order by Occurrence ");
 
-            cCommand command = new cCommand(eCommandType.Sql, sb.ToString());
+            cCommand command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             command.Parameters.Include(new cParameter("@grouperYear", DbType.Int32, 0, grouperYear));
 

@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
             // matching rows gives an empty table.
             sb.Append(" from DAD_GrouperHIG with (nolock) where RecordID = @recordID and GrouperYear = @grouperYear order by Occurrence ");
 
-            cCommand command = new cCommand(eCommandType.Sql, sb.ToString());
+            cCommand command = new cCommand(eCommandType.TextStatement, sb.ToString());
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             command.Parameters.Include(new cParameter("@grouperYear", DbType.Int32, 0, grouperYear));
 

@@ -54,7 +54,7 @@ namespace LORLANIX.ModuleManagement
             // Profile records are excluded; a null IsProfile counts as not a profile.
             query.Append(" where isnull(r.IsProfile, 0) = 0 and r.RecordID = @rID ");
 
-            cCommand command = new cCommand(eCommandType.ParameterizedText, query.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query.ToString());
             command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 
             return command;

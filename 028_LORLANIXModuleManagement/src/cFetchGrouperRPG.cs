@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
             query.Append(" select FIM_Motor,FIM_Cognitive,RehabGroup,RehabPatientGroup,Weight,ShortStay,LongStay from VALREFEN_FIM_RPG with (nolock) where RecordID = ");
             query.Append(recordID);
 
-            return new cCommand(eCommandType.Text, query.ToString());
+            return new cCommand(eCommandType.TextStatement, query.ToString());
         }
     }
 }

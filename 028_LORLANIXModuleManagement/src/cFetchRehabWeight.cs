@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
             query.Append(" and FiscalYear = ");
             query.Append(grouperYear);
 
-            cCommand command = new cCommand(eCommandType.ParameterizedText, query.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query.ToString());
             command.Parameters.Include(new cParameter("@rpg", DbType.String, 0, rehabPatientGroup ?? ""));
 
             return command;

@@ -222,8 +222,8 @@ namespace LORLANIX.ModuleManagement
             foreach (IField f in this.Fields)
             {
                 if ((f.FieldDetail.DefaultField == FieldDetail.FieldID) && 
-                    (f.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.EntryValue].Length == 0))
-                    f.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.EntryValue] = fieldElement[eFieldValueKey.EntryValue];
+                    (f.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Entry].Length == 0))
+                    f.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Entry] = fieldElement[eFieldValueKey.Entry];
             }
         }
 
@@ -269,9 +269,9 @@ namespace LORLANIX.ModuleManagement
                     FieldDetail.UserHeader,
                     fieldElement.OccurrenceNumber,
                     fieldElement.FieldStatus,
-                    fieldElement[eFieldValueKey.EntryValue],
-                    fieldElement[eFieldValueKey.SaveValue],
-                    fieldElement[eFieldValueKey.DisplayValue]);
+                    fieldElement[eFieldValueKey.Entry],
+                    fieldElement[eFieldValueKey.System],
+                    fieldElement[eFieldValueKey.Display]);
             }
 
             return fieldEdit;
@@ -348,7 +348,7 @@ namespace LORLANIX.ModuleManagement
         {
             // No header event is raised while the field collection has any fill suspension in
             // effect.
-            if ((updateHeaderCallback != null) && (Fields.SuspendFill == eSuspendLevel.None))
+            if ((updateHeaderCallback != null) && (Fields.SuspendFill == eSuspendLevel.Off))
                 updateHeaderCallback(this);
         }
 
@@ -359,7 +359,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         protected void OnUpdateValue(IFieldElement fieldElement, bool valueChanged, bool updateRuleSet)
         {
-            if (valueChanged && (Fields.SuspendFill == eSuspendLevel.None))
+            if (valueChanged && (Fields.SuspendFill == eSuspendLevel.Off))
             {
                 // The pre-edit handler runs before the filter fills so it sees the state before
                 // dependent fields are refilled.
@@ -394,7 +394,7 @@ namespace LORLANIX.ModuleManagement
         protected void OnUpdateInterface(IFieldElement fieldElement)
         {
             if ((fieldElement != null) && (RuleSet != null))
-                RuleSet.Functions(fieldElement.OccurrenceNumber, eVerifyLevel.Complete);
+                RuleSet.Functions(fieldElement.OccurrenceNumber, eVerifyLevel.Full);
         }
 
         protected void OnUpdateStatus(IFieldElement fieldElement)
@@ -426,11 +426,11 @@ namespace LORLANIX.ModuleManagement
 
             // Rule validation may clear values only when clearing is not disabled for the whole
             // field collection.
-            if (Fields.DisableClearValue == eDisableClearValue.None)
+            if (Fields.DisableClearValue == eDisableClearValue.Always)
                 clear = true;
 
             if (RuleSet != null)
-                RuleSet.Validate(Messages, eVerifyLevel.Complete, eEditLibrary.Custom, fieldElement.OccurrenceNumber, clear);
+                RuleSet.Validate(Messages, eVerifyLevel.Full, eEditLibrary.Custom, fieldElement.OccurrenceNumber, clear);
 
             // The edits callback is sent a null field, so its handler has to work from the
             // messages alone.

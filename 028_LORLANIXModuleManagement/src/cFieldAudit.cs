@@ -82,7 +82,7 @@ namespace LORLANIX.ModuleManagement
             sqlString.Append("values (");
             sqlString.Append("@moduleType, @moduleID, @recordID, @occurrence, @fieldID, @userID, @dateChange, @oldValue, @newValue, @oldSystem, @newSystem)");
 
-            cCommand command = new cCommand(eCommandType.Text, sqlString.ToString(), "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sqlString.ToString(), "");
 
             command.Parameters.Include(new cParameter("@moduleType", DbType.Int32, 0, (int)this.ModuleType));
             command.Parameters.Include(new cParameter("@moduleID", DbType.Int32, 0, (int)this.ModuleID));

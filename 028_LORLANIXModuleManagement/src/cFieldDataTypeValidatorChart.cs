@@ -33,7 +33,7 @@ namespace LORLANIX.ModuleManagement
             // differently for different users.
             value = cCommonMethods.UnFormatChart(CoreControlDetail.User.UserProfile.ChartPrefix, value);
             Value = value;
-            return eInputProcessStatus.Valid;
+            return eInputProcessStatus.Pass;
         }
 
         public eInputProcessStatus Interchange(IFieldElement fieldElement, string value)

@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
             if (value.Length == 0 || cCommonMethods.InStr(value, "_") >= 0)
             {
                 Value = "";
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
             return ValidateValue(fieldElement, value);
         }
@@ -69,19 +69,19 @@ namespace LORLANIX.ModuleManagement
             if (value.Trim().Length == 0)
             { 
                 Value = "";
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
-            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.DT_DA_SHORT_DATETIME)
+            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.DateTime)
             {
                 return ValidateValueDateTime(fieldElement, value);
             }
             if (cCommonMethods.IsDateFormat(value))
             { 
                 Value = value;
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
             Value = "";
-            return eInputProcessStatus.Invalid;
+            return eInputProcessStatus.Fail;
         }
 
         private eInputProcessStatus ValidateValueDateTime(IFieldElement fieldElement, string value)
@@ -98,15 +98,15 @@ namespace LORLANIX.ModuleManagement
             if (cCommonMethods.IsDateFormat(Date))
             {
                 Value = Date + Time;
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
             Value = "";
-            return eInputProcessStatus.Invalid;
+            return eInputProcessStatus.Fail;
         }
 
         private string FormatValue(IFieldElement fieldElement, string value)
         {
-            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.DT_DA_SHORT_DATETIME)
+            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.DateTime)
             {
                 return FormatValueDateTime(fieldElement, value);
             }
@@ -116,7 +116,7 @@ namespace LORLANIX.ModuleManagement
             {
                 return "";
             }
-            return cCommonMethods.FormatDateSystem(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HealthDateFormat), value, false);
+            return cCommonMethods.FormatDateSystem(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), value, false);
         }
 
         private string FormatValueDateTime(IFieldElement fieldElement, string value)
@@ -132,7 +132,7 @@ namespace LORLANIX.ModuleManagement
             { 
                 Time = cCommonMethods.Right(value, 6);
             }
-            Date = cCommonMethods.FormatDateSystem(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HealthDateFormat), Date, false);
+            Date = cCommonMethods.FormatDateSystem(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), Date, false);
 
             return Date + Time;
         }

@@ -17,17 +17,17 @@ namespace LORLANIX.ModuleManagement
                     return null;
                 case eMainDataType.String:
                     return ProcessStringType(coreControlDetail, fieldDetail);
-                case eMainDataType.Numeric:
+                case eMainDataType.Number:
                     return ProcessNumericType(coreControlDetail, fieldDetail);
                 case eMainDataType.Date:
                     return ProcessDateType(coreControlDetail, fieldDetail);
                 case eMainDataType.Time:
                     return ProcessTimeType(coreControlDetail, fieldDetail);
-                case eMainDataType.Lookup:
+                case eMainDataType.LookUp:
                     return ProcessLookUpType(coreControlDetail, fieldDetail);
                 default:
                     // An enum value added without a case here fails at runtime.
-                    throw new WinRecsException(eWinRecsExceptionType.MethodException, "No field data type definition.");
+                    throw new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "No field data type definition.");
             }
         }
 
@@ -40,7 +40,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Both chart and chart-filter string fields get the chart validator; other strings use
             // the generic one.
-            if (fieldDetail.FieldDataType == eFieldDataType.DT_ST_CHART || fieldDetail.FieldDataType == eFieldDataType.DT_ST_CHART_FILTER)
+            if (fieldDetail.FieldDataType == eFieldDataType.ChartText || fieldDetail.FieldDataType == eFieldDataType.ChartText)
             {
                 return new cFieldDataTypeValidatorChart(coreControlDetail);
             }
@@ -61,7 +61,7 @@ namespace LORLANIX.ModuleManagement
         {   
             // Only postal code lookups have their own validator; every other lookup shares the
             // generic one.
-            if (fieldDetail.FieldDataType == eFieldDataType.DT_LU_POSTALCODE)
+            if (fieldDetail.FieldDataType == eFieldDataType.PostalCode)
             {
                 return new cFieldDataTypeValidatorLookUpPostalCode(coreControlDetail);
             }

@@ -32,7 +32,7 @@ namespace LORLANIX.ModuleManagement
             if (value == null || value.Length == 0)
             {
                 Value = "0";
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
             // Count returns -1 for bad format, 0 for no match, 1 for a unique match and more for
             // ambiguity; only 1 sets the key.
@@ -40,15 +40,15 @@ namespace LORLANIX.ModuleManagement
             switch (Count)
             {
                 case -1:
-                    return eInputProcessStatus.InvalidTooManyFormat;
+                    return eInputProcessStatus.Fail;
                 case 0:
-                    return eInputProcessStatus.InvalidLookup;
+                    return eInputProcessStatus.InvalidSearch;
                 case 1:
                     // CountResultKey is read right after Count, so it reflects that call.
                     Value = fieldElement.FieldDetail.FieldLookUp.CountResultKey;
-                    return eInputProcessStatus.Valid;
+                    return eInputProcessStatus.Pass;
                 default:
-                    return eInputProcessStatus.InvalidTooMany;
+                    return eInputProcessStatus.ManyMatchSearch;
             }
         }
 
@@ -58,11 +58,11 @@ namespace LORLANIX.ModuleManagement
             if (value == null || value.Length == 0)
             {
                 Value = "0";
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
             // Interchange trusts the lookup's conversion and always reports Valid.
             Value = fieldElement.FieldDetail.FieldLookUp.Interchange(fieldElement, value);
-            return eInputProcessStatus.Valid;
+            return eInputProcessStatus.Pass;
         }
 
         /// <summary>
@@ -107,20 +107,20 @@ namespace LORLANIX.ModuleManagement
             if (value == null || value.Length == 0)
             {
                 Value = "0";
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
             int Count = fieldElement.FieldDetail.FieldLookUp.Count(fieldElement, value);
             switch (Count)
             {
                 case -1:
-                    return eInputProcessStatus.InvalidTooManyFormat;
+                    return eInputProcessStatus.Fail;
                 case 0:
-                    return eInputProcessStatus.InvalidLookup;
+                    return eInputProcessStatus.InvalidSearch;
                 case 1:
                     Value = fieldElement.FieldDetail.FieldLookUp.CountResultKey;
-                    return eInputProcessStatus.Valid;
+                    return eInputProcessStatus.Pass;
                 default:
-                    return eInputProcessStatus.InvalidTooMany;
+                    return eInputProcessStatus.ManyMatchSearch;
             }
         }
 
@@ -131,10 +131,10 @@ namespace LORLANIX.ModuleManagement
             {
                 // Unlike the generic lookup, an empty interchange leaves Value as "" rather than
                 // "0".
-                return eInputProcessStatus.Valid;
+                return eInputProcessStatus.Pass;
             }
             Value = fieldElement.FieldDetail.FieldLookUp.Interchange(fieldElement, value);
-            return eInputProcessStatus.Valid;
+            return eInputProcessStatus.Pass;
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace LORLANIX.ModuleManagement
             Value = "";
 
             if (value.Length == 0)
-                return eInputProcessStatus.eOK;
+                return eInputProcessStatus.Pass;
 
             // A seven-character code with a space at position 3 is collapsed to six characters
             // before lookup, e.g. "K1A 0B1" becomes "K1A0B1".
@@ -34,9 +34,9 @@ namespace LORLANIX.ModuleManagement
             switch (fieldElement.FieldDetail.FieldLookUp.Count(fieldElement, value))
             {
                 case -1:
-                    return eInputProcessStatus.eLookupRetrieveError;
+                    return eInputProcessStatus.InvalidSearch;
                 case 0:
-                    return eInputProcessStatus.eLookupNoMatch;
+                    return eInputProcessStatus.NoMatchSearch;
                 case 1:
                     // When the lookup key is a two-letter entry in this list, that key is stored
                     // instead of the typed code. The list starts with "|", so a match always has
@@ -45,9 +45,9 @@ namespace LORLANIX.ModuleManagement
                         Value = fieldElement.FieldDetail.FieldLookUp.CountResultKey.ToUpper();
                     else
                         Value = value.Trim().ToUpper();
-                    return eInputProcessStatus.eOK;
+                    return eInputProcessStatus.Pass;
                 default:
-                    return eInputProcessStatus.eLookupMultiMatch;
+                    return eInputProcessStatus.ManyMatchSearch;
             }
         }
 
@@ -57,11 +57,11 @@ namespace LORLANIX.ModuleManagement
 
             // Empty or null input clears Value and passes, so clearing a field is never rejected.
             if (value == null || value.Length == 0)
-                return eInputProcessStatus.eOK;
+                return eInputProcessStatus.Pass;
 
             Value = fieldElement.FieldDetail.FieldLookUp.Interchange(fieldElement, value).ToUpper();
 
-            return eInputProcessStatus.eOK;
+            return eInputProcessStatus.Pass;
         }
 
         public bool CheckAudit(string currentValue, string changeValue)

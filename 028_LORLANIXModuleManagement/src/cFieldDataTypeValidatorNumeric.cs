@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
             Value = null;
 
             if (value == null || value.Length == 0)
-                return eInputProcessStatus.eOK;
+                return eInputProcessStatus.Pass;
 
             value = ValueZeroFill(fieldElement, value);
 
@@ -51,12 +51,12 @@ namespace LORLANIX.ModuleManagement
         {
             // Decimal text is accepted only for eDecimal fields. Every other numeric type needs a
             // plain number.
-            if (cCommonMethods.IsNumber(value) || (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eDecimal && cCommonMethods.IsDecimal(value)))
+            if (cCommonMethods.IsNumber(value) || (fieldElement.FieldDetail.FieldDataType == eFieldDataType.Decimal && cCommonMethods.IsDecimal(value)))
             {
                 Value = value;
-                return eInputProcessStatus.eOK;
+                return eInputProcessStatus.Pass;
             }
-            return eInputProcessStatus.eInvalidNumeric;
+            return eInputProcessStatus.Fail;
         }
 
 
@@ -64,7 +64,7 @@ namespace LORLANIX.ModuleManagement
         {
             if (fieldElement.FieldDetail.FieldSize > 0)
             {
-                if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eIntWithZero || fieldElement.FieldDetail.FieldDataType == eFieldDataType.eIntegerZero)
+                if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.ZeroFill || fieldElement.FieldDetail.FieldDataType == eFieldDataType.ZeroFill)
                 {
                     // With FieldSize 5, "42" becomes "00042". Longer input is left unchanged.
                     return value.PadLeft(fieldElement.FieldDetail.FieldSize, '0');

@@ -42,7 +42,7 @@ namespace LORLANIX.ModuleManagement
 
             Value = value;
 
-            return eInputProcessStatus.eOK;
+            return eInputProcessStatus.Pass;
         }
 
         public eInputProcessStatus Interchange(IFieldElement fieldElement, string value)
@@ -77,14 +77,14 @@ namespace LORLANIX.ModuleManagement
         {
             // Every type except postal code and e-mail gets its first character upper-cased,
             // including phone and measurement values.
-            if (fieldElement.FieldDetail.FieldDataType != eFieldDataType.eZip && fieldElement.FieldDetail.FieldDataType != eFieldDataType.eEMail)
+            if (fieldElement.FieldDetail.FieldDataType != eFieldDataType.PostalCode && fieldElement.FieldDetail.FieldDataType != eFieldDataType.VarChar)
                 return cCommonMethods.SubStringUpper(value, 0, 1) + cCommonMethods.SubString(value, 1);
             return value;
         }
 
         private string ValueUpperCase(IFieldElement fieldElement, string value)
         {
-            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eZip)
+            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.PostalCode)
                 return value.ToUpper();
             return value;
         }
@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
             // digits.
             int size = fieldElement.FieldDetail.FieldSize - 1;
             int decimalPlace = fieldElement.FieldDetail.DecimalPlace;
-            if (string.IsNullOrWhiteSpace(value) || type != eFieldDataType.eDecimalPlaceLeft || decimalPlace == 0)
+            if (string.IsNullOrWhiteSpace(value) || type != eFieldDataType.DecimalTextLeft || decimalPlace == 0)
                 return value;
             // Input that is not digits after dots are removed is cleared, not rejected.
             if (!cCommonMethods.IsNumber(value.Replace(".", "")))
@@ -116,7 +116,7 @@ namespace LORLANIX.ModuleManagement
             eFieldDataType type = fieldElement.FieldDetail.FieldDataType;
             int size = fieldElement.FieldDetail.FieldSize - 1;
             int decimalPlace = fieldElement.FieldDetail.DecimalPlace;
-            if (string.IsNullOrWhiteSpace(value) || type != eFieldDataType.eDecimalPlaceRight || decimalPlace == 0)
+            if (string.IsNullOrWhiteSpace(value) || type != eFieldDataType.DecimalTextRight || decimalPlace == 0)
                 return value;
             // Digits are right-padded, so with size 5 and 2 places, "7" becomes "07" and then
             // "070.00".
@@ -129,7 +129,7 @@ namespace LORLANIX.ModuleManagement
 
         private string ValuePhoneNumber(IFieldElement fieldElement, string value)
         {
-            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.ePhoneNumber)
+            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.PhoneNumber)
                 return value;
             StringBuilder number = new StringBuilder();
             StringBuilder validValue = new StringBuilder();
@@ -160,7 +160,7 @@ namespace LORLANIX.ModuleManagement
 
         private string ValueHeight(IFieldElement fieldElement, string value)
         {
-            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.eHeight)
+            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.Height)
                 return value;
             // Non-numeric or zero heights and weights clear the field.
             if (!cCommonMethods.IsDecimal(value) || cCommonMethods.ParseDecimal(value) == 0m)
@@ -170,7 +170,7 @@ namespace LORLANIX.ModuleManagement
 
         private string ValueWeight(IFieldElement fieldElement, string value)
         {
-            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.eWeight)
+            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.Weight)
                 return value;
             if (!cCommonMethods.IsDecimal(value) || cCommonMethods.ParseDecimal(value) == 0m)
                 return "";
@@ -179,7 +179,7 @@ namespace LORLANIX.ModuleManagement
 
         private string ValueHeightVALREFEN(IFieldElement fieldElement, string value)
         {
-            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.eHeightVALREFEN)
+            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.HeightVALREFEN)
                 return value;
             if (!cCommonMethods.IsDecimal(value) || cCommonMethods.ParseDecimal(value) == 0m)
                 return "";
@@ -215,7 +215,7 @@ namespace LORLANIX.ModuleManagement
 
         private string ValueWeightVALREFEN(IFieldElement fieldElement, string value)
         {
-            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.eWeightVALREFEN)
+            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.WeightVALREFEN)
                 return value;
             if (!cCommonMethods.IsDecimal(value) || cCommonMethods.ParseDecimal(value) == 0m)
                 return "";
@@ -248,7 +248,7 @@ namespace LORLANIX.ModuleManagement
 
         private string ValueWeightCCRS(IFieldElement fieldElement, string value)
         {
-            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.eWeightCCRS)
+            if (string.IsNullOrWhiteSpace(value) || value.Length == 0 || fieldElement.FieldDetail.FieldDataType != eFieldDataType.WeightCCRS)
                 return value;
             // Comma-formatted input is rejected here, unlike the other weight checks.
             if (!cCommonMethods.IsDecimalNoComma(value) || cCommonMethods.ParseDecimal(value) == 0m)

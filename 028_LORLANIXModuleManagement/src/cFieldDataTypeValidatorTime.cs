@@ -25,7 +25,7 @@ namespace LORLANIX.ModuleManagement
             if (value.Trim().Length == 0)
             {
                 Value = "";
-                return eInputProcessStatus.eOK;
+                return eInputProcessStatus.Pass;
             }
 
             if (!cCommonMethods.IsTimeUnknown(value))
@@ -34,11 +34,11 @@ namespace LORLANIX.ModuleManagement
             if (cCommonMethods.IsTimeUnknown(value))
             {
                 Value = value;
-                return eInputProcessStatus.eOK;
+                return eInputProcessStatus.Pass;
             }
 
             // On failure, Value keeps its result from the previous call.
-            return eInputProcessStatus.eInvalidNumeric;
+            return eInputProcessStatus.Fail;
         }
 
         public eInputProcessStatus Interchange(IFieldElement fieldElement, string value)

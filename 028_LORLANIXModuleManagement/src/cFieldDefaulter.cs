@@ -14,8 +14,8 @@ namespace LORLANIX.ModuleManagement
             // get default value for the field and apply it where appropriate 
             // logic: if the page was maintained in new mode then override the values.
             // if no values nothing happens
-            module.Fields.SuspendFill = eSuspendLevel.All;
-            module.Fields.SuspendChecks(eSuspendLevel.All);
+            module.Fields.SuspendFill = eSuspendLevel.Disable;
+            module.Fields.SuspendChecks(eSuspendLevel.Disable);
             foreach (IField field in module.Fields)
             {
                 IFieldElement fieldElement = null;
@@ -33,12 +33,12 @@ namespace LORLANIX.ModuleManagement
                 }
                 if (FieldIsEmpty(field, 1))
                 {
-                    fieldElement[eFieldValueKey.FieldStatus] = GetDefaultValue(module.ModuleOwner, module.CoreController.CoreControlDetail.User, field);
+                    fieldElement[eFieldValueKey.System] = GetDefaultValue(module.ModuleOwner, module.CoreController.CoreControlDetail.User, field);
                 }
             }
 
-            module.Fields.SuspendFill = eSuspendLevel.None;
-            module.Fields.SuspendChecks(eSuspendLevel.None);
+            module.Fields.SuspendFill = eSuspendLevel.Off;
+            module.Fields.SuspendChecks(eSuspendLevel.Off);
         }
 
         private static string GetDefaultValue(eModuleOwner owner, IUser user, IField field)
@@ -76,9 +76,9 @@ namespace LORLANIX.ModuleManagement
             {
                 switch (owner)
                 {
-                    case eModuleOwner.Dentist:
-                    case eModuleOwner.OptomServices:
-                    case eModuleOwner.SpeechTherapy:
+                    case eModuleOwner.Module:
+                    case eModuleOwner.Free:
+                    case eModuleOwner.Find:
                         return "1";                        
                     default:
                         return user.UserID.ToString();
@@ -89,10 +89,10 @@ namespace LORLANIX.ModuleManagement
         
         private static bool FieldIsEmpty(IField field, int occurrenceNumber)
         {
-            string value = field.FieldElements[occurrenceNumber][eFieldValueKey.FieldStatus];
+            string value = field.FieldElements[occurrenceNumber][eFieldValueKey.System];
             // For counters, "0" also counts as empty, so a zeroed counter still receives its
             // default.
-            if (field.FieldDetail.MainDataType == eMainDataType.Counter)
+            if (field.FieldDetail.MainDataType == eMainDataType.Number)
             {
                 return string.IsNullOrWhiteSpace(value) || value == "0";
             }

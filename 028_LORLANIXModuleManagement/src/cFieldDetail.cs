@@ -91,8 +91,8 @@ namespace LORLANIX.ModuleManagement
             this.OriginalFieldStatus = fieldStatus;
             // A read-only access level always forces the field to start disabled, whatever enabled
             // state was passed in.
-            if (accessLevel == eAccessLevel.ReadOnly)
-                fieldEnabled = eFieldEnabled.Off;
+            if (accessLevel == eAccessLevel.Visible)
+                fieldEnabled = eFieldEnabled.Disable;
             this.OriginalFieldEnabled = fieldEnabled;
             this.FieldVisible = fieldVisible;
             this.DefaultField = defaultField;
@@ -149,49 +149,49 @@ namespace LORLANIX.ModuleManagement
             // the layout's table name.
             switch (this.FieldDataType)
             {
-                case eFieldDataType.DiagnosisStage:
-                case eFieldDataType.DiagnosisStageGrp:
-                case eFieldDataType.DiagnosisStageGrp7th:
+                case eFieldDataType.Diagnosis:
+                case eFieldDataType.None:
+                case eFieldDataType.Key:
                     this.FieldLookUp = CreateCachedFieldLookUp(layout);
                     break;
 
-                case eFieldDataType.Visit:
+                case eFieldDataType.VisitLink:
                     this.FieldLookUp = new cFieldLookUpVisit(this.CoreControlDetail, this, layout);
                     break;
 
-                case eFieldDataType.Region:
+                case eFieldDataType.RegionProfile:
                     this.FieldLookUp = new cFieldLookUpRegion(this.CoreControlDetail, new cFieldLookUpFiller(), new cFieldLookUpSystemFiller(), new cFieldLookUpInterchangeFiller(), new cFieldLookUpValidateFiller(), new CommandRunner(), this, layout);
                     break;
 
-                case eFieldDataType.Hospital:
+                case eFieldDataType.HospitalProfile:
                     this.FieldLookUp = new cFieldLookUpHospital(this.CoreControlDetail, new cFieldLookUpFiller(), new cFieldLookUpSystemFiller(), new cFieldLookUpInterchangeFiller(), new cFieldLookUpValidateFiller(), new CommandRunner(), this, layout);
                     break;
 
-                case eFieldDataType.Institution:
+                case eFieldDataType.InstitutionProfile:
                     this.FieldLookUp = new cFieldLookUpInstitution(this.CoreControlDetail, new cFieldLookUpFiller(), new cFieldLookUpSystemFiller(), new cFieldLookUpInterchangeFiller(), new cFieldLookUpValidateFiller(), new CommandRunner(), this, layout);
                     break;
 
-                case eFieldDataType.LU_CancerExtent:
+                case eFieldDataType.ZENVAFEN_Staging:
                     this.FieldLookUp = new cFieldLookUpZENVAFENStaging(new CommandRunner(), this.CoreControlDetail, this, layout);
                     break;
 
-                case eFieldDataType.LU_Laterality:
+                case eFieldDataType.ZENVAFEN_Laterality:
                     this.FieldLookUp = new cFieldLookUpZENVAFENLaterality(new CommandRunner(), this.CoreControlDetail, this, layout);
                     break;
 
-                case eFieldDataType.LU_ManualStageChapter:
+                case eFieldDataType.ZENVAFEN_StageChapter:
                     this.FieldLookUp = new cFieldLookUpZENVAFENStageChapter(new CommandRunner(), this.CoreControlDetail, this, layout);
                     break;
 
-                case eFieldDataType.LU_RegisterStage:
+                case eFieldDataType.Occurrence:
                     this.FieldLookUp = new cFieldLookUpZENVAFENRegister(new CommandRunner(), this.CoreControlDetail, this, layout);
                     break;
 
-                case eFieldDataType.SNOMED_Morph:
+                case eFieldDataType.SNOMED_CI_ID:
                     this.FieldLookUp = new cFieldLookUpSNOMED(this, layout);
                     break;
 
-                case eFieldDataType.SNOMED_Procedures_Discharge:
+                case eFieldDataType.SNOMED_CI_ID_Discharge:
                     this.FieldLookUp = new cFieldLookUpSNOMED_Discharge(this, layout);
                     break;
 
@@ -252,7 +252,7 @@ namespace LORLANIX.ModuleManagement
                 case eMainDataType.Date:
                     // The date format comes from the record's profile; any value other than the
                     // five listed falls back to year-first with slashes.
-                    switch (this.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DisplayDateFormat))
+                    switch (this.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat))
                     {
                         // The input mask only fixes digit positions and separators; the display
                         // mask tells the user which part is day, month or year.

@@ -83,9 +83,9 @@ namespace LORLANIX.ModuleManagement
 			{
 				// For AlwaysEditable and ClosedEditable access levels, or when the field started
 				// as MustNotChange, any requested value is forced to MustNotChange.
-				if (FieldDetail.AccessLevel == eAccessLevel.AlwaysEditable || FieldDetail.AccessLevel == eAccessLevel.ClosedEditable || FieldDetail.OriginalFieldEnabled == eFieldEnabled.MustNotChange)
+				if (FieldDetail.AccessLevel == eAccessLevel.Full || FieldDetail.AccessLevel == eAccessLevel.Full || FieldDetail.OriginalFieldEnabled == eFieldEnabled.Disable)
 				{
-					value = eFieldEnabled.MustNotChange;
+					value = eFieldEnabled.Disable;
 				}
 
 				// The callback fires only on a real change, so setting the same value twice
@@ -117,12 +117,12 @@ namespace LORLANIX.ModuleManagement
 			{
 				// Unlike IsChanged, this counts only fields bound to a table. For look-up fields,
 				// moving between "0" and empty is not an update, because both mean no selection.
-				if (FieldDetail.TableName.Length > 0 && (this[eFieldValueKey.SystemValue].Trim() != this[eFieldValueKey.OriginalValue].Trim()))
+				if (FieldDetail.TableName.Length > 0 && (this[eFieldValueKey.System].Trim() != this[eFieldValueKey.Original].Trim()))
 				{
 					if (FieldDetail.LookUpLayout > 0)
 					{
-						if ((this[eFieldValueKey.SystemValue].Trim() != "0" && this[eFieldValueKey.SystemValue].Trim().Length > 0) ||
-							(this[eFieldValueKey.OriginalValue].Trim() != "0" && this[eFieldValueKey.OriginalValue].Trim().Length > 0))
+						if ((this[eFieldValueKey.System].Trim() != "0" && this[eFieldValueKey.System].Trim().Length > 0) ||
+							(this[eFieldValueKey.Original].Trim() != "0" && this[eFieldValueKey.Original].Trim().Length > 0))
 						{
 							return true;
 						}
@@ -143,12 +143,12 @@ namespace LORLANIX.ModuleManagement
 			{
 				// For look-up fields "0" and empty both mean no selection, so a change between
 				// them does not count; "0" to "12" does.
-				if ((this[eFieldValueKey.SystemValue].Trim() != this[eFieldValueKey.OriginalValue].Trim()))
+				if ((this[eFieldValueKey.System].Trim() != this[eFieldValueKey.Original].Trim()))
 				{
 					if (FieldDetail.LookUpLayout > 0)
 					{
-						if ((this[eFieldValueKey.SystemValue].Trim() != "0" && this[eFieldValueKey.SystemValue].Trim().Length > 0) ||
-							(this[eFieldValueKey.OriginalValue].Trim() != "0" && this[eFieldValueKey.OriginalValue].Trim().Length > 0))
+						if ((this[eFieldValueKey.System].Trim() != "0" && this[eFieldValueKey.System].Trim().Length > 0) ||
+							(this[eFieldValueKey.Original].Trim() != "0" && this[eFieldValueKey.Original].Trim().Length > 0))
 						{
 							return true;
 						}
@@ -178,7 +178,7 @@ namespace LORLANIX.ModuleManagement
 			fieldElementCallbackUpdateEnabled = (FieldElementCallbackUpdateEnabled)fieldCallbackEvents[eFieldEventKey.UpdateEnabled];
 
 			list = new Dictionary<eFieldValueKey, string>();
-			InputProcessStatus = eInputProcessStatus.NotProcessed;
+			InputProcessStatus = eInputProcessStatus.Skip;
 
 			fieldEnabled = fieldDetail.OriginalFieldEnabled;
 			fieldStatus = fieldDetail.OriginalFieldStatus;
@@ -191,39 +191,39 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Setting SystemValue runs the fill, which sets DisplayValue. OriginalDisplay is
 			// copied only after that, so it picks up the filled display text.
-			this[eFieldValueKey.OriginalValue] = originalSystemValue;
-			this[eFieldValueKey.BufferValue] = originalSystemValue;
-			this[eFieldValueKey.SystemValue] = originalSystemValue;
-			this[eFieldValueKey.OriginalDisplay] = this[eFieldValueKey.DisplayValue];
+			this[eFieldValueKey.Original] = originalSystemValue;
+			this[eFieldValueKey.Buffer] = originalSystemValue;
+			this[eFieldValueKey.System] = originalSystemValue;
+			this[eFieldValueKey.OriginalDisplay] = this[eFieldValueKey.Display];
 		}
 
 		public void ReInitialize()
 		{
 			// SystemValue is read before anything else, because the copies that follow go through
 			// the indexer.
-			string value = this[eFieldValueKey.SystemValue];
-			this[eFieldValueKey.OriginalValue] = value;
-			this[eFieldValueKey.OriginalDisplay] = this[eFieldValueKey.DisplayValue];
-			this[eFieldValueKey.BufferValue] = value;
+			string value = this[eFieldValueKey.System];
+			this[eFieldValueKey.Original] = value;
+			this[eFieldValueKey.OriginalDisplay] = this[eFieldValueKey.Display];
+			this[eFieldValueKey.Buffer] = value;
 		}
 
 		public void ResetValue()
 		{
 			// Writes the dictionary directly so the entry text comes back without being validated
 			// again and without callbacks.
-			list[eFieldValueKey.InputValue] = this[eFieldValueKey.EntryValue];
+			list[eFieldValueKey.Input] = this[eFieldValueKey.Entry];
 		}
 
 		public void ClearValue()
 		{
-			this[eFieldValueKey.InputValue] = "";
+			this[eFieldValueKey.Input] = "";
 		}
 
 		public string BufferValue
 		{
 			get
 			{
-				return this[eFieldValueKey.BufferValue];
+				return this[eFieldValueKey.Buffer];
 			}
 		}
 
@@ -231,7 +231,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.OriginalValue];
+				return this[eFieldValueKey.Original];
 			}
 		}
 
@@ -247,7 +247,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.SystemValue];
+				return this[eFieldValueKey.System];
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.NoRuleValue];
+				return this[eFieldValueKey.NoRule];
 			}
 		}
 
@@ -263,7 +263,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.InterfaceInValue];
+				return this[eFieldValueKey.InterfaceIn];
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.InterfaceOutValue];
+				return this[eFieldValueKey.InterfaceOut];
 			}
 		}
 
@@ -279,7 +279,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.InputValue];
+				return this[eFieldValueKey.Input];
 			}
 		}
 
@@ -287,7 +287,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.InputSearchValue];
+				return this[eFieldValueKey.InputSearch];
 			}
 		}
 
@@ -295,7 +295,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.InputSystemValue];
+				return this[eFieldValueKey.InputSystem];
 			}
 		}
 
@@ -303,7 +303,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.EntryValue];
+				return this[eFieldValueKey.Entry];
 			}
 		}
 
@@ -311,7 +311,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.DisplayValue];
+				return this[eFieldValueKey.Display];
 			}
 		}
 
@@ -319,7 +319,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.DescriptionValue];
+				return this[eFieldValueKey.Description];
 			}
 		}
 
@@ -327,7 +327,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.ValidateValue];
+				return this[eFieldValueKey.Validate];
 			}
 		}
 
@@ -335,7 +335,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.ValidDescValue];
+				return this[eFieldValueKey.ValidDesc];
 			}
 		}
 
@@ -343,7 +343,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.ExtraValue];
+				return this[eFieldValueKey.Extra];
 			}
 		}
 
@@ -351,7 +351,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.DefaultValue];
+				return this[eFieldValueKey.Default];
 			}
 		}
 
@@ -359,7 +359,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.FilterValue];
+				return this[eFieldValueKey.Filter];
 			}
 		}
 
@@ -367,7 +367,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.ListValue];
+				return this[eFieldValueKey.List];
 			}
 		}
 
@@ -375,7 +375,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				return this[eFieldValueKey.TagValue];
+				return this[eFieldValueKey.Tag];
 			}
 		}
 
@@ -387,9 +387,9 @@ namespace LORLANIX.ModuleManagement
 		private bool ProcessSystem(eFieldValueKey key, string value)
 		{
 			bool hasValueChanged = false;
-			InputProcessStatus = eInputProcessStatus.NotProcessed;
+			InputProcessStatus = eInputProcessStatus.Skip;
 
-			if (FieldDetail.FieldDataType == eFieldDataType.VacCode)
+			if (FieldDetail.FieldDataType == eFieldDataType.PostalCode)
 			{
 				// A seven-character VacCode has its fourth character removed and is upper-cased,
 				// so "abc-def" is stored as "ABCDEF".
@@ -403,10 +403,10 @@ namespace LORLANIX.ModuleManagement
 			if (list[key] != value)
 			{
 				hasValueChanged = true;
-				InputProcessStatus = eInputProcessStatus.Accepted;
+				InputProcessStatus = eInputProcessStatus.Pass;
 
-				list[eFieldValueKey.SystemValue] = value;
-				list[eFieldValueKey.NoRuleValue] = value;
+				list[eFieldValueKey.System] = value;
+				list[eFieldValueKey.NoRule] = value;
 
 				// The derived values must be cleared before the fill, or stale display and
 				// description text from the previous value would survive.
@@ -416,15 +416,15 @@ namespace LORLANIX.ModuleManagement
 
 				// Buffer and input are synchronised after the fill, because the fill may rewrite
 				// SystemValue and EntryValue.
-				list[eFieldValueKey.BufferValue] = list[eFieldValueKey.SystemValue];
-				list[eFieldValueKey.InputValue] = list[eFieldValueKey.EntryValue];
+				list[eFieldValueKey.Buffer] = list[eFieldValueKey.System];
+				list[eFieldValueKey.Input] = list[eFieldValueKey.Entry];
 			}
 			return hasValueChanged;
 		}
 
 		private void ProcessSystemValue(eFieldValueKey key, string value)
 		{
-			if (key != eFieldValueKey.SystemValue)
+			if (key != eFieldValueKey.System)
 			{
 				return;
 			}
@@ -437,7 +437,7 @@ namespace LORLANIX.ModuleManagement
 
 		private void ProcessNoRuleValue(eFieldValueKey key, string value)
 		{
-			if (key != eFieldValueKey.NoRuleValue)
+			if (key != eFieldValueKey.NoRule)
 			{
 				return;
 			}
@@ -448,12 +448,12 @@ namespace LORLANIX.ModuleManagement
 
 		private void ProcessInputValue(eFieldValueKey key, string value)
 		{
-			if (key != eFieldValueKey.InputValue)
+			if (key != eFieldValueKey.Input)
 			{
 				return;
 			}
 
-			InputProcessStatus = eInputProcessStatus.NotProcessed;
+			InputProcessStatus = eInputProcessStatus.Skip;
 
 			// Rejected input is not stored, but the input callback still fires so the screen can
 			// react to the status.
@@ -462,19 +462,19 @@ namespace LORLANIX.ModuleManagement
 				InputProcessStatus = fieldDataTypeValidator.Validate(this, value);
 				switch (InputProcessStatus)
 				{
-					case eInputProcessStatus.Accepted:
+					case eInputProcessStatus.Pass:
 						list[key] = value;
 
-						this[eFieldValueKey.SystemValue] = fieldDataTypeValidator.Value;
+						this[eFieldValueKey.System] = fieldDataTypeValidator.Value;
 
 						break;
 
-					case eInputProcessStatus.Dependancy:
+					case eInputProcessStatus.Skip:
 						// the value wasn't accepted instead planted into a buffer so it can be used as a starting
 						// point for a search
 						// search is considered more an input field - which it will be after we have made an 
 						// a suitable selection from the selection panel.
-						list[eFieldValueKey.InputSearchValue] = value;
+						list[eFieldValueKey.InputSearch] = value;
 						break;
 
 					default:
@@ -486,7 +486,7 @@ namespace LORLANIX.ModuleManagement
 
 		private void ProcessInputSystemValue(eFieldValueKey key, string value)
 		{
-			if (key != eFieldValueKey.InputSystemValue)
+			if (key != eFieldValueKey.InputSystem)
 			{
 				return;
 			}
@@ -497,10 +497,10 @@ namespace LORLANIX.ModuleManagement
 
 			switch (FieldDetail.MainDataType)
 			{
-				case eMainDataType.Input:
+				case eMainDataType.String:
 					return;
 
-				case eMainDataType.LedooValue:
+				case eMainDataType.None:
 					// For look-up values, blank input maps to "0", meaning no selection. An
 					// unknown code leaves null, which is then passed on as the new system value.
 					if (value.Trim().Length == 0)
@@ -515,67 +515,67 @@ namespace LORLANIX.ModuleManagement
 					break;
 
 				default:
-					if (!list.ContainsKey(eFieldValueKey.InputValue))
+					if (!list.ContainsKey(eFieldValueKey.Input))
 					{
-						list.Add(eFieldValueKey.InputValue, "");
+						list.Add(eFieldValueKey.Input, "");
 					}
 					else
 					{
 						// Input equal to the current input is ignored, with no validation and no
 						// callback.
-						if (list[eFieldValueKey.InputValue] == value)
+						if (list[eFieldValueKey.Input] == value)
 						{
 							return;
 						}
 					}
 
 					InputProcessStatus = fieldDataTypeValidator.Validate(this, value);
-					if (InputProcessStatus == eInputProcessStatus.Accepted)
+					if (InputProcessStatus == eInputProcessStatus.Pass)
 					{
-						list[eFieldValueKey.InputValue] = value;
+						list[eFieldValueKey.Input] = value;
 
 						convertedValue = fieldDataTypeValidator.Value;
 					}
 					break;
 			}
 
-			ProcessSystemValue(eFieldValueKey.SystemValue, convertedValue);
+			ProcessSystemValue(eFieldValueKey.System, convertedValue);
 		}
 
 		private void ProcessInterchangeValue(eFieldValueKey key, string value)
 		{
-			if (key != eFieldValueKey.InterfaceInValue)
+			if (key != eFieldValueKey.InterfaceIn)
 			{
 				return;
 			}
 
-			InputProcessStatus = eInputProcessStatus.NotProcessed;
+			InputProcessStatus = eInputProcessStatus.Skip;
 
 			if (list[key] != value)
 			{
 				InputProcessStatus = fieldDataTypeValidator.Interchange(this, value);
 				switch (InputProcessStatus)
 				{
-					case eInputProcessStatus.Accepted:
+					case eInputProcessStatus.Pass:
 						list[key] = value;
 
 						bool ok = true;
 						// An interface value that resolves to no look-up ("0") must not wipe out
 						// an existing selection; the status reports DontChange instead.
-						if (FieldDetail.LookUpLayout > 0 && this[eFieldValueKey.SystemValue].Length > 0 && this[eFieldValueKey.SystemValue] != "0" && fieldDataTypeValidator.Value == "0")
+						if (FieldDetail.LookUpLayout > 0 && this[eFieldValueKey.System].Length > 0 && this[eFieldValueKey.System] != "0" && fieldDataTypeValidator.Value == "0")
 						{
 							ok = false;
-							InputProcessStatus = eInputProcessStatus.DontChange;
+							InputProcessStatus = eInputProcessStatus.Skip;
 						}
 
 						if (ok)
 						{
-							this[eFieldValueKey.SystemValue] = fieldDataTypeValidator.Value;
+							this[eFieldValueKey.System] = fieldDataTypeValidator.Value;
 						}
 
 						break;
 
-					case eInputProcessStatus.Dependancy:
+					case eInputProcessStatus.Skip:
 						/* the value wasn't accepted instead planted into a buffer so it can be used as a starting
 						 * point for a search
 						 * search is considered more an input field - which it will be after we have made an 
@@ -597,12 +597,12 @@ namespace LORLANIX.ModuleManagement
 
 			// For IUF_Maintenance fields, replacing one non-blank description with another is
 			// reported as a value update without a system change.
-			if (key == eFieldValueKey.DescriptionValue && FieldDetail.FieldDataType == eFieldDataType.IUF_Maintenance && value.Trim().Length > 0 && list[key].Trim().Length > 0 && value != list[key])
+			if (key == eFieldValueKey.Description && FieldDetail.FieldDataType == eFieldDataType.VarChar && value.Trim().Length > 0 && list[key].Trim().Length > 0 && value != list[key])
 			{
 				fieldValueUpdated = true;
 			}
 
-			if (key != eFieldValueKey.SystemValue && key != eFieldValueKey.NoRuleValue && key != eFieldValueKey.InputValue && key != eFieldValueKey.InterfaceInValue && list[key] != value)
+			if (key != eFieldValueKey.System && key != eFieldValueKey.NoRule && key != eFieldValueKey.Input && key != eFieldValueKey.InterfaceIn && list[key] != value)
 			{
 				list[key] = value;
 			}
@@ -617,65 +617,65 @@ namespace LORLANIX.ModuleManagement
 		{
 			// Status is clamped to what the field's original status allows only while the field is
 			// editable. Locked fields take any value as given.
-			if(fieldEnabled == eFieldEnabled.CanChange)
+			if(fieldEnabled == eFieldEnabled.Enable)
 			{
 				switch(FieldDetail.OriginalFieldStatus)
 				{
-					case eFieldStatus.WillAlwaysHave:
+					case eFieldStatus.None:
 						// A WillAlwaysHave field can only become WillAlwaysHaveBecause; anything
 						// else reverts.
-						if(value != eFieldStatus.WillAlwaysHaveBecause)
+						if(value != eFieldStatus.None)
 						{
-							value = eFieldStatus.WillAlwaysHave;
+							value = eFieldStatus.None;
 						}
 						break;
 
-					case eFieldStatus.MayOrMayNotHave:
-						if(value == eFieldStatus.WillAlwaysHaveBecause)
+					case eFieldStatus.SystemRequire:
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.WillAlwaysHave)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.WillHaveBecause)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.WillNotHaveBecause)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						value = eFieldStatus.MayOrMayNotHave;
+						value = eFieldStatus.None;
 						break;
 
-					case eFieldStatus.Inherited:
-						if(value == eFieldStatus.WillAlwaysHaveBecause)
+					case eFieldStatus.HospitalRequire:
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.WillHaveBecause)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.WillNotHaveBecause)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.MayOrMayNotHaveBecause)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.NotApplicableBecause)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						if(value == eFieldStatus.WillAlwaysHave)
+						if(value == eFieldStatus.None)
 						{
 							break;
 						}
-						value = eFieldStatus.Inherited;
+						value = eFieldStatus.None;
 						break;
 				}
 			}
@@ -693,15 +693,15 @@ namespace LORLANIX.ModuleManagement
 		/// </summary>
 		private void ClearValueContents()
 		{
-			list[eFieldValueKey.InterfaceInValue] = "";
-			list[eFieldValueKey.InputValue] = "";
+			list[eFieldValueKey.InterfaceIn] = "";
+			list[eFieldValueKey.Input] = "";
 
-			this[eFieldValueKey.InterfaceOutValue] = "";
-			this[eFieldValueKey.EntryValue] = "";
-			this[eFieldValueKey.DisplayValue] = "";
-			this[eFieldValueKey.ValidateValue] = "";
-			this[eFieldValueKey.DescriptionValue] = "";
-			this[eFieldValueKey.ValidDescValue] = "";
+			this[eFieldValueKey.InterfaceOut] = "";
+			this[eFieldValueKey.Entry] = "";
+			this[eFieldValueKey.Display] = "";
+			this[eFieldValueKey.Validate] = "";
+			this[eFieldValueKey.Description] = "";
+			this[eFieldValueKey.ValidDesc] = "";
 		}
 	}
 }

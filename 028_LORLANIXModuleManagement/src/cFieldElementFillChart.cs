@@ -18,18 +18,18 @@ namespace LORLANIX.ModuleManagement
 
         public void Fill(IFieldElement fieldElement)
         {
-            string formattedValue = FormatValue(fieldElement, fieldElement[eFieldValueKey.eFormValue]);
+            string formattedValue = FormatValue(fieldElement, fieldElement[eFieldValueKey.System]);
 
-            fieldElement[eFieldValueKey.eDataLink] = fieldElement[eFieldValueKey.eFormValue];
-            fieldElement[eFieldValueKey.eDataOutput] = formattedValue;
-            fieldElement[eFieldValueKey.eDataSave] = fieldElement[eFieldValueKey.eFormValue];
-            fieldElement[eFieldValueKey.eFormOutput] = fieldElement[eFieldValueKey.eFormValue];
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.System] = formattedValue;
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
 
             // The description is looked up only for eChartDescription fields. For plain eChart
             // fields, that key is left as it was.
-            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eChartDescription)
+            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.ChartDescription)
             {
-                fieldElement[eFieldValueKey.eChartDescription] = cGetChartDescription.Execute(fieldElement[eFieldValueKey.eFormValue],
+                fieldElement[eFieldValueKey.Description] = cGetChartDescription.Execute(fieldElement[eFieldValueKey.System],
                    fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.RegionLinks,
                    fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.HospitalLinks);
             }
@@ -39,7 +39,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The mask comes from the record's profile settings, so the same chart number can
             // display differently per profile.
-            return cCommonMethods.FormatChartMask(value, CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.eMask_Chart));
+            return cCommonMethods.FormatChartMask(value, CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
         }
     }
 }

@@ -18,23 +18,23 @@ namespace LORLANIX.ModuleManagement
 
         public void Fill(IFieldElement fieldElement)
         {
-            string formattedValue = FormatValue(fieldElement, fieldElement[eFieldValueKey.eFormValue]);
+            string formattedValue = FormatValue(fieldElement, fieldElement[eFieldValueKey.System]);
 
-            fieldElement[eFieldValueKey.eDataLink] = formattedValue;
-            fieldElement[eFieldValueKey.eDataOutput] = formattedValue;
-            fieldElement[eFieldValueKey.eDataSave] = fieldElement[eFieldValueKey.eFormValue];
-            fieldElement[eFieldValueKey.eFormOutput] = fieldElement[eFieldValueKey.eFormValue];
+            fieldElement[eFieldValueKey.System] = formattedValue;
+            fieldElement[eFieldValueKey.System] = formattedValue;
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
         }
 
         private string FormatValue(IFieldElement fieldElement, string value)
         {
-            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.eDateTime)
+            if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.DateTime)
                 return FormatValueDateTime(fieldElement, value);
             // A value that fails the date check gives "" for link and output, while the raw value
             // is still saved.
             if (!cCommonMethods.IsDateFormat(value))
                 return "";
-            return cCommonMethods.FormatDateInput(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.eDM_DateDisplayFormat), value);
+            return cCommonMethods.FormatDateInput(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), value);
         }
 
         private string FormatValueDateTime(IFieldElement fieldElement, string value)
@@ -49,7 +49,7 @@ namespace LORLANIX.ModuleManagement
                 valueTime = cCommonMethods.Right(value, 6);
             if (!cCommonMethods.IsDateFormat(valueDate))
                 return "";
-            valueDate = cCommonMethods.FormatDateInput(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.eDM_DateDisplayFormat), valueDate);
+            valueDate = cCommonMethods.FormatDateInput(CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), valueDate);
             return valueDate + valueTime;
         }
     }

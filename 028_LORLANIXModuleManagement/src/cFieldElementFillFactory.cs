@@ -12,23 +12,23 @@ namespace LORLANIX.ModuleManagement
         {
             switch (fieldDetail.MainDataType)
             {
-                case eMainDataType.eNoType:
+                case eMainDataType.None:
                     // Fields with no type get null, so callers must handle a missing filler.
                     return null;
-                case eMainDataType.eString:
+                case eMainDataType.String:
                     return ProcessStringType(coreControlDetail, fieldDetail);
-                case eMainDataType.eNumeric:
+                case eMainDataType.Number:
                     return ProcessNumericType(coreControlDetail, fieldDetail);
-                case eMainDataType.eDate:
+                case eMainDataType.Date:
                     return ProcessDateType(coreControlDetail, fieldDetail);
-                case eMainDataType.eTime:
+                case eMainDataType.Time:
                     return ProcessTimeType(coreControlDetail, fieldDetail);
-                case eMainDataType.eLookUp:
+                case eMainDataType.LookUp:
                     return ProcessLookUpType(coreControlDetail, fieldDetail);
                 default:
                     // Any main type not listed here throws a definition exception rather than
                     // falling back.
-                    throw new WinRecsException(eWinRecsExceptionType.eDefinition, "No field data type definition.");
+                    throw new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "No field data type definition.");
             }
         }
 
@@ -42,8 +42,8 @@ namespace LORLANIX.ModuleManagement
             switch (fieldDetail.FieldDataType)
             {
                 // Chart types are strings, so a new chart type needs adding here to get masking.
-                case eFieldDataType.eChart:
-                case eFieldDataType.eChartDescription:
+                case eFieldDataType.ChartText:
+                case eFieldDataType.ChartDescription:
                     return new cFieldElementFillChart(coreControlDetail);
                 default:
                     return new cFieldElementFillString(coreControlDetail);
@@ -62,7 +62,7 @@ namespace LORLANIX.ModuleManagement
 
         private static IFieldElementFill ProcessLookUpType(ICoreControlDetail coreControlDetail, IFieldDetail fieldDetail)
         {
-            if (fieldDetail.FieldDataType == eFieldDataType.eLookUpZipCode)
+            if (fieldDetail.FieldDataType == eFieldDataType.PostalCode)
                 return new cFieldElementFillLookUpPostalCode(coreControlDetail);
             return new cFieldElementFillLookUp(coreControlDetail);
         }

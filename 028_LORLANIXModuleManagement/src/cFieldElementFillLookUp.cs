@@ -18,7 +18,7 @@ namespace LORLANIX.ModuleManagement
 
         public void Fill(IFieldElement fieldElement)
         {
-            if (cCommonMethods.IsNumber(fieldElement[eFieldValueKey.eFormValue]) && fieldElement[eFieldValueKey.eFormValue] != "0")
+            if (cCommonMethods.IsNumber(fieldElement[eFieldValueKey.System]) && fieldElement[eFieldValueKey.System] != "0")
             {
                 fieldElement.FieldDetail.FieldLookUp.Fill(fieldElement);
                 // The mask is applied after the lookup fill, because it rewrites the output that
@@ -27,25 +27,25 @@ namespace LORLANIX.ModuleManagement
             }
             else
             {
-                fieldElement[eFieldValueKey.eDataLink] = "";
-                fieldElement[eFieldValueKey.eDataOutput] = "";
-                fieldElement[eFieldValueKey.eDataSave] = "";
-                fieldElement[eFieldValueKey.eFormOutput] = "";
+                fieldElement[eFieldValueKey.System] = "";
+                fieldElement[eFieldValueKey.System] = "";
+                fieldElement[eFieldValueKey.System] = "";
+                fieldElement[eFieldValueKey.System] = "";
                 // Chart and lookup descriptions are cleared too, so nothing is left over from an
                 // earlier code.
-                fieldElement[eFieldValueKey.eChartDescription] = "";
-                fieldElement[eFieldValueKey.eLookUpDescription] = "";
+                fieldElement[eFieldValueKey.Description] = "";
+                fieldElement[eFieldValueKey.Description] = "";
             }
 
         }
 
         private void FormatValueChart(IFieldElement fieldElement)
         {
-            if (fieldElement.FieldDetail.FieldDataType != eFieldDataType.eLookUpChart)
+            if (fieldElement.FieldDetail.FieldDataType != eFieldDataType.ChartText)
                 return;
 
-            string value = cCommonMethods.FormatChartMask(fieldElement[eFieldValueKey.eDataOutput], CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.eMask_Chart));
-            fieldElement[eFieldValueKey.eDataOutput] = value;
+            string value = cCommonMethods.FormatChartMask(fieldElement[eFieldValueKey.System], CoreControlDetail.Profile.GetProfileElement(fieldElement.FieldDetail.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
+            fieldElement[eFieldValueKey.System] = value;
 
         }
     }

@@ -15,18 +15,18 @@ namespace LORLANIX.ModuleManagement
         {
             // Any non-empty code goes to the lookup. The form value must not be null, or Length
             // throws.
-            if (fieldElement[eFieldValueKey.eFormValue].Length != 0)
+            if (fieldElement[eFieldValueKey.System].Length != 0)
             {
                 fieldElement.FieldDetail.FieldLookUp.Fill(fieldElement);
                 return;
             }
             // An empty code clears all derived values, including both descriptions.
-            fieldElement[eFieldValueKey.eDataLink] = "";
-            fieldElement[eFieldValueKey.eDataOutput] = "";
-            fieldElement[eFieldValueKey.eDataSave] = "";
-            fieldElement[eFieldValueKey.eFormOutput] = "";
-            fieldElement[eFieldValueKey.eChartDescription] = "";
-            fieldElement[eFieldValueKey.eLookUpDescription] = "";
+            fieldElement[eFieldValueKey.System] = "";
+            fieldElement[eFieldValueKey.System] = "";
+            fieldElement[eFieldValueKey.System] = "";
+            fieldElement[eFieldValueKey.System] = "";
+            fieldElement[eFieldValueKey.Description] = "";
+            fieldElement[eFieldValueKey.Description] = "";
         }
     }
 }

@@ -16,12 +16,12 @@ namespace LORLANIX.ModuleManagement
 
         public void Fill(IFieldElement fieldElement)
         {
-            fieldElement[eFieldValueKey.UserCode] = fieldElement[eFieldValueKey.BaseCore];
-            fieldElement[eFieldValueKey.ValidateCode] = fieldElement[eFieldValueKey.BaseCore];
-            fieldElement[eFieldValueKey.Reconcile] = fieldElement[eFieldValueKey.BaseCore];
+            fieldElement[eFieldValueKey.Display] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Validate] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
             // Original is zero-padded to the field size while the other keys keep the raw value;
             // for example "7" in a size-3 field becomes "007".
-            fieldElement[eFieldValueKey.Original] = ValueZeroFill(fieldElement, fieldElement[eFieldValueKey.BaseCore]);
+            fieldElement[eFieldValueKey.Original] = ValueZeroFill(fieldElement, fieldElement[eFieldValueKey.System]);
         }
 
         private string ValueZeroFill(IFieldElement fieldElement, string value)
@@ -30,8 +30,8 @@ namespace LORLANIX.ModuleManagement
             // truncates longer values.
             if (fieldElement.FieldDetail.FieldSize > 0)
             {
-                if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.Numeric ||
-                    fieldElement.FieldDetail.FieldDataType == eFieldDataType.Integer)
+                if (fieldElement.FieldDetail.FieldDataType == eFieldDataType.Number ||
+                    fieldElement.FieldDetail.FieldDataType == eFieldDataType.Number)
                     return value.PadLeft(fieldElement.FieldDetail.FieldSize, '0');
             }
             return value;

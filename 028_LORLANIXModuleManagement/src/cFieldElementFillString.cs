@@ -17,10 +17,10 @@ namespace LORLANIX.ModuleManagement
 
         public void Fill(IFieldElement fieldElement)
         {
-            fieldElement[eFieldValueKey.UserCode] = fieldElement[eFieldValueKey.BaseCore];
-            fieldElement[eFieldValueKey.Original] = fieldElement[eFieldValueKey.BaseCore];
-            fieldElement[eFieldValueKey.ValidateCode] = fieldElement[eFieldValueKey.BaseCore];
-            fieldElement[eFieldValueKey.Reconcile] = fieldElement[eFieldValueKey.BaseCore];
+            fieldElement[eFieldValueKey.Display] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Original] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.Validate] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
         }
     }
 }

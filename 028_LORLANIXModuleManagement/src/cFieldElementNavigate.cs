@@ -335,32 +335,32 @@ namespace LORLANIX.ModuleManagement
 
             switch (field.FieldDetail.MainDataType)
             {
-                case eMainDataType.Integer:
-                    if (!cCommonMethods.IsNumber(fieldElement[eFieldValueKey.Value]))
+                case eMainDataType.Number:
+                    if (!cCommonMethods.IsNumber(fieldElement[eFieldValueKey.System]))
                     {
                         return true;
                     }
                     break;
-                case eMainDataType.IntegerNonZero:
-                    if ((!cCommonMethods.IsNumber(fieldElement[eFieldValueKey.Value])) || (fieldElement[eFieldValueKey.Value] == "0"))
+                case eMainDataType.None:
+                    if ((!cCommonMethods.IsNumber(fieldElement[eFieldValueKey.System])) || (fieldElement[eFieldValueKey.System] == "0"))
                     {
                         return true;
                     }
                     break;
                 case eMainDataType.String:
-                    if (fieldElement[eFieldValueKey.Value].Length == 0)
+                    if (fieldElement[eFieldValueKey.System].Length == 0)
                     {
                         return true;
                     }
                     break;
                 case eMainDataType.Date:
-                    if (!cCommonMethods.IsDateValidOrUnknown(fieldElement[eFieldValueKey.Value]))
+                    if (!cCommonMethods.IsDateValidOrUnknown(fieldElement[eFieldValueKey.System]))
                     {
                         return true;
                     }
                     break;
                 case eMainDataType.Time:
-                    if (!cCommonMethods.IsTimeUnknown(fieldElement[eFieldValueKey.Value]))
+                    if (!cCommonMethods.IsTimeUnknown(fieldElement[eFieldValueKey.System]))
                     {
                         return true;
                     }
@@ -385,19 +385,19 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static bool CanFieldSelect(IField field)
         {
-            if ((field.FieldDetail.FieldDataType == eFieldDataType.MultipleIndicator)
-                || (field.FieldDetail.FieldDataType == eFieldDataType.Notes)
+            if ((field.FieldDetail.FieldDataType == eFieldDataType.VarChar)
+                || (field.FieldDetail.FieldDataType == eFieldDataType.Note)
                 )
             {
                 return false;
             }
 
-            if ((field.FieldDetail.GroupType == eGroupType.FieldGroup)
-                && (field.FieldDetail.AccessLevel != eAccessLevel.ReadOnly)
-                && (field.FieldDetail.AccessLevel != eAccessLevel.Guideline)
-                && (field.FieldDetail.AccessLevel != eAccessLevel.Definition)
-                && (field.FieldDetail.FieldVisible == eFieldVisible.Display)
-                && (field.FieldDetail.FieldDataType != eFieldDataType.Notes)
+            if ((field.FieldDetail.GroupType == eGroupType.NONE)
+                && (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
+                && (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
+                && (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
+                && (field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
+                && (field.FieldDetail.FieldDataType != eFieldDataType.Note)
                 )
             {
                 return true;
@@ -418,7 +418,7 @@ namespace LORLANIX.ModuleManagement
             {
                 return false;
             }
-            if (fieldElement.FieldEnabled == eFieldEnabled.Enabled)
+            if (fieldElement.FieldEnabled == eFieldEnabled.Enable)
             {
                 return true;
             }

@@ -17,15 +17,15 @@ namespace LORLANIX.ModuleManagement
         {
             // Fill and checks stay suspended for the whole load and are resumed only at the end.
             // If anything in between throws, they stay suspended.
-            module.Fields.SuspendFill = eSuspendLevel.Maximum;
-            module.Fields.SuspendChecks(eSuspendLevel.Maximum);
+            module.Fields.SuspendFill = eSuspendLevel.Disable;
+            module.Fields.SuspendChecks(eSuspendLevel.Disable);
             FillElements(module, dataSet);
             // Filter values are passed only after every field is filled, so each parent value is
             // already loaded when it is copied.
             cFieldFilterValueFiller.Execute(module.Fields);
             cFieldListFilterValueFiller.Execute(module.Fields);
-            module.Fields.SuspendFill = eSuspendLevel.None;
-            module.Fields.SuspendChecks(eSuspendLevel.None);
+            module.Fields.SuspendFill = eSuspendLevel.Off;
+            module.Fields.SuspendChecks(eSuspendLevel.Off);
         }
 
         private static void FillElements(IModule module, DataSet dataSet)
@@ -78,12 +78,12 @@ namespace LORLANIX.ModuleManagement
             if (field.FieldDetail.MultipleIndex > 0)
             {
                 fields.GetFieldGroup(field.FieldDetail.GroupID).LoadOccurrence(occurrence);
-                if ((field.FieldDetail.FieldDataType == eFieldDataType.MultipleIndicator) && (value.Length == 0))
+                if ((field.FieldDetail.FieldDataType == eFieldDataType.VarChar) && (value.Length == 0))
                 {
                     value = occurrence.ToString();
                 }
 
-                if (field.FieldDetail.FieldDataType == eFieldDataType.MultipleIndicator)
+                if (field.FieldDetail.FieldDataType == eFieldDataType.VarChar)
                 {
                     if (occurrence != cCommonMethods.ParseInteger(value))
                     {

@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
                     {
                         foreach (IFieldElement fieldElementItem in field.FieldElements)
                         {
-                            fieldElementItem[eFieldValueKey.QueryValue] = fieldElement[eFieldValueKey.Value];
+                            fieldElementItem[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
                         }
                     }
                     else
@@ -34,7 +34,7 @@ namespace LORLANIX.ModuleManagement
                         IFieldElement fieldElementItem = field.FieldElements[fieldElement.OccurrenceNumber];
                         if (fieldElementItem is not null)
                         {
-                            fieldElementItem[eFieldValueKey.QueryValue] = fieldElement[eFieldValueKey.Value];
+                            fieldElementItem[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
                         }
                     }
                 }
@@ -55,7 +55,7 @@ namespace LORLANIX.ModuleManagement
                     IFieldElement fieldElementItem = field.FieldElements[fieldElement.OccurrenceNumber];
                     if (fieldElementItem is not null)
                     {
-                        fieldElementItem[eFieldValueKey.QueryValue] = fieldElement[eFieldValueKey.Value];
+                        fieldElementItem[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
                     }
                 }
             }
@@ -81,8 +81,8 @@ namespace LORLANIX.ModuleManagement
 
             if (field.FieldDetail.MultipleIndex != fieldParent.FieldDetail.MultipleIndex)
             {
-                field.FieldElements[occurrenceNumber][eFieldValueKey.QueryValue] =
-                    fieldParent.FieldElements[1][eFieldValueKey.Value];
+                field.FieldElements[occurrenceNumber][eFieldValueKey.System] =
+                    fieldParent.FieldElements[1][eFieldValueKey.System];
             }
         }
 

@@ -38,7 +38,7 @@ namespace LORLANIX.ModuleManagement {
     private IField GetHeaderField() {
       foreach (KeyValuePair<string, IField> f in fieldObjects) {
         cField field = (cField)f.Value;
-        if (field.FieldDetail.GroupType == eGroupType.Header || field.FieldDetail.GroupType == eGroupType.HeaderOccurrence) {
+        if (field.FieldDetail.GroupType == eGroupType.HEADER || field.FieldDetail.GroupType == eGroupType.HEADER) {
           return field;
         }
       }
@@ -47,7 +47,7 @@ namespace LORLANIX.ModuleManagement {
 
     private IField GetOccurrenceField() {
       foreach (IField field in fieldObjects.Values) {
-        if (field.FieldDetail.FieldDataType == eFieldDataType.OccurrenceCode) {
+        if (field.FieldDetail.FieldDataType == eFieldDataType.Occurrence) {
           return field;
         }
       }
@@ -64,12 +64,12 @@ namespace LORLANIX.ModuleManagement {
 
       foreach (cField field in fieldObjects.Values) {
         IFieldElement element = ((cFieldElements)field.FieldElements).Include(sourceOccurrenceNumber);
-        if (field.FieldDetail.FieldDataType == eFieldDataType.OccurrenceCode) {
+        if (field.FieldDetail.FieldDataType == eFieldDataType.Occurrence) {
           sourceTableName = field.FieldDetail.TableName;
-          element[eFieldValueKey.VALUE] = sourceOccurrenceNumber.ToString();
+          element[eFieldValueKey.System] = sourceOccurrenceNumber.ToString();
         }
-        else if (field.FieldDetail.FieldDataType == eFieldDataType.Reference) {
-          field.FieldElements[1][eFieldValueKey.VALUE] = sourceOccurrenceNumber.ToString();
+        else if (field.FieldDetail.FieldDataType == eFieldDataType.VarChar) {
+          field.FieldElements[1][eFieldValueKey.System] = sourceOccurrenceNumber.ToString();
         }
       }
 
@@ -87,7 +87,7 @@ namespace LORLANIX.ModuleManagement {
     /// leave an occurrence empty.
     /// </summary>
     private bool FieldIsEmpty(IField field, int occurrenceNumber) {
-      string value = field.FieldElements[occurrenceNumber][eFieldValueKey.VALUE];
+      string value = field.FieldElements[occurrenceNumber][eFieldValueKey.System];
       if (field.FieldDetail.MainDataType == eMainDataType.Number) {
         return String.IsNullOrWhiteSpace(value) || value == "0";
       }
@@ -147,10 +147,10 @@ namespace LORLANIX.ModuleManagement {
 
       foreach (var kvp in this.fieldObjects) {
         IField field = kvp.Value;
-        if (field.FieldDetail.FieldDataType == eFieldDataType.OccurrenceCode) {
+        if (field.FieldDetail.FieldDataType == eFieldDataType.Occurrence) {
           continue;
         }
-        if (field.FieldDetail.FieldDataType == eFieldDataType.Reference) {
+        if (field.FieldDetail.FieldDataType == eFieldDataType.VarChar) {
           continue;
         }
         if (field.FieldElements[occurrenceNumber].FieldDetail.SkipMultSaveCheck) {
@@ -208,8 +208,8 @@ namespace LORLANIX.ModuleManagement {
           cFieldListFilterValueFiller.Execute(field, newOccurrenceNumber, Fields);
         }
       }
-      Fields.SuspendFill = eSuspendLevel.None;
-      Fields.SuspendChecks(eSuspendLevel.None);
+      Fields.SuspendFill = eSuspendLevel.Off;
+      Fields.SuspendChecks(eSuspendLevel.Off);
 
       return newOccurrenceNumber;
     }
@@ -239,13 +239,13 @@ namespace LORLANIX.ModuleManagement {
 
       foreach (IField baseField in this.fieldObjects.Values) {
         cField field = (cField)baseField;
-        if (field.FieldDetail.FieldDataType != eFieldDataType.OccurrenceCode && field.FieldDetail.FieldDataType != eFieldDataType.Reference) {
+        if (field.FieldDetail.FieldDataType != eFieldDataType.Occurrence && field.FieldDetail.FieldDataType != eFieldDataType.VarChar) {
           this.LogAction(() => {
             field.FieldElements[occurrenceNumber].ClearValue();
           }, $"ClearValue of FieldElement[{occurrenceNumber}]");          
         }
         else {
-          if (field.FieldDetail.FieldDataType == eFieldDataType.OccurrenceCode) {
+          if (field.FieldDetail.FieldDataType == eFieldDataType.Occurrence) {
             sourceTableName = field.FieldDetail.TableName;
             // Records the count before deletion. This is the number of the occurrence that
             // disappears, which is reported to listeners.
@@ -263,8 +263,8 @@ namespace LORLANIX.ModuleManagement {
           // Reference fields hold one element and are neither shifted nor shrunk. The
           // occurrence-code field is not shifted, but its last element is dropped, which lowers
           // the count.
-          if (field.FieldDetail.FieldDataType != eFieldDataType.Reference) {
-            if (field.FieldDetail.FieldDataType != eFieldDataType.OccurrenceCode) {
+          if (field.FieldDetail.FieldDataType != eFieldDataType.VarChar) {
+            if (field.FieldDetail.FieldDataType != eFieldDataType.Occurrence) {
               // Copies element i+1 into i, up to Count-1. The last element is then deleted.
               for (int i = occurrenceNumber; i < fieldElements.Count; i++) {
                 var targetFieldElement = fieldElements[i];
@@ -274,7 +274,7 @@ namespace LORLANIX.ModuleManagement {
                 this.LogCheckNull(sourceFieldElement, $"fieldElements[{i + 1}]; {field.FieldDetail.CIHI_Header}");
 
                 this.LogAction(() => {
-                  targetFieldElement[eFieldValueKey.VALUE] = sourceFieldElement[eFieldValueKey.VALUE];
+                  targetFieldElement[eFieldValueKey.System] = sourceFieldElement[eFieldValueKey.System];
                 }, "Set target FieldElement from source FieldElement");
               }
             }
@@ -295,8 +295,8 @@ namespace LORLANIX.ModuleManagement {
         cFieldListFilterValueFiller.Execute(Fields);
       }
 
-      Fields.SuspendFill = eSuspendLevel.None;
-      Fields.SuspendChecks(eSuspendLevel.None);
+      Fields.SuspendFill = eSuspendLevel.Off;
+      Fields.SuspendChecks(eSuspendLevel.Off);
 
       return occurrenceNumber;
 
@@ -338,8 +338,8 @@ namespace LORLANIX.ModuleManagement {
 
       this.CreateOccurrence();
 
-      Fields.SuspendFill = eSuspendLevel.None;
-      Fields.SuspendChecks(eSuspendLevel.None);
+      Fields.SuspendFill = eSuspendLevel.Off;
+      Fields.SuspendChecks(eSuspendLevel.Off);
 
       return 1;
     }

@@ -22,8 +22,8 @@ namespace LORLANIX.ModuleManagement
                     // Unlike the QueryValue variant, a single parent does not reach every repeat
                     // here; only the element with the same occurrence number is written, and it
                     // must exist.
-                    field.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.QueryValue2] =
-                        fieldElement[eFieldValueKey.Value];
+                    field.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] =
+                        fieldElement[eFieldValueKey.System];
                 }
             }
         }
@@ -38,8 +38,8 @@ namespace LORLANIX.ModuleManagement
             {
                 if (field.FieldDetail.LookUpListFilter == fieldElement.FieldDetail.FieldID)
                 {
-                    field.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.QueryValue2] =
-                        fieldElement[eFieldValueKey.Value];
+                    field.FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] =
+                        fieldElement[eFieldValueKey.System];
                 }
             }
         }
@@ -61,8 +61,8 @@ namespace LORLANIX.ModuleManagement
 
             if (field.FieldDetail.MultipleIndex != fieldParent.FieldDetail.MultipleIndex)
             {
-                field.FieldElements[occurrenceNumber][eFieldValueKey.QueryValue2] =
-                    fieldParent.FieldElements[1][eFieldValueKey.Value];
+                field.FieldElements[occurrenceNumber][eFieldValueKey.System] =
+                    fieldParent.FieldElements[1][eFieldValueKey.System];
             }
         }
 

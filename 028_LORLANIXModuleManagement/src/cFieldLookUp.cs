@@ -69,29 +69,29 @@ namespace LORLANIX.ModuleManagement
         {
             CountResultKey = "";
 
-            ICommand command = fieldLookUpSystemFiller.CreateCommand(this, null, null, null, fieldElement[eFieldValueKey.BaseCore].ParseLong());
+            ICommand command = fieldLookUpSystemFiller.CreateCommand(this, null, null, null, fieldElement[eFieldValueKey.System].ParseLong());
             dataSet = commandRunner.Execute(command);
             if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
                 return;
 
             // The key is looked up in the freshly loaded set, so a missing or non-numeric key
             // yields no row rather than an error.
-            DataRowView dataRowView = FilterLookUp_byKey(fieldElement[eFieldValueKey.BaseCore]);
+            DataRowView dataRowView = FilterLookUp_byKey(fieldElement[eFieldValueKey.System]);
             if (dataRowView != null)
             {
-                CheckColumnName(dataRowView, fieldElement, eFieldValueKey.UserCode, FieldLookUpLayout.UserCodeColumn);
+                CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Display, FieldLookUpLayout.UserCodeColumn);
                 CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Original, FieldLookUpLayout.UserCodeColumn);
-                CheckColumnName(dataRowView, fieldElement, eFieldValueKey.UserDescription, FieldLookUpLayout.UserDescriptionColumn);
+                CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Description, FieldLookUpLayout.UserDescriptionColumn);
                 // When the layout has no separate validate column, the user code column is used
                 // instead, so ValidateCode is never left blank merely for lack of a column.
-                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidateCode, FieldLookUpLayout.ValidateCodeColumn))
-                    CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidateCode, FieldLookUpLayout.UserCodeColumn);
-                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidateDescription, FieldLookUpLayout.ValidateDescriptionColumn))
-                    CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidateDescription, FieldLookUpLayout.UserDescriptionColumn);
+                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Validate, FieldLookUpLayout.ValidateCodeColumn))
+                    CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Validate, FieldLookUpLayout.UserCodeColumn);
+                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidDesc, FieldLookUpLayout.ValidateDescriptionColumn))
+                    CheckColumnName(dataRowView, fieldElement, eFieldValueKey.ValidDesc, FieldLookUpLayout.UserDescriptionColumn);
                 // Without an interface-out column, Reconcile falls back to the validate code
                 // already set above, so this must run after the ValidateCode step.
-                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.Reconcile, FieldLookUpLayout.InterfaceOutColumn))
-                    fieldElement[eFieldValueKey.Reconcile] = fieldElement[eFieldValueKey.ValidateCode];
+                if (!CheckColumnName(dataRowView, fieldElement, eFieldValueKey.System, FieldLookUpLayout.InterfaceOutColumn))
+                    fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.Validate];
             }
         }
 
@@ -138,7 +138,7 @@ namespace LORLANIX.ModuleManagement
         {
             if (this.FieldDetail.ColumnName == "VolumeID")
                 return true;
-            if (fieldElement[eFieldValueKey.BaseCore].ParseLong() == 0)
+            if (fieldElement[eFieldValueKey.System].ParseLong() == 0)
                 return true;
             if (this.FieldDetail.ColumnName == "PatientID" || this.FieldDetail.ColumnName == "RegionID" || this.FieldDetail.ColumnName == "HospitalID")
                 return true;
@@ -147,7 +147,7 @@ namespace LORLANIX.ModuleManagement
 
             // The key is parsed to a number before being concatenated, so only digits reach the
             // criteria text.
-            string criteria = "l." + this.FieldLookUpLayout.RecordKeyColumn + " = " + fieldElement[eFieldValueKey.BaseCore].ParseLong().ToString();
+            string criteria = "l." + this.FieldLookUpLayout.RecordKeyColumn + " = " + fieldElement[eFieldValueKey.System].ParseLong().ToString();
             string condition = fieldLookUpFiller.ConnectCriteria(this, fieldElement, "", "", true);
             if (condition.Length > 0)
             {

@@ -68,18 +68,18 @@ namespace LORLANIX.ModuleManagement
 
 			// The system code is parsed to a number before it goes into the clause, so non-numeric
 			// text cannot reach the SQL and becomes whatever ParseLong returns for bad input.
-			Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.SystemCode]));
+			Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.System]));
 
 			if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
 			{
-				fieldElement[eFieldValueKey.UserCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+				fieldElement[eFieldValueKey.Display] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
 				// ICDCode takes the user code column as well, so both keys always hold the same
 				// text after a match.
-				fieldElement[eFieldValueKey.ICDCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-				fieldElement[eFieldValueKey.ValidateCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
-				fieldElement[eFieldValueKey.InterfaceCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
-				fieldElement[eFieldValueKey.UserDescription] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-				fieldElement[eFieldValueKey.ValidateDescription] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+				fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+				fieldElement[eFieldValueKey.Validate] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
+				fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
+				fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+				fieldElement[eFieldValueKey.ValidDesc] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
 			}
 		}
 		
@@ -293,7 +293,7 @@ namespace LORLANIX.ModuleManagement
 			var criteriaClausule = new StringBuilder();
 			var arrayClausule = "('Y')";
             // Inpatient modules also accept codes flagged 'A' as most responsible, not only 'Y'.
-            if (FieldDetail.ModuleElement.ModuleType == eModuleType.IP)   
+            if (FieldDetail.ModuleElement.ModuleType == eModuleType.DAD)   
 				arrayClausule = "('Y', 'A')";
 
 			criteriaClausule.Append(" and MRDxFlag in ");
@@ -328,7 +328,7 @@ namespace LORLANIX.ModuleManagement
 		{
             // A birth date of "9999/09/01" is treated as unknown, so both age bounds are skipped
             // instead of filtering on a meaningless age.
-            if (FieldDetail.ModuleElement.IsProfile || FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth] == "9999/09/01")
+            if (FieldDetail.ModuleElement.IsProfile || FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] == "9999/09/01")
                 return "";
 
             var criteriaClausule = new StringBuilder();
@@ -336,20 +336,20 @@ namespace LORLANIX.ModuleManagement
             // Together with the high bound this keeps rows where AgeLow <= age <= AgeHigh. For
             // example, age 30 matches a row with a range of 18 to 65.
             criteriaClausule.Append(" and AgeLow <= ");
-            criteriaClausule.Append(cCommonMethods.ParseInteger(FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.Age]));
+            criteriaClausule.Append(cCommonMethods.ParseInteger(FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]));
 
             return criteriaClausule.ToString();
         }
 
         private string ICDAgeHighCriteria()
 		{
-            if (FieldDetail.ModuleElement.IsProfile || FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth] == "9999/09/01")
+            if (FieldDetail.ModuleElement.IsProfile || FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] == "9999/09/01")
                 return "";
 
 			var criteriaClausule = new StringBuilder();
 
             criteriaClausule.Append(" and ");
-            criteriaClausule.Append(cCommonMethods.ParseInteger(FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.Age]));
+            criteriaClausule.Append(cCommonMethods.ParseInteger(FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]));
             criteriaClausule.Append(" <= AgeHigh ");
 
             return criteriaClausule.ToString();

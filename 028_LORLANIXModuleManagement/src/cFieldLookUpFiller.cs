@@ -91,7 +91,7 @@ namespace LORLANIX.ModuleManagement
             // The order text is appended as is, so it must include its own "order by".
             selectStatement.Append(order);
 
-            return new cCommand(eCommandType.Retrieve, selectStatement.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, selectStatement.ToString(), "");
         }
 
         /// <summary>

@@ -57,16 +57,16 @@ namespace LORLANIX.ModuleManagement
 			
 			// The record ID comes from the parsed system code. When the profile has no such
 			// hospital, the element is left unchanged.
-			var hospital = CoreControlDetail.Profile.GetHospitalByRecordID(cCommonMethods.ParseLong(fieldElement[eFieldValueKey.SystemCode]));
+			var hospital = CoreControlDetail.Profile.GetHospitalByRecordID(cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]));
 
 			if (hospital != null)
 			{
-				fieldElement[eFieldValueKey.UserCode] = hospital.UserCode;
-				fieldElement[eFieldValueKey.ICDCode] = hospital.UserCode;
-				fieldElement[eFieldValueKey.ValidateCode] = hospital.ValidateCode;
-				fieldElement[eFieldValueKey.UserDescription] = hospital.UserDescription;
-				fieldElement[eFieldValueKey.ValidateDescription] = hospital.ValidateDescription;
-				fieldElement[eFieldValueKey.InterfaceCode] = hospital.InterfaceOut;
+				fieldElement[eFieldValueKey.Display] = hospital.UserCode;
+				fieldElement[eFieldValueKey.System] = hospital.UserCode;
+				fieldElement[eFieldValueKey.Validate] = hospital.ValidateCode;
+				fieldElement[eFieldValueKey.Description] = hospital.UserDescription;
+				fieldElement[eFieldValueKey.ValidDesc] = hospital.ValidateDescription;
+				fieldElement[eFieldValueKey.InterfaceOut] = hospital.InterfaceOut;
 			}
 		}
 		
@@ -120,12 +120,12 @@ namespace LORLANIX.ModuleManagement
             {
                 return true;
             }
-            if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.SystemCode]) == 0)
+            if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]) == 0)
             {
                 return true;
             }
 
-            var selection = "l." + FieldLookUpLayout.RecordKeyColumn + " = " + cCommonMethods.ParseLong(fieldElement[eFieldValueKey.SystemCode]).ToString();
+            var selection = "l." + FieldLookUpLayout.RecordKeyColumn + " = " + cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]).ToString();
             // Extra filter criteria from the filler are joined with "and" only when they are
             // non-empty, to avoid a dangling operator.
             var criteria = fieldLookUpFiller.ConnectCriteria(this, fieldElement, "", "", true);

@@ -57,16 +57,16 @@ namespace LORLANIX.ModuleManagement
 			
 			// Resolved from the profile by the parsed system code. When there is no match, the
 			// element's fields keep their previous values.
-			var institution = CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(fieldElement[eFieldValueKey.SystemCode]));
+			var institution = CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]));
 
 			if (institution != null)
 			{
-				fieldElement[eFieldValueKey.UserCode] = institution.UserCode;
-				fieldElement[eFieldValueKey.ICDCode] = institution.UserCode;
-				fieldElement[eFieldValueKey.ValidateCode] = institution.ValidateCode;
-				fieldElement[eFieldValueKey.UserDescription] = institution.UserDescription;
-				fieldElement[eFieldValueKey.ValidateDescription] = institution.ValidateDescription;
-				fieldElement[eFieldValueKey.InterfaceCode] = institution.InterfaceOut;
+				fieldElement[eFieldValueKey.Display] = institution.UserCode;
+				fieldElement[eFieldValueKey.System] = institution.UserCode;
+				fieldElement[eFieldValueKey.Validate] = institution.ValidateCode;
+				fieldElement[eFieldValueKey.Description] = institution.UserDescription;
+				fieldElement[eFieldValueKey.ValidDesc] = institution.ValidateDescription;
+				fieldElement[eFieldValueKey.InterfaceOut] = institution.InterfaceOut;
 			}
 		}
 		
@@ -120,14 +120,14 @@ namespace LORLANIX.ModuleManagement
             {
                 return true;
             }
-            if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.SystemCode]) == 0)
+            if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]) == 0)
             {
                 return true;
             }
 
             // The key is parsed to a number before going into the clause, so only digits reach the
             // SQL text.
-            var selection = "l." + FieldLookUpLayout.RecordKeyColumn + " = " + cCommonMethods.ParseLong(fieldElement[eFieldValueKey.SystemCode]).ToString();
+            var selection = "l." + FieldLookUpLayout.RecordKeyColumn + " = " + cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]).ToString();
 			var criteria = fieldLookUpFiller.ConnectCriteria(this, fieldElement, "", "", true);
 			if (criteria.Length > 0)
 			{

@@ -79,7 +79,7 @@ namespace LORLANIX.ModuleManagement
 
             selectStatement.Append(clause);
 
-            return new cCommand(eCommandType.Retrieve, selectStatement.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, selectStatement.ToString(), "");
         }
 
         /// <summary>

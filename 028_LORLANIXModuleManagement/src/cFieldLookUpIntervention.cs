@@ -67,7 +67,7 @@ namespace LORLANIX.ModuleManagement
             // not survive a later call.
             CountResultKey = "";
             // Look for a match
-            Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.ProfileValue]));
+            Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.System]));
 
             // No match leaves every value on the field element as it was.
             if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
@@ -77,12 +77,12 @@ namespace LORLANIX.ModuleManagement
 
             // Input and output values both take the user code, while the interface, export and
             // label values each come from their own layout column.
-            fieldElement[eFieldValueKey.InputValue] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.OutputValue] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.InterfaceValue] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
-            fieldElement[eFieldValueKey.ExportValue] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
-            fieldElement[eFieldValueKey.OutputLabel] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-            fieldElement[eFieldValueKey.InputLabel] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.Input] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
+            fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
         }
 
         public DataView Find(IFieldElement fieldElement, String criteria)
@@ -321,7 +321,7 @@ namespace LORLANIX.ModuleManagement
         private string ICDAgeLowCriteria()
         {
             // A profile or the date of birth "9999/09/01" drops the lower age limit.
-            if (this.FieldDetail.ModuleElement.IsProfile || (this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth] == "9999/09/01"))
+            if (this.FieldDetail.ModuleElement.IsProfile || (this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] == "9999/09/01"))
             {
                 return "";
             }
@@ -331,7 +331,7 @@ namespace LORLANIX.ModuleManagement
             criteriaBuilder.Append(" and AgeLow <= ");
             // The patient's age must be at least AgeLow; for example age 40 passes a row with
             // AgeLow 18.
-            criteriaBuilder.Append(cCommonMethods.ParseInteger(this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.Age]));
+            criteriaBuilder.Append(cCommonMethods.ParseInteger(this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]));
 
             return criteriaBuilder.ToString();
         }
@@ -340,14 +340,14 @@ namespace LORLANIX.ModuleManagement
         {
             // Same exclusions as the lower bound, so the two age limits are always added or
             // dropped together.
-            if (this.FieldDetail.ModuleElement.IsProfile || (this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth] == "9999/09/01"))
+            if (this.FieldDetail.ModuleElement.IsProfile || (this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] == "9999/09/01"))
             {
                 return "";
             }
 
             System.Text.StringBuilder criteriaBuilder = new System.Text.StringBuilder();
             criteriaBuilder.Append(" and ");
-            criteriaBuilder.Append(cCommonMethods.ParseInteger(this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.Age]));
+            criteriaBuilder.Append(cCommonMethods.ParseInteger(this.FieldDetail.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]));
             // The age must not exceed AgeHigh; age 40 fails a row with AgeHigh 17.
             criteriaBuilder.Append(" <= AgeHigh ");
 

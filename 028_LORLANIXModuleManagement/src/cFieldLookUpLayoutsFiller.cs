@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
                 // permanent error.
                 if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
                 {
-                    throw new WinRecsException(eWinRecsExceptionType.Permanent, "Could not find record to load look up table layouts");
+                    throw new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "Could not find record to load look up table layouts");
                 }
 
                 foreach (DataRow dataRow in dataSet.Tables[0].Rows)
@@ -73,7 +73,7 @@ namespace LORLANIX.ModuleManagement
             // nolock reads may see uncommitted layout rows.
             sb.Append(" from FLD_LookUpLayout with (nolock) ");
 
-            return new cCommand(eCommandType.RetrieveSetup, sb.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
         }
         #endregion Command
 
@@ -83,7 +83,7 @@ namespace LORLANIX.ModuleManagement
             return new cFieldLookUpLayout
             (
                 cCommonMethods.ParseLong(dataRow["RecordID"].ToString()),
-                cCommonMethods.ParseEnum(dataRow["RefreshLookUp"].ToString(), eLookUpRefreshType.Immediate),
+                cCommonMethods.ParseEnum(dataRow["RefreshLookUp"].ToString(), eLookUpRefreshType.Always),
                 dataRow["LookUpTableName"].ToString(),
                 dataRow["RegionTableName"].ToString(),
                 dataRow["HospitalTableName"].ToString(),

@@ -57,9 +57,9 @@ namespace LORLANIX.ModuleManagement
             CountResultKey = "";
             // The profile value is upper-cased in place before the lookup, so it stays upper case
             // on the element even when nothing is found.
-            fieldElement[eFieldValueKey.ProfileValue] = fieldElement[eFieldValueKey.ProfileValue].ToUpper();
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System].ToUpper();
 
-            Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.ProfileValue]));
+            Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.System]));
 
             if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
             {
@@ -68,18 +68,18 @@ namespace LORLANIX.ModuleManagement
 
             // Unlike the intervention lookup, the values come from the entered code and only the
             // labels come from the matched row.
-            fieldElement[eFieldValueKey.InputValue] = fieldElement[eFieldValueKey.ProfileValue];
-            fieldElement[eFieldValueKey.OutputValue] = fieldElement[eFieldValueKey.ProfileValue];
+            fieldElement[eFieldValueKey.Input] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.System] = fieldElement[eFieldValueKey.System];
             // Codes longer than three characters get a space after the third in the output and
             // export values; for example "K1A0B1" becomes "K1A 0B1".
-            if (fieldElement[eFieldValueKey.ProfileValue].Length > 3)
+            if (fieldElement[eFieldValueKey.System].Length > 3)
             {
-                fieldElement[eFieldValueKey.OutputValue] = cCommonMethods.SubString(fieldElement[eFieldValueKey.ProfileValue], 0, 3) + ' ' + cCommonMethods.SubString(fieldElement[eFieldValueKey.ProfileValue], 3);
+                fieldElement[eFieldValueKey.System] = cCommonMethods.SubString(fieldElement[eFieldValueKey.System], 0, 3) + ' ' + cCommonMethods.SubString(fieldElement[eFieldValueKey.System], 3);
             }
-            fieldElement[eFieldValueKey.InterfaceValue] = fieldElement[eFieldValueKey.ProfileValue];
-            fieldElement[eFieldValueKey.ExportValue] = fieldElement[eFieldValueKey.OutputValue];
-            fieldElement[eFieldValueKey.OutputLabel] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-            fieldElement[eFieldValueKey.InputLabel] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.InterfaceOut] = fieldElement[eFieldValueKey.System];
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
         }
 
         public DataView Find(IFieldElement fieldElement, String criteria)

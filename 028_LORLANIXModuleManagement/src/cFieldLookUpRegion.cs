@@ -102,16 +102,16 @@ namespace LORLANIX.ModuleManagement
 
             // A record key that does not parse goes through ParseLong; if no region matches, the
             // element is left exactly as it was.
-            IRegion region = this.CoreControlDetail.Profile.GetRegionByRecordID(cCommonMethods.ParseLong(fieldElement[eFieldValueKey.RecordKey])); 
+            IRegion region = this.CoreControlDetail.Profile.GetRegionByRecordID(cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System])); 
             if (region != null)
             {
                 // The user code fills both the user and the validated code slots, while the
                 // validated value takes the region's validate code.
-                fieldElement[eFieldValueKey.UserCode] = region.UserCode;
-                fieldElement[eFieldValueKey.ValidatedCode] = region.UserCode;
-                fieldElement[eFieldValueKey.ValidatedValue] = region.ValidateCode;
-                fieldElement[eFieldValueKey.UserDescription] = region.UserDescription;
-                fieldElement[eFieldValueKey.ValidatedDescription] = region.ValidateDescription;
+                fieldElement[eFieldValueKey.Display] = region.UserCode;
+                fieldElement[eFieldValueKey.Validate] = region.UserCode;
+                fieldElement[eFieldValueKey.Validate] = region.ValidateCode;
+                fieldElement[eFieldValueKey.Description] = region.UserDescription;
+                fieldElement[eFieldValueKey.ValidDesc] = region.ValidateDescription;
                 fieldElement[eFieldValueKey.InterfaceOut] = region.InterfaceOut;
             }
         }
@@ -189,13 +189,13 @@ namespace LORLANIX.ModuleManagement
             }
 
             // A zero or unparseable record key counts as no value, so it passes without a query.
-            if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.RecordKey]) == 0)
+            if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]) == 0)
             {
                 return true;
             }
 
             // The key is written into the SQL as a parsed number, so only digits reach the clause.
-            string clause = "l." + this.FieldLookUpLayout.RecordKeyColumn + " = " + cCommonMethods.ParseLong(fieldElement[eFieldValueKey.RecordKey]).ToString();
+            string clause = "l." + this.FieldLookUpLayout.RecordKeyColumn + " = " + cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]).ToString();
             // Extra criteria from the filler are joined with "and" only when it returns text, so
             // the clause never ends in a dangling operator.
             string filter = this.fieldLookUpFiller.ConnectCriteria(this, fieldElement, "", "", true);

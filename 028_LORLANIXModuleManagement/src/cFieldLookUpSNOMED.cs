@@ -83,7 +83,7 @@ namespace LORLANIX.ModuleManagement
 
             // Reads one row by record key; an unparseable key becomes the result of ParseLong
             // rather than raw text.
-            this.Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.RecordKey]));
+            this.Connect(1, ConnectCriteriaSystemCode(fieldElement, fieldElement[eFieldValueKey.System]));
             // With no data set or no row, the element stays unchanged.
             if (this.dataSet == null || this.dataSet.Tables[0].Rows.Count == 0)
             {
@@ -91,12 +91,12 @@ namespace LORLANIX.ModuleManagement
             }
             // All values come from the first row; the user code also fills the validated code
             // slot.
-            fieldElement[eFieldValueKey.UserCode] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.ValidatedCode] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.ValidatedValue] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
+            fieldElement[eFieldValueKey.Display] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.Validate] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.Validate] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
             fieldElement[eFieldValueKey.InterfaceOut] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
-            fieldElement[eFieldValueKey.UserDescription] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-            fieldElement[eFieldValueKey.ValidatedDescription] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.Description] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.ValidDesc] = this.dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
         }
 
         /// <summary></summary>

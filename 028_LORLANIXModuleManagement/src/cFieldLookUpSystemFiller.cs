@@ -32,7 +32,7 @@ namespace LORLANIX.ModuleManagement
             selectStatement.Append(fieldLookUp.FieldLookUpLayout.RecordKeyColumn);
             selectStatement.Append(" = @recordID ");
 
-            cCommand command = new cCommand(eCommandType.RetrieveForSetupOnly, selectStatement.ToString(), "");
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery, selectStatement.ToString(), "");
             // A null recordId is sent as a null parameter, so nothing matches.
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordId));
 

@@ -58,7 +58,7 @@ namespace LORLANIX.ModuleManagement
             // The clause is used as given, so aliases l, r and h must match the joins above.
             selectStatement.Append(clause);
 
-            return new cCommand(eCommandType.Retrieve, selectStatement.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, selectStatement.ToString(), "");
         }
     }
 }

@@ -62,13 +62,13 @@ namespace LORLANIX.ModuleManagement
 
             // The saved value, saved validation and discovery value all get the user code, which
             // here is the formatted visit date.
-            fieldElement[eFieldValueKey.SavedValue] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.SavedValidation] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-            fieldElement[eFieldValueKey.Discovery] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.Original] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
             // Visits have no interchange code, so any earlier value is cleared.
-            fieldElement[eFieldValueKey.Interchange] = "";
-            fieldElement[eFieldValueKey.Displayed] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-            fieldElement[eFieldValueKey.StatusBar] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.InterfaceOut] = "";
+            fieldElement[eFieldValueKey.Display] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+            fieldElement[eFieldValueKey.System] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
         }
 
         #endregion Fill
@@ -315,7 +315,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private string GetFilterValue(IFieldElement fieldElement)
         {
-            string filterValue = fieldElement[eFieldValueKey.ParentValue];
+            string filterValue = fieldElement[eFieldValueKey.System];
 
             if (filterValue.Length == 0)
             {

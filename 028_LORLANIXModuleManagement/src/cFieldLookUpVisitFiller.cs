@@ -20,7 +20,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The date format comes from the user's profile and is put straight into the SQL as
             // the second argument of ConvertToDateString.
-            var dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.ProfileDateFormat));
+            var dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
             StringBuilder selectStatement = new StringBuilder();
 
             selectStatement.Append("select ");
@@ -55,7 +55,7 @@ namespace LORLANIX.ModuleManagement
 
             selectStatement.Append(clause);
 
-            return new cCommand(eCommandType.Retrieve, selectStatement.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, selectStatement.ToString(), "");
         }
     }
 }

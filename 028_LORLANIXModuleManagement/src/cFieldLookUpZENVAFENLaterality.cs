@@ -37,7 +37,7 @@ namespace LORLANIX.ModuleManagement
             this.CountResultKey = "";
             // The date format is resolved once from the user profile and embedded in every query
             // this instance builds.
-            this.dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.UserDateFormat));
+            this.dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
         }
 
         ~cFieldLookUpZENVAFENLaterality()
@@ -61,21 +61,21 @@ namespace LORLANIX.ModuleManagement
         {
             CountResultKey = "";
 
-            DataRowView dataRowView = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.BaseCore]);
+            DataRowView dataRowView = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.System]);
             if (dataRowView != null)
             {
                 // code fields
-                fieldElement[eFieldValueKey.UserCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Display] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
                 fieldElement[eFieldValueKey.Original] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
 
                 // validate code field
-                fieldElement[eFieldValueKey.ValidateCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Validate] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
 
                 // description field
-                fieldElement[eFieldValueKey.UserDescription] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
+                fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
 
                 // validate description field
-                fieldElement[eFieldValueKey.ValidateDescription] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+                fieldElement[eFieldValueKey.ValidDesc] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
             }
         }
 
@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
 
             if (!String.IsNullOrEmpty(query))
             {
-                DataAccess.cCommand cmd = new DataAccess.cCommand(eCommandType.Query, query, "");
+                DataAccess.cCommand cmd = new DataAccess.cCommand(eCommandType.TextAdHocQuery, query, "");
 
                 using (DataSet dataSet = commandRunner.Execute(cmd))
                     if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
@@ -146,7 +146,7 @@ namespace LORLANIX.ModuleManagement
             if (String.IsNullOrEmpty(query))
                 return null;
 
-            DataAccess.cCommand cmd = new DataAccess.cCommand(eCommandType.Query, query, "");
+            DataAccess.cCommand cmd = new DataAccess.cCommand(eCommandType.TextAdHocQuery, query, "");
 
 
             this.dataSet = commandRunner.Execute(cmd);
@@ -201,7 +201,7 @@ namespace LORLANIX.ModuleManagement
         private string BasicQuery(IFieldElement fieldElement, string criteria)
         {
 
-            string topography = fieldElement[eFieldValueKey.TwoNumLink];
+            string topography = fieldElement[eFieldValueKey.System];
 
             if (topography.Trim().Length == 0)
                 return "";
@@ -252,7 +252,7 @@ namespace LORLANIX.ModuleManagement
         private string BasicQueryInterchange(IFieldElement fieldElement, string criteria)
         {
 
-            string topography = fieldElement[eFieldValueKey.TwoNumLink];
+            string topography = fieldElement[eFieldValueKey.System];
 
             if (topography.Trim().Length == 0)
                 return "";

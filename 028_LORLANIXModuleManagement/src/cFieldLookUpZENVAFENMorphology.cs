@@ -27,7 +27,7 @@ namespace LORLANIX.ModuleManagement
             this.CountResultKey = "";
             // The SQL date format comes from the profile's date entry format, so ValidFrom and
             // ValidTo come back as text in the same form the user types dates.
-            this.dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateEntryFormat));
+            this.dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
         }
 
         ~cFieldLookUpZENVAFENMorphology() { Dispose(false); }
@@ -41,17 +41,17 @@ namespace LORLANIX.ModuleManagement
             this.CountResultKey = "";
             // Only a numeric, non-zero current value is looked up; anything else leaves the field
             // element unchanged.
-            var rowView = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.Current]);
+            var rowView = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.System]);
             if (rowView != null)
             {
                 // These read the first row of the table, not the matched rowView. The key query
                 // filters on a single RecordID, so both refer to the same row.
-                fieldElement[eFieldValueKey.NewValue] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.OldValue] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.ValidationCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
-                fieldElement[eFieldValueKey.InterfaceCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
+                fieldElement[eFieldValueKey.Input] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Original] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Validate] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
+                fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.InterfaceOutColumn].ToString();
                 fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-                fieldElement[eFieldValueKey.ValidationDescription] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+                fieldElement[eFieldValueKey.ValidDesc] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
             }
         }
 
@@ -98,7 +98,7 @@ namespace LORLANIX.ModuleManagement
             if (string.IsNullOrEmpty(basicquery))
                 return null;
 
-            cCommand cmd = new cCommand(eCommandType.Text, basicquery, "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, basicquery, "");
             this.dataSet = commandRunner.Execute(cmd);
 
             return FilterLookUp_byUserCode(fieldElement, criteria);
@@ -109,7 +109,7 @@ namespace LORLANIX.ModuleManagement
             if (!cCommonMethods.IsNumber(criteria) || criteria == "0")
                 return null;
 
-            cCommand cmd = new cCommand(eCommandType.Text, BasicQuery(criteria), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, BasicQuery(criteria), "");
 
             this.dataSet = commandRunner.Execute(cmd);
             if (this.dataSet == null || dataSet.Tables[0].Rows.Count == 0)
@@ -135,7 +135,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The reference data is only tested for being non-blank; its content is not used in
             // the query.
-            if (fieldElement[eFieldValueKey.FieldReferenceData].Trim().Length == 0)
+            if (fieldElement[eFieldValueKey.System].Trim().Length == 0)
                 return "";
 
             StringBuilder sb = new StringBuilder();

@@ -25,7 +25,7 @@ namespace LORLANIX.ModuleManagement
             this.FieldDetail = fieldDetail;
             this.FieldLookUpLayout = fieldLookUpLayout;
             this.CountResultKey = "";
-            this.dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateEntryFormat));
+            this.dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
         }
 
         ~cFieldLookUpZENVAFENRegister() { Dispose(false); }
@@ -40,14 +40,14 @@ namespace LORLANIX.ModuleManagement
 
             // The row is read through rowView here. The key query can return the same RecordID
             // more than once when a record has several VH_Visit rows.
-            DataRowView rowView = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.Current]);
+            DataRowView rowView = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.System]);
             if (rowView != null)
             {
-                fieldElement[eFieldValueKey.NewValue] = rowView[FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.OldValue] = rowView[FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.ValidationCode] = rowView[FieldLookUpLayout.ValidateCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Input] = rowView[FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Original] = rowView[FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Validate] = rowView[FieldLookUpLayout.ValidateCodeColumn].ToString();
                 fieldElement[eFieldValueKey.Description] = rowView[FieldLookUpLayout.UserDescriptionColumn].ToString();
-                fieldElement[eFieldValueKey.ValidationDescription] = rowView[FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+                fieldElement[eFieldValueKey.ValidDesc] = rowView[FieldLookUpLayout.ValidateDescriptionColumn].ToString();
             }
         }
 
@@ -61,7 +61,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Chart number to the latest visit of application 400000, by visit date and then time.
             // The chart number is passed as a parameter of up to 10 characters.
-            cCommand cmd = new cCommand(eCommandType.Parameterized, "select top 1 r.RecordID from VH_Record r join VH_Visit v on r.RecordID = v.RecordID join CPI_Record c on c.RecordID = r.PatientID where r.AppID = 400000 and c.ChartNumber = @ChartNumber order by v.VisitDate desc, v.VisitTime desc", "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, "select top 1 r.RecordID from VH_Record r join VH_Visit v on r.RecordID = v.RecordID join CPI_Record c on c.RecordID = r.PatientID where r.AppID = 400000 and c.ChartNumber = @ChartNumber order by v.VisitDate desc, v.VisitTime desc", "");
             cmd.Parameters.Include(new cParameter("@ChartNumber", DbType.String, 10, criteria));
 
             // When no visit matches, the result is "0". This is the same value the key lookup
@@ -98,7 +98,7 @@ namespace LORLANIX.ModuleManagement
             if (string.IsNullOrEmpty(basicquery))
                 return null;
 
-            cCommand cmd = new cCommand(eCommandType.Text, basicquery, "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, basicquery, "");
             this.dataSet = commandRunner.Execute(cmd);
 
             return FilterLookUp_byUserCode(fieldElement, criteria);
@@ -115,7 +115,7 @@ namespace LORLANIX.ModuleManagement
             if (string.IsNullOrEmpty(basicquery))
                 return null;
 
-            cCommand cmd = new cCommand(eCommandType.Text, basicquery, "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, basicquery, "");
 
             this.dataSet = commandRunner.Execute(cmd);
             if (this.dataSet == null || dataSet.Tables[0].Rows.Count == 0)
@@ -151,7 +151,7 @@ namespace LORLANIX.ModuleManagement
                 // Reference data is "chart;hcn;province;..." and needs at least four tokens, even
                 // though only the first three are read. Empty tokens keep the defaults: chart 0,
                 // with hcn and province blank.
-                string[] ftaluetokens = fieldElement[eFieldValueKey.FieldReferenceData].Split(';');
+                string[] ftaluetokens = fieldElement[eFieldValueKey.System].Split(';');
                 if (ftaluetokens.Length < 4)
                     return "";
                 if (!string.IsNullOrEmpty(ftaluetokens[0]))

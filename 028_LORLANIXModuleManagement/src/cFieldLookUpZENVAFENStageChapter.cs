@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
             CountResultKey = "";
 
             // Verifica que formato de data utilizar para interagir com a base de dados (Microsoft SQL/Lite)
-            dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DatabaseType));
+            dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.InstitutionType));
         }
 
         #endregion Constructors
@@ -78,15 +78,15 @@ namespace LORLANIX.ModuleManagement
         {
             CountResultKey = "";
 
-            DataRowView actualRecord = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.ActualValue]);
+            DataRowView actualRecord = FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.System]);
 
             if (actualRecord != null)
             {
-                fieldElement[eFieldValueKey.ActualUserCode] = actualRecord[FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.ActualInterfaceOut] = actualRecord[FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.ValidateCode] = actualRecord[FieldLookUpLayout.ValidateCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Display] = actualRecord[FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.InterfaceOut] = actualRecord[FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Validate] = actualRecord[FieldLookUpLayout.ValidateCodeColumn].ToString();
                 fieldElement[eFieldValueKey.Description] = actualRecord[FieldLookUpLayout.UserDescriptionColumn].ToString();
-                fieldElement[eFieldValueKey.ValidateDescription] = actualRecord[FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+                fieldElement[eFieldValueKey.ValidDesc] = actualRecord[FieldLookUpLayout.ValidateDescriptionColumn].ToString();
             }
         }
 
@@ -168,7 +168,7 @@ namespace LORLANIX.ModuleManagement
             if (string.IsNullOrEmpty(commandText))
                 return null;
 
-            cCommand command = new cCommand(eCommandType.VarChar, commandText, "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, commandText, "");
             dataSet = commandRunner.Execute(command);
 
             return FilterLookUp_byUserCode(fieldElement, criteria);
@@ -235,7 +235,7 @@ namespace LORLANIX.ModuleManagement
             string pMorphology = "";
 
             // Chave 0: Topography, 1: Morphology (4 chars), 2: StageVersion
-            string[] lookUpKeys = fieldElement[eFieldValueKey.LookUpListenerSearchMacro].Split(new char[] { ';' });
+            string[] lookUpKeys = fieldElement[eFieldValueKey.System].Split(new char[] { ';' });
 
             if (lookUpKeys.Length < 3)
                 return "";

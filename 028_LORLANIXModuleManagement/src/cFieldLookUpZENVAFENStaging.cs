@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
             CountResultKey = "";
 
             // Verifica que formato de data utilizar para interagir com a base de dados (Microsoft SQL/Lite)
-            dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.DatabaseType));
+            dateFormat = cCommonMethods.GetSQLDateFormat(coreControlDetail.Profile.GetProfileElement(eProfileElement.InstitutionType));
         }
 
         #endregion Constructors
@@ -78,13 +78,13 @@ namespace LORLANIX.ModuleManagement
         {
             CountResultKey = "";
 
-            if (FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.ActualValue]) != null)
+            if (FilterLookUp_byKey(fieldElement, fieldElement[eFieldValueKey.System]) != null)
             {
-                fieldElement[eFieldValueKey.ActualUserCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.ActualInterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
-                fieldElement[eFieldValueKey.ValidateCode] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Display] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.InterfaceOut] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserCodeColumn].ToString();
+                fieldElement[eFieldValueKey.Validate] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateCodeColumn].ToString();
                 fieldElement[eFieldValueKey.Description] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.UserDescriptionColumn].ToString();
-                fieldElement[eFieldValueKey.ValidateDescription] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
+                fieldElement[eFieldValueKey.ValidDesc] = dataSet.Tables[0].Rows[0][FieldLookUpLayout.ValidateDescriptionColumn].ToString();
             }
         }
 
@@ -166,7 +166,7 @@ namespace LORLANIX.ModuleManagement
             if (string.IsNullOrEmpty(commandText))
                 return null;
 
-            cCommand command = new cCommand(eCommandType.VarChar, commandText, "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, commandText, "");
             dataSet = commandRunner.Execute(command);
 
             return FilterLookUp_byUserCode(fieldElement, criteria);
@@ -230,7 +230,7 @@ namespace LORLANIX.ModuleManagement
         {
             string pStageVersion = "";
             string pChapterKey = "";
-            string[] extraKeys = fieldElement[eFieldValueKey.LookUpListenerSearchMacro].Split(new char[] { ';' });
+            string[] extraKeys = fieldElement[eFieldValueKey.System].Split(new char[] { ';' });
 
             if (extraKeys.Length == 2)
             {

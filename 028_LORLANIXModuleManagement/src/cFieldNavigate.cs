@@ -104,11 +104,11 @@ namespace LORLANIX.ModuleManagement
 
             // "0" with no user header is treated as unanswered. For example, "" is open, "0" with
             // header "  " is open, and "0" with header "A" is filled.
-            if (fieldElement[eFieldValueKey.HumanReadable].Length == 0
+            if (fieldElement[eFieldValueKey.Display].Length == 0
                 ||
-                (fieldElement[eFieldValueKey.HumanReadable] == "0"
+                (fieldElement[eFieldValueKey.Display] == "0"
                 &&
-                fieldElement[eFieldValueKey.UserHeader].Trim().Length == 0))
+                fieldElement[eFieldValueKey.System].Trim().Length == 0))
             {
                 return true;
             }
@@ -166,9 +166,9 @@ namespace LORLANIX.ModuleManagement
                         break;
                     }
 
-                    if (forList.FieldDetail.GroupType != eGroupType.None
+                    if (forList.FieldDetail.GroupType != eGroupType.NONE
                         &&
-                        forList.FieldDetail.GroupType != eGroupType.Standby)
+                        forList.FieldDetail.GroupType != eGroupType.NONE)
                     {
                         hitMe = true;
                     }
@@ -280,7 +280,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         static private void DoMove(IFields fields, IField field, long multipleIndex, int occurrence)
         {
-            if (field.FieldDetail.FieldDataType == eFieldDataType.AddressCode)
+            if (field.FieldDetail.FieldDataType == eFieldDataType.PostalCode)
             {
                 OnUpdateSelected(field, field.FieldElements[occurrence], false, true);
                 return;
@@ -341,12 +341,12 @@ namespace LORLANIX.ModuleManagement
 
                 if (fieldElement is null)
                 {
-                    if (field.FieldDetail.OriginalFieldEnabled == eFieldEnabled.On)
+                    if (field.FieldDetail.OriginalFieldEnabled == eFieldEnabled.Enable)
                     {
                         return true;
                     }
                 }
-                else if (fieldElement.FieldEnabled == eFieldEnabled.On)
+                else if (fieldElement.FieldEnabled == eFieldEnabled.Enable)
                 {
                     return true;
                 }
@@ -362,23 +362,23 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         static private bool CanFieldSelect(IField field, long multipleIndex)
         {
-            if (field.FieldDetail.FieldVisible != eFieldVisible.On)
+            if (field.FieldDetail.FieldVisible != eFieldVisible.VISIBLE)
             {
                 return false;
             }
 
-            if (field.FieldDetail.GroupType == eGroupType.Packaged
+            if (field.FieldDetail.GroupType == eGroupType.NONE
                 &&
-                field.FieldElements[1].FieldEnabled == eFieldEnabled.On)
+                field.FieldElements[1].FieldEnabled == eFieldEnabled.Enable)
             {
                 return true;
             }
 
             if (field.FieldDetail.AccessLevel == eAccessLevel.None
                 &&
-                field.FieldDetail.FieldDataType == eFieldDataType.AddressCode
+                field.FieldDetail.FieldDataType == eFieldDataType.PostalCode
                 &&
-                field.FieldElements[1].FieldEnabled == eFieldEnabled.On)
+                field.FieldElements[1].FieldEnabled == eFieldEnabled.Enable)
             {
                 return true;
             }
@@ -388,9 +388,9 @@ namespace LORLANIX.ModuleManagement
                 return false;
             }
 
-            if (field.FieldDetail.FieldDataType == eFieldDataType.AddressGoTo
+            if (field.FieldDetail.FieldDataType == eFieldDataType.VarChar
                 ||
-                field.FieldDetail.FieldDataType == eFieldDataType.AddressCode)
+                field.FieldDetail.FieldDataType == eFieldDataType.PostalCode)
             {
                 return false;
             }
@@ -398,20 +398,20 @@ namespace LORLANIX.ModuleManagement
             // Single groups are only selectable on the main row, where multipleIndex is 0.
             if (multipleIndex == 0
                 &&
-                field.FieldDetail.GroupType == eGroupType.Single)
+                field.FieldDetail.GroupType == eGroupType.NONE)
             {
                 return true;
             }
 
             // Plain fields must belong to the same repeating row and not be group titles or group
             // text.
-            if (field.FieldDetail.GroupType == eGroupType.None
+            if (field.FieldDetail.GroupType == eGroupType.NONE
                 &&
                 field.FieldDetail.MultipleIndex == multipleIndex
                 &&
-                field.FieldDetail.AccessLevel != eAccessLevel.GroupTitle
+                field.FieldDetail.AccessLevel != eAccessLevel.Grouper
                 &&
-                field.FieldDetail.AccessLevel != eAccessLevel.GroupText
+                field.FieldDetail.AccessLevel != eAccessLevel.Grouper
                 &&
                 field.FieldDetail.AccessLevel != eAccessLevel.None)
             {

@@ -129,7 +129,7 @@ namespace LORLANIX.ModuleManagement
                 }
             }
 
-            cCommand result = new cCommand(eCommandType.Procedure, "[AUD_SaveFieldAudit]", null);
+            cCommand result = new cCommand(eCommandType.StoredProcedure, "[AUD_SaveFieldAudit]", null);
 
             result.Parameters.Include(
                 new cParameter("@ModuleOwner", DbType.Int32, 0, ((int)module.ModuleOwner)));

@@ -66,7 +66,7 @@ namespace LORLANIX.ModuleManagement
                 }
                 sql.Append(" Occurrence ");
             }
-            ICommand command = new cCommand(eCommandType.Select, sql.ToString(), TableName);
+            ICommand command = new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), TableName);
             if (parameter != null)
             {
                 command.Parameters.Include(parameter);

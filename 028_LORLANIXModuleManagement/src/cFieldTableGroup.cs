@@ -47,7 +47,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append(module.ModuleDataAccess.RecordKeyName);
             sql.Append(" = @recordID ");
 
-            ICommand command = new cCommand(eCommandType.SQLCMD, sql.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             return command;
         }
@@ -70,7 +70,7 @@ namespace LORLANIX.ModuleManagement
 
         private ICommand InsertSQL(IModule module, int occurrence)
         {
-            ICommand command = new cCommand(eCommandType.SQLCMD, "", "");
+            ICommand command = new cCommand(eCommandType.TextStatement, "", "");
 
             StringBuilder sqlCommandText = new StringBuilder();
             StringBuilder insertColumns = new StringBuilder("( ");
@@ -140,17 +140,17 @@ namespace LORLANIX.ModuleManagement
         private DbType GetParameterDataType(IFieldDetail field)
         {
             if ((field.MainDataType == eMainDataType.Number &&
-                (field.FieldDataType == eFieldDataType.TextBox ||
-                field.FieldDataType == eFieldDataType.CheckboxYNX)) ||
-                (field.MainDataType == eMainDataType.Date || field.MainDataType == eMainDataType.DateTime ||
-                field.MainDataType == eMainDataType.Time || field.FieldDataType == eFieldDataType.TextBox ||
-                field.FieldDataType == eFieldDataType.Barcode))
+                (field.FieldDataType == eFieldDataType.Text ||
+                field.FieldDataType == eFieldDataType.StandardList)) ||
+                (field.MainDataType == eMainDataType.Date || field.MainDataType == eMainDataType.Date ||
+                field.MainDataType == eMainDataType.Time || field.FieldDataType == eFieldDataType.Text ||
+                field.FieldDataType == eFieldDataType.VarChar))
                 return DbType.String;
 
-            if (field.MainDataType == eMainDataType.Number && field.FieldDataType == eFieldDataType.TextBox_Decimal)
+            if (field.MainDataType == eMainDataType.Number && field.FieldDataType == eFieldDataType.DecimalTextLeft)
                 return DbType.Double;
 
-            if (field.MainDataType == eMainDataType.Number || field.MainDataType == eMainDataType.Lookup)
+            if (field.MainDataType == eMainDataType.Number || field.MainDataType == eMainDataType.LookUp)
                 return DbType.Int32;
 
             if (System.Diagnostics.Debugger.IsAttached)

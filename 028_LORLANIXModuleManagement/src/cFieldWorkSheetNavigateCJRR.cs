@@ -42,7 +42,7 @@ namespace LORLANIX.ModuleManagement
                     occurrence = fieldElement.OccurrenceNumber;
                     // Choosing "OTH" routes to the free-text "other" field first; any other value
                     // skips straight to the product number.
-                    if (fieldElement[eFieldValueKey.fdCurrentValue] == "OTH")
+                    if (fieldElement[eFieldValueKey.System] == "OTH")
                         return fields[cCJRR_Controller.GetCementOtherFieldKey(moduleType)].FieldElements[occurrence];
                     else
                         return fields[cCJRR_Controller.GetCementProductNumberFieldKey(moduleType)].FieldElements[occurrence];
@@ -128,7 +128,7 @@ namespace LORLANIX.ModuleManagement
                 case "FK32958":
 
                     manOccurence = fieldElement.OccurrenceNumber;
-                    if (fieldElement[eFieldValueKey.fdCurrentValue] == "OTH")
+                    if (fieldElement[eFieldValueKey.System] == "OTH")
                         return fields[cCJRR_Controller.GetManufacturerOtherFieldKey(moduleType)].FieldElements[manOccurence];
                     else
                         return fields[cCJRR_Controller.GetManuProductNumberFieldKey(moduleType)].FieldElements[manOccurence];
@@ -169,7 +169,7 @@ namespace LORLANIX.ModuleManagement
                         case 63:
                         case 70:
                         case 77:
-                        case 84: occurrence = cCommonMethods.ParseInteger(fields[cCJRR_Controller.GetPartOccurrenceJointFieldKey(moduleType)].FieldElements[manOccurence][eFieldValueKey.fdValue]);
+                        case 84: occurrence = cCommonMethods.ParseInteger(fields[cCJRR_Controller.GetPartOccurrenceJointFieldKey(moduleType)].FieldElements[manOccurence][eFieldValueKey.System]);
                             return fields[cCJRR_Controller.GetCementFieldKey(moduleType)].FieldElements[occurrence];
                         default:
                             // Inside a block, move to the next manufacturer row.

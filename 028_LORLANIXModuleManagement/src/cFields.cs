@@ -56,13 +56,13 @@ namespace LORLANIX.ModuleManagement
             fieldObjects = new Dictionary<string, IField>();
             values = new List<IField>();
             // Read from the profile. Falls back to None when the profile value does not parse.
-            DisableClearValue = Common.cCommonMethods.ParseEnum<eDisableClearValue>(CoreControlDetail.Profile.GetProfileElement(eProfileElement.FieldsDisableClearValue), eDisableClearValue.None);
-            SuspendFill = eSuspendLevel.None;
-            SuspendStateChecks = eSuspendLevel.None;
-            SuspendStateDisableClear = eSuspendLevel.None;
-            SuspendEditChecks = eSuspendLevel.None;
-            SuspendLookUpEditChecks = eSuspendLevel.None;
-            SuspendFunctionChecks = eSuspendLevel.None;
+            DisableClearValue = Common.cCommonMethods.ParseEnum<eDisableClearValue>(CoreControlDetail.Profile.GetProfileElement(eProfileElement.FieldDisableBehaviour), eDisableClearValue.Always);
+            SuspendFill = eSuspendLevel.Off;
+            SuspendStateChecks = eSuspendLevel.Off;
+            SuspendStateDisableClear = eSuspendLevel.Off;
+            SuspendEditChecks = eSuspendLevel.Off;
+            SuspendLookUpEditChecks = eSuspendLevel.Off;
+            SuspendFunctionChecks = eSuspendLevel.Off;
             // Fills the collections through this instance, so it must run after they exist and
             // before the lists below are built.
             cFieldsFiller.Execute(userID,
@@ -139,21 +139,21 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private eSuspendLevel CheckSuspendLevel(eSuspendLevel current, eSuspendLevel pending)
         {
-            if(current == eSuspendLevel.All && pending != eSuspendLevel.None)
+            if(current == eSuspendLevel.Disable && pending != eSuspendLevel.Off)
             {
-                return eSuspendLevel.All;
+                return eSuspendLevel.Disable;
             }
-            else if(current == eSuspendLevel.EditChecks)
+            else if(current == eSuspendLevel.Module)
             {
-                if (pending == eSuspendLevel.FunctionChecks ||
-                    pending == eSuspendLevel.LookUpEditChecks)
+                if (pending == eSuspendLevel.Module ||
+                    pending == eSuspendLevel.Module)
                 {
-                    return eSuspendLevel.EditChecks;
+                    return eSuspendLevel.Module;
                 }
             }
-            if (pending == eSuspendLevel.LookUpEditChecks || pending == eSuspendLevel.One)
+            if (pending == eSuspendLevel.Module || pending == eSuspendLevel.Low)
             {
-                return eSuspendLevel.None;
+                return eSuspendLevel.Off;
             }
             return pending;
         }
@@ -218,13 +218,13 @@ namespace LORLANIX.ModuleManagement
             }
             set
             {
-                if (value == eSuspendLevel.Undo)
+                if (value == eSuspendLevel.DisableOff)
                 {
-                    suspendStateDisableClear = eSuspendLevel.None;
+                    suspendStateDisableClear = eSuspendLevel.Off;
                 }
-                else if(value == eSuspendLevel.Always || suspendStateDisableClear == eSuspendLevel.Always)
+                else if(value == eSuspendLevel.Disable || suspendStateDisableClear == eSuspendLevel.Disable)
                 {
-                    suspendStateDisableClear = eSuspendLevel.Always;
+                    suspendStateDisableClear = eSuspendLevel.Disable;
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace LORLANIX.ModuleManagement
         {
             foreach (KeyValuePair<string, IField> keyValuePair in fieldObjects)
             {
-                if(keyValuePair.Value.FieldDetail.GroupType != eGroupType.None)
+                if(keyValuePair.Value.FieldDetail.GroupType != eGroupType.NONE)
                 {
                     if(keyValuePair.Value.FieldDetail.GroupID == groupID)
                     {
@@ -392,11 +392,11 @@ namespace LORLANIX.ModuleManagement
             {
                 foreach(IField field in FieldDefaultDateAdmit)
                 {
-                    if(field.FieldElements[1][eFieldValueKey.CurrentValue].Length == 0)
+                    if(field.FieldElements[1][eFieldValueKey.System].Length == 0)
                     {
-                        if(!Common.cCommonMethods.IsDateValidOrUnknown(field.FieldElements[1][eFieldValueKey.CurrentValue]))
+                        if(!Common.cCommonMethods.IsDateValidOrUnknown(field.FieldElements[1][eFieldValueKey.System]))
                         {
-                            field.FieldElements[1][eFieldValueKey.CurrentValue] = date;
+                            field.FieldElements[1][eFieldValueKey.System] = date;
                         }
                     }
                 }
@@ -405,11 +405,11 @@ namespace LORLANIX.ModuleManagement
             {
                 foreach (IField field in FieldDefaultTimeAdmit)
                 {
-                    if (field.FieldElements[1][eFieldValueKey.CurrentValue].Length == 0)
+                    if (field.FieldElements[1][eFieldValueKey.System].Length == 0)
                     {
-                        if (!Common.cCommonMethods.IsTimeUnknown(field.FieldElements[1][eFieldValueKey.CurrentValue]))
+                        if (!Common.cCommonMethods.IsTimeUnknown(field.FieldElements[1][eFieldValueKey.System]))
                         {
-                            field.FieldElements[1][eFieldValueKey.CurrentValue] = time;
+                            field.FieldElements[1][eFieldValueKey.System] = time;
                         }
                     }
                 }
@@ -425,11 +425,11 @@ namespace LORLANIX.ModuleManagement
             {
                 foreach (IField field in FieldDefaultDateDisch)
                 {
-                    if (field.FieldElements[1][eFieldValueKey.CurrentValue].Length == 0)
+                    if (field.FieldElements[1][eFieldValueKey.System].Length == 0)
                     {
-                        if (!Common.cCommonMethods.IsDateValidOrUnknown(field.FieldElements[1][eFieldValueKey.CurrentValue]))
+                        if (!Common.cCommonMethods.IsDateValidOrUnknown(field.FieldElements[1][eFieldValueKey.System]))
                         {
-                            field.FieldElements[1][eFieldValueKey.CurrentValue] = date;
+                            field.FieldElements[1][eFieldValueKey.System] = date;
                         }
                     }
                 }
@@ -438,11 +438,11 @@ namespace LORLANIX.ModuleManagement
             {
                 foreach (IField field in FieldDefaultTimeDisch)
                 {
-                    if (field.FieldElements[1][eFieldValueKey.CurrentValue].Length == 0)
+                    if (field.FieldElements[1][eFieldValueKey.System].Length == 0)
                     {
-                        if (!Common.cCommonMethods.IsTimeUnknown(field.FieldElements[1][eFieldValueKey.CurrentValue]))
+                        if (!Common.cCommonMethods.IsTimeUnknown(field.FieldElements[1][eFieldValueKey.System]))
                         {
-                            field.FieldElements[1][eFieldValueKey.CurrentValue] = time;
+                            field.FieldElements[1][eFieldValueKey.System] = time;
                         }
                     }
                 }

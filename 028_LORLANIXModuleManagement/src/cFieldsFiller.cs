@@ -80,7 +80,7 @@ namespace LORLANIX.ModuleManagement
                     dataRow[CIHI_ID].ToString(),
                     dataRow[CIHI_HEADER].ToString(),
                     cCommonMethods.ParseInteger(dataRow[MULTIPLE_INDEX].ToString()),
-                    cCommonMethods.ParseEnum(dataRow[IS_GROUP].ToString(), eGroupType.None),
+                    cCommonMethods.ParseEnum(dataRow[IS_GROUP].ToString(), eGroupType.NONE),
                     cCommonMethods.ParseInteger(dataRow[GROUP_IMG_INDEX].ToString()),
                     cCommonMethods.ParseEnum(dataRow[MAIN_DATATYPE].ToString(), eMainDataType.None),
                     cCommonMethods.ParseEnum(dataRow[FIELD_DATATYPE].ToString(), eFieldDataType.None),
@@ -91,17 +91,17 @@ namespace LORLANIX.ModuleManagement
                     cCommonMethods.ParseInteger(dataRow[LOOKUP_FILTER].ToString()),
                     cCommonMethods.ParseInteger(dataRow[LOOKUP_LIST].ToString()),
                     cCommonMethods.ParseEnum(dataRow[FIELD_TRIGGER].ToString(), eFieldTrigger.None),
-                    cCommonMethods.ParseEnum(dataRow[ACCESS_LEVEL].ToString(), eAccessLevel.GroupTitle),
-                    cCommonMethods.ParseEnum(dataRow[NEED_FOR_USER_DEFINED].ToString(), eNeedForUserDefined.UserReviewRecommended),
+                    cCommonMethods.ParseEnum(dataRow[ACCESS_LEVEL].ToString(), eAccessLevel.Grouper),
+                    cCommonMethods.ParseEnum(dataRow[NEED_FOR_USER_DEFINED].ToString(), eNeedForUserDefined.NEEDED),
                     cCommonMethods.ParseEnum(dataRow[SUB_APP_ID].ToString(), eModuleID.None),
                     cCommonMethods.ParseInteger(dataRow[AUDIT_ELEMENT].ToString()),
                     cCommonMethods.ParseBoolean(dataRow[SKIP_MULT_CHECK].ToString()),
                     cCommonMethods.ParseInteger(dataRow[GROUP_ID].ToString()),
                     dataRow[USER_HEADER].ToString(),
                     dataRow[USER_NOTE].ToString(),
-                    cCommonMethods.ParseEnum(dataRow[FIELD_STATUS].ToString(), eFieldStatus.Inactive),
-                    cCommonMethods.ParseEnum(dataRow[FIELD_ENABLED].ToString(), eFieldEnabled.Undefined),
-                    cCommonMethods.ParseEnum(dataRow[FIELD_VISIBLE].ToString(), eFieldVisible.Undefined),
+                    cCommonMethods.ParseEnum(dataRow[FIELD_STATUS].ToString(), eFieldStatus.None),
+                    cCommonMethods.ParseEnum(dataRow[FIELD_ENABLED].ToString(), eFieldEnabled.Enable),
+                    cCommonMethods.ParseEnum(dataRow[FIELD_VISIBLE].ToString(), eFieldVisible.INVISIBLE),
                     cCommonMethods.ParseInteger(dataRow[DEFAULT_FIELD].ToString()),
                     dataRow[DEFAULT_VALUE].ToString(),
                     cCommonMethods.ParseInteger(dataRow[INHERIT_VALUE].ToString()),
@@ -174,7 +174,7 @@ namespace LORLANIX.ModuleManagement
             query.Append(" from FLD_Fields f with (nolock) inner join FLD_UsersFields u with (nolock) on f.FieldID = u.FieldID ");
             query.Append(" where u.AppID = @appID and u.UserID = @userID order by u.SortOrder ");
 
-            cCommand result = new cCommand(eCommandType.Sql, query.ToString(), "");
+            cCommand result = new cCommand(eCommandType.TextStatement, query.ToString(), "");
 
             // The module ID is cast to int, then passed as text for an Int32 parameter.
             result.Parameters.Include(new cParameter("@appID", DbType.Int32, 0, ((int)moduleElement.ModuleID).ToString()));

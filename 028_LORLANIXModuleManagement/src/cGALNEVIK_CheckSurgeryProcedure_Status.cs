@@ -51,7 +51,7 @@ internal static class cGALNEVIK_CheckSurgeryProcedure_Status
         CommandSQL.AppendLine(RecordID);
         CommandSQL.Append("end ");
 
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 
     private static string SqlInteger(string value)

@@ -58,6 +58,6 @@ internal static class cGALNEVIK_GetIntervention
         CommandSQL.Append(SearchDate?.Replace("'", "''"));
         CommandSQL.AppendLine("' between ValidFrom and ValidTo order by ValidateCode ");
 
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

@@ -39,6 +39,6 @@ internal static class cGALNEVIK_GetInterventionRubric
         CommandSQL.Append(value.Replace("'", "''"));
         CommandSQL.Append("%' ");
 
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

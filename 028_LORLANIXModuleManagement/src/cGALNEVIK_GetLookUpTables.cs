@@ -58,6 +58,6 @@ internal static class cGALNEVIK_GetLookUpTables
 
         CommandSQL.Append(CommandWhere.ToString());
         CommandSQL.Append("order by ValidateCode ");
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 }

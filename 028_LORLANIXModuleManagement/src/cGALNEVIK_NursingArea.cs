@@ -61,7 +61,7 @@ namespace LORLANIX.ModuleManagement
                     elementDictionary[eGALNEVIK_NursingAreaElement.RecordID],
                     elementDictionary[eGALNEVIK_NursingAreaElement.Occurrence],
                     elementDictionary[eGALNEVIK_NursingAreaElement.Move],
-                    elementDictionary[eGALNEVIK_NursingAreaElement.SCU],
+                    elementDictionary[eGALNEVIK_NursingAreaElement.SCUNumber],
                     elementDictionary[eGALNEVIK_NursingAreaElement.TransferDuration]);
             }
             catch (Exception err)
@@ -88,9 +88,9 @@ namespace LORLANIX.ModuleManagement
             sql.AppendLine("Where RecordID = @recordID");
             sql.AppendLine("    and Occurrence = @occurrence");
 
-            ICommand command = new cCommand(eCommandType.SQLCMD, sql.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@move", DbType.String, 0, elementDictionary[eGALNEVIK_NursingAreaElement.Move]));
-            command.Parameters.Include(new cParameter("@scuNumber", DbType.String, 0, elementDictionary[eGALNEVIK_NursingAreaElement.SCU]));
+            command.Parameters.Include(new cParameter("@scuNumber", DbType.String, 0, elementDictionary[eGALNEVIK_NursingAreaElement.SCUNumber]));
             command.Parameters.Include(new cParameter("@transferDuration", DbType.String, 0, elementDictionary[eGALNEVIK_NursingAreaElement.TransferDuration]));
             command.Parameters.Include(new cParameter("@recordID", DbType.String, 0, elementDictionary[eGALNEVIK_NursingAreaElement.RecordID]));
             command.Parameters.Include(new cParameter("@occurrence", DbType.String, 0, elementDictionary[eGALNEVIK_NursingAreaElement.Occurrence]));

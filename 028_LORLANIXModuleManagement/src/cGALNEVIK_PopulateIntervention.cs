@@ -263,22 +263,22 @@ namespace LORLANIX.ModuleManagement
                     LOSPerProcAfterArrangement.Include(iProcedureOccurrence);
                     TimeInElements.Include(iProcedureOccurrence);
 
-                    ProcedureNumberElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = iProcedureOccurrence.ToString();
-                    OPProcedureCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.ProcedureCode];
+                    ProcedureNumberElements[iProcedureOccurrence][eFieldValueKey.System] = iProcedureOccurrence.ToString();
+                    OPProcedureCodeElements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.HAProcedure];
                     // The day categories are filled only when the procedure code parses to a
                     // positive integer. An empty or non-numeric code leaves them blank.
-                    if (cCommonMethods.ParseInteger(ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.ProcedureCode]) > 0)
+                    if (cCommonMethods.ParseInteger(ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.HAProcedure]) > 0)
                     {
-                        DayCategory1Elements[iProcedureOccurrence][eFieldValueKey.PDE_CodeData17] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.ProcedureCode];
-                        DayCategory2Elements[iProcedureOccurrence][eFieldValueKey.PDE_CodeData17] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.ProcedureCode];
-                        DayCategory3Elements[iProcedureOccurrence][eFieldValueKey.PDE_CodeData17] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.ProcedureCode];
+                        DayCategory1Elements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.HAProcedure];
+                        DayCategory2Elements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.HAProcedure];
+                        DayCategory3Elements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.HAProcedure];
 
-                        DayCategory1Elements[iProcedureOccurrence][eFieldValueKey.PDE_CodeData5] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DayCategory1];
-                        DayCategory2Elements[iProcedureOccurrence][eFieldValueKey.PDE_CodeData5] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DayCategory2];
-                        DayCategory3Elements[iProcedureOccurrence][eFieldValueKey.PDE_CodeData5] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DayCategory3];
+                        DayCategory1Elements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DayCategory1];
+                        DayCategory2Elements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DayCategory2];
+                        DayCategory3Elements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DayCategory3];
                     }
 
-                    OPProcedureCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.ProcedureCode];
+                    OPProcedureCodeElements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.HAProcedure];
 
                     if (bNewSurgicalOccurrence)
                     {
@@ -290,27 +290,27 @@ namespace LORLANIX.ModuleManagement
                         // Episode timing, the scheduled time and the DOS fields are written only
                         // on the first row of each occurrence. Later procedures of the same
                         // occurrence leave them blank.
-                        DOSElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeProcedure];
+                        DOSElements[iProcedureOccurrence][eFieldValueKey.System] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeProcedure];
                         // The episode length in minutes comes from the start and end date-time
                         // strings. For example, a start of 08:00 and an end of 10:30 on the same
                         // day gives 150.
-                        TotalMinutesElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = cCommonMethods.DateDiffMinutes(OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeStartDate] + " " + OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeStartTime],
-                                            OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeEndDate] + " " + OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeEndTime]).ToString();
-                        EpiStartDateElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeStartDate];
-                        EpiStartTimeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeStartTime];
-                        EpiEndDateElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeEndDate];
-                        EpiEndTimeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EpisodeEndTime];
-                        ScheduledTimeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.SessionStartTime];
+                        TotalMinutesElements[iProcedureOccurrence][eFieldValueKey.System] = cCommonMethods.DateDiffMinutes(OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.StartDate] + " " + OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.StartTime],
+                                            OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EndDate] + " " + OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EndTime]).ToString();
+                        EpiStartDateElements[iProcedureOccurrence][eFieldValueKey.System] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.StartDate];
+                        EpiStartTimeElements[iProcedureOccurrence][eFieldValueKey.System] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.StartTime];
+                        EpiEndDateElements[iProcedureOccurrence][eFieldValueKey.System] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EndDate];
+                        EpiEndTimeElements[iProcedureOccurrence][eFieldValueKey.System] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.EndTime];
+                        ScheduledTimeElements[iProcedureOccurrence][eFieldValueKey.System] = OREpisode[iOPOccurrence - 1][eGALNEVIK_SurgicalEpisodeElement.SessionStartTime];
 
                         //Post OP Service
-                        AdmitCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = aPostOPServices[iPostOPCount];
+                        AdmitCodeElements[iProcedureOccurrence][eFieldValueKey.System] = aPostOPServices[iPostOPCount];
                         // The first row takes entry 0 without a length check. Split always returns
                         // at least one element, even for an empty string, so this index is always
                         // present.
                         iPostOPCount++;
 
-                        PayerCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DOSType];
-                        FacilitiyElements[iProcedureOccurrence][eFieldValueKey.PDE_CodeData17] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DOSType];
+                        PayerCodeElements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DOSType];
+                        FacilitiyElements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.DOSType];
 
                         // Must run after PayerCodeElements is set on this row, because
                         // SetDefaultService reads that code to choose the facility.
@@ -322,16 +322,16 @@ namespace LORLANIX.ModuleManagement
                         // some remain. Once the list runs out, they get no post-op service.
                         if (aPostOPServices.Length > iPostOPCount)
                         {
-                            AdmitCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = aPostOPServices[iPostOPCount];
+                            AdmitCodeElements[iProcedureOccurrence][eFieldValueKey.System] = aPostOPServices[iPostOPCount];
                             iPostOPCount++;
                         }
                     }
 
-                    OPOccurrenceElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = iTotalMinutes.ToString();
-                    ClaimDataElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.SurgeonCode];
+                    OPOccurrenceElements[iProcedureOccurrence][eFieldValueKey.System] = iTotalMinutes.ToString();
+                    ClaimDataElements[iProcedureOccurrence][eFieldValueKey.System] = ORProcedure[i][eGALNEVIK_SurgicalProcedureElement.ProcedureSurgeon];
                     // sPreviousOP holds the current group's ref at this point, so each row records
                     // the occurrence it belongs to.
-                    SurgeonCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = sPreviousOP;
+                    SurgeonCodeElements[iProcedureOccurrence][eFieldValueKey.System] = sPreviousOP;
 
                     // Extra service rows are added only when the list has more than one entry and
                     // the cursor still points at a non-blank entry, meaning the group's procedures
@@ -389,10 +389,10 @@ namespace LORLANIX.ModuleManagement
                                     LOSPerProcAfterArrangement.Include(iProcedureOccurrence);
                                     TimeInElements.Include(iProcedureOccurrence);
 
-                                    ProcedureNumberElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = iProcedureOccurrence.ToString();
-                                    AdmitCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = aPostOPServices[j];
-                                    OPOccurrenceElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = iTotalMinutes.ToString();
-                                    SurgeonCodeElements[iProcedureOccurrence][eFieldValueKey.PDE_Code] = sPreviousOP;
+                                    ProcedureNumberElements[iProcedureOccurrence][eFieldValueKey.System] = iProcedureOccurrence.ToString();
+                                    AdmitCodeElements[iProcedureOccurrence][eFieldValueKey.System] = aPostOPServices[j];
+                                    OPOccurrenceElements[iProcedureOccurrence][eFieldValueKey.System] = iTotalMinutes.ToString();
+                                    SurgeonCodeElements[iProcedureOccurrence][eFieldValueKey.System] = sPreviousOP;
                                 }
                             }
                         }
@@ -410,7 +410,7 @@ namespace LORLANIX.ModuleManagement
             }
             // Row 1 of the count field receives the total rows written, including extra service
             // rows. It is 0 when there is no principal procedure.
-            Module.Fields[MainType].FieldElements[1][eFieldValueKey.PDE_Code] = iProcedureOccurrence.ToString();
+            Module.Fields[MainType].FieldElements[1][eFieldValueKey.System] = iProcedureOccurrence.ToString();
         }
 
         /// <summary>
@@ -437,9 +437,9 @@ namespace LORLANIX.ModuleManagement
 
                 if (fld != null && fld1 != null)
                 {
-                    if (cCommonMethods.ParseLong(fld.FieldElements[occurrenceNumber][eFieldValueKey.PDE_Code]) == 0)
+                    if (cCommonMethods.ParseLong(fld.FieldElements[occurrenceNumber][eFieldValueKey.System]) == 0)
                     {
-                        fld1.FieldElements[occurrenceNumber][eFieldValueKey.PDE_Code] = "0";
+                        fld1.FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
                     }
                     else
                     {
@@ -449,13 +449,13 @@ namespace LORLANIX.ModuleManagement
                         fld1.FieldDetail.FieldLookUp.Count(fld1.FieldElements[occurrenceNumber], "");
                         // The default is looked up by code, the main type ("702" from the caller)
                         // and the record's search date, formatted with backslashes.
-                        defaultNumber = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(fld.FieldElements[occurrenceNumber][eFieldValueKey.PDE_Code]),
+                        defaultNumber = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(fld.FieldElements[occurrenceNumber][eFieldValueKey.System]),
                                                                                 mainType,
                                                                                 cCommonMethods.GetDateFormatWithBackSlash(module.ModuleElement.RecordElement.SearchDate));
                         // A non-positive result leaves any existing facility value unchanged.
                         if (defaultNumber > 0)
                         {
-                            fld1.FieldElements[occurrenceNumber][eFieldValueKey.PDE_Code] = defaultNumber.ToString();
+                            fld1.FieldElements[occurrenceNumber][eFieldValueKey.System] = defaultNumber.ToString();
                         }
                     }
                 }

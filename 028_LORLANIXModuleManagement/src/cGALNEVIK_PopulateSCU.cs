@@ -61,8 +61,8 @@ namespace LORLANIX.ModuleManagement
 
                         // An exact handover, where this stay starts at the very date and time the
                         // row ends, always merges, with no date parsing.
-                        if (asEndDate[iTotalPS] == NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate]
-                                && asEndTime[iTotalPS] == NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime])
+                        if (asEndDate[iTotalPS] == NursingArea[i][eGALNEVIK_NursingAreaElement.InDate]
+                                && asEndTime[iTotalPS] == NursingArea[i][eGALNEVIK_NursingAreaElement.InTime])
                         {
                             bContinue = true;
                         }
@@ -71,12 +71,12 @@ namespace LORLANIX.ModuleManagement
                             #region Date time check
                             // An overlap test is made only when all eight date and time strings
                             // are valid. Otherwise a non-adjacent stay falls through to a new row.
-                            if (cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate])
-                                    && cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate])
+                            if (cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate])
+                                    && cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate])
                                     && cCommonMethods.IsDate(asStartDate[iTotalPS])
                                     && cCommonMethods.IsDate(asEndDate[iTotalPS])
-                                    && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime])
-                                    && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime])
+                                    && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InTime])
+                                    && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime])
                                     && cCommonMethods.IsTime(asStartTime[iTotalPS])
                                     && cCommonMethods.IsTime(asEndTime[iTotalPS]))
                             {
@@ -85,8 +85,8 @@ namespace LORLANIX.ModuleManagement
 
                                 dtPreviousStart = cCommonMethods.ParseDateTime(asStartDate[iTotalPS] + " " + asStartTime[iTotalPS]);
                                 dtPreviousEnd = cCommonMethods.ParseDateTime(asEndDate[iTotalPS] + " " + asEndTime[iTotalPS]);
-                                dtCurrentStart = cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime]);
-                                dtCurrentEnd = cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime]);
+                                dtCurrentStart = cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.InTime]);
+                                dtCurrentEnd = cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime]);
 
                                 // A stay lying wholly inside the current row is dropped: no row is
                                 // made and no time is added.
@@ -107,22 +107,22 @@ namespace LORLANIX.ModuleManagement
                         if (bContinue)
                         {
                             #region Date time accumulation
-                            if (cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate]) && cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate]))
+                            if (cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate]) && cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate]))
                             {
                                 // Whole days are counted from the date parts only, and a negative
                                 // span counts as 0.
-                                iNumDays = (cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate]).Subtract(cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate]))).Days;
+                                iNumDays = (cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate]).Subtract(cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate]))).Days;
                                 if (iNumDays < 0)
                                 {
                                     iNumDays = 0;
                                 }
                                 aiDays[iTotalPS] = aiDays[iTotalPS] + iNumDays;
-                                if (cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime]) && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime]))
+                                if (cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InTime]) && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime]))
                                 {
                                     // Hours adds only the leftover hours of the date-time span,
                                     // beyond its whole days. Adding iNumDays*24 gives total hours.
                                     // For example, 1 day and 5 hours of date span gives 29.
-                                    iNumHours = (cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime]).Subtract(cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime]))).Hours;
+                                    iNumHours = (cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime]).Subtract(cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.InTime]))).Hours;
                                     if (iNumHours < 0)
                                     {
                                         iNumHours = 0;
@@ -134,8 +134,8 @@ namespace LORLANIX.ModuleManagement
                             // The row's end then moves to this stay's end.
                             bResult = false;
                             #endregion
-                            asEndDate[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate];
-                            asEndTime[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime];
+                            asEndDate[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate];
+                            asEndTime[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime];
                         }
                     }
                     #region New Ward Type
@@ -145,23 +145,23 @@ namespace LORLANIX.ModuleManagement
                     {
                         iTotalPS++;
                         alServiceCodes[iTotalPS] = cCommonMethods.ParseLong(NursingArea[i][eGALNEVIK_NursingAreaElement.ServiceCode]);
-                        asStartDate[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate];
-                        asStartTime[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime];
-                        asEndDate[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate];
-                        asEndTime[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime];
+                        asStartDate[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.InDate];
+                        asStartTime[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.InTime];
+                        asEndDate[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate];
+                        asEndTime[iTotalPS] = NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime];
                         // Missing or invalid dates record 0 days and 0 hours. The last loop then
                         // raises the 0 days to 1.
-                        if (cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate]) && cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate]))
+                        if (cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate]) && cCommonMethods.IsDate(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate]))
                         {
-                            iNumDays = ((cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate]) - cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate])).Days);
+                            iNumDays = ((cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate]) - cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate])).Days);
                             if (iNumDays < 0)
                             {
                                 iNumDays = 0;
                             }
                             aiDays[iTotalPS] = iNumDays;
-                            if (cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime]) && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime]))
+                            if (cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InTime]) && cCommonMethods.IsTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime]))
                             {
-                                iNumHours = (cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.EndDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.EndTime]).Subtract(cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.StartDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.StartTime]))).Hours;
+                                iNumHours = (cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.OutDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.OutTime]).Subtract(cCommonMethods.ParseDateTime(NursingArea[i][eGALNEVIK_NursingAreaElement.InDate] + " " + NursingArea[i][eGALNEVIK_NursingAreaElement.InTime]))).Hours;
                                 if (iNumHours < 0)
                                 {
                                     iNumHours = 0;
@@ -279,32 +279,32 @@ namespace LORLANIX.ModuleManagement
                 AdmittedTimeElements.Include(i);
                 DischargeDateElements.Include(i);
                 DischargeTimeElements.Include(i);
-                SerialNumberFieldElements[i][eFieldValueKey.PDE_Code] = i.ToString();
-                ServiceCodeFieldElements[i][eFieldValueKey.PDE_Code] = arrSCU[i - 1].ToString();
-                DateUnitsFieldElements[i][eFieldValueKey.PDE_Code] = arrDays[i - 1].ToString();
-                TimeUnitsFieldElements[i][eFieldValueKey.PDE_Code] = arrHours[i - 1].ToString();
-                AdmittedDateElements[i][eFieldValueKey.PDE_Code] = arrInDate[i - 1].ToString();
+                SerialNumberFieldElements[i][eFieldValueKey.System] = i.ToString();
+                ServiceCodeFieldElements[i][eFieldValueKey.System] = arrSCU[i - 1].ToString();
+                DateUnitsFieldElements[i][eFieldValueKey.System] = arrDays[i - 1].ToString();
+                TimeUnitsFieldElements[i][eFieldValueKey.System] = arrHours[i - 1].ToString();
+                AdmittedDateElements[i][eFieldValueKey.System] = arrInDate[i - 1].ToString();
                 // A blank admission or discharge time is written as "99:99".
                 if (arrInTime[i - 1].ToString().Trim().Length == 0)
                 {
-                    AdmittedTimeElements[i][eFieldValueKey.PDE_Code] = "99:99";
+                    AdmittedTimeElements[i][eFieldValueKey.System] = "99:99";
                 }
                 else
                 {
-                    AdmittedTimeElements[i][eFieldValueKey.PDE_Code] = arrInTime[i - 1].ToString();
+                    AdmittedTimeElements[i][eFieldValueKey.System] = arrInTime[i - 1].ToString();
                 }
-                DischargeDateElements[i][eFieldValueKey.PDE_Code] = arrOutDate[i - 1].ToString();
+                DischargeDateElements[i][eFieldValueKey.System] = arrOutDate[i - 1].ToString();
                 if (arrOutTime[i - 1].ToString().Trim().Length == 0)
                 {
-                    DischargeTimeElements[i][eFieldValueKey.PDE_Code] = "99:99";
+                    DischargeTimeElements[i][eFieldValueKey.System] = "99:99";
                 }
                 else
                 {
-                    DischargeTimeElements[i][eFieldValueKey.PDE_Code] = arrOutTime[i - 1].ToString();
+                    DischargeTimeElements[i][eFieldValueKey.System] = arrOutTime[i - 1].ToString();
                 }
             }
 
-            Module.Fields["FK11411"].FieldElements[1][eFieldValueKey.PDE_Code] = (TotalPS + 1).ToString();
+            Module.Fields["FK11411"].FieldElements[1][eFieldValueKey.System] = (TotalPS + 1).ToString();
         }
         #endregion
 

@@ -326,20 +326,20 @@ namespace LORLANIX.ModuleManagement
                 feC.Include(i);
                 feD.Include(i);
 
-                feSU[i][eFieldValueKey.Value] = i.ToString();
-                feST[i][eFieldValueKey.Value] = arrServices[i - 1].ToString();
-                feCI[i][eFieldValueKey.Value] = arrDays[i - 1].ToString();
+                feSU[i][eFieldValueKey.System] = i.ToString();
+                feST[i][eFieldValueKey.System] = arrServices[i - 1].ToString();
+                feCI[i][eFieldValueKey.System] = arrDays[i - 1].ToString();
             }
 
             if (IsDAD)
             {
                 // Row 1 of the *12 field holds the number of service rows written. Example: i = 1
                 // gives "2".
-                Module.Fields["FK10912"].FieldElements[1][eFieldValueKey.Value] = (TotalPS + 1).ToString();
+                Module.Fields["FK10912"].FieldElements[1][eFieldValueKey.System] = (TotalPS + 1).ToString();
             }
             else
             {
-                Module.Fields["FK20912"].FieldElements[1][eFieldValueKey.Value] = (TotalPS + 1).ToString();
+                Module.Fields["FK20912"].FieldElements[1][eFieldValueKey.System] = (TotalPS + 1).ToString();
             }
         }
 

@@ -49,7 +49,7 @@ internal static class cGALNEVIK_SavePatientService
         CommandSQL.Append(" and Occurrence = ");
         CommandSQL.Append(SqlInteger(Occurrence));
 
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 
     private static string SqlInteger(string value)

@@ -44,7 +44,7 @@ internal static class cGALNEVIK_SaveSCU
         CommandSQL.Append(" and Occurrence = ");
         CommandSQL.Append(SqlInteger(Occurrence));
 
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 
     private static string SqlInteger(string value)

@@ -36,7 +36,7 @@ internal static class cGALNEVIK_SaveSurgeryEpisode
         CommandSQL.Append(" and ORURN = ");
         CommandSQL.Append(SqlInteger(ORURN));
 
-        return new cCommand(eCommandType.SQLStatement, CommandSQL.ToString());
+        return new cCommand(eCommandType.TextStatement, CommandSQL.ToString());
     }
 
     private static string SqlInteger(string value)

@@ -114,7 +114,7 @@ namespace LORLANIX.ModuleManagement
             buffer.Append(", ");
             buffer.Append(cCommonMethods.FormatVarchar(HAProcedureDescription));
             buffer.Append(") ");
-            return new cCommand(eCommandType.SqlText, buffer.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, buffer.ToString(), "");
         }
 
         /// <summary>

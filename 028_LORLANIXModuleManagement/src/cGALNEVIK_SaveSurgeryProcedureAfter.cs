@@ -51,7 +51,7 @@ namespace LORLANIX.ModuleManagement
             buffer.Append(Table);
             buffer.Append(" where RecordID = -");
             buffer.Append(RecordID);
-            return new cCommand(eCommandType.SqlText, buffer.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, buffer.ToString(), "");
         }
 
         private static string SqlNumber(string value)

@@ -60,7 +60,7 @@ namespace LORLANIX.ModuleManagement
             buffer.Append(RecordID);
             buffer.Append(" where RecordID = ");
             buffer.Append(RecordID);
-            return new cCommand(eCommandType.SqlText, buffer.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, buffer.ToString(), "");
         }
 
         private static string SqlNumber(string value)

@@ -119,7 +119,7 @@ namespace LORLANIX.ModuleManagement
             // block ends.
             buffer.AppendLine("End ");
 
-            return new cCommand(eCommandType.SqlText, buffer.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, buffer.ToString(), "");
         }
 
         private static string SqlNumber(string value)

@@ -85,14 +85,14 @@ namespace LORLANIX.ModuleManagement
             DataSet myDataSet;
             int index = 0;
 
-            if (this[eGALNEVIK_SurgicalProcedureElement.Intervention].Length == 0)
+            if (this[eGALNEVIK_SurgicalProcedureElement.CCI].Length == 0)
             {
                 return (false);
             }
 
             try
             {
-                myDataSet = cGALNEVIK_GetInterventionRubric.Execute(this[eGALNEVIK_SurgicalProcedureElement.Intervention]);
+                myDataSet = cGALNEVIK_GetInterventionRubric.Execute(this[eGALNEVIK_SurgicalProcedureElement.CCI]);
                 if (myDataSet != null)
                 {
                     // Only the first rubric row is used. Its code fills both DisplayCode and
@@ -112,7 +112,7 @@ namespace LORLANIX.ModuleManagement
                     myDataSet.Dispose();
                 }
                 myDataSet = null;
-                myDataSet = cGALNEVIK_GetIntervention.Execute(0, this[eGALNEVIK_SurgicalProcedureElement.Intervention], SearchDate, 0);
+                myDataSet = cGALNEVIK_GetIntervention.Execute(0, this[eGALNEVIK_SurgicalProcedureElement.CCI], SearchDate, 0);
 
                 // When no exact match is found, the code is shortened to a prefix length of 9, 7
                 // or 5 characters and retried, longer lengths first. Example: "1234567890" has 10
@@ -120,10 +120,10 @@ namespace LORLANIX.ModuleManagement
                 // characters without separators, trimmed to 6, so only 5 is tried.
                 if (myDataSet.Tables[0].Rows.Count == 0)
                 {
-                    int i = this[eGALNEVIK_SurgicalProcedureElement.Intervention].Replace (".", "").Replace ("-", "").Length;
+                    int i = this[eGALNEVIK_SurgicalProcedureElement.CCI].Replace (".", "").Replace ("-", "").Length;
 
                     // One character is dropped unless the code starts with ".".
-                    if (i > 1 && this[eGALNEVIK_SurgicalProcedureElement.Intervention].Substring(0, 1) != ".")
+                    if (i > 1 && this[eGALNEVIK_SurgicalProcedureElement.CCI].Substring(0, 1) != ".")
                         i--;
 
                     if (i > 9)
@@ -142,7 +142,7 @@ namespace LORLANIX.ModuleManagement
                     // without rows, which leaves a usable DataSet.
                     for (int j = i; j >= 5; j -= 2)
                     {
-                        myDataSet = cGALNEVIK_GetIntervention.Execute(0, this[eGALNEVIK_SurgicalProcedureElement.Intervention], SearchDate, j);
+                        myDataSet = cGALNEVIK_GetIntervention.Execute(0, this[eGALNEVIK_SurgicalProcedureElement.CCI], SearchDate, j);
 
                         if (myDataSet.Tables[0].Rows.Count > 0 || j == 5)
                             break;
@@ -170,8 +170,8 @@ namespace LORLANIX.ModuleManagement
                     // the stored one.
                     if (this[eGALNEVIK_SurgicalProcedureElement.RecordID].Length > 0 && this[eGALNEVIK_SurgicalProcedureElement.RecordID] == iResult.RecordID.ToString())
                     {
-                        this[eGALNEVIK_SurgicalProcedureElement.Intervention_Description] = iResult.UserDescription;
-                        this[eGALNEVIK_SurgicalProcedureElement.Intervention_Code] = iResult.DisplayCode;
+                        this[eGALNEVIK_SurgicalProcedureElement.CCIDescription] = iResult.UserDescription;
+                        this[eGALNEVIK_SurgicalProcedureElement.CCI] = iResult.DisplayCode;
                     }
                 }
                 myDataSet.Dispose();
@@ -179,14 +179,14 @@ namespace LORLANIX.ModuleManagement
 
                 // When nothing in the list matched the stored RecordID, that record is fetched
                 // directly by its ID. A RecordID of "0" or an empty one is skipped.
-                if (!elementDictionary.ContainsKey(eGALNEVIK_SurgicalProcedureElement.Intervention_Description) && this[eGALNEVIK_SurgicalProcedureElement.RecordID].Length > 0 && this[eGALNEVIK_SurgicalProcedureElement.RecordID] != "0")
+                if (!elementDictionary.ContainsKey(eGALNEVIK_SurgicalProcedureElement.CCIDescription) && this[eGALNEVIK_SurgicalProcedureElement.RecordID].Length > 0 && this[eGALNEVIK_SurgicalProcedureElement.RecordID] != "0")
                 {
                     myDataSet = cGALNEVIK_GetIntervention.Execute(cCommonMethods.ParseLong(this[eGALNEVIK_SurgicalProcedureElement.RecordID]), "", SearchDate, 0);
 
                     if (myDataSet.Tables[0].Rows.Count > 0)
                     {
-                        this[eGALNEVIK_SurgicalProcedureElement.Intervention_Description] = myDataSet.Tables[0].Rows[0][2].ToString();
-                        this[eGALNEVIK_SurgicalProcedureElement.Intervention_Code] = myDataSet.Tables[0].Rows[0][1].ToString();
+                        this[eGALNEVIK_SurgicalProcedureElement.CCIDescription] = myDataSet.Tables[0].Rows[0][2].ToString();
+                        this[eGALNEVIK_SurgicalProcedureElement.CCI] = myDataSet.Tables[0].Rows[0][1].ToString();
                     }
 
                     myDataSet = null;

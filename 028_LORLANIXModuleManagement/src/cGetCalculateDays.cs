@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
 			fieldBuilder.Append("HoldDays = CONVERT(varchar(20), HoldDays, 111), VacationDays, TotalDays ");
 			// The read uses nolock, so it may see uncommitted changes from other sessions.
 			fieldBuilder.Append("from dbo.DEF_Information with (nolock) where RecordID = @recordID");
-			command = new cCommand(eCommandType.Select, fieldBuilder.ToString());
+			command = new cCommand(eCommandType.TextAdHocQuery, fieldBuilder.ToString());
 			command.Parameters.Include(new cParameter("@recordID",DbType.Int64,0,RecordID));
 			return command;
 		}

@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command(string chartNumber, IUserProfileLinks regionLinks, IUserProfileLinks hospitalLinks)
         {
             StringBuilder sqlQuery = new StringBuilder();
-            ICommand command = new cCommand(eCommandType.ParameterQuery, "", "");
+            ICommand command = new cCommand(eCommandType.ParameterizedQuery, "", "");
             // The chart number is passed as a parameter of up to 50 characters rather than being
             // embedded in the SQL text.
             command.Parameters.Include(new cParameter("@chartNumber", DbType.String, 50, chartNumber));

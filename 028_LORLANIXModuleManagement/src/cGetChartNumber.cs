@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand Command(long patientID)
         {
-            var command = new cCommand(eCommandType.Text, "select ChartNumber from CPI_Record with (nolock) where RecordID = @patientID");
+            var command = new cCommand(eCommandType.TextStatement, "select ChartNumber from CPI_Record with (nolock) where RecordID = @patientID");
             command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, patientID));
             return command;
         }

@@ -28,7 +28,7 @@ namespace LORLANIX.ModuleManagement
                 "select isnull(LinkCode, 0) as LinkCode from dbo.[LU_DEF_DeficiencyCode] with (nolock) where RecordID = ");
             sbFrom.Append(defCodeID);
 
-            return new cCommand(eCommandType.PassThrough, sbFrom.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbFrom.ToString(), "");
         }
     }
 }

@@ -87,7 +87,7 @@ namespace LORLANIX.ModuleManagement
                 Statement.AppendLine($"where d.HealthCareNumber = '{HealthCareNumber.Replace("'", "''")}'");
             }
 
-            return new cCommand(eCommandType.Text, Statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, Statement.ToString(), "");
         }
     }
 }

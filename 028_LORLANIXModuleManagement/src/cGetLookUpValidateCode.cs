@@ -34,7 +34,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand Command(long recordID)
         {
-            var command = new cCommand(eCommandType.Text, "select ValidateCode from LU_LookUps with (nolock) where RecordID = @recordID");
+            var command = new cCommand(eCommandType.TextStatement, "select ValidateCode from LU_LookUps with (nolock) where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return command;
         }

@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
 			fieldBuilder = new StringBuilder();
 			// The procedure is called with no parameters.
 			fieldBuilder.Append("[dbo].[DEF_GetNextKey]");
-			command = new cCommand(eCommandType.Procedure, fieldBuilder.ToString());
+			command = new cCommand(eCommandType.StoredProcedure, fieldBuilder.ToString());
 			return command;
 		}
 //-----------------------------------------------------------------------------

@@ -53,7 +53,7 @@ namespace LORLANIX.ModuleManagement
                     return null;
                 }
                 // An AppID that does not parse becomes NoModule, which callers treat as not found.
-                eModuleID currentModuleID = cCommonMethods.ParseEnum<eModuleID>(ds.Tables[0].Rows[0][0].ToString(), eModuleID.NoModule);
+                eModuleID currentModuleID = cCommonMethods.ParseEnum<eModuleID>(ds.Tables[0].Rows[0][0].ToString(), eModuleID.None);
                 return new cSearchResult(cCommonMethods.ParseLong(ds.Tables[0].Rows[0][1].ToString()), currentModuleID, linkID, 0);
             }
         }

@@ -28,7 +28,7 @@ namespace LORLANIX.ModuleManagement
             StringBuilder query = new StringBuilder();
             query.Append("select [RG] from tGrouper_RPG_RG with (nolock) where [RCG] = @rcg");
 
-            cCommand command = new cCommand(eCommandType.ParameterizedText, query.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query.ToString());
             command.Parameters.Include(new cParameter("@rcg", DbType.String, 0, rehabClientGroup ?? ""));
 
             return command;

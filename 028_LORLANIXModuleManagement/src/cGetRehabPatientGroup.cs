@@ -43,7 +43,7 @@ namespace LORLANIX.ModuleManagement
             query.Append(ageYears);
             query.Append(" <= Age2) ");
 
-            cCommand command = new cCommand(eCommandType.ParameterizedText, query.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, query.ToString());
             command.Parameters.Include(new cParameter("@rg", DbType.String, 0, rehabGroup ?? ""));
 
             return command;

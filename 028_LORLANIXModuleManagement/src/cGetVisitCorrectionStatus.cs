@@ -26,7 +26,7 @@ internal static class cGetVisitCorrectionStatus
     {
         // The inner join drops records whose IsCorrect has no lookup row, so those also give an
         // empty string.
-        cCommand sql = new cCommand(eCommandType.SQL, "select ValidateCode from LU_LookUps l with(nolock) inner join VH_Status s with(nolock) on l.RecordID = s.IsCorrect where s.RecordID = @recordID", "");
+        cCommand sql = new cCommand(eCommandType.TextStatement, "select ValidateCode from LU_LookUps l with(nolock) inner join VH_Status s with(nolock) on l.RecordID = s.IsCorrect where s.RecordID = @recordID", "");
         sql.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
         return sql;
     }

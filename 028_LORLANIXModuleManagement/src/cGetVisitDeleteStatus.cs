@@ -24,7 +24,7 @@ internal static class cGetVisitDeleteStatus
 
     private static ICommand Command(long recordID)
     {
-        cCommand sql = new cCommand(eCommandType.SQL, "select isnull(IsDelete, 0) from VH_Record with (nolock) where RecordID = @recordID", "");
+        cCommand sql = new cCommand(eCommandType.TextStatement, "select isnull(IsDelete, 0) from VH_Record with (nolock) where RecordID = @recordID", "");
         sql.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
         return sql;
     }

@@ -25,7 +25,7 @@ internal static class cGetVisitFileCreateStatus
     private static ICommand Command(long recordID)
     {
         // Uses an inner join, so an IsFileCreate with no lookup row reads as no status.
-        cCommand sql = new cCommand(eCommandType.SQL, "select ValidateCode from LU_LookUps l with (nolock) inner join VH_Status s with (nolock) on l.RecordID = s.IsFileCreate where s.RecordID = @recordID", "");
+        cCommand sql = new cCommand(eCommandType.TextStatement, "select ValidateCode from LU_LookUps l with (nolock) inner join VH_Status s with (nolock) on l.RecordID = s.IsFileCreate where s.RecordID = @recordID", "");
         sql.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
         return sql;
     }

@@ -15,16 +15,16 @@ namespace LORLANIX.ModuleManagement
             var commands = new cCommands();
             // The table order here fixes the indexes used below: 0 lookup, 1 interchange, 2
             // elements, 3 message, 4 CD key.
-            commands.Include(new cCommand(eCommandType.Select, "select [RecordID],[RegionID],[UserCode],[ValidateCode],[UserDescription],[ValidateDescription],[LookUpNote],[ValidFrom],[ValidTo],[InterfaceOut] from HOSP_LookUp with (nolock) ", ""));
-            commands.Include(new cCommand(eCommandType.Select, "select [RecordID],[InterchangeCode] from HOSP_Interchange with (nolock) ", ""));
-            commands.Include(new cCommand(eCommandType.Select, "select [RecordID],[KeyCode],[KeyValue] from HOSP_Elements with (nolock) ", ""));
-            commands.Include(new cCommand(eCommandType.Select, "select [RecordID],[PrivacyMessage] from HOSP_Message with (nolock) ", ""));
-            commands.Include(new cCommand(eCommandType.Select, "select [RecordID],[CDKey],[ProductKey] from HOSP_CDKey with (nolock) ", ""));
+            commands.Include(new cCommand(eCommandType.TextAdHocQuery, "select [RecordID],[RegionID],[UserCode],[ValidateCode],[UserDescription],[ValidateDescription],[LookUpNote],[ValidFrom],[ValidTo],[InterfaceOut] from HOSP_LookUp with (nolock) ", ""));
+            commands.Include(new cCommand(eCommandType.TextAdHocQuery, "select [RecordID],[InterchangeCode] from HOSP_Interchange with (nolock) ", ""));
+            commands.Include(new cCommand(eCommandType.TextAdHocQuery, "select [RecordID],[KeyCode],[KeyValue] from HOSP_Elements with (nolock) ", ""));
+            commands.Include(new cCommand(eCommandType.TextAdHocQuery, "select [RecordID],[PrivacyMessage] from HOSP_Message with (nolock) ", ""));
+            commands.Include(new cCommand(eCommandType.TextAdHocQuery, "select [RecordID],[CDKey],[ProductKey] from HOSP_CDKey with (nolock) ", ""));
             using (var ds = cDataAccess.GetInstance().RetrieveStatements(commands))
             {
                 // An empty lookup table is treated as a failure rather than returning an empty
                 // collection.
-                if (ds == null || ds.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NoDataFound, "Could not find record to load hospital profile");
+                if (ds == null || ds.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NO_OBJECT, "Could not find record to load hospital profile");
                 var hospitals = new cHospitals();
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {

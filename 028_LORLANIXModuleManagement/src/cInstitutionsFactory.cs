@@ -13,13 +13,13 @@ internal static class cInstitutionsFactory
     internal static cInstitutions Create(IUser user)
     {
         ICommands cmds = new cCommands();
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[RegionID],[HospitalID],[FilterLink],[UserCode],[ValidateCode],[UserDescription],[ValidateDescription],[LookUpNote],[ValidFrom],[ValidTo],[InterfaceOut] from INST_LookUp with (nolock) "));
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[InterchangeCode] from INST_Interchange with (nolock) "));
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[KeyCode],[KeyValue] from INST_Elements with (nolock) "));
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[KeyCode],[KeyValue] from INST_Settings with (nolock) "));
         using var dataSet = cDataAccess.GetInstance().RetrieveStatements(cmds);
         var institutions = new cInstitutions();

@@ -48,7 +48,7 @@ namespace LORLANIX.ModuleManagement
             }
 
             // get parent module
-            parent = module.CoreController.GetModule(eModuleOwner.Agency, moduleID);
+            parent = module.CoreController.GetModule(eModuleOwner.Module, moduleID);
             // The same ID used for the AppID lookup keys the parent. Fill must follow the key
             // assignment.
             parent.ModuleDataAccess.RecordKey = enctrID;
@@ -92,7 +92,7 @@ namespace LORLANIX.ModuleManagement
             ForceInputValue(module, parent, "FK700873"); // financial exploitation
 
             // Location of Care and Level of Residential Support Needs:
-            if (module.ModuleElement.ModuleID != eModuleID.IRRS02)
+            if (module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_02)
             {
                 AssignInputValue(module, parent, "FK704410"); // tracking
                 AssignInputValue(module, parent, "FK704413");
@@ -147,7 +147,7 @@ namespace LORLANIX.ModuleManagement
                 // will still be overwritten.
                 if (module.Fields[fKey].FieldElements[1][eFieldValueKey.Display].Length == 0)
                 {
-                    module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.Value];
+                    module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // There is no emptiness check: the parent's Value replaces the current one, even
                 // with an empty string.
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.Value];
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent.Fields[fKey].FieldElements[1][eFieldValueKey.System];
             }
         }
     }

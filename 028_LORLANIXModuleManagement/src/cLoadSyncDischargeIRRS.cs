@@ -75,7 +75,7 @@ namespace LORLANIX.ModuleManagement
             long enctrid = module.ModuleDataAccess.EnctrKey;
 
             // sql
-            cCommand command = new cCommand(eCommandType.Sql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 " v.DischargeDate " +
                 " from VH_Visit v " +
@@ -130,7 +130,7 @@ namespace LORLANIX.ModuleManagement
             long enctrid = module.ModuleDataAccess.EnctrKey;
 
             // sql
-            cCommand command = new cCommand(eCommandType.Sql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 "  sr.R2 " +
                 ",sr.R4 " +
@@ -163,7 +163,7 @@ namespace LORLANIX.ModuleManagement
             // Display text. A null value would throw at Trim.
             if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.Display].Length == 0 && parent.Trim().Length > 0)
             {
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent;
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent;
             }
         }
 
@@ -179,7 +179,7 @@ namespace LORLANIX.ModuleManagement
             // replaces the current Value.
             if (module.Fields.FieldExists(fKey))
             {
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.Value] = parent;
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent;
             }
         }
 

@@ -141,9 +141,9 @@ namespace LORLANIX.ModuleManagement
                 // If FK700114 holds 330021 or FK700115 holds 330031, the stored A7a–A7k values
                 // overwrite the form; otherwise they fill only fields that are still empty. A
                 // field that does not exist counts as not matching.
-                if ((module.Fields.FieldExists("FK700114") && module.Fields["FK700114"].FieldElements[1][eFieldValueKey.DataValue] == "330021")
+                if ((module.Fields.FieldExists("FK700114") && module.Fields["FK700114"].FieldElements[1][eFieldValueKey.System] == "330021")
                     || (module.Fields.FieldExists("FK700115") &&
-                        module.Fields["FK700115"].FieldElements[1][eFieldValueKey.DataValue] ==
+                        module.Fields["FK700115"].FieldElements[1][eFieldValueKey.System] ==
                         "330031"))
                 {
                     // Columns 2 to 12 follow the order of the select in Command_IRRS_SecA, so
@@ -232,7 +232,7 @@ namespace LORLANIX.ModuleManagement
             long linkKey = module.ModuleDataAccess.LinkKey;
             // This query filters on LinkKey even though the other Section and Visit queries filter
             // on EnctrKey, so RecordID here refers to the linked record.
-            cCommand command = new cCommand(eCommandType.Text, "select RegionID, HospitalID from VH_Record where RecordID = @lID ", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "select RegionID, HospitalID from VH_Record where RecordID = @lID ", "");
             command.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkKey));
             return command;
         }
@@ -247,7 +247,7 @@ namespace LORLANIX.ModuleManagement
             long linkKey = module.ModuleDataAccess.LinkKey;
             // The admit date is taken from VH_Visit by LinkKey, while Command_VH_VisitE reads the
             // same table by EnctrKey; only the first row returned is used.
-            cCommand command = new cCommand(eCommandType.Text, " select AdmitDate from VH_Visit where RecordID = @lID ");
+            cCommand command = new cCommand(eCommandType.TextStatement, " select AdmitDate from VH_Visit where RecordID = @lID ");
             command.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkKey));
             return command;
         }
@@ -262,7 +262,7 @@ namespace LORLANIX.ModuleManagement
             long enctrKey = module.ModuleDataAccess.EnctrKey;
             // The column order here fixes the row indexes used in UpdateVH_VisitE: MISCode is 0,
             // RegisterNumber 1, EncounterNumber 2 and VisitNurseArea 3.
-            cCommand command = new cCommand(eCommandType.Text,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 " MISCode " +
                 ",RegisterNumber" +
@@ -282,7 +282,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command_IRRS_VisitE(IModule module)
         {
             long enctrKey = module.ModuleDataAccess.EnctrKey;
-            cCommand command = new cCommand(eCommandType.Text,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 " cihiEncounterID " +
                 ",SensitivityLevel " +
@@ -300,7 +300,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command_IRRS_VisitR(IModule module)
         {
             long enctrKey = module.ModuleDataAccess.EnctrKey;
-            cCommand command = new cCommand(eCommandType.Text, 
+            cCommand command = new cCommand(eCommandType.TextStatement, 
                 " select " +
                 " cihiReferralID " +
                 " from IRRS_Visit " +
@@ -318,7 +318,7 @@ namespace LORLANIX.ModuleManagement
         {
             long enctrKey = module.ModuleDataAccess.EnctrKey;
             // The index order follows this list: A6b is 0, A12 is 1, and A7a to A7k are 2 to 12.
-            cCommand command = new cCommand(eCommandType.Text,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 " A6b " +
                 ",A12 " +
@@ -347,7 +347,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command_IRRS_SecB(IModule module)
         {
             long enctrKey = module.ModuleDataAccess.EnctrKey;
-            cCommand command = new cCommand(eCommandType.Text, 
+            cCommand command = new cCommand(eCommandType.TextStatement, 
                 " select " +
                 " B5a " +
                 ",B5b " +
@@ -365,7 +365,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command_IRRS_SecAD(IModule module)
         {
             long enctrKey = module.ModuleDataAccess.EnctrKey;
-            cCommand command = new cCommand(eCommandType.Text,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 " AD1 " +
                 ",AD2 " +
@@ -393,8 +393,8 @@ namespace LORLANIX.ModuleManagement
             // A field counts as set by the form when its ObjID is non-empty. A source value that
             // is empty or whitespace never overwrites anything, so a null column, which ToString
             // turns into an empty string, leaves the field alone.
-            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.ObjID].Length == 0 && parent.Trim().Length > 0)
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.DataValue] = parent;
+            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.System].Length == 0 && parent.Trim().Length > 0)
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent;
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace LORLANIX.ModuleManagement
             // This overwrites the field even with an empty string, so a null column in the source
             // clears whatever the form already held.
             if (module.Fields.FieldExists(fKey))
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.DataValue] = parent;
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent;
         }
 
         #endregion

@@ -131,7 +131,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command_VH_Demographic(IModule module)
         {
             long linkKey = module.ModuleDataAccess.LinkKey;
-            cCommand command = new cCommand(eCommandType.Text, 
+            cCommand command = new cCommand(eCommandType.TextStatement, 
                 " select " +
                 " FirstName " +
                 ",MiddleName " +
@@ -159,7 +159,7 @@ namespace LORLANIX.ModuleManagement
             long linkKey = module.ModuleDataAccess.LinkKey;
             // The patient ID is looked up in IRRS_Visit by LinkKey, while the encounter class
             // reads the same table by EnctrKey.
-            cCommand command = new cCommand(eCommandType.Text, 
+            cCommand command = new cCommand(eCommandType.TextStatement, 
                 " select " +
                 " cihiPatientID " +
                 " from IRRS_Visit " +
@@ -176,7 +176,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command_IRRS_SecA(IModule module)
         {
             long linkKey = module.ModuleDataAccess.LinkKey;
-            cCommand command = new cCommand(eCommandType.Text,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 " A4 " +
                 ",Suffix " +
@@ -194,7 +194,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command_IRRS_SecB(IModule module)
         {
             long linkKey = module.ModuleDataAccess.LinkKey;
-            cCommand command = new cCommand(eCommandType.Text,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " select " +
                 " B4 " +
                 ",ResidenceCode " +
@@ -230,8 +230,8 @@ namespace LORLANIX.ModuleManagement
         {
             // The form's own entry, marked by a non-empty ObjID, always wins, and blank source
             // values are ignored.
-            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.ObjID].Length == 0 && parent.Trim().Length > 0)
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.DataValue] = parent;
+            if (module.Fields.FieldExists(fKey) && module.Fields[fKey].FieldElements[1][eFieldValueKey.System].Length == 0 && parent.Trim().Length > 0)
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent;
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace LORLANIX.ModuleManagement
         private static void ForceInputValue(IModule module, string fKey, string parent)
         {
             if (module.Fields.FieldExists(fKey))
-                module.Fields[fKey].FieldElements[1][eFieldValueKey.DataValue] = parent;
+                module.Fields[fKey].FieldElements[1][eFieldValueKey.System] = parent;
         }
 
         #endregion

@@ -48,9 +48,9 @@ namespace LORLANIX.ModuleManagement
         {
             // parameters
             ModuleKey = Guid.NewGuid();
-            ModuleState = eModuleState.Closed;
-            ModuleAction = eModuleAction.Close;
-            ModuleOwner = eModuleOwner.Other;
+            ModuleState = eModuleState.Idle;
+            ModuleAction = eModuleAction.Idle;
+            ModuleOwner = eModuleOwner.Module;
             IsOutside = false;
             IsNoVerify = false;  // turns off verify for special case situations
             IsBatchVerify = false;
@@ -76,7 +76,7 @@ namespace LORLANIX.ModuleManagement
             cjrrController = null;
 
             // record state
-            OnUpdateRecordState(eRecordState.None);
+            OnUpdateRecordState(eRecordState.Idle);
             OnRecordInfoChanged();
 
             // events
@@ -242,10 +242,10 @@ namespace LORLANIX.ModuleManagement
             // Modules with no saved-flag field report NoFieldData, and SetUserSaved does nothing
             // for them.
             if (fieldKey.Length == 0)
-                return eUserSavedStatus.NoFieldData;
+                return eUserSavedStatus.Unknown;
 
             IField field = Fields[fieldKey];
-            eUserSavedStatus userSaveStatus = cCommonMethods.ParseEnum(field.FieldElements[1][eFieldValueKey.ValueResult], eUserSavedStatus.NoFieldData);
+            eUserSavedStatus userSaveStatus = cCommonMethods.ParseEnum(field.FieldElements[1][eFieldValueKey.System], eUserSavedStatus.Unknown);
             return userSaveStatus;
         }
 
@@ -255,11 +255,11 @@ namespace LORLANIX.ModuleManagement
             if (fieldKey.Length > 0)
             {
                 // Once the saved status is Locked it can no longer be changed through this method.
-                if (GetUserSaved() == eUserSavedStatus.Locked)
+                if (GetUserSaved() == eUserSavedStatus.System)
                     return;
                 // The status is stored as its integer value in occurrence 1. GetUserSaved parses
                 // it back and returns NoFieldData when that fails.
-                Fields[fieldKey].FieldElements[1][eFieldValueKey.ValueResult] = ((int)userSavedStatus).ToString();
+                Fields[fieldKey].FieldElements[1][eFieldValueKey.System] = ((int)userSavedStatus).ToString();
             }
         }
 
@@ -294,7 +294,7 @@ namespace LORLANIX.ModuleManagement
         {
             Close();
             IsBatchVerify = false;
-            ModuleState = eModuleState.Closed;
+            ModuleState = eModuleState.Idle;
         }
 
         #endregion
@@ -325,12 +325,12 @@ namespace LORLANIX.ModuleManagement
             bool saveNeeded = IsUpdateValue;
             switch (workBookType)
             {
-                case eWorkBookType.Expand:
+                case eWorkBookType.cjrrUse:
                     // cjrrController is null until New or Fill creates it. Calling WorkBook before
                     // either of them throws.
                     cjrrController.Expand();
                     break;
-                case eWorkBookType.Clear:
+                case eWorkBookType.cjrrClear:
                     cjrrController.Clear();
                     break;
             }
@@ -353,7 +353,7 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on user privilege
             if (!CheckUserOperationAccess(eOperation.New))
-                operationElement[eOperationElement.IsOperationDisabled] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
 
             return operationElement;
         }
@@ -366,13 +366,13 @@ namespace LORLANIX.ModuleManagement
             CloseRecord();
 
             // refresh the cache for hospitals and institutions coordinators that do not check profile
-            if (ModuleOwner == eModuleOwner.Coordinator)
+            if (ModuleOwner == eModuleOwner.Module)
                 CoreController.RefreshAllCache();
 
             // ModuleAction is set to New before the defaulter and the profile events run. When the
             // record state is New and ModuleAction is not Edit, SetProfileHospital skips assigning
             // a default region.
-            ModuleAction = eModuleAction.New;  // not a new operation - this makes new record values not used with an empty New form
+            ModuleAction = eModuleAction.Create;  // not a new operation - this makes new record values not used with an empty New form
 
             // add new record to module
             ModuleDataAccess.RecordKey = cNewRecordKey.Next();
@@ -404,7 +404,7 @@ namespace LORLANIX.ModuleManagement
 
             // The action changes to Edit only after every New notification has been raised.
             // Profile field changes made after this point are treated as user edits.
-            ModuleAction = eModuleAction.Edit;
+            ModuleAction = eModuleAction.Active;
         }
 
         /// <summary> Reports module preconditions after a new to determine the modules next
@@ -433,18 +433,18 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             // verify module action is available based on record state
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
-                operationElement[eOperationElement.IsRecordStateIncorrect] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Edit))
-                operationElement[eOperationElement.IsOperationDisabled] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
 
             // set operation element based on invalid data access conditions
-            operationElement[eOperationElement.IsEditSubmitLocked] = cCheckEditSubmit.Execute(this);
-            operationElement[eOperationElement.IsRecordLocked] = cCheckInvalidRecordLock.Execute(this);
-            operationElement[eOperationElement.IsRecordOnHold] = cCheckInvalidRecordHold.Execute(this);
-            operationElement[eOperationElement.IsInvalidBatch] = cCheckInvalidRecordBatch.Execute(this);
+            operationElement[eOperationElement.InvalidEditSubmit] = cCheckEditSubmit.Execute(this);
+            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
+            operationElement[eOperationElement.InvalidRecordBatch] = cCheckInvalidRecordBatch.Execute(this);
             return operationElement;
         }
 
@@ -453,7 +453,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Edit only moves a Filled record into Edit state. For a New record or an existing
             // Edit this call does nothing.
-            if (ModuleElement.RecordElement.RecordState != eRecordState.Filled)
+            if (ModuleElement.RecordElement.RecordState != eRecordState.Read)
                 return;
 
             OnUpdateRecordState(eRecordState.Edit);
@@ -482,14 +482,14 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement();
 
-            if (!CheckUserOperationAccess(eOperation.Fill))
-                operationElement[eOperationElement.IsOperationDisabled] = true;
+            if (!CheckUserOperationAccess(eOperation.Read))
+                operationElement[eOperationElement.IsIdleMode] = true;
 
             // is false unless another user is currently editing the record
-            operationElement[eOperationElement.IsRecordLocked] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
 
             // is true if the record is on hold - if hold def don't allow , if hold the next window should display record on hold message
-            operationElement[eOperationElement.IsRecordOnHold] = cCheckInvalidRecordHold.Execute(this);
+            operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
             return operationElement;
         }
 
@@ -505,29 +505,29 @@ namespace LORLANIX.ModuleManagement
             SetRecordLinkID();
 
             // see if disable clear record value needs to be set
-            if (Fields.DisableClearValue != eDisableClearValue.NotDefined)
-                Fields.SuspendStateDisableClear = eSuspendLevel.DuringRecordFillFromDAta;
+            if (Fields.DisableClearValue != eDisableClearValue.Always)
+                Fields.SuspendStateDisableClear = eSuspendLevel.Group;
         }
 
         private void Fill(DataSet dataSet)
         {
             CloseRecord();
 
-            ModuleAction = eModuleAction.Fill;
+            ModuleAction = eModuleAction.Load;
 
-            if (ModuleOwner == eModuleOwner.Coordinator)
+            if (ModuleOwner == eModuleOwner.Module)
                 CoreController.RefreshAllCache();
 
             cFieldFiller.Execute(this, dataSet);
 
             // establishes the profile levels before trying to set necessary field defaults
-            eVerifyLevel verifyLevel = eVerifyLevel.None;
+            eVerifyLevel verifyLevel = eVerifyLevel.Load;
             // Field defaults and system-level edits run on fill only when the record has not been
             // user-saved and the owner is not Inquiry. For any other saved status, including
             // NoFieldData or a module with no saved-flag field, verifyLevel stays at None.
-            if (ModuleOwner != eModuleOwner.Inquiry && GetUserSaved() == eUserSavedStatus.False)
+            if (ModuleOwner != eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
             {
-                verifyLevel = eVerifyLevel.System;
+                verifyLevel = eVerifyLevel.Full;
                 cFieldDefaulter.Execute(this, true);
             }
 
@@ -559,7 +559,7 @@ namespace LORLANIX.ModuleManagement
 
             // record state - not new
             IsUpdateValue = false;
-            OnUpdateRecordState(eRecordState.Filled);
+            OnUpdateRecordState(eRecordState.Read);
 
             // add data access lock after record state is valid
             InsertRecordLock();
@@ -568,7 +568,7 @@ namespace LORLANIX.ModuleManagement
 
             // ModuleAction stays Fill for the whole load. SetProfileHospital uses this to tell a
             // user edit apart from system population.
-            ModuleAction = eModuleAction.Edit;
+            ModuleAction = eModuleAction.Active;
         }
 
         /// <summary> Reports module preconditions and sets operation access based on privileges after
@@ -580,10 +580,10 @@ namespace LORLANIX.ModuleManagement
             IOperationElement operationElement = new cOperationElement();
 
             // not null only when and if coordinator has created a batch and data in the batch exists
-            operationElement[eOperationElement.IsInvalidBatch] = cCheckInvalidRecordBatch.Execute(this);
+            operationElement[eOperationElement.InvalidRecordBatch] = cCheckInvalidRecordBatch.Execute(this);
 
             // not null only when and if using chart edit submits and module is chart
-            operationElement[eOperationElement.IsEditSubmitLocked] = cCheckEditSubmit.Execute(this);
+            operationElement[eOperationElement.InvalidEditSubmit] = cCheckEditSubmit.Execute(this);
             return operationElement;
         }
 
@@ -602,20 +602,20 @@ namespace LORLANIX.ModuleManagement
             IOperationElement operationElement = new cOperationElement();
 
             // verify module action is available based on record state
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
-                operationElement[eOperationElement.IsRecordStateIncorrect] = true;
-            if (ModuleElement.RecordElement.RecordState == eRecordState.Filled)
-                operationElement[eOperationElement.IsRecordNotChanged] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Read)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Save))
-                operationElement[eOperationElement.IsOperationDisabled] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
 
             // set operation element based on invalid data access conditions
-            operationElement[eOperationElement.IsEditSubmitLocked] = cCheckEditSubmit.Execute(this);
-            operationElement[eOperationElement.IsRecordLocked] = cCheckInvalidRecordLock.Execute(this);
-            operationElement[eOperationElement.IsRecordOnHold] = cCheckInvalidRecordHold.Execute(this);
-            operationElement[eOperationElement.IsInvalidBatch] = cCheckInvalidRecordBatch.Execute(this);
+            operationElement[eOperationElement.InvalidEditSubmit] = cCheckEditSubmit.Execute(this);
+            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
+            operationElement[eOperationElement.InvalidRecordBatch] = cCheckInvalidRecordBatch.Execute(this);
             return operationElement;
         }
 
@@ -624,7 +624,7 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = new cCommands();
             // Commands builds nothing unless the record is New or Edit. A Filled record has no
             // unsaved changes, and a None record does not exist.
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None || ModuleElement.RecordElement.RecordState == eRecordState.Filled)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle || ModuleElement.RecordElement.RecordState == eRecordState.Read)
                 return commands;
 
             // keep messages for this module instance only and prefills basic information in case of validation errors on module save
@@ -651,9 +651,9 @@ namespace LORLANIX.ModuleManagement
 
         public virtual bool Save(IMessages messages)
         {
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return false;
-            if (ModuleElement.RecordElement.RecordState == eRecordState.Filled)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Read)
                 return false;
 
             ModuleAction = eModuleAction.Save;
@@ -681,14 +681,14 @@ namespace LORLANIX.ModuleManagement
             // Filled marks the record as saved and unchanged. PreSave then reports
             // IsRecordNotChanged, and both Save and Commands refuse to run until Edit changes the
             // state again.
-            OnUpdateRecordState(eRecordState.Filled);
+            OnUpdateRecordState(eRecordState.Read);
 
             // add data access lock after record state is valid
             InsertRecordLock();
             OnRecordInfoChanged();
             OnRecordSaved();
 
-            ModuleAction = eModuleAction.Edit;
+            ModuleAction = eModuleAction.Active;
 
             // tidy up
             ModuleDataAccess.OtherSaveCommands.Clear();
@@ -719,8 +719,8 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             // verify module action is available based on record state
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
-                operationElement[eOperationElement.IsRecordStateIncorrect] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
 
             return operationElement;
         }
@@ -730,23 +730,23 @@ namespace LORLANIX.ModuleManagement
         {
             switch (ModuleElement.RecordElement.RecordState)
             {
-                case eRecordState.None:
+                case eRecordState.Idle:
                     break;
                 case eRecordState.New:
                     // A new record that was never saved has nothing to reload, so cancelling it
                     // only resets the state. RecordKey is not cleared here.
-                    ModuleAction = eModuleAction.Close;
+                    ModuleAction = eModuleAction.Idle;
 
                     Messages.Close();
 
-                    OnUpdateRecordState(eRecordState.None);
+                    OnUpdateRecordState(eRecordState.Idle);
                     OnRecordInfoChanged();
                     return;
                 default:
                     // Cancelling an existing record sets the state to None and then reloads it
                     // with Fill, which throws away the unsaved changes. This relies on RecordKey
                     // still holding the record's key.
-                    OnUpdateRecordState(eRecordState.None);
+                    OnUpdateRecordState(eRecordState.Idle);
                     Fill();
                     return;
             }
@@ -773,17 +773,17 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             // verify module action is available based on record state
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
-                operationElement[eOperationElement.IsRecordStateIncorrect] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Delete))
-                operationElement[eOperationElement.IsOperationDisabled] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
 
             // set operation element based on invalid data access conditions
-            operationElement[eOperationElement.IsRecordLocked] = cCheckInvalidRecordLock.Execute(this);
-            operationElement[eOperationElement.IsRecordOnHold] = cCheckInvalidRecordHold.Execute(this);
-            operationElement[eOperationElement.IsInvalidBatch] = cCheckInvalidRecordBatch.Execute(this);
+            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
+            operationElement[eOperationElement.InvalidRecordBatch] = cCheckInvalidRecordBatch.Execute(this);
 
             return operationElement;
         }
@@ -791,7 +791,7 @@ namespace LORLANIX.ModuleManagement
         /// <summary> Deletes this record. </summary>
         public virtual void Delete()
         {
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             // The delete runs before the lock is removed, so the lock is released only after the
@@ -801,11 +801,11 @@ namespace LORLANIX.ModuleManagement
             // delete data access lock
             DeleteRecordLock();
 
-            ModuleAction = eModuleAction.Close;
+            ModuleAction = eModuleAction.Idle;
 
             Messages.Close();
 
-            OnUpdateRecordState(eRecordState.None);
+            OnUpdateRecordState(eRecordState.Idle);
             OnRecordInfoChanged();
             OnRecordDeleted();
             // The title goes back to the bare module title because the record info that made up
@@ -852,16 +852,16 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             // verify module action is available based on record state
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
-                operationElement[eOperationElement.IsRecordStateIncorrect] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Purge))
-                operationElement[eOperationElement.IsOperationDisabled] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
 
             // set operation element based on invalid data access conditions
-            operationElement[eOperationElement.IsInvalidDelete] = cCheckInvalidDeleteLock.Execute(ModuleDataAccess.RecordKey);
-            operationElement[eOperationElement.IsFileCreated] = cCheckFileCreated.Execute(ModuleDataAccess.RecordKey);
+            operationElement[eOperationElement.InvalidDeleteLock] = cCheckInvalidDeleteLock.Execute(ModuleDataAccess.RecordKey);
+            operationElement[eOperationElement.FileCreated] = cCheckFileCreated.Execute(ModuleDataAccess.RecordKey);
 
             return operationElement;
         }
@@ -869,16 +869,16 @@ namespace LORLANIX.ModuleManagement
         /// <summary> Purges a record. This operation deletes a record with no record survey requirement or restore option. </summary>
         public virtual void Purge()
         {
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             // Purge only resets this module's state. The record is not removed here, and a derived
             // class must perform the purge itself.
-            ModuleAction = eModuleAction.Close;
+            ModuleAction = eModuleAction.Idle;
 
             Messages.Close();
 
-            OnUpdateRecordState(eRecordState.None);
+            OnUpdateRecordState(eRecordState.Idle);
             OnRecordInfoChanged();
 
             // record state - deleted
@@ -907,7 +907,7 @@ namespace LORLANIX.ModuleManagement
         /// <summary> Recover this record. This operation requires record state filled. </summary>
         public virtual void Recover()
         {
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
         }
 
@@ -935,12 +935,12 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             // verify module action is available based on record state
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
-                operationElement[eOperationElement.IsRecordStateIncorrect] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Print))
-                operationElement[eOperationElement.IsOperationDisabled] = true;
+                operationElement[eOperationElement.IsIdleMode] = true;
 
             return operationElement;
         }
@@ -948,7 +948,7 @@ namespace LORLANIX.ModuleManagement
         /// <summary> Print this record. This operation requires record state filled. </summary>
         public virtual void Print()
         {
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
         }
 
@@ -976,8 +976,8 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             // verify module action is available based on record state
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
-                operationElement[eOperationElement.IsRecordStateIncorrect] = true;
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
+                operationElement[eOperationElement.IsRecordSubmit] = true;
 
             // no user privileges
             // no invalid data access conditions
@@ -1021,10 +1021,10 @@ namespace LORLANIX.ModuleManagement
         /// <returns> Result element with active messages, verify type and status edits. </returns>
         public virtual IVerifyType Verify(IMessages messages, eVerifyLevel verifyLevel, eEditLibrary editLibrary, bool allowDisableClear)
         {
-            cVerifyType verifyType = new cVerifyType(eVerifyType.None, eVerifyType.None);
+            cVerifyType verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
             // Verify returns None for both libraries when there is no record or when IsNoVerify is
             // set. In either case no edits or triggers run.
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return verifyType;
             if (IsNoVerify)
                 return verifyType;
@@ -1038,12 +1038,12 @@ namespace LORLANIX.ModuleManagement
                 // or when the verify level matches the configured value. The levels None and
                 // Minimum match DisableBaseLine, and only Minimum matches
                 // DisableBaseLineAndMinimum.
-                if (Fields.DisableClearValue == eDisableClearValue.NotDefined ||
-                    ((verifyLevel == eVerifyLevel.None || verifyLevel == eVerifyLevel.Minimum) && Fields.DisableClearValue == eDisableClearValue.DisableBaseLine) ||
-                    (verifyLevel == eVerifyLevel.Minimum && Fields.DisableClearValue == eDisableClearValue.DisableBaseLineAndMinimum))
+                if (Fields.DisableClearValue == eDisableClearValue.Always ||
+                    ((verifyLevel == eVerifyLevel.Load || verifyLevel == eVerifyLevel.First) && Fields.DisableClearValue == eDisableClearValue.SaveVerify) ||
+                    (verifyLevel == eVerifyLevel.First && Fields.DisableClearValue == eDisableClearValue.FullVerify))
                 {
                     allowDisableClear = true;
-                    Fields.SuspendStateDisableClear = eSuspendLevel.DuringRecordSaveVerify;
+                    Fields.SuspendStateDisableClear = eSuspendLevel.Group;
                 }
             }
 
@@ -1051,45 +1051,45 @@ namespace LORLANIX.ModuleManagement
             RuleSet.Validate(messages, verifyLevel, editLibrary, 0, allowDisableClear);
 
             // see if disable clear record value needs to be set
-            if (Fields.DisableClearValue != eDisableClearValue.NotDefined)
-                Fields.SuspendStateDisableClear = eSuspendLevel.DuringRecordFillFromDAta;
+            if (Fields.DisableClearValue != eDisableClearValue.Always)
+                Fields.SuspendStateDisableClear = eSuspendLevel.Group;
 
             // The system edit type comes from the most severe system message type. When a value is
             // not listed, VerifyTypeSystem keeps its initial None.
             switch (messages.MajorMessageTypeSystem)
             {
-                case eMessageType.RequiredSystemEdit:
-                    verifyType.VerifyTypeSystem = eVerifyType.Required;
+                case eMessageType.Error:
+                    verifyType.VerifyTypeSystem = eVerifyType.Critical;
                     break;
-                case eMessageType.WarningSystemEdit:
-                    verifyType.VerifyTypeSystem = eVerifyType.Warning;
+                case eMessageType.Warning:
+                    verifyType.VerifyTypeSystem = eVerifyType.Warn;
                     break;
-                case eMessageType.InformationSystemEdit:
+                case eMessageType.Information:
                     verifyType.VerifyTypeSystem = eVerifyType.Information;
                     break;
-                case eMessageType.External:
-                    verifyType.VerifyTypeSystem = eVerifyType.Internal;
+                case eMessageType.None:
+                    verifyType.VerifyTypeSystem = eVerifyType.Idle;
                     break;
             }
 
             switch (messages.MajorMessageTypeEMT)
             {
-                case eMessageType.RequiredEMTEdit:
-                    verifyType.VerifyTypeEMT = eVerifyType.Required;
+                case eMessageType.EMT_Information:
+                    verifyType.VerifyTypeEMT = eVerifyType.Critical;
                     break;
-                case eMessageType.WarningEMTEdit:
-                    verifyType.VerifyTypeEMT = eVerifyType.Warning;
+                case eMessageType.EMT_Warning:
+                    verifyType.VerifyTypeEMT = eVerifyType.Warn;
                     break;
-                case eMessageType.InformationEMTEdit:
+                case eMessageType.Ignore:
                     verifyType.VerifyTypeEMT = eVerifyType.Information;
                     break;
                 // An Undefined major EMT message type maps to Internal rather than None.
-                case eMessageType.Undefined:
-                    verifyType.VerifyTypeEMT = eVerifyType.Internal;
+                case eMessageType.None:
+                    verifyType.VerifyTypeEMT = eVerifyType.Idle;
                     break;
             }
 
-            ModuleAction = eModuleAction.Edit;
+            ModuleAction = eModuleAction.Active;
 
             // Triggers run after ModuleAction is set back to Edit, so any field changes they make
             // count as normal edits.
@@ -1369,7 +1369,7 @@ namespace LORLANIX.ModuleManagement
                 return;
 
             // The record ID field stores the current RecordKey as text in occurrence 1.
-            Fields[fieldKey].FieldElements[1][eFieldValueKey.ValueResult] = ModuleDataAccess.RecordKey.ToString();
+            Fields[fieldKey].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
         }
 
         /// <summary> Sets the profile region. </summary>
@@ -1379,7 +1379,7 @@ namespace LORLANIX.ModuleManagement
             if (fieldKey.Length == 0)
                 return;
 
-            long result = cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.ValueResult]);
+            long result = cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.System]);
             ModuleElement.RecordProfileLinks.SetRecordRegionLink(result);
             ModuleElement.RecordElement.RegionalLink = result;
         }
@@ -1391,7 +1391,7 @@ namespace LORLANIX.ModuleManagement
             if (fieldKey.Length == 0)
                 return;
 
-            long hospitalLink = cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.ValueResult]);
+            long hospitalLink = cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.System]);
             ModuleElement.RecordProfileLinks.SetRecordHospitalLink(hospitalLink);
             ModuleElement.RecordElement.HospitalLink = hospitalLink;
 
@@ -1406,14 +1406,14 @@ namespace LORLANIX.ModuleManagement
                 fieldKey = cCommonMethods.GetModuleFieldKeyHospitalLink(this);
 
                 long? regionalLink = null;
-                IHospital? hospital = CoreController.CoreControlDetail.Profile.GetHospitalByRecordID(cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.ValueResult]));
+                IHospital? hospital = CoreController.CoreControlDetail.Profile.GetHospitalByRecordID(cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.System]));
                 if (hospital is not null)
                     regionalLink = hospital.RegionalLink;
 
                 // When a new record's hospital has a region link of 0 and the change is not a user
                 // edit, the region field is left unset, so the user can still choose the hospital
                 // or area.
-                if (regionalLink.HasValue && regionalLink.Value == 0 && ModuleAction != eModuleAction.Edit && ModuleElement.RecordElement.RecordState == eRecordState.New)
+                if (regionalLink.HasValue && regionalLink.Value == 0 && ModuleAction != eModuleAction.Active && ModuleElement.RecordElement.RecordState == eRecordState.New)
                     return;
 
                 fieldKey = cCommonMethods.GetModuleFieldKeyRegionalLink(this);
@@ -1429,12 +1429,12 @@ namespace LORLANIX.ModuleManagement
             if (fieldKey.Length == 0)
                 return;
 
-            ModuleElement.RecordProfileLinks.SetRecordInstitutionLink(cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.ValueResult]));
+            ModuleElement.RecordProfileLinks.SetRecordInstitutionLink(cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.System]));
             // If the institution is not found, both the region and the hospital links are written
             // as 0.
             long regionalLink = 0;
             long hospitalLink = 0;
-            IInstitution? institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.ValueResult]));
+            IInstitution? institution = CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(Fields[fieldKey].FieldElements[1][eFieldValueKey.System]));
             if (institution is not null)
             {
                 regionalLink = institution.RegionalLink;
@@ -1470,7 +1470,7 @@ namespace LORLANIX.ModuleManagement
 
             ModuleDataAccess.OtherSaveCommands.Clear();
 
-            OnUpdateRecordState(eRecordState.None);
+            OnUpdateRecordState(eRecordState.Idle);
 
             // IsUpdateValue is set to 0 here, which clears a change that is pending or already
             // reported.
@@ -1482,16 +1482,16 @@ namespace LORLANIX.ModuleManagement
         {
             switch (ModuleOwner)
             {
-                case eModuleOwner.Coordinator:
+                case eModuleOwner.Module:
                     cNotesFiller.Execute(this);
                     break;
-                case eModuleOwner.PatientChart:
-                case eModuleOwner.PatientChartEdits:
+                case eModuleOwner.Free:
+                case eModuleOwner.Find:
                     // Patient chart notes load only for chart modules 1–3, and only when the
                     // matching profile flag is set.
-                    if (ModuleElement.ModuleType == eModuleType.Chart_Module_1 && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsMEDITECHImportExportCode10)) ||
-                        ModuleElement.ModuleType == eModuleType.Chart_Module_2 && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsMEDITECHTeaching)) ||
-                        ModuleElement.ModuleType == eModuleType.Chart_Module_3 && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsMEDITECHFloatingComment)))
+                    if (ModuleElement.ModuleType == eModuleType.DAD && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LanguageCode)) ||
+                        ModuleElement.ModuleType == eModuleType.SDS && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ThreeM_System)) ||
+                        ModuleElement.ModuleType == eModuleType.NACRS && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ThreeM_System)))
                         cNotesFiller.Execute(this);
                     break;
             }
@@ -1502,7 +1502,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Only the Coordinator owner resets notes on New, and only the Coordinator owner saves
             // notes.
-            if (ModuleOwner == eModuleOwner.Coordinator)
+            if (ModuleOwner == eModuleOwner.Module)
                 RecordNotes.ReSet(ModuleDataAccess.RecordKey);
         }
 
@@ -1511,7 +1511,7 @@ namespace LORLANIX.ModuleManagement
         /// <param name="commands"> The commands parameter specifies the command collection. </param>
         private void KeepNotes(ICommands commands)
         {
-            if (ModuleOwner != eModuleOwner.Coordinator)
+            if (ModuleOwner != eModuleOwner.Module)
                 return;
 
             commands.Import(cNoteSaveCommands.Execute(this));
@@ -1523,17 +1523,17 @@ namespace LORLANIX.ModuleManagement
 #nullable enable
             switch (ModuleOwner)
             {
-                case eModuleOwner.Coordinator:
-                case eModuleOwner.GrouperUpdate:
+                case eModuleOwner.Module:
+                case eModuleOwner.Grouper:
                     if (ModuleGrouper != null)
                         ModuleGrouper.Fill(this);
                     break;
-                case eModuleOwner.PatientChart:
-                case eModuleOwner.PatientChartEdits:
+                case eModuleOwner.Free:
+                case eModuleOwner.Find:
                     // Chart groupers load only when the profile flag for that chart module is on.
-                    if (ModuleElement.ModuleType == eModuleType.Chart_Module_1 && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsChartModule1Grouper)) ||
-                        ModuleElement.ModuleType == eModuleType.Chart_Module_2 && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsChartModule2Grouper)) ||
-                        ModuleElement.ModuleType == eModuleType.Chart_Module_3 && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.IsChartModule3Grouper)))
+                    if (ModuleElement.ModuleType == eModuleType.DAD && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ChartMask)) ||
+                        ModuleElement.ModuleType == eModuleType.SDS && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ChartMask)) ||
+                        ModuleElement.ModuleType == eModuleType.NACRS && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ChartMask)))
                         if (ModuleGrouper != null)
                             ModuleGrouper.Fill(this);
                     break;
@@ -1548,8 +1548,8 @@ namespace LORLANIX.ModuleManagement
         {
             switch (ModuleOwner)
             {
-                case eModuleOwner.Coordinator:
-                case eModuleOwner.GrouperUpdate:
+                case eModuleOwner.Module:
+                case eModuleOwner.Grouper:
                     // Grouper commands are added only when the grouper reports a change.
                     if (ModuleGrouper != null && ModuleGrouper.CheckChange(this))
                         commands.Import((ModuleGrouper.Commands(this)));
@@ -1574,7 +1574,7 @@ namespace LORLANIX.ModuleManagement
         /// <summary> Keeps the chart values. </summary>
         private void KeepChartValues()
         {
-            if (ModuleOwner != eModuleOwner.Coordinator)
+            if (ModuleOwner != eModuleOwner.Module)
                 return;
 
             SaveChartDefaultValue();
@@ -1589,8 +1589,8 @@ namespace LORLANIX.ModuleManagement
         {
             switch (ModuleOwner)
             {
-                case eModuleOwner.Coordinator:
-                case eModuleOwner.CoordinatorReview:
+                case eModuleOwner.Module:
+                case eModuleOwner.Free:
                     if (blank)
                         cFieldNavigate.FirstBlankField(Fields, 0, 1);
                     else
@@ -1602,7 +1602,7 @@ namespace LORLANIX.ModuleManagement
         /// <summary> Inserts the record lock. </summary>
         private void InsertRecordLock()
         {
-            if (ModuleOwner != eModuleOwner.Coordinator)
+            if (ModuleOwner != eModuleOwner.Module)
                 return;
 
             cRecordLock.Insert(this);
@@ -1611,7 +1611,7 @@ namespace LORLANIX.ModuleManagement
         /// <summary> Deletes the record lock. </summary>
         private void DeleteRecordLock()
         {
-            if (ModuleOwner != eModuleOwner.Coordinator)
+            if (ModuleOwner != eModuleOwner.Module)
                 return;
 
             cRecordLock.Delete(this);
@@ -1623,14 +1623,14 @@ namespace LORLANIX.ModuleManagement
         private bool CheckUserOperationAccess(eOperation operation)
         {
             // inquiry modules are always granted access
-            if (ModuleOwner == eModuleOwner.Inquiry || CoreController.CoreControlDetail.UserModuleOperations[ModuleElement.ModuleID][operation] != eOperationAccess.None)
+            if (ModuleOwner == eModuleOwner.Module || CoreController.CoreControlDetail.UserModuleOperations[ModuleElement.ModuleID][operation] != eOperationAccess.No)
             {
                 cOperationAudit.Insert(CoreController.CoreControlDetail, this, 1, operation);
                 return true;
             }
-            // A denied check is recorded with the value of eOperationAccess.None, and a granted
+            // A denied check is recorded with the value of eOperationAccess.No, and a granted
             // check is recorded with 1.
-            cOperationAudit.Insert(CoreController.CoreControlDetail, this, (int)eOperationAccess.None, operation);
+            cOperationAudit.Insert(CoreController.CoreControlDetail, this, (int)eOperationAccess.No, operation);
             return false;
         }
 
@@ -1641,12 +1641,12 @@ namespace LORLANIX.ModuleManagement
             // All-field triggers are skipped when there is no trigger object and for the
             // PerformanceEvaluate owner. Patient chart owners also skip them while a batch verify
             // is in progress.
-            if (ModuleTrigger == null || ModuleOwner == eModuleOwner.PerformanceEvaluate || ((ModuleOwner == eModuleOwner.PatientChart || ModuleOwner == eModuleOwner.PatientChartEdits) && IsBatchVerify))
+            if (ModuleTrigger == null || ModuleOwner == eModuleOwner.Module || ((ModuleOwner == eModuleOwner.Module || ModuleOwner == eModuleOwner.Module) && IsBatchVerify))
                 return;
 
             // The RecordGrouper event is raised only when the trigger reports that it did
             // something.
-            if (ModuleTrigger.Execute(eFieldTrigger.All, this))
+            if (ModuleTrigger.Execute(eFieldTrigger.GreenBlueRedYellow, this))
                 OnRecordGrouper();
         }
 
@@ -1657,7 +1657,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Single-field triggers do not run while edit checks are suspended. This keeps fills
             // and defaulting from firing them.
-            if (ModuleOwner == eModuleOwner.PerformanceEvaluate || Fields.SuspendEditChecks != eSuspendLevel.NotSuspended)
+            if (ModuleOwner == eModuleOwner.Module || Fields.SuspendEditChecks != eSuspendLevel.Off)
                 return;
             if (field.FieldDetail.FieldTrigger == eFieldTrigger.None)
                 return;
@@ -1682,7 +1682,7 @@ namespace LORLANIX.ModuleManagement
         private void ExecuteModuleTitleChanged(IField field)
         {
             if (field.FieldDetail.ModuleTitleField > 0)
-                OnModuleTitleChanged(ModuleElement.ModuleTitle + ": " + field.FieldElements[1][eFieldValueKey.ValueDisplay]);
+                OnModuleTitleChanged(ModuleElement.ModuleTitle + ": " + field.FieldElements[1][eFieldValueKey.Display]);
         }
 
         /// <summary> Sets the record description value. Record format is discontinuous fields contatenated with '-'. </summary>
@@ -1692,10 +1692,10 @@ namespace LORLANIX.ModuleManagement
             StringBuilder empiDesc = new StringBuilder();
             StringBuilder detDesc = new StringBuilder();
 
-            if (ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
-                empiDesc.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NonExistentRecord]);
-                detDesc.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NonExistentRecord]);
+                empiDesc.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RecordID]);
+                detDesc.Append(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RecordID]);
             }
             else
             {
@@ -1714,17 +1714,17 @@ namespace LORLANIX.ModuleManagement
                     // uses its display value.
                     if (field.FieldDetail.FieldKey == "FK2070302")
                     {
-                        empiDesc.Append(field.FieldElements[1][eFieldValueKey.ValueFormatted]);
+                        empiDesc.Append(field.FieldElements[1][eFieldValueKey.Display]);
                     }
                     else
                     {
-                        empiDesc.Append(field.FieldElements[1][eFieldValueKey.ValueDisplay]);
+                        empiDesc.Append(field.FieldElements[1][eFieldValueKey.Display]);
                     }
 
                     detDesc.Append(field.FieldDetail.UserHeader);
                     detDesc.Append(": ");
 
-                    detDesc.Append(field.FieldElements[1][eFieldValueKey.ValueDisplay]);
+                    detDesc.Append(field.FieldElements[1][eFieldValueKey.Display]);
                 }
             }
             ModuleElement.RecordElement.RecordDescription = empiDesc.ToString();
@@ -1744,37 +1744,37 @@ namespace LORLANIX.ModuleManagement
         {
             switch (ModuleElement.ModuleType)
             {
-                case eModuleType.AdmissionInformation_Face_Sheet:
+                case eModuleType.CPI:
                     return "FK1005";
-                case eModuleType.MadeMedical:
+                case eModuleType.VOL:
                     return "FK2040002";
-                case eModuleType.MadeASaC:
+                case eModuleType.DEF:
                     return "FK2070002";
-                case eModuleType.MadeERProgram:
+                case eModuleType.LOC:
                     return "FK2060006";
-                case eModuleType.MadeFP:
+                case eModuleType.ROI:
                     return "FK2080002";
-                case eModuleType.MadePSY:
+                case eModuleType.VHIST:
                     return "FK2050004";
-                case eModuleType.Chart_Module_1:
+                case eModuleType.DAD:
                     return "FK19995";
-                case eModuleType.Chart_Module_2:
+                case eModuleType.SDS:
                     return "FK29995";
-                case eModuleType.Chart_Module_3:
+                case eModuleType.NACRS:
                     return "FK39995";
-                case eModuleType.Chart_Module_4:
+                case eModuleType.CJRRH:
                     return "FK49995";
-                case eModuleType.Chart_Module_5:
+                case eModuleType.CJRRK:
                     return "FK59995";
-                case eModuleType.MADE_HOSP_Sys_v1_0:
+                case eModuleType.CCRS:
                     return "FK209995";
-                case eModuleType.CPM_RecordOperation:
+                case eModuleType.IRRS:
                     return "FK700009";
-                case eModuleType.CJRR_Controller:
+                case eModuleType.MHRS:
                     return "FK300011";
-                case eModuleType.PerformanceEvaluate_Conditions:
+                case eModuleType.VALREFEN:
                     return "FK100013";
-                case eModuleType.Chart_Module_6:
+                case eModuleType.ZENVAFEN:
                     return "FK409995";
                 default:
                     return "";
@@ -1787,12 +1787,12 @@ namespace LORLANIX.ModuleManagement
         /// <param name="finishTime"> The finish time. </param>
         protected void SetFinishDate(string finishDate, string finishTime)
         {
-            if (!cCommonMethods.IsDate(Fields[finishDate].FieldElements[1][eFieldValueKey.ValueResult]))
+            if (!cCommonMethods.IsDate(Fields[finishDate].FieldElements[1][eFieldValueKey.System]))
             {
                 // The finish date and time are filled in with the current time only when no valid
                 // date is already present. An existing date is kept.
-                Fields[finishDate].FieldElements[1][eFieldValueKey.ValueResult] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields[finishTime].FieldElements[1][eFieldValueKey.ValueResult] = DateTime.Now.ToString("HH:mm");
+                Fields[finishDate].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields[finishTime].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 

@@ -132,7 +132,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckCMG(IModule module)
         {
             // Any permission other than ReadOnly allows CMG grouping, loading and saving.
-            return module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.ReadOnly;
+            return module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper != eCDKeyPermission.READ;
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace LORLANIX.ModuleManagement
             // HIG needs both a non-read-only HIG key and the record setting HIG_Active equal to
             // "ON". The comparison is exact, so "on" or " ON" does not count.
             return 
-                (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.ReadOnly && module.ModuleElement.RecordElement[ eRecordSettingKey.HIG_Active ] == "ON" );
+                (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.READ && module.ModuleElement.RecordElement[ eRecordSettingKey.InstitutionSubmitLevel ] == "ON" );
         }
         
         /// <summary>
@@ -211,51 +211,51 @@ namespace LORLANIX.ModuleManagement
             grouper.SetDatabaseName(cDataAccess.GetInstance().DatabaseName);
             // Cost per RIW comes from the record's linked profile elements. It scales the dollar
             // value read back as FK18011.
-            grouper.SetCostPerRIW(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CostPerRiw));
+            grouper.SetCostPerRIW(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CostPerRIW));
             grouper.SetGrouperYear(module.ModuleElement.RecordElement.FiscalYear.ToString());
-            grouper.SetGrouperDataOnServer(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Data_for_3M)));
-            grouper.SetAgeUnits(module.Fields["FK10111"].FieldElements[1][eFieldValueKey.DataValueToEdit]);
-            grouper.SetAgeCode(module.Fields["FK10112"].FieldElements[1][eFieldValueKey.Code]);
+            grouper.SetGrouperDataOnServer(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ThreeM_Overwrite)));
+            grouper.SetAgeUnits(module.Fields["FK10111"].FieldElements[1][eFieldValueKey.Input]);
+            grouper.SetAgeCode(module.Fields["FK10112"].FieldElements[1][eFieldValueKey.System]);
             // If FK10109 does not hold a valid date, the age code sent is "U". This replaces the
             // FK10112 code set on the line above, so the order of these two calls matters.
-            if (!cCommonMethods.IsDate(module.Fields["FK10109"].FieldElements[1][eFieldValueKey.DataValueToEdit]))
+            if (!cCommonMethods.IsDate(module.Fields["FK10109"].FieldElements[1][eFieldValueKey.Input]))
             {
                 grouper.SetAgeCode("U");
             }
             // The same record length of stay is sent as both total and acute length of stay.
-            grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.LengthOfStay]);
-            grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.LengthOfStay]);
-            grouper.SetGender(module.Fields["FK10106"].FieldElements[1][eFieldValueKey.Code]);
+            grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losDays]);
+            grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losDays]);
+            grouper.SetGender(module.Fields["FK10106"].FieldElements[1][eFieldValueKey.System]);
             // The weight source depends on fiscal year. Before 2018 it comes from FK10502 parsed
             // as a whole number. From 2018 it comes from FK10120 through ParseDecimalToInt with a
             // factor of 1000, and any "." is removed from the text before it is sent.
             if (cCommonMethods.ParseInteger(module.ModuleElement.RecordElement.FiscalYear.ToString()) < 2018)
             {
-                grouper.SetWeight(cCommonMethods.ParseLong(module.Fields["FK10502"].FieldElements[1][eFieldValueKey.Code]).ToString());
+                grouper.SetWeight(cCommonMethods.ParseLong(module.Fields["FK10502"].FieldElements[1][eFieldValueKey.System]).ToString());
             }
             else
             {
-                grouper.SetWeight(cCommonMethods.ParseDecimalToInt(module.Fields["FK10120"].FieldElements[1][eFieldValueKey.Code], 1000).ToString().Replace(".", ""));
+                grouper.SetWeight(cCommonMethods.ParseDecimalToInt(module.Fields["FK10120"].FieldElements[1][eFieldValueKey.System], 1000).ToString().Replace(".", ""));
             }
             
-            grouper.SetDischargeDisp(module.Fields["FK10405"].FieldElements[1][eFieldValueKey.Code]);
-            grouper.SetInstNumber(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.DataValueToEdit]);
+            grouper.SetDischargeDisp(module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetInstNumber(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.Input]);
             grouper.SetInstType("1");
 
             // Transfer-from is only sent when it is non-blank. Transfer-to below is always sent,
             // even when blank. The same value is used as both the institution and its type.
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.BC_LoS_TransferFrom].Trim().Length > 0)
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionFromType].Trim().Length > 0)
             {
                 // Notes:  Business Case 2008 Transfer
-                grouper.SetTransferFrom(module.ModuleElement.RecordElement[eRecordSettingKey.BC_LoS_TransferFrom]);
-                grouper.SetTransferFromType(module.ModuleElement.RecordElement[eRecordSettingKey.BC_LoS_TransferFrom]);
+                grouper.SetTransferFrom(module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionFromType]);
+                grouper.SetTransferFromType(module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionFromType]);
             }
 
-            grouper.SetTransferTo(module.ModuleElement.RecordElement[eRecordSettingKey.BC_LoS_TransferTo]);
-            grouper.SetTransferToType(module.ModuleElement.RecordElement[eRecordSettingKey.BC_LoS_TransferTo]);
-            grouper.SetEntryCode(module.Fields["FK10306"].FieldElements[1][eFieldValueKey.Code]);
-            grouper.SetGestationalAge(module.Fields["FK11907"].FieldElements[1][eFieldValueKey.Code]);
-            grouper.SetAdmitDate(module.Fields["FK10302"].FieldElements[1][eFieldValueKey.Code]);
+            grouper.SetTransferTo(module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionToType]);
+            grouper.SetTransferToType(module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionToType]);
+            grouper.SetEntryCode(module.Fields["FK10306"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetGestationalAge(module.Fields["FK11907"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetAdmitDate(module.Fields["FK10302"].FieldElements[1][eFieldValueKey.System]);
 
             // Notes:  Reset all to empty unless there's a value.
             for (int counter = 1; counter <= 25; counter++)
@@ -349,56 +349,56 @@ namespace LORLANIX.ModuleManagement
                 fieldGroup.CreateOccurrence();
 
             // Notes:  Group Keys
-            module.Fields["FK18002"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = occurrence.ToString();
-            module.Fields["FK18003"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+            module.Fields["FK18002"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
+            module.Fields["FK18003"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
             
             // This maps the grouped occurrence's own diagnosis back to its stored system value.
             // The search covers rows 1..occurrence, which includes the row being grouped.
-            module.Fields["FK18005"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = this.GetSystemCode(module.Fields["FK11104"], cCommonMethods.GetFieldElementValidate(module.Fields["FK11104"], occurrence), occurrence);
-            module.Fields["FK18006"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.GetFieldElementValidate(module.Fields["FK11105"], occurrence);
+            module.Fields["FK18005"].FieldElements[occurrence][eFieldValueKey.Input] = this.GetSystemCode(module.Fields["FK11104"], cCommonMethods.GetFieldElementValidate(module.Fields["FK11104"], occurrence), occurrence);
+            module.Fields["FK18006"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.GetFieldElementValidate(module.Fields["FK11105"], occurrence);
             // The engine reports which intervention code it used. GetSystemCode maps it back to
             // this record's stored value for the matching row among the 20 intervention rows, or
             // "0" if none matches.
-            module.Fields["FK18007"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = this.GetSystemCode(module.Fields["FK11309"], grouper.GetInterventionUsed_CIHI(), 20);
-            module.Fields["FK18008"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetCMGValue();
-            module.Fields["FK18009"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetMCCValue();
+            module.Fields["FK18007"].FieldElements[occurrence][eFieldValueKey.Input] = this.GetSystemCode(module.Fields["FK11309"], grouper.GetInterventionUsed_CIHI(), 20);
+            module.Fields["FK18008"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGValue();
+            module.Fields["FK18009"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetMCCValue();
 
             // Numeric results are parsed and then formatted to fixed places. A RIW of 1.23456
             // shows as "1.2346", a dollar value shows with 2 places, and expected stay shows with
             // 1 place.
-            module.Fields["FK18010"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetRIWValue()).ToString("0.0000");
-            module.Fields["FK18011"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetRIWDollarValue()).ToString("0.00");
-            module.Fields["FK18012"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetELOS()).ToString("0.0");
-            module.Fields["FK18013"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetTRIM();
-            module.Fields["FK18014"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetCMGDescription();
-            module.Fields["FK18015"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetAgeCategoryCode();
-            module.Fields["FK18016"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetComorbidity_Level();
+            module.Fields["FK18010"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetRIWValue()).ToString("0.0000");
+            module.Fields["FK18011"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetRIWDollarValue()).ToString("0.00");
+            module.Fields["FK18012"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetELOS()).ToString("0.0");
+            module.Fields["FK18013"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetTRIM();
+            module.Fields["FK18014"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGDescription();
+            module.Fields["FK18015"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetAgeCategoryCode();
+            module.Fields["FK18016"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetComorbidity_Level();
 
             // From fiscal year 2015 this field holds the flagged intervention status code. For
             // 2013 and 2014 it holds the flagged intervention count code, so the same field means
             // different things depending on the year.
             if (module.ModuleElement.RecordElement.FiscalYear > 2014)
             {
-                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFlaggedInterventionStatusCode();
+                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFlaggedInterventionStatusCode();
             }
             else
             {
-                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFlaggedIntervCountCode();
+                module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFlaggedIntervCountCode();
             }
 
-            module.Fields["FK18018"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetIntervEventCount();
-            module.Fields["FK18019"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetIP_RIW_ATypical_Code();
-            module.Fields["FK18020"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetOOHCountCode();
-            module.Fields["FK18021"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetIP_RI_Level();
-            module.Fields["FK18022"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetMCCPartition();
-            module.Fields["FK18023"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetCMG_10th_Percentile()).ToString("0.00");
-            module.Fields["FK18024"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetCMG_25th_Percentile()).ToString("0.00");
-            module.Fields["FK18025"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetCMG_50th_Percentile()).ToString("0.00");
+            module.Fields["FK18018"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetIntervEventCount();
+            module.Fields["FK18019"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetIP_RIW_ATypical_Code();
+            module.Fields["FK18020"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetOOHCountCode();
+            module.Fields["FK18021"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetIP_RI_Level();
+            module.Fields["FK18022"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetMCCPartition();
+            module.Fields["FK18023"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetCMG_10th_Percentile()).ToString("0.00");
+            module.Fields["FK18024"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetCMG_25th_Percentile()).ToString("0.00");
+            module.Fields["FK18025"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetCMG_50th_Percentile()).ToString("0.00");
             // These three values are copied from the record's first FK12702, FK12706 and FK12707
             // elements into every occurrence, so they are the same across all groupings.
-            module.Fields["FK18031"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.Fields["FK12702"].FieldElements[1][eFieldValueKey.DataValueToEdit];
-            module.Fields["FK18032"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.Fields["FK12706"].FieldElements[1][eFieldValueKey.DataValueToEdit];
-            module.Fields["FK18033"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.Fields["FK12707"].FieldElements[1][eFieldValueKey.DataValueToEdit];
+            module.Fields["FK18031"].FieldElements[occurrence][eFieldValueKey.Input] = module.Fields["FK12702"].FieldElements[1][eFieldValueKey.Input];
+            module.Fields["FK18032"].FieldElements[occurrence][eFieldValueKey.Input] = module.Fields["FK12706"].FieldElements[1][eFieldValueKey.Input];
+            module.Fields["FK18033"].FieldElements[occurrence][eFieldValueKey.Input] = module.Fields["FK12707"].FieldElements[1][eFieldValueKey.Input];
             #endregion
 
             #region FK18102 - Gps CMG FI
@@ -412,43 +412,43 @@ namespace LORLANIX.ModuleManagement
                     fieldGroup.CreateOccurrence();
 
                 // Notes:  Group Keys
-                module.Fields["FK18102"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = occurrence.ToString();
-                module.Fields["FK18103"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                module.Fields["FK18102"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
+                module.Fields["FK18103"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
                 
-                module.Fields["FK18112"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_CardioversionFlag();
-                module.Fields["FK18113"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_CellSaverFlag();
-                module.Fields["FK18114"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_ChemotherapyFlag();
-                module.Fields["FK18115"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_DialysisFlag();
-                module.Fields["FK18116"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_HeartResuscitationFlag();
-                module.Fields["FK18117"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_MechanicalVentGreat96Hours();
-                module.Fields["FK18118"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_MechanicalVentLess96Hours();
-                module.Fields["FK18119"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_FeedingTubeFlag();
-                module.Fields["FK18120"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_ParacentesisFlag();
-                module.Fields["FK18121"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_ParenteralNutritionFlag();
-                module.Fields["FK18122"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_PleurocentesisFlag();
-                module.Fields["FK18123"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_RadiotherapyFlag();
-                module.Fields["FK18124"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_TracheostomyFlag();
-                module.Fields["FK18125"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_VascularAccessDdeviceFlag();
-                module.Fields["FK18127"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_ENDOSCOPY_Flag();
-                module.Fields["FK18126"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_BIOPSY_Flag();
+                module.Fields["FK18112"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_CardioversionFlag();
+                module.Fields["FK18113"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_CellSaverFlag();
+                module.Fields["FK18114"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ChemotherapyFlag();
+                module.Fields["FK18115"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_DialysisFlag();
+                module.Fields["FK18116"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_HeartResuscitationFlag();
+                module.Fields["FK18117"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_MechanicalVentGreat96Hours();
+                module.Fields["FK18118"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_MechanicalVentLess96Hours();
+                module.Fields["FK18119"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_FeedingTubeFlag();
+                module.Fields["FK18120"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ParacentesisFlag();
+                module.Fields["FK18121"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ParenteralNutritionFlag();
+                module.Fields["FK18122"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_PleurocentesisFlag();
+                module.Fields["FK18123"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_RadiotherapyFlag();
+                module.Fields["FK18124"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_TracheostomyFlag();
+                module.Fields["FK18125"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_VascularAccessDdeviceFlag();
+                module.Fields["FK18127"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ENDOSCOPY_Flag();
+                module.Fields["FK18126"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_BIOPSY_Flag();
                 // Engine text is trimmed, then cut to 12 characters here and to 10 for the next
                 // two fields, so longer engine output is truncated before it is stored.
-                module.Fields["FK18109"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.SubString(grouper.GetInpatientRITotalFactor().Trim(), 0, 12);
-                module.Fields["FK18110"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.SubString(grouper.GetComorbidityTotalFactor().Trim(), 0, 10);
-                module.Fields["FK18108"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.SubString(grouper.GetInterventionEpisode().Trim(), 0, 10);
-                module.Fields["FK18105"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.SubString(grouper.GetInterventionAttributeStatus().Trim(), 0, 12);
-                module.Fields["FK18106"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.SubString(grouper.GetInterventionAttributeLocation().Trim(), 0, 12);
-                module.Fields["FK18107"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.SubString(grouper.GetInterventionAttributeExtent().Trim(), 0, 12);
-                module.Fields["FK18128"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetFI_ECMO_FLAG();
+                module.Fields["FK18109"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInpatientRITotalFactor().Trim(), 0, 12);
+                module.Fields["FK18110"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetComorbidityTotalFactor().Trim(), 0, 10);
+                module.Fields["FK18108"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionEpisode().Trim(), 0, 10);
+                module.Fields["FK18105"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionAttributeStatus().Trim(), 0, 12);
+                module.Fields["FK18106"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionAttributeLocation().Trim(), 0, 12);
+                module.Fields["FK18107"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.SubString(grouper.GetInterventionAttributeExtent().Trim(), 0, 12);
+                module.Fields["FK18128"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetFI_ECMO_FLAG();
 
-                module.Fields["FK18129"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetMedicalCMG();
-                module.Fields["FK18130"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetInpatientTypicalRIW()).ToString("0.0000");
-                module.Fields["FK18131"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHL_CMG();
+                module.Fields["FK18129"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetMedicalCMG();
+                module.Fields["FK18130"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetInpatientTypicalRIW()).ToString("0.0000");
+                module.Fields["FK18131"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHL_CMG();
 
-                module.Fields["FK18132"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetCMGCareLevel();
-                module.Fields["FK18133"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetCMGProviderService();
-                module.Fields["FK18134"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetCMGProviderServiceGroup();
-                module.Fields["FK18135"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetCMGTransplantFlag();
+                module.Fields["FK18132"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGCareLevel();
+                module.Fields["FK18133"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGProviderService();
+                module.Fields["FK18134"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGProviderServiceGroup();
+                module.Fields["FK18135"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetCMGTransplantFlag();
             }
             #endregion
 
@@ -462,25 +462,25 @@ namespace LORLANIX.ModuleManagement
                 if (fieldGroup.GetOccurrenceCount() < occurrence)
                     fieldGroup.CreateOccurrence();
 
-                module.Fields["FK18152"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = occurrence.ToString();
-                module.Fields["FK18153"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                module.Fields["FK18152"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
+                module.Fields["FK18153"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
 
                 // The HIG code goes to the edit value, while the other HIG results are display
                 // values, in line with the CMG group keys above.
-                module.Fields["FK18154"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = grouper.GetHIG_Code();
-                module.Fields["FK18155"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetHIG_Weight()).ToString("0.0000");
-                module.Fields["FK18156"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_Code_Description();
-                module.Fields["FK18157"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_Age_Category_Code();
-                module.Fields["FK18158"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_Atypical_Code();
-                module.Fields["FK18159"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetHIG_ELOS()).ToString("0.0");
-                module.Fields["FK18160"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_FI_Total_Count();
-                module.Fields["FK18161"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_HomeCare_Flag();
-                module.Fields["FK18162"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_Maternal_Age_Flag();
-                module.Fields["FK18163"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_Palliative_Care_Flag();
-                module.Fields["FK18164"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_OOH_Flag();
-                module.Fields["FK18165"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = grouper.GetHIG_SCU_Flag();
-                module.Fields["FK18166"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetHIG_LongStay_Trim_Days()).ToString("0.0");
-                module.Fields["FK18167"].FieldElements[occurrence][eFieldValueKey.DataValueForDisplay] = cCommonMethods.ParseDecimal(grouper.GetHIG_ShortStay_Trim_Days()).ToString("0.0");
+                module.Fields["FK18154"].FieldElements[occurrence][eFieldValueKey.Input] = grouper.GetHIG_Code();
+                module.Fields["FK18155"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_Weight()).ToString("0.0000");
+                module.Fields["FK18156"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Code_Description();
+                module.Fields["FK18157"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Age_Category_Code();
+                module.Fields["FK18158"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Atypical_Code();
+                module.Fields["FK18159"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_ELOS()).ToString("0.0");
+                module.Fields["FK18160"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_FI_Total_Count();
+                module.Fields["FK18161"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_HomeCare_Flag();
+                module.Fields["FK18162"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Maternal_Age_Flag();
+                module.Fields["FK18163"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_Palliative_Care_Flag();
+                module.Fields["FK18164"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_OOH_Flag();
+                module.Fields["FK18165"].FieldElements[occurrence][eFieldValueKey.Display] = grouper.GetHIG_SCU_Flag();
+                module.Fields["FK18166"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_LongStay_Trim_Days()).ToString("0.0");
+                module.Fields["FK18167"].FieldElements[occurrence][eFieldValueKey.Display] = cCommonMethods.ParseDecimal(grouper.GetHIG_ShortStay_Trim_Days()).ToString("0.0");
             }
             #endregion
 
@@ -508,7 +508,7 @@ namespace LORLANIX.ModuleManagement
                     // field.
                     if (cCommonMethods.GetFieldElementValidate(Field, counter).Trim().ToUpper() == CodeUsed.ToUpper())
                     {
-                        retUnicode = Field.FieldElements[counter][eFieldValueKey.DataValueToEdit];
+                        retUnicode = Field.FieldElements[counter][eFieldValueKey.Input];
                         break;
                     }
                 }
@@ -542,8 +542,8 @@ namespace LORLANIX.ModuleManagement
                     // as original and do not report IsChanged.
                     module.Fields.GetFieldGroup(module.Fields["FK18002"].FieldDetail.GroupID).LoadOccurrence(occurrence);
 
-                    module.Fields["FK18002"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = occurrence.ToString();
-                    module.Fields["FK18003"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                    module.Fields["FK18002"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
+                    module.Fields["FK18003"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
 
                     module.Fields["FK18005"].FieldElements[occurrence].Initialize(ds.Tables[0].Rows[counter]["Diagnosis_Code"].ToString());
                     module.Fields["FK18006"].FieldElements[occurrence].Initialize(ds.Tables[0].Rows[counter]["Diagnosis_Type"].ToString());
@@ -569,9 +569,9 @@ namespace LORLANIX.ModuleManagement
 
                     // These are taken from the live record, not from the saved row, so a later
                     // edit to FK12702, FK12706 or FK12707 shows as a change on the next check.
-                    module.Fields["FK18031"].FieldElements[occurrence].Initialize(module.Fields["FK12702"].FieldElements[1][eFieldValueKey.DataValueToEdit]);
-                    module.Fields["FK18032"].FieldElements[occurrence].Initialize(module.Fields["FK12706"].FieldElements[1][eFieldValueKey.DataValueToEdit]);
-                    module.Fields["FK18033"].FieldElements[occurrence].Initialize(module.Fields["FK12707"].FieldElements[1][eFieldValueKey.DataValueToEdit]);
+                    module.Fields["FK18031"].FieldElements[occurrence].Initialize(module.Fields["FK12702"].FieldElements[1][eFieldValueKey.Input]);
+                    module.Fields["FK18032"].FieldElements[occurrence].Initialize(module.Fields["FK12706"].FieldElements[1][eFieldValueKey.Input]);
+                    module.Fields["FK18033"].FieldElements[occurrence].Initialize(module.Fields["FK12707"].FieldElements[1][eFieldValueKey.Input]);
 
                     // Notes:  Last Time Grouped
                     module.Fields["FK18026"].FieldElements[occurrence].Initialize(cCommonMethods.FormatDateTime(ds.Tables[0].Rows[counter]["BatchGroupDate"].ToString()));
@@ -600,8 +600,8 @@ namespace LORLANIX.ModuleManagement
                     int occurrence = counter + 1;
                     module.Fields.GetFieldGroup(module.Fields["FK18102"].FieldDetail.GroupID).LoadOccurrence(occurrence);
 
-                    module.Fields["FK18102"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = occurrence.ToString();
-                    module.Fields["FK18103"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                    module.Fields["FK18102"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
+                    module.Fields["FK18103"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
 
                     module.Fields["FK18112"].FieldElements[occurrence].Initialize(ds.Tables[0].Rows[counter]["FI_CardioversionFlag"].ToString());
                     module.Fields["FK18113"].FieldElements[occurrence].Initialize(ds.Tables[0].Rows[counter]["FI_CellSaverFlag"].ToString());
@@ -649,15 +649,15 @@ namespace LORLANIX.ModuleManagement
 
                 // This check repeats the HIG_Active test already in CheckHIG, so it never changes
                 // the outcome.
-                if (module.ModuleElement.RecordElement[eRecordSettingKey.HIG_Active] == "ON")
+                if (module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel] == "ON")
                 {
                     for (int counter = 0; counter < ds.Tables[0].Rows.Count; counter++)
                     {
                         int occurrence = counter + 1;
                         module.Fields.GetFieldGroup(module.Fields["FK18152"].FieldDetail.GroupID).LoadOccurrence(occurrence);
 
-                        module.Fields["FK18152"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = occurrence.ToString();
-                        module.Fields["FK18153"].FieldElements[occurrence][eFieldValueKey.DataValueToEdit] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                        module.Fields["FK18152"].FieldElements[occurrence][eFieldValueKey.Input] = occurrence.ToString();
+                        module.Fields["FK18153"].FieldElements[occurrence][eFieldValueKey.Input] = module.ModuleElement.RecordElement.FiscalYear.ToString();
 
                         module.Fields["FK18154"].FieldElements[occurrence].Initialize( ds.Tables[ 0 ].Rows[ counter ][ "HIG_Code" ].ToString() );
                         module.Fields["FK18155"].FieldElements[occurrence].Initialize( ds.Tables[ 0 ].Rows[ counter ][ "HIG_Weight" ].ToString() );

@@ -88,7 +88,7 @@ namespace LORLANIX.ModuleManagement
         // profile setting
         private bool CheckCACS(IModule module)
         {
-            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.Deny)
+            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.NONE)
             {
                 return false;
             }
@@ -98,9 +98,9 @@ namespace LORLANIX.ModuleManagement
         // profile setting
         private bool CheckCACSON(IModule module)
         {
-            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACSON_Grouper != eCDKeyPermission.Deny)
+            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACSON_Grouper != eCDKeyPermission.NONE)
             {
-                if (module.ModuleElement.RecordElement[eRecordSettingKey.CACSON_Grouper] == "ON")
+                if (module.ModuleElement.RecordElement[eRecordSettingKey.AmbulatoryModuleLevel] == "ON")
                 {
                     return true;
                 }
@@ -110,11 +110,11 @@ namespace LORLANIX.ModuleManagement
         // profile setting
         private bool CheckHIG(IModule module)
         {
-            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.Deny)
+            if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NONE)
             {
                 // This reads the CACSON record setting, not a separate HIG setting. So HIG can
                 // only be enabled when CACSON is ON for the record.
-                if (module.ModuleElement.RecordElement[eRecordSettingKey.CACSON_Grouper] == "ON")
+                if (module.ModuleElement.RecordElement[eRecordSettingKey.AmbulatoryModuleLevel] == "ON")
                 {
                     return true;
                 }
@@ -139,7 +139,7 @@ namespace LORLANIX.ModuleManagement
             if (module.ModuleElement.ModuleID == ModuleID.NACRS || module.ModuleElement.ModuleID == ModuleID.NACRSDIS)
             {
                 if (module.CoreController.CoreControlDetail.Profile.
-                    GetProfileElement(eProfileElement.Software_Component) != "5")
+                    GetProfileElement(eProfileElement.ThreeM_System) != "5")
                 {
                     return;
                 }
@@ -185,29 +185,29 @@ namespace LORLANIX.ModuleManagement
 
             // Age units are taken from the displayed Value, while most other inputs below use
             // LoadValue. Keep the key as it is when changing this line.
-            grouper.SetAgeUnits(module.Fields["FK30123"].FieldElements[1][eFieldValueKey.Value]);
-            grouper.SetAgeCode(module.Fields["FK30122"].FieldElements[1][eFieldValueKey.LoadValue]);
+            grouper.SetAgeUnits(module.Fields["FK30123"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetAgeCode(module.Fields["FK30122"].FieldElements[1][eFieldValueKey.System]);
             // If field FK30109 does not hold a date, the age code is overridden with "U" after it
             // has been set. The order of these two calls matters.
-            if (cCommonMethods.IsDate(module.Fields["FK30109"].FieldElements[1][eFieldValueKey.Value]) == false)
+            if (cCommonMethods.IsDate(module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System]) == false)
             {
                 grouper.SetAgeCode("U");
             }
-            grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.LengthOfStay]);
-            grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.LengthOfStay]);
-            grouper.SetGender(module.Fields["FK30108"].FieldElements[1][eFieldValueKey.LoadValue]);
+            grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losDays]);
+            grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losDays]);
+            grouper.SetGender(module.Fields["FK30108"].FieldElements[1][eFieldValueKey.System]);
             grouper.SetWeight("0");
-            grouper.SetDischargeDisp(module.Fields["FK30409"].FieldElements[1][eFieldValueKey.LoadValue]);
-            grouper.SetInstNumber(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.LoadValue]);
+            grouper.SetDischargeDisp(module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetInstNumber(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]);
             grouper.SetInstType("5");
-            grouper.SetTransferToType(module.ModuleElement.RecordElement[eRecordSettingKey.TransferToType]);
-            grouper.SetTransferTo(module.ModuleElement.RecordElement[eRecordSettingKey.TransferTo]);
-            grouper.SetTransferFrom(module.ModuleElement.RecordElement[eRecordSettingKey.TransferFrom]);
+            grouper.SetTransferToType(module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionToType]);
+            grouper.SetTransferTo(module.ModuleElement.RecordElement[eRecordSettingKey.InstToHospitalType]);
+            grouper.SetTransferFrom(module.ModuleElement.RecordElement[eRecordSettingKey.InstFromHospitalType]);
             grouper.SetEntryCode("");
-            grouper.SetGestationalAge(module.Fields["FK31007"].FieldElements[1][eFieldValueKey.LoadValue]);
-            grouper.SetAdmitDate(module.Fields["FK30210"].FieldElements[1][eFieldValueKey.LoadValue]);
-            grouper.SetModeOfVisit(module.Fields["FK30408"].FieldElements[1][eFieldValueKey.LoadValue]);
-            grouper.SetAmbulatoryCareType(module.ModuleElement.RecordElement[eRecordSettingKey.AmbulatoryCareType]);
+            grouper.SetGestationalAge(module.Fields["FK31007"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetAdmitDate(module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetModeOfVisit(module.Fields["FK30408"].FieldElements[1][eFieldValueKey.System]);
+            grouper.SetAmbulatoryCareType(module.ModuleElement.RecordElement[eRecordSettingKey.AmCareTypeCode]);
             if (module.ModuleElement.ModuleID == ModuleID.NACRSMMO)
             {
                 grouper.SetLevelCode("2");
@@ -216,7 +216,7 @@ namespace LORLANIX.ModuleManagement
             {
                 grouper.SetLevelCode("3");
             }
-            grouper.SetEDVisitIndicator(module.Fields["FK30417"].FieldElements[1][eFieldValueKey.LoadValue]);
+            grouper.SetEDVisitIndicator(module.Fields["FK30417"].FieldElements[1][eFieldValueKey.System]);
 
             // Each pass puts one diagnosis in slot 1. When occurrence is 1, every row goes to its
             // own slot. When occurrence is 3, diagnosis 3 goes to slot 1, diagnosis 1 goes to slot
@@ -315,32 +315,32 @@ namespace LORLANIX.ModuleManagement
             {
                 fieldGroup.CreateOccurrence();
             }
-            module.Fields["FK38002"].FieldElements[occurrence][eFieldValueKey.Value] = occurrence.ToString();
-            module.Fields["FK38003"].FieldElements[occurrence][eFieldValueKey.Value] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+            module.Fields["FK38002"].FieldElements[occurrence][eFieldValueKey.System] = occurrence.ToString();
+            module.Fields["FK38003"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
 
-            module.Fields["FK38005"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSValue();
-            module.Fields["FK38006"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSDescription();
-            module.Fields["FK38007"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMACValue();
+            module.Fields["FK38005"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSValue();
+            module.Fields["FK38006"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSDescription();
+            module.Fields["FK38007"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMACValue();
             // Weights are stored with four decimals. For example, an engine string of "0.52" is
             // stored as "0.5200".
-            module.Fields["FK38008"].FieldElements[occurrence][eFieldValueKey.ORValue] = cCommonMethods.ParseDecimal(grouper.GetACWValue()).ToString("0.0000");
-            module.Fields["FK38010"].FieldElements[occurrence][eFieldValueKey.ORValue] = cCommonMethods.ParseDecimal(grouper.GetCACS_BaseRIW()).ToString("0.0000");
-            module.Fields["FK38011"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSAgeCategory();
-            module.Fields["FK38012"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSAnaesthetic();
-            module.Fields["FK38013"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Total_Count();
+            module.Fields["FK38008"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetACWValue()).ToString("0.0000");
+            module.Fields["FK38010"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetCACS_BaseRIW()).ToString("0.0000");
+            module.Fields["FK38011"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSAgeCategory();
+            module.Fields["FK38012"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSAnaesthetic();
+            module.Fields["FK38013"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Total_Count();
 
             // This stores the Value of the first row in FK30806 whose LoadValue matches, ignoring
             // case, the intervention code the engine reports. If nothing matches, "0" is stored.
-            module.Fields["FK38004"].FieldElements[occurrence][eFieldValueKey.Value] = this.GetSystemCode(module.Fields["FK30806"], grouper.GetCACSInterventionUsed_CIHI(), 10);
-            module.Fields["FK38014"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSInterventionStatueUsed_CIHI();
-            module.Fields["FK38015"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSInterventionLocationUsed_CIHI();
-            module.Fields["FK38016"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSInterventionExtentionUsed_CIHI();
+            module.Fields["FK38004"].FieldElements[occurrence][eFieldValueKey.System] = this.GetSystemCode(module.Fields["FK30806"], grouper.GetCACSInterventionUsed_CIHI(), 10);
+            module.Fields["FK38014"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSInterventionStatueUsed_CIHI();
+            module.Fields["FK38015"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSInterventionLocationUsed_CIHI();
+            module.Fields["FK38016"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSInterventionExtentionUsed_CIHI();
             // The HBAM weight defaults to "0.0" and is only replaced with the engine value when
             // CACSON is enabled. FillGrouperCACS uses the same default.
-            module.Fields["FK38009"].FieldElements[occurrence][eFieldValueKey.ORValue] = "0.0";
+            module.Fields["FK38009"].FieldElements[occurrence][eFieldValueKey.System] = "0.0";
             if (CheckCACSON(module))
             {
-                module.Fields["FK38009"].FieldElements[occurrence][eFieldValueKey.ORValue] = cCommonMethods.ParseDecimal(grouper.GetCACS_HBAM()).ToString("0.0000");
+                module.Fields["FK38009"].FieldElements[occurrence][eFieldValueKey.System] = cCommonMethods.ParseDecimal(grouper.GetCACS_HBAM()).ToString("0.0000");
             }
 
             fieldGroup = module.Fields.GetFieldGroup(module.Fields["FK38052"].FieldDetail.GroupID);
@@ -349,72 +349,72 @@ namespace LORLANIX.ModuleManagement
             {
                 fieldGroup.CreateOccurrence();
             }
-            module.Fields["FK38052"].FieldElements[occurrence][eFieldValueKey.Value] = occurrence.ToString();
-            module.Fields["FK38053"].FieldElements[occurrence][eFieldValueKey.Value] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+            module.Fields["FK38052"].FieldElements[occurrence][eFieldValueKey.System] = occurrence.ToString();
+            module.Fields["FK38053"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
 
 
-            module.Fields["FK38054"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetCACSPartitionCode();
+            module.Fields["FK38054"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetCACSPartitionCode();
             // Each category pair is cleared first and then filled only when the engine returns a
             // non-blank category. This keeps a stale category from an earlier pass from surviving.
-            module.Fields["FK38055"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38056"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38055"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38056"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(0).Trim().Length > 0)
             {
-                module.Fields["FK38055"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(0);
-                module.Fields["FK38056"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(0);
+                module.Fields["FK38055"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(0);
+                module.Fields["FK38056"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(0);
             }
-            module.Fields["FK38057"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38058"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38057"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38058"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(1).Trim().Length > 0)
             {
-                module.Fields["FK38057"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(1);
-                module.Fields["FK38058"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(1);
+                module.Fields["FK38057"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(1);
+                module.Fields["FK38058"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(1);
             }
-            module.Fields["FK38059"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38060"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38059"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38060"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(2).Trim().Length > 0)
             {
-                module.Fields["FK38059"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(2);
-                module.Fields["FK38060"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(2);
+                module.Fields["FK38059"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(2);
+                module.Fields["FK38060"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(2);
             }
-            module.Fields["FK38061"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38062"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38061"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38062"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(3).Trim().Length > 0)
             {
-                module.Fields["FK38061"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(3);
-                module.Fields["FK38062"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(3);
+                module.Fields["FK38061"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(3);
+                module.Fields["FK38062"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(3);
             }
-            module.Fields["FK38063"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38064"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38063"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38064"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(4).Trim().Length > 0)
             {
-                module.Fields["FK38063"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(4);
-                module.Fields["FK38064"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(4);
+                module.Fields["FK38063"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(4);
+                module.Fields["FK38064"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(4);
             }
-            module.Fields["FK38065"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38066"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38065"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38066"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(5).Trim().Length > 0)
             {
-                module.Fields["FK38065"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(5);
-                module.Fields["FK38066"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(5);
+                module.Fields["FK38065"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(5);
+                module.Fields["FK38066"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(5);
             }
-            module.Fields["FK38067"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38068"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38067"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38068"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(6).Trim().Length > 0)
             {
-                module.Fields["FK38067"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(6);
-                module.Fields["FK38068"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(6);
+                module.Fields["FK38067"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(6);
+                module.Fields["FK38068"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(6);
             }
-            module.Fields["FK38069"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38070"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38069"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38070"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(7).Trim().Length > 0)
             {
-                module.Fields["FK38069"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(7);
-                module.Fields["FK38070"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(7);
+                module.Fields["FK38069"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(7);
+                module.Fields["FK38070"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(7);
             }
-            module.Fields["FK38071"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38072"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38071"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38072"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(8).Trim().Length > 0)
             {
-                module.Fields["FK38071"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(8);
-                module.Fields["FK38072"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(8);
+                module.Fields["FK38071"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(8);
+                module.Fields["FK38072"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(8);
             }
-            module.Fields["FK38073"].FieldElements[occurrence][eFieldValueKey.ORValue] = ""; module.Fields["FK38074"].FieldElements[occurrence][eFieldValueKey.ORValue] = "";
+            module.Fields["FK38073"].FieldElements[occurrence][eFieldValueKey.System] = ""; module.Fields["FK38074"].FieldElements[occurrence][eFieldValueKey.System] = "";
             if (grouper.GetMIT_Category(9).Trim().Length > 0)
             {
-                module.Fields["FK38073"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category(9);
-                module.Fields["FK38074"].FieldElements[occurrence][eFieldValueKey.ORValue] = grouper.GetMIT_Category_Count(9);
+                module.Fields["FK38073"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category(9);
+                module.Fields["FK38074"].FieldElements[occurrence][eFieldValueKey.System] = grouper.GetMIT_Category_Count(9);
             }
         }
 
@@ -433,7 +433,7 @@ namespace LORLANIX.ModuleManagement
                     // padding on the engine's side stops a match.
                     if (this.GetFieldElementValidate(Field, row).Trim().ToUpper() == CodeUsed.ToUpper())
                     {
-                        systemCode = Field.FieldElements[row][eFieldValueKey.Value];
+                        systemCode = Field.FieldElements[row][eFieldValueKey.System];
                         break;
                     }
                 }
@@ -450,7 +450,7 @@ namespace LORLANIX.ModuleManagement
             {
                 return "";
             }
-            return field.FieldElements[occurrence][eFieldValueKey.LoadValue];
+            return field.FieldElements[occurrence][eFieldValueKey.System];
         }
         private string GetFieldElementSystem(IField field, int occurrence)
         {
@@ -458,7 +458,7 @@ namespace LORLANIX.ModuleManagement
             {
                 return "";
             }
-            return field.FieldElements[occurrence][eFieldValueKey.Value];
+            return field.FieldElements[occurrence][eFieldValueKey.System];
         }
         /// <summary>
         /// Loads the saved results into occurrences 1..n, in the order the rows are returned.
@@ -483,8 +483,8 @@ namespace LORLANIX.ModuleManagement
                 {
                     int occurrence = row + 1;
                     module.Fields.GetFieldGroup(module.Fields["FK38002"].FieldDetail.GroupID).LoadOccurrence(occurrence);
-                    module.Fields["FK38002"].FieldElements[occurrence][eFieldValueKey.Value] = occurrence.ToString();
-                    module.Fields["FK38003"].FieldElements[occurrence][eFieldValueKey.Value] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                    module.Fields["FK38002"].FieldElements[occurrence][eFieldValueKey.System] = occurrence.ToString();
+                    module.Fields["FK38003"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
                     module.Fields["FK38005"].FieldElements[occurrence].Initialize(sr.Tables[0].Rows[row]["CACSCell"].ToString());
                     module.Fields["FK38006"].FieldElements[occurrence].Initialize(sr.Tables[0].Rows[row]["CACSDescription"].ToString());
                     module.Fields["FK38007"].FieldElements[occurrence].Initialize(sr.Tables[0].Rows[row]["MAC"].ToString());
@@ -528,8 +528,8 @@ namespace LORLANIX.ModuleManagement
                 {
                     int occurrence = row + 1;
                     module.Fields.GetFieldGroup(module.Fields["FK38052"].FieldDetail.GroupID).LoadOccurrence(occurrence);
-                    module.Fields["FK38052"].FieldElements[occurrence][eFieldValueKey.Value] = occurrence.ToString();
-                    module.Fields["FK38053"].FieldElements[occurrence][eFieldValueKey.Value] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                    module.Fields["FK38052"].FieldElements[occurrence][eFieldValueKey.System] = occurrence.ToString();
+                    module.Fields["FK38053"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
                     module.Fields["FK38054"].FieldElements[occurrence].Initialize(sr.Tables[0].Rows[row]["CACSPartition"].ToString());
                     module.Fields["FK38055"].FieldElements[occurrence].Initialize(sr.Tables[0].Rows[row]["MIT_Category_01"].ToString());
                     module.Fields["FK38056"].FieldElements[occurrence].Initialize(sr.Tables[0].Rows[row]["MIT_Category_Count_01"].ToString());

@@ -92,13 +92,13 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private bool CheckCACS(IModule module)
         {
-            return !(module.CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper == eCDKeyPermission.Disabled);
+            return !(module.CoreController.CoreControlDetail.Profile.ProfileCDKey.DPG_Grouper == eCDKeyPermission.NONE);
         }
 
         private bool CheckHIG(IModule module)
         {
-            return ((module.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.Disabled) &&
-                (module.ModuleElement.RecordElement[eRecordSettingKey.Demo_HIG] == "ON"));
+            return ((module.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NONE) &&
+                (module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel] == "ON"));
         }
 
         /// <summary>
@@ -147,42 +147,42 @@ namespace LORLANIX.ModuleManagement
             Grouper.SetServerName(cDataAccess.GetInstance().ServerName);
             Grouper.SetDatabaseName(cDataAccess.GetInstance().DatabaseName);
             Grouper.SetGrouperYear(module.ModuleElement.RecordElement.FiscalYear.ToString());
-            Grouper.SetGrouperDataOnServer(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.RunsOnServer)));
+            Grouper.SetGrouperDataOnServer(cCommonMethods.ParseBoolean(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.GrouperDataOnServer)));
 
-            Grouper.SetAgeUnits(module.Fields["FK20111"].FieldElements[1][eFieldValueKey.Code]);
-            Grouper.SetAgeCode(module.Fields["FK20112"].FieldElements[1][eFieldValueKey.IndexCode]);
+            Grouper.SetAgeUnits(module.Fields["FK20111"].FieldElements[1][eFieldValueKey.System]);
+            Grouper.SetAgeCode(module.Fields["FK20112"].FieldElements[1][eFieldValueKey.System]);
             // The age code is replaced with "U" whenever FK20109 does not hold a valid date,
             // whatever FK20112 contains.
-            if (!cCommonMethods.IsDate(module.Fields["FK20109"].FieldElements[1][eFieldValueKey.Code]))
+            if (!cCommonMethods.IsDate(module.Fields["FK20109"].FieldElements[1][eFieldValueKey.System]))
             {
                 Grouper.SetAgeCode("U");
             }
 
-            Grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.RAF_RecordLOS]);
-            Grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.RAF_RecordLOS]);
-            Grouper.SetGender(module.Fields["FK20106"].FieldElements[1][eFieldValueKey.IndexCode]);
+            Grouper.SetLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losTotal]);
+            Grouper.SetAcuteLengthOfStay(module.ModuleElement.RecordElement[eRecordSettingKey.losTotal]);
+            Grouper.SetGender(module.Fields["FK20106"].FieldElements[1][eFieldValueKey.System]);
 
             // Fiscal years before 2018 take the weight from FK20502; 2018 and later take it from
             // FK20120.
             if (cCommonMethods.ParseInteger(module.ModuleElement.RecordElement.FiscalYear.ToString()) < 2018)
             {
-                Grouper.SetWeight(cCommonMethods.ParseLong(module.Fields["FK20502"].FieldElements[1][eFieldValueKey.IndexCode]).ToString());
+                Grouper.SetWeight(cCommonMethods.ParseLong(module.Fields["FK20502"].FieldElements[1][eFieldValueKey.System]).ToString());
             }
             else
             {
-                Grouper.SetWeight(cCommonMethods.ParseLong(module.Fields["FK20120"].FieldElements[1][eFieldValueKey.IndexCode]).ToString().Replace(".", ""));
+                Grouper.SetWeight(cCommonMethods.ParseLong(module.Fields["FK20120"].FieldElements[1][eFieldValueKey.System]).ToString().Replace(".", ""));
             }
 
-            Grouper.SetDischargeDisp(module.Fields["FK20405"].FieldElements[1][eFieldValueKey.IndexCode]);
-            Grouper.SetInstNumber(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.Code]);
+            Grouper.SetDischargeDisp(module.Fields["FK20405"].FieldElements[1][eFieldValueKey.System]);
+            Grouper.SetInstNumber(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.System]);
             Grouper.SetInstType("A");
-            Grouper.SetTransferFrom(module.ModuleElement.RecordElement[eRecordSettingKey.RAF_MinFromType]);
-            Grouper.SetTransferFromType(module.ModuleElement.RecordElement[eRecordSettingKey.RAF_MinFromType]);
-            Grouper.SetTransferTo(module.ModuleElement.RecordElement[eRecordSettingKey.RAF_MinToType]);
-            Grouper.SetTransferToType(module.ModuleElement.RecordElement[eRecordSettingKey.RAF_MinToType]);
-            Grouper.SetEntryCode(module.Fields["FK20306"].FieldElements[1][eFieldValueKey.IndexCode]);
-            Grouper.SetGestationalAge(module.Fields["FK21907"].FieldElements[1][eFieldValueKey.IndexCode]);
-            Grouper.SetAdmitDate(module.Fields["FK20302"].FieldElements[1][eFieldValueKey.IndexCode]);
+            Grouper.SetTransferFrom(module.ModuleElement.RecordElement[eRecordSettingKey.InstFromHospitalType]);
+            Grouper.SetTransferFromType(module.ModuleElement.RecordElement[eRecordSettingKey.InstFromHospitalType]);
+            Grouper.SetTransferTo(module.ModuleElement.RecordElement[eRecordSettingKey.InstToHospitalType]);
+            Grouper.SetTransferToType(module.ModuleElement.RecordElement[eRecordSettingKey.InstToHospitalType]);
+            Grouper.SetEntryCode(module.Fields["FK20306"].FieldElements[1][eFieldValueKey.System]);
+            Grouper.SetGestationalAge(module.Fields["FK21907"].FieldElements[1][eFieldValueKey.System]);
+            Grouper.SetAdmitDate(module.Fields["FK20302"].FieldElements[1][eFieldValueKey.System]);
 
             //++++++++ Diagnosis ++++++++
 
@@ -249,8 +249,8 @@ namespace LORLANIX.ModuleManagement
                 fieldgroup.CreateOccurrence();
             }
 
-            module.Fields["FK28052"].FieldElements[occurrence][eFieldValueKey.Code] = occurrence.ToString();
-            module.Fields["FK28053"].FieldElements[occurrence][eFieldValueKey.Code] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+            module.Fields["FK28052"].FieldElements[occurrence][eFieldValueKey.System] = occurrence.ToString();
+            module.Fields["FK28053"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
             module.Fields["FK28055"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSValue();
             module.Fields["FK28056"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSDescription();
             module.Fields["FK28057"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMACValue();
@@ -260,20 +260,20 @@ namespace LORLANIX.ModuleManagement
             module.Fields["FK28061"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSAgeCategory();
             module.Fields["FK28062"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSAnaesthetic();
             module.Fields["FK28063"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetMIT_Total_Count();
-            module.Fields["FK28054"].FieldElements[occurrence][eFieldValueKey.Code] = GetSystemCode(module.Fields["FK21309"], grouper.GetCACSInterventionUsed_CIHI(), 20);
+            module.Fields["FK28054"].FieldElements[occurrence][eFieldValueKey.System] = GetSystemCode(module.Fields["FK21309"], grouper.GetCACSInterventionUsed_CIHI(), 20);
             module.Fields["FK28064"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSInterventionStatueUsed_CIHI();
             module.Fields["FK28065"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSInterventionLocationUsed_CIHI();
             module.Fields["FK28066"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSInterventionExtentionUsed_CIHI();
             // Defaults to "0.0" and is replaced with the engine value only when the record's HIG
             // demo setting is "ON".
             module.Fields["FK28059"].FieldElements[occurrence][eFieldValueKey.Description] = "0.0";
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.Demo_HIG] == "ON")
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel] == "ON")
             {
                 module.Fields["FK28059"].FieldElements[occurrence][eFieldValueKey.Description] = cCommonMethods.ParseDecimal(grouper.GetCACS_HBAM()).ToString("0.0000");
             }
 
-            module.Fields["FK28102"].FieldElements[occurrence][eFieldValueKey.Code] = "1";
-            module.Fields["FK28103"].FieldElements[occurrence][eFieldValueKey.Code] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+            module.Fields["FK28102"].FieldElements[occurrence][eFieldValueKey.System] = "1";
+            module.Fields["FK28103"].FieldElements[occurrence][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
             module.Fields["FK28104"].FieldElements[occurrence][eFieldValueKey.Description] = grouper.GetCACSPartitionCode();
             module.Fields["FK28105"].FieldElements[occurrence][eFieldValueKey.Description] = "";
             module.Fields["FK28106"].FieldElements[occurrence][eFieldValueKey.Description] = "";
@@ -369,7 +369,7 @@ namespace LORLANIX.ModuleManagement
                         string FieldValue = GetFieldElementValidate(Field, intCount);
                         if (FieldValue.Trim().ToUpper() == CodeUsed.ToUpper())
                         {
-                            NewValue = Field.FieldElements[intCount][eFieldValueKey.Code];
+                            NewValue = Field.FieldElements[intCount][eFieldValueKey.System];
                             break;
                         }
                     }
@@ -391,7 +391,7 @@ namespace LORLANIX.ModuleManagement
                 return "";
             }
 
-            return field.FieldElements[occurrence][eFieldValueKey.IndexCode];
+            return field.FieldElements[occurrence][eFieldValueKey.System];
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace LORLANIX.ModuleManagement
                 return "";
             }
 
-            return field.FieldElements[occurrence][eFieldValueKey.Code];
+            return field.FieldElements[occurrence][eFieldValueKey.System];
         }
 
         /// <summary>
@@ -433,28 +433,28 @@ namespace LORLANIX.ModuleManagement
 
                     module.Fields.GetFieldGroup((long)module.Fields["FK28052"].FieldDetail.GroupID).LoadOccurrence(occurance);
 
-                    module.Fields["FK28052"].FieldElements[occurance][eFieldValueKey.Code] = occurance.ToString();
-                    module.Fields["FK28053"].FieldElements[occurance][eFieldValueKey.Code] = module.ModuleElement.RecordElement.FiscalYear.ToString();
-                    module.Fields["FK28055"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["CACSCell"].ToString();
-                    module.Fields["FK28056"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["CACSDescription"].ToString();
-                    module.Fields["FK28057"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MAC"].ToString();
-                    module.Fields["FK28058"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["ACW"].ToString();
-                    module.Fields["FK28060"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["ACW_Base"].ToString();
-                    module.Fields["FK28061"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["AgeCategory"].ToString();
-                    module.Fields["FK28062"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["AnaestheticCategory"].ToString();
-                    module.Fields["FK28063"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MITTotalCount"].ToString();
-                    module.Fields["FK28054"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["InterventionCode"].ToString();
-                    module.Fields["FK28064"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["CACSInterventionStatus"].ToString();
-                    module.Fields["FK28065"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["CACSInterventionLocation"].ToString();
-                    module.Fields["FK28066"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["CACSInterventionExtent"].ToString();
+                    module.Fields["FK28052"].FieldElements[occurance][eFieldValueKey.System] = occurance.ToString();
+                    module.Fields["FK28053"].FieldElements[occurance][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                    module.Fields["FK28055"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["CACSCell"].ToString();
+                    module.Fields["FK28056"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["CACSDescription"].ToString();
+                    module.Fields["FK28057"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MAC"].ToString();
+                    module.Fields["FK28058"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["ACW"].ToString();
+                    module.Fields["FK28060"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["ACW_Base"].ToString();
+                    module.Fields["FK28061"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["AgeCategory"].ToString();
+                    module.Fields["FK28062"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["AnaestheticCategory"].ToString();
+                    module.Fields["FK28063"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MITTotalCount"].ToString();
+                    module.Fields["FK28054"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["InterventionCode"].ToString();
+                    module.Fields["FK28064"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["CACSInterventionStatus"].ToString();
+                    module.Fields["FK28065"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["CACSInterventionLocation"].ToString();
+                    module.Fields["FK28066"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["CACSInterventionExtent"].ToString();
                     // The HBAM weight is loaded only when the record's HIG demo setting is "ON";
                     // otherwise the field is set to "0.0".
-                    module.Fields["FK28059"].FieldElements[occurance][eFieldValueKey.Code] = "0.0";
-                    if (module.ModuleElement.RecordElement[eRecordSettingKey.Demo_HIG] == "ON")
+                    module.Fields["FK28059"].FieldElements[occurance][eFieldValueKey.System] = "0.0";
+                    if (module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel] == "ON")
                     {
-                        module.Fields["FK28059"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["ACW_HBAM"].ToString();
+                        module.Fields["FK28059"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["ACW_HBAM"].ToString();
                     }
-                    module.Fields["FK28068"].FieldElements[occurance][eFieldValueKey.Code] = cCommonMethods.FormatDateTime(dataset.Tables[0].Rows[intCount]["BatchGroupDate"].ToString());
+                    module.Fields["FK28068"].FieldElements[occurance][eFieldValueKey.System] = cCommonMethods.FormatDateTime(dataset.Tables[0].Rows[intCount]["BatchGroupDate"].ToString());
                 }
             }
         }
@@ -483,29 +483,29 @@ namespace LORLANIX.ModuleManagement
 
                     module.Fields.GetFieldGroup((long)module.Fields["FK28102"].FieldDetail.GroupID).LoadOccurrence(occurance);
 
-                    module.Fields["FK28102"].FieldElements[occurance][eFieldValueKey.Code] = occurance.ToString();
-                    module.Fields["FK28103"].FieldElements[occurance][eFieldValueKey.Code] = module.ModuleElement.RecordElement.FiscalYear.ToString();
-                    module.Fields["FK28104"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["CACSPartition"].ToString();
-                    module.Fields["FK28105"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_01"].ToString();
-                    module.Fields["FK28106"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_01"].ToString();
-                    module.Fields["FK28107"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_02"].ToString();
-                    module.Fields["FK28108"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_02"].ToString();
-                    module.Fields["FK28109"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_03"].ToString();
-                    module.Fields["FK28110"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_03"].ToString();
-                    module.Fields["FK28111"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_04"].ToString();
-                    module.Fields["FK28112"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_04"].ToString();
-                    module.Fields["FK28113"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_05"].ToString();
-                    module.Fields["FK28114"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_05"].ToString();
-                    module.Fields["FK28115"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_06"].ToString();
-                    module.Fields["FK28116"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_06"].ToString();
-                    module.Fields["FK28117"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_07"].ToString();
-                    module.Fields["FK28118"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_07"].ToString();
-                    module.Fields["FK28119"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_08"].ToString();
-                    module.Fields["FK28120"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_08"].ToString();
-                    module.Fields["FK28121"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_09"].ToString();
-                    module.Fields["FK28122"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_09"].ToString();
-                    module.Fields["FK28123"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_10"].ToString();
-                    module.Fields["FK28124"].FieldElements[occurance][eFieldValueKey.Code] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_10"].ToString();
+                    module.Fields["FK28102"].FieldElements[occurance][eFieldValueKey.System] = occurance.ToString();
+                    module.Fields["FK28103"].FieldElements[occurance][eFieldValueKey.System] = module.ModuleElement.RecordElement.FiscalYear.ToString();
+                    module.Fields["FK28104"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["CACSPartition"].ToString();
+                    module.Fields["FK28105"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_01"].ToString();
+                    module.Fields["FK28106"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_01"].ToString();
+                    module.Fields["FK28107"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_02"].ToString();
+                    module.Fields["FK28108"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_02"].ToString();
+                    module.Fields["FK28109"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_03"].ToString();
+                    module.Fields["FK28110"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_03"].ToString();
+                    module.Fields["FK28111"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_04"].ToString();
+                    module.Fields["FK28112"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_04"].ToString();
+                    module.Fields["FK28113"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_05"].ToString();
+                    module.Fields["FK28114"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_05"].ToString();
+                    module.Fields["FK28115"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_06"].ToString();
+                    module.Fields["FK28116"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_06"].ToString();
+                    module.Fields["FK28117"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_07"].ToString();
+                    module.Fields["FK28118"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_07"].ToString();
+                    module.Fields["FK28119"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_08"].ToString();
+                    module.Fields["FK28120"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_08"].ToString();
+                    module.Fields["FK28121"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_09"].ToString();
+                    module.Fields["FK28122"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_09"].ToString();
+                    module.Fields["FK28123"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_10"].ToString();
+                    module.Fields["FK28124"].FieldElements[occurance][eFieldValueKey.System] = dataset.Tables[0].Rows[intCount]["MIT_Category_Count_10"].ToString();
                 }
             }
         }

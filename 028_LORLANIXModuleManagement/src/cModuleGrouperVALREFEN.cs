@@ -151,31 +151,31 @@ namespace LORLANIX.ModuleManagement
             grouper.GrouperYear = module.ModuleElement.RecordElement.FiscalYear;
             // Length of stay and age go through ParseInteger, so the grouper receives numbers
             // rather than the raw record settings.
-            grouper.LengthStay = cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.DaysCare]);
-            grouper.AgeYears = cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.Age]);
+            grouper.LengthStay = cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.losDays]);
+            grouper.AgeYears = cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]);
 
 
             // The _Record ratings always come from this record's own item fields, whichever module
             // is open.
-            grouper.Eating_Record = module.Fields["FK101811"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Grooming_Record = module.Fields["FK101812"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Bathing_Record = module.Fields["FK101813"].FieldElements[1][eFieldValueKey.Code];
-            grouper.DressUp_Record = module.Fields["FK101814"].FieldElements[1][eFieldValueKey.Code];
-            grouper.DressLow_Record = module.Fields["FK101815"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Toileting_Record = module.Fields["FK101816"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Bladder_Record = module.Fields["FK101821"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Bowel_Record = module.Fields["FK101822"].FieldElements[1][eFieldValueKey.Code];
-            grouper.BedTrans_Record = module.Fields["FK101826"].FieldElements[1][eFieldValueKey.Code];
-            grouper.ToiletTrans_Record = module.Fields["FK101827"].FieldElements[1][eFieldValueKey.Code];
-            grouper.ShowerTrans_Record = module.Fields["FK101828"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Walk_Record = module.Fields["FK101831"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Stairs_Record = module.Fields["FK101833"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Comprehension_Record = module.Fields["FK101836"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Expression_Record = module.Fields["FK101838"].FieldElements[1][eFieldValueKey.Code];
-            grouper.SocialInteract_Record = module.Fields["FK101841"].FieldElements[1][eFieldValueKey.Code];
-            grouper.ProblemSolve_Record = module.Fields["FK101842"].FieldElements[1][eFieldValueKey.Code];
-            grouper.Memory_Record = module.Fields["FK101843"].FieldElements[1][eFieldValueKey.Code];
-            grouper.RehabClientGroup = module.Fields["FK101402"].FieldElements[1][eFieldValueKey.Code];
+            grouper.Eating_Record = module.Fields["FK101811"].FieldElements[1][eFieldValueKey.System];
+            grouper.Grooming_Record = module.Fields["FK101812"].FieldElements[1][eFieldValueKey.System];
+            grouper.Bathing_Record = module.Fields["FK101813"].FieldElements[1][eFieldValueKey.System];
+            grouper.DressUp_Record = module.Fields["FK101814"].FieldElements[1][eFieldValueKey.System];
+            grouper.DressLow_Record = module.Fields["FK101815"].FieldElements[1][eFieldValueKey.System];
+            grouper.Toileting_Record = module.Fields["FK101816"].FieldElements[1][eFieldValueKey.System];
+            grouper.Bladder_Record = module.Fields["FK101821"].FieldElements[1][eFieldValueKey.System];
+            grouper.Bowel_Record = module.Fields["FK101822"].FieldElements[1][eFieldValueKey.System];
+            grouper.BedTrans_Record = module.Fields["FK101826"].FieldElements[1][eFieldValueKey.System];
+            grouper.ToiletTrans_Record = module.Fields["FK101827"].FieldElements[1][eFieldValueKey.System];
+            grouper.ShowerTrans_Record = module.Fields["FK101828"].FieldElements[1][eFieldValueKey.System];
+            grouper.Walk_Record = module.Fields["FK101831"].FieldElements[1][eFieldValueKey.System];
+            grouper.Stairs_Record = module.Fields["FK101833"].FieldElements[1][eFieldValueKey.System];
+            grouper.Comprehension_Record = module.Fields["FK101836"].FieldElements[1][eFieldValueKey.System];
+            grouper.Expression_Record = module.Fields["FK101838"].FieldElements[1][eFieldValueKey.System];
+            grouper.SocialInteract_Record = module.Fields["FK101841"].FieldElements[1][eFieldValueKey.System];
+            grouper.ProblemSolve_Record = module.Fields["FK101842"].FieldElements[1][eFieldValueKey.System];
+            grouper.Memory_Record = module.Fields["FK101843"].FieldElements[1][eFieldValueKey.System];
+            grouper.RehabClientGroup = module.Fields["FK101402"].FieldElements[1][eFieldValueKey.System];
 
 
             // For module 100000 the record is itself the admission, so its own ratings also serve
@@ -183,24 +183,24 @@ namespace LORLANIX.ModuleManagement
             if ((int)module.ModuleElement.ModuleID == 100000)
             {
 
-                grouper.Eating_Admit = module.Fields["FK101811"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Grooming_Admit = module.Fields["FK101812"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Bathing_Admit = module.Fields["FK101813"].FieldElements[1][eFieldValueKey.Code];
-                grouper.DressUp_Admit = module.Fields["FK101814"].FieldElements[1][eFieldValueKey.Code];
-                grouper.DressLow_Admit = module.Fields["FK101815"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Toileting_Admit = module.Fields["FK101816"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Bladder_Admit = module.Fields["FK101821"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Bowel_Admit = module.Fields["FK101822"].FieldElements[1][eFieldValueKey.Code];
-                grouper.BedTrans_Admit = module.Fields["FK101826"].FieldElements[1][eFieldValueKey.Code];
-                grouper.ToiletTrans_Admit = module.Fields["FK101827"].FieldElements[1][eFieldValueKey.Code];
-                grouper.ShowerTrans_Admit = module.Fields["FK101828"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Walk_Admit = module.Fields["FK101831"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Stairs_Admit = module.Fields["FK101833"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Comprehension_Admit = module.Fields["FK101836"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Expression_Admit = module.Fields["FK101838"].FieldElements[1][eFieldValueKey.Code];
-                grouper.SocialInteract_Admit = module.Fields["FK101841"].FieldElements[1][eFieldValueKey.Code];
-                grouper.ProblemSolve_Admit = module.Fields["FK101842"].FieldElements[1][eFieldValueKey.Code];
-                grouper.Memory_Admit = module.Fields["FK101843"].FieldElements[1][eFieldValueKey.Code];
+                grouper.Eating_Admit = module.Fields["FK101811"].FieldElements[1][eFieldValueKey.System];
+                grouper.Grooming_Admit = module.Fields["FK101812"].FieldElements[1][eFieldValueKey.System];
+                grouper.Bathing_Admit = module.Fields["FK101813"].FieldElements[1][eFieldValueKey.System];
+                grouper.DressUp_Admit = module.Fields["FK101814"].FieldElements[1][eFieldValueKey.System];
+                grouper.DressLow_Admit = module.Fields["FK101815"].FieldElements[1][eFieldValueKey.System];
+                grouper.Toileting_Admit = module.Fields["FK101816"].FieldElements[1][eFieldValueKey.System];
+                grouper.Bladder_Admit = module.Fields["FK101821"].FieldElements[1][eFieldValueKey.System];
+                grouper.Bowel_Admit = module.Fields["FK101822"].FieldElements[1][eFieldValueKey.System];
+                grouper.BedTrans_Admit = module.Fields["FK101826"].FieldElements[1][eFieldValueKey.System];
+                grouper.ToiletTrans_Admit = module.Fields["FK101827"].FieldElements[1][eFieldValueKey.System];
+                grouper.ShowerTrans_Admit = module.Fields["FK101828"].FieldElements[1][eFieldValueKey.System];
+                grouper.Walk_Admit = module.Fields["FK101831"].FieldElements[1][eFieldValueKey.System];
+                grouper.Stairs_Admit = module.Fields["FK101833"].FieldElements[1][eFieldValueKey.System];
+                grouper.Comprehension_Admit = module.Fields["FK101836"].FieldElements[1][eFieldValueKey.System];
+                grouper.Expression_Admit = module.Fields["FK101838"].FieldElements[1][eFieldValueKey.System];
+                grouper.SocialInteract_Admit = module.Fields["FK101841"].FieldElements[1][eFieldValueKey.System];
+                grouper.ProblemSolve_Admit = module.Fields["FK101842"].FieldElements[1][eFieldValueKey.System];
+                grouper.Memory_Admit = module.Fields["FK101843"].FieldElements[1][eFieldValueKey.System];
 
 
             }
@@ -250,16 +250,16 @@ namespace LORLANIX.ModuleManagement
 
             // GrouperYear is written to the Value key, and all the other results are written to
             // the Decimal key.
-            module.Fields["FK108003"].FieldElements[1][eFieldValueKey.Value] = grouper.GrouperYear.ToString();
-            module.Fields["FK108004"].FieldElements[1][eFieldValueKey.Decimal] = grouper.FIM_Score.ToString();
-            module.Fields["FK108005"].FieldElements[1][eFieldValueKey.Decimal] = grouper.FIM_Motor.ToString();
-            module.Fields["FK108006"].FieldElements[1][eFieldValueKey.Decimal] = grouper.FIM_Cognitive.ToString();
-            module.Fields["FK108007"].FieldElements[1][eFieldValueKey.Decimal] = grouper.RehabGroup.ToString();
-            module.Fields["FK108008"].FieldElements[1][eFieldValueKey.Decimal] = grouper.RehabPatientGroup.ToString();
-            module.Fields["FK108009"].FieldElements[1][eFieldValueKey.Decimal] = grouper.Weight.ToString();
+            module.Fields["FK108003"].FieldElements[1][eFieldValueKey.System] = grouper.GrouperYear.ToString();
+            module.Fields["FK108004"].FieldElements[1][eFieldValueKey.System] = grouper.FIM_Score.ToString();
+            module.Fields["FK108005"].FieldElements[1][eFieldValueKey.System] = grouper.FIM_Motor.ToString();
+            module.Fields["FK108006"].FieldElements[1][eFieldValueKey.System] = grouper.FIM_Cognitive.ToString();
+            module.Fields["FK108007"].FieldElements[1][eFieldValueKey.System] = grouper.RehabGroup.ToString();
+            module.Fields["FK108008"].FieldElements[1][eFieldValueKey.System] = grouper.RehabPatientGroup.ToString();
+            module.Fields["FK108009"].FieldElements[1][eFieldValueKey.System] = grouper.Weight.ToString();
             // LengthStay is written back as the integer parsed in SetGrouper, not the raw DaysCare
             // setting.
-            module.Fields["FK108010"].FieldElements[1][eFieldValueKey.Decimal] = grouper.LengthStay.ToString();
+            module.Fields["FK108010"].FieldElements[1][eFieldValueKey.System] = grouper.LengthStay.ToString();
 
         }
 

@@ -33,7 +33,7 @@ namespace LORLANIX.ModuleManagement
       get 
       {
         if (operationAccessValues.ContainsKey(key)) return operationAccessValues[key];
-        return eOperationAccess.Deny; 
+        return eOperationAccess.No; 
       }
       private set { operationAccessValues[key] = value; }
     }
@@ -46,20 +46,20 @@ namespace LORLANIX.ModuleManagement
 
       // Each operation takes the user's setting, limited by the profile key permission for the
       // same module.
-      this[eOperation.GroupOrAll] = AssignOperation(eOperation.GroupOrAll, userModuleOperation[eOperation.GroupOrAll], profileCDKey[userModuleOperation.ModuleID]);
-      this[eOperation.One] = AssignOperation(eOperation.One, userModuleOperation[eOperation.One], profileCDKey[userModuleOperation.ModuleID]);
-      this[eOperation.OneOrGroup] = AssignOperation(eOperation.OneOrGroup, userModuleOperation[eOperation.OneOrGroup], profileCDKey[userModuleOperation.ModuleID]);
-      this[eOperation.Search] = AssignOperation(eOperation.Search, userModuleOperation[eOperation.Search], profileCDKey[userModuleOperation.ModuleID]);
-      this[eOperation.ManyOccurrence] = AssignOperation(eOperation.ManyOccurrence, userModuleOperation[eOperation.ManyOccurrence], profileCDKey[userModuleOperation.ModuleID]);
-      this[eOperation.ASCII] = AssignOperation(eOperation.ASCII, userModuleOperation[eOperation.ASCII], profileCDKey[userModuleOperation.ModuleID]);
-      this[eOperation.Query] = AssignOperation(eOperation.Query, userModuleOperation[eOperation.Query], profileCDKey[userModuleOperation.ModuleID]);
+      this[eOperation.Read] = AssignOperation(eOperation.Read, userModuleOperation[eOperation.Read], profileCDKey[userModuleOperation.ModuleID]);
+      this[eOperation.Edit] = AssignOperation(eOperation.Edit, userModuleOperation[eOperation.Edit], profileCDKey[userModuleOperation.ModuleID]);
+      this[eOperation.Save] = AssignOperation(eOperation.Save, userModuleOperation[eOperation.Save], profileCDKey[userModuleOperation.ModuleID]);
+      this[eOperation.Read] = AssignOperation(eOperation.Read, userModuleOperation[eOperation.Read], profileCDKey[userModuleOperation.ModuleID]);
+      this[eOperation.Modified] = AssignOperation(eOperation.Modified, userModuleOperation[eOperation.Modified], profileCDKey[userModuleOperation.ModuleID]);
+      this[eOperation.Print] = AssignOperation(eOperation.Print, userModuleOperation[eOperation.Print], profileCDKey[userModuleOperation.ModuleID]);
+      this[eOperation.Read] = AssignOperation(eOperation.Read, userModuleOperation[eOperation.Read], profileCDKey[userModuleOperation.ModuleID]);
 
       // Add is never taken from the user settings. It is granted only when single-record entry
       // (One or OneOrGroup) is allowed, and otherwise stays Deny.
-      if ((this[eOperation.One] == eOperationAccess.Allow) ||
-          (this[eOperation.OneOrGroup] == eOperationAccess.Allow))
+      if ((this[eOperation.Edit] == eOperationAccess.Yes) ||
+          (this[eOperation.Save] == eOperationAccess.Yes))
       {
-        this[eOperation.Add] = eOperationAccess.Allow;
+        this[eOperation.New] = eOperationAccess.Yes;
       }
     }
 
@@ -69,8 +69,8 @@ namespace LORLANIX.ModuleManagement
     /// </summary>
     private eOperationAccess AssignOperation(eOperation operation, eOperationAccess operationAccess, eCDKeyPermission cdKeyPermission)
     {
-      if (cdKeyPermission == eCDKeyPermission.None) return eOperationAccess.Deny;
-      if ((operation != eOperation.GroupOrAll) && (cdKeyPermission == eCDKeyPermission.Group)) return eOperationAccess.Deny;
+      if (cdKeyPermission == eCDKeyPermission.NONE) return eOperationAccess.No;
+      if ((operation != eOperation.Read) && (cdKeyPermission == eCDKeyPermission.FULL)) return eOperationAccess.No;
       return operationAccess;
     }
     #endregion Methods

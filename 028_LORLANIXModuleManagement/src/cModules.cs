@@ -38,7 +38,7 @@ namespace LORLANIX.ModuleManagement
       get
       {
         if (moduleObjects.ContainsKey(key)) return moduleObjects[key];
-        throw new WinRecsException(eWinRecsExceptionType.BasicMessage, "Module item is not found.");
+        throw new WinRecsException(eWinRecsExceptionType.FAIL_ACTION, "Module item is not found.");
       }
     }
     #endregion Indexers

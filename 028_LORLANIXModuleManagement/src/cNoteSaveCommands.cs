@@ -30,7 +30,7 @@ namespace LORLANIX.ModuleManagement
 
                 if (sql.Length > 0)
                 {
-                    var insertCommand = new cCommand(eCommandType.Text, sql, "");
+                    var insertCommand = new cCommand(eCommandType.TextStatement, sql, "");
                     // The note text is sent as a parameter, which fills the @note placeholder that
                     // cNote.GetInsertSQL leaves in its SQL.
                     insertCommand.Parameters.Include(new cParameter("@note", DbType.String, 0, note.Note));
@@ -49,7 +49,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append(tableName);
             sql.Append(" where RecordID = @dRecordID");
 
-            var command = new cCommand(eCommandType.Text, sql.ToString(), "");
+            var command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@dRecordID", DbType.Int64, 0, recordID));
 
             return command;

@@ -57,7 +57,7 @@ namespace LORLANIX.ModuleManagement
             // The inner join drops any note whose UserID has no User_Profile row.
             select.Append(" as n with (nolock) JOIN User_Profile as u with (nolock) on n.UserID = u.RecordID where n.RecordID = @recordID");
 
-            var command = new cCommand(eCommandType.Sql, select.ToString(), "");
+            var command = new cCommand(eCommandType.TextStatement, select.ToString(), "");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 
             return command;

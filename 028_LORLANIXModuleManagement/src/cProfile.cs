@@ -136,7 +136,7 @@ namespace LORLANIX.ModuleManagement
             C.IProfileElements profileElements = null;
             switch (profileType)
             {
-                case C.eProfileType.UserDefault:
+                case C.eProfileType.User:
                     profileElements = this.UserElements;
                     break;
                 case C.eProfileType.Region:
@@ -207,7 +207,7 @@ namespace LORLANIX.ModuleManagement
         {
             switch (key)
             {
-                case C.eProfileElement.PromptForUpdateFlag:
+                case C.eProfileElement.PromptLoc:
                     return "Y";
                 default:
                     return "";

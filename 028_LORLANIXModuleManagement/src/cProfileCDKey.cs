@@ -53,7 +53,7 @@ namespace LORLANIX.ModuleManagement
       // With no hospitals included, the user has no permission for any module.
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -66,7 +66,7 @@ namespace LORLANIX.ModuleManagement
         // With HospitalLink zero or negative, the result is the highest permission across all
         // hospitals, relying on the enum order of eCDKeyPermission. For example, NotAuthorized at
         // one hospital and ViewOnly at another yields ViewOnly.
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item[key] > tValue)
@@ -86,7 +86,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -94,7 +94,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.SubmitIAR > tValue)
@@ -114,7 +114,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -122,7 +122,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.BatchInterface > tValue)
@@ -142,7 +142,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -150,7 +150,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.ProviderInterface > tValue)
@@ -170,7 +170,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -178,7 +178,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.BatchGrouper > tValue)
@@ -198,7 +198,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -206,7 +206,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.EditEngine > tValue)
@@ -226,7 +226,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -234,7 +234,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.CodeFinder3M > tValue)
@@ -256,7 +256,7 @@ namespace LORLANIX.ModuleManagement
       // for DPG and CACS.
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.ViewOnly;
+        return eCDKeyPermission.READ;
       }
       else if (HospitalLink > 0)
       {
@@ -266,7 +266,7 @@ namespace LORLANIX.ModuleManagement
       {
         // The fold still starts at NotAuthorized, so a non-empty list where every hospital says
         // NotAuthorized returns NotAuthorized, not the ViewOnly used when the list is empty.
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.CMG_Grouper > tValue)
@@ -287,7 +287,7 @@ namespace LORLANIX.ModuleManagement
       if (hospitalList.Count == 0)
       {
         // An empty list grants ViewOnly, as for CMG.
-        return eCDKeyPermission.ViewOnly;
+        return eCDKeyPermission.READ;
       }
       else if (HospitalLink > 0)
       {
@@ -295,7 +295,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.DPG_Grouper > tValue)
@@ -316,7 +316,7 @@ namespace LORLANIX.ModuleManagement
       if (hospitalList.Count == 0)
       {
         // An empty list grants ViewOnly, as for CMG.
-        return eCDKeyPermission.ViewOnly;
+        return eCDKeyPermission.READ;
       }
       else if (HospitalLink > 0)
       {
@@ -324,7 +324,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.CACS_Grouper > tValue)
@@ -344,7 +344,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -352,7 +352,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.VALREFEN_Grouper > tValue)
@@ -372,7 +372,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -380,7 +380,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.MHRS_Grouper > tValue)
@@ -400,7 +400,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -408,7 +408,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.MDS_Grouper > tValue)
@@ -428,7 +428,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -436,7 +436,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.HIG_Grouper > tValue)
@@ -456,7 +456,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (HospitalLink > 0)
       {
@@ -464,7 +464,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.CACSON_Grouper > tValue)
@@ -485,7 +485,7 @@ namespace LORLANIX.ModuleManagement
     {
       if (hospitalList.Count == 0)
       {
-        return eCDKeyPermission.NotAuthorized;
+        return eCDKeyPermission.NONE;
       }
       else if (hospitalLink > 0)
       {
@@ -493,7 +493,7 @@ namespace LORLANIX.ModuleManagement
       }
       else
       {
-        eCDKeyPermission tValue = eCDKeyPermission.NotAuthorized;
+        eCDKeyPermission tValue = eCDKeyPermission.NONE;
         foreach (IProfileCDKey item in this.hospitalList.Values)
         {
           if (item.EditEngine > tValue)

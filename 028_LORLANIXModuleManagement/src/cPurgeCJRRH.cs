@@ -44,7 +44,7 @@ namespace LORLANIX.ModuleManagement
             // recordID is a long, so only digits and a sign can go into the SQL text.
             commandText.Append(recordID);
 
-            return new cCommand(eCommandType.Clear, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
     }
 }

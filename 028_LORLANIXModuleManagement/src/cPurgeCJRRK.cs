@@ -53,7 +53,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" where RecordID = ");
             sb.Append(recordID);
             return new LORLANIX.DataAccess.cCommand(
-                commandType: eCommandType.NonQuery,
+                commandType: eCommandType.TextStatement,
                 commandString: sb.ToString(),
                 splitter: "");
         }

@@ -48,7 +48,7 @@ namespace LORLANIX.ModuleManagement
       result.Append(" where RecordID = ");
       result.Append(recordID);
 
-      return new cCommand(eCommandType.Statement, result.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, result.ToString(), "");
     }
   }
 }

@@ -72,7 +72,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" where RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

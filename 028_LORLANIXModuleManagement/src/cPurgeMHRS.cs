@@ -187,7 +187,7 @@ namespace LORLANIX.ModuleManagement
             // same connection fail to declare cur_purge again.
             sb.AppendLine("close cur_purge");
             sb.AppendLine("deallocate cur_purge");
-            cCommand cmd = new cCommand(eCommandType.Text, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString());
             // Only linkID is passed; @recordID is declared inside the batch and filled from the
             // cursor.
             cmd.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, linkID));
@@ -206,7 +206,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(tableName);
             sb.Append(" where RecordID = ");
             sb.Append("@recordID");
-            cCommand cmd = new cCommand(eCommandType.Text, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString());
             cmd.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return cmd;
         }
@@ -223,7 +223,7 @@ namespace LORLANIX.ModuleManagement
             // Picks the highest usercode, with recordid breaking ties; for usercodes 5 and 5 on
             // records 10 and 12, record 12 becomes current.
             sb.AppendLine(" (select top 1 * from VH_Record where LinkID = @lID and AppType = 300000 order by usercode desc, recordid desc) x on v.recordid = x.recordid");
-            cCommand cmd = new cCommand(eCommandType.Text, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString());
             cmd.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
             return cmd;
         }

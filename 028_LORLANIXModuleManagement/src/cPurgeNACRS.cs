@@ -77,7 +77,7 @@ namespace LORLANIX.ModuleManagement
             sqlCommand.Append(tableName);
             sqlCommand.Append(" where RecordID = ");
             sqlCommand.Append(recordID);
-            return new cCommand(eCommandType.Delete, sqlCommand.ToString());
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString());
         }
 
     }

@@ -149,7 +149,7 @@ namespace LORLANIX.ModuleManagement
             // The cursor has a fixed name, so it must be deallocated. Otherwise the next batch on
             // the same connection fails when it declares cur_purge again.
             sb.AppendLine("deallocate cur_purge");
-            da.ExecuteStatement(new cCommand(eCommandType.SQLStatement, sb.ToString(), ""));
+            da.ExecuteStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(tableName);
             sb.Append(" where RecordID = ");
             sb.Append(recordID);
-            return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace LORLANIX.ModuleManagement
             // TOP 1 with this ordering selects exactly one row. For example, with usercodes 5, 7,
             // 7 on records 10, 11, 12, record 12 becomes current.
             sb.AppendLine($" (select top 1 * from VH_Record where LinkID = {linkID} and AppType = 600000 order by usercode desc, recordid desc) x on v.recordid = x.recordid");
-            return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
     }

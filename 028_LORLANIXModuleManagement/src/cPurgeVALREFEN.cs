@@ -124,7 +124,7 @@ namespace LORLANIX.ModuleManagement
             batch.AppendLine("close cur_purge");
             batch.AppendLine("deallocate cur_purge");
 
-            db.ExecuteStatement(new cCommand(eCommandType.Text, batch.ToString()));
+            db.ExecuteStatement(new cCommand(eCommandType.TextStatement, batch.ToString()));
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace LORLANIX.ModuleManagement
             query.Append(" where RecordID = ");
             query.Append(recordID);
 
-            return new cCommand(eCommandType.Text, query.ToString());
+            return new cCommand(eCommandType.TextStatement, query.ToString());
         }
 
         private static ICommand CommandResetIsCurrent(long linkID)
@@ -151,7 +151,7 @@ namespace LORLANIX.ModuleManagement
             query.AppendLine("Update v set iscurrent = 1 from VH_Record v inner join ");
             query.AppendLine($" (select top 1 * from VH_Record where LinkID = {linkID} and AppType = 100000 order by usercode desc, recordid desc) x on v.recordid = x.recordid");
 
-            return new cCommand(eCommandType.Text, query.ToString());
+            return new cCommand(eCommandType.TextStatement, query.ToString());
         }
     }
 }

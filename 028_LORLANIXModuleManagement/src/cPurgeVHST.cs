@@ -40,7 +40,7 @@ namespace LORLANIX.ModuleManagement
             command.Append(" where RecordID = ");
             command.Append(recordID);
 
-            return new DB.cCommand(C.eCommandType.Statement, command.ToString(), "");
+            return new DB.cCommand(C.eCommandType.TextStatement, command.ToString(), "");
         }
     }
 }

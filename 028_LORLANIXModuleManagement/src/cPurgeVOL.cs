@@ -36,7 +36,7 @@ namespace LORLANIX.ModuleManagement
             command.Append(" where RecordID = ");
             command.Append(recordID);
 
-            return new DB.cCommand(C.eCommandType.Statement, command.ToString(), "");
+            return new DB.cCommand(C.eCommandType.TextStatement, command.ToString(), "");
         }
         /// <summary>
         /// The column name is put into the SQL text as given; only the fixed literals passed in
@@ -47,14 +47,14 @@ namespace LORLANIX.ModuleManagement
             StringBuilder command = new StringBuilder();
             command.Append($" delete {tableName} where {columnName} = {recordID}");
 
-            return new DB.cCommand(C.eCommandType.Statement, command.ToString(), "");
+            return new DB.cCommand(C.eCommandType.TextStatement, command.ToString(), "");
         }
         private static C.ICommand Command(string tableName, long recordID, string columnName, string masterTable)
         {
             StringBuilder command = new StringBuilder();
             command.Append($" delete {tableName} where RecordID in (select RecordID from {masterTable} where {columnName} = {recordID})");
 
-            return new DB.cCommand(C.eCommandType.Statement, command.ToString(), "");
+            return new DB.cCommand(C.eCommandType.TextStatement, command.ToString(), "");
         }
     }
 }

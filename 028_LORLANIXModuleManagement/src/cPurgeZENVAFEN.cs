@@ -61,7 +61,7 @@ namespace LORLANIX.ModuleManagement
             Statement.Append(" where RecordID = ");
             Statement.Append(recordID);
 
-            return new cCommand(eCommandType.Text, Statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, Statement.ToString(), "");
         }
     }
 }

@@ -45,7 +45,7 @@ namespace LORLANIX.ModuleManagement {
             SQL.Append(module.ModuleDataAccess.RecordKeyName);
             SQL.Append(" = @recordID ");
 
-            ICommand Command = new cCommand(eCommandType.Text, SQL.ToString());
+            ICommand Command = new cCommand(eCommandType.TextStatement, SQL.ToString());
             // The key is bound as Int64 under the @recordID name used in the SQL text above.
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
 
@@ -73,7 +73,7 @@ namespace LORLANIX.ModuleManagement {
             SQL.Append(CorrectFlag);
             SQL.Append(" where RecordID = @recordID ");
 
-            ICommand Command = new cCommand(eCommandType.Text, SQL.ToString());
+            ICommand Command = new cCommand(eCommandType.TextStatement, SQL.ToString());
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
 
             return Command;
@@ -99,23 +99,23 @@ namespace LORLANIX.ModuleManagement {
             // Each type maps to the field that holds its file-create flag. These keys must match
             // the field keys in the module's Fields collection.
             switch(moduleType) {
-                case eModuleType.CAAR:
+                case eModuleType.DAD:
                     return "FK12604";
-                case eModuleType.CCRR:
+                case eModuleType.SDS:
                     return "FK22604";
                 case eModuleType.NACRS:
                     return "FK32304";
-                case eModuleType.VHAR:
+                case eModuleType.CJRRH:
                     return "FK40205";
-                case eModuleType.VHCR:
+                case eModuleType.CJRRK:
                     return "FK50205";
                 case eModuleType.VALREFEN:
                     return "FK102404";
                 case eModuleType.CCRS:
                     return "FK203504";
-                case eModuleType.TABR:
-                    return "FK704505";
                 case eModuleType.IRRS:
+                    return "FK704505";
+                case eModuleType.None:
                     return "FK302704";
                 case eModuleType.MHRS:
                     return "FK400804";
@@ -132,28 +132,28 @@ namespace LORLANIX.ModuleManagement {
         /// mapped above.
         /// </summary>
         private static bool CheckFileCreateValue(IModule module, string fkey) { 
-            string IsFileCreateFlag = module.Fields[fkey].FieldElements[1][eFieldValueKey.DDValue];
+            string IsFileCreateFlag = module.Fields[fkey].FieldElements[1][eFieldValueKey.System];
 
             // Each type compares against its own filed value. A type added to
             // GetFileCreateFieldKey also needs a case here, or it always returns false.
             switch(module.ModuleElement.ModuleType) {
-                case eModuleType.CAAR:
+                case eModuleType.DAD:
                     return IsFileCreateFlag == "2082";   //  mCAARIsFileCreateFlag = "2082"
-                case eModuleType.CCRR:
+                case eModuleType.SDS:
                     return IsFileCreateFlag == "16082";  //  mCCRRIsFileCreateFlag = "16082"
                 case eModuleType.NACRS:
                     return CheckFileCreateValueNACRS(module.ModuleElement.ModuleID, IsFileCreateFlag);
-                case eModuleType.VHAR:
+                case eModuleType.CJRRH:
                     return IsFileCreateFlag == "5152";  //  mVHARIsFileCreateFlag = 5152
-                case eModuleType.VHCR:
+                case eModuleType.CJRRK:
                     return IsFileCreateFlag == "6152";  //  mVHCRIsFileCreateFlag = 6152
                 case eModuleType.VALREFEN:
                     return IsFileCreateFlag == "9972";  //  mNRSRIsFileCreateFlag = "9972" 'Completed
                 case eModuleType.CCRS:
                     return IsFileCreateFlag == "27089"; //  mCCRSIsFileCreateFlag = "27089"
-                case eModuleType.TABR:
-                    return IsFileCreateFlag == "335522";
                 case eModuleType.IRRS:
+                    return IsFileCreateFlag == "335522";
+                case eModuleType.None:
                     return IsFileCreateFlag == "312732"; //  mIRRSIsFileCreateFlag = "312732"
                 case eModuleType.MHRS:
                     return IsFileCreateFlag == "22381";  //  mMHRSIsFileCreateFlag = "22381"
@@ -170,11 +170,11 @@ namespace LORLANIX.ModuleManagement {
         /// </summary>
         private static bool CheckFileCreateValueNACRS(eModuleID moduleID, string flag) {
             switch(moduleID) {
-                case eModuleID.NACRSX:
-                case eModuleID.NACRS_X:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
                     return flag == "4002";
-                case eModuleID.OASISR:
-                case eModuleID.NewbornR:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     return flag == "4002" || flag == "4003";
             }
 
@@ -187,11 +187,11 @@ namespace LORLANIX.ModuleManagement {
         /// </summary>
         private static bool CheckFileCreateValueOCAN(eModuleID moduleID, string flag) {
             switch(moduleID) {
-                case eModuleID.OCAN35:
+                case eModuleID.CurrentOCAN_Core:
                     return flag == "321341";
-                case eModuleID.OCAN25:
+                case eModuleID.CurrentOCAN_Self:
                     return flag == "321342";
-                case eModuleID.OCAN15:
+                case eModuleID.CurrentOCAN_Full:
                     return flag == "321343";
             }
 
@@ -204,25 +204,25 @@ namespace LORLANIX.ModuleManagement {
         /// </summary>
         private static string GetFileCorrectValue(IModule module) {
             switch(module.ModuleElement.ModuleType) {
-                case eModuleType.CAAR:
+                case eModuleType.DAD:
                     return "2092";  //  mCAARIsFileCorrectFlag = 2092
-                case eModuleType.CCRR:
+                case eModuleType.SDS:
                     return "16092"; //  mCCRRIsFileCorrectFlag = "16092"
                 case eModuleType.NACRS:
                     // NACRS and OCAN choose the correct value from the current flag, not from the
                     // module id.
                     return GetFileCorrectValueNACRS(module);
-                case eModuleType.VHAR:
+                case eModuleType.CJRRH:
                     return "5162";  //  mVHARIsFileCorrectFlag = 5162
-                case eModuleType.VHCR:
+                case eModuleType.CJRRK:
                     return "6162";  //  mVHCRIsFileCorrectFlag = 6162
                 case eModuleType.VALREFEN:
                     return "9982";  //  mNRSRIsFileCorrectFlag = 9982
                 case eModuleType.CCRS:
                     return "27092"; //  mCCRSIsFileCorrectFlag = "27092"
-                case eModuleType.TABR:
-                    return "335535";
                 case eModuleType.IRRS:
+                    return "335535";
+                case eModuleType.None:
                     return "312742"; //  mIRRSIsFileCorrectFlag = "312742"
                 case eModuleType.MHRS:
                     return "22392";  //  mMHRSIsFileCorrectFlag = "22392"
@@ -236,7 +236,7 @@ namespace LORLANIX.ModuleManagement {
         private static string GetFileCorrectValueNACRS(IModule module) {
             // "FK32304" is the same key GetFileCreateFieldKey gives for NACRS. Keep the two in
             // step.
-            string FileCreateValue = module.Fields["FK32304"].FieldElements[1][eFieldValueKey.DDValue];
+            string FileCreateValue = module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System];
 
             // Flag 4002 maps to 4012, and 4003 maps to 4015. Any other flag gives "", so no
             // correction.
@@ -251,7 +251,7 @@ namespace LORLANIX.ModuleManagement {
 
         private static string GetFileCorrectValueOCAN(IModule module) {
             // "FK607906" matches the OCAN file-create key in GetFileCreateFieldKey.
-            string FileCreateValue = module.Fields["FK607906"].FieldElements[1][eFieldValueKey.DDValue];
+            string FileCreateValue = module.Fields["FK607906"].FieldElements[1][eFieldValueKey.System];
 
             // Flag 321341 maps to 321351, 321342 to 321353, and 321343 to 321355. Any other flag
             // gives "".

@@ -17,13 +17,13 @@ namespace LORLANIX.ModuleManagement {
 
             // Y3 is set through a fixed value here, not through the module's DeleteFlagName as in
             // cRecordDelete.
-            ICommand Command = new cCommand(eCommandType.Text, " update CCRS_SecAA set Y3 = 26057 where RecordID = @recordID ");
+            ICommand Command = new cCommand(eCommandType.TextStatement, " update CCRS_SecAA set Y3 = 26057 where RecordID = @recordID ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 
             // The IsFileCreate filter does the filed check in SQL. A record that was never filed
             // is left unchanged.
-            Command = new cCommand(eCommandType.Text, " update VH_Status set IsCorrect = 27092 where IsFileCreate = 27089 and RecordID = @recordID  ");
+            Command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 27092 where IsFileCreate = 27089 and RecordID = @recordID  ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 
@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement {
             Commands.Include(Command);
 
             //  update CCRS_SecU_Medication set Y3 = 26057 where RecordID = @recordID
-            Command = new cCommand(eCommandType.Text, " update CCRS_SecU_Medication set Y3 = 26057 where RecordID = @recordID ");
+            Command = new cCommand(eCommandType.TextStatement, " update CCRS_SecU_Medication set Y3 = 26057 where RecordID = @recordID ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 

@@ -18,7 +18,7 @@ namespace LORLANIX.ModuleManagement {
 
             // The pair written here, 335532 for 335522, is not the pair cRecordDelete uses for
             // IRRS (312742 for 312732).
-            ICommand Command = new cCommand(eCommandType.Text, " update VH_Status set IsCorrect = 335532 where IsFileCreate = 335522 and RecordID = @recordID  ");
+            ICommand Command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 335532 where IsFileCreate = 335522 and RecordID = @recordID  ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 

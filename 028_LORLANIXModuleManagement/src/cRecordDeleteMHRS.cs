@@ -16,13 +16,13 @@ namespace LORLANIX.ModuleManagement {
 
             ICommands Commands = new cCommands();
 
-            ICommand Command = new cCommand(eCommandType.Text, " update MHRS_SecAA set X2 = 300051 where RecordID = @recordID ");
+            ICommand Command = new cCommand(eCommandType.TextStatement, " update MHRS_SecAA set X2 = 300051 where RecordID = @recordID ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 
             // The filter on 312732 makes the correction apply only to records already filed.
             // Unfiled records keep their IsCorrect value.
-            Command = new cCommand(eCommandType.Text, " update VH_Status set IsCorrect = 312742 where IsFileCreate = 312732 and RecordID = @recordID  ");
+            Command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 312742 where IsFileCreate = 312732 and RecordID = @recordID  ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 
@@ -32,7 +32,7 @@ namespace LORLANIX.ModuleManagement {
             Commands.Include(Command);
 
             //  update MHRS_Medication set X2 = 300051 where RecordID = @recordID
-            Command = new cCommand(eCommandType.Text, " update MHRS_Medication set X2 = 300051 where RecordID = @recordID ");
+            Command = new cCommand(eCommandType.TextStatement, " update MHRS_Medication set X2 = 300051 where RecordID = @recordID ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 

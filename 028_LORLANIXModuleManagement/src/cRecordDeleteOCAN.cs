@@ -16,7 +16,7 @@ namespace LORLANIX.ModuleManagement {
 
             // The values 9982 and 9972 are the ones cRecordDeleteVALREFEN uses, not the OCAN values
             // 3213xx found in cRecordDelete.
-            ICommand Command = new cCommand(eCommandType.Text, " update VH_Status set IsCorrect = 9982 where IsFileCreate = 9972 and RecordID = @recordID  ");
+            ICommand Command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 9982 where IsFileCreate = 9972 and RecordID = @recordID  ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 

@@ -16,7 +16,7 @@ namespace LORLANIX.ModuleManagement {
             ICommands Commands = new cCommands();
 
             // The IsFileCreate filter makes this do nothing for records that were never filed.
-            ICommand Command = new cCommand(eCommandType.Text, " update VH_Status set IsCorrect = 9982 where IsFileCreate = 9972 and RecordID = @recordID  ");
+            ICommand Command = new cCommand(eCommandType.TextStatement, " update VH_Status set IsCorrect = 9982 where IsFileCreate = 9972 and RecordID = @recordID  ");
             Command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Commands.Include(Command);
 

@@ -16,7 +16,7 @@ namespace LORLANIX.ModuleManagement {
                         (int)module.ModuleOwner + ", " + (int)module.ModuleElement.ModuleType + ", " + (int)module.ModuleElement.ModuleID +
                         ", " + module.ModuleDataAccess.RecordKey + ", " + module.CoreController.CoreControlDetail.User.UserID + ", GetDate()) ";
 
-            ICommand Command = new cCommand(eCommandType.Command, Text);
+            ICommand Command = new cCommand(eCommandType.TextStatement, Text);
 
             return Command;
         }

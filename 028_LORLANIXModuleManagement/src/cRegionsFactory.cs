@@ -13,19 +13,19 @@ internal static class cRegionsFactory
     internal static cRegions Create(IUser user)
     {
         ICommands cmds = new cCommands();
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[UserCode],[ValidateCode],[UserDescription],[ValidateDescription],[LookUpNote],[ValidFrom],[ValidTo],[InterfaceOut] from REGN_LookUp with (nolock) "));
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[InterchangeCode] from REGN_Interchange with (nolock) "));
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[KeyCode],[KeyValue] from REGN_Elements with (nolock) "));
-        cmds.Include(new cCommand(eCommandType.ExecuteOnce,
+        cmds.Include(new cCommand(eCommandType.TextStatement,
             "select [RecordID],[PrivacyMessage] from REGN_Message with (nolock) "));
         using var dataSet = cDataAccess.GetInstance().RetrieveStatements(cmds);
         // Unlike institutions, having no regions is treated as an error.
         if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
         {
-            throw new WinRecsException(eWinRecsExceptionType.RecordNotFound,
+            throw new WinRecsException(eWinRecsExceptionType.NO_RECORD,
                 "Could not find record to load region profile");
         }
 

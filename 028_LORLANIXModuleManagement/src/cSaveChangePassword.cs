@@ -21,7 +21,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand AuthenticationSQL(ICoreController coreController, string newPassword)
         {
-            var command = new cCommand(eCommandType.NonQuery, @"update USER_Authenticate set PasswordAttempt = @attempt, UserPassword = @newPassword where RecordID = @recordID");
+            var command = new cCommand(eCommandType.TextStatement, @"update USER_Authenticate set PasswordAttempt = @attempt, UserPassword = @newPassword where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@attempt", DbType.Int32, 0, 0));
             command.Parameters.Include(new cParameter("@newPassword", DbType.String, 50, newPassword));
             command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, coreController.CoreControlDetail.User.UserID));
@@ -31,7 +31,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand FirstPasswordAccessSQL(ICoreController coreController)
         {
-            var command = new cCommand(eCommandType.NonQuery, @"update USER_Elements set KeyValue = @keyValue where KeyCode = @keyCode and RecordID = @recordID");
+            var command = new cCommand(eCommandType.TextStatement, @"update USER_Elements set KeyValue = @keyValue where KeyCode = @keyCode and RecordID = @recordID");
             command.Parameters.Include(new cParameter("@keyValue", DbType.String, 50, "False"));
             command.Parameters.Include(new cParameter("@keyCode", DbType.String, 50, "FirstPasswordAccess"));
             command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, coreController.CoreControlDetail.User.UserID));

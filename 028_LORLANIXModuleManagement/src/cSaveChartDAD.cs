@@ -15,7 +15,7 @@ namespace LORLANIX.ModuleManagement
         {
             // FK10020 holds the patient ID set when the chart was defaulted. Without a positive ID
             // nothing is saved.
-            long recordID = cCommonMethods.ParseLong(module.Fields["FK10020"].FieldElements[1][eFieldValueKey.SearchValue]);
+            long recordID = cCommonMethods.ParseLong(module.Fields["FK10020"].FieldElements[1][eFieldValueKey.InputSearch]);
             if (recordID <= 0)
             {
                 return;
@@ -23,9 +23,9 @@ namespace LORLANIX.ModuleManagement
             // Every module except communicable disease control writes back only when
             // cCheckLatestVisit accepts the FK10402 and FK10403 values. This keeps the update off
             // the CPI when that check fails.
-            if (module.ModuleElement.ModuleID != eModuleID.CommunicableDiseaseControl)
+            if (module.ModuleElement.ModuleID != eModuleID.None)
             {
-                if (!cCheckLatestVisit.Execute(recordID, module.Fields["FK10402"].FieldElements[1][eFieldValueKey.FormattedValue], module.Fields["FK10403"].FieldElements[1][eFieldValueKey.FormattedValue]))
+                if (!cCheckLatestVisit.Execute(recordID, module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Display], module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Display]))
                 {
                     return;
                 }
@@ -36,7 +36,7 @@ namespace LORLANIX.ModuleManagement
             StringBuilder sb = new StringBuilder();
             sb.Append(CPI_RecordUpdate());
             // The discharge disposition decides whether death details are written or cleared.
-            sb.Append(CPI_DemographicUpdate(module.Fields["FK10405"].FieldElements[1][eFieldValueKey.FormattedValue]));
+            sb.Append(CPI_DemographicUpdate(module.Fields["FK10405"].FieldElements[1][eFieldValueKey.Display]));
             sb.Append(CPI_AdminUpdate());
             sb.Append(CPI_AddressUpdate());
 
@@ -46,45 +46,45 @@ namespace LORLANIX.ModuleManagement
             // Only the address row of type 251 is updated. If the patient has no such row, nothing
             // happens to the address.
             command.Parameters.Add(new SqlParameter("@addressType", (object)251));
-            command.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK10025"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@uniqueLifetimeID", module.Fields["FK10505"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@maidenName", module.Fields["FK10118"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK10115"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK10116"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK10117"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK10109"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@residenceCode", module.Fields["FK10105"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK10102"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK10103"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK10104"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@address1", module.Fields["FK10704"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@address2", module.Fields["FK10705"].FieldElements[1][eFieldValueKey.SearchValue]));
-            command.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK10402"].FieldElements[1][eFieldValueKey.SearchValue]));
+            command.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK10025"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@uniqueLifetimeID", module.Fields["FK10505"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@maidenName", module.Fields["FK10118"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK10115"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK10116"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK10117"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK10109"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@residenceCode", module.Fields["FK10105"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK10102"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK10103"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK10104"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@address1", module.Fields["FK10704"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@address2", module.Fields["FK10705"].FieldElements[1][eFieldValueKey.InputSearch]));
+            command.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK10402"].FieldElements[1][eFieldValueKey.InputSearch]));
             // Lookup fields pass their displayed code, not an ID. The SQL resolves the code to a
             // lookup ID using the version in force on @searchDate.
-            command.Parameters.Add(new SqlParameter("@sensitivityLevel", module.Fields["FK10512"].FieldElements[1][eFieldValueKey.FormattedValue]));
-            command.Parameters.Add(new SqlParameter("@gender", module.Fields["FK10106"].FieldElements[1][eFieldValueKey.FormattedValue]));
-            command.Parameters.Add(new SqlParameter("@birthDateEstimated", module.Fields["FK10113"].FieldElements[1][eFieldValueKey.FormattedValue]));
-            command.Parameters.Add(new SqlParameter("@maritalStatus", module.Fields["FK10114"].FieldElements[1][eFieldValueKey.FormattedValue]));
-            command.Parameters.Add(new SqlParameter("@hcnProvince", module.Fields["FK10107"].FieldElements[1][eFieldValueKey.FormattedValue]));
+            command.Parameters.Add(new SqlParameter("@sensitivityLevel", module.Fields["FK10512"].FieldElements[1][eFieldValueKey.Display]));
+            command.Parameters.Add(new SqlParameter("@gender", module.Fields["FK10106"].FieldElements[1][eFieldValueKey.Display]));
+            command.Parameters.Add(new SqlParameter("@birthDateEstimated", module.Fields["FK10113"].FieldElements[1][eFieldValueKey.Display]));
+            command.Parameters.Add(new SqlParameter("@maritalStatus", module.Fields["FK10114"].FieldElements[1][eFieldValueKey.Display]));
+            command.Parameters.Add(new SqlParameter("@hcnProvince", module.Fields["FK10107"].FieldElements[1][eFieldValueKey.Display]));
             // A death indicator of "1" is written only on the death-disposition branch of
             // CPI_DemographicUpdate.
             command.Parameters.Add(new SqlParameter("@deathIndicator", "1"));
-            command.Parameters.Add(new SqlParameter("@indigenousIdentity", module.Fields["FK10121"].FieldElements[1][eFieldValueKey.FormattedValue]));
-            command.Parameters.Add(new SqlParameter("@racializedGroups", module.Fields["FK10122"].FieldElements[1][eFieldValueKey.FormattedValue]));
+            command.Parameters.Add(new SqlParameter("@indigenousIdentity", module.Fields["FK10121"].FieldElements[1][eFieldValueKey.Display]));
+            command.Parameters.Add(new SqlParameter("@racializedGroups", module.Fields["FK10122"].FieldElements[1][eFieldValueKey.Display]));
 
             cDataAccess.GetInstance().ExecuteStatement(command);
         }
 
         private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.SearchValue] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.SearchValue];
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.InputSearch] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.InputSearch];
         }
 
         private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            string value = cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.FormattedValue]);
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.SearchValue] = value;
+            string value = cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display]);
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.InputSearch] = value;
         }
 
         private static string CPI_RecordUpdate()

@@ -18,11 +18,11 @@ namespace LORLANIX.ModuleManagement
             // Only the patient's latest visit may overwrite master demographics. An older visit
             // saved later must not roll the record back. The two visit fields are passed as their
             // English display values.
-            if (!cCheckLatestVisit.Execute(patientID, module.Fields["FK30210"].FieldElements[1][eFieldValueKey.cEnglish], module.Fields["FK30211"].FieldElements[1][eFieldValueKey.cEnglish])) return;
+            if (!cCheckLatestVisit.Execute(patientID, module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System], module.Fields["FK30211"].FieldElements[1][eFieldValueKey.System])) return;
 
             // The patient inquiry module is opened just for this update. Every path past this
             // point closes it at the end of the method.
-            IModule patientInquiry = module.CoreController.GetModule(eModuleOwner.cMednet4Staff, eModuleID.cPatientInquiry);
+            IModule patientInquiry = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             patientInquiry.ModuleDataAccess.RecordKey = patientID;
             // Fill must run before Edit so that the edits apply to the loaded patient record.
             // Fields left untouched below keep their stored values.
@@ -62,12 +62,12 @@ namespace LORLANIX.ModuleManagement
             AssignLookUp(module, patientInquiry, "FK30125", "FK1123");    //  Age Band 2
 
             //  Disposition
-            if (module.Fields["FK30409"].FieldElements[1][eFieldValueKey.cEnglish] == "10" ||
-                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.cEnglish] == "11" ||
-                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.cEnglish] == "71" ||
-                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.cEnglish] == "72" ||
-                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.cEnglish] == "73" ||
-                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.cEnglish] == "74")
+            if (module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System] == "10" ||
+                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System] == "11" ||
+                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System] == "71" ||
+                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System] == "72" ||
+                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System] == "73" ||
+                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System] == "74")
             {
                 // For these dispositions the visit date in FK30210 becomes the mortality date. The
                 // death indicator is then set to the lookup entry whose code is "1".
@@ -77,23 +77,23 @@ namespace LORLANIX.ModuleManagement
                 string value = cCommonMethods.GetLookUpRecordID(patientInquiry.Fields["FK1111"].FieldElements[1], "1");
                 // The indicator is written as a record ID taken from the patient field's lookup
                 // list, not as the literal code "1".
-                patientInquiry.Fields["FK1111"].FieldElements[1][eFieldValueKey.cRecordID] = value;                       // Death Indicator
+                patientInquiry.Fields["FK1111"].FieldElements[1][eFieldValueKey.System] = value;                       // Death Indicator
             }
             else
             {
                 // For any other disposition, death details are cleared only if a mortality date is
                 // stored and it is not later than this visit. A death recorded after this visit is
                 // kept.
-                string value = patientInquiry.Fields["FK1112"].FieldElements[1][eFieldValueKey.cRecordID];
+                string value = patientInquiry.Fields["FK1112"].FieldElements[1][eFieldValueKey.System];
                 // The two dates are compared as text. The result orders correctly only when both
                 // values use the same fixed-width, year-first format. An empty stored date skips
                 // the clear.
-                if (value.Length > 0 && value.CompareTo(module.Fields["FK30210"].FieldElements[1][eFieldValueKey.cEnglish]) <= 0)
+                if (value.Length > 0 && value.CompareTo(module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]) <= 0)
                 {
                     // The indicator is reset to the record ID "0" and the date to empty, undoing
                     // what the death branch above sets.
-                    patientInquiry.Fields["FK1111"].FieldElements[1][eFieldValueKey.cRecordID] = "0";
-                    patientInquiry.Fields["FK1112"].FieldElements[1][eFieldValueKey.cRecordID] = "";
+                    patientInquiry.Fields["FK1111"].FieldElements[1][eFieldValueKey.System] = "0";
+                    patientInquiry.Fields["FK1112"].FieldElements[1][eFieldValueKey.System] = "";
                 }
             }
 
@@ -113,7 +113,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.cRecordID] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.cRecordID];
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System];
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            string rid = cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.cEnglish]);
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.cRecordID] = rid;
+            string rid = cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System]);
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = rid;
         }
 
 
@@ -136,7 +136,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetGenderSystemValue(IModule module)
         {
-            switch (module.Fields["FK30108"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30108"].FieldElements[1][eFieldValueKey.System])
             {
                 case "M":
                     return "31";
@@ -156,7 +156,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetBirthDateEstimateSystemValue(IModule module)
         {
-            switch (module.Fields["FK30110"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30110"].FieldElements[1][eFieldValueKey.System])
             {
                 case "Y":
                     return "21";
@@ -171,7 +171,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetMaritalStatusSystemValue(IModule module)
         {
-            switch (module.Fields["FK30114"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30114"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1":
                     return "121";
@@ -197,7 +197,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetLanguageCodeSystemValue(IModule module)
         {
-            switch (module.Fields["FK30115"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30115"].FieldElements[1][eFieldValueKey.System])
             {
                 case "01":
                     return "41";
@@ -364,7 +364,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetHighestEducationSystemValue(IModule module)
         {
-            switch (module.Fields["FK30113"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30113"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1":
                     return "131";
@@ -390,7 +390,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetOccupationSystemValue(IModule module)
         {
-            switch (module.Fields["FK30116"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30116"].FieldElements[1][eFieldValueKey.System])
             {
                 case "01":
                     return "141";
@@ -431,7 +431,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetLivingArrangementSystemValue(IModule module)
         {
-            switch (module.Fields["FK30111"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30111"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1":
                     return "161";
@@ -454,7 +454,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetResidenceTypeSystemValue(IModule module)
         {
-            switch (module.Fields["FK30112"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30112"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1":
                     return "171";
@@ -474,7 +474,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetHCNProvinceSystemValue(IModule module)
         {
-            switch (module.Fields["FK30104"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30104"].FieldElements[1][eFieldValueKey.System])
             {
                 case "NL":
                     return "181";
@@ -517,7 +517,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetSensitivityLevelSystemValue(IModule module)
         {
-            switch (module.Fields["FK30423"].FieldElements[1][eFieldValueKey.cEnglish])
+            switch (module.Fields["FK30423"].FieldElements[1][eFieldValueKey.System])
             {
                 case "0":
                     return "1";

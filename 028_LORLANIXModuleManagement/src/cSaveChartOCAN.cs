@@ -14,11 +14,11 @@ namespace LORLANIX.ModuleManagement
     {
         public static void Execute(IModule module)
         {
-            long patientID = cCommonMethods.ParseLong(module.Fields["FK600106"].FieldElements[1][eFieldValueKey.Value]);
+            long patientID = cCommonMethods.ParseLong(module.Fields["FK600106"].FieldElements[1][eFieldValueKey.System]);
 
             // Nothing is written when the chart field does not parse to a positive id or the visit
             // is not the latest one, so older visits cannot overwrite current patient details.
-            if (patientID <= 0 || !cCheckLatestVisit.Execute(patientID, module.Fields["FK600113"].FieldElements[1][eFieldValueKey.ValidateCode], ""))
+            if (patientID <= 0 || !cCheckLatestVisit.Execute(patientID, module.Fields["FK600113"].FieldElements[1][eFieldValueKey.Validate], ""))
             {
                 return;
             }
@@ -39,22 +39,22 @@ namespace LORLANIX.ModuleManagement
             // The update only touches address rows of type 251; a patient with no such row gets no
             // address change and no error.
             command.Parameters.Add(new SqlParameter("@addressType", 251));
-            command.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK600108"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK600204"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK600203"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK600202"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK600212"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK600214"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK600215"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK600210"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@address1", module.Fields["FK600206"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@address2", module.Fields["FK600207"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK600114"].FieldElements[1][eFieldValueKey.Value]));
+            command.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK600108"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK600204"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK600203"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK600202"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK600212"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK600214"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK600215"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK600210"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@address1", module.Fields["FK600206"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@address2", module.Fields["FK600207"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK600114"].FieldElements[1][eFieldValueKey.System]));
             // Code-type fields pass their validate code rather than the display value, because the
             // SQL resolves them through LU_LookUps.
-            command.Parameters.Add(new SqlParameter("@gender", module.Fields["FK600219"].FieldElements[1][eFieldValueKey.ValidateCode]));
-            command.Parameters.Add(new SqlParameter("@birthDateEstimated", module.Fields["FK600213"].FieldElements[1][eFieldValueKey.ValidateCode]));
-            command.Parameters.Add(new SqlParameter("@hcnProvince", module.Fields["FK600216"].FieldElements[1][eFieldValueKey.ValidateCode]));
+            command.Parameters.Add(new SqlParameter("@gender", module.Fields["FK600219"].FieldElements[1][eFieldValueKey.Validate]));
+            command.Parameters.Add(new SqlParameter("@birthDateEstimated", module.Fields["FK600213"].FieldElements[1][eFieldValueKey.Validate]));
+            command.Parameters.Add(new SqlParameter("@hcnProvince", module.Fields["FK600216"].FieldElements[1][eFieldValueKey.Validate]));
 
             cDataAccess.GetInstance().ExecuteStatement(command);
         }

@@ -17,8 +17,8 @@ namespace LORLANIX.ModuleManagement
         {
             // Nothing is saved unless the parsed ID is positive and cCheckLatestVisit accepts it
             // with the FK100908 value.
-            long recordID = cCommonMethods.ParseLong(module.Fields["FK100107"].FieldElements[1][eFieldValueKey.EditState]);
-            if (recordID > 0 && cCheckLatestVisit.Execute(recordID, module.Fields["FK100908"].FieldElements[1][eFieldValueKey.DataState], ""))
+            long recordID = cCommonMethods.ParseLong(module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System]);
+            if (recordID > 0 && cCheckLatestVisit.Execute(recordID, module.Fields["FK100908"].FieldElements[1][eFieldValueKey.System], ""))
             {
                 // The four updates go out as one command text separated by semicolons, so they
                 // share a single parameter set and one ExecuteStatement call.
@@ -41,22 +41,22 @@ namespace LORLANIX.ModuleManagement
 
                 // Free-text values use EditState, while the coded values below use DataState,
                 // which is matched against LU_LookUps.ValidateCode.
-                sqlCommand.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK100108"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@maidenName", module.Fields["FK100202"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK100203"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK100204"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK100205"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK100208"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@residenceCode", module.Fields["FK100214"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK100110"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK100111"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK100212"].FieldElements[1][eFieldValueKey.EditState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK100905"].FieldElements[1][eFieldValueKey.EditState]));
+                sqlCommand.Parameters.Add(new SqlParameter("@fixChart", module.Fields["FK100108"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@maidenName", module.Fields["FK100202"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@lastName", module.Fields["FK100203"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@middleName", module.Fields["FK100204"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@firstName", module.Fields["FK100205"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@birthDate", module.Fields["FK100208"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@residenceCode", module.Fields["FK100214"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@healthCareNumber", module.Fields["FK100110"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@hcnVersion", module.Fields["FK100111"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@postalCode", module.Fields["FK100212"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@deathDate", module.Fields["FK100905"].FieldElements[1][eFieldValueKey.System]));
 
-                sqlCommand.Parameters.Add(new SqlParameter("@sensitivityLevel", module.Fields["FK100121"].FieldElements[1][eFieldValueKey.DataState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@gender", module.Fields["FK100207"].FieldElements[1][eFieldValueKey.DataState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@birthDateEstimated", module.Fields["FK100209"].FieldElements[1][eFieldValueKey.DataState]));
-                sqlCommand.Parameters.Add(new SqlParameter("@hcnProvince", module.Fields["FK100112"].FieldElements[1][eFieldValueKey.DataState]));
+                sqlCommand.Parameters.Add(new SqlParameter("@sensitivityLevel", module.Fields["FK100121"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@gender", module.Fields["FK100207"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@birthDateEstimated", module.Fields["FK100209"].FieldElements[1][eFieldValueKey.System]));
+                sqlCommand.Parameters.Add(new SqlParameter("@hcnProvince", module.Fields["FK100112"].FieldElements[1][eFieldValueKey.System]));
 
                 DataAccess.cDataAccess.GetInstance().ExecuteStatement(sqlCommand);
             }

@@ -14,10 +14,10 @@ namespace LORLANIX.ModuleManagement
                 return;
             // Only the patient's latest visit may update the patient record, so saving an older
             // abstract does not overwrite newer demographics.
-            if (!cCheckLatestVisit.Execute(patientID, module.Fields["FK2050203"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString], module.Fields["FK2050204"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString]))
+            if (!cCheckLatestVisit.Execute(patientID, module.Fields["FK2050203"].FieldElements[1][C.eFieldValueKey.System], module.Fields["FK2050204"].FieldElements[1][C.eFieldValueKey.System]))
                 return;
 
-            C.IModule patientModule = module.CoreController.GetModule(C.eModuleOwner.MEDCORE, C.eModuleID.PTBD);
+            C.IModule patientModule = module.CoreController.GetModule(C.eModuleOwner.System, C.eModuleID.CentralPatientIndex);
             patientModule.ModuleDataAccess.RecordKey = patientID;
             patientModule.Fill();
             // Edit must come before the assignments, or the field changes would not be tracked for
@@ -51,7 +51,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignValue(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
         {
-            cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID];
+            cpi.Fields[cpiKey].FieldElements[1][C.eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System];
         }
         /// <summary>
         /// Maps the visit's display text to the patient field's own lookup record ID; those ID sets
@@ -59,12 +59,12 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignLookUp(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
         {
-            string systemValue = Method.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data], visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString]);
-            cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = systemValue;
+            string systemValue = Method.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System]);
+            cpi.Fields[cpiKey].FieldElements[1][C.eFieldValueKey.System] = systemValue;
         }
         private static string GetGenderSystemValue(C.IModule module)
         {
-            switch (module.Fields["FK2050305"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString])
+            switch (module.Fields["FK2050305"].FieldElements[1][C.eFieldValueKey.System])
             {
                 case "M":
                     return "31";
@@ -80,7 +80,7 @@ namespace LORLANIX.ModuleManagement
         }
         private static string GetHCNProvinceSystemValue(C.IModule module)
         {
-            switch (module.Fields["FK2050304"].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString])
+            switch (module.Fields["FK2050304"].FieldElements[1][C.eFieldValueKey.System])
             {
                 case "NL":
                     return "181";

@@ -15,12 +15,12 @@ namespace LORLANIX.ModuleManagement
         }
         private static void AssignValue(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
         {
-            cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID];
+            cpi.Fields[cpiKey].FieldElements[1][C.eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System];
         }
         private static void AssignLookUp(C.IModule visit, C.IModule cpi, string visitKey, string cpiKey)
         {
-            string systemValue = Method.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data], visit.Fields[visitKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.DataAsString]);
-            cpi.Fields[cpiKey].FieldElements[C.eFieldElementIndex.Data][C.eFieldValueKey.RecordID] = systemValue;
+            string systemValue = Method.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][C.eFieldValueKey.System]);
+            cpi.Fields[cpiKey].FieldElements[1][C.eFieldValueKey.System] = systemValue;
 
         }
 

@@ -18,12 +18,12 @@ namespace LORLANIX.ModuleManagement
 
             // The visit's FK400007 display value and "00:00" go to the latest-visit check; when it
             // returns false, the patient information is left as it is.
-            if (cCheckLatestVisit.Execute(patientID, module.Fields["FK400007"].FieldElements[1][eFieldValueKey.DisplayValue], "00:00") == false)
+            if (cCheckLatestVisit.Execute(patientID, module.Fields["FK400007"].FieldElements[1][eFieldValueKey.Display], "00:00") == false)
             {
                 return;
             }
 
-            IModule CPIModule = module.CoreController.GetModule(eModuleOwner.CancerCare, eModuleID.PatientInformation);
+            IModule CPIModule = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
 
             CPIModule.ModuleDataAccess.RecordKey = patientID;
             CPIModule.Fill();
@@ -54,13 +54,13 @@ namespace LORLANIX.ModuleManagement
         //---------------------------------------------------------------------------------
         static private void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.RecordID] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.RecordID];
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System];
         }
         //---------------------------------------------------------------------------------
         static private void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
         {
-            string recordID = cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.DisplayValue]);
-            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.RecordID] = recordID;
+            string recordID = cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.Display]);
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = recordID;
         }
     }
 }

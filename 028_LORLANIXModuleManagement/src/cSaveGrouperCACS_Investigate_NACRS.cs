@@ -37,7 +37,7 @@ namespace LORLANIX.ModuleManagement
             sQL.Append(" delete ");
             sQL.Append(" NACRS_GrouperCACS_Investigative where RecordID = @recordID and GrouperYear = @grouperYear");
 
-            ICommand command = new cCommand(eCommandType.cExecuteNonQuery, sQL.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextStatement, sQL.ToString(), "");
             // The record key and fiscal year are bound as parameters rather than concatenated into
             // the SQL text.
             command.Parameters.Include(new cParameter("@recordID", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
@@ -104,33 +104,33 @@ namespace LORLANIX.ModuleManagement
             sQL.Append(" ,@mit_Category_10 ");
             sQL.Append(" ,@mit_Category_Count_10 )");
 
-            ICommand command = new cCommand(eCommandType.cExecuteNonQuery, sQL.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextStatement, sQL.ToString(), "");
             command.Parameters.Include(new cParameter("@recordID", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             command.Parameters.Include(new cParameter("@occurrence", System.Data.DbType.Int32, 0, 1));
             command.Parameters.Include(new cParameter("@grouperYear", System.Data.DbType.Int32, 0, module.ModuleElement.RecordElement.FiscalYear));
             // Each value is bound as a string of up to 50 characters, including the category
             // counts. It uses the field's record ID, not its English display value.
-            command.Parameters.Include(new cParameter("@cacsPartition", System.Data.DbType.String, 50, module.Fields["FK38054"].FieldElements[1][eFieldValueKey.cRecordID]));   //  CACS partition
-            command.Parameters.Include(new cParameter("@mit_Category_01", System.Data.DbType.String, 50, module.Fields["FK38055"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_01", System.Data.DbType.String, 50, module.Fields["FK38056"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_02", System.Data.DbType.String, 50, module.Fields["FK38057"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_02", System.Data.DbType.String, 50, module.Fields["FK38058"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_03", System.Data.DbType.String, 50, module.Fields["FK38059"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_03", System.Data.DbType.String, 50, module.Fields["FK38060"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_04", System.Data.DbType.String, 50, module.Fields["FK38061"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_04", System.Data.DbType.String, 50, module.Fields["FK38062"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_05", System.Data.DbType.String, 50, module.Fields["FK38063"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_05", System.Data.DbType.String, 50, module.Fields["FK38064"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_06", System.Data.DbType.String, 50, module.Fields["FK38065"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_06", System.Data.DbType.String, 50, module.Fields["FK38066"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_07", System.Data.DbType.String, 50, module.Fields["FK38067"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_07", System.Data.DbType.String, 50, module.Fields["FK38068"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_08", System.Data.DbType.String, 50, module.Fields["FK38069"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_08", System.Data.DbType.String, 50, module.Fields["FK38070"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_09", System.Data.DbType.String, 50, module.Fields["FK38071"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_09", System.Data.DbType.String, 50, module.Fields["FK38072"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_10", System.Data.DbType.String, 50, module.Fields["FK38073"].FieldElements[1][eFieldValueKey.cRecordID]));
-            command.Parameters.Include(new cParameter("@mit_Category_Count_10", System.Data.DbType.String, 50, module.Fields["FK38074"].FieldElements[1][eFieldValueKey.cRecordID]));
+            command.Parameters.Include(new cParameter("@cacsPartition", System.Data.DbType.String, 50, module.Fields["FK38054"].FieldElements[1][eFieldValueKey.System]));   //  CACS partition
+            command.Parameters.Include(new cParameter("@mit_Category_01", System.Data.DbType.String, 50, module.Fields["FK38055"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_01", System.Data.DbType.String, 50, module.Fields["FK38056"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_02", System.Data.DbType.String, 50, module.Fields["FK38057"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_02", System.Data.DbType.String, 50, module.Fields["FK38058"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_03", System.Data.DbType.String, 50, module.Fields["FK38059"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_03", System.Data.DbType.String, 50, module.Fields["FK38060"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_04", System.Data.DbType.String, 50, module.Fields["FK38061"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_04", System.Data.DbType.String, 50, module.Fields["FK38062"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_05", System.Data.DbType.String, 50, module.Fields["FK38063"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_05", System.Data.DbType.String, 50, module.Fields["FK38064"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_06", System.Data.DbType.String, 50, module.Fields["FK38065"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_06", System.Data.DbType.String, 50, module.Fields["FK38066"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_07", System.Data.DbType.String, 50, module.Fields["FK38067"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_07", System.Data.DbType.String, 50, module.Fields["FK38068"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_08", System.Data.DbType.String, 50, module.Fields["FK38069"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_08", System.Data.DbType.String, 50, module.Fields["FK38070"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_09", System.Data.DbType.String, 50, module.Fields["FK38071"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_09", System.Data.DbType.String, 50, module.Fields["FK38072"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_10", System.Data.DbType.String, 50, module.Fields["FK38073"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@mit_Category_Count_10", System.Data.DbType.String, 50, module.Fields["FK38074"].FieldElements[1][eFieldValueKey.System]));
 
             return command;
         }

@@ -44,7 +44,7 @@ namespace LORLANIX.ModuleManagement
             // in place.
             sql.Append(" delete NACRS_GrouperCACS where RecordID = @recordID and GrouperYear = @grouperYear");
 
-            var command = new cCommand(eCommandType.Sql, sql.ToString(), "");
+            var command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // The delete binds the year as Int64 while the insert binds it as Int32; both carry
             // the same fiscal year value.
@@ -97,28 +97,28 @@ namespace LORLANIX.ModuleManagement
             sql.Append(" ,@cacsInterventionExtent ");
             sql.Append(" ,@batchGroupDate )");
 
-            var command = new cCommand(eCommandType.Sql, sql.ToString(), "");
+            var command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // Every inserted row gets occurrence 1 whatever the loop index is, so two or more
             // FK38002 elements give rows with the same RecordID, Occurrence and GrouperYear.
             command.Parameters.Include(new cParameter("@occurrence", DbType.Int32, 0, 1)); // CACS doesn't support occurrence but its need for the view
             command.Parameters.Include(new cParameter("@grouperYear", DbType.Int32, 0, module.ModuleElement.RecordElement.FiscalYear));
-            command.Parameters.Include(new cParameter("@interventionCode", DbType.String, 50, module.Fields["FK38004"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@cacsCell", DbType.String, 50, module.Fields["FK38005"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@cacsDescription", DbType.String, 255, module.Fields["FK38006"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@mac", DbType.String, 50, module.Fields["FK38007"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@acw", DbType.String, 50, module.Fields["FK38008"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@acw_HBAM", DbType.String, 50, module.Fields["FK38009"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@acw_Base", DbType.String, 50, module.Fields["FK38010"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@ageCategory", DbType.String, 50, module.Fields["FK38011"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@anaestheticCategory", DbType.String, 50, module.Fields["FK38012"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@mitTotalCount", DbType.String, 50, module.Fields["FK38013"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@cacsInterventionStatus", DbType.String, 50, module.Fields["FK38014"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@cacsInterventionLocation", DbType.String, 50, module.Fields["FK38015"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
-            command.Parameters.Include(new cParameter("@cacsInterventionExtent", DbType.String, 50, module.Fields["FK38016"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
+            command.Parameters.Include(new cParameter("@interventionCode", DbType.String, 50, module.Fields["FK38004"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@cacsCell", DbType.String, 50, module.Fields["FK38005"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@cacsDescription", DbType.String, 255, module.Fields["FK38006"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@mac", DbType.String, 50, module.Fields["FK38007"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@acw", DbType.String, 50, module.Fields["FK38008"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@acw_HBAM", DbType.String, 50, module.Fields["FK38009"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@acw_Base", DbType.String, 50, module.Fields["FK38010"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@ageCategory", DbType.String, 50, module.Fields["FK38011"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@anaestheticCategory", DbType.String, 50, module.Fields["FK38012"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@mitTotalCount", DbType.String, 50, module.Fields["FK38013"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@cacsInterventionStatus", DbType.String, 50, module.Fields["FK38014"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@cacsInterventionLocation", DbType.String, 50, module.Fields["FK38015"].FieldElements[occurrence][eFieldValueKey.Display]));
+            command.Parameters.Include(new cParameter("@cacsInterventionExtent", DbType.String, 50, module.Fields["FK38016"].FieldElements[occurrence][eFieldValueKey.Display]));
             // The date is passed as a display string under DbType.DateTime, so it must be text the
             // data layer can turn into a date.
-            command.Parameters.Include(new cParameter("@batchGroupDate", DbType.DateTime, 50, module.Fields["FK38018"].FieldElements[occurrence][eFieldValueKey.iDisplayValue]));
+            command.Parameters.Include(new cParameter("@batchGroupDate", DbType.DateTime, 50, module.Fields["FK38018"].FieldElements[occurrence][eFieldValueKey.Display]));
 
             return command;
         }

@@ -44,7 +44,7 @@ namespace LORLANIX.ModuleManagement
 
             Sql.Append(" delete DAD_GrouperCMG where RecordID = @recordID and GrouperYear = @grouperYear");
 
-            ICommand Command = new cCommand(eCommandType.SqlStatement, Sql.ToString(), "");
+            ICommand Command = new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
             Command.Parameters.Include(new cParameter("@recordID", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // The year is typed Int64 here but Int32 in the insert. Both bind the same FiscalYear
             // value, so the delete matches the rows the insert writes.
@@ -120,47 +120,47 @@ namespace LORLANIX.ModuleManagement
 
             // Parameters are bound by name, so the order in which they are included does not need
             // to follow the column order.
-            ICommand Command = new cCommand(eCommandType.SqlStatement, Sql.ToString(), "");
+            ICommand Command = new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
             // RecordID, Occurrence and GrouperYear are the same values the delete filters on. This
             // lets a later save find and replace these rows.
             Command.Parameters.Include(new cParameter("@recordID", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             Command.Parameters.Include(new cParameter("@occurrence", System.Data.DbType.Int32, 0, occurrence));
             Command.Parameters.Include(new cParameter("@grouperYear", System.Data.DbType.Int32, 0, module.ModuleElement.RecordElement.FiscalYear));
-            Command.Parameters.Include(new cParameter("@diagnosis_Code", System.Data.DbType.String, 50, module.Fields["FK18005"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@diagnosis_Type", System.Data.DbType.String, 50, module.Fields["FK18006"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@diagnosis_Code", System.Data.DbType.String, 50, module.Fields["FK18005"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@diagnosis_Type", System.Data.DbType.String, 50, module.Fields["FK18006"].FieldElements[occurrence][eFieldValueKey.System]));
             // The spelling "@intervcode" differs in case from "@intervCode" in the SQL text. It
             // still binds on SQL Server, which matches parameter names according to the server
             // collation.
-            Command.Parameters.Include(new cParameter("@intervcode", System.Data.DbType.String, 50, module.Fields["FK18007"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@intervcode", System.Data.DbType.String, 50, module.Fields["FK18007"].FieldElements[occurrence][eFieldValueKey.System]));
             // The grouping values below, including weights, length of stay and percentiles, are
             // bound as strings of up to 50 characters. Any numeric conversion is left to the
             // database column type.
-            Command.Parameters.Include(new cParameter("@cmg", System.Data.DbType.String, 50, module.Fields["FK18008"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@mcc", System.Data.DbType.String, 50, module.Fields["FK18009"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmg_RIW", System.Data.DbType.String, 50, module.Fields["FK18010"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@riw_Dollar", System.Data.DbType.String, 50, module.Fields["FK18011"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmg_ELOS", System.Data.DbType.String, 50, module.Fields["FK18012"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmg_Trim", System.Data.DbType.String, 50, module.Fields["FK18013"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@cmg", System.Data.DbType.String, 50, module.Fields["FK18008"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@mcc", System.Data.DbType.String, 50, module.Fields["FK18009"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmg_RIW", System.Data.DbType.String, 50, module.Fields["FK18010"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@riw_Dollar", System.Data.DbType.String, 50, module.Fields["FK18011"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmg_ELOS", System.Data.DbType.String, 50, module.Fields["FK18012"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmg_Trim", System.Data.DbType.String, 50, module.Fields["FK18013"].FieldElements[occurrence][eFieldValueKey.System]));
             // The description is the only text value given room for up to 255 characters.
-            Command.Parameters.Include(new cParameter("@cmg_Description", System.Data.DbType.String, 255, module.Fields["FK18014"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmgAgecategory", System.Data.DbType.String, 50, module.Fields["FK18015"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@comorbidityLevel", System.Data.DbType.String, 50, module.Fields["FK18016"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@flaggedIntervFactorCount", System.Data.DbType.String, 50, module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@interventionEventCount", System.Data.DbType.String, 50, module.Fields["FK18018"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@inpatientRIWAtypicalCode", System.Data.DbType.String, 50, module.Fields["FK18019"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@interventionOOHCount", System.Data.DbType.String, 50, module.Fields["FK18020"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@inpatientRILevel", System.Data.DbType.String, 50, module.Fields["FK18021"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmg_Partition", System.Data.DbType.String, 50, module.Fields["FK18022"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmgTenthPercent", System.Data.DbType.String, 50, module.Fields["FK18023"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmgTwentyFifthPercent", System.Data.DbType.String, 50, module.Fields["FK18024"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@cmgFiftiethPercent", System.Data.DbType.String, 50, module.Fields["FK18025"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@cmg_Description", System.Data.DbType.String, 255, module.Fields["FK18014"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmgAgecategory", System.Data.DbType.String, 50, module.Fields["FK18015"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@comorbidityLevel", System.Data.DbType.String, 50, module.Fields["FK18016"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@flaggedIntervFactorCount", System.Data.DbType.String, 50, module.Fields["FK18017"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@interventionEventCount", System.Data.DbType.String, 50, module.Fields["FK18018"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@inpatientRIWAtypicalCode", System.Data.DbType.String, 50, module.Fields["FK18019"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@interventionOOHCount", System.Data.DbType.String, 50, module.Fields["FK18020"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@inpatientRILevel", System.Data.DbType.String, 50, module.Fields["FK18021"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmg_Partition", System.Data.DbType.String, 50, module.Fields["FK18022"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmgTenthPercent", System.Data.DbType.String, 50, module.Fields["FK18023"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmgTwentyFifthPercent", System.Data.DbType.String, 50, module.Fields["FK18024"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@cmgFiftiethPercent", System.Data.DbType.String, 50, module.Fields["FK18025"].FieldElements[occurrence][eFieldValueKey.System]));
             // The date and flag values are passed as the raw coded field value but typed DateTime
             // and Int32. They rely on the provider being able to convert whatever the field holds.
-            Command.Parameters.Include(new cParameter("@batchGroupDate", System.Data.DbType.DateTime, 0, module.Fields["FK18026"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@isFixed", System.Data.DbType.Int32, 0, module.Fields["FK18027"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@batchGroupDate", System.Data.DbType.DateTime, 0, module.Fields["FK18026"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@isFixed", System.Data.DbType.Int32, 0, module.Fields["FK18027"].FieldElements[occurrence][eFieldValueKey.System]));
             // The expiry date comes from FK18030, which is outside the otherwise consecutive
             // FK18005 to FK18027 range used above.
-            Command.Parameters.Include(new cParameter("@expiryDate", System.Data.DbType.DateTime, 0, module.Fields["FK18030"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@expiryDate", System.Data.DbType.DateTime, 0, module.Fields["FK18030"].FieldElements[occurrence][eFieldValueKey.System]));
             return Command;
         }
     }

@@ -44,7 +44,7 @@ namespace LORLANIX.ModuleManagement
 
             Sql.Append(" delete DAD_GrouperCMG_FI where RecordID = @recordID and GrouperYear = @grouperYear");
 
-            ICommand Command = new cCommand(eCommandType.SqlStatement, Sql.ToString(), "");
+            ICommand Command = new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
             Command.Parameters.Include(new cParameter("@recordID", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // The year is bound as Int64 here and as Int32 in the insert. The value is the same
             // FiscalYear in both, so the filter matches what is inserted.
@@ -136,7 +136,7 @@ namespace LORLANIX.ModuleManagement
             Sql.Append(" ,@CMGProviderServiceGroup ");
             Sql.Append(" ,@CMGTransplantFlag )");
 
-            ICommand Command = new cCommand(eCommandType.SqlStatement, Sql.ToString(), "");
+            ICommand Command = new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
             // The three key values match the ones the delete filters on, which ties these rows to
             // the replace cycle.
             Command.Parameters.Include(new cParameter("@recordID", System.Data.DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
@@ -145,42 +145,42 @@ namespace LORLANIX.ModuleManagement
             // Every remaining value, flags and factors included, is bound as a string of up to 50
             // characters taken from the coded field value. No conversion to a number or boolean
             // happens here.
-            Command.Parameters.Include(new cParameter("@cmgReturnCode", System.Data.DbType.String, 50, module.Fields["FK18104"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@intervAttStatus", System.Data.DbType.String, 50, module.Fields["FK18105"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@intervAttLocation", System.Data.DbType.String, 50, module.Fields["FK18106"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@intervAttExtent", System.Data.DbType.String, 50, module.Fields["FK18107"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@intervEpisode", System.Data.DbType.String, 50, module.Fields["FK18108"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@inpatientRITotalFactor", System.Data.DbType.String, 50, module.Fields["FK18109"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@comorbidityTotalFactor", System.Data.DbType.String, 50, module.Fields["FK18110"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@preDeliveryFlag", System.Data.DbType.String, 50, module.Fields["FK18111"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@cmgReturnCode", System.Data.DbType.String, 50, module.Fields["FK18104"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@intervAttStatus", System.Data.DbType.String, 50, module.Fields["FK18105"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@intervAttLocation", System.Data.DbType.String, 50, module.Fields["FK18106"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@intervAttExtent", System.Data.DbType.String, 50, module.Fields["FK18107"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@intervEpisode", System.Data.DbType.String, 50, module.Fields["FK18108"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@inpatientRITotalFactor", System.Data.DbType.String, 50, module.Fields["FK18109"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@comorbidityTotalFactor", System.Data.DbType.String, 50, module.Fields["FK18110"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@preDeliveryFlag", System.Data.DbType.String, 50, module.Fields["FK18111"].FieldElements[occurrence][eFieldValueKey.System]));
             // The FI_ flag fields are read from FK18112 through FK18128 in sequence, one field per
             // flag column, in the same order as the column list.
-            Command.Parameters.Include(new cParameter("@fi_CardioversionFlag", System.Data.DbType.String, 50, module.Fields["FK18112"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_CellSaverFlag", System.Data.DbType.String, 50, module.Fields["FK18113"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_ChemotherapyFlag", System.Data.DbType.String, 50, module.Fields["FK18114"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_DialysisFlag", System.Data.DbType.String, 50, module.Fields["FK18115"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_HeartResuscitationFlag", System.Data.DbType.String, 50, module.Fields["FK18116"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_MechanicalVentGreat96Hours", System.Data.DbType.String, 50, module.Fields["FK18117"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_MechanicalVentLess96Hours", System.Data.DbType.String, 50, module.Fields["FK18118"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_FeedingTubeFlag", System.Data.DbType.String, 50, module.Fields["FK18119"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_ParacentesisFlag", System.Data.DbType.String, 50, module.Fields["FK18120"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_ParenteralNutritionFlag", System.Data.DbType.String, 50, module.Fields["FK18121"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_PleurocentesisFlag", System.Data.DbType.String, 50, module.Fields["FK18122"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_RadiotherapyFlag", System.Data.DbType.String, 50, module.Fields["FK18123"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_TracheostomyFlag", System.Data.DbType.String, 50, module.Fields["FK18124"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_VascularAccessDdeviceFlag", System.Data.DbType.String, 50, module.Fields["FK18125"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_BiopsyFlag", System.Data.DbType.String, 50, module.Fields["FK18126"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_EndoscopyFlag", System.Data.DbType.String, 50, module.Fields["FK18127"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@fi_ECMOFlag", System.Data.DbType.String, 50, module.Fields["FK18128"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@fi_CardioversionFlag", System.Data.DbType.String, 50, module.Fields["FK18112"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_CellSaverFlag", System.Data.DbType.String, 50, module.Fields["FK18113"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_ChemotherapyFlag", System.Data.DbType.String, 50, module.Fields["FK18114"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_DialysisFlag", System.Data.DbType.String, 50, module.Fields["FK18115"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_HeartResuscitationFlag", System.Data.DbType.String, 50, module.Fields["FK18116"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_MechanicalVentGreat96Hours", System.Data.DbType.String, 50, module.Fields["FK18117"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_MechanicalVentLess96Hours", System.Data.DbType.String, 50, module.Fields["FK18118"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_FeedingTubeFlag", System.Data.DbType.String, 50, module.Fields["FK18119"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_ParacentesisFlag", System.Data.DbType.String, 50, module.Fields["FK18120"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_ParenteralNutritionFlag", System.Data.DbType.String, 50, module.Fields["FK18121"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_PleurocentesisFlag", System.Data.DbType.String, 50, module.Fields["FK18122"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_RadiotherapyFlag", System.Data.DbType.String, 50, module.Fields["FK18123"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_TracheostomyFlag", System.Data.DbType.String, 50, module.Fields["FK18124"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_VascularAccessDdeviceFlag", System.Data.DbType.String, 50, module.Fields["FK18125"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_BiopsyFlag", System.Data.DbType.String, 50, module.Fields["FK18126"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_EndoscopyFlag", System.Data.DbType.String, 50, module.Fields["FK18127"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@fi_ECMOFlag", System.Data.DbType.String, 50, module.Fields["FK18128"].FieldElements[occurrence][eFieldValueKey.System]));
             // FK18129 to FK18135 feed the trailing CMG columns. Their order here must line up with
             // the last entries of the values list.
-            Command.Parameters.Include(new cParameter("@medicalCMG", System.Data.DbType.String, 50, module.Fields["FK18129"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@inpatientTypicalRIW", System.Data.DbType.String, 50, module.Fields["FK18130"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@HL_CMG", System.Data.DbType.String, 50, module.Fields["FK18131"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@CMGCareLevel", System.Data.DbType.String, 50, module.Fields["FK18132"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@CMGProviderService", System.Data.DbType.String, 50, module.Fields["FK18133"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@CMGProviderServiceGroup", System.Data.DbType.String, 50, module.Fields["FK18134"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
-            Command.Parameters.Include(new cParameter("@CMGTransplantFlag", System.Data.DbType.String, 50, module.Fields["FK18135"].FieldElements[occurrence][eFieldValueKey.ValueCoded]));
+            Command.Parameters.Include(new cParameter("@medicalCMG", System.Data.DbType.String, 50, module.Fields["FK18129"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@inpatientTypicalRIW", System.Data.DbType.String, 50, module.Fields["FK18130"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@HL_CMG", System.Data.DbType.String, 50, module.Fields["FK18131"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@CMGCareLevel", System.Data.DbType.String, 50, module.Fields["FK18132"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@CMGProviderService", System.Data.DbType.String, 50, module.Fields["FK18133"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@CMGProviderServiceGroup", System.Data.DbType.String, 50, module.Fields["FK18134"].FieldElements[occurrence][eFieldValueKey.System]));
+            Command.Parameters.Include(new cParameter("@CMGTransplantFlag", System.Data.DbType.String, 50, module.Fields["FK18135"].FieldElements[occurrence][eFieldValueKey.System]));
             return Command;
         }
     }

@@ -38,7 +38,7 @@ namespace LORLANIX.ModuleManagement
 			// Only the current fiscal year is cleared, so rows stored under other grouper years
 			// for the same record stay untouched.
 			fieldBuilder.Append(" delete DAD_GrouperHIG where RecordID = @recordID and GrouperYear = @grouperYear");
-			command = new cCommand(eCommandType.Text,fieldBuilder.ToString());
+			command = new cCommand(eCommandType.TextStatement,fieldBuilder.ToString());
 			command.Parameters.Include(new cParameter("@recordID",DbType.Int64,0,module.ModuleDataAccess.RecordKey));
 			command.Parameters.Include(new cParameter("@grouperYear",DbType.Int64,0,module.ModuleElement.RecordElement.FiscalYear));
 			return command;
@@ -86,7 +86,7 @@ namespace LORLANIX.ModuleManagement
 			fieldBuilder.Append(" ,@hig_SCUFlag ");
 			fieldBuilder.Append(" ,@hig_LongStayTrimDays ");
 			fieldBuilder.Append(" ,@hig_ShortStayTrimDays )");
-			command = new cCommand(eCommandType.Text,fieldBuilder.ToString());
+			command = new cCommand(eCommandType.TextStatement,fieldBuilder.ToString());
 
 			command.Parameters.Include(new cParameter("@recordID",DbType.Int64,0,module.ModuleDataAccess.RecordKey));
 			// The occurrence number becomes part of the stored row, so the order of field
@@ -98,20 +98,20 @@ namespace LORLANIX.ModuleManagement
 
 			// Every grouping value, including weights, counts and day trims, is stored as text
 			// exactly as held in the field's system key.
-			command.Parameters.Include(new cParameter("@hig_Code",DbType.String,50,module.Fields["FK18154"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_Weight",DbType.String,50,module.Fields["FK18155"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_Description",DbType.String,250,module.Fields["FK18156"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_AgeCategory",DbType.String,50,module.Fields["FK18157"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_AtypicalCode",DbType.String,50,module.Fields["FK18158"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_ELOS",DbType.String,50,module.Fields["FK18159"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_FI_TotalCount",DbType.String,50,module.Fields["FK18160"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_HomeCareFlag",DbType.String,50,module.Fields["FK18161"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_MaternalAgeFlag",DbType.String,50,module.Fields["FK18162"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_PalliativeCareFlag",DbType.String,50,module.Fields["FK18163"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_OOHFlag",DbType.String,50,module.Fields["FK18164"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_SCUFlag",DbType.String,50,module.Fields["FK18165"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_LongStayTrimDays",DbType.String,50,module.Fields["FK18166"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
-			command.Parameters.Include(new cParameter("@hig_ShortStayTrimDays",DbType.String,50,module.Fields["FK18167"].FieldElements[occurrence][eFieldValueKey.SystemKey]));
+			command.Parameters.Include(new cParameter("@hig_Code",DbType.String,50,module.Fields["FK18154"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_Weight",DbType.String,50,module.Fields["FK18155"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_Description",DbType.String,250,module.Fields["FK18156"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_AgeCategory",DbType.String,50,module.Fields["FK18157"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_AtypicalCode",DbType.String,50,module.Fields["FK18158"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_ELOS",DbType.String,50,module.Fields["FK18159"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_FI_TotalCount",DbType.String,50,module.Fields["FK18160"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_HomeCareFlag",DbType.String,50,module.Fields["FK18161"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_MaternalAgeFlag",DbType.String,50,module.Fields["FK18162"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_PalliativeCareFlag",DbType.String,50,module.Fields["FK18163"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_OOHFlag",DbType.String,50,module.Fields["FK18164"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_SCUFlag",DbType.String,50,module.Fields["FK18165"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_LongStayTrimDays",DbType.String,50,module.Fields["FK18166"].FieldElements[occurrence][eFieldValueKey.System]));
+			command.Parameters.Include(new cParameter("@hig_ShortStayTrimDays",DbType.String,50,module.Fields["FK18167"].FieldElements[occurrence][eFieldValueKey.System]));
 			return command;
 		}
 //-----------------------------------------------------------------------------------

@@ -32,7 +32,7 @@ namespace LORLANIX.ModuleManagement
             _sql.Append(" delete VALREFEN_FIM_Score where RecordID = @recordID");
 
 
-            cCommand _command = new cCommand(eCommandType.Text, _sql.ToString(), "");
+            cCommand _command = new cCommand(eCommandType.TextStatement, _sql.ToString(), "");
             _command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
 
 
@@ -48,9 +48,9 @@ namespace LORLANIX.ModuleManagement
             _sql.Append(" insert into VALREFEN_FIM_Score ([RecordID],[FIM_Score]) ");
             _sql.Append("  values (@rID,@fimscore)");
 
-            cCommand _command = new cCommand(eCommandType.Text, _sql.ToString(), "");
+            cCommand _command = new cCommand(eCommandType.TextStatement, _sql.ToString(), "");
             _command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            _command.Parameters.Include(new cParameter("@fimScore", DbType.Int32, 0, module.Fields["FK108004"].FieldElements[1][eFieldValueKey.EditState]));
+            _command.Parameters.Include(new cParameter("@fimScore", DbType.Int32, 0, module.Fields["FK108004"].FieldElements[1][eFieldValueKey.System]));
 
             return _command;
         }

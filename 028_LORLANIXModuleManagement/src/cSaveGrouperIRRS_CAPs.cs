@@ -36,7 +36,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static ICommand DeleteSQL(IModule module)
         {
-            cCommand anICommand =new cCommand(eCommandType.Sql, @"delete IRRS_CAPS where RecordID = @recordID");
+            cCommand anICommand =new cCommand(eCommandType.TextStatement, @"delete IRRS_CAPS where RecordID = @recordID");
             anICommand.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             return anICommand;
         }
@@ -95,37 +95,37 @@ namespace LORLANIX.ModuleManagement
             anInsertSQL.Append(" ,@TobaccoAlcoholUse ");
             anInsertSQL.Append(" ,@UrinaryIncontinence ");
             anInsertSQL.Append(" ,@BowelConditions) ");
-            cCommand anICommand = new cCommand(eCommandType.Sql, anInsertSQL.ToString());
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, anInsertSQL.ToString());
             // The record key is bound as Int64 in both the delete and the insert, so both commands
             // address the same row.
             anICommand.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // Every flag comes from element 1 of its field, system value, bound as Int32; each
             // field key must exist in module.Fields or the lookup fails before any command is
             // built.
-            anICommand.Parameters.Include(new cParameter("@PhysicalActivities", DbType.Int32, 0, module.Fields["FK703702"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@ActivitiesDailyLiving", DbType.Int32, 0, module.Fields["FK703706"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@PhysicalRestraints", DbType.Int32, 0, module.Fields["FK703712"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@CognitiveLoss", DbType.Int32, 0, module.Fields["FK703722"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Delirium", DbType.Int32, 0, module.Fields["FK703724"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Communication", DbType.Int32, 0, module.Fields["FK703726"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Mood", DbType.Int32, 0, module.Fields["FK703728"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Behaviour", DbType.Int32, 0, module.Fields["FK703730"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Activities", DbType.Int32, 0, module.Fields["FK703742"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@SocialRelationship", DbType.Int32, 0, module.Fields["FK703746"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Falls", DbType.Int32, 0, module.Fields["FK703762"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Pain", DbType.Int32, 0, module.Fields["FK703764"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@PressureUlcer", DbType.Int32, 0, module.Fields["FK703766"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@CardioRespiratory", DbType.Int32, 0, module.Fields["FK703768"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Undernutrition", DbType.Int32, 0, module.Fields["FK703770"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Dehydration", DbType.Int32, 0, module.Fields["FK703772"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@FeedingTube", DbType.Int32, 0, module.Fields["FK703774"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Prevention", DbType.Int32, 0, module.Fields["FK703776"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@AppropriateMedications", DbType.Int32, 0, module.Fields["FK703778"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@TobaccoAlcoholUse", DbType.Int32, 0, module.Fields["FK703780"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@UrinaryIncontinence", DbType.Int32, 0, module.Fields["FK703782"].FieldElements[1][eFieldValueKey.system]));
+            anICommand.Parameters.Include(new cParameter("@PhysicalActivities", DbType.Int32, 0, module.Fields["FK703702"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@ActivitiesDailyLiving", DbType.Int32, 0, module.Fields["FK703706"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@PhysicalRestraints", DbType.Int32, 0, module.Fields["FK703712"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@CognitiveLoss", DbType.Int32, 0, module.Fields["FK703722"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Delirium", DbType.Int32, 0, module.Fields["FK703724"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Communication", DbType.Int32, 0, module.Fields["FK703726"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Mood", DbType.Int32, 0, module.Fields["FK703728"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Behaviour", DbType.Int32, 0, module.Fields["FK703730"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Activities", DbType.Int32, 0, module.Fields["FK703742"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@SocialRelationship", DbType.Int32, 0, module.Fields["FK703746"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Falls", DbType.Int32, 0, module.Fields["FK703762"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Pain", DbType.Int32, 0, module.Fields["FK703764"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@PressureUlcer", DbType.Int32, 0, module.Fields["FK703766"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@CardioRespiratory", DbType.Int32, 0, module.Fields["FK703768"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Undernutrition", DbType.Int32, 0, module.Fields["FK703770"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Dehydration", DbType.Int32, 0, module.Fields["FK703772"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@FeedingTube", DbType.Int32, 0, module.Fields["FK703774"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Prevention", DbType.Int32, 0, module.Fields["FK703776"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@AppropriateMedications", DbType.Int32, 0, module.Fields["FK703778"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@TobaccoAlcoholUse", DbType.Int32, 0, module.Fields["FK703780"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@UrinaryIncontinence", DbType.Int32, 0, module.Fields["FK703782"].FieldElements[1][eFieldValueKey.System]));
             // The last parameter closes the values list; the parameter names here must match the
             // placeholders written above, one for one.
-            anICommand.Parameters.Include(new cParameter("@BowelConditions", DbType.Int32, 0, module.Fields["FK703784"].FieldElements[1][eFieldValueKey.system]));
+            anICommand.Parameters.Include(new cParameter("@BowelConditions", DbType.Int32, 0, module.Fields["FK703784"].FieldElements[1][eFieldValueKey.System]));
             return anICommand;
         }
     }

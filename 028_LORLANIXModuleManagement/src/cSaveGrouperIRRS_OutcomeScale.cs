@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand DeleteSQL(IModule module)
         {
             // Scoped to the current record key only.
-            cCommand anICommand = new cCommand(eCommandType.Sql, @" delete IRRS_OutcomeScale where RecordID = @recordID ");
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, @" delete IRRS_OutcomeScale where RecordID = @recordID ");
             anICommand.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             return anICommand;
         }
@@ -70,23 +70,23 @@ namespace LORLANIX.ModuleManagement
             anInsertSQL.Append(" ,@Pain ");
             anInsertSQL.Append(" ,@PURS ");
             anInsertSQL.Append(" ,@RISE) ");
-            cCommand anICommand = new cCommand(eCommandType.Sql, anInsertSQL.ToString());
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, anInsertSQL.ToString());
             // Every score is read from element 1, system value, of its field and bound as Int32;
             // the field keys run in sequence with the column order.
             anICommand.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0,module.ModuleDataAccess.RecordKey));
-            anICommand.Parameters.Include(new cParameter("@ADL_Long", DbType.Int32, 0,module.Fields["FK703652"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@ADL_Short", DbType.Int32, 0,module.Fields["FK703653"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@ADL_Self", DbType.Int32, 0,module.Fields["FK703654"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@ABS", DbType.Int32, 0,module.Fields["FK703655"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@CHESS", DbType.Int32, 0,module.Fields["FK703656"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@CPS", DbType.Int32, 0,module.Fields["FK703657"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@COMM", DbType.Int32, 0,module.Fields["FK703658"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@DbSI", DbType.Int32, 0,module.Fields["FK703659"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@DRS", DbType.Int32, 0,module.Fields["FK703660"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@FRS", DbType.Int32, 0,module.Fields["FK703661"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@Pain", DbType.Int32, 0,module.Fields["FK703662"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@PURS", DbType.Int32, 0,module.Fields["FK703663"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@RISE", DbType.Int32, 0,module.Fields["FK703664"].FieldElements[1][eFieldValueKey.system]));
+            anICommand.Parameters.Include(new cParameter("@ADL_Long", DbType.Int32, 0,module.Fields["FK703652"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@ADL_Short", DbType.Int32, 0,module.Fields["FK703653"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@ADL_Self", DbType.Int32, 0,module.Fields["FK703654"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@ABS", DbType.Int32, 0,module.Fields["FK703655"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@CHESS", DbType.Int32, 0,module.Fields["FK703656"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@CPS", DbType.Int32, 0,module.Fields["FK703657"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@COMM", DbType.Int32, 0,module.Fields["FK703658"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@DbSI", DbType.Int32, 0,module.Fields["FK703659"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@DRS", DbType.Int32, 0,module.Fields["FK703660"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@FRS", DbType.Int32, 0,module.Fields["FK703661"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@Pain", DbType.Int32, 0,module.Fields["FK703662"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@PURS", DbType.Int32, 0,module.Fields["FK703663"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@RISE", DbType.Int32, 0,module.Fields["FK703664"].FieldElements[1][eFieldValueKey.System]));
             return anICommand;
         }
     }

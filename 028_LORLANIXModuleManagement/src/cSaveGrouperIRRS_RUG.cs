@@ -31,7 +31,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand DeleteSQL(IModule module)
         {
             // Clears the previous classification for this record only.
-            cCommand anICommand = new cCommand(eCommandType.Sql, @" delete IRRS_RUG where RecordID = @recordID ");
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, @" delete IRRS_RUG where RecordID = @recordID ");
                         anICommand.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             return anICommand;
         }
@@ -94,35 +94,35 @@ namespace LORLANIX.ModuleManagement
             anInsertSQL.Append(" ,@ic_grp ");
             anInsertSQL.Append(" ,@pf_cmi ");
             anInsertSQL.Append(" ,@pf_grp ) ");
-            cCommand anICommand = new cCommand(eCommandType.Sql, anInsertSQL.ToString());
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, anInsertSQL.ToString());
             anICommand.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0,module.ModuleDataAccess.RecordKey));
             // Most values are bound as strings with a size, so the weights are stored as text;
             // sizes are 10 for codes and weights, 255 for descriptions, 50 for the category pairs.
-            anICommand.Parameters.Include(new cParameter("@adl", DbType.String, 10,module.Fields["FK703802"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@cmi1", DbType.String, 10,module.Fields["FK703803"].FieldElements[1][eFieldValueKey.system]));
+            anICommand.Parameters.Include(new cParameter("@adl", DbType.String, 10,module.Fields["FK703802"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@cmi1", DbType.String, 10,module.Fields["FK703803"].FieldElements[1][eFieldValueKey.System]));
             // Only the two group ids are bound as Int32.
-            anICommand.Parameters.Include(new cParameter("@rugID1", DbType.Int32, 0,module.Fields["FK703804"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@rugG1", DbType.String, 10,module.Fields["FK703805"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@rugD1", DbType.String, 255,module.Fields["FK703806"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@cmi2", DbType.String, 10,module.Fields["FK703807"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@rugID2", DbType.Int32, 0,module.Fields["FK703808"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@rugG2", DbType.String, 10,module.Fields["FK703809"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@rugD2", DbType.String, 255,module.Fields["FK703810"].FieldElements[1][eFieldValueKey.system]));
+            anICommand.Parameters.Include(new cParameter("@rugID1", DbType.Int32, 0,module.Fields["FK703804"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@rugG1", DbType.String, 10,module.Fields["FK703805"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@rugD1", DbType.String, 255,module.Fields["FK703806"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@cmi2", DbType.String, 10,module.Fields["FK703807"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@rugID2", DbType.Int32, 0,module.Fields["FK703808"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@rugG2", DbType.String, 10,module.Fields["FK703809"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@rugD2", DbType.String, 255,module.Fields["FK703810"].FieldElements[1][eFieldValueKey.System]));
             // The seven category pairs take consecutive field keys, weight first, then group.
-            anICommand.Parameters.Include(new cParameter("@rh_cmi", DbType.String, 50,module.Fields["FK703821"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@rh_grp", DbType.String, 50,module.Fields["FK703822"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@es_cmi", DbType.String, 50,module.Fields["FK703823"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@es_grp", DbType.String, 50,module.Fields["FK703824"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@sc_cmi", DbType.String, 50,module.Fields["FK703825"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@sc_grp", DbType.String, 50,module.Fields["FK703826"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@cc_cmi", DbType.String, 50,module.Fields["FK703827"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@cc_grp", DbType.String, 50,module.Fields["FK703828"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@bp_cmi", DbType.String, 50,module.Fields["FK703829"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@bp_grp", DbType.String, 50,module.Fields["FK703830"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@ic_cmi", DbType.String, 50,module.Fields["FK703831"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@ic_grp", DbType.String, 50,module.Fields["FK703832"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@pf_cmi", DbType.String, 50,module.Fields["FK703833"].FieldElements[1][eFieldValueKey.system]));
-            anICommand.Parameters.Include(new cParameter("@pf_grp", DbType.String, 50,module.Fields["FK703834"].FieldElements[1][eFieldValueKey.system]));
+            anICommand.Parameters.Include(new cParameter("@rh_cmi", DbType.String, 50,module.Fields["FK703821"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@rh_grp", DbType.String, 50,module.Fields["FK703822"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@es_cmi", DbType.String, 50,module.Fields["FK703823"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@es_grp", DbType.String, 50,module.Fields["FK703824"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@sc_cmi", DbType.String, 50,module.Fields["FK703825"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@sc_grp", DbType.String, 50,module.Fields["FK703826"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@cc_cmi", DbType.String, 50,module.Fields["FK703827"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@cc_grp", DbType.String, 50,module.Fields["FK703828"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@bp_cmi", DbType.String, 50,module.Fields["FK703829"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@bp_grp", DbType.String, 50,module.Fields["FK703830"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@ic_cmi", DbType.String, 50,module.Fields["FK703831"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@ic_grp", DbType.String, 50,module.Fields["FK703832"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@pf_cmi", DbType.String, 50,module.Fields["FK703833"].FieldElements[1][eFieldValueKey.System]));
+            anICommand.Parameters.Include(new cParameter("@pf_grp", DbType.String, 50,module.Fields["FK703834"].FieldElements[1][eFieldValueKey.System]));
             return anICommand;
         }
     }

@@ -31,7 +31,7 @@ namespace LORLANIX.ModuleManagement
             _sql.Append(" delete VALREFEN_FIM_RPG where RecordID = @recordID");
 
 
-            cCommand _command = new cCommand(eCommandType.Text, _sql.ToString(), "");
+            cCommand _command = new cCommand(eCommandType.TextStatement, _sql.ToString(), "");
             _command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
 
 
@@ -48,15 +48,15 @@ namespace LORLANIX.ModuleManagement
             _sql.Append(" insert into VALREFEN_FIM_RPG ([RecordID],[FIM_Motor],[FIM_Cognitive],[RG],[RPG],[Weight])");
             _sql.Append("  values (@rID,@fimMotor,@fimCognitive,@rg,@rpg,@weight)");
 
-            cCommand _command = new cCommand(eCommandType.Text, _sql.ToString(), "");
+            cCommand _command = new cCommand(eCommandType.TextStatement, _sql.ToString(), "");
             _command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            _command.Parameters.Include(new cParameter("@fimMotor", DbType.Int32, 0, module.Fields["FK108005"].FieldElements[1][eFieldValueKey.EditState]));
-            _command.Parameters.Include(new cParameter("@fimCognitive", DbType.Int32, 0, module.Fields["FK108006"].FieldElements[1][eFieldValueKey.EditState]));
+            _command.Parameters.Include(new cParameter("@fimMotor", DbType.Int32, 0, module.Fields["FK108005"].FieldElements[1][eFieldValueKey.System]));
+            _command.Parameters.Include(new cParameter("@fimCognitive", DbType.Int32, 0, module.Fields["FK108006"].FieldElements[1][eFieldValueKey.System]));
             // RG is the only text column and is sent with a size of 50; the numeric values use
             // size 0.
-            _command.Parameters.Include(new cParameter("@rg", DbType.String, 50, module.Fields["FK108007"].FieldElements[1][eFieldValueKey.EditState]));
-            _command.Parameters.Include(new cParameter("@rpg", DbType.Int32, 0, module.Fields["FK108008"].FieldElements[1][eFieldValueKey.EditState]));
-            _command.Parameters.Include(new cParameter("@weight", DbType.Double, 0, module.Fields["FK108009"].FieldElements[1][eFieldValueKey.EditState]));
+            _command.Parameters.Include(new cParameter("@rg", DbType.String, 50, module.Fields["FK108007"].FieldElements[1][eFieldValueKey.System]));
+            _command.Parameters.Include(new cParameter("@rpg", DbType.Int32, 0, module.Fields["FK108008"].FieldElements[1][eFieldValueKey.System]));
+            _command.Parameters.Include(new cParameter("@weight", DbType.Double, 0, module.Fields["FK108009"].FieldElements[1][eFieldValueKey.System]));
 
             return _command;
         }

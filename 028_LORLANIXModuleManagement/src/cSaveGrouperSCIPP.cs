@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
             StringBuilder sb = new StringBuilder();
             sb.Append(" delete MHRS_SCIPP where RecordID = @recordID");
             // create command
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             // set parameters
             cmd.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // return
@@ -42,20 +42,20 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" insert into MHRS_SCIPP ([RecordID],[SCIPP_ID],[Category],[SCIPP_Group],[CMI_Weight]) ");
             sb.Append("  values (@rID,@scippID,@category,@scippGroup,@cmiWeight)");
             // create command
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             // set parameters
             cmd.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // Every value comes from element 1 of its field; a field missing from module.Fields
             // fails here, before any command is returned or run.
-            cmd.Parameters.Include(new cParameter("@scippID", DbType.Int32, 0, module.Fields["FK303701"].FieldElements[1][eFieldValueKey.Code]));
+            cmd.Parameters.Include(new cParameter("@scippID", DbType.Int32, 0, module.Fields["FK303701"].FieldElements[1][eFieldValueKey.System]));
 
-            cmd.Parameters.Include(new cParameter("@category", DbType.Int32, 0, module.Fields["FK303702"].FieldElements[1][eFieldValueKey.Code]));
+            cmd.Parameters.Include(new cParameter("@category", DbType.Int32, 0, module.Fields["FK303702"].FieldElements[1][eFieldValueKey.System]));
 
             // Group and CMI weight are sent as strings up to 50 characters, unlike ID and
             // category, which are Int32.
-            cmd.Parameters.Include(new cParameter("@scippGroup", DbType.String, 50, module.Fields["FK303703"].FieldElements[1][eFieldValueKey.Code]));
+            cmd.Parameters.Include(new cParameter("@scippGroup", DbType.String, 50, module.Fields["FK303703"].FieldElements[1][eFieldValueKey.System]));
 
-            cmd.Parameters.Include(new cParameter("@cmiWeight", DbType.String, 50, module.Fields["FK303704"].FieldElements[1][eFieldValueKey.Code]));
+            cmd.Parameters.Include(new cParameter("@cmiWeight", DbType.String, 50, module.Fields["FK303704"].FieldElements[1][eFieldValueKey.System]));
             // return
             return cmd;
         }

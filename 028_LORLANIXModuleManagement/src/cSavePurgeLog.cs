@@ -160,7 +160,7 @@ namespace LORLANIX.ModuleManagement
             commandText.AppendLine("insert into AUD_Purge(ModuleType, AppID, RecordID, InstitutionNumber, ChartNumber, FullName, EncounterNumber, EncounterSequence, VisitDate, VisitTime, DeleteUserID, DeleteCoder, DeleteDate, DeleteTime, PurgeUserID, PurgeCoder, PurgeDate, PurgeTime, CIHIDateSent, BatchYear, BatchPeriod, BatchNumber, AbstractNumber, IsComplete, IsValid, IsFileCreate, IsFileCorrect, DeleteReason, UniversalEpisodeIdentifier) ");
             commandText.AppendLine("values(@ModuleType, @AppID, @RecordID, @InstitutionNumber, @ChartNumber, @FullName, @EncounterNumber, @EncounterSequence, @VisitDate, @VisitTime, @DeleteUserID, @DeleteCoder, @DeleteDate, @DeleteDate, @PurgeUserID, @PurgeCoder, @PurgeDate, @PurgeDate, @CIHIDateSent, @BatchYear, @BatchPeriod, @BatchNumber, @AbstractNumber, @IsComplete, @IsValid, @IsFileCreate, @IsFileCorrect, @DeleteReason, @UniversalEpisodeIdentifier) ");
             
-            ICommand command = new cCommand(eCommandType.Statement, commandText.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
             
             command.Parameters.Include(new cParameter("@ModuleType", DbType.Int32, 10, moduleType));
             command.Parameters.Include(new cParameter("@AppID", DbType.Int32, 10, appID));
@@ -178,7 +178,7 @@ namespace LORLANIX.ModuleManagement
             command.Parameters.Include(new cParameter("@PurgeUserID", DbType.Int32, 10, coreControlDetail.User.UserID));
             // Web client file-create imports tag the coder name, e.g. a user named "jsmith"
             // becomes "jsmith(File Create)".
-            string userName = owner == eModuleOwner.IMPORT_FILE_WEB_CLIENT ? "(File Create)" : "";
+            string userName = owner == eModuleOwner.Interface ? "(File Create)" : "";
             // Truncation to 50 happens after the suffix is appended, so a long user name can lose
             // the suffix.
             command.Parameters.Include(new cParameter("@PurgeCoder", DbType.String, 50, cCommonMethods.Left(coreControlDetail.User.UserName + userName, 50)));

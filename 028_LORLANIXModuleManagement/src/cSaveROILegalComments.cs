@@ -22,7 +22,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand  Command(long patientID, string comments)
         {
             
-            cCommand command = new cCommand(eCommandType.Text,"update CPI_Admin set ROILegalComments = @ROILegalComments where RecordID = @patientID","");
+            cCommand command = new cCommand(eCommandType.TextStatement,"update CPI_Admin set ROILegalComments = @ROILegalComments where RecordID = @patientID","");
 
             command.Parameters.Include(new cParameter("@patientID", DbType.Int32, 10, patientID));
             // The parameter size is set to 255 characters for the comment text.

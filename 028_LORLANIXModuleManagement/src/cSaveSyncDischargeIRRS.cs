@@ -32,7 +32,7 @@ namespace LORLANIX.ModuleManagement
             // one of the two listed assessment types. The && binds tighter than ||, so the check
             // reads: value differs, or the module is neither type.
             if (cCommonMethods.GetFieldElementSystem(module.Fields["FK704505"], 1) != "335522"
-                || module.ModuleElement.ModuleID != eModuleID.Evaluation_MDS2019_CHA && module.ModuleElement.ModuleID != eModuleID.Evaluation_MDS2019_PostAcuteAdult)
+                || module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_05 && module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_06)
             {
                 return;
             }
@@ -56,7 +56,7 @@ namespace LORLANIX.ModuleManagement
             // The date is passed as a string of up to 50 characters; the database converts it on
             // assignment.
             string rDC = cCommonMethods.GetFieldElementSystem(module.Fields["FK703402"], 1);
-            cCommand anICommand = new cCommand(eCommandType.Sql, @" update t set " 
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, @" update t set " 
                             +" t.DischargeDate = @dd " 
                             + " from VH_Visit t inner join VH_Record r on t.RecordID = r.RecordID "
                             + " where r.AppType = 700000 "
@@ -75,7 +75,7 @@ namespace LORLANIX.ModuleManagement
             Int64 rEnctrKey = module.ModuleDataAccess.EnctrKey;
             string rR2 = cCommonMethods.GetFieldElementSystem(module.Fields["FK703403"], 1);
             string rR4 = cCommonMethods.GetFieldElementSystem(module.Fields["FK703405"], 1);
-            cCommand anICommand = new cCommand(eCommandType.Sql, @" update t set "
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, @" update t set "
                             + " t.R2 = @r2"
                             + " ,t.R4 = @r4 " 
                             + " from IRRS_SecR t inner join VH_Record r on t.RecordID = r.RecordID "
@@ -100,7 +100,7 @@ namespace LORLANIX.ModuleManagement
 
             // Unlike the updates, this statement has no RecordID <> @eID filter, so a record whose
             // id equals the encounter key also gets a row when it lacks one.
-            cCommand anICommand = new cCommand(eCommandType.Sql, @" insert into IRRS_SecR (RecordID, R2, R4) " 
+            cCommand anICommand = new cCommand(eCommandType.TextStatement, @" insert into IRRS_SecR (RecordID, R2, R4) " 
                             + " select r.RecordID, @r2, @r4 "
                             + " from VH_Record r left join IRRS_SecR t on t.RecordID = r.RecordID " 
                             + " where r.AppType = 700000 "

@@ -87,10 +87,10 @@ namespace LORLANIX.ModuleManagement
         {
             // The link key was checked as positive in Execute before this command is built.
             long linkKey = module.ModuleDataAccess.LinkKey;
-            string dr = Common.GetFieldElementSystem(module.Fields["FK700104"], 1);
-            string hl = Common.GetFieldElementSystem(module.Fields["FK700105"], 1);
+            string dr = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700104"], 1);
+            string hl = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700105"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @"update r 
                 set r.RegionID = @rID, r.HospitalID = @hID 
                 from VH_Record r 
@@ -109,9 +109,9 @@ namespace LORLANIX.ModuleManagement
         {
             long linkKey = module.ModuleDataAccess.LinkKey;
             long rID = module.ModuleDataAccess.RecordKey;
-            string ad = Common.GetFieldElementSystem(module.Fields["FK700603"], 1);
+            string ad = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700603"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" update t set 
 	             t.AdmitDate = @ad
                 from VH_Visit t
@@ -135,12 +135,12 @@ namespace LORLANIX.ModuleManagement
         {
             long eID = module.ModuleDataAccess.EnctrKey;
             long rID = module.ModuleDataAccess.RecordKey;
-            string ad = Common.GetFieldElementSystem(module.Fields["FK700504"], 1);
-            string ln = Common.GetFieldElementSystem(module.Fields["FK700410"], 1);
-            string fn = Common.GetFieldElementSystem(module.Fields["FK700411"], 1);
-            string va = Common.GetFieldElementSystem(module.Fields["FK700416"], 1);
+            string ad = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700504"], 1);
+            string ln = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700410"], 1);
+            string fn = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700411"], 1);
+            string va = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700416"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" update t set 
                   t.MISCode = @mis
                  ,t.RegisterNumber = @rn
@@ -169,10 +169,10 @@ namespace LORLANIX.ModuleManagement
         {
             long eID = module.ModuleDataAccess.EnctrKey;
             long rID = module.ModuleDataAccess.RecordKey;
-            string cihie = Common.GetFieldElementSystem(module.Fields["FK704410"], 1);
-            string sl = Common.GetFieldElementSystem(module.Fields["FK700408"], 1);
+            string cihie = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK704410"], 1);
+            string sl = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700408"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" update t set 
                   t.cihiEncounterID = @cihie
                  ,t.SensitivityLevel = @sl
@@ -198,10 +198,10 @@ namespace LORLANIX.ModuleManagement
         private static ClassInterfaces.ICommand InsertIRRS_VisitE(ClassInterfaces.IModule module)
         {
             long eID = module.ModuleDataAccess.EnctrKey;
-            string cihie = Common.GetFieldElementSystem(module.Fields["FK704410"], 1);
-            string sl = Common.GetFieldElementSystem(module.Fields["FK700408"], 1);
+            string cihie = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK704410"], 1);
+            string sl = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700408"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" insert into IRRS_Visit (RecordID, cihiEncounterID, SensitivityLevel) 
                  select r.RecordID, @cihie, @sl 
                  from VH_Record r
@@ -226,9 +226,9 @@ namespace LORLANIX.ModuleManagement
         {
             long eID = module.ModuleDataAccess.EnctrKey;
             long rID = module.ModuleDataAccess.RecordKey;
-            string cihir = Common.GetFieldElementSystem(module.Fields["FK704413"], 1);
+            string cihir = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK704413"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" update t set 
                   t.cihiReferralID = @cihir
                 from IRRS_Visit t
@@ -251,9 +251,9 @@ namespace LORLANIX.ModuleManagement
         private static ClassInterfaces.ICommand InsertIRRS_VisitR(ClassInterfaces.IModule module)
         {
             long eID = module.ModuleDataAccess.EnctrKey;
-            string cihir = Common.GetFieldElementSystem(module.Fields["FK704413"], 1);
+            string cihir = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK704413"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" insert into IRRS_Visit (RecordID, cihiReferralID) 
                  select r.RecordID, @cihir 
                  from VH_Record r
@@ -276,21 +276,21 @@ namespace LORLANIX.ModuleManagement
         {
             long eID = module.ModuleDataAccess.EnctrKey;
             long rID = module.ModuleDataAccess.RecordKey;
-            string a6b = Common.GetFieldElementSystem(module.Fields["FK700112"], 1);
-            string a12 = Common.GetFieldElementSystem(module.Fields["FK700405"], 1);
-            string a7a = Common.GetFieldElementSystem(module.Fields["FK700352"], 1);
-            string a7b = Common.GetFieldElementSystem(module.Fields["FK700353"], 1);
-            string a7c = Common.GetFieldElementSystem(module.Fields["FK700354"], 1);
-            string a7d = Common.GetFieldElementSystem(module.Fields["FK700355"], 1);
-            string a7e = Common.GetFieldElementSystem(module.Fields["FK700356"], 1);
-            string a7f = Common.GetFieldElementSystem(module.Fields["FK700357"], 1);
-            string a7g = Common.GetFieldElementSystem(module.Fields["FK700358"], 1);
-            string a7h = Common.GetFieldElementSystem(module.Fields["FK700359"], 1);
-            string a7i = Common.GetFieldElementSystem(module.Fields["FK700360"], 1);
-            string a7j = Common.GetFieldElementSystem(module.Fields["FK700361"], 1);
-            string a7k = Common.GetFieldElementSystem(module.Fields["FK700362"], 1);
+            string a6b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700112"], 1);
+            string a12 = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700405"], 1);
+            string a7a = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700352"], 1);
+            string a7b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700353"], 1);
+            string a7c = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700354"], 1);
+            string a7d = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700355"], 1);
+            string a7e = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700356"], 1);
+            string a7f = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700357"], 1);
+            string a7g = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700358"], 1);
+            string a7h = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700359"], 1);
+            string a7i = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700360"], 1);
+            string a7j = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700361"], 1);
+            string a7k = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700362"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" update t set 
                   t.A6b = @a6b
                  ,t.A12 = @a12
@@ -337,22 +337,22 @@ namespace LORLANIX.ModuleManagement
         private static ClassInterfaces.ICommand InsertIRRS_SecA(ClassInterfaces.IModule module)
         {
             long eID = module.ModuleDataAccess.EnctrKey;
-            string a6b = Common.GetFieldElementSystem(module.Fields["FK700112"], 1);
-            string a12 = Common.GetFieldElementSystem(module.Fields["FK700405"], 1);
-            string a1d = Common.GetFieldElementSystem(module.Fields["FK700155"], 1);
-            string a7a = Common.GetFieldElementSystem(module.Fields["FK700352"], 1);
-            string a7b = Common.GetFieldElementSystem(module.Fields["FK700353"], 1);
-            string a7c = Common.GetFieldElementSystem(module.Fields["FK700354"], 1);
-            string a7d = Common.GetFieldElementSystem(module.Fields["FK700355"], 1);
-            string a7e = Common.GetFieldElementSystem(module.Fields["FK700356"], 1);
-            string a7f = Common.GetFieldElementSystem(module.Fields["FK700357"], 1);
-            string a7g = Common.GetFieldElementSystem(module.Fields["FK700358"], 1);
-            string a7h = Common.GetFieldElementSystem(module.Fields["FK700359"], 1);
-            string a7i = Common.GetFieldElementSystem(module.Fields["FK700360"], 1);
-            string a7j = Common.GetFieldElementSystem(module.Fields["FK700361"], 1);
-            string a7k = Common.GetFieldElementSystem(module.Fields["FK700362"], 1);
+            string a6b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700112"], 1);
+            string a12 = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700405"], 1);
+            string a1d = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700155"], 1);
+            string a7a = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700352"], 1);
+            string a7b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700353"], 1);
+            string a7c = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700354"], 1);
+            string a7d = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700355"], 1);
+            string a7e = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700356"], 1);
+            string a7f = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700357"], 1);
+            string a7g = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700358"], 1);
+            string a7h = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700359"], 1);
+            string a7i = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700360"], 1);
+            string a7j = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700361"], 1);
+            string a7k = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700362"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" insert into IRRS_SecA (RecordID,A6b,A12,A7a,A7b,A7c,A7d,A7e,A7f,A7g,A7h,A7i,A7j,A7k) 
                  select r.RecordID,@a6b,@a12,@a7a,@a7b,@a7c,@a7d,@a7e,@a7f,@a7g,@a7h,@a7i,@a7j,@a7k 
                  from VH_Record r
@@ -389,11 +389,11 @@ namespace LORLANIX.ModuleManagement
         {
             long eID = module.ModuleDataAccess.EnctrKey;
             long rID = module.ModuleDataAccess.RecordKey;
-            string b5a = Common.GetFieldElementSystem(module.Fields["FK700702"], 1);
-            string b5b = Common.GetFieldElementSystem(module.Fields["FK700703"], 1);
+            string b5a = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700702"], 1);
+            string b5b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700703"], 1);
 
             // The left join keeps records without a section A row in the update.
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" update t set 
                   t.B5a = @b5a
                  ,t.B5b = @b5b
@@ -422,10 +422,10 @@ namespace LORLANIX.ModuleManagement
         private static ClassInterfaces.ICommand InsertIRRS_SecB(ClassInterfaces.IModule module)
         {
             long eID = module.ModuleDataAccess.EnctrKey;
-            string b5a = Common.GetFieldElementSystem(module.Fields["FK700702"], 1);
-            string b5b = Common.GetFieldElementSystem(module.Fields["FK700703"], 1);
+            string b5a = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700702"], 1);
+            string b5b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700703"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" insert into IRRS_SecB (RecordID, B5a, B5b) 
                  select r.RecordID, @b5a, @b5b 
                  from VH_Record r
@@ -454,13 +454,13 @@ namespace LORLANIX.ModuleManagement
             long rID = module.ModuleDataAccess.RecordKey;
             // AD1, AD2 and AD4a are sent as integers, and AD4b and AD4c as strings of up to 50
             // characters, matching the insert below.
-            string ad1 = Common.GetFieldElementSystem(module.Fields["FK700502"], 1);
-            string ad2 = Common.GetFieldElementSystem(module.Fields["FK700503"], 1);
-            string ad4a = Common.GetFieldElementSystem(module.Fields["FK700505"], 1);
-            string ad4b = Common.GetFieldElementSystem(module.Fields["FK700506"], 1);
-            string ad4c = Common.GetFieldElementSystem(module.Fields["FK700507"], 1);
+            string ad1 = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700502"], 1);
+            string ad2 = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700503"], 1);
+            string ad4a = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700505"], 1);
+            string ad4b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700506"], 1);
+            string ad4c = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700507"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" update t set 
                   t.AD1 = @ad1
                  ,t.AD2 = @ad2
@@ -491,13 +491,13 @@ namespace LORLANIX.ModuleManagement
         private static ClassInterfaces.ICommand InsertIRRS_SecAD(ClassInterfaces.IModule module)
         {
             long eID = module.ModuleDataAccess.EnctrKey;
-            string ad1 = Common.GetFieldElementSystem(module.Fields["FK700502"], 1);
-            string ad2 = Common.GetFieldElementSystem(module.Fields["FK700503"], 1);
-            string ad4a = Common.GetFieldElementSystem(module.Fields["FK700505"], 1);
-            string ad4b = Common.GetFieldElementSystem(module.Fields["FK700506"], 1);
-            string ad4c = Common.GetFieldElementSystem(module.Fields["FK700507"], 1);
+            string ad1 = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700502"], 1);
+            string ad2 = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700503"], 1);
+            string ad4a = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700505"], 1);
+            string ad4b = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700506"], 1);
+            string ad4c = Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK700507"], 1);
 
-            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.Text,
+            var c = new DataAccess.cCommand(ClassInterfaces.eCommandType.TextStatement,
              @" insert into IRRS_SecAD (RecordID,AD1,AD2,AD4a,AD4b,AD4c) 
                  select r.RecordID,@ad1,@ad2,@ad4a,@ad4b,@ad4c 
                  from VH_Record r

@@ -63,7 +63,7 @@ namespace LORLANIX.ModuleManagement {
 
             // The join to VH_Visit limits the update to records that have a visit row; a record
             // without one is never updated here.
-            cCommand com = new cCommand(eCommandType.Text, @" update t set  t.Gender = @g ,t.BirthDate = @bd ,t.HealthCareNumber = @hcn ,t.HCNVersion = @hcv ,t.HCNProvince = @hcp ,t.PostalCode = @pc  from VH_Demographic t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and r.RecordID <> @rID ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" update t set  t.Gender = @g ,t.BirthDate = @bd ,t.HealthCareNumber = @hcn ,t.HCNVersion = @hcv ,t.HCNProvince = @hcp ,t.PostalCode = @pc  from VH_Demographic t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and r.RecordID <> @rID ");
             // Excluding the current record stops it being rewritten with its own values.
             com.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
@@ -91,7 +91,7 @@ return com;
             string wLastName = cCommonMethods.GetFieldElementSystem(module.Fields["FK700154"], 1);
             string wMaidenName = cCommonMethods.GetFieldElementSystem(module.Fields["FK700156"], 1);
 
-            cCommand com = new cCommand(eCommandType.Text, @" update t set  t.FirstName = @fn ,t.MiddleName = @mn ,t.LastName = @ln ,t.MaidenName = @mdn  from VH_Demographic t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.LinkID = @lID  and r.RecordID <> @rID ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" update t set  t.FirstName = @fn ,t.MiddleName = @mn ,t.LastName = @ln ,t.MaidenName = @mdn  from VH_Demographic t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.LinkID = @lID  and r.RecordID <> @rID ");
             com.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 com.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, wLinkID));
 com.Parameters.Include(new cParameter("@fn", DbType.String, 50, wFirstName));
@@ -113,7 +113,7 @@ return com;
 
             string wCihiPatientID = cCommonMethods.GetFieldElementSystem(module.Fields["FK704409"], 1);
 
-            cCommand com = new cCommand(eCommandType.Text, @" update t set  t.cihiPatientID = @cihip  from IRRS_Visit t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on r.RecordID = v.RecordID  where r.AppType = 700000  and r.PatientID = @pID  and v.InstitutionNumber = @inst  and r.RecordID <> @rID ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" update t set  t.cihiPatientID = @cihip  from IRRS_Visit t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on r.RecordID = v.RecordID  where r.AppType = 700000  and r.PatientID = @pID  and v.InstitutionNumber = @inst  and r.RecordID <> @rID ");
             com.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
@@ -134,7 +134,7 @@ return com;
 
             // The not exists clause keeps each record to at most one IRRS_Visit row, so a second
             // save inserts nothing for records already covered.
-            cCommand com = new cCommand(eCommandType.Text, @" insert into IRRS_Visit (RecordID, cihiPatientID)  select r.RecordID, @cihip  from VH_Record r left join IRRS_Visit t on t.RecordID = r.RecordID  inner join VH_Visit v on r.RecordID = v.RecordID  where r.AppType = 700000  and r.PatientID = @pID  and v.InstitutionNumber = @inst  and not exists (select 1 from IRRS_Visit er where er.RecordID = r.RecordID) ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" insert into IRRS_Visit (RecordID, cihiPatientID)  select r.RecordID, @cihip  from VH_Record r left join IRRS_Visit t on t.RecordID = r.RecordID  inner join VH_Visit v on r.RecordID = v.RecordID  where r.AppType = 700000  and r.PatientID = @pID  and v.InstitutionNumber = @inst  and not exists (select 1 from IRRS_Visit er where er.RecordID = r.RecordID) ");
             com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
 com.Parameters.Include(new cParameter("@cihip", DbType.String, 50, wCihiPatientID));
@@ -156,7 +156,7 @@ return com;
 
             // @a1d carries the suffix value; the parameter name differs from the column name, so
             // keep the two in step when editing.
-            cCommand com = new cCommand(eCommandType.Text, @" update t set  t.A4 = @a4 ,t.Suffix = @a1d  from IRRS_SecA t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and r.RecordID <> @rID ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" update t set  t.A4 = @a4 ,t.Suffix = @a1d  from IRRS_SecA t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and r.RecordID <> @rID ");
             com.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
@@ -177,7 +177,7 @@ return com;
             string wA4 = cCommonMethods.GetFieldElementSystem(module.Fields["FK700254"], 1);
             string wSuffix = cCommonMethods.GetFieldElementSystem(module.Fields["FK700155"], 1);
 
-            cCommand com = new cCommand(eCommandType.Text, @" insert into IRRS_SecA (RecordID,A4,Suffix)  select r.RecordID,@a4,@a1d  from VH_Record r left join IRRS_SecA t on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and not exists (select 1 from IRRS_SecA er where er.RecordID = r.RecordID) ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" insert into IRRS_SecA (RecordID,A4,Suffix)  select r.RecordID,@a4,@a1d  from VH_Record r left join IRRS_SecA t on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and not exists (select 1 from IRRS_SecA er where er.RecordID = r.RecordID) ");
             com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
 com.Parameters.Include(new cParameter("@a4", DbType.Int32, 0, wA4));
@@ -212,7 +212,7 @@ return com;
 
             // Each SET column must keep its parameter name in step with the Include calls below; a
             // missing parameter makes the statement fail at run time.
-            cCommand com = new cCommand(eCommandType.Text, @" update t set  t.B4 = @b4 ,t.ResidenceCode = @rc ,t.B11a = @b11a ,t.B11b = @b11b ,t.B11c = @b11c ,t.B11d = @b11d ,t.B11e = @b11e ,t.B11f = @b11f ,t.B11g = @b11g ,t.B11h = @b11h ,t.B11i = @b11i ,t.B11j = @b11j ,t.B11k = @b11k ,t.B11l = @b11l  from IRRS_SecB t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and r.RecordID <> @rID ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" update t set  t.B4 = @b4 ,t.ResidenceCode = @rc ,t.B11a = @b11a ,t.B11b = @b11b ,t.B11c = @b11c ,t.B11d = @b11d ,t.B11e = @b11e ,t.B11f = @b11f ,t.B11g = @b11g ,t.B11h = @b11h ,t.B11i = @b11i ,t.B11j = @b11j ,t.B11k = @b11k ,t.B11l = @b11l  from IRRS_SecB t inner join VH_Record r on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and r.RecordID <> @rID ");
             com.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
@@ -257,7 +257,7 @@ return com;
             string wB11k = cCommonMethods.GetFieldElementSystem(module.Fields["FK700872"], 1);
             string wB11l = cCommonMethods.GetFieldElementSystem(module.Fields["FK700873"], 1);
 
-            cCommand com = new cCommand(eCommandType.Text, @" insert into IRRS_SecB (RecordID, B4, ResidenceCode,  B11a, B11b, B11c, B11d, B11e, B11f, B11g, B11h, B11i, B11j, B11k, B11l)  select r.RecordID, @b4, @rc,  @b11a, @b11b, @b11c, @b11d, @b11e, @b11f, @b11g, @b11h, @b11i, @b11j, @b11k, @b11l  from VH_Record r left join IRRS_SecB t on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and not exists (select 1 from IRRS_SecB er where er.RecordID = r.RecordID) ");
+            cCommand com = new cCommand(eCommandType.TextStatement, @" insert into IRRS_SecB (RecordID, B4, ResidenceCode,  B11a, B11b, B11c, B11d, B11e, B11f, B11g, B11h, B11i, B11j, B11k, B11l)  select r.RecordID, @b4, @rc,  @b11a, @b11b, @b11c, @b11d, @b11e, @b11f, @b11g, @b11h, @b11i, @b11j, @b11k, @b11l  from VH_Record r left join IRRS_SecB t on t.RecordID = r.RecordID  inner join VH_Visit v on v.RecordID = r.RecordID  where r.AppType = 700000  and v.InstitutionNumber = @inst  and r.PatientID = @pID  and not exists (select 1 from IRRS_SecB er where er.RecordID = r.RecordID) ");
             com.Parameters.Include(new cParameter("@pID", DbType.Int64, 0, wPatientID));
 com.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, wInstID));
 com.Parameters.Include(new cParameter("@b4", DbType.Int32, 0, wB4));

@@ -126,7 +126,7 @@ namespace LORLANIX.ModuleManagement
             // higher than the current record. Records dated on or before it with a lower ID keep
             // their value.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and (v.VisitDate > @aDate or (v.VisitDate = @aDate and r.RecordID > @rID)) and (v.AdmitDate is null or v.AdmitDate <> @aDate) ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
             cc.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, Record));
@@ -145,7 +145,7 @@ namespace LORLANIX.ModuleManagement
             // Move records use >=, so every same-day move is updated regardless of RecordID,
             // unlike the standard types above.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and v.VisitDate >= @aDate and (v.AdmitDate is null or v.AdmitDate <> @aDate)   ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
             cc.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, Record));
@@ -163,7 +163,7 @@ namespace LORLANIX.ModuleManagement
             // Discharge records are chosen by DischargeDate, not VisitDate. A discharge exactly on
             // the new admit date is excluded here and left to the SameG/SameL statements.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and v.DischargeDate > @aDate and (v.AdmitDate is null or v.AdmitDate <> @aDate) ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
 
@@ -182,7 +182,7 @@ namespace LORLANIX.ModuleManagement
             // This runs only in the no-re-entry branch and takes same-day discharges created after
             // the current record.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and v.DischargeDate = @aDate and r.RecordID > @rID and (v.AdmitDate is null or v.AdmitDate <> @aDate) ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
             cc.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, Record));
@@ -202,7 +202,7 @@ namespace LORLANIX.ModuleManagement
             // The upper bound is strict, so visits dated on the re-entry day itself belong to the
             // re-entry and are not updated.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and (v.VisitDate > @aDate or (v.VisitDate = @aDate and r.RecordID > @rID)) and v.VisitDate < @rDate and (v.AdmitDate is null or v.AdmitDate <> @aDate) ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@rDate", DbType.String, 50, reEntryDate));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
@@ -222,7 +222,7 @@ namespace LORLANIX.ModuleManagement
             // As with the unbounded move update, there is no RecordID tie-break on the new admit
             // date. The re-entry day itself is excluded.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and v.VisitDate >= @aDate and v.VisitDate < @rDate and (v.AdmitDate is null or v.AdmitDate <> @aDate)   ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@rDate", DbType.String, 50, reEntryDate));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
@@ -241,7 +241,7 @@ namespace LORLANIX.ModuleManagement
             // A discharge dated exactly on the re-entry date is left unchanged because both bounds
             // are strict.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and v.DischargeDate > @aDate and v.DischargeDate < @rDate and (v.AdmitDate is null or v.AdmitDate <> @aDate) ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@rDate", DbType.String, 50, reEntryDate));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
@@ -261,7 +261,7 @@ namespace LORLANIX.ModuleManagement
             // This is the re-entry branch counterpart. It takes same-day discharges with a lower
             // RecordID than the current record, the opposite side from SameG.
             sb.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and v.DischargeDate = @aDate and r.RecordID < @rID and (v.AdmitDate is null or v.AdmitDate <> @aDate) ");
-            cCommand cc = new cCommand(eCommandType.Custom, sb.ToString());
+            cCommand cc = new cCommand(eCommandType.TextStatement, sb.ToString());
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));
             cc.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, Record));
@@ -278,7 +278,7 @@ namespace LORLANIX.ModuleManagement
 
             // Records of type 26041 are excluded here, although GetPreviousAdmitDate does include
             // them when finding the earlier admit date.
-            cCommand cc = new cCommand(eCommandType.Custom, "update r set r.UniversalEpisodeIdentifier = @epID, r.HospitalAccountRecord = @hAcc from VH_Record r inner join VH_Visit v on r.RecordID = v.RecordID where v.AdmitDate = @aDate and r.LinkID = @lID and r.AssessmentType <> 26041 ");
+            cCommand cc = new cCommand(eCommandType.TextStatement, "update r set r.UniversalEpisodeIdentifier = @epID, r.HospitalAccountRecord = @hAcc from VH_Record r inner join VH_Visit v on r.RecordID = v.RecordID where v.AdmitDate = @aDate and r.LinkID = @lID and r.AssessmentType <> 26041 ");
             cc.Parameters.Include(new cParameter("@epID", DbType.String, 50, Epid));
             cc.Parameters.Include(new cParameter("@hAcc", DbType.String, 50, HospAcc));
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
@@ -297,7 +297,7 @@ namespace LORLANIX.ModuleManagement
 
             // This matches the same set of visits as UpdateRecord, so both values stay aligned for
             // one admit date.
-            cCommand cc = new cCommand(eCommandType.Custom, "update v set v.RegisterNumber = @regNo from VH_Visit v inner join VH_Record r on v.RecordID = r.RecordID where AdmitDate = @aDate and r.LinkID = @lID and r.AssessmentType <> 26041 ");
+            cCommand cc = new cCommand(eCommandType.TextStatement, "update v set v.RegisterNumber = @regNo from VH_Visit v inner join VH_Record r on v.RecordID = r.RecordID where AdmitDate = @aDate and r.LinkID = @lID and r.AssessmentType <> 26041 ");
             cc.Parameters.Include(new cParameter("@regNo", DbType.String, 50, HospAcc));
             cc.Parameters.Include(new cParameter("@aDate", DbType.String, 50, Date));
             cc.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, Link));

@@ -120,7 +120,7 @@ namespace LORLANIX.ModuleManagement
             long linkID = module.ModuleDataAccess.LinkKey;
             string aa1 = cCommonMethods.GetFieldElementSystem(module.Fields["FK200110"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement,
+            var sqlCommand = new cCommand(eCommandType.TextStatement,
 
                   "update aa set aa.AA1 = @aa1 from CCRS_SecAA aa inner join VH_Record r on aa.RecordID = r.RecordID " +
                  " where LinkID = @lID and (AA1 is null or AA1 <> @aa1) ", "");
@@ -144,7 +144,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append("where r.LinkID = @lID and r.AssessmentType in (26043, 26044, 26045, 26046, 26047, 26048, 26049, 26050, 26051, 26052) ");
             sql.Append("and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and (v.AdmitDate is null or v.AdmitDate <> @aDate) ");
 
-            var sqlCommand = new cCommand(eCommandType.Statement, sql.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 
             sqlCommand.Parameters.Include(new cParameter("@aDate", System.Data.DbType.String, 50, date));
             sqlCommand.Parameters.Include(new cParameter("@lID", System.Data.DbType.Int64, 0, linkID));
@@ -166,7 +166,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append("where r.LinkID = @lID and r.AssessmentType in (26043,26044,26045,26046,26047,26048,26052) ");
             sql.Append("and v.VisitDate < @rDate and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and (v.AdmitDate is null or v.AdmitDate <> @aDate)  ");
 
-            var sqlCommand = new cCommand(eCommandType.Statement, sql.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 
             sqlCommand.Parameters.Include(new cParameter("@rDate", System.Data.DbType.String, 50, rDate));
             sqlCommand.Parameters.Include(new cParameter("@aDate", System.Data.DbType.String, 50, date));
@@ -188,7 +188,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append("where r.LinkID = @lID and r.AssessmentType in (26049, 26050, 26051) ");
             sql.Append("and v.DischargeDate < @rDate and (s.IsFileCreate is null or s.IsFileCreate <> 27089) and (v.AdmitDate is null or v.AdmitDate <> @aDate)  ");
 
-            var sqlCommand = new cCommand(eCommandType.Statement, sql.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 
             sqlCommand.Parameters.Include(new cParameter("@rDate", System.Data.DbType.String, 50, rDate));
             sqlCommand.Parameters.Include(new cParameter("@aDate", System.Data.DbType.String, 50, date));
@@ -206,7 +206,7 @@ namespace LORLANIX.ModuleManagement
             string regionID = cCommonMethods.GetFieldElementSystem(module.Fields["FK200103"], 1);
             string hospitalID = cCommonMethods.GetFieldElementSystem(module.Fields["FK200104"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement, "update r set r.RegionID = @rID, r.HospitalID = @hID from VH_Record r where r.LinkID = @lID ", "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, "update r set r.RegionID = @rID, r.HospitalID = @hID from VH_Record r where r.LinkID = @lID ", "");
 
             sqlCommand.Parameters.Include(new cParameter("@lID", System.Data.DbType.Int64, 0, linkID));
             // The string field values are sent as Int64, so the data access layer has to turn them
@@ -226,7 +226,7 @@ namespace LORLANIX.ModuleManagement
             string eid = cCommonMethods.GetFieldElementSystem(module.Fields["FK200157"], 1);
             string accre = cCommonMethods.GetFieldElementSystem(module.Fields["FK200160"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement, "update r set r.UniversalEpisodeIdentifier = @epID, r.HospitalAccountRecord = @hAcc " +
+            var sqlCommand = new cCommand(eCommandType.TextStatement, "update r set r.UniversalEpisodeIdentifier = @epID, r.HospitalAccountRecord = @hAcc " +
                 " from VH_Record r where r.LinkID = @lID and r.AssessmentType <> 26041 and r.AssessmentType <> 26042 ", "");
 
             sqlCommand.Parameters.Include(new cParameter("@epID", System.Data.DbType.String, 50, eid));
@@ -241,7 +241,7 @@ namespace LORLANIX.ModuleManagement
             long linkID = module.ModuleDataAccess.LinkKey;
             string instNumber = cCommonMethods.GetFieldElementSystem(module.Fields["FK200140"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement, "update v set v.InstitutionNumber = @inst from VH_Visit v inner join VH_Record r on v.RecordID = r.RecordID where r.LinkID = @lID ", "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, "update v set v.InstitutionNumber = @inst from VH_Visit v inner join VH_Record r on v.RecordID = r.RecordID where r.LinkID = @lID ", "");
 
             sqlCommand.Parameters.Include(new cParameter("@lID", System.Data.DbType.Int64, 0, linkID));
             sqlCommand.Parameters.Include(new cParameter("@inst", System.Data.DbType.Int64, 0, instNumber));
@@ -255,7 +255,7 @@ namespace LORLANIX.ModuleManagement
             string regnum = cCommonMethods.GetFieldElementSystem(module.Fields["FK200212"], 1);
             string date = cCommonMethods.GetFieldElementSystem(module.Fields["FK200302"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement,
+            var sqlCommand = new cCommand(eCommandType.TextStatement,
 
                 @"update v set v.RegisterNumber = @regNo from VH_Visit v inner join VH_Record r on v.RecordID = r.RecordID where AdmitDate = @aDate and r.LinkID = @lID ", "");
 
@@ -280,7 +280,7 @@ namespace LORLANIX.ModuleManagement
             string gender = cCommonMethods.GetFieldElementSystem(module.Fields["FK200120"], 1);
             string dob = cCommonMethods.GetFieldElementSystem(module.Fields["FK200121"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement,
+            var sqlCommand = new cCommand(eCommandType.TextStatement,
 
                   "update d set d.MaidenName = @maid, d.LastName = @last, d.MiddleName = @middle, d.FirstName = @first, " +
                   " d.Gender = @gender, d.BirthDate = @dob from VH_Demographic d inner join VH_Record r on d.RecordID = r.RecordID " +
@@ -307,7 +307,7 @@ namespace LORLANIX.ModuleManagement
             string hcnv = cCommonMethods.GetFieldElementSystem(module.Fields["FK200131"], 1);
             string hcnp = cCommonMethods.GetFieldElementSystem(module.Fields["FK200132"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement,
+            var sqlCommand = new cCommand(eCommandType.TextStatement,
 
                 @"update d set HealthCareNumber = @hcn, HCNVersion = @hcnV, HCNProvince = @hcnP 
                     from VH_Demographic d inner join VH_Record r on d.RecordID = r.RecordID where r.LinkID = @lID and r.AssessmentType <> 26052 ", "");
@@ -326,7 +326,7 @@ namespace LORLANIX.ModuleManagement
             long linkID = module.ModuleDataAccess.LinkKey;
             string birth = cCommonMethods.GetFieldElementSystem(module.Fields["FK200122"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement, "update aa set aa.BirthDateEstimated = @bEst from CCRS_SecAA aa " +
+            var sqlCommand = new cCommand(eCommandType.TextStatement, "update aa set aa.BirthDateEstimated = @bEst from CCRS_SecAA aa " +
                  " inner join VH_Record r on aa.RecordID = r.RecordID where r.LinkID = @lID ", "");
 
             sqlCommand.Parameters.Include(new cParameter("@lID", System.Data.DbType.Int64, 0, linkID));
@@ -340,7 +340,7 @@ namespace LORLANIX.ModuleManagement
             long linkID = module.ModuleDataAccess.LinkKey;
             string marriage = cCommonMethods.GetFieldElementSystem(module.Fields["FK200210"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement, "update a set a.MaritalStatus = @marital from CCRS_SecA a " +
+            var sqlCommand = new cCommand(eCommandType.TextStatement, "update a set a.MaritalStatus = @marital from CCRS_SecA a " +
                  " inner join VH_Record r on a.RecordID = r.RecordID where r.LinkID = @lID ", "");
 
             sqlCommand.Parameters.Include(new cParameter("@lID", System.Data.DbType.Int64, 0, linkID));
@@ -358,7 +358,7 @@ namespace LORLANIX.ModuleManagement
             string site = cCommonMethods.GetFieldElementSystem(module.Fields["FK200154"], 1);
             string sens = cCommonMethods.GetFieldElementSystem(module.Fields["FK200156"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement, "update a set a.SiteNumber = @site, SensitivityLevel = @sens from CCRS_Abstract a " +
+            var sqlCommand = new cCommand(eCommandType.TextStatement, "update a set a.SiteNumber = @site, SensitivityLevel = @sens from CCRS_Abstract a " +
                  " inner join VH_Record r on a.RecordID = r.RecordID where r.LinkID = @lID ", "");
 
             sqlCommand.Parameters.Include(new cParameter("@lID", System.Data.DbType.Int64, 0, linkID));

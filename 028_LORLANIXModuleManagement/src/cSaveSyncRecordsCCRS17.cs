@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
             string hcnv = cCommonMethods.GetFieldElementSystem(module.Fields["FK200131"], 1);
             string hcnp = cCommonMethods.GetFieldElementSystem(module.Fields["FK200132"], 1);
 
-            var sqlCommand = new cCommand(eCommandType.Statement,
+            var sqlCommand = new cCommand(eCommandType.TextStatement,
 
                 @"update d set HealthCareNumber = @hcn, HCNVersion = @hcnV, HCNProvince = @hcnP 
                     from VH_Demographic d inner join VH_Record r on d.RecordID = r.RecordID where r.LinkID = @lID and r.AssessmentType <> 26052 ", "");

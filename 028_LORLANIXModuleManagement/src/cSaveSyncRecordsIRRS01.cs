@@ -181,7 +181,7 @@ namespace LORLANIX.ModuleManagement
             var hospitalId = cCommonMethods.GetFieldElementSystem(module.Fields["FK700105"]);
 
             // Without the link key filter this would rewrite every VH_Record row.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 "update r " +
                 "set r.RegionID = @rID, r.HospitalID = @hID " +
                 "from VH_Record r " +
@@ -222,7 +222,7 @@ namespace LORLANIX.ModuleManagement
 
             // The joins to VH_Record and VH_Visit supply the patient ID and institution number
             // used for matching. A record that has no VH_Visit row is never updated here.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.Gender = @g " +
                 ",t.BirthDate = @bd " +
@@ -271,7 +271,7 @@ namespace LORLANIX.ModuleManagement
 
             // This query has no join to VH_Visit, so records without a visit row are still
             // updated, unlike in UpdateVH_DemographicP.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.FirstName = @fn " +
                 ",t.MiddleName = @mn " +
@@ -313,7 +313,7 @@ namespace LORLANIX.ModuleManagement
             var vnArea = cCommonMethods.GetFieldElementSystem(module.Fields["FK700416"]);
 
             // The physician field FK700416 is written to the VisitNurseArea column.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.InstitutionNumber = @inst " +
                 ",t.AdmitDate = @ad " +
@@ -352,7 +352,7 @@ namespace LORLANIX.ModuleManagement
 
             // Only existing IRRS_Visit rows are changed. Missing rows are created by
             // InsertIRRS_VisitP.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.cihiPatientID = @cihip " +
                 " from IRRS_Visit t inner join VH_Record r on t.RecordID = r.RecordID " +
@@ -382,7 +382,7 @@ namespace LORLANIX.ModuleManagement
 
             // The not exists clause keeps RecordID unique in IRRS_Visit. Running this twice adds
             // nothing the second time.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " insert into IRRS_Visit (RecordID, cihiPatientID) " +
                 " select r.RecordID, @cihip " +
                 " from VH_Record r left join IRRS_Visit t on t.RecordID = r.RecordID " +
@@ -411,7 +411,7 @@ namespace LORLANIX.ModuleManagement
             // FK700408 Sensitivity Level
             var sensLevel = cCommonMethods.GetFieldElementSystem(module.Fields["FK700408"]);
 
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.cihiEncounterID = @cihie,t.SensitivityLevel = @sl " +
                 " from IRRS_Visit t inner join VH_Record r on t.RecordID = r.RecordID " +
@@ -440,7 +440,7 @@ namespace LORLANIX.ModuleManagement
             // FK700408 Sensitivity Level
             var sensLevel = cCommonMethods.GetFieldElementSystem(module.Fields["FK700408"]);
 
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " insert into IRRS_Visit (RecordID, cihiEncounterID, SensitivityLevel) " +
                 " select r.RecordID, @cihie, @sl " +
                 " from VH_Record r left join IRRS_Visit t on t.RecordID = r.RecordID " +
@@ -465,7 +465,7 @@ namespace LORLANIX.ModuleManagement
             // FK704413 Referral ID (CIHI generated)
             var cihiReferralId = cCommonMethods.GetFieldElementSystem(module.Fields["FK704413"]);
 
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.cihiReferralID = @cihir " +
                 " from IRRS_Visit t inner join VH_Record r on t.RecordID = r.RecordID " +
@@ -488,7 +488,7 @@ namespace LORLANIX.ModuleManagement
             // FK704413 Referral ID (CIHI generated)
             var cihiReferralId = cCommonMethods.GetFieldElementSystem(module.Fields["FK704413"]);
 
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " insert into IRRS_Visit (RecordID, cihiReferralID) " +
                 " select r.RecordID, @cihir " +
                 " from VH_Record r left join IRRS_Visit t on t.RecordID = r.RecordID " +
@@ -541,7 +541,7 @@ namespace LORLANIX.ModuleManagement
 
             // Column A7d to A7k take the symptom fields FK700355 to FK700362 in order. For
             // example, FK700355 goes to A7d and FK700362 goes to A7k.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.A6b = @a6b " +
                 ",t.A12 = @a12 " +
@@ -624,7 +624,7 @@ namespace LORLANIX.ModuleManagement
 
             // The column list and the select list must stay in the same order. The 16 columns pair
             // with the 16 values by position.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " insert into IRRS_SecA (RecordID,A6b,A12,A4,Suffix,A7a,A7b,A7c,A7d,A7e,A7f,A7g,A7h,A7i,A7j,A7k) " +
                 " select r.RecordID,@a6b,@a12,@a4,@a1d,@a7a,@a7b,@a7c,@a7d,@a7e,@a7f,@a7g,@a7h,@a7i,@a7j,@a7k " +
                 " from VH_Record r left join IRRS_SecA t on t.RecordID = r.RecordID " +
@@ -668,7 +668,7 @@ namespace LORLANIX.ModuleManagement
 
             // Target records whose AppID is 700005 are also left out, matching the early return
             // for that module.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.A2b = @a2b " +
                 ",t.A2c = @a2c " +
@@ -703,7 +703,7 @@ namespace LORLANIX.ModuleManagement
 
             // A row created here leaves the other section A columns empty. A later sync would fill
             // them through UpdateIRRS_SecA.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " insert into IRRS_SecA (RecordID,A2b,A2c) " +
                 " select r.RecordID,@a2b,@a2c " +
                 " from VH_Record r left join IRRS_SecA t on t.RecordID = r.RecordID " +
@@ -760,7 +760,7 @@ namespace LORLANIX.ModuleManagement
             var b11l = cCommonMethods.GetFieldElementSystem(module.Fields["FK700873"]);
 
             // All sixteen section B values are sent as Int32 codes.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.B4 = @b4 " +
                 ",t.ResidenceCode = @rc " +
@@ -846,7 +846,7 @@ namespace LORLANIX.ModuleManagement
 
             // The 17 columns pair with the 17 selected values by position, so any change must keep
             // both lists aligned.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " insert into IRRS_SecB (RecordID, B4, ResidenceCode, B5a, B5b, " +
                 " B11a, B11b, B11c, B11d, B11e, B11f, B11g, B11h, B11i, B11j, B11k, B11l) " +
                 " select r.RecordID, @b4, @rc, @b5a, @b5b, " +
@@ -895,7 +895,7 @@ namespace LORLANIX.ModuleManagement
             // FK700507 AD4c Breast Assessment - Radiological Imaging Exam Breast Density
             var ryBds = cCommonMethods.GetFieldElementSystem(module.Fields["FK700507"]);
 
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " update t set " +
                 " t.AD1 = @ad1 " +
                 ",t.AD2 = @ad2 " +
@@ -938,7 +938,7 @@ namespace LORLANIX.ModuleManagement
             var ryBds = cCommonMethods.GetFieldElementSystem(module.Fields["FK700507"]);
 
             // The six columns and six selected values must stay in the same order.
-            cCommand command = new cCommand(eCommandType.DynamicSql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " insert into IRRS_SecAD (RecordID,AD1,AD2,AD4a,AD4b,AD4c) " +
                 " select r.RecordID,@ad1,@ad2,@ad4a,@ad4b,@ad4c " +
                 " from VH_Record r left join IRRS_SecAD t on t.RecordID = r.RecordID " +

@@ -94,7 +94,7 @@ namespace LORLANIX.ModuleManagement
             // Region and hospital are bound as Int64 while the fields are read as strings. Both
             // come from the FK700104 and FK700105 fields, not from the FK700114 and FK700115
             // fields checked in Execute.
-            cCommand cmd = new cCommand(eCommandType.Query, @"update r set r.RegionID = @rID, r.HospitalID = @hID from VH_Record r where r.LinkID = @lID ", "");
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery, @"update r set r.RegionID = @rID, r.HospitalID = @hID from VH_Record r where r.LinkID = @lID ", "");
             cmd.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, fkLinkKey));
             cmd.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, regionID));
             cmd.Parameters.Include(new cParameter("@hID", DbType.Int64, 0, hospitalID));
@@ -119,7 +119,7 @@ namespace LORLANIX.ModuleManagement
             // Two conditions keep the encounter's own record out: the AppType filter and RecordID
             // <> @eID. The record whose RecordID equals the encounter key is taken as the source
             // and is never overwritten.
-            cCommand cmd = new cCommand(eCommandType.Query, @" update t set  t.InstitutionNumber = @inst ,t.AdmitDate = @ad ,t.MISCode = @mis ,t.RegisterNumber = @rn ,t.EncounterNumber = @en ,t.VisitNurseArea = @vna  from VH_Visit t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.EnctrID = @eID  and r.RecordID <> @eID ");
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery, @" update t set  t.InstitutionNumber = @inst ,t.AdmitDate = @ad ,t.MISCode = @mis ,t.RegisterNumber = @rn ,t.EncounterNumber = @en ,t.VisitNurseArea = @vna  from VH_Visit t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.EnctrID = @eID  and r.RecordID <> @eID ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
             cmd.Parameters.Include(new cParameter("@inst", DbType.Int32, 0, institution));
             cmd.Parameters.Include(new cParameter("@ad", DbType.String, 50, admitDate));
@@ -142,7 +142,7 @@ namespace LORLANIX.ModuleManagement
             string cihieID = cCommonMethods.GetFieldElementSystem(module.Fields["FK704410"], 1);
             string securityLevel = cCommonMethods.GetFieldElementSystem(module.Fields["FK700408"], 1);
 
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" update t set  t.cihiEncounterID = @cihie,t.SensitivityLevel = @sl  from IRRS_Visit t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.EnctrID = @eID  and r.RecordID <> @eID ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
             cmd.Parameters.Include(new cParameter("@cihie", DbType.String, 50, cihieID));
@@ -164,7 +164,7 @@ namespace LORLANIX.ModuleManagement
             // This statement has no RecordID <> @eID filter, so the encounter's own record also
             // gets a row if it lacks one. The left join adds no filtering; the NOT EXISTS clause
             // alone decides which records are missing a row.
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" insert into IRRS_Visit (RecordID, cihiEncounterID, SensitivityLevel)  select r.RecordID, @cihie, @sl "
                 + @" from VH_Record r"
                 + @" left join IRRS_Visit t on t.RecordID = r.RecordID "
@@ -188,7 +188,7 @@ namespace LORLANIX.ModuleManagement
 
             string cihirID = cCommonMethods.GetFieldElementSystem(module.Fields["FK704413"], 1);
 
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" update t set  t.cihiReferralID = @cihir from IRRS_Visit t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.EnctrID = @eID  and r.RecordID <> @eID ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
             cmd.Parameters.Include(new cParameter("@cihir", DbType.String, 50, cihirID));
@@ -204,7 +204,7 @@ namespace LORLANIX.ModuleManagement
 
             // The inserted row fills only RecordID and cihiReferralID. cihiEncounterID and
             // SensitivityLevel are left for the database to default.
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" insert into IRRS_Visit (RecordID, cihiReferralID)  select r.RecordID, @cihir  from VH_Record r left join IRRS_Visit t on t.RecordID = r.RecordID " +
                 @" where r.AppType = 700000  and r.EnctrID = @eID  and not exists (select 1 from IRRS_Visit er where er.RecordID = r.RecordID) ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
@@ -239,7 +239,7 @@ namespace LORLANIX.ModuleManagement
 
             // The column names and parameter names do not always match. Suffix is set from @a1d,
             // taken from FK700155.
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" update t set  t.A6b = @a6b ,t.A12 = @a12 ,t.Suffix = @a1d ,t.A7a = @a7a ,t.A7b = @a7b ,t.A7c = @a7c ,t.A7d = @a7d ,t.A7e = @a7e ,t.A7f = @a7f ,t.A7g = @a7g ,t.A7h = @a7h ,t.A7i = @a7i ,t.A7j = @a7j ,t.A7k = @a7k  from IRRS_SecA t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.EnctrID = @eID  and r.RecordID <> @eID ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
             cmd.Parameters.Include(new cParameter("@a6b", DbType.Int32, 0, otherNameKeyed));
@@ -283,7 +283,7 @@ namespace LORLANIX.ModuleManagement
             string employmentStatus = cCommonMethods.GetFieldElementSystem(module.Fields["FK700361"], 1);
             string occupation = cCommonMethods.GetFieldElementSystem(module.Fields["FK700362"], 1); 
 
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" insert into IRRS_SecA (RecordID,A6b,A12,Suffix,A7a,A7b,A7c,A7d,A7e,A7f,A7g,A7h,A7i,A7j,A7k)  select r.RecordID,@a6b,@a12,@a1d,@a7a,@a7b,@a7c,@a7d,@a7e,@a7f,@a7g,@a7h,@a7i,@a7j,@a7k "
                     + @" from VH_Record r"
                     + @" left join IRRS_SecA t on t.RecordID = r.RecordID "
@@ -324,7 +324,7 @@ namespace LORLANIX.ModuleManagement
 
             // Records with AppID 700005 are excluded here on top of the usual encounter filter.
             // Their A2b and A2c are never overwritten by this sync.
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" update t set  t.A2b = @a2b ,t.A2c = @a2c  from IRRS_SecA t inner join VH_Record r on t.RecordID = r.RecordID  " +
                 @"where r.AppType = 700000  and r.AppID <> 700005  and r.EnctrID = @eID  and r.RecordID <> @eID ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
@@ -345,7 +345,7 @@ namespace LORLANIX.ModuleManagement
 
             // Same AppID 700005 exclusion as the update. The inserted row fills only RecordID, A2b
             // and A2c.
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" insert into IRRS_SecA (RecordID,A2b,A2c)  select r.RecordID,@a2b,@a2c "
                     + @" from VH_Record r"
                     + @" left join IRRS_SecA t on t.RecordID = r.RecordID "
@@ -370,7 +370,7 @@ namespace LORLANIX.ModuleManagement
 
             string dataSource = cCommonMethods.GetFieldElementSystem(module.Fields["FK700703"], 1);
 
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" update t set  t.B5a = @b5a ,t.B5b = @b5b  from IRRS_SecB t inner join VH_Record r on t.RecordID = r.RecordID  " 
                 + "where r.AppType = 700000  and r.EnctrID = @eID  and r.RecordID <> @eID ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
@@ -390,7 +390,7 @@ namespace LORLANIX.ModuleManagement
 
             // Missing IRRS_SecB rows are created for every record of the encounter with AppType
             // 700000, including the encounter's own record.
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" insert into IRRS_SecB (RecordID, B5a, B5b)  select r.RecordID, @b5a, @b5b "
                     + @" from VH_Record r"
                     + @" left join IRRS_SecB t on t.RecordID = r.RecordID "
@@ -419,7 +419,7 @@ namespace LORLANIX.ModuleManagement
 
             // AD4b and AD4c are sent as strings of up to 50 characters. The other AD values are
             // sent as Int32.
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" update t set  t.AD1 = @ad1 ,t.AD2 = @ad2 ,t.AD4a = @ad4a ,t.AD4b = @ad4b ,t.AD4c = @ad4c  from IRRS_SecAD t inner join VH_Record r on t.RecordID = r.RecordID  where r.AppType = 700000  and r.EnctrID = @eID  and r.RecordID <> @eID ");
             cmd.Parameters.Include(new cParameter("@eID", DbType.Int64, 0, fkEncounterKey));
             cmd.Parameters.Include(new cParameter("@ad1", DbType.Int32, 0, physicianIdentifierType));
@@ -445,7 +445,7 @@ namespace LORLANIX.ModuleManagement
             string referringPractitionerLicense = cCommonMethods.GetFieldElementSystem(module.Fields["FK700506"], 1);
             string referringPractitionerSuffix = cCommonMethods.GetFieldElementSystem(module.Fields["FK700507"], 1);
 
-            cCommand cmd = new cCommand(eCommandType.Query,
+            cCommand cmd = new cCommand(eCommandType.TextAdHocQuery,
                 @" insert into IRRS_SecAD (RecordID,AD1,AD2,AD4a,AD4b,AD4c)  select r.RecordID,@ad1,@ad2,@ad4a,@ad4b,@ad4c "
                 + @" from VH_Record r"
                 + @" left join IRRS_SecAD t on t.RecordID = r.RecordID "

@@ -57,7 +57,7 @@ namespace LORLANIX.ModuleManagement
             StringBuilder sb = new StringBuilder();
             sb.Append(" update VH_Record set UniversalEpisodeIdentifier = @uniID, HospitalAccountRecord = @hRec ");
             sb.Append(" where LinkID = @lID and RecordID <> @rID ");
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             cmd.Parameters.Include(new cParameter("@uniID", DbType.String, 50, uniqueIdentifier));
             cmd.Parameters.Include(new cParameter("@hRec", DbType.String, 50, accountRecord));
             cmd.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
@@ -79,7 +79,7 @@ namespace LORLANIX.ModuleManagement
             // take normal update locks.
             sb.Append(" from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
             sb.Append(" where r.LinkID = @lID and r.RecordID <> @rID ");
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             cmd.Parameters.Include(new cParameter("@aDate", DbType.String, 50, admitDate));
             cmd.Parameters.Include(new cParameter("@aTime", DbType.String, 50, admitTime));
             cmd.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
@@ -103,7 +103,7 @@ namespace LORLANIX.ModuleManagement
             // The null check is needed because a bare not-equal test against null is not true in
             // SQL, so records with no IsFileCreate value would be skipped.
             sb.Append(" and (s.IsFileCreate is null or s.IsFileCreate <> 312732) ");
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             // The institution number is read as a string but sent as Int64, so it must hold digits
             // to convert.
             cmd.Parameters.Include(new cParameter("@inst", DbType.Int64, 0, instNumber));
@@ -131,7 +131,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" update d set d.LastName = @lName, d.FirstName = @fName, d.MiddleName = @mName, d.HCNProvince = @hcnP, d.HealthCareNumber = @hcn ");
             sb.Append(" from VH_Record r with (nolock) inner join VH_Demographic d with (nolock) on r.RecordID = d.RecordID ");
             sb.Append(" where r.LinkID = @lID and r.RecordID <> @rID ");
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             cmd.Parameters.Include(new cParameter("@lName", DbType.String, 50, lastName));
             cmd.Parameters.Include(new cParameter("@fName", DbType.String, 50, firstName));
             cmd.Parameters.Include(new cParameter("@mName", DbType.String, 50, middleName));
@@ -159,7 +159,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" update aa set aa.X10 = @x10, aa.AA5 = @aa5, aa.X4 = @x4 ");
             sb.Append(" from VH_Record r with (nolock) inner join MHRS_SecAA aa with (nolock) on r.RecordID = aa.RecordID ");
             sb.Append(" where r.LinkID = @lID and r.RecordID <> @rID ");
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             cmd.Parameters.Include(new cParameter("@x10", DbType.Int64, 0, aa10));
             cmd.Parameters.Include(new cParameter("@aa5", DbType.Int64, 0, aa5));
             cmd.Parameters.Include(new cParameter("@x4", DbType.Int64, 0, aa4));
@@ -182,7 +182,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" from VH_Record r with (nolock) inner join MHRS_SecAA aa with (nolock) on r.RecordID = aa.RecordID inner join VH_Status s with (nolock) on r.RecordID = s.RecordID "); // CHANGES ONLY FOR CARBON COPIES THAT ARE NOT BEING SENT
             sb.Append(" where r.LinkID = @lID and r.RecordID <> @rID ");
             sb.Append(" and (s.IsFileCreate is null or s.IsFileCreate <> 312732) ");
-            cCommand cmd = new cCommand(eCommandType.Parameterized, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             cmd.Parameters.Include(new cParameter("@aa3", DbType.String, 50, accountNum));
             cmd.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
             cmd.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));

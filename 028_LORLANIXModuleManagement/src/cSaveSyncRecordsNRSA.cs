@@ -46,7 +46,7 @@ namespace LORLANIX.ModuleManagement
             string region = cCommonMethods.GetFieldElementSystem(module.Fields["FK100102"], 1);
             string hospital = cCommonMethods.GetFieldElementSystem(module.Fields["FK100103"], 1);
 
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update r set r.RegionID = @rID, r.HospitalID = @hID " +
                 " from VH_Record r " +
                 " where r.LinkID = @lID ",
@@ -67,7 +67,7 @@ namespace LORLANIX.ModuleManagement
             string episodeNumber = cCommonMethods.GetFieldElementSystem(module.Fields["FK100127"], 1);
             string hospitalAccountRecord = cCommonMethods.GetFieldElementSystem(module.Fields["FK100128"], 1);
 
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update r set r.UniversalEpisodeIdentifier = @epID, r.HospitalAccountRecord = @hAcc " +
                 " from VH_Record r " +
                 " where r.LinkID = @lID and r.AssessmentType <> 26041 and r.AssessmentType <> 26042 ",
@@ -90,7 +90,7 @@ namespace LORLANIX.ModuleManagement
             string encounterNumber = cCommonMethods.GetFieldElementSystem(module.Fields["FK100114"], 1);
             string registryNumber = cCommonMethods.GetFieldElementSystem(module.Fields["FK100115"], 1);
 
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update v set v.InstitutionNumber = @inst, v.AdmitDate = @aDate, v.EncounterNumber = @enc, v.RegisterNumber = @regNo " +
                 " from VH_Visit v " +
                 " inner join VH_Record r on v.RecordID = r.RecordID " +
@@ -121,7 +121,7 @@ namespace LORLANIX.ModuleManagement
             string dob = cCommonMethods.GetFieldElementSystem(module.Fields["FK100208"], 1);
             string postal = cCommonMethods.GetFieldElementSystem(module.Fields["FK100212"], 1);
 
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update d set d.MaidenName = @maid, d.LastName = @last, d.MiddleName = @middle, d.FirstName = @first, d.Gender = @gender, d.BirthDate = @dob, d.PostalCode = @postal " +
                 " from VH_Demographic d " +
                 " inner join VH_Record r on d.RecordID = r.RecordID " +
@@ -153,7 +153,7 @@ namespace LORLANIX.ModuleManagement
             string prov = cCommonMethods.GetFieldElementSystem(module.Fields["FK100213"], 1);
             string res = cCommonMethods.GetFieldElementSystem(module.Fields["FK100214"], 1);
 
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update d set d.BirthDateEstimated = @bEst, d.LanguageCode = @lang, d.LanguageISO = @lISO, d.ResidenceCountry = @cntry, d.Province = @prov, d.ResidenceCode = @res " +
                 " from VALREFEN_Demographic d " +
                 " inner join VH_Record r on d.RecordID = r.RecordID " +
@@ -183,7 +183,7 @@ namespace LORLANIX.ModuleManagement
             string hcnVer = cCommonMethods.GetFieldElementSystem(module.Fields["FK100111"], 1);
             string hcnProv = cCommonMethods.GetFieldElementSystem(module.Fields["FK100112"], 1);
 
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update d set HealthCareNumber = @hcn, HCNVersion = @hcnV, HCNProvince = @hcnP " +
                 " from VH_Demographic d " +
                 " inner join VH_Record r on d.RecordID = r.RecordID " +
@@ -206,7 +206,7 @@ namespace LORLANIX.ModuleManagement
             string sens = cCommonMethods.GetFieldElementSystem(module.Fields["FK100121"], 1);
             string prog = cCommonMethods.GetFieldElementSystem(module.Fields["FK100106"], 1);
             
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update a set a.SiteNumber = @site, a.SensitivityLevel = @sens, a.ProgramType = @prog " +
                 " from VALREFEN_ClientInfo a " +
                 " inner join VH_Record r on a.RecordID = r.RecordID " +
@@ -237,7 +237,7 @@ namespace LORLANIX.ModuleManagement
             string rpOS = cCommonMethods.GetFieldElementSystem(module.Fields["FK101029"], 1);
             string rpPD = cCommonMethods.GetFieldElementSystem(module.Fields["FK101030"], 1);
 
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update a set a.RP_ProvincePlan = @rpPP, a.RP_PELRARO_WSIB = @rpPELRARO, a.RP_OtherProvince = @rpOP, a.RP_Fed_DVA = @rpDVA, a.RP_Fed_FNIHB = @rpFNIHB, a.RP_Fed_Other = @rpOth, a.RP_CanadaSelf = @rpCS, a.RP_CanadaInsure = @rpCI, a.RP_OtherSelf = @rpOS, a.RP_ProvinceDefinition = @rpPD " +
                 " from VALREFEN_Administrative a " +
                 " inner join VH_Record r on a.RecordID = r.RecordID " +
@@ -267,7 +267,7 @@ namespace LORLANIX.ModuleManagement
             string comp = cCommonMethods.GetFieldElementSystem(module.Fields["FK101837"], 1);
             string express = cCommonMethods.GetFieldElementSystem(module.Fields["FK101839"], 1);
             
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update a set a.ComprehensionMode = @cm, a.ExpressionMode = @em " +
                 " from VALREFEN_Activity a " +
                 " inner join VH_Record r on a.RecordID = r.RecordID " +

@@ -28,7 +28,7 @@ namespace LORLANIX.ModuleManagement
             long linkID = module.ModuleDataAccess.LinkKey;
             string dischargeDate = cCommonMethods.GetFieldElementSystem(module.Fields["FK100905"], 1);
             
-            ICommand command = new cCommand(eCommandType.ExecuteNonQuery,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update v set v.DischargeDate = @dDate " +
                 " from VH_Visit v " +
                 " inner join VH_Record r on v.RecordID = r.RecordID " +

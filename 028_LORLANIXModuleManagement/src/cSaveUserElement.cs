@@ -24,7 +24,7 @@ namespace LORLANIX.ModuleManagement
 
         private static void Delete(long recordID, string keyCode)
         {
-            var command = new cCommand(eCommandType.Text, " delete USER_Elements where RecordID = @recordID and KeyCode = @keyCode");
+            var command = new cCommand(eCommandType.TextStatement, " delete USER_Elements where RecordID = @recordID and KeyCode = @keyCode");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             // A null key is sent as DBNull rather than left unset.
             command.Parameters.Include(new cParameter("@keyCode", DbType.String, 0, (object)keyCode ?? DBNull.Value));
@@ -33,7 +33,7 @@ namespace LORLANIX.ModuleManagement
 
         private static void Insert(long recordID, string keyCode, string keyValue)
         {
-            var command = new cCommand(eCommandType.Text, " insert into USER_Elements (RecordID, KeyCode, KeyValue) values (@recordID, @keyCode, @keyValue)");
+            var command = new cCommand(eCommandType.TextStatement, " insert into USER_Elements (RecordID, KeyCode, KeyValue) values (@recordID, @keyCode, @keyValue)");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             command.Parameters.Include(new cParameter("@keyCode", DbType.String, 0, (object)keyCode ?? DBNull.Value));
             command.Parameters.Include(new cParameter("@keyValue", DbType.String, 0, (object)keyValue ?? DBNull.Value));

@@ -34,7 +34,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static ICommand IsValidCommand(long linkID, long recordID, string visitDate)
         {
-            var sqlCommand = new cCommand(eCommandType.NonQuery,
+            var sqlCommand = new cCommand(eCommandType.TextStatement,
 
                 @" update s set s.IsValid = 27082 from VH_Record r inner join VH_Status s on r.RecordID = s.RecordID " +
                  " inner join VH_Visit v on r.RecordID = v.RecordID where (r.IsDelete is null or r.IsDelete = 0) and s.IsFileCreate = 27090 and s.IsValid <> 27082 " +
@@ -64,7 +64,7 @@ namespace LORLANIX.ModuleManagement
             sql.Append(" and r.RecordID not in (select RecordID from MSG_Messages  where MessageKey = 'CorrespondAssessCCRS') ");
             sql.Append(" and r.LinkID = @lID and r.RecordID <> @rID and v.VisitDate > @vDate ");
 
-            var sqlCommand = new cCommand(eCommandType.NonQuery, sql.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 
             sqlCommand.Parameters.Include(new cParameter("@lID", System.Data.DbType.Int32, 0, linkID));
             sqlCommand.Parameters.Include(new cParameter("@rID", System.Data.DbType.Int32, 0, recordID));

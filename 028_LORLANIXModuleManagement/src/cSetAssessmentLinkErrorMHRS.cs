@@ -32,7 +32,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static ICommand IsValidCommand(long linkID, long recordID, string visitDate)
         {
-            cCommand cmd = new cCommand(eCommandType.Text, @"
+            cCommand cmd = new cCommand(eCommandType.TextStatement, @"
                 update s
                 set s.IsValid = 312703
                 from VH_Record r
@@ -63,7 +63,7 @@ namespace LORLANIX.ModuleManagement
             // one, so repeated calls do not stack duplicates.
             sb.Append(" and r.RecordID not in (select RecordID from MSG_Messages  where MessageKey = '000100') ");
             sb.Append(" and r.LinkID = @lID and r.RecordID <> @rID and v.VisitDate > @vDate ");
-            cCommand cmd = new cCommand(eCommandType.Text, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString());
             cmd.Parameters.Include(new cParameter("@lID", DbType.Int32, 0, linkID));
             cmd.Parameters.Include(new cParameter("@rID", DbType.Int32, 0, recordID));
             cmd.Parameters.Include(new cParameter("@vDate", DbType.String, 10, visitDate));

@@ -31,7 +31,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static ICommand IsValidCommand(eModuleID moduleID, long linkID, long recordID)
         {
-            ICommand command = new cCommand(eCommandType.Update,
+            ICommand command = new cCommand(eCommandType.TextStatement,
                 " update s set s.IsValid = 9953 " +
                 " from VH_Record r inner join VH_Status s on r.RecordID = s.RecordID  " +
                 " where (r.IsDelete is null or r.IsDelete = 0) and AppID not in (100003, 100004) and s.IsFileCreate = 9971 and s.IsValid <> 9953 and r.LinkID = @lID and r.RecordID <> @rID and r.AppID > @aID ",
@@ -61,7 +61,7 @@ namespace LORLANIX.ModuleManagement
             commandText.Append(" and r.RecordID not in (select RecordID from MSG_Messages  where MessageKey = '000330') ");
             commandText.Append(" and r.LinkID = @lID and r.RecordID <> @rID and r.AppID > @aID ");
 
-            ICommand command = new cCommand(eCommandType.Update, commandText.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
             command.Parameters.Include(new cParameter("@aID", DbType.Int32, 0, (int)moduleID));
             command.Parameters.Include(new cParameter("@lID", DbType.Int32, 0, linkID));
             command.Parameters.Include(new cParameter("@rID", DbType.Int32, 0, recordID));

@@ -48,7 +48,7 @@ namespace LORLANIX.ModuleManagement
 			sb.Append(versionColumn);
 			sb.Append(" from RUG_IRRS_Main with (nolock) where RUG_ID = @rID ");
 
-			cCommand command = new cCommand(eCommandType.Text, sb.ToString(), string.Empty);
+			cCommand command = new cCommand(eCommandType.TextStatement, sb.ToString(), string.Empty);
 			command.Parameters.Include(new cParameter("@rID", DbType.Int32, 0, recordID));
 
 			return cDataAccess.GetInstance().RetrieveStatement(command);

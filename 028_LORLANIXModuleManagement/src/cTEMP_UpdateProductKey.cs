@@ -22,7 +22,7 @@ namespace LORLANIX.ModuleManagement
             body.Append(cCommonMethods.FormatVarchar(productKey));
             body.Append(" where RecordID = ");
             body.Append(recordID);
-            return new cCommand(eCommandType.ExecuteNonQuery, body.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, body.ToString(), "");
         }
     }
 }

@@ -27,7 +27,7 @@ namespace LORLANIX.ModuleManagement
             // Only AppType 200000 rows are updated. Rows whose AA1 is null are skipped, because
             // comparing null with <> is never true.
             sql.AppendLine("where r.LinkID = @LinkID and r.AppType = 200000 and AA1 <> @AA1"); 
-            var sqlCommand = new cCommand(eCommandType.Statement, sql.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
             sqlCommand.Parameters.Include(new cParameter("@LinkID", System.Data.DbType.Int64, 0, linkID));
             sqlCommand.Parameters.Include(new cParameter("@AA1", System.Data.DbType.String, 0, aa1));
 
@@ -43,8 +43,8 @@ namespace LORLANIX.ModuleManagement
             string aa1 = module.GetFieldElement("FK200110", 1).SystemValue;
             string linkID = module.GetFieldElement("FK200006", 1).SystemValue;
 
-            var modules = (from m in module.CoreController.FindModules(m => m.ModuleState == eModuleState.Open
-                                                                            && (int)m.ModuleElement.ModuleType == (int)eModuleType.Assessment_CCRS_Additional
+            var modules = (from m in module.CoreController.FindModules(m => m.ModuleState == eModuleState.InUse
+                                                                            && (int)m.ModuleElement.ModuleType == (int)eModuleType.CCRS
                                                                             && m.Fields["FK200006"].FieldElements[1][eFieldValueKey.System] == linkID)
                            select m).ToList();
 

@@ -29,7 +29,7 @@ namespace LORLANIX.ModuleManagement
             // nothing.
             command.Append($" update dbo.DEF_Record set VolumeID = {volumeID} where AbstractID = {recordID} and isnull(VolumeID, 0) <> {volumeID}");
 
-            return new DB.cCommand(C.eCommandType.Statement, command.ToString(), "");
+            return new DB.cCommand(C.eCommandType.TextStatement, command.ToString(), "");
         }
     }
 }

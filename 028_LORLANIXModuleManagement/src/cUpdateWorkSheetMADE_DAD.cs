@@ -38,11 +38,11 @@ namespace LORLANIX.ModuleManagement
 
 			// Runs only when the profile switch for this worksheet is set to "1"; any other value
 			// leaves the worksheet as it is.
-			if (module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.CC_IncludeMADEWorksheet) != "1")
+			if (module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.UseWorkSheet) != "1")
 				return;
 			// An empty first service line means there is nothing to summarize, so the existing
 			// worksheet is kept.
-			if (module.Fields["FK10803"].FieldElements[1][eFieldValueKey.Value].Length == 0)
+			if (module.Fields["FK10803"].FieldElements[1][eFieldValueKey.System].Length == 0)
 				return;
 
 			madeParentCode = "";
@@ -150,11 +150,11 @@ namespace LORLANIX.ModuleManagement
 			// creates rows 1 to 3.
 			while (module.Fields["FK10903"].FieldElements.Count < occurrence)
 				fieldGroup.CreateOccurrence();
-			module.Fields["FK10903"].FieldElements[occurrence][eFieldValueKey.SystemKey] = service;
-			module.Fields["FK10904"].FieldElements[occurrence][eFieldValueKey.SystemKey] = type;
-			module.Fields["FK10905"].FieldElements[occurrence][eFieldValueKey.SystemKey] = days.ToString();
-			module.Fields["FK10906"].FieldElements[occurrence][eFieldValueKey.SystemKey] = nurseArea;
-			module.Fields["FK10907"].FieldElements[occurrence][eFieldValueKey.SystemKey] = nurseUnits;
+			module.Fields["FK10903"].FieldElements[occurrence][eFieldValueKey.System] = service;
+			module.Fields["FK10904"].FieldElements[occurrence][eFieldValueKey.System] = type;
+			module.Fields["FK10905"].FieldElements[occurrence][eFieldValueKey.System] = days.ToString();
+			module.Fields["FK10906"].FieldElements[occurrence][eFieldValueKey.System] = nurseArea;
+			module.Fields["FK10907"].FieldElements[occurrence][eFieldValueKey.System] = nurseUnits;
 		}
 //--------------------------------------------------------
 	}

@@ -12,9 +12,9 @@ internal static class cUpdateWorkSheetMADE_SDS
 {
   public static void Execute(IModule module)
   {
-    if (module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HasWorksheetMADE_SDS) is not "1")
+    if (module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.EMTGrouperSDS) is not "1")
       return;
-    if (module.Fields["FK20803"].FieldElements[1][eFieldValueKey.FileValue].Length == 0)
+    if (module.Fields["FK20803"].FieldElements[1][eFieldValueKey.System].Length == 0)
       return;
     int defaultDays = 0;
     string defaultService = "";
@@ -128,10 +128,10 @@ internal static class cUpdateWorkSheetMADE_SDS
   {
     while (module.Fields["FK20903"].FieldElements.Count < occurrence)
       fieldGroup.CreateOccurrence();
-    module.Fields["FK20903"].FieldElements[occurrence][eFieldValueKey.SystemValue] = service;
-    module.Fields["FK20904"].FieldElements[occurrence][eFieldValueKey.SystemValue] = type;
-    module.Fields["FK20905"].FieldElements[occurrence][eFieldValueKey.SystemValue] = days.ToString();
-    module.Fields["FK20906"].FieldElements[occurrence][eFieldValueKey.SystemValue] = nurseArea;
-    module.Fields["FK20907"].FieldElements[occurrence][eFieldValueKey.SystemValue] = nurseUnits;
+    module.Fields["FK20903"].FieldElements[occurrence][eFieldValueKey.System] = service;
+    module.Fields["FK20904"].FieldElements[occurrence][eFieldValueKey.System] = type;
+    module.Fields["FK20905"].FieldElements[occurrence][eFieldValueKey.System] = days.ToString();
+    module.Fields["FK20906"].FieldElements[occurrence][eFieldValueKey.System] = nurseArea;
+    module.Fields["FK20907"].FieldElements[occurrence][eFieldValueKey.System] = nurseUnits;
   }
 }

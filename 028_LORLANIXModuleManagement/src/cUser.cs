@@ -18,7 +18,7 @@ public class cUser : IUser
             // With a null DataSet, the dispose at the end of the using block is skipped.
             if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
             {
-                throw new WinRecsException(eWinRecsExceptionType.RecordNotFound,
+                throw new WinRecsException(eWinRecsExceptionType.NO_RECORD,
                     "Could not find record to load user");
             }
 

@@ -21,7 +21,7 @@ namespace LORLANIX.ModuleManagement
         private static ICommand Command(long recordID)
         {
             // With nolock, this read can see rows from transactions that have not committed.
-            var result = new cCommand(eCommandType.Text, "select KeyCode ,KeyValue from USER_Elements with (nolock) where RecordID = @recordID");
+            var result = new cCommand(eCommandType.TextStatement, "select KeyCode ,KeyValue from USER_Elements with (nolock) where RecordID = @recordID");
             result.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return result;
         }

@@ -34,17 +34,17 @@ internal class cUserModuleOperation : IUserModuleOperation
         this[eOperation.Correct] = AssignOperation(dataRow["Correct"].ToString());
         // AppSpecific is never read from the row. It is allowed exactly when New or Edit is
         // allowed.
-        this[eOperation.AppSpecific] = eOperationAccess.AccessDenied;
-        if (this[eOperation.New] == eOperationAccess.AccessAllowed ||
-            this[eOperation.Edit] == eOperationAccess.AccessAllowed)
+        this[eOperation.Unknown] = eOperationAccess.No;
+        if (this[eOperation.New] == eOperationAccess.Yes ||
+            this[eOperation.Edit] == eOperationAccess.Yes)
         {
-            this[eOperation.AppSpecific] = eOperationAccess.AccessAllowed;
+            this[eOperation.Unknown] = eOperationAccess.Yes;
         }
     }
 
     private eOperationAccess AssignOperation(string tryOperationAccess)
     {
-        return cCommonMethods.ParseEnum<eOperationAccess>(tryOperationAccess, eOperationAccess.AccessDenied);
+        return cCommonMethods.ParseEnum<eOperationAccess>(tryOperationAccess, eOperationAccess.No);
     }
 
     #region IUserModuleOperation Members
@@ -62,7 +62,7 @@ internal class cUserModuleOperation : IUserModuleOperation
                 return operationAccessValues[key];
             }
 
-            return eOperationAccess.AccessDenied;
+            return eOperationAccess.No;
         }
         private set
         {

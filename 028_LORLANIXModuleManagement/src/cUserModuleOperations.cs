@@ -16,7 +16,7 @@ internal class cUserModuleOperations : IUserModuleOperations
     {
         if (table == null || table.Rows.Count == 0)
         {
-            throw new WinRecsException(eWinRecsExceptionType.RecordNotFound,
+            throw new WinRecsException(eWinRecsExceptionType.NO_RECORD,
                 "Could not find record to load user module permissions");
         }
         userModuleOperationObjects = new Dictionary<eModuleID, IUserModuleOperation>();

@@ -47,16 +47,16 @@ namespace LORLANIX.ModuleManagement
             {
                 // A null or empty table means no profile row for this user and always throws
                 // CannnotFindUser.
-                if (table == null || table.Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.CannnotFindUser, "Could not find record to load user profile");
+                if (table == null || table.Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record to load user profile");
                 RoleID = cCommonMethods.ParseLong (table.Rows[0]["RoleID"].ToString());
                 // A zero or unparsable RoleID falls back to the user's own RecordID, so RoleID is
                 // never zero unless RecordID is too.
                 if (RoleID == 0) RoleID = cCommonMethods.ParseLong(table.Rows[0]["RecordID"].ToString());
                 // A value that does not parse as eIsAdmin becomes No.
-                IsAdmin = cCommonMethods.ParseEnum<eIsAdmin>(table.Rows[0]["IsAdmin"].ToString(), eIsAdmin.No);
+                IsAdmin = cCommonMethods.ParseEnum<eIsAdmin>(table.Rows[0]["IsAdmin"].ToString(), eIsAdmin.NO);
 		        ChartPrefix = table.Rows[0]["ChartPrefix"].ToString();
 		        // A value that does not parse becomes Normal.
-		        SensitvityLevel = cCommonMethods.ParseEnum<eSensitvityLevel>(table.Rows[0]["SensitvityLevel"].ToString(), eSensitvityLevel.Normal);
+		        SensitvityLevel = cCommonMethods.ParseEnum<eSensitvityLevel>(table.Rows[0]["SensitvityLevel"].ToString(), eSensitvityLevel.NONE);
                 LastName = table.Rows[0]["LastName"].ToString();
                 MiddleName = table.Rows[0]["MiddleName"].ToString();
                 FirstName = table.Rows[0]["FirstName"].ToString();

@@ -50,7 +50,7 @@ namespace LORLANIX.ModuleManagement
             sqlCommand.AppendLine("where ListType = @listType and UserID = (select top 1 (case when RoleID > 0 then RoleID else RecordID end) ");
             sqlCommand.AppendLine("from User_Profile where RecordID = @userID) order by SortOrder ");
 
-            cCommand command = new cCommand(eCommandType.ctSQLStatement, sqlCommand.ToString(), "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
             command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             command.Parameters.Include(new cParameter("@listType", DbType.Int32, 0, (int)listType));
 

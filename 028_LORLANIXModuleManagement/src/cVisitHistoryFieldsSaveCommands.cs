@@ -34,7 +34,7 @@ namespace LORLANIX.ModuleManagement
 
         static private ICommand DeleteCommand(long userID, eVisitHistoryType listType)
         {
-            cCommand command = new cCommand(eCommandType.ctSQLStatement,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                 " delete [dbo].[FLD_VisitHistory] where ListType = @listType and [UserID] = @userID ", "");
             command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             command.Parameters.Include(new cParameter("@listType", DbType.Int32, 0, (int)listType));
@@ -44,7 +44,7 @@ namespace LORLANIX.ModuleManagement
 
         static private ICommand InsertCommand(long userID, eVisitHistoryType listType, IVisitHistoryField field)
         {
-            cCommand command = new cCommand(eCommandType.ctSQLStatement, "insert into [dbo].[FLD_VisitHistory] ([UserID],[ListType],[VisitColumnID],[Header],[SortOrder]) values (@userID,@listType,@key,@header,@sort)", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "insert into [dbo].[FLD_VisitHistory] ([UserID],[ListType],[VisitColumnID],[Header],[SortOrder]) values (@userID,@listType,@key,@header,@sort)", "");
             command.Parameters.Include(new cParameter("@userID", DbType.Int32, 0, userID));
             command.Parameters.Include(new cParameter("@listType", DbType.Int32, 0, (int)listType));
             command.Parameters.Include(new cParameter("@key", DbType.String, 50, field.FieldKey));
