@@ -20,7 +20,8 @@ public enum eFileCreate
 {
     No,
     NoRecords,
-    Yes
+    Yes,
+    Included = 4002
 }
 
 public enum eFileElementDataType

@@ -17,22 +17,22 @@ namespace LORLANIX.FileCreate
             IVerifyType verifyType = recordVerifyType;
 
             eEditLibrary editLibrary = cCommonMethods.ParseEnum<eEditLibrary>(
-                    fileSettings[eFileSetting.BatchEditLibrary], eEditLibrary.CIHI);
+                    fileSettings[eFileSetting.EditLibrary], eEditLibrary.System);
 
             // A record that has already passed the system edits keeps its result and is not
             // loaded.
-            if (recordVerifyType.VerifyTypeSystem != eVerifyType.Verify_Pass) //no need to run edits if already passed.
+            if (recordVerifyType.VerifyTypeSystem != eVerifyType.Pass) //no need to run edits if already passed.
             {
                 // Edits run when verification is skipped, when a non-custom library meets a system
                 // result, or when a non-CIHI library meets a custom result.
-                if (fileSettings[eFileSetting.Skip_Verify] == "1" ||
-                    (editLibrary != eEditLibrary.Custom && fileSettings[eFileSetting.Skip_Verify] != "1" && recordVerifyType.VerifyTypeSystem != eVerifyType.None) ||
-                    (editLibrary != eEditLibrary.CIHI && fileSettings[eFileSetting.Skip_Verify] != "1" && recordVerifyType.VerifyTypeEMT != eVerifyType.None))
+                if (fileSettings[eFileSetting.CompleteReVerify] == "1" ||
+                    (editLibrary != eEditLibrary.Custom && fileSettings[eFileSetting.CompleteReVerify] != "1" && recordVerifyType.VerifyTypeSystem != eVerifyType.Idle) ||
+                    (editLibrary != eEditLibrary.System && fileSettings[eFileSetting.CompleteReVerify] != "1" && recordVerifyType.VerifyTypeEMT != eVerifyType.Idle))
                 {
                     // The record must load into the module before it can be verified. If it does
                     // not, the whole batch stops with an exception.
                     if (!cRecordFill.Execute(module, recordID))
-                        throw new WinRecsException(eWinRecsExceptionType.RecordNotFound, "Could not find record from batch list: " + recordID.ToString());
+                        throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID.ToString());
 
                     IMessages messages = new cMessages(
                             batchKey,
@@ -45,8 +45,8 @@ namespace LORLANIX.FileCreate
                             module,
                             messages,
                             cCommonMethods.ParseEnum<eEditLibrary>(
-                                    fileSettings[eFileSetting.BatchEditLibrary],
-                                    eEditLibrary.CIHI
+                                    fileSettings[eFileSetting.EditLibrary],
+                                    eEditLibrary.System
                                 )
                         );
                     messagesBatch.Include(messages);
@@ -57,7 +57,7 @@ namespace LORLANIX.FileCreate
                     {
                         cRecordEdit.Execute(module);
                         if (!cRecordSave.Execute(module))
-                            throw new WinRecsException(eWinRecsExceptionType.RecordSaveError,
+                            throw new WinRecsException(eWinRecsExceptionType.FAIL_ACTION,
                                 "Could not save record from batch list: " + recordID.ToString());
                     }
 

@@ -65,7 +65,7 @@ namespace LORLANIX.FileCreate
 				return "";
 			}
 
-			return fieldElement[LORLANIX.ClassInterfaces.eFieldValueKey.ValidateValue];
+			return fieldElement[LORLANIX.ClassInterfaces.eFieldValueKey.Validate];
 		}
 	}
 }

@@ -31,16 +31,16 @@ namespace LORLANIX.FileCreate
 			FileCreateType = fileCreateType;
 			// The sequence key is taken before the subclass constructor runs, so derived
 			// constructors can already use it.
-			SequenceKey = fileSettings[ClassInterfaces.eFileSetting.BatchSequenceKey];
+			SequenceKey = fileSettings[ClassInterfaces.eFileSetting.SequenceKey];
 			CoreController = coreController;
 			Module = module;
 			FileSettings = fileSettings;
-			IsBatchVerifyOnly = cCommonMethods.ParseBoolean(fileSettings[ClassInterfaces.eFileSetting.IsBatchVerifyOnly]);
-			IsErrorFile = cCommonMethods.ParseBoolean(fileSettings[ClassInterfaces.eFileSetting.IsErrorFile]);
+			IsBatchVerifyOnly = cCommonMethods.ParseBoolean(fileSettings[ClassInterfaces.eFileSetting.BatchVerifyOnly]);
+			IsErrorFile = cCommonMethods.ParseBoolean(fileSettings[ClassInterfaces.eFileSetting.AllowErrorFile]);
 
-			MessagesBatch = new cMessagesBatch(fileSettings[ClassInterfaces.eFileSetting.CIHIInstitutionNumber],
-											   fileSettings[ClassInterfaces.eFileSetting.BatchFiscalYear],
-											   fileSettings[ClassInterfaces.eFileSetting.BatchYearQuarter]);
+			MessagesBatch = new cMessagesBatch(fileSettings[ClassInterfaces.eFileSetting.InstitutionDisplay],
+											   fileSettings[ClassInterfaces.eFileSetting.BatchYear],
+											   fileSettings[ClassInterfaces.eFileSetting.BatchPeriod]);
 
 			// This virtual call runs before the derived constructor body, so overrides see only
 			// what the base has set so far.
@@ -50,7 +50,7 @@ namespace LORLANIX.FileCreate
 			CanCreateFile = eCanCreateFile.No;
 			// ProfileFolder must be set here, because derived constructors build FolderName from
 			// it.
-			ProfileFolder = cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[ClassInterfaces.eFileSetting.BatchLocation]), "CIHIDirectory").Trim();
+			ProfileFolder = cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[ClassInterfaces.eFileSetting.InstitutionSystem]), "CIHIDirectory").Trim();
 			FolderName = "";
 
 			TotalRecordCount = 0;
@@ -95,13 +95,13 @@ namespace LORLANIX.FileCreate
 		protected virtual void UpdateFileSettings()
 		{
 			cUpdateBatchSettings.Execute(CoreController,
-										 cCommonMethods.ParseLong(FileSettings[ClassInterfaces.eFileSetting.BatchLocation]),
-										 FileSettings[ClassInterfaces.eFileSetting.CIHIInstitutionNumber],
+										 cCommonMethods.ParseLong(FileSettings[ClassInterfaces.eFileSetting.InstitutionSystem]),
+										 FileSettings[ClassInterfaces.eFileSetting.InstitutionDisplay],
 										 SequenceKey,
-										 FileSettings[ClassInterfaces.eFileSetting.BatchSequenceNumber],
-										 cCommonMethods.ParseInteger(FileSettings[ClassInterfaces.eFileSetting.BatchFiscalYear]),
-										 cCommonMethods.ParseInteger(FileSettings[ClassInterfaces.eFileSetting.BatchYearQuarter]),
-										 cCommonMethods.ParseInteger(FileSettings[ClassInterfaces.eFileSetting.BatchQuarterPart]));
+										 FileSettings[ClassInterfaces.eFileSetting.SequenceNumber],
+										 cCommonMethods.ParseInteger(FileSettings[ClassInterfaces.eFileSetting.BatchYear]),
+										 cCommonMethods.ParseInteger(FileSettings[ClassInterfaces.eFileSetting.BatchPeriod]),
+										 cCommonMethods.ParseInteger(FileSettings[ClassInterfaces.eFileSetting.BatchClosed]));
 		}
 
 		/// <summary>
@@ -221,7 +221,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		public virtual bool CheckReverifyOption()
 		{
-			if (FileSettings[ClassInterfaces.eFileSetting.DoReverifyBatch] == "1")
+			if (FileSettings[ClassInterfaces.eFileSetting.CompleteReVerify] == "1")
 			{
 				return false;
 			}
@@ -231,7 +231,7 @@ namespace LORLANIX.FileCreate
 
 		public virtual bool CheckBatchYear()
 		{
-			switch (FileSettings[ClassInterfaces.eFileSetting.BatchFiscalYear])
+			switch (FileSettings[ClassInterfaces.eFileSetting.BatchYear])
 			{
 				case "2013": return true;
 				case "2023": return true;
@@ -276,11 +276,11 @@ namespace LORLANIX.FileCreate
 		public virtual bool CheckEarlierDateRange()
 		{
 			//dates found	
-			if (cCommonMethods.IsDate(FileSettings[ClassInterfaces.eFileSetting.DateRangeFrom]) && cCommonMethods.IsDate(FileSettings[ClassInterfaces.eFileSetting.DateRangeTo]))
+			if (cCommonMethods.IsDate(FileSettings[ClassInterfaces.eFileSetting.DateFrom]) && cCommonMethods.IsDate(FileSettings[ClassInterfaces.eFileSetting.DateTo]))
 			{
 				//too early dates
-				if (DateTime.Compare(cCommonMethods.ParseDateTime(FileSettings[ClassInterfaces.eFileSetting.DateRangeFrom]), DateTime.Now) > 0 ||
-				DateTime.Compare(cCommonMethods.ParseDateTime(FileSettings[ClassInterfaces.eFileSetting.DateRangeTo]), DateTime.Now) > 0)
+				if (DateTime.Compare(cCommonMethods.ParseDateTime(FileSettings[ClassInterfaces.eFileSetting.DateFrom]), DateTime.Now) > 0 ||
+				DateTime.Compare(cCommonMethods.ParseDateTime(FileSettings[ClassInterfaces.eFileSetting.DateTo]), DateTime.Now) > 0)
 				{
 					return false;
 				}
@@ -400,7 +400,7 @@ namespace LORLANIX.FileCreate
 			bool doNoErrors = true;
 			// The status is first set as if there were one record and no errors, then recomputed
 			// from the real messages after the loop.
-			CanCreateFile = cSetFileCreateStatus.Execute(IsBatchVerifyOnly, 1, eMessageType.NoError, false, IsErrorFile); // Default to at least 1 record
+			CanCreateFile = cSetFileCreateStatus.Execute(IsBatchVerifyOnly, 1, eMessageType.None, false, IsErrorFile); // Default to at least 1 record
 
 			foreach (IFileLayout fileLayout in FileLayouts)
 			{

@@ -25,14 +25,14 @@ namespace LORLANIX.FileCreate
 
             // The sequence number must be set before the file name is built, since the name is
             // derived from FileSettings.
-            FileSettings[eFileSetting.FormSequenceNumber] = cGetBatchSequenceNumber.Execute(
-                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionId]),
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
                 SequenceKey, 3);
             CanCreateCloseFile = true;
 
             // Submission files always go under the profile folder in MDS\Submit.
             FolderName = ProfileFolder + "\\MDS\\Submit";
-            FileName = cFileNameCIHI_CCRS.Execute(FileSettings[eFileSetting.SubmissionType], FileSettings);
+            FileName = cFileNameCIHI_CCRS.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
         }
 
 
@@ -88,7 +88,7 @@ namespace LORLANIX.FileCreate
 
             // The facility is valid only when its setting "MDS_CI" plus the batch year, e.g.
             // "MDS_CI2018", parses to 1.
-            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionId]), "MDS_CI" + FileSettings[eFileSetting.BatchYear])) == 1)
+            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "MDS_CI" + FileSettings[eFileSetting.BatchYear])) == 1)
             {
                 return true;
             }

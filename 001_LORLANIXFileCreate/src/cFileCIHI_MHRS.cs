@@ -12,7 +12,7 @@ public class cFileCIHI_MHRS : cFile
     {
         // The batch number must be set before FileName is built, because the name is built from
         // FileSettings, which holds it.
-        FileSettings[eFileSetting.BatchNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.FacilityNumber]), SequenceKey, 3);
+        FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
         CanCreateCloseFile = true;
         FolderName = ProfileFolder + "\\MHRS\\Submit";
         FileName = cFileNameCIHI_MHRS.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
@@ -55,7 +55,7 @@ public class cFileCIHI_MHRS : cFile
         {
             return true;
         }
-        if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.FacilityNumber]), "MHRS_CI" + FileSettings[eFileSetting.BatchQuarter])) == 1)
+        if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "MHRS_CI" + FileSettings[eFileSetting.BatchYear])) == 1)
         {
             return true;
         }

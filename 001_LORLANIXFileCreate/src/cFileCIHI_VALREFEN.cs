@@ -15,8 +15,8 @@ namespace LORLANIX.FileCreate
             ) : base(eFileCreateType.VALREFEN_CIHI_File, coreController, module, fileSettings)
         {
             // Here 2 is passed as the width argument, unlike 3 in the NACRS wrappers.
-            FileSettings[(int)eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(
-                cCommonMethods.ParseLong(FileSettings[(int)eFileSetting.FacilityID])
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem])
                 , SequenceKey
                 , 2);
 
@@ -26,7 +26,7 @@ namespace LORLANIX.FileCreate
 
             FolderName = this.ProfileFolder + @"\VALREFEN\Submit";  //Do not localize.
             // Unlike the NACRS wrappers, the name is not copied into FileSettings.
-            FileName = cFileNameCIHI_VALREFEN.Execute(FileSettings[(int)eFileSetting.FileCreateFI], this.FileSettings);
+            FileName = cFileNameCIHI_VALREFEN.Execute(FileSettings[eFileSetting.BatchYear], this.FileSettings);
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()
@@ -60,8 +60,8 @@ namespace LORLANIX.FileCreate
             // The setting key is "VALREFEN_CI" plus the FI value with no underscore; only a parsed
             // value of 1 allows submission.
             if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(
-                cCommonMethods.ParseLong(this.FileSettings[(int)eFileSetting.FacilityID])
-                , @"VALREFEN_CI" + this.FileSettings[(int)eFileSetting.FileCreateFI])) == 1)
+                cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem])
+                , @"VALREFEN_CI" + this.FileSettings[eFileSetting.BatchYear])) == 1)
             {
                 return true;
             }

@@ -13,14 +13,14 @@ namespace LORLANIX.FileCreate
 		{
 			// The sequence number must be set before the file name is built, because the name
 			// embeds it; it is requested with a width of 3.
-			FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]), SequenceKey, 3);
+			FileSettings[LORLANIX.ClassInterfaces.eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]), SequenceKey, 3);
 			// Disabling the close file means Load never returns CloseFile for this type, even when
 			// no records are found.
 			CanCreateCloseFile = false;
 			FolderName = ProfileFolder + @"\MDS\Submit";
 			// FileName depends on BatchSequenceNumber, which was written into FileSettings just
 			// above.
-			FileName = cFileNameCIHI_CCRS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear], FileSettings);
+			FileName = cFileNameCIHI_CCRS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear], FileSettings);
 		}
 
 		/// <summary>
@@ -45,9 +45,9 @@ namespace LORLANIX.FileCreate
 		{
 			// The header always declares a record count of "1", since exactly one contact record
 			// follows it.
-			FileRecords.Include(cControlHeaderCIHI_CCRS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.CIHIInstitutionNumber],
-																 FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear],
-																 FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYearQuarter],
+			FileRecords.Include(cControlHeaderCIHI_CCRS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionDisplay],
+																 FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear],
+																 FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchPeriod],
 																 "1"));  // record count of 1
 		}
 
@@ -69,22 +69,22 @@ namespace LORLANIX.FileCreate
 		protected override void UpdateFileSettings()
 		{
 			//delete for this location
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
-											  "MDS_CI" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear]);
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]),
+											  "MDS_CI" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear]);
 
 			//update for this location
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
-											"MDS_CI" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear],
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]),
+											"MDS_CI" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear],
 											"1");
 
 			//delete for this location
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]),
 											  SequenceKey);
 
 			//update for this location
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]),
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]),
 											SequenceKey,
-											FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchSequenceNumber]);
+											FileSettings[LORLANIX.ClassInterfaces.eFileSetting.SequenceNumber]);
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private string GetInstitutionRecordValues()
 		{
-			long loc = cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]);
+			long loc = cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]);
 			if (loc == 0)
 			{
 				return "";
@@ -104,7 +104,7 @@ namespace LORLANIX.FileCreate
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append("CI");
 			// Institution number occupies 5 characters, e.g. "123" becomes "123  ".
-			sb.Append(cCommonMethods.Left(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.CIHIInstitutionNumber].PadRight(5, ' '), 5));
+			sb.Append(cCommonMethods.Left(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionDisplay].PadRight(5, ' '), 5));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContact1").PadRight(50, ' '), 50));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactTel1").PadRight(10, ' '), 10));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(loc, "MDS_CI_InternalContactExt1").PadRight(6, ' '), 6));

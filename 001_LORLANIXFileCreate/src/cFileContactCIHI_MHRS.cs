@@ -14,13 +14,13 @@ namespace LORLANIX.FileCreate
         {
             // The sequence number is fetched before the file name is built, because the name
             // embeds batchCreationCount.
-            FileSettings[eFileSetting.batchCreationCount] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.institutionId]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
             // A contact submission is a single file, so no close file is produced.
             CanCreateCloseFile = false;
 
             FolderName = ProfileFolder + @"\MHRS\Submit";
-            FileName = cFileNameCIHI_MHRS.Execute(FileSettings[eFileSetting.fiscalBatchYear], FileSettings);
+            FileName = cFileNameCIHI_MHRS.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()
@@ -32,7 +32,7 @@ namespace LORLANIX.FileCreate
             fileLayout.UpdateRecordProgress += FileLayout_UpdateRecordProgress;
             fileLayout.UpdateRecordProgressCount += FileLayout_UpdateRecordProgressCount;
 
-            _ = ((IFileLayouts)fileLayouts).Include(fileLayout);
+            ((IFileLayouts)fileLayouts).Include(fileLayout);
             return fileLayouts;
         }
 
@@ -40,9 +40,9 @@ namespace LORLANIX.FileCreate
         {
             // Control header with a batch count of "1", matching the single facility record
             // written after it.
-            _ = FileRecords.Include(cControlHeaderCIHI_MHRS.Execute(FileSettings[eFileSetting.subOrganizationCode],
-                                                        FileSettings[eFileSetting.fiscalBatchYear],
-                                                        FileSettings[eFileSetting.periodBatch], "1"));
+            FileRecords.Include(cControlHeaderCIHI_MHRS.Execute(FileSettings[eFileSetting.InstitutionDisplay],
+                                                        FileSettings[eFileSetting.BatchYear],
+                                                        FileSettings[eFileSetting.BatchPeriod], "1"));
         }
 
         /// <summary>
@@ -61,12 +61,12 @@ namespace LORLANIX.FileCreate
         {
             // Deleting before saving keeps one "MHRS_CI" + year entry per institution; the saved
             // value "1" marks the contact file as submitted for that fiscal year.
-            _ = cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.institutionId]), "MHRS_CI" + FileSettings[eFileSetting.fiscalBatchYear]);
-            _ = cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.institutionId]), "MHRS_CI" + FileSettings[eFileSetting.fiscalBatchYear], "1");
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "MHRS_CI" + FileSettings[eFileSetting.BatchYear]);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "MHRS_CI" + FileSettings[eFileSetting.BatchYear], "1");
 
             // Stores the sequence number used in this file name so the next fetch can build on it.
-            _ = cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.institutionId]), SequenceKey);
-            _ = cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.institutionId]), SequenceKey, FileSettings[eFileSetting.batchCreationCount]);
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, FileSettings[eFileSetting.SequenceNumber]);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private string GetInstitutionRecordValues()
         {
-            long institutionID = cCommonMethods.ParseLong(FileSettings[eFileSetting.institutionId]);
+            long institutionID = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]);
             // An unparsable or zero institution id gives an empty string, and no settings are
             // read.
             if (institutionID == 0)
@@ -85,7 +85,7 @@ namespace LORLANIX.FileCreate
             StringBuilder result = new();
             _ = result.Append("2 ");
             _ = result.Append("0000000000");
-            _ = result.Append(cCommonMethods.Left(FileSettings[eFileSetting.subOrganizationCode].PadRight(5, ' '), 5));
+            _ = result.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay].PadRight(5, ' '), 5));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacilityName").PadRight(50, ' '), 50));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_SiteName").PadRight(50, ' '), 50));
             _ = result.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionID, "MHRS_CI_FacAddressLine1").PadRight(50, ' '), 50));
@@ -142,7 +142,7 @@ namespace LORLANIX.FileCreate
 
             PreProcessFileHeader();
 
-            _ = FileRecords.Include(GetInstitutionRecordValues());
+            FileRecords.Include(GetInstitutionRecordValues());
 
             // The header is always included first, so this count reaches zero only if Include
             // skips both entries.

@@ -17,8 +17,8 @@ namespace LORLANIX.FileCreate
             // The batch sequence is fetched at construction, before FileName is built on line 25,
             // because FileSettings is passed to the name builder there. The same value is saved
             // back under SequenceKey only after a successful write.
-            FileSettings[eFileSetting.BatchSeq] = cGetBatchSequenceNumber.Execute(
-                cCommonMethods.ParseLong(FileSettings[eFileSetting.Location]),
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
                 SequenceKey,
                 2);
             // This file is written in one pass from Create, so there is no separate close step.
@@ -28,7 +28,7 @@ namespace LORLANIX.FileCreate
 
             // The name depends on TransYear and on the settings updated above, so this line must
             // stay after the BatchSeq assignment.
-            FileName = cFileNameCIHI_VALREFEN.Execute(FileSettings[eFileSetting.TransYear],FileSettings);
+            FileName = cFileNameCIHI_VALREFEN.Execute(FileSettings[eFileSetting.BatchYear],FileSettings);
         }
 
         /// <summary>
@@ -56,9 +56,9 @@ namespace LORLANIX.FileCreate
         protected override void PreProcessFileHeader()
         {
             FileRecords.Include(cControlHeaderCIHI_VALREFEN.Execute(
-                FileSettings[eFileSetting.FacilityNo],
-                FileSettings[eFileSetting.TransYear],
-                FileSettings[eFileSetting.SubmitNo],
+                FileSettings[eFileSetting.InstitutionDisplay],
+                FileSettings[eFileSetting.BatchYear],
+                FileSettings[eFileSetting.BatchPeriod],
                 "1",
                 "0"));
         }
@@ -78,22 +78,22 @@ namespace LORLANIX.FileCreate
         protected override void UpdateFileSettings()
         {
             cDeleteInstitutionSetting.Execute(
-                cCommonMethods.ParseLong(FileSettings[eFileSetting.Location]),
-                "VALREFEN_CI" + FileSettings[eFileSetting.TransYear]);
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
+                "VALREFEN_CI" + FileSettings[eFileSetting.BatchYear]);
 
             cSaveInstitutionSetting.Execute(
-                cCommonMethods.ParseLong(FileSettings[eFileSetting.Location]),
-                "VALREFEN_CI" + FileSettings[eFileSetting.TransYear],
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
+                "VALREFEN_CI" + FileSettings[eFileSetting.BatchYear],
                 "1");
 
             cDeleteInstitutionSetting.Execute(
-                cCommonMethods.ParseLong(FileSettings[eFileSetting.Location]),
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
                 SequenceKey);
 
             cSaveInstitutionSetting.Execute(
-                cCommonMethods.ParseLong(FileSettings[eFileSetting.Location]),
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
                 SequenceKey,
-                FileSettings[eFileSetting.BatchSeq]);
+                FileSettings[eFileSetting.SequenceNumber]);
         }
 
         /// <summary>
@@ -104,14 +104,14 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private string GetInstitutionRecordValues()
         {
-            long iLocation = cCommonMethods.ParseLong(FileSettings[eFileSetting.Location]);
+            long iLocation = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]);
 
             if (iLocation == 0) // Safety foe testing
                 return "";
 
             StringBuilder sb = new StringBuilder();
             sb.Append("I");
-            sb.Append(cCommonMethods.Left(FileSettings[eFileSetting.FacilityNo].PadRight(5, ' '),5));
+            sb.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay].PadRight(5, ' '),5));
             sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(iLocation, "VALREFEN_CI_FacilityType").PadRight(1, ' '), 1));         // Acute care
             sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(iLocation, "VALREFEN_CI_FacilitySizeA").PadRight(3, ' '), 3));        // Staffed beds
             sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(iLocation, "VALREFEN_CI_FacilitySizeO").PadRight(3, ' '), 3));        // Unstaffed acute care

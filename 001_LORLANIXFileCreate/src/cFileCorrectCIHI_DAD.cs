@@ -20,7 +20,7 @@ namespace LORLANIX.FileCreate
 			// The sequence number is read before the file name is built, because the name embeds
 			// it.
 			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(
-				cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), SequenceKey, 3);
+				cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			CanCreateCloseFile = false;
 
@@ -52,7 +52,7 @@ namespace LORLANIX.FileCreate
 			// The Province setting is passed where the header expects the institution number, so
 			// it fills the leading header field.
 			FileRecords.Include(cControlHeaderCorrectCIHI_DAD.Execute(
-				FileSettings[eFileSetting.Province],
+				FileSettings[eFileSetting.InstitutionDisplay],
 				FileSettings[eFileSetting.BatchYear],
 				FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),
 				TotalRecordCount.ToString()));
@@ -69,9 +69,9 @@ namespace LORLANIX.FileCreate
 		{
 			// Delete then save replaces the stored sequence number for this institution instead of
 			// adding a second setting.
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), SequenceKey);
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
 			cSaveInstitutionSetting.Execute(
-				cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), SequenceKey,
+				cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey,
 				FileSettings[eFileSetting.SequenceNumber]);
 		}
 
@@ -88,7 +88,7 @@ namespace LORLANIX.FileCreate
 			// Passes only when the institution setting for "DAD_FI_" plus the batch year parses to
 			// 1.
 			if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(
-				cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), "DAD_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
+				cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "DAD_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
 				return true;
 
 			return false;
@@ -120,7 +120,7 @@ namespace LORLANIX.FileCreate
 			: base(eFileLayoutType.DAD_CIHI_Correct, fileCreateType, coreController, module, fileSettings)
 		{
 			FileElements = cFileElementsCIHI_DAD.Execute(
-				FileSettings[eFileSetting.Province],
+				FileSettings[eFileSetting.InstitutionDisplay],
 				FileSettings[eFileSetting.BatchYear]);
 		}
 
@@ -167,14 +167,14 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
 			commandText.Append(" and s.IsCorrect = 2092 ");
 			commandText.Append(" and s.IsFileCreate = 2082 ");
-			commandText.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+			commandText.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 			// The date range is inclusive at both ends and is compared as the formatted text
 			// values.
 			commandText.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
 
 			// "A-C19" further restricts the batch to records with a diagnosis whose validate code
 			// starts with U071 or U072.
-			if (FileSettings[eFileSetting.FileType] == "A-C19")
+			if (FileSettings[eFileSetting.CareType] == "A-C19")
 			{
 				commandText.Append(" and exists (select er.RecordID ");
 				commandText.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -184,7 +184,7 @@ namespace LORLANIX.FileCreate
 				commandText.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
 				commandText.Append(" and es.IsCorrect = 2092 ");
 				commandText.Append(" and es.IsFileCreate = 2082 ");
-				commandText.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+				commandText.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 				commandText.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
 				commandText.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 				// Ties the subquery to the outer record, so the exists test is per record.
@@ -200,7 +200,7 @@ namespace LORLANIX.FileCreate
 		protected override string GetBatchVerifyCountSQL()
 		{
 			// to improve response time being included manually rather than in a stored procedure
-			if (FileSettings[eFileSetting.Reset] == "1")
+			if (FileSettings[eFileSetting.AllowErrorFile] == "1")
 				return "";
 
 			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
@@ -211,13 +211,13 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
 			commandText.Append(" and s.IsCorrect = 2092 ");
 			commandText.Append(" and s.IsFileCreate = 2082 ");
-			commandText.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+			commandText.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 			commandText.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
 			// Counts only records whose validity is missing or not 2061; the record list includes
 			// those too.
 			commandText.Append(" and (s.IsValid is null or s.IsValid != 2061) ");
 
-			if (FileSettings[eFileSetting.FileType] == "A-C19")
+			if (FileSettings[eFileSetting.CareType] == "A-C19")
 			{
 				commandText.Append(" and exists (select er.RecordID ");
 				commandText.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -227,7 +227,7 @@ namespace LORLANIX.FileCreate
 				commandText.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
 				commandText.Append(" and es.IsCorrect = 2092 ");
 				commandText.Append(" and es.IsFileCreate = 2082 ");
-				commandText.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+				commandText.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 				commandText.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
 				commandText.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 				commandText.Append(" and r.RecordID = er.RecordID) ");
@@ -239,7 +239,7 @@ namespace LORLANIX.FileCreate
 		protected override string GetBatchGrouperCountSQL()
 		{
 			// to improve response time being included manually rather than in a stored procedure
-			if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.None)
+			if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.NONE)
 				return "";
 
 			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
@@ -253,10 +253,10 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
 			commandText.Append(" and s.IsCorrect = 2092 ");
 			commandText.Append(" and s.IsFileCreate = 2082 ");
-			commandText.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+			commandText.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 			commandText.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
 
-			if (FileSettings[eFileSetting.FileType] == "A-C19")
+			if (FileSettings[eFileSetting.CareType] == "A-C19")
 			{
 				commandText.Append(" and exists (select er.RecordID ");
 				commandText.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -266,7 +266,7 @@ namespace LORLANIX.FileCreate
 				commandText.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
 				commandText.Append(" and es.IsCorrect = 2092 ");
 				commandText.Append(" and es.IsFileCreate = 2082 ");
-				commandText.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+				commandText.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 				commandText.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
 				commandText.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 				commandText.Append(" and r.RecordID = er.RecordID) ");
@@ -288,13 +288,13 @@ namespace LORLANIX.FileCreate
 
 			ICommand command = CreateCommand(eCommandType.StoredProcedure, procedureName, 60);
 			// Only the first character of the province setting is sent.
-			command.Parameters.Include(new DataAccess.cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
-			command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.Institution]));
+			command.Parameters.Include(new DataAccess.cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
 			command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
 			command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
 			command.Parameters.Include(new DataAccess.cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
 			command.Parameters.Include(new DataAccess.cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
-			command.Parameters.Include(new DataAccess.cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.FileType]));
+			command.Parameters.Include(new DataAccess.cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
 			command.Parameters.Include(new DataAccess.cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, LORLANIX_Coder));
 			return DataAccess.cDataAccess.GetInstance().RetrieveStatement(command);
 		}
@@ -306,7 +306,7 @@ namespace LORLANIX.FileCreate
 		protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
 		{
 			// In batch-verify mode records are checked but no lines are written.
-			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerify]) == true)
+			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) == true)
 				return;
 
 			System.Text.StringBuilder fileLine = new System.Text.StringBuilder();
@@ -363,7 +363,7 @@ namespace LORLANIX.FileCreate
 		{
 			// A province beginning with "6" leaves the correction flag and file date unchanged; a
 			// null command is added to the list.
-			if (cCommonMethods.Left(FileSettings[eFileSetting.Province], 1) == "6")
+			if (cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1) == "6")
 				return null;
 
 			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
@@ -371,7 +371,7 @@ namespace LORLANIX.FileCreate
 			// correction batches, and stamps the date as yyyy/mm/dd.
 			commandText.Append(" update s set s.IsCorrect = 2093, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
 			commandText.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
-			commandText.Append(" where l.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+			commandText.Append(" where l.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 			commandText.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
 			commandText.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]) + " ");
 			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
@@ -385,7 +385,7 @@ namespace LORLANIX.FileCreate
 			// correction file.
 			commandText.Append(" select [RecordID], 133, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
 			commandText.Append(CoreController.CoreControlDetail.User.UserID);
-			commandText.Append(" from W3_FileCreateRecordList where InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) + " ");
+			commandText.Append(" from W3_FileCreateRecordList where InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
 			commandText.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
 			commandText.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]) + " ");
 			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
@@ -403,11 +403,11 @@ namespace LORLANIX.FileCreate
 			commandText.Append(133);
 			// CareType is written empty and IsReSet as 0 whatever the settings hold.
 			commandText.Append(",'',0,");
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(",");
 			// The Province setting fills the InstNumber column, in the same way it fills the
 			// header's first field.
-			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Province]));
+			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
 			commandText.Append(",");
 			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			commandText.Append(",");

@@ -22,7 +22,7 @@ namespace LORLANIX.FileCreate
             : base(eFileCreateType.NACRS_CJRR3_CIHI_Correct, coreController, module, fileSettings)
         {
             // The stored sequence is read as 3 characters for this module tag and sequence key.
-            string tempBatchSequence = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), this.SequenceKey, 3);
+            string tempBatchSequence = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]), this.SequenceKey, 3);
 
             int seqNumInt = cCommonMethods.ParseInteger(tempBatchSequence);
 
@@ -36,7 +36,7 @@ namespace LORLANIX.FileCreate
 
             // This has to be set before the file name is built, because the name ends with the
             // volume sequence.
-            FileSettings[eFileSetting.VolumeSequence] = tempBatchSequence;
+            FileSettings[eFileSetting.SequenceNumber] = tempBatchSequence;
 
             // The header is added in PreProcessFileHeader, not through the base close-file step.
             this.CanCreateCloseFile = false;
@@ -45,7 +45,7 @@ namespace LORLANIX.FileCreate
             this.FolderName = string.Concat(this.ProfileFolder, @"\NACRS\Correct");
 
             //** FileName property.
-            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings); //"NAC" + Year /2011
+            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.BatchYear], this.FileSettings); //"NAC" + Year /2011
 
             // The reporting level code is read once here and used later when the header is
             // written.
@@ -53,7 +53,7 @@ namespace LORLANIX.FileCreate
 
             // ActualFileName is copied into the shared settings so later steps see the name that
             // was actually used.
-            FileSettings[eFileSetting.ActualFileName] = FileName;
+            FileSettings[eFileSetting.FileName] = FileName;
         }
 
         #endregion Constructors
@@ -95,13 +95,13 @@ namespace LORLANIX.FileCreate
             // keep whatever Filler already holds.
             if (this.InstitutionLevelCode == "D" || this.InstitutionLevelCode == "E")
             {
-                FileSettings[eFileSetting.Filler] = "1";
+                FileSettings[eFileSetting.PeriodClosure] = "1";
             }
 
 
             // The facility number is left-padded to at least 2 characters. The record count comes
             // from VerifyRecordCount, not from GetTotalBatchRecordCount.
-            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalRelease], this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings[eFileSetting.FacilityNumber].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.Filler], this.FileSettings[eFileSetting.ProcessingStatus]));
+            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.InstitutionDisplay], this.FileSettings[eFileSetting.BatchYear], this.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.PeriodClosure], this.FileSettings[eFileSetting.SubmitType]));
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace LORLANIX.FileCreate
             // The old value is deleted before the new one is saved, so one value stays stored per
             // module tag and sequence key. The next run then starts from the number this file
             // used.
-            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey);
-            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey, this.FileSettings[eFileSetting.VolumeSequence]);
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, this.FileSettings[eFileSetting.SequenceNumber]);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private string GetInstitutionLevelCode()
         {
-            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), "NFI_ReportingLevelCode");
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "NFI_ReportingLevelCode");
         }
 
         ///<summary>
@@ -149,7 +149,7 @@ namespace LORLANIX.FileCreate
 
             // Outside verify-only runs, a file is produced only when the NACRS_FI_ setting for
             // this fiscal year parses to 1. A missing setting or any other value skips the file.
-            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), "NACRS_FI_" + this.FileSettings[eFileSetting.FiscalYearBatch])) == 1)
+            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]), "NACRS_FI_" + this.FileSettings[eFileSetting.BatchYear])) == 1)
             {
                 return true;
             }

@@ -20,7 +20,7 @@ namespace LORLANIX.FileCreate
         internal cFileCorrectCIHI_SDS(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.SDS_CIHI_Correct, coreController, module, fileSettings)
         {
             // Increase batch sequence number
-            FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
             // Special case for SDS to force it to using CanCreateCloseFile set to False
             CanCreateCloseFile = false;
@@ -72,7 +72,7 @@ namespace LORLANIX.FileCreate
         {
             // The header takes the province setting as its institution value and the total record
             // count as its batch count, so it has to run after the total record count is known.
-            FileRecords.Include(cControlHeaderCorrectCIHI_SDS.Execute(FileSettings[eFileSetting.Province], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
+            FileRecords.Include(cControlHeaderCorrectCIHI_SDS.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
         }
 
         #endregion PreProcessFileHeader
@@ -105,8 +105,8 @@ namespace LORLANIX.FileCreate
         {
             // The old sequence value is deleted before the new one is saved, so the institution
             // keeps one stored value for this sequence key.
-            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]), SequenceKey);
-            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]), SequenceKey, FileSettings[eFileSetting.BatchSequenceNumber]);
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, FileSettings[eFileSetting.SequenceNumber]);
         }
 
         #endregion UpdateFileSettings
@@ -126,7 +126,7 @@ namespace LORLANIX.FileCreate
             }
             // The facility file counts as present only when the setting for this batch year holds
             // exactly 1; a missing or non-numeric value fails the check.
-            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]), "SDS_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
+            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "SDS_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
             {
                 return true;
             }

@@ -23,7 +23,7 @@ namespace LORLANIX.FileCreate
         {
             // The stored sequence is used as it is, with no increment, unlike the CJRR3 correct
             // and delete classes. For example, a stored "004" gives volume "004".
-            FileSettings[eFileSetting.VolumeSequence] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), this.SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]), this.SequenceKey, 3);
 
             // The header is added in PreProcessFileHeader, not through the base close-file step.
             this.CanCreateCloseFile = false;
@@ -32,14 +32,14 @@ namespace LORLANIX.FileCreate
             this.FolderName = string.Concat(this.ProfileFolder, @"\NACRS0\Correct");
 
             //** FileName property.
-            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings); //"NAC" + Year /2011
+            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.BatchYear], this.FileSettings); //"NAC" + Year /2011
 
             // The code is read and kept here, but this class's header step does not use it.
             this.InstitutionLevelCode = GetInstitutionLevelCode();
 
             // ActualFileName is copied into the shared settings so later steps see the name that
             // was actually used.
-            FileSettings[eFileSetting.ActualFileName] = FileName;
+            FileSettings[eFileSetting.FileName] = FileName;
         }
 
         #endregion Constructors
@@ -84,7 +84,7 @@ namespace LORLANIX.FileCreate
         {
             // Filler goes into the header as already set, because this class has no level-based
             // override. The facility number is left-padded to at least 2 characters.
-            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalRelease], this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings[eFileSetting.FacilityNumber].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.Filler], this.FileSettings[eFileSetting.ProcessingStatus]));
+            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.InstitutionDisplay], this.FileSettings[eFileSetting.BatchYear], this.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.PeriodClosure], this.FileSettings[eFileSetting.SubmitType]));
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace LORLANIX.FileCreate
         {
             // The old value is deleted before the new one is saved, so the sequence stays at the
             // number this file used.
-            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey);
-            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey, this.FileSettings[eFileSetting.VolumeSequence]);
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, this.FileSettings[eFileSetting.SequenceNumber]);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private string GetInstitutionLevelCode()
         {
-            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), "NFI_ReportingLevelCode");
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "NFI_ReportingLevelCode");
         }
 
         ///<summary>
@@ -131,7 +131,7 @@ namespace LORLANIX.FileCreate
 
             // Outside verify-only runs, a file is produced only when the NACRS_FI_ setting for
             // this fiscal year parses to 1.
-            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), "NACRS_FI_" + this.FileSettings[eFileSetting.FiscalYearBatch])) == 1)
+            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]), "NACRS_FI_" + this.FileSettings[eFileSetting.BatchYear])) == 1)
             {
                 return true;
             }

@@ -14,12 +14,12 @@ namespace LORLANIX.FileCreate
             : base(eFileCreateType.MADE_DAD_Correct, coreController, module, fileSettings) // Constructor - called from calling manager
         {
             // File Specific Processing
-            FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
             CanCreateCloseFile = false;
             FolderName = ProfileFolder + @"\DAD\Correct";
             // The file name needs the batch sequence number, so the sequence must be assigned
             // before this line.
-            FileName = cFileNameCorrectMADE_DAD.Execute(FileSettings[eFileSetting.FiscalBatchYear], FileSettings);
+            FileName = cFileNameCorrectMADE_DAD.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()
@@ -38,7 +38,7 @@ namespace LORLANIX.FileCreate
 		{
             // The province setting is passed as the institution argument, so the header starts
             // with the province value; the period is padded to two digits, so "3" becomes "03".
-            FileRecords.Include(cControlHeaderCorrectMADE_DAD.Execute(FileSettings[eFileSetting.Province], FileSettings[eFileSetting.FiscalBatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
+            FileRecords.Include(cControlHeaderCorrectMADE_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
         }
 
         protected override int GetTotalBatchRecordCount()

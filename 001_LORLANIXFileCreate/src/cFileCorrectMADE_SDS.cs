@@ -24,7 +24,7 @@ namespace LORLANIX.FileCreate
 			//---------------------------
 
 			//get newest batch sequence number, which will also create the initial record if it does not exist
-            FileSettings[eFileSetting.BatchSequenceNo] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			//---------------------------
 			//	MADE_SDS File settings
@@ -64,7 +64,7 @@ namespace LORLANIX.FileCreate
 		protected override void PreProcessFileHeader()
 		{
 			FileRecords.Include(cControlHeaderCorrectMADE_SDS.Execute(
-				FileSettings[eFileSetting.InstitutionCode],				//Province
+				FileSettings[eFileSetting.InstitutionDisplay],				//Province
 				FileSettings[eFileSetting.BatchYear],					//Fiscal year
                 FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),	//Quarter
 				TotalRecordCount.ToString()));							//Total record count
@@ -184,7 +184,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(" and s.IsFileCreate = 16082 ");
 			// ParseLong yields a number, so the institution is embedded as a numeric literal, not
 			// a quoted string.
-			sqlStatement.Append(" and v.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			sqlStatement.Append(" and v.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			// "between" includes both ends of the range; the dates are compared as the quoted
 			// strings FormatVarchar produces.
 			sqlStatement.Append(" and v.DischargeDate between ");
@@ -193,7 +193,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 
 			//add the C19 layout filter
-			if(FileSettings[eFileSetting.SDSType] == "D-C19")
+			if(FileSettings[eFileSetting.CareType] == "D-C19")
 			{
 				// For the D-C19 care type, a record qualifies only if one of its diagnoses starts
 				// with U071 or U072; the subquery repeats the outer filters and is tied back to
@@ -206,7 +206,7 @@ namespace LORLANIX.FileCreate
 				sqlStatement.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
 				sqlStatement.Append(" and es.IsCorrect = 16092 ");
 				sqlStatement.Append(" and es.IsFileCreate = 16082 ");
-			    sqlStatement.Append(" and ev.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			    sqlStatement.Append(" and ev.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			    sqlStatement.Append(" and ev.DischargeDate between ");
 			    sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			    sqlStatement.Append(" and ");
@@ -229,7 +229,7 @@ namespace LORLANIX.FileCreate
 		protected override string GetBatchVerifyCountSQL()
 		{
 			//if reverify option, return this string as an empty string
-			if(FileSettings[eFileSetting.BatchReverifyOption] == "1")
+			if(FileSettings[eFileSetting.AllowErrorFile] == "1")
 			{
 				// An empty string tells the base class to skip the unverified count when the
 				// reverify option is "1".
@@ -249,7 +249,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
 			sqlStatement.Append(" and s.IsCorrect = 16092 ");
 			sqlStatement.Append(" and s.IsFileCreate = 16082 ");
-			sqlStatement.Append(" and v.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			sqlStatement.Append(" and v.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sqlStatement.Append(" and v.DischargeDate between ");
 			sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			sqlStatement.Append(" and ");
@@ -257,7 +257,7 @@ namespace LORLANIX.FileCreate
 			
 			sqlStatement.Append(" and (s.IsValid is null or s.IsValid != 16061) ");		//not verified or not valid
 
-		    if(FileSettings[eFileSetting.SDSType] == "D-C19")
+		    if(FileSettings[eFileSetting.CareType] == "D-C19")
 		    {
 		        sqlStatement.Append(" and exists (select er.RecordID ");
 		        sqlStatement.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -267,7 +267,7 @@ namespace LORLANIX.FileCreate
 		        sqlStatement.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
 		        sqlStatement.Append(" and es.IsCorrect = 16092 ");
 		        sqlStatement.Append(" and es.IsFileCreate = 16082 ");
-			    sqlStatement.Append(" and ev.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			    sqlStatement.Append(" and ev.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			    sqlStatement.Append(" and ev.DischargeDate between ");
 			    sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			    sqlStatement.Append(" and ");
@@ -308,13 +308,13 @@ namespace LORLANIX.FileCreate
             string spName = cGetStoredProcedureNameDAD.Execute("FC_MADE_SDS_Correct", FileSettings[eFileSetting.BatchYear]);
             ICommand command = base.CreateCommand(eCommandType.StoredProcedure, spName, 60);
             // Only the first character of the institution code is passed as the province.
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionCode], 1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionNumber]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
-            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.SDSType]));
+            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, strLORLANIXCoder));
             
             return cDataAccess.GetInstance().RetrieveStatement(command);
@@ -393,7 +393,7 @@ namespace LORLANIX.FileCreate
 			// Only records placed in W3_FileCreateRecordList for this institution, year and period
 			// are updated.
 			sqlStatement.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
-			sqlStatement.Append(" where l.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			sqlStatement.Append(" where l.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sqlStatement.Append(" and l.BatchYear = "); sqlStatement.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			sqlStatement.Append(" and l.BatchPeriod = "); sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
@@ -414,7 +414,7 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(", convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
 			sqlStatement.Append(CoreController.CoreControlDetail.User.UserID);
 			sqlStatement.Append(" from W3_FileCreateRecordList where InstitutionNumber = ");
-			sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));					
+			sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));					
 			sqlStatement.Append(" and BatchYear = "); sqlStatement.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			sqlStatement.Append(" and BatchPeriod = "); sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 			
@@ -455,11 +455,11 @@ namespace LORLANIX.FileCreate
 			// CareType is written as an empty string and IsReSet as 0, which means a first-time
 			// creation.
 			sqlStatement.Append(",'',0,");
-			sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sqlStatement.Append(",");
 			// The institution code goes into InstSystem and the institution number goes into
 			// InstNumber.
-			sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionCode]));
+			sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
 			sqlStatement.Append(",");
 			sqlStatement.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			sqlStatement.Append(",");

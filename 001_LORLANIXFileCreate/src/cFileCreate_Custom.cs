@@ -22,9 +22,9 @@ namespace LORLANIX.FileCreate
         public override string Execute(IModule module, string value, int occurrence)
         {
             eModuleType moduleType = module.ModuleElement.ModuleType;
-            if (moduleType != eModuleType.DAD_Module)
+            if (moduleType != eModuleType.DAD)
             {
-                if (moduleType == eModuleType.NACRS_Module)
+                if (moduleType == eModuleType.NACRS)
                 {
                     return this.ProcessNACRS(module, value, occurrence);
                 }
@@ -66,12 +66,12 @@ namespace LORLANIX.FileCreate
         {
             // The batch sequence is computed before the file name is built, because the file name
             // ends with it.
-            this.FileSettings[eFileSetting.BatchSequence] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]), this.SequenceKey, 3);
+            this.FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]), this.SequenceKey, 3);
             this.CanCreateCloseFile = false;
             this.FolderName = this.ProfileFolder + "\\IAR\\Submit";
             // The file name depends on BatchSequence, so this line has to stay after the sequence
             // assignment above.
-            this.FileName = cFileNameIAR_MHRS.Execute(this.FileSettings[eFileSetting.FiscalBatchYear], this.FileSettings);
+            this.FileName = cFileNameIAR_MHRS.Execute(this.FileSettings[eFileSetting.BatchYear], this.FileSettings);
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()
@@ -128,11 +128,11 @@ namespace LORLANIX.FileCreate
 
         protected override void BuildModulesList()
         {
-            this.Modules.Add(eModuleID.IAR_REC, this.Module);
-            this.Modules.Add(eModuleID.IAR_SUB, this.CreatedModule(eModuleID.IAR_SUB));
-            this.Modules.Add(eModuleID.IAR_REF, this.CreatedModule(eModuleID.IAR_REF));
-            this.Modules.Add(eModuleID.IAR_MODEC, this.CreatedModule(eModuleID.IAR_MODEC));
-            this.Modules.Add(eModuleID.IAR_IND, this.CreatedModule(eModuleID.IAR_IND));
+            this.Modules.Add(eModuleID.CurrentMHRSA, this.Module);
+            this.Modules.Add(eModuleID.CurrentMHRSS, this.CreatedModule(eModuleID.CurrentMHRSS));
+            this.Modules.Add(eModuleID.CurrentMHRSC, this.CreatedModule(eModuleID.CurrentMHRSC));
+            this.Modules.Add(eModuleID.CurrentMHRSQ, this.CreatedModule(eModuleID.CurrentMHRSQ));
+            this.Modules.Add(eModuleID.CurrentMHRSD, this.CreatedModule(eModuleID.CurrentMHRSD));
         }
 
         protected override void SetFileSummary()
@@ -176,12 +176,12 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" left join (select m.RecordID, max(n.OperationTime) MaxUpdated  ");
             stringBuilder.AppendLine(" from VH_Visit m with (nolock) ");
             stringBuilder.AppendLine(" inner join dbo.AUD_OperationAudit n with (nolock) on m.RecordID = n.RecordID and n.AppID between 300000 and 399999 ");
-            stringBuilder.AppendLine(" where m.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + " ");
+            stringBuilder.AppendLine(" where m.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]).ToString() + " ");
             stringBuilder.AppendLine(" and m.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]) + " ");
             stringBuilder.AppendLine(" and n.Operation = " + ((int)eOperation.Save).ToString() + " ");
             stringBuilder.AppendLine(" group by m.RecordID) u on r.RecordID = u.RecordID ");
-            stringBuilder.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + ((int)eModuleType.IAR_Module).ToString() + " ");
-            stringBuilder.AppendLine(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + " ");
+            stringBuilder.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + ((int)eModuleType.MHRS).ToString() + " ");
+            stringBuilder.AppendLine(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]).ToString() + " ");
             stringBuilder.AppendLine(" and v.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]) + " ");
             // A deleted record is picked up only if it was already submitted and has not yet been
             // sent as a deletion.
@@ -211,18 +211,18 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" left join (select m.RecordID, max(n.OperationTime) MaxUpdated  ");
             stringBuilder.AppendLine(" from VH_Visit m with (nolock) ");
             stringBuilder.AppendLine(" inner join dbo.AUD_OperationAudit n with (nolock) on m.RecordID = n.RecordID and n.AppID between 300000 and 399999 ");
-            stringBuilder.AppendLine(" where m.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + " ");
+            stringBuilder.AppendLine(" where m.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]).ToString() + " ");
             stringBuilder.AppendLine(" and m.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]) + " ");
             stringBuilder.AppendLine(" and n.Operation = " + ((int)eOperation.Save).ToString() + " ");
             stringBuilder.AppendLine(" group by m.RecordID) u on r.RecordID = u.RecordID ");
-            stringBuilder.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + ((int)eModuleType.IAR_Module).ToString() + " ");
-            stringBuilder.AppendLine(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString() + "");
+            stringBuilder.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + ((int)eModuleType.MHRS).ToString() + " ");
+            stringBuilder.AppendLine(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]).ToString() + "");
             stringBuilder.AppendLine(" and v.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]) + "");
             stringBuilder.AppendLine(" and ((r.IsDelete > 0 and MHRS_IAR_CCIM.IAR_CCIM_IsSubmitted = " + ((int)eIAR_CCIM_IsSubmitted.Yes).ToString() + " and IAR_CCIM_IsCorrected <> " + ((int)eIAR_CCIM_IsCorrected.Deleted).ToString() + ") ");
             stringBuilder.AppendLine(" or ((r.IsDelete is null or r.IsDelete = 0) ");
             // Unless InvalidRecords is "1", the count only covers non-deleted records whose status
             // is missing or not Valid. The deleted-record branch is not filtered this way.
-            if (this.FileSettings[eFileSetting.InvalidRecords] != "1")
+            if (this.FileSettings[eFileSetting.AllowErrorFile] != "1")
             {
                 stringBuilder.Append(" and (s.IsValid is null or s.IsValid != " + ((int)eIsValid.Valid).ToString() + ") ");
             }
@@ -256,7 +256,7 @@ namespace LORLANIX.FileCreate
         {
             // In verification-count mode no lines are written. The counter only advances for lines
             // actually included.
-            if (!cCommonMethods.ParseBoolean(this.FileSettings[eFileSetting.GetVerificationCounts]) && content != null)
+            if (!cCommonMethods.ParseBoolean(this.FileSettings[eFileSetting.BatchVerifyOnly]) && content != null)
             {
                 this.CurrentRecord++;
                 fileRecords.Include(content["Data"].ToString());
@@ -358,10 +358,10 @@ namespace LORLANIX.FileCreate
             ICommand command = this.CreateCommand(eCommandType.StoredProcedure, storedProcedureName, 60);
             command.CommandTimeout = 3600;
             // Only the first character of the province setting is sent.
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province], 1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.Institution]));
-            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FiscalBatchYear]));
-            command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FiscalBatchPeriod]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+            command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -392,8 +392,8 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" from W3_FileCreateListMHRS_IAR l left join SU_IAR_Submited_Record s on s.RecordID = l.RecordID and s.X1 = l.X1 ");
             stringBuilder.AppendLine(" left join INST_LookUp h on h.RecordID = l.InstitutionNumber ");
             stringBuilder.AppendLine(" where l.IARSubmissionID = " + this.IARSubmissionID);
-            stringBuilder.AppendLine(" and l.BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
-            stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
+            stringBuilder.AppendLine(" and l.BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.BatchYear]).ToString());
+            stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             stringBuilder.AppendLine(" and s.RecordID is null ");
 
             return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
@@ -409,8 +409,8 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" set X2 = l.X2, CIHIDateSent = getdate() ");
             stringBuilder.AppendLine(" from W3_FileCreateListMHRS_IAR l inner join SU_IAR_Submited_Record s on s.RecordID = l.RecordID and s.X1 = l.X1 ");
             stringBuilder.AppendLine(" where l.IARSubmissionID = " + this.IARSubmissionID);
-            stringBuilder.AppendLine(" and l.BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
-            stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
+            stringBuilder.AppendLine(" and l.BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.BatchYear]).ToString());
+            stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             stringBuilder.AppendLine(" and l.X2 <> s.X2 ");
 
             return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
@@ -434,8 +434,8 @@ namespace LORLANIX.FileCreate
             stringBuilder.AppendLine(" , s.TimeCorrectedToCCIM = (case when l.X2 in ('C', 'D') then '" + submissionTime + "' else s.TimeCorrectedToCCIM end) ");  // time correction
             stringBuilder.AppendLine(" from [MHRS_IAR_CCIM] s inner join W3_FileCreateListMHRS_IAR l on s.RecordID = l.RecordID ");
             stringBuilder.AppendLine(" where l.IARSubmissionID = " + this.IARSubmissionID);
-            stringBuilder.AppendLine(" and l.BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
-            stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
+            stringBuilder.AppendLine(" and l.BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.BatchYear]).ToString());
+            stringBuilder.AppendLine(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             // Work-list rows with Z1 '8' do not change the submission status.
             stringBuilder.AppendLine(" and l.Z1 <> '8' ");
 
@@ -452,8 +452,8 @@ namespace LORLANIX.FileCreate
             stringBuilder.Append(" select distinct [RecordID], " + ((int)eFileCreateType.MHRS_IAR_File).ToString() + ", '" + submissionDate + "', '" + submissionTime + "', ");
             stringBuilder.Append(this.CoreController.CoreControlDetail.User.UserID);
             stringBuilder.Append(" from W3_FileCreateListMHRS_IAR where IARSubmissionID = " + this.IARSubmissionID);
-            stringBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
-            stringBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
+            stringBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.BatchYear]).ToString());
+            stringBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
@@ -468,16 +468,16 @@ namespace LORLANIX.FileCreate
             // AuditID.
             stringBuilder.Append(Guid.NewGuid());
 
-            stringBuilder.Append("'," + ((int)eModuleType.IAR_Module).ToString() + ",");
+            stringBuilder.Append("'," + ((int)eModuleType.MHRS).ToString() + ",");
             stringBuilder.Append(((int)eFileCreateType.MHRS_IAR_File).ToString());
             stringBuilder.Append(",'',0,");
-            stringBuilder.Append(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString());
+            stringBuilder.Append(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]).ToString());
             stringBuilder.Append(",");
-            stringBuilder.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.Province]));
+            stringBuilder.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.InstitutionDisplay]));
             stringBuilder.Append(",");
-            stringBuilder.Append(cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
+            stringBuilder.Append(cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.BatchYear]).ToString());
             stringBuilder.Append(",");
-            stringBuilder.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FiscalBatchPeriod]));
+            stringBuilder.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
             stringBuilder.Append(",");
             stringBuilder.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]));
             stringBuilder.Append(",");
@@ -496,9 +496,9 @@ namespace LORLANIX.FileCreate
             // The purge is scoped by institution, year and period, not by submission ID. It clears
             // every work-list row for that batch.
             stringBuilder.Append(" delete W3_FileCreateListMHRS_IAR ");
-            stringBuilder.Append(" where InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.Institution]).ToString());
-            stringBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.FiscalBatchYear]).ToString());
-            stringBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FiscalBatchPeriod]));
+            stringBuilder.Append(" where InstitutionNumber = " + cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]).ToString());
+            stringBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(this.FileSettings[eFileSetting.BatchYear]).ToString());
+            stringBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return this.CreateCommand(eCommandType.TextStatement, stringBuilder.ToString(), 60);
         }
@@ -531,10 +531,10 @@ namespace LORLANIX.FileCreate
             // For example, year "2020", period "01", province "X" and sequence "001" give
             // "IAR202001X001.xml".
             stringBuilder.Append("IAR");
-            stringBuilder.Append(fileSettings[eFileSetting.FiscalBatchYear]);
-            stringBuilder.Append(fileSettings[eFileSetting.FiscalBatchPeriod]);
-            stringBuilder.Append(fileSettings[eFileSetting.Province]);
-            stringBuilder.Append(fileSettings[eFileSetting.BatchSequence]);
+            stringBuilder.Append(fileSettings[eFileSetting.BatchYear]);
+            stringBuilder.Append(fileSettings[eFileSetting.BatchPeriod]);
+            stringBuilder.Append(fileSettings[eFileSetting.InstitutionDisplay]);
+            stringBuilder.Append(fileSettings[eFileSetting.SequenceNumber]);
             stringBuilder.Append(".xml");
 
             return stringBuilder.ToString();

@@ -23,13 +23,13 @@ namespace LORLANIX.FileCreate
 		{
 			// The serial number is drawn before the file name is built, because the name embeds
 			// it; it is only written back in UpdateFileSettings.
-			FileSettings[eFileSetting.FileSerialNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);
+			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			// This file type has no closing file.
 			CanCreateCloseFile = false;
 			FolderName = ProfileFolder + @"\DAD\Delete";
-			FileName = cFileNameDeleteCIHI_DAD.Execute(FileSettings[eFileSetting.SubmissionYear], FileSettings);
-			FileSettings[eFileSetting.FolderFileFull] = FileName;
+			FileName = cFileNameDeleteCIHI_DAD.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
+			FileSettings[eFileSetting.FileName] = FileName;
 		}
 
 		protected override IFileLayouts InitializeBatchFileLayouts()
@@ -47,7 +47,7 @@ namespace LORLANIX.FileCreate
 		{
 			// The header carries the total record count, so it must run after the records are
 			// counted; the period is zero-padded to two digits, e.g. "3" becomes "03".
-			FileRecords.Include(cControlHeaderDeleteCIHI_DAD.Execute(FileSettings[eFileSetting.InstitutionCode], FileSettings[eFileSetting.SubmissionYear], FileSettings[eFileSetting.SubmissionPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
+			FileRecords.Include(cControlHeaderDeleteCIHI_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
 		}
 
 		protected override int GetTotalBatchRecordCount()
@@ -61,8 +61,8 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		protected override void UpdateFileSettings()
 		{
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey);
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, FileSettings[eFileSetting.FileSerialNumber]);
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, FileSettings[eFileSetting.SequenceNumber]);
 		}
 
 		/// <summary>
@@ -76,7 +76,7 @@ namespace LORLANIX.FileCreate
 
 			// Any value other than 1, including a missing setting that parses to something else,
 			// blocks the file.
-			if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), "DAD_FI_" + FileSettings[eFileSetting.SubmissionYear])) == 1)
+			if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "DAD_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
 				return true;
 			else
 				return false;

@@ -22,7 +22,7 @@ namespace LORLANIX.FileCreate
             : base(eFileCreateType.NACRS_CJRR3_CIHI_Delete, coreController, module, fileSettings)
         {
             // The stored sequence is read as 3 characters for this module tag and sequence key.
-            string tempBatchSequence = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), this.SequenceKey, 3);
+            string tempBatchSequence = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]), this.SequenceKey, 3);
 
             int seqNumInt = cCommonMethods.ParseInteger(tempBatchSequence);
 
@@ -35,7 +35,7 @@ namespace LORLANIX.FileCreate
             // The pad keeps 3 digits only for values up to 999.
             tempBatchSequence = seqNumInt.ToString().PadLeft(3, '0');
 
-            FileSettings[eFileSetting.VolumeSequence] = tempBatchSequence;
+            FileSettings[eFileSetting.SequenceNumber] = tempBatchSequence;
 
             // The header is added in PreProcessFileHeader, not through the base close-file step.
             this.CanCreateCloseFile = false;
@@ -44,7 +44,7 @@ namespace LORLANIX.FileCreate
             this.FolderName = string.Concat(this.ProfileFolder, @"\NACRS\Correct");
 
             //** FileName property.
-            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings); //"NAC" + Year /2011
+            this.FileName = cFileNameCIHI_NACRS.Execute(this.FileSettings[eFileSetting.BatchYear], this.FileSettings); //"NAC" + Year /2011
 
             // The reporting level code is read once here and decides the Filler value when the
             // header is written.
@@ -52,7 +52,7 @@ namespace LORLANIX.FileCreate
 
             // ActualFileName is copied into the shared settings so later steps see the name that
             // was actually used.
-            FileSettings[eFileSetting.ActualFileName] = FileName;
+            FileSettings[eFileSetting.FileName] = FileName;
         }
 
         #endregion Constructors
@@ -91,13 +91,13 @@ namespace LORLANIX.FileCreate
             // Reporting level D or E sets Filler to "1" before the header is built.
             if (this.InstitutionLevelCode == "D" || this.InstitutionLevelCode == "E")
             {
-                FileSettings[eFileSetting.Filler] = "1";
+                FileSettings[eFileSetting.PeriodClosure] = "1";
             }
 
 
             // The facility number is left-padded to at least 2 characters. The record count comes
             // from VerifyRecordCount.
-            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.FiscalRelease], this.FileSettings[eFileSetting.FiscalYearBatch], this.FileSettings[eFileSetting.FacilityNumber].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.Filler], this.FileSettings[eFileSetting.ProcessingStatus]));
+            this.FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.InstitutionDisplay], this.FileSettings[eFileSetting.BatchYear], this.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), this.VerifyRecordCount.ToString(), this.FileSettings[eFileSetting.PeriodClosure], this.FileSettings[eFileSetting.SubmitType]));
         }
 
         /// <summary>
@@ -116,8 +116,8 @@ namespace LORLANIX.FileCreate
         protected override void UpdateFileSettings()
         {
             // The plus-2 value is saved as the stored sequence, so the next run starts after it.
-            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey);
-            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), SequenceKey, this.FileSettings[eFileSetting.VolumeSequence]);
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, this.FileSettings[eFileSetting.SequenceNumber]);
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private string GetInstitutionLevelCode()
         {
-            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.ModuleTagID]), "NFI_ReportingLevelCode");
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "NFI_ReportingLevelCode");
         }
 
         ///<summary>
@@ -143,7 +143,7 @@ namespace LORLANIX.FileCreate
 
             // Outside verify-only runs, a file is produced only when the NACRS_FI_ setting for
             // this fiscal year parses to 1.
-            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.ModuleTagID]), "NACRS_FI_" + this.FileSettings[eFileSetting.FiscalYearBatch])) == 1)
+            if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem]), "NACRS_FI_" + this.FileSettings[eFileSetting.BatchYear])) == 1)
             {
                 return true;
             }

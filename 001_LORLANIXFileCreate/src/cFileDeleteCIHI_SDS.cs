@@ -11,13 +11,13 @@ namespace LORLANIX.FileCreate
 		{
 			// The batch number is read from the per-institution sequence setting with width 3 and
 			// only written back in UpdateFileSettings, so a failed run reuses the same number.
-			FileSettings[eFileSetting.BatchNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), SequenceKey, 3);
+			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			CanCreateCloseFile = false;
 
 			// Deletes go under SDS\Delete, while the institution file goes under SDS\Submit.
 			FolderName = ProfileFolder + "\\SDS\\Delete";
-			FileName = cFileNameDeleteCIHI_SDS.Execute(FileSettings[eFileSetting.PeriodYear], FileSettings);
+			FileName = cFileNameDeleteCIHI_SDS.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
 		}
 		#endregion
 		
@@ -39,7 +39,7 @@ namespace LORLANIX.FileCreate
 		{
 			// The header carries the total record count, so it must run after records are counted;
 			// the period is zero-padded to two characters, for example "4" becomes "04".
-			FileRecords.Include(cControlHeaderDeleteCIHI_SDS.Execute(FileSettings[eFileSetting.InstitutionNumber], FileSettings[eFileSetting.PeriodYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
+			FileRecords.Include(cControlHeaderDeleteCIHI_SDS.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
 		}
 		
 		protected override int GetTotalBatchRecordCount()
@@ -51,9 +51,9 @@ namespace LORLANIX.FileCreate
 		{
 			// The old sequence value is removed before the new one is saved, so only one value is
 			// kept per institution and key.
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), SequenceKey);
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
 
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), SequenceKey, FileSettings[eFileSetting.BatchNumber]);
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, FileSettings[eFileSetting.SequenceNumber]);
 		}
 
 		public override bool CheckFacilityFile()
@@ -64,7 +64,7 @@ namespace LORLANIX.FileCreate
 			// A delete batch needs the facility flag "SDS_FI_" plus the period year set to 1,
 			// which the institution file saves after it is created. A missing or non-numeric value
 			// parses as something other than 1 and blocks the batch.
-			if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), "SDS_FI_" + FileSettings[eFileSetting.PeriodYear])) == 1)
+			if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "SDS_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
 				return true;
 			else
 				return false;

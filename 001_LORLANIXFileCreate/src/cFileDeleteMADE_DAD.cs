@@ -16,11 +16,11 @@ namespace LORLANIX.FileCreate
             : base(eFileCreateType.MADE_DAD_Delete, coreController, module, fileSettings) // Constructor - called from calling manager
         {
             // File Specific Processing
-            FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
             CanCreateCloseFile = false;
             // The delete file goes to its own folder, separate from the correction files.
             FolderName = ProfileFolder + @"\DAD\Delete";
-            FileName = cFileNameDeleteMADE_DAD.Execute(FileSettings[eFileSetting.FiscalBatchYear], FileSettings);
+            FileName = cFileNameDeleteMADE_DAD.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()
@@ -37,7 +37,7 @@ namespace LORLANIX.FileCreate
 
         protected override void PreProcessFileHeader()
         {
-            FileRecords.Include(cControlHeaderDeleteMADE_DAD.Execute(FileSettings[eFileSetting.Province], FileSettings[eFileSetting.FiscalBatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
+            FileRecords.Include(cControlHeaderDeleteMADE_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), TotalRecordCount.ToString()));
         }
 
         protected override int GetTotalBatchRecordCount()

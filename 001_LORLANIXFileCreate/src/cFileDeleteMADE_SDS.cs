@@ -25,7 +25,7 @@ namespace LORLANIX.FileCreate
 			//---------------------------
 
 			//get newest batch sequence number, which will also create the initial record if it does not exist
-			FileSettings[eFileSetting.BatchSequenceNo] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);
+			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			//---------------------------
 			//	MADE SDS File settings
@@ -58,7 +58,7 @@ namespace LORLANIX.FileCreate
 			// Institution code is passed into the institution parameter and the total count into
 			// the sequence field, the same as in the correct file.
 			FileRecords.Include(cControlHeaderDeleteMADE_SDS.Execute(
-				FileSettings[eFileSetting.InstitutionCode],				//Province
+				FileSettings[eFileSetting.InstitutionDisplay],				//Province
 				FileSettings[eFileSetting.BatchYear],					//Fiscal year
                 FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),	//Quarter
 				TotalRecordCount.ToString()));							//Total record count
@@ -228,14 +228,14 @@ namespace LORLANIX.FileCreate
 			// Only flags 1 and 3 count as deletions; 0 and null mean active records.
 			sqlStatement.Append(" and r.IsDelete in (1, 3) ");			// 1 or 3 only 0 or NULL is not delete, 1 is Delete, 3 is DAD Abstract Support
 			sqlStatement.Append(" and s.IsFileCreate = 16082 ");		//even though there is now an IsDAD flag, this expects to have been set to create a DAD file
-			sqlStatement.Append(" and v.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			sqlStatement.Append(" and v.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sqlStatement.Append(" and v.DischargeDate between ");
 			sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			sqlStatement.Append(" and ");
 			sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 
 			//add the C19 layout filter
-			if(FileSettings[eFileSetting.SDSType] == "D-C19")
+			if(FileSettings[eFileSetting.CareType] == "D-C19")
 			{
 				sqlStatement.Append(" and exists (select er.RecordID ");
 				sqlStatement.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -244,7 +244,7 @@ namespace LORLANIX.FileCreate
 				sqlStatement.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 20000 ");
 				sqlStatement.Append(" and er.IsDelete in (1, 3) ");
 				sqlStatement.Append(" and es.IsFileCreate = 16082 ");
-			    sqlStatement.Append(" and ev.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			    sqlStatement.Append(" and ev.InstitutionNumber = "); sqlStatement.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			    sqlStatement.Append(" and ev.DischargeDate between ");
 			    sqlStatement.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			    sqlStatement.Append(" and ");
@@ -309,15 +309,15 @@ namespace LORLANIX.FileCreate
 			// partial file.
 			if (!cRecordFill.Execute(Module, recordID))
 			{
-				throw new WinRecsException(eWinRecsExceptionType.Break_Program, "Could not find record from batch list: " + recordID.ToString());
+				throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID.ToString());
 			}
 			else
 			{
 				cRecordEdit.Execute(Module);
 				// FK22606 is forced to "2" before the record is converted so the output reflects
 				// the delete.
-				Module.Fields["FK22606"].FieldElements[1][eFieldValueKey.Value] = "2";
-				Module.Fields["FK20009"].FieldElements[1][eFieldValueKey.FileValue] = "D";
+				Module.Fields["FK22606"].FieldElements[1][eFieldValueKey.System] = "2";
+				Module.Fields["FK20009"].FieldElements[1][eFieldValueKey.Validate] = "D";
 
 				fileRecords.Include(this.FileElements.ConvertRecord(Module));
 

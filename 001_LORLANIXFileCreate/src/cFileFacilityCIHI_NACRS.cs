@@ -17,12 +17,12 @@ namespace LORLANIX.FileCreate
 		{
 			// The submission number is fetched here so the header and file name can use it; it is
 			// only written back to settings after a successful create.
-			FileSettings[ eFileSetting.SubmissionNumber ] = cGetBatchSequenceNumber.Execute( cCommonMethods.ParseLong( FileSettings[ eFileSetting.InstitutionKey ] ),
+			FileSettings[ eFileSetting.SequenceNumber ] = cGetBatchSequenceNumber.Execute( cCommonMethods.ParseLong( FileSettings[ eFileSetting.InstitutionSystem ] ),
 				SequenceKey, 3 );
 
             // Must run before the file name is built, since FileSettings is passed to the name
             // builder.
-            FileSettings[ eFileSetting.SubmitLevel ] = GetSubmitLevel();
+            FileSettings[ eFileSetting.SubmitType ] = GetSubmitLevel();
 
 			CanCreateCloseFile = false;
 
@@ -58,8 +58,8 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override void PreProcessFileHeader()
 		{
-			FileRecords.Include( cControlHeaderCIHI_NACRS.Execute( FileSettings[ eFileSetting.InstitutionNumber ],
-                FileSettings[eFileSetting.BatchYear], "FI",  "000001", "0"  , FileSettings[eFileSetting.SubmitLevel] ) );
+			FileRecords.Include( cControlHeaderCIHI_NACRS.Execute( FileSettings[ eFileSetting.InstitutionDisplay ],
+                FileSettings[eFileSetting.BatchYear], "FI",  "000001", "0"  , FileSettings[eFileSetting.SubmitType] ) );
 		}
 
         protected override int GetTotalBatchRecordCount()
@@ -77,16 +77,16 @@ namespace LORLANIX.FileCreate
 		{
 	        // Delete-then-save replaces the per-year flag recording that a facility file was
 	        // produced for this batch year.
-	        cDeleteInstitutionSetting.Execute( cCommonMethods.ParseLong( FileSettings[eFileSetting.InstitutionKey]), "NACRS_FI_" + FileSettings[ eFileSetting.BatchYear ]);
+	        cDeleteInstitutionSetting.Execute( cCommonMethods.ParseLong( FileSettings[eFileSetting.InstitutionSystem]), "NACRS_FI_" + FileSettings[ eFileSetting.BatchYear ]);
 
-	        cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]),
+	        cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
 		             "NACRS_FI_" + FileSettings[eFileSetting.BatchYear], "1");
 
 			// Sequence Key
-			cDeleteInstitutionSetting.Execute( cCommonMethods.ParseLong( FileSettings[ eFileSetting.InstitutionKey ] ), SequenceKey );
+			cDeleteInstitutionSetting.Execute( cCommonMethods.ParseLong( FileSettings[ eFileSetting.InstitutionSystem ] ), SequenceKey );
             
-			cSaveInstitutionSetting.Execute( cCommonMethods.ParseLong( FileSettings[ eFileSetting.InstitutionKey ] ),
-				SequenceKey, FileSettings[ eFileSetting.SubmissionNumber ] );
+			cSaveInstitutionSetting.Execute( cCommonMethods.ParseLong( FileSettings[ eFileSetting.InstitutionSystem ] ),
+				SequenceKey, FileSettings[ eFileSetting.SequenceNumber ] );
         }
 
         #endregion Methods - Protected ( Abstract )
@@ -102,7 +102,7 @@ namespace LORLANIX.FileCreate
         {
             string level = "3";
 
-            string dr = cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), "NFI_ReportingLevelCode");
+            string dr = cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "NFI_ReportingLevelCode");
 
             if (dr == "A")
                 level = "1";
@@ -119,7 +119,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private string GetInstitutionRecordValues()
         {
-            long institutionKey = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]);
+            long institutionKey = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]);
 
             if (institutionKey == 0)
                 return "";
@@ -130,7 +130,7 @@ namespace LORLANIX.FileCreate
             // Province is right-aligned, unlike the other text fields, which are left-aligned by
             // PadRight.
             sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionKey, "NFI_ReportingFacilityProvince" ).PadLeft(2, ' '), 2));  //Province
-            sb.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionNumber].PadRight(5, ' '), 5));   //NACRS Abstracted By Facility
+            sb.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay].PadRight(5, ' '), 5));   //NACRS Abstracted By Facility
             sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionKey, "NFI_ReportingFacilityAcuteCareNumber" ).PadRight(5, ' '), 5));   //NACRS Facility
             sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionKey, "NFI_FacilityName" ).PadRight(35, ' '), 35));
             sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionKey, "NFI_FacilitySiteName" ).PadRight(35, ' '), 35));
@@ -283,7 +283,7 @@ namespace LORLANIX.FileCreate
 			// Selects the single institution row; the key is parsed to a number before being
 			// concatenated into the SQL.
 			sb.Append(" select RecordID from INST_LookUp with (nolock) where RecordID = ");
-			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]));
+			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
 			return sb.ToString();
 		}

@@ -363,11 +363,11 @@ namespace LORLANIX.FileCreate
       StringBuilder result = new StringBuilder();
 
       result.Append("CJR"); // 3 Letters
-      result.Append(fileSettings[eFileSetting.ProfileYear].PadLeft(4, '0')); // 4 Numbers
-      result.Append(fileSettings[eFileSetting.ProfileQuarter].PadLeft(2, '0')); // 2 Numbers
-      result.Append(fileSettings[eFileSetting.FacilityNumber]);
-      result.Append(fileSettings[eFileSetting.FileSequence]);
-      result.Append(fileSettings[eFileSetting.BatchSequenceNumber].PadLeft(2, '0')); // 2 Numbers
+      result.Append(fileSettings[eFileSetting.BatchYear].PadLeft(4, '0')); // 4 Numbers
+      result.Append(fileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0')); // 2 Numbers
+      result.Append(fileSettings[eFileSetting.InstitutionDisplay]);
+      result.Append(fileSettings[eFileSetting.SubmitType]);
+      result.Append(fileSettings[eFileSetting.SequenceNumber].PadLeft(2, '0')); // 2 Numbers
       result.Append(".txt");
 
       return result.ToString();
@@ -491,14 +491,14 @@ namespace LORLANIX.FileCreate
     {
       // The batch sequence is computed before the file name is built, because the name uses it. It
       // is taken from the facility ID and the sequence key, with a width of 2.
-      FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.FacilityID]), SequenceKey, 2);
+      FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 2);
 
       // Close-file creation is turned off for this file type.
       CanCreateCloseFile = false;
 
       FolderName = ProfileFolder + "\\CJRR\\Submit";
       // The name depends on the profile year. Before 2013 it is empty.
-      FileName = cFileNameInsertUpdateCIHI_CJRR.Execute(FileSettings[eFileSetting.ProfileYear], FileSettings);
+      FileName = cFileNameInsertUpdateCIHI_CJRR.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
     }
 
     protected override IFileLayouts InitializeBatchFileLayouts()
@@ -528,8 +528,8 @@ namespace LORLANIX.FileCreate
     {
       // The quarter is zero-padded here and again inside the header. The file sequence is passed
       // as the record type argument and the batch sequence as the sequence number.
-      FileRecords.Include(cControlHeaderCIHI_CJRR.Execute(FileSettings[eFileSetting.ProfileYear], FileSettings[eFileSetting.ProfileQuarter].PadLeft(2, '0'),
-        FileSettings[eFileSetting.FacilityNumber], FileSettings[eFileSetting.FileSequence], FileSettings[eFileSetting.BatchSequenceNumber], TotalRecordCount.ToString()));
+      FileRecords.Include(cControlHeaderCIHI_CJRR.Execute(FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),
+        FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.SubmitType], FileSettings[eFileSetting.SequenceNumber], TotalRecordCount.ToString()));
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace LORLANIX.FileCreate
             // The batch sequence number is fetched before the file name is built, because the name
             // and the control header both read it from the settings. A non-numeric institution
             // number is handled however ParseLong treats it.
-            FileSettings[eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 2);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 2);
             // This file type never produces a close file.
             CanCreateCloseFile = false;
             FolderName = $"{ProfileFolder}\\CJRR\\Submit";
@@ -48,9 +48,9 @@ namespace LORLANIX.FileCreate
             // The batch period is left-padded to two digits, so period 3 is written as "03".
             FileRecords.Include(cControlHeaderCIHI_CJRR.Execute(FileSettings[eFileSetting.BatchYear],
                 FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),
-                FileSettings[eFileSetting.VendorID],
-                FileSettings[eFileSetting.CampusID],
-                FileSettings[eFileSetting.BatchSequenceNumber],
+                FileSettings[eFileSetting.InstitutionDisplay],
+                FileSettings[eFileSetting.SubmitType],
+                FileSettings[eFileSetting.SequenceNumber],
                 TotalRecordCount.ToString()));
         }
 

@@ -21,12 +21,12 @@ namespace LORLANIX.FileCreate
 		internal cFileInstitutionCIHI_DAD(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.DAD_CIHI_Institution, coreController, module, fileSettings)
 		{
 			// The serial is drawn before the name is built, because the name embeds it.
-			FileSettings[eFileSetting.FileSerialNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, 3);
+			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			CanCreateCloseFile = false;
 			FolderName = ProfileFolder + @"\DAD\Submit";
-			FileName = cFileNameInstitutionCIHI_DAD.Execute(FileSettings[eFileSetting.SubmissionYear], FileSettings);
-			FileSettings[eFileSetting.FolderFileFull] = FileName;
+			FileName = cFileNameInstitutionCIHI_DAD.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
+			FileSettings[eFileSetting.FileName] = FileName;
 		}
 
 		protected override IFileLayouts InitializeBatchFileLayouts()
@@ -55,10 +55,10 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		protected override void UpdateFileSettings()
 		{
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), "DAD_FI_" + FileSettings[eFileSetting.SubmissionYear]);
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), "DAD_FI_" + FileSettings[eFileSetting.SubmissionYear], "1");
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey);
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), SequenceKey, FileSettings[eFileSetting.FileSerialNumber]);
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "DAD_FI_" + FileSettings[eFileSetting.BatchYear]);
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "DAD_FI_" + FileSettings[eFileSetting.BatchYear], "1");
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, FileSettings[eFileSetting.SequenceNumber]);
 		}
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private string GetInstitutionRecordValues()
 		{
-			long institutionNumber = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]);
+			long institutionNumber = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]);
 			// An institution number of 0, which includes one that fails to parse, yields an empty
 			// line.
 			if (institutionNumber == 0) { return ""; }
@@ -76,9 +76,9 @@ namespace LORLANIX.FileCreate
 			// The province and phone-extension fields are left-padded, while text fields are
 			// right-padded.
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionNumber, "DFI_ReportingFacilityProvince").PadLeft(2, ' '), 2));													
-			sb.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionCode].PadRight(5, ' '), 5));																			
+			sb.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay].PadRight(5, ' '), 5));																			
 			sb.Append("D");
-			sb.Append((cCommonMethods.Left(FileSettings[eFileSetting.SubmissionYear].PadLeft(4, ' '), 4)));
+			sb.Append((cCommonMethods.Left(FileSettings[eFileSetting.BatchYear].PadLeft(4, ' '), 4)));
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionNumber, "DFI_SiteStreetAddress1").PadRight(50, ' '), 50));											
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionNumber, "DFI_SiteStreetAddress2").PadRight(50, ' '), 50));											
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionNumber, "DFI_SiteCity").PadRight(35, ' '), 35));															
@@ -99,7 +99,7 @@ namespace LORLANIX.FileCreate
 			sb.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(institutionNumber, "DFI_SecondaryContactEmailAddress").PadRight(50, ' '), 50));		
 			// The two five-character codes change from M0004 to M0044 starting with submission
 			// year 2016.
-			if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.SubmissionYear]) < 2016)
+			if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2016)
 			{
 				sb.Append("M0004");																															 
 				sb.Append("M0004");

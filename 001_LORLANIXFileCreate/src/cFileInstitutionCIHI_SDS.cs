@@ -14,12 +14,12 @@ namespace LORLANIX.FileCreate
 		{
 			// Shares the sequence key mechanism with the delete file; the number is saved only
 			// after a successful create.
-			FileSettings[eFileSetting.BatchNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), SequenceKey, 3);
+			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			CanCreateCloseFile = false;
 
 			FolderName = ProfileFolder + "\\SDS\\Submit";
-			FileName = cFileNameInstitutionCIHI_SDS.Execute(FileSettings[eFileSetting.PeriodYear], FileSettings);
+			FileName = cFileNameInstitutionCIHI_SDS.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
 		}
 		#endregion
 
@@ -51,13 +51,13 @@ namespace LORLANIX.FileCreate
 		{
 			// Sets the "SDS_FI_" plus year flag to "1". CheckFacilityFile on delete batches needs
 			// this flag before it lets them run.
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), "SDS_FI_" + FileSettings[eFileSetting.PeriodYear]);
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "SDS_FI_" + FileSettings[eFileSetting.BatchYear]);
 
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), "SDS_FI_" + FileSettings[eFileSetting.PeriodYear], "1");
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "SDS_FI_" + FileSettings[eFileSetting.BatchYear], "1");
 
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), SequenceKey);
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
 
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]), SequenceKey, FileSettings[eFileSetting.BatchNumber]);
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, FileSettings[eFileSetting.SequenceNumber]);
 		}
 
 		/// <summary>
@@ -67,18 +67,18 @@ namespace LORLANIX.FileCreate
 		private string GetInstitutionRecordValues()
 		{
 			// A zero or unparsable institution key yields an empty line.
-			if (cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]) == 0)
+			if (cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) == 0)
 				return "";
 
-			long instKey = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]);
+			long instKey = cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]);
 			StringBuilder institutionLine = new StringBuilder();
 
 			// Province codes and phone extensions are right-aligned with PadLeft; text fields are
 			// left-aligned with PadRight.
 			institutionLine.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(instKey, "DFI_ReportingFacilityProvince").PadLeft(2, ' '), 2));
-			institutionLine.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionNumber].PadRight(5, ' '), 5));
+			institutionLine.Append(cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay].PadRight(5, ' '), 5));
 			institutionLine.Append("D");
-			institutionLine.Append(cCommonMethods.Left(FileSettings[eFileSetting.PeriodYear].PadLeft(4, ' '), 4));
+			institutionLine.Append(cCommonMethods.Left(FileSettings[eFileSetting.BatchYear].PadLeft(4, ' '), 4));
 			institutionLine.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(instKey, "DFI_SiteStreetAddress1").PadRight(50, ' '), 50));
 			institutionLine.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(instKey, "DFI_SiteStreetAddress2").PadRight(50, ' '), 50));
 			institutionLine.Append(cCommonMethods.Left(cSelectInstitutionElement.Execute(instKey, "DFI_SiteCity").PadRight(35, ' '), 35));
@@ -100,7 +100,7 @@ namespace LORLANIX.FileCreate
 
 			// The storage code changes from M0004 to M0044 starting with year 2016, and is written
 			// twice.
-			if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.PeriodYear]) < 2016)
+			if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2016)
 			{
 				institutionLine.Append("M0004");
 				institutionLine.Append("M0004");    // this is the storage type number

@@ -81,7 +81,7 @@ namespace LORLANIX.FileCreate {
 		protected ICommand CreateCommand(eCommandType commandType, string commandText, int commandTimeoutInMinutes = DEFAULT_COMMAND_TIMEOUT_IN_MINUTES) {
 			// The minutes value is multiplied by 60, so the default of 60 minutes passes 3600 to
 			// cCommand.
-			return new cCommand(commandType, commandText, cCoreController.DatabaseName, commandTimeoutInMinutes * DEFAULT_COMMAND_TIMEOUT_IN_MINUTES);
+			return new cCommand(commandType, commandText, cDataAccess.GetInstance().DatabaseName, commandTimeoutInMinutes * DEFAULT_COMMAND_TIMEOUT_IN_MINUTES);
 		}
 		protected virtual void BuildModulesList() { }
 
@@ -149,9 +149,9 @@ namespace LORLANIX.FileCreate {
 			VerifyRecordCount = 0;
 			OnUpdateRecordProgressCount(RequireVerifyCount, BatchDataSet.Tables[0].Rows.Count);
 
-			IMessagesBatch messagesBatch = new cMessagesBatch(this.FileSettings[eFileSetting.SrcPath]
-				, this.FileSettings[eFileSetting.FacilityN0]
-				, this.FileSettings[eFileSetting.FiscalYear]);
+			IMessagesBatch messagesBatch = new cMessagesBatch(this.FileSettings[eFileSetting.InstitutionDisplay]
+				, this.FileSettings[eFileSetting.BatchYear]
+				, this.FileSettings[eFileSetting.BatchPeriod]);
 
 			foreach (DataRow dr in BatchDataSet.Tables[0].Rows) {
 				// After a cancel the partly filled message batch is dropped and null is returned.
@@ -160,13 +160,13 @@ namespace LORLANIX.FileCreate {
 				// A record list with exactly four columns is taken to carry an AppID, so each row
 				// gets its own verify module; any other width uses Module.
 				var module = GetVerifyModule(BatchDataSet.Tables[0].Columns.Count == 4, dr);
-				var verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(dr["IsValid"].ToString(), eVerifyType.NotValidated), cCommonMethods.ParseEnum<eVerifyType>(dr["IsCustomValid"].ToString(), eVerifyType.NotValidated));
+				var verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(dr["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(dr["IsCustomValid"].ToString(), eVerifyType.Idle));
 				var returnVerifyType = cBatchVerify.Execute(batchKey, module, FileSettings, messagesBatch, cCommonMethods.ParseLong(dr["RecordID"].ToString()), verifyType);
 
 				// Only rows whose system result is neither NotValidated nor Passive count as
 				// verified.
-				if (returnVerifyType.VerifyTypeSystem != eVerifyType.NotValidated
-					&& returnVerifyType.VerifyTypeSystem != eVerifyType.Passive) {
+				if (returnVerifyType.VerifyTypeSystem != eVerifyType.Idle
+					&& returnVerifyType.VerifyTypeSystem != eVerifyType.Delete) {
 					VerifyRecordCount += 1;
 				}
 

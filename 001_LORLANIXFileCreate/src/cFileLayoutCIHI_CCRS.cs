@@ -56,16 +56,16 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		protected override void BuildModulesList()
 		{
-			this.Modules.Add(eModuleID.CCRS_Assessment, this.Module);
-			this.Modules.Add(eModuleID.CCRS_SecA, this.CreatedModule(eModuleID.CCRS_SecA));
-			this.Modules.Add(eModuleID.CCRS_SecB, this.CreatedModule(eModuleID.CCRS_SecB));
-			this.Modules.Add(eModuleID.CCRS_SecCD, this.CreatedModule(eModuleID.CCRS_SecCD));
-			this.Modules.Add(eModuleID.CCRS_SecE, this.CreatedModule(eModuleID.CCRS_SecE));
-			this.Modules.Add(eModuleID.CCRS_SecGHIJK, this.CreatedModule(eModuleID.CCRS_SecGHIJK));
-			this.Modules.Add(eModuleID.CCRS_SecLO, this.CreatedModule(eModuleID.CCRS_SecLO));
-			this.Modules.Add(eModuleID.CCRS_SecMP, this.CreatedModule(eModuleID.CCRS_SecMP));
-			this.Modules.Add(eModuleID.CCRS_SecU, this.CreatedModule(eModuleID.CCRS_SecU));
-			this.Modules.Add(eModuleID.CCRS_SecQR, this.CreatedModule(eModuleID.CCRS_SecQR));
+			this.Modules.Add(eModuleID.CurrentCCRS_0A, this.Module);
+			this.Modules.Add(eModuleID.CurrentCCRS_09, this.CreatedModule(eModuleID.CurrentCCRS_09));
+			this.Modules.Add(eModuleID.CurrentCCRS_17, this.CreatedModule(eModuleID.CurrentCCRS_17));
+			this.Modules.Add(eModuleID.CurrentCCRS_05, this.CreatedModule(eModuleID.CurrentCCRS_05));
+			this.Modules.Add(eModuleID.CurrentCCRS_01, this.CreatedModule(eModuleID.CurrentCCRS_01));
+			this.Modules.Add(eModuleID.CurrentCCRS_02, this.CreatedModule(eModuleID.CurrentCCRS_02));
+			this.Modules.Add(eModuleID.CurrentCCRS_03, this.CreatedModule(eModuleID.CurrentCCRS_03));
+			this.Modules.Add(eModuleID.CurrentCCRS_06, this.CreatedModule(eModuleID.CurrentCCRS_06));
+			this.Modules.Add(eModuleID.CurrentCCRS_07, this.CreatedModule(eModuleID.CurrentCCRS_07));
+			this.Modules.Add(eModuleID.CurrentCCRS_08, this.CreatedModule(eModuleID.CurrentCCRS_08));
 		}
 		/// <summary>
 		/// Set summary.
@@ -111,8 +111,8 @@ namespace LORLANIX.FileCreate
 			// also qualifies by admit date when its visit falls at most 14 days after admission.
 			// For example, an admission on the last day of the window with a visit 10 days later
 			// is still included.
-			sql.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateTo]));
-			sql.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateTo]));
+			sql.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]));
+			sql.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]));
 			sql.Append(" and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
 			// Rows come out grouped by AA1, and within each group in visit-date order.
 			sql.Append(" order by aa.AA1, v.VisitDate ");
@@ -136,13 +136,13 @@ namespace LORLANIX.FileCreate
 			sql.Append(" and (s.IsCorrect = 27092 ");
 			sql.Append(" or s.IsFileCreate = 27090 )");
 			sql.Append(" and v.InstitutionNumber = " + this.InstitutionNumberLiteral() + " ");
-			sql.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateTo]));
-			sql.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.FileDateTo]));
+			sql.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]));
+			sql.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateTo]));
 			sql.Append(" and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
 
 			// Only a test file counts records whose IsValid is 27084. Any other setting value,
 			// including a blank one, leaves them out.
-			if (this.FileSettings[eFileSetting.FileTestFile] != "1")
+			if (this.FileSettings[eFileSetting.AllowErrorFile] != "1")
 			{
 				sql.Append(" and (s.IsValid is null or s.IsValid != 27084) ");
 			}
@@ -178,9 +178,9 @@ namespace LORLANIX.FileCreate
 			// is applied by the procedures above.
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, "FC_CCRS_GetFileRecords", 60);
 			
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			return cDataAccess.GetInstance().RetrieveStatement(command);
 		}
 		/// <summary>
@@ -190,7 +190,7 @@ namespace LORLANIX.FileCreate
 		/// <param name="recordCount">Int32 - total record count in batch file.</param>
 		protected override void PreProcessFileHeader(cFileRecords fileRecords, Int32 recordCount)
 		{
-			fileRecords.Include(cControlHeaderCIHI_CCRS.Execute(this.FileSettings[eFileSetting.FileProvince], this.FileSettings[eFileSetting.FileBatchYear], this.FileSettings[eFileSetting.FileBatchPeriod], recordCount.ToString()));
+			fileRecords.Include(cControlHeaderCIHI_CCRS.Execute(this.FileSettings[eFileSetting.InstitutionDisplay], this.FileSettings[eFileSetting.BatchYear], this.FileSettings[eFileSetting.BatchPeriod], recordCount.ToString()));
 		}
 		/// <summary>
 		/// Check content for batch file, adding the record line.
@@ -202,7 +202,7 @@ namespace LORLANIX.FileCreate
 		{
 			// In verify-only mode, or with no content row, nothing is written and CurrentRecord
 			// does not advance.
-			if (cCommonMethods.ParseBoolean(this.FileSettings[eFileSetting.FileVerifyOnly]) || content == null)
+			if (cCommonMethods.ParseBoolean(this.FileSettings[eFileSetting.BatchVerifyOnly]) || content == null)
 			{
 				return;
 			}
@@ -312,17 +312,17 @@ namespace LORLANIX.FileCreate
 		private void ExecuteAdmitAssessment()
 		{
 			// The actual procedure name depends on the CCRS version setting.
-			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_AD_SubmitCorrect", this.FileSettings[eFileSetting.FileVersionCCRS]);
+			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_AD_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, commandText, 60);
 
 			// Only the first character of the province is passed, which matches the parameter size
 			// of 1.
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.FileProvince], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 		/// <summary>
@@ -330,15 +330,15 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private void ExecuteUpdateAssessment()
 		{
-			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_UP_SubmitCorrect", this.FileSettings[eFileSetting.FileVersionCCRS]);
+			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_UP_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, commandText, 60);
 
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.FileProvince], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 		/// <summary>
@@ -346,15 +346,15 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private void ExecuteFullAssessment()
 		{
-			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_FA_SubmitCorrect", this.FileSettings[eFileSetting.FileVersionCCRS]);
+			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_FA_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, commandText, 60);
 
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.FileProvince], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 		/// <summary>
@@ -362,15 +362,15 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private void ExecuteQuarterlyAssessment()
 		{
-			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_QA_SubmitCorrect", this.FileSettings[eFileSetting.FileVersionCCRS]);
+			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_QA_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, commandText, 60);
 
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.FileProvince], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 		/// <summary>
@@ -378,15 +378,15 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private void ExecuteMedicationAssessment()
 		{
-			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_MD_SubmitCorrect", this.FileSettings[eFileSetting.FileVersionCCRS]);
+			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_MD_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, commandText, 60);
 
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.FileProvince], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 		/// <summary>
@@ -395,15 +395,15 @@ namespace LORLANIX.FileCreate
 		private void ExecuteMedicationDelete()
 		{
 			// This runs with the same batch and date parameters as the submit procedures.
-			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_MD_Delete", this.FileSettings[eFileSetting.FileVersionCCRS]);
+			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_MD_Delete", this.FileSettings[eFileSetting.BatchYear]);
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, commandText, 60);
 
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.FileProvince], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 		/// <summary>
@@ -411,15 +411,15 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		private void ExecuteDischargeAssessment()
 		{
-			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_DC_SubmitCorrect", this.FileSettings[eFileSetting.FileVersionCCRS]);
+			string commandText = cGetStoredProcedureNameCCRS.Execute("FC_CCRS_DC_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			ICommand command = this.CreateCommand(eCommandType.StoredProcedure, commandText, 60);
 
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.FileProvince], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 		/// <summary>
@@ -431,7 +431,7 @@ namespace LORLANIX.FileCreate
 			// Leading and trailing spaces are trimmed, and the value is parsed with invariant
 			// culture. For example, " 0042 " becomes "42". Text that is not an integer throws a
 			// FormatException before any SQL is built.
-			return Int32.Parse(this.FileSettings[eFileSetting.FileInstitutionNumber].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+			return Int32.Parse(this.FileSettings[eFileSetting.InstitutionSystem].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
 		}
 		/// <summary>
 		/// Adds the institution and batch parameters to a command.
@@ -441,9 +441,9 @@ namespace LORLANIX.FileCreate
 		{
 			// Every batch command below filters on these three names, so the SQL must use exactly
 			// @institution, @batchYear and @batchPeriod.
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.FileInstitutionNumber]));
-			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.FileBatchPeriod]));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 		}
 		/// <summary>
 		/// Create command - CCRS_Abstract.
@@ -551,9 +551,9 @@ namespace LORLANIX.FileCreate
 			this.IncludeBatchParameters(command);
 			// Province is sent at full length here, unlike the procedures, which send only one
 			// character.
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 0, this.FileSettings[eFileSetting.FileProvince]));
-			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.FileDateTo]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 0, this.FileSettings[eFileSetting.InstitutionDisplay]));
+			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 			return command;
 		}
 		/// <summary>

@@ -29,11 +29,11 @@ namespace LORLANIX.FileCreate
 
 		protected override void BuildModulesList()
 		{
-			this.Modules.Add(eModuleID.Form_MHRS, this.Module);
-			this.Modules.Add(eModuleID.Form_MHRS_Medication, this.CreatedModule(eModuleID.Form_MHRS_Medication));
-			this.Modules.Add(eModuleID.Form_MHRS_Validation, this.CreatedModule(eModuleID.Form_MHRS_Validation));
-			this.Modules.Add(eModuleID.Form_MHRS_Restore, this.CreatedModule(eModuleID.Form_MHRS_Restore));
-			this.Modules.Add(eModuleID.Form_MHRS_Delete, this.CreatedModule(eModuleID.Form_MHRS_Delete));
+			this.Modules.Add(eModuleID.CurrentMHRSA, this.Module);
+			this.Modules.Add(eModuleID.CurrentMHRSS, this.CreatedModule(eModuleID.CurrentMHRSS));
+			this.Modules.Add(eModuleID.CurrentMHRSC, this.CreatedModule(eModuleID.CurrentMHRSC));
+			this.Modules.Add(eModuleID.CurrentMHRSQ, this.CreatedModule(eModuleID.CurrentMHRSQ));
+			this.Modules.Add(eModuleID.CurrentMHRSD, this.CreatedModule(eModuleID.CurrentMHRSD));
 		}
 
 		protected override void SetFileSummary()
@@ -75,7 +75,7 @@ namespace LORLANIX.FileCreate
 			query.Append(") ");
 
 			query.Append(" and v.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and v.VisitDate between ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]));
 			query.Append(" and ");
@@ -105,7 +105,7 @@ namespace LORLANIX.FileCreate
 			query.Append(") ");
 
 			query.Append(" and v.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and v.VisitDate between ");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]));
 			query.Append(" and ");
@@ -113,7 +113,7 @@ namespace LORLANIX.FileCreate
 
 			// Unless IncludeBatchErrors is exactly "1", records whose status is 312701 are left
 			// out of the verified count; a missing status is kept, because the null test keeps it.
-			if (this.FileSettings[eFileSetting.IncludeBatchErrors] != "1")
+			if (this.FileSettings[eFileSetting.AllowErrorFile] != "1")
 			{
 				query.Append(" and (s.IsValid is null or s.IsValid != ");
 				query.Append(312701);
@@ -144,9 +144,9 @@ namespace LORLANIX.FileCreate
 
 			var cmdFile = this.CreateCommand(eCommandType.StoredProcedure, "FC_MHRS_GetFileRecords", 60);
 
-			cmdFile.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdFile.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdFile.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdFile.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdFile.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdFile.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 
 			// The @institution value is sent as Int32, so a setting that is not a whole number
 			// fails at the database, not here.
@@ -157,9 +157,9 @@ namespace LORLANIX.FileCreate
 		{
 			fileRecords.Include(cControlHeaderCIHI_MHRS.Execute
 			(
-				FileSettings[eFileSetting.Province_Territory],
-				FileSettings[eFileSetting.CCI_ReportingPeriod],
-				FileSettings[eFileSetting.CCI_ProjectID],
+				FileSettings[eFileSetting.InstitutionDisplay],
+				FileSettings[eFileSetting.BatchYear],
+				FileSettings[eFileSetting.BatchPeriod],
 				recordCount.ToString()
 			));
 		}
@@ -168,7 +168,7 @@ namespace LORLANIX.FileCreate
 		{
 			// When IncludeCrc is on, this method adds no lines at all; the CurrentRecord counter
 			// is also left unchanged.
-			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.IncludeCrc]))
+			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
 				return;
 
 			if (content == null)
@@ -244,15 +244,15 @@ namespace LORLANIX.FileCreate
 		{
 			// The procedure name is resolved against the configured Version, so each assessment
 			// type can use a procedure tied to that version.
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_FA_SubmitCorrect", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_FA_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			var cmdSubmit = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
 			// Only the first character of the province setting is sent, to fit the one-character
 			// parameter.
-			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -261,13 +261,13 @@ namespace LORLANIX.FileCreate
 
 		private void ExecuteQuarterAssessment()
 		{
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_QA_SubmitCorrect", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_QA_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			var cmdSubmit = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
-			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -276,13 +276,13 @@ namespace LORLANIX.FileCreate
 
 		private void ExecuteDischargeAssessment()
 		{
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_DA_SubmitCorrect", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_DA_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			var cmdSubmit = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
-			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -291,13 +291,13 @@ namespace LORLANIX.FileCreate
 
 		private void ExecuteChangeAssessment()
 		{
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_CA_SubmitCorrect", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_CA_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			var cmdSubmit = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
-			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -306,13 +306,13 @@ namespace LORLANIX.FileCreate
 
 		private void ExecuteShortAssessment()
 		{
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_SA_SubmitCorrect", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_SA_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			var cmdSubmit = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
-			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdSubmit.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmdSubmit.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdSubmit.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmdSubmit.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -321,13 +321,13 @@ namespace LORLANIX.FileCreate
 
 		private void ExecuteMedicationAssessment()
 		{
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_MD_SubmitCorrect", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_MD_SubmitCorrect", this.FileSettings[eFileSetting.BatchYear]);
 			var cmd = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
-			cmd.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmd.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmd.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmd.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -336,13 +336,13 @@ namespace LORLANIX.FileCreate
 
 		private void ExecuteDelete()
 		{
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_Delete", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_Delete", this.FileSettings[eFileSetting.BatchYear]);
 			var cmdDelete = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
-			cmdDelete.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmdDelete.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdDelete.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdDelete.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdDelete.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmdDelete.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdDelete.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdDelete.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmdDelete.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmdDelete.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -351,13 +351,13 @@ namespace LORLANIX.FileCreate
 
 		private void ExecuteMedicationDelete()
 		{
-			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_MD_Delete", this.FileSettings[eFileSetting.Version]);
+			string storedProcedure = cGetStoredProcedureNameMHRS.Execute("FC_MHRS_MD_Delete", this.FileSettings[eFileSetting.BatchYear]);
 			var cmdDelete = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
 
-			cmdDelete.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.Province_Territory], 1)));
-			cmdDelete.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
-			cmdDelete.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
-			cmdDelete.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.CCI_ProjectID]));
+			cmdDelete.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			cmdDelete.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+			cmdDelete.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+			cmdDelete.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchPeriod]));
 			cmdDelete.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
 			cmdDelete.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
 
@@ -376,11 +376,11 @@ namespace LORLANIX.FileCreate
 			query.Append(" where s.IsFileCreate = ");
 			query.Append(312731);
 			query.Append(" and l.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and l.BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and l.BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
@@ -400,11 +400,11 @@ namespace LORLANIX.FileCreate
 			query.Append(312742);
 
 			query.Append(" and l.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and l.BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and l.BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
@@ -423,11 +423,11 @@ namespace LORLANIX.FileCreate
 			query.Append(312731);
 
 			query.Append(" and l.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and l.BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and l.BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
@@ -442,11 +442,11 @@ namespace LORLANIX.FileCreate
 			query.Append(" from [MHRS_Medication] s inner join W3_FileCreateListMHRS l on s.RecordID = l.RecordID ");
 
 			query.Append(" where l.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and l.BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and l.BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
@@ -463,11 +463,11 @@ namespace LORLANIX.FileCreate
 			// UserID is written into the SQL text as it stands, not passed as a parameter.
 			query.Append(this.CoreController.CoreControlDetail.User.UserID);
 			query.Append(" from W3_FileCreateListMHRS where InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
@@ -486,15 +486,15 @@ namespace LORLANIX.FileCreate
 			query.Append(197);
 			// CareType is left as an empty string and IsReSet as 0 for this file type.
 			query.Append(",'',0,");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(",");
 			// The province goes into the InstSystem column and the institution number into
 			// InstNumber, following the column list order.
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.Province_Territory]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.InstitutionDisplay]));
 			query.Append(",");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(",");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 			query.Append(",");
 			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.DateFrom]));
 			query.Append(",");
@@ -560,11 +560,11 @@ namespace LORLANIX.FileCreate
 			// '8'.
 			query.Append(" and l.Z1 <> 8 ");
 			query.Append(" and l.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and l.BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and l.BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
 
@@ -582,11 +582,11 @@ namespace LORLANIX.FileCreate
 			query.Append("' ");
 
 			query.Append(" and l.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and l.BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and l.BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}
@@ -600,11 +600,11 @@ namespace LORLANIX.FileCreate
 			query.Append(" where l.X2 = ");
 			query.Append(300051);
 			query.Append(" and l.InstitutionNumber = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CIHI_InfoSystemID]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.InstitutionSystem]));
 			query.Append(" and l.BatchYear = ");
-			query.Append(FormatNumber(this.FileSettings[eFileSetting.CCI_ReportingPeriod]));
+			query.Append(FormatNumber(this.FileSettings[eFileSetting.BatchYear]));
 			query.Append(" and l.BatchPeriod = ");
-			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.CCI_ProjectID]));
+			query.Append(cCommonMethods.FormatVarchar(this.FileSettings[eFileSetting.BatchPeriod]));
 
 			return this.CreateCommand(eCommandType.TextStatement, query.ToString(), 60);
 		}

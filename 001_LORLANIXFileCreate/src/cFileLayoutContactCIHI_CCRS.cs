@@ -43,7 +43,7 @@ namespace LORLANIX.FileCreate
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append(" select RecordID from INST_LookUp with (nolock) where RecordID = ");
-			sb.Append(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchLocation]));
+			sb.Append(cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]));
 
 			return sb.ToString();
 		}

@@ -39,7 +39,7 @@ namespace LORLANIX.FileCreate
         {
             StringBuilder sql = new();
             _ = sql.Append(" select RecordID from INST_LookUp with (nolock) where RecordID = ");
-            _ = sql.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.institutionId]));
+            _ = sql.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             return sql.ToString();
         }
 

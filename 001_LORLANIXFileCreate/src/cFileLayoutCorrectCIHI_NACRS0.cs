@@ -14,7 +14,7 @@ namespace LORLANIX.FileCreate
         {
             // Element definitions come from the NACRS1 table for the coded year, not from a
             // NACRS0-specific one.
-            FileElements = cFileElementsCIHI_NACRS1.Execute(FileSettings[eFileSetting.CodedYear]);  //use 1
+            FileElements = cFileElementsCIHI_NACRS1.Execute(FileSettings[eFileSetting.BatchYear]);  //use 1
         }
         private string InstitutionLevelCode { get; set; }
 
@@ -62,7 +62,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
             // The institution number is parsed to an integer before it is concatenated, so only a
             // number reaches the SQL text.
-            sql.Append(" and v.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append(" and v.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             // AdmitDate is filtered with BETWEEN, so both ends of the range are inclusive. The
             // rows are still ordered by VisitDate below.
             sql.Append(" and v.AdmitDate between "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
@@ -79,7 +79,7 @@ namespace LORLANIX.FileCreate
         protected override string GetBatchVerifyCountSQL()
         {
             // When VerifyHighLow is "1" an empty string is returned instead of a count query.
-            if (FileSettings[eFileSetting.VerifyHighLow] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
                 return "";
             StringBuilder sql = new StringBuilder();
             sql.Append(" select count(v.RecordID) ");
@@ -92,7 +92,7 @@ namespace LORLANIX.FileCreate
             sql.Append(" and s.IsFileCreate = 4002 ");  //OK for file creation
             sql.Append(" and s.IsLiteSubmit = 4551 ");  //Final Version
             sql.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
-            sql.Append(" and v.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append(" and v.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sql.Append(" and v.AdmitDate between "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sql.Append(" and "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // A null IsValid is kept, so records with no validity status are counted as valid
@@ -115,17 +115,17 @@ namespace LORLANIX.FileCreate
 
             // The procedure name depends on the coded year, so different years may call different
             // procedures.
-            string storedProcName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS0_Correct", FileSettings[eFileSetting.CodedYear]);
+            string storedProcName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS0_Correct", FileSettings[eFileSetting.BatchYear]);
             ICommand command = CreateCommand(eCommandType.StoredProcedure, storedProcName, 60);
             // Only the first character of the target province is passed, which matches the
             // parameter size of 1.
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.TargetProvince], 1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionNumber]));
-            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.CodedYear]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
+            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
-            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.TargetCareType]));
+            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, isLORLANIXCoder));
             return cDataAccess.GetInstance().RetrieveStatement(command);
         }
@@ -138,7 +138,7 @@ namespace LORLANIX.FileCreate
         {
             // In check-only mode no line is written. The rest of the batch process still runs for
             // the record.
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.CheckOnly]))
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
                 return;
 
             // The segments are joined in this fixed order with no separators. Each one arrives
@@ -167,7 +167,7 @@ namespace LORLANIX.FileCreate
             // Years 2022 and later append two more segments, so lines built for those years are
             // longer than lines for earlier years. A CodedYear that fails to parse takes the
             // shorter layout.
-            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]) >= 2022)
+            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) >= 2022)
             {
                 record.Append(content["EDVSElements"].ToString());
                 record.Append(content["Fiscal2022Elements"].ToString());
@@ -201,8 +201,8 @@ namespace LORLANIX.FileCreate
             sql.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             // The rows are chosen from the work list by layout, institution, coded year and batch
             // period, not by the date range. Every row for that key is updated.
-            sql.Append(" where l.LayoutType = 156 and l.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
-            sql.Append(" and l.BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]));
+            sql.Append(" where l.LayoutType = 156 and l.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
+            sql.Append(" and l.BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sql.Append(" and l.BatchPeriod = "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
         }
@@ -212,8 +212,8 @@ namespace LORLANIX.FileCreate
             StringBuilder sql = new StringBuilder();
             sql.Append(" update a set a.SubmissionLevelCode = 3470 ");
             sql.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
-            sql.Append(" where l.LayoutType = 156 and l.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
-            sql.Append(" and l.BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]));
+            sql.Append(" where l.LayoutType = 156 and l.InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
+            sql.Append(" and l.BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sql.Append(" and l.BatchPeriod = "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
         }
@@ -227,8 +227,8 @@ namespace LORLANIX.FileCreate
             sql.Append(" select [RecordID], 156, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
             // The user ID is concatenated directly into the SQL text.
             sql.Append(CoreController.CoreControlDetail.User.UserID);
-            sql.Append(" from W3_FileCreateRecordList where LayoutType = 156 and InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
-            sql.Append(" and BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]));
+            sql.Append(" from W3_FileCreateRecordList where LayoutType = 156 and InstitutionNumber = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
+            sql.Append(" and BatchYear = "); sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sql.Append(" and BatchPeriod = "); sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);
         }
@@ -242,16 +242,16 @@ namespace LORLANIX.FileCreate
             sql.Append("'" + Guid.NewGuid() + "',");
             sql.Append(30000 + ",");
             sql.Append(156 + ",'',0,");
-            sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]) + ",");
+            sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]) + ",");
             // The target province is written to the InstSystem column.
-            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.TargetProvince]) + ",");
-            sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.CodedYear]) + ",");
+            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]) + ",");
+            sql.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + ",");
             sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]) + ",");
             sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + ",");
             sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + ",");
             // The quoted file name is cut to 250 characters after quoting. A long name can
             // therefore lose its closing quote.
-            sql.Append(cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.OutputFileName]), 250) + ",");
+            sql.Append(cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileName]), 250) + ",");
             sql.Append(" getdate(), " + CoreController.CoreControlDetail.User.UserID + ")");
 
             return CreateCommand(eCommandType.TextStatement, sql.ToString(), 60);

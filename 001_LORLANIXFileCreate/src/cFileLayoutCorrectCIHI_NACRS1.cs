@@ -62,7 +62,7 @@ namespace LORLANIX.FileCreate
 			// The institution is parsed as an integer and the dates are passed through
 			// FormatVarchar before they go into the text. The verify count and the update commands
 			// build the same filters the same way, so change them together.
-			_sqlStatement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+			_sqlStatement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 			_sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 			// The special-study care types add an exists test on top of the base filter. Any other
 			// care type value leaves only the base filter.
@@ -83,7 +83,7 @@ namespace LORLANIX.FileCreate
 				_sqlStatement.Append(" and es.IsFileCreate = 4003 ");
 				_sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
 				_sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-				_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+				_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 				_sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 				// Only the first four characters of the validated diagnosis code are compared, so
 				// any longer code under one of these stems also matches.
@@ -111,7 +111,7 @@ namespace LORLANIX.FileCreate
 				_sqlStatement.Append(" and es.IsFileCreate = 4003 ");
 				_sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
 				_sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-				_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+				_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 				_sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 				// One diagnosis under either of these two stems is enough to include the visit.
 				_sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
@@ -129,7 +129,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		protected override string GetBatchVerifyCountSQL()
 		{
-			if (FileSettings[eFileSetting.IsReSet] == "1")
+			if (FileSettings[eFileSetting.AllowErrorFile] == "1")
 			{
 				return "";
 			}
@@ -146,7 +146,7 @@ namespace LORLANIX.FileCreate
 				_sqlStatement.Append(" and s.IsFileCreate = 4003 ");
 				_sqlStatement.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
 				_sqlStatement.Append(" and m.AmCareGroup = 'ED' ");
-				_sqlStatement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+				_sqlStatement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 				_sqlStatement.Append(" and v.AdmitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 				if (FileSettings[eFileSetting.CareType] == "B-E-O")
 				{
@@ -162,7 +162,7 @@ namespace LORLANIX.FileCreate
 					_sqlStatement.Append(" and es.IsFileCreate = 4003 ");
 					_sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
 					_sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-					_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+					_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 					_sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 					_sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
 					if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2020)
@@ -186,7 +186,7 @@ namespace LORLANIX.FileCreate
 					_sqlStatement.Append(" and es.IsFileCreate = 4003 ");
 					_sqlStatement.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
 					_sqlStatement.Append(" and em.AmCareGroup = 'ED' ");
-					_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+					_sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 					_sqlStatement.Append(" and ev.AdmitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 					_sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 					_sqlStatement.Append(" and r.RecordID = er.RecordID) ");
@@ -215,8 +215,8 @@ namespace LORLANIX.FileCreate
 			string _storedProcedureName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS1_Correct", FileSettings[eFileSetting.BatchYear]);
 			ICommand _command = CreateCommand(eCommandType.StoredProcedure, _storedProcedureName, 60);
 			// The province parameter is the first character of the institution code.
-			_command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionCode], 1)));
-			_command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionNumber]));
+			_command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			_command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
 			_command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
 			_command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
 			_command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
@@ -235,7 +235,7 @@ namespace LORLANIX.FileCreate
 		{
 			// A verify-only run writes no lines. The records are still read and counted by the
 			// base class.
-			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.IsVerifyOnly]) == true) { return; }
+			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) == true) { return; }
 
 			// The order of the appends sets the fixed layout, so each block must keep its place in
 			// the line. A DBNull column becomes an empty string, which shortens the line instead
@@ -294,7 +294,7 @@ namespace LORLANIX.FileCreate
 			_sqlStatement.Append(" update s set s.IsCorrect = 4016, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
 			// The status date uses style 111, which gives yyyy/mm/dd, for example 2024/03/05.
 			_sqlStatement.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
-			_sqlStatement.Append(" where l.LayoutType = 136 and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+			_sqlStatement.Append(" where l.LayoutType = 136 and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 			_sqlStatement.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			_sqlStatement.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
@@ -308,7 +308,7 @@ namespace LORLANIX.FileCreate
 			// Update the submission level of the NACRS_Assessment
 			_sqlStatement.Append(" update a set a.SubmissionLevelCode = 3471 ");
 			_sqlStatement.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
-			_sqlStatement.Append(" where l.LayoutType = 136 and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+			_sqlStatement.Append(" where l.LayoutType = 136 and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 			_sqlStatement.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			_sqlStatement.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
@@ -325,7 +325,7 @@ namespace LORLANIX.FileCreate
 			// ProcessTime uses style 14 (hh:mi:ss:mmm) cut to varchar(5), which keeps hh:mi. For
 			// example, 14:07:33:120 is stored as 14:07.
 			_sqlStatement.Append(" select [RecordID], 136, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), " + CoreController.CoreControlDetail.User.UserID);
-			_sqlStatement.Append(" from W3_FileCreateRecordList where LayoutType = 136 and InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+			_sqlStatement.Append(" from W3_FileCreateRecordList where LayoutType = 136 and InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 			_sqlStatement.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			_sqlStatement.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
@@ -363,8 +363,8 @@ namespace LORLANIX.FileCreate
 			// settings.
 			_sqlStatement.Append(",''");
 			_sqlStatement.Append(",0");
-			_sqlStatement.Append("," + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
-			_sqlStatement.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionCode]));
+			_sqlStatement.Append("," + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
+			_sqlStatement.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
 			_sqlStatement.Append("," + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			_sqlStatement.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 			_sqlStatement.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));

@@ -57,7 +57,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and m.AmCareGroup = 'ED' ");
             // institution number
             sqlBuilder.Append(" and v.InstitutionNumber = " +
-                              cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                              cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             // admit dates between
             sqlBuilder.Append(" and v.AdmitDate between " +
                               cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " +
@@ -86,7 +86,7 @@ namespace LORLANIX.FileCreate
                 sqlBuilder.Append(" and em.AmCareGroup = 'ED' ");
                 // institution number
                 sqlBuilder.Append(" and ev.InstitutionNumber = " +
-                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 // admit dates between
                 sqlBuilder.Append(" and ev.AdmitDate between " +
                                   cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " +
@@ -130,7 +130,7 @@ namespace LORLANIX.FileCreate
                 sqlBuilder.Append(" and em.AmCareGroup = 'ED' ");
                 // institution number
                 sqlBuilder.Append(" and ev.InstitutionNumber = " +
-                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 // admit dates between
                 sqlBuilder.Append(" and ev.AdmitDate between " +
                                   cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " +
@@ -156,7 +156,7 @@ namespace LORLANIX.FileCreate
         protected override string GetBatchVerifyCountSQL()
         {
             // A NoVerifyCount setting of "1" returns an empty query, so no count is taken.
-            if (FileSettings[eFileSetting.NoVerifyCount] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
             {
                 return "";
             }
@@ -178,7 +178,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and m.AmCareGroup = 'ED' ");
             // institution number
             sqlBuilder.Append(" and v.InstitutionNumber = " +
-                              cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                              cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             // admit dates between
             sqlBuilder.Append(" and v.AdmitDate between " +
                               cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " +
@@ -205,7 +205,7 @@ namespace LORLANIX.FileCreate
                 sqlBuilder.Append(" and em.AmCareGroup = 'ED' ");
                 // institution number
                 sqlBuilder.Append(" and ev.InstitutionNumber = " +
-                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 // admit dates between
                 sqlBuilder.Append(" and ev.AdmitDate between " +
                                   cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " +
@@ -241,7 +241,7 @@ namespace LORLANIX.FileCreate
                 sqlBuilder.Append(" and em.AmCareGroup = 'ED' ");
                 // institution number
                 sqlBuilder.Append(" and ev.InstitutionNumber = " +
-                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                                  cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 // admit dates between
                 sqlBuilder.Append(" and ev.AdmitDate between " +
                                   cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " +
@@ -284,7 +284,7 @@ namespace LORLANIX.FileCreate
             command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1,
                 cCommonMethods.Left(FileSettings[eFileSetting.FileName], 1)));
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0,
-                FileSettings[eFileSetting.InstitutionNumber]));
+                FileSettings[eFileSetting.InstitutionSystem]));
             // The batch year is sent as a four-character string. The SQL builders in this class
             // parse the same setting as an integer.
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4,
@@ -313,7 +313,7 @@ namespace LORLANIX.FileCreate
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
             // When OnlySaveInDatabase is set, no line is written for the record.
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.OnlySaveInDatabase]))
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
             {
                 return;
             }
@@ -382,7 +382,7 @@ namespace LORLANIX.FileCreate
             // 138 is the layout type used throughout this class, in the record list filters and in
             // the history and audit rows.
             sqlBuilder.Append(" where l.LayoutType = 138" +
-                              " and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                              " and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sqlBuilder.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             // BatchPeriod is quoted as text here, while BatchYear is parsed as an integer. The
             // filter must match how the record list stores each one.
@@ -401,7 +401,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" update a set a.SubmissionLevelCode = 3472 ");
             sqlBuilder.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sqlBuilder.Append(" where l.LayoutType = 138" +
-                              " and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                              " and l.InstitutionNumber = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sqlBuilder.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sqlBuilder.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             return CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
@@ -424,7 +424,7 @@ namespace LORLANIX.FileCreate
                               CoreController.CoreControlDetail.User.UserID);
             sqlBuilder.Append(" from W3_FileCreateRecordList where LayoutType = 138" +
                               " and InstitutionNumber = " +
-                              cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                              cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sqlBuilder.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sqlBuilder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             return CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
@@ -448,7 +448,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(",");
             sqlBuilder.Append(138);
             sqlBuilder.Append(",'',0,");
-            sqlBuilder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sqlBuilder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sqlBuilder.Append(",");
             sqlBuilder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileName]));
             sqlBuilder.Append(",");
@@ -460,7 +460,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(",");
             sqlBuilder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // The file path is cut to its first 250 characters before it is quoted.
-            sqlBuilder.Append($",{cCommonMethods.FormatVarchar(cCommonMethods.Left(FileSettings[eFileSetting.FilePath], 250))}");
+            sqlBuilder.Append($",{cCommonMethods.FormatVarchar(cCommonMethods.Left(FileSettings[eFileSetting.FileName], 250))}");
             sqlBuilder.Append(", getdate(), ");
             sqlBuilder.Append(CoreController.CoreControlDetail.User.UserID);
             sqlBuilder.Append(")");

@@ -70,29 +70,29 @@ namespace LORLANIX.FileCreate
 
             //institution
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 
             // Date
             sb.Append(" and v.AdmitDate between ");
             // BETWEEN includes both the start and the end date.
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 
             // care type
-            if (FileSettings[eFileSetting.CareTypeCode] == "B-C")
+            if (FileSettings[eFileSetting.CareType] == "B-C")
             {
                 sb.Append(" and m.AmCareGroup not in ('ED', 'DS') ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-D")
+            else if (FileSettings[eFileSetting.CareType] == "B-D")
             {
                 sb.Append(" and m.AmCareGroup = 'DS' ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-E")
+            else if (FileSettings[eFileSetting.CareType] == "B-E")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-E-O")
+            else if (FileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
                 // The exists subquery is tied to the outer row by its last condition, r.RecordID =
@@ -114,12 +114,12 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 //institution
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 //Date
                 sb.Append(" and ev.AdmitDate between ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 sb.Append(" and ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 //34508
                 sb.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 // Before batch year 2020, a diagnosis whose prefix validates to Q does not count
@@ -132,7 +132,7 @@ namespace LORLANIX.FileCreate
                 
                 sb.Append(" and r.RecordID = er.RecordID) ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-C19")
+            else if (FileSettings[eFileSetting.CareType] == "B-C19")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
                 // This branch has the same shape as the one above but uses its own code list and
@@ -152,12 +152,12 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 //institution
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 //Date
                 sb.Append(" and ev.AdmitDate between ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 sb.Append(" and ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 //35553
                 sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sb.Append(" and r.RecordID = er.RecordID) ");
@@ -177,7 +177,7 @@ namespace LORLANIX.FileCreate
         protected override string GetBatchVerifyCountSQL()
         {
             // With auto submit on, an empty string is returned and no verify count is taken.
-            if (FileSettings[eFileSetting.AutoSubmit] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
             {
                 return "";
             }
@@ -197,28 +197,28 @@ namespace LORLANIX.FileCreate
 
             //institution
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 
             // Date
             sb.Append(" and v.AdmitDate between ");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 
             // care type
-            if (FileSettings[eFileSetting.CareTypeCode] == "B-C")
+            if (FileSettings[eFileSetting.CareType] == "B-C")
             {
                 sb.Append(" and m.AmCareGroup not in ('ED', 'DS') ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-D")
+            else if (FileSettings[eFileSetting.CareType] == "B-D")
             {
                 sb.Append(" and m.AmCareGroup = 'DS' ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-E")
+            else if (FileSettings[eFileSetting.CareType] == "B-E")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-E-O")
+            else if (FileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
                 sb.Append(" and exists (select er.RecordID ");
@@ -236,12 +236,12 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 //institution
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 //Date
                 sb.Append(" and ev.AdmitDate between ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 sb.Append(" and ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 //34508
                 sb.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2020)
@@ -251,7 +251,7 @@ namespace LORLANIX.FileCreate
                 
                 sb.Append(" and r.RecordID = er.RecordID) ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-C19")
+            else if (FileSettings[eFileSetting.CareType] == "B-C19")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
                 sb.Append(" and exists (select er.RecordID ");
@@ -268,12 +268,12 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 //institution
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 //Date
                 sb.Append(" and ev.AdmitDate between ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 sb.Append(" and ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 //35553
                 sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sb.Append(" and r.RecordID = er.RecordID) ");
@@ -291,7 +291,7 @@ namespace LORLANIX.FileCreate
         {
             // Without grouper permission, an empty string is returned and no grouper count is
             // taken.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.NA)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.NONE)
             {
                 return "";
             }
@@ -314,28 +314,28 @@ namespace LORLANIX.FileCreate
 
             //institution
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
 
             // Date
             sb.Append(" and v.AdmitDate between ");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sb.Append(" and ");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 
             // care type
-            if (FileSettings[eFileSetting.CareTypeCode] == "B-C")
+            if (FileSettings[eFileSetting.CareType] == "B-C")
             {
                 sb.Append(" and m.AmCareGroup not in ('ED', 'DS') ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-D")
+            else if (FileSettings[eFileSetting.CareType] == "B-D")
             {
                 sb.Append(" and m.AmCareGroup = 'DS' ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-E")
+            else if (FileSettings[eFileSetting.CareType] == "B-E")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-E-O")
+            else if (FileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
                 sb.Append(" and exists (select er.RecordID ");
@@ -353,12 +353,12 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 //institution
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 //Date
                 sb.Append(" and ev.AdmitDate between ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 sb.Append(" and ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 //34508
                 sb.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2020)
@@ -368,7 +368,7 @@ namespace LORLANIX.FileCreate
                 
                 sb.Append(" and r.RecordID = er.RecordID) ");
             }
-            else if (FileSettings[eFileSetting.CareTypeCode] == "B-C19")
+            else if (FileSettings[eFileSetting.CareType] == "B-C19")
             {
                 sb.Append(" and m.AmCareGroup = 'ED' ");
                 sb.Append(" and exists (select er.RecordID ");
@@ -385,12 +385,12 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 //institution
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+                sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
                 //Date
                 sb.Append(" and ev.AdmitDate between ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 sb.Append(" and ");
-                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+                sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 //35553
                 sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sb.Append(" and r.RecordID = er.RecordID) ");
@@ -416,13 +416,13 @@ namespace LORLANIX.FileCreate
 
             // Province is the first character of the institution code. A code starting with 4
             // sends "4".
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionCode], 1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionNumber]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
-            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.StartDate]));
-            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.EndDate]));
-            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareTypeCode]));
+            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
+            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
+            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, lorlanixCoder));
 
             return cDataAccess.GetInstance().RetrieveStatement(command);
@@ -440,7 +440,7 @@ namespace LORLANIX.FileCreate
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
             //Exit overload - Do not include the required Elements
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.PlainTextFile])) { return; }
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly])) { return; }
 
             // The append order is the field order in the line. Moving or dropping a column shifts
             // every element after it.
@@ -508,7 +508,7 @@ namespace LORLANIX.FileCreate
 
             //where
             sb.Append(" where l.LayoutType = 140 and l.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and l.BatchYear = ");
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and l.BatchPeriod = ");
@@ -527,7 +527,7 @@ namespace LORLANIX.FileCreate
 
             //where
             sb.Append(" where l.LayoutType = 140 and l.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and l.BatchYear = ");
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and l.BatchPeriod = ");
@@ -543,7 +543,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" update a set a.SubmissionLevelCode = 3473 ");
             sb.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 140 and l.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and l.BatchYear = ");
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and l.BatchPeriod = ");
@@ -561,7 +561,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" select [RecordID], 140, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");            
             sb.Append(CoreController.CoreControlDetail.User.UserID);
             sb.Append(" from W3_FileCreateRecordList where LayoutType = 140 and InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and BatchYear = ");
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and BatchPeriod = ");
@@ -594,11 +594,11 @@ namespace LORLANIX.FileCreate
             sb.Append("0,");
 
             //InstSystem
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(",");
 
             //InstNumber
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionCode]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
             sb.Append(",");
 
             //BatchYear
@@ -610,11 +610,11 @@ namespace LORLANIX.FileCreate
             sb.Append(",");
 
             //DateFrom
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sb.Append(",");
 
             //DateTo
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             sb.Append(",");
 
             //FileName

@@ -80,7 +80,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and s.IsFileCreate = 4002 ");
             sb.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+            sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
             sb.Append(" and v.AdmitDate between ");
             sb.Append(FileSettings[DateFrom].FormatVarchar());
             sb.Append(" and ");
@@ -130,7 +130,7 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+                sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
                 sb.Append(" and ev.AdmitDate between ");
                 sb.Append(FileSettings[DateFrom].FormatVarchar());
                 sb.Append(" and ");
@@ -162,7 +162,7 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+                sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
                 sb.Append(" and ev.AdmitDate between ");
                 sb.Append(FileSettings[DateFrom].FormatVarchar());
                 sb.Append(" and ");
@@ -202,9 +202,9 @@ namespace LORLANIX.FileCreate
             ICommand command = CreateCommand(eCommandType.StoredProcedure, spName, 60);
             // Only the first character of the province setting is sent.
             command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1,
-                FileSettings[Province].Left(1)));
+                FileSettings[eFileSetting.InstitutionDisplay].Left(1)));
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0,
-                FileSettings[InstitutionNumber]));
+                FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String,
                 4, FileSettings[BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String,
@@ -230,7 +230,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
-            if (FileSettings[Testing].ParseBoolean()) return;
+            if (FileSettings[eFileSetting.BatchVerifyOnly].ParseBoolean()) return;
 
             StringBuilder sb = new StringBuilder();
             // The order of these four columns is the order of fields in the output line.
@@ -268,7 +268,7 @@ namespace LORLANIX.FileCreate
             // 160 is the layout type used in the history and audit commands too; all three must
             // keep the same value.
             sb.Append(" where l.LayoutType = 160 and l.InstitutionNumber = ");
-            sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+            sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
             sb.Append(" and l.BatchYear = ");
             sb.Append(FileSettings[BatchYear].ParseInteger());
             sb.Append(" and l.BatchPeriod = ");
@@ -286,7 +286,7 @@ namespace LORLANIX.FileCreate
                 " select [RecordID], 160, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
             sb.Append(CoreController.CoreControlDetail.User.UserID);
             sb.Append(" from W3_FileCreateRecordList where LayoutType = 160 and InstitutionNumber = ");
-            sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+            sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
             sb.Append(" and BatchYear = ");
             sb.Append(FileSettings[BatchYear].ParseInteger());
             sb.Append(" and BatchPeriod = ");
@@ -305,15 +305,15 @@ namespace LORLANIX.FileCreate
             sb.Append("," + 160);
             sb.Append(",''");
             sb.Append(",0");
-            sb.Append("," + FileSettings[InstitutionNumber].ParseInteger());
-            sb.Append("," + FileSettings[Province].FormatVarchar());
+            sb.Append("," + FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
+            sb.Append("," + FileSettings[eFileSetting.InstitutionDisplay].FormatVarchar());
             sb.Append("," + FileSettings[BatchYear].ParseInteger());
             sb.Append("," + FileSettings[BatchPeriod].FormatVarchar());
             sb.Append("," + FileSettings[DateFrom].FormatVarchar());
             sb.Append("," + FileSettings[DateTo].FormatVarchar());
             // Truncation is applied after quoting, so a name near 250 characters can lose its
             // closing quote.
-            sb.Append("," + cCommonMethods.Left(FileSettings[OutputFileName].FormatVarchar(), 250));
+            sb.Append("," + cCommonMethods.Left(FileSettings[eFileSetting.FileName].FormatVarchar(), 250));
             sb.Append(", getdate(), " + CoreController.CoreControlDetail.User.UserID);
             sb.Append(")");
 

@@ -23,7 +23,7 @@ namespace LORLANIX.FileCreate
         internal cFileLayoutCorrectCIHI_SDS(eFileCreateType fileCreateType, ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileLayoutType.SDS_CIHI_Correct, fileCreateType, coreController, module, fileSettings)
         {
             // Set file elements using included elements class
-            FileElements = cFileElementsCIHI_SDS.Execute(FileSettings[eFileSetting.Province], FileSettings[eFileSetting.BatchYear]);
+            FileElements = cFileElementsCIHI_SDS.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear]);
         }
 
         #endregion Constructor
@@ -86,7 +86,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and v.InstitutionNumber = ");
             // The institution number is parsed to a number before it is put in the SQL, so only
             // digits reach the statement.
-            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
             // Use Dates for all Batches files
             sb.Append(" and v.DischargeDate between ");
@@ -111,7 +111,7 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and es.IsCorrect = 16092 ");
                 sb.Append(" and es.IsFileCreate = 16082 ");
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+                sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
                 sb.Append(" and ev.DischargeDate between ");
                 sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
@@ -145,7 +145,7 @@ namespace LORLANIX.FileCreate
         protected override string GetBatchVerifyCountSQL()
         {
             // This file only uses Facility check
-            if (FileSettings[eFileSetting.BatchType] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
             {
                 // An empty statement skips the record count, leaving only the facility check for
                 // this batch type.
@@ -165,7 +165,7 @@ namespace LORLANIX.FileCreate
 
             sb.Append(" and s.IsFileCreate = 16082 ");
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
             // Use Dates for all Batches files
             sb.Append(" and v.DischargeDate between ");
@@ -189,7 +189,7 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and es.IsCorrect = 16092 ");
                 sb.Append(" and es.IsFileCreate = 16082 ");
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+                sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
                 sb.Append(" and ev.DischargeDate between ");
                 sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
@@ -215,7 +215,7 @@ namespace LORLANIX.FileCreate
         protected override string GetBatchGrouperCountSQL()
         {
             // Without the grouper permission no grouper count is run.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.NONE)
             {
                 return "";
             }
@@ -240,7 +240,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and s.IsFileCreate = 16082 ");
 
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
             // Use Dates for all Batches files
             sb.Append(" and v.DischargeDate between ");
@@ -261,7 +261,7 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and es.IsCorrect = 16092 ");
                 sb.Append(" and es.IsFileCreate = 16082 ");
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+                sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
                 sb.Append(" and ev.DischargeDate between ");
                 sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
@@ -291,8 +291,8 @@ namespace LORLANIX.FileCreate
             ICommand fileContentCommand = CreateCommand(eCommandType.StoredProcedure, storedProcedureName, 60);
 
             // Only the first character of the province setting is sent.
-            fileContentCommand.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
-            fileContentCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstNumber]));
+            fileContentCommand.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            fileContentCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
             fileContentCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             fileContentCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
             fileContentCommand.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
@@ -346,7 +346,7 @@ namespace LORLANIX.FileCreate
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
             // No need to add file elements if there are no records
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.VerifyRecordCount]) == true)
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) == true)
             {
                 return;
             }
@@ -420,7 +420,7 @@ namespace LORLANIX.FileCreate
         private ICommand CommandStatus()
         {
             // Skip updating if this is a profile run.
-            if (cCommonMethods.Left(FileSettings[eFileSetting.Province], 1) == "6")
+            if (cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1) == "6")
             {
                 return null;
             }
@@ -431,7 +431,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" update s set s.IsCorrect = 16093, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sb.Append(" where l.InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and l.BatchYear = ");
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and l.BatchPeriod = ");
@@ -447,7 +447,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" select [RecordID], 163, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
             sb.Append(CoreController.CoreControlDetail.User.UserID);
             sb.Append(" from W3_FileCreateRecordList where InstitutionNumber = ");
-            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             sb.Append(" and BatchYear = ");
             sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append(" and BatchPeriod = ");
@@ -461,8 +461,8 @@ namespace LORLANIX.FileCreate
             // A new Guid gives each audit row its own ID, and the file name column is stored
             // empty.
             sb.Append("insert into	AUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) " +
-                      "values('" + Guid.NewGuid() + "'," + 20000 + "," + 163 + ",'',0," + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
-            sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Province]));
+                      "values('" + Guid.NewGuid() + "'," + 20000 + "," + 163 + ",'',0," + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
+            sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
             sb.Append("," + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));

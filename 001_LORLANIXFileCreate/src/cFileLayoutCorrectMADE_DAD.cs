@@ -17,7 +17,7 @@ namespace LORLANIX.FileCreate
                                            ICoreController coreController, IModule module, IFileSettings fileSettings)
             : base(eFileLayoutType.MADE_DAD_Correct, fileCreateType, coreController, module, fileSettings)
 		{
-            FileElements = cFileElementsMADE_DAD.Execute(FileSettings[eFileSetting.FiscalBatchYear]);
+            FileElements = cFileElementsMADE_DAD.Execute(FileSettings[eFileSetting.BatchYear]);
 		}
 
         protected override void SetFileSummary()
@@ -53,7 +53,7 @@ namespace LORLANIX.FileCreate
 			builder.Append(" and v.InstitutionNumber = ");
 			// The institution number is parsed to a number before being put into the SQL, so only
 			// digits reach the statement.
-			builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			builder.Append(" and v.DischargeDate between ");
 			builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			builder.Append(" and ");
@@ -72,7 +72,7 @@ namespace LORLANIX.FileCreate
                 builder.Append(" and es.IsCorrect = 2092 ");
                 builder.Append(" and es.IsFileCreate = 2082 ");
                 builder.Append(" and ev.InstitutionNumber = ");
-                builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+                builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
                 builder.Append(" and ev.DischargeDate between ");
                 builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 builder.Append(" and ");
@@ -93,7 +93,7 @@ namespace LORLANIX.FileCreate
 		{
 			// When the batch is being reverified, no count query is returned, so the verify count
 			// step is skipped.
-			if (FileSettings[eFileSetting.IsBatchReverify] == "1")
+			if (FileSettings[eFileSetting.AllowErrorFile] == "1")
 			{
                 return "";
             }
@@ -106,7 +106,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and s.IsCorrect = 2092 ");
             builder.Append(" and s.IsFileCreate = 2082 ");
             builder.Append(" and v.InstitutionNumber = ");
-            builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and v.DischargeDate between ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             builder.Append(" and ");
@@ -127,7 +127,7 @@ namespace LORLANIX.FileCreate
                 builder.Append(" and es.IsCorrect = 2092 ");
                 builder.Append(" and es.IsFileCreate = 2082 ");
                 builder.Append(" and ev.InstitutionNumber = ");
-                builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+                builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
                 builder.Append(" and ev.DischargeDate between ");
                 builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 builder.Append(" and ");
@@ -152,13 +152,13 @@ namespace LORLANIX.FileCreate
             if (Module.CoreController.CoreControlDetail.User.IsLORLANIXCoder) getPending = "1";
 
             // The fiscal year selects which version of the stored procedure is called.
-            string storedProcedureName = cGetStoredProcedureNameDAD.Execute("FC_MADE_DAD_Correct", FileSettings[eFileSetting.FiscalBatchYear]); // Pass in fiscal year to determine procedure name
+            string storedProcedureName = cGetStoredProcedureNameDAD.Execute("FC_MADE_DAD_Correct", FileSettings[eFileSetting.BatchYear]); // Pass in fiscal year to determine procedure name
 			ICommand command = CreateCommand(eCommandType.StoredProcedure, storedProcedureName, 60);
 			// Only the first character of the province is sent, matching the one-character
 			// parameter size.
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionNumber]));
-            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.FiscalBatchYear]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
 			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
 			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
@@ -176,7 +176,7 @@ namespace LORLANIX.FileCreate
 		{
       // When the issue setting is on, no record lines are written, but the batch commands still
       // run.
-      if(cCommonMethods.ParseBoolean(FileSettings[eFileSetting.IsIssue]))
+      if(cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
         return;
 
 			// The element groups must be added in this order, since the line is fixed-width and
@@ -227,9 +227,9 @@ namespace LORLANIX.FileCreate
 			// into this batch are changed.
 			builder.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
 			builder.Append(" where l.InstitutionNumber = ");
-			builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			builder.Append(" and l.BatchYear = ");
-			builder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalBatchYear]));
+			builder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			builder.Append(" and l.BatchPeriod = ");
 			builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 			return CreateCommand(eCommandType.TextStatement, builder.ToString(), 60);
@@ -244,9 +244,9 @@ namespace LORLANIX.FileCreate
             builder.Append(" select [RecordID], 173, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
             builder.Append(CoreController.CoreControlDetail.User.UserID);
             builder.Append(" from W3_FileCreateRecordList where InstitutionNumber = ");
-            builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and BatchYear = ");
-            builder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalBatchYear]));
+            builder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             builder.Append(" and BatchPeriod = ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
@@ -267,11 +267,11 @@ namespace LORLANIX.FileCreate
             // Care type and file name are stored empty and IsReSet as 0; the province is written
             // to InstNumber and the institution number to InstSystem.
             builder.Append(",'',0,");
-			builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			builder.Append(",");
-			builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Province]));
+			builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
 			builder.Append(",");
-			builder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalBatchYear]));
+			builder.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			builder.Append(",");
 			builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 			builder.Append(",");

@@ -21,7 +21,7 @@ namespace LORLANIX.FileCreate
 		#region "initializations"
 		internal cFileLayoutDeleteCIHI_DAD(eFileCreateType fileCreateType, ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileLayoutType.DAD_CIHI_Delete, fileCreateType, coreController, module, fileSettings)
 		{
-			FileElements = cFileElementsDeleteCIHI_DAD.Execute(FileSettings[eFileSetting.SubmissionYear]);
+			FileElements = cFileElementsDeleteCIHI_DAD.Execute(FileSettings[eFileSetting.BatchYear]);
 		}
 		#endregion
 
@@ -63,14 +63,14 @@ namespace LORLANIX.FileCreate
 			sb.Append(" and r.IsDelete in (1, 3) ");
 			sb.Append(" and s.IsFileCreate = 2082 ");
 			sb.Append(" and v.InstitutionNumber = ");
-			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sb.Append(" and v.DischargeDate between ");
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.CareFrom]));
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			sb.Append(" and ");
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.CareTo]));
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 			// The "A-C19" qualified name narrows the batch to records that have a diagnosis whose
 			// validate code starts with U071 or U072.
-			if (FileSettings[eFileSetting.QualifiedName] == "A-C19")
+			if (FileSettings[eFileSetting.CareType] == "A-C19")
 			{
 				sb.Append(" and exists (select er.RecordID ");
 				sb.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -80,11 +80,11 @@ namespace LORLANIX.FileCreate
 				sb.Append(" and er.IsDelete in (1, 3) ");
 				sb.Append(" and es.IsFileCreate = 2082 ");
 				sb.Append(" and ev.InstitutionNumber = ");
-				sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+				sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 				sb.Append(" and ev.DischargeDate between ");
-				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.CareFrom]));
+				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 				sb.Append(" and ");
-				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.CareTo]));
+				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 				sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 				// Ties the inner query to the outer row, so the exists clause tests the same
 				// record.
@@ -121,27 +121,27 @@ namespace LORLANIX.FileCreate
 		protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
 		{
 			// Verify-only runs neither load nor write records.
-			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.VerifyOnly])) { return; }
+			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly])) { return; }
 
 			if (!cRecordFill.Execute(Module, recordID))
 			{
 				// A record in the list that can no longer be loaded aborts the batch instead of
 				// being skipped.
-				throw new WinRecsException(eWinRecsExceptionType.NoRecordsMatched, "Could not find record from batch list: " + recordID.ToString());
+				throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID.ToString());
 			}
 			cRecordEdit.Execute(Module);
 
 			// The field values must be set before ConvertRecord, so the written line carries the
 			// deletion code "D" and today's date.
-			Module.Fields["FK12606"].FieldElements[1][eFieldValueKey.Value] = "2";
-			Module.Fields["FK12605"].FieldElements[1][eFieldValueKey.Value] = "2093";
-			Module.Fields["FK10009"].FieldElements[1][eFieldValueKey.Code] = "D";
-			Module.Fields["FK12607"].FieldElements[1][eFieldValueKey.Value] = System.DateTime.Now.ToString("yyyy/MM/dd");
+			Module.Fields["FK12606"].FieldElements[1][eFieldValueKey.System] = "2";
+			Module.Fields["FK12605"].FieldElements[1][eFieldValueKey.System] = "2093";
+			Module.Fields["FK10009"].FieldElements[1][eFieldValueKey.Validate] = "D";
+			Module.Fields["FK12607"].FieldElements[1][eFieldValueKey.System] = System.DateTime.Now.ToString("yyyy/MM/dd");
 			fileRecords.Include(FileElements.ConvertRecord(Module));
 
 			// The module is purged only when the FK10014 validate code does not start with "6";
 			// otherwise it is just closed.
-			if (cCommonMethods.Left(Module.Fields["FK10014"].FieldElements[1][eFieldValueKey.ValidateCode], 1) != "6")
+			if (cCommonMethods.Left(Module.Fields["FK10014"].FieldElements[1][eFieldValueKey.Validate], 1) != "6")
 				Module.Purge();
 
 			Module.Close();
@@ -167,13 +167,13 @@ namespace LORLANIX.FileCreate
 			sb.Append("," + (int)eFileCreateType.DAD_CIHI_Delete);
 			sb.Append(",''");
 			sb.Append(",0");
-			sb.Append("," + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
-			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionCode]));
-			sb.Append("," + cCommonMethods.ParseInteger(FileSettings[eFileSetting.SubmissionYear]));
-			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.SubmissionPeriod]));
-			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.CareFrom]));
-			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.CareTo]));
-			sb.Append("," + cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FolderFileFull]), 250));
+			sb.Append("," + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
+			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
+			sb.Append("," + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
+			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
+			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
+			sb.Append("," + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
+			sb.Append("," + cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileName]), 250));
 			sb.Append(", getdate(), ");
 			sb.Append(CoreController.CoreControlDetail.User.UserID);
 			sb.Append(")");

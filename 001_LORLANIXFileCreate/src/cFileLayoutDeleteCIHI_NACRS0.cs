@@ -55,7 +55,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and s.IsLiteSubmit = 4551 ");
             sb.Append(" and m.AmCareGroup in ('CL', 'OT', 'DI') ");
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+            sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
             sb.Append(" and v.AdmitDate between ");
             sb.Append(FileSettings[DateFrom].FormatVarchar());
             sb.Append(" and ");
@@ -90,25 +90,25 @@ namespace LORLANIX.FileCreate
 
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
-            if (FileSettings[Testing].ParseBoolean()) return;
+            if (FileSettings[eFileSetting.BatchVerifyOnly].ParseBoolean()) return;
 
             // Every listed record must load; a missing one stops the whole run rather than being
             // skipped.
             if (!cRecordFill.Execute(Module, recordID))
-                throw new WinRecsException(eWinRecsExceptionType.DeveloperError,
+                throw new WinRecsException(eWinRecsExceptionType.NO_RECORD,
                     "Could not find record from batch list: " + recordID);
 
             cRecordEdit.Execute(Module);
 
             // These field overrides live only in memory and feed ConvertRecord; Purge and Close
             // discard them without saving.
-            Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.CurrentValue] = "2";
+            Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "2";
             // This value is the only one that differs from the level-1 delete layout, which sets
             // "1".
-            Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.FieldValueRecordID] = "0";
-            Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.FieldValueRecordID] = "2";
+            Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.System] = "0";
+            Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.System] = "2";
             // The date uses the local clock in yyyy/MM/dd form.
-            Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.CurrentValue] = DateTime.Now.ToString("yyyy/MM/dd");
+            Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("yyyy/MM/dd");
 
             fileRecords.Include(FileElements.ConvertRecord(Module));
 

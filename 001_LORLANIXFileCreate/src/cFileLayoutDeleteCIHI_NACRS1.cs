@@ -56,7 +56,7 @@ namespace LORLANIX.FileCreate
             sb.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             sb.Append(" and m.AmCareGroup = 'ED' ");
             sb.Append(" and v.InstitutionNumber = ");
-            sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+            sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
             sb.Append(" and v.AdmitDate between ");
             sb.Append(FileSettings[DateFrom].FormatVarchar());
             sb.Append(" and ");
@@ -79,7 +79,7 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+                sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
                 sb.Append(" and ev.AdmitDate between ");
                 sb.Append(FileSettings[DateFrom].FormatVarchar());
                 sb.Append(" and ");
@@ -111,7 +111,7 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sb.Append(" and em.AmCareGroup = 'ED' ");
                 sb.Append(" and ev.InstitutionNumber = ");
-                sb.Append(FileSettings[InstitutionNumber].ParseInteger());
+                sb.Append(FileSettings[eFileSetting.InstitutionSystem].ParseInteger());
                 sb.Append(" and ev.AdmitDate between ");
                 sb.Append(FileSettings[DateFrom].FormatVarchar());
                 sb.Append(" and ");
@@ -147,20 +147,20 @@ namespace LORLANIX.FileCreate
 
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
-            if (FileSettings[Testing].ParseBoolean()) return;
+            if (FileSettings[eFileSetting.BatchVerifyOnly].ParseBoolean()) return;
 
             // A record that was in the batch list but cannot be loaded aborts the run.
             if (!cRecordFill.Execute(Module, recordID))
-                throw new WinRecsException(eWinRecsExceptionType.DeveloperError,
+                throw new WinRecsException(eWinRecsExceptionType.NO_RECORD,
                     "Could not find record from batch list: " + recordID);
 
             cRecordEdit.Execute(Module);
 
-            Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.CurrentValue] = "2";
+            Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "2";
             // The value "1" here separates this file from the lite delete file, which writes "0".
-            Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.FieldValueRecordID] = "1";
-            Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.FieldValueRecordID] = "2";
-            Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.CurrentValue] = DateTime.Now.ToString("yyyy/MM/dd");
+            Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.System] = "1";
+            Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.System] = "2";
+            Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("yyyy/MM/dd");
 
             fileRecords.Include(FileElements.ConvertRecord(Module));
 

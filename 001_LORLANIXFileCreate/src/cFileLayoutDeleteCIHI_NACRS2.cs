@@ -21,7 +21,7 @@ namespace LORLANIX.FileCreate
     {
       // The element layout is chosen by file year, so the same class produces the layout for
       // whichever year is being submitted.
-      FileElements = cFileElementsDeleteCIHI_NACRS.Execute(FileSettings[eFileSetting.FileYear]);
+      FileElements = cFileElementsDeleteCIHI_NACRS.Execute(FileSettings[eFileSetting.BatchYear]);
     }
 
     protected override void SetFileSummary()
@@ -66,7 +66,7 @@ namespace LORLANIX.FileCreate
       strSQL.Append(" and m.AmCareGroup = 'ED' ");
       strSQL.Append(" and v.InstitutionNumber = ");
       // The institution number goes through ParseInteger before being appended into the SQL text.
-      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
       strSQL.Append(" and v.AdmitDate between ");
       // Dates are appended as quoted literals; between is inclusive at both ends.
       strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
@@ -75,7 +75,7 @@ namespace LORLANIX.FileCreate
 
       // B-E-O and B-C19 narrow the emergency list further to visits with certain diagnosis codes;
       // any other file type uses the base filter alone.
-      if (FileSettings[eFileSetting.FileType] == "B-E-O")
+      if (FileSettings[eFileSetting.CareType] == "B-E-O")
       {
         // Add in diagnosis exists test...  
         strSQL.Append(" and exists (select er.RecordID ");
@@ -89,7 +89,7 @@ namespace LORLANIX.FileCreate
         strSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
         strSQL.Append(" and em.AmCareGroup = 'ED' ");
         strSQL.Append(" and ev.InstitutionNumber = ");
-        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
         strSQL.Append(" and ev.AdmitDate between ");
         strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
         strSQL.Append(" and ");
@@ -99,7 +99,7 @@ namespace LORLANIX.FileCreate
         strSQL.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
         // For file years before 2020, diagnoses whose prefix lookup is Q are excluded; from 2020
         // on, the prefix is ignored.
-        if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.FileYear]) < 2020)
+        if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2020)
         {
           strSQL.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q')  ");
         }
@@ -108,7 +108,7 @@ namespace LORLANIX.FileCreate
         // test.
         strSQL.Append(" and r.RecordID = er.RecordID) ");
       }
-      else if (FileSettings[eFileSetting.FileType] == "B-C19")
+      else if (FileSettings[eFileSetting.CareType] == "B-C19")
       {
         // Add in diagnosis exists test...  
         strSQL.Append(" and m.AmCareGroup = 'ED' ");
@@ -123,7 +123,7 @@ namespace LORLANIX.FileCreate
         strSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
         strSQL.Append(" and em.AmCareGroup = 'ED' ");
         strSQL.Append(" and ev.InstitutionNumber = ");
-        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
         strSQL.Append(" and ev.AdmitDate between ");
         strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
         strSQL.Append(" and ");
@@ -161,7 +161,7 @@ namespace LORLANIX.FileCreate
     protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
     {
       // If not include...  
-      if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchIncludeAll]) == true)
+      if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) == true)
       {
         // With BatchIncludeAll set, no abstract is loaded or written for this record.
         return;
@@ -172,19 +172,19 @@ namespace LORLANIX.FileCreate
       {
         // A listed record that can no longer be loaded stops the whole batch instead of being
         // skipped.
-        throw new WinRecsException(eWinRecsExceptionType.RecordInvalid, "Could not find record from batch list: " + recordID.ToString());
+        throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID.ToString());
       }
 
       // The record must be in edit mode before the submission fields below can be set.
       cRecordEdit.Execute(Module);
 
       // Set fields for sending...  
-      Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.valueInt] = "2";
+      Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "2";
       // Level 2 file: this field gets 2, where the level 3 layout sets 3.
-      Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.valueIntId] = "2";
-      Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.valueIntId] = "2";
+      Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.System] = "2";
+      Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.System] = "2";
       // Stamps today's local date in yyyy/MM/dd form.
-      Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.valueInt] = DateTime.Now.ToString("yyyy/MM/dd");
+      Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("yyyy/MM/dd");
 
       fileRecords.Include(FileElements.ConvertRecord(Module));
 

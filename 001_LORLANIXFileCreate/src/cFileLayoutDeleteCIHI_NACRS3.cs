@@ -20,7 +20,7 @@ namespace LORLANIX.FileCreate
                  base(eFileLayoutType.NACRS3_CIHI_Delete, fileCreateType, coreController, module, fileSettings)
     {
       // The element layout is chosen by file year, as in the level 2 layout.
-      FileElements = cFileElementsDeleteCIHI_NACRS.Execute(FileSettings[eFileSetting.FileYear]);
+      FileElements = cFileElementsDeleteCIHI_NACRS.Execute(FileSettings[eFileSetting.BatchYear]);
     }
 
     /// <summary>
@@ -61,30 +61,30 @@ namespace LORLANIX.FileCreate
       // With no matching file type below, all care groups are included, even visits with no MIS
       // code.
       strSQL.Append(" and v.InstitutionNumber = ");
-      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
       strSQL.Append(" and v.AdmitDate between ");
       strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
       strSQL.Append(" and ");
       strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 
-      if (FileSettings[eFileSetting.FileType] == "B-C")
+      if (FileSettings[eFileSetting.CareType] == "B-C")
       {
         // not in is false when AmCareGroup is null, so records with no MIS code are left out of
         // B-C as well.
         strSQL.Append(" and m.AmCareGroup not in ('ED', 'DS') ");
 
       }
-      else if (FileSettings[eFileSetting.FileType] == "B-D")
+      else if (FileSettings[eFileSetting.CareType] == "B-D")
       {
         // Day surgery only.
         strSQL.Append(" and m.AmCareGroup = 'DS' ");
       }
-      else if (FileSettings[eFileSetting.FileType] == "B-E")
+      else if (FileSettings[eFileSetting.CareType] == "B-E")
       {
         strSQL.Append(" and m.AmCareGroup = 'ED' ");
 
       }
-      else if (FileSettings[eFileSetting.FileType] == "B-E-O")
+      else if (FileSettings[eFileSetting.CareType] == "B-E-O")
       {
         strSQL.Append(" and m.AmCareGroup = 'ED' ");
 
@@ -99,7 +99,7 @@ namespace LORLANIX.FileCreate
         strSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
         strSQL.Append(" and em.AmCareGroup = 'ED' ");
         strSQL.Append(" and ev.InstitutionNumber = ");
-        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
         strSQL.Append(" and ev.AdmitDate between ");
         strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
         strSQL.Append(" and ");
@@ -108,14 +108,14 @@ namespace LORLANIX.FileCreate
         // prefixes also qualify.
         strSQL.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
         // Before 2020 a Q prefix excludes the diagnosis; later years do not test the prefix.
-        if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.FileYear]) < 2020)
+        if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2020)
         {
           strSQL.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q')  ");
         }
 
         strSQL.Append(" and r.RecordID = er.RecordID) ");
       }
-      else if (FileSettings[eFileSetting.FileType] == "B-C19")
+      else if (FileSettings[eFileSetting.CareType] == "B-C19")
       {
         // Add in diagnosis exists test...  
         strSQL.Append(" and m.AmCareGroup = 'ED' ");
@@ -128,7 +128,7 @@ namespace LORLANIX.FileCreate
         strSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
         strSQL.Append(" and em.AmCareGroup = 'ED' ");
         strSQL.Append(" and ev.InstitutionNumber = ");
-        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+        strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
         strSQL.Append(" and ev.AdmitDate between ");
         strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
         strSQL.Append(" and ");
@@ -165,7 +165,7 @@ namespace LORLANIX.FileCreate
     protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
     {
       // If not include...  
-      if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchIncludeAll]) == true)
+      if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) == true)
       {
         return;
       }
@@ -173,17 +173,17 @@ namespace LORLANIX.FileCreate
       // Get abstract...  
       if (!(cRecordFill.Execute(Module, recordID)))
       {
-        throw new WinRecsException(eWinRecsExceptionType.RecordInvalid, "Could not find record from batch list: " + recordID.ToString());
+        throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID.ToString());
       }
 
       cRecordEdit.Execute(Module);
 
       // Set fields for sending...  
-      Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.valueInt] = "2";
+      Module.Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "2";
       // Level 3 file: this field gets 3, where the level 2 layout sets 2.
-      Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.valueIntId] = "3";
-      Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.valueIntId] = "2";
-      Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.valueInt] = DateTime.Now.ToString("yyyy/MM/dd");
+      Module.Fields["FK30508"].FieldElements[1][eFieldValueKey.System] = "3";
+      Module.Fields["FK30009"].FieldElements[1][eFieldValueKey.System] = "2";
+      Module.Fields["FK30018"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("yyyy/MM/dd");
 
       fileRecords.Include(FileElements.ConvertRecord(Module));
 

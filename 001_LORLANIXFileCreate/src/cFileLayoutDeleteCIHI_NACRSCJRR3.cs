@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
     internal cFileLayoutDeleteCIHI_NACRSCJRR3(eFileCreateType fileCreateType, ICoreController coreController, IModule module, IFileSettings fileSettings) :
                  base(eFileLayoutType.NACRS_CJRR3_CIHI_Delete, fileCreateType, coreController, module, fileSettings)
     {
-      FileElements = cFileElementsDeleteCIHI_NACRS.Execute(FileSettings[eFileSetting.FileYear]);
+      FileElements = cFileElementsDeleteCIHI_NACRS.Execute(FileSettings[eFileSetting.BatchYear]);
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ namespace LORLANIX.FileCreate
       strSQL.Append(" select RecordID, 0, 0 ");
       strSQL.Append(" from [VH_CJRR_Deleted] with (nolock) ");
       strSQL.Append(" where InstitutionNumber = ");
-      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
       strSQL.Append(" and VisitDate between ");
       strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
       strSQL.Append(" and ");
@@ -76,18 +76,18 @@ namespace LORLANIX.FileCreate
       }
 
       // The procedure name depends on the file year.
-      string spName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS3_DeleteCJRR", FileSettings[eFileSetting.FileYear]);
+      string spName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS3_DeleteCJRR", FileSettings[eFileSetting.BatchYear]);
 
       // NOTE: Declare all parameters (so easier moving between stored procedures)...  
-      ICommand commandRetrieve = (ICommand)CreateCommand(eCommandType.StoredProcedure, spName, timeoutSeconds: 60);
+      ICommand commandRetrieve = (ICommand)CreateCommand(eCommandType.StoredProcedure, spName, 60);
       // Only the first character of the province setting is sent.
-      commandRetrieve.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
-      commandRetrieve.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionNumber]));
-      commandRetrieve.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.FileYear]));
-      commandRetrieve.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.FilePeriod]));
+      commandRetrieve.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+      commandRetrieve.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
+      commandRetrieve.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
+      commandRetrieve.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
       commandRetrieve.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
       commandRetrieve.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
-      commandRetrieve.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.FileType]));
+      commandRetrieve.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
       commandRetrieve.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, strLorlanixCoder));
       return cDataAccess.GetInstance().RetrieveStatement(commandRetrieve);
     }
@@ -99,7 +99,7 @@ namespace LORLANIX.FileCreate
     protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
     {
       // If not include...  
-      if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchIncludeAll]) == true)
+      if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) == true)
       {
         return;
       }
@@ -133,12 +133,12 @@ namespace LORLANIX.FileCreate
       strSQL.Append(" delete d from [VH_CJRR_Deleted] d inner join [W3_FileCreateRecordList] l on d.RecordID = l.RecordID ");
       // 166 is the layout type this purge matches in the record list.
       strSQL.Append(" where [LayoutType] = 166 and l.InstitutionNumber = ");
-      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
       strSQL.Append(" and l.BatchYear = ");
-      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FileYear]));
+      strSQL.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
       strSQL.Append(" and l.BatchPeriod = ");
-      strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FilePeriod]));
-      return CreateCommand(eCommandType.TextStatement, strSQL.ToString(), timeoutSeconds: 60);
+      strSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
+      return CreateCommand(eCommandType.TextStatement, strSQL.ToString(), 60);
     }
 
     public override void PostCreate()

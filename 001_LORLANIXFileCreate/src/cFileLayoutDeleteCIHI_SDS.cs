@@ -14,7 +14,7 @@ namespace LORLANIX.FileCreate
 				: base(eFileLayoutType.SDS_CIHI_Delete, fileCreateType, coreController, module, fileSettings)
 		{
 			// The layout follows the period year; before 2013 FileElements is null.
-			FileElements = cFileElementsDeleteCIHI_SDS.Execute(FileSettings[eFileSetting.PeriodYear]);
+			FileElements = cFileElementsDeleteCIHI_SDS.Execute(FileSettings[eFileSetting.BatchYear]);
 		}
 		#endregion
 
@@ -48,13 +48,13 @@ namespace LORLANIX.FileCreate
 			sqlStatement.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 20000 ");
 			sqlStatement.Append(" and r.IsDelete in (1, 3) ");						// delete status rejected or submitted
 			sqlStatement.Append(" and s.IsFileCreate = 16082 ");					// file create ready
-			sqlStatement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]));
-			sqlStatement.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DischargeStartDate]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DischargeEndDate]));
+			sqlStatement.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
+			sqlStatement.Append(" and v.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 
 			// For the "D-C19" transaction type, only records with a diagnosis code starting U071
 			// or U072 are kept. The subquery repeats the outer filters and ties back through
 			// r.RecordID.
-			if (FileSettings[eFileSetting.TransactionType] == "D-C19")
+			if (FileSettings[eFileSetting.CareType] == "D-C19")
 			{
 				sqlStatement.Append(" and exists (select er.RecordID ");
 				sqlStatement.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -63,8 +63,8 @@ namespace LORLANIX.FileCreate
 				sqlStatement.Append(" where (er.IsProfile is null or er.IsProfile = 0) and er.AppType = 20000 ");
 				sqlStatement.Append(" and er.IsDelete in (1, 3) ");						// delete status rejected or submitted
 				sqlStatement.Append(" and es.IsFileCreate = 16082 ");					// file create ready
-				sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]));
-				sqlStatement.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DischargeStartDate]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DischargeEndDate]));
+				sqlStatement.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
+				sqlStatement.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 				sqlStatement.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 				sqlStatement.Append(" and r.RecordID = er.RecordID) ");
 			}
@@ -103,25 +103,25 @@ namespace LORLANIX.FileCreate
 		protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
 		{
 			// In simulate mode nothing is loaded, written or purged.
-			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.SimulateMode]))
+			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
 				return;
 
 			if (!cRecordFill.Execute(Module, recordID))
-				throw new WinRecsException(eWinRecsExceptionType.RunTimeError, "Could not find record from batch list: " + recordID.ToString());
+				throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID.ToString());
 
 			cRecordEdit.Execute(Module);
 
-			Module.Fields["FK22606"].FieldElements[1][eFieldValueKey.CodeTableKey] = "2";
+			Module.Fields["FK22606"].FieldElements[1][eFieldValueKey.System] = "2";
 
-			Module.Fields["FK20009"].FieldElements[1][eFieldValueKey.ValidateCode] = "D";
+			Module.Fields["FK20009"].FieldElements[1][eFieldValueKey.Validate] = "D";
 
-			Module.Fields["FK22607"].FieldElements[1][eFieldValueKey.CodeTableKey] = DateTime.Now.ToString("yyyy/MM/dd");
+			Module.Fields["FK22607"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("yyyy/MM/dd");
 
 			fileRecords.Include(FileElements.ConvertRecord(Module));
 
 			// Records whose institution value starts with "6" are written but kept; all others are
 			// purged once their delete line is built.
-			if (cCommonMethods.Left(Module.Fields["FK20014"].FieldElements[1][eFieldValueKey.Value], 1) != "6")	// SDS records for multiple patients are converted over ... only purge if a single record
+			if (cCommonMethods.Left(Module.Fields["FK20014"].FieldElements[1][eFieldValueKey.System], 1) != "6")	// SDS records for multiple patients are converted over ... only purge if a single record
 				Module.Purge();
 
 			Module.Close();

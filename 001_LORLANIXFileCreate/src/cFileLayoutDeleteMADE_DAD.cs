@@ -17,7 +17,7 @@ namespace LORLANIX.FileCreate
                                            ICoreController coreController, IModule module, IFileSettings fileSettings)
             : base(eFileLayoutType.MADE_DAD_Delete, fileCreateType, coreController, module, fileSettings)
         {
-            FileElements = cFileElementsDeleteMADE_DAD.Execute(FileSettings[eFileSetting.FiscalBatchYear]);
+            FileElements = cFileElementsDeleteMADE_DAD.Execute(FileSettings[eFileSetting.BatchYear]);
         }
 
         protected override void SetFileSummary()
@@ -45,7 +45,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" and r.IsDelete in (1, 3) ");
             builder.Append(" and s.IsFileCreate = 2082 ");
             builder.Append(" and v.InstitutionNumber = ");
-            builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and v.DischargeDate between ");
             builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             builder.Append(" and ");
@@ -63,7 +63,7 @@ namespace LORLANIX.FileCreate
                 builder.Append(" and er.IsDelete in (1, 3) ");
                 builder.Append(" and es.IsFileCreate = 2082 ");
                 builder.Append(" and ev.InstitutionNumber = ");
-                builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+                builder.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
                 builder.Append(" and ev.DischargeDate between ");
                 builder.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 builder.Append(" and ");
@@ -102,19 +102,19 @@ namespace LORLANIX.FileCreate
 
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.IsIssue]))
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
                 return;
 
             bool recordComplete = cRecordFill.Execute(Module, recordID);
             // A record that is in the batch list but cannot be loaded stops the run with an error
             // rather than being skipped.
-            if (!recordComplete) throw new WinRecsException(eWinRecsExceptionType.UIError, "Could not find record from batch list: " + recordID.ToString());
+            if (!recordComplete) throw new WinRecsException(eWinRecsExceptionType.NO_RECORD, "Could not find record from batch list: " + recordID.ToString());
 
             cRecordEdit.Execute(Module);
             // The record must be in edit mode before these values are set; they are set before the
             // line is converted, so the output shows the edited state and the "D" file type.
-            Module.Fields["FK12606"].FieldElements[1][eFieldValueKey.DisplayValue] = "2"; // Edited
-            Module.Fields["FK10009"].FieldElements[1][eFieldValueKey.FileValue] = "D"; // Delete
+            Module.Fields["FK12606"].FieldElements[1][eFieldValueKey.System] = "2"; // Edited
+            Module.Fields["FK10009"].FieldElements[1][eFieldValueKey.Validate] = "D"; // Delete
 
             fileRecords.Include(FileElements.ConvertRecord(Module));
             // Purge and close after each record, so the next record starts from an empty module.

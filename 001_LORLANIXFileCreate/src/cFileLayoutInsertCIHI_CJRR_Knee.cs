@@ -49,7 +49,7 @@ namespace LORLANIX.FileCreate
             result.Append(" and v.InstitutionNumber = ");
             // The institution number goes into the SQL as a parsed integer, and the dates go in
             // through FormatVarchar, rather than as raw text.
-            result.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            result.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             result.Append(" and v.VisitDate between ");
             result.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             result.Append(" and ");
@@ -68,7 +68,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override string GetBatchVerifyCountSQL()
         {
-            if (FileSettings[eFileSetting.GrouperFileType] == "1") return "";
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1") return "";
 
             StringBuilder result = new();
 
@@ -79,7 +79,7 @@ namespace LORLANIX.FileCreate
             result.Append(" and s.IsCorrect = 6161 ");
             result.Append(" and s.IsFileCreate = 6151 ");
             result.Append(" and v.InstitutionNumber = ");
-            result.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionNumber]));
+            result.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.InstitutionSystem]));
             result.Append(" and v.VisitDate between ");
             result.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             result.Append(" and ");
@@ -100,7 +100,7 @@ namespace LORLANIX.FileCreate
             // period and 10-character dates.
             ICommand command = CreateCommand(eCommandType.StoredProcedure, "FC_CJRRK_Insert2018", 60);
 
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionNumber]));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
@@ -123,7 +123,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.GrouperFile])) return;
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly])) return;
 
             StringBuilder sb = new();
 
@@ -155,7 +155,7 @@ namespace LORLANIX.FileCreate
 
         private void IncludeBatchParameters(ICommand command)
         {
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionNumber]));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
         }

@@ -53,7 +53,7 @@ namespace LORLANIX.FileCreate
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append(" select RecordID from INST_LookUp with (nolock) where RecordID = ");
-			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			return sb.ToString();
 		}
 

@@ -36,7 +36,7 @@ namespace LORLANIX.FileCreate
 		{
 			StringBuilder sqlStatement = new StringBuilder();
 			// Returns one row only when the institution key exists in INST_LookUp.
-			sqlStatement.Append(" select RecordID from INST_LookUp with (nolock) where RecordID = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionKey]));
+			sqlStatement.Append(" select RecordID from INST_LookUp with (nolock) where RecordID = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 
 			return sqlStatement.ToString();
 		}

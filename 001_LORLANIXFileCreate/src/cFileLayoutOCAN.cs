@@ -46,9 +46,9 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override void BuildModulesList()
         {
-            Modules.Add(eModuleID.OCAN_AdultTool, CreatedModule(eModuleID.OCAN_AdultTool));
-            Modules.Add(eModuleID.OCAN_YouthTool, CreatedModule(eModuleID.OCAN_YouthTool));
-            Modules.Add(eModuleID.OCAN_ChildTool, CreatedModule(eModuleID.OCAN_ChildTool));
+            Modules.Add(eModuleID.CurrentOCAN_Core, CreatedModule(eModuleID.CurrentOCAN_Core));
+            Modules.Add(eModuleID.CurrentOCAN_Self, CreatedModule(eModuleID.CurrentOCAN_Self));
+            Modules.Add(eModuleID.CurrentOCAN_Full, CreatedModule(eModuleID.CurrentOCAN_Full));
         }
 
         protected override void SetFileSummary()
@@ -87,21 +87,21 @@ namespace LORLANIX.FileCreate
             sql.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 600000 ");
             // SqlNumber keeps a non-numeric institution setting out of the SQL text by turning it
             // into 0. An institution of 0 would then simply match no visits.
-            sql.AppendLine(" and v.InstitutionNumber = " + SqlNumber(FileSettings[eFileSetting.InstitutionNumber]) + " ");
-            sql.AppendLine(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]) +
+            sql.AppendLine(" and v.InstitutionNumber = " + SqlNumber(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sql.AppendLine(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) +
                            " and " +
-                           cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]) + " ");
+                           cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
             // ToolID "1", "2" and "3" limit the batch to AppID 600000, 600001 and 600002. ToolID
             // "0" adds no AppID filter, so all three tools are included.
-            if (FileSettings[eFileSetting.ToolID] == "1")
+            if (FileSettings[eFileSetting.CareType] == "1")
             {
                 sql.AppendLine(" and r.AppID = 600000 ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "2")
+            else if (FileSettings[eFileSetting.CareType] == "2")
             {
                 sql.AppendLine(" and r.AppID = 600001 ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "3")
+            else if (FileSettings[eFileSetting.CareType] == "3")
             {
                 sql.AppendLine(" and r.AppID = 600002 ");
             }
@@ -111,19 +111,19 @@ namespace LORLANIX.FileCreate
             // status above 321340, while "1" to "3" require the exact sent code that
             // CommandStatusFile writes for that tool's AppID.
             sql.Append(" and ((r.IsDelete > 0 and s.IsFileCreate ");
-            if (FileSettings[eFileSetting.ToolID] == "0")
+            if (FileSettings[eFileSetting.CareType] == "0")
             {
                 sql.AppendLine(" > 321340) ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "1")
+            else if (FileSettings[eFileSetting.CareType] == "1")
             {
                 sql.AppendLine("= 321343) ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "2")
+            else if (FileSettings[eFileSetting.CareType] == "2")
             {
                 sql.AppendLine("= 321342) ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "3")
+            else if (FileSettings[eFileSetting.CareType] == "3")
             {
                 sql.AppendLine("= 321341) ");
             }
@@ -152,38 +152,38 @@ namespace LORLANIX.FileCreate
             sql.AppendLine(" left join VH_Status s with(nolock) on r.RecordID = s.RecordID ");
             sql.AppendLine(" left join CPI_Record c with(nolock) on r.PatientID = c.RecordID ");
             sql.AppendLine(" where(r.IsProfile is null or r.IsProfile = 0) and r.AppType = 600000 ");
-            sql.AppendLine(" and v.InstitutionNumber = " + SqlNumber(FileSettings[eFileSetting.InstitutionNumber]) + " ");
-            sql.AppendLine(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]) +
+            sql.AppendLine(" and v.InstitutionNumber = " + SqlNumber(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sql.AppendLine(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) +
                            " and " +
-                           cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]) + " ");
-            if (FileSettings[eFileSetting.ToolID] == "1")
+                           cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + " ");
+            if (FileSettings[eFileSetting.CareType] == "1")
             {
                 sql.AppendLine(" and r.AppID = 600000 ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "2")
+            else if (FileSettings[eFileSetting.CareType] == "2")
             {
                 sql.AppendLine(" and r.AppID = 600001 ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "3")
+            else if (FileSettings[eFileSetting.CareType] == "3")
             {
                 sql.AppendLine(" and r.AppID = 600002 ");
             }
 
             sql.Append(" and ((r.IsDelete > 0 and s.IsFileCreate ");
 
-            if (FileSettings[eFileSetting.ToolID] == "0")
+            if (FileSettings[eFileSetting.CareType] == "0")
             {
                 sql.AppendLine(" > 321340) ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "1")
+            else if (FileSettings[eFileSetting.CareType] == "1")
             {
                 sql.AppendLine("= 321343) ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "2")
+            else if (FileSettings[eFileSetting.CareType] == "2")
             {
                 sql.AppendLine("= 321342) ");
             }
-            else if (FileSettings[eFileSetting.ToolID] == "3")
+            else if (FileSettings[eFileSetting.CareType] == "3")
             {
                 sql.AppendLine("= 321341) ");
             }
@@ -224,7 +224,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.LessDataFile]) || content == null) return;
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) || content == null) return;
             CurrentRecord++;
             fileRecords.Include(content["Data"].ToString());
         }
@@ -405,29 +405,29 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private DataSet GetAssessment()
         {
-            var procName = cGetStoredProcedureNameIAR.Execute("FC_OCAN_Submission", FileSettings[eFileSetting.CIHIMM2]);
+            var procName = cGetStoredProcedureNameIAR.Execute("FC_OCAN_Submission", FileSettings[eFileSetting.BatchYear]);
             var command = CreateCommand(eCommandType.StoredProcedure, procName);
             command.CommandTimeout = 3600;
             // Only the first character of InstType is sent as the province.
             command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1,
-                cCommonMethods.Left(FileSettings[eFileSetting.InstType], 1)));
+                cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0,
-                FileSettings[eFileSetting.InstitutionNumber]));
+                FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4,
                 FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 4,
                 FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10,
-                FileSettings[eFileSetting.StartDate]));
+                FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10,
-                FileSettings[eFileSetting.EndDate]));
+                FileSettings[eFileSetting.DateTo]));
             // ToolID reaches the procedure as @Option, using the same 0 to 3 values as the SQL
             // filters.
-            var param = cCommonMethods.ParseInteger(FileSettings[eFileSetting.ToolID]);
+            var param = cCommonMethods.ParseInteger(FileSettings[eFileSetting.CareType]);
             command.Parameters.Include(new cParameter("@Option", ParameterDirection.Input, DbType.Int32, 0,
                 param));
             command.Parameters.Include(new cParameter("@All", ParameterDirection.Input, DbType.Int32, 0,
-                cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchCount])));
+                cCommonMethods.ParseInteger(FileSettings[eFileSetting.AllowErrorFile])));
 
             var ds = cDataAccess.GetInstance().RetrieveStatement(command);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -542,17 +542,17 @@ namespace LORLANIX.FileCreate
             sql.Append(",");
             sql.Append(193);
             sql.Append(",'',0,");
-            sql.Append(SqlNumber(FileSettings[eFileSetting.InstitutionNumber]));
+            sql.Append(SqlNumber(FileSettings[eFileSetting.InstitutionSystem]));
             sql.Append(",");
-            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstType]));
+            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
             sql.Append(",");
             sql.Append(SqlNumber(FileSettings[eFileSetting.BatchYear]));
             sql.Append(",");
             sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             sql.Append(",");
-            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.StartDate]));
+            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sql.Append(",");
-            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.EndDate]));
+            sql.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             sql.Append(",");
             sql.Append("'',getdate(), ");
             sql.Append(CoreController.CoreControlDetail.User.UserID);

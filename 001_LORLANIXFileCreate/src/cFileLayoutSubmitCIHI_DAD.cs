@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
 		{
 			// File elements depend on the property and fiscal year, so they are fixed for the
 			// whole run.
-			FileElements = cFileElementsCIHI_DAD.Execute(FileSettings[eFileSetting.Property], FileSettings[eFileSetting.Year]);
+			FileElements = cFileElementsCIHI_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear]);
 			// These counters carry batch state from one call of CheckBatchRecordLine to the next
 			// and must start at zero for each file.
 			CurrentRecord = 0;
@@ -66,7 +66,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and v.InstitutionNumber = ");
 			// The institution number is parsed as a number and the dates pass through
 			// FormatVarchar before they go into the SQL text.
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(" and v.DischargeDate between ");
 			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			commandText.Append(" and ");
@@ -87,7 +87,7 @@ namespace LORLANIX.FileCreate
 				commandText.Append(" and es.IsCorrect = 2091 ");
 				commandText.Append(" and es.IsFileCreate = 2081 ");
 				commandText.Append(" and ev.InstitutionNumber = ");
-				commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+				commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 				commandText.Append(" and ev.DischargeDate between ");
 				commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 				commandText.Append(" and ");
@@ -107,7 +107,7 @@ namespace LORLANIX.FileCreate
 		protected override string GetBatchVerifyCountSQL()
 		{
 			// An empty string is returned when SkipVerify is "1".
-			if (FileSettings[eFileSetting.SkipVerify] == "1")
+			if (FileSettings[eFileSetting.AllowErrorFile] == "1")
 			{
 				return "";
 			}
@@ -121,7 +121,7 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" and s.IsCorrect = 2091 ");
 			commandText.Append(" and s.IsFileCreate = 2081 ");
 			commandText.Append(" and v.InstitutionNumber = ");
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(" and v.DischargeDate between ");
 			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			commandText.Append(" and ");
@@ -144,7 +144,7 @@ namespace LORLANIX.FileCreate
 				commandText.Append(" and es.IsCorrect = 2091 ");
 				commandText.Append(" and es.IsFileCreate = 2081 ");
 				commandText.Append(" and ev.InstitutionNumber = ");
-				commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+				commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 				commandText.Append(" and ev.DischargeDate between ");
 				commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 				commandText.Append(" and ");
@@ -159,7 +159,7 @@ namespace LORLANIX.FileCreate
 		protected override string GetBatchGrouperCountSQL()
 		{
 			// An empty string is returned when the CMG grouper permission is disabled.
-			if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.Disabled)
+			if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.NONE)
 			{
 				return "";
 			}
@@ -173,12 +173,12 @@ namespace LORLANIX.FileCreate
 			// record is counted at most once.
 			commandText.Append(
 				" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 and g.Occurrence = 1 and g.GrouperYear = ");
-			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.Year]));
+			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			commandText.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
 			commandText.Append(" and s.IsCorrect = 2091 ");
 			commandText.Append(" and s.IsFileCreate = 2081 ");
 			commandText.Append(" and v.InstitutionNumber = ");
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(" and v.DischargeDate between ");
 			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			commandText.Append(" and ");
@@ -198,7 +198,7 @@ namespace LORLANIX.FileCreate
 				commandText.Append(" and es.IsCorrect = 2091 ");
 				commandText.Append(" and es.IsFileCreate = 2081 ");
 				commandText.Append(" and ev.InstitutionNumber = ");
-				commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+				commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 				commandText.Append(" and ev.DischargeDate between ");
 				commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 				commandText.Append(" and ");
@@ -222,22 +222,22 @@ namespace LORLANIX.FileCreate
 
 			// The procedure name is chosen by fiscal year, so each year can have its own layout.
 			var procedureName = cGetStoredProcedureNameDAD.Execute("FC_DAD_Submit",
-				FileSettings[eFileSetting.Year]);
+				FileSettings[eFileSetting.BatchYear]);
 			// The next batch number comes from the institution, year and period settings.
-			var batchNumber = cGetNextBatchNumberDAD.Execute(FileSettings[eFileSetting.InstNumber],
-				FileSettings[eFileSetting.Year], FileSettings[eFileSetting.Period],
+			var batchNumber = cGetNextBatchNumberDAD.Execute(FileSettings[eFileSetting.InstitutionSystem],
+				FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod],
 				FileSettings[eFileSetting.PeriodDateFrom], FileSettings[eFileSetting.PeriodDateTo]);
 
 			ICommand command = CreateCommand(eCommandType.StoredProcedure, procedureName, 60);
 
 			// Only the first character of the property is sent as the province.
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Property], 1)));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
 			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2,
-				FileSettings[eFileSetting.InstNumber]));
+				FileSettings[eFileSetting.InstitutionSystem]));
 			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4,
-				FileSettings[eFileSetting.Year]));
+				FileSettings[eFileSetting.BatchYear]));
 			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2,
-				FileSettings[eFileSetting.Period]));
+				FileSettings[eFileSetting.BatchPeriod]));
 			command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10,
 				FileSettings[eFileSetting.DateFrom]));
 			command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10,
@@ -259,7 +259,7 @@ namespace LORLANIX.FileCreate
 		protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
 		{
 			// Nothing is written when BatchVerify is set, or when the row is null.
-			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerify])) return;
+			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly])) return;
 			if (content == null) return;
 
 			var batchType = "A";
@@ -286,7 +286,7 @@ namespace LORLANIX.FileCreate
 				}
 
 				// The period is left-padded to two digits, so period 3 is written as "03".
-				fileRecords.Include(cControlHeaderSubmitCIHI_DAD.Execute(FileSettings[eFileSetting.Property], FileSettings[eFileSetting.Year], FileSettings[eFileSetting.Period].PadLeft(2, '0'), BatchNumber.ToString(), BatchCount.ToString(), batchType));
+				fileRecords.Include(cControlHeaderSubmitCIHI_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), BatchNumber.ToString(), BatchCount.ToString(), batchType));
 			}
 
 			CurrentRecord = CurrentRecord + 1;
@@ -297,7 +297,7 @@ namespace LORLANIX.FileCreate
 
 			// From fiscal 2022 onward, two extra groups are inserted right after the control
 			// elements. The order of appends is the order of fields on the line.
-			if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.Year]) >= 2022)
+			if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) >= 2022)
 			{
 				sb.Append(content["Fiscal2022Elements"]);
 				sb.Append(content["ControlElements2"]);
@@ -349,7 +349,7 @@ namespace LORLANIX.FileCreate
 		{
 			// No status command is built when the province code is "6", so those records stay
 			// eligible for file creation.
-			if (cCommonMethods.Left(FileSettings[eFileSetting.Property], 1) == "6") return null;
+			if (cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1) == "6") return null;
 
 			var commandText = new StringBuilder();
 
@@ -358,11 +358,11 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" update s set s.IsFileCreate = 2082, s.IsComplete = 2071, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
 			commandText.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
 			commandText.Append(" where l.InstitutionNumber = ");
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(" and l.BatchYear = ");
-			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.Year]));
+			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			commandText.Append(" and l.BatchPeriod = ");
-			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Period]));
+			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
 			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
@@ -377,11 +377,11 @@ namespace LORLANIX.FileCreate
 				" update a set a.BatchYear = l.BatchYear, a.BatchPeriod = l.BatchPeriodID, a.BatchNumber = l.BatchNumber, a.AbstractNumber = l.AbstractNumber ");
 			commandText.Append(" from DAD_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
 			commandText.Append(" where l.InstitutionNumber = ");
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(" and l.BatchYear = ");
-			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.Year]));
+			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			commandText.Append(" and l.BatchPeriod = ");
-			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Period]));
+			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
 			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
@@ -396,11 +396,11 @@ namespace LORLANIX.FileCreate
 			commandText.Append(" select [RecordID], " + (int)eFileCreateType.DAD_CIHI_Submit + ", convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
 			commandText.Append(CoreController.CoreControlDetail.User.UserID);
 			commandText.Append(" from W3_FileCreateRecordList where InstitutionNumber = ");
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(" and BatchYear = ");
-			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.Year]));
+			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			commandText.Append(" and BatchPeriod = ");
-			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Period]));
+			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
 			return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
 		}
@@ -421,13 +421,13 @@ namespace LORLANIX.FileCreate
 			commandText.Append("''");
 			commandText.Append(",0");
 			commandText.Append(",");
-			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]));
+			commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			commandText.Append(",");
-			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Property]));
+			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
 			commandText.Append(",");
-			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.Year]));
+			commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
 			commandText.Append(",");
-			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Period]));
+			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 			commandText.Append(",");
 			commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			commandText.Append(",");

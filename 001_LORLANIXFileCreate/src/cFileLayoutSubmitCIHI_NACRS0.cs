@@ -21,7 +21,7 @@ namespace LORLANIX.FileCreate
 			// The user name plus the current tick count gives a per-run name such as
 			// user638400000000000000.
 			this.BatchTempTableName = coreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
-			FileSettings[eFileSetting.Flag] = this.BatchTempTableName;   //unique temp table name so an old temp table or a concurrent file create cannot clash
+			FileSettings[eFileSetting.BatchTempTableName] = this.BatchTempTableName;   //unique temp table name so an old temp table or a concurrent file create cannot clash
 		}
 		/// ********** PRIVATE ********** ///
 		
@@ -55,7 +55,7 @@ namespace LORLANIX.FileCreate
 		
 			ICommand command = this.CreateCommand( eCommandType.StoredProcedure, sqlName, 60 );
 			command.Parameters.Include( new cParameter( "@tableName" , ParameterDirection.Input , DbType.String , 50 , BatchTempTableName ) );
-			command.Parameters.Include( new cParameter( "@institution" , ParameterDirection.Input , DbType.Int32 , 0 , FileSettings[eFileSetting.Institution]) );
+			command.Parameters.Include( new cParameter( "@institution" , ParameterDirection.Input , DbType.Int32 , 0 , FileSettings[eFileSetting.InstitutionSystem]) );
 			command.Parameters.Include( new cParameter( "@dateFrom" , ParameterDirection.Input , DbType.String , 10 , FileSettings[eFileSetting.DateFrom]) );
 			command.Parameters.Include( new cParameter( "@dateTo" , ParameterDirection.Input , DbType.String , 10 , FileSettings[eFileSetting.DateTo]) );
 			command.Parameters.Include( new cParameter( "@careType" , ParameterDirection.Input , DbType.String , 10 , FileSettings[eFileSetting.CareType]) );
@@ -77,7 +77,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		protected override string GetBatchVerifyCountSQL () 
 		{
-			if (FileSettings[eFileSetting.IsTest] == "1")  //disable for test mode
+			if (FileSettings[eFileSetting.AllowErrorFile] == "1")  //disable for test mode
 			{
 				return "";
 			}
@@ -112,7 +112,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " and v.InstitutionNumber = " );
 			// The institution is parsed to a number before it is put in the SQL, so only digits
 			// reach the statement.
-			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) );
+			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) );
 
 			// BETWEEN includes both the from date and the to date.
 			sb.Append( " and v.AdmitDate between " );
@@ -154,8 +154,8 @@ namespace LORLANIX.FileCreate
 			}
 			// Only the first character of the province setting is sent, matching the parameter
 			// length of 1.
-			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
-			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.Institution]));
+			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
 
 			//LORLANIX Caller - Needed to link to a particular report				
 			command.Parameters.Include( new cParameter( "@batchYear" , ParameterDirection.Input , DbType.String , 4 , FileSettings[eFileSetting.BatchYear]) );
@@ -175,16 +175,16 @@ namespace LORLANIX.FileCreate
 		{
 			// The header records the batch period padded to two digits, for example 3 becomes 03,
 			// and the number of records in the batch.
-			fileRecords.Include( cControlHeaderCIHI_NACRS.Execute( FileSettings[eFileSetting.Province], FileSettings[eFileSetting.BatchYear], 
+			fileRecords.Include( cControlHeaderCIHI_NACRS.Execute( FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], 
 				FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), recordCount.ToString(), 
-				FileSettings[eFileSetting.SubmissionFlag], FileSettings[eFileSetting.Filename] ) );
+				FileSettings[eFileSetting.PeriodClosure], FileSettings[eFileSetting.SubmitType] ) );
 		}
 		
 		protected override void CheckBatchRecordLine( Int64 recordID, DataRow content, cFileRecords fileRecords ) 
 		{
 			// In verify mode no record lines are added to the file, so AbstractNumber stays at
 			// zero.
-			if ( cCommonMethods.ParseBoolean(FileSettings[eFileSetting.IsVerify]) )
+			if ( cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) )
 			{
 				return;	//skip appending
 			}
@@ -269,7 +269,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID " );
 			sb.Append( " where l.LayoutType = 155 " );
 			sb.Append( " and l.InstitutionNumber = " );
-			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) );
+			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) );
 			sb.Append( " and l.BatchYear = " );
 			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchYear]) );
 			sb.Append( " and l.BatchPeriod = " );
@@ -290,7 +290,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID " );
 			sb.Append( " where l.LayoutType = 155 " );
 			sb.Append( " and l.InstitutionNumber = " );
-			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) );
+			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) );
 			sb.Append( " and l.BatchYear = " );
 			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchYear]) );
 			sb.Append( " and l.BatchPeriod = " );
@@ -309,7 +309,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( " inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID " );
 			sb.Append( " where l.LayoutType = 155 " );
 			sb.Append( " and l.InstitutionNumber = " );
-			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) );
+			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) );
 			sb.Append( " and l.BatchYear = " );
 			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchYear]) );
 			sb.Append( " and l.BatchPeriod = " );
@@ -329,7 +329,7 @@ namespace LORLANIX.FileCreate
 			sb.Append( this.CoreController.CoreControlDetail.User.UserID );
 			sb.Append( " from W3_FileCreateRecordList where LayoutType = 155 " );
 			sb.Append( " and InstitutionNumber = " );
-			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) );
+			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) );
 			sb.Append( " and BatchYear = " );
 			sb.Append( cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchYear]) );
 			sb.Append( " and BatchPeriod = " );
@@ -354,9 +354,9 @@ namespace LORLANIX.FileCreate
 			sb.Append(155 );
 			sb.Append(",''" );
 			sb.Append(",0," );
-			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]) );
+			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) );
 			sb.Append("," );
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Province]) );
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]) );
 			sb.Append("," );
 			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchYear]) );
 			sb.Append("," );
@@ -366,7 +366,7 @@ namespace LORLANIX.FileCreate
 			sb.Append("," );
 			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) );
 			// The destination is quoted first and then cut to 250 characters.
-			sb.Append($",{cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Destination]), 250)}");
+			sb.Append($",{cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileName]), 250)}");
 			sb.Append(", getdate(), ");
 			sb.Append(this.CoreController.CoreControlDetail.User.UserID );
 			sb.Append(")");
@@ -383,8 +383,8 @@ namespace LORLANIX.FileCreate
 			// year and period and the highest number already used in the batch date range, so new
 			// abstract numbers continue past both and do not repeat either.
 			string cKey = "NACRS_Abstract_Number_" + FileSettings[eFileSetting.BatchYear] + FileSettings[eFileSetting.BatchPeriod];
-			int currentNumber = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), cKey));
-			int maxNumber = cGetNextAbstractNumberNACRS.Execute( FileSettings[eFileSetting.Institution], FileSettings[eFileSetting.BatchDateFrom], FileSettings[eFileSetting.BatchDateTo] );		
+			int currentNumber = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), cKey));
+			int maxNumber = cGetNextAbstractNumberNACRS.Execute( FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.PeriodDateFrom], FileSettings[eFileSetting.PeriodDateTo] );		
 			if (maxNumber > currentNumber) 
 			{
 				return maxNumber;
@@ -403,8 +403,8 @@ namespace LORLANIX.FileCreate
 
 			// The old value is deleted before the highest abstract number written in this run is
 			// saved; if no line was written, zero is saved.
-			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), key);
-			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), key, this.AbstractNumber.ToString());
+			cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), key);
+			cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), key, this.AbstractNumber.ToString());
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace LORLANIX.FileCreate
         internal cFileLayoutSubmitCIHI_NACRS1(eFileCreateType fileCreateType, ICoreController coreController, IModule module, IFileSettings fileSettings)
             : base(eFileLayoutType.NACRS1_CIHI_Submit, fileCreateType, coreController, module, fileSettings)
         {
-            FileElements = cFileElementsCIHI_NACRS1.Execute(FileSettings[eFileSetting.FiscalYear]);
+            FileElements = cFileElementsCIHI_NACRS1.Execute(FileSettings[eFileSetting.BatchYear]);
             AbstractNumber = 0;
             // The batch table name is the user name plus the current tick count, so two runs by
             // the same user get different tables; the stored procedure receives it as a
@@ -26,7 +26,7 @@ namespace LORLANIX.FileCreate
             BatchTempTableName = coreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks;
             // FilterType is overwritten with the batch table name so shared base-class code can
             // find this run's table through the settings.
-            FileSettings[eFileSetting.FilterType] = BatchTempTableName;
+            FileSettings[eFileSetting.BatchTempTableName] = BatchTempTableName;
         }
 
         /// <summary>
@@ -56,13 +56,13 @@ namespace LORLANIX.FileCreate
 
             // The procedure name is resolved per fiscal year, so each year's selection rules can
             // live in a separate procedure.
-            String stdProcName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS1_SubmitLoad", FileSettings[eFileSetting.FiscalYear]);
+            String stdProcName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS1_SubmitLoad", FileSettings[eFileSetting.BatchYear]);
             ICommand command = CreateCommand(eCommandType.StoredProcedure, stdProcName, 60);
             command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.Institution]));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
-            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.TypeOfCare]));
+            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, isLORLANIXCoder));
 
             return cDataAccess.GetInstance().RetrieveStatement(command);
@@ -83,7 +83,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override String GetBatchVerifyCountSQL()
         {
-            if (FileSettings[eFileSetting.ReSend] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
                 return "";
 
             StringBuilder commandText = new StringBuilder();
@@ -105,7 +105,7 @@ namespace LORLANIX.FileCreate
             // Institution and dates are added as literals. The institution goes through ParseLong
             // and the dates through FormatVarchar, so only those formatted values go into the SQL
             // text.
-            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(" and v.AdmitDate between ");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             commandText.Append(" and ");
@@ -114,7 +114,7 @@ namespace LORLANIX.FileCreate
             // For "B-E-O", a record also needs a diagnosis whose first four code characters are
             // T400 to T404 or T406. The EXISTS clause is tied to the outer row by the final
             // r.RecordID = er.RecordID.
-            if (FileSettings[eFileSetting.TypeOfCare] == "B-E-O")
+            if (FileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 commandText.Append(" and exists (select er.RecordID ");
                 commandText.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -130,7 +130,7 @@ namespace LORLANIX.FileCreate
                 commandText.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 commandText.Append(" and em.AmCareGroup = 'ED' ");
                 commandText.Append(" and ev.InstitutionNumber = ");
-                commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+                commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
                 commandText.Append(" and ev.AdmitDate between ");
                 commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 commandText.Append(" and ");
@@ -138,13 +138,13 @@ namespace LORLANIX.FileCreate
                 commandText.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 // Before fiscal 2020, diagnoses whose prefix lookup is 'Q' do not count toward the
                 // match; from 2020 on, the prefix is ignored.
-                if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]) < 2020)
+                if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) < 2020)
                 {
                     commandText.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q')  ");
                 }
                 commandText.Append(" and r.RecordID = er.RecordID) ");
             }
-            else if (FileSettings[eFileSetting.TypeOfCare] == "B-C19")
+            else if (FileSettings[eFileSetting.CareType] == "B-C19")
             {
                 commandText.Append(" and m.AmCareGroup = 'ED' ");
                 commandText.Append(" and exists (select er.RecordID ");
@@ -160,7 +160,7 @@ namespace LORLANIX.FileCreate
                 commandText.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 commandText.Append(" and em.AmCareGroup = 'ED' ");
                 commandText.Append(" and ev.InstitutionNumber = ");
-                commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+                commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
                 commandText.Append(" and ev.AdmitDate between ");
                 commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 commandText.Append(" and ");
@@ -198,23 +198,23 @@ namespace LORLANIX.FileCreate
                 isLORLANIXCoder = "1";
             }
 
-            String stdProcName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS1_Submit", FileSettings[eFileSetting.FiscalYear]);
+            String stdProcName = cGetStoredProcedureNameNACRS.Execute("FC_NACRS1_Submit", FileSettings[eFileSetting.BatchYear]);
             ICommand command = CreateCommand(eCommandType.StoredProcedure, stdProcName, 60);
             // From fiscal 2022 on, the procedure also takes the batch table name; earlier-year
             // procedures are called without it.
-            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]) >= 2022)
+            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) >= 2022)
             {
                 command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             }
             // Only the first character of the province setting is passed, to match the 1-character
             // parameter.
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.Institution]));
-            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.FiscalYear]));
-            command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.ReportPeriod]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
+            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
+            command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
-            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.TypeOfCare]));
+            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
             command.Parameters.Include(new cParameter("@abstractNumberI", ParameterDirection.Input, DbType.Int32, 0, abstractNumberSeed));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, isLORLANIXCoder));
 
@@ -227,11 +227,11 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override void PreProcessFileHeader(cFileRecords fileRecords, int recordCount)
         {
-            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.Province],
-                FileSettings[eFileSetting.FiscalYear],
-                FileSettings[eFileSetting.ReportPeriod].PadLeft(2, '0'),
+            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.InstitutionDisplay],
+                FileSettings[eFileSetting.BatchYear],
+                FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),
                 recordCount.ToString(),
-                FileSettings[eFileSetting.ProductionEnvironment],
+                FileSettings[eFileSetting.PeriodClosure],
                 FileSettings[eFileSetting.InstitutionSystem]
                 ));
         }
@@ -240,7 +240,7 @@ namespace LORLANIX.FileCreate
         {
             // When batch abstracts are being initialised, no line is written and AbstractNumber is
             // not raised.
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.InitialiseBatchAbstracts]))
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
                 return;
 
             int abstractNumber = cCommonMethods.ParseInteger(content["AbstractNumber"].ToString());
@@ -269,7 +269,7 @@ namespace LORLANIX.FileCreate
             record.Append(content["BloodElements2"].ToString());
             // The EDVS and fiscal 2022 segments are appended only from fiscal 2022 on. Those
             // columns must exist in the result set for those years.
-            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]) >= 2022)
+            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) >= 2022)
             {
                 record.Append(content["EDVSElements"].ToString());
                 record.Append(content["Fiscal2022Elements"].ToString());
@@ -308,11 +308,11 @@ namespace LORLANIX.FileCreate
             commandText.Append(" update s set s.IsFileCreate = 4003, s.IsLiteSubmit = 4552, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             commandText.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             commandText.Append(" where l.LayoutType = 135 and l.InstitutionNumber = ");
-            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(" and l.BatchYear = ");
-            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]));
+            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             commandText.Append(" and l.BatchPeriod = ");
-            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
+            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
@@ -325,11 +325,11 @@ namespace LORLANIX.FileCreate
             // Records already at IsComplete 3991 keep that value; every other record in the batch
             // is set to 3995.
             commandText.Append(" where s.IsComplete <> 3991 and l.LayoutType = 135 and l.InstitutionNumber = ");
-            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(" and l.BatchYear = ");
-            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]));
+            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             commandText.Append(" and l.BatchPeriod = ");
-            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
+            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
@@ -342,11 +342,11 @@ namespace LORLANIX.FileCreate
             commandText.Append(" update a set a.BatchYear = l.BatchYear, a.BatchPeriod = l.BatchPeriodID, a.AbstractNumber = l.AbstractNumber ");
             commandText.Append(" from NACRS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             commandText.Append(" where l.LayoutType = 135 and l.InstitutionNumber = ");
-            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(" and l.BatchYear = ");
-            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]));
+            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             commandText.Append(" and l.BatchPeriod = ");
-            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
+            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
@@ -357,11 +357,11 @@ namespace LORLANIX.FileCreate
             commandText.Append(" update a set a.SubmissionLevelCode = 3471 ");
             commandText.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             commandText.Append(" where l.LayoutType = 135 and l.InstitutionNumber = ");
-            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(" and l.BatchYear = ");
-            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]));
+            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             commandText.Append(" and l.BatchPeriod = ");
-            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
+            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
@@ -374,11 +374,11 @@ namespace LORLANIX.FileCreate
             commandText.Append(" select [RecordID], 135, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
             commandText.Append(CoreController.CoreControlDetail.User.UserID);
             commandText.Append(" from W3_FileCreateRecordList where LayoutType = 135 and InstitutionNumber = ");
-            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(" and BatchYear = ");
-            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]));
+            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             commandText.Append(" and BatchPeriod = ");
-            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
+            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, commandText.ToString(), 60);
         }
@@ -395,20 +395,20 @@ namespace LORLANIX.FileCreate
             // CareType is written as an empty string and IsReSet as 0 whatever the settings hold.
             // The province value goes into the InstSystem column.
             commandText.Append(",'',0,");
-            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]));
+            commandText.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             commandText.Append(",");
-            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Province]));
+            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
             commandText.Append(",");
-            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.FiscalYear]));
+            commandText.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             commandText.Append(",");
-            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.ReportPeriod]));
+            commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             commandText.Append(",");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             commandText.Append(",");
             commandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // The file name is cut to 250 characters after FormatVarchar has formatted it, so the
             // cut counts any quoting that FormatVarchar adds.
-            commandText.Append($",{cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.UserFileName]), 250)}");
+            commandText.Append($",{cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileName]), 250)}");
             commandText.Append(", getdate(), ");
             commandText.Append(CoreController.CoreControlDetail.User.UserID);
             commandText.Append(")");
@@ -425,9 +425,9 @@ namespace LORLANIX.FileCreate
         {
             // The setting key is the fiscal year followed by the period with no separator, for
             // example "NACRS_Abstract_Number_20243" for fiscal year 2024, period 3.
-            String instSetting = "NACRS_Abstract_Number_" + FileSettings[eFileSetting.FiscalYear] + FileSettings[eFileSetting.ReportPeriod];
-            int absNumber1 = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), instSetting));
-            int absNumber2 = cGetNextAbstractNumberNACRS.Execute(FileSettings[eFileSetting.Institution], FileSettings[eFileSetting.FiscalDateFrom], FileSettings[eFileSetting.FiscalDateTo]);
+            String instSetting = "NACRS_Abstract_Number_" + FileSettings[eFileSetting.BatchYear] + FileSettings[eFileSetting.BatchPeriod];
+            int absNumber1 = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), instSetting));
+            int absNumber2 = cGetNextAbstractNumberNACRS.Execute(FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.PeriodDateFrom], FileSettings[eFileSetting.PeriodDateTo]);
 
             if (absNumber2 > absNumber1)
                 return absNumber2;
@@ -442,9 +442,9 @@ namespace LORLANIX.FileCreate
         /// </summary>
         public override void PostCreate()
         {
-            String instSetting = "NACRS_Abstract_Number_" + FileSettings[eFileSetting.FiscalYear] + FileSettings[eFileSetting.ReportPeriod];
-            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), instSetting);
-            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.Institution]), instSetting, AbstractNumber.ToString());
+            String instSetting = "NACRS_Abstract_Number_" + FileSettings[eFileSetting.BatchYear] + FileSettings[eFileSetting.BatchPeriod];
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), instSetting);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), instSetting, AbstractNumber.ToString());
         }
     }
 }

@@ -30,7 +30,7 @@ namespace LORLANIX.FileCreate
             BatchTempTableName = coreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks.ToString();
             // FilePath carries the staging table name rather than a disk path. It is set here,
             // before any query runs, so every later step sees the same name.
-            FileSettings[eFileSetting.FilePath] = BatchTempTableName;
+            FileSettings[eFileSetting.BatchTempTableName] = BatchTempTableName;
         }
 
         private int AbstractNumber { get; set; }
@@ -59,7 +59,7 @@ namespace LORLANIX.FileCreate
 
             ICommand command = CreateCommand(eCommandType.StoredProcedure, storedMethod, 60);
             command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionNumber]));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
             command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
@@ -73,7 +73,7 @@ namespace LORLANIX.FileCreate
         protected override string GetBatchVerifyCountSQL()
         {
             // When the lite coder setting is "1", no verify count query is built.
-            if (FileSettings[eFileSetting.NACRSLiteCoder] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
             {
                 return "";
             }
@@ -99,7 +99,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(" and v.InstitutionNumber = ");
             // The institution number is parsed to a number and the dates go through FormatVarchar
             // before being placed in the SQL text.
-            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             queryString.Append(" and v.AdmitDate between ");
             queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             queryString.Append(" and ");
@@ -124,7 +124,7 @@ namespace LORLANIX.FileCreate
                 queryString.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 queryString.Append(" and em.AmCareGroup = 'ED' ");
                 queryString.Append(" and ev.InstitutionNumber = ");
-                queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+                queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
                 queryString.Append(" and ev.AdmitDate between ");
                 queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 queryString.Append(" and ");
@@ -160,7 +160,7 @@ namespace LORLANIX.FileCreate
                 queryString.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 queryString.Append(" and em.AmCareGroup = 'ED' ");
                 queryString.Append(" and ev.InstitutionNumber = ");
-                queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+                queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
                 queryString.Append(" and ev.AdmitDate between ");
                 queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
                 queryString.Append(" and ");
@@ -200,8 +200,8 @@ namespace LORLANIX.FileCreate
                 command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
 
             // Only the first character of the province setting is sent.
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province], 1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionNumber]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
@@ -218,18 +218,18 @@ namespace LORLANIX.FileCreate
         }
         protected override void PreProcessFileHeader(cFileRecords fileRecords, int recordCount)
         {
-            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.Province]
+            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.InstitutionDisplay]
                                                              , FileSettings[eFileSetting.BatchYear]
                                                              , FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0')
                                                              , recordCount.ToString()
-                                                             , FileSettings[eFileSetting.DHDDB]
-                                                             , FileSettings[eFileSetting.FileReDevDate]));
+                                                             , FileSettings[eFileSetting.PeriodClosure]
+                                                             , FileSettings[eFileSetting.SubmitType]));
         }
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
             // In verify mode no record lines are written and the running abstract number is not
             // updated.
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.IsVerify]))
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
                 return;
 
             int abstractNumber = cCommonMethods.ParseInteger(content["AbstractNumber"].ToString());
@@ -295,7 +295,7 @@ namespace LORLANIX.FileCreate
             queryString.Append(" update s set s.IsFileCreate = 4003, s.IsLiteSubmit = 4552, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             queryString.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             queryString.Append(" where l.LayoutType = 137 and l.InstitutionNumber = ");
-            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             queryString.Append(" and l.BatchYear = ");
             queryString.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             queryString.Append(" and l.BatchPeriod = ");
@@ -311,7 +311,7 @@ namespace LORLANIX.FileCreate
             // Records whose completion status is already 3991 keep it; all other listed records
             // get 3995.
             queryString.Append(" where s.IsComplete <> 3991 and l.LayoutType = 137 and l.InstitutionNumber = ");
-            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             queryString.Append(" and l.BatchYear = ");
             queryString.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             queryString.Append(" and l.BatchPeriod = ");
@@ -328,7 +328,7 @@ namespace LORLANIX.FileCreate
 
             queryString.Append(" from NACRS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             queryString.Append(" where l.LayoutType = 137 and l.InstitutionNumber = ");
-            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             queryString.Append(" and l.BatchYear = ");
             queryString.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             queryString.Append(" and l.BatchPeriod = ");
@@ -343,7 +343,7 @@ namespace LORLANIX.FileCreate
 
             queryString.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             queryString.Append(" where l.LayoutType = 137 and l.InstitutionNumber = ");
-            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             queryString.Append(" and l.BatchYear = ");
             queryString.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             queryString.Append(" and l.BatchPeriod = ");
@@ -360,7 +360,7 @@ namespace LORLANIX.FileCreate
             // The user ID is written straight into the SQL text as the last selected column.
             queryString.Append(CoreController.CoreControlDetail.User.UserID);
             queryString.Append(" from W3_FileCreateRecordList where LayoutType = 137 and InstitutionNumber = ");
-            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             queryString.Append(" and BatchYear = ");
             queryString.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             queryString.Append(" and BatchPeriod = ");
@@ -382,9 +382,9 @@ namespace LORLANIX.FileCreate
             // CareType is written as an empty string and IsReSet as 0, whatever the care type
             // setting is.
             queryString.Append(",'',0,");
-            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]));
+            queryString.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             queryString.Append(",");
-            queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Province]));
+            queryString.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
             queryString.Append(",");
             queryString.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             queryString.Append(",");
@@ -411,10 +411,10 @@ namespace LORLANIX.FileCreate
             // period "04" give "NACRS_Abstract_Number_202304".
             string settingKey = "NACRS_Abstract_Number_" + FileSettings[eFileSetting.BatchYear] + FileSettings[eFileSetting.BatchPeriod];
 
-            int instSetting = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), settingKey));
+            int instSetting = cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), settingKey));
             // The lookup uses the abstract batch year and period settings, not the submission
             // batch year and period used in the key.
-            int max = cGetNextAbstractNumberNACRS.Execute(FileSettings[eFileSetting.InstitutionNumber], FileSettings[eFileSetting.AbstractBatchYear], FileSettings[eFileSetting.AbstractBatchPeriod]);
+            int max = cGetNextAbstractNumberNACRS.Execute(FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.PeriodDateFrom], FileSettings[eFileSetting.PeriodDateTo]);
 
             // The seed is the larger of the stored institution setting and the next number from
             // the abstract lookup. For example, a setting of 120 and a lookup of 95 give 120, so
@@ -424,11 +424,11 @@ namespace LORLANIX.FileCreate
         public override void PostCreate()
         {
             string settingKey = "NACRS_Abstract_Number_" + FileSettings[eFileSetting.BatchYear] + FileSettings[eFileSetting.BatchPeriod];
-            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), settingKey);
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), settingKey);
             // Deleting first and then saving leaves exactly one value for the key: the highest
             // abstract number written in this run. A later run for the same year and period then
             // seeds from at least that number.
-            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionNumber]), settingKey, AbstractNumber.ToString());
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), settingKey, AbstractNumber.ToString());
         }
     }
 }

@@ -13,7 +13,7 @@ namespace LORLANIX.FileCreate
             : base(eFileLayoutType.NACRS3_CIHI_Submit, fileCreateType, coreController, module, fileSettings)
         {
             // The element layout is chosen from the batch year.
-            this.FileElements = cFileElementsCIHI_NACRS3.Execute(this.FileSettings[eFileSetting.NACRS_BatchYear]);
+            this.FileElements = cFileElementsCIHI_NACRS3.Execute(this.FileSettings[eFileSetting.BatchYear]);
             this.AbstractNumber = 0;
 
             // User name plus the current tick count gives a table name that differs per user and
@@ -21,7 +21,7 @@ namespace LORLANIX.FileCreate
             // NACRS_BatchTableName uses the same table.
             this.BatchTempTableName = CoreController.CoreControlDetail.User.UserName + DateTime.Now.Ticks;
 
-            this.FileSettings[eFileSetting.NACRS_BatchTableName] = this.BatchTempTableName;
+            this.FileSettings[eFileSetting.BatchTempTableName] = this.BatchTempTableName;
         }
 
         private string InstitutionLevelCode { get; set; }
@@ -42,14 +42,14 @@ namespace LORLANIX.FileCreate
             if (Module.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
                 isLORLANIXCoder = "1";
 
-            string storedProcedure = cGetStoredProcedureNameNACRS.Execute("FC_NACRS3_SubmitLoad", this.FileSettings[eFileSetting.NACRS_BatchYear]);
+            string storedProcedure = cGetStoredProcedureNameNACRS.Execute("FC_NACRS3_SubmitLoad", this.FileSettings[eFileSetting.BatchYear]);
 
             ICommand commandList = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
             commandList.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
-            commandList.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.NACRS_InstitutionNumber]));
-            commandList.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.NACRS_BatchDateFrom]));
-            commandList.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.NACRS_BatchDateTo]));
-            commandList.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.NACRS_BatchCareGroup]));
+            commandList.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+            commandList.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+            commandList.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
+            commandList.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.CareType]));
             commandList.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, isLORLANIXCoder));
  
            return cDataAccess.GetInstance().RetrieveStatement(commandList);
@@ -71,7 +71,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override string GetBatchGrouperCountSQL()
         {
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.CDKeyNotAllowed)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.NONE)
                 return "";
 
             StringBuilder sqlBuilder = new StringBuilder();
@@ -84,7 +84,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" inner join NACRS_GrouperCACS g with (nolock) on r.RecordID = g.RecordID ");
             // Occurrence = 1 and GrouperYear are not prefixed with an alias. They must stay
             // unambiguous across the joined tables, or the query fails.
-            sqlBuilder.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + cAppType.NACRS + " and Occurrence = 1 and GrouperYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
+            sqlBuilder.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = " + (int)eModuleType.NACRS + " and Occurrence = 1 and GrouperYear = " + this.FileSettings[eFileSetting.BatchYear].ParseInteger());
             sqlBuilder.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             sqlBuilder.Append(" and s.IsCorrect not in (" + (int)eStatusCorrection.AutoApproved + "," + (int)eStatusCorrection.Approved + ") ");
             sqlBuilder.Append(" and s.IsFileCreate <> " + (int)eFileCreate.Included);
@@ -92,19 +92,19 @@ namespace LORLANIX.FileCreate
             // subqueries accept null, 0 or 4552, so records already sent this way are still
             // counted.
             sqlBuilder.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
-            sqlBuilder.Append(" and v.InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-            sqlBuilder.Append(" and v.AdmitDate between " + this.FileSettings[eFileSetting.NACRS_BatchDateFrom].FormatVarchar() + " and " + this.FileSettings[eFileSetting.NACRS_BatchDateTo].FormatVarchar());
+            sqlBuilder.Append(" and v.InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+            sqlBuilder.Append(" and v.AdmitDate between " + this.FileSettings[eFileSetting.DateFrom].FormatVarchar() + " and " + this.FileSettings[eFileSetting.DateTo].FormatVarchar());
             // The care-group setting narrows the count by the MIS ambulatory care group. Any value
             // not listed here adds no care-group filter.
-            if(this.FileSettings[eFileSetting.NACRS_BatchCareGroup] == "B-C")
+            if(this.FileSettings[eFileSetting.CareType] == "B-C")
                 sqlBuilder.Append(" and m.AmCareGroup not in ('ED', 'DS') ");
-            else if (this.FileSettings[eFileSetting.NACRS_BatchCareGroup] == "B-D")
+            else if (this.FileSettings[eFileSetting.CareType] == "B-D")
                 sqlBuilder.Append(" and m.AmCareGroup = 'DS' ");
-            else if (this.FileSettings[eFileSetting.NACRS_BatchCareGroup] == "B-E")
+            else if (this.FileSettings[eFileSetting.CareType] == "B-E")
             {
                 sqlBuilder.Append(" and m.AmCareGroup = 'ED' ");
             }
-            else if (this.FileSettings[eFileSetting.NACRS_BatchCareGroup] == "B-E-O")
+            else if (this.FileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sqlBuilder.Append(" and m.AmCareGroup = 'ED' ");
 
@@ -118,22 +118,22 @@ namespace LORLANIX.FileCreate
                 sqlBuilder.Append(" left join ICD_Diagnosis10 icd with (nolock) on dg.Code = icd.RecordID ");
                 sqlBuilder.Append(" left join LU_LookUps lup with (nolock) on dg.Prefix = lup.RecordID ");
                 // The AppType test here uses the outer alias r, not er.
-                sqlBuilder.Append(" where (er.IsProfile is null or er.IsProfile = 0) and r.AppType = " + cAppType.NACRS + " ");
+                sqlBuilder.Append(" where (er.IsProfile is null or er.IsProfile = 0) and r.AppType = " + (int)eModuleType.NACRS + " ");
                 sqlBuilder.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
                 sqlBuilder.Append(" and es.IsCorrect not in (" + (int)eStatusCorrection.AutoApproved + "," + (int)eStatusCorrection.Approved + ") ");
                 sqlBuilder.Append(" and es.IsFileCreate <> " + (int)eFileCreate.Included);
                 sqlBuilder.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlBuilder.Append(" and em.AmCareGroup = 'ED' ");
-                sqlBuilder.Append(" and ev.InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-                sqlBuilder.Append(" and ev.AdmitDate between " + this.FileSettings[eFileSetting.NACRS_BatchDateFrom].FormatVarchar() + " and " + this.FileSettings[eFileSetting.NACRS_BatchDateTo].FormatVarchar());
+                sqlBuilder.Append(" and ev.InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+                sqlBuilder.Append(" and ev.AdmitDate between " + this.FileSettings[eFileSetting.DateFrom].FormatVarchar() + " and " + this.FileSettings[eFileSetting.DateTo].FormatVarchar());
                 sqlBuilder.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
                 // For batch years before 2020, diagnoses whose prefix lookup code is 'Q' do not
                 // qualify.
-                if (this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger() < 2020)
+                if (this.FileSettings[eFileSetting.BatchYear].ParseInteger() < 2020)
                     sqlBuilder.Append(" and (lup.ValidateCode is null or lup.ValidateCode <> 'Q')  ");
                 sqlBuilder.Append(" and r.RecordID = er.RecordID) ");
             }
-            else if (this.FileSettings[eFileSetting.NACRS_BatchCareGroup] == "B-C19")
+            else if (this.FileSettings[eFileSetting.CareType] == "B-C19")
             {
                 sqlBuilder.Append(" and m.AmCareGroup = 'ED' ");
 
@@ -142,14 +142,14 @@ namespace LORLANIX.FileCreate
                 sqlBuilder.Append(" left join LU_MISCodes em with (nolock) on ev.MISCode = em.RecordID ");
                 sqlBuilder.Append(" left join NACRS_Diagnosis dg with (nolock) on dg.RecordID = er.RecordID ");
                 sqlBuilder.Append(" left join ICD_Diagnosis10 icd with (nolock) on dg.Code = icd.RecordID ");
-                sqlBuilder.Append(" where (er.IsProfile is null or er.IsProfile = 0) and r.AppType = " + cAppType.NACRS + " ");
+                sqlBuilder.Append(" where (er.IsProfile is null or er.IsProfile = 0) and r.AppType = " + (int)eModuleType.NACRS + " ");
                 sqlBuilder.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
                 sqlBuilder.Append(" and es.IsCorrect not in (" + (int)eStatusCorrection.AutoApproved + "," + (int)eStatusCorrection.Approved + ") ");
                 sqlBuilder.Append(" and es.IsFileCreate <> " + (int)eFileCreate.Included);
                 sqlBuilder.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sqlBuilder.Append(" and em.AmCareGroup = 'ED' ");
-                sqlBuilder.Append(" and ev.InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-                sqlBuilder.Append(" and ev.AdmitDate between " + this.FileSettings[eFileSetting.NACRS_BatchDateFrom].FormatVarchar() + " and " + this.FileSettings[eFileSetting.NACRS_BatchDateTo].FormatVarchar());
+                sqlBuilder.Append(" and ev.InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+                sqlBuilder.Append(" and ev.AdmitDate between " + this.FileSettings[eFileSetting.DateFrom].FormatVarchar() + " and " + this.FileSettings[eFileSetting.DateTo].FormatVarchar());
                 sqlBuilder.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sqlBuilder.Append(" and r.RecordID = er.RecordID) ");
             }
@@ -167,12 +167,12 @@ namespace LORLANIX.FileCreate
             if (Module.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
                 isLORLANIXCoder = "1";
 
-            string storedProcedure = cGetStoredProcedureNameNACRS.Execute("FC_NACRS3_Submit", this.FileSettings[eFileSetting.NACRS_BatchYear]);
+            string storedProcedure = cGetStoredProcedureNameNACRS.Execute("FC_NACRS3_Submit", this.FileSettings[eFileSetting.BatchYear]);
 
             ICommand commandList = this.CreateCommand(eCommandType.StoredProcedure, storedProcedure, 60);
             // The @tableName parameter is passed only for batch years 2022 and later. This must
             // match the parameter list of the year-specific procedure name returned for that year.
-            if (this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger() >= 2022)
+            if (this.FileSettings[eFileSetting.BatchYear].ParseInteger() >= 2022)
             {
                     commandList.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
 
@@ -180,13 +180,13 @@ namespace LORLANIX.FileCreate
 
             // Only the first character of the province setting is sent, to fit the one-character
             // parameter.
-            commandList.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, this.FileSettings[eFileSetting.NACRS_Province].Left(1)));
-            commandList.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.NACRS_InstitutionNumber]));
-            commandList.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.NACRS_BatchYear]));
-            commandList.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.FileSettings[eFileSetting.NACRS_BatchPeriod]));
-            commandList.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.NACRS_BatchDateFrom]));
-            commandList.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.NACRS_BatchDateTo]));
-            commandList.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.NACRS_BatchCareGroup]));
+            commandList.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, this.FileSettings[eFileSetting.InstitutionDisplay].Left(1)));
+            commandList.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.FileSettings[eFileSetting.InstitutionSystem]));
+            commandList.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.FileSettings[eFileSetting.BatchYear]));
+            commandList.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.FileSettings[eFileSetting.BatchPeriod]));
+            commandList.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateFrom]));
+            commandList.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.DateTo]));
+            commandList.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, this.FileSettings[eFileSetting.CareType]));
             commandList.Parameters.Include(new cParameter("@abstractNumberI", ParameterDirection.Input, DbType.Int32, 0, abstractNumber));
             commandList.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, isLORLANIXCoder));
 
@@ -197,18 +197,18 @@ namespace LORLANIX.FileCreate
         {
             // The header needs the final record count, and the period is left-padded to two
             // digits. For example, "3" becomes "03".
-            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.NACRS_Province],
-                                                                 this.FileSettings[eFileSetting.NACRS_BatchYear],
-                                                                 this.FileSettings[eFileSetting.NACRS_BatchPeriod].PadLeft(2, '0'),
+            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(this.FileSettings[eFileSetting.InstitutionDisplay],
+                                                                 this.FileSettings[eFileSetting.BatchYear],
+                                                                 this.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),
                                                                  recordCount.ToString(),
-                                                                 this.FileSettings[eFileSetting.NACRS_CreateDateYear],
-                                                                 this.FileSettings[eFileSetting.NACRS_CreateDateMonth]));
+                                                                 this.FileSettings[eFileSetting.PeriodClosure],
+                                                                 this.FileSettings[eFileSetting.SubmitType]));
         }
 
         protected override void CheckBatchRecordLine(long recordID, System.Data.DataRow content, cFileRecords fileRecords)
         {
             // In template mode no record lines are written, and AbstractNumber is not raised.
-            if (this.FileSettings[eFileSetting.NACRS_BatchTemplate].ParseBoolean())
+            if (this.FileSettings[eFileSetting.BatchVerifyOnly].ParseBoolean())
                 return;
 
             int abstractNumber = content["AbstractNumber"].ToString().ParseInteger();
@@ -237,7 +237,7 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(content["BloodElements2"].ToString());
             // The two extra element groups exist only for batch years 2022 and later. The columns
             // are expected only in those result sets.
-            if (this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger() >= 2022)
+            if (this.FileSettings[eFileSetting.BatchYear].ParseInteger() >= 2022)
             {
                 sqlBuilder.Append(content["EDVSElements"].ToString());
                 sqlBuilder.Append(content["Fiscal2022Elements"].ToString());
@@ -277,9 +277,9 @@ namespace LORLANIX.FileCreate
 			// Layout type 139 is written as a literal here and in the other updates. The history
 			// insert uses the NACRS3_CIHI_Submit enum value instead, so the two must keep
 			// referring to the same list rows.
-			sqlBuilder.Append(" where s.IsCorrect = "+(int)eStatusCorrection.FullDelete+ " and l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-			sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
-			sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
+			sqlBuilder.Append(" where s.IsCorrect = "+(int)eStatusCorrection.FullDelete+ " and l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+			sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.BatchYear].ParseInteger());
+			sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.BatchPeriod].FormatVarchar());
 
 			return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
 		}
@@ -290,9 +290,9 @@ namespace LORLANIX.FileCreate
             // stamps the date as yyyy/mm/dd (style 111).
             sqlBuilder.Append(" update s set s.IsFileCreate = " + (int)eFileCreate.Included + ", s.IsComplete = " + (int)eComplete.Complete + ", s.IsLiteSubmit = 4552, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             sqlBuilder.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
-            sqlBuilder.Append(" where l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-            sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
-            sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
+            sqlBuilder.Append(" where l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+            sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.BatchYear].ParseInteger());
+            sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.BatchPeriod].FormatVarchar());
 
             return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
@@ -303,9 +303,9 @@ namespace LORLANIX.FileCreate
             // list onto each abstract.
             sqlBuilder.Append(" update a set a.BatchYear = l.BatchYear, a.BatchPeriod = l.BatchPeriodID, a.AbstractNumber = l.AbstractNumber ");
             sqlBuilder.Append(" from NACRS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
-            sqlBuilder.Append(" where l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-            sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
-            sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
+            sqlBuilder.Append(" where l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+            sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.BatchYear].ParseInteger());
+            sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.BatchPeriod].FormatVarchar());
 
             return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
@@ -314,9 +314,9 @@ namespace LORLANIX.FileCreate
             StringBuilder sqlBuilder = new StringBuilder();
             sqlBuilder.Append(" update a set a.SubmissionLevelCode = " + (int)eNACRS_SubmissionLevelCode.LHIN + " ");
             sqlBuilder.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
-            sqlBuilder.Append(" where l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-            sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
-            sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
+            sqlBuilder.Append(" where l.LayoutType = 139 and l.InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+            sqlBuilder.Append(" and l.BatchYear = " + this.FileSettings[eFileSetting.BatchYear].ParseInteger());
+            sqlBuilder.Append(" and l.BatchPeriod = " + this.FileSettings[eFileSetting.BatchPeriod].FormatVarchar());
 
             return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
@@ -326,9 +326,9 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" insert into [VH_FileCreateHistory] ([RecordID],[Type],[ProcessDate],[ProcessTime],[UserID]) ");
             // Time style 14 truncated to five characters gives hh:mm.
             sqlBuilder.Append(" select [RecordID], " + (int)eFileLayoutType.NACRS3_CIHI_Submit + ", convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), " + this.CoreController.CoreControlDetail.User.UserID);
-            sqlBuilder.Append(" from W3_FileCreateRecordList where LayoutType = " + (int)eFileLayoutType.NACRS3_CIHI_Submit + " and InstitutionNumber = " + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-            sqlBuilder.Append(" and BatchYear = " + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
-            sqlBuilder.Append(" and BatchPeriod = " + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
+            sqlBuilder.Append(" from W3_FileCreateRecordList where LayoutType = " + (int)eFileLayoutType.NACRS3_CIHI_Submit + " and InstitutionNumber = " + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+            sqlBuilder.Append(" and BatchYear = " + this.FileSettings[eFileSetting.BatchYear].ParseInteger());
+            sqlBuilder.Append(" and BatchPeriod = " + this.FileSettings[eFileSetting.BatchPeriod].FormatVarchar());
  
             return this.CreateCommand(eCommandType.TextStatement, sqlBuilder.ToString(), 60);
         }
@@ -340,19 +340,19 @@ namespace LORLANIX.FileCreate
             // 0.
             sqlBuilder.Append("insert into	AUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) values('");
             sqlBuilder.Append(Guid.NewGuid());
-            sqlBuilder.Append("'," + cAppType.NACRS);
+            sqlBuilder.Append("'," + (int)eModuleType.NACRS);
             sqlBuilder.Append("," + (int)eFileLayoutType.NACRS3_CIHI_Submit);
             sqlBuilder.Append(",''" );
             sqlBuilder.Append(",0");
-            sqlBuilder.Append("," + this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong());
-            sqlBuilder.Append("," + this.FileSettings[eFileSetting.NACRS_Province].FormatVarchar());
-            sqlBuilder.Append("," + this.FileSettings[eFileSetting.NACRS_BatchYear].ParseInteger());
-            sqlBuilder.Append("," + this.FileSettings[eFileSetting.NACRS_BatchPeriod].FormatVarchar());
-            sqlBuilder.Append("," + this.FileSettings[eFileSetting.NACRS_BatchDateFrom].FormatVarchar());
-            sqlBuilder.Append("," + this.FileSettings[eFileSetting.NACRS_BatchDateTo].FormatVarchar());
+            sqlBuilder.Append("," + this.FileSettings[eFileSetting.InstitutionSystem].ParseLong());
+            sqlBuilder.Append("," + this.FileSettings[eFileSetting.InstitutionDisplay].FormatVarchar());
+            sqlBuilder.Append("," + this.FileSettings[eFileSetting.BatchYear].ParseInteger());
+            sqlBuilder.Append("," + this.FileSettings[eFileSetting.BatchPeriod].FormatVarchar());
+            sqlBuilder.Append("," + this.FileSettings[eFileSetting.DateFrom].FormatVarchar());
+            sqlBuilder.Append("," + this.FileSettings[eFileSetting.DateTo].FormatVarchar());
             // Left(250) is applied after quoting. If the path is long, the closing quote can be
             // cut off.
-            sqlBuilder.Append("," + this.FileSettings[eFileSetting.NACRS_FilePath].FormatVarchar().Left(250)); 
+            sqlBuilder.Append("," + this.FileSettings[eFileSetting.FileName].FormatVarchar().Left(250)); 
             sqlBuilder.Append(", getdate(), ");
             sqlBuilder.Append(CoreController.CoreControlDetail.User.UserID);
             sqlBuilder.Append(")");
@@ -361,7 +361,7 @@ namespace LORLANIX.FileCreate
 
         private string GetInstitutionLevelCode()
         {
-            return cSelectInstitutionElement.Execute(this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong(), "NFI_ReportingLevelCode");
+            return cSelectInstitutionElement.Execute(this.FileSettings[eFileSetting.InstitutionSystem].ParseLong(), "NFI_ReportingLevelCode");
         }
 
         /// <summary>
@@ -375,11 +375,11 @@ namespace LORLANIX.FileCreate
             // The key joins year and period with no separator, for example year 2023 and period 03
             // give "NACRS_Abstract_Number_202303". PostCreate must build the same key, or the seed
             // is never found again.
-            string fn = "NACRS_Abstract_Number_" + this.FileSettings[eFileSetting.NACRS_BatchYear] + this.FileSettings[eFileSetting.NACRS_BatchPeriod];
-            int instAbstractNumber = cSelectInstitutionSetting.Execute(this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong(), fn).ParseInteger();
-            int nextAbstractNumber = cGetNextAbstractNumberNACRS.Execute(this.FileSettings[eFileSetting.NACRS_InstitutionNumber],
-                                                                          this.FileSettings[eFileSetting.NACRS_PeriodDateFrom],
-                                                                          this.FileSettings[eFileSetting.NACRS_PeriodDateTo]);
+            string fn = "NACRS_Abstract_Number_" + this.FileSettings[eFileSetting.BatchYear] + this.FileSettings[eFileSetting.BatchPeriod];
+            int instAbstractNumber = cSelectInstitutionSetting.Execute(this.FileSettings[eFileSetting.InstitutionSystem].ParseLong(), fn).ParseInteger();
+            int nextAbstractNumber = cGetNextAbstractNumberNACRS.Execute(this.FileSettings[eFileSetting.InstitutionSystem],
+                                                                          this.FileSettings[eFileSetting.PeriodDateFrom],
+                                                                          this.FileSettings[eFileSetting.PeriodDateTo]);
 
             if (nextAbstractNumber > instAbstractNumber)
                 return nextAbstractNumber;
@@ -395,9 +395,9 @@ namespace LORLANIX.FileCreate
         /// </summary>
         public override void PostCreate()
         {
-            string fn = "NACRS_Abstract_Number_" + this.FileSettings[eFileSetting.NACRS_BatchYear] + this.FileSettings[eFileSetting.NACRS_BatchPeriod];
-            cDeleteInstitutionSetting.Execute(this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong(), fn);
-            cSaveInstitutionSetting.Execute(this.FileSettings[eFileSetting.NACRS_InstitutionNumber].ParseLong(), fn, this.AbstractNumber.ToString());
+            string fn = "NACRS_Abstract_Number_" + this.FileSettings[eFileSetting.BatchYear] + this.FileSettings[eFileSetting.BatchPeriod];
+            cDeleteInstitutionSetting.Execute(this.FileSettings[eFileSetting.InstitutionSystem].ParseLong(), fn);
+            cSaveInstitutionSetting.Execute(this.FileSettings[eFileSetting.InstitutionSystem].ParseLong(), fn, this.AbstractNumber.ToString());
         }
     }
 }

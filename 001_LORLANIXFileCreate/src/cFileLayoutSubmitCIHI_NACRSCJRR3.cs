@@ -72,8 +72,8 @@ namespace LORLANIX.FileCreate
             sbSQL.Append(" and (s.IsLiteSubmit is null or s.IsLiteSubmit in (0, 4552)) ");
             // The facility is parsed to a number before it is appended, and the dates go through
             // FormatVarchar, so no raw setting text goes into the SQL.
-            sbSQL.Append(" and v.InstitutionNumber = "); sbSQL.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]));
-            sbSQL.Append(" and v.AdmitDate between "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFrom])); sbSQL.Append(" and "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchTo]));
+            sbSQL.Append(" and v.InstitutionNumber = "); sbSQL.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
+            sbSQL.Append(" and v.AdmitDate between "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom])); sbSQL.Append(" and "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // Only interventions whose code starts with one of these four prefixes are picked, and
             // l2.ValidateCode must not be 'A'. A null l2 code also fails this test, because <>
             // against null is not true.
@@ -85,21 +85,21 @@ namespace LORLANIX.FileCreate
 
             // Any other BatchType value adds no care-group filter, so every care group goes into
             // the batch.
-            if (FileSettings[eFileSetting.BatchType] == "B-C")
+            if (FileSettings[eFileSetting.CareType] == "B-C")
             {
                 // "not in" is false when m.AmCareGroup is null, so visits with no MIS code match
                 // are left out here.
                 sbSQL.Append(" and m.AmCareGroup not in ('ED', 'DS') ");
             }
-            else if (FileSettings[eFileSetting.BatchType] == "B-D")
+            else if (FileSettings[eFileSetting.CareType] == "B-D")
             {
                 sbSQL.Append(" and m.AmCareGroup = 'DS' ");
             }
-            else if (FileSettings[eFileSetting.BatchType] == "B-E")
+            else if (FileSettings[eFileSetting.CareType] == "B-E")
             {
                 sbSQL.Append(" and m.AmCareGroup = 'ED' ");
             }
-            else if (FileSettings[eFileSetting.BatchType] == "B-E-O")
+            else if (FileSettings[eFileSetting.CareType] == "B-E-O")
             {
                 sbSQL.Append(" and m.AmCareGroup = 'ED' ");
                 // This subquery ties back to the outer row through r.RecordID = er.RecordID, so it
@@ -116,9 +116,9 @@ namespace LORLANIX.FileCreate
                 sbSQL.Append(" and es.IsFileCreate <> 4002 ");
                 sbSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sbSQL.Append(" and em.AmCareGroup = 'ED' ");
-                sbSQL.Append(" and ev.InstitutionNumber = "); sbSQL.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]));
-                sbSQL.Append(" and ev.AdmitDate between "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFrom]));
-                sbSQL.Append(" and "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchTo]));
+                sbSQL.Append(" and ev.InstitutionNumber = "); sbSQL.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
+                sbSQL.Append(" and ev.AdmitDate between "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
+                sbSQL.Append(" and "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 sbSQL.Append(" and left(icd.ValidateCode, 4) in ('T400', 'T401', 'T402', 'T403', 'T404', 'T406') ");
 
                 // The exclusion of prefix 'Q' applies only to batch years before 2020. From 2020
@@ -130,7 +130,7 @@ namespace LORLANIX.FileCreate
 
                 sbSQL.Append(" and r.RecordID = er.RecordID) ");
             }
-            else if (FileSettings[eFileSetting.BatchType] == "B-C19")
+            else if (FileSettings[eFileSetting.CareType] == "B-C19")
             {
                 sbSQL.Append(" and m.AmCareGroup = 'ED' ");
                 sbSQL.Append(" and exists (select er.RecordID ");
@@ -144,9 +144,9 @@ namespace LORLANIX.FileCreate
                 sbSQL.Append(" and es.IsFileCreate <> 4002 ");
                 sbSQL.Append(" and (es.IsLiteSubmit is null or es.IsLiteSubmit in (0, 4552)) ");
                 sbSQL.Append(" and em.AmCareGroup = 'ED' ");
-                sbSQL.Append(" and ev.InstitutionNumber = "); sbSQL.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]));
-                sbSQL.Append(" and ev.AdmitDate between "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFrom]));
-                sbSQL.Append(" and "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchTo]));
+                sbSQL.Append(" and ev.InstitutionNumber = "); sbSQL.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
+                sbSQL.Append(" and ev.AdmitDate between "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
+                sbSQL.Append(" and "); sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 sbSQL.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sbSQL.Append(" and r.RecordID = er.RecordID) ");
             }
@@ -191,13 +191,13 @@ namespace LORLANIX.FileCreate
 
             // Only the first character of the province setting is passed, to fit the 1-character
             // parameter.
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.BatchProvince], 1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.BatchFacility]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
-            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.BatchFrom]));
-            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.BatchTo]));
-            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.BatchType]));
+            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
+            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
+            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, medCoder));
 
             return cDataAccess.GetInstance().RetrieveStatement(command);
@@ -207,7 +207,7 @@ namespace LORLANIX.FileCreate
         {
             // The period is left-padded to two digits, so period 3 is written as "03" in the
             // header.
-            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.BatchProvince], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), recordCount.ToString(), FileSettings[eFileSetting.SeqNumber], FileSettings[eFileSetting.FileVersion]));
+            fileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), recordCount.ToString(), FileSettings[eFileSetting.PeriodClosure], FileSettings[eFileSetting.SubmitType]));
         }
 
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
@@ -250,7 +250,7 @@ namespace LORLANIX.FileCreate
 
             sbCommand.Append(" update s set s.IsFile = 1 ");
             sbCommand.Append(" from [VH_CJRR] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
-            sbCommand.Append(" where l.LayoutType = 159 and l.InstitutionNumber = "); sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility])); sbCommand.Append(" and l.BatchYear = "); sbCommand.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear])); sbCommand.Append(" and l.BatchPeriod = "); sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
+            sbCommand.Append(" where l.LayoutType = 159 and l.InstitutionNumber = "); sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem])); sbCommand.Append(" and l.BatchYear = "); sbCommand.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear])); sbCommand.Append(" and l.BatchPeriod = "); sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, sbCommand.ToString(), 60);
         }
@@ -264,7 +264,7 @@ namespace LORLANIX.FileCreate
             // example, 14:07:33 is stored as "14:07".
             sbCommand.Append(" select [RecordID], 159, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
             sbCommand.Append(CoreController.CoreControlDetail.User.UserID);
-            sbCommand.Append(" from W3_FileCreateRecordList where LayoutType = 159 and InstitutionNumber = "); sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility])); sbCommand.Append(" and BatchYear = "); sbCommand.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear])); sbCommand.Append(" and BatchPeriod = "); sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
+            sbCommand.Append(" from W3_FileCreateRecordList where LayoutType = 159 and InstitutionNumber = "); sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem])); sbCommand.Append(" and BatchYear = "); sbCommand.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear])); sbCommand.Append(" and BatchPeriod = "); sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, sbCommand.ToString(), 60);
         }
@@ -288,17 +288,17 @@ namespace LORLANIX.FileCreate
             // CareType is written as an empty string and IsReSet as 0.
             sbCommand.Append(",'',0");
             sbCommand.Append(",");
-            sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]));
+            sbCommand.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
             sbCommand.Append(",");
-            sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchProvince]));
+            sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
             sbCommand.Append(",");
             sbCommand.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]));
             sbCommand.Append(",");
             sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
             sbCommand.Append(",");
-            sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFrom]));
+            sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sbCommand.Append(",");
-            sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchTo]));
+            sbCommand.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // FormatVarchar runs first and the result is then cut to 250 characters.
             sbCommand.Append($",{cCommonMethods.Left(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileName]), 250)}");
             sbCommand.Append(", getdate(), ");

@@ -23,8 +23,8 @@ namespace LORLANIX.FileCreate
             // The element layout depends on both province and fiscal year, so it is chosen once
             // when the layout is built.
             FileElements = cFileElementsCIHI_SDS.Execute(
-                FileSettings[eFileSetting.Province],
-                FileSettings[eFileSetting.BatchFiscalYear]);
+                FileSettings[eFileSetting.InstitutionDisplay],
+                FileSettings[eFileSetting.BatchYear]);
 
             // These counters carry state across record lines: CurrentRecord counts the lines
             // written so far, and BatchNumber holds the last batch seen so that a header is
@@ -82,12 +82,12 @@ namespace LORLANIX.FileCreate
             sb.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             sb.Append(" and s.IsCorrect = 16091 ");
             sb.Append(" and s.IsFileCreate = 16081 ");
-            sb.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-            sb.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalStart]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalEnd]));
+            sb.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sb.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // For the D-C19 care type, only records with a diagnosis whose code starts with U071
             // or U072 are kept. The inner query matches on DischargeDate, while the outer query
             // matches on VisitDate, so a record has to pass both date tests.
-            if (FileSettings[eFileSetting.BatchCareType] == "D-C19")
+            if (FileSettings[eFileSetting.CareType] == "D-C19")
             {
                 sb.Append(" and exists (select er.RecordID ");
                 sb.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -97,8 +97,8 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
                 sb.Append(" and es.IsCorrect = 16091 ");
                 sb.Append(" and es.IsFileCreate = 16081 ");
-                sb.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-                sb.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalStart]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalEnd]));
+                sb.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+                sb.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sb.Append(" and r.RecordID = er.RecordID) ");
             }
@@ -115,7 +115,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override string GetBatchVerifyCountSQL()
         {
-            if (FileSettings[eFileSetting.Skip_Verify] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
                 return "";
 
             StringBuilder sb = new StringBuilder();
@@ -126,12 +126,12 @@ namespace LORLANIX.FileCreate
             sb.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             sb.Append(" and s.IsCorrect = 16091 ");
             sb.Append(" and s.IsFileCreate = 16081 ");
-            sb.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-            sb.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalStart]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalEnd]));
+            sb.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sb.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // A null IsValid is counted as well, in line with the list query, which treats null as
             // 3.
             sb.Append(" and (s.IsValid is null or s.IsValid != 16061) ");
-            if (FileSettings[eFileSetting.BatchCareType] == "D-C19")
+            if (FileSettings[eFileSetting.CareType] == "D-C19")
             {
                 sb.Append(" and exists (select er.RecordID ");
                 sb.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -141,8 +141,8 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
                 sb.Append(" and es.IsCorrect = 16091 ");
                 sb.Append(" and es.IsFileCreate = 16081 ");
-                sb.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-                sb.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalStart]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalEnd]));
+                sb.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+                sb.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sb.Append(" and r.RecordID = er.RecordID) ");
             }
@@ -156,7 +156,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override string GetBatchGrouperCountSQL()
         {
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.Excluded)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CACS_Grouper == eCDKeyPermission.NONE)
             {
                 return "";
             }
@@ -166,13 +166,13 @@ namespace LORLANIX.FileCreate
             sb.Append(" select count(g.RecordID) ");
             sb.Append(" from VH_Record r with (nolock) inner join VH_Status s with (nolock) on r.RecordID = s.RecordID inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID inner join CPI_Record c with (nolock) on r.PatientID = c.RecordID ");
             sb.Append(" inner join SDS_GrouperCACS g with (nolock) on r.RecordID = g.RecordID ");
-            sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 20000 and g.Occurrence = 1 and g.GrouperYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + " ");
+            sb.Append(" where (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 20000 and g.Occurrence = 1 and g.GrouperYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
             sb.Append(" and (r.IsDelete is null or r.IsDelete = 0) ");
             sb.Append(" and s.IsCorrect = 16091 ");
             sb.Append(" and s.IsFileCreate = 16081 ");
-            sb.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-            sb.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalStart]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalEnd]));
-            if (FileSettings[eFileSetting.BatchCareType] == "D-C19")
+            sb.Append(" and v.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sb.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
+            if (FileSettings[eFileSetting.CareType] == "D-C19")
             {
                 sb.Append(" and exists (select er.RecordID ");
                 sb.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -182,8 +182,8 @@ namespace LORLANIX.FileCreate
                 sb.Append(" and (er.IsDelete is null or er.IsDelete = 0) ");
                 sb.Append(" and es.IsCorrect = 16091 ");
                 sb.Append(" and es.IsFileCreate = 16081 ");
-                sb.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-                sb.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalStart]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalEnd]));
+                sb.Append(" and ev.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+                sb.Append(" and ev.DischargeDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + " and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
                 sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
                 sb.Append(" and r.RecordID = er.RecordID) ");
             }
@@ -203,20 +203,20 @@ namespace LORLANIX.FileCreate
             if (Module.CoreController.CoreControlDetail.User.IsLORLANIXCoder)
                 lorlanixCoder = "1";
 
-            string spName = cGetStoredProcedureNameDAD.Execute("FC_SDS_Submit", FileSettings[eFileSetting.BatchFiscalYear]);
+            string spName = cGetStoredProcedureNameDAD.Execute("FC_SDS_Submit", FileSettings[eFileSetting.BatchYear]);
 
-            int batchNumberI = cGetNextBatchNumberSDS.Execute(FileSettings[eFileSetting.CurrentFacility], FileSettings[eFileSetting.BatchFiscalYear], FileSettings[eFileSetting.BatchPeriod],
-                 FileSettings[eFileSetting.BatchPeriodStart], FileSettings[eFileSetting.BatchPeriodEnd]);
+            int batchNumberI = cGetNextBatchNumberSDS.Execute(FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod],
+                 FileSettings[eFileSetting.PeriodDateFrom], FileSettings[eFileSetting.PeriodDateTo]);
 
             ICommand command = CreateCommand(eCommandType.StoredProcedure, spName, 60);
             // Only the first character of the province setting is sent.
-            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.Province],1)));
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.CurrentFacility]));
-            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchFiscalYear]));
+            command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay],1)));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+            command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
-            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.BatchFiscalStart]));
-            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.BatchFiscalEnd]));
-            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.BatchCareType]));
+            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
+            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
+            command.Parameters.Include(new cParameter("@careType", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.CareType]));
             command.Parameters.Include(new cParameter("@batchNumberI", ParameterDirection.Input, DbType.Int32, 2, batchNumberI));
             command.Parameters.Include(new cParameter("@LORLANIXCoder", ParameterDirection.Input, DbType.Int32, 0, lorlanixCoder));
 
@@ -234,7 +234,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerify]) || content == null)
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) || content == null)
                 return;
 
             string isBatchCount = "A";
@@ -258,8 +258,8 @@ namespace LORLANIX.FileCreate
                 }
 
                 fileRecords.Include(cControlHeaderSubmitCIHI_SDS.Execute(
-                    FileSettings[eFileSetting.Province],
-                    FileSettings[eFileSetting.BatchFiscalYear],
+                    FileSettings[eFileSetting.InstitutionDisplay],
+                    FileSettings[eFileSetting.BatchYear],
                     FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),
                     BatchNumber.ToString(), BatchCount.ToString(), isBatchCount));
             }
@@ -272,7 +272,7 @@ namespace LORLANIX.FileCreate
             sb.Append(content["ControlElements"].ToString());
             // From fiscal 2022 on, two more element groups go directly after the control elements.
             // The order of all the appends is the record layout, so it must not be changed.
-            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) >= 2022)
+            if (cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) >= 2022)
             {
                 sb.Append(content["Fiscal2022Elements"].ToString());
                 sb.Append(content["ControlElements2"].ToString());
@@ -322,7 +322,7 @@ namespace LORLANIX.FileCreate
         {
             // Returns null for a province code starting with "6", so the records' status is not
             // changed for that province.
-            if (cCommonMethods.Left(FileSettings[eFileSetting.Province],1) == "6")
+            if (cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay],1) == "6")
                 return null;
 
             StringBuilder sb = new StringBuilder();
@@ -331,8 +331,8 @@ namespace LORLANIX.FileCreate
             // yyyy/mm/dd.
             sb.Append(" update s set s.IsFileCreate = 16082, s.IsComplete = 16071, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
-            sb.Append(" where l.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-            sb.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + " ");
+            sb.Append(" where l.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sb.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
             sb.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
@@ -346,8 +346,8 @@ namespace LORLANIX.FileCreate
             // list back onto each abstract.
             sb.Append(" update a set a.BatchYear = l.BatchYear, a.BatchPeriod = l.BatchPeriodID, a.BatchNumber = l.BatchNumber, a.AbstractNumber = l.AbstractNumber ");
             sb.Append(" from SDS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
-            sb.Append(" where l.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-            sb.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + " ");
+            sb.Append(" where l.InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sb.Append(" and l.BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
             sb.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
@@ -361,8 +361,8 @@ namespace LORLANIX.FileCreate
             // History type 162 is the same value the audit row uses as its FileType. The time is
             // stored as hh:mm, taken as the first 5 characters of style 14.
             sb.Append(" select [RecordID], 162, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), " + CoreController.CoreControlDetail.User.UserID.ToString());
-            sb.Append(" from W3_FileCreateRecordList where InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + " ");
-            sb.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + " ");
+            sb.Append(" from W3_FileCreateRecordList where InstitutionNumber = " + cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + " ");
+            sb.Append(" and BatchYear = " + cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + " ");
             sb.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
             return CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
@@ -380,12 +380,12 @@ namespace LORLANIX.FileCreate
             sb.Append("162,");
             sb.Append("'',");
             sb.Append("0,");
-            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]) + ",");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Province]) + ",");
-            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchFiscalYear]) + ",");
+            sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]) + ",");
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]) + ",");
+            sb.Append(cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]) + ",");
             sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]) + ",");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalStart]) + ",");
-            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchFiscalEnd]) + ",");
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]) + ",");
+            sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]) + ",");
             sb.Append("'',");
             sb.Append("getdate(), " + CoreController.CoreControlDetail.User.UserID.ToString() + ")");
 

@@ -16,7 +16,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		internal cFileLayoutSubmitMADE_DAD(eFileCreateType fileCreateType, ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileLayoutType.MADE_DAD_Submit, fileCreateType, coreController, module, fileSettings)
 		{
-			FileElements = cFileElementsMADE_DAD.Execute(FileSettings[eFileSetting.NumericBatchYear]);
+			FileElements = cFileElementsMADE_DAD.Execute(FileSettings[eFileSetting.BatchYear]);
 			CurrentRecord = 0;
 			BatchNumber = 0;
 			BatchCount = 0;
@@ -63,14 +63,14 @@ namespace LORLANIX.FileCreate
 			sb.Append(" and s.IsCorrect = 2091 ");
 			sb.Append(" and s.IsFileCreate = 2081 ");
 			sb.Append(" and v.InstitutionNumber = ");
-			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.FileCreateMRN]));
+			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sb.Append(" and v.DischargeDate between ");
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateFrom]));
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			sb.Append(" and ");
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateTo]));
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 			// For the A-C19 report type, restricts to records having a diagnosis whose code starts
 			// with U071 or U072.
-			if (FileSettings[eFileSetting.ReportType] == "A-C19")
+			if (FileSettings[eFileSetting.CareType] == "A-C19")
 			{
 				sb.Append(" and exists (select er.RecordID ");
 				sb.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -81,11 +81,11 @@ namespace LORLANIX.FileCreate
 				sb.Append(" and es.IsCorrect = 2091 ");
 				sb.Append(" and es.IsFileCreate = 2081 ");
 				sb.Append(" and ev.InstitutionNumber = ");
-				sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.FileCreateMRN]));
+				sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 				sb.Append(" and ev.DischargeDate between ");
-				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateFrom]));
+				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 				sb.Append(" and ");
-				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateTo]));
+				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 				sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 				// Correlates the subquery to the outer record so the filter applies per record.
 				sb.Append(" and r.RecordID = er.RecordID) ");
@@ -100,7 +100,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		protected override String GetBatchVerifyCountSQL()
 		{
-			if (FileSettings[eFileSetting.SubmitBatchOverride] == "1")
+			if (FileSettings[eFileSetting.AllowErrorFile] == "1")
 			{
 				return "";
 			}
@@ -112,15 +112,15 @@ namespace LORLANIX.FileCreate
 			sb.Append(" and s.IsCorrect = 2091 ");
 			sb.Append(" and s.IsFileCreate = 2081 ");
 			sb.Append(" and v.InstitutionNumber = ");
-			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.FileCreateMRN]));
+			sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 			sb.Append(" and v.DischargeDate between ");
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateFrom]));
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 			sb.Append(" and ");
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateTo]));
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 			// Counts records whose IsValid is unset or not 2061, i.e. records that would block
 			// submission.
 			sb.Append(" and (s.IsValid is null or s.IsValid != 2061) ");
-			if (FileSettings[eFileSetting.ReportType] == "A-C19")
+			if (FileSettings[eFileSetting.CareType] == "A-C19")
 			{
 				sb.Append(" and exists (select er.RecordID ");
 				sb.Append(" from VH_Record er with (nolock) inner join VH_Status es with (nolock) on er.RecordID = es.RecordID inner join VH_Visit ev with (nolock) on er.RecordID = ev.RecordID ");
@@ -131,11 +131,11 @@ namespace LORLANIX.FileCreate
 				sb.Append(" and es.IsCorrect = 2091 ");
 				sb.Append(" and es.IsFileCreate = 2081 ");
 				sb.Append(" and ev.InstitutionNumber = ");
-				sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.FileCreateMRN]));
+				sb.Append(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]));
 				sb.Append(" and ev.DischargeDate between ");
-				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateFrom]));
+				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
 				sb.Append(" and ");
-				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchDateTo]));
+				sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
 				sb.Append(" and left(icd.ValidateCode, 4) in ('U071', 'U072') ");
 				sb.Append(" and r.RecordID = er.RecordID) ");
 			}
@@ -157,18 +157,18 @@ namespace LORLANIX.FileCreate
 			}
 			// Batch number is reserved before the procedure runs, so a failed retrieval still
 			// consumes one.
-			Int32 batchNumber = cGetNextBatchNumberDAD.Execute(FileSettings[eFileSetting.FileCreateMRN], FileSettings[eFileSetting.NumericBatchYear], FileSettings[eFileSetting.NumericBatchPeriod], FileSettings[eFileSetting.BatchPeriodDateFrom], FileSettings[eFileSetting.BatchPeriodDateTo]);
+			Int32 batchNumber = cGetNextBatchNumberDAD.Execute(FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod], FileSettings[eFileSetting.PeriodDateFrom], FileSettings[eFileSetting.PeriodDateTo]);
 			// Procedure name depends on the batch year, so each year can have its own layout.
-			String sql = cGetStoredProcedureNameDAD.Execute("FC_MADE_DAD_Submit", FileSettings[eFileSetting.NumericBatchYear]);
+			String sql = cGetStoredProcedureNameDAD.Execute("FC_MADE_DAD_Submit", FileSettings[eFileSetting.BatchYear]);
 			ICommand command = CreateCommand(eCommandType.StoredProcedure, sql, 60);
 			// Province is the first character of the batch location.
-			command.Parameters.Include(new cParameter("@province", System.Data.ParameterDirection.Input, System.Data.DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.NumericBatchLocation], 1)));
-			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.FileCreateMRN]));
-			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, FileSettings[eFileSetting.NumericBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.NumericBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.BatchDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.BatchDateTo]));
-			command.Parameters.Include(new cParameter("@careType", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.ReportType]));
+			command.Parameters.Include(new cParameter("@province", System.Data.ParameterDirection.Input, System.Data.DbType.String, 1, cCommonMethods.Left(FileSettings[eFileSetting.InstitutionDisplay], 1)));
+			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.DateTo]));
+			command.Parameters.Include(new cParameter("@careType", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.CareType]));
 			command.Parameters.Include(new cParameter("@batchNumberI", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, batchNumber));
 			command.Parameters.Include(new cParameter("@LORLANIXCoder", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 0, LORLANIXCoder));
 
@@ -185,7 +185,7 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		protected override void CheckBatchRecordLine(Int64 recordID, DataRow content, cFileRecords fileRecords)
 		{
-			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.SubmitLoginOverride]) || content == null)
+			if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]) || content == null)
 			{
 				return;
 			}
@@ -207,7 +207,7 @@ namespace LORLANIX.FileCreate
 					BatchCount = remainingRecords;
 					batchType = "B";
 				}
-				fileRecords.Include(cControlHeaderSubmitMADE_DAD.Execute(FileSettings[eFileSetting.NumericBatchLocation], FileSettings[eFileSetting.NumericBatchYear], FileSettings[eFileSetting.NumericBatchPeriod].PadLeft(2, '0'), BatchNumber.ToString(), BatchCount.ToString(), batchType));
+				fileRecords.Include(cControlHeaderSubmitMADE_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), BatchNumber.ToString(), BatchCount.ToString(), batchType));
 			}
 			CurrentRecord++;
 			StringBuilder sb = new StringBuilder();
@@ -256,9 +256,9 @@ namespace LORLANIX.FileCreate
 			sb.Append(" and l.BatchYear = @batchYear ");
 			sb.Append(" and l.BatchPeriod = @batchPeriod ");
 			ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
-			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.FileCreateMRN]));
-			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.NumericBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.NumericBatchPeriod]));
+			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
 			return command;
 		}
 		private ICommand CommandFileCreateHistory()
@@ -272,9 +272,9 @@ namespace LORLANIX.FileCreate
 			sb.Append(" and BatchYear = @batchYear ");
 			sb.Append(" and BatchPeriod = @batchPeriod ");
 			ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
-			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.FileCreateMRN]));
-			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.NumericBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.NumericBatchPeriod]));
+			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
 			return command;
 		}
 		/// <summary>
@@ -291,17 +291,17 @@ namespace LORLANIX.FileCreate
 			sb.Append(",");
 			sb.Append(172);
 			sb.Append(",'',0,@institution,");
-			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.NumericBatchLocation]));
+			sb.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionDisplay]));
 			sb.Append(",@batchYear,@batchPeriod,@dateFrom,@dateTo");
 			sb.Append(",'',getdate(), ");
 			sb.Append(CoreController.CoreControlDetail.User.UserID);
 			sb.Append(")");
 			ICommand command = CreateCommand(eCommandType.TextStatement, sb.ToString(), 60);
-			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.FileCreateMRN]));
-			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.NumericBatchYear]));
-			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.NumericBatchPeriod]));
-			command.Parameters.Include(new cParameter("@dateFrom", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.BatchDateFrom]));
-			command.Parameters.Include(new cParameter("@dateTo", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.BatchDateTo]));
+			command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+			command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 4, FileSettings[eFileSetting.BatchYear]));
+			command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
+			command.Parameters.Include(new cParameter("@dateFrom", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
+			command.Parameters.Include(new cParameter("@dateTo", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.DateTo]));
 			return command;
 		}
 		#endregion

@@ -62,7 +62,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(" and s.IsCorrect = 16091 ");
 		stringBuilder.Append(" and s.IsFileCreate = 16081 ");
 		stringBuilder.Append(" and v.InstitutionNumber = ");
-		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]));
+		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]));
 		stringBuilder.Append(" and v.VisitDate between ");
 		stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.DateFrom]));
 		stringBuilder.Append(" and ");
@@ -80,7 +80,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 			stringBuilder.Append(" and es.IsCorrect = 16091 ");
 			stringBuilder.Append(" and es.IsFileCreate = 16081 ");
 			stringBuilder.Append(" and ev.InstitutionNumber = ");
-			stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]));
+			stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]));
 			stringBuilder.Append(" and ev.DischargeDate between ");
 			stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.DateFrom]));
 			stringBuilder.Append(" and ");
@@ -100,7 +100,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 	/// </summary>
 	protected override string GetBatchVerifyCountSQL()
 	{
-		if (base.FileSettings[eFileSetting.LocalFileOnly] == "1")
+		if (base.FileSettings[eFileSetting.AllowErrorFile] == "1")
 		{
 			return "";
 		}
@@ -112,7 +112,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(" and s.IsCorrect = 16091 ");
 		stringBuilder.Append(" and s.IsFileCreate = 16081 ");
 		stringBuilder.Append(" and v.InstitutionNumber = ");
-		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]));
+		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]));
 		stringBuilder.Append(" and v.VisitDate between ");
 		stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.DateFrom]));
 		stringBuilder.Append(" and ");
@@ -129,7 +129,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 			stringBuilder.Append(" and es.IsCorrect = 16091 ");
 			stringBuilder.Append(" and es.IsFileCreate = 16081 ");
 			stringBuilder.Append(" and ev.InstitutionNumber = ");
-			stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]));
+			stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]));
 			stringBuilder.Append(" and ev.DischargeDate between ");
 			stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.DateFrom]));
 			stringBuilder.Append(" and ");
@@ -154,11 +154,11 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		}
 		// The next free batch number for the site and period is passed to the procedure, which
 		// numbers the batches from there.
-		int num = cGetNextBatchNumberSDS.Execute(base.FileSettings[eFileSetting.SiteNumber], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod], base.FileSettings[eFileSetting.BatchDateFrom], base.FileSettings[eFileSetting.BatchDateTo]);
+		int num = cGetNextBatchNumberSDS.Execute(base.FileSettings[eFileSetting.InstitutionSystem], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod], base.FileSettings[eFileSetting.PeriodDateFrom], base.FileSettings[eFileSetting.PeriodDateTo]);
 		string stmt = cGetStoredProcedureNameDAD.Execute("FC_MADE_SDS_Submit", base.FileSettings[eFileSetting.BatchYear]);
 		ICommand command = CreateCommand(eCommandType.StoredProcedure, stmt, 60);
-		command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(base.FileSettings[eFileSetting.PatientHomeProvinceCode], 1)));
-		command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, base.FileSettings[eFileSetting.SiteNumber]));
+		command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(base.FileSettings[eFileSetting.InstitutionDisplay], 1)));
+		command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, base.FileSettings[eFileSetting.InstitutionSystem]));
 		command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, base.FileSettings[eFileSetting.BatchYear]));
 		command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, base.FileSettings[eFileSetting.BatchPeriod]));
 		command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, base.FileSettings[eFileSetting.DateFrom]));
@@ -178,7 +178,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 	protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
 	{
 		// A header-only run, or a null row, writes nothing here, and the counters stay unchanged.
-		if (cCommonMethods.ParseBoolean(base.FileSettings[eFileSetting.HeaderOnly]) || content == null)
+		if (cCommonMethods.ParseBoolean(base.FileSettings[eFileSetting.BatchVerifyOnly]) || content == null)
 		{
 			return;
 		}
@@ -200,7 +200,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 				BatchCount = num2;
 				tmpBatchType = "B";
 			}
-			fileRecords.Include(cControlHeaderSubmitMADE_SDS.Execute(base.FileSettings[eFileSetting.PatientHomeProvinceCode], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), BatchNumber.ToString(), BatchCount.ToString(), tmpBatchType));
+			fileRecords.Include(cControlHeaderSubmitMADE_SDS.Execute(base.FileSettings[eFileSetting.InstitutionDisplay], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), BatchNumber.ToString(), BatchCount.ToString(), tmpBatchType));
 		}
 		// The counter is bumped after the header decision, so the remainder includes the current
 		// row.
@@ -250,7 +250,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(" update s set s.IsFileCreate = 16082, s.IsComplete = 16071, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
 		stringBuilder.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
 		stringBuilder.Append(" where l.InstitutionNumber = ");
-		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]));
+		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]));
 		stringBuilder.Append(" and l.BatchYear = ");
 		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.BatchYear]));
 		stringBuilder.Append(" and l.BatchPeriod = ");
@@ -267,7 +267,7 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(" select [RecordID], 182, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), ");
 		stringBuilder.Append(base.CoreController.CoreControlDetail.User.UserID);
 		stringBuilder.Append(" from W3_FileCreateRecordList where InstitutionNumber = ");
-		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]));
+		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]));
 		stringBuilder.Append(" and BatchYear = ");
 		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.BatchYear]));
 		stringBuilder.Append(" and BatchPeriod = ");
@@ -287,9 +287,9 @@ public class cFileLayoutSubmitMADE_SDS : cFileLayout
 		stringBuilder.Append(",");
 		stringBuilder.Append(182);
 		stringBuilder.Append(",'',0,");
-		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]));
+		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]));
 		stringBuilder.Append(",");
-		stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.PatientHomeProvinceCode]));
+		stringBuilder.Append(cCommonMethods.FormatVarchar(base.FileSettings[eFileSetting.InstitutionDisplay]));
 		stringBuilder.Append(",");
 		stringBuilder.Append(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.BatchYear]));
 		stringBuilder.Append(",");

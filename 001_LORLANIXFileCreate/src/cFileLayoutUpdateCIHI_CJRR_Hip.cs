@@ -21,7 +21,7 @@ namespace LORLANIX.FileCreate
                 module,
                 fileSettings)
         {
-            FileElements = cFileElementsCIHI_CJRR_Hip.Execute(FileSettings[eFileSetting.Year]);
+            FileElements = cFileElementsCIHI_CJRR_Hip.Execute(FileSettings[eFileSetting.BatchYear]);
         }
 
         protected override void SetFileSummary()
@@ -52,7 +52,7 @@ namespace LORLANIX.FileCreate
             queryCommandText.Append(" and s.IsCorrect = 5162 ");
             queryCommandText.Append(" and s.IsFileCreate = 5152 ");
             queryCommandText.Append(" and v.InstitutionNumber = ");//same institution
-            queryCommandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Institution]));
+            queryCommandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionSystem]));
             queryCommandText.Append(" and v.VisitDate between ");//same year
             queryCommandText.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             queryCommandText.Append(" and ");
@@ -65,7 +65,7 @@ namespace LORLANIX.FileCreate
         protected override string GetBatchVerifyCountSQL()
         {
             // Any value other than "1" runs the count.
-            if (FileSettings[eFileSetting.isIncludeError] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
             {
                 return "";//if include errors then all records will appear 
             }
@@ -80,7 +80,7 @@ namespace LORLANIX.FileCreate
             sbSQL.Append(" and s.IsCorrect = 5162 ");
             sbSQL.Append(" and s.IsFileCreate = 5152 ");
             sbSQL.Append(" and v.InstitutionNumber = ");//same institution
-            sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.Institution]));
+            sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.InstitutionSystem]));
             sbSQL.Append(" and v.VisitDate between ");//same year
             sbSQL.Append(cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
             sbSQL.Append(" and ");
@@ -101,9 +101,9 @@ namespace LORLANIX.FileCreate
             // The procedure receives the same institution, period and date range. Its rows must
             // supply the six element columns that CheckBatchRecordLine reads.
             ICommand command = CreateCommand(eCommandType.StoredProcedure, "FC_CJRRH_Update2018", 60);
-            command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.Institution]));
-            command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, FileSettings[eFileSetting.Year]));
-            command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.Period]));
+            command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+            command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
+            command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
             command.Parameters.Include(new cParameter("@dateFrom", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
             command.Parameters.Include(new cParameter("@dateTo", System.Data.ParameterDirection.Input, System.Data.DbType.String, 10, FileSettings[eFileSetting.DateTo]));
             return cDataAccess.GetInstance().RetrieveStatement(command);
@@ -117,7 +117,7 @@ namespace LORLANIX.FileCreate
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
             // In pass 1 no line is written.
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.isPass1]))
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
             {
                 return;//no updates for pass1
             }
@@ -202,9 +202,9 @@ namespace LORLANIX.FileCreate
         /// </summary>
         private void IncludeBatchParameters(ICommand command)
         {
-            command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.Institution]));
-            command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, FileSettings[eFileSetting.Year]));
-            command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.Period]));
+            command.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
+            command.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
+            command.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
         }
     }
 }

@@ -76,11 +76,11 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and s.IsCorrect = 6162 ");
             sqlBuilder.Append(" and s.IsFileCreate = 6152 ");
 
-            sqlBuilder.Append(" and v.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.Institution]));
+            sqlBuilder.Append(" and v.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.InstitutionSystem]));
             // The date range uses between, so both ends are inclusive, and the bounds are passed
             // as formatted text.
-            sqlBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileDateFrom]));
-            sqlBuilder.Append(" and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileDateTo]));
+            sqlBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
+            sqlBuilder.Append(" and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // This ordering by visit date and then chart number sets the order of records in the
             // batch.
             sqlBuilder.Append(" order by v.VisitDate, c.ChartNumber ");
@@ -95,7 +95,7 @@ namespace LORLANIX.FileCreate
         {
             // When invalid records are included, no verify count is run, so the final valid count
             // is not narrowed by validity.
-            if (FileSettings[eFileSetting.IncludeInvalidRecords] == "1")
+            if (FileSettings[eFileSetting.AllowErrorFile] == "1")
                 return "";
 
             StringBuilder sqlBuilder = new StringBuilder();
@@ -111,9 +111,9 @@ namespace LORLANIX.FileCreate
             sqlBuilder.Append(" and s.IsCorrect = 6162 ");
             sqlBuilder.Append(" and s.IsFileCreate = 6152 ");
 
-            sqlBuilder.Append(" and v.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.Institution]));
-            sqlBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileDateFrom]));
-            sqlBuilder.Append(" and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.FileDateTo]));
+            sqlBuilder.Append(" and v.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.InstitutionSystem]));
+            sqlBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateFrom]));
+            sqlBuilder.Append(" and " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.DateTo]));
             // This is the only filter that differs from the selection query. Keep the other
             // conditions identical, or the verified count will not be a subset of the selected
             // records.
@@ -144,11 +144,11 @@ namespace LORLANIX.FileCreate
             ICommand command
                 = CreateCommand(eCommandType.StoredProcedure, "FC_CJRRK_Update2018", 60);
             // The size 2 is given with an Int32 type. The value is passed as the raw setting text.
-            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.Institution]));
+            command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 2, FileSettings[eFileSetting.InstitutionSystem]));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, FileSettings[eFileSetting.BatchYear]));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, FileSettings[eFileSetting.BatchPeriod]));
-            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.FileDateFrom]));
-            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.FileDateTo]));
+            command.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateFrom]));
+            command.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, FileSettings[eFileSetting.DateTo]));
 
             return cDataAccess.GetInstance().RetrieveStatement(command);
         }
@@ -171,7 +171,7 @@ namespace LORLANIX.FileCreate
         protected override void CheckBatchRecordLine(long recordID, DataRow content, cFileRecords fileRecords)
         {
             // When line checking is skipped, no lines are added to the file records for this case.
-            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.SkipLineCheck]))
+            if (cCommonMethods.ParseBoolean(FileSettings[eFileSetting.BatchVerifyOnly]))
                 return;
 
             // The element groups are joined in a fixed order with no separator. Changing the order
@@ -220,7 +220,7 @@ namespace LORLANIX.FileCreate
             // 143 is the layout value for this file. It is shared by the abstract update and the
             // history insert, so all three must agree.
             builder.Append(" where l.LayoutType = 143");
-            builder.Append(" and l.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.Institution]));
+            builder.Append(" and l.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and l.BatchYear = " + FormatNumber(FileSettings[eFileSetting.BatchYear]));
             builder.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
@@ -239,7 +239,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" update a set a.RecordSubmitObjective = 6032 ");
             builder.Append(" from CJRRK_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             builder.Append(" where l.LayoutType = 143");
-            builder.Append(" and l.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.Institution]));
+            builder.Append(" and l.InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and l.BatchYear = " + FormatNumber(FileSettings[eFileSetting.BatchYear]));
             builder.Append(" and l.BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 
@@ -259,7 +259,7 @@ namespace LORLANIX.FileCreate
             builder.Append(" select [RecordID], 143, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), "
                            + CoreController.CoreControlDetail.User.UserID);
             builder.Append(" from W3_FileCreateRecordList where LayoutType = 143");
-            builder.Append(" and InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.Institution]));
+            builder.Append(" and InstitutionNumber = " + FormatNumber(FileSettings[eFileSetting.InstitutionSystem]));
             builder.Append(" and BatchYear = " + FormatNumber(FileSettings[eFileSetting.BatchYear]));
             builder.Append(" and BatchPeriod = " + cCommonMethods.FormatVarchar(FileSettings[eFileSetting.BatchPeriod]));
 

@@ -26,10 +26,10 @@ namespace LORLANIX.FileCreate
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append("CCR");
-			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchFiscalYear]);
-			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYearQuarter]);
-			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.CIHIInstitutionNumber]);
-			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchSequenceNumber]);
+			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear]);
+			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchPeriod]);
+			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionDisplay]);
+			sb.Append(fileSettings[LORLANIX.ClassInterfaces.eFileSetting.SequenceNumber]);
 			sb.Append(".txt");
 			return sb.ToString();
 		}

@@ -26,10 +26,10 @@ namespace LORLANIX.FileCreate
         {
             StringBuilder value = new();
             value.Append("MHR");
-            value.Append(fileSettings[eFileSetting.fiscalBatchYear]);
-            value.Append(fileSettings[eFileSetting.periodBatch]);
-            value.Append(fileSettings[eFileSetting.subOrganizationCode]);
-            value.Append(fileSettings[eFileSetting.batchCreationCount]);
+            value.Append(fileSettings[eFileSetting.BatchYear]);
+            value.Append(fileSettings[eFileSetting.BatchPeriod]);
+            value.Append(fileSettings[eFileSetting.InstitutionDisplay]);
+            value.Append(fileSettings[eFileSetting.SequenceNumber]);
             value.Append(".txt");
             return value.ToString();
         }

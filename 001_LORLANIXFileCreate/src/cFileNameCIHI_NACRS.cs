@@ -42,13 +42,13 @@ namespace LORLANIX.FileCreate
             // Parts are joined with no separators, so the name only holds its shape if each
             // setting already has its fixed width.
             builder.Append("NAC");
-            builder.Append(fileSettings[eFileSetting.FiscalYearBatch]);
-            builder.Append(fileSettings[eFileSetting.FacilityNumber]);
-            builder.Append(fileSettings[eFileSetting.FiscalRelease]);
-            builder.Append(fileSettings[eFileSetting.ProcessingStatus]);
+            builder.Append(fileSettings[eFileSetting.BatchYear]);
+            builder.Append(fileSettings[eFileSetting.BatchPeriod]);
+            builder.Append(fileSettings[eFileSetting.InstitutionDisplay]);
+            builder.Append(fileSettings[eFileSetting.SubmitType]);
             // VolumeSequence has to be set before this runs; each file class stores the
             // zero-padded sequence in its constructor first.
-            builder.Append(fileSettings[eFileSetting.VolumeSequence]);
+            builder.Append(fileSettings[eFileSetting.SequenceNumber]);
             builder.Append(".txt");
             return builder.ToString();
         }

@@ -36,7 +36,7 @@ namespace LORLANIX.FileCreate
 			result.Append("DAD");
 			result.Append(fileSettings[eFileSetting.BatchYear]);
 			result.Append("00");
-			result.Append(fileSettings[eFileSetting.Province]);
+			result.Append(fileSettings[eFileSetting.InstitutionDisplay]);
 			result.Append("CA");
 			// The sequence number is used as stored; the constructor requests it with length 3.
 			result.Append(fileSettings[eFileSetting.SequenceNumber]);

@@ -49,9 +49,9 @@ namespace LORLANIX.FileCreate
             sb.Append("00");
             // With the values as given, year 2020, province 6 and sequence 005 give
             // "DAD2020006CA005.txt".
-            sb.Append(fileSettings[eFileSetting.Province]);
+            sb.Append(fileSettings[eFileSetting.InstitutionDisplay]);
             sb.Append("CA");
-            sb.Append(fileSettings[eFileSetting.BatchSequenceNumber]);
+            sb.Append(fileSettings[eFileSetting.SequenceNumber]);
             sb.Append(".txt");
 
             return sb.ToString();

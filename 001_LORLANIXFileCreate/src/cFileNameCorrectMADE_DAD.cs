@@ -24,13 +24,13 @@ namespace LORLANIX.FileCreate
 		{
 			StringBuilder builder = new StringBuilder();
 			builder.Append("MBHA");
-			builder.Append(fileSettings[eFileSetting.FiscalBatchYear]);
+			builder.Append(fileSettings[eFileSetting.BatchYear]);
             builder.Append("00"); // Test number acute/FY GEC - test number
-            builder.Append(fileSettings[eFileSetting.Province]);
+            builder.Append(fileSettings[eFileSetting.InstitutionDisplay]);
             builder.Append("CA");
 			// The sequence comes from the file constructor, so it must already be set when this
 			// runs.
-			builder.Append(fileSettings[eFileSetting.BatchSequenceNumber]);
+			builder.Append(fileSettings[eFileSetting.SequenceNumber]);
 			builder.Append(".txt");
 			return builder.ToString();
 		}

@@ -33,11 +33,11 @@ namespace LORLANIX.FileCreate
 			fileName.Append("MBHA");						// Prefix
 			fileName.Append(fileSettings[eFileSetting.BatchYear]);			// Fiscal year
 			fileName.Append("00");							// SDS number
-			fileName.Append(fileSettings[eFileSetting.InstitutionCode]);	// Province 2 char
+			fileName.Append(fileSettings[eFileSetting.InstitutionDisplay]);	// Province 2 char
 			fileName.Append("CA");							// CA
 			// The sequence number is appended unchanged, so its width depends on what the batch
 			// sequence lookup returned.
-			fileName.Append(fileSettings[eFileSetting.BatchSequenceNo]);	// Sequence Number
+			fileName.Append(fileSettings[eFileSetting.SequenceNumber]);	// Sequence Number
 			fileName.Append(".txt");
 
 			return fileName.ToString();

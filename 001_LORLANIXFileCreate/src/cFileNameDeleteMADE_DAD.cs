@@ -29,11 +29,11 @@ namespace LORLANIX.FileCreate
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append("MBHA");
-			sb.Append(fileSettings[eFileSetting.NumericBatchYear]);
+			sb.Append(fileSettings[eFileSetting.BatchYear]);
 			sb.Append("00");
-			sb.Append(fileSettings[eFileSetting.NumericBatchLocation]);
+			sb.Append(fileSettings[eFileSetting.InstitutionDisplay]);
 			sb.Append("DA");
-			sb.Append(fileSettings[eFileSetting.CountRecord]);
+			sb.Append(fileSettings[eFileSetting.SequenceNumber]);
 			sb.Append(".txt");
 			return sb.ToString();
 		}

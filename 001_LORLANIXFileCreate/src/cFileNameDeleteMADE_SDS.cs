@@ -28,7 +28,7 @@ internal static class cFileNameDeleteMADE_SDS
 		stringBuilder.Append("MBHA");
 		stringBuilder.Append(fileSettings[eFileSetting.BatchYear]);
 		stringBuilder.Append("00");
-		stringBuilder.Append(fileSettings[eFileSetting.PatientHomeProvinceCode]);
+		stringBuilder.Append(fileSettings[eFileSetting.InstitutionDisplay]);
 		stringBuilder.Append("DA");
 		stringBuilder.Append(fileSettings[eFileSetting.SequenceNumber]);
 		stringBuilder.Append(".txt");

@@ -27,11 +27,11 @@ namespace LORLANIX.FileCreate
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append("DAD");
-			sb.Append(fileSettings[eFileSetting.SubmissionYear]);
+			sb.Append(fileSettings[eFileSetting.BatchYear]);
 			sb.Append("00");
-			sb.Append(fileSettings[eFileSetting.InstitutionCode]);
+			sb.Append(fileSettings[eFileSetting.InstitutionDisplay]);
 			sb.Append("IF");
-			sb.Append(fileSettings[eFileSetting.FileSerialNumber]);
+			sb.Append(fileSettings[eFileSetting.SequenceNumber]);
 			sb.Append(".txt");
 			return sb.ToString();
 		}

@@ -20,11 +20,11 @@ namespace LORLANIX.FileCreate
 			// Example: year 2019, institution 12345 and batch 007 give DAD20190012345IF007.txt,
 			// which differs from the delete file only by IF.
 			fileName.Append("DAD");														// DAD or DEL (delete) or APP (apply)
-			fileName.Append(fileSettings[eFileSetting.PeriodYear]);						// year 4 characters
+			fileName.Append(fileSettings[eFileSetting.BatchYear]);						// year 4 characters
 			fileName.Append("00");														// period set to 00 to work with EDE and others
-			fileName.Append(fileSettings[eFileSetting.InstitutionNumber]);				// institution number 5 characters
+			fileName.Append(fileSettings[eFileSetting.InstitutionDisplay]);				// institution number 5 characters
 			fileName.Append("IF");														// institution file
-			fileName.Append(fileSettings[eFileSetting.BatchNumber]);					// batch number 3 characters
+			fileName.Append(fileSettings[eFileSetting.SequenceNumber]);					// batch number 3 characters
 			fileName.Append(".txt");
 
 			return fileName.ToString();

@@ -33,9 +33,9 @@ namespace LORLANIX.FileCreate
             fileName.Append("OCAN");
             // Local time to the minute, for example 2020-03-05 14:07 gives 202003051407.
             fileName.Append(System.DateTime.Now.ToString("yyyyMMddHHmm"));
-            fileName.Append(fileSettings[eFileSetting.InstitutionNumber_8]);
+            fileName.Append(fileSettings[eFileSetting.InstitutionDisplay]);
             fileName.Append("IA");
-            fileName.Append(fileSettings[eFileSetting.IAR_SequenceNumber_19]);
+            fileName.Append(fileSettings[eFileSetting.SequenceNumber]);
             fileName.Append(".xml");
 
             return fileName.ToString();

@@ -26,9 +26,9 @@ namespace LORLANIX.FileCreate
 			// The name is DAD followed by year, period, property and sequence number. For example,
 			// year 2023, period 05, property 6AB and sequence 007 give DAD2023056AB007.txt.
 			fileName.Append("DAD");
-			fileName.Append(fileSettings[eFileSetting.Year]);
-			fileName.Append(fileSettings[eFileSetting.Period]);
-			fileName.Append(fileSettings[eFileSetting.Property]);
+			fileName.Append(fileSettings[eFileSetting.BatchYear]);
+			fileName.Append(fileSettings[eFileSetting.BatchPeriod]);
+			fileName.Append(fileSettings[eFileSetting.InstitutionDisplay]);
 			fileName.Append(fileSettings[eFileSetting.SequenceNumber]);
 			fileName.Append(".txt");
 

@@ -25,10 +25,10 @@ namespace LORLANIX.FileCreate
             // For example, year 2023, period 04, province 6 and sequence 001 give
             // "DAD2023046001.txt". The parts are joined as they are, with no padding added here.
             sb.Append("DAD");
-            sb.Append(fileSettings[eFileSetting.BatchFiscalYear]);
+            sb.Append(fileSettings[eFileSetting.BatchYear]);
             sb.Append(fileSettings[eFileSetting.BatchPeriod]);
-            sb.Append(fileSettings[eFileSetting.Province]);
-            sb.Append(fileSettings[eFileSetting.FileSequence]);
+            sb.Append(fileSettings[eFileSetting.InstitutionDisplay]);
+            sb.Append(fileSettings[eFileSetting.SequenceNumber]);
             sb.Append(".txt");
 
             return sb.ToString();

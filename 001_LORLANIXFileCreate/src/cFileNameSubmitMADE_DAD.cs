@@ -28,10 +28,10 @@ namespace LORLANIX.FileCreate
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append("MBHA");
-			sb.Append(fileSettings[eFileSetting.NumericBatchYear]);
-			sb.Append(fileSettings[eFileSetting.NumericBatchPeriod]);
-			sb.Append(fileSettings[eFileSetting.NumericBatchLocation]);
-			sb.Append(fileSettings[eFileSetting.CountRecord]);
+			sb.Append(fileSettings[eFileSetting.BatchYear]);
+			sb.Append(fileSettings[eFileSetting.BatchPeriod]);
+			sb.Append(fileSettings[eFileSetting.InstitutionDisplay]);
+			sb.Append(fileSettings[eFileSetting.SequenceNumber]);
 			sb.Append(".txt");
 			return sb.ToString();
 		}

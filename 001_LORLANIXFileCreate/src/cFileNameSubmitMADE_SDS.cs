@@ -162,8 +162,8 @@ internal static class cFileNameSubmitMADE_SDS
         fileName.Append("MBHA");
         fileName.Append(fileSettings[eFileSetting.BatchYear]);
         fileName.Append(fileSettings[eFileSetting.BatchPeriod]);
-        fileName.Append(fileSettings[eFileSetting.InstitutionNumber]);
-        fileName.Append(fileSettings[eFileSetting.BatchNumber]);
+        fileName.Append(fileSettings[eFileSetting.InstitutionDisplay]);
+        fileName.Append(fileSettings[eFileSetting.SequenceNumber]);
         fileName.Append(".txt");
         return fileName.ToString();
     }

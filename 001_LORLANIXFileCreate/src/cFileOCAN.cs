@@ -13,13 +13,13 @@ namespace LORLANIX.FileCreate
         {
             // The batch sequence must be stored before the file name is built, because the name
             // reads it back from the settings.
-            FileSettings[eFileSetting.IAR_SequenceNumber_19] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.FiscalBatchID_7]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
             // This file type never gets a close file.
             CanCreateCloseFile = false;
 
             FolderName = ProfileFolder + @"\OCAN\Submit";
             // The name is built last, after the sequence number above is in the settings.
-            FileName = cFileNameOCAN.Execute(FileSettings[eFileSetting.FiscalBatchYear_10], FileSettings);
+            FileName = cFileNameOCAN.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()

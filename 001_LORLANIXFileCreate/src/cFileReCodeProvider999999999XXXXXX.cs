@@ -53,8 +53,8 @@ namespace LORLANIX.FileCreate
 
 			switch (module.ModuleElement.ModuleType)
 			{
-				case eModuleType.CJRR:
-				case eModuleType.CJRR4:
+				case eModuleType.CJRRH:
+				case eModuleType.CJRRK:
 					return ProcessCJRR(module, value, occurrence);
 			}
 
@@ -86,9 +86,9 @@ namespace LORLANIX.FileCreate
 					return ProcessHCN_HCNVersion(module, "FK10102", "FK10103");
 				case eModuleType.SDS:
 					return ProcessHCN_HCNVersion(module, "FK30102", "FK30103");
-				case eModuleType.CJRR:
+				case eModuleType.CJRRH:
 					return ProcessHCN_HCNVersion(module, "FK40115", "FK40116");
-				case eModuleType.CJRR4:
+				case eModuleType.CJRRK:
 					return ProcessHCN_HCNVersion(module, "FK50115", "FK50116");
 				default:
 					return value;

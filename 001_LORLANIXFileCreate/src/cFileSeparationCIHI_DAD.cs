@@ -17,8 +17,8 @@ namespace LORLANIX.FileCreate
     {
       // The batch number is fetched when the object is built, so every later use of the settings
       // sees the same number.
-      FileSettings[eFileSetting.BatchNumber] =
-        cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionID]),
+      FileSettings[eFileSetting.SequenceNumber] =
+        cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]),
           SequenceKey, 3);
 
       // Only the submit file is produced; no close file is created for this type.
@@ -52,10 +52,10 @@ namespace LORLANIX.FileCreate
     protected override int GetTotalBatchRecordCount()
     {
       return cGetBatchRecordCountDAD.Execute(
-        FileSettings[eFileSetting.InstitutionID],
-        FileSettings[eFileSetting.BatchDateFrom],
-        FileSettings[eFileSetting.BatchDateTo],
-        FileSettings[eFileSetting.BatchType]);
+        FileSettings[eFileSetting.InstitutionSystem],
+        FileSettings[eFileSetting.DateFrom],
+        FileSettings[eFileSetting.DateTo],
+        FileSettings[eFileSetting.CareType]);
     }
 
     /// <summary>
@@ -68,7 +68,7 @@ namespace LORLANIX.FileCreate
         return true;
 
       if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(
-        cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionID]), "DAD_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
+        cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "DAD_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
         return true;
 
       return false;
@@ -112,7 +112,7 @@ namespace LORLANIX.FileCreate
 
       // The batch count is "000" because the file carries no abstracts.
       FileRecords.Include(cControlHeaderSubmitCIHI_DAD.Execute(
-        FileSettings[eFileSetting.InstitutionNumber], //institution number
+        FileSettings[eFileSetting.InstitutionDisplay], //institution number
         FileSettings[eFileSetting.BatchYear], //file year
         FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), //batch period
         "01", //batch number; hardcoded to 01

@@ -15,7 +15,7 @@ namespace LORLANIX.FileCreate
             : base(LORLANIX.ClassInterfaces.eFileCreateType.SDS_CIHI_Separation, coreController, module, fileSettings)
         {
             //We want to get the sds batch for the time period selected by the user.
-            FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchNumber] = cGetBatchSequenceNumber.Execute(LORLANIX.Common.cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionKey]), SequenceKey, 3);
+            FileSettings[LORLANIX.ClassInterfaces.eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(LORLANIX.Common.cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
             // The base create path is bypassed; Create below builds the header itself and hands
             // the file to cCreateFile.
@@ -43,7 +43,7 @@ namespace LORLANIX.FileCreate
         /// </summary>
         protected override int GetTotalBatchRecordCount()
         {
-            return cGetBatchRecordCountSDS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionKey], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchReportingPeriodFrom], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchReportingPeriodTo], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchCareType]);
+            return cGetBatchRecordCountSDS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.DateFrom], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.DateTo], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.CareType]);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace LORLANIX.FileCreate
             if (IsBatchVerifyOnly) return true;
             // The SDS_FI_ setting is keyed by batch year, so each year opts in separately; only a
             // stored value of 1 splits the output.
-            if (LORLANIX.Common.cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(LORLANIX.Common.cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionKey]), "SDS_FI_" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear])) == 1) return true;
+            if (LORLANIX.Common.cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(LORLANIX.Common.cCommonMethods.ParseLong(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionSystem]), "SDS_FI_" + FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear])) == 1) return true;
             return false; //Keep result in one file.
         }
 
@@ -100,7 +100,7 @@ namespace LORLANIX.FileCreate
             if (GetTotalBatchRecordCount() > 0) return eFileCreate.No;
             // The batch number is fixed at "01" and the count at "000" because this header
             // announces an empty submission.
-            FileRecords.Include(LORLANIX.FileCreate.cControlHeaderSubmitCIHI_SDS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.LocalFacilityIdentifier], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
+            FileRecords.Include(LORLANIX.FileCreate.cControlHeaderSubmitCIHI_SDS.Execute(FileSettings[LORLANIX.ClassInterfaces.eFileSetting.InstitutionDisplay], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchYear], FileSettings[LORLANIX.ClassInterfaces.eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
             UpdateFileSettings();
             OnUpdateRecordProgressCount(1, 1);
             OnUpdateRecordProgress(1);

@@ -13,12 +13,12 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		internal cFileSeparationMADE_DAD(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MADE_DAD_Separation, coreController, module, fileSettings)
 		{
-			FileSettings[eFileSetting.CountRecord] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.FileCreateMRN]), SequenceKey, 3);
+			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 			CanCreateCloseFile = false;
 			// Writes to the same Submit folder and uses the submit name builder, so this file
 			// competes for the same name pattern as the submit file.
 			FolderName = ProfileFolder + "\\DAD\\Submit";
-			FileName = cFileNameSubmitMADE_DAD.Execute(FileSettings[eFileSetting.NumericBatchYear], FileSettings);
+			FileName = cFileNameSubmitMADE_DAD.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
 		}
 
 		#endregion
@@ -35,7 +35,7 @@ namespace LORLANIX.FileCreate
 		}
 		protected override int GetTotalBatchRecordCount()
 		{
-			return cGetBatchRecordCountDAD.Execute(FileSettings[eFileSetting.FileCreateMRN], FileSettings[eFileSetting.BatchDateFrom], FileSettings[eFileSetting.BatchDateTo], FileSettings[eFileSetting.ReportType]);
+			return cGetBatchRecordCountDAD.Execute(FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.DateFrom], FileSettings[eFileSetting.DateTo], FileSettings[eFileSetting.CareType]);
 		}
 		protected override void UpdateFileSettings()
 		{
@@ -103,7 +103,7 @@ namespace LORLANIX.FileCreate
 			}
 			// Header-only file: batch number 01, count 000, type B marks it as the last (and only)
 			// batch.
-			FileRecords.Include(cControlHeaderSubmitMADE_DAD.Execute(FileSettings[eFileSetting.NumericBatchLocation], FileSettings[eFileSetting.NumericBatchYear], FileSettings[eFileSetting.NumericBatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
+			FileRecords.Include(cControlHeaderSubmitMADE_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
 			UpdateFileSettings();
 			OnUpdateRecordProgressCount(1, 1);
 			OnUpdateRecordProgress(1);

@@ -16,7 +16,7 @@ public class cFileSeparationMADE_SDS : cFile
 	{
 		// Draws a sequence number for the site up front, before the file name is built, because
 		// the name embeds it.
-		base.FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.SiteNumber]), SequenceKey, 3);
+		base.FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(base.FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 		CanCreateCloseFile = false;
 		FolderName = ProfileFolder + "\\SDS\\Submit";
 		// Uses the submit file name, so the empty file sits beside real submissions in the
@@ -35,7 +35,7 @@ public class cFileSeparationMADE_SDS : cFile
 
 	protected override int GetTotalBatchRecordCount()
 	{
-		return cGetBatchRecordCountSDS.Execute(base.FileSettings[eFileSetting.SiteNumber], base.FileSettings[eFileSetting.DateFrom], base.FileSettings[eFileSetting.DateTo], base.FileSettings[eFileSetting.CareType]);
+		return cGetBatchRecordCountSDS.Execute(base.FileSettings[eFileSetting.InstitutionSystem], base.FileSettings[eFileSetting.DateFrom], base.FileSettings[eFileSetting.DateTo], base.FileSettings[eFileSetting.CareType]);
 	}
 
 	protected override void UpdateFileSettings()
@@ -108,7 +108,7 @@ public class cFileSeparationMADE_SDS : cFile
 		eFileCreate result = eFileCreate.No;
 		// Batch number 01 with count 000 and type B marks a single final batch holding no
 		// abstracts.
-		FileRecords.Include(cControlHeaderSubmitMADE_SDS.Execute(base.FileSettings[eFileSetting.PatientHomeProvinceCode], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
+		FileRecords.Include(cControlHeaderSubmitMADE_SDS.Execute(base.FileSettings[eFileSetting.InstitutionDisplay], base.FileSettings[eFileSetting.BatchYear], base.FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
 		UpdateFileSettings();
 		OnUpdateRecordProgressCount(1, 1);
 		OnUpdateRecordProgress(1);

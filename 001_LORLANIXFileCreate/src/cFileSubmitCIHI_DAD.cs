@@ -15,12 +15,12 @@ namespace LORLANIX.FileCreate
 			// The sequence number must be set before the file name is built, because it is part of
 			// the name.
 			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(
-				cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]), SequenceKey, 3);
+				cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
 			CanCreateCloseFile = true;
 
 			FolderName = ProfileFolder + "\\DAD\\Submit";
-			FileName = cFileNameSubmitCIHI_DAD.Execute(FileSettings[eFileSetting.Year], FileSettings);
+			FileName = cFileNameSubmitCIHI_DAD.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
 			// The name is written back to the settings so that the audit insert records it.
 			FileSettings[eFileSetting.FileName] = FileName; //Update file name.
 		}
@@ -43,7 +43,7 @@ namespace LORLANIX.FileCreate
 
 		protected override int GetTotalBatchRecordCount()
 		{
-			return cGetBatchRecordCountDAD.Execute(FileSettings[eFileSetting.InstNumber],
+			return cGetBatchRecordCountDAD.Execute(FileSettings[eFileSetting.InstitutionSystem],
 				FileSettings[eFileSetting.DateFrom], FileSettings[eFileSetting.DateTo], FileSettings[eFileSetting.CareType]);
 		}
 
@@ -55,7 +55,7 @@ namespace LORLANIX.FileCreate
 			// The institution must have the setting DAD_FI_<year> equal to 1, or no file is
 			// created.
 			if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(
-				cCommonMethods.ParseLong(FileSettings[eFileSetting.InstNumber]), ("DAD_FI_" + FileSettings[eFileSetting.Year]))) != 1)
+				cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), ("DAD_FI_" + FileSettings[eFileSetting.BatchYear]))) != 1)
 				return false;
 
 			return true;
@@ -66,12 +66,12 @@ namespace LORLANIX.FileCreate
 			// A closing file is only produced once a layout has been set up.
 			if (FileLayouts == null || FileLayouts.Count == 0) return false;
 
-			FileSettings[eFileSetting.IsClosingFile] = "1";
+			FileSettings[eFileSetting.PeriodClosure] = "1";
 
 			// The closing file holds a single header line: batch 01, count 000, type "B" (last
 			// batch).
-			FileRecords.Include(cControlHeaderSubmitCIHI_DAD.Execute(FileSettings[eFileSetting.Property],
-				FileSettings[eFileSetting.Year], FileSettings[eFileSetting.Period].PadLeft(2, '0'), "01", "000", "B"));
+			FileRecords.Include(cControlHeaderSubmitCIHI_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay],
+				FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
 
 			UpdateFileSettings();
 

@@ -14,7 +14,7 @@ namespace LORLANIX.FileCreate
             : base(eFileCreateType.NACRS2_CIHI_Submit, coreController, module, fileSettings)
         {
             // set batch sequence number.
-            FileSettings[eFileSetting.BatchSeqNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 
             // This file can make a close file, which CreateCloseFile writes out.
             CanCreateCloseFile = true;
@@ -61,19 +61,19 @@ namespace LORLANIX.FileCreate
         {
             // 2015-09-16 to support unique batch sequence number, batch can now be made up from multiple facilities
             // sequence number must be a running number for each batch file created for a facility. 
-            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]), SequenceKey);
-            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]), SequenceKey, FileSettings[eFileSetting.BatchSeqNumber]);
+            cDeleteInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey);
+            cSaveInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, FileSettings[eFileSetting.SequenceNumber]);
 
             if (InstitutionLevelCode == "C")
             {
                 // only update sequence number for CIHI-Level 2 if the batch Facility is CIHI-Level C.
-                cUpdateBatchSettings.Execute(CoreController, cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]), FileSettings[eFileSetting.BatchProvince], SequenceKey, FileSettings[eFileSetting.BatchSeqNumber], cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]), cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchPeriod]), eApplicationType.NoApplication);
+                cUpdateBatchSettings.Execute(CoreController, cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), FileSettings[eFileSetting.InstitutionDisplay], SequenceKey, FileSettings[eFileSetting.SequenceNumber], cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchYear]), cCommonMethods.ParseInteger(FileSettings[eFileSetting.BatchPeriod]), eApplicationType.NoApplication);
             }
         }
 
         private string GetInstitutionLevelCode()
         {
-            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]), "NFI_ReportingLevelCode");
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "NFI_ReportingLevelCode");
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace LORLANIX.FileCreate
             {
                 // The facility is enabled only when setting "NACRS_FI_" plus the batch year is 1.
                 // A missing or non-numeric value gives false.
-                if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.BatchFacility]), "NACRS_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
+                if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), "NACRS_FI_" + FileSettings[eFileSetting.BatchYear])) == 1)
                 {
                     return true;
                 }
@@ -112,8 +112,8 @@ namespace LORLANIX.FileCreate
 
             // The close file has a header only: the record count is "000000" and the sequence is
             // fixed at "1".
-            FileSettings[eFileSetting.SeqNumber] = "1";
-            FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.BatchProvince], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "000000", "1", FileSettings[eFileSetting.FileVersion]));
+            FileSettings[eFileSetting.PeriodClosure] = "1";
+            FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "000000", "1", FileSettings[eFileSetting.SubmitType]));
 
             // The sequence number is saved before the file is written. If file creation then
             // fails, the number has already moved on.

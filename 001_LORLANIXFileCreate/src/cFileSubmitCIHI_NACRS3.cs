@@ -19,8 +19,8 @@ namespace LORLANIX.FileCreate
         {
             // The sequence number is taken as returned, with 3 passed as the width argument; the
             // CJRR wrapper increments the value before storing it.
-            FileSettings[(int)eFileSetting.BatchSequenceNumber] = cGetBatchSequenceNumber.Execute(
-                cCommonMethods.ParseLong(FileSettings[(int)eFileSetting.FacilityID])
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem])
                 , SequenceKey
                 , 3);
 
@@ -29,11 +29,11 @@ namespace LORLANIX.FileCreate
             // FileName is built before the institution level is read, so the naming step cannot
             // depend on that level.
             FolderName = this.ProfileFolder + @"\NACRS\Submit";
-            FileName = cFileNameCIHI_NACRS.Execute(FileSettings[(int)eFileSetting.FileCreateFI], this.FileSettings);
+            FileName = cFileNameCIHI_NACRS.Execute(FileSettings[eFileSetting.BatchYear], this.FileSettings);
             InstitutionLevelCode = GetInstitutionLevelCode();
             // FileName is copied into the settings so later steps reading FileSettings see the
             // same name.
-            FileSettings[(int)eFileSetting.FileName] = FileName;
+            FileSettings[eFileSetting.FileName] = FileName;
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()
@@ -60,7 +60,7 @@ namespace LORLANIX.FileCreate
             // ControlDataRequired as it already was.
             if (InstitutionLevelCode == "D" || InstitutionLevelCode == "E")
             {
-                FileSettings[(int)eFileSetting.ControlDataRequired] = "1";
+                FileSettings[eFileSetting.PeriodClosure] = "1";
             }
         }
 
@@ -74,7 +74,7 @@ namespace LORLANIX.FileCreate
 
         private string GetInstitutionLevelCode()
         {
-            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[(int)eFileSetting.FacilityID])
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem])
                 , "NFI_ReportingLevelCode");
         }
 
@@ -85,8 +85,8 @@ namespace LORLANIX.FileCreate
             // Submission is allowed only when the facility setting "NACRS_FI_" plus the FI value
             // parses to 1; any other value blocks it.
             if (cCommonMethods.ParseInteger(cSelectInstitutionSetting.Execute(
-                cCommonMethods.ParseLong(this.FileSettings[(int)eFileSetting.FacilityID])
-                , @"NACRS_FI_" + this.FileSettings[(int)eFileSetting.FileCreateFI])) == 1)
+                cCommonMethods.ParseLong(this.FileSettings[eFileSetting.InstitutionSystem])
+                , @"NACRS_FI_" + this.FileSettings[eFileSetting.BatchYear])) == 1)
             {
                 return true;
             }
@@ -98,17 +98,17 @@ namespace LORLANIX.FileCreate
             // Without at least one initialized layout, no close file is produced.
             if (this.FileLayouts == null || this.FileLayouts.Count == 0) { return false; }
             // A close file always carries control data, whatever the institution level.
-            FileSettings[(int)eFileSetting.ControlDataRequired] = "1";
+            FileSettings[eFileSetting.PeriodClosure] = "1";
 
             // The control header has the batch number padded to two digits (e.g. "7" becomes "07")
             // and a fixed count of "000000".
             FileRecords.Include(cControlHeaderCIHI_NACRS.Execute(
-                    FileSettings[(int)eFileSetting.ReportingPeriod]
-                    , FileSettings[(int)eFileSetting.FileCreateFI]
-                    , FileSettings[(int)eFileSetting.BatchNumber].PadLeft(2, '0')
+                    FileSettings[eFileSetting.InstitutionDisplay]
+                    , FileSettings[eFileSetting.BatchYear]
+                    , FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0')
                     , "000000"
                     , "1"
-                    , FileSettings[(int)eFileSetting.FileIDSubmit]
+                    , FileSettings[eFileSetting.SubmitType]
                     ));
             UpdateFileSettings();
             // Progress is reported as one of one, since the close file holds just the header

@@ -19,7 +19,7 @@ namespace LORLANIX.FileCreate
             // The fetched sequence number is incremented before use: "041" becomes "042", and a
             // value that fails to parse yields "001" if ParseInteger returns 0.
             string BatchSequenceNumber = cGetBatchSequenceNumber.Execute(
-                cCommonMethods.ParseLong(FileSettings[(int)eFileSetting.FacilityID])
+                cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem])
                 , SequenceKey
                 , 3);
 
@@ -27,14 +27,14 @@ namespace LORLANIX.FileCreate
             newBatchSequenceNumberInt++;
             // Padding keeps three digits up to 999; 1000 and above come out wider.
             BatchSequenceNumber = newBatchSequenceNumberInt.ToString().PadLeft(3, '0');
-            FileSettings[(int)eFileSetting.BatchSequenceNumber] = BatchSequenceNumber;
+            FileSettings[eFileSetting.SequenceNumber] = BatchSequenceNumber;
 
             CanCreateCloseFile = false;
 
             FolderName = this.ProfileFolder + @"\NACRS\Submit";
-            FileName = cFileNameCIHI_NACRS.Execute(FileSettings[(int)eFileSetting.FileCreateFI], this.FileSettings);
+            FileName = cFileNameCIHI_NACRS.Execute(FileSettings[eFileSetting.BatchYear], this.FileSettings);
             InstitutionLevelCode = GetInstitutionLevelCode();
-            FileSettings[(int)eFileSetting.FileName] = FileName;
+            FileSettings[eFileSetting.FileName] = FileName;
         }
 
         protected override IFileLayouts InitializeBatchFileLayouts()
@@ -58,7 +58,7 @@ namespace LORLANIX.FileCreate
             // Only levels "D" and "E" force control data, as in the NACRS wrapper.
             if (InstitutionLevelCode == "D" || InstitutionLevelCode == "E")
             {
-                FileSettings[(int)eFileSetting.ControlDataRequired] = "1";
+                FileSettings[eFileSetting.PeriodClosure] = "1";
             }
         }
 
@@ -69,7 +69,7 @@ namespace LORLANIX.FileCreate
 
         private string GetInstitutionLevelCode()
         {
-            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[(int)eFileSetting.FacilityID])
+            return cSelectInstitutionElement.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem])
                 , "NFI_ReportingLevelCode");
         }
 

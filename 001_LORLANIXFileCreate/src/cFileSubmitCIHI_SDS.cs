@@ -16,10 +16,10 @@ namespace LORLANIX.FileCreate
         {
             // The file sequence must be set before the file name is built, because the name
             // includes it. It is a 3-digit value for this facility.
-            FileSettings[eFileSetting.FileSequence] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.CurrentFacility]), SequenceKey, 3);
+            FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
             CanCreateCloseFile = true;
             FolderName = this.ProfileFolder + "\\SDS\\Submit";
-            FileName = cFileNameSubmitCIHI_SDS.Execute(FileSettings[eFileSetting.BatchFiscalYear], FileSettings);
+            FileName = cFileNameSubmitCIHI_SDS.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
         }
 
         #endregion
@@ -55,10 +55,10 @@ namespace LORLANIX.FileCreate
         {
             return
                 cGetBatchRecordCountSDS.Execute(
-                        FileSettings[eFileSetting.CurrentFacility],
-                        FileSettings[eFileSetting.BatchFiscalStart],
-                        FileSettings[eFileSetting.BatchFiscalEnd],
-                        FileSettings[eFileSetting.BatchCareType]
+                        FileSettings[eFileSetting.InstitutionSystem],
+                        FileSettings[eFileSetting.DateFrom],
+                        FileSettings[eFileSetting.DateTo],
+                        FileSettings[eFileSetting.CareType]
                     );
         }
 
@@ -74,9 +74,9 @@ namespace LORLANIX.FileCreate
             if (cCommonMethods.ParseInteger(
                     cSelectInstitutionSetting.Execute(
                             cCommonMethods.ParseLong(
-                                    FileSettings[eFileSetting.CurrentFacility]
+                                    FileSettings[eFileSetting.InstitutionSystem]
                                 ),
-                            "SDS_FI_" + FileSettings[eFileSetting.BatchFiscalYear]
+                            "SDS_FI_" + FileSettings[eFileSetting.BatchYear]
                         )
                     ) == 1)
                 return true;
@@ -96,11 +96,11 @@ namespace LORLANIX.FileCreate
             }
 
             // This flag is set before UpdateFileSettings so that the settings it saves include it.
-            FileSettings[eFileSetting.Last_BatchSubmit] = "1";
+            FileSettings[eFileSetting.PeriodClosure] = "1";
             FileRecords.Include(
                 cControlHeaderSubmitCIHI_SDS.Execute(
-                    FileSettings[eFileSetting.Province],
-                    FileSettings[eFileSetting.BatchFiscalYear],
+                    FileSettings[eFileSetting.InstitutionDisplay],
+                    FileSettings[eFileSetting.BatchYear],
                     FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'),
                     "01",
                     "000",

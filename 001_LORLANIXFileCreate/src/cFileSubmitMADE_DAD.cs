@@ -12,11 +12,11 @@ namespace LORLANIX.FileCreate
 		/// </summary>
 		internal cFileSubmitMADE_DAD(ICoreController coreController, IModule module, IFileSettings fileSettings) : base(eFileCreateType.MADE_DAD_Submit, coreController, module, fileSettings)
 		{
-			FileSettings[eFileSetting.CountRecord] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.FileCreateMRN]), SequenceKey, 3);
+			FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
 			// Allows CreateCloseFile to produce a header-only file when the batch is empty.
 			CanCreateCloseFile = true;
 			FolderName = ProfileFolder + "\\DAD\\Submit";
-			FileName = cFileNameSubmitMADE_DAD.Execute(FileSettings[eFileSetting.NumericBatchYear], FileSettings);
+			FileName = cFileNameSubmitMADE_DAD.Execute(FileSettings[eFileSetting.BatchYear], FileSettings);
 		}
 
 		#endregion
@@ -39,7 +39,7 @@ namespace LORLANIX.FileCreate
 		}
 		protected override int GetTotalBatchRecordCount()
 		{
-			return cGetBatchRecordCountDAD.Execute(FileSettings[eFileSetting.FileCreateMRN], FileSettings[eFileSetting.BatchDateFrom], FileSettings[eFileSetting.BatchDateTo], FileSettings[eFileSetting.ReportType]);
+			return cGetBatchRecordCountDAD.Execute(FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.DateFrom], FileSettings[eFileSetting.DateTo], FileSettings[eFileSetting.CareType]);
 		}
 		protected override void UpdateFileSettings()
 		{
@@ -79,7 +79,7 @@ namespace LORLANIX.FileCreate
 			{
 				return false;
 			}
-			FileRecords.Include(cControlHeaderSubmitMADE_DAD.Execute(FileSettings[eFileSetting.NumericBatchLocation], FileSettings[eFileSetting.NumericBatchYear], FileSettings[eFileSetting.NumericBatchPeriod].PadLeft(2, '0'), "01", "000", "B")); 
+			FileRecords.Include(cControlHeaderSubmitMADE_DAD.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B")); 
 			UpdateFileSettings();
 			OnUpdateRecordProgressCount(1, 1);
 			OnUpdateRecordProgress(1);

@@ -13,7 +13,7 @@ public class cFileSubmitMADE_SDS : cFile
         // The batch number must be set before FileName is built on the last line of this
         // constructor, because the name includes it. The number is drawn from the facility's own
         // sequence under SequenceKey, with 3 passed as the width.
-        FileSettings[eFileSetting.BatchNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.FacilityNumber]), SequenceKey, 3);
+        FileSettings[eFileSetting.SequenceNumber] = cGetBatchSequenceNumber.Execute(cCommonMethods.ParseLong(FileSettings[eFileSetting.InstitutionSystem]), SequenceKey, 3);
         CanCreateCloseFile = true;
         // The files go under the profile folder, in SDS\Submit.
         FolderName = ProfileFolder + "\\SDS\\Submit";
@@ -38,7 +38,7 @@ public class cFileSubmitMADE_SDS : cFile
 
     protected override int GetTotalBatchRecordCount()
     {
-        return cGetBatchRecordCountSDS.Execute(FileSettings[eFileSetting.FacilityNumber], FileSettings[eFileSetting.BatchDateFrom], FileSettings[eFileSetting.BatchDateTo], FileSettings[eFileSetting.BatchAuthorizedUserGHID]);
+        return cGetBatchRecordCountSDS.Execute(FileSettings[eFileSetting.InstitutionSystem], FileSettings[eFileSetting.DateFrom], FileSettings[eFileSetting.DateTo], FileSettings[eFileSetting.CareType]);
     }
 
     protected override void UpdateFileSettings() { }
@@ -89,7 +89,7 @@ public class cFileSubmitMADE_SDS : cFile
 
         // The period is padded to two characters, so "3" becomes "03". The remaining arguments are
         // fixed values for this control record.
-        FileRecords.Include(cControlHeaderSubmitMADE_SDS.Execute(FileSettings[eFileSetting.InstitutionNumber], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
+        FileRecords.Include(cControlHeaderSubmitMADE_SDS.Execute(FileSettings[eFileSetting.InstitutionDisplay], FileSettings[eFileSetting.BatchYear], FileSettings[eFileSetting.BatchPeriod].PadLeft(2, '0'), "01", "000", "B"));
 
         UpdateFileSettings();
 

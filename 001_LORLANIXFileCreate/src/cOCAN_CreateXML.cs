@@ -42,10 +42,10 @@ namespace LORLANIX.FileCreate
         // Primary Methods
         public string Execute(DataSet ds, IFileSettings fileSettings)
         {
-            int facilityTypeID= cCommonMethods.ParseInteger(fileSettings[eFileSetting.FacilityTypeID_6]);
+            int facilityTypeID= cCommonMethods.ParseInteger(fileSettings[eFileSetting.CareType]);
             // The field specs depend on both the fiscal year and the facility type; with no
             // settings for that pair, the result is null and no file text is built.
-            using (var xmlSettingsSet = cFetchOCAN_XML_Setting.Execute(cCommonMethods.ParseInteger(fileSettings[eFileSetting.FiscalBatchYear_10]),facilityTypeID))
+            using (var xmlSettingsSet = cFetchOCAN_XML_Setting.Execute(cCommonMethods.ParseInteger(fileSettings[eFileSetting.BatchYear]),facilityTypeID))
             {
                 if (xmlSettingsSet == null) return null;
 
@@ -69,7 +69,7 @@ namespace LORLANIX.FileCreate
             // Declarations
             int tReadCount =0 ;
             int tWriteCount=0 ;
-            int fiscalBatchYear = cCommonMethods.ParseInteger(fileSettings[eFileSetting.FiscalBatchYear_10]);
+            int fiscalBatchYear = cCommonMethods.ParseInteger(fileSettings[eFileSetting.BatchYear]);
 
             OCAN_Record rOCAN_OCAN = null;
             OCAN_IAR_Consent_Record rIARConsent = null;

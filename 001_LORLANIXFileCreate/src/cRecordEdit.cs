@@ -10,7 +10,7 @@ internal static class cRecordEdit
     public static void Execute(IModule module)
     {
         // The null check must stay first, because the other checks dereference module.
-        if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.DeletedNew || module.ModuleElement.RecordElement.RecordState == eRecordState.NotReady)
+        if (module == null || module.ModuleElement.RecordElement.RecordState == eRecordState.Deleted || module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
         {
             return;
         }

@@ -17,7 +17,7 @@ internal static class cRecordFillPost
 
         var operationElement = module.PostFill();
         // An AccessDeleted result returns early; either way the method ends here.
-        if (operationElement[eOperationElement.AccessDeleted])
+        if (operationElement[eOperationElement.InvalidOperationAccess])
         {
             return;
         }

@@ -18,12 +18,12 @@ internal static class cRecordFillPre
         bool canFill = true;
         IOperationElement operationElement = module.PreFill();
         // A locked record must not be filled.
-        if (operationElement[eOperationElement.RecordLocked])
+        if (operationElement[eOperationElement.InvalidRecordLock])
         {
             canFill = false;
         }
         // NoRead still allows the fill.
-        if (operationElement[eOperationElement.RecordNoRead])
+        if (operationElement[eOperationElement.IsReadMode])
         {
             //accountability message displayed, not an error
         }

@@ -18,24 +18,24 @@ internal static class cRecordSavePre
         bool canSave = true;
         IOperationElement operationElement = module.PreSave();
         // OccurrenceRequiredDataPresent also blocks the save.
-        if (operationElement[eOperationElement.OccurrenceRequiredDataPresent])
+        if (operationElement[eOperationElement.InvalidChildRecord])
         {
             canSave = false;
         }
-        if (operationElement[eOperationElement.AccessDeleted])
+        if (operationElement[eOperationElement.InvalidOperationAccess])
         {
             canSave = false;
         }
-        if (operationElement[eOperationElement.RecordDeleted])
+        if (operationElement[eOperationElement.InvalidDeleteLock])
         {
             canSave = false;
         }
-        if (operationElement[eOperationElement.RecordLocked])
+        if (operationElement[eOperationElement.InvalidRecordLock])
         {
             canSave = false;
         }
         // NoRead alone does not block the save.
-        if (operationElement[eOperationElement.RecordNoRead])
+        if (operationElement[eOperationElement.IsReadMode])
         {
             //accountability message displayed, not an error
         }

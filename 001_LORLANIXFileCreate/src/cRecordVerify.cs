@@ -9,7 +9,7 @@ namespace LORLANIX.FileCreate;
 internal static class cRecordVerify
 {
     /// <returns>
-    ///		eVerifyType.Ignored = bypassed verify
+    ///		eVerifyType.Idle = bypassed verify
     /// </returns>
     public static IVerifyType Execute(IModule module, IMessages messages, eEditLibrary editLibrary)
     {
@@ -17,10 +17,10 @@ internal static class cRecordVerify
         {
             // Both parts of the result are Ignored, so callers can tell a skipped verify from a
             // real one.
-            return new cVerifyType(eVerifyType.Ignored, eVerifyType.Ignored);
+            return new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
         }
 
-        IVerifyType verifyType = module.Verify(messages, eVerifyLevel.Medium, editLibrary);
+        IVerifyType verifyType = module.Verify(messages, eVerifyLevel.Full, editLibrary);
 
         // PostVerify runs only after a verify has actually run.
         cRecordVerifyPost.Execute(module);

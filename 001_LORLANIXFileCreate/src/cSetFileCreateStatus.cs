@@ -20,7 +20,7 @@ internal static class cSetFileCreateStatus
         }
 
         // Both errors and warnings reach this branch, where the coder flag outranks isYesError.
-        if (messageType == eMessageType.YesError || messageType == eMessageType.YesWarning)
+        if (messageType == eMessageType.Error || messageType == eMessageType.Warning)
         {
             if (isLORLANIXCoder)
             {

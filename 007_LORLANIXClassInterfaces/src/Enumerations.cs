@@ -852,7 +852,11 @@ namespace LORLANIX.ClassInterfaces
         FileCreateBatch = 16,
         ChartManagement = 17,
         Profile = 18,
-        FileCreateRecord = 19
+        FileCreateRecord = 19,
+        GALNEVIK = 20,
+        Dentist = 21,
+        OptomServices = 22,
+        SpeechTherapy = 23
     }
 
     public enum eModuleState

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using LORLANIX.ClientInterfaces.LayoutConditions;
 
 namespace LORLANIX.HL7.BIConvertor
 {

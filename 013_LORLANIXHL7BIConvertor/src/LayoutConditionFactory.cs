@@ -90,7 +90,7 @@ namespace LORLANIX.HL7.BIConvertor
         private ICommand CreateCommand(int recordId)
         {
             var command = new cCommand(
-                eCommandType.Text,
+                eCommandType.ParameterizedQuery,
                 CommandStatement(),
                 string.Empty);
 
@@ -103,7 +103,7 @@ namespace LORLANIX.HL7.BIConvertor
         private ICommand CreateExistsCommand()
         {
             return new cCommand(
-                eCommandType.TextScalar,
+                eCommandType.TextAdHocQuery,
                 CheckeStatement(),
                 string.Empty);
         }

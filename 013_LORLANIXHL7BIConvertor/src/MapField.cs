@@ -1,4 +1,4 @@
-using LORLANIX.ClientInterfaces.MappingSource;
+using static LORLANIX.ClientInterfaces.MappingSource;
 using LORLANIX.DataAccess;
 using LORLANIX.Utils.Logging;
 using System;

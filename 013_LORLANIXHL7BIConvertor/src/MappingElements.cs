@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClientInterfaces.MappingSource;
+using static LORLANIX.ClientInterfaces.MappingSource;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.HL7.Parser;

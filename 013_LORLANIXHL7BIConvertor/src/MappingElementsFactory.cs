@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClientInterfaces.MappingSource;
+using static LORLANIX.ClientInterfaces.MappingSource;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.HL7.Parser;
@@ -112,7 +112,7 @@ namespace LORLANIX.HL7.BIConvertor
         private static ICommand Command(int recordID)
         {
             // Rows are ordered by Position, which is the intended field order of the record.
-            var command = new cCommand(eCommandType.SQLString, @"
+            var command = new cCommand(eCommandType.ParameterizedQuery, @"
 select RecordID,IndexKey,FieldKey,Occurrence,Position,FieldLen,BatchRepeat,Segment,SetID,FieldID,FieldOcc,Component,SubComponent,RecodeHL7 
 from BAT_Layout 
 where RecordID = @RecordID

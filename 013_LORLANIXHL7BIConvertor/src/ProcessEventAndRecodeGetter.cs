@@ -72,7 +72,7 @@ namespace LORLANIX.HL7.BIConvertor
         
         private static ICommand SelectCommand()
         {
-            return new cCommand(eCommandType.SQL,
+            return new cCommand(eCommandType.TextAdHocQuery,
                     "select RegionID, HospitalID, EventID, EventDescription, ProcessEvent, EventRecode from HL7_EventList");
         }
 

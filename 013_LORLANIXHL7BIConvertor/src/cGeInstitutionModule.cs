@@ -44,7 +44,7 @@ select l.FilterLink
 from INST_LookUp l 
 inner join INST_Interchange i on l.RecordID = i.RecordID 
 where i.InterchangeCode = @InterchangeCode";
-            var command = new cCommand(eCommandType.Text, commandText, string.Empty);
+            var command = new cCommand(eCommandType.ParameterizedQuery, commandText, string.Empty);
             // The parameter is sized at 50 characters.
             command.Parameters.Include(new cParameter("@InterchangeCode", DbType.String, 50, institution));
 

@@ -47,7 +47,7 @@ namespace LORLANIX.HL7.BIConvertor
             sb.AppendLine("select top 1 [InterchangeCode] from [dbo].[HOSP_Interchange] ");
             sb.AppendLine("where RecordID in (select HospitalID from INST_Interchange a inner join INST_LookUp b on a.RecordID = b.RecordID where a.InterchangeCode = @InstitutionNumber)");
 
-            var command = new cCommand(eCommandType.SQLString, sb.ToString());
+            var command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
             command.Parameters.Include(new cParameter("@InstitutionNumber", DbType.String, 0, institutionNumber));
 
             return command;

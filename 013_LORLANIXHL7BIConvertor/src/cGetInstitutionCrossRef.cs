@@ -43,7 +43,7 @@ namespace LORLANIX.HL7.BIConvertor
         {
             const string commandText = @"select InstitutionMap from HL7_CrossReference where MessageValue = @MessageValue";
             var command = new cCommand(
-                eCommandType.Text,
+                eCommandType.ParameterizedQuery,
                 commandText,
                 string.Empty);
 

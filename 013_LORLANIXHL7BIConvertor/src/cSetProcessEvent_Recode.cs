@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
-using LORLANIX.HL7.Common;
-using LORLANIX.HL7.Interfaces;
 using LORLANIX.HL7.Parser;
 using LORLANIX.Utils.Logging;
 
@@ -98,7 +96,7 @@ namespace LORLANIX.HL7.BIConvertor
         /// </summary>
         private static ICommand SelectCommand()
         {
-            return new cCommand(eCommandType.DataSet, SelectString, "");
+            return new cCommand(eCommandType.TextAdHocQuery, SelectString, "");
         }
 
 

@@ -15,13 +15,15 @@ internal class ClientInterface(LayoutType layoutType, int id, string name, strin
         get { return layoutType.ToString(); }
     }
 
+    public bool IsBatchIn => layoutType.IsBatchIn();
+
     public bool IsBatchOut => layoutType.IsBatchOut();
 
     /// <summary>
-    /// Auto-batch is only the CodingOut and ClinicalCodingOut layouts; any other type, Unknown
+    /// Auto-batch is only the FixedAutoVisitBI and DelimitAutoVisitBI layouts; any other type, Unknown
     /// included, gives false.
     /// </summary>
-    public bool IsAutoBatch => layoutType.OneOf(LORLANIX.ClientInterfaces.LayoutType.CodingOut, LORLANIX.ClientInterfaces.LayoutType.ClinicalCodingOut);
+    public bool IsAutoBatch => layoutType.OneOf(LORLANIX.ClientInterfaces.LayoutType.FixedAutoVisitBI, LORLANIX.ClientInterfaces.LayoutType.DelimitAutoVisitBI);
 
     public int Id { get; } = id;
     public string Name { get; } = name;

@@ -1,7 +1,7 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using System.Collections.Generic;
-using System.Composition;
+using System.ComponentModel.Composition;
 
 namespace LORLANIX.ClientInterfaces.Plugin;
 
@@ -27,7 +27,7 @@ public class ClientInterfacePlugin : IClientInterfacePlugin
         {
             // A missing or unrecognised LayoutType value falls back to Unknown rather than failing
             // the row.
-            var layoutType = row.ToEnum("LayoutType", LayoutType.Unknown);
+            var layoutType = row.ToEnum("LayoutType", LayoutType.NotFound);
             int layoutId = row.ToInt("RecordID");
             var layoutName = row.ToString("LayoutName");
 

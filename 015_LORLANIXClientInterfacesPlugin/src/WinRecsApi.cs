@@ -321,7 +321,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
         } 
         #endregion
 
-        public IWinRecsApiResult AuditInterface(bool isHL7, bool isIncoming, long batchId, long recordKey, GenHL7.HL7EventType hL7EventType = GenHL7.HL7EventType.Unknown)
+        public IWinRecsApiResult AuditInterface(bool isHL7, bool isIncoming, long batchId, long recordKey, GenHL7.HL7EventType hL7EventType = GenHL7.HL7EventType.None)
         {
             // Maps the two flags onto one of four process types: incoming or outgoing, each as HL7
             // or batch.

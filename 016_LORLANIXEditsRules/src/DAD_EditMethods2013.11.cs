@@ -72,7 +72,7 @@ namespace LORLANIX.EditsRules
                 {
                     // The counter is raised before the code test, so a 3IP10VX on the row that
                     // opens an episode is credited to that new episode, not the previous one.
-                    if (IsDate(episodeStartDates[f.OccurrenceNumber - 1].ValidateValue))
+                    if (cCommonMethods.IsDate(episodeStartDates[f.OccurrenceNumber - 1].ValidateValue))
                         episodeNumber++;
                     // A match counts only inside the same episode as the checked intervention; a
                     // 3IP10VX in an earlier episode does not satisfy the rule.
@@ -104,7 +104,7 @@ namespace LORLANIX.EditsRules
             var episodeNumber = 0;
             foreach(var f in episodeStartDates)
             {
-                if (IsDate(f.ValidateValue))
+                if (cCommonMethods.IsDate(f.ValidateValue))
                     episodeNumber++;
                 // Returns as soon as the target occurrence is reached, so later dated rows never
                 // raise the count; if the target is past the last row, the count over every row is
@@ -346,7 +346,7 @@ namespace LORLANIX.EditsRules
             foreach (var f in episodeStartDates)
             {
                 var interventionCodeLeft5 = interventionCodes[f.OccurrenceNumber - 1].Left(5);
-                if (IsDate(f.ValidateValue))
+                if (cCommonMethods.IsDate(f.ValidateValue))
                     episodeNumber = 0;
                 if (interventionCodeLeft5 == "1SC74" || interventionCodeLeft5 == "1SC75" || interventionCodeLeft5 == "1SC80" || interventionCodeLeft5 == "1SE89" || interventionCodeLeft5 == "1SC89")
                     episodeNumber++;
@@ -553,7 +553,7 @@ namespace LORLANIX.EditsRules
         {
             // Applies only when the checked row has a real date and the pre-admission flag is
             // exactly Y; other flag values, lower-case included, are not applicable.
-            if (IsDate(interventionDate.ValidateValue) && preAdmitFlag.ValidateValue == "Y")
+            if (cCommonMethods.IsDate(interventionDate.ValidateValue) && preAdmitFlag.ValidateValue == "Y")
             {
                 var messageRequired = false;
                 // One code outside these exclusion lists between this occurrence and the next
@@ -568,7 +568,7 @@ namespace LORLANIX.EditsRules
                 foreach (var f in interventionCodes)
                 {
                     // If we have reached a later occurrence with an intervention date then stop checking
-                    if (f.OccurrenceNumber > occurrenceNumber && IsDate(interventionDates[f.OccurrenceNumber - 1].ValidateValue)) break;
+                    if (f.OccurrenceNumber > occurrenceNumber && cCommonMethods.IsDate(interventionDates[f.OccurrenceNumber - 1].ValidateValue)) break;
 
                     // Only do the editing from the current occurrence on
                     if (f.OccurrenceNumber >= occurrenceNumber)

@@ -78,7 +78,7 @@ namespace LORLANIX.EditsRules
         {
             // A blank end date is not checked here, since blank-versus-required is left to the
             // other end-date rules. Only a non-blank value that fails IsDate raises the error.
-            if (episodeEndDate.ValidateValue.Length > 0 && !IsDate(episodeEndDate.ValidateValue))
+            if (episodeEndDate.ValidateValue.Length > 0 && !cCommonMethods.IsDate(episodeEndDate.ValidateValue))
             {
                 messages.Create("11 18 01", new IFieldEdit[] { episodeEndDate });
                 return true;
@@ -215,7 +215,7 @@ namespace LORLANIX.EditsRules
             // raises this error; it is left to rules like 11 18 01. Only the date parts are
             // compared, and an end date one day after discharge is an error while the same day
             // passes.
-            if (IsDate(episodeEndDate.ValidateValue) && IsDate(dischargeDate.ValidateValue) && DateTime.Compare(ParseDateTime(episodeEndDate.ValidateValue), ParseDateTime(dischargeDate.ValidateValue)) > 0)
+            if (cCommonMethods.IsDate(episodeEndDate.ValidateValue) && cCommonMethods.IsDate(dischargeDate.ValidateValue) && DateTime.Compare(cCommonMethods.ParseDateTime(episodeEndDate.ValidateValue), cCommonMethods.ParseDateTime(dischargeDate.ValidateValue)) > 0)
             {
                 messages.Create("11 18 19A", new IFieldEdit[] { episodeEndDate, dischargeDate });
                 return true;
@@ -255,7 +255,7 @@ namespace LORLANIX.EditsRules
             // Each date is joined to its time with a space before parsing, giving "date time". All
             // four parts must be valid, otherwise the rule is not applicable. An end on the same
             // date but one minute before the start is an error, and equal date-times pass.
-            if (IsDate(episodeEndDate.ValidateValue) && IsTime(episodeEndTime.ValidateValue) && IsDate(episodeStartDate.ValidateValue) && IsTime(episodeStartTime.ValidateValue) && DateTime.Compare(ParseDateTime(episodeEndDate.ValidateValue + " " + episodeEndTime.ValidateValue), ParseDateTime(episodeStartDate.ValidateValue + " " + episodeStartTime.ValidateValue)) < 0)
+            if (cCommonMethods.IsDate(episodeEndDate.ValidateValue) && cCommonMethods.IsTime(episodeEndTime.ValidateValue) && cCommonMethods.IsDate(episodeStartDate.ValidateValue) && cCommonMethods.IsTime(episodeStartTime.ValidateValue) && DateTime.Compare(cCommonMethods.ParseDateTime(episodeEndDate.ValidateValue + " " + episodeEndTime.ValidateValue), cCommonMethods.ParseDateTime(episodeStartDate.ValidateValue + " " + episodeStartTime.ValidateValue)) < 0)
             {
                 messages.Create("11 18 17A", new IFieldEdit[] { episodeEndDate, episodeEndTime, episodeStartDate, episodeStartTime });
                 return true;
@@ -297,7 +297,7 @@ namespace LORLANIX.EditsRules
             // This works like 11 18 17A but against discharge, and is strictly later. An end at
             // the discharge date and time passes, while one minute after is an error. If any of
             // the four values fails IsDate or IsTime, the rule is skipped rather than failed.
-            if (IsDate(episodeEndDate.ValidateValue) && IsTime(episodeEndTime.ValidateValue) && IsDate(dischargeDate.ValidateValue) && IsTime(dischargeTime.ValidateValue) && DateTime.Compare(ParseDateTime(episodeEndDate.ValidateValue + " " + episodeEndTime.ValidateValue), ParseDateTime(dischargeDate.ValidateValue + " " + dischargeTime.ValidateValue)) > 0)
+            if (cCommonMethods.IsDate(episodeEndDate.ValidateValue) && cCommonMethods.IsTime(episodeEndTime.ValidateValue) && cCommonMethods.IsDate(dischargeDate.ValidateValue) && cCommonMethods.IsTime(dischargeTime.ValidateValue) && DateTime.Compare(cCommonMethods.ParseDateTime(episodeEndDate.ValidateValue + " " + episodeEndTime.ValidateValue), cCommonMethods.ParseDateTime(dischargeDate.ValidateValue + " " + dischargeTime.ValidateValue)) > 0)
             {
                 messages.Create("11 18 17B", new IFieldEdit[] { episodeEndDate, episodeEndTime, dischargeDate, dischargeTime });
                 return true;
@@ -333,7 +333,7 @@ namespace LORLANIX.EditsRules
         {
             // An end date before the admit date is an error, and an end date on the admit date
             // passes. Both values must be valid dates, otherwise the rule is not applicable.
-            if (IsDate(episodeEndDate.ValidateValue) && IsDate(admitDate.ValidateValue) && DateTime.Compare(ParseDateTime(episodeEndDate.ValidateValue), ParseDateTime(admitDate.ValidateValue)) < 0)
+            if (cCommonMethods.IsDate(episodeEndDate.ValidateValue) && cCommonMethods.IsDate(admitDate.ValidateValue) && DateTime.Compare(cCommonMethods.ParseDateTime(episodeEndDate.ValidateValue), cCommonMethods.ParseDateTime(admitDate.ValidateValue)) < 0)
             {
                 messages.Create("11 18 19B", new IFieldEdit[] { episodeEndDate, admitDate });
                 return true;
@@ -735,7 +735,7 @@ namespace LORLANIX.EditsRules
             // The flag is upper-cased here, so "y" counts as "Y". The start and admit dates must
             // both be valid dates and must fall on the same day. A start one day after admission
             // with the flag set is an error, and an invalid date on either side skips the rule.
-            if (interventionPreAdmitFlag.ValidateValue.ToUpper() == "Y" && IsDate(episodeStartDate.ValidateValue) && IsDate(AdmitDate.ValidateValue) && DateTime.Compare(ParseDateTime(episodeStartDate.ValidateValue), ParseDateTime(AdmitDate.ValidateValue)) != 0)
+            if (interventionPreAdmitFlag.ValidateValue.ToUpper() == "Y" && cCommonMethods.IsDate(episodeStartDate.ValidateValue) && cCommonMethods.IsDate(AdmitDate.ValidateValue) && DateTime.Compare(cCommonMethods.ParseDateTime(episodeStartDate.ValidateValue), cCommonMethods.ParseDateTime(AdmitDate.ValidateValue)) != 0)
             {
                 messages.Create("11 20 05E", new IFieldEdit[] { interventionPreAdmitFlag, episodeStartDate, AdmitDate });
                 return true;

@@ -397,7 +397,7 @@ namespace LORLANIX.EditsRules
         private bool CheckProjectField9_16_09_05(IMessages messages, IFieldEdit projectField9)
         {
             // error if not alpha,
-            if (projectField9.ValidateValue.Length > 0 && !projectField9.ValidateValue.IsAlpha() && !projectField9.ValidateValue.IsNumber()
+            if (projectField9.ValidateValue.Length > 0 && !cCommonMethods.IsAlpha(projectField9.ValidateValue) && !projectField9.ValidateValue.IsNumber()
                 || projectField9.ValidateValue.ToUpper() == "Z")
             {
                 messages.Create("16 09 05", projectField9);

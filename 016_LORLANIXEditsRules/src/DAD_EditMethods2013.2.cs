@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
                 {                  // HCN NOT = "1" 
                     // The provincial validator receives the raw, untrimmed value and the issuing
                     // province code. It picks the format rule from that code.
-                    if (!this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                    if (!cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                         fError = true;
                 }
             }
@@ -58,7 +58,7 @@ namespace LORLANIX.EditsRules
                     submittingProvince.ToUpper() != provinceIssuingHCN.ValidateValue.ToUpper() &&   // Province Issuing NOT = Submitting 
                     healthCareNumber.ValidateValue != "1")  // HCN NOT = "1"
                 {   
-                    if (!this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                    if (!cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                         fError = true;
                 }
             }
@@ -84,7 +84,7 @@ namespace LORLANIX.EditsRules
                     healthCareNumber.ValidateValue != "1")
                 {  // HCN NOT = "1"
 
-                    if (!this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                    if (!cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                         fError = true;
                 }
             }
@@ -117,7 +117,7 @@ namespace LORLANIX.EditsRules
                     if (submittingProvince.ToUpper() != provinceIssuingHCN.ValidateValue.ToUpper() &&   // Province Issuing NOT = Submitting 
                         healthCareNumber.ValidateValue != "1")
                     {  // HCN NOT = "1"
-                        if (!this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                        if (!cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                             fError = true;
                     }
                 }
@@ -150,7 +150,7 @@ namespace LORLANIX.EditsRules
 
                     // HCN must be 12 characters OR 10 digits, re Job#:9240
                     if ((healthCareNumber.ValidateValue.Trim().Length != 10 && healthCareNumber.ValidateValue.Trim().Length != 12) ||
-                        !this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                        !cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                         fError = true;
                 }
             }
@@ -175,7 +175,7 @@ namespace LORLANIX.EditsRules
                     submittingProvince.ToUpper() != provinceIssuingHCN.ValidateValue.ToUpper() &&   // Province Issuing NOT = Submitting 
                     healthCareNumber.ValidateValue != "1")  // HCN NOT = "1"
                 {
-                    if (!this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                    if (!cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                         fError = true;
                 }
             }
@@ -203,7 +203,7 @@ namespace LORLANIX.EditsRules
                     if (submittingProvince.ToUpper() != provinceIssuingHCN.ValidateValue.ToUpper() &&   // Province Issuing NOT = Submitting 
                         healthCareNumber.ValidateValue != "1")
                     {// HCN NOT = "1"
-                        if (!this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                        if (!cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                             fError = true;
                     }
                 }
@@ -230,7 +230,7 @@ namespace LORLANIX.EditsRules
                     submittingProvince.ToUpper() != provinceIssuingHCN.ValidateValue.ToUpper() &&   // Province Issuing NOT = Submitting 
                     healthCareNumber.ValidateValue != "1")
                 {      // HCN NOT = "1"
-                    if (!this.cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
+                    if (!cHealthCareNumberProvincialValidations.Execute(healthCareNumber.ValidateValue, provinceIssuingHCN.ValidateValue))
                         fError = true;
                 }
             }

@@ -293,7 +293,7 @@ namespace LORLANIX.EditsRules
                 // Intervention and start-date lists are read by the same occurrence number.
                 string interventionCode = interventionCodes[episodeStartDate.OccurrenceNumber - 1].Left(5);
 
-                if (IsDate(episodeStartDate.ValidateValue))
+                if (cCommonMethods.IsDate(episodeStartDate.ValidateValue))
                 {
                     // The reset runs before the code check, so a dated occurrence counts as the
                     // first of its own episode. Example: dated 1SC74 then undated 1SC80 gives a
@@ -356,7 +356,7 @@ namespace LORLANIX.EditsRules
 
             // Flag value Y marks the intervention as pre-admit. Without a valid date or the flag
             // the rule is not applicable.
-            if (IsDate(interventionDate.ValidateValue) && preAdmitFlag.ValidateValue == "Y")
+            if (cCommonMethods.IsDate(interventionDate.ValidateValue) && preAdmitFlag.ValidateValue == "Y")
             {
                 bool hasMatch = false;
 
@@ -364,7 +364,7 @@ namespace LORLANIX.EditsRules
                 {
                     // Reaching a later dated intervention ends the group that belongs to this
                     // date.
-                    if (intervention.OccurrenceNumber > occurrenceNumber && IsDate(interventionDates[intervention.OccurrenceNumber - 1].ValidateValue))
+                    if (intervention.OccurrenceNumber > occurrenceNumber && cCommonMethods.IsDate(interventionDates[intervention.OccurrenceNumber - 1].ValidateValue))
                     {
                         break;
                     }

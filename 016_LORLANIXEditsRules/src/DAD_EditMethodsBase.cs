@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess.Cache.LookUps;
+using LORLANIX.Utility;
 
 namespace LORLANIX.EditsRules
 {
@@ -18,6 +19,38 @@ namespace LORLANIX.EditsRules
         }
 
         protected CachedLookUps CachedLookUps { get; }
+
+        /// <summary>
+        /// Returns null when the requested occurrence is past the end of the list.
+        /// </summary>
+        protected IMessageField GetMessageField(List<IFieldEdit> fieldEdits, int occurrenceNumber)
+        {
+            IFieldEdit fe = this.GetFieldEdit(fieldEdits, occurrenceNumber);
+            return fe is null ? null : new cMessageField(fe);
+        }
+
+        protected IFieldEdit GetFieldEdit(List<IFieldEdit> fieldEdits, int occurrenceNumber)
+        {
+            return fieldEdits.Count >= occurrenceNumber ? fieldEdits[occurrenceNumber - 1] : null;
+        }
+
+        protected LookUpICDDiagnosis10Row GetDiagnosisRow(IFieldEdit diagnosisCode)
+        {
+            return this.CachedLookUps.LookUpICDDiagnosis10Table.FindByRecordId(diagnosisCode.SystemValueAsInt);
+        }
+
+        protected LookUpICDInterventions10Row GetInterventionRow(IFieldEdit interventionCode)
+        {
+            return this.CachedLookUps.LookUpICDInterventions10Table.FindByRecordId(interventionCode.SystemValueAsInt);
+        }
+
+        protected bool InterventionGenderFlagEquals(IFieldEdit interventionCode, string genderValue)
+        {
+            if (interventionCode.SystemValueAsInt == 0) return false;
+            var results = this.GetInterventionRow(interventionCode);
+            if (results?.Gender.Equals(genderValue, StringComparison.OrdinalIgnoreCase) == true) return true;
+            return false;
+        }
 
         public abstract void AB_Ancillary_03_11_08(IMessages messages, IFieldEdit institutionNumber, IFieldEdit ancillary11, IFieldEdit ancillary12, IFieldEdit ancillary13, IFieldEdit ancillary14, IFieldEdit ancillary15, IFieldEdit ancillary16, IFieldEdit ancillary17, IFieldEdit ancillary18, IFieldEdit ancillary19);
         public abstract void AB_Ancillary_03_20_08(IMessages messages, IFieldEdit institutionNumber, IFieldEdit ancillary20);

@@ -477,7 +477,7 @@ namespace LORLANIX.EditsRules
             IFieldElement field = module.GetFieldElement("FK702503", 1);
             string error = "InvalidValue_K1b";
 
-            decimal value = field.ValidateValue.ParseDecimal();
+            decimal value = cCommonMethods.ParseDecimal(field.ValidateValue);
 
             if (field.ValidateValue.Length > 0 && !Validators.WeightKg_K1b_Validator(value))
             {

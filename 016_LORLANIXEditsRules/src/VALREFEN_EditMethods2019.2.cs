@@ -234,7 +234,7 @@ namespace LORLANIX.EditsRules
             {
                 // The original issuing-province text, not the upper-cased form, is passed to the
                 // validator. The "NL" test above, however, accepts any casing.
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber,healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber,healthCardIssuingProvince))
                 {
                     // Both the number and the issuing-province fields are attached, so the message
                     // points at both inputs that decided the result.
@@ -264,7 +264,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "PE") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_PE", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -288,7 +288,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "NS") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_NS", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -312,7 +312,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "NB") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_NB", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -336,7 +336,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "QC") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_QC", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -360,7 +360,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "ON") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_ON", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -384,7 +384,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "MB") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_MB", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -408,7 +408,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "SK") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_SK", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -432,7 +432,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "AB") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_AB", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -456,7 +456,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "BC") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_BC", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -480,7 +480,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "NT") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_NT", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -504,7 +504,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "YT") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_YT", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;
@@ -528,7 +528,7 @@ namespace LORLANIX.EditsRules
             var healthCardIssuingProvince = elementHealthCardIssuingProvince.ValidateValue;
             if ((healthCardIssuingProvince.ToUpper() == "NU") && (province.ToUpper() == healthCardIssuingProvince.ToUpper()))
             {
-                if (!this.cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
+                if (!cHealthCareNumberProvincialValidations.Execute(healthCardNumber, healthCardIssuingProvince))
                 {
                     messages.Create("000380", "5_000380_NU", "", 0, elementHealthCardNumber, elementHealthCardIssuingProvince);
                     return;

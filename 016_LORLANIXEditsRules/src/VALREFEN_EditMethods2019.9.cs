@@ -36,7 +36,7 @@ public partial class VALREFEN_EditMethods2019 : VALREFEN_EditMethodsBase
          // A reason for waiting needs a discharge-began date that differs from the surgery date.
          // The message is raised when that date is empty or when DateDiffCompare returns 0 against
          // the surgery date.
-         if (dateDischargeBeganValue.Length == 0 || (DateDiffCompare(dateDischargeBeganValue, dateToSurgeryValue) == 0))
+         if (dateDischargeBeganValue.Length == 0 || (cCommonMethods.DateDiffCompare(dateDischargeBeganValue, dateToSurgeryValue) == 0))
          {
             messages.Create("003000", 
                             reasonForWaiting, 
@@ -208,7 +208,7 @@ public partial class VALREFEN_EditMethods2019 : VALREFEN_EditMethodsBase
       string reasonForAdmissionValue = reasonForAdmission.ValidateValue;
       // Both prefixes must match. An S72 diagnosis under any class other than one starting "085"
       // reports not applicable.
-      if ((SubString(primaryDiagnosisValue, 0, 3) == "S72") && (SubString(reasonForAdmissionValue, 0, 3) == "085"))
+      if ((cCommonMethods.SubString(primaryDiagnosisValue, 0, 3) == "S72") && (cCommonMethods.SubString(reasonForAdmissionValue, 0, 3) == "085"))
           messages.Create("004000", primaryDiagnosis, reasonForAdmission);
       else
          messages.AddNotApplicableMessageKey("004000");
@@ -228,14 +228,14 @@ public partial class VALREFEN_EditMethods2019 : VALREFEN_EditMethodsBase
          // Only the first branch whose diagnosis prefix matches is tested. I60 flags class 021,
          // I61 flags 021 or 022, and I62 flags any class starting "01". For example, I619 with
          // 0225 is flagged, while I609 with 0225 is not.
-         if ((SubString(primaryDiagnosisValue, 0, 3) == "I60") && (SubString(releaseAndAdmissionClassificationValue, 0, 3) == "021"))
+         if ((cCommonMethods.SubString(primaryDiagnosisValue, 0, 3) == "I60") && (cCommonMethods.SubString(releaseAndAdmissionClassificationValue, 0, 3) == "021"))
             errorFound = true;
-         else if (SubString(primaryDiagnosisValue, 0, 3) == "I61")
+         else if (cCommonMethods.SubString(primaryDiagnosisValue, 0, 3) == "I61")
          {
-            if ((SubString(releaseAndAdmissionClassificationValue, 0, 3) == "021") || (SubString(releaseAndAdmissionClassificationValue, 0, 3) == "022"))
+            if ((cCommonMethods.SubString(releaseAndAdmissionClassificationValue, 0, 3) == "021") || (cCommonMethods.SubString(releaseAndAdmissionClassificationValue, 0, 3) == "022"))
                errorFound = true;
          }
-         else if ((SubString(primaryDiagnosisValue, 0, 3) == "I62") && (SubString(releaseAndAdmissionClassificationValue, 0, 2) == "01"))
+         else if ((cCommonMethods.SubString(primaryDiagnosisValue, 0, 3) == "I62") && (cCommonMethods.SubString(releaseAndAdmissionClassificationValue, 0, 2) == "01"))
             errorFound = true;
       }
       if (errorFound)
@@ -263,24 +263,24 @@ public partial class VALREFEN_EditMethods2019 : VALREFEN_EditMethodsBase
         // errorFound, and a later non-match never clears it.
         if (!string.IsNullOrEmpty(primaryValue) && !string.IsNullOrEmpty(actgStayValue))
         {
-            if (SubString(primaryValue, 0, 3) == "G81" && SubString(actgStayValue, 0, 2) == "01")
+            if (cCommonMethods.SubString(primaryValue, 0, 3) == "G81" && cCommonMethods.SubString(actgStayValue, 0, 2) == "01")
                 errorFound = true;
-            if (SubString(primaryValue, 0, 3) == "G82")
+            if (cCommonMethods.SubString(primaryValue, 0, 3) == "G82")
             {
-                if (SubString(actgStayValue, 0, 3) == "041" || SubString(actgStayValue, 0, 3) == "042")
+                if (cCommonMethods.SubString(actgStayValue, 0, 3) == "041" || cCommonMethods.SubString(actgStayValue, 0, 3) == "042")
                     errorFound = true;
             }
             // R296 and Z966 compare four characters, while the others compare three, or two for
             // the class. For example, diagnosis R2968 with class 0831 is flagged.
-            if (SubString(primaryValue, 0, 4) == "R296")
+            if (cCommonMethods.SubString(primaryValue, 0, 4) == "R296")
             {
                 var codes = new List<string> { "081", "082", "083", "084" };
-                if (codes.Contains(SubString(actgStayValue, 0, 3)))
+                if (codes.Contains(cCommonMethods.SubString(actgStayValue, 0, 3)))
                     errorFound = true;
             }
-            if (SubString(primaryValue, 0, 3) == "Z89" && SubString(actgStayValue, 0, 2) == "05")
+            if (cCommonMethods.SubString(primaryValue, 0, 3) == "Z89" && cCommonMethods.SubString(actgStayValue, 0, 2) == "05")
                 errorFound = true;
-            if (SubString(primaryValue, 0, 4) == "Z966" && SubString(actgStayValue, 0, 2) == "08")
+            if (cCommonMethods.SubString(primaryValue, 0, 4) == "Z966" && cCommonMethods.SubString(actgStayValue, 0, 2) == "08")
                 errorFound = true;
         }
 

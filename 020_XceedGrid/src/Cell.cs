@@ -2037,18 +2037,18 @@ namespace Xceed.Grid
 							// The first input moves the pointer to the original click point and
 							// presses the left button there, whatever the mouse position is now.
 							Xceed.Utils.Win32.UserInput.ScreenPointToMouseInput( mousePosition.X, mousePosition.Y, out mouseInput.dx, out mouseInput.dy );
-							mouseInput.dwFlags = Xceed.Utils.Win32.UserInput.MOUSEEVENTF.ABSOLUTE
-								| Xceed.Utils.Win32.UserInput.MOUSEEVENTF.MOVE
-								| Xceed.Utils.Win32.UserInput.MOUSEEVENTF.LEFTDOWN;
+							mouseInput.dwFlags = Xceed.Utils.Win32.UserInput.MOUSEEVENTF_ABSOLUTE
+								| Xceed.Utils.Win32.UserInput.MOUSEEVENTF_MOVE
+								| Xceed.Utils.Win32.UserInput.MOUSEEVENTF_LEFTDOWN;
 
-							input.type = Xceed.Utils.Win32.UserInput.SHARINPUT.MOUSE;
+							input.type = Xceed.Utils.Win32.UserInput.INPUT_MOUSE;
 							input.mi = mouseInput;
 							inputs[ inputCount ] = input;
 							inputCount++;
 
 							if( clicked )
 							{
-								mouseInput.dwFlags = Xceed.Utils.Win32.UserInput.MOUSEEVENTF.LEFTUP;
+								mouseInput.dwFlags = Xceed.Utils.Win32.UserInput.MOUSEEVENTF_LEFTUP;
 								input.mi = mouseInput;
 								inputs[ inputCount ] = input;
 								inputCount++;
@@ -2057,8 +2057,8 @@ namespace Xceed.Grid
 							// The last input moves the pointer back to where the user holds it
 							// now, read before the input was built, so the cursor does not jump
 							// visibly.
-							mouseInput.dwFlags = Xceed.Utils.Win32.UserInput.MOUSEEVENTF.ABSOLUTE
-								| Xceed.Utils.Win32.UserInput.MOUSEEVENTF.MOVE;
+							mouseInput.dwFlags = Xceed.Utils.Win32.UserInput.MOUSEEVENTF_ABSOLUTE
+								| Xceed.Utils.Win32.UserInput.MOUSEEVENTF_MOVE;
 							mouseInput.dx = screenX;
 							mouseInput.dy = screenY;
 
@@ -3423,7 +3423,7 @@ namespace Xceed.Grid
 				// reference strong again.
 				if( masterGrid.UIVirtualizationMode == UIVirtualizationMode.Cells )
 				{
-					CellCollection cells = m_parentRow.Cells;
+					CellList cells = m_parentRow.Cells;
 					cells.DemoteToWeakRef( m_parentColumn.Index );
 				}
 			}
@@ -3439,7 +3439,7 @@ namespace Xceed.Grid
 			if( ( m_parentRow == null ) || ( m_parentColumn == null ) )
 				return;
 
-			CellCollection cells = m_parentRow.Cells;
+			CellList cells = m_parentRow.Cells;
 			cells.PromoteToStrongRef( m_parentColumn.Index );
 		}
 		#endregion internal OnEntriesCreated Method

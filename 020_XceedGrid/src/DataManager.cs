@@ -854,7 +854,7 @@ namespace Xceed.Grid
       {
         IStructuredList containingList = m_parentGrid.ContainingList;
 
-        if( ( containingList != null ) && ( containingList.ListType == Xceed.Grid.ContainingListType.DetailGridViewList ) )
+        if( ( containingList != null ) && ( containingList.ListType == StructuredListType.DetailGrid ) )
           isRealBoundGrid = true;
 
         if( dataSource == null )
@@ -1109,7 +1109,7 @@ namespace Xceed.Grid
 
       IStructuredList containingList = m_parentGrid.ContainingList;
 
-      if( ( containingList != null ) && ( containingList.ListType == Xceed.Grid.ContainingListType.DetailGridViewList ) )
+      if( ( containingList != null ) && ( containingList.ListType == StructuredListType.DetailGrid ) )
       {
         // Our data rows will be cloned when the detail grid
         // template row will be cloned
@@ -1297,7 +1297,7 @@ namespace Xceed.Grid
 
               // Rows in a detail grid template's view list are cloned from the template rather
               // than read from the source, so item events are not applied to them.
-              if( ( containingList != null ) && ( containingList.ListType == Xceed.Grid.ContainingListType.DetailGridViewList ) )
+              if( ( containingList != null ) && ( containingList.ListType == StructuredListType.DetailGrid ) )
                 return; // ignore this event
 
 

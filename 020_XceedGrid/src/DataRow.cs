@@ -974,7 +974,7 @@ namespace Xceed.Grid
         return false;
 
       // Rows in a prepared list are never painted, even when the base says they can be.
-      if( this.ContainingList.ListType == Xceed.Grid.Collections.StructuredListType.Prepared )
+      if( this.ContainingList.ListType == Xceed.Grid.Collections.StructuredListType.Template )
         return false;
 
       return true;

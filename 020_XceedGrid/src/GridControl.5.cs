@@ -279,8 +279,8 @@ namespace Xceed.Grid
 				if( SystemInformation.MouseWheelScrollLines == -1 )
 				{
 					direction = ( e.Delta < 0 ) ?
-						ScrollDirection.ScrollPageDown :
-						ScrollDirection.ScrollPageUp;
+						ScrollDirection.PageDown :
+						ScrollDirection.PageUp;
 				}
 				else 
 				{

@@ -449,7 +449,7 @@ public class Group : GroupBase
          {
             // Within a SubGroups list, the entry one level higher acts as the parent. The first
             // entry (level 0) falls back to the list's parent.
-            if( containingList.ListType == StructuredListType.SubGroups )
+            if( containingList.ListType == StructuredListType.Group )
             {
                int level = this.Level;
 
@@ -603,7 +603,7 @@ public class Group : GroupBase
       IStructuredList list = this.ContainingList;
 
       // Groups in a SubGroups list are never painted directly.
-      if( ( list == null ) || ( list.ListType == StructuredListType.SubGroups ) )
+      if( ( list == null ) || ( list.ListType == StructuredListType.Group ) )
          return false;
 
       return base.GetCanBePaintable();
@@ -613,7 +613,7 @@ public class Group : GroupBase
    {
       IStructuredList list = this.ContainingList;
 
-      if( ( list == null ) || ( list.ListType == StructuredListType.SubGroups ) )
+      if( ( list == null ) || ( list.ListType == StructuredListType.Group ) )
          return false;
 
       GroupBase parent = list.Parent as GroupBase;

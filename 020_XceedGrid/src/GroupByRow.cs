@@ -1957,7 +1957,7 @@ namespace Xceed.Grid
         if( ( ( this.GridControl == null )
             || ( this.Theme is Xceed.UI.Classic.ClassicTheme )
             || ( ( this.Theme is Xceed.UI.Adaptive.UserPreferenceTheme )
-                && ( ( ( Xceed.UI.Adaptive.UserPreferenceTheme )Theme ).UIStyle == Xceed.UI.Adaptive.UserPreferenceTheme.UserPreferenceUIStyle.Standard ) ) ) )
+                && ( ( ( Xceed.UI.Adaptive.UserPreferenceTheme )Theme ).UIStyle == Xceed.UI.Adaptive.UserPreferenceTheme.UserPreferenceUIStyle.WindowsClassic ) ) ) )
         {
           return new Borders( 0, 0, 1, 1 );
         }
@@ -2045,7 +2045,7 @@ namespace Xceed.Grid
           theme.CalculateColumnHeaderRectangles( cell.DisplayRectangle, state, ( ( ( System.Windows.Forms.Control )this.GridControl ).RightToLeft == System.Windows.Forms.RightToLeft.Yes ), 8, out labelRect, out imageRect );
 
           // Paint cell baseline.
-          theme.PaintColumnHeaderBackground( graphics, cell.DisplayRectangle, state, foreColor, backColor, null, 0, ImageStyle.AlignedTiled, 1.0 );
+          theme.PaintColumnHeaderBackground( graphics, cell.DisplayRectangle, state, foreColor, backColor, null, 0, Xceed.UI.ImageStyle.Tile, 1.0 );
 
           // Paint the column title.
           theme.PaintColumnHeader( graphics, cell.DisplayRectangle, state, foreColor, backColor, 1.0, labelRect, imageRect );
@@ -2106,7 +2106,7 @@ namespace Xceed.Grid
 
           theme.CalculateColumnHeaderRectangles( cellDisplayRectangle, state, ( ( ( System.Windows.Forms.Control )this.GridControl ).RightToLeft == System.Windows.Forms.RightToLeft.Yes ), 8, out labelRect, out imageRect );
           // Paint the column header background.
-          theme.PaintColumnHeaderBackground( graphics, cellDisplayRectangle, state, foreColor, backColor, null, 0, ImageStyle.AlignedTiled, 1.0 );
+          theme.PaintColumnHeaderBackground( graphics, cellDisplayRectangle, state, foreColor, backColor, null, 0, Xceed.UI.ImageStyle.Tile, 1.0 );
 
           //Paint the column header.
           theme.PaintColumnHeader( graphics, cellDisplayRectangle, state, foreColor, backColor, 1.0, labelRect, imageRect );

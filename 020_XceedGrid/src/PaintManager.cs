@@ -2795,7 +2795,7 @@ namespace Xceed.Grid
                {
                   if( this.m_verticalScrollRequired == false )
                   {
-                     if( ( gridScrollBars == GridScrollBars.Vertical ) || ( gridScrollBars == GridScrollBars.Automatic ) )
+                     if( ( gridScrollBars == GridScrollBars.Vertical ) || ( gridScrollBars == GridScrollBars.Both ) )
                      {
                         this.m_verticalScrollRequired = true;
 
@@ -2817,7 +2817,7 @@ namespace Xceed.Grid
                {
                   if( this.m_horizontalScrollRequired == false )
                   {
-                     if( ( gridScrollBars == GridScrollBars.Horizontal ) || ( gridScrollBars == GridScrollBars.Automatic ) )
+                     if( ( gridScrollBars == GridScrollBars.Horizontal ) || ( gridScrollBars == GridScrollBars.Both ) )
                      {
                         this.m_horizontalScrollRequired = true;
 
@@ -3128,7 +3128,7 @@ namespace Xceed.Grid
          int maxColumnPageCount = 0;
          int currentPaintIndex = grid.Columns.PaintableScrollingColumnCount - 1;
 
-         GroupBaseCollection gridGroups = grid.Groups;
+         ReadOnlyGroupList gridGroups = grid.Groups;
 
          int rightmostAvailableWidth = this.GetAvailableScrollingColumnsWidth( grid );
 
@@ -3193,7 +3193,7 @@ namespace Xceed.Grid
                if( fixedColumnSplitter.GetPaintableAssumingParentIsPaintable() == false )
                   break;
 
-               if( detailGrid.Columns.PaintableFixedColumnCount != 0 || cellRow.ShowFixedColumnSplitter == FixedColumnSplitterVisibility.Hide )
+               if( detailGrid.Columns.PaintableFixedColumnCount != 0 || cellRow.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist )
                {
                   VisibleFixedColumnSplitter visibleFixedColumnSplitter = m_fixedVisibleColumnSplitters[ fixedColumnSplitter ];
                   if( visibleFixedColumnSplitter == null )
@@ -3219,7 +3219,7 @@ namespace Xceed.Grid
                // In the body, non-data rows of a detail grid that hide the splitter are still
                // registered even with no fixed columns.
                if( ( paintableFixedColumnCount != 0 )
-                  || ( ( cellRow.ContainingList.ListType != StructuredListType.Data ) && ( cellRow.ContainingList.Parent is DetailGrid ) && ( cellRow.ShowFixedColumnSplitter == FixedColumnSplitterVisibility.Hide ) ) )
+                  || ( ( cellRow.ContainingList.ListType != StructuredListType.Data ) && ( cellRow.ContainingList.Parent is DetailGrid ) && ( cellRow.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist ) ) )
                {
                   FixedColumnSplitter fixedColumnSplitter = detailGrid.FixedColumnSplitter;
 
@@ -3251,7 +3251,7 @@ namespace Xceed.Grid
                if( fixedColumnSplitter.GetPaintableAssumingParentIsPaintable() == false )
                   break;
 
-               if( detailGrid.Columns.PaintableFixedColumnCount != 0 || cellRow.ShowFixedColumnSplitter == FixedColumnSplitterVisibility.Hide )
+               if( detailGrid.Columns.PaintableFixedColumnCount != 0 || cellRow.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist )
                {
                   VisibleFixedColumnSplitter visibleFixedColumnSplitter = m_fixedVisibleColumnSplitters[ fixedColumnSplitter ];
                   if( visibleFixedColumnSplitter == null )
@@ -3746,7 +3746,7 @@ namespace Xceed.Grid
          DataRow currentDataRow = row as DataRow;
          // Rows that hide the plus/minus column get a detail manager placed in the side margin of
          // their grid.
-         if( currentDataRow != null && currentDataRow.ShowPlusMinus == ShowPlusMinus.HideColumn )
+         if( currentDataRow != null && currentDataRow.ShowPlusMinus == ShowPlusMinus.Never )
          {
             DetailGrid parentGrid = currentDataRow.VisualParentGrid;
 
@@ -3826,7 +3826,7 @@ namespace Xceed.Grid
                   currentLeft += fixedColumnSplitterWidths;
 
                   // we don't want to show the LeftBorder of the DetailGrid if there is a FixedColumnSplitter
-                  if( cellRow.ContainingList.ListType != StructuredListType.Data && cellRow.ContainingList.Parent is DetailGrid && cellRow.ShowFixedColumnSplitter == FixedColumnSplitterVisibility.Hide )
+                  if( cellRow.ContainingList.ListType != StructuredListType.Data && cellRow.ContainingList.Parent is DetailGrid && cellRow.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist )
                   {
                      leftMarginWidthForFirstVisibleCell += fixedColumnSplitterWidths;
                   }

@@ -856,7 +856,7 @@ namespace Xceed.Grid
                if( !fixedColumnSplitter.GetPaintableAssumingParentIsPaintable() )
                   break;
 
-               if( ( parentGrid.Columns.PaintableFixedColumnCount != 0 ) || ( row.ShowFixedColumnSplitter == ShowFixedColumnSplitter.No ) )
+               if( ( parentGrid.Columns.PaintableFixedColumnCount != 0 ) || ( row.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist ) )
                {
                   VisibleFixedColumnSplitter visibleFixedColumnSplitter = m_fixedVisibleColumnSplitters[ fixedColumnSplitter ];
 
@@ -883,7 +883,7 @@ namespace Xceed.Grid
                if( ( numberOfFixedColumns != 0 ) ||
                    ( ( row.ContainingList.ListType != StructuredListType.Data ) &&
                      ( row.ContainingList.Parent is DetailGrid ) &&
-                     ( row.ShowFixedColumnSplitter == ShowFixedColumnSplitter.No ) ) )
+                     ( row.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist ) ) )
                {
                   FixedColumnSplitter fixedColumnSplitter = parentGrid.FixedColumnSplitter;
 
@@ -915,7 +915,7 @@ namespace Xceed.Grid
                if( !fixedColumnSplitter.GetPaintableAssumingParentIsPaintable() )
                   break;
 
-               if( ( parentGrid.Columns.PaintableFixedColumnCount != 0 ) || ( row.ShowFixedColumnSplitter == ShowFixedColumnSplitter.No ) )
+               if( ( parentGrid.Columns.PaintableFixedColumnCount != 0 ) || ( row.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist ) )
                {
                   VisibleFixedColumnSplitter visibleFixedColumnSplitter = m_fixedVisibleColumnSplitters[ fixedColumnSplitter ];
 
@@ -1464,7 +1464,7 @@ namespace Xceed.Grid
                   leftPosition2 += fixedColumnSplitterWidth;
                   // In non-data lists of a detail grid that hide the splitter, the first cell
                   // absorbs the splitter width so it does not leave a gap.
-                  if( ( currentPrintingCellRow.ContainingList.ListType != StructuredListType.Data ) && ( currentPrintingCellRow.ContainingList.Parent is DetailGrid ) && ( currentPrintingCellRow.ShowFixedColumnSplitter == ShowFixedColumnSplitter.No ) )
+                  if( ( currentPrintingCellRow.ContainingList.ListType != StructuredListType.Data ) && ( currentPrintingCellRow.ContainingList.Parent is DetailGrid ) && ( currentPrintingCellRow.ShowFixedColumnSplitter == ShowFixedColumnSplitter.WhenFixedColumnsExist ) )
                      leftMarginWidthForFirstVisibleCell += fixedColumnSplitterWidth;
                }
 

@@ -1195,7 +1195,7 @@ namespace Xceed.Grid
 
           colorType = colorToPaintCache.ElementColorType;
 
-          if( colorType == VisualGridElement.ColorToPaint.ColorType.Unknown )
+          if( colorType == VisualGridElement.ColorToPaint.ColorType.None )
             colorType = this.CalculateColorType( gridControl, colorToPaintCache.ErrorBehaviors );
         }
         else
@@ -1230,7 +1230,7 @@ namespace Xceed.Grid
 
           colorType = colorToPaintCache.ElementColorType;
 
-          if( colorType == VisualGridElement.ColorToPaint.ColorType.Unknown )
+          if( colorType == VisualGridElement.ColorToPaint.ColorType.None )
             colorType = this.CalculateColorType( gridControl, colorToPaintCache.ErrorBehaviors );
         }
         else
@@ -1330,7 +1330,7 @@ namespace Xceed.Grid
       }
 
       Xceed.UI.SelectionUIState selectionUIState = this.GetSelectionUIState();
-      Xceed.UI.GradientMap gradientMap = displayVisualStyle.GetGradientMapCore();
+      Xceed.Grid.GradientMap gradientMap = displayVisualStyle.GetGradientMapCore();
 
       double[] offsets;
       Color[] colors;
@@ -1361,7 +1361,7 @@ namespace Xceed.Grid
       }
 
       Xceed.UI.SelectionUIState selectionUIState = this.GetSelectionUIState();
-      Xceed.UI.GradientMap gradientMap = displayVisualStyle.GetGradientMapCore();
+      Xceed.Grid.GradientMap gradientMap = displayVisualStyle.GetGradientMapCore();
 
       double[] offsets;
       Color[] colors;

@@ -843,7 +843,7 @@ namespace Xceed.Grid
         return;
       }
 
-      Xceed.Grid.Theme.PaintRowHeaderPane( e.Graphics, e.DisplayRectangle, e.DisplayVisualStyle.ForeColor, e.DisplayVisualStyle.BackColor, 1 );
+      this.Theme.PaintRowHeaderPane( e.Graphics, e.DisplayRectangle, e.DisplayVisualStyle.ForeColor, e.DisplayVisualStyle.BackColor, 1 );
     }
 
     protected internal override void PaintHotState( GridPaintEventArgs e )

@@ -771,7 +771,7 @@ namespace Xceed.Grid
           }
         }
 
-        bool displayToLeft = ( currentCell.TitlePosition == TitlePosition.Left ) || ( ( currentCell.TitlePosition == TitlePosition.PreferablyLeft ) && ( cellRect.Width > 0 ) );
+        bool displayToLeft = ( currentCell.TitlePosition == TitlePosition.AlwaysLeft ) || ( ( currentCell.TitlePosition == TitlePosition.PreferablyLeft ) && ( cellRect.Width > 0 ) );
 
         if( displayToLeft == false )
         {

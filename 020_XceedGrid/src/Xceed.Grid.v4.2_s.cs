@@ -74,7 +74,7 @@ namespace Xceed.Grid
           Collections.IStructuredList containingList = groupBase.ContainingList;
 
           // Rows in a fixed list get no separator line at all, whatever row follows them.
-          if( ( containingList != null ) && ( containingList.ListType == Collections.StructuredListType.Fixed ))
+          if( ( containingList != null ) && ( containingList.ListType == Collections.StructuredListType.FixedFooter ))
           {
             return Borders.Empty;             
           }

@@ -38,7 +38,7 @@ namespace LORLANIX.ModuleManagement
                             verifyType.VerifyTypeSystem = eVerifyType.Idle;
                             break;
                         case "27083": //檢附申報
-                            verifyType.VerifyTypeSystem = eVerifyType.Pass;
+                            verifyType.VerifyTypeSystem = eVerifyType.Information;
                             break;
                         // Any code not listed, including an empty value, counts as auto-verified.
                         default: //27082+27085+27086
@@ -318,17 +318,17 @@ namespace LORLANIX.ModuleManagement
             // reads the same state; 27081 is never written here, only set on new records.
             switch (verifyType.VerifyTypeSystem)
             {
+                case eVerifyType.Warn: // stands for System: no declared member of its own
                 case eVerifyType.Idle:
-                case eVerifyType.Warn:
                     // 病歷確認類型
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
-                case eVerifyType.Pass:
+                case eVerifyType.Information: // stands for ManualVerified: no declared member of its own
                     // 病歷確認類型
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.Error:
-                case eVerifyType.Critical:
+                case eVerifyType.Pass:
+                case eVerifyType.Critical: // stands for AfterVerified: no declared member of its own
                     // 病歷確認類型
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
@@ -460,7 +460,7 @@ namespace LORLANIX.ModuleManagement
                     }
                     break;
 
-                case eVerifyType.Pass:
+                case eVerifyType.Information: // stands for ManualVerified: no declared member of its own
                     if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                     {
                         fk203503 = "27088";
@@ -481,7 +481,7 @@ namespace LORLANIX.ModuleManagement
 
                 // An auto-verified record never triggers the complete prompt, whatever the profile
                 // says, and its check status is forced to 27086.
-                case eVerifyType.Warn:
+                case eVerifyType.Pass:
                     returnValue = false;
                     fk203503 = "27086";
                     break;

@@ -127,7 +127,7 @@ namespace LORLANIX.ModuleManagement
             Fields["FK19997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this),
                 [eOperationElement.IsFileCreate] = CheckFileCreate(),
             };
 
@@ -154,7 +154,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The screen is built only for GALNEVIK and only while FK12802 is shown; otherwise
             // customerScreen keeps its old value.
-            if (ModuleOwner == eModuleOwner.Module && Fields["FK12802"].FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
+            if (ModuleOwner == eModuleOwner.GALNEVIK && Fields["FK12802"].FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
             {
                 customerScreen = new GALNEVIK_CustomerScreen(this);
                 // Each count field is set only if its list is present; when a list is null the
@@ -222,7 +222,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this)
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this)
             };
 
             Operation.Import(base.PreEdit());
@@ -245,10 +245,10 @@ namespace LORLANIX.ModuleManagement
 
             cOperationElement Operation = new cOperationElement()
             {
-                [eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this),
+                [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this),
                 [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
                 [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
-                [eOperationElement.IsCompletePrompt] = CheckFileCorrectPrompt()
+                [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt()
             };
 
             Operation.Import(base.PreSave());
@@ -302,7 +302,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreDelete()
         {
             cOperationElement Operation = new cOperationElement();
-            Operation[eOperationElement.InvalidAdmissionDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
+            Operation[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
 
             // When a file-creation record is deleted, it is marked as a file correction and the
             // user is asked to save.
@@ -450,7 +450,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private void SetInputFields()
         {
-            if (ModuleOwner == eModuleOwner.Module)
+            if (ModuleOwner == eModuleOwner.GALNEVIK)
             {
                 // Review date, time and user are filled together, and only when the date is not a
                 // valid date, so an entered review is never overwritten.
@@ -554,17 +554,17 @@ namespace LORLANIX.ModuleManagement
             // the two cannot be told apart later.
             switch (verifyType)
             {
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for None: no declared member of its own
                     break;
                 case eVerifyType.Pass:
-                case eVerifyType.Error:
+                case eVerifyType.Critical: // stands for AutoReject: no declared member of its own
                     Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2061";
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2062";
                     break;
-                case eVerifyType.Critical:
-                case eVerifyType.Information:
+                case eVerifyType.Error:
+                case eVerifyType.Warn: // stands for Test: no declared member of its own
                     Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2063";
                     break;
             }
@@ -580,19 +580,19 @@ namespace LORLANIX.ModuleManagement
             // unchanged.
             switch (verifyType)
             {
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for None: no declared member of its own
                     break;
-                case eVerifyType.Error:
+                case eVerifyType.Critical: // stands for AutoReject: no declared member of its own
                     Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2179";
                     break;
                 case eVerifyType.Pass:
                     Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2176";
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2177";
                     break;
-                case eVerifyType.Critical:
-                case eVerifyType.Information:
+                case eVerifyType.Error:
+                case eVerifyType.Warn: // stands for Test: no declared member of its own
                     Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2178";
                     break;
             }
@@ -606,7 +606,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Only GALNEVIK records have their completion status changed here; for every other
             // owner FK12603 is left as is and no prompt is asked.
-            if (ModuleOwner != eModuleOwner.Module)
+            if (ModuleOwner != eModuleOwner.GALNEVIK)
             {
                 return false;
             }

@@ -63,8 +63,8 @@ namespace LORLANIX.ModuleManagement
                 {
                     case "27081":
                     case "27084": verifyType.VerifyTypeSystem = eVerifyType.Idle; break;
-                    case "27083": verifyType.VerifyTypeSystem = eVerifyType.Idle; break;
-                    default: verifyType.VerifyTypeSystem = eVerifyType.Idle; break;
+                    case "27083": verifyType.VerifyTypeSystem = eVerifyType.Warn; break; // stands for Loaded: no declared member of its own
+                    default: verifyType.VerifyTypeSystem = eVerifyType.Information; break;
                 }
 
                 return verifyType;
@@ -179,7 +179,7 @@ namespace LORLANIX.ModuleManagement
             // Historical no-save takes precedence. When it is set, NoVerify is not reported.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
@@ -206,11 +206,11 @@ namespace LORLANIX.ModuleManagement
             // CheckCompletePrompt also writes FK203503, and may stamp the finish date, as a side
             // effect.
             operationElement[eOperationElement.IsCompletePrompt] = CheckCompletePrompt();
-            operationElement[eOperationElement.IsCompletePrompt] = CheckFileCorrectPrompt();
+            operationElement[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt();
 
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
@@ -228,7 +228,7 @@ namespace LORLANIX.ModuleManagement
 
             // A keyed record still at file state 27090 gets the link-error commands for its
             // assessment.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle && Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Information && Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             }
@@ -262,7 +262,7 @@ namespace LORLANIX.ModuleManagement
             }
             else if (this.CheckFileCorrectDelete())
             {
-                operationElement[eOperationElement.InvalidDeleteLock] = true;
+                operationElement[eOperationElement.IsFileCorrectDelete] = true;
             }
 
             operationElement.Import(base.PreDelete());
@@ -319,9 +319,9 @@ namespace LORLANIX.ModuleManagement
             {
                 case eVerifyType.Idle:
                 case eVerifyType.Pass: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084"; break;
-                case eVerifyType.Error: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083"; break;
-                case eVerifyType.Warn:
-                case eVerifyType.Critical: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082"; break;
+                case eVerifyType.Warn: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083"; break; // stands for Loaded: no declared member of its own
+                case eVerifyType.Critical: // stands for Partial: no declared member of its own
+                case eVerifyType.Information: Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082"; break; // stands for Keyed: no declared member of its own
             }
             return verifyType;
         }
@@ -401,13 +401,13 @@ namespace LORLANIX.ModuleManagement
             switch (VerifyType.VerifyTypeSystem)
             {
                 // Keyed records never prompt and are set to 27086.
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for Keyed: no declared member of its own
                     completePrompt = false;
                     value = "27086";
                     break;
 
                 // Loaded records keep 27088 if already complete, otherwise they are set to 27087.
-                case eVerifyType.Pass:
+                case eVerifyType.Warn: // stands for Loaded: no declared member of its own
                     if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                     {
                         value = "27088";
@@ -427,7 +427,7 @@ namespace LORLANIX.ModuleManagement
 
                 // With no prompt, the record completes silently. SetComplete is called only when
                 // the status or finish date still needs setting.
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     if (!completePrompt)
                     {
                         value = "27088";

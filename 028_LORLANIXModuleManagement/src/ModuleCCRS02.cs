@@ -40,7 +40,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "27083":   //verified
-                        verifyType.VerifyTypeSystem = eVerifyType.Critical;
+                        verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:    //missinginfo
                         verifyType.VerifyTypeSystem = eVerifyType.Critical;
@@ -279,14 +279,14 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType.VerifyTypeSystem)
             {
                 case eVerifyType.Idle:
-                case eVerifyType.Critical:
+                case eVerifyType.Warn: // stands for Noncritical: no declared member of its own
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
-                case eVerifyType.Pass:
+                case eVerifyType.Error: // stands for NoncriticalNonTypical: no declared member of its own
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.Warn:
-                case eVerifyType.Error:
+                case eVerifyType.Information: // stands for NoncriticalTypical: no declared member of its own
+                case eVerifyType.Critical:
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
@@ -377,7 +377,7 @@ namespace LORLANIX.ModuleManagement
                     isAlerted = false;
                     codeStatusDescription = "27086";    //Pending
                     break;
-                case eVerifyType.Pass:
+                case eVerifyType.Error: // stands for NoncriticalNonTypical: no declared member of its own
                     // An already complete record keeps "27088". Any other status moves to "27087".
                     if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System] == "27088")
                         codeStatusDescription = "27088";

@@ -35,7 +35,7 @@ namespace LORLANIX.ModuleManagement
 			{
 				// Both the system and user verify types start as none; a new record is returned
 				// unchanged because it has no stored verification status yet.
-				var verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
+				var verifyType = new cVerifyType(eVerifyType.Idle, eVerifyType.Idle);
 
 				if (ModuleElement.RecordElement.RecordState == eRecordState.New) return verifyType;
 
@@ -45,10 +45,10 @@ namespace LORLANIX.ModuleManagement
 				{
 					case "27081":
 					case "27084":
-						verifyType.VerifyTypeSystem = eVerifyType.Pass;
+						verifyType.VerifyTypeSystem = eVerifyType.Idle;
 						break;
 					case "27083":
-						verifyType.VerifyTypeSystem = eVerifyType.Pass;
+						verifyType.VerifyTypeSystem = eVerifyType.Information;
 						break;
 					default:
 						verifyType.VerifyTypeSystem = eVerifyType.Pass;
@@ -328,17 +328,17 @@ namespace LORLANIX.ModuleManagement
 			// unchanged.
 			switch (verifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.Pass:
 				case eVerifyType.Idle:
+				case eVerifyType.Warn: // stands for VerifyTypeIncomplete: no declared member of its own
 					Fields["FK203502"].FieldElements[1][eFieldValueKey.System]
 						= "27084";
 					break;
-				case eVerifyType.Warn:
+				case eVerifyType.Information: // stands for VerifyTypeAssessedOnly: no declared member of its own
 					Fields["FK203502"].FieldElements[1][eFieldValueKey.System]
 						= "27083";
 					break;
 				case eVerifyType.Error:
-				case eVerifyType.Critical:
+				case eVerifyType.Pass:
 					Fields["FK203502"].FieldElements[1][eFieldValueKey.System]
 						= "27082";
 					break;
@@ -436,7 +436,7 @@ namespace LORLANIX.ModuleManagement
 					complete = false;
 					fileStatus = "27086";
 					break;
-				case eVerifyType.Warn:
+				case eVerifyType.Information: // stands for VerifyTypeAssessedOnly: no declared member of its own
 					if (Fields["FK203503"].FieldElements[1][eFieldValueKey.System]
 						== "27088")
 					{
@@ -456,7 +456,7 @@ namespace LORLANIX.ModuleManagement
 					}
 					break;
 
-				case eVerifyType.Error:
+				case eVerifyType.Idle:
 					// With no verification and the prompt disabled, the record is completed
 					// silently. SetComplete runs only if the status or the finish date is still
 					// missing.

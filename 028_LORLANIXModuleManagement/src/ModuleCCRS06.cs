@@ -265,7 +265,7 @@ namespace LORLANIX.ModuleManagement
             switch (_.VerifyTypeSystem)
             {
                 case eVerifyType.Idle:
-                case eVerifyType.Warn:
+                case eVerifyType.Information: // stands for VerifiedWithWarnings: no declared member of its own
                     // Warnings count as verified. The getter maps 27084 back to NoError, so a
                     // record with warnings reads as error-free after a reload.
                     this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
@@ -276,7 +276,7 @@ namespace LORLANIX.ModuleManagement
                     this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
                 case eVerifyType.Critical:
-                case eVerifyType.Error:
+                case eVerifyType.Warn:
                     // Fatal and partial errors both store 27082. The getter has no case for it, so
                     // both read back as PartialError.
                     this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";

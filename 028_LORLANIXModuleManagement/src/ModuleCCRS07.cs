@@ -25,7 +25,7 @@ namespace LORLANIX.ModuleManagement
             : base(userID, coreController, moduleElement, moduleDataAccess, moduleTrigger, moduleGrouper, new CCRS_RuleSetFactory())
         {
             // Marks FK200211 as the field whose value is shown as the module title.
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200211].FieldDetail.ModuleTitleField = 1;
+            Fields[FieldKeysCCRS.ChartNumber].FieldDetail.ModuleTitleField = 1;
         }
 
         /// <summary>
@@ -45,14 +45,14 @@ namespace LORLANIX.ModuleManagement
                 // Maps the stored status code back to a verify type. It is the reverse of the
                 // mapping written in Verify, except that "27081" (the PostNew default) also reads
                 // as None. Any code not listed here, including an empty value, reads as Verified.
-                switch (Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System])
+                switch (Fields[FieldKeysCCRS.IsValid].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
                         verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "27083":
-                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                     default:
                         verifyType.VerifyTypeSystem = eVerifyType.Pass;
@@ -97,7 +97,7 @@ namespace LORLANIX.ModuleManagement
             // same key, the base value may take over.
             operationElement.Import(base.PostFill());
 
-            cDefaultCoderNumber.Execute(this, eFieldKey.FK200155);
+            cDefaultCoderNumber.Execute(this, FieldKeysCCRS.CoderNumber);
 
             SetInputFields();
 
@@ -130,32 +130,32 @@ namespace LORLANIX.ModuleManagement
             // LinkKey must be set before the defaults below run, because they depend on the link.
             ModuleDataAccess.LinkKey = linkID;
             //デフォルト値設定
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200002].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "200000";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200003].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "200010";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203506].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "0";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203505].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27091";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203504].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27090";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203503].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27085";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK203502].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27081";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200152].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26050";
+            Fields[FieldKeysCCRS.ModuleType].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "200000";
+            Fields[FieldKeysCCRS.ModuleID].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "200010";
+            Fields[FieldKeysCCRS.IsDelete].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "0";
+            Fields[FieldKeysCCRS.IsCorrect].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27091";
+            Fields[FieldKeysCCRS.IsFileCreate].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27090";
+            Fields[FieldKeysCCRS.IsComplete].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27085";
+            Fields[FieldKeysCCRS.IsValid].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "27081";
+            Fields[FieldKeysCCRS.AssessmentType_DC].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26050";
             // Stores this record's own key in the record's fields.
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200014].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200102].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26005";
-            Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200153].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26055";
+            Fields[FieldKeysCCRS.Y1].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields[FieldKeysCCRS.Y2].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26005";
+            Fields[FieldKeysCCRS.Y3].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = "26055";
             // A positive FK200140 value is reset to "0" on a new record. Values of zero or below
             // are left as they are.
-            if (LORLANIX.Common.cCommonMethods.ParseLong(Fields[eFieldKey.FK200140].FieldElements[1][eFieldValueKey.System]) > 0)
+            if (LORLANIX.Common.cCommonMethods.ParseLong(Fields[FieldKeysCCRS.InstitutionNumber].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields[eFieldKey.FK200140].FieldElements[1][eFieldValueKey.System] = "0";
+                Fields[FieldKeysCCRS.InstitutionNumber].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             // The module defaults are applied before the chart defaults. The chart defaults are
             // keyed on FK200211, which those earlier defaults may fill in.
             cDefaultCCRS.Execute(this, linkID);
-            cDefaultChartCCRS0A.Execute(this, LORLANIX.Common.cCommonMethods.ParseLong(Fields[LORLANIX.ClassInterfaces.eFieldKey.FK200211].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System]));
+            cDefaultChartCCRS0A.Execute(this, LORLANIX.Common.cCommonMethods.ParseLong(Fields[FieldKeysCCRS.ChartNumber].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System]));
 
             // Coders the default value
-            cDefaultCoderNumber.Execute(this, eFieldKey.FK200155);
+            cDefaultCoderNumber.Execute(this, FieldKeysCCRS.CoderNumber);
 
             DefaultVolume();
 
@@ -208,8 +208,8 @@ namespace LORLANIX.ModuleManagement
                     CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
                 [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
                 [eOperationElement.IsNoSaveClinicHist] = CheckCompletePrompt(),
-                [eOperationElement.FileCreated] = CheckFileCorrectPrompt(),
-                [eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(LORLANIX.Common.cCommonMethods.ParseLong(Fields[eFieldKey.FK200006].FieldElements[1][eFieldValueKey.System]), Fields[eFieldKey.FK200302].FieldElements[1][eFieldValueKey.System])
+                [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
+                [eOperationElement.InvalidAdmissionDate] = cCheckAdmissionDate.Execute(LORLANIX.Common.cCommonMethods.ParseLong(Fields[FieldKeysCCRS.LinkID].FieldElements[1][eFieldValueKey.System]), Fields[FieldKeysCCRS.AdmitDate].FieldElements[1][eFieldValueKey.System])
             };
 
             // The historical no-save rule overrides the verify flag. When saving is blocked,
@@ -236,17 +236,17 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             if (VerifyType.VerifyTypeSystem == ClassInterfaces.eVerifyType.Pass
-                && Fields[eFieldKey.FK203504].FieldElements[1][eFieldValueKey.System] == "27090")
+                && Fields[FieldKeysCCRS.IsFileCreate].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 // Only a verified record whose FK203504 is still "27090" (the value PostNew sets
                 // as default) queues the assessment link error commands. A new record has no
                 // status yet and reports None in VerifyType, so the first save never adds them.
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.System]));
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysCCRS.VisitDate].FieldElements[1][eFieldValueKey.System]));
             }
 
             //CCRS(在宅)レコードにてメニュー変更を行った際に、CCRS(通所)専用フラグが先に保存されてしまっているとCCRS(在宅)のチャート出力が「0」になってしまうため、同日付レコードがあれば通所フラグを消す
             cCommand cSetCurrentFlagCCRS = new cCommand(eCommandType.TextStatement, "SetCurrentFlagCCRS", @"");
-            cSetCurrentFlagCCRS.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, eFieldKey.FK200006, 1)));
+            cSetCurrentFlagCCRS.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, FieldKeysCCRS.LinkID, 1)));
             commands.Include(cSetCurrentFlagCCRS);
 
             return commands;
@@ -276,7 +276,7 @@ namespace LORLANIX.ModuleManagement
             // A record that linked assessments depend on can never be deleted. This takes
             // priority, so the file-correction delete flag is only raised when no link blocks the
             // delete.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.System]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysCCRS.VisitDate].FieldElements[1][eFieldValueKey.System]))
             {
                 operationElement[eOperationElement.InvalidDeleteLock] = true;
             }
@@ -295,7 +295,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             // This check must be done because it wouldn't allow to delete an assessment in which it's corrected parent assessment exists
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[eFieldKey.FK200007].FieldElements[1][eFieldValueKey.System]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysCCRS.VisitDate].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -355,18 +355,18 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType.VerifyTypeSystem)
             {
                 case eVerifyType.Idle:
-                case eVerifyType.Warn:
+                case eVerifyType.Warn: // stands for VerifyPending: no declared member of its own
                     // Writes the status code back for VerifyType to read. None and VerifyPending
                     // both store "27084", and VerifyType reads that as None, so a pending state is
                     // not kept across a reload.
-                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System] = "27084";     //作成中
+                    Fields[FieldKeysCCRS.IsValid].FieldElements[1][eFieldValueKey.System] = "27084";     //作成中
+                    break;
+                case eVerifyType.Information: // stands for SelfCompleted: no declared member of its own
+                    Fields[FieldKeysCCRS.IsValid].FieldElements[1][eFieldValueKey.System] = "27083";     //医療機関完了
                     break;
                 case eVerifyType.Pass:
-                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System] = "27083";     //医療機関完了
-                    break;
-                case eVerifyType.Error:
-                case eVerifyType.Critical:
-                    Fields[eFieldKey.FK203502].FieldElements[1][eFieldValueKey.System] = "27082";     //センター完了
+                case eVerifyType.Critical: // stands for Authorized: no declared member of its own
+                    Fields[FieldKeysCCRS.IsValid].FieldElements[1][eFieldValueKey.System] = "27082";     //センター完了
                     break;
 
             }
@@ -389,13 +389,13 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void SetComplete()
         {
-            Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] = "27088";
+            Fields[FieldKeysCCRS.IsComplete].FieldElements[1][eFieldValueKey.System] = "27088";
             // The completion date and time are stamped only once. If a valid date already exists,
             // the date and the time are both kept.
-            if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.System]))
+            if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[FieldKeysCCRS.FinishDate].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.System] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields[eFieldKey.FK203408].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields[FieldKeysCCRS.FinishDate].FieldElements[1][eFieldValueKey.System] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields[FieldKeysCCRS.FinishTime].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -408,8 +408,8 @@ namespace LORLANIX.ModuleManagement
             // records are left unchanged.
             if (CheckFileCreate())
             {
-                Fields[eFieldKey.FK203505].FieldElements[1][eFieldValueKey.System] = "27092";    //要訂正
-                Fields[eFieldKey.FK200153].FieldElements[1][eFieldValueKey.System] = "26056";    //訂正
+                Fields[FieldKeysCCRS.IsCorrect].FieldElements[1][eFieldValueKey.System] = "27092";    //要訂正
+                Fields[FieldKeysCCRS.Y3].FieldElements[1][eFieldValueKey.System] = "26056";    //訂正
             }
         }
 
@@ -423,11 +423,11 @@ namespace LORLANIX.ModuleManagement
             // was set keeps its original values.
             if (ModuleOwner == ClassInterfaces.eModuleOwner.Module)
             {
-                if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[eFieldKey.FK203404].FieldElements[1][eFieldValueKey.System]))
+                if (!LORLANIX.Common.cCommonMethods.IsDate(Fields[FieldKeysCCRS.InputDate].FieldElements[1][eFieldValueKey.System]))
                 {
-                    Fields[eFieldKey.FK203404].FieldElements[1][eFieldValueKey.System] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                    Fields[eFieldKey.FK203405].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
-                    Fields[eFieldKey.FK203406].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                    Fields[FieldKeysCCRS.InputDate].FieldElements[1][eFieldValueKey.System] = LORLANIX.Common.cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                    Fields[FieldKeysCCRS.InputTime].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                    Fields[FieldKeysCCRS.InputCoder].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
                 }
             }
         }
@@ -474,9 +474,9 @@ namespace LORLANIX.ModuleManagement
                     completeStatus = "27086";            //点検済み
                     break;
 
-                case ClassInterfaces.eVerifyType.Warn:                                            // 医療機関側でチェックする場合
+                case ClassInterfaces.eVerifyType.Information:                                            // 医療機関側でチェックする場合 // stands for SelfCompleted: no declared member of its own
                     //医療機関完了
-                    if (Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] == "27088")      //記録完了/エラー修正中ならドロップダウンの値引継ぎ
+                    if (Fields[FieldKeysCCRS.IsComplete].FieldElements[1][eFieldValueKey.System] == "27088")      //記録完了/エラー修正中ならドロップダウンの値引継ぎ
                     {
                         completeStatus = "27088";
                     }
@@ -487,9 +487,9 @@ namespace LORLANIX.ModuleManagement
 
                     // The confirmation date is stamped only when there is no prompt and the field
                     // default is already "27088", that is, on the first completion.
-                    if (!savePrompt && Fields[eFieldKey.FK203503].FieldDetail.DefaultValue == "27088")     //記録完了、項目初期値が記録完了で初回記録完了なら確認日を入力
+                    if (!savePrompt && Fields[FieldKeysCCRS.IsComplete].FieldDetail.DefaultValue == "27088")     //記録完了、項目初期値が記録完了で初回記録完了なら確認日を入力
                     {
-                        this.SetFinishDate(eFieldKey.FK203407, eFieldKey.FK203408);
+                        this.SetFinishDate(FieldKeysCCRS.FinishDate, FieldKeysCCRS.FinishTime);
                     }
                     break;
 
@@ -501,7 +501,7 @@ namespace LORLANIX.ModuleManagement
                         // SetComplete is called again only when the status is not yet "27088" or
                         // no valid completion date is recorded, so an existing date is not
                         // overwritten.
-                        if (Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(Fields[eFieldKey.FK203407].FieldElements[1][eFieldValueKey.System]))
+                        if (Fields[FieldKeysCCRS.IsComplete].FieldElements[1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(Fields[FieldKeysCCRS.FinishDate].FieldElements[1][eFieldValueKey.System]))
                         {
                             this.SetComplete();
                         }
@@ -510,7 +510,7 @@ namespace LORLANIX.ModuleManagement
             }
             // Always overwrites FK203503. For a non-Iryo owner this line is never reached, because
             // the method returns early.
-            Fields[eFieldKey.FK203503].FieldElements[1][eFieldValueKey.System] = completeStatus;
+            Fields[FieldKeysCCRS.IsComplete].FieldElements[1][eFieldValueKey.System] = completeStatus;
 
             return savePrompt;
         }
@@ -521,7 +521,7 @@ namespace LORLANIX.ModuleManagement
         /// <returns></returns>
         protected override bool CheckFileCreate()
         {
-            if (Fields[eFieldKey.FK203504].FieldElements[1][eFieldValueKey.System] == "27089")
+            if (Fields[FieldKeysCCRS.IsFileCreate].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 return true;
             }

@@ -83,7 +83,7 @@ namespace LORLANIX.ModuleManagement
             // in the result before the base flags are imported.
             operationElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ModuleCreateBehaviour), this);
             operationElement[eOperationElement.IsFileCreate] = CheckFileCreate();
-            operationElement[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify();
 
             // Do the PostFill
             operationElement.Import(base.PostFill());
@@ -179,12 +179,12 @@ namespace LORLANIX.ModuleManagement
             // saving is allowed.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
                 //Check NonVerify
-                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
             // Do the Pre Edit
@@ -228,12 +228,12 @@ namespace LORLANIX.ModuleManagement
             // Same precedence as in PreEdit: the no-save flag replaces the no-verify flag.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
                 //Check NonVerify
-                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             // Do the PreSave
             operationElement.Import(base.PreSave());
@@ -334,7 +334,7 @@ namespace LORLANIX.ModuleManagement
         public override IOperationElement PreVerify()
         {
             cOperationElement operationElement =
-                new cOperationElement() { [eOperationElement.NoEditHistorical] = IsNoVerify };
+                new cOperationElement() { [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify };
 
             // Verify Base
             operationElement.Import(base.PreVerify());
@@ -381,7 +381,7 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType.VerifyTypeSystem)
             {
                 case eVerifyType.Pass:
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for VerifyNoCheck: no declared member of its own
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
 
@@ -390,7 +390,7 @@ namespace LORLANIX.ModuleManagement
                     break;
 
                 case eVerifyType.Critical:
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }

@@ -33,7 +33,7 @@ namespace LORLANIX.ModuleManagement
                 // The system verify type comes from the stored FK203502 value. "27081" (the
                 // new-record default) and "27084" count as none, "27083" as critical, and any
                 // other value, including "27082" or an empty value, counts as minor.
-                switch (this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System])
+                switch (this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
@@ -98,31 +98,31 @@ namespace LORLANIX.ModuleManagement
         {
             this.ModuleDataAccess.LinkKey = linkID;
 
-            this.Fields["FK200002"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "200000";
-            this.Fields["FK200003"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "200001";
+            this.Fields["FK200002"].FieldElements[1][eFieldValueKey.System] = "200000";
+            this.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = "200001";
 
             //fixed values
-            this.Fields["FK203506"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "0";
-            this.Fields["FK203505"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27091";
-            this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27090";
-            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27085";
-            this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27081";
-            this.Fields["FK200150"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26042";
-            this.Fields["FK200014"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
-            this.Fields["FK200102"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26001";
-            this.Fields["FK200153"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26055";
+            this.Fields["FK203506"].FieldElements[1][eFieldValueKey.System] = "0";
+            this.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
+            this.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
+            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27085";
+            this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27081";
+            this.Fields["FK200150"].FieldElements[1][eFieldValueKey.System] = "26042";
+            this.Fields["FK200014"].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            this.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26001";
+            this.Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
 
             // A positive FK200140 is reset to "0". A zero, negative or unparsable value is left as
             // it is.
-            if (cCommonMethods.ParseLong(this.Fields["FK200140"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]) > 0)
+            if (cCommonMethods.ParseLong(this.Fields["FK200140"].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                this.Fields["FK200140"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "0";
+                this.Fields["FK200140"].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             cDefaultCCRS09.Execute(this, linkID);
             // This runs after cDefaultCCRS09 so that FK200211, the module title field, already
             // holds its value when it is parsed for the chart defaults.
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(this.Fields["FK200211"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(this.Fields["FK200211"].FieldElements[1][eFieldValueKey.System]));
 
             // Defaults are set after the field presets and record defaults above, so they can rely
             // on those values.
@@ -170,7 +170,7 @@ namespace LORLANIX.ModuleManagement
             opElement[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             opElement[eOperationElement.WarnDuplicateRecord] = this.CheckDuplicate();
             opElement[eOperationElement.IsCompletePrompt] = this.CheckCompletePrompt();
-            opElement[eOperationElement.FileCreated] = this.CheckFileCorrectPrompt();
+            opElement[eOperationElement.IsFileCorrectPrompt] = this.CheckFileCorrectPrompt();
 
             // A historical record without the SaveHistChart permission is pre-filled but not
             // saved. In that case the NoVerify flag is not passed on at all.
@@ -194,11 +194,11 @@ namespace LORLANIX.ModuleManagement
             // The link error is added only for a minor outcome while FK203504 still holds the
             // new-record value "27090". Once FK203504 becomes "27089", CheckFileCreate() takes
             // over instead.
-            if (this.VerifyType.VerifyTypeSystem == eVerifyType.Warn && this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] == "27090")
+            if (this.VerifyType.VerifyTypeSystem == eVerifyType.Warn && this.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 //CCRS78c
                 //Add the ECT link with missing quality assessment for each newly created ECT.
-                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]));
+                commands.Import(cSetAssessmentLinkErrorCCRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]));
             }
 
             cCommand command = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagCCRS", "");
@@ -225,9 +225,9 @@ namespace LORLANIX.ModuleManagement
 
             // A record with a linked assessment file cannot be deleted. This check wins over the
             // file-correction delete flag.
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
-                opElement[eOperationElement.IsFileCorrectDelete] = true;
+                opElement[eOperationElement.InvalidDeleteLock] = true;
             }
             else if (this.CheckFileCorrectDelete())
             {
@@ -241,7 +241,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             //first check with fixed message
-            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
+            if (cCheckAssessmentLinkFileCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, this.Fields["FK200007"].FieldElements[1][eFieldValueKey.System]))
             {
                 return;
             }
@@ -290,16 +290,16 @@ namespace LORLANIX.ModuleManagement
             // with them.
             switch (verifyType.VerifyTypeSystem)
             {
+                case eVerifyType.Information: // stands for Pre: no declared member of its own
                 case eVerifyType.Idle:
-                case eVerifyType.Error:
-                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27084";
+                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
                 case eVerifyType.Critical:
-                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27083";
+                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
                 case eVerifyType.Pass:
                 case eVerifyType.Warn:
-                    this.Fields["FK203502"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27082";
+                    this.Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
 
@@ -322,14 +322,14 @@ namespace LORLANIX.ModuleManagement
         {
             //Set Complete status to the HC assessment.
 
-            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27088";
+            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = "27088";
 
             // Completion keeps an existing valid finish date. Only a missing or invalid date is
             // replaced with the current date and time.
-            if (!cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
+            if (!cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
-                this.Fields["FK203407"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK203408"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK203407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK203408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -339,8 +339,8 @@ namespace LORLANIX.ModuleManagement
             // file-created ("27089").
             if (this.CheckFileCreate())
             {
-                this.Fields["FK203505"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "27092";
-                this.Fields["FK200153"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = "26056";
+                this.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27092";
+                this.Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26056";
             }
         }
 
@@ -351,11 +351,11 @@ namespace LORLANIX.ModuleManagement
         {
             // The entry date, time and user are stamped only for UEs-owned records, and only when
             // FK203404 has no valid date yet, so re-filling never moves the original entry stamp.
-            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(this.Fields["FK203404"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
+            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(this.Fields["FK203404"].FieldElements[1][eFieldValueKey.System]))
             {
-                this.Fields["FK203404"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                this.Fields["FK203405"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
-                this.Fields["FK203406"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = base.CoreController.CoreControlDetail.User.UserID.ToString();
+                this.Fields["FK203404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                this.Fields["FK203405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                this.Fields["FK203406"].FieldElements[1][eFieldValueKey.System] = base.CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -405,7 +405,7 @@ namespace LORLANIX.ModuleManagement
                     status = "27086";
                     break;
                 case eVerifyType.Critical:
-                    if (this.Fields["FK203503"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] == "27088")
+                    if (this.Fields["FK203503"].FieldElements[(int)1][eFieldValueKey.System] == "27088")
                     {
                         status = "27088";
                     }
@@ -429,7 +429,7 @@ namespace LORLANIX.ModuleManagement
                     if (!allow)
                     {
                         status = "27088";
-                        if (this.Fields["FK203503"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[(int)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System]))
+                        if (this.Fields["FK203503"].FieldElements[(int)1][eFieldValueKey.System] != "27088" || !cCommonMethods.IsDate(this.Fields["FK203407"].FieldElements[(int)1][eFieldValueKey.System]))
                         {
                             this.SetComplete();
                         }
@@ -439,13 +439,13 @@ namespace LORLANIX.ModuleManagement
 
             // The status is always written back, even when none of the cases matched. In that
             // default path "27085" replaces whatever value was there before.
-            this.Fields["FK203503"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] = status;
+            this.Fields["FK203503"].FieldElements[1][eFieldValueKey.System] = status;
             return allow;
         }
 
         protected override Boolean CheckFileCreate()
         {
-            if (this.Fields["FK203504"].FieldElements[(Int64)eFieldElementValueKeyIndex.FieldValue][eFieldValueKey.System] == "27089")
+            if (this.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
             { return true; }
             else
             { return false; }

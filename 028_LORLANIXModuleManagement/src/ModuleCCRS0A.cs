@@ -472,13 +472,13 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType.VerifyTypeSystem)
             {
                 case eVerifyType.Idle:
-                case eVerifyType.Error:
+                case eVerifyType.Information: // stands for Unknown: no declared member of its own
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
                 case eVerifyType.Pass:
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.Critical:
+                case eVerifyType.Critical: // stands for Minimum: no declared member of its own
                 case eVerifyType.Warn:
                     Fields["FK203502"].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;

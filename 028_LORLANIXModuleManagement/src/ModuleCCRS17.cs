@@ -23,7 +23,7 @@ namespace LORLANIX.ModuleManagement
             : base(userID, coreController, moduleElement, moduleDataAccess
             , moduleTrigger, moduleGrouper, new CCRS_RuleSetFactory())
         {
-            Fields[LORLANIX.Common.cFieldDialogCCRS.FK200211.ToString()].FieldDetail.ModuleTitleField = 1;
+            Fields[FieldKeysCCRS.ChartNumber.ToString()].FieldDetail.ModuleTitleField = 1;
         }
         #endregion
 
@@ -43,7 +43,7 @@ namespace LORLANIX.ModuleManagement
                 // Reads back the status code that Verify() wrote. 27081 (the new-record default)
                 // and 27084 mean NotVerified, 27083 means DeviateFrom, and any other code,
                 // including 27082, counts as Unverified.
-                switch (Fields[LORLANIX.Common.cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System])
+                switch (Fields[FieldKeysCCRS.IsValid.ToString()].FieldElements[1][eFieldValueKey.System])
                 {
                     case "27081":
                     case "27084":
@@ -55,7 +55,7 @@ namespace LORLANIX.ModuleManagement
                         break;
 
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
 
@@ -93,7 +93,7 @@ namespace LORLANIX.ModuleManagement
 
             // The coder number is formatted after base.PostFill, so it works on the values that
             // were loaded.
-            cDefaultCoderNumber.Execute(this, cFieldDialogCCRS.FK200155.ToString());
+            cDefaultCoderNumber.Execute(this, FieldKeysCCRS.CoderNumber.ToString());
             SetInputFields();
 
             // フィールドに対しての入力可能に関わるイベントなら、ここから下に処理を記述
@@ -119,30 +119,30 @@ namespace LORLANIX.ModuleManagement
             // LinkKey must be set before the defaults below, because cDefaultCCRS17 and later
             // steps depend on it.
             ModuleDataAccess.LinkKey = linkID;
-            Fields[cFieldDialogCCRS.FK200002.ToString()].FieldElements[1][eFieldValueKey.System] = "200000";
-            Fields[cFieldDialogCCRS.FK200003.ToString()].FieldElements[1][eFieldValueKey.System] = "200002";
-            Fields[cFieldDialogCCRS.FK203506.ToString()].FieldElements[1][eFieldValueKey.System] = "0";
-            Fields[cFieldDialogCCRS.FK203505.ToString()].FieldElements[1][eFieldValueKey.System] = "27091";
-            Fields[cFieldDialogCCRS.FK203504.ToString()].FieldElements[1][eFieldValueKey.System] = "27090";
-            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] = "27085";
-            Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27081";
-            Fields[cFieldDialogCCRS.FK200150.ToString()].FieldElements[1][eFieldValueKey.System] = "26052";
-            Fields[cFieldDialogCCRS.FK200014.ToString()].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
-            Fields[cFieldDialogCCRS.FK200102.ToString()].FieldElements[1][eFieldValueKey.System] = "26006";
-            Fields[cFieldDialogCCRS.FK200153.ToString()].FieldElements[1][eFieldValueKey.System] = "26055";
+            Fields[FieldKeysCCRS.ModuleType.ToString()].FieldElements[1][eFieldValueKey.System] = "200000";
+            Fields[FieldKeysCCRS.ModuleID.ToString()].FieldElements[1][eFieldValueKey.System] = "200002";
+            Fields[FieldKeysCCRS.IsDelete.ToString()].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields[FieldKeysCCRS.IsCorrect.ToString()].FieldElements[1][eFieldValueKey.System] = "27091";
+            Fields[FieldKeysCCRS.IsFileCreate.ToString()].FieldElements[1][eFieldValueKey.System] = "27090";
+            Fields[FieldKeysCCRS.IsComplete.ToString()].FieldElements[1][eFieldValueKey.System] = "27085";
+            Fields[FieldKeysCCRS.IsValid.ToString()].FieldElements[1][eFieldValueKey.System] = "27081";
+            Fields[FieldKeysCCRS.AssessmentType_AD.ToString()].FieldElements[1][eFieldValueKey.System] = "26052";
+            Fields[FieldKeysCCRS.Y1.ToString()].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+            Fields[FieldKeysCCRS.Y2.ToString()].FieldElements[1][eFieldValueKey.System] = "26006";
+            Fields[FieldKeysCCRS.Y3.ToString()].FieldElements[1][eFieldValueKey.System] = "26055";
             // A positive FK200140 is reset to 0. Zero, negative or unparsable values are left as
             // they are.
-            if (cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200140.ToString()].FieldElements[1][eFieldValueKey.System]) > 0)
+            if (cCommonMethods.ParseLong(Fields[FieldKeysCCRS.InstitutionNumber.ToString()].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields[cFieldDialogCCRS.FK200140.ToString()].FieldElements[1][eFieldValueKey.System] = "0";
+                Fields[FieldKeysCCRS.InstitutionNumber.ToString()].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             cDefaultCCRS17.Execute(this, linkID);
             // This reads FK200211, the field the constructor marks as the module title. It must
             // run after cDefaultCCRS17, which may fill it.
-            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200211.ToString()].FieldElements[1][eFieldValueKey.System]));
+            cDefaultChartCCRS0A.Execute(this, cCommonMethods.ParseLong(Fields[FieldKeysCCRS.ChartNumber.ToString()].FieldElements[1][eFieldValueKey.System]));
             // リンクIDの取得とコーダーをセットする記入者入力が終わっているので、ここでフォーマットする
-            cDefaultCoderNumber.Execute(this, cFieldDialogCCRS.FK200155.ToString());
+            cDefaultCoderNumber.Execute(this, FieldKeysCCRS.CoderNumber.ToString());
 
             // フィールドに対しての入力可能に関わるイベントなら、ここから下に処理を記述
             DefaultVolume();
@@ -191,8 +191,8 @@ namespace LORLANIX.ModuleManagement
             operationElement[eOperationElement.IsCompletePrompt] = CheckFileCorrectPrompt();
             // The text of FK200302 is passed, not its stored value.
             operationElement[eOperationElement.IsCompletePrompt] = cCheckAdmissionDate.Execute(
-                    cCommonMethods.ParseLong(Fields[cFieldDialogCCRS.FK200006.ToString()].FieldElements[1][eFieldValueKey.System])
-                    , Fields[cFieldDialogCCRS.FK200302.ToString()].FieldElements[1][eFieldValueKey.Display]);
+                    cCommonMethods.ParseLong(Fields[FieldKeysCCRS.LinkID.ToString()].FieldElements[1][eFieldValueKey.System])
+                    , Fields[FieldKeysCCRS.AdmitDate.ToString()].FieldElements[1][eFieldValueKey.Display]);
 
             if (CheckHistoricalNoSave())
             {
@@ -212,7 +212,7 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             // 確定時、アセスメント回答の表紙記録と紐づけ直す
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Information
                 && Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 commands.Import(cSetAssessmentLinkErrorCCRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey
@@ -224,7 +224,7 @@ namespace LORLANIX.ModuleManagement
             // The value of FK200006 is passed as @linkID, not ModuleDataAccess.LinkKey. Changing
             // the source field changes which records get their flag refreshed.
             setCurrentFlagCommand.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0
-                , cCommonMethods.GetFieldValidValue(this, LORLANIX.Common.cFieldDialogCCRS.FK200006.ToString(), 1)));
+                , cCommonMethods.GetFieldValidValue(this, FieldKeysCCRS.LinkID.ToString(), 1)));
 
             commands.Include(setCurrentFlagCommand);
 
@@ -307,14 +307,14 @@ namespace LORLANIX.ModuleManagement
             {
                 case eVerifyType.Idle:
                 case eVerifyType.Delete:
-                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27084";
+                    Fields[FieldKeysCCRS.IsValid.ToString()].FieldElements[1][eFieldValueKey.System] = "27084";
                     break;
                 case eVerifyType.Warn:
-                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27083";
+                    Fields[FieldKeysCCRS.IsValid.ToString()].FieldElements[1][eFieldValueKey.System] = "27083";
                     break;
-                case eVerifyType.Pass:
-                case eVerifyType.Error:
-                    Fields[cFieldDialogCCRS.FK203502.ToString()].FieldElements[1][eFieldValueKey.System] = "27082";
+                case eVerifyType.Critical: // stands for ConditionBasedDeletion: no declared member of its own
+                case eVerifyType.Information: // stands for Unverified: no declared member of its own
+                    Fields[FieldKeysCCRS.IsValid.ToString()].FieldElements[1][eFieldValueKey.System] = "27082";
                     break;
             }
             /* ここまで */
@@ -332,7 +332,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The date and time are filled only when FK203407 is not a valid date, so repeated
             // calls keep the first completion time.
-            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] = "27088";
+            Fields[FieldKeysCCRS.IsComplete.ToString()].FieldElements[1][eFieldValueKey.System] = "27088";
             // 完了目の入力完了時刻を入れておく
             if (!cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
             {
@@ -393,13 +393,13 @@ namespace LORLANIX.ModuleManagement
             switch (VerifyType.VerifyTypeSystem)
             {
                 // An Unverified record never prompts, whatever the profile setting says.
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for Unverified: no declared member of its own
                     promptValue = false;
                     completeCheckValue = "27086";
                     break;
                 case eVerifyType.Warn:
                     /* 完了目の検証が外れ値になった場合も、完了確認日は初期入力する */
-                    if (Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] == "27088")
+                    if (Fields[FieldKeysCCRS.IsComplete.ToString()].FieldElements[1][eFieldValueKey.System] == "27088")
                     {
                         completeCheckValue = "27088";
                     }
@@ -410,22 +410,22 @@ namespace LORLANIX.ModuleManagement
 
                     // This compares against the field's DefaultValue, not its current value. It
                     // fills the finish date only when prompting is off.
-                    if (!promptValue && Fields[cFieldDialogCCRS.FK203503.ToString()].FieldDetail.DefaultValue == "27088")
+                    if (!promptValue && Fields[FieldKeysCCRS.IsComplete.ToString()].FieldDetail.DefaultValue == "27088")
                     {
-                        SetFinishDate(cFieldDialogCCRS.FK203407.ToString(), cFieldDialogCCRS.FK203408.ToString());
+                        SetFinishDate(FieldKeysCCRS.FinishDate.ToString(), FieldKeysCCRS.FinishTime.ToString());
                     }
                     break;
                 // With prompting off, completion is stamped automatically. SetComplete is called
                 // only if the record is not already 27088 or has no valid completion date, so an
                 // existing timestamp is never overwritten.
-                case eVerifyType.Pass:
+                case eVerifyType.Idle:
                     /* システムが問題なしを検証完了とする場合は、完了者は常に確認済みをセットする */
                     if (!promptValue)
                     {
                         completeCheckValue = "27088";
 
                         // 完了目の入力完了時刻を入れておく
-                        if (Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] != "27088"
+                        if (Fields[FieldKeysCCRS.IsComplete.ToString()].FieldElements[1][eFieldValueKey.System] != "27088"
                             || !cCommonMethods.IsDate(Fields["FK203407"].FieldElements[1][eFieldValueKey.System]))
                         {
                             SetComplete();
@@ -436,14 +436,14 @@ namespace LORLANIX.ModuleManagement
 
             // This write always happens, including the 27085 fallback. When the record is not
             // Unverified, DeviateFrom or NotVerified, it resets any earlier completion code.
-            Fields[cFieldDialogCCRS.FK203503.ToString()].FieldElements[1][eFieldValueKey.System] = completeCheckValue;
+            Fields[FieldKeysCCRS.IsComplete.ToString()].FieldElements[1][eFieldValueKey.System] = completeCheckValue;
 
             return promptValue;
         }
         protected override bool CheckFileCreate()
         {
             // A correction file counts as created only when FK203504 is exactly 27089.
-            if (Fields[cFieldDialogCCRS.FK203504.ToString()].FieldElements[1][eFieldValueKey.System] == "27089")
+            if (Fields[FieldKeysCCRS.IsFileCreate.ToString()].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 return true;
             }

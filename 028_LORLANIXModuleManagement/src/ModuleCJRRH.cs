@@ -56,7 +56,7 @@ namespace LORLANIX.ModuleManagement
                      // Any other record-state code, including "5133" and the new-record default
                      // "5134", is reported as Batch.
                      default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
 
@@ -103,7 +103,7 @@ namespace LORLANIX.ModuleManagement
             operationElement[ eOperationElement.IsFileCreate ] = CheckFileCreate();
             // This must run before any PreEdit, PreSave or PreVerify, because those read
             // IsNoVerify instead of recomputing it.
-            operationElement[ eOperationElement.NoEditHistorical ] = CheckHistoricalNoVerify();
+            operationElement[ eOperationElement.IsNoSaveClinicHist ] = CheckHistoricalNoVerify();
             // Checks specific to this module are set before base results are imported.
             operationElement.Import( base.PostFill() );
 
@@ -178,7 +178,7 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             operationElement[ eOperationElement.InvalidModuleUpdate ] = cCheckInvalidLockDownDate.Execute( CoreController.CoreControlDetail.Profile.GetProfileElement( ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate ), this );
-            operationElement[ eOperationElement.NoEditHistorical ] = CheckHistoricalNoSave();
+            operationElement[ eOperationElement.IsNoSaveClinicHist ] = CheckHistoricalNoSave();
             operationElement.Import( base.PreEdit() );
 
             return operationElement;
@@ -207,7 +207,7 @@ namespace LORLANIX.ModuleManagement
             operationElement[ eOperationElement.WarnDuplicateRecord ] = CheckDuplicate();
             operationElement[ eOperationElement.IsCompletePrompt ] = CheckCompletePrompt();
             operationElement[ eOperationElement.IsFileCorrectPrompt ] = CheckFileCorrectPrompt();
-            operationElement[ eOperationElement.NoEditHistorical ] = CheckHistoricalNoSave();
+            operationElement[ eOperationElement.IsNoSaveClinicHist ] = CheckHistoricalNoSave();
             operationElement.Import( base.PreSave() );
 
             return operationElement;
@@ -256,7 +256,7 @@ namespace LORLANIX.ModuleManagement
 
             // Uses the stored flag directly, without the AllowSaveAfterVerify profile override
             // that CheckHistoricalNoSave applies.
-            operationElement[ eOperationElement.NoEditHistorical ] = IsNoVerify;
+            operationElement[ eOperationElement.IsNoSaveClinicHist ] = IsNoVerify;
             operationElement.Import( base.PreVerify() );
 
             return operationElement;
@@ -304,14 +304,14 @@ namespace LORLANIX.ModuleManagement
             switch ( verifyType )
             {
                 case eVerifyType.Idle:
-                case eVerifyType.Pass:
+                case eVerifyType.Warn: // stands for Finance: no declared member of its own
                     Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5131";		//	record state
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Pass:
                     Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5132";		//	record state
                     break;
-                case eVerifyType.Error:
-                case eVerifyType.Critical:
+                case eVerifyType.Critical: // stands for BoundsEdit: no declared member of its own
+                case eVerifyType.Information: // stands for Batch: no declared member of its own
                     Fields[ "FK40203" ].FieldElements[ 1 ][ eFieldValueKey.System ] = "5133";		//	record state
                     break;
             }
@@ -465,7 +465,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // Batch errors never prompt and always force the batch state, whatever the profile
                 // says.
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for Batch: no declared member of its own
                     showCheckCompletePrompt = false;
                     fk = "5143"; // batch
                     break;
@@ -481,7 +481,7 @@ namespace LORLANIX.ModuleManagement
                         fk = "5142";
                     }
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     // With no errors and the prompt switched off, the record is completed
                     // silently; with the prompt on, it stays "5144" until the user answers.
                     if ( !showCheckCompletePrompt )

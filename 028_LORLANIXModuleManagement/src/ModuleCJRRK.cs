@@ -50,7 +50,7 @@ namespace LORLANIX.ModuleManagement
                     // Any other stored code, including the new-record default 6134, reads as
                     // EditNotVerified.
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
 
@@ -318,7 +318,7 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType)
             {
                 case eVerifyType.Pass:
-                case eVerifyType.Warn:
+                case eVerifyType.Warn: // stands for AutoPassPromptDisableClear: no declared member of its own
                     Fields["FK50203"].FieldElements[1][eFieldValueKey.System] = "6131";
                     break;
 
@@ -326,7 +326,7 @@ namespace LORLANIX.ModuleManagement
                     Fields["FK50203"].FieldElements[1][eFieldValueKey.System] = "6132";
                     break;
 
-                case eVerifyType.Critical:
+                case eVerifyType.Information: // stands for EditNotVerified: no declared member of its own
                 case eVerifyType.Error:
                     Fields["FK50203"].FieldElements[1][eFieldValueKey.System] = "6133";
                     break;
@@ -344,7 +344,7 @@ namespace LORLANIX.ModuleManagement
             switch (VerifyType.VerifyTypeSystem)
             {
                 // A record that is not verified can never be marked complete and is set to 6143.
-                case eVerifyType.Pass:
+                case eVerifyType.Information: // stands for EditNotVerified: no declared member of its own
                     hasCompletePrompt = false;
                     completeResult = "6143";
                     break;
@@ -363,7 +363,7 @@ namespace LORLANIX.ModuleManagement
 
                 // Without the profile prompt an AutoPass record is completed silently. With the
                 // prompt it stays 6144 until the user confirms.
-                case eVerifyType.Warn:
+                case eVerifyType.Pass:
                     if (!hasCompletePrompt)
                     {
                         completeResult = "6141";

@@ -100,7 +100,7 @@ namespace LORLANIX.ModuleManagement
             {
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
                 [eOperationElement.IsFileCreate] = CheckFileCreate(),
-                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
             // The local checks are set first and the base result is imported over them.
             operationElement.Import(base.PostFill());
@@ -123,7 +123,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The screen is built only when its count field is visible, so no customer screen
             // exists when FK12802 is hidden.
-            if (ModuleOwner == eModuleOwner.Module
+            if (ModuleOwner == eModuleOwner.GALNEVIK
                 && Fields["FK12802"].FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
             {
                 customerScreen = new GALNEVIK_CustomerScreen(this);
@@ -185,7 +185,7 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement()
             {
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoSave()
             };
             operationElement.Import(base.PreEdit());
             return operationElement;
@@ -209,7 +209,7 @@ namespace LORLANIX.ModuleManagement
                 [eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
                 [eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
                 [eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
-                [eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoSave()
             };
             operationElement.Import(base.PreSave());
             return operationElement;
@@ -322,7 +322,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement()
             {
-                [eOperationElement.NoEditHistorical] = IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify
             };
             operationElement.Import(base.PreVerify());
             return operationElement;
@@ -393,7 +393,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Input date, time and user are stamped once for GALNEVIK, only while FK10026 has no
             // valid date.
-            if (ModuleOwner == eModuleOwner.Module
+            if (ModuleOwner == eModuleOwner.GALNEVIK
                 && cCommonMethods.IsDate(Fields["FK10026"].FieldElements[1][eFieldValueKey.System]) == false)
             {
                 Fields["FK10026"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
@@ -437,7 +437,7 @@ namespace LORLANIX.ModuleManagement
                 return false;
             }
 
-            cCommand command = new cCommand(eCommandType.TextStatement);
+            cCommand command = new cCommand(eCommandType.TextStatement, "");
             ICommand commandInfo = command;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             sb.Append(" select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
@@ -475,14 +475,14 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType)
             {
                 case eVerifyType.Pass:
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for Individual: no declared member of its own
                     Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2061";
                     break;
                 case eVerifyType.Error:
                     Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2062";
                     break;
-                case eVerifyType.Warn:
-                case eVerifyType.Critical:
+                case eVerifyType.Idle:
+                case eVerifyType.Warn: // stands for Standard: no declared member of its own
                     Fields["FK12602"].FieldElements[1][eFieldValueKey.System] = "2063";
                     break;
             }
@@ -491,7 +491,7 @@ namespace LORLANIX.ModuleManagement
         {
             switch (verifyType)
             {
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for Individual: no declared member of its own
                     Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2179";
                     break;
                 case eVerifyType.Pass:
@@ -500,15 +500,15 @@ namespace LORLANIX.ModuleManagement
                 case eVerifyType.Error:
                     Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2177";
                     break;
-                case eVerifyType.Warn:
-                case eVerifyType.Critical:
+                case eVerifyType.Idle:
+                case eVerifyType.Warn: // stands for Standard: no declared member of its own
                     Fields["FK12608"].FieldElements[1][eFieldValueKey.System] = "2178";
                     break;
             }
         }
         private bool CheckCompletePrompt()
         {
-            if (ModuleOwner != eModuleOwner.Module)
+            if (ModuleOwner != eModuleOwner.GALNEVIK)
             {
                 return false;
             }
@@ -614,7 +614,7 @@ namespace LORLANIX.ModuleManagement
         }
         private bool CheckHL7OutSend()
         {
-            if (ModuleOwner != eModuleOwner.Module)
+            if (ModuleOwner != eModuleOwner.GALNEVIK)
             {
                 return false;
             }

@@ -78,10 +78,11 @@ internal class ModuleGrouperCCRS : IModuleGrouper {
 	/// are cast to int so that the module ID and eMDSModule compare as plain numbers.
 	/// </summary>
 	private bool Check(IModule module) {
-		if ((int)module.ModuleElement.ModuleID != (int)eMDSModule.ModuleSA
-		 && (int)module.ModuleElement.ModuleID != (int)eMDSModule.Module2A
-		 && (int)module.ModuleElement.ModuleID != (int)eMDSModule.Module2R
-		 && (int)module.ModuleElement.ModuleID != (int)eMDSModule.ModuleST)
+		// The four MDS assessment modules are taken as the CCRS ids that carry a trigger (01, 02, 03, 05).
+		if ((int)module.ModuleElement.ModuleID != (int)eModuleID.CurrentCCRS_01
+		 && (int)module.ModuleElement.ModuleID != (int)eModuleID.CurrentCCRS_02
+		 && (int)module.ModuleElement.ModuleID != (int)eModuleID.CurrentCCRS_03
+		 && (int)module.ModuleElement.ModuleID != (int)eModuleID.CurrentCCRS_05)
 			return false;
 		// Any permission value other than Remove passes, so a newly added permission level would
 		// enable the grouper by default.

@@ -88,7 +88,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PostFill()
         {
-            ICommands commands = new cOperationElement
+            IOperationElement commands = new cOperationElement
             {
                 [eOperationElement.IsUpdatePendingPrompt] = this.CheckChartUpdatePending(),
                 [eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
@@ -118,7 +118,7 @@ namespace LORLANIX.ModuleManagement
         {
             IsSubmitFlagSet = false;
             IsNoVerify = false;
-            ICommands commands = new cOperationElement
+            IOperationElement commands = new cOperationElement
             {
                 [eOperationElement.NeedDefaultChart] = true
             };
@@ -165,7 +165,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PreEdit()
         {
-            ICommands commands = new cOperationElement();
+            IOperationElement commands = new cOperationElement();
             commands[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             // When saving is blocked for historical records, that check replaces the ordinary no
             // verify state check.
@@ -193,13 +193,13 @@ namespace LORLANIX.ModuleManagement
             // Initializer order matters: CheckSubmitPendingPrompt rewrites FK704504 and may call
             // SetComplete, and CheckUpdatePendingPrompt rewrites FK704506 before
             // CheckCorrectPendingPrompt reads it.
-            ICommands commands = new cOperationElement
+            IOperationElement commands = new cOperationElement
             {
                 [eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
                 [eOperationElement.WarnDuplicateRecord] = this.CheckDuplicate(),
                 [eOperationElement.IsSubmitPendingPrompt] = this.CheckSubmitPendingPrompt(),
                 [eOperationElement.IsUpdatePendingPrompt] = this.CheckUpdatePendingPrompt(),
-                [eOperationElement.IsSubmitPendingPrompt] = this.CheckCorrectPendingPrompt()
+                [eOperationElement.IsCorrectPendingPrompt] = this.CheckCorrectPendingPrompt()
             };
             if (this.CheckHistoricalNoSave())
             {
@@ -233,7 +233,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PostSave()
         {
-            ICommands commands = new cOperationElement();
+            IOperationElement commands = new cOperationElement();
             commands.Import(base.PostSave());
             // Once a pending flag is set, the saved record is closed in the UI: the key is cleared
             // to 0, the state is voided, and listeners are told the record was deleted so it
@@ -255,7 +255,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PreDelete()
         {
-            ICommands commands = new cOperationElement();
+            IOperationElement commands = new cOperationElement();
             commands[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
 
             // A delete linked to this assessment link takes priority over the correction prompt;
@@ -294,7 +294,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PreVerify()
         {
-            ICommands commands = new cOperationElement
+            IOperationElement commands = new cOperationElement
             {
                 [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify
             };

@@ -50,7 +50,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
 
@@ -259,7 +259,7 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             //If there is a reset in the Assessment, then reset the Sync IRRS05 link to unavailable.
-            if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle)
+            if ((VerifyType.VerifyTypeSystem == eVerifyType.Information)
                 && (Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335521"))
             {
                 commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey,
@@ -388,16 +388,16 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType.VerifyTypeSystem)
             {
                 case eVerifyType.Idle:
-                case eVerifyType.Pass:
+                case eVerifyType.Warn: // stands for VerifyNoChange: no declared member of its own
                     Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                     break;
 
-                case eVerifyType.Warn:
+                case eVerifyType.Pass:
                     Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                     break;
 
-                case eVerifyType.Error:
-                case eVerifyType.Critical:
+                case eVerifyType.Critical: // stands for VerifyChange: no declared member of its own
+                case eVerifyType.Information: // stands for NotVerifed: no declared member of its own
                     Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335503";
                     break;
             }
@@ -538,7 +538,7 @@ namespace LORLANIX.ModuleManagement
             {
                 // A record that is not verified cannot be submitted, and its completion status
                 // becomes 335513.
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for NotVerifed: no declared member of its own
                     Result = false;
                     strStatus = "335513";
                     break;
@@ -563,7 +563,7 @@ namespace LORLANIX.ModuleManagement
 
                 // NoVerify stamps the finish date and time through SetComplete, but only if the
                 // record is not yet complete or has no valid finish date.
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     strStatus = "335511";
                     if ((Fields["FK704504"].FieldElements[1][eFieldValueKey.System] != "335511")
                         || (!cCommonMethods.IsDate((Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))))

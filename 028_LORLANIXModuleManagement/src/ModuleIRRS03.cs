@@ -30,7 +30,7 @@ namespace LORLANIX.ModuleManagement
         {
             // FK700305 supplies the module title.
             Fields["FK700305"].FieldDetail.ModuleTitleField = 1;
-            IsUpdateFieldChange = (int)eIsUpdateFieldChange.NoChange;
+            IsUpdateFieldChange = 0;
             IsSubmitFlagSet = false;
         }
         #endregion
@@ -65,7 +65,7 @@ namespace LORLANIX.ModuleManagement
                 // FK704503 holds the stored verify status. 335504 (the new-record default) and
                 // 335501 map to Completed, 335502 maps to NoVerify, and any other value, including
                 // 335503 or an empty string, maps to Incomplete.
-                switch ((string)this.Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System])
+                switch ((string)this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System])
                 {
                     case "335504":
                     case "335501":
@@ -75,7 +75,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
                 return verifyType;
@@ -106,7 +106,7 @@ namespace LORLANIX.ModuleManagement
             base.Fill();
             // Reset after base.Fill so that value changes raised while loading do not count as
             // user edits.
-            IsUpdateFieldChange = (int)eIsUpdateFieldChange.NoChange;
+            IsUpdateFieldChange = 0;
         }
 
         //********************************************************************
@@ -130,8 +130,8 @@ namespace LORLANIX.ModuleManagement
 
             // Parsed before the sync branch. Both keys come from the freshly loaded fields and
             // feed the defaulting calls.
-            long patientKey = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]);
-            long encounterKey = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]);
+            long patientKey = cCommonMethods.ParseLong(Fields["FK700103"].FieldElements[1][eFieldValueKey.System]);
+            long encounterKey = cCommonMethods.ParseLong(Fields["FK700108"].FieldElements[1][eFieldValueKey.System]);
             // An unsaved sync record gets the full new-record defaults. A sync record the user has
             // saved only reloads the patient, encounter and discharge data.
             if (this.ModuleOwner == eModuleOwner.Module && this.GetUserSaved() == eUserSavedStatus.Unknown)
@@ -202,21 +202,21 @@ namespace LORLANIX.ModuleManagement
             this.ModuleDataAccess.EnctrKey = enctrID;
             // The status fields are seeded before the defaulting calls below, which may read or
             // override them.
-            Fields["FK700001"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = 700000.ToString();
-            Fields["FK700002"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = 700002.ToString();
-            Fields["FK704502"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "0";
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335531";
+            Fields["FK700001"].FieldElements[1][eFieldValueKey.System] = 700000.ToString();
+            Fields["FK700002"].FieldElements[1][eFieldValueKey.System] = 700002.ToString();
+            Fields["FK704502"].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531";
             // Review 
-            Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335521";
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335521";
             // Data Ready
-            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335514";
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335514";
             //Default Verify Status to Not Verify
-            Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335504";
+            Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335504";
             //set chart collection status field
-            Fields["FK700110"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "330003";
+            Fields["FK700110"].FieldElements[1][eFieldValueKey.System] = "330003";
             //clear Reject field
-            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]) > 0)
-                Fields["FK700111"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "0";
+            if (cCommonMethods.ParseLong(Fields["FK700111"].FieldElements[1][eFieldValueKey.System]) > 0)
+                Fields["FK700111"].FieldElements[1][eFieldValueKey.System] = "0";
 
             //default new IRRS record
             cDefaultIRRS01.Execute(this, linkID, enctrID);
@@ -227,7 +227,7 @@ namespace LORLANIX.ModuleManagement
 
             // The chart defaulting reads FK700305, the field marked as the module title in the
             // constructor. It must run after cDefaultIRRS01 and cDefaultAssessmentIRRS.
-            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]));
+            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields["FK700305"].FieldElements[1][eFieldValueKey.System]));
 
             // default MRT
             cDefaultCoderNumber.Execute(this, "FK700407");
@@ -238,7 +238,7 @@ namespace LORLANIX.ModuleManagement
 
             // A new record starts as ManualSave, so its first pre-save sets the indicator to
             // 335532 if the record is file-created.
-            IsUpdateFieldChange = (int)eIsUpdateFieldChange.ManualSave;
+            IsUpdateFieldChange = 2;
             return base.PostNew(parentID, linkID, linkID);
         }
 
@@ -255,7 +255,7 @@ namespace LORLANIX.ModuleManagement
             // Same historical rule as PreSave, so editing is refused up front rather than only at
             // save time.
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             else
                 operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 
@@ -289,7 +289,7 @@ namespace LORLANIX.ModuleManagement
             // When historical saving is blocked, NoVerify is not reported at all. The two flags
             // are mutually exclusive in the result.
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             else
                 operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 
@@ -308,15 +308,15 @@ namespace LORLANIX.ModuleManagement
             ICommands commands = base.Commands();
 
             // 3M Scenary 
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle && Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335521")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Information && Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335521")
             {
-                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]));
+                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[1][eFieldValueKey.System]));
             }
 
             // The current-flag procedure is always appended last. Its @linkID is taken from
             // FK700103.
             cCommand cmdSetCurrentIRRS = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagIRRS");
-            cmdSetCurrentIRRS.Parameters.Include(new cParameter("@linkID", System.Data.DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK700103", eRecordIndex.Current)));
+            cmdSetCurrentIRRS.Parameters.Include(new cParameter("@linkID", System.Data.DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, "FK700103", 1)));
             commands.Include(cmdSetCurrentIRRS);
 
             return commands;
@@ -368,7 +368,7 @@ namespace LORLANIX.ModuleManagement
 
             // A record with a linked assessment file is reported as submitted. The pending-delete
             // check is not evaluated for it.
-            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.System].ToString()))
+            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[1][eFieldValueKey.System].ToString()))
                 operationElement[eOperationElement.IsRecordSubmit] = true;
             else if (CheckFileCorrectDelete())
                 operationElement[eOperationElement.IsCorrectPendingDelete] = true;
@@ -386,7 +386,7 @@ namespace LORLANIX.ModuleManagement
         {
             // The same check guards the actual delete. A linked record returns silently, without
             // the base delete or the post-delete step.
-            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[eRecordIndex.Current][eFieldValueKey.System].ToString()))
+            if (cCheckAssessmentLinkFileIRRS.Execute(this.ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, Fields["FK700005"].FieldElements[1][eFieldValueKey.System].ToString()))
                 return;
 
             base.Delete();
@@ -464,16 +464,16 @@ namespace LORLANIX.ModuleManagement
             {
                 case eVerifyType.Pass:
                 case eVerifyType.Warn:
-                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335501";
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                     break;
 
                 case eVerifyType.Idle:
-                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335502";
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                     break;
 
                 case eVerifyType.Error:
-                case eVerifyType.Critical:
-                    Fields["FK704503"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335503";
+                case eVerifyType.Information: // stands for Incomplete: no declared member of its own
+                    Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335503";
                     break;
             }
             return Result;
@@ -495,12 +495,12 @@ namespace LORLANIX.ModuleManagement
         {
             // FK704504 is always set to 335511. The date and time are only stamped when FK704407
             // holds no valid date, so an existing completion time is kept.
-            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335511";
-            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]))
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = "335511";
+            if (!cCommonMethods.IsDate(Fields["FK704407"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704407"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
                 // The time uses the 24-hour format, for example 14:05.
-                Fields["FK704408"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704408"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -513,8 +513,8 @@ namespace LORLANIX.ModuleManagement
             // records the acting user in FK700015.
             SetComplete();
 
-            Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335523";
-            Fields["FK700015"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704505"].FieldElements[1][eFieldValueKey.System] = "335523";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             // This flag makes PostSave close the form after saving.
             IsSubmitFlagSet = true;
         }
@@ -524,8 +524,8 @@ namespace LORLANIX.ModuleManagement
         //********************************************************************
         public override void SetPendingCorrect()
         {
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335535";
-            Fields["FK700015"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335535";
+            Fields["FK700015"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             // A correct request also closes the form after saving, just like a submit.
             IsSubmitFlagSet = true;
         }
@@ -536,7 +536,7 @@ namespace LORLANIX.ModuleManagement
         public override void SetPendingUpdate()
         {
             // An update request changes only the indicator and does not set the close flag.
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335536";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335536";
         }
 
         //********************************************************************
@@ -545,17 +545,17 @@ namespace LORLANIX.ModuleManagement
         public override void SetFileCorrection()
         {
             // A 335534 indicator is never changed here.
-            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
                 return;
 
             // The indicator is only touched for a file-created record already at 335533. A
             // NoChange state leaves it as it is.
-            if (CheckFileCreate() && Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335533")
+            if (CheckFileCreate() && Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533")
             {
-                if (this.IsUpdateFieldChange == (int)eIsUpdateFieldChange.AutoSave)
-                    Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335533";
-                else if (this.IsUpdateFieldChange == (int)eIsUpdateFieldChange.ManualSave)
-                    Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335532";
+                if (this.IsUpdateFieldChange == 1)
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533";
+                else if (this.IsUpdateFieldChange == 2)
+                    Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532";
             }
         }
         #endregion
@@ -572,14 +572,14 @@ namespace LORLANIX.ModuleManagement
             // Only a real value change on a field with a non-empty CIHI_ID can move the change
             // state. Once ManualSave is reached it sticks until Fill or the constructor resets it
             // to NoChange, so a later auto-save field cannot downgrade it.
-            if (valueChanged && IsUpdateFieldChange != (int)eIsUpdateFieldChange.ManualSave && field.FieldDetail.CIHI_ID.Length > 0)
+            if (valueChanged && IsUpdateFieldChange != 2 && field.FieldDetail.CIHI_ID.Length > 0)
             {
                 // cCheckUpdateIRRS decides per field whether the change counts as AutoSave or
                 // ManualSave. The first qualifying ManualSave change ends further evaluation.
                 if (cCheckUpdateIRRS.Execute(field))
-                    this.IsUpdateFieldChange = (int)eIsUpdateFieldChange.AutoSave;
+                    this.IsUpdateFieldChange = 1;
                 else
-                    this.IsUpdateFieldChange = (int)eIsUpdateFieldChange.ManualSave;
+                    this.IsUpdateFieldChange = 2;
             }
 
             // The base handler runs after the change state is updated, so anything it triggers
@@ -597,11 +597,11 @@ namespace LORLANIX.ModuleManagement
         {
             // Only sync records get stamped, and only when FK704404 has no valid date. The date,
             // the time and the user are written together.
-            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[eRecordIndex.Current][eFieldValueKey.System]))
+            if (this.ModuleOwner == eModuleOwner.Module && !cCommonMethods.IsDate(Fields["FK704404"].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields["FK704404"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields["FK704405"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
-                Fields["FK704406"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields["FK704404"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields["FK704405"].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields["FK704406"].FieldElements[1][eFieldValueKey.System] = this.CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -640,15 +640,15 @@ namespace LORLANIX.ModuleManagement
             // state comes from the current FK704503 value.
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for Incomplete: no declared member of its own
                     result = false;
                     dataStatus = "335513"; // Not Ready
                     break;
 
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     // A record already at 335511 keeps that status under NoVerify, so its stored
                     // completion date is not re-stamped.
-                    if (Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335511") //when record is complete, do not change the date complete
+                    if (Fields["FK704504"].FieldElements[1][eFieldValueKey.System] == "335511") //when record is complete, do not change the date complete
                         dataStatus = "335511";
                     else
                         dataStatus = "335512"; // Ready but not verified
@@ -661,17 +661,17 @@ namespace LORLANIX.ModuleManagement
                 case eVerifyType.Pass:
                     dataStatus = "335511"; // Complete
                     //UAT-5307 - Completed date and time will only be set if not previously saved as complete
-                    if ((Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] != "335511" ||
-                        !cCommonMethods.IsDate(this.Fields["FK704407"].FieldElements[eRecordIndex.Current][eFieldValueKey.System])))
+                    if ((Fields["FK704504"].FieldElements[1][eFieldValueKey.System] != "335511" ||
+                        !cCommonMethods.IsDate(this.Fields["FK704407"].FieldElements[1][eFieldValueKey.System])))
                         SetComplete();
                     break;
             }
             // Data Status: Incomplete, Ready but not verified, Complete
-            Fields["FK704504"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = dataStatus;
+            Fields["FK704504"].FieldElements[1][eFieldValueKey.System] = dataStatus;
 
             // Check for File Create / Record Submit
             // File Update Expected & File Correction Expected
-            if (CheckFileCreate() || Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335523")
+            if (CheckFileCreate() || Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335523")
                 result = false;
 
             return result;
@@ -684,7 +684,7 @@ namespace LORLANIX.ModuleManagement
         protected override bool CheckFileCreate()
         {
             // A record counts as file-created only when FK704505 is exactly 335522.
-            if (Fields["FK704505"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335522")
+            if (Fields["FK704505"].FieldElements[1][eFieldValueKey.System] == "335522")
                 return true;
 
             return false;
@@ -711,7 +711,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckChartUpdatePending()
         {
             // A chart update is pending only when the indicator is 335534.
-            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335534")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
                 return true;
 
             return false;
@@ -728,25 +728,25 @@ namespace LORLANIX.ModuleManagement
             {
                 // A record whose file status is not 335522 has no correction context. The
                 // indicator is forced back to 335531 on every pre-save, whatever it held before.
-                Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335531"; // Corection Indicator: N/A
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335531"; // Corection Indicator: N/A
                 return false;
             }
 
             // IsUpdateFieldChange is Manual Save? or Correction Indicator is "Manual Save"
-            if (IsUpdateFieldChange == (int)eIsUpdateFieldChange.ManualSave)
+            if (IsUpdateFieldChange == 2)
             {
                 // A manual-save change wins over any stored indicator and rewrites it to 335532
                 // without prompting.
-                Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335532";
+                Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335532";
                 return false;
             }
 
             // Correction Indicator is Manual Save or Correction Pending or Submitted
-            if (Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335532" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335536")
+            if (Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335532" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536")
                 return false;
 
             // AutoSave or Chart update Expected or Chat update Pending or Chart updated
-            if (IsUpdateFieldChange == (int)eIsUpdateFieldChange.AutoSave || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335533" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335534")
+            if (IsUpdateFieldChange == 1 || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335533" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335534")
             {
                 // Record is Complete or verify status is No Verify
                 if (VerifyType.VerifyTypeSystem == eVerifyType.Pass || VerifyType.VerifyTypeSystem == eVerifyType.Idle)
@@ -757,7 +757,7 @@ namespace LORLANIX.ModuleManagement
             // pending-indicator branch returned. It also covers an auto-save, 335533 or 335534
             // record that is not Completed or NoVerify. The indicator is set to 335533 and no
             // prompt is shown.
-            Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] = "335533";
+            Fields["FK704506"].FieldElements[1][eFieldValueKey.System] = "335533";
             return false;
         }
 
@@ -769,7 +769,7 @@ namespace LORLANIX.ModuleManagement
         {
             // File Status is Submitted?
             // Correction Indicator is Pending or Submitted
-            if (!CheckFileCreate() || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[eRecordIndex.Current][eFieldValueKey.System] == "335536")
+            if (!CheckFileCreate() || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335535" || Fields["FK704506"].FieldElements[1][eFieldValueKey.System] == "335536")
                 return false;
 
             // Record is Complete

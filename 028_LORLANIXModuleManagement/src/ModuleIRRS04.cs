@@ -39,7 +39,7 @@ namespace LORLANIX.ModuleManagement
                 new IRRS_RuleSetFactory())
         { 
             // FK700305 supplies the module title.
-            Fields[cFieldName.FK700305].FieldDetail.ModuleTitleField = 1;
+            Fields[FieldKeysIRRS_LTC.CaseRecordNum].FieldDetail.ModuleTitleField = 1;
             IsUpdateFieldChange = 0;
             IsSubmitFlagSet = false;
         }
@@ -65,14 +65,14 @@ namespace LORLANIX.ModuleManagement
                 // This reads back the code that Verify writes into FK704503. "335504" is the
                 // new-record default from PostNew and is treated like "335501". "335503" and any
                 // other value fall to NotVerified.
-                switch (Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System])
+                switch (Fields[FieldKeysIRRS_LTC.IsValid].FieldElements[1][eFieldValueKey.System])
                 {
                     case "335504":
                     case "335501":
                         verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "335502":
-                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                     default:
                         verifyType.VerifyTypeSystem = eVerifyType.Idle;
@@ -109,12 +109,12 @@ namespace LORLANIX.ModuleManagement
                 [eOperationElement.IsChartUpdatePending] = CheckChartUpdatePending(),
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
                 [eOperationElement.FileCreated] = CheckFileCreate(),
-                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
             operations.Import(base.PostFill());
        
-            long chartLinkID = cCommonMethods.ParseLong(Fields[cFieldName.FK700103].FieldElements[cFieldGroup.Data][eFieldValueKey.System]);
-            long encrID = cCommonMethods.ParseLong(Fields[cFieldName.FK700108].FieldElements[cFieldGroup.Data][eFieldValueKey.System]);
+            long chartLinkID = cCommonMethods.ParseLong(Fields[FieldKeysIRRS_LTC.LinkID].FieldElements[1][eFieldValueKey.System]);
+            long encrID = cCommonMethods.ParseLong(Fields[FieldKeysIRRS_LTC.EnctrID].FieldElements[1][eFieldValueKey.System]);
 
             // A new record opened under GrouperIRRS03 gets the same defaults as PostNew. Existing
             // ones instead pull patient, encounter and discharge data in.
@@ -135,7 +135,7 @@ namespace LORLANIX.ModuleManagement
                 cLoadSyncDischargeIRRS.Execute(this);
             }
 
-            cDefaultCoderNumber.Execute(this, cFieldName.FK700407);
+            cDefaultCoderNumber.Execute(this, FieldKeysIRRS_LTC.CoderNumber);
 
             SetInputFields();
 
@@ -165,19 +165,19 @@ namespace LORLANIX.ModuleManagement
 
             // These are the starting codes for every status field. VerifyType, CheckFileCreate and
             // the prompts compare against these exact strings.
-            Fields[cFieldName.FK700001].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = 700000.ToString();
-            Fields[cFieldName.FK700002].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = 700003.ToString();
-            Fields[cFieldName.FK704502].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "0";
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335531";
-            Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335521";
-            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335514";
-            Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335504";
-            Fields[cFieldName.FK700110].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "330004";
+            Fields[FieldKeysIRRS_LTC.ModuleType].FieldElements[1][eFieldValueKey.System] = 700000.ToString();
+            Fields[FieldKeysIRRS_LTC.ModuleID].FieldElements[1][eFieldValueKey.System] = 700003.ToString();
+            Fields[FieldKeysIRRS_LTC.IsDelete].FieldElements[1][eFieldValueKey.System] = "0";
+            Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335531";
+            Fields[FieldKeysIRRS_LTC.IsRecordSubmit].FieldElements[1][eFieldValueKey.System] = "335521";
+            Fields[FieldKeysIRRS_LTC.IsComplete].FieldElements[1][eFieldValueKey.System] = "335514";
+            Fields[FieldKeysIRRS_LTC.IsValid].FieldElements[1][eFieldValueKey.System] = "335504";
+            Fields[FieldKeysIRRS_LTC.AssessmentType].FieldElements[1][eFieldValueKey.System] = "330004";
             // Only a positive FK700111 is cleared. Zero, negative or unparsable values are left as
             // they are.
-            if (cCommonMethods.ParseLong(Fields[cFieldName.FK700111].FieldElements[cFieldGroup.Data][eFieldValueKey.System]) > 0)
+            if (cCommonMethods.ParseLong(Fields[FieldKeysIRRS_LTC.InstitutionNumber].FieldElements[1][eFieldValueKey.System]) > 0)
             {
-                Fields[cFieldName.FK700111].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "0";
+                Fields[FieldKeysIRRS_LTC.InstitutionNumber].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             cDefaultIRRS01.Execute(this, linkID, enctrID);
@@ -185,8 +185,8 @@ namespace LORLANIX.ModuleManagement
             cDefaultAssessmentIRRS.Execute(this, linkID, assessmentTypePrefill);
             // This runs after cDefaultIRRS01 and cDefaultAssessmentIRRS, because it reads FK700305
             // as a number once those have filled it.
-            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields[cFieldName.FK700305].FieldElements[cFieldGroup.Data][eFieldValueKey.System]));
-            cDefaultCoderNumber.Execute(this, cFieldName.FK700407);
+            cDefaultChartIRRS01.Execute(this, cCommonMethods.ParseLong(Fields[FieldKeysIRRS_LTC.CaseRecordNum].FieldElements[1][eFieldValueKey.System]));
+            cDefaultCoderNumber.Execute(this, FieldKeysIRRS_LTC.CoderNumber);
             DefaultVolume();
             SetInputFields();
             // A new record starts at 2, so edits during creation never move it to 1. Fill resets
@@ -206,11 +206,11 @@ namespace LORLANIX.ModuleManagement
             // no-verify notice rather than adding to it.
             if (CheckHistoricalNoSave())
             {
-                operations[eOperationElement.NoEditHistorical] = true;
+                operations[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operations[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operations[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             operations.Import(base.PreEdit());
 
@@ -239,11 +239,11 @@ namespace LORLANIX.ModuleManagement
             };
             if (CheckHistoricalNoSave())
             {
-                operations[eOperationElement.NoEditHistorical] = true;
+                operations[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operations[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operations[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
             operations.Import(base.PreSave());
 
@@ -257,17 +257,17 @@ namespace LORLANIX.ModuleManagement
             // The link error flag is queued only for unverified records whose FK704505 still holds
             // the new-record default "335521".
             if ((VerifyType.VerifyTypeSystem == eVerifyType.Idle) && 
-                (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335521"))
+                (Fields[FieldKeysIRRS_LTC.IsRecordSubmit].FieldElements[1][eFieldValueKey.System] == "335521"))
             {
                 // If not verified, set assessment link error flag.
-                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.System]));
+                commands.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysIRRS_LTC.VisitDate].FieldElements[1][eFieldValueKey.System]));
             }
 
             // Set current record flag.
             cCommand updateCurrentFlag = new(eCommandType.StoredProcedure, "SetCurrentFlagIRRS", string.Empty);
             // This is added after the base commands, so the current flag is recalculated for the
             // chart link from FK700103 after the record itself is stored.
-            updateCurrentFlag.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, cFieldName.FK700103)));
+            updateCurrentFlag.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, FieldKeysIRRS_LTC.LinkID)));
             commands.Include(updateCurrentFlag);
 
             return commands;
@@ -306,13 +306,13 @@ namespace LORLANIX.ModuleManagement
             };
             // A record that this check rejects shows only the correction prompt. Delete below then
             // returns without deleting anything.
-            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
+            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysIRRS_LTC.VisitDate].FieldElements[1][eFieldValueKey.System]))
             {
                 operations[eOperationElement.IsCorrectPendingPrompt] = true;
             }
             else if (CheckFileCorrectDelete())
             {
-                operations[eOperationElement.IsCorrectPendingPrompt] = true;
+                operations[eOperationElement.IsCorrectPendingDelete] = true;
             }
             operations.Import(base.PreDelete());
 
@@ -322,7 +322,7 @@ namespace LORLANIX.ModuleManagement
         public override void Delete()
         {
             // Check file link and assessment correctted for current CIHI record.
-            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cFieldName.FK700005].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
+            if (cCheckAssessmentLinkFileIRRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysIRRS_LTC.VisitDate].FieldElements[1][eFieldValueKey.System]))
             {
                 // Leave both the base delete and cRecordDeleteIRRS untouched, so the record and
                 // its linked data stay consistent.
@@ -344,7 +344,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operations = new()
             {
-                [eOperationElement.NoEditHistorical] = IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify
             };
             operations.Import(base.PreVerify());
 
@@ -370,14 +370,14 @@ namespace LORLANIX.ModuleManagement
             {
                 case eVerifyType.Pass:
                 case eVerifyType.Warn:
-                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335501";
+                    Fields[FieldKeysIRRS_LTC.IsValid].FieldElements[1][eFieldValueKey.System] = "335501";
                     break;
-                case eVerifyType.Critical:
-                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335502";
+                case eVerifyType.Information: // stands for Complete: no declared member of its own
+                    Fields[FieldKeysIRRS_LTC.IsValid].FieldElements[1][eFieldValueKey.System] = "335502";
                     break;
                 case eVerifyType.Error:
                 case eVerifyType.Idle:
-                    Fields[cFieldName.FK704503].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335503";
+                    Fields[FieldKeysIRRS_LTC.IsValid].FieldElements[1][eFieldValueKey.System] = "335503";
                     break;
                 default:
                     break;
@@ -394,13 +394,13 @@ namespace LORLANIX.ModuleManagement
 
         public override void SetComplete()
         {
-            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335511";
+            Fields[FieldKeysIRRS_LTC.IsComplete].FieldElements[1][eFieldValueKey.System] = "335511";
             // An existing valid completion date is kept. FK704408 is only stamped together with a
             // missing date, so an old time is never paired with a new date.
-            if (!cCommonMethods.IsDate(Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
+            if (!cCommonMethods.IsDate(Fields[FieldKeysIRRS_LTC.FinishDate].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields[cFieldName.FK704408].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields[FieldKeysIRRS_LTC.FinishDate].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields[FieldKeysIRRS_LTC.FinishTime].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
             }
         }
 
@@ -408,42 +408,42 @@ namespace LORLANIX.ModuleManagement
         {
             // A pending submit always implies completion, so the date is also filled here.
             SetComplete();
-            Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335523";
-            Fields[cFieldName.FK700015].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields[FieldKeysIRRS_LTC.IsRecordSubmit].FieldElements[1][eFieldValueKey.System] = "335523";
+            Fields[FieldKeysIRRS_LTC.PendingCoder].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingCorrect()
         {
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335535";
-            Fields[cFieldName.FK700015].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
+            Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335535";
+            Fields[FieldKeysIRRS_LTC.PendingCoder].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             IsSubmitFlagSet = true;
         }
 
         public override void SetPendingUpdate()
         {
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335536";
+            Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335536";
         }
 
         public override void SetFileCorrection()
         {
             // A record already at "335534" is never changed here.
-            if (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335534") 
+            if (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335534") 
             {
                 return;
             }
 
             // This only acts when the file exists and FK704506 is "335533". With
             // IsUpdateFieldChange at 2 it moves to "335532". At 0 nothing changes.
-            if (CheckFileCreate() && (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335533"))
+            if (CheckFileCreate() && (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335533"))
             {
                 if (IsUpdateFieldChange == 1)
                 {
-                    Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335533";
+                    Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335533";
                 }
                 else if (IsUpdateFieldChange == 2)
                 {
-                    Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335532";
+                    Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335532";
                 }
             }
         }
@@ -482,11 +482,11 @@ namespace LORLANIX.ModuleManagement
         {
             // The start date, time and user are stamped once, for GrouperIRRS03 only. A valid
             // FK704404 is left alone.
-            if ((ModuleOwner == eModuleOwner.Grouper) && !cCommonMethods.IsDate(Fields[cFieldName.FK704404].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
+            if ((ModuleOwner == eModuleOwner.Grouper) && !cCommonMethods.IsDate(Fields[FieldKeysIRRS_LTC.InputDate].FieldElements[1][eFieldValueKey.System]))
             {
-                Fields[cFieldName.FK704404].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-                Fields[cFieldName.FK704405].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
-                Fields[cFieldName.FK704406].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
+                Fields[FieldKeysIRRS_LTC.InputDate].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+                Fields[FieldKeysIRRS_LTC.InputTime].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+                Fields[FieldKeysIRRS_LTC.InputCoder].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
             }
         }
 
@@ -516,8 +516,8 @@ namespace LORLANIX.ModuleManagement
                     promptPendingUpdate = false;
                     submission = "335513";
                     break;
-                case eVerifyType.Pass:
-                    if (Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335511")
+                case eVerifyType.Information: // stands for Complete: no declared member of its own
+                    if (Fields[FieldKeysIRRS_LTC.IsComplete].FieldElements[1][eFieldValueKey.System] == "335511")
                     {
                         submission = "335511";
                     }
@@ -528,18 +528,18 @@ namespace LORLANIX.ModuleManagement
                     
                     // The finish date is stamped when the field's default, not its current value,
                     // is "335511".
-                    if (Fields[cFieldName.FK704504].FieldDetail.DefaultValue == "335511") 
+                    if (Fields[FieldKeysIRRS_LTC.IsComplete].FieldDetail.DefaultValue == "335511") 
                     {
                         // Quick complete.
-                        SetFinishDate(cFieldName.FK704407, cFieldName.FK704408);
+                        SetFinishDate(FieldKeysIRRS_LTC.FinishDate, FieldKeysIRRS_LTC.FinishTime);
                     }
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Pass:
                     submission = "335511";
                     // SetComplete runs even if FK704504 is already "335511" when the FK704407 date
                     // is missing, so a clean record always gets a completion date.
-                    if ((Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] != "335511") ||
-                        !cCommonMethods.IsDate(Fields[cFieldName.FK704407].FieldElements[cFieldGroup.Data][eFieldValueKey.System]))
+                    if ((Fields[FieldKeysIRRS_LTC.IsComplete].FieldElements[1][eFieldValueKey.System] != "335511") ||
+                        !cCommonMethods.IsDate(Fields[FieldKeysIRRS_LTC.FinishDate].FieldElements[1][eFieldValueKey.System]))
                     {
                         // Record has not been marked complete, set complete.
                         SetComplete();
@@ -550,10 +550,10 @@ namespace LORLANIX.ModuleManagement
             }
 
             // Update IRRS submission status.
-            Fields[cFieldName.FK704504].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = submission;
+            Fields[FieldKeysIRRS_LTC.IsComplete].FieldElements[1][eFieldValueKey.System] = submission;
 
             // Check submission is already marked, and file is created.
-            if (CheckFileCreate() || (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335523"))
+            if (CheckFileCreate() || (Fields[FieldKeysIRRS_LTC.IsRecordSubmit].FieldElements[1][eFieldValueKey.System] == "335523"))
             {
                 promptPendingUpdate = false;
             }
@@ -567,7 +567,7 @@ namespace LORLANIX.ModuleManagement
         /// <returns>True if yes, otherwise false.</returns>
         protected override bool CheckFileCreate()
         {
-            if (Fields[cFieldName.FK704505].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335522")
+            if (Fields[FieldKeysIRRS_LTC.IsRecordSubmit].FieldElements[1][eFieldValueKey.System] == "335522")
             {
                 return true;
             }
@@ -587,7 +587,7 @@ namespace LORLANIX.ModuleManagement
 
         private bool CheckChartUpdatePending()
         {
-            if (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335534")
+            if (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335534")
             {
                 return true;
             }
@@ -602,18 +602,18 @@ namespace LORLANIX.ModuleManagement
             if (!CheckFileCreate())
             {
                 // File is not created, auto flag updates are not required.
-                Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335531";
+                Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335531";
                 return false;
             }
             else if (IsUpdateFieldChange == 2)
             {
                 // Chart fields are updated only where in UI, auoto-flag as updates are not required.
-                Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335532";
+                Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335532";
                 return false;
             }
-            else if ((Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335532") || 
-                     (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335535") || 
-                     (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335536"))
+            else if ((Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335532") || 
+                     (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335535") || 
+                     (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335536"))
             {
                 // Complete record flag updated to will not update, not required or is pending updates, no prompt.
                 return false;
@@ -621,11 +621,11 @@ namespace LORLANIX.ModuleManagement
             else
             {   // Prompt to flag CIHI record will update or will send corrections.
                 if ((IsUpdateFieldChange == 1) || 
-                    (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335533") || 
-                    (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335534"))
+                    (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335533") || 
+                    (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335534"))
                 {
                     if ((VerifyType.VerifyTypeSystem == eVerifyType.Pass) || 
-                        (VerifyType.VerifyTypeSystem == eVerifyType.Pass))
+                        (VerifyType.VerifyTypeSystem == eVerifyType.Information))
                     {
                         return true;    // Assessment is verified and complete.
                     }
@@ -633,7 +633,7 @@ namespace LORLANIX.ModuleManagement
             }
 
             // Assessment fields are changed, but complete flag is not set, auto-set to pending correction status.
-            Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] = "335533";
+            Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] = "335533";
 
             return false;
         }
@@ -643,8 +643,8 @@ namespace LORLANIX.ModuleManagement
             // The correction prompt is offered only for a created file that is not already
             // "335535" or "335536", and only when verification is Clean or Complete.
             if (!CheckFileCreate() || 
-                 (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335535") || 
-                 (Fields[cFieldName.FK704506].FieldElements[cFieldGroup.Data][eFieldValueKey.System] == "335536"))
+                 (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335535") || 
+                 (Fields[FieldKeysIRRS_LTC.IsRecordCorrect].FieldElements[1][eFieldValueKey.System] == "335536"))
             {
                 // File not created, already flagged as updates pending, no prompt.
                 return false;
@@ -652,7 +652,7 @@ namespace LORLANIX.ModuleManagement
             else
             {   // Prompt to flag CIHI record correction status.
                 if ((VerifyType.VerifyTypeSystem == eVerifyType.Pass) || 
-                    (VerifyType.VerifyTypeSystem == eVerifyType.Pass))
+                    (VerifyType.VerifyTypeSystem == eVerifyType.Information))
                 {
                     return true;    // Record is verified.
                 }

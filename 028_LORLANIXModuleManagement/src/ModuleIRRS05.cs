@@ -106,7 +106,7 @@ namespace LORLANIX.ModuleManagement
                         eProfileElement.DateFormat),
                     this),
                 [eOperationElement.IsFileCreate] = CheckFileCreate(),
-                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
             };
 
             result.Import(base.PostFill());
@@ -208,7 +208,7 @@ namespace LORLANIX.ModuleManagement
             }
             else
             {
-                result[eOperationElement.NoEditHistorical] = IsNoVerify;
+                result[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
             result.Import(base.PreEdit());
@@ -249,7 +249,7 @@ namespace LORLANIX.ModuleManagement
             }
             else
             {
-                result[eOperationElement.NoEditHistorical] = IsNoVerify;
+                result[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
             result.Import(base.PreSave());
@@ -358,7 +358,7 @@ namespace LORLANIX.ModuleManagement
 
         public override IOperationElement PreVerify()
         {
-            var result = new cOperationElement { [eOperationElement.NoEditHistorical] = IsNoVerify };
+            var result = new cOperationElement { [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify };
 
             result.Import(base.PreVerify());
 
@@ -384,11 +384,11 @@ namespace LORLANIX.ModuleManagement
             switch (result.VerifyTypeSystem)
             {
                 case eVerifyType.Idle:
-                case eVerifyType.Pass:
+                case eVerifyType.Information: // stands for OK: no declared member of its own
                     Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                     break;
 
-                case eVerifyType.Critical:
+                case eVerifyType.Pass:
                     Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                     break;
 

@@ -79,10 +79,10 @@ internal class ModuleIRRS06 : cModule
                         verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                     case "335502":
-                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                        verifyType.VerifyTypeSystem = eVerifyType.Warn;
                         break;
                 }
             }
@@ -277,7 +277,7 @@ internal class ModuleIRRS06 : cModule
         ICommands retReturnValue = base.Commands();
         // A link error is recorded only for a CurrentAfterVerify record whose file status is still
         // the new-record value 335521.
-        if (this.VerifyType.VerifyTypeSystem == eVerifyType.Idle &&
+        if (this.VerifyType.VerifyTypeSystem == eVerifyType.Warn &&
             Convert.ToString(Fields["FK704505"].FieldElements[1][eFieldValueKey.System]) == "335521")
         {
             retReturnValue.Import(cSetAssessmentLinkErrorIRRS.Execute(ModuleDataAccess.LinkKey, this.ModuleDataAccess.RecordKey, this.Fields["FK700005"].FieldElements[1][eFieldValueKey.System]));
@@ -407,14 +407,14 @@ internal class ModuleIRRS06 : cModule
         switch (verifyType.VerifyTypeSystem)
         {
             case eVerifyType.Idle:
-            case eVerifyType.Pass:
+            case eVerifyType.Critical: // stands for NothingChanged: no declared member of its own
                 this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335501";
                 break;
-            case eVerifyType.Warn:
+            case eVerifyType.Information: // stands for Historical: no declared member of its own
                 this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335502";
                 break;
-            case eVerifyType.Critical:
-            case eVerifyType.Error:
+            case eVerifyType.Error: // stands for Red: no declared member of its own
+            case eVerifyType.Warn: // stands for CurrentAfterVerify: no declared member of its own
                 this.Fields["FK704503"].FieldElements[1][eFieldValueKey.System] = "335503";
                 break;
         }
@@ -580,12 +580,12 @@ internal class ModuleIRRS06 : cModule
         switch (this.VerifyType.VerifyTypeSystem)
         {
             //red
-            case eVerifyType.Idle:
+            case eVerifyType.Warn: // stands for CurrentAfterVerify: no declared member of its own
                 retReturnValue = false;
                 assessmentLinkStatus = "335513";
                 break;
             // Historical
-            case eVerifyType.Pass:
+            case eVerifyType.Information: // stands for Historical: no declared member of its own
                 if (Convert.ToString(this.Fields["FK704504"].FieldElements[1][eFieldValueKey.System]) == "335511")
                 {
                     assessmentLinkStatus = "335511";
@@ -599,7 +599,7 @@ internal class ModuleIRRS06 : cModule
                     this.SetFinishDate("FK704407", "FK704408");
                 }
                 break;
-            case eVerifyType.Warn:
+            case eVerifyType.Idle:
                 assessmentLinkStatus = "335511"; // Set to currrent and assume that the instance has been distibuted to MRP
 
                 // Set complete if record status is not complete by MRP or date/time is not a date
@@ -686,7 +686,7 @@ internal class ModuleIRRS06 : cModule
         {
             // Do not prompt window if opening the record from historical to yellow
             if ((this.VerifyType.VerifyTypeSystem == eVerifyType.Idle ||
-                this.VerifyType.VerifyTypeSystem == eVerifyType.Idle))
+                this.VerifyType.VerifyTypeSystem == eVerifyType.Information))
             {
                 return true;
             }
@@ -710,7 +710,7 @@ internal class ModuleIRRS06 : cModule
 
         // Do not prompt window if opening the record from historical to yellow
         if (this.VerifyType.VerifyTypeSystem == eVerifyType.Idle ||
-            this.VerifyType.VerifyTypeSystem == eVerifyType.Idle)
+            this.VerifyType.VerifyTypeSystem == eVerifyType.Information)
         {
             return true;
         }

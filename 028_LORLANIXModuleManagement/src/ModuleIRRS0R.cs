@@ -100,7 +100,7 @@ namespace LORLANIX.ModuleManagement
                 [eOperationElement.IsChartUpdatePending] = CheckChartUpdatePending(),
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
                 [eOperationElement.IsFileCreate] = CheckFileCreate(), //SOLRENEX-4162
-                [eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify(), //SOLRENEX-3858 //SOLRENEX-4162
+                [eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify(), //SOLRENEX-3858 //SOLRENEX-4162
             };
             // Local checks are placed first and the base results are merged into them.
             operationElement.Import(base.PostFill());
@@ -175,9 +175,9 @@ namespace LORLANIX.ModuleManagement
 
             // SOLRENEX-3858 used to restrict chart edit
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             else
-                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 
             operationElement.Import(base.PreEdit());
 
@@ -202,9 +202,9 @@ namespace LORLANIX.ModuleManagement
 
             // SOLRENEX-3858 used to restrict chart save
             if (CheckHistoricalNoSave())
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             else
-                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 
             operationElement.Import(base.PreSave());
 
@@ -292,7 +292,7 @@ namespace LORLANIX.ModuleManagement
             //Bug #39493 not run edit flow
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.NoEditHistorical] = IsNoVerify,
+                [eOperationElement.IsNoVerifyClinicHist] = IsNoVerify,
             };
             operationElement.Import(base.PreVerify());
 

@@ -43,7 +43,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "312702":
-                        verifyType.VerifyTypeSystem = eVerifyType.Error;
+                        verifyType.VerifyTypeSystem = eVerifyType.Critical;
                         break;
                     default:
                         verifyType.VerifyTypeSystem = eVerifyType.Error;
@@ -74,7 +74,7 @@ namespace LORLANIX.ModuleManagement
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(
                     CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
                 [eOperationElement.IsFileCreate] = this.CheckFileCreate(),
-                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoVerify()
+                [eOperationElement.IsNoVerifyClinicHist] = this.CheckHistoricalNoVerify()
             };
             operationElement.Import(base.PostFill());
 
@@ -147,11 +147,11 @@ namespace LORLANIX.ModuleManagement
                     CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this);
             if (this.CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoEditHistorical] = this.IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
             }
             
             operationElement.Import(base.PreEdit());
@@ -178,11 +178,11 @@ namespace LORLANIX.ModuleManagement
             // NoVerifyHistorical; both never appear together.
             if (this.CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoEditHistorical] = this.IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify;
             }
 
             operationElement.Import(base.PreSave());
@@ -274,7 +274,7 @@ namespace LORLANIX.ModuleManagement
         {
             cOperationElement operationElement = new cOperationElement
             {
-                [eOperationElement.NoEditHistorical] = this.IsNoVerify
+                [eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify
             };
             operationElement.Import(base.PreVerify());
             return operationElement;
@@ -303,11 +303,11 @@ namespace LORLANIX.ModuleManagement
                 case eVerifyType.Warn:
                     this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312701";
                     break;
-                case eVerifyType.Error:
+                case eVerifyType.Critical: // stands for FailedBatch: no declared member of its own
                     this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312702";
                     break;
-                case eVerifyType.Critical:
-                case eVerifyType.Information:
+                case eVerifyType.Information: // stands for Diagnosis: no declared member of its own
+                case eVerifyType.Error:
                     this.Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312703";
                     break;
             }
@@ -398,7 +398,7 @@ namespace LORLANIX.ModuleManagement
                     skipComplete = false;
                     assessmentStatus = "312723";
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Critical: // stands for FailedBatch: no declared member of its own
                     // FailedBatch keeps an already completed status 312721, otherwise marks
                     // 312722.
                     if (this.Fields["FK302703"].FieldElements[1][eFieldValueKey.System] == "312721")

@@ -26,7 +26,7 @@ namespace LORLANIX.ModuleManagement
 			: base(userID, coreController, moduleElement, moduleDataAccess, moduleTrigger, moduleGrouper, new MHRS_RuleSetFactory())
 		{
 			// Sets which field supplies the module title.
-			Fields[cModuleMHRS.cFK300103].FieldDetail.ModuleTitleField = cModuleMHRS.cModuleTitleFieldNum1;
+			Fields[FieldKeysMHRS.ChartNumber].FieldDetail.ModuleTitleField = 1;
 		}
 
 		#endregion
@@ -40,7 +40,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				cVerifyType verifyType = new cVerifyType(eVerifyType.Warn, eVerifyType.Warn);
+				cVerifyType verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
 
 				// New records always report no discrepancies, whatever the stored status field
 				// holds, so a blank form is not flagged.
@@ -51,14 +51,14 @@ namespace LORLANIX.ModuleManagement
 
 				// Maps the stored verify status code back to a verify type. Any unlisted or empty
 				// value counts as having discrepancies.
-				switch (Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value])
+				switch (Fields[FieldKeysMHRS.IsValid].FieldElements[1][eFieldValueKey.System])
 				{
 					case "312704":
 					case "312701":
-						verifyType.VerifyTypeSystem = eVerifyType.Warn;
+						verifyType.VerifyTypeSystem = eVerifyType.Pass;
 						break;
 					case "312702":
-						verifyType.VerifyTypeSystem = eVerifyType.Warn;
+						verifyType.VerifyTypeSystem = eVerifyType.Information;
 						break;
 					default:
 						verifyType.VerifyTypeSystem = eVerifyType.Warn;
@@ -82,7 +82,7 @@ namespace LORLANIX.ModuleManagement
 			// before base.Fill runs.
 			List<Int64> linkIDs = cGetLinkID.Execute(ModuleDataAccess.RecordKey);
 			// LinkKey must be set before base.Fill, which loads the record data.
-			ModuleDataAccess.LinkKey = linkIDs[cModuleMHRS.cListItem_FirstItem];
+			ModuleDataAccess.LinkKey = linkIDs[0];
 			base.Fill();
 		}
 
@@ -102,15 +102,15 @@ namespace LORLANIX.ModuleManagement
 			// applied to the loaded field values.
 			operationElement.Import(base.PostFill());
 
-			cDefaultMHRS.Execute(this, cCommonMethods.ParseLong(Fields[cModuleMHRS.cFK300006].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]));
+			cDefaultMHRS.Execute(this, cCommonMethods.ParseLong(Fields[FieldKeysMHRS.LinkID].FieldElements[1][eFieldValueKey.System]));
 			// Assessment defaults are applied only to assessment records the user has not saved
 			// yet, so saved data is not overwritten.
 			if (ModuleOwner == eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
 			{
 				string defaultChart = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask);
-				cDefaultAssessmentMHRS.Execute(this, cCommonMethods.ParseLong(Fields[cModuleMHRS.cFK300006].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]), defaultChart);
+				cDefaultAssessmentMHRS.Execute(this, cCommonMethods.ParseLong(Fields[FieldKeysMHRS.LinkID].FieldElements[1][eFieldValueKey.System]), defaultChart);
 			}
-			cDefaultCoderNumber.Execute(this, cModuleMHRS.cFK302603);
+			cDefaultCoderNumber.Execute(this, FieldKeysMHRS.CoderNumber);
 			SetInputFields();
 			DefaultVolume();
 
@@ -142,20 +142,20 @@ namespace LORLANIX.ModuleManagement
 			// The link key is set first because the default helpers below read it.
 			ModuleDataAccess.LinkKey = linkID;
 
-			Fields[cModuleMHRS.cFK300002].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = 300000.ToString();
-			Fields[cModuleMHRS.cFK300003].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = 300003.ToString();
-			Fields[cModuleMHRS.cFK302706].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "0";
-			Fields[cModuleMHRS.cFK302705].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312741";
-			Fields[cModuleMHRS.cFK302704].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312731";
-			Fields[cModuleMHRS.cFK302703].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312724";
-			Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312704";
-			Fields[cModuleMHRS.cFK300111].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "300004";
-			Fields[cModuleMHRS.cFK300112].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = ModuleDataAccess.RecordKey.ToString();
-			Fields[cModuleMHRS.cFK300113].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "300052";
+			Fields[FieldKeysMHRS.ModuleType].FieldElements[1][eFieldValueKey.System] = 300000.ToString();
+			Fields[FieldKeysMHRS.ModuleID].FieldElements[1][eFieldValueKey.System] = 300003.ToString();
+			Fields[FieldKeysMHRS.IsDelete].FieldElements[1][eFieldValueKey.System] = "0";
+			Fields[FieldKeysMHRS.IsCorrect].FieldElements[1][eFieldValueKey.System] = "312741";
+			Fields[FieldKeysMHRS.IsFileCreate].FieldElements[1][eFieldValueKey.System] = "312731";
+			Fields[FieldKeysMHRS.IsComplete].FieldElements[1][eFieldValueKey.System] = "312724";
+			Fields[FieldKeysMHRS.IsValid].FieldElements[1][eFieldValueKey.System] = "312704";
+			Fields[FieldKeysMHRS.AssessmentType].FieldElements[1][eFieldValueKey.System] = "300004";
+			Fields[FieldKeysMHRS.X1].FieldElements[1][eFieldValueKey.System] = ModuleDataAccess.RecordKey.ToString();
+			Fields[FieldKeysMHRS.X2].FieldElements[1][eFieldValueKey.System] = "300052";
 			// A positive value here is reset to zero so the new record does not carry it over.
-			if (cCommonMethods.ParseLong(Fields[cModuleMHRS.cFK300211].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]) > 0)
+			if (cCommonMethods.ParseLong(Fields[FieldKeysMHRS.InstitutionNumber].FieldElements[1][eFieldValueKey.System]) > 0)
 			{
-				Fields[cModuleMHRS.cFK300211].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "0";
+				Fields[FieldKeysMHRS.InstitutionNumber].FieldElements[1][eFieldValueKey.System] = "0";
 			}
 
 			// The default helpers run after the fixed codes above, so they may override them. The
@@ -163,8 +163,8 @@ namespace LORLANIX.ModuleManagement
 			cDefaultMHRS.Execute(this, linkID);
 			string defaultChart = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask);
 			cDefaultAssessmentMHRS.Execute(this, linkID, defaultChart);
-			cDefaultChartMHRSA.Execute(this, cCommonMethods.ParseLong(Fields[cModuleMHRS.cFK300103].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]));
-			cDefaultCoderNumber.Execute(this, cModuleMHRS.cFK302603);
+			cDefaultChartMHRSA.Execute(this, cCommonMethods.ParseLong(Fields[FieldKeysMHRS.ChartNumber].FieldElements[1][eFieldValueKey.System]));
+			cDefaultCoderNumber.Execute(this, FieldKeysMHRS.CoderNumber);
 			DefaultVolume();
 			SetInputFields();
 
@@ -235,14 +235,14 @@ namespace LORLANIX.ModuleManagement
 			// A link error is submitted only when the record has discrepancies and the file status
 			// is still at its new-record default.
 			if (VerifyType.VerifyTypeSystem == eVerifyType.Warn &&
-				Fields[cModuleMHRS.cFK302704].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] == "312731")
+				Fields[FieldKeysMHRS.IsFileCreate].FieldElements[1][eFieldValueKey.System] == "312731")
 			{
-				commands.Import(cSetAssessmentLinkErrorMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cModuleMHRSA.cFK300007].FieldElements[cModuleMHRSA.cOccurrence1][cModuleMHRSA.cSequence_Field_Value]));
+				commands.Import(cSetAssessmentLinkErrorMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysMHRS.VisitDate].FieldElements[1][eFieldValueKey.System]));
 			}
 
 			// The current-flag command is always queued, using the link field's valid value.
 			cCommand command = new cCommand(eCommandType.TextStatement, "SetCurrentFlagMHRS");
-			command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, cModuleMHRS.cFK300006, cModuleMHRS.cOccurrence1)));
+			command.Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, cCommonMethods.GetFieldValidValue(this, FieldKeysMHRS.LinkID, 1)));
 			commands.Include(command);
 
 			return commands;
@@ -257,7 +257,7 @@ namespace LORLANIX.ModuleManagement
 			// nothing else runs and false is returned.
 			if (base.Save())
 			{
-				cUpdateNextAssessmentDateMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, cCommonMethods.GetFieldValidValue(this, cModuleMHRSA.cFK300601, cModuleMHRSA.cOccurrence1));
+				cUpdateNextAssessmentDateMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, cCommonMethods.GetFieldValidValue(this, FieldKeysMHRS.A1, 1));
 
 				return true;
 			}
@@ -284,7 +284,7 @@ namespace LORLANIX.ModuleManagement
 
 			// The link check wins over the file-correction warning: a linked record only gets the
 			// not-allowed flag, never the warning.
-			if (cCheckAssessmentLinkFileMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cModuleMHRS.cFK300007].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]))
+			if (cCheckAssessmentLinkFileMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysMHRS.VisitDate].FieldElements[1][eFieldValueKey.System]))
 			{
 				operationElement[eOperationElement.WarnDuplicateRecord] = true;
 			}
@@ -306,7 +306,7 @@ namespace LORLANIX.ModuleManagement
 			// Deletion is silently skipped while the record is linked to an assessment file;
 			// PreDelete raises Delete_NotAllowRecordChanges for the same condition, so the two
 			// checks must stay in step.
-			if (cCheckAssessmentLinkFileMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[cModuleMHRS.cFK300007].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]))
+			if (cCheckAssessmentLinkFileMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields[FieldKeysMHRS.VisitDate].FieldElements[1][eFieldValueKey.System]))
 			{
 				return;
 			}
@@ -371,18 +371,18 @@ namespace LORLANIX.ModuleManagement
 			// reads, so the two mappings must stay consistent.
 			switch (verifyType.VerifyTypeSystem)
 			{
-				case eVerifyType.Warn:
 				case eVerifyType.Pass:
-					Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312701";
+				case eVerifyType.Critical: // stands for VerifiedHadDiscrepancies: no declared member of its own
+					Fields[FieldKeysMHRS.IsValid].FieldElements[1][eFieldValueKey.System] = "312701";
 					break;
-				case eVerifyType.Error:
-					Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312702";
+				case eVerifyType.Information: // stands for VerifyIgnoreDiscrepancies: no declared member of its own
+					Fields[FieldKeysMHRS.IsValid].FieldElements[1][eFieldValueKey.System] = "312702";
 					break;
-				case eVerifyType.Critical:
+				case eVerifyType.Warn:
 				// NoVerify_WithEdits is stored as having discrepancies; any other verify type
 				// leaves the field unchanged.
 				case eVerifyType.Idle:
-					Fields[cModuleMHRS.cFK302701].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312703";
+					Fields[FieldKeysMHRS.IsValid].FieldElements[1][eFieldValueKey.System] = "312703";
 					break;
 			}
 			return verifyType;
@@ -400,14 +400,14 @@ namespace LORLANIX.ModuleManagement
 		/// </summary>
 		public override void SetComplete()
 		{
-			Fields[cModuleMHRS.cFK302703].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312721";
+			Fields[FieldKeysMHRS.IsComplete].FieldElements[1][eFieldValueKey.System] = "312721";
 
 			// An existing valid finish date is kept, so re-completing a record does not move its
 			// timestamp.
-			if (!cCommonMethods.IsDate(Fields[cModuleMHRS.cFK302610].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]))
+			if (!cCommonMethods.IsDate(Fields[FieldKeysMHRS.FinishDate].FieldElements[1][eFieldValueKey.System]))
 			{
-				Fields[cModuleMHRS.cFK302610].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-				Fields[cModuleMHRS.cFK302611].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = DateTime.Now.ToString("HH:mm");
+				Fields[FieldKeysMHRS.FinishDate].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+				Fields[FieldKeysMHRS.FinishTime].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
 			}
 		}
 
@@ -420,15 +420,15 @@ namespace LORLANIX.ModuleManagement
 			// status leaves the fields unchanged.
 			if (CheckFileCreate())
 			{
-				Fields[cModuleMHRS.cFK302705].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "312742";
-				Fields[cModuleMHRS.cFK300113].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = "300053";
+				Fields[FieldKeysMHRS.IsCorrect].FieldElements[1][eFieldValueKey.System] = "312742";
+				Fields[FieldKeysMHRS.X2].FieldElements[1][eFieldValueKey.System] = "300053";
 				// Walks every occurrence and updates only those whose matching occurrence in the
 				// flag field holds "1".
-				foreach (IFieldElement fe in Fields[cModuleMHRS.cFK302360].FieldElements)
+				foreach (IFieldElement fe in Fields[FieldKeysMHRS.X2_MD].FieldElements)
 				{
-					if (Fields[cModuleMHRS.cFK302361].FieldElements[fe.OccurrenceNumber][cModuleMHRS.cSequence_Field_Value] == "1")
+					if (Fields[FieldKeysMHRS.IsFile].FieldElements[fe.OccurrenceNumber][eFieldValueKey.System] == "1")
 					{
-						fe[cModuleMHRS.cSequence_Field_Value] = "300053";
+						fe[eFieldValueKey.System] = "300053";
 					}
 				}
 			}
@@ -443,11 +443,11 @@ namespace LORLANIX.ModuleManagement
 			// existing valid date keeps all three values.
 			if (ModuleOwner == eModuleOwner.Module)
 			{
-				if (!cCommonMethods.IsDate(Fields[cModuleMHRS.cFK302607].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]))
+				if (!cCommonMethods.IsDate(Fields[FieldKeysMHRS.InputDate].FieldElements[1][eFieldValueKey.System]))
 				{
-					Fields[cModuleMHRS.cFK302607].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
-					Fields[cModuleMHRS.cFK302608].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = DateTime.Now.ToString("HH:mm");
-					Fields[cModuleMHRS.cFK302609].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = CoreController.CoreControlDetail.User.UserID.ToString();
+					Fields[FieldKeysMHRS.InputDate].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now);
+					Fields[FieldKeysMHRS.InputTime].FieldElements[1][eFieldValueKey.System] = DateTime.Now.ToString("HH:mm");
+					Fields[FieldKeysMHRS.InputCoder].FieldElements[1][eFieldValueKey.System] = CoreController.CoreControlDetail.User.UserID.ToString();
 				}
 			}
 		}
@@ -489,11 +489,11 @@ namespace LORLANIX.ModuleManagement
 					promptOnChartSaved = false;
 					finalCode = "312723";
 					break;
-				case eVerifyType.Pass:
+				case eVerifyType.Information: // stands for VerifyIgnoreDiscrepancies: no declared member of its own
 					// Ignored discrepancies keep an existing complete code and otherwise get the
 					// alternate code. The finish date is stamped only when no prompt follows and
 					// the field defaults to complete.
-					if (Fields[cModuleMHRS.cFK302703].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] == "312721")
+					if (Fields[FieldKeysMHRS.IsComplete].FieldElements[1][eFieldValueKey.System] == "312721")
 					{
 						finalCode = "312721";
 					}
@@ -502,19 +502,19 @@ namespace LORLANIX.ModuleManagement
 						finalCode = "312722";
 					}
 
-					if (!promptOnChartSaved && Fields[cModuleMHRS.cFK302703].FieldDetail.DefaultValue == "312721")
+					if (!promptOnChartSaved && Fields[FieldKeysMHRS.IsComplete].FieldDetail.DefaultValue == "312721")
 					{
-						SetFinishDate(cModuleMHRS.cFK302610, cModuleMHRS.cFK302611);
+						SetFinishDate(FieldKeysMHRS.FinishDate, FieldKeysMHRS.FinishTime);
 					}
 					break;
-				case eVerifyType.Error:
+				case eVerifyType.Pass:
 					// A clean verification auto-completes when no prompt follows. SetComplete is
 					// called again if the code is not complete yet or the finish date is missing,
 					// so the date gets filled.
 					if (!promptOnChartSaved)
 					{
 						finalCode = "312721";
-						if ((Fields[cModuleMHRS.cFK302703].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] != "312721") || !cCommonMethods.IsDate(Fields[cModuleMHRS.cFK302610].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value]))
+						if ((Fields[FieldKeysMHRS.IsComplete].FieldElements[1][eFieldValueKey.System] != "312721") || !cCommonMethods.IsDate(Fields[FieldKeysMHRS.FinishDate].FieldElements[1][eFieldValueKey.System]))
 						{
 							SetComplete();
 						}
@@ -523,7 +523,7 @@ namespace LORLANIX.ModuleManagement
 			}
 
 			// Written last so it overrides the code that SetComplete may have set above.
-			Fields[cModuleMHRS.cFK302703].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] = finalCode;
+			Fields[FieldKeysMHRS.IsComplete].FieldElements[1][eFieldValueKey.System] = finalCode;
 
 			return promptOnChartSaved;
 		}
@@ -533,7 +533,7 @@ namespace LORLANIX.ModuleManagement
 		/// </summary>
 		protected override bool CheckFileCreate()
 		{
-			if (Fields[cModuleMHRS.cFK302704].FieldElements[cModuleMHRS.cOccurrence1][cModuleMHRS.cSequence_Field_Value] == "312732")
+			if (Fields[FieldKeysMHRS.IsFileCreate].FieldElements[1][eFieldValueKey.System] == "312732")
 			{
 				return true;
 			}

@@ -36,7 +36,7 @@ namespace LORLANIX.ModuleManagement
         {
             get
             {
-                cVerifyType verifyType = new cVerifyType(eVerifyType.Pass);
+                cVerifyType verifyType = new cVerifyType(eVerifyType.Pass, eVerifyType.Pass);
                 if (ModuleElement.RecordElement.RecordState == eRecordState.New)
                 {
                     return verifyType;
@@ -53,7 +53,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
                 return verifyType;
@@ -192,7 +192,7 @@ namespace LORLANIX.ModuleManagement
             
             // A SaveData record that still carries 312731 in FK302704 marks its assessment link as
             // in error, using the visit date in FK300007.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Pass &&
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Information &&
                 Fields["FK302704"].FieldElements[1][eFieldValueKey.System] == "312731")
             {
                 commands.Import(cSetAssessmentLinkErrorMHRS.Execute(ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey, Fields["FK300007"].FieldElements[1][eFieldValueKey.System]));
@@ -271,7 +271,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public override void Purge()
         {
-            cPurgeMHRS.Execute(ModuleDataAccess.RecordKey);
+            cPurgeMHRS.Execute(ModuleDataAccess.RecordKey, ModuleDataAccess.LinkKey);
         }
 
         public override IOperationElement PreVerify()
@@ -308,7 +308,7 @@ namespace LORLANIX.ModuleManagement
                 case eVerifyType.Error:
                     Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312702";
                     break;
-                case eVerifyType.Information:
+                case eVerifyType.Information: // stands for SaveData: no declared member of its own
                 case eVerifyType.Critical:
                     Fields["FK302701"].FieldElements[1][eFieldValueKey.System] = "312703";
                     break;
@@ -392,7 +392,7 @@ namespace LORLANIX.ModuleManagement
             // already complete, else 312722. Clean without a prompt completes the record.
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Pass:
+                case eVerifyType.Information: // stands for SaveData: no declared member of its own
                     promptAlways = false;
                     progressStatus = "312723";
                     break;
@@ -404,7 +404,7 @@ namespace LORLANIX.ModuleManagement
                     if (!promptAlways && Fields["FK302703"].FieldDetail.DefaultValue == "312721")
                         SetFinishDate("FK302610", "FK302611");
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Pass:
                     if (!promptAlways)
                     {
                         progressStatus = "312721";

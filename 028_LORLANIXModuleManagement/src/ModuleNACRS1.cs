@@ -31,7 +31,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			get
 			{
-				var verifyType = new cVerifyType();
+				var verifyType = new cVerifyType(default, default);
 
 				// A record already in the Verification state returns the default type without
 				// reading the status field.
@@ -91,8 +91,8 @@ namespace LORLANIX.ModuleManagement
 				[eOperationElement.IsFileCreateLevel3] = CheckFileCreateLevel3(),
 				[eOperationElement.IsFileCreate] = CheckFileCreate(),
 				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteFlag(),
-				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteSubmit(),
-				[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
+				[eOperationElement.NACRSLiteFileL3] = CheckNACRSLiteSubmit(),
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
 			};
 
 			// Base results are imported after this module's checks are built.
@@ -123,7 +123,7 @@ namespace LORLANIX.ModuleManagement
 			// PostNew writes the initial state codes; the verification and completion logic above
 			// reads them back as its starting values.
 			Fields["FK39997"].FieldElements[1][eFieldValueKey.System] = Convert.ToInt32(ModuleElement.IsProfile).ToString();
-			Fields["FK30002"].FieldElements[1][eFieldValueKey.System] = ((int)eRecordType.NACRS).ToString();
+			Fields["FK30002"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.NACRS).ToString();
 			Fields["FK30003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleType.NACRS).ToString();
 			Fields["FK32306"].FieldElements[1][eFieldValueKey.System] = "0";
 			Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
@@ -146,7 +146,7 @@ namespace LORLANIX.ModuleManagement
 			var operationElement = new cOperationElement
 			{
 				[eOperationElement.IsIdleMode] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoSave()
 			};
 
 			operationElement.Import(base.PreEdit());
@@ -168,7 +168,7 @@ namespace LORLANIX.ModuleManagement
 				[eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
 				[eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
 				[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
-				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoSave()
 			};
 
 			operationElement.Import(base.PreSave());
@@ -198,7 +198,7 @@ namespace LORLANIX.ModuleManagement
 			{
 				if (cCheckDeficiencyPermission.Execute(CoreController.CoreControlDetail.UserModuleOperations, ModuleOwner, ModuleElement.IsProfile))
 				{
-					operationElement[eOperationElement.InvalidEditSubmit] = true;
+					operationElement[eOperationElement.LaunchDeficiency] = true;
 				}
 			}
 
@@ -262,7 +262,7 @@ namespace LORLANIX.ModuleManagement
 			var operationElement = new cOperationElement
 			{
 				[eOperationElement.IsVerifyLevel3] = CheckVerifyLevel3(),
-				[eOperationElement.NoEditHistorical] = this.IsNoVerify,
+				[eOperationElement.IsNoVerifyClinicHist] = this.IsNoVerify,
 			};
 
 			operationElement.Import(base.PreVerify());
@@ -368,7 +368,7 @@ namespace LORLANIX.ModuleManagement
 				return false;
 			}
 
-			var cmdCheckDuplicate = new cCommand(eCommandType.TextStatement);
+			var cmdCheckDuplicate = new cCommand(eCommandType.TextStatement, "");
 			var sbCommand = new StringBuilder();
 
 			sbCommand.Append(" select r.RecordID from VH_Record r with (nolock) inner join VH_Visit v with (nolock) on r.RecordID = v.RecordID ");
@@ -391,7 +391,7 @@ namespace LORLANIX.ModuleManagement
 
 			cmdCheckDuplicate.CommandText = sbCommand.ToString();
 			cmdCheckDuplicate.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
-			cmdCheckDuplicate.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eRecordType.NACRS));
+			cmdCheckDuplicate.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleType.NACRS));
 			// Excluding the current record key keeps a record from matching itself on a re-save.
 			cmdCheckDuplicate.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
 			cmdCheckDuplicate.Parameters.Include(new cParameter("@regionalLink", DbType.Int32, 0, cCommonMethods.IsNullDefaultZero(Fields["FK30012"].FieldElements[1][eFieldValueKey.System])));
@@ -448,8 +448,8 @@ namespace LORLANIX.ModuleManagement
 			// cases writes an empty status.
 			switch (verifyType)
 			{
+				case eVerifyType.Information: // stands for Clear: no declared member of its own
 				case eVerifyType.Pass:
-				case eVerifyType.Warn:
 					if (isDischarged == true)
 					{
 						if (verifyResult == "N")
@@ -496,7 +496,7 @@ namespace LORLANIX.ModuleManagement
 					}
 					break;
 				case eVerifyType.Error:
-				case eVerifyType.Critical:
+				case eVerifyType.Warn: // stands for PendingFail: no declared member of its own
 					if (isDischarged == true)
 					{
 						if (verifyResult == "N")
@@ -526,14 +526,14 @@ namespace LORLANIX.ModuleManagement
 				case eVerifyType.Pass:
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3988";
 					break;
-				case eVerifyType.Warn:
+				case eVerifyType.Information: // stands for Clear: no declared member of its own
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4010";
 					break;
 				case eVerifyType.Idle:
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3989";
 					break;
 				case eVerifyType.Error:
-				case eVerifyType.Critical:
+				case eVerifyType.Warn: // stands for PendingFail: no declared member of its own
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3990";
 					break;
 			}

@@ -49,7 +49,7 @@ namespace LORLANIX.ModuleManagement
 						break;
 					case "3982":
 					case "3987":
-						verifyType.VerifyTypeSystem = eVerifyType.Idle;
+						verifyType.VerifyTypeSystem = eVerifyType.Information;
 						break;
 					case "3983":
 						verifyType.VerifyTypeSystem = eVerifyType.Error;
@@ -83,8 +83,8 @@ namespace LORLANIX.ModuleManagement
 				[eOperationElement.IsFileCreateLevel3] = CheckFileCreateLevel3(),
 				[eOperationElement.IsFileCreate] = CheckFileCreate(),
 				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteFlag(),
-				[eOperationElement.NACRSLiteFlag] = CheckNACRSLiteSubmit(),
-				[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify()
+				[eOperationElement.NACRSLiteFileL3] = CheckNACRSLiteSubmit(),
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify()
 			};
 
 			// This module's checks are built before base.PostFill runs. The imported base results
@@ -148,7 +148,7 @@ namespace LORLANIX.ModuleManagement
 			cOperationElement operationElements = new cOperationElement()
 			{
 				[eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoSave()
 			};
 
 			operationElements.Import(base.PreEdit());
@@ -177,7 +177,7 @@ namespace LORLANIX.ModuleManagement
 				[eOperationElement.WarnDuplicateRecord] = CheckDuplicate(),
 				[eOperationElement.IsCompletePrompt] = CheckCompletePrompt(),
 				[eOperationElement.IsFileCorrectPrompt] = CheckFileCorrectPrompt(),
-				[eOperationElement.NoEditHistorical] = CheckHistoricalNoSave()
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoSave()
 			};
 
 			operationElements.Import(base.PreSave());
@@ -280,7 +280,7 @@ namespace LORLANIX.ModuleManagement
 			cOperationElement operationElements = new cOperationElement
 			{
 				[eOperationElement.IsVerifyLevel3] = CheckVerifyLevel3(),
-				[eOperationElement.NoEditHistorical] = IsNoVerify
+				[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify
 			};
 
 			operationElements.Import(base.PreVerify());
@@ -479,7 +479,7 @@ namespace LORLANIX.ModuleManagement
 			switch (verifyType)
 			{
 				case eVerifyType.Idle:
-				case eVerifyType.Error:
+				case eVerifyType.Critical: // stands for EMTErrors: no declared member of its own
 					if (fieldValueBlank == true)
 					{
 						if (visitStatus == "N")
@@ -508,7 +508,7 @@ namespace LORLANIX.ModuleManagement
 						newFieldValueCoded = "3981";
 					}
 					break;
-				case eVerifyType.Pass:
+				case eVerifyType.Information: // stands for SystemErrors: no declared member of its own
 					if (fieldValueBlank == true)
 					{
 						if (visitStatus == "N")
@@ -532,8 +532,8 @@ namespace LORLANIX.ModuleManagement
 						newFieldValueCoded = "3982";
 					}
 					break;
-				case eVerifyType.Warn:
-				case eVerifyType.Critical:
+				case eVerifyType.Warn: // stands for OverrideErrors: no declared member of its own
+				case eVerifyType.Error:
 
 					if (fieldValueBlank == true)
 					{
@@ -564,14 +564,14 @@ namespace LORLANIX.ModuleManagement
 				case eVerifyType.Idle:
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3988";
 					break;
-				case eVerifyType.Pass:
+				case eVerifyType.Information: // stands for SystemErrors: no declared member of its own
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3989";
 					break;
 				case eVerifyType.Error:
-				case eVerifyType.Warn:
+				case eVerifyType.Warn: // stands for OverrideErrors: no declared member of its own
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "3990";
 					break;
-				case eVerifyType.Critical:
+				case eVerifyType.Critical: // stands for EMTErrors: no declared member of its own
 					Fields["FK32308"].FieldElements[1][eFieldValueKey.System] = "4010";
 					break;
 			}
@@ -614,7 +614,7 @@ namespace LORLANIX.ModuleManagement
 					promptFlag = false;
 					newFieldValueCoded = "3993";
 					break;
-				case eVerifyType.Idle:
+				case eVerifyType.Information: // stands for SystemErrors: no declared member of its own
 					newFieldValueCoded = "3992";
 					// Codes 3991 and 3995 set earlier survive a save with system errors, so a
 					// record that is already completed is not moved back by new errors.
@@ -635,7 +635,7 @@ namespace LORLANIX.ModuleManagement
 						SetFinishDate("FK30029", "FK30030");
 					}
 					break;
-				case eVerifyType.Pass:
+				case eVerifyType.Idle:
 					if ((promptFlag == false))
 					{
 						// Under "E", any code other than 3991 becomes 3995. Under "C", the record

@@ -46,7 +46,7 @@ namespace LORLANIX.ModuleManagement
                     case "3984":
                     case "3986":
                     case "3987":
-                        verify.VerifyTypeSystem = eVerifyType.Idle;
+                        verify.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
                 //View Verification Status
@@ -60,7 +60,7 @@ namespace LORLANIX.ModuleManagement
                         verify.VerifyTypeEMT = eVerifyType.Pass;
                         break;
                     default:
-                        verify.VerifyTypeEMT = eVerifyType.Idle;
+                        verify.VerifyTypeEMT = eVerifyType.Information;
                         break;
                 }
                 return verify;
@@ -88,8 +88,8 @@ namespace LORLANIX.ModuleManagement
                 [eOperationElement.NACRSLevelNotMatch] = this.CheckNACRSLevelNotMatch(),
                 [eOperationElement.IsFileCreate] = this.CheckFileCreate(),
                 [eOperationElement.NACRSLiteFlag] = this.CheckNACRSLiteFlag(),
-                [eOperationElement.NACRSLiteFlag] = this.CheckNACRSLiteSubmit(),
-                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoVerify()
+                [eOperationElement.NACRSLiteFileL3] = this.CheckNACRSLiteSubmit(),
+                [eOperationElement.IsNoVerifyClinicHist] = this.CheckHistoricalNoVerify()
 
             };
             // The module checks are built first, and the base operations are imported after them.
@@ -151,7 +151,7 @@ namespace LORLANIX.ModuleManagement
             {
                 //Retrieve from profile
                 [eOperationElement.InvalidLockDownDate] = cCheckInvalidLockDownDate.Execute(this.CoreController.CoreControlDetail.Profile.GetProfileElement(this.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.LockDownDate), this),
-                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoSave()
+                [eOperationElement.IsNoSaveClinicHist] = this.CheckHistoricalNoSave()
 
             };
             operations.Import(base.PreEdit());
@@ -178,7 +178,7 @@ namespace LORLANIX.ModuleManagement
                 [eOperationElement.WarnDuplicateRecord] = this.CheckDuplicate(),
                 [eOperationElement.IsCompletePrompt] = this.CheckCompletePrompt(),
                 [eOperationElement.IsFileCorrectPrompt] = this.CheckFileCorrectPrompt(),
-                [eOperationElement.NoEditHistorical] = this.CheckHistoricalNoSave()
+                [eOperationElement.IsNoSaveClinicHist] = this.CheckHistoricalNoSave()
 
             };
             operations.Import(base.PreSave());
@@ -535,8 +535,8 @@ namespace LORLANIX.ModuleManagement
 
             switch (verifyType)
             {
+                case eVerifyType.Warn: // stands for VerifyAll: no declared member of its own
                 case eVerifyType.Idle:
-                case eVerifyType.Warn:
                     //Setting verification status to all fields verified assume the others flags are ignored
                     databystatus = "3981"; //System Generated "ACF"
                     break;
@@ -557,8 +557,8 @@ namespace LORLANIX.ModuleManagement
                         databystatus = "3982"; //AQIP
                     }
                     break;
-                case eVerifyType.Error:
-                case eVerifyType.Critical:
+                case eVerifyType.Information: // stands for Column: no declared member of its own
+                case eVerifyType.Critical: // stands for Custom: no declared member of its own
                     if (useqar)
                     {
                         if (status == "Y")
@@ -593,17 +593,17 @@ namespace LORLANIX.ModuleManagement
         {
             switch (verifyType)
             {
-                case eVerifyType.Idle:
+                case eVerifyType.Warn: // stands for VerifyAll: no declared member of its own
                     this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "4010"; // EMT Verification Partially Complete
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Idle:
                     this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3988"; // O : Not Coded
                     break;
                 case eVerifyType.Pass: 
                     this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3989"; // Q : EMT Verification (QA)
                     break;
-                case eVerifyType.Error:
-                case eVerifyType.Critical:
+                case eVerifyType.Information: // stands for Column: no declared member of its own
+                case eVerifyType.Critical: // stands for Custom: no declared member of its own
                     this.Fields["FK32308"].FieldElements[1][eFieldValueKey.Default] = "3990"; // E : EMT Verification In Progress
                     break;
                 default:  // Unrecognized Verify Type
@@ -623,7 +623,7 @@ namespace LORLANIX.ModuleManagement
             // before base.PreSave.
             switch (this.VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Idle: //ASH has missing data don't set anything
+                case eVerifyType.Information: //ASH has missing data don't set anything // stands for Column: no declared member of its own
                     completePrompt = false;
                     complete = "3993"; //Don't Know
                     break;
@@ -635,7 +635,7 @@ namespace LORLANIX.ModuleManagement
                     // when the record still says Unknown.
                     if (!completePrompt && this.Fields["FK32303"].FieldDetail.DefaultValue == "3991") this.SetFinishDate("FK30029", "FK30030"); //Complete
                     break;
-                case eVerifyType.Warn: //ACF
+                case eVerifyType.Idle: //ACF
                     if (!completePrompt)
                     {
                         complete = "3991"; //Complete

@@ -53,7 +53,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Error;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                 }
 
@@ -87,7 +87,7 @@ namespace LORLANIX.ModuleManagement
             // again in PreEdit, PreSave and PreDelete.
             operationElement[eOperationElement.IsFileCreate] = cCheckInvalidLockDownDate.Execute(CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DateFormat), this);
             operationElement[eOperationElement.IsFileCreate] = CheckFileCreate();
-            operationElement[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify();
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify();
             operationElement.Import(base.PostFill());
 
             //Default coder number
@@ -176,11 +176,11 @@ namespace LORLANIX.ModuleManagement
             // NoVerifyHistorical flag; all others pass on IsNoVerify.
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
 
@@ -214,11 +214,11 @@ namespace LORLANIX.ModuleManagement
 
             if (CheckHistoricalNoSave())
             {
-                operationElement[eOperationElement.NoEditHistorical] = true;
+                operationElement[eOperationElement.IsNoSaveClinicHist] = true;
             }
             else
             {
-                operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
+                operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             }
 
                 operationElement.Import(base.PreSave());
@@ -234,7 +234,7 @@ namespace LORLANIX.ModuleManagement
 
             // A link error is queued only when verification is Incomplete and the record still
             // carries the initial Complete code 9971. The base commands are gathered first.
-            if (VerifyType.VerifyTypeSystem == eVerifyType.Idle && Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
+            if (VerifyType.VerifyTypeSystem == eVerifyType.Information && Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
                 commands.Import(cSetAssessmentLinkErrorVALREFEN.Execute(ModuleElement.ModuleID, ModuleDataAccess.LinkKey, ModuleDataAccess.RecordKey));
             }
@@ -292,7 +292,7 @@ namespace LORLANIX.ModuleManagement
         {
 
             cOperationElement operationElement = new cOperationElement();
-            operationElement[eOperationElement.NoEditHistorical] = IsNoVerify;
+            operationElement[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
             operationElement.Import(base.PreVerify());
             return operationElement;
 
@@ -328,8 +328,8 @@ namespace LORLANIX.ModuleManagement
                 case eVerifyType.Error:
                     Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9952";
                     break;
-                case eVerifyType.Warn:
-                case eVerifyType.Critical:
+                case eVerifyType.Warn: // stands for Medicare: no declared member of its own
+                case eVerifyType.Information: // stands for Incomplete: no declared member of its own
                     Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9953";
                     break;
             }
@@ -411,7 +411,7 @@ namespace LORLANIX.ModuleManagement
             if (ModuleOwner != eModuleOwner.Module) return false;
 
             //Combined
-            IProfileElement profileElement = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CopyAssessment);
+            string profileElement = CoreController.CoreControlDetail.Profile.GetProfileElement(ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.CopyAssessment);
             bool combined = cCommonMethods.ParseBoolean(profileElement);
             // 9964 is the fallback status when the verify type is not Incomplete, Exists or None.
             string status = "9964";
@@ -419,7 +419,7 @@ namespace LORLANIX.ModuleManagement
 
             switch (VerifyType.VerifyTypeSystem)
             {
-                case eVerifyType.Idle:
+                case eVerifyType.Information: // stands for Incomplete: no declared member of its own
                     // An incomplete record is never treated as combined, so there is no prompt.
                     combined = false;
                     status = "9963";
@@ -444,7 +444,7 @@ namespace LORLANIX.ModuleManagement
 
                     }
                     break;
-                case eVerifyType.Pass:
+                case eVerifyType.Idle:
                     if (!combined)
                     {
                         status = "9961";

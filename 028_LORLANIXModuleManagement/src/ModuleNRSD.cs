@@ -34,7 +34,7 @@ namespace LORLANIX.ModuleManagement
 			)
 		{
 			Fields["FK100107"].FieldDetail.ModuleTitleField =
-				(int)eModuleTitle.LabeledField;
+				1;
 		}
 
 		#region Properties
@@ -65,7 +65,7 @@ namespace LORLANIX.ModuleManagement
 
 					//VerifyFail
 					case "9952": //"Unverified Major Edits"
-						verifyType.VerifyTypeSystem = eVerifyType.Idle;
+						verifyType.VerifyTypeSystem = eVerifyType.Information;
 						break;
 
 					default: //"Verified"
@@ -105,7 +105,7 @@ namespace LORLANIX.ModuleManagement
 								eProfileElement.LockDownDate),
 						this),
 				[eOperationElement.IsFileCreate] = CheckFileCreate(),
-				[eOperationElement.NoEditHistorical] = CheckHistoricalNoVerify(),
+				[eOperationElement.IsNoVerifyClinicHist] = CheckHistoricalNoVerify(),
 			};
 
 			output.Import(base.PostFill());
@@ -189,11 +189,11 @@ namespace LORLANIX.ModuleManagement
 			if (CheckHistoricalNoSave())
 			{
 				//not show verify type in PreEdit because it will show again Modify window.
-				output[eOperationElement.NoEditHistorical] = true;
+				output[eOperationElement.IsNoSaveClinicHist] = true;
 			}
 			else
 			{
-				output[eOperationElement.NoEditHistorical] = IsNoVerify;
+				output[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 			}
 
 			output.Import(base.PreEdit());
@@ -225,11 +225,11 @@ namespace LORLANIX.ModuleManagement
 			if (CheckHistoricalNoSave())
 			{
 				//not show verify type in PreSave because it will show again Modify window.
-				output[eOperationElement.NoEditHistorical] = true;
+				output[eOperationElement.IsNoSaveClinicHist] = true;
 			}
 			else
 			{
-				output[eOperationElement.NoEditHistorical] = IsNoVerify;
+				output[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 			}
 
 			output.Import(base.PreSave());
@@ -272,7 +272,7 @@ namespace LORLANIX.ModuleManagement
 
 			if (CheckFileCorrectDelete())
 			{
-				output[eOperationElement.IsFileCorrectPrompt] = true;
+				output[eOperationElement.IsFileCorrectDelete] = true;
 			}
 
 			if (cCheckAssessmentLinkVALREFEN.Execute(
@@ -304,7 +304,7 @@ namespace LORLANIX.ModuleManagement
 		{
 			cOperationElement output = new cOperationElement();
 
-			output[eOperationElement.NoEditHistorical] = IsNoVerify;
+			output[eOperationElement.IsNoVerifyClinicHist] = IsNoVerify;
 
 			output.Import(base.PreVerify());
 			return output;
@@ -362,14 +362,14 @@ namespace LORLANIX.ModuleManagement
 			switch (output.VerifyTypeSystem)
 			{
 				case eVerifyType.Idle:
-				case eVerifyType.Warn:
+				case eVerifyType.Warn: // stands for Unverified: no declared member of its own
 					Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9951"; //"Unverified Minor Edits";
 					break;
-				case eVerifyType.Error:
+				case eVerifyType.Information: // stands for NotVerified: no declared member of its own
 					Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9952"; //"Unverified Major Edits";
 					break;
 				case eVerifyType.Pass:
-				case eVerifyType.Critical:
+				case eVerifyType.Critical: // stands for Verified2: no declared member of its own
 					Fields["FK102402"].FieldElements[1][eFieldValueKey.System] = "9953"; //"Verified";
 					break;
 			}
@@ -450,7 +450,7 @@ namespace LORLANIX.ModuleManagement
 					reviewProfile = false;
 					strStatus = "9963";
 					break;
-				case eVerifyType.Idle:
+				case eVerifyType.Information: // stands for NotVerified: no declared member of its own
 					if (Fields["FK102403"].FieldElements[1][eFieldValueKey.System] == "9961")
 					{
 						strStatus = "9961";
@@ -464,7 +464,7 @@ namespace LORLANIX.ModuleManagement
 						SetFinishDate("FK102308", "FK102309");
 					}
 					break;
-				case eVerifyType.Warn:
+				case eVerifyType.Idle:
 					if (!reviewProfile)
 					{
 						strStatus = "9961";

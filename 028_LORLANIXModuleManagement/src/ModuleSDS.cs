@@ -24,7 +24,7 @@ namespace LORLANIX.ModuleManagement
             : base(userID, coreController, moduleElement, moduleDataAccess, moduleTrigger, moduleGrouper, new SDS_RuleSetFactory())
         {
             // The patient field is marked as a title field so it shows in the module title.
-            Fields["FK20020"].FieldDetail.ModuleTitleField = (int)eModuleTitleField.Yes;
+            Fields["FK20020"].FieldDetail.ModuleTitleField = 1;
         }
         #endregion
 
@@ -50,7 +50,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Pass;
                         break;
                     case "16062":
-                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
+                        verifyType.VerifyTypeSystem = eVerifyType.Information;
                         break;
                     default:
                         verifyType.VerifyTypeSystem = eVerifyType.Idle;
@@ -67,7 +67,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeEMT = eVerifyType.Pass;
                         break;
                     case "16065":
-                        verifyType.VerifyTypeEMT = eVerifyType.Pass;
+                        verifyType.VerifyTypeEMT = eVerifyType.Information;
                         break;
                     default:
                         verifyType.VerifyTypeEMT = eVerifyType.Idle;
@@ -130,7 +130,7 @@ namespace LORLANIX.ModuleManagement
 
         private void BuildCustomScreen_GALNEVIK()
         {
-            if (ModuleOwner == eModuleOwner.Module
+            if (ModuleOwner == eModuleOwner.GALNEVIK
                 && Fields["FK22807"].FieldDetail.FieldVisible == eFieldVisible.VISIBLE)
             {
                 customerScreen = new GALNEVIK_CustomerScreen(this);
@@ -189,7 +189,7 @@ namespace LORLANIX.ModuleManagement
                     = Convert.ToInt32(ModuleElement.IsProfile).ToString();
 
             Fields["FK20002"].FieldElements[1][eFieldValueKey.System]
-                    = ((int)eAppType.IP).ToString();
+                    = ((int)eModuleType.SDS).ToString();
 
             Fields["FK20003"].FieldElements[1][eFieldValueKey.System]
                     = 20000.ToString();
@@ -385,9 +385,9 @@ namespace LORLANIX.ModuleManagement
             // The log is written before the detail rows are purged, while the field values are
             // still loaded.
             string patientName = cGetFullName.Execute(
-                Fields[FieldKey.LastNameKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.FirstNameKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.MiddleNameKey].FieldElements[1][eFieldValueKey.System]);
+                Fields[FieldKeysSDS.LastName].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKeysSDS.FirstName].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKeysSDS.MiddleName].FieldElements[1][eFieldValueKey.System]);
 
             cSavePurgeLog.Execute(
                 CoreController.CoreControlDetail,
@@ -395,21 +395,24 @@ namespace LORLANIX.ModuleManagement
                 (int)ModuleElement.ModuleType,
                 (int)ModuleElement.ModuleID,
                 ModuleDataAccess.RecordKey,
-                Fields[FieldKey.ChartNumberKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.MRNOKey].FieldElements[1][eFieldValueKey.System],
+                // Arguments in cSavePurgeLog order, read from the SDS keys that match the DAD purge (FK1xxxx -> FK2xxxx).
+                Fields[FieldKeysSDS.InstitutionNumber].FieldElements[1][eFieldValueKey.Description],
+                Fields[FieldKeysSDS.ChartNumber].FieldElements[1][eFieldValueKey.Description],
                 patientName,
-                Fields[FieldKey.InHospitalDateKey].FieldElements[1][eFieldValueKey.System],
+                Fields["FK20507"].FieldElements[1][eFieldValueKey.Description],
                 "",
-                Fields[FieldKey.DischargeDateKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.DischargeTimeKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.DischargeStatusKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.BirthDateKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.BirthTimeKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.SexKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.CaseStatusKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.VerifyTypeKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.VerifyTypeEMTKey].FieldElements[1][eFieldValueKey.System],
-                Fields[FieldKey.VerifyDateKey].FieldElements[1][eFieldValueKey.System]);
+                Fields["FK20007"].FieldElements[1][eFieldValueKey.System],
+                Fields["FK20008"].FieldElements[1][eFieldValueKey.System],
+                Fields["FK22607"].FieldElements[1][eFieldValueKey.System],
+                Fields[FieldKeysSDS.BatchYear].FieldElements[1][eFieldValueKey.Description],
+                Fields[FieldKeysSDS.BatchPeriod].FieldElements[1][eFieldValueKey.Description],
+                Fields[FieldKeysSDS.BatchNumber].FieldElements[1][eFieldValueKey.Description],
+                Fields[FieldKeysSDS.AbstractNumber].FieldElements[1][eFieldValueKey.Description],
+                Fields["FK22603"].FieldElements[1][eFieldValueKey.Description],
+                Fields["FK22602"].FieldElements[1][eFieldValueKey.Description],
+                Fields["FK22604"].FieldElements[1][eFieldValueKey.Description],
+                Fields["FK22605"].FieldElements[1][eFieldValueKey.Description],
+                Fields[FieldKeysSDS.UniversalEpisodeIdentifie].FieldElements[1][eFieldValueKey.Description]);
             #endregion
 
             #region 刪除明細檔
@@ -518,7 +521,7 @@ namespace LORLANIX.ModuleManagement
 
         private void SetInputFields()
         {
-            if (ModuleOwner == eModuleOwner.Module)
+            if (ModuleOwner == eModuleOwner.GALNEVIK)
             {
                 #region review in date
                 // The review-in date, time and user are filled only when the date is not valid, so
@@ -584,7 +587,7 @@ namespace LORLANIX.ModuleManagement
             sb.Append(" and v.AdmitTime = @admitTime ");
             commandDetail.CommandText = sb.ToString();
             commandDetail.Parameters.Include(new cParameter("@isProfile", DbType.Int32, 0, 0));
-            commandDetail.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eAppType.IP));
+            commandDetail.Parameters.Include(new cParameter("@AppType", DbType.Int32, 0, (int)eModuleType.SDS));
             // Empty key fields become zero, so an empty region or hospital only matches records
             // where that column is 0 or null.
             commandDetail.Parameters.Include(new cParameter("@recordKey", DbType.Int64, 0, cCommonMethods.IsNullDefaultZero(ModuleDataAccess.RecordKey.ToString())));
@@ -606,17 +609,17 @@ namespace LORLANIX.ModuleManagement
             {
                 // Temporary and Valid share one system code, and Warning shares one with
                 // Unverified. Any other state leaves the field unchanged.
-                case eVerifyType.Idle:
+                case eVerifyType.Warn: // stands for Temporary: no declared member of its own
                 case eVerifyType.Pass:
                     Fields["FK22602"].FieldElements[1][eFieldValueKey.System]
                         = "16061";
                     break;
-                case eVerifyType.Error:
+                case eVerifyType.Information: // stands for Completed: no declared member of its own
                     Fields["FK22602"].FieldElements[1][eFieldValueKey.System]
                         = "16062";
                     break;
-                case eVerifyType.Warn:
-                case eVerifyType.Critical:
+                case eVerifyType.Critical: // stands for Warning: no declared member of its own
+                case eVerifyType.Idle:
                     Fields["FK22602"].FieldElements[1][eFieldValueKey.System]
                         = "16063";
                     break;
@@ -630,7 +633,7 @@ namespace LORLANIX.ModuleManagement
             switch (verifyType)
             {
                 // Unlike the system status, Temporary gets its own EMT code here.
-                case eVerifyType.Idle:
+                case eVerifyType.Warn: // stands for Temporary: no declared member of its own
                     Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16067";
                     break;
@@ -638,12 +641,12 @@ namespace LORLANIX.ModuleManagement
                     Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16064";
                     break;
-                case eVerifyType.Error:
+                case eVerifyType.Information: // stands for Completed: no declared member of its own
                     Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16065";
                     break;
-                case eVerifyType.Warn:
-                case eVerifyType.Critical:
+                case eVerifyType.Critical: // stands for Warning: no declared member of its own
+                case eVerifyType.Idle:
                     Fields["FK22608"].FieldElements[1][eFieldValueKey.System]
                         = "16066";
                     break;
@@ -654,7 +657,7 @@ namespace LORLANIX.ModuleManagement
         #region 顯示相關檢查
         private bool CheckCompletePrompt()
         {
-            if(ModuleOwner != eModuleOwner.Module)
+            if(ModuleOwner != eModuleOwner.GALNEVIK)
             {
                 return false;
             }
@@ -673,7 +676,7 @@ namespace LORLANIX.ModuleManagement
                     #endregion
                     break;
 
-                case eVerifyType.Pass:
+                case eVerifyType.Information: // stands for Completed: no declared member of its own
                     #region 審查狀態為｢已完成｣ - 檢查檔(人工項目)
                     if (Fields["FK22603"].FieldElements[1][eFieldValueKey.System] == "16071")
                     {
@@ -698,7 +701,7 @@ namespace LORLANIX.ModuleManagement
                     #endregion
 
                     break;
-                case eVerifyType.Warn:
+                case eVerifyType.Pass:
                     #region 審查狀態為｢未抽換｣
                     // SetComplete runs again only when the status is not already 16071 or the
                     // finish date is missing. An existing finish date is kept unless the status
@@ -804,7 +807,7 @@ namespace LORLANIX.ModuleManagement
         #region 結帳相關檢查
         private bool CheckHL7OutSend()
         {
-            if(ModuleOwner != eModuleOwner.Module)
+            if(ModuleOwner != eModuleOwner.GALNEVIK)
             {
                 return false;
             }

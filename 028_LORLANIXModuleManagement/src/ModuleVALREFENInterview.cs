@@ -258,14 +258,14 @@ namespace LORLANIX.ModuleManagement
             switch (verifyTypes.VerifyTypeSystem)
             {
                 case eVerifyType.Idle://System Verified
-                case eVerifyType.Error://SystemVerifyOverride
+                case eVerifyType.Critical://SystemVerifyOverride // stands for FailsOptionalRules: no declared member of its own
                     this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9951";
                     break;
-                case eVerifyType.Warn://Invalid
+                case eVerifyType.Error://Invalid
                     this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9952";
                     break;
                 case eVerifyType.Pass:
-                case eVerifyType.Critical: //Not Verified, Retrieved, Complete
+                case eVerifyType.Information: //Not Verified, Retrieved, Complete // stands for Confirmed: no declared member of its own
                     this.Fields["FK102402"].FieldElements[1][ClassInterfaces.eFieldValueKey.System] = "9953";
                     break;
             }

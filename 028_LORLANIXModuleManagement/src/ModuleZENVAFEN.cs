@@ -42,7 +42,7 @@ namespace LORLANIX.ModuleManagement
                         verifyType.VerifyTypeSystem = eVerifyType.Warn;
                         break;
                     default:
-                        verifyType.VerifyTypeSystem = eVerifyType.Pass;
+                        verifyType.VerifyTypeSystem = eVerifyType.Idle;
                         break;
                 }
 
@@ -261,11 +261,11 @@ namespace LORLANIX.ModuleManagement
                     Fields["FK400802"].FieldElements[1][eFieldValueKey.System] = 22363.ToString();
                     break;
                 case eVerifyType.Pass:
-                case eVerifyType.Error:
+                case eVerifyType.Information: // stands for vtMachineVerifyComplete: no declared member of its own
                     Fields["FK400802"].FieldElements[1][eFieldValueKey.System] = 22364.ToString();
                     break;
-                case eVerifyType.Critical:
-                case eVerifyType.Information:
+                case eVerifyType.Idle:
+                case eVerifyType.Critical: // stands for vtCoderVerifyComplete: no declared member of its own
                     Fields["FK400802"].FieldElements[1][eFieldValueKey.System] = 22362.ToString();
                     break;
             }
@@ -286,7 +286,7 @@ namespace LORLANIX.ModuleManagement
             switch (VerifyType.VerifyTypeSystem)
             {
                 // Coder-verified records are forced to not complete, with no prompt.
-                case eVerifyType.Pass:
+                case eVerifyType.Idle:
 
                     show = false;
                     valueData = "22372";
@@ -300,7 +300,7 @@ namespace LORLANIX.ModuleManagement
                         valueData = "22373"; // ask prompt
 
                     break;
-                case eVerifyType.Error:
+                case eVerifyType.Pass:
 
                     // When prompting is off, machine-verified records are marked complete
                     // silently. When prompting is on, the status is reset to not complete pending

@@ -55,9 +55,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public void Fill(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS 
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS 
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06)
                 return;
 
             FillGrouperRUG(module);
@@ -69,9 +69,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public void Calculate(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06)
                 return;
 
             ExecuteGrouper(module);
@@ -88,9 +88,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public bool CheckChange(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06)
                 return false;
 
             // When the gate fails, the method reports no change even if result fields were edited,
@@ -119,9 +119,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         public ICommands Commands(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06)
                 return null;
 
             cCommands commands = new cCommands();
@@ -145,9 +145,9 @@ namespace LORLANIX.ModuleManagement
         #region Helper Methods
         private bool Check(IModule module)
         {
-            if (module.ModuleElement.ModuleType != Enumerations.eModuleType.IRRS
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_0R
-                || module.ModuleElement.ModuleID == (int)Enumerations.eModuleID.CurrentIRRS_06)
+            if (module.ModuleElement.ModuleType != eModuleType.IRRS
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R
+                || module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06)
                 return false;
 
             // This is the gate for every grouper step in this class. It returns true only when the

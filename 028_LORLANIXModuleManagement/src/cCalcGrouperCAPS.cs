@@ -79,8 +79,8 @@ namespace LORLANIX.ModuleManagement {
 		}
 
 		private long Calculate_ActivitiesDailyLiving(){
-			string fimAt = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202507", iIndex:1);
-			string map = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202504", iIndex:1);
+			string fimAt = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202507", occurrence: 1);
+			string map = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202504", occurrence: 1);
 
 			int fimAtIndex = Common.cCommonMethods.ParseInteger (fimAt) ;
 			int mapIndex = Common.cCommonMethods.ParseInteger (map) ;
@@ -91,20 +91,20 @@ namespace LORLANIX.ModuleManagement {
 				return -1;
 			}
 
-			string mq = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201474", iIndex:1);
-			string pq = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201465", iIndex:1);
-			string cateterFoley = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", iIndex:1);
-			string conducao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202092", iIndex:1);
-			string kt = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201196", iIndex:1);
-			string nursingTime = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201368", iIndex:1);
-			string drenoGastrostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", iIndex:1);
-			string drenoIleastomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", iIndex:1);
-			string drenoColostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", iIndex:1);
-			string drenostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", iIndex:1);
-			string drenoJeujunostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200620", iIndex:1);
-			string incontinence = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202037", iIndex:1);
-			string feridasPressao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201463", iIndex:1);
-			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201475", iIndex:1);
+			string mq = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201474", occurrence: 1);
+			string pq = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201465", occurrence: 1);
+			string cateterFoley = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", occurrence: 1);
+			string conducao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202092", occurrence: 1);
+			string kt = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201196", occurrence: 1);
+			string nursingTime = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201368", occurrence: 1);
+			string drenoGastrostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", occurrence: 1);
+			string drenoIleastomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", occurrence: 1);
+			string drenoColostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", occurrence: 1);
+			string drenostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", occurrence: 1);
+			string drenoJeujunostomia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200620", occurrence: 1);
+			string incontinence = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202037", occurrence: 1);
+			string feridasPressao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201463", occurrence: 1);
+			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201475", occurrence: 1);
 
 			int conducaoIndex = Common.cCommonMethods.ParseInteger (conducao);
 			int incontinenceIndex = Common.cCommonMethods.ParseInteger (incontinence);
@@ -145,11 +145,11 @@ namespace LORLANIX.ModuleManagement {
 			return result;
 		}
 		private long Calculate_PhysicalRestraints(){
-			int mapIndex = Common.cCommonMethods.ParseInteger (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202504", iIndex:1));
-			string restrictive = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
-			string sedentary = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201330", iIndex:1);
-			string lid4 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202084", iIndex:1);
-			string lid5 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202086", iIndex:1);
+			int mapIndex = Common.cCommonMethods.ParseInteger (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202504", occurrence: 1));
+			string restrictive = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
+			string sedentary = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201330", occurrence: 1);
+			string lid4 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202084", occurrence: 1);
+			string lid5 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202086", occurrence: 1);
 
 			if (restrictive == "0" && sedentary == "0")
 				if (lid4 == "1" || lid4 == "2" || lid5 == "1" || lid5 == "2") {
@@ -169,30 +169,30 @@ namespace LORLANIX.ModuleManagement {
 			return 27004; //critical low
 		}
 		private long Calculate_CognitiveLoss(){
-			string fimAt = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202507", iIndex:1);
-			string map = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202504", iIndex:1);
+			string fimAt = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202507", occurrence: 1);
+			string map = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202504", occurrence: 1);
 
 			int fimAtIndex = Common.cCommonMethods.ParseInteger (fimAt);
 			int mapIndex = Common.cCommonMethods.ParseInteger (map);
 
-			string cbs1 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", iIndex:1);
-			string cbs2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", iIndex:1);
-			string cbs3 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", iIndex:1);
-			string cbs4 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", iIndex:1);
-			string cbs5 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", iIndex:1);
-			string cbs6 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", iIndex:1);
-			string cbs7 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201320", iIndex:1);
-			string cbs8 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201324", iIndex:1);
-			string cbs9 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200904", iIndex:1);
-			string cbs10 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200905", iIndex:1);
-			string cbs11 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200932", iIndex:1);
-			string cbs122 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200936", iIndex:1);
-			string cbs13 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200620", iIndex:1);
-			string cbs14 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201475", iIndex:1);
-			string cbs15 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", iIndex:1);
-			string cbs16 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200732", iIndex:1);
-			string cbs171 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200741", iIndex:1);
-			string restrictive = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
+			string cbs1 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", occurrence: 1);
+			string cbs2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", occurrence: 1);
+			string cbs3 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", occurrence: 1);
+			string cbs4 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", occurrence: 1);
+			string cbs5 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", occurrence: 1);
+			string cbs6 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", occurrence: 1);
+			string cbs7 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201320", occurrence: 1);
+			string cbs8 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201324", occurrence: 1);
+			string cbs9 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200904", occurrence: 1);
+			string cbs10 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200905", occurrence: 1);
+			string cbs11 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200932", occurrence: 1);
+			string cbs122 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200936", occurrence: 1);
+			string cbs13 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200620", occurrence: 1);
+			string cbs14 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201475", occurrence: 1);
+			string cbs15 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", occurrence: 1);
+			string cbs16 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200732", occurrence: 1);
+			string cbs171 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200741", occurrence: 1);
+			string restrictive = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
 
 			int count = 0;
 			if (cbs1 == "2") { count++; }
@@ -236,13 +236,13 @@ namespace LORLANIX.ModuleManagement {
 			return -1; //invalid result => cannot calculate
 		}
 		private long Calculate_Delirium(){
-			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
-			string CBS1 =Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", iIndex:1);
-			string CBS2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", iIndex:1);
-			string CBS3 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", iIndex:1);
-			string CBS4 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", iIndex:1);
-			string CBS5 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", iIndex:1);
-			string CBS6 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", iIndex:1);
+			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
+			string CBS1 =Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", occurrence: 1);
+			string CBS2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", occurrence: 1);
+			string CBS3 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", occurrence: 1);
+			string CBS4 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", occurrence: 1);
+			string CBS5 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", occurrence: 1);
+			string CBS6 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", occurrence: 1);
 
 			// Katz "1" gives high before any CBS item is checked. Any value other than "0" or "1"
 			// gives -1.
@@ -264,10 +264,10 @@ namespace LORLANIX.ModuleManagement {
 			return -1; //invalid result => cannot calculate
 		}
 		private long Calculate_Communication(){
-			string CBS12 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200732", iIndex:1);
-			string CBS13 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200741", iIndex:1);
-			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
-			string CBS11 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", iIndex:1);
+			string CBS12 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200732", occurrence: 1);
+			string CBS13 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200741", occurrence: 1);
+			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
+			string CBS11 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", occurrence: 1);
 
 			int CBS12Index = Common.cCommonMethods.ParseInteger (CBS12);
 			int CBS13Index = Common.cCommonMethods.ParseInteger (CBS13);
@@ -298,8 +298,8 @@ namespace LORLANIX.ModuleManagement {
 			return -1; //invalid result => cannot calculate
 		}
 		private long Calculate_Mood(){
-			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
-			int PHQ_9 = Common.cCommonMethods.ParseInteger (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202508", iIndex:1));
+			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
+			int PHQ_9 = Common.cCommonMethods.ParseInteger (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202508", occurrence: 1));
 
 			if (Katz == "1") {
 				return 27015; //high
@@ -322,14 +322,14 @@ namespace LORLANIX.ModuleManagement {
 			return -1; //invalid result => cannot calculate
 		}
 		private long Calculate_Behaviour(){
-			string CBS 			= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200932", 	iIndex:1);
-			string CBS121 		= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200934", 	iIndex:1);
-			string CBS122 		= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200936", 	iIndex:1);
-			string CBS_input 	= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200938", 	iIndex:1);
-			string CBS_verbal 	= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200940", 	iIndex:1);
-			string Katz 		= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", 	iIndex:1);
+			string CBS 			= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200932", 	occurrence: 1);
+			string CBS121 		= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200934", 	occurrence: 1);
+			string CBS122 		= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200936", 	occurrence: 1);
+			string CBS_input 	= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200938", 	occurrence: 1);
+			string CBS_verbal 	= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200940", 	occurrence: 1);
+			string Katz 		= Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", 	occurrence: 1);
 			int PHQ_9 			= Common.cCommonMethods.ParseInteger 
-									   (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202508", 	iIndex:1));
+									   (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202508", 	occurrence: 1));
 
 			int ImpairedBehaviour = 0;
 
@@ -371,14 +371,14 @@ namespace LORLANIX.ModuleManagement {
 			return -1; //invalid result => cannot calculate
 		}
 		private long Calculate_Activities(){
-			string SOCIALIZARSE = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200917", iIndex:1);
-			string SOCIALIZARSE2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200918", iIndex:1);
-			string DISPOSITIVO1 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201004", iIndex:1);
-			string DISPOSITIVO2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201006", iIndex:1);
-			string DISPOSITIVO_2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201006", iIndex:1);
-			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", iIndex:1);
-			string FIMAT = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201812", iIndex:1);
-			string KatzActual = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
+			string SOCIALIZARSE = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200917", occurrence: 1);
+			string SOCIALIZARSE2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200918", occurrence: 1);
+			string DISPOSITIVO1 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201004", occurrence: 1);
+			string DISPOSITIVO2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201006", occurrence: 1);
+			string DISPOSITIVO_2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201006", occurrence: 1);
+			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", occurrence: 1);
+			string FIMAT = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201812", occurrence: 1);
+			string KatzActual = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
 
 			// When the field is not numeric, 99999 makes the "<= 2" test below fail, so a missing
 			// value can never select limited access.
@@ -420,9 +420,9 @@ namespace LORLANIX.ModuleManagement {
 		}
 		private long Calculate_SocialRelationship(){
 			string fim = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202507", 1);
-			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
-			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200741", iIndex:1);
-			string friendRelationship = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201008", iIndex:1);
+			string Katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
+			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200741", occurrence: 1);
+			string friendRelationship = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201008", occurrence: 1);
 
 			int fimIndex = Common.cCommonMethods.ParseInteger (fim);
 			// Same sentinel as in Calculate_Activities: a non-numeric CBS17 never meets "<= 2".
@@ -457,8 +457,8 @@ namespace LORLANIX.ModuleManagement {
 			//(LID10 = 1) and (LID11 = 0) -> plan
 			//(LID10 = 0) -> no deficits
 
-			string LID10 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201463", iIndex:1);
-			string LID11 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201464", iIndex:1);
+			string LID10 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201463", occurrence: 1);
+			string LID11 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201464", occurrence: 1);
 
 			// Checked before the plan test. Any LID10 value other than "1" ends as no deficits.
 			if (LID10 == "1" && LID11 == "1") {
@@ -472,8 +472,8 @@ namespace LORLANIX.ModuleManagement {
 			return 27025; //no deficits
 		}
 		private long Calculate_Pain(){
-			string LID34 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201432", iIndex:1);
-			string LID35 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201433", iIndex:1);
+			string LID34 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201432", occurrence: 1);
+			string LID35 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201433", occurrence: 1);
 
 			// LID35 "3" gives mitigation whatever LID34 holds.
 			if (LID35 == "3") {
@@ -490,15 +490,15 @@ namespace LORLANIX.ModuleManagement {
 			return 27028;//no deficits
 		}
 		private long Calculate_PressureUlcer(){
-			string pus = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201712", iIndex:1);
-			string stagesNum = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201713", iIndex:1);
+			string pus = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201712", occurrence: 1);
+			string stagesNum = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201713", occurrence: 1);
 
-			string lesao_pressao1 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201103", iIndex:1);
-			string lesao_pressao2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201104", iIndex:1);
-			string lesao_pressao3 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201105", iIndex:1);
-			string dor = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201226", iIndex:1);
-			string secreccao_purulenta = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201721", iIndex:1);
-			string sinais_infecao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201757", iIndex:1);
+			string lesao_pressao1 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201103", occurrence: 1);
+			string lesao_pressao2 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201104", occurrence: 1);
+			string lesao_pressao3 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201105", occurrence: 1);
+			string dor = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201226", occurrence: 1);
+			string secreccao_purulenta = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201721", occurrence: 1);
+			string sinais_infecao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201757", occurrence: 1);
 
 			int pusIndex = Common.cCommonMethods.ParseInteger (pus);
 			int stagesNumIndex = Common.cCommonMethods.ParseInteger (stagesNum);
@@ -525,9 +525,9 @@ namespace LORLANIX.ModuleManagement {
 		}
 		private long Calculate_CardioRespiratoryConditions(){
 
-			string dispneia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201444", iIndex:1);
-			string dtc_cp = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201415", iIndex:1);
-			string arrt_cardiaca_iam = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201409", iIndex:1);
+			string dispneia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201444", occurrence: 1);
+			string dtc_cp = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201415", occurrence: 1);
+			string arrt_cardiaca_iam = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201409", occurrence: 1);
 
 			// The module ID decides the method. These three modules calculate from the current
 			// fields. Module 200003 reuses the last stored value, and every other module gets -1.
@@ -539,7 +539,7 @@ namespace LORLANIX.ModuleManagement {
 				return 27035;//no deficits
 			}
 			else if ((int) this.Module.ModuleElement.ModuleID == 200003){
-				string previousDate = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200007", iIndex:1);
+				string previousDate = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200007", occurrence: 1);
 
 				// Without a valid earlier date, today's date is used as the reference for the
 				// stored-value lookup.
@@ -564,9 +564,9 @@ namespace LORLANIX.ModuleManagement {
 		}
 		private long Calculate_Undernutrition(){
 
-			string altura = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201512", iIndex:1);
-			string peso = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201513", iIndex:1);
-			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201475", iIndex:1);
+			string altura = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201512", occurrence: 1);
+			string peso = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201513", occurrence: 1);
+			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201475", occurrence: 1);
 
 			int alturaInt = Common.cCommonMethods.ParseInteger(altura);
 			double pesoValue = Common.cCommonMethods.ParseDouble(peso);
@@ -613,31 +613,31 @@ namespace LORLANIX.ModuleManagement {
 		}
 		private long Calculate_Dehydration(){
 
-			string infecao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201215", iIndex:1);
-			string perdaApetite = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201418", iIndex:1);
+			string infecao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201215", occurrence: 1);
+			string perdaApetite = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201418", occurrence: 1);
 
-			string bucamente_hidratadas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", iIndex:1);
-			string pele_seca_frouxa = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", iIndex:1);
-			string turgor_cutaneo_alterado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", iIndex:1);
-			string membranas_mucosas_secas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", iIndex:1);
-			string extremidades_pele_marmoreada = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", iIndex:1);
-			string temperatura_alta = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", iIndex:1);
+			string bucamente_hidratadas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", occurrence: 1);
+			string pele_seca_frouxa = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", occurrence: 1);
+			string turgor_cutaneo_alterado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", occurrence: 1);
+			string membranas_mucosas_secas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200617", occurrence: 1);
+			string extremidades_pele_marmoreada = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200618", occurrence: 1);
+			string temperatura_alta = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", occurrence: 1);
 
-			string datas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201411", iIndex:1);
-			string glicocorticoide = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201409", iIndex:1);
-			string antipsicoticos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201416", iIndex:1);
-			string diureticos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201214", iIndex:1);
-			string feridasNao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201406", iIndex:1);
-			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201407", iIndex:1);
+			string datas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201411", occurrence: 1);
+			string glicocorticoide = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201409", occurrence: 1);
+			string antipsicoticos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201416", occurrence: 1);
+			string diureticos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201214", occurrence: 1);
+			string feridasNao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201406", occurrence: 1);
+			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201407", occurrence: 1);
 
 			string alcool = "";
 			// Which field is read depends on the module. For other modules the value stays empty
 			// and is never counted.
 			if ((int) Module.ModuleElement.ModuleID == 200005 || (int) Module.ModuleElement.ModuleID == 200006 || (int) Module.ModuleElement.ModuleID == 200007) {
-				alcool = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201514", iIndex:1);
+				alcool = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201514", occurrence: 1);
 			}
 			if ((int) Module.ModuleElement.ModuleID == 200003) {
-				alcool = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201515", iIndex:1);
+				alcool = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201515", occurrence: 1);
 			}
 
 			int numberRiskFactors = 0;
@@ -673,9 +673,9 @@ namespace LORLANIX.ModuleManagement {
 		}
 		private long Calculate_FeedingTube(){
 
-			string acessoEnteral = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201534", iIndex:1);
-			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", iIndex:1);
-			string katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
+			string acessoEnteral = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201534", occurrence: 1);
+			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", occurrence: 1);
+			string katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
 
 			//critical low condition
 			if (acessoEnteral == "1")
@@ -699,13 +699,13 @@ namespace LORLANIX.ModuleManagement {
 			return 27043; //no deficit condition
 		}
 		private long Calculate_AppropriateMedications(){
-			string antipsicotico = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201444", iIndex:1);
-			string glicocorticoide = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201409", iIndex:1);
-			string agenteAntibacteriano = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201410", iIndex:1);
-			string Benzodiazepinas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201415", iIndex:1);
-			string hipoglicemiante = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201474", iIndex:1);
-			string katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", iIndex:1);
-			string n_medicamentos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201902", iIndex:1);
+			string antipsicotico = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201444", occurrence: 1);
+			string glicocorticoide = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201409", occurrence: 1);
+			string agenteAntibacteriano = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201410", occurrence: 1);
+			string Benzodiazepinas = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201415", occurrence: 1);
+			string hipoglicemiante = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201474", occurrence: 1);
+			string katz = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", occurrence: 1);
+			string n_medicamentos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201902", occurrence: 1);
 
 			int medicationsCounter = 0;
 			if (antipsicotico == "1") { medicationsCounter++; }
@@ -728,7 +728,7 @@ namespace LORLANIX.ModuleManagement {
 				return 27046;//no deficits
 			}
 			else if ((int) this.Module.ModuleElement.ModuleID == 200003){
-				string previousDate = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200007", iIndex:1);
+				string previousDate = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200007", occurrence: 1);
 
 				if (!Common.cCommonMethods.IsDate(previousDate))
 				{
@@ -749,19 +749,19 @@ namespace LORLANIX.ModuleManagement {
 			}	
 		}
 		private long Calculate_UrinaryIncontinence(){
-			string pq = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201465", iIndex:1);
-			string conducao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201196", iIndex:1);
-			string incontinence = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201226", iIndex:1);
-			string nursingTime = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201368", iIndex:1);
-			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201215", iIndex:1);
+			string pq = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201465", occurrence: 1);
+			string conducao = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201196", occurrence: 1);
+			string incontinence = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201226", occurrence: 1);
+			string nursingTime = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201368", occurrence: 1);
+			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201215", occurrence: 1);
 
-			string mapIndex = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201107", iIndex:1);
+			string mapIndex = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201107", occurrence: 1);
 
-			string mapDecimals = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", iIndex:1);
+			string mapDecimals = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200602", occurrence: 1);
 
-			string cbs17aDecimals = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", iIndex:1);
-			string tp_urinos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201203", iIndex:1);
-			string infecaoUrinariaCurso = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201223", iIndex:1);
+			string cbs17aDecimals = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", occurrence: 1);
+			string tp_urinos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201203", occurrence: 1);
+			string infecaoUrinariaCurso = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201223", occurrence: 1);
 
 			int mapDecimalsIndex = Common.cCommonMethods.ParseInteger (mapIndex);
 			int critical = 0;
@@ -812,20 +812,20 @@ namespace LORLANIX.ModuleManagement {
 		}
 		private long Calculate_BowelConditions(){
 
-			string CBS20 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201119", iIndex:1);
-			string laxantes = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201188", iIndex:1);
-			string nursingTime = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201368", iIndex:1);
-			string cateterFoley = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", iIndex:1);
-			string tp_urinos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201203", iIndex:1);
-			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201465", iIndex:1);
-			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", iIndex:1);
-			string tr_intestinal = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201117", iIndex:1);
-			string MAP = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201103", iIndex:1);
-			string gi_normal = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", iIndex:1);
-			string saon_normais = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", iIndex:1);
-			string havia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", iIndex:1);
-			string abdomen_distendido = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", iIndex:1);
-			int fimAtIndex = Common.cCommonMethods.ParseInteger (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201202", iIndex:1));
+			string CBS20 = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201119", occurrence: 1);
+			string laxantes = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201188", occurrence: 1);
+			string nursingTime = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201368", occurrence: 1);
+			string cateterFoley = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK202111", occurrence: 1);
+			string tp_urinos = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201203", occurrence: 1);
+			string drenoNaoCalculado = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201465", occurrence: 1);
+			string CBS17a = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200612", occurrence: 1);
+			string tr_intestinal = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201117", occurrence: 1);
+			string MAP = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201103", occurrence: 1);
+			string gi_normal = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200614", occurrence: 1);
+			string saon_normais = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200615", occurrence: 1);
+			string havia = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200616", occurrence: 1);
+			string abdomen_distendido = Common.cCommonMethods.GetFieldValidValue (this.Module, "FK200619", occurrence: 1);
+			int fimAtIndex = Common.cCommonMethods.ParseInteger (Common.cCommonMethods.GetFieldValidValue (this.Module, "FK201202", occurrence: 1));
 
 			int critical = 0;
 

@@ -106,12 +106,13 @@ namespace LORLANIX.ModuleManagement
 
         #region Calculation methods
 
+        // The two admission module ids are taken as MHRSA (admission) and MHRSC.
         private Int64 CalculateViolence()
         {
             // Only the two admin module types listed here check this extra field first. For any
             // other module it is skipped, and only the clinical findings below decide. A "1" here
             // returns at once, and the later fields are not read.
-            if (Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.Indpat_Admin || Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.ProvStat_Admin)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSA || Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSC)
             {
                 if (LORLANIX.Common.cCommonMethods.GetFieldValidValue(Module, "FK300403") == "1")
                     return 312801;
@@ -140,7 +141,7 @@ namespace LORLANIX.ModuleManagement
         {
             // As in CalculateViolence, only the two admin module types check this field before the
             // findings below. A "1" returns the on value without reading the rest.
-            if (Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.Indpat_Admin || Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.ProvStat_Admin)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSA || Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSC)
             {
                 if (LORLANIX.Common.cCommonMethods.GetFieldValidValue(Module, "FK300402" ) == "1")
                     return 312801;
@@ -188,7 +189,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Only the two admin module types check this field first. Any other module falls
             // through to the findings below.
-            if (Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.Indpat_Admin || Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.ProvStat_Admin)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSA || Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSC)
             {
                 if (LORLANIX.Common.cCommonMethods.GetFieldValidValue(Module, "FK300407") == "1")
                     return 312801;
@@ -655,7 +656,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Only the two admin module types check this field first. For other modules only the
             // findings below count.
-            if (Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.Indpat_Admin || Module.ModuleElement.ModuleID == LORLANIX.Common.cModule.Identifiers.ProvStat_Admin)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSA || Module.ModuleElement.ModuleID == eModuleID.CurrentMHRSC)
             {
                 if (LORLANIX.Common.cCommonMethods.GetFieldValidValue(Module, "FK300405") == "1")
                     return 312801;

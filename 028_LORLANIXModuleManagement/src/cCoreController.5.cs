@@ -16,7 +16,7 @@ namespace LORLANIX.ModuleManagement
                     return CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey) ||
                            CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey);
 
-                case eModuleType.None:
+                case eModuleType.None: // VisitNote: no declared module type (its records are visit-history records); kept unreachable
 
                     return CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey) ||
                            CheckModuleOpenRecord(eModuleType.VHIST, eModuleID.VisitHistory, module.ModuleKey, recordKey) ||

@@ -76,9 +76,9 @@ namespace LORLANIX.ModuleManagement
             {
                 switch (owner)
                 {
-                    case eModuleOwner.Module:
-                    case eModuleOwner.Free:
-                    case eModuleOwner.Find:
+                    case eModuleOwner.Dentist:
+                    case eModuleOwner.OptomServices:
+                    case eModuleOwner.SpeechTherapy:
                         return "1";                        
                     default:
                         return user.UserID.ToString();

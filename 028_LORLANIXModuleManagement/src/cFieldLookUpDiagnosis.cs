@@ -369,7 +369,7 @@ namespace LORLANIX.ModuleManagement
 		/// </summary>
 		private void Connect(int top, string clause)
 		{
-			var command = fieldLookUpFiller.CreateCommand(this, top, clause);
+			var command = fieldLookUpFiller.CreateCommand(this, top, clause, "", null);
 
 			dataSet = commandRunner.Execute(command);
 		}

@@ -135,7 +135,7 @@ namespace LORLANIX.ModuleManagement
                 selection += criteria;
             }
 
-            var command = fieldLookUpFiller.CreateCommand(this, 1, selection);
+            var command = fieldLookUpFiller.CreateCommand(this, 1, selection, "", null);
 			// Valid only if the keyed row still exists under the current criteria; one row is
 			// enough.
 			return commandRunner.ExecuteExists(command);

@@ -135,7 +135,7 @@ namespace LORLANIX.ModuleManagement
 				selection += criteria;
 			}
 
-			var command = fieldLookUpFiller.CreateCommand(this, 1, selection);
+			var command = fieldLookUpFiller.CreateCommand(this, 1, selection, "", null);
 			// True when at least one row matches the key and the filler's criteria.
 			return commandRunner.ExecuteExists(command);
 		}

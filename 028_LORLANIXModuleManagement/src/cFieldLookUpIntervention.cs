@@ -360,7 +360,7 @@ namespace LORLANIX.ModuleManagement
         private void Connect(int top, String clause)
         {
             // Fill the strings to match on
-            ICommand command = fieldLookUpFiller.CreateCommand(this, top, clause, "");
+            ICommand command = fieldLookUpFiller.CreateCommand(this, top, clause, "", null);
             dataSet = commandRunner.Execute(command);
         }
 

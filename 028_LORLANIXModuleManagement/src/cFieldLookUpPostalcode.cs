@@ -330,7 +330,7 @@ namespace LORLANIX.ModuleManagement
 
         private void Connect(int top, String clause)
         {
-            ICommand command = fieldLookUpFiller.CreateCommand(this, top, clause, "");
+            ICommand command = fieldLookUpFiller.CreateCommand(this, top, clause, "", null);
             dataSet = commandRunner.Execute(command);
         }
 

@@ -20,7 +20,7 @@ namespace LORLANIX.ModuleManagement
             // the FK2xxxx fields and every other ID selects the FK1xxxx fields.
             Module = module;
 
-            if (Module.ModuleElement.ModuleID == 20000)
+            if (Module.ModuleElement.ModuleID == eModuleID.CurrentSDS)
             {
                 IsDAD = false;
             }

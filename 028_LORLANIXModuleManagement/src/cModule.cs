@@ -353,7 +353,7 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on user privilege
             if (!CheckUserOperationAccess(eOperation.New))
-                operationElement[eOperationElement.IsIdleMode] = true;
+                operationElement[eOperationElement.InvalidOperationAccess] = true;
 
             return operationElement;
         }
@@ -434,15 +434,15 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on record state
             if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
-                operationElement[eOperationElement.IsRecordSubmit] = true;
+                operationElement[eOperationElement.InvalidModuleUpdate] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Edit))
-                operationElement[eOperationElement.IsIdleMode] = true;
+                operationElement[eOperationElement.InvalidOperationAccess] = true;
 
             // set operation element based on invalid data access conditions
             operationElement[eOperationElement.InvalidEditSubmit] = cCheckEditSubmit.Execute(this);
-            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.InvalidRecordLock] = cCheckInvalidRecordLock.Execute(this);
             operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
             operationElement[eOperationElement.InvalidRecordBatch] = cCheckInvalidRecordBatch.Execute(this);
             return operationElement;
@@ -483,10 +483,10 @@ namespace LORLANIX.ModuleManagement
             cOperationElement operationElement = new cOperationElement();
 
             if (!CheckUserOperationAccess(eOperation.Read))
-                operationElement[eOperationElement.IsIdleMode] = true;
+                operationElement[eOperationElement.InvalidOperationAccess] = true;
 
             // is false unless another user is currently editing the record
-            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.InvalidRecordLock] = cCheckInvalidRecordLock.Execute(this);
 
             // is true if the record is on hold - if hold def don't allow , if hold the next window should display record on hold message
             operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
@@ -525,7 +525,7 @@ namespace LORLANIX.ModuleManagement
             // Field defaults and system-level edits run on fill only when the record has not been
             // user-saved and the owner is not Inquiry. For any other saved status, including
             // NoFieldData or a module with no saved-flag field, verifyLevel stays at None.
-            if (ModuleOwner != eModuleOwner.Module && GetUserSaved() == eUserSavedStatus.Unknown)
+            if (ModuleOwner != eModuleOwner.Find && GetUserSaved() == eUserSavedStatus.Unknown)
             {
                 verifyLevel = eVerifyLevel.Full;
                 cFieldDefaulter.Execute(this, true);
@@ -603,17 +603,17 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on record state
             if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
-                operationElement[eOperationElement.IsRecordSubmit] = true;
+                operationElement[eOperationElement.InvalidModuleUpdate] = true;
             if (ModuleElement.RecordElement.RecordState == eRecordState.Read)
                 operationElement[eOperationElement.IsRecordSubmit] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Save))
-                operationElement[eOperationElement.IsIdleMode] = true;
+                operationElement[eOperationElement.InvalidOperationAccess] = true;
 
             // set operation element based on invalid data access conditions
             operationElement[eOperationElement.InvalidEditSubmit] = cCheckEditSubmit.Execute(this);
-            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.InvalidRecordLock] = cCheckInvalidRecordLock.Execute(this);
             operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
             operationElement[eOperationElement.InvalidRecordBatch] = cCheckInvalidRecordBatch.Execute(this);
             return operationElement;
@@ -720,7 +720,7 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on record state
             if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
-                operationElement[eOperationElement.IsRecordSubmit] = true;
+                operationElement[eOperationElement.InvalidModuleUpdate] = true;
 
             return operationElement;
         }
@@ -774,14 +774,14 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on record state
             if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
-                operationElement[eOperationElement.IsRecordSubmit] = true;
+                operationElement[eOperationElement.InvalidModuleUpdate] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Delete))
-                operationElement[eOperationElement.IsIdleMode] = true;
+                operationElement[eOperationElement.InvalidOperationAccess] = true;
 
             // set operation element based on invalid data access conditions
-            operationElement[eOperationElement.IsRecordSubmit] = cCheckInvalidRecordLock.Execute(this);
+            operationElement[eOperationElement.InvalidRecordLock] = cCheckInvalidRecordLock.Execute(this);
             operationElement[eOperationElement.InvalidRecordHold] = cCheckInvalidRecordHold.Execute(this);
             operationElement[eOperationElement.InvalidRecordBatch] = cCheckInvalidRecordBatch.Execute(this);
 
@@ -853,11 +853,11 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on record state
             if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
-                operationElement[eOperationElement.IsRecordSubmit] = true;
+                operationElement[eOperationElement.InvalidModuleUpdate] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Purge))
-                operationElement[eOperationElement.IsIdleMode] = true;
+                operationElement[eOperationElement.InvalidOperationAccess] = true;
 
             // set operation element based on invalid data access conditions
             operationElement[eOperationElement.InvalidDeleteLock] = cCheckInvalidDeleteLock.Execute(ModuleDataAccess.RecordKey);
@@ -936,11 +936,11 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on record state
             if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
-                operationElement[eOperationElement.IsRecordSubmit] = true;
+                operationElement[eOperationElement.InvalidModuleUpdate] = true;
 
             // set operation element based on user privilege
             if (!CheckUserOperationAccess(eOperation.Print))
-                operationElement[eOperationElement.IsIdleMode] = true;
+                operationElement[eOperationElement.InvalidOperationAccess] = true;
 
             return operationElement;
         }
@@ -977,7 +977,7 @@ namespace LORLANIX.ModuleManagement
 
             // verify module action is available based on record state
             if (ModuleElement.RecordElement.RecordState == eRecordState.Idle)
-                operationElement[eOperationElement.IsRecordSubmit] = true;
+                operationElement[eOperationElement.InvalidModuleUpdate] = true;
 
             // no user privileges
             // no invalid data access conditions
@@ -1074,13 +1074,13 @@ namespace LORLANIX.ModuleManagement
 
             switch (messages.MajorMessageTypeEMT)
             {
-                case eMessageType.EMT_Information:
+                case eMessageType.EMT_Error:
                     verifyType.VerifyTypeEMT = eVerifyType.Critical;
                     break;
                 case eMessageType.EMT_Warning:
                     verifyType.VerifyTypeEMT = eVerifyType.Warn;
                     break;
-                case eMessageType.Ignore:
+                case eMessageType.EMT_Information:
                     verifyType.VerifyTypeEMT = eVerifyType.Information;
                     break;
                 // An Undefined major EMT message type maps to Internal rather than None.
@@ -1485,8 +1485,8 @@ namespace LORLANIX.ModuleManagement
                 case eModuleOwner.Module:
                     cNotesFiller.Execute(this);
                     break;
-                case eModuleOwner.Free:
-                case eModuleOwner.Find:
+                case eModuleOwner.ChartManagement:
+                case eModuleOwner.ControlFile:
                     // Patient chart notes load only for chart modules 1–3, and only when the
                     // matching profile flag is set.
                     if (ModuleElement.ModuleType == eModuleType.DAD && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LanguageCode)) ||
@@ -1528,8 +1528,8 @@ namespace LORLANIX.ModuleManagement
                     if (ModuleGrouper != null)
                         ModuleGrouper.Fill(this);
                     break;
-                case eModuleOwner.Free:
-                case eModuleOwner.Find:
+                case eModuleOwner.ChartManagement:
+                case eModuleOwner.ControlFile:
                     // Chart groupers load only when the profile flag for that chart module is on.
                     if (ModuleElement.ModuleType == eModuleType.DAD && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ChartMask)) ||
                         ModuleElement.ModuleType == eModuleType.SDS && cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ChartMask)) ||
@@ -1623,7 +1623,7 @@ namespace LORLANIX.ModuleManagement
         private bool CheckUserOperationAccess(eOperation operation)
         {
             // inquiry modules are always granted access
-            if (ModuleOwner == eModuleOwner.Module || CoreController.CoreControlDetail.UserModuleOperations[ModuleElement.ModuleID][operation] != eOperationAccess.No)
+            if (ModuleOwner == eModuleOwner.Find || CoreController.CoreControlDetail.UserModuleOperations[ModuleElement.ModuleID][operation] != eOperationAccess.No)
             {
                 cOperationAudit.Insert(CoreController.CoreControlDetail, this, 1, operation);
                 return true;
@@ -1641,7 +1641,7 @@ namespace LORLANIX.ModuleManagement
             // All-field triggers are skipped when there is no trigger object and for the
             // PerformanceEvaluate owner. Patient chart owners also skip them while a batch verify
             // is in progress.
-            if (ModuleTrigger == null || ModuleOwner == eModuleOwner.Module || ((ModuleOwner == eModuleOwner.Module || ModuleOwner == eModuleOwner.Module) && IsBatchVerify))
+            if (ModuleTrigger == null || ModuleOwner == eModuleOwner.FileCreateRecord || ((ModuleOwner == eModuleOwner.ChartManagement || ModuleOwner == eModuleOwner.ControlFile) && IsBatchVerify))
                 return;
 
             // The RecordGrouper event is raised only when the trigger reports that it did
@@ -1657,7 +1657,7 @@ namespace LORLANIX.ModuleManagement
         {
             // Single-field triggers do not run while edit checks are suspended. This keeps fills
             // and defaulting from firing them.
-            if (ModuleOwner == eModuleOwner.Module || Fields.SuspendEditChecks != eSuspendLevel.Off)
+            if (ModuleOwner == eModuleOwner.FileCreateRecord || Fields.SuspendEditChecks != eSuspendLevel.Off)
                 return;
             if (field.FieldDetail.FieldTrigger == eFieldTrigger.None)
                 return;

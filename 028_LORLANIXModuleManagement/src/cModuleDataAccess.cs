@@ -25,7 +25,7 @@ namespace LORLANIX.ModuleManagement
                                string joinSearchTableF5,
                                IModuleExtraSearchTables extraSearchCriteriaF4,
                                IModuleExtraSearchTables extraSearchCriteriaF5,
-                               bool canCreateNewChartF5)
+                               bool canCreateNewChartF5 = false)
     {
       Cloned = false;
 

@@ -12,7 +12,7 @@ namespace LORLANIX.ModuleManagement
     public cModuleExtraSearchTable(eExtraTableType extraTableType,
                                    string tableJoinName,
                                    string criteria,
-                                   IParameters parameters)
+                                   IParameters parameters = null)
     {
       ExtraTableType = extraTableType;
       TableJoinName = tableJoinName;

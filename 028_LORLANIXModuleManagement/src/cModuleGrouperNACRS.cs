@@ -136,7 +136,7 @@ namespace LORLANIX.ModuleManagement
             {
                 return;
             }
-            if (module.ModuleElement.ModuleID == ModuleID.NACRS || module.ModuleElement.ModuleID == ModuleID.NACRSDIS)
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS3 || module.ModuleElement.ModuleID == eModuleID.CurrentNACRS2)
             {
                 if (module.CoreController.CoreControlDetail.Profile.
                     GetProfileElement(eProfileElement.ThreeM_System) != "5")
@@ -208,7 +208,7 @@ namespace LORLANIX.ModuleManagement
             grouper.SetAdmitDate(module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]);
             grouper.SetModeOfVisit(module.Fields["FK30408"].FieldElements[1][eFieldValueKey.System]);
             grouper.SetAmbulatoryCareType(module.ModuleElement.RecordElement[eRecordSettingKey.AmCareTypeCode]);
-            if (module.ModuleElement.ModuleID == ModuleID.NACRSMMO)
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentNACRS2) // level-2 NACRS (the grouped ids are NACRS3 and NACRS2)
             {
                 grouper.SetLevelCode("2");
             }

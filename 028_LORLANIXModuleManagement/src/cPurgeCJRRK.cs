@@ -54,8 +54,8 @@ namespace LORLANIX.ModuleManagement
             sb.Append(recordID);
             return new LORLANIX.DataAccess.cCommand(
                 commandType: eCommandType.TextStatement,
-                commandString: sb.ToString(),
-                splitter: "");
+                commandText: sb.ToString(),
+                tableName: "");
         }
     }
 }

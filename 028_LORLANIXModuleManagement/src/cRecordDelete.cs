@@ -115,9 +115,9 @@ namespace LORLANIX.ModuleManagement {
                     return "FK203504";
                 case eModuleType.IRRS:
                     return "FK704505";
-                case eModuleType.None:
+                case eModuleType.MHRS: // FK3027xx keys and codes are MHRS's
                     return "FK302704";
-                case eModuleType.MHRS:
+                case eModuleType.ZENVAFEN: // FK4008xx keys and codes are ZENVAFEN's
                     return "FK400804";
                 case eModuleType.OCAN:
                     return "FK607906";
@@ -153,9 +153,9 @@ namespace LORLANIX.ModuleManagement {
                     return IsFileCreateFlag == "27089"; //  mCCRSIsFileCreateFlag = "27089"
                 case eModuleType.IRRS:
                     return IsFileCreateFlag == "335522";
-                case eModuleType.None:
+                case eModuleType.MHRS: // FK3027xx keys and codes are MHRS's
                     return IsFileCreateFlag == "312732"; //  mIRRSIsFileCreateFlag = "312732"
-                case eModuleType.MHRS:
+                case eModuleType.ZENVAFEN: // FK4008xx keys and codes are ZENVAFEN's
                     return IsFileCreateFlag == "22381";  //  mMHRSIsFileCreateFlag = "22381"
                 case eModuleType.OCAN:
                     return CheckFileCreateValueOCAN(module.ModuleElement.ModuleID, IsFileCreateFlag);
@@ -222,9 +222,9 @@ namespace LORLANIX.ModuleManagement {
                     return "27092"; //  mCCRSIsFileCorrectFlag = "27092"
                 case eModuleType.IRRS:
                     return "335535";
-                case eModuleType.None:
+                case eModuleType.MHRS: // FK3027xx keys and codes are MHRS's
                     return "312742"; //  mIRRSIsFileCorrectFlag = "312742"
-                case eModuleType.MHRS:
+                case eModuleType.ZENVAFEN: // FK4008xx keys and codes are ZENVAFEN's
                     return "22392";  //  mMHRSIsFileCorrectFlag = "22392"
                 case eModuleType.OCAN:
                     return GetFileCorrectValueOCAN(module);

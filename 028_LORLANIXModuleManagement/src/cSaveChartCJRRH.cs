@@ -23,7 +23,7 @@ namespace LORLANIX.ModuleManagement
             if (patientID <= 0) return;
             // The copy into the master index only happens when this chart's visit is the patient's
             // latest. A save on an older visit therefore never overwrites newer demographics.
-            if (!cCheckLatestVisit.Execute(patientID: patientID, visitID: module.Fields["FK40122"].FieldElements[1][(int)eFieldValueKey.System])) return;
+            if (!cCheckLatestVisit.Execute(patientID: patientID, visitDate: module.Fields["FK40122"].FieldElements[1][eFieldValueKey.System], visitTime: "")) return;
 
             IModule cpiModule = module.CoreController.GetModule(eModuleOwner.System, eModuleID.CentralPatientIndex);
             cpiModule.ModuleDataAccess.RecordKey = patientID;
@@ -59,7 +59,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignValue(IModule visit, IModule cpi, string visitKey, string cpiKey)
         { 
-            cpi.Fields[cpiKey].FieldElements[1][(int)eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][(int)eFieldValueKey.System];        
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System];        
         }
 
         /// <summary>
@@ -68,9 +68,9 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static void AssignLookUp(IModule visit, IModule cpi, string visitKey, string cpiKey)
         { 
-            string id = LORLANIX.Common.cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][(int)eFieldValueKey.System]);
+            string id = LORLANIX.Common.cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], visit.Fields[visitKey].FieldElements[1][eFieldValueKey.System]);
             
-            cpi.Fields[cpiKey].FieldElements[1][(int)eFieldValueKey.System] = id;
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = id;
         }
 
         private static void AssignLookUpGender(IModule visit, IModule cpi, string visitKey, string cpiKey)
@@ -79,7 +79,7 @@ namespace LORLANIX.ModuleManagement
             // Visit gender codes are mapped to the letters the index lookup uses. Any other code,
             // blank included, leaves the lookup with an empty string. This switch reads FK40118
             // directly, whatever visitKey is passed in.
-            switch (visit.Fields["FK40118"].FieldElements[1][(int)eFieldValueKey.System])
+            switch (visit.Fields["FK40118"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1":
                     gender = "M";
@@ -96,7 +96,7 @@ namespace LORLANIX.ModuleManagement
 
             string id = LORLANIX.Common.cCommonMethods.GetLookUpRecordID(cpi.Fields[cpiKey].FieldElements[1], gender);
             
-            cpi.Fields[cpiKey].FieldElements[1][(int)eFieldValueKey.System] = id;            
+            cpi.Fields[cpiKey].FieldElements[1][eFieldValueKey.System] = id;            
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetGenderSystemValue(IModule module)
         {
-            switch (module.Fields["FK40118"].FieldElements[1][(int)eFieldValueKey.System])
+            switch (module.Fields["FK40118"].FieldElements[1][eFieldValueKey.System])
             {
                 case "1":
                     return "31";
@@ -122,7 +122,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static string GetHCNProvinceSystemValue(IModule module)
         {
-            switch (module.Fields["FK40114"].FieldElements[1][(int)eFieldValueKey.System])
+            switch (module.Fields["FK40114"].FieldElements[1][eFieldValueKey.System])
             {
                 case "NL":
                     return "181";

@@ -26,12 +26,13 @@ namespace LORLANIX.ModuleManagement
             // The sync goes ahead if any one of these holds: the module is one of the five listed,
             // the hospital value matches, or the regional value matches. It returns only when none
             // of them holds.
-            if (   module.ModuleElement.ModuleID != MEDModule.VH_ADMISSION 
-                && module.ModuleElement.ModuleID != MEDModule.VH_EMERGENCY 
-                && module.ModuleElement.ModuleID != MEDModule.VH_REFERRAL
-                && module.ModuleElement.ModuleID != MEDModule.VH_SCHEDULING
+            // The five MED visit modules are IRRS ids: referral = IRRS0R, permission = IRRS06 (AppID 700005, excluded below); admission/emergency/scheduling are taken as IRRS01/02/03.
+            if (   module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_01 
+                && module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_02 
+                && module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_0R
+                && module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_03
                 && hospital != "330022"
-                && module.ModuleElement.ModuleID != MEDModule.VH_PERMISSION
+                && module.ModuleElement.ModuleID != eModuleID.CurrentIRRS_06
                 && regional != "330032") { return; }
 
             // Order matters within each table. The update runs first and touches only rows that
@@ -53,7 +54,7 @@ namespace LORLANIX.ModuleManagement
 
             // The referral ID is copied only when the referral module itself is saving. Other
             // modules leave cihiReferralID as it is on the linked rows.
-            if(module.ModuleElement.ModuleID == MEDModule.VH_REFERRAL)
+            if(module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_0R)
             {
                 ccs.Include(UpdateIRRS_VisitR(module));
                 // By now InsertIRRS_VisitE has already created IRRS_Visit rows for every record of
@@ -315,7 +316,7 @@ namespace LORLANIX.ModuleManagement
         /// </summary>
         private static ICommand UpdateIRRS_SecA_A2(IModule module)
         {
-            if(module.ModuleElement.ModuleID == MEDModule.VH_PERMISSION) { return null; }
+            if(module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06) { return null; }
 
             long fkEncounterKey = module.ModuleDataAccess.EnctrKey;
 
@@ -336,7 +337,7 @@ namespace LORLANIX.ModuleManagement
 
         private static ICommand InsertIRRS_SecA_A2(IModule module)
         {
-            if (module.ModuleElement.ModuleID == MEDModule.VH_PERMISSION) { return null; }
+            if (module.ModuleElement.ModuleID == eModuleID.CurrentIRRS_06) { return null; }
 
             long fkEncounterKey = module.ModuleDataAccess.EnctrKey;
 

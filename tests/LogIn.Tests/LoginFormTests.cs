@@ -52,8 +52,8 @@ namespace LogIn.Tests
             EventHandler pressCancel = null;
             pressCancel = (sender, e) =>
             {
-                var form = Application.OpenForms.OfType<LoginForm>().FirstOrDefault();
-                if (form != null && form.Visible)
+                var form = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
+                if (form != null)
                 {
                     Application.Idle -= pressCancel;
                     ((Button)form.Controls.Find("ButtonCancel", false).Single()).PerformClick();

@@ -722,7 +722,7 @@ namespace LORLANIX.BatchInterchange
                          + " where RecordID = " + recordID
                          + " and GrouperYear = " + grouperYear
                          + " and Occurrence = " + occurrence + " ";
-            return new cCommand(eCommandType.sqlCommand, SQL, "");
+            return new cCommand(eCommandType.TextAdHocQuery, SQL, "");
         }
 
         #region Export file related method

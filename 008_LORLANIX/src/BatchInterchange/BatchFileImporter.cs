@@ -27,6 +27,7 @@ namespace LORLANIX.BatchInterchange
         private readonly InterchangeLayoutFactory interchangeLayoutFactory;
         private IInterchangeMessages interchangeMessages;
         private int layoutId = 0;
+        private readonly bool shownToUser; // built by the client (user constructor): errors are also shown in a message box
         private static readonly ILogger log = Log.GetLogger();
 
         public event EventHandler<InterchangeProgressChangedEventArgs> ProgressChanged;
@@ -47,6 +48,7 @@ namespace LORLANIX.BatchInterchange
             this.coreController.Initialize(false, eLogInType.Console, false, eDataSource.SQL, "", "", "7");
 
             WinrecsUser = user;
+            shownToUser = true;
         }
 
         /// <summary>
@@ -126,7 +128,8 @@ namespace LORLANIX.BatchInterchange
             {
                 var message = $"runtime error: {ex.Message} for '{file}'";
                 log.Message(message);
-                MessageBox.Show(message, "Batch Interchange Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (shownToUser)
+                    MessageBox.Show(message, "Batch Interchange Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             DateTime timerEnd = DateTime.Now;

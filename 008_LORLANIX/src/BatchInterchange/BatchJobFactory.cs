@@ -17,7 +17,7 @@ namespace LORLANIX.BatchInterchange
         /// </summary>
         public IBatchJob Create(LayoutType layoutType)
         {
-            if (layoutType == LayoutType.MIS_Extract_Outgoing)
+            if (layoutType == LayoutType.MIS_Batch_Job)
             {
                 return new MIS_BatchJob(context, layoutType);
             }

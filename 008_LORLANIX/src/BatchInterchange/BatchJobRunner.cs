@@ -78,9 +78,9 @@ namespace LORLANIX.BatchInterchange
                 return null;
             }
 
-            // Any type less than or equal to eUndefined is rejected, which covers both unset
+            // Any type less than or equal to NotFound is rejected, which covers both unset
             // values and negative values.
-            if (layout.LayoutType <= LayoutType.eUndefined)
+            if (layout.LayoutType <= LayoutType.NotFound)
             {
                 logger.Error($"Batch job layout type has an invalid value of '{layout.LayoutType}'");
                 return null;

@@ -134,7 +134,7 @@ namespace LORLANIX.BatchInterchange
             string codes = "select [KeyValue] from BAT_JobElements where [RecordID] = 1000001 and [KeyCode] in " +
                  "('MISCode1','MISCode2','MISCode3','MISCode4','MISCode5')";
 
-            ICommand cmd = new cCommand(eCommandType.Statement, $"{codes}", "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, $"{codes}", "");
 
             using (DataSet ds = context.DB.RetrieveStatement(cmd))
             {
@@ -187,7 +187,7 @@ namespace LORLANIX.BatchInterchange
 
 
 
-            ICommand cmd = new cCommand(eCommandType.Statement, $"{sbRecs.ToString()}", "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, $"{sbRecs.ToString()}", "");
 
             return cDataAccess.GetInstance().RetrieveStatement(cmd);
         }
@@ -232,7 +232,7 @@ namespace LORLANIX.BatchInterchange
             // Because of top 1, only that first row is used.
             sbRecs.Append("order by r.RegionID, r.HospitalID, v.AdmitDate desc");
 
-            ICommand cmd = new cCommand(eCommandType.Statement, $"{sbRecs.ToString()}", "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, $"{sbRecs.ToString()}", "");
 
             using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
             {

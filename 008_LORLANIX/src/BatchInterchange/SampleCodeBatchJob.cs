@@ -34,7 +34,7 @@ namespace LORLANIX.BatchInterchange
             try
             {
                 IDataAccess cda = context.DB;
-                cda.ExecuteNonQuery(new cCommand(eCommandType.StoredProc, "Some_unspecified_job_in_StoredProc_form", null));
+                cda.ExecuteNonQuery(new cCommand(eCommandType.StoredProcedure, "Some_unspecified_job_in_StoredProc_form", null));
             }
             catch (Exception ex)
             {
@@ -47,7 +47,7 @@ namespace LORLANIX.BatchInterchange
             IWinRecsApi api = context.Api;
 
             //Create New Record
-            IWinRecsRecord record = api.GetRecord(eModuleID.Patient);
+            IWinRecsRecord record = api.GetRecord(eModuleID.CentralPatientIndex);
             // The two zero arguments are passed to NewRecord as they stand.
             IWinRecsApiResult<bool> result = api.NewRecord(record, 0, 0);
             if (result.IsError)
@@ -84,7 +84,7 @@ namespace LORLANIX.BatchInterchange
             IWinRecsApi api = context.Api;
 
             //Fill Record
-            IWinRecsRecord record = api.GetRecord(eModuleID.Patient);
+            IWinRecsRecord record = api.GetRecord(eModuleID.CentralPatientIndex);
             IWinRecsApiResult<bool> result = api.FillRecord(record, testRecordId);
             if (result.IsError)
             {

@@ -136,7 +136,7 @@ where VH_Record.AppType = 10000 -- DAD
                 }
             }
 
-            return new cCommand(eCommandType.Script, sqlRef, "");
+            return new cCommand(eCommandType.TextStatement, sqlRef, "");
         }
 	}		
 }

@@ -54,7 +54,7 @@ namespace LORLANIX.ClientInterfaces
                 "RPB_FileCreateDate = convert(varchar(20), getdate(), 111) " +
                 "where RecordID = @RecordID "
             );
-            cCommand mysqlCommand = new cCommand(eCommandType.Text, stat.ToString(), "");
+            cCommand mysqlCommand = new cCommand(eCommandType.TextStatement, stat.ToString(), "");
             mysqlCommand.Parameters.Include( 
                 new cParameter("@RecordID", DbType.Int32, -1, recordID)
             );

@@ -29,7 +29,7 @@ namespace LORLANIX.ClientInterfaces
             // Reads IsUserSave for the record. A missing row or NULL maps to None, which counts as
             // not saved.
             var sql = "select IsUserSave from VH_Record where RecordID = @RecordID";
-            var cmd = new cCommand(eCommandType.scalar, sql);
+            var cmd = new cCommand(eCommandType.ParameterizedQuery, sql);
             cmd.Parameters.Include(new cParameter("@RecordID", DbType.Int64, 0, recordID));
             var obj = cDataAccess.GetInstance().ExecuteScalar(cmd);
             var strValue = (obj == null || obj == System.DBNull.Value) ? null : obj.ToString();

@@ -1,6 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.ClientInterfaces.Transmission;
+using static LORLANIX.ClientInterfaces.Transmission;
 using LORLANIX.HL7;
 
 namespace LORLANIX.ClientInterfaces

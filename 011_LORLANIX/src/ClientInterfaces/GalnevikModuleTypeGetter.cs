@@ -35,7 +35,7 @@ where i.InterchangeCode = @InterchangeCode
         /// </summary>
         public string GetModuleType(string institutionNumber)
         {
-            var cmd = new cCommand(eCommandType.Text, ModuleTypeQuery, "");
+            var cmd = new cCommand(eCommandType.ParameterizedQuery, ModuleTypeQuery, "");
             // The code is passed as a 50-character string parameter, not concatenated into the
             // query text.
             cmd.Parameters.Include(new cParameter("@InterchangeCode", DbType.String, 50, institutionNumber));

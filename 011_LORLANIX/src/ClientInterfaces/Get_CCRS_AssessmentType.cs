@@ -52,7 +52,7 @@ and i.InterchangeCode = @assessmentype ");
 
         sb.AppendLine("order by u.lookupid, u.recordid");
 
-        var cmd =  new cCommand(eCommandType.Query, sb.ToString(), "");
+        var cmd =  new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
         cmd.Parameters.Include(new cParameter("@assessmentype", DbType.String, 50, assessmentype));
         return cmd;
     }

@@ -29,7 +29,7 @@ public static class Get_MHRS_AssessmentType
 
     private static ICommand Command(string assessmentype)
     {
-        var cmd =  new cCommand(eCommandType.Query, @"
+        var cmd =  new cCommand(eCommandType.ParameterizedQuery, @"
 select u.ValidateCode 
 from LU_LookUps u
     join LU_LookUp_Interchange i on i.LookUpID = u.LookUpID and u.RecordID = i.RecordID

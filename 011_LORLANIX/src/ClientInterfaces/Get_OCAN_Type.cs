@@ -28,7 +28,7 @@ public static class Get_OCAN_Type
 
     private static ICommand Command(string OCANtype)
     {
-        var cmd =  new cCommand(eCommandType.Query, @"
+        var cmd =  new cCommand(eCommandType.ParameterizedQuery, @"
 select u.ValidateCode 
 from LU_LookUps u
     join LU_LookUp_Interchange i on i.LookUpID = u.LookUpID and u.RecordID = i.RecordID

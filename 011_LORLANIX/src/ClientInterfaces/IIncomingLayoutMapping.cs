@@ -1,4 +1,3 @@
-using LORLANIX.ClientInterfaces.WinRecs;
 
 namespace LORLANIX.ClientInterfaces
 {

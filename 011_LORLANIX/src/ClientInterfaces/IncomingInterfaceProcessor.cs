@@ -1,4 +1,5 @@
 using CSharpFunctionalExtensions;
+using Result = CSharpFunctionalExtensions.Result;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.DataLayer;
 using LORLANIX.ClientInterfaces.LayoutConditions;
@@ -129,7 +130,7 @@ namespace LORLANIX.ClientInterfaces
             if (IsZENVAFEN_NACRS(layout.VisitLayout, transmission))
             {
                 ExecuteZENVAFEN_NACRS_BI(eventRecode, layout.VisitLayout, transmission, chartRecordKey, visitRecordKey);
-                layout.VisitLayout.ModuleId = eModuleID.ZENVAFEN;
+                layout.VisitLayout.ModuleId = eModuleID.CurrentZENVAFEN_Register;
             }
 
             // Only the chart and main visit keys come back; the key of the extra NACRS record is
@@ -239,7 +240,7 @@ namespace LORLANIX.ClientInterfaces
             Result result = CheckLayoutRecordValidators(chartLayout, transmission);
             if (result.IsFailure)
             {
-                interchangeMessages.LogError($"[{eModuleID.CPI}] Record rejected (line: {BILineNumber}): {result.Error}", chartLayout.LayoutId, transmission.ToString(), lineNumber);
+                interchangeMessages.LogError($"[{eModuleID.CentralPatientIndex}] Record rejected (line: {BILineNumber}): {result.Error}", chartLayout.LayoutId, transmission.ToString(), lineNumber);
                 return RecordKey.NoMatchFound;
             }
 
@@ -257,7 +258,7 @@ namespace LORLANIX.ClientInterfaces
                 BILineNumber = $" - line {lineNumber}";
             }
 
-            IWinRecsRecord chartRecord = api.GetRecord(eModuleID.CPI);
+            IWinRecsRecord chartRecord = api.GetRecord(eModuleID.CentralPatientIndex);
 
             ILayoutElement patientChartNoLayout = chartLayout.LayoutElements["FK1016"];
             // A chart number element that is present but blank stops the import. If the layout has
@@ -490,7 +491,7 @@ namespace LORLANIX.ClientInterfaces
             HL7EventType hl7Event = default(HL7EventType);
 
             this.BILineNumber = $"(line: {lineNumber})";
-            visitLayout.ModuleId = eModuleID.NACRS;
+            visitLayout.ModuleId = eModuleID.CurrentNACRS3;
             IWinRecsRecord visitRecord = api.GetRecord(visitLayout.ModuleId);
 
             RecordKey visitRecordKey = GetVisitRecordKey(hl7Event, api, visitRecord, visitLayout, transmission);
@@ -590,28 +591,28 @@ namespace LORLANIX.ClientInterfaces
 
             switch (visitLayout.ModuleId)
             {
-                case eModuleID.DAD:
+                case eModuleID.CurrentDAD:
                     moduleType = "DAD";
                     break;
 
-                case eModuleID.SDS:
+                case eModuleID.CurrentSDS:
                     moduleType = "SDS";
                     break;
 
-                case eModuleID.NACRS:
+                case eModuleID.CurrentNACRS3:
                 case eModuleID.NACRS_CCR:
                 case eModuleID.NACRS_MHA:
                 case eModuleID.NACRS_HCC:
                     moduleType = "NACRS";
                     break;
 
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                 case eModuleID.VALREFEN_RAS:
                 case eModuleID.VALREFEN_MHA:
                     moduleType = "VALREFEN";
                     break;
 
-                case eModuleID.CCRS:
+                case eModuleID.CurrentCCRS_0A:
                 case eModuleID.CCRS_NACRS:
                 case eModuleID.CCRS_OCR:
                 case eModuleID.CCRS_NACRS_OCR:
@@ -623,7 +624,7 @@ namespace LORLANIX.ClientInterfaces
                     moduleType = "CCRS";
                     break;
 
-                case eModuleID.MHRS:
+                case eModuleID.CurrentMHRSA:
                 case eModuleID.MHRS_NGIS:
                 case eModuleID.MHRS_NGIS_DISCHARGE:
                 case eModuleID.MH_TRANSFER:
@@ -696,7 +697,7 @@ namespace LORLANIX.ClientInterfaces
 
             if (hl7Event == HL7EventType.A01 || hl7Event == HL7EventType.A06)
             {
-                if (layout.ModuleId == eModuleID.DAD)
+                if (layout.ModuleId == eModuleID.CurrentDAD)
                 {
                     if (!(api.HasModuleAccess(eModuleID.DAD_CCR)) && !CheckA01EventException(layout))
                     {
@@ -753,11 +754,11 @@ namespace LORLANIX.ClientInterfaces
 
             switch (layout.ModuleId)
             {
-                case eModuleID.DAD:
+                case eModuleID.CurrentDAD:
                 case eModuleID.DAD_CCR:
                     // DAD goes back to plain DAD first; it becomes DAD_CCR only when the discharge
                     // date is not a date and DAD_CCR access exists.
-                    layout.ModuleId = eModuleID.DAD;
+                    layout.ModuleId = eModuleID.CurrentDAD;
                     al = layout.LayoutElements["FK10402"];
                     if (al != null)
                     {
@@ -771,14 +772,14 @@ namespace LORLANIX.ClientInterfaces
                     }
                     break;
 
-                case eModuleID.NACRS:
+                case eModuleID.CurrentNACRS3:
                 case eModuleID.NACRS_CCR:
                 case eModuleID.NACRS_MHA:
                 case eModuleID.NACRS_HCC:
                     // An accessible NACRS variant is kept as given. Otherwise the first accessible
                     // one is used, in the order NACRS, HCC, CCR, MHA. With none accessible, the id
                     // is left unchanged.
-                    if ( (layout.ModuleId == eModuleID.NACRS && api.HasModuleAccess(eModuleID.NACRS)) ||
+                    if ( (layout.ModuleId == eModuleID.CurrentNACRS3 && api.HasModuleAccess(eModuleID.CurrentNACRS3)) ||
                          (layout.ModuleId == eModuleID.NACRS_HCC && api.HasModuleAccess(eModuleID.NACRS_HCC)) ||
                          (layout.ModuleId == eModuleID.NACRS_CCR && api.HasModuleAccess(eModuleID.NACRS_CCR)) ||
                          (layout.ModuleId == eModuleID.NACRS_MHA && api.HasModuleAccess(eModuleID.NACRS_MHA)))
@@ -787,9 +788,9 @@ namespace LORLANIX.ClientInterfaces
                     }
 
                     
-                    if (api.HasModuleAccess(eModuleID.NACRS))
+                    if (api.HasModuleAccess(eModuleID.CurrentNACRS3))
                     {
-                        layout.ModuleId = eModuleID.NACRS;
+                        layout.ModuleId = eModuleID.CurrentNACRS3;
                     }
                     else if (api.HasModuleAccess(eModuleID.NACRS_HCC))
                     {
@@ -804,15 +805,15 @@ namespace LORLANIX.ClientInterfaces
                         layout.ModuleId = eModuleID.NACRS_MHA;
                     }
                     break;
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                 case eModuleID.VALREFEN_RAS:
                 case eModuleID.VALREFEN_VH:
                 case eModuleID.VALREFEN_MHA:
                 case eModuleID.VALREFEN_ENCOMPASS:
                     // Without VALREFEN access the id is left as given.
-                    if (api.HasModuleAccess(eModuleID.VALREFEN))
+                    if (api.HasModuleAccess(eModuleID.CurrentVALREFEN_Admit))
                     {
-                        layout.ModuleId = eModuleID.VALREFEN;
+                        layout.ModuleId = eModuleID.CurrentVALREFEN_Admit;
 
                         if (layout.IsHL7)
                         {
@@ -845,7 +846,7 @@ namespace LORLANIX.ClientInterfaces
                         }
                     }
                     break;
-                case eModuleID.CCRS:
+                case eModuleID.CurrentCCRS_0A:
                 case eModuleID.CCRS_NACRS:
                 case eModuleID.CCRS_OCR:
                 case eModuleID.CCRS_NACRS_OCR:
@@ -855,9 +856,9 @@ namespace LORLANIX.ClientInterfaces
                 case eModuleID.MALNUTRITION:
                 case eModuleID.MALNUTRITION_IPA:
                 case eModuleID.CCRS_YIP:
-                    if (api.HasModuleAccess(eModuleID.CCRS))
+                    if (api.HasModuleAccess(eModuleID.CurrentCCRS_0A))
                     {
-                        layout.ModuleId = eModuleID.CCRS;
+                        layout.ModuleId = eModuleID.CurrentCCRS_0A;
 
                         if (layout.IsHL7)
                         {
@@ -881,12 +882,12 @@ namespace LORLANIX.ClientInterfaces
                         }
                     }
                     break;
-                case eModuleID.MHRS:
+                case eModuleID.CurrentMHRSA:
                 case eModuleID.MHRS_NGIS:
                 case eModuleID.MHRS_NGIS_DISCHARGE:
                 case eModuleID.MHRS_ASSESS:
                 case eModuleID.MH_TRANSFER:
-                    if (api.HasModuleAccess(eModuleID.MHRS))
+                    if (api.HasModuleAccess(eModuleID.CurrentMHRSA))
                     {
                         if (layout.IsHL7)
                         {
@@ -897,7 +898,7 @@ namespace LORLANIX.ClientInterfaces
                             }
                             else
                             {
-                                layout.ModuleId = eModuleID.MHRS;
+                                layout.ModuleId = eModuleID.CurrentMHRSA;
                             }
                         }
                         else
@@ -908,7 +909,7 @@ namespace LORLANIX.ClientInterfaces
                             string aaType = Get_MHRS_AssessmentType.GetAssessmentType(layout.LayoutElements["FK300111"].GetValue(transmission));
                             if (aaType == "3")
                             {
-                                layout.ModuleId = eModuleID.MHRS;
+                                layout.ModuleId = eModuleID.CurrentMHRSA;
                             }
                             else if (aaType == "4")
                             {
@@ -933,26 +934,26 @@ namespace LORLANIX.ClientInterfaces
                         }
                     }
                     break;
-                case eModuleID.OCAN:
-                case eModuleID.OCAN_SELF:
-                case eModuleID.OCAN_FULL:
+                case eModuleID.CurrentOCAN_Core:
+                case eModuleID.CurrentOCAN_Self:
+                case eModuleID.CurrentOCAN_Full:
                     // Only when LayoutCheckId is 0. The type text is compared without regard to
                     // case, and an unknown type keeps the id as given.
-                    if (layout.LayoutCheckId==0 && api.HasModuleAccess(eModuleID.OCAN))
+                    if (layout.LayoutCheckId==0 && api.HasModuleAccess(eModuleID.CurrentOCAN_Core))
                     {
                         // The type of OCAN for the interface could be different with the current record
                         string ocanType = Get_OCAN_Type.GetOCANType(layout.LayoutElements["FK600112"].GetValue(transmission));
                         if (ocanType.ToUpper() == "CORE" || ocanType.ToUpper() == "CORE OCAN")
                         {
-                            layout.ModuleId = eModuleID.OCAN;
+                            layout.ModuleId = eModuleID.CurrentOCAN_Core;
                         }
                         else if (ocanType.ToUpper() == "SELF" || ocanType.ToUpper() == "CORE + SELF OCAN")
                         {
-                            layout.ModuleId = eModuleID.OCAN_SELF;
+                            layout.ModuleId = eModuleID.CurrentOCAN_Self;
                         }
                         else if (ocanType.ToUpper() == "FULL" || ocanType.ToUpper() == "FULL OCAN")
                         {
-                            layout.ModuleId = eModuleID.OCAN_FULL;
+                            layout.ModuleId = eModuleID.CurrentOCAN_Full;
                         }
                     }
                     break;
@@ -1112,7 +1113,7 @@ namespace LORLANIX.ClientInterfaces
                 {
                     if (assessment == "1" || assessment == "01")
                     {
-                        layout.ModuleId = eModuleID.CCRS;
+                        layout.ModuleId = eModuleID.CurrentCCRS_0A;
                         assesTypeGiven = true;
                     }
                     else if (assessment == "9" || assessment == "09")
@@ -1438,20 +1439,20 @@ namespace LORLANIX.ClientInterfaces
 
             switch (layout.ModuleId)
             {
-                case eModuleID.DAD:
+                case eModuleID.CurrentDAD:
                 case eModuleID.DAD_CCR:
                     strDateField = "FK10302";
                     strTimeField = "FK10303";
                     date2Field = "FK10402";
                     time2Field = "FK10403";
                     break;
-                case eModuleID.SDS:
+                case eModuleID.CurrentSDS:
                     strDateField = "FK20302";
                     strTimeField = "FK20303";
                     date2Field = "FK20402";
                     time2Field = "FK20403";
                     break;
-                case eModuleID.NACRS:
+                case eModuleID.CurrentNACRS3:
                 case eModuleID.NACRS_CCR:
                 case eModuleID.NACRS_MHA:
                 case eModuleID.NACRS_HCC:
@@ -1460,7 +1461,7 @@ namespace LORLANIX.ClientInterfaces
                     date2Field = "FK30305";
                     time2Field = "FK30306";
                     break;
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                 case eModuleID.VALREFEN_RAS:
                 case eModuleID.VALREFEN_VH:
                 case eModuleID.VALREFEN_MHA:
@@ -1469,7 +1470,7 @@ namespace LORLANIX.ClientInterfaces
                     strDateField = "FK100908";
                     date2Field = "FK100905";
                     break;
-                case eModuleID.CCRS:
+                case eModuleID.CurrentCCRS_0A:
                 case eModuleID.CCRS_IPA:
                 case eModuleID.CCRS_NACRS_OCR:
                 case eModuleID.MALNUTRITION:
@@ -1478,7 +1479,7 @@ namespace LORLANIX.ClientInterfaces
                     strDateField = "FK200302";
                     date2Field = "FK202223";
                     break;
-                case eModuleID.MHRS:
+                case eModuleID.CurrentMHRSA:
                 case eModuleID.MH_TRANSFER:
                 case eModuleID.MHRS_NGIS_DISCHARGE:
                     strDateField = "FK300401";
@@ -1486,7 +1487,7 @@ namespace LORLANIX.ClientInterfaces
                     date2Field = "FK302405";
                     time2Field = "FK302422";
                     break;
-                case eModuleID.ZENVAFEN:
+                case eModuleID.CurrentZENVAFEN_Register:
                     strDateField = "FK400202";
                     break;
                 default:
@@ -1673,7 +1674,7 @@ namespace LORLANIX.ClientInterfaces
             else if (RecordIsNotAlreadyDischarged(hl7Event, record, layout, transmission))
             {
                 // Cancer NACRS needs a registration link; without one the record is not saved.
-                if (IsZENVAFEN_NACRS(layout, transmission) && record.ModuleId == eModuleID.NACRS)
+                if (IsZENVAFEN_NACRS(layout, transmission) && record.ModuleId == eModuleID.CurrentNACRS3)
                 {
                     ProcessVisit_ZENVAFEN_NACRS(record, layout, transmission, linkID);
                     if (cCommonMethods.ParseLong(record.GetSystemValue("FK32602", 1)) <= 0)
@@ -1743,11 +1744,11 @@ namespace LORLANIX.ClientInterfaces
 
                     InsertInterfaceAudit(record, hl7Event);
                 }
-                else if (!processed && !(record.ModuleId == eModuleID.CPI) && record.IsSavedByUser)
+                else if (!processed && !(record.ModuleId == eModuleID.CentralPatientIndex) && record.IsSavedByUser)
                 {
                     interchangeMessages.LogError($"{preMessage} Could not import (record was saved by user)(line {lineNumber}) {ErrorMessageManager.KeyFieldDetails(transmission, layout)}", layout.LayoutId, transmission.ToString(), lineNumber, record.ModuleId, activeRecordKey.Value);
                 }
-                else if (!changed && !(record.ModuleId == eModuleID.CPI) && isHL7 && record.IsSavedByUser)
+                else if (!changed && !(record.ModuleId == eModuleID.CentralPatientIndex) && isHL7 && record.IsSavedByUser)
                 {
                     interchangeMessages.LogError(preMessage + " No Change and Not Updated and record was saved by user. " + ErrorMessageManager.KeyFieldDetails(transmission, layout), layout.LayoutId, transmission.ToString(), lineNumber, record.ModuleId, activeRecordKey.Value);
                 }
@@ -1756,7 +1757,7 @@ namespace LORLANIX.ClientInterfaces
                     interchangeMessages.LogSuccess($"{preMessage.Replace("Not ", "")} No Change and Not Updated. " + ErrorMessageManager.KeyFieldDetails(transmission, layout), layout, transmission, record);
                 }
 
-                if (record.ModuleId == eModuleID.CPI)
+                if (record.ModuleId == eModuleID.CentralPatientIndex)
                 {
                     interchangeMessages.ChartCount++;
                 }
@@ -2355,7 +2356,7 @@ namespace LORLANIX.ClientInterfaces
                 {
                     if (record.ModuleType == eModuleType.CCRS || record.ModuleType == eModuleType.MHRS || record.ModuleType == eModuleType.VALREFEN || record.ModuleType == eModuleType.IRRS)
                     {
-                        if (record.ModuleId != eModuleID.CCRS && record.ModuleId != eModuleID.MHRS && record.ModuleId != eModuleID.VALREFEN && record.ModuleId != eModuleID.FIM)
+                        if (record.ModuleId != eModuleID.CurrentCCRS_0A && record.ModuleId != eModuleID.CurrentMHRSA && record.ModuleId != eModuleID.CurrentVALREFEN_Admit && record.ModuleId != eModuleID.FIM)
                         {
                             ILayoutPostNew postNew = LayoutPostNewFactory.Create(layout, record.ModuleType);
                             if (postNew != null)
@@ -2395,7 +2396,7 @@ namespace LORLANIX.ClientInterfaces
                 // CPI charts may be updated.
                 if (hl7Event == HL7EventType.A01 || hl7Event == HL7EventType.A04)
                 {
-                    if (record.ModuleId != eModuleID.CPI)
+                    if (record.ModuleId != eModuleID.CentralPatientIndex)
                     {
                         interchangeMessages.LogError($"[{record.ModuleType}] Could not import (visit already exists)." + BILineNumberDisplay + $" {ErrorMessageManager.KeyFieldDetails(transmission, layout)}", layout.LayoutId, transmission.ToString(), lineNumber, record.ModuleId);
                         return RecordValidityType.Error;
@@ -2425,19 +2426,19 @@ namespace LORLANIX.ClientInterfaces
             string dischangeDateField;
             switch (record.ModuleId)
             {
-                case eModuleID.DAD:
+                case eModuleID.CurrentDAD:
                     dischangeDateField = "FK10402";
                     break;
-                case eModuleID.SDS:
+                case eModuleID.CurrentSDS:
                     dischangeDateField = "FK20402";
                     break;
-                case eModuleID.NACRS:
+                case eModuleID.CurrentNACRS3:
                 case eModuleID.NACRS_CCR:
                 case eModuleID.NACRS_MHA:
                 case eModuleID.NACRS_HCC:
                     dischangeDateField = "FK30305";
                     break;
-                case eModuleID.ZENVAFEN:
+                case eModuleID.CurrentZENVAFEN_Register:
                     dischangeDateField = "FK400702";
                     break;
                 case eModuleID.CCRS_NACRS_OCR:
@@ -2545,7 +2546,7 @@ namespace LORLANIX.ClientInterfaces
             {
                 ExecutePostFill(record, layout, transmission);
             }
-            else if (record.ModuleId == eModuleID.CPI)
+            else if (record.ModuleId == eModuleID.CentralPatientIndex)
             {
                 ExecutePostFill(record, layout, transmission);
             }
@@ -2643,7 +2644,7 @@ namespace LORLANIX.ClientInterfaces
                                 
                 // After a CCRS A01 save, a full MDS assessment is also created unless the layout
                 // opts out.
-                if ( recordSaved && hl7Event == HL7EventType.A01 && record.ModuleId == eModuleID.CCRS && CheckCreate_CCRS_L01_For_A01(layout))
+                if ( recordSaved && hl7Event == HL7EventType.A01 && record.ModuleId == eModuleID.CurrentCCRS_0A && CheckCreate_CCRS_L01_For_A01(layout))
                 {
                     long systemKey = cNewRecordKey.Next();
                     cSaveRecord_MDS_Full_01_ForA01.Execute(record.RecordKey, systemKey);
@@ -2752,7 +2753,7 @@ namespace LORLANIX.ClientInterfaces
                 {
                     return Result.Failure("Could not import. No matching record was found to update and Event Recode for A31 is set to NoCreateRecord.");
                 }
-                else if (record.ModuleId != eModuleID.CPI)
+                else if (record.ModuleId != eModuleID.CentralPatientIndex)
                 {
                     return Result.Failure($"Could not import. No matching record was found to update and Event Recode is set to NoCreateRecord.");
                 }

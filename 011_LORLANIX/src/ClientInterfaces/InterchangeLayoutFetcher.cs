@@ -66,7 +66,7 @@ public class InterchangeLayoutFetcher
 
         sql = SelectBatLayoutListClause + whereClause;
 
-        return new cCommand(eCommandType.Select, sql);
+        return new cCommand(eCommandType.TextAdHocQuery, sql);
     }
 
     private const string SelectBatLayoutListClause = @"

@@ -46,7 +46,7 @@ namespace LORLANIX.ClientInterfaces
 		{
 			// The nolock hint reads without taking shared locks, so rows from uncommitted writes
 			// may be returned.
-			var command = new cCommand(eCommandType.SQL, @"select RecordID,FieldKey,BetweenSearch,ReCodeID from BAT_LayoutCriteria with (nolock) where RecordID = @RecordID", "");
+			var command = new cCommand(eCommandType.ParameterizedQuery, @"select RecordID,FieldKey,BetweenSearch,ReCodeID from BAT_LayoutCriteria with (nolock) where RecordID = @RecordID", "");
 			command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, recordID));
 			return command;
 		}

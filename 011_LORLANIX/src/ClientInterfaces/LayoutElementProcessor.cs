@@ -233,9 +233,9 @@ namespace LORLANIX.ClientInterfaces
                         return Result.Success();
                 }
                 else if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.New)
-                    addDetailsString = "; Keep default value: " + fieldElement[eFieldValueKey.ValueOld];
+                    addDetailsString = "; Keep default value: " + fieldElement[eFieldValueKey.Original];
                 else
-                    addDetailsString = "; Keep existing value: " + fieldElement[eFieldValueKey.ValueOld];
+                    addDetailsString = "; Keep existing value: " + fieldElement[eFieldValueKey.Original];
             }
 
             return Result.Failure($"has invalid value: {incomingValue} {addDetailsString}");

@@ -148,7 +148,7 @@ namespace LORLANIX.ClientInterfaces
         private static ICommand Command(int recordID)
         {
             cCommand command = new cCommand(
-                eCommandType.Direct,
+                eCommandType.ParameterizedQuery,
                 @"
 select RecordID,Ignore,IndexKey,FieldKey,Occurrence,Position,FieldLen,TextFormat,Justification,RecodeID,OccurrenceKey,AssignmentID,IsUpdatable,BatchRepeat,Segment,SetID,FieldID,FieldOcc,Component,SubComponent, RecodeHL7, Comments, RepeatSupported 
 from BAT_Layout with (nolock) 

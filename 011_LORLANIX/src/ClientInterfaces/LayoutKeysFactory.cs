@@ -64,7 +64,7 @@ namespace LORLANIX.ClientInterfaces
 		{
 			// Occurrence is exposed as KeySetId, and the ordering by Occurrence and Sequence fixes
 			// the field order within each set.
-			var cmd = new cCommand(eCommandType.Text,
+			var cmd = new cCommand(eCommandType.ParameterizedQuery,
 				@"
 select 
     RecordID, 

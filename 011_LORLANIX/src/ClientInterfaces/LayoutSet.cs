@@ -314,12 +314,12 @@ namespace LORLANIX.ClientInterfaces
         /// <summary>
         /// Gets a value indicating whether this layout uses the custom backup ZALVORO merge process.
         /// </summary>
-        public bool IsCustomBI_ZALVORO_Merge => LayoutType.IsCustomBI_ZALVORO_Merge();
+        public bool IsCustomBI_ZALVORO_Merge => LayoutType.IsCustomBI_THP_Merge();
 
         /// <summary>
         /// Gets a value indicating whether this layout uses the custom backup ZALVORO purge process.
         /// </summary>
-        public bool IsCustomBI_ZALVORO_Purge => LayoutType.IsCustomBI_ZALVORO_Purge();
+        public bool IsCustomBI_ZALVORO_Purge => LayoutType.IsCustomBI_THP_Purge();
 
         /// <summary>
         /// Gets a value indicating whether this layout uses the custom backup pull list process.

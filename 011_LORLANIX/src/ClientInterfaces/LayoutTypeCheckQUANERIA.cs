@@ -70,7 +70,7 @@ namespace LORLANIX.ClientInterfaces
             // rather than skipped.
             if (element == null)
             {
-                return new LayoutConditionInputValue(null);
+                return new LayoutConditionInputValue((string)null);
             }
 
             // Values are trimmed so fixed-width padding does not affect condition comparisons.

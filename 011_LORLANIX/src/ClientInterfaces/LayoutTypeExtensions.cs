@@ -100,8 +100,8 @@ namespace LORLANIX.ClientInterfaces
             // Custom GALNEVIK, THP and WC layouts are read as delimited feeds, so MappingSource.Factory
             // builds delimited sources for them.
             return value.IsOneOf(LayoutType.DelimitChartBI, LayoutType.DelimitAutoVisitBI, LayoutType.DelimitSelectVisitBI, LayoutType.DelimitSelectCPIBI,
-                LayoutType.CustomBI_GALNEVIK_Surg, LayoutType.CustomBI_GALNEVIK_Ward, LayoutType.CustomBI_THP_MergeRecords, 
-                LayoutType.CustomBI_THP_PurgeAbstracts, LayoutType.CustomBI_WC_Pulllist);
+                LayoutType.CustomBI_GALNEVIK_Surg, LayoutType.CustomBI_GALNEVIK_Ward, LayoutType.CustomBI_ZALVORO_MergeRecords, 
+                LayoutType.CustomBI_ZALVORO_PurgeAbstracts, LayoutType.CustomBI_WC_Pulllist);
         }
         
         public static bool IsCustomBI_GALNEVIK_Surg(this LayoutType value)
@@ -116,12 +116,12 @@ namespace LORLANIX.ClientInterfaces
 
         public static bool IsCustomBI_THP_Merge(this LayoutType value)
         {
-            return value.IsOneOf(LayoutType.CustomBI_THP_MergeRecords);
+            return value.IsOneOf(LayoutType.CustomBI_ZALVORO_MergeRecords);
         }
 
         public static bool IsCustomBI_THP_Purge(this LayoutType value)
         {
-            return value.IsOneOf(LayoutType.CustomBI_THP_PurgeAbstracts);
+            return value.IsOneOf(LayoutType.CustomBI_ZALVORO_PurgeAbstracts);
         }
 
         public static bool IsCustomBI_WC_Pulllist(this LayoutType value)

@@ -47,7 +47,7 @@ public class MHRS_Flip_ShortStay_FullAdmission
 
     private static ICommand ChangeToShortStayCommand(long recordID)
     {
-        var cmd = new cCommand(eCommandType.Query, @"
+        var cmd = new cCommand(eCommandType.TextStatement, @"
 Update VH_Record set AppID = 300001, AppLink = 7050, AssessmentType = 300007 
 where RecordID = @recordID");
         cmd.Parameters.Include(new cParameter("@recordID", DbType.String, 50, recordID));
@@ -56,7 +56,7 @@ where RecordID = @recordID");
 
     private static ICommand ChangeToFullAdmissionCommand(long recordID)
     {
-        var cmd = new cCommand(eCommandType.Query, @"
+        var cmd = new cCommand(eCommandType.TextStatement, @"
 Update VH_Record set AppID = 300000, AppLink = 7051, AssessmentType = 300003 
 where RecordID = @recordID");
         cmd.Parameters.Include(new cParameter("@recordID", DbType.String, 50, recordID));
@@ -65,7 +65,7 @@ where RecordID = @recordID");
 
     private static ICommand SetDischargeDateToBlankCommand(long recordID)
     {
-        var cmd = new cCommand(eCommandType.Query, @"
+        var cmd = new cCommand(eCommandType.TextStatement, @"
 Update VH_Visit set visitdate = AdmitDate, DischargeDate = '', DischargeTime = '' 
 where RecordID = @recordID");
         cmd.Parameters.Include(new cParameter("@recordID", DbType.String, 50, recordID));

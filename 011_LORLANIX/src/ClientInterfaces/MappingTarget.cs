@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using LORLANIX.Common;
 using LORLANIX.HL7;
-using InterchangeClientInterfaces;
 
 namespace LORLANIX.ClientInterfaces
 {

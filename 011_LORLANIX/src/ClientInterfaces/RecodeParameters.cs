@@ -3,7 +3,6 @@ namespace LORLANIX.ClientInterfaces;
 using System;
 using System.Diagnostics;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.Common.Interfaces;
 
 [DebuggerStepThrough]
 public class RecodeParameters : IRecodeParameters

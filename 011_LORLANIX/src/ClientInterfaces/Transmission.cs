@@ -1,12 +1,11 @@
 namespace LORLANIX.ClientInterfaces;
 
 using LORLANIX.ClassInterfaces;
+using LORLANIX.HL7;
 using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
-using HL7;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.Common.Interfaces;
 
 [DebuggerDisplay("{ToString(),nq}")]
 public abstract class Transmission : ITransmission

@@ -40,7 +40,7 @@ namespace LORLANIX.ClientInterfaces
             // The ID is an int, so only its digits are appended to the query text.
             strSearchClause.Append(recordID.ToString());
 
-            return new cCommand(eCommandType.Query, strSearchClause.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, strSearchClause.ToString());
         }
     }
 }

@@ -78,7 +78,7 @@ namespace LORLANIX.ClientInterfaces
                 return null;
             }
 
-            return new cCommand(eCommandType.Query, query, "");
+            return new cCommand(eCommandType.TextAdHocQuery, query, "");
         }
 
         private string MotherAndInfantCountQueryDAD(ILayoutSet layout, IWinRecsRecord record)

@@ -15,8 +15,8 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         public string Execute(ILayoutSet layout, IWinRecsRecord record, ITransmission transmission, int recordCount)
         {
-            if (record.ModuleType == eModuleID.DAD) return ExecuteDAD(layout, record, transmission, recordCount);
-            if (record.ModuleType == eModuleID.NACRS) return ExecuteNACRS(layout, record, transmission, recordCount);
+            if (record.ModuleType == eModuleID.CurrentDAD) return ExecuteDAD(layout, record, transmission, recordCount);
+            if (record.ModuleType == eModuleID.CurrentNACRS3) return ExecuteNACRS(layout, record, transmission, recordCount);
             return "\r\n";
         }
 

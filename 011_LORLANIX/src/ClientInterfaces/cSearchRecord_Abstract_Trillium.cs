@@ -26,7 +26,7 @@ namespace LORLANIX.ClientInterfaces
             // Only AppType 10000 or 30000 records match. When several do, the highest RecordID
             // wins. IsCompleted is the status lookup's ValidateCode, or an empty string when the
             // record has no status row.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
                 @"select top 1 r.RecordID, IsCompleted = isnull(x.ValidateCode, '')
 from VH_Record r with(nolock)
     inner join CPI_Record c with(nolock) on r.PatientID = c.RecordID

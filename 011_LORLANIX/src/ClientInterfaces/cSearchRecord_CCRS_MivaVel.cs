@@ -30,7 +30,7 @@ namespace LORLANIX.ClientInterfaces
             // Each Y2 code is tied to one assessment lookup list: AD to 200150, FA to 200151, QA
             // to 200158 and DC to 200152. A record whose Y2 and assessment type disagree is never
             // returned, even when both codes match their parameters.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
                 @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 

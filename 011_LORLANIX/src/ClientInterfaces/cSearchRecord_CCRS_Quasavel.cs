@@ -41,7 +41,7 @@ namespace LORLANIX.ClientInterfaces
         {
             // The pairing rules still apply to the widened match, so the 6/7/8 codes can only
             // return records whose Y2 is DC.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
                 @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
@@ -76,7 +76,7 @@ order by VH_Visit.recordid desc", "");
             string institutionNumber,
             string admitDate)
         {
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
                 @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 

@@ -22,7 +22,7 @@ namespace LORLANIX.ClientInterfaces
             string chartNumber)
         {
             var query = @"select top 1 RecordID from CPI_Record with (nolock) where ChartNumber = @ChartNumber and isnull(HospitalID, 0) = 0 ";
-            var cmd = new cCommand(eCommandType.Text, query, "");
+            var cmd = new cCommand(eCommandType.ParameterizedQuery, query, "");
             cmd.Parameters.Include(new cParameter("@ChartNumber", DbType.String, 50, chartNumber));
             return cmd;
         }

@@ -32,7 +32,7 @@ namespace LORLANIX.ClientInterfaces
         {
             // A null IsDelete counts as 0, so records with no delete flag are still returned; the
             // latest VisitDate decides among several matches.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
 
                 @"
 select top 1 VH_Visit.RecordID
@@ -49,7 +49,7 @@ order by VH_Visit.VisitDate desc", "");
 
         private static ICommand CommandByCN(string chartNumber)
         {
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
 
                 @"
 select top 1 VH_Visit.RecordID

@@ -23,7 +23,7 @@ namespace LORLANIX.ClientInterfaces
             // An empty or null DischargeDate is replaced by today in yyyy/mm/dd form, so open
             // visits cover every date up to now. These comparisons are string comparisons, so the
             // date parameters must use that same format for them to work.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
                 @"
 select top 1 VH_Record.RecordID 
 from VH_Record with (nolock) 

@@ -39,7 +39,7 @@ namespace LORLANIX.ClientInterfaces
         {
             // A null column value comes back as the string '0'.
             var query = $@"select top 1 isnull({columnName}, '0') from {tableName} with (nolock) where RecordID = @recordID ";
-            var cmd = new cCommand(eCommandType.Text, query, "");
+            var cmd = new cCommand(eCommandType.ParameterizedQuery, query, "");
             cmd.Parameters.Include(new cParameter("@recordID", DbType.Int32, 50, recordID));
             return cmd;
         }

@@ -55,7 +55,7 @@ namespace LORLANIX.ClientInterfaces
             // LinkID is preferred over RecordID so that linked assessments resolve to their parent
             // record. The columns are read by position, so keep their order, including the unnamed
             // AA1 and RegisterNumber columns.
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(CCRS_SecAA.AA1, ''), isnull(VH_Visit.RegisterNumber, ''), isnull(VH_Visit.AdmitDate, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 
@@ -85,7 +85,7 @@ order by VH_Visit.AdmitDate desc, VH_Visit.recordid desc"
         /// </summary>
         private static cCommand Command(long chartNumber, long institutionNumber, string admitDate)
         {
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(CCRS_SecAA.AA1, ''), isnull(VH_Visit.RegisterNumber, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 left join CCRS_SecAA with (nolock) on VH_Record.RecordID = CCRS_SecAA.RecordID 
@@ -110,7 +110,7 @@ order by VH_Visit.AdmitDate desc, VH_Visit.recordid desc"
             // The outer query filters again on AppID because the join matches only by patient,
             // institution and date. Without that filter, visits from other applications on the
             // same date could be returned.
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(CCRS_SecAA.AA1, ''), isnull(VH_Visit.RegisterNumber, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 left join CCRS_SecAA with (nolock) on VH_Record.RecordID = CCRS_SecAA.RecordID 
@@ -144,7 +144,7 @@ order by VH_Visit.AdmitDate desc, VH_Visit.recordid desc"
         /// </summary>
         private static cCommand CommandReEntry(long chartNumber, long institutionNumber, string admitDate)
         {
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(CCRS_SecAA.AA1, ''), isnull(VH_Visit.RegisterNumber, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 left join CCRS_SecAA with (nolock) on VH_Record.RecordID = CCRS_SecAA.RecordID 

@@ -77,7 +77,7 @@ namespace LORLANIX.ClientInterfaces
             // Ordering by A12, falling back to AdmitDate when A12 is null or empty, makes the
             // newest effective date win. This row has no EnctrID column, unlike the long
             // overloads, so column positions differ between overloads.
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(VH_Visit.RegisterNumber, ''), isnull(VH_Visit.AdmitDate, ''), 
     isnull(IRRS_Visit.cihiPatientID , '') as cihiPatientID, 
     isnull(IRRS_Visit.cihiEncounterID, '') as cihiEncounterID,
@@ -114,7 +114,7 @@ order by isnull(nullif(IRRS_SecA.A12, ''), VH_Visit.AdmitDate) desc, VH_Visit.re
         /// </summary>
         private static cCommand Command(long chartNumber, long institutionNumber, string admitDate)
         {
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(VH_Record.EnctrID, 0), isnull(VH_Visit.RegisterNumber, ''), isnull(VH_Visit.AdmitDate, ''), 
     isnull(IRRS_Visit.cihiPatientID , '') as cihiPatientID, 
     isnull(IRRS_Visit.cihiEncounterID, '') as cihiEncounterID,
@@ -145,7 +145,7 @@ order by isnull(nullif(IRRS_SecA.A12, ''), VH_Visit.AdmitDate)  desc, VH_Visit.r
         {
             // The 700005/700004 branch checks AdmitDate without an empty guard, so an empty
             // admitDate can still match rows whose stored AdmitDate is empty.
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(VH_Record.EnctrID, 0), isnull(VH_Visit.RegisterNumber, ''), isnull(VH_Visit.AdmitDate, ''), 
     isnull(IRRS_Visit.cihiPatientID , '') as cihiPatientID, 
     isnull(IRRS_Visit.cihiEncounterID, '') as cihiEncounterID,
@@ -180,7 +180,7 @@ order by isnull(nullif(IRRS_SecA.A12, ''), VH_Visit.AdmitDate)  desc, VH_Visit.r
         {
             // IRRS_Visit joins on LinkID here, not RecordID, so the agency IDs come from the
             // linked parent record.
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.TextAdHocQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(VH_Record.EnctrID, 0), isnull(VH_Visit.RegisterNumber, ''), isnull(VH_Visit.AdmitDate, ''), 
     isnull(IRRS_Visit.cihiPatientID , '') as cihiPatientID, 
     isnull(IRRS_Visit.cihiEncounterID, '') as cihiEncounterID,
@@ -219,7 +219,7 @@ order by isnull(nullif(IRRS_SecA.A12, ''), VH_Visit.AdmitDate)  desc, VH_Visit.r
         /// </summary>
         private static cCommand CommandReEntry(long chartNumber, long institutionNumber, string admitDate)
         {
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 RecordID = isnull(VH_Record.LinkID, VH_Record.RecordID), isnull(VH_Record.EnctrID, 0), isnull(VH_Visit.RegisterNumber, ''), isnull(VH_Visit.AdmitDate, ''), 
     isnull(IRRS_Visit.cihiPatientID , '') as cihiPatientID, 
     isnull(IRRS_Visit.cihiEncounterID, '') as cihiEncounterID,
@@ -256,7 +256,7 @@ order by isnull(nullif(IRRS_SecA.A12, ''), VH_Visit.AdmitDate) desc, VH_Visit.re
         /// </summary>
         private static cCommand CommandCIHIPatientID(long chartNumber, long institutionNumber)
         {
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 cihiPatientID
 from CPI_IRRS with (nolock) 
 where RecordID = @chartNumber and InstitutionNumber = @institutionNumber and isnull(cihiPatientID, '') <> ''
@@ -274,7 +274,7 @@ order by Occurrence"
         /// </summary>
         private static cCommand CommandCIHIEncounterID(long linkID, long enctrID)
         {
-            var cmd = new cCommand(ClassInterfaces.eCommandType.Sql, string.Concat(@"
+            var cmd = new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery, string.Concat(@"
 select top 1 cihiEncounterID
 from VH_Record with (nolock) 
     inner join IRRS_Visit with (nolock) on VH_Record.RecordID = IRRS_Visit.RecordID 

@@ -56,7 +56,7 @@ namespace LORLANIX.ClientInterfaces
             // The left join keeps visits that have no section AA row, and isnull turns their AA3
             // into an empty string. Each optional key only matches when it is non-empty, so an
             // empty admit date and an empty case number together match nothing.
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID, isnull(MHRS_SecAA.AA3, ''), isnull(VH_Visit.AdmitDate, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 
@@ -81,7 +81,7 @@ order by VH_Visit.recordid desc");
         {
             // The AA3 column is named here, so callers can read it by name. In the other queries
             // the column has no name.
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID, AA3 = isnull(MHRS_SecAA.AA3, ''), isnull(VH_Visit.AdmitDate, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 
@@ -109,7 +109,7 @@ order by VH_Visit.recordid desc");
         /// </summary>
         private static ICommand Command(long chartNumber, long institutionNumber, string admitDate, string caseNumber)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID, isnull(MHRS_SecAA.AA3, ''), isnull(VH_Visit.AdmitDate, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 left join MHRS_SecAA with (nolock) on VH_Record.RecordID = MHRS_SecAA.RecordID 
@@ -129,7 +129,7 @@ order by VH_Visit.recordid desc");
 
         private static ICommand Command(string recordID)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID, isnull(MHRS_SecAA.AA3, ''), isnull(VH_Visit.AdmitDate, '') from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join MHRS_SecAA with (nolock) on VH_Record.RecordID = MHRS_SecAA.RecordID 

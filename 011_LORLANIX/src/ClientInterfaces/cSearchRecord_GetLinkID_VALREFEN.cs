@@ -37,7 +37,7 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         private static ICommand Command(string chartNumber, string institutionNumber, string admitDate, string encounterNumber, string universalEpisodeIdentifier)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID, VH_Visit.AdmitDate from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 
@@ -67,7 +67,7 @@ order by VH_Visit.recordid desc");
         /// </summary>
         private static ICommand Command(long chartNumber, long institutionNumber, string admitDate)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID, VH_Visit.AdmitDate from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 where VH_Record.PatientID = @chartNumber 

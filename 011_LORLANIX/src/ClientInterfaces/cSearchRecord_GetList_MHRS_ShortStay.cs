@@ -23,7 +23,7 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         private static ICommand Command(string chartNumber, string institutionNumber, string admitDate, string caseNumber)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select VH_Record.RecordID, VH_Record.AppID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 

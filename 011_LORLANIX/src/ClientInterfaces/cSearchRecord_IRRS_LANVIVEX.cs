@@ -23,7 +23,7 @@ namespace LORLANIX.ClientInterfaces
             // Three alternatives: visit date when given; admit date when neither visit date nor
             // encounter is given, or for types 1, 5 and 6; encounter number only when admit date
             // is empty. Ties go to the latest visit date, then the highest RecordID.
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 

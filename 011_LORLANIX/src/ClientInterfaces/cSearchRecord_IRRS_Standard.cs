@@ -22,7 +22,7 @@ public static class cSearchRecord_IRRS_Standard
         // IRRS_SecA is a left join, so types 1, 5 and 6 still match a record that has no SecA row.
         // Types 2, 3 and 4 need that row. If several records match, the highest visit record ID
         // wins.
-        var cmd = new cCommand(eCommandType.Query, @"
+        var cmd = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 

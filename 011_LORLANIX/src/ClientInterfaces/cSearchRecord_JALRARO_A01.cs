@@ -18,7 +18,7 @@ public static class cSearchRecord_JALRARO_A01
 
     private static ICommand Command(string chartNumber, string admitdate, string admitTime)
     {
-        var cmd = new cCommand(eCommandType.Query, @"
+        var cmd = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID 
 from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 

@@ -62,7 +62,7 @@ and LU_Z1_IN.InterchangeCode = @assessmentType
 
         sb.AppendLine("order by VH_Visit.recordid desc ");
 
-        var cmd = new cCommand(eCommandType.Query, sb.ToString(), "");
+        var cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
         cmd.Parameters.Include(new cParameter("@chartNumber", DbType.String, 50, chartNumber));
         cmd.Parameters.Include(new cParameter("@institutionNumber", DbType.String, 50, institutionNumber));

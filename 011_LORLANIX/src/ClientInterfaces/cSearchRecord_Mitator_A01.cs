@@ -21,7 +21,7 @@ namespace LORLANIX.ClientInterfaces
         {
             // Only AppType 10000 or 30000 counts. Ordering by admit date alone among rows that
             // share one date leaves the choice between ties to the database.
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID 
 from VH_Record with (nolock) 
     inner join HOSP_Lookup with (nolock) on VH_Record.HospitalID = HOSP_Lookup.RecordID 

@@ -19,7 +19,7 @@ namespace LORLANIX.ClientInterfaces
 
         private static ICommand Command(string chartNumber, string institutionNumber, string enc)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID 
 from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 

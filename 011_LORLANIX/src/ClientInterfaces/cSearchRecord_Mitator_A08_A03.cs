@@ -21,7 +21,7 @@ namespace LORLANIX.ClientInterfaces
         {
             // The dates are compared as strings with <=, so the earlier-or-same test holds only if
             // the stored and supplied dates sort in date order as text.
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID 
 from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 

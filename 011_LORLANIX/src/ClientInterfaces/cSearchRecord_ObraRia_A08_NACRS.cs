@@ -28,7 +28,7 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         private static ICommand Command(string chartNumber, string institutionNumber, string admitDate, string admitTime)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 
@@ -55,7 +55,7 @@ order by VH_Visit.recordid desc");
         /// </summary>
         private static ICommand Command(string chartNumber, string institutionNumber, string encounterNumber)
         {
-            cCommand command = new cCommand(eCommandType.Query, @"
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
 inner join CPI_Record with (nolock) on VH_Record.PatientID = CPI_Record.RecordID 

@@ -20,7 +20,7 @@ public static class cSearchRecord_PelriTia_A03
     {
         // The result is ordered by AdmitDate, not RecordID. Records that share an admit date are
         // returned in no guaranteed order.
-        var cmd = new cCommand(eCommandType.Query, @"
+        var cmd = new cCommand(eCommandType.ParameterizedQuery, @"
 select top 1 VH_Record.RecordID 
 from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 

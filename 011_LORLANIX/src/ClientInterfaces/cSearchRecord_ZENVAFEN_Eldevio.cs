@@ -28,7 +28,7 @@ namespace LORLANIX.ClientInterfaces
             string institutionNumber,
             string registerDate)
         {
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
                 @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 
 inner join VH_Visit with (nolock) on VH_Record.RecordID = VH_Visit.RecordID 
@@ -50,7 +50,7 @@ order by VH_Visit.AdmitDate desc, VH_Visit.recordid desc", "");
             // The ordering puts patient-id matches ahead of card-number matches. Among those, the
             // latest admit date wins, then the highest disease sequence number. Only visits
             // admitted on or before the register date qualify.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
 
                 @"
 select top 1 VH_Record.RecordID from VH_Record with (nolock) 

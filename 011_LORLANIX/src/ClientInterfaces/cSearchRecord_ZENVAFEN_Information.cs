@@ -31,7 +31,7 @@ namespace LORLANIX.ClientInterfaces
         {
             // The max is an aggregate, so a row always comes back even when nothing matches;
             // callers must check for DBNull rather than for a missing row.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
 
                 @"
 select max([DiseaseSequenceNum])
@@ -46,7 +46,7 @@ where r.patientID = @patientID and r.AppID = 400000 and isnull(r.IsDelete, 0) no
         {
             // An empty staging version accepts only versions 08 and 09. The descending order puts
             // the newer version first, so the single row returned is the highest matching version.
-            var cmd = new cCommand(eCommandType.Text,
+            var cmd = new cCommand(eCommandType.ParameterizedQuery,
 
                 @"
 select distinct c.RecordID as StageChapter, v.RecordID as StageValue, v.StageVersion

@@ -27,7 +27,7 @@ namespace LORLANIX.ClientInterfaces
         /// <returns>A cCommand with the command string and parameters needed.</returns>
         private static ICommand Command(long volumeID, string pullListID, long location, string pullDate, string pullTime)
         {
-            cCommand aCommand = new cCommand(eCommandType.sql,
+            cCommand aCommand = new cCommand(eCommandType.ParameterizedQuery,
                 @"
 declare @RecordID int
 declare @PatientID int

@@ -19,7 +19,7 @@ public static class cUpdateRecord_MHRS_ShortStay
     {
         // These values must match the ones in
         // MHRS_Flip_ShortStay_FullAdmission.ChangeToShortStayCommand.
-        var cmd = new cCommand(eCommandType.Query, @"
+        var cmd = new cCommand(eCommandType.TextStatement, @"
 Update VH_Record set AppID = 300001, AppLink = 7050, AssessmentType = 300007 
 where RecordID = @recordID");
         cmd.Parameters.Include(new cParameter("@recordID", DbType.String, 50, recordID));

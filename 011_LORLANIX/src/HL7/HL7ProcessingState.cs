@@ -30,19 +30,19 @@ public class HL7ProcessingState : IHL7ProcessingState
     public HL7ProcessingState(HMessage message)
     {
         Message = message;
-        // Every derived field starts as Invalid or null; ModuleType is settable and must be
+        // Every derived field starts as None or null; ModuleType is settable and must be
         // assigned by the caller before mapped fields are read.
-        ModuleType = eModuleType.Invalid;
-        ProcessEvent = HL7EventType.Invalid;
-        EventRecode = HL7EventRecodeType.Invalid;
+        ModuleType = eModuleType.None;
+        ProcessEvent = HL7EventType.None;
+        EventRecode = HL7EventRecodeType.None;
         InterchangeResult = null;
     }
 
     public HMessage Message { get; }
 
-    public bool HasMessageEvent => MessageEvent != HL7EventType.Invalid;
+    public bool HasMessageEvent => MessageEvent != HL7EventType.None;
 
-    public bool HasProcessEvent => ProcessEvent != HL7EventType.Invalid;
+    public bool HasProcessEvent => ProcessEvent != HL7EventType.None;
 
     /// <summary>
     /// Read live from the message on each access, so it always reflects the message's event rather

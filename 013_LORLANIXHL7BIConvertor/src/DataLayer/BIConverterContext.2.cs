@@ -142,7 +142,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
         {
             // No order by, so the order of the mappings follows what the database returns.
             var cmdText = @"select RecordID, MappingType, ModuleID, InstitutionFieldKey, MappingCheckID, PostFillID, LayoutID from HL7_MappingList ";
-            var command = new cCommand(eCommandType.TextQuery, cmdText, "");
+            var command = new cCommand(eCommandType.TextAdHocQuery, cmdText, "");
             return _db.RetrieveStatement(command);
         }
     }

@@ -196,7 +196,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
         {
             // Reads every row of BAT_Maps; the table's row order decides which mapping is checked
             // first.
-            cCommand command = new cCommand(eCommandType.SQLString, @"
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery, @"
 select   [RecordID]
       --  ,[Identifier]
       --  ,[HL7DataType]
@@ -223,7 +223,7 @@ select   [RecordID]
         {
             // Only conditions that are not deleted and that belong to this mapping's RecordID are
             // read.
-            cCommand command = new cCommand(eCommandType.SQLString, @"
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery, @"
 select   [RecordID]
       --  ,[BAT_Map_ID]
       --  ,[LogicalOperator]

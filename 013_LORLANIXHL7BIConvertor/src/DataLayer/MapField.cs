@@ -1,7 +1,5 @@
 using System;
 using static LORLANIX.ClientInterfaces.MappingSource;
-using LORLANIX.ClientInterfaces.Pluginable;
-using LORLANIX.HL7.BIConvertor.HL7ValueExtraction;
 
 
 namespace LORLANIX.HL7.BIConvertor.DataLayer

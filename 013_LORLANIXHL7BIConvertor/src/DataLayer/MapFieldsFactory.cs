@@ -59,7 +59,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
 
         private ICommand BuildCommand()
         {
-            return new cCommand(eCommandType.Text,
+            return new cCommand(eCommandType.TextAdHocQuery,
                 "select * from HL7_MapFieldList",
                 "");
 

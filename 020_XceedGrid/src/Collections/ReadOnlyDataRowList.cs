@@ -87,7 +87,7 @@ namespace Xceed.Grid.Collections
         dataRowIndexes[ i ] = ( itemList[ i ] as DataRow ).Index;
 
       DataManager dataManager = grid.DataManager;
-      DataPropertyCollection dataProperties = dataManager.DataProperties;
+      System.ComponentModel.PropertyDescriptorCollection dataProperties = dataManager.DataProperties;
 
       DataRowSort qsort = new DataRowSort( dataRowIndexes, sortColumns );
 

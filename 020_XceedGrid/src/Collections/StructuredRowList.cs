@@ -115,7 +115,7 @@ namespace Xceed.Grid.Collections
 				MasterGrid root = this.Parent.GetRootGrid();
 				// With UI virtualization off, cells are kept strongly referenced for as long as
 				// the row is in the list.
-				if( ( root != null ) && ( root.UIVirtualizationMode == UIVirtualizationMode.Disabled ) )
+				if( ( root != null ) && ( root.UIVirtualizationMode == UIVirtualizationMode.None ) )
 				{
 					CellList cells = cellRow.Cells;
 					int cellsCount = cells.Count;

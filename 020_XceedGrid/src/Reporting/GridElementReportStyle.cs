@@ -447,7 +447,7 @@ namespace Xceed.Grid.Reporting
       {
         // Undefined acts as the reset value; Default is what the getter returns when nothing is
         // stored, and it can itself be stored explicitly.
-        if( value == Xceed.Grid.HorizontalAlignment.Undefined )
+        if( value == Xceed.Grid.HorizontalAlignment.Default )
         {
           this.ResetHorizontalAlignment();
           return;
@@ -588,7 +588,7 @@ namespace Xceed.Grid.Reporting
       {
         // Same rule as HorizontalAlignment: Undefined resets the stored value, Default is only the
         // fallback and can be stored.
-        if( value == Xceed.Grid.VerticalAlignment.Undefined )
+        if( value == Xceed.Grid.VerticalAlignment.Default )
         {
           this.ResetVerticalAlignment();
           return;

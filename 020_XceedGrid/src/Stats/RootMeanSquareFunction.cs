@@ -23,7 +23,7 @@ namespace Xceed.Grid.Stats
     public RootMeanSquareFunction( Type resultDataType, Type accumulationDataType )
       : base( resultDataType, accumulationDataType )
     {
-      if( this.AccumulationType == NumericalTypeEnum.Invalid )
+      if( this.AccumulationType == NumericalTypeEnum.NotNumerical )
       {
         m_invalidDataType = true;
       }

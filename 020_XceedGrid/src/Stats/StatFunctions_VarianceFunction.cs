@@ -37,7 +37,7 @@ namespace Xceed.Grid.Stats
     protected VarianceFunction( Type resultDataType, Type accumulationDataType, int bias )
       : base( resultDataType, accumulationDataType )
     {
-      if( this.AccumulationType == NumericalTypeEnum.Invalid )
+      if( this.AccumulationType == NumericalTypeEnum.NotNumerical )
       {
         m_invalidDataType = true;
       }

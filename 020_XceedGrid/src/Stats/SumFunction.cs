@@ -20,7 +20,7 @@ namespace Xceed.Grid.Stats
     public SumFunction( Type resultDataType, Type accumulationDataType )
       : base( resultDataType, accumulationDataType )
     {
-      if( this.AccumulationType == NumericalTypeEnum.Invalid )
+      if( this.AccumulationType == NumericalTypeEnum.NotNumerical )
       {
         m_invalidDataType = true;
       }

@@ -226,7 +226,7 @@ namespace Xceed.DockingWindows
 		{
 			get
 			{
-				if( m_dockManager.Style == DockStyle.VS2003 )
+				if( m_dockManager.Style == RenderStyle.VS2003 )
 					return AppearanceHelper.TabStripBackground2003;
 				else
 					return AppearanceHelper.AutoHideFrameBackground2005;
@@ -307,7 +307,7 @@ namespace Xceed.DockingWindows
 		{
 			get
 			{
-				if( m_dockManager.Style == DockStyle.VS2003 )
+				if( m_dockManager.Style == RenderStyle.VS2003 )
 					return SystemColors.Control;
 				else
 					return this.BackColor;

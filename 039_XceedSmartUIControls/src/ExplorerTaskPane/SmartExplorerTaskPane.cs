@@ -260,9 +260,9 @@ namespace Xceed.SmartUI.Controls.ExplorerTaskPane
       // Any other UI style is refused; Group painting has branches only for these three.
       switch( style )
       {
-        case UIStyle.UIStyle.Normal: return true;
-        case UIStyle.UIStyle.Office2003: return true;
-        case UIStyle.UIStyle.Office2007: return true;
+        case Xceed.SmartUI.UIStyle.UIStyle.Normal: return true;
+        case Xceed.SmartUI.UIStyle.UIStyle.Office2003: return true;
+        case Xceed.SmartUI.UIStyle.UIStyle.Office2007: return true;
       }
 
       return false;
@@ -292,7 +292,7 @@ namespace Xceed.SmartUI.Controls.ExplorerTaskPane
     {
       // The themed background is drawn only when the user has not set a BackColor or
       // BackgroundImage, so either of them wins over the theme.
-      if( ( ( ( e.SmartPaint.UIStyle == UIStyle.UIStyle.Office2003 ) || ( e.SmartPaint.UIStyle == UIStyle.UIStyle.Office2007 ) )
+      if( ( ( ( e.SmartPaint.UIStyle == Xceed.SmartUI.UIStyle.UIStyle.Office2003 ) || ( e.SmartPaint.UIStyle == Xceed.SmartUI.UIStyle.UIStyle.Office2007 ) )
         && ( ( this.ShouldSerializeBackColor() == false )
         && ( this.BackgroundImage == null ) ) ) )
       {

@@ -246,7 +246,7 @@ namespace Xceed.SmartUI.Controls.MenuBar
       {
         // The check area is at least as wide as the image column. For example, a 16-pixel image
         // with a 2-pixel margin gives 20, unless the minimum strip width is larger.
-        int iconWidth = Math.Max( this.ImageSize.Width + (2 * this.ImageMargin), this.GetMinStripWidth() );
+        int iconWidth = Math.Max( this.ImageSize.Width + (2 * this.ImageMargin), MenuItem.GetMinStripWidth() );
         // Inset 2 pixels horizontally and 1 vertically. A 24-wide column on a 22-high item gives a
         // 20 by 20 clip.
         Rectangle clip = new Rectangle( e.Bounds.Left + 2, e.Bounds.Top + 1,

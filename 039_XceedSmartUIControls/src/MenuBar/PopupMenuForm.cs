@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel.Design;
+using Xceed.SmartUI.Attributes;
 using Xceed.SmartUI.UIStyle;
 using Hashtable=System.Collections.Hashtable;
 

@@ -8,6 +8,7 @@ using System.ComponentModel.Design;
 using System.Security;
 using Xceed.SmartUI;
 using Xceed.SmartUI.UIStyle;
+using Xceed.SmartUI.Attributes;
 
 namespace Xceed.SmartUI.Controls.MenuBar
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel.Design;
 using Xceed.SmartUI;
+using Xceed.SmartUI.Attributes;
 using Xceed.SmartUI.UIStyle;
 using Hashtable=System.Collections.Hashtable;
 

@@ -54,7 +54,7 @@ namespace Xceed.SmartUI.Controls.OutlookShortcutBar
   }
 
 
-  protected override Xceed.SmartUI.SmartLayout CreateDefaultLayout()
+  protected override Xceed.SmartUI.Controls.SmartLayout CreateDefaultLayout()
   {
    return new Xceed.SmartUI.Controls.OutlookShortcutBar.OutlookShortcutBarLayout();
   }

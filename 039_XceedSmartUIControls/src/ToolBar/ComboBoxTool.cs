@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Xceed.SmartUI;
+using Xceed.SmartUI.Attributes;
 using Xceed.SmartUI.UIStyle;
 
 namespace Xceed.SmartUI.Controls.ToolBar

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Xceed.SmartUI;
+using Xceed.SmartUI.Attributes;
 using Xceed.SmartUI.UIStyle;
 using Xceed.SmartUI.Controls.MenuBar;
 using System.Diagnostics.CodeAnalysis;

@@ -584,8 +584,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			// draws the single darker line of the default case.
 			switch( e.SmartPaint.UIStyle )
 			{
-				case UIStyle.UIStyle.Office2003:
-				case UIStyle.UIStyle.WindowsVista:
+				case Xceed.SmartUI.UIStyle.UIStyle.Office2003:
+				case Xceed.SmartUI.UIStyle.UIStyle.WindowsVista:
 					if( bIsHorizontal )
 					{
 						e.SmartPaint.DrawThemePart( ThemePart.ToolbarItemSeparatorH, e.Bounds );
@@ -597,7 +597,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 					break;
 
-				case UIStyle.UIStyle.Standard:
+				case Xceed.SmartUI.UIStyle.UIStyle.Standard:
 					{
 						// An empty collection back color means none was set on the containing
 						// collection, so the parent control's back color is used. The separator
@@ -625,7 +625,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 					}
 					break;
 
-				case UIStyle.UIStyle.WinXP:
+				case Xceed.SmartUI.UIStyle.UIStyle.WinXP:
 					if( bIsHorizontal )
 					{
 						// WinXP shortens the lines. Horizontally the dark line stops 2 pixels
@@ -782,7 +782,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			{
 				// The Standard style follows the system control color. All other styles take their
 				// color from the current theme.
-				if( this.UIStyle == UIStyle.UIStyle.Standard )
+				if( this.UIStyle == Xceed.SmartUI.UIStyle.UIStyle.Standard )
 					return SystemColors.Control;
 
 				return SmartPaint.GetColorFromTheme( ThemeColor.Standard, this );
@@ -791,11 +791,11 @@ namespace Xceed.SmartUI.Controls.ToolBar
 
 		protected override bool IsUIStyleSupported( UIStyle.UIStyle style )
 		{
-			return style == UIStyle.UIStyle.Standard ||
-				style == UIStyle.UIStyle.Office2003 ||
-				style == UIStyle.UIStyle.WinXP ||
-				style == UIStyle.UIStyle.WindowsVista ||
-				style == UIStyle.UIStyle.WindowsSeven;
+			return style == Xceed.SmartUI.UIStyle.UIStyle.Standard ||
+				style == Xceed.SmartUI.UIStyle.UIStyle.Office2003 ||
+				style == Xceed.SmartUI.UIStyle.UIStyle.WinXP ||
+				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsVista ||
+				style == Xceed.SmartUI.UIStyle.UIStyle.WindowsSeven;
 		}
 
 		protected override void OnUIStyleChanged( EventArgs e )
@@ -804,7 +804,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			// Margins are reassigned on every change, so leaving WinXP restores the 2-pixel
 			// margins that Initialize sets.
 			base.OnUIStyleChanged( e );
-			if( this.UIStyle == UIStyle.UIStyle.WinXP )
+			if( this.UIStyle == Xceed.SmartUI.UIStyle.UIStyle.WinXP )
 			{
 				this.Items.InnerMargins = new Margins( 5, 2, 3, 2 );
 			}
@@ -819,8 +819,8 @@ namespace Xceed.SmartUI.Controls.ToolBar
 			// Office2003 and WindowsVista draw the theme background only when BackColor is not
 			// serialized and no BackgroundImage is set. A custom color or image is left for the
 			// base to paint.
-			bool bBackColorNotModified = ( e.SmartPaint.UIStyle == UIStyle.UIStyle.Office2003
-				|| e.SmartPaint.UIStyle == UIStyle.UIStyle.WindowsVista );
+			bool bBackColorNotModified = ( e.SmartPaint.UIStyle == Xceed.SmartUI.UIStyle.UIStyle.Office2003
+				|| e.SmartPaint.UIStyle == Xceed.SmartUI.UIStyle.UIStyle.WindowsVista );
 
 			if( bBackColorNotModified )
 			{
@@ -837,7 +837,7 @@ namespace Xceed.SmartUI.Controls.ToolBar
 				e.SmartPaint.DrawThemePart( Xceed.SmartUI.UIStyle.ThemePart.ToolbarBackground, e.Bounds );
 			}
 
-			if( e.SmartPaint.UIStyle == UIStyle.UIStyle.WinXP )
+			if( e.SmartPaint.UIStyle == Xceed.SmartUI.UIStyle.UIStyle.WinXP )
 			{
 				// WinXP always draws the theme background, then the gripper inner background inset
 				// by LeftMargin2003 and TopMargin2003. For example, bounds 0,0,168,26 give

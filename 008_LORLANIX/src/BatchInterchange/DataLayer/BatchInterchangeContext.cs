@@ -92,7 +92,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
 
             private ICommand InsertCommand(IInterchangeMessages messages)
             {
-                var command = new cCommand(eCommandType.SQLStatement, "insert into AUD_BatchLog ([BatchID], [FileName], [LogDateTime], [UserID], [ChartCount], [VisitCount], [RecordCount]) values (@batchID, @fileName, @logDateTime, @userID, @chartCount, @visitCount, @recordCount)", "");
+                var command = new cCommand(eCommandType.TextStatement, "insert into AUD_BatchLog ([BatchID], [FileName], [LogDateTime], [UserID], [ChartCount], [VisitCount], [RecordCount]) values (@batchID, @fileName, @logDateTime, @userID, @chartCount, @visitCount, @recordCount)", "");
                 command.Parameters.Include(new cParameter("@batchID", DbType.Int32, 0, messages.BatchID));
                 // Right keeps the last 255 characters, so the end of a long path is the part that
                 // survives.
@@ -107,7 +107,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
 
             private ICommand InsertCommand(IInterchangeMessages messages, IInterchangeMessage message)
             {
-                var command = new cCommand(eCommandType.SQLStatement, "insert into AUD_BatchInErrorLog ( " +
+                var command = new cCommand(eCommandType.TextStatement, "insert into AUD_BatchInErrorLog ( " +
                                                                         "  [BatchID], [LayoutID], [MessageType], [MessageText], [Transmission], [LineNumber], [AppID], [RecordID], [Occurrence], [FieldID]" +
                                                                         ") values (" +
                                                                         "@batchID, @layoutID, @messageType, @messageText, @transmission, @lineNumber, @appID, @recordID, @occurrence, @fieldID" +
@@ -139,7 +139,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
 
             private ICommand PurgeErrorCommand(int weeks)
             {
-                var command = new cCommand(eCommandType.SQLStatement, "delete el from AUD_BatchInErrorLog el inner join AUD_BatchLog bl on el.BatchID = bl.BatchID where bl.LogDateTime < DATEADD(wk, @weeks, getdate())", "");
+                var command = new cCommand(eCommandType.TextStatement, "delete el from AUD_BatchInErrorLog el inner join AUD_BatchLog bl on el.BatchID = bl.BatchID where bl.LogDateTime < DATEADD(wk, @weeks, getdate())", "");
                 // weeks is negated so that DATEADD moves back in time. Example: 52 gives -52,
                 // meaning one year ago.
                 command.Parameters.Include(new cParameter("@weeks", System.Data.DbType.Int32, 0, weeks * -1));
@@ -148,7 +148,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
 
             private ICommand PurgeLogCommand(int weeks)
             {
-                var command = new cCommand(eCommandType.SQLStatement, "delete AUD_BatchLog where LogDateTime < DATEADD(wk, @weeks, getdate())", "");
+                var command = new cCommand(eCommandType.TextStatement, "delete AUD_BatchLog where LogDateTime < DATEADD(wk, @weeks, getdate())", "");
                 command.Parameters.Include(new cParameter("@weeks", System.Data.DbType.Int32, 0, weeks * -1));
                 return command;
             }

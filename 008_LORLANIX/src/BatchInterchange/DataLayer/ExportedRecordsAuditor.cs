@@ -112,7 +112,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
         {
             // scope_identity returns the identity made by this insert in this scope, not one made
             // by a trigger, and the cast to int matches the Convert.ToInt32 on the result.
-            var cmd = new cCommand(eCommandType.SQLText,
+            var cmd = new cCommand(eCommandType.TextStatement,
                 "insert BAT_ExportHistoryLog (LayoutId, BatchId, LogDateTime) values (@LayoutId, @BatchId, getdate());" +
                 "select cast(scope_identity() AS int);", null);
 
@@ -125,7 +125,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
         {
             _logger.Details($"Logging recordID {recordId}.");
 
-            var cmd = new cCommand(eCommandType.SQLText,
+            var cmd = new cCommand(eCommandType.TextStatement,
                 "insert BAT_ExportHistoryList (AuditId, ExportedId) values (@AuditId, @ExportedId);", null);
 
             cmd.Parameters.Include(new cParameter("@AuditId", DbType.Int32, 0, auditId));
@@ -139,7 +139,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
 
             // The ten value rows and parameters must match BatchSize; changing one without the
             // other breaks the full-group path.
-            var cmd = new cCommand(eCommandType.SQLText,
+            var cmd = new cCommand(eCommandType.TextStatement,
                 "insert BAT_ExportHistoryList (AuditId, ExportedId) " +
                 "values (@AuditId, @ExportedId0)," +
                        "(@AuditId, @ExportedId1)," +
@@ -168,7 +168,7 @@ namespace LORLANIX.BatchInterchange.DataLayer
 
         private static ICommand GetRebuildIndexesCommand()
         {
-            return new cCommand(eCommandType.Storeproc,
+            return new cCommand(eCommandType.StoredProcedure,
                 "alter index all on BAT_ExportHistoryLog REBUILD; " +
                 "alter index all on BAT_ExportHistoryList REBUILD;", null);
         }

@@ -209,7 +209,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
             const bool toWinrecs = true; // this is to winrecs, aka, not from.
             try
             {
-                _api.AuditInterface(notTransmission, toWinrecs, _interchangeMessages.BatchID, recordKey, HL7EventType.eNone);
+                _api.AuditInterface(notTransmission, toWinrecs, _interchangeMessages.BatchID, recordKey, HL7EventType.None);
             }
             catch (Exception e)
             {

@@ -18,7 +18,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK
 
         protected bool CoderSaved(Int64 recordID)
         {
-            var command = new cCommand(eCommandType.ParameterizedSQL, @"select IsUserSave from VH_Record where RecordID = @RecordID", "");
+            var command = new cCommand(eCommandType.ParameterizedQuery, @"select IsUserSave from VH_Record where RecordID = @RecordID", "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int64, 0, recordID));
 
             var result = cDataAccess.GetInstance().ExecuteScalar(command);

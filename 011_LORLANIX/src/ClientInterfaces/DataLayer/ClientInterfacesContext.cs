@@ -72,7 +72,7 @@ and  ColumnName = 'HospitalID'
     private IsInChecker GetFieldKeyChecker(string query)
     {
         var result = new List<string>();
-        var command = new cCommand(eCommandType.eQuery, query, null);
+        var command = new cCommand(eCommandType.ParameterizedQuery, query, null);
         _db.ExecuteReader(command, record => { result.Add(record.GetString(0)); });
 
         return new IsInChecker(result);
@@ -85,7 +85,7 @@ and  ColumnName = 'HospitalID'
     internal eModuleID? FindInstitutionCareType(string institutionNumber,
         string searchDate)
     {
-        var command = new cCommand(eCommandType.eStatement,
+        var command = new cCommand(eCommandType.ParameterizedQuery,
             @"select FilterLink from INST_LookUp l join INST_Interchange i on l.RecordID = i.RecordID and i.InterchangeCode = @InstNum and @Date between l.ValidFrom and l.ValidTo;", "");
         command.Parameters.Include(new cParameter("@InstNum", DbType.String, 50, institutionNumber));
         command.Parameters.Include(new cParameter("@Date", DbType.DateTime, 0, searchDate));
@@ -122,7 +122,7 @@ and  ColumnName = 'HospitalID'
     public bool RecordHasBeenSavedByUserId(long recordKey,
         long userId)
     {
-        var command = new cCommand(eCommandType.eStatement,
+        var command = new cCommand(eCommandType.ParameterizedQuery,
             @"
 if exists (
     select * 
@@ -149,7 +149,7 @@ else
     /// </summary>
     public DataSet RecordLastSaved(long recordKey, int moduleType)
     {
-        var command = new cCommand(eCommandType.eStatement,
+        var command = new cCommand(eCommandType.TextStatement,
             @"
     select top 1 UserID, OperationTime = left(replace(replace(replace(convert(varchar(100), OperationTime, 120), '-', ''), ':', ''), ' ', ''), 12)
     from AUD_OperationAudit 
@@ -202,7 +202,7 @@ else
             // Deficiencies whose status ValidateCode is 'C' are excluded.
             builder.AppendLine("and  em.ValidateCode <> 'C'");
 
-            var command = new cCommand(eCommandType.eStatement, builder.ToString(), "");
+            var command = new cCommand(eCommandType.ParameterizedQuery, builder.ToString(), "");
             // A null code is sent as empty text rather than DBNull.
             command.Parameters.Include(new cParameter("@DeficiencyCode", DbType.String, 50, deficiencyCode ?? string.Empty));
             return command;
@@ -248,7 +248,7 @@ else
             builder.AppendLine("and LU_DEF_DeficiencyCode_InterchangeCode.InterchangeCode = @DeficiencyCode ");
             builder.AppendLine("and  em.ValidateCode <> 'C'");
 
-            var command = new cCommand(eCommandType.eStatement, builder.ToString(), "");
+            var command = new cCommand(eCommandType.ParameterizedQuery, builder.ToString(), "");
             command.Parameters.Include(new cParameter("@DeficiencyCode", DbType.String, 50, deficiencyCode ?? string.Empty));
             return command;
         }

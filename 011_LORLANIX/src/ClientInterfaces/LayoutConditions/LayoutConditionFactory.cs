@@ -69,7 +69,7 @@ public class LayoutConditionFactory
     private ICommand CreateCommand(int recordId,
         ConditionType conditionType)
     {
-        var command = new cCommand(eCommandType.eStatement,
+        var command = new cCommand(eCommandType.ParameterizedQuery,
             @"
 select ConditionIndex, Comments, IndexKey, OperationType, ValueType, CheckValue
 from BAT_LayoutConditions

@@ -34,7 +34,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             statement.AppendLine("from HL7_DefaultDiagnosis ");
             statement.AppendLine("where PresentingComplaint = @PresentingComplaint ");
 
-            DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TSQL, statement.ToString());
+            DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.ParameterizedQuery, statement.ToString());
             // A null complaint is sent as an empty string, so the query can still run.
             command.Parameters.Include(new DataAccess.cParameter("@PresentingComplaint", DbType.String, -1, presentingComplain ?? ""));
             return command;

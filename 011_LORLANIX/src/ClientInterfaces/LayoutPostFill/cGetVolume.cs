@@ -34,7 +34,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // Returns one row per volume, highest volume number first, each carrying the same
             // resolved location ID, or 0 when the interchange code matches no location; with
             // several matches, the one with the latest Validto wins.
-            var ct = new cCommand(eCommandType.Query, @"
+            var ct = new cCommand(eCommandType.ParameterizedQuery, @"
 --declare @VolumeID      int
 declare @loc int
 

@@ -6,7 +6,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;   // IWinRecsPlugin etc
 using LORLANIX.HL7.LayoutPostFill;
 using LORLANIX.Common;
-using cReporting = LORLANIX.Results.LinkToResults.Reporting;
 
 namespace LORLANIX.ClientInterfaces.LayoutPostFill
 {

@@ -18,7 +18,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)
             {
-                case eModuleID.IRRS:                            // 700000
+                case eModuleID.CurrentIRRS_01:                            // 700000
                 case eModuleID.IRRS_Consult:                    // 700001
                 case eModuleID.IRRS_Consult_Wt:                 // 700002
                 case eModuleID.IRRS_Consult_WtNP:               // 700003

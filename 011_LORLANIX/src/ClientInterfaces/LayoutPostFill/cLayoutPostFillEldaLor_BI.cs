@@ -14,7 +14,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             switch (layoutModuleId)
             {
 
-                case eModuleID.IRRS:
+                case eModuleID.CurrentIRRS_01:
                 case eModuleID.IRIS_INPATIENT:
                 case eModuleID.IRIS_DIAG:
                 case eModuleID.IRIS_EMERGENCY:

@@ -17,11 +17,11 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             switch (moduleId)
             {
                 case eModuleID.VALREFEN_WAITLIST:
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                     ProcessVALREFEN(layout, record, transmission);
                     break;
 
-                case eModuleID.CCRS:
+                case eModuleID.CurrentCCRS_0A:
                 case eModuleID.CCRS_HILF:
                 case eModuleID.CCRS_ONCOLOGY:
                 case eModuleID.CCRS_RESOURCE:
@@ -34,11 +34,11 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                     ProcessCCRS(layout, record, transmission);
                     break;
 
-                case eModuleID.MHRS:
+                case eModuleID.CurrentMHRSA:
                 case eModuleID.MHRSR:
                 case eModuleID.MHRSI:
-                case eModuleID.MHRSD:
-                case eModuleID.MHRSC:
+                case eModuleID.CurrentMHRSD:
+                case eModuleID.CurrentMHRSC:
                     ProcessMHRS(layout, record, transmission);
                     break;
                 
@@ -116,7 +116,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // The switch also sends VALREFEN_WAITLIST and VALREFEN layouts here; this guard lets through
             // only the listed VALREFEN record modules.
             if ((record.ModuleId != eModuleID.VALREFEN_WAITLIST)
-                && (record.ModuleId != eModuleID.VALREFEN)
+                && (record.ModuleId != eModuleID.CurrentVALREFEN_Admit)
                 && (record.ModuleId != eModuleID.VALREFEN_INPATIENT)
                 && (record.ModuleId != eModuleID.VALREFEN_APPOINTMENT)
                 && (record.ModuleId != eModuleID.VALREFEN_DIALYSIS))

@@ -27,7 +27,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // Only IRRS module ids get post-edits; all others pass through unchanged.
             switch (identifiedModuleId)
             {
-                case LORLANIX.ClassInterfaces.eModuleID.IRRS:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentIRRS_01:
                 case LORLANIX.ClassInterfaces.eModuleID.IRRSv2013:
                 case LORLANIX.ClassInterfaces.eModuleID.IRRSv2014:
                 case LORLANIX.ClassInterfaces.eModuleID.IRRSv2015:

@@ -14,6 +14,22 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
         public cLayoutPostFillLanralix_DAD_HL7() { }
 
+        /// <summary>
+        /// Reads the special-care-unit values of the message and applies them by event.
+        /// </summary>
+        public override void Execute(ILayout layout, IWinRecsRecord record, ITransmission transmission)
+        {
+            var layoutValues = new ScuLayoutValues(layout, transmission);
+            var scu = new ScuTable(record);
+            switch (layoutValues.Event)
+            {
+                case HL7EventType.A01: ProcessA01(layoutValues, scu); break;
+                case HL7EventType.A02: ProcessA02(layoutValues, scu); break;
+                case HL7EventType.A03: ProcessA03(layoutValues, scu); break;
+                case HL7EventType.A12: ProcessA12(layoutValues, scu); break;
+            }
+        }
+
         private void ProcessA01(ScuLayoutValues layoutValues, ScuTable scu)
         {
             if (layoutValues.ContainsScu)
@@ -130,7 +146,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
     {
         private ScuLayoutValues()
         {
-            this.Event = HL7EventType.Unknown;
+            this.Event = HL7EventType.None;
             this.SCU = "";
             this.ScuAdmissionDate = "";
             this.ScuAdmissionTime = "";
@@ -141,7 +157,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         public ScuLayoutValues(ILayout layout, ITransmission transmission)
         {
             //entry field IDs
-            this.Event = cCommonMethods.ParseEnum<HL7EventType>(GetValue(layout, transmission, "EVN"), HL7EventType.Unknown);
+            this.Event = cCommonMethods.ParseEnum<HL7EventType>(GetValue(layout, transmission, "EVN"), HL7EventType.None);
             this.SCU = GetValue(layout, transmission, "DAD.DAD_SpecialCare.SCUNumber");
             this.ScuAdmissionDate = GetValue(layout, transmission, "DAD.DAD_SpecialCare.SCUAdmitDate");
             this.ScuAdmissionTime = GetValue(layout, transmission, "DAD.DAD_SpecialCare.SCUAdmitTime");

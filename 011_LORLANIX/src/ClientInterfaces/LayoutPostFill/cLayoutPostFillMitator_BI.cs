@@ -27,7 +27,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             LORLANIX.ClassInterfaces.eModuleID identifiedModuleId = iLayout.ModuleId;
             switch (identifiedModuleId)
             {
-                case LORLANIX.ClassInterfaces.eModuleID.NACRS:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS3:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2006:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2007:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2019:

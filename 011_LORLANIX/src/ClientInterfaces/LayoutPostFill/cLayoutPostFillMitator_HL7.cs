@@ -32,13 +32,13 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             LORLANIX.ClassInterfaces.eModuleID identifiedModuleId = iLayout.ModuleId;
             switch (identifiedModuleId)
             {
-                case LORLANIX.ClassInterfaces.eModuleID.NACRS:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS3:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2006:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2007:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2019:
                     Execute_NACRS(iLayout, iCurrentRecord, iTransmission);
                     break;
-                case LORLANIX.ClassInterfaces.eModuleID.IRRS:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentIRRS_01:
                 case LORLANIX.ClassInterfaces.eModuleID.IRRSv2013:
                 case LORLANIX.ClassInterfaces.eModuleID.IRRSv2014:
                 case LORLANIX.ClassInterfaces.eModuleID.IRRSv2015:

@@ -14,7 +14,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
         }
 
-        public override void Execute(ILayout layout, IWinRecsRecord record)
+        public override void Execute(ILayout layout, IWinRecsRecord record, ITransmission transmission)
         {
             // Records a user has already saved are left untouched, so the lookup never overwrites
             // values on a record someone has worked on.

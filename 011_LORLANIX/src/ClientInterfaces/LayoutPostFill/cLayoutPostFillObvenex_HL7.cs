@@ -25,7 +25,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 case eModuleID.BEDBOARD:
                     Execute_NACRS(layout, record, transmission);
                     break;
-                case eModuleID.IRRS:
+                case eModuleID.CurrentIRRS_01:
                 case eModuleID.IRIS_INPATIENT:
                 case eModuleID.IRIS_DIAG:
                 case eModuleID.IRIS_EMERGENCY:

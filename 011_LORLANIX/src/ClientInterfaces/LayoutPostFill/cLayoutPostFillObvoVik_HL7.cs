@@ -22,17 +22,17 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 case eModuleID.TCC_PATIENT_1:            // CPI new
                     Execute_CPI(layout, record, transmission);
                     break;
-                case eModuleID.TCC_DAD_10000:            // DAD
-                case eModuleID.TCC_DAD_10001:            // DAD
+                case eModuleID.CurrentDAD:            // DAD
+                case eModuleID.CurrentCCR:            // DAD
                     Execute_DAD(layout, record, transmission);
                     break;
-                case eModuleID.TCC_VISIT_REGISTRATION_30000:
-                case eModuleID.TCC_VISIT_REGISTRATION_30001:
-                case eModuleID.TCC_VISIT_REGISTRATION_30002:
-                case eModuleID.TCC_VISIT_REGISTRATION_30003:
+                case eModuleID.CurrentNACRS3:
+                case eModuleID.CurrentNACRS1:
+                case eModuleID.CurrentNACRS2:
+                case eModuleID.CurrentNACRS0:
                     Execute_NACRS(layout, record, transmission);
                     break;
-                case eModuleID.TCC_VH_VISIT_2050000:
+                case eModuleID.VisitHistory:
                     Execute_VH(layout, record, transmission);
                     break;
             }

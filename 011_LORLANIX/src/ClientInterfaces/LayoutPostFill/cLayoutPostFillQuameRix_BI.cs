@@ -20,16 +20,16 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)
             {
-                case eModuleID.OL_REMINDER_VALREFEN_100000:
-                case eModuleID.OL_REMINDER_OUTBREAK_100001:
+                case eModuleID.CurrentVALREFEN_Admit:
+                case eModuleID.CurrentVALREFEN_Disch:
                     ProcessVALREFEN(layout, record, transmission);
                     break;
 
-                case eModuleID.OL_REMINDER_MHRS_300000:
-                case eModuleID.OL_REMINDER_MHRS_SECTION_A_300001:
-                case eModuleID.OL_REMINDER_MHRS_SECTION_BB_300002:
-                case eModuleID.OL_REMINDER_MHRS_SECTION_BM_300003:
-                case eModuleID.OL_REMINDER_MHRS_SECTION_AR_300004:
+                case eModuleID.CurrentMHRSA:
+                case eModuleID.CurrentMHRSS:
+                case eModuleID.CurrentMHRSC:
+                case eModuleID.CurrentMHRSQ:
+                case eModuleID.CurrentMHRSD:
                     ProcessMHRS(layout, record, transmission);
                     break;
             }
@@ -43,7 +43,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 return;
 
             // Both VALREFEN modules route here, but only outbreak records are linked.
-            if ((eModuleID)record.ModuleId != eModuleID.OL_REMINDER_OUTBREAK_100001)
+            if ((eModuleID)record.ModuleId != eModuleID.CurrentVALREFEN_Disch)
                 return;
 
             // A link ID that is missing or parses to 0 means no link yet; an existing link is
@@ -68,9 +68,9 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
             // Only sections BB, BM and AR are linked; the main record and section A return
             // unchanged.
-            if ((eModuleID)record.ModuleId != eModuleID.OL_REMINDER_MHRS_SECTION_BB_300002 
-                && (eModuleID)record.ModuleId != eModuleID.OL_REMINDER_MHRS_SECTION_BM_300003 
-                && (eModuleID)record.ModuleId != eModuleID.OL_REMINDER_MHRS_SECTION_AR_300004)
+            if ((eModuleID)record.ModuleId != eModuleID.CurrentMHRSC 
+                && (eModuleID)record.ModuleId != eModuleID.CurrentMHRSQ 
+                && (eModuleID)record.ModuleId != eModuleID.CurrentMHRSD)
                 return;
 
             string strSBILinkID = record.GetSystemValue("FK300006", 1);

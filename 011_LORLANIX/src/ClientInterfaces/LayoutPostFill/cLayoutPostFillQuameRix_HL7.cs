@@ -21,10 +21,10 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)
             {
-                case eModuleID.TCC_DAD_10000:  //  DAD
+                case eModuleID.CurrentDAD:  //  DAD
                     Execute_DAD(layout, record, transmission);
                     break;
-                case eModuleID.TCC_VISIT_REGISTRATION_30000:       // NACRS
+                case eModuleID.CurrentNACRS3:       // NACRS
                     Execute_NACRS(layout, record, transmission);
                     break;
             }

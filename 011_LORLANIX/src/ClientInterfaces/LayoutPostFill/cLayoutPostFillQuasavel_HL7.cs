@@ -37,7 +37,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // Only VALREFEN layouts are routed; ProcessCCRS is never reached from this switch.
             switch (identifiedModuleId)
             {
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                 case eModuleID.NRSv2006:
                     this.ProcessVALREFEN(iLayout, iCurrentRecord, iTransmission);
                     break;
@@ -68,7 +68,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // instead.
             if ((eventCode == "A01") || (eventCode == "A08"))
             {
-                if ((iCurrentRecord.ModuleId != eModuleID.CCRS) &&
+                if ((iCurrentRecord.ModuleId != eModuleID.CurrentCCRS_0A) &&
                     (iCurrentRecord.ModuleId != eModuleID.CCRSv2014AB) &&
                     (iCurrentRecord.ModuleId != eModuleID.CCRSv2016BC) &&
                     (iCurrentRecord.ModuleId != eModuleID.CCRSv2017SK) &&
@@ -133,7 +133,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             // The record's module is checked as well as the layout's, so an VALREFEN layout filling a
             // record of another module is skipped.
-            if ((iCurrentRecord.ModuleId != eModuleID.VALREFEN && iCurrentRecord.ModuleId != eModuleID.NRSv2006 && iCurrentRecord.ModuleId != eModuleID.NRSv2014 &&
+            if ((iCurrentRecord.ModuleId != eModuleID.CurrentVALREFEN_Admit && iCurrentRecord.ModuleId != eModuleID.NRSv2006 && iCurrentRecord.ModuleId != eModuleID.NRSv2014 &&
                 iCurrentRecord.ModuleId != eModuleID.NRSv2014AB && iCurrentRecord.ModuleId != eModuleID.NRSv2019ON))
             {
                 return;

@@ -38,7 +38,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // Only ZENVAFEN layouts are post-edited; every other module passes through.
             switch (identifiedModuleId)
             {
-                case eModuleID.ZENVAFEN:
+                case eModuleID.CurrentZENVAFEN_Register:
                 case eModuleID.CCMv2017:
                     this.ProcessZENVAFEN(iLayout, iCurrentRecord, iTransmission);
                     break;
@@ -54,7 +54,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             }
 
             // Load searched value if available to add to system value in case of adding new record
-            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.Add) && cCommonMethods.ParseLong(iCurrentRecord.GetSystemValue("FK400204", 1)) == 0)
+            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.New) && cCommonMethods.ParseLong(iCurrentRecord.GetSystemValue("FK400204", 1)) == 0)
             {
                 string bpr = iCurrentRecord.GetSystemValue("FK400020", 1);
                 long seqNo = 1;
@@ -82,7 +82,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // For a new record, a staging type missing from the message counts as empty even if
             // the record holds a default, so it can be filled from the lookup.
             string stageDescType2 = iLayout.LayoutElements["FK400302"].GetValue(iTransmission).Trim();
-            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.Add) &&
+            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.New) &&
                 (stageDescType2.Length == 0))
             {
                 stageDescType = "";
@@ -107,7 +107,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                         {
                             // On a new record with no type yet, the lookup's type in column 2 is
                             // taken only if it is numerically higher than the current FK400302.
-                            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.Add) && stageDescType.Length == 0)
+                            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.New) && stageDescType.Length == 0)
                             {
                                 string tempDesc = stageRow[2].ToString();
                                 if (cCommonMethods.ParseInteger(tempDesc) > cCommonMethods.ParseInteger(iCurrentRecord.GetValidateValue("FK400302", 1)))
@@ -175,7 +175,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                         DataRow stageRow = cSearchRecord_ZENVAFEN_Information.GetStage(diseaseCode, codingOnL2C, stageDescType, referDateZENVAFEN);
                         if (stageRow != null)
                         {
-                            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.Add) && stageDescType.Length == 0)
+                            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.New) && stageDescType.Length == 0)
                             {
                                 string tempDesc = stageRow[2].ToString();
                                 if (cCommonMethods.ParseInteger(tempDesc) > cCommonMethods.ParseInteger(iCurrentRecord.GetValidateValue("FK400302", 1)))
@@ -232,7 +232,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                         DataRow stageRow = cSearchRecord_ZENVAFEN_Information.GetStage(diseaseCode, codingOnL3C, stageDescType, referDateZENVAFEN);
                         if (stageRow != null)
                         {
-                            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.Add) && stageDescType.Length == 0)
+                            if ((iCurrentRecord.GetModule().ModuleElement.RecordElement.RecordState == LORLANIX.ClassInterfaces.eRecordState.New) && stageDescType.Length == 0)
                             {
                                 string tempDesc = stageRow[2].ToString();
                                 // Unlike the first two, this branch does not update the local

@@ -32,17 +32,17 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // nothing.
             switch (identifiedModuleId)
             {
-                case LORLANIX.ClassInterfaces.eModuleID.NACRS:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS3:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2006:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2007:
                 case LORLANIX.ClassInterfaces.eModuleID.NACRSv2019:
                     this.Execute_NACRS(iLayout, iCurrentRecord, iTransmission);
                     break;
-                case LORLANIX.ClassInterfaces.eModuleID.VALREFEN:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentVALREFEN_Admit:
                 case LORLANIX.ClassInterfaces.eModuleID.NRSv2006:
                     this.ProcessVALREFEN(iLayout, iCurrentRecord, iTransmission);
                     break;
-                case LORLANIX.ClassInterfaces.eModuleID.MHRS:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentMHRSA:
                 case LORLANIX.ClassInterfaces.eModuleID.MHRSv2013BC:
                 case LORLANIX.ClassInterfaces.eModuleID.MHRSv2016SK:
                 case LORLANIX.ClassInterfaces.eModuleID.MHRSv2016ON:
@@ -170,7 +170,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         private void ProcessVALREFEN(ILayout iLayout, IWinRecsRecord iCurrentRecord, ITransmission iTransmission)
         {
             // The record's module must also be one of the VALREFEN versions, not just the layout's.
-            if ((iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.VALREFEN && iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.NRSv2006 && iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.NRSv2014 &&
+            if ((iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.CurrentVALREFEN_Admit && iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.NRSv2006 && iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.NRSv2014 &&
                 iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.NRSv2014AB && iCurrentRecord.ModuleId != LORLANIX.ClassInterfaces.eModuleID.NRSv2019ON))
             {
                 return;

@@ -4,7 +4,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;   // IWinRecsPlugin etc
 using LORLANIX.HL7.LayoutPostFill;
 using LORLANIX.Common;
-using cReporting = LORLANIX.Results.LinkToResults.Reporting;
 
 namespace LORLANIX.ClientInterfaces.LayoutPostFill
 {
@@ -19,10 +18,10 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)   //Guarenteed Non-Zero
             {
-                case eModuleID.NACRS:
+                case eModuleID.CurrentNACRS3:
                     Execute_NACRS(record);
                     break;
-                case eModuleID.DAD:
+                case eModuleID.CurrentDAD:
                 case eModuleID.DADMaster:
                     Execute_DAD(record);
                     break;

@@ -6,7 +6,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;   // IWinRecsPlugin etc
 using LORLANIX.HL7.LayoutPostFill;
 using LORLANIX.Common;
-using cReporting = LORLANIX.Results.LinkToResults.Reporting;
 
 namespace LORLANIX.ClientInterfaces.LayoutPostFill
 {
@@ -21,7 +20,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)   //Guarenteed Non-Zero
             {
-                case eModuleID.CCRS:
+                case eModuleID.CurrentCCRS_0A:
                 case eModuleID.CCRSMaster:
                 case eModuleID.CCRSMasterContinuingCare:
                 case eModuleID.CCRSMasterMental:
@@ -33,11 +32,11 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 case eModuleID.CCRSMasterMentalGLH:
                     ProcessCCRS(layout, record, transmission);
                     break;
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                 case eModuleID.VALREFENMaster:
                     ProcessVALREFEN(layout, record, transmission);
                     break;
-                case eModuleID.IRRS:
+                case eModuleID.CurrentIRRS_01:
                 case eModuleID.IRRSMasterContinuingCare:
                 case eModuleID.IRRSMasterContinuingCareRTC:
                 case eModuleID.IRRSMasterContinuingCarePGH:
@@ -63,7 +62,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             {
                 // Only these CCRS modules take the payment flag. The Mental, ContinuingCare, RAH
                 // and GLH variants reach this method but return here.
-                if (record.ModuleId != eModuleID.CCRSMasterEmerg && record.ModuleId != eModuleID.CCRSMasterEmergOther && record.ModuleId != eModuleID.CCRSMasterACTT && record.ModuleId != eModuleID.CCRSMaster && record.ModuleId != eModuleID.CCRS)
+                if (record.ModuleId != eModuleID.CCRSMasterEmerg && record.ModuleId != eModuleID.CCRSMasterEmergOther && record.ModuleId != eModuleID.CCRSMasterACTT && record.ModuleId != eModuleID.CCRSMaster && record.ModuleId != eModuleID.CurrentCCRS_0A)
                 {
                     return;
                 }
@@ -113,7 +112,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 // This list includes IRRSMasterContinuingCareRAH, which Execute never routes here.
                 // On A01/A08/A03 any other module returns before the link lookup and the
                 // hospital-code step.
-                if (record.ModuleId != eModuleID.IRRS && record.ModuleId != eModuleID.IRRSMasterContinuingCare && record.ModuleId != eModuleID.IRRSMasterContinuingCareRTC && record.ModuleId != eModuleID.IRRSMasterContinuingCareRAH && record.ModuleId != eModuleID.IRRSMasterContinuingCarePGH && record.ModuleId != eModuleID.IRRSMasterContinuingCarePGHRTC)
+                if (record.ModuleId != eModuleID.CurrentIRRS_01 && record.ModuleId != eModuleID.IRRSMasterContinuingCare && record.ModuleId != eModuleID.IRRSMasterContinuingCareRTC && record.ModuleId != eModuleID.IRRSMasterContinuingCareRAH && record.ModuleId != eModuleID.IRRSMasterContinuingCarePGH && record.ModuleId != eModuleID.IRRSMasterContinuingCarePGHRTC)
                 {
                     return;
                 }
@@ -184,7 +183,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             // This list also allows VALREFEN mental-health and DCM modules, though Execute only routes
             // VALREFEN and VALREFENMaster here.
-            if (record.ModuleId != eModuleID.VALREFEN && record.ModuleId != eModuleID.VALREFENMaster && record.ModuleId != eModuleID.VALREFENMasterMentalHealth_AD && record.ModuleId != eModuleID.VALREFENMasterMentalHealth_Child && record.ModuleId != eModuleID.VALREFENMasterDCM)
+            if (record.ModuleId != eModuleID.CurrentVALREFEN_Admit && record.ModuleId != eModuleID.VALREFENMaster && record.ModuleId != eModuleID.VALREFENMasterMentalHealth_AD && record.ModuleId != eModuleID.VALREFENMasterMentalHealth_Child && record.ModuleId != eModuleID.VALREFENMasterDCM)
             {
                 return;
             }

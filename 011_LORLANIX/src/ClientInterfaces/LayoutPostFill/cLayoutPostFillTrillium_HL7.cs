@@ -33,16 +33,16 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             switch (layout.ModuleId)
             {
                 // NACRS
-                case eModuleID.NACRS_1:                         // 30000
-                case eModuleID.NACRS_2:                         // 30001
-                case eModuleID.NACRS_3:                         // 30002
+                case eModuleID.CurrentNACRS1:                         // 30000
+                case eModuleID.CurrentNACRS2:                         // 30001
+                case eModuleID.CurrentNACRS3:                         // 30002
 
                     this.ProcessNACRS(layout, record, transmission);
 
                     break;
 
                 // CCRS
-                case eModuleID.CCRS:                            // 200000
+                case eModuleID.CurrentCCRS_0A:                            // 200000
                 case eModuleID.CCRS_eloping:                    // 200001
                 case eModuleID.CCRS_fourw:                      // 200002
                 case eModuleID.CCRS_gueststay:                  // 200003
@@ -58,7 +58,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                     break;
 
                 // VALREFEN
-                case eModuleID.VALREFEN:			                    // 100000
+                case eModuleID.CurrentVALREFEN_Admit:			                    // 100000
                 case eModuleID.VALREFEN_2024:                        // 100001
 
                     this.ProcessVALREFEN(layout, record, transmission);
@@ -66,7 +66,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                     break;
 
                 // IRRS
-                case eModuleID.IRRS:                            // 700000
+                case eModuleID.CurrentIRRS_01:                            // 700000
                 case eModuleID.IRRS_Consult:                    // 700001
                 case eModuleID.IRRS_Consult_Wt:                 // 700002
                 case eModuleID.IRRS_Consult_WtNP:               // 700003
@@ -117,7 +117,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                     case eModuleID.CCRS_OncenterRefused:
                     case eModuleID.CCRS_initial:
                     case eModuleID.CCRS_eloping:
-                    case eModuleID.CCRS:
+                    case eModuleID.CurrentCCRS_0A:
                         break;
 
                     default:
@@ -194,7 +194,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             // Only the five VALREFEN record modules listed here are processed, whatever the layout
             // module was.
-            if ((record.ModuleId != eModuleID.VALREFEN) &&
+            if ((record.ModuleId != eModuleID.CurrentVALREFEN_Admit) &&
                 (record.ModuleId != eModuleID.VALREFEN_2024) &&
                 (record.ModuleId != eModuleID.VALREFEN_2024_ED) &&
                 (record.ModuleId != eModuleID.VALREFEN_2025) &&

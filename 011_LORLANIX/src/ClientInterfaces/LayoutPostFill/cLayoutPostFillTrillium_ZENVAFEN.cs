@@ -30,7 +30,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)
             {
-                case eModuleID.ZENVAFEN:                             // 400000
+                case eModuleID.CurrentZENVAFEN_Register:                             // 400000
                 case eModuleID.ZENVAFEN_eloping:                     // 420000
 
                     this.ProcessZENVAFEN(layout, record, transmission);
@@ -58,7 +58,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             }
 
             // Only if new record do we suggest a DiseaseSN.
-            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.NEW)
+            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.New)
             {
                 string bpk = record.GetSystemValue("FK400020", 1);
                 long maxDiseaseSequenceNumber = 1;
@@ -77,7 +77,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // On a new record where the message carries no stage, any stage already on the record
             // is cleared. The derivation below then treats the stage as unknown.
             string stageEdit = layout.LayoutElements["FK400302"].GetValue(transmission).Trim();
-            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.NEW &&
+            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.New &&
                 (stageEdit.Length == 0))
             {
                 stage = "";
@@ -105,7 +105,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                             // A stage is derived only for a new record with no stage yet. It is
                             // written only if it is numerically higher than the stored one. For
                             // example, a derived "05" over "03" is written; "02" is not.
-                            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.NEW &&
+                            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.New &&
                                 stage.Length == 0)
                             {
                                 string stageDerived = row[2].ToString();
@@ -172,7 +172,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                                                                               diagnosisDate);
                         if (row != null)
                         {
-                            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.NEW &&
+                            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.New &&
                                 stage.Length == 0)
                             {
                                 string stageDerived = row[2].ToString();
@@ -235,7 +235,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                         {
                             // This is the last block, so the local stage is not updated after the
                             // write.
-                            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.NEW &&
+                            if (record.GetModule().ModuleElement.RecordElement.RecordState == eRecordState.New &&
                                 stage.Length == 0)
                             {
                                 string stageDerived = row[2].ToString();

@@ -14,7 +14,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
            
             switch (layout.ModuleId)
             {
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                 case eModuleID.VALREFEN_APPOINTMENT:
                 case eModuleID.VALREFEN_DIALYSIS:
                 case eModuleID.VALREFEN_INPATIENT:
@@ -32,7 +32,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
             // The switch also routes the VALREFEN sub-modules here, but only plain VALREFEN records are
             // linked.
-            if (record.ModuleId != eModuleID.VALREFEN)
+            if (record.ModuleId != eModuleID.CurrentVALREFEN_Admit)
                 return;
 
             // Looks up the link only while FK100006 is unset (0 or non-numeric), by HIN, account

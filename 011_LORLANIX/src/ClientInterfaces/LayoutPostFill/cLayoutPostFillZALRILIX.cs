@@ -30,7 +30,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             switch (layout.ModuleId)
             {
                 // VALREFEN
-                case eModuleID.VALREFEN:			                    // 100000
+                case eModuleID.CurrentVALREFEN_Admit:			                    // 100000
                 case eModuleID.VALREFEN_2024:                        // 100001
 
                     this.ProcessVALREFEN(layout, record, transmission);

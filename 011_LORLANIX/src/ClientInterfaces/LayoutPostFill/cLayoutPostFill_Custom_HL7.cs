@@ -1,6 +1,4 @@
 using System;
-using LORLANIX.ClientInterfaces.AppInterface;
-using LORLANIX.ClientInterfaces.InitializeInterface;
 using LORLANIX.ClientInterfaces.LayoutPostFill;
 using LORLANIX.ClientInterfaces.Plugin;
 using System.Collections.Generic;

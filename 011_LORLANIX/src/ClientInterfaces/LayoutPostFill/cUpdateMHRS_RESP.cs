@@ -33,7 +33,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // A section BB row is inserted for a record that has none, so the update always has a
             // row to write.
             cmd_sql.Append("\r\ndeclare @ID int\r\ndeclare cur_resp cursor for \r\n    select r.RecordID \r\n    from VH_Record r \r\n        left join VH_Status v on r.RecordID = v.RecordID\r\n        left join LU_Lookups s on v.IsFileCreate = s.RecordID\r\n    where r.LinkID = @LinkID and r.RecordID <> @RecordID and r.AppType = 300000\r\n        and isnull([IsUserSave], 0) = 0 and isnull(s.ValidateCode, 'N') = 'N'\r\n        and isnull(IsDelete, 0) = 0\r\nopen cur_resp\r\nfetch next from cur_resp into @ID\r\nwhile(@@Fetch_status = 0)\r\nbegin\r\n    if not exists (select * from MHRS_SecBB where RecordID = @ID)\r\n        insert into MHRS_SecBB(RecordID) values(@ID)\r\n\r\n    Update MHRS_SecBB\r\n    set X50a = @X50a,\r\n        X50b = @X50b,\r\n        X50c = @X50c,\r\n        X50d = @X50d,\r\n        X50e = @X50e,\r\n        X50f = @X50f,\r\n        X50g = @X50g,\r\n        X50h = @X50h,\r\n        X50i = @X50i\r\n    where RecordID = @ID\r\n\r\n    fetch next from cur_resp into @ID\r\nend\r\nclose cur_resp\r\ndeallocate cur_resp");
-            cCommand command = new cCommand(eCommandType.TSQL, cmd_sql.ToString());
+            cCommand command = new cCommand(eCommandType.TextStatement, cmd_sql.ToString());
             // fields needs at least nine entries in order X50a to X50i; only the seventh is sent
             // as a string and the rest as integers.
             command.Parameters.Include(new cParameter("@RecordID", global::System.Data.DbType.Int32, -1, recordID));

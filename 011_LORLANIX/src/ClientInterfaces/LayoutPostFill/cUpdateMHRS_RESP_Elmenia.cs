@@ -29,7 +29,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // The cursor skips the source record and only visits linked records whose status
             // lookup is missing or 'N'. A record with no status row still qualifies through the
             // left joins.
-            var cmd = new cCommand(LORLANIX.ClassInterfaces.eCommandType.Procedures,
+            var cmd = new cCommand(LORLANIX.ClassInterfaces.eCommandType.StoredProcedure,
 @"
 declare @ID int
 declare cur_resp cursor for 

@@ -55,7 +55,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 			// first baby. For example, existing occurrences 1 and 2 give 3.
 			cmdText.AppendLine($"select @PatientID, isnull((select max([Occurrence]) from [dbo].[CPI_BabyCharts] where [RecordID] = @PatientID), 0) + 1, {newBornPID}, @NewBornChart "); 
 
-            cCommand result = new cCommand(eCommandType.Statement, cmdText.ToString());
+            cCommand result = new cCommand(eCommandType.TextStatement, cmdText.ToString());
             result.Parameters.Include(new cParameter("@ChartNumber", DbType.String, -1, chartNumber));
             result.Parameters.Include(new cParameter("@AdmissionDate", DbType.String, -1, admissionDate));
             result.Parameters.Include(new cParameter("@NewBornChart", DbType.String, -1, newBornChart));

@@ -31,7 +31,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 			cmdText.AppendLine("from PRVDR_LookUp p inner join PRVDR_Interchange x on p.RecordID = x.RecordID ");
 			cmdText.AppendLine("where x.InterchangeCode = @Provider "); 
 
-            cCommand result = new cCommand(eCommandType.Statement, cmdText.ToString());
+            cCommand result = new cCommand(eCommandType.TextStatement, cmdText.ToString());
             result.Parameters.Include(new cParameter("@ProviderDesc", DbType.String, -1, providerdesc));
             result.Parameters.Include(new cParameter("@Provider", DbType.String, -1, provider));
             return result;

@@ -25,7 +25,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         }
         private static ICommand Command(string recordID, string chartNumber, string borrower, string notes, string pullListID, string location, string pullDate, string pullTime)
         {
-            cCommand result = new cCommand(eCommandType.Statement,
+            cCommand result = new cCommand(eCommandType.TextAdHocQuery,
 @"
 declare @VolumeID int
 declare @PatientID int

@@ -31,7 +31,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             // The record is left alone once a coder has saved it or its file-create status is
             // anything other than 'N'. A missing status row counts as 'N'.
-            cCommand result = new cCommand(eCommandType.Statement,
+            cCommand result = new cCommand(eCommandType.TextAdHocQuery,
 @"
 declare @IsSavedByCoder int
 declare @IsSubmitted varchar(50)

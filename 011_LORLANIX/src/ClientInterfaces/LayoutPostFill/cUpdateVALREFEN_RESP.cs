@@ -30,7 +30,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             // The current record is excluded. Records that a coder saved, submitted or deleted are
             // skipped. App type 100000 restricts this to rehab records.
-            cCommand result = new cCommand(eCommandType.Statement, @"
+            cCommand result = new cCommand(eCommandType.TextAdHocQuery, @"
 declare @ID int
 declare cur_resp cursor for 
     select r.RecordID 

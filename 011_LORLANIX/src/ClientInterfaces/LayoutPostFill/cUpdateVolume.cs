@@ -39,7 +39,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         /// </summary>
         private static ICommand Command(string recordID, string visitID, long volumeID, string[] fields)
         {
-            cCommand result = new cCommand(eCommandType.Statement, @"
+            cCommand result = new cCommand(eCommandType.TextAdHocQuery, @"
 --declare @VolumeID      int
 declare @DAD int
 declare @NACRS int

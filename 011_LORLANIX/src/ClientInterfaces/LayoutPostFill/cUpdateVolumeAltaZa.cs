@@ -37,7 +37,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill {
 			// A passed volume is kept only if its number starts with SC. Otherwise the SQL takes
 			// the patient's highest SC volume, then renames an unplaced '  000001' volume to
 			// SC000001, and only then creates a new one.
-			cCommand command = new cCommand(eCommandType.Statement, @"
+			cCommand command = new cCommand(eCommandType.TextAdHocQuery, @"
 --declare @VolumeID      int
 declare @DAD int
 declare @NACRS int

@@ -1,8 +1,6 @@
 using LORLANIX.Common;
-using LORLANIX.DynamicLoad;
+using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Provincial.Ontario;
-using LORLANIX.Client.ProvincialInterfaces.Ontario;
 using LORLANIX.ClientInterfaces.Plugin;
 
 namespace LORLANIX.ClientInterfaces.LayoutPostNew

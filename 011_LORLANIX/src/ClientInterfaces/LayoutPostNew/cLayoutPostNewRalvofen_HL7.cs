@@ -1,11 +1,8 @@
 using LORLANIX.Common;
-using LORLANIX.DynamicLoad;
+using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Provincial.Ontario;
-using LORLANIX.Client.ProvincialInterfaces.Ontario;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.ClientInterfaces.SystemOptions;
 
 namespace LORLANIX.ClientInterfaces.LayoutPostNew
 {

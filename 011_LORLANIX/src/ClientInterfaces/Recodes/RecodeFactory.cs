@@ -72,7 +72,7 @@ public class RecodeFactory
                 return recode.RecodeRemoveSpaceHyphen();
 
             case 14:
-                return recode.RecodePostalCode();
+                return RecodeMethodsPostalCode.RecodePostalCode(recode);
 
             case 15:
                 return recode.ProviderTypeM();
@@ -87,19 +87,19 @@ public class RecodeFactory
                 return recode.RecodeHealthCareVersion();
 
             case 19:
-                return recode.InstitutionRALBEVAN();
+                return RecodeMethodsRalbevan.InstitutionRALBEVAN(recode);
 
             case 20:
-                return recode.RecodeProvinceBC();
+                return Recodes_ProvinceBC.RecodeProvinceBC(recode);
 
             case 21:
-                return recode.RecodeInstitutionBC();
+                return Recodes_ProvinceBC.RecodeInstitutionBC(recode);
 
             case 22:
-                return recode.RecodeRecordTypeBC();
+                return Recodes_ProvinceBC.RecodeRecordTypeBC(recode);
 
             case 23:
-                return recode.RecodeHealthCareNumberBC();
+                return Recodes_ProvinceBC.RecodeHealthCareNumberBC(recode);
 
             case 24:
                 return recode.RecodeDate10_8();
@@ -108,19 +108,19 @@ public class RecodeFactory
                 return recode.RecodeTime5_4();
 
             case 26:
-                return recode.RecodeInstitutionStripProvinceBC();
+                return Recodes_ProvinceBC.RecodeInstitutionStripProvinceBC(recode);
 
             case 27:
-                return recode.RecodeNICU_II_BC();
+                return Recodes_ProvinceBC.RecodeNICU_II_BC(recode);
 
             case 28:
-                return recode.RecodeNICU_III_BC();
+                return Recodes_ProvinceBC.RecodeNICU_III_BC(recode);
 
             case 29:
                 return recode.EmptyString();
 
             case 30:
-                return recode.RecodeChartNumberFixedBC();
+                return Recodes_ProvinceBC.RecodeChartNumberFixedBC(recode);
 
             case 31:
                 return recode.HospitalIdFromInstitution();
@@ -183,7 +183,7 @@ public class RecodeFactory
                 return recode.ProviderType3();
 
             case 47:
-                return recode.RecodeWeightKiloToGrams();
+                return Recodes_ProvinceBC.RecodeWeightKiloToGrams(recode);
 
             case 48:
                 return recode.DateFromYYMMDD();
@@ -197,78 +197,78 @@ public class RecodeFactory
                 return recode.RecodeRegisterNumberMivera();
 
             case 51:
-                return recode.RecodeInstitution54237Pelvevex();
+                return Recodes_Pelvevex.RecodeInstitution54237Pelvevex(recode);
 
             case 52:
-                return recode.RecodeEncounterSequencePelvevex();
+                return Recodes_Pelvevex.RecodeEncounterSequencePelvevex(recode);
 
             case 53:
                 // 172 to 174 write fixed one-letter values whose labels tie them to an outbound
                 // HL7 MSH field. Only the constant changes from one to the next.
-                return recode.RecodeStripLeadingZeroForProvider();
+                return Recodes_Pelvevex.RecodeStripLeadingZeroForProvider(recode);
 
             case 54:
-                return recode.RecodeUnknownTime();
+                return Recodes_Pelvevex.RecodeUnknownTime(recode);
 
             case 55:
-                return recode.RecodeRegisterNumberPelvevex();
+                return Recodes_Pelvevex.RecodeRegisterNumberPelvevex(recode);
 
             case 56:
-                return recode.RecodeRegisterNumberPelriTia();
+                return Recodes_PelriTia.RecodeRegisterNumberPelriTia(recode);
 
             case 57:
-                return recode.RecodeContactTypeNextKin();
+                return Recodes_PelriTia.RecodeContactTypeNextKin(recode);
 
             case 58:
                 // 207 returns this same chain.
-                return recode.RecodeContactNameNextKin();
+                return Recodes_PelriTia.RecodeContactNameNextKin(recode);
 
             case 59:
-                return recode.RecodeContactTypeEmergency();
+                return Recodes_PelriTia.RecodeContactTypeEmergency(recode);
 
             case 60:
-                return recode.RecodeContactNameEmergency();
+                return Recodes_PelriTia.RecodeContactNameEmergency(recode);
 
             case 61:
-                return recode.RecodeAdmittingNurseArea();
+                return Recodes_PelriTia.RecodeAdmittingNurseArea(recode);
 
             case 62:
-                return recode.RecodeDischargeNursingArea();
+                return Recodes_PelriTia.RecodeDischargeNursingArea(recode);
 
             case 63:
-                return recode.RecodeServiceNursingArea();
+                return Recodes_PelriTia.RecodeServiceNursingArea(recode);
 
             case 64:
-                return recode.RecodeChartNumberNumberPelvevex();
+                return Recodes_Pelvevex.RecodeChartNumberNumberPelvevex(recode);
 
             case 65:
                 return recode.RecodeCCRS_Default_AA7_01();
 
             case 66:
-                return recode.HospitalIdFromInstitution().DropHospitalLinkForRalbevan();
+                return RecodeMethodsRalbevan.DropHospitalLinkForRalbevan(recode.HospitalIdFromInstitution());
 
             case 67:
                 // 214 and 215 add a default step after the split, so the default looks at the
                 // split piece, not the whole field.
-                return recode.DropHospitalLinkForRalbevan();
+                return RecodeMethodsRalbevan.DropHospitalLinkForRalbevan(recode);
 
             case 68:
                 return recode.RegionIdFromInstitution();
 
             case 69:
-                return recode.RecodeDefaultValue_N();
+                return RecodeMethodsObraRia.RecodeDefaultValue_N(recode);
 
             case 70:
-                return recode.RecodeRemoveDot();
+                return RecodeMethodsObraRia.RecodeRemoveDot(recode);
 
             case 71:
                 return recode.RecodeDate_US();
 
             case 72:
-                return recode.RecodeRegisterNumberObraRia_DAD();
+                return RecodeMethodsObraRia.RecodeRegisterNumberObraRia_DAD(recode);
 
             case 74:
-                return recode.RecodeProviderType_ObraRia_VALREFEN();
+                return RecodeMethodsObraRia.RecodeProviderType_ObraRia_VALREFEN(recode);
 
             case 75:
                 return recode.Substring(0, 9).RightString(7).RemoveLeadingZeroes();
@@ -293,7 +293,7 @@ public class RecodeFactory
                 return recode.InsertConstValue("54531");
 
             case 81:
-                return recode.RecodeAssessmentType_ObraRia_MHRS();
+                return RecodeMethodsObraRia.RecodeAssessmentType_ObraRia_MHRS(recode);
 
             case 82:
                 return recode.RecodeDateYYYYMMDD_HHMM();
@@ -625,19 +625,19 @@ public class RecodeFactory
                 return recode.IfNotBlank_DefaultTo("1");
 
             case 186:
-                return recode.EDIndicator();
+                return RecodeMethodsELRINO.EDIndicator(recode);
 
             case 187:
                 return recode.IfBlank_DefaultTo("1");
 
             case 188:
-                return recode.ELRINO_PV1_20_ResponsibilityForPayment_MHRS_VALREFEN();
+                return RecodeMethodsELRINO.ELRINO_PV1_20_ResponsibilityForPayment_MHRS_VALREFEN(recode);
 
             case 189:
-                return recode.DateFromYYYYMMDDAddSlashes().ELRINO_AssessmentDateBlankIfNotQuarterly();
+                return RecodeMethodsELRINO.ELRINO_AssessmentDateBlankIfNotQuarterly(recode.DateFromYYYYMMDDAddSlashes());
 
             case 190:
-                return recode.Melraria_SetCDU_Flag();
+                return Recodes_Melraria.Melraria_SetCDU_Flag(recode);
 
             case 191:
                 return recode.Melraria_SetCDU_InTime();

@@ -27,7 +27,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 // Only the first three characters of the trimmed CMG are returned, for example "
                 // 12345" gives "123".
                 string sqlQuery = $"select top 1 substring(ltrim(CMG), 1, 3) from DAD_GrouperCMG where RecordID = {recordID} and GrouperYear = {year} and Occurrence = 1";
-                cCommand myCmd = new cCommand(eCommandType.SQL, sqlQuery, "");
+                cCommand myCmd = new cCommand(eCommandType.TextAdHocQuery, sqlQuery, "");
                 // No matching row gives an empty string rather than null.
                 return cDataAccess.GetInstance().ExecuteScalar(myCmd)?.ToString() ?? string.Empty;
             });
@@ -46,7 +46,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 // The RIW has its dot removed, spaces become zeros, and it is left-padded to six
                 // digits, so "1.2345" becomes "012345".
                 string sqlQuery = $"select top 1 right('000000' + replace( replace( isnull(CMG_RIW, ''), '.', '' ), ' ', '0' ), 6) from DAD_GrouperCMG where RecordID = {recordID} and GrouperYear = {year} and Occurrence = 1";
-                cCommand myCmd = new cCommand(eCommandType.SQL, sqlQuery, "");
+                cCommand myCmd = new cCommand(eCommandType.TextAdHocQuery, sqlQuery, "");
                 return cDataAccess.GetInstance().ExecuteScalar(myCmd)?.ToString() ?? string.Empty;
             });
         }
@@ -64,7 +64,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 // Complexity is read from the history table, unlike CMG, RIW and MCC, which come
                 // from DAD_GrouperCMG.
                 string sqlQuery = $"select top 1 ltrim(Complexity) from DAD_GrouperCMG_History where RecordID = {recordID} and GrouperYear = {year} and Occurrence = 1";
-                cCommand myCmd = new cCommand(eCommandType.SQL, sqlQuery, "");
+                cCommand myCmd = new cCommand(eCommandType.TextAdHocQuery, sqlQuery, "");
                 return cDataAccess.GetInstance().ExecuteScalar(myCmd)?.ToString() ?? string.Empty;
             });
         }
@@ -81,7 +81,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 if (!int.TryParse(grouperYear, out int year)) { year = 0; }
                 // Only the first two characters of the trimmed MCC are returned.
                 string sqlQuery = $"select top 1 substring(ltrim(MCC), 1, 2) from DAD_GrouperCMG where RecordID = {recordID} and GrouperYear = {year} and Occurrence = 1";
-                cCommand myCmd = new cCommand(eCommandType.SQL, sqlQuery, "");
+                cCommand myCmd = new cCommand(eCommandType.TextAdHocQuery, sqlQuery, "");
                 return cDataAccess.GetInstance().ExecuteScalar(myCmd)?.ToString() ?? string.Empty;
             });
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using LORLANIX.Common;
-using MappingTarget;
+using static LORLANIX.ClientInterfaces.MappingTarget;
 
 namespace LORLANIX.ClientInterfaces.Recodes
 {

@@ -1,5 +1,5 @@
 using LORLANIX.ClassInterfaces;
-using MappingSource;
+using static LORLANIX.ClientInterfaces.MappingSource;
 using LORLANIX.ClientInterfaces.Plugin;
 
 namespace LORLANIX.ClientInterfaces.Recodes

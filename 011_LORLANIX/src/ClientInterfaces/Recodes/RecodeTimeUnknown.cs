@@ -1,6 +1,6 @@
 using LORLANIX.Common;
 using LORLANIX.HL7.Parser;
-using MappingTarget;
+using static LORLANIX.ClientInterfaces.MappingTarget;
 
 namespace LORLANIX.ClientInterfaces.Recodes
 {

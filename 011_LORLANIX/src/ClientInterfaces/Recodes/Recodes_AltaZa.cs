@@ -147,7 +147,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                        // The column name is placed in the SQL text directly, so it must be a plain
                        // column name of DAD_GrouperCMG; a null result becomes "".
                        string query = $"select top 1 isnull({column}, '') from DAD_GrouperCMG where RecordID = {recordKey} and Occurrence = 1 order by GrouperYear desc";
-                       ICommand command = new cCommand(eCommandType.SQLStmt, query);
+                       ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
                        return cDataAccess.GetInstance().ExecuteScalar(command)?.ToString() ?? string.Empty;
                    });
         }
@@ -169,7 +169,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
 
                        long recordKey = record.RecordKey;
                        string query = $"select top 1 isnull({column}, '') from DAD_GrouperCMG_History where RecordID = {recordKey} and Occurrence = 1 order by GrouperYear desc";
-                       ICommand command = new cCommand(eCommandType.SQLStmt, query);
+                       ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
                        return cDataAccess.GetInstance().ExecuteScalar(command)?.ToString() ?? string.Empty;
                    });
         }
@@ -199,7 +199,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                        // When neither the group year nor the admit date is usable, the batch year
                        // is "0", which is what goes into the query as GrouperYear.
                        string query = $"select top 1 isnull({column}, '') from DAD_GrouperCMG where RecordID = {recordKey} and GrouperYear = {cCommonMethods.ParseInteger(batchYear)} and Occurrence = 1";                      
-                       ICommand command = new cCommand(eCommandType.SQLStmt, query);
+                       ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
                        return cDataAccess.GetInstance().ExecuteScalar(command)?.ToString() ?? string.Empty;
                    });
         }
@@ -226,7 +226,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                            batchYear = GetBatchYear(record.GetSystemValue(WinRecsKeyFields.AdmitDate_DAD));
                        }
                        string query = $"select top 1 isnull({column}, '') from DAD_GrouperCMG_History where RecordID = {recordKey} and GrouperYear = {cCommonMethods.ParseInteger(batchYear)} and Occurrence = 1";
-                       ICommand command = new cCommand(eCommandType.SQLStmt, query);
+                       ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
                        return cDataAccess.GetInstance().ExecuteScalar(command)?.ToString() ?? string.Empty;                       
                    });
         }
@@ -257,7 +257,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                        // into NULL first so an empty cell stays "" rather than becoming "N".
                        string cell = column == "CACSCell" ? "'N' +" : "";
                        string query = $"select top 1 isnull({cell} nullif({column}, ''), '') from NACRS_GrouperCACS where RecordID = {recordKey} and GrouperYear = {cCommonMethods.ParseInteger(batchYear)} and Occurrence = 1";
-                       ICommand command = new cCommand(eCommandType.SQLStmt, query);
+                       ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
                        return cDataAccess.GetInstance().ExecuteScalar(command)?.ToString() ?? string.Empty;
                    });
         }
@@ -281,7 +281,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                        // of a fixed batch year.
                        string cell = column == "CACSCell" ? "'N' +" : "";
                        string query = $"select top 1 isnull({cell} nullif({column}, ''), '') from NACRS_GrouperCACS where RecordID = {recordKey} and Occurrence = 1 order by GrouperYear desc";
-                       ICommand command = new cCommand(eCommandType.SQLStmt, query);
+                       ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
                        return cDataAccess.GetInstance().ExecuteScalar(command)?.ToString() ?? string.Empty;
                    });
         }
@@ -332,7 +332,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                        // Only addresses with AddressType 0, 251 or null count, and the lowest
                        // occurrence wins.
                        string query = $"select top 1 isnull({address}, '') as {address} from CPI_Address where RecordID = {patientRecordId} and isnull(AddressType, 0) in (0, 251) order by Occurrence";
-                       ICommand command = new cCommand(eCommandType.SQLStmt, query);
+                       ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
                        return cDataAccess.GetInstance().ExecuteScalar(command)?.ToString() ?? string.Empty;
                    });
         }

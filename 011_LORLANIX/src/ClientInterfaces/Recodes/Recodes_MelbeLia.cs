@@ -1,4 +1,4 @@
-using LORLANIX.MappingTarget;
+using static LORLANIX.ClientInterfaces.MappingTarget;
 using System;
 using System.Collections.Generic;
 

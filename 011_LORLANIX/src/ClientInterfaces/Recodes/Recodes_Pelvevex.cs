@@ -1,6 +1,5 @@
 using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.Common;
-using LORLANIX.Maintenance.TransmissionLayouts.Model;
 using System;
 
 

@@ -1,8 +1,5 @@
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.ClientInterfaces.Results.SearchCriteria;
 using LORLANIX.Common;
-using LORLANIX.Maintenance.TransmissionLayouts.Model;
-using LORLANIX.ModuleManagement.Controllers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

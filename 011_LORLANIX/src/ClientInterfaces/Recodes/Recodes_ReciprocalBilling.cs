@@ -234,7 +234,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     if (!int.TryParse(grouperYear, out int grouperYearNo)) { return string.Empty; }
 
                     string SQL = "select top 1 isnull(CACSCell, '') from NACRS_GrouperCACS where RecordID = " + recordKey + " and GrouperYear = " + grouperYearNo + " and Occurrence = 1";
-                    ICommand myCommand = new cCommand(QueryType: eCommandType.String, Query: SQL);
+                    ICommand myCommand = new cCommand(QueryType: eCommandType.TextAdHocQuery, Query: SQL);
                     // A null result from the query becomes an empty string.
                     return cDataAccess.GetInstance().ExecuteScalar(myCommand)?.ToString()??string.Empty;
                 });

@@ -3,7 +3,6 @@ using LORLANIX.Common;
 using LORLANIX.DataAccess.Cache;
 using LORLANIX.DataAccess.Cache.LookUps;
 using LORLANIX.DataAccess;
-using LORLANIX.DataAccess.Cache.Types;
 using System;
 using System.Data;
 

@@ -1,6 +1,5 @@
 using System;
 
-using LORLANIX.HL7.MessageProcessing;
 using LORLANIX.ClientInterfaces;
 
 namespace LORLANIX.HL7.BIConvertor
@@ -58,7 +57,7 @@ namespace LORLANIX.HL7.BIConvertor
             /// Reads NK1-7.1 for the given set ID and checks it against "NOK", trimmed and without
             /// regard to case. A missing or empty field counts as not next of kin.
             /// </summary>
-            private static bool CheckNK1_NOK(HL7.MessageProcessing.HMessage message, int setID)
+            private static bool CheckNK1_NOK(HMessage message, int setID)
             {
                 bool r = false;
                 String sType = message.GetValue("NK1", setID, 7, 1, 1, 1).Trim().ToUpper();

@@ -1,6 +1,5 @@
 using System;
 
-using LORLANIX.HL7.MessageProcessing;
 using LORLANIX.ClientInterfaces;
 
 namespace LORLANIX.HL7.BIConvertor

@@ -1,4 +1,3 @@
-using LORLANIX.HL7.MessageProcessing;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
 

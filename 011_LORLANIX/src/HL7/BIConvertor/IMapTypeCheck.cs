@@ -1,4 +1,4 @@
-using LORLANIX.ClientInterfaces.Transmission;
+using static LORLANIX.ClientInterfaces.Transmission;
 
 namespace LORLANIX.HL7.BIConvertor
 {

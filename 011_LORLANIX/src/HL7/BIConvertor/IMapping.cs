@@ -1,6 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Transmission;
+using static LORLANIX.ClientInterfaces.Transmission;
 
 namespace LORLANIX.HL7.BIConvertor
 {

@@ -1,5 +1,5 @@
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.MappingSource;
+using static LORLANIX.ClientInterfaces.MappingSource;
 
 namespace LORLANIX.HL7.BIConvertor;
 

@@ -1,5 +1,4 @@
   using LORLANIX.ClientInterfaces;
-  using LORLANIX.ClientInterfaces.Mapping;
 
   namespace LORLANIX.HL7.BIConvertor
   {

@@ -3,8 +3,7 @@ using System.Linq;
 
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.LayoutConditions;
-using LORLANIX.ClientInterfaces.Targets;
-using LORLANIX.ClientInterfaces.Transmission;
+using static LORLANIX.ClientInterfaces.Transmission;
 
 namespace LORLANIX.HL7.BIConvertor;
 
@@ -49,7 +48,7 @@ public class MapTypeLayoutConditionsOnly : IMapTypeCheck
         ILayoutElement element = _mapping.Layout.VisitLayout.LayoutElements[indexKey];
         if (element == null)
         {
-            return new LayoutConditionInputValue(null);
+            return new LayoutConditionInputValue((string)null);
         }
         var value = transmission.GetValue(element.Source);
         // Values are trimmed before evaluation; a missing element evaluates as null.

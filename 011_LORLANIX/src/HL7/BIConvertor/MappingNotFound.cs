@@ -1,6 +1,5 @@
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Transmission;
-using LORLANIX.ClientInterfaces.Targets;
+using static LORLANIX.ClientInterfaces.Transmission;
 using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.HL7.BIConvertor;

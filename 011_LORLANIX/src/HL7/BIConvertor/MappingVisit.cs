@@ -1,7 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Targets;
-using LORLANIX.ClientInterfaces.Transmission;
+using static LORLANIX.ClientInterfaces.Transmission;
 
 #nullable enable
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using LORLANIX.ClientInterfaces.Transmission;
+using static LORLANIX.ClientInterfaces.Transmission;
 
 namespace LORLANIX.HL7.BIConvertor;
 

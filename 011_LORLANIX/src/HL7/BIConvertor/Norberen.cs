@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using LORLANIX.HL7.MessageProcessing;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
 

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 
 using LORLANIX.ClientInterfaces;
-using LORLANIX.Results.Core;
-using LORLANIX.HL7.MessageProcessing;
 using LORLANIX.Common;
 
 namespace LORLANIX.HL7.BIConvertor

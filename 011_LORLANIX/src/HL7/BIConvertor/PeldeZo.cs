@@ -1,3 +1,4 @@
+using LORLANIX.ClientInterfaces;
 using System;
 using System.Linq;
 using LORLANIX.DataAccess.Cache.LookUps;

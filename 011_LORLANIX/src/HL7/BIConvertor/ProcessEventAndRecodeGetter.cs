@@ -78,7 +78,7 @@ namespace LORLANIX.HL7.BIConvertor
 
         private static ICommand SelectCommand()
         {
-            return new cCommand(eCommandType.query, 
+            return new cCommand(eCommandType.TextAdHocQuery, 
                 "select RegionID, HospitalID, EventID, EventDescription, ProcessEvent, EventRecode from HL7_EventList");
         }
     }

@@ -1,5 +1,4 @@
 using LORLANIX.Common;
-using LORLANIX.Utilities;
 using LORLANIX.ClientInterfaces;
 using System;
 using System.Data.SqlTypes;

@@ -4,7 +4,6 @@ using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.HL7.Parser;
-using LORLANIX.HL7.Recode;
 
 namespace LORLANIX.HL7.BIConvertor
 {
@@ -599,7 +598,7 @@ namespace LORLANIX.HL7.BIConvertor
                     (parameters, message, setID, value) =>
                     {
                         // The value is kept only for A01 events. Every other event yields empty.
-                        if (message.Event != HL7EventType.Type_A01)
+                        if (message.Event != HL7EventType.A01)
                             return string.Empty;
 
                         return value;
@@ -649,10 +648,10 @@ namespace LORLANIX.HL7.BIConvertor
                         // The value is kept only for A01, A04, A06 and A07 events.
                         var validEventTypes = new[]
                         {
-                            HL7EventType.Type_A01,
-                            HL7EventType.Type_A04,
-                            HL7EventType.Type_A06,
-                            HL7EventType.Type_A07,
+                            HL7EventType.A01,
+                            HL7EventType.A04,
+                            HL7EventType.A06,
+                            HL7EventType.A07,
                         };
 
                         if (!validEventTypes.Contains(message.Event))
@@ -670,7 +669,7 @@ namespace LORLANIX.HL7.BIConvertor
                         // The discharge nurse area is kept only for A03 events.
                         var validEventTypes = new[]
                         {
-                            HL7EventType.Type_A03,
+                            HL7EventType.A03,
                         };
 
                         if (!validEventTypes.Contains(message.Event))
@@ -688,9 +687,9 @@ namespace LORLANIX.HL7.BIConvertor
                         // The value is kept only for A03, A04 and A08 events.
                         var validEventTypes = new[]
                         {
-                            HL7EventType.Type_A03,
-                            HL7EventType.Type_A04,
-                            HL7EventType.Type_A08,
+                            HL7EventType.A03,
+                            HL7EventType.A04,
+                            HL7EventType.A08,
                         };
 
                         if (!validEventTypes.Contains(message.Event))

@@ -717,7 +717,7 @@ ON
 WHERE
 		LookUpNote = @LookUpNote";
 
-                        cCommand oCmd = new cCommand(eCommandType.SQLStatement, sqlString);
+                        cCommand oCmd = new cCommand(eCommandType.ParameterizedQuery, sqlString);
                         // The lookup note is sent as a 50-character string parameter rather than
                         // spliced into the SQL text.
                         oCmd.Parameters.Include(new cParameter("@LookUpNote", DbType.String, 50, value));

@@ -1,6 +1,5 @@
 using LORLANIX.Common;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.Utilities;
 
 namespace LORLANIX.HL7.BIConvertor;
 

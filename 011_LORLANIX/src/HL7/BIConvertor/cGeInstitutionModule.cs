@@ -33,7 +33,7 @@
 
           private static ICommand Command(string institution)
           {
-              var com = new cCommand(eCommandType.SQLStatementParam, @"
+              var com = new cCommand(eCommandType.ParameterizedQuery, @"
               select l.FilterLink 
               from INST_LookUp l 
               inner join INST_Interchange i on l.RecordID = i.RecordID 

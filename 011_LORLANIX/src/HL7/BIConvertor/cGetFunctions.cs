@@ -45,7 +45,7 @@ namespace LORLANIX.HL7.BIConvertor
             // null institution number is sent as an empty string.
             sBuilder.AppendLine("where RecordID in (select HospitalID from INST_Interchange a inner join INST_LookUp b on a.RecordID = b.RecordID where a.InterchangeCode = '" + (institutionNumber ?? "").Replace("'", "''") + "')");
 
-            return new cCommand(eCommandType.SQLStatement, sBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sBuilder.ToString(), "");
         }
     }
 
@@ -84,7 +84,7 @@ namespace LORLANIX.HL7.BIConvertor
             // Execute reads row 0, so with several matches the lowest ValidateCode is returned.
             sBuilder.AppendLine("order by a.ValidateCode ");
 
-            return new cCommand(eCommandType.SQLStatement, sBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sBuilder.ToString(), "");
         }
     }
 
@@ -127,7 +127,7 @@ namespace LORLANIX.HL7.BIConvertor
                 sBuilder.AppendLine("and '" + searchDate.Replace("'", "''") + "' between validfrom and validto ");
             }
 
-            return new cCommand(eCommandType.SQLStatement, sBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sBuilder.ToString(), "");
         }
     }
 
@@ -172,7 +172,7 @@ namespace LORLANIX.HL7.BIConvertor
                 sBuilder.AppendLine("and '" + searchDate.Replace("'", "''") + "' between validfrom and validto ");
             }
 
-            return new cCommand(eCommandType.SQLStatement, sBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sBuilder.ToString(), "");
         }
     }
 
@@ -216,7 +216,7 @@ namespace LORLANIX.HL7.BIConvertor
             // Fetch. A null institution number is sent as an empty string.
             sBuilder.AppendLine("where v.EncounterNumber = '" + encounterNumber.Replace("'", "''") + "' and x.InterchangeCode = '" + (institutionNumber ?? "").Replace("'", "''") + "' ");
 
-            return new cCommand(eCommandType.SQLStatement, sBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sBuilder.ToString(), "");
         }
     }
 }

@@ -36,7 +36,7 @@
           private static ClassInterfaces.ICommand Command(string messageValue)
           {
               var com =
-                  new cCommand(ClassInterfaces.eCommandType.SQLStatementParam,
+                  new cCommand(ClassInterfaces.eCommandType.ParameterizedQuery,
                       "select InstitutionMap from HL7_CrossReference where MessageValue = @MessageValue");
 
               com.Parameters.Include(new cParameter("@MessageValue", DbType.String, 50, messageValue));

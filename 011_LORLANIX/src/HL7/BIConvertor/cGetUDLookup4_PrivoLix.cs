@@ -41,7 +41,7 @@ namespace LORLANIX.HL7.BIConvertor
 			sqlStmt.AppendLine($"where a.lookupid = 38715 and x.InterchangeCode = '{safeNurseArea}' ");
 			sqlStmt.AppendLine("and getdate() between validfrom and validto ");
         
-            ICommand command = new cCommand(eCommandType.Text, sqlStmt.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextAdHocQuery, sqlStmt.ToString(), "");
             return command;
         }
     }

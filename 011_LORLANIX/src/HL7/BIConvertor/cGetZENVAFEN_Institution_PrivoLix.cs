@@ -52,7 +52,7 @@ namespace LORLANIX.HL7.BIConvertor
             // getdate() is evaluated on the database server, so the server clock decides which
             // interchange row is current.
             sql.AppendLine("and getdate() between validfrom and validto ");
-            return new cCommand(eCommandType.sql, sql.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString());
         }
     }
 }

@@ -1,4 +1,4 @@
-using LORLANIX.ClientInterfaces.Transmission;
+using static LORLANIX.ClientInterfaces.Transmission;
 
 namespace LORLANIX.HL7.BIConvertor;
 
@@ -7,7 +7,7 @@ public class cMapTypeCheckDEF : IMapTypeCheck
     public bool Check(HL7Transmission transmission)
     {
         // Only R01 and R02 acknowledgements qualify.
-        if (transmission.ProcessEvent == HL7EventType.HL7ACK_R01 || transmission.ProcessEvent == HL7EventType.HL7ACK_R02)
+        if (transmission.ProcessEvent == HL7EventType.R01 || transmission.ProcessEvent == HL7EventType.R02)
         {
             return true;
         }

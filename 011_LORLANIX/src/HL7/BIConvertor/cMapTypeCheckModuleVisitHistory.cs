@@ -1,8 +1,7 @@
   using System.Linq;
   using LORLANIX.ClassInterfaces;
   using LORLANIX.ClientInterfaces;
-  using LORLANIX.ClientInterfaces.Mapping;
-  using LORLANIX.ClientInterfaces.Transmission;
+  using static LORLANIX.ClientInterfaces.Transmission;
 
   namespace LORLANIX.HL7.BIConvertor
   {
@@ -19,6 +18,12 @@
               _mapping = mapping;
               _layout = layout;
           }
+
+          /// <summary>
+          /// Visit-history mappings take every event that the CPI check (cMapTypeCheckCPI) does not.
+          /// </summary>
+          public bool Check(HL7Transmission transmission) =>
+              !IsAny(transmission.ProcessEvent, HL7EventType.CPIOnly, HL7EventType.A20, HL7EventType.A45);
 
           /// <summary>
           /// True when value equals any listed event type. It returns false when no items are

@@ -3,7 +3,7 @@
   using System.Data;
   using LORLANIX.ClassInterfaces;
   using LORLANIX.ClientInterfaces;
-  using LORLANIX.ClientInterfaces.Transmission;
+  using static LORLANIX.ClientInterfaces.Transmission;
   using LORLANIX.Common;
   using LORLANIX.DataAccess;
 
@@ -165,7 +165,7 @@
               // The admit date is sent as a string, so the database converts it for the BETWEEN
               // against ValidFrom and ValidTo. Both bounds are inclusive.
               sql.AppendLine(" and @AdmitDate between m.ValidFrom and m.ValidTo ");
-              var returnVal = new cCommand(eCommandType.SQLStatementParam, sql.ToString());
+              var returnVal = new cCommand(eCommandType.ParameterizedQuery, sql.ToString());
               returnVal.Parameters.Include(new cParameter("@InterchangeCode", DbType.String, 50, misCode));
               returnVal.Parameters.Include(new cParameter("@AdmitDate", DbType.String, 50, admitDate));
               return returnVal;

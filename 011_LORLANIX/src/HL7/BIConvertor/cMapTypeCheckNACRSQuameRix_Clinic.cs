@@ -2,7 +2,7 @@
   using System.Collections.Generic;
   using LORLANIX.ClassInterfaces;
   using LORLANIX.ClientInterfaces;
-  using LORLANIX.ClientInterfaces.Transmission;
+  using static LORLANIX.ClientInterfaces.Transmission;
 
   namespace LORLANIX.HL7.BIConvertor
   {

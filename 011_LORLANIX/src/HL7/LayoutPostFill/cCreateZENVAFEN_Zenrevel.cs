@@ -113,7 +113,7 @@ set nocount off
 select @NewID
 ";
         
-        var command = new cCommand(eCommandType.Text, commandText);
+        var command = new cCommand(eCommandType.TextStatement, commandText);
 
         // patientID is a string bound as Int32, so a non-numeric value fails at execution and
         // yields an empty result.

@@ -48,7 +48,7 @@ public static class cGetInterventionInterchange_Dalronix
             commandText.AppendLine($"and @SearchDate between validfrom and validto ");
         }
 
-        var command = new cCommand(eCommandType.Text, commandText.ToString());
+        var command = new cCommand(eCommandType.ParameterizedQuery, commandText.ToString());
 
         // A null nurse area is sent as an empty string, not as DBNULL.
         command.Parameters.Include(new cParameter("@NurseArea", DbType.String, 50, nurseArea ?? ""));

@@ -48,7 +48,7 @@ public static class cGetMISCodeInterchange_Dalronix
             commandText.AppendLine($"and @SearchDate between validfrom and validto ");
         }
 
-        var command = new cCommand(eCommandType.Text, commandText.ToString());
+        var command = new cCommand(eCommandType.ParameterizedQuery, commandText.ToString());
 
         // Null is replaced by an empty string so the parameter is always bound.
         command.Parameters.Include(new cParameter("@NurseArea", DbType.String, 50, nurseArea ?? ""));

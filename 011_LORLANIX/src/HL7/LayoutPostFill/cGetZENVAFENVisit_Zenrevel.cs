@@ -50,6 +50,6 @@ public static class cGetZENVAFENVisit_Zenrevel
         }
 
 
-        return new cCommand(eCommandType.Text, commandText.ToString());
+        return new cCommand(eCommandType.TextAdHocQuery, commandText.ToString());
     }
 }

@@ -60,7 +60,7 @@ namespace Xceed.DockingWindows.TabStrip
 		protected override void DrawInterior( Graphics g, Rectangle bounds )
 		{
 			Rectangle interiorBounds = new Rectangle( bounds.X, bounds.Y, bounds.Width, bounds.Height );
-			interiorBounds.Inflate( ScrollButton.c_interiorInflateVS2003 );
+			interiorBounds.Inflate( this.c_interiorInflateVS2003 );
 
 			// One path serves both the outline and the fill, so the fill always covers exactly the
 			// outlined shape.

@@ -16,7 +16,7 @@ internal static class cFetchNurseAreaSitesGALNEVIK
     }
     private static ICommand Command()
     {
-        return new cCommand( eCommandType.Text, $"select i.InterchangeCode, l.SiteNumber from LU_GALNEVIK_NursingArea l with (nolock) inner join LU_GALNEVIK_NursingArea_Interchange i with (nolock) on l.RecordID = i.RecordID"  );
+        return new cCommand( eCommandType.TextAdHocQuery, $"select i.InterchangeCode, l.SiteNumber from LU_GALNEVIK_NursingArea l with (nolock) inner join LU_GALNEVIK_NursingArea_Interchange i with (nolock) on l.RecordID = i.RecordID"  );
     }
 }
 
@@ -47,6 +47,6 @@ internal static class cFetchTransferVisitGALNEVIK
         builder.Append(cCommonMethods.FormatVarchar(visit.DischargeDate));
         builder.Append(" and v.DischargeTime = " );
         builder.Append(cCommonMethods.FormatVarchar(visit.DischargeTime));
-        return new cCommand( eCommandType.Text, builder.ToString() );
+        return new cCommand( eCommandType.TextAdHocQuery, builder.ToString() );
     }
 }

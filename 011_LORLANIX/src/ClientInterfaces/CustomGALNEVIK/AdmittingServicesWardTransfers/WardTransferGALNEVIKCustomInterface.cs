@@ -31,17 +31,17 @@ public class WardTransferGALNEVIKCustomInterface: GALNEVIKCustomInterface
 
         if (  layout == Layout.Empty )
         {
-            InterchangeMessages.LogError( $"Could not import: layout not set on line: {LineNumber}" ,0, "",LineNumber, eModuleID.none, 0, 0,0 );
+            InterchangeMessages.LogError( $"Could not import: layout not set on line: {LineNumber}" ,0, "",LineNumber, eModuleID.None, 0, 0,0 );
             return result;
         }
         if (layout.IsLayoutNotFound)
         {
-            InterchangeMessages.LogError($"Could not import (layout not found) on line: {LineNumber}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0, 0);
+            InterchangeMessages.LogError($"Could not import (layout not found) on line: {LineNumber}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0, 0);
             return result;
         }
         if (!layout.IsCustomBI_GALNEVIK_Ward) 
         {
-            InterchangeMessages.LogError( $"Could not import (incorrect layout) on line: {LineNumber}" , layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0 ,0 );
+            InterchangeMessages.LogError( $"Could not import (incorrect layout) on line: {LineNumber}" , layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0 ,0 );
             return result;
         }
         
@@ -52,7 +52,7 @@ public class WardTransferGALNEVIKCustomInterface: GALNEVIKCustomInterface
         if (transfer == null)
         {
             InterchangeMessages.LogError("[TRANS] Could not import (no matching record returned) on line: " +
-                                         $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout )}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0, 0);
+                                         $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout )}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0, 0);
 
             return result;
         }
@@ -60,7 +60,7 @@ public class WardTransferGALNEVIKCustomInterface: GALNEVIKCustomInterface
         if (CoderSaved( transfer.RecordID ))
         {
             InterchangeMessages.LogError( "[TRANS] Could not import (saved by coder)  on line: " +
-                                          $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout )}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0 ,0 );
+                                          $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout )}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0 ,0 );
             return result;
         }
 
@@ -77,7 +77,7 @@ public class WardTransferGALNEVIKCustomInterface: GALNEVIKCustomInterface
         else
         {
             InterchangeMessages.LogError( "[TRANS] Could not import (unknown transaction type) on line: " +
-                                          $"{LineNumber} ", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0 ,0 );
+                                          $"{LineNumber} ", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0 ,0 );
         }
         return result;
     }

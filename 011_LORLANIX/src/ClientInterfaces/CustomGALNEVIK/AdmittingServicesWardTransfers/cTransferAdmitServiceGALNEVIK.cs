@@ -35,11 +35,11 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.AdmittingServicesWardTransfer
         {
             StringBuilder builder = new StringBuilder();
 
-            if (moduleID == eModuleID.DAD || moduleID == eModuleID.Both)
+            if (moduleID == eModuleID.CurrentDAD || moduleID == eModuleID.Both)
             {
                 builder.Append("insert into DAD_GALNEVIK_AdmittingService " );
             }
-            else if (moduleID == eModuleID.SDS)
+            else if (moduleID == eModuleID.CurrentSDS)
             {
                 builder.Append("insert into SDS_GALNEVIK_AdmittingService ");
             }
@@ -64,7 +64,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.AdmittingServicesWardTransfer
             builder.Append( "," );
             builder.Append( cCommonMethods.FormatVarchar( EndTime ) );
             builder.Append( ")" );
-            return new cCommand( eCommandType.Text, builder.ToString() );
+            return new cCommand( eCommandType.TextStatement, builder.ToString() );
         }
     }
 

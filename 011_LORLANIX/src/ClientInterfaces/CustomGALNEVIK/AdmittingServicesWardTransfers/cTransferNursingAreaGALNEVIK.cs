@@ -40,11 +40,11 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.AdmittingServicesWardTransfer
         {
             StringBuilder builder = new StringBuilder();
 
-            if (moduleID == eModuleID.DAD || moduleID == eModuleID.Both)
+            if (moduleID == eModuleID.CurrentDAD || moduleID == eModuleID.Both)
             {
                 builder.Append("insert into DAD_GALNEVIK_NursingArea " );
             }
-            else if (moduleID == eModuleID.SDS)
+            else if (moduleID == eModuleID.CurrentSDS)
             {
                 builder.Append("insert into SDS_GALNEVIK_NursingArea ");
             }
@@ -75,7 +75,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.AdmittingServicesWardTransfer
             builder.Append( "," );
             builder.Append( cCommonMethods.FormatVarchar( Bed ));
             builder.Append( ")" );
-            return new cCommand( eCommandType.Text, builder.ToString() );
+            return new cCommand( eCommandType.TextStatement, builder.ToString() );
         }
     }
 

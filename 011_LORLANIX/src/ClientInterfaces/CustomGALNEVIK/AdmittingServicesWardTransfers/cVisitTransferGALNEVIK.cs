@@ -82,7 +82,7 @@ public class cVisitTransferGALNEVIK
         // module and record.
         cFetchTransferVisitGALNEVIK.Execute( this,( DataRow row ) =>
         {
-            ModuleID = cCommonMethods.ParseEnum(row[0].ToString(), eModuleID.none);
+            ModuleID = cCommonMethods.ParseEnum(row[0].ToString(), eModuleID.None);
             RecordID = cCommonMethods.ParseInteger( row[1].ToString() );
         } );
     }
@@ -97,11 +97,11 @@ public class cVisitTransferGALNEVIK
         }
         StringBuilder builder = new StringBuilder();
 
-        if (ModuleID == eModuleID.DAD || ModuleID == eModuleID.Both)
+        if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.Both)
         {
             builder.Append("delete DAD_GALNEVIK_NursingArea " );
         }
-        else if (ModuleID == eModuleID.SDS)
+        else if (ModuleID == eModuleID.CurrentSDS)
         {
             builder.Append("delete SDS_GALNEVIK_NursingArea ");
         }
@@ -111,7 +111,7 @@ public class cVisitTransferGALNEVIK
         }
         builder.Append( " where RecordID = ");
         builder.Append(RecordID);
-        return new cCommand( eCommandType.Text, builder.ToString() );
+        return new cCommand( eCommandType.TextStatement, builder.ToString() );
     }
 
     private ICommand DeleteService()
@@ -123,11 +123,11 @@ public class cVisitTransferGALNEVIK
         }
         StringBuilder builder = new StringBuilder();
 
-        if (ModuleID == eModuleID.DAD || ModuleID == eModuleID.Both)
+        if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.Both)
         {
             builder.Append("delete DAD_GALNEVIK_AdmittingService " );
         }
-        else if (ModuleID == eModuleID.SDS)
+        else if (ModuleID == eModuleID.CurrentSDS)
         {
             builder.Append("delete SDS_GALNEVIK_AdmittingService ");
         }
@@ -137,7 +137,7 @@ public class cVisitTransferGALNEVIK
         }
         builder.Append( " where RecordID = ");
         builder.Append(RecordID);
-        return new cCommand( eCommandType.Text, builder.ToString() );
+        return new cCommand( eCommandType.TextStatement, builder.ToString() );
     }
     
     private ICommand SaveAudit()
@@ -149,14 +149,14 @@ public class cVisitTransferGALNEVIK
             return null;
         }
         // SDS uses application ID 20000; DAD, Both and any other module use 10000.
-        string appID = ModuleID == eModuleID.SDS? "20000":"10000";
+        string appID = ModuleID == eModuleID.CurrentSDS? "20000":"10000";
         StringBuilder builder = new StringBuilder();
         builder.AppendLine( "insert into" +
                             "[dbo].[AUD_OperationAudit]" +
                             "([AuditID], [ModuleType], [AppID], [RecordID], [UserID], [Successful], [Operation], [OperationTime], [ModuleOwner]) ");
         builder.AppendLine( $"select NEWID(), {appID}, {appID}, {RecordID}, 7, 1, 4, getdate(), 13 " );
 
-        return new cCommand( eCommandType.Text, builder.ToString() );
+        return new cCommand( eCommandType.TextStatement, builder.ToString() );
 
     }
     
@@ -177,13 +177,13 @@ public class cVisitTransferGALNEVIK
         string tableName = ""; 
         string lookupid = ""; 
         
-        if (ModuleID == eModuleID.DAD || ModuleID == eModuleID.Both)
+        if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.Both)
         {
             tableName = "DAD_BasicOption";
             // The lookup list ID depends on the module: DAD and Both use 11514, SDS uses 21514.
             lookupid = "11514";
         }
-        else if (ModuleID == eModuleID.SDS)
+        else if (ModuleID == eModuleID.CurrentSDS)
         {
             tableName = "SDS_BasicOption";
             lookupid = "21514";
@@ -221,7 +221,7 @@ public class cVisitTransferGALNEVIK
         builder.Append( cCommonMethods.FormatVarchar(bop13) );
         builder.Append( "), 0)) " );
 
-        return new cCommand( eCommandType.Text, builder.ToString() );
+        return new cCommand( eCommandType.TextStatement, builder.ToString() );
     }
 
     
@@ -240,7 +240,7 @@ public class cVisitTransferGALNEVIK
                         cCommonMethods.FormatVarchar( transferNursingArea );
 
         IDataAccess dataAccess = cDataAccess.GetInstance();
-        cCommand command = new cCommand( eCommandType.Text, select );
+        cCommand command = new cCommand( eCommandType.TextAdHocQuery, select );
         object value = dataAccess.ExecuteScalar( command );
         if (value != null)
         {

@@ -72,7 +72,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
             DataRow result = cFetchSurgicalVisitGALNEVIK.Execute(this);
             if (result != null)
             {
-                this.ModuleID = cCommonMethods.ParseEnum<eModuleID>(result[0].ToString(),eModuleID.Unknown); 
+                this.ModuleID = cCommonMethods.ParseEnum<eModuleID>(result[0].ToString(),eModuleID.None); 
                 this.RecordID = cCommonMethods.ParseInteger(result[1].ToString());
             }
         }
@@ -85,11 +85,11 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         private ICommand DeleteEpisodes()
         {
             StringBuilder command = new StringBuilder();
-            if (ModuleID == eModuleID.DAD || ModuleID == eModuleID.DAD_Archive)
+            if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.DAD_Archive)
             {
                 command.Append("delete DAD_GALNEVIK_SurgicalEpisode ");
             }
-            else if (ModuleID == eModuleID.SDS)
+            else if (ModuleID == eModuleID.CurrentSDS)
             {
                 command.Append("delete SDS_GALNEVIK_SurgicalEpisode ");
             }
@@ -117,7 +117,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
                 command.Append(index);
             }
             command.Append(")");
-            var sqlCommand = new cCommand(eCommandType.ParameterizedSQL, command.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, command.ToString(), "");
             for (int index = 0; index < urns.Count; index++)
             {
                 sqlCommand.Parameters.Include(new cParameter("@ORURN" + index, DbType.AnsiString, 0, (object)urns[index] ?? DBNull.Value));
@@ -128,11 +128,11 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         private ICommand DeleteProcedures()
         {
             StringBuilder command = new StringBuilder();
-            if (ModuleID == eModuleID.DAD || ModuleID == eModuleID.DAD_Archive)
+            if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.DAD_Archive)
             {
                 command.Append("delete DAD_GALNEVIK_SurgicalProcedure ");
             }
-            else if (ModuleID == eModuleID.SDS)
+            else if (ModuleID == eModuleID.CurrentSDS)
             {
                 command.Append("delete SDS_GALNEVIK_SurgicalProcedure ");
             }
@@ -147,11 +147,11 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         {
             // SDS records use one owner code and every other module uses the other, including
             // modules that got no delete or insert.
-            string moduleOwner = (ModuleID == eModuleID.SDS) ? "20000" : "10000";
+            string moduleOwner = (ModuleID == eModuleID.CurrentSDS) ? "20000" : "10000";
             StringBuilder command = new StringBuilder();
             command.AppendLine("insert into[dbo].[AUD_OperationAudit]([AuditID], [ModuleType], [AppID], [RecordID], [UserID], [Successful], [Operation], [OperationTime], [ModuleOwner]) ");
             command.AppendLine($"select NEWID(), {moduleOwner}, {moduleOwner}, {RecordID}, 7, 1, 4, getdate(), 13 ");
-            return new cCommand(eCommandType.SQL, command.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, command.ToString(), "");
         }
     }
 }

@@ -31,18 +31,18 @@ public class SurgicalVisitGALNEVIKCustomInterface:GALNEVIKCustomInterface
         
         if (  layout == Layout.Empty )
         {
-            InterchangeMessages.LogError( $"Could not import: layout not set on line: {LineNumber}", 0, "", LineNumber, eModuleID.none, 0, 0 ,0 );
+            InterchangeMessages.LogError( $"Could not import: layout not set on line: {LineNumber}", 0, "", LineNumber, eModuleID.None, 0, 0 ,0 );
             return result;
         }
         if (layout.IsLayoutNotFound)
         {
-            InterchangeMessages.LogError($"Could not import (layout not found) on line: {LineNumber}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0, 0);
+            InterchangeMessages.LogError($"Could not import (layout not found) on line: {LineNumber}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0, 0);
             return result;
         }
 
         if ( !layout.IsCustomBI_GALNEVIK_Surg )
         {
-            InterchangeMessages.LogError( $"Could not import (incorrect layout) on line: {LineNumber}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0 ,0 );
+            InterchangeMessages.LogError( $"Could not import (incorrect layout) on line: {LineNumber}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0 ,0 );
             return result;
         }
         // A null return means no existing coded visit matched the line's key fields; the episode
@@ -51,7 +51,7 @@ public class SurgicalVisitGALNEVIKCustomInterface:GALNEVIKCustomInterface
         if (visit == null)
         {
             InterchangeMessages.LogError("[SURG] Could not import (no matching record returned) on line: " +
-                                         $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout)}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0, 0);
+                                         $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout)}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0, 0);
 
             return result;
         }
@@ -61,7 +61,7 @@ public class SurgicalVisitGALNEVIKCustomInterface:GALNEVIKCustomInterface
         if (CoderSaved( visit.RecordID ))
         {
             InterchangeMessages.LogError( "[SURG] Could not import (saved by coder) on line: " +
-                                          $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout )}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.none, 0, 0 ,0 );
+                                          $"{LineNumber} {ErrorMessageManager.KeyFieldDetails( transmission, layout.VisitLayout )}", layout.LayoutId, transmission.ToString(), LineNumber, eModuleID.None, 0, 0 ,0 );
             return result;
         }
         

@@ -38,7 +38,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
             command.Append("@InstitutionNumber");
             command.Append(") ");
             command.Append("and v.EncounterNumber = @EncounterNumber");
-            var sqlCommand = new cCommand(eCommandType.ParameterizedSQL, command.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.ParameterizedQuery, command.ToString(), "");
             IncludeVarchar(sqlCommand, "@ChartNumber", visit.ChartNumber);
             IncludeVarchar(sqlCommand, "@InstitutionNumber", visit.InstitutionNumber);
             IncludeVarchar(sqlCommand, "@EncounterNumber", visit.EncounterNumber);

@@ -81,11 +81,11 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         public ICommand Command(eModuleID moduleID, long recordID, int episode)
         {
             StringBuilder command = new StringBuilder();
-            if (moduleID == eModuleID.DAD || moduleID == eModuleID.DAD_Archive)
+            if (moduleID == eModuleID.CurrentDAD || moduleID == eModuleID.DAD_Archive)
             {
                 command.Append("insert into DAD_GALNEVIK_SurgicalEpisode ");
             }
-            else if (moduleID == eModuleID.SDS)
+            else if (moduleID == eModuleID.CurrentSDS)
             {
                 command.Append("insert into SDS_GALNEVIK_SurgicalEpisode ");
             }
@@ -105,7 +105,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
             command.Append(",");
             command.Append("@ORStartDate,@ORStartTime,@OREndDate,@OREndTime,@ORLocation,@ORAnesthetist,@ORAnestheticTechnique,@ORBCDiagnosisCode,@ORPCATSDiagnosisCode,@ORType,@ORPreopASA,@ORPriority,@ORSurgeryOutcome,@OROHSNumber,@ORScheduledDate,@ORScheduledTime,@ORCancelDate,@ORCancelTime,@ORCancelReason");
             command.Append(")");
-            var sqlCommand = new cCommand(eCommandType.ParameterizedSQL, command.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, command.ToString(), "");
             IncludeVarchar(sqlCommand, "@ORStartDate", this.ORStartDate);
             IncludeVarchar(sqlCommand, "@ORStartTime", this.ORStartTime);
             IncludeVarchar(sqlCommand, "@OREndDate", this.OREndDate);

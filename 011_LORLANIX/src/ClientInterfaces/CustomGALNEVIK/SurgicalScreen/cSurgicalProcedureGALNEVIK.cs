@@ -60,11 +60,11 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         public ICommand Command(eModuleID moduleID, long recordID, long orURN)
         {
             StringBuilder command = new StringBuilder();
-            if (moduleID == eModuleID.DAD || moduleID == eModuleID.DAD_Archive)
+            if (moduleID == eModuleID.CurrentDAD || moduleID == eModuleID.DAD_Archive)
             {
                 command.Append("insert into DAD_GALNEVIK_SurgicalProcedure ");
             }
-            else if (moduleID == eModuleID.SDS)
+            else if (moduleID == eModuleID.CurrentSDS)
             {
                 command.Append("insert into SDS_GALNEVIK_SurgicalProcedure ");
             }
@@ -83,7 +83,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
             command.Append(",");
             command.Append("@ORHAProcedure,@ORProcedureSurgeon,@ORSeverity,@ORSide,@ORPS,@ORWound,@ORHAProcedureDescription");
             command.Append(")");
-            var sqlCommand = new cCommand(eCommandType.ParameterizedSQL, command.ToString(), "");
+            var sqlCommand = new cCommand(eCommandType.TextStatement, command.ToString(), "");
             IncludeVarchar(sqlCommand, "@ORHAProcedure", this.ORHAProcedure);
             IncludeVarchar(sqlCommand, "@ORProcedureSurgeon", this.ORProcedureSurgeon);
             IncludeVarchar(sqlCommand, "@ORSeverity", this.ORSeverity);

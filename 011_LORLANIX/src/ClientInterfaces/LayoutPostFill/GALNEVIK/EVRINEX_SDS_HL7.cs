@@ -40,7 +40,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill.GALNEVIK
 
             // Only lookup rows valid at the current server time count, and top 1 returns a single
             // code.
-            cCommand command = new cCommand(eCommandType.kText, "\r\nselect top 1 LU_LookUps.UserCode\r\nfrom LU_LookUps\r\ninner join LU_LookUp_Interchange \r\n    on LU_LookUp_Interchange.RecordID = LU_LookUps.RecordID \r\n    and getdate() between LU_LookUps.ValidFrom and LU_LookUps.ValidTo\r\nwhere LU_LookUp_Interchange.LookUpID = 28814\r\nand LU_LookUp_Interchange.InterchangeCode = @InterchangeCode", "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, "\r\nselect top 1 LU_LookUps.UserCode\r\nfrom LU_LookUps\r\ninner join LU_LookUp_Interchange \r\n    on LU_LookUp_Interchange.RecordID = LU_LookUps.RecordID \r\n    and getdate() between LU_LookUps.ValidFrom and LU_LookUps.ValidTo\r\nwhere LU_LookUp_Interchange.LookUpID = 28814\r\nand LU_LookUp_Interchange.InterchangeCode = @InterchangeCode", "");
 
             command.Parameters.Include(new cParameter("@InterchangeCode", ParameterDirection.Input, DbType.String, 50, interchangeCode));
 

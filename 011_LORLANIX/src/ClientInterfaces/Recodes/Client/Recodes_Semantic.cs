@@ -1,4 +1,4 @@
-using MappingSource;
+using static LORLANIX.ClientInterfaces.MappingSource;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
 

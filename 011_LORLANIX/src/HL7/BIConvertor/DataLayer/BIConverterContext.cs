@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
+using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.HL7.BIConvertor.DataLayer;
 using LORLANIX.Utils.Logging;
@@ -115,7 +116,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
 
         public DataSet FetchHl7MappingList()
         {
-            var cmd = new cCommand(eCommandType.sql, MappingSelect);
+            var cmd = new cCommand(eCommandType.TextAdHocQuery, MappingSelect);
             return _db.RetrieveStatement(cmd);
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
+using LORLANIX.Common;
 using LORLANIX.DataAccess;
 
 namespace LORLANIX.HL7.BIConvertor.DataLayer
@@ -58,7 +59,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
 
         private ICommand BuildCommand()
         {
-            var cmd = new cCommand(eCommandType.sql, "select * from HL7_MapFieldList");
+            var cmd = new cCommand(eCommandType.TextAdHocQuery, "select * from HL7_MapFieldList");
             return cmd;
         }
 
