@@ -326,3 +326,9 @@ CREATE TABLE lu_maintenance (                   -- LU_Maintenance (general look-
     lookupnote           varchar(255) NOT NULL DEFAULT '',
     interfaceout         varchar(50) NOT NULL DEFAULT ''
 );
+
+-- The sign-in user: WINRECS, password 'Winrecs#2026' (cipher text computed with the program's own cEncryptionOld;
+-- the first good sign-in fills userpasswordnew through cTEMP_UpdateNewUserPassword).
+INSERT INTO user_authenticate (recordid, username, userpassword, passwordattempt) VALUES (2, 'WINRECS', 'B1Pw3bzLBaS9TgwWozHoeA==', 0);
+INSERT INTO user_profile (recordid, lastname, firstname, userdescription, validfrom, validto) VALUES (2, 'User', 'WinRecs', 'WinRecs User', '2000-01-01', '2199-12-31');
+INSERT INTO user_elements (recordid, keycode, keyvalue) VALUES (2, 'FirstPasswordAccess', 'False');

@@ -62,7 +62,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 		public eModuleType ModuleType => module.ModuleElement.ModuleType;
 		public long RecordKey => module.ModuleDataAccess.RecordKey;
 		public long UserId => module.CoreController.CoreControlDetail.User.UserID;
-		public bool IsSavedBySystem => module.GetUserSaved() == eUserSavedStatus.SYSTEM;
+		public bool IsSavedBySystem => module.GetUserSaved() == eUserSavedStatus.System;
 		/// <summary>
 		/// Compares the user id stored in the module type's interface coder field, occurrence 1,
 		/// with the fixed interface user ids above.
@@ -78,9 +78,9 @@ namespace LORLANIX.ClientInterfaces.Plugin
 			return userId;
 		}
 
-		public bool IsSavedByUser => module.GetUserSaved() == eUserSavedStatus.USER;
-		public bool IsNewRecord => module.ModuleElement.RecordElement.RecordState == eRecordState.REC_ADD;
-		public bool IsEditRecordState => module.ModuleElement.RecordElement.RecordState == eRecordState.REC_EDIT;
+		public bool IsSavedByUser => module.GetUserSaved() == eUserSavedStatus.User;
+		public bool IsNewRecord => module.ModuleElement.RecordElement.RecordState == eRecordState.New;
+		public bool IsEditRecordState => module.ModuleElement.RecordElement.RecordState == eRecordState.Edit;
 		public bool IsSubmitFileCreated => module.IsFileCreated;
 		public bool HasBeenUpdated => module.IsUpdateValue;
 
@@ -88,7 +88,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 		/// Checks module for null before anything else so a torn-down record reports closed instead
 		/// of throwing.
 		/// </summary>
-		public bool IsClosed => module == null || module.ModuleState == eModuleState.CLOSING || module.ModuleElement == null;
+		public bool IsClosed => module == null || module.ModuleState == eModuleState.Idle || module.ModuleElement == null;
 
 		public void Edit()
 		{

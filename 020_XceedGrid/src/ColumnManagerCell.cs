@@ -482,7 +482,7 @@ namespace Xceed.Grid
 			}
 			else
 			{
-				uiStyle.PaintColumnHeaderBackground( e.Graphics, clientRectangle, uiState, Color.Black, backColor, displayStyle.BackgroundImage, displayStyle.BackgroundImageAlignment, displayStyle.BackgroundImageStyle, 1.0 );
+				uiStyle.PaintColumnHeaderBackground( e.Graphics, clientRectangle, uiState, Color.Black, backColor, displayStyle.BackgroundImage, displayStyle.BackgroundImageAlignment, ( Xceed.UI.ImageStyle )displayStyle.BackgroundImageStyle, 1.0 );
 			}
 
 			//Labels
@@ -491,7 +491,7 @@ namespace Xceed.Grid
 			//Separator lines
 			if( !uiState.IsDown && ( uiState.IsLast || uiState.IsAlone ) )
 			{
-				this.GridControl.PaintManager.DrawVerticalGridLine( e.Graphics, clientRectangle.Right - 1, clientRectangle.Top, clientRectangle.Height, GridBorderVisibility.None );
+				this.GridControl.PaintManager.DrawVerticalGridLine( e.Graphics, clientRectangle.Right - 1, clientRectangle.Top, clientRectangle.Height, 0 );
 			}
 		}
 

@@ -460,7 +460,7 @@ namespace Xceed.Grid
             // Without a style override, the theme paints the header pane.
             Theme.PaintColumnHeaderPane( g, this.ClientRectangle, e.DisplayVisualStyle.ForeColor,
                                          e.DisplayVisualStyle.BackColor, e.DisplayVisualStyle.BackgroundImage,
-                                         e.DisplayVisualStyle.BackgroundImageAlignment, e.DisplayVisualStyle.BackgroundImageStyle, 1 );
+                                         e.DisplayVisualStyle.BackgroundImageAlignment, ( Xceed.UI.ImageStyle )e.DisplayVisualStyle.BackgroundImageStyle, 1 );
          }
       }
 

@@ -468,7 +468,8 @@ namespace Xceed.Grid
 
 					Xceed.Utils.Win32.User32.POINT screenPoint = Xceed.Utils.Win32.User32.POINT.FromPoint( Control.MousePosition );
 					IntPtr mouseHooverWindow = Xceed.Utils.Win32.User32.WindowFromPoint( screenPoint );
-					GridControl forwardMouseGridControl = EditorMessageFilter.GetGridControlToForwardMouse( mouseHooverWindow, this );
+					GridControl[] forwardMouseGridControls = EditorMessageFilter.GetGridControlToForwardMouse( mouseHooverWindow, this );
+					GridControl forwardMouseGridControl = ( ( forwardMouseGridControls != null ) && ( forwardMouseGridControls.Length > 0 ) ) ? forwardMouseGridControls[ 0 ] : null;
 
 					if( forwardMouseGridControl == null )
 					{

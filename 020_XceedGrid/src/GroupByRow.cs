@@ -2000,7 +2000,7 @@ namespace Xceed.Grid
           gradientColors, // Colors to be used for gradient blend.
           style.BackgroundImage, // Image to draw in the background.
           style.BackgroundImageAlignment, // Image's alignment (tiled, centered, etc).
-          style.BackgroundImageStyle, // Image's style (original, fitted, etc).
+          ( Xceed.UI.ImageStyle )style.BackgroundImageStyle, // Image's style (original, fitted, etc).
           1.0 ); // Alpha factor (for alpha blending).
     }
 

@@ -246,7 +246,7 @@ namespace Xceed.Grid
          Image backgroundImage = m_gridControl.BackgroundImage;
          if( backgroundImage != null )
          {
-            DrawTool.DrawImage( graphics, pageRectangle, backgroundImage, m_gridControl.BackgroundImageAlignment, ( ImageStyle )m_gridControl.BackgroundImageStyle, true, 1.0 );
+            DrawTool.DrawImage( graphics, pageRectangle, backgroundImage, m_gridControl.BackgroundImageAlignment, ( Xceed.Utils.Drawing.ImageStyle )m_gridControl.BackgroundImageStyle, true, 1.0 );
          }
       }
 
@@ -443,7 +443,7 @@ namespace Xceed.Grid
                {
                   StatelessVisualGridElementStyle selectionMergedVisualStyle = null;
 
-                  MasterGrid masterGrid = currentPrintingRow.ParentGrid;
+                  MasterGrid masterGrid = currentPrintingRow.GetRootGrid();
 
                   if( selectionState.IsActive )
                   {

@@ -1347,7 +1347,8 @@ namespace Xceed.Grid
         , colors
         , displayVisualStyle.BackgroundImage
         , displayVisualStyle.BackgroundImageAlignment
-        , displayVisualStyle.BackgroundImageStyle );
+        , ( Xceed.UI.ImageStyle )displayVisualStyle.BackgroundImageStyle
+        , 1.0 );
     }
 
     protected internal virtual void PaintSelectedState( GridPaintEventArgs e )
@@ -1378,7 +1379,8 @@ namespace Xceed.Grid
         , colors
         , displayVisualStyle.BackgroundImage
         , displayVisualStyle.BackgroundImageAlignment
-        , displayVisualStyle.BackgroundImageStyle );
+        , ( Xceed.UI.ImageStyle )displayVisualStyle.BackgroundImageStyle
+        , 1.0 );
     }
 
     protected override sealed void SetVisibleCore( AmbientBool visible )

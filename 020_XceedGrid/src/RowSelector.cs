@@ -2024,7 +2024,7 @@ namespace Xceed.Grid
 			{
 				base.PaintBackground( e );
 
-				ThemeCache.WindowsClassic.CalculateRowHeaderRectangle( displayRectangle, rowHeaderUiState, ( gridControl.RightToLeft == RightToLeft.Yes ), 8, ref checkBoxRect );
+				ThemeCache.WindowsClassic.CalculateRowHeaderRectangle( displayRectangle, rowHeaderUiState, ( gridControl.RightToLeft == RightToLeft.Yes ), 8, out checkBoxRect );
 
 				// Keeps the back color alpha, but forces the color opaque when the back color is
 				// fully transparent, so the 3D edges still show.
@@ -2079,9 +2079,9 @@ namespace Xceed.Grid
 			}
 			else
 			{
-				Theme.CalculateRowHeaderRectangle( displayRectangle, rowHeaderUiState, ( ( Control )this.GridControl ).RightToLeft == RightToLeft.Yes, 8, ref checkBoxRect );
+				Theme.CalculateRowHeaderRectangle( displayRectangle, rowHeaderUiState, ( ( Control )this.GridControl ).RightToLeft == RightToLeft.Yes, 8, out checkBoxRect );
 
-				Theme.PaintRowHeader( e.Graphics, displayRectangle, rowHeaderUiState, displayStyle.ForeColor, backColor, displayStyle.BackgroundImage, displayStyle.BackgroundImageAlignment, displayStyle.BackgroundImageStyle, 1, checkBoxRect );
+				Theme.PaintRowHeader( e.Graphics, displayRectangle, rowHeaderUiState, displayStyle.ForeColor, backColor, displayStyle.BackgroundImage, displayStyle.BackgroundImageAlignment, ( Xceed.UI.ImageStyle )displayStyle.BackgroundImageStyle, 1, checkBoxRect );
 			}
     }
     protected internal override void PaintHotState( GridPaintEventArgs e)

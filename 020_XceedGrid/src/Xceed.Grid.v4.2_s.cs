@@ -79,10 +79,10 @@ namespace Xceed.Grid
             return Borders.Empty;             
           }
           
-          int level;
+          int level = 0;
           // The lookup needs the root grid, so a row that is not yet attached to a group or a grid
           // falls through to Borders.Empty.
-          Row nextRow = masterGrid.GetNextGridRow( this, RowState.Paintable, out level );
+          Row nextRow = masterGrid.GetNextGridRow( this, RowState.Paintable, ref level );
 
           if( ( nextRow != null ) && ( !( nextRow is SpacerRow ) ) )
           {
@@ -434,7 +434,7 @@ namespace Xceed.Grid
         if( ( groupMargin != null )
           && groupMargin.GetPaintableAssumingParentIsPaintable()
           && ( !this.Indented )
-          && ( parentGroup.GetLastRow( RowState.Paintable, out count ) != this ) )
+          && ( parentGroup.GetLastRow( RowState.Paintable, ref count ) != this ) )
         {
           // The margin's last pixel column is left out, so the vertical splitter line at the
           // margin's edge stays visible. For example, a 20-pixel margin gives 19 pixels of fill.

@@ -1,6 +1,7 @@
 using System;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess.Cache.LookUps;
+using LORLANIX.ModuleManagement.LookUp.Cached;
 
 namespace LORLANIX.ModuleManagement
 {

@@ -49,23 +49,23 @@ namespace LogIn.Tests
         public void CancellingTheSignInEndsTheProgram()
         {
             var entryPoint = new LoginEntryPoint();
-            EventHandler pressCancel = null;
-            pressCancel = (sender, e) =>
+            // Ticks run inside the dialog's message loop: press Cancel once the sign-in form is up.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                var form = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
-                if (form != null)
+                timer.Tick += (sender, e) =>
                 {
-                    Application.Idle -= pressCancel;
-                    ((Button)form.Controls.Find("ButtonCancel", false).Single()).PerformClick();
-                }
-            };
-            Application.Idle += pressCancel;
+                    var form = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
+                    ((Button)form?.Controls.Find("ButtonCancel", false).Single())?.PerformClick();
+                };
+                timer.Start();
 
-            var (state, launchArgs) = entryPoint.RunThroughMonolith("LogIn.Tests", "MONOLITH", Environment.SpecialFolder.LocalApplicationData, "LogIn.Tests");
-            Log.Dispose();
+                var (state, launchArgs) = entryPoint.RunThroughMonolith("LogIn.Tests", "MONOLITH", Environment.SpecialFolder.LocalApplicationData, "LogIn.Tests");
+                timer.Stop();
+                Log.Dispose();
 
-            Assert.Equal(eUnloadState.ShutDown, state);
-            Assert.Empty(launchArgs);
+                Assert.Equal(eUnloadState.ShutDown, state);
+                Assert.Empty(launchArgs);
+            }
         }
     }
 }

@@ -21,7 +21,7 @@ namespace LORLANIX.ClientInterfaces
             IInterchangeResult result = new InterchangeResult();
             if (api != null)
             {
-                var processor = new IncomingInterfaceProcessor(api, interchangeMessages);
+                var processor = new IncomingInterfaceProcessor(api, interchangeMessages, true);
                 // Only the event recode from the processing state is passed; the last argument is
                 // always an empty string.
                 result = processor.Execute(processingState.EventRecode, transaction, string.Empty);

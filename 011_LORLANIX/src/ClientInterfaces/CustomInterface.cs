@@ -33,10 +33,10 @@ namespace LORLANIX.ClientInterfaces
             cmd.Parameters.Include(new cParameter("@RecordID", DbType.Int64, 0, recordID));
             var obj = cDataAccess.GetInstance().ExecuteScalar(cmd);
             var strValue = (obj == null || obj == System.DBNull.Value) ? null : obj.ToString();
-            // Values that don't parse to eUserSavedStatus also fall back to None, so only an exact
-            // Saved status returns true.
-            var status = cCommonMethods.ParseEnum<eUserSavedStatus>(strValue, eUserSavedStatus.None);
-            return status == eUserSavedStatus.Saved;
+            // Values that don't parse to eUserSavedStatus also fall back to Unknown, so only an exact
+            // User status returns true.
+            var status = cCommonMethods.ParseEnum<eUserSavedStatus>(strValue, eUserSavedStatus.Unknown);
+            return status == eUserSavedStatus.User;
         }
     }
 }

@@ -43,7 +43,7 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         private string BILineNumber = "";
 
-        private ProviderMaintenanceService maintenanceService = new ProviderMaintenanceService(LORLANIX.DynamicLoad.cDataAccess.GetInstance());
+        private ProviderMaintenanceService maintenanceService = new ProviderMaintenanceService(LORLANIX.DataAccess.cDataAccess.GetInstance());
 
         /// <summary>
         /// Creates its own ClientInterfacesContext; the other constructor lets the caller supply
@@ -295,7 +295,7 @@ namespace LORLANIX.ClientInterfaces
                                 // Row 0 holds column 0 = saved status and column 1 = last save
                                 // stamp. The date check applies only when the last save was a
                                 // batch save.
-                                if (cCommonMethods.ParseLong(biInfo.Tables[0].Rows[0][0].ToString()) == (int)eUserSavedStatus.BISavedRecord)
+                                if (cCommonMethods.ParseLong(biInfo.Tables[0].Rows[0][0].ToString()) == (int)eUserSavedStatus.System)
                                 {
                                     string recordLastSaveDate = biInfo.Tables[0].Rows[0][1].ToString();
                                     // An HL7 visit dated before the last batch save is refused, so
@@ -2380,7 +2380,7 @@ namespace LORLANIX.ClientInterfaces
 
                 AssignPatientID_Institution(record, linkedRecordKey.Value, layout, transmission);
                 // Marked as system-created, so later imports can still post-fill it.
-                record.SetUserSavedStatus(eUserSavedStatus.SystemCreatedRecord);
+                record.SetUserSavedStatus(eUserSavedStatus.System);
                 return RecordValidityType.Created;
             }
 
@@ -2500,7 +2500,7 @@ namespace LORLANIX.ClientInterfaces
                     }
 
                     // Elements marked Disallow are skipped only on records a user has saved.
-                    if (element.IsUpdatable != AllowUpdateType.Disallow || !record.IsSavedByUser)
+                    if (element.IsUpdatable != eIsUpdatable.No || !record.IsSavedByUser)
                     {
                         // The first element of a group starts from an unknown occurrence; later
                         // elements reuse the occurrence the previous success settled on.

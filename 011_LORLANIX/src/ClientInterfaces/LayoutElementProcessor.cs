@@ -52,7 +52,7 @@ namespace LORLANIX.ClientInterfaces
             // An unresolved occurrence means nothing is written, and Failure is returned.
             if (newDestinationOccurrence.Occurrence.IsKnown)
             {
-                var currentValue = record.GetSystemValue(target.FieldKey, newDestinationOccurrence.Occurrence);
+                var currentValue = record.GetSystemValue(target.FieldKey, newDestinationOccurrence.Occurrence.Value.Value);
 
                 // A new record counts as not saved by the system. The user ID is passed as 0, so
                 // the saved-by-HL7 and saved-by-BI checks are never true.
@@ -78,20 +78,20 @@ namespace LORLANIX.ClientInterfaces
                 // A nullifier clears the field instead of storing the marker text.
                 if (newIncomingValue.IsNullifier)
                 {
-                    record.SetSystemValue(target.FieldKey, newDestinationOccurrence.Occurrence, "");
+                    record.SetSystemValue(target.FieldKey, newDestinationOccurrence.Occurrence.Value.Value, "");
                 }
                 else
                 {
                     record.SetInterfaceInValue(
                         target.FieldKey,
-                        newDestinationOccurrence.Occurrence,
+                        newDestinationOccurrence.Occurrence.Value.Value,
                         newIncomingValue
                         );
                 }
 
                 // The check runs after the write, so a failure is only logged; the written value
                 // stays and the result is still Success.
-                var valueCheckResult = DataTypeValueCheck(record, newIncomingValue, target, newDestinationOccurrence.Occurrence);
+                var valueCheckResult = DataTypeValueCheck(record, newIncomingValue, target, newDestinationOccurrence.Occurrence.Value.Value);
 
                 if (valueCheckResult.IsFailure)
                 {

@@ -5,8 +5,7 @@ namespace LORLANIX.ClientInterfaces
         /// <summary>
         /// Built on LayoutEmpty with a fixed marker text that appears in place of a layout name.
         /// </summary>
-        public LayoutNotFound(RawTransmission transmission) : base(LayoutType.NotFound, ">Layout-Not-Found<",
-            transmission)
+        public LayoutNotFound(RawTransmission transmission) : base(LayoutType.NotFound, ">Layout-Not-Found<")
         {
         }
     }

@@ -18,7 +18,7 @@ namespace LORLANIX.ClientInterfaces
 
         protected override string OnApplyFormat(string value)
         {
-            var parameters = new RecodeParameters(element, value);
+            var parameters = RecodeParameters.CreateOutgoingParameters(null, element, value);
             var recodedValue = parameters.Recode(recode);
             // A recode that yields no value becomes an empty string, so later formatters never
             // receive null.

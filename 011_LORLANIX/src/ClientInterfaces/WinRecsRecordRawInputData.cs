@@ -12,5 +12,14 @@ public partial class WinRecsRecordRawInputData : RawInputData, IRawInputDataProp
     {
     }
 
+    /// <summary>
+    /// The record stands in for the text; its key is the original text shown in messages.
+    /// </summary>
+    public WinRecsRecordRawInputData(IWinRecsRecord record, DateTime timeStamp, int lineNumber = -1) : base(
+        record?.RecordKey.ToString(), timeStamp, lineNumber)
+    {
+        Record = record;
+    }
+
     public IWinRecsRecord Record { get; }
 }

@@ -13,6 +13,15 @@ namespace LORLANIX.ClientInterfaces
         {
         }
 
+        /// <summary>
+        /// The record stands in for the text; its key is the original text shown in messages.
+        /// </summary>
+        public WinRecsRecordTransmission(IWinRecsRecord record, DateTime timeStamp, int lineNumber = -1) : base(
+            record?.RecordKey.ToString(), timeStamp, lineNumber)
+        {
+            Record = record;
+        }
+
         public IWinRecsRecord Record { get; }
     }
 }

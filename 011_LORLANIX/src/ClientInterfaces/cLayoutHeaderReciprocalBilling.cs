@@ -1,3 +1,4 @@
+using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.ClientInterfaces.Plugin;
 using System.Text;
@@ -15,8 +16,8 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         public string Execute(ILayoutSet layout, IWinRecsRecord record, ITransmission transmission, int recordCount)
         {
-            if (record.ModuleType == eModuleID.CurrentDAD) return ExecuteDAD(layout, record, transmission, recordCount);
-            if (record.ModuleType == eModuleID.CurrentNACRS3) return ExecuteNACRS(layout, record, transmission, recordCount);
+            if (record.ModuleType == eModuleType.DAD) return ExecuteDAD(layout, record, transmission, recordCount);
+            if (record.ModuleType == eModuleType.NACRS) return ExecuteNACRS(layout, record, transmission, recordCount);
             return "\r\n";
         }
 

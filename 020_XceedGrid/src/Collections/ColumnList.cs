@@ -356,7 +356,7 @@ namespace Xceed.Grid.Collections
       column.ContainingList = this;
 
       // Update sorted list if needed
-      if( column.SortDirection != ColumnSortDirection.None )
+      if( column.SortDirection != SortDirection.None )
       {
         m_parentGrid.SortedColumns.InternalAdd( column );
         // A column added with a sort direction joins SortedColumns and forces an immediate resort
@@ -799,7 +799,7 @@ namespace Xceed.Grid.Collections
 
       // If the grid is in synchronized mode (e.g synchronized - non hierarchical tableview)
       // then the ColumnDisplayPositionChanged also effect the other grids
-      if( ( containingList != null && containingList.ListType != DataSourceType.DirectSource ) ||
+      if( ( containingList != null && containingList.ListType != StructuredListType.Template ) ||
         rootGrid != null || m_parentGrid.IsSynchronizedRoot( null ) )
       {
         // verify if the grid is the rootgrid or not and if not go find it

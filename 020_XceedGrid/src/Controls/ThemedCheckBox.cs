@@ -193,7 +193,7 @@ namespace Xceed.Grid.Controls
       // Paint the CheckBox with what we have given back
       theme.PaintCheckBox( graphics, checkBoxRectangle, testState,
         this.ForeColor, backColor, this.BackgroundImage,
-        ContentAlignment.MiddleCenter, ImageStyle.Stretch, 1d );
+        ContentAlignment.MiddleCenter, Xceed.UI.ImageStyle.Stretch, 1d );
     }
 
     #endregion

@@ -381,7 +381,7 @@ namespace Xceed.Grid.Controls
 
       // The theme gets Maximum - LargeChange + 1 as the top value. Example: Maximum 100 and
       // LargeChange 10 give 91, the largest value that still shows a full page.
-      this.Theme.CalculateHorizontalScrollBarRectangles( boundsRect, this.UIState, this.RightToLeft == System.Windows.Forms.RightToLeft.Yes, this.Minimum, this.Maximum - this.LargeChange + 1, this.Value, this.LargeChange, ref newPreviousButtonRect, ref newPreviousShaftRect, ref newThumbRect, ref newNextShaftRect, ref newNextButtonRect );
+      this.Theme.CalculateHorizontalScrollBarRectangles( boundsRect, this.UIState, this.RightToLeft == System.Windows.Forms.RightToLeft.Yes, this.Minimum, this.Maximum - this.LargeChange + 1, this.Value, this.LargeChange, out newPreviousButtonRect, out newPreviousShaftRect, out newThumbRect, out newNextShaftRect, out newNextButtonRect );
 
       this.PreviousButton = newPreviousButtonRect;
       this.PreviousShaft = newPreviousShaftRect;

@@ -57,7 +57,7 @@ namespace Xceed.Grid.Editors
         // If we don't do anything, this will cause the image to be cut-off by one pixel.
 
         // Manually pad the image by 1 pixel to account for that.
-        this.TemplateControl.ImagePadding = new Margins( 0, 1, 0, 0 );
+        this.TemplateControl.ImagePadding = new Xceed.Editors.Margins( 0, 1, 0, 0 );
       }
     }
 
@@ -394,11 +394,11 @@ namespace Xceed.Grid.Editors
     {
       get
       {
-        return this.TemplateControl.ImageStyle;
+        return ( ImageStyle )this.TemplateControl.ImageStyle;
       }
       set
       {
-        this.TemplateControl.ImageStyle = value;
+        this.TemplateControl.ImageStyle = ( Xceed.UI.ImageStyle )value;
       }
     }
 

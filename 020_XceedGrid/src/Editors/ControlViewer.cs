@@ -147,7 +147,7 @@ namespace Xceed.Grid.Editors
               try
               {
                 // Send a WM_PRINT with the appropriate flags.
-                Win32.Messages.SendMessage( control.Handle, 791, gHdc.ToInt32(), 30 ); // WM_PRINT wParam, lParam
+                Xceed.Utils.Win32.Messages.SendMessage( control.Handle, 791, gHdc.ToInt32(), 30 ); // WM_PRINT wParam, lParam
               }
               finally
               {

@@ -103,7 +103,7 @@ namespace Xceed.Grid.Editors
       // the cell edges.
       if( this.TemplateControl.BorderStyle == Xceed.Editors.EnhancedBorderStyle.None )
       {
-        this.TemplateControl.TextPadding = new Margins( 2, 2, 0, 0 );
+        this.TemplateControl.TextPadding = new Xceed.Editors.Margins( 2, 2, 0, 0 );
       }
     }
 
@@ -140,8 +140,8 @@ namespace Xceed.Grid.Editors
       WinTextBox textEdit = control as WinTextBox;
       if( textEdit != null )
       {
-        Margins textPadding = textEdit.TextPadding;
-        Margins borders = textEdit.GetBorders();
+        Xceed.Editors.Margins textPadding = textEdit.TextPadding;
+        Xceed.Editors.Margins borders = textEdit.GetBorders();
 
         return ( int )Math.Ceiling( textEdit.TextBoxArea.Font.GetHeight( graphics ) ) + textPadding.Top + textPadding.Bottom + borders.Top + borders.Bottom;
       }
@@ -151,8 +151,8 @@ namespace Xceed.Grid.Editors
         textEdit = this.TemplateControl;
 
         EnhancedBorderStyle borderStyle = textEdit.BorderStyle;
-        Margins textPadding = WinTextBox.GetDefaultTextPadding( borderStyle, theme );
-        Margins borders = WinTextBox.GetDefaultBorders( borderStyle, theme );
+        Xceed.Editors.Margins textPadding = WinTextBox.GetDefaultTextPadding( borderStyle, theme );
+        Xceed.Editors.Margins borders = WinTextBox.GetDefaultBorders( borderStyle, theme );
 
         return ( int )Math.Ceiling( cell.Font.GetHeight( graphics ) ) + textPadding.Top + textPadding.Bottom + borders.Top + borders.Bottom;
       }

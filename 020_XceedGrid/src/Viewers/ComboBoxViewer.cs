@@ -1199,7 +1199,7 @@ namespace Xceed.Grid.Viewers
 			// converted cell values match the boxed values read from the store.
 			m_indexDataType = ( underlyingType != null ) ? underlyingType : fieldType;
 
-			DataStore store = field.DataStore;
+			Xceed.Utils.Data.DataStore store = field.DataStore;
 
 			for( int i = 0; i < rowCount; i++ )
 			{

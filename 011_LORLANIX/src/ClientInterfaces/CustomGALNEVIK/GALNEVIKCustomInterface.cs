@@ -24,7 +24,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK
             var result = cDataAccess.GetInstance().ExecuteScalar(command);
             // A missing row, a DB null or an unparsable status all count as Unknown, so the method
             // returns true only when the stored status parses as Done.
-            return cCommonMethods.ParseEnum<eUserSavedStatus>(result == null || result == DBNull.Value ? null : result.ToString(), eUserSavedStatus.Unknown) == eUserSavedStatus.Done;
+            return cCommonMethods.ParseEnum<eUserSavedStatus>(result == null || result == DBNull.Value ? null : result.ToString(), eUserSavedStatus.Unknown) == eUserSavedStatus.User;
         }
     }
 }

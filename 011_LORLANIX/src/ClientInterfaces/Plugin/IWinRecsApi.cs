@@ -56,9 +56,9 @@ namespace LORLANIX.ClientInterfaces.Plugin
         void SetUserSavedStatus(eUserSavedStatus status);
         bool ContainsField(string fieldKey);
         string GetFieldHeader(string fieldKey);
-        string GetSystemValue(string fieldKey, int occurrence);
+        string GetSystemValue(string fieldKey, int occurrence = 1);
         void SetSystemValue(string fieldKey, int occurrence, string value);
-        string GetValidateValue(string fieldKey, int occurrence);
+        string GetValidateValue(string fieldKey, int occurrence = 1);
         string GetUserCode(string fieldKey, int occurrence);
         string GetInterfaceInValue(string fieldKey, int occurrence);
         void SetInterfaceInValue(string fieldKey, int occurrence, string value);

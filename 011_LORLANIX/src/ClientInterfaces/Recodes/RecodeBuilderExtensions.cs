@@ -14,14 +14,14 @@ namespace LORLANIX.ClientInterfaces.Recodes
         public static IRecode AddParameterRecode(this IRecode recode, string name, Func<IRecodeParameters, IRecodeParameters> transform) =>
             recode.AddRecode(DelegatedRecodes.Create(name, transform));
 
-		public static IRecode AddRecordRecode(this IRecode recode, string name, Func<IWinRecsRecord, ILayoutElement, string, string> transform) =>
-            recode.AddRecode(DelegatedRecodes.Create(name, transform));
+		public static IRecode AddRecordRecode(this IRecode recode, string functionDescription, Func<IWinRecsRecord, ILayoutElement, string, string> transform) =>
+            recode.AddRecode(DelegatedRecodes.Create(functionDescription, transform));
         
-		public static IRecode AddTransmissionRecode(this IRecode recode, string name, Func<ITransmission, ILayout, ILayoutElement, string, string> transform) =>
-			recode.AddRecode(DelegatedRecodes.Create(name, transform));
+		public static IRecode AddTransmissionRecode(this IRecode recode, string functionDescription, Func<ITransmission, ILayout, ILayoutElement, string, string> transmission) =>
+			recode.AddRecode(DelegatedRecodes.Create(functionDescription, transmission));
 
-		public static IRecode AddValueRecode(this IRecode recode, string name, Func<string, string> transform) =>
-			recode.AddRecode(DelegatedRecodes.Create(name, transform));
+		public static IRecode AddValueRecode(this IRecode recode, string functionDescription, Func<string, string> transform) =>
+			recode.AddRecode(DelegatedRecodes.Create(functionDescription, transform));
 
         public static IRecode AddConstantRecode(this IRecode recode, string name, string constantValue)
         {

@@ -771,7 +771,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                             // becomes "13:41".
                             value = value.Substring(0, secondSemicolon);
                         }
-                        value = value.FormatTime();
+                        value = cCommonMethods.FormatTime(value);
                     }
                     else
                     {

@@ -17,7 +17,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     string leValue = input.Layout.LayoutElements["FK31505"]?.GetValue(input.Transmission);
                     if (leValue == null || string.IsNullOrWhiteSpace(leValue)) { return input.Blank(); }
 
-                    string value = input.Value.FormatDateYYYYMMDDWithSlashes();
+                    string value = RecodeMethodsDateTime.FormatDateYYYYMMDDWithSlashes(input.Value);
                     return input.Result(value);
                 }));
         }

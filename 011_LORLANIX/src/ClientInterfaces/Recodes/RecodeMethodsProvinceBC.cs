@@ -52,7 +52,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     {
                         // Every occurrence is checked, so a match in any position makes the record
                         // "I".
-                        int[] occurrences = record.GetOccurrences("FK10903");
+                        int[] occurrences = record.GetOccurrences("FK10903").ToArray();
                         foreach (int occurrence in occurrences)
                         {
                             string code = record.GetSystemValue("FK10903", occurrence).Left(2);
@@ -173,7 +173,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     if (record == null || record.ModuleType != eModuleType.Mother) { return ""; }
 
                     int totalCare = 0;
-                    int[] occurrences = record.GetOccurrences("FK11403");
+                    int[] occurrences = record.GetOccurrences("FK11403").ToArray();
                     foreach (int occurrence in occurrences)
                     {
                         int los = 0;
@@ -184,7 +184,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                             {
                                 string fromDate = record.GetValidateValue("FK11404", occurrence);
                                 string toDate = record.GetValidateValue("FK11406", occurrence);
-                                los = cCommonMethods.DateDiffDays(fromDate, toDate).ParseInteger();
+                                los = (int)cCommonMethods.DateDiffDays(fromDate, toDate);
                             }
 
                             // A stay with a zero difference, or with a date that is not valid,
@@ -213,7 +213,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     if (record == null || record.ModuleType != eModuleType.Mother) { return ""; }
 
                     int totalCare = 0;
-                    int[] occurrences = record.GetOccurrences("FK11403");
+                    int[] occurrences = record.GetOccurrences("FK11403").ToArray();
                     foreach (int occurrence in occurrences)
                     {
                         int los = 0;
@@ -224,7 +224,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                             {
                                 string fromDate = record.GetValidateValue("FK11404", occurrence);
                                 string toDate = record.GetValidateValue("FK11406", occurrence);
-                                los = cCommonMethods.DateDiffDays(fromDate, toDate).ParseInteger();
+                                los = (int)cCommonMethods.DateDiffDays(fromDate, toDate);
                             }
 
                             // Zero-day or undated stays still count as one day.

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using LORLANIX.Common;
 
 namespace LORLANIX.ClientInterfaces.Recodes
 {

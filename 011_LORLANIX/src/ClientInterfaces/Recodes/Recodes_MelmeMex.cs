@@ -49,7 +49,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 {
                     // Splits on single spaces, so the first word is the province code only when it
                     // is exactly two characters; anything else gives an empty result.
-                    string[] words = value.Split(" ");
+                    string[] words = value.Split(' ');
                     if (words.Length > 0 && words[0].Length == 2)
                     {
                         return words[0];
@@ -66,7 +66,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 string hcn = "";
                 if (value.Trim().Length > 0)
                 {
-                    string[] words = value.Split(" ");
+                    string[] words = value.Split(' ');
                     if (words.Length > 0)
                     {
                         // For ON the number is words 1 to 3 joined without spaces, e.g. "ON 1234
@@ -101,7 +101,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 string hcnversion = "";
                 if (value.Trim().Length > 0)
                 {
-                    string[] words = value.Split(" ");
+                    string[] words = value.Split(' ');
                     // Only an ON value with at least five words has a version, taken from the
                     // fifth word; everything else gives an empty result.
                     if (words.Length > 4 && words[0] == "ON")

@@ -202,7 +202,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 {
                     // The value is converted to a whole number. A result of zero is sent as blank
                     // rather than "0".
-                    int intValue = value.ParseDecimalToInt();
+                    int intValue = cCommonMethods.ParseDecimalToInt(value, 1);
                     if (intValue != 0)
                     {
                         return intValue.ToString();
@@ -234,7 +234,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     if (!int.TryParse(grouperYear, out int grouperYearNo)) { return string.Empty; }
 
                     string SQL = "select top 1 isnull(CACSCell, '') from NACRS_GrouperCACS where RecordID = " + recordKey + " and GrouperYear = " + grouperYearNo + " and Occurrence = 1";
-                    ICommand myCommand = new cCommand(QueryType: eCommandType.TextAdHocQuery, Query: SQL);
+                    ICommand myCommand = new cCommand(eCommandType.TextAdHocQuery, SQL);
                     // A null result from the query becomes an empty string.
                     return cDataAccess.GetInstance().ExecuteScalar(myCommand)?.ToString()??string.Empty;
                 });

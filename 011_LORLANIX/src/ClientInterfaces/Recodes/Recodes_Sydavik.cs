@@ -47,7 +47,7 @@ public static class Recodes_Sydavik
                 {
                     // Takes the space-separated token for this occurrence, for example occurrence
                     // 2 of "A B C" gives "B"; missing tokens give an empty string.
-                    var arr = value.Split(" ");
+                    var arr = value.Split(' ');
                     if (arr.Length >= occurrenceNumber)
                     {
                         return arr[occurrenceNumber - 1];

@@ -23,7 +23,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 13, phSetID, 3);
+                        return message.GetValue("PID", 1, 13, phSetID, 3, 1);
                     });
             }
 
@@ -39,7 +39,7 @@ namespace LORLANIX.HL7.BIConvertor
                         }
                         // The legal-name lookup picks the PID-5 repetition. Component 1 is the
                         // last name, 2 the first, 3 the middle.
-                        return message.GetValue("PID", 1, 5, lSetID, 1);
+                        return message.GetValue("PID", 1, 5, lSetID, 1, 1);
                     });
             }
 
@@ -53,7 +53,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 5, lSetID, 2);
+                        return message.GetValue("PID", 1, 5, lSetID, 2, 1);
                     });
             }
 
@@ -67,7 +67,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 5, lSetID, 3);
+                        return message.GetValue("PID", 1, 5, lSetID, 3, 1);
                     });
             }
 
@@ -83,7 +83,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 11, hSetID, 1);
+                        return message.GetValue("PID", 1, 11, hSetID, 1, 1);
                     });
             }
 
@@ -97,7 +97,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 11, hSetID, 3);
+                        return message.GetValue("PID", 1, 11, hSetID, 3, 1);
                     });
             }
 
@@ -111,7 +111,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 11, hSetID, 4);
+                        return message.GetValue("PID", 1, 11, hSetID, 4, 1);
                     });
             }
 
@@ -125,7 +125,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 11, hSetID, 5);
+                        return message.GetValue("PID", 1, 11, hSetID, 5, 1);
                     });
             }
 
@@ -139,7 +139,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             return "";
                         }
-                        return message.GetValue("PID", 1, 11, hSetID, 6);
+                        return message.GetValue("PID", 1, 11, hSetID, 6, 1);
                     });
             }
 
@@ -177,7 +177,7 @@ namespace LORLANIX.HL7.BIConvertor
                         // A null value is treated as empty. Unlike RecodeDate, a non-numeric value
                         // is still passed to the formatter.
                         value = (value ?? "").Trim().SubString(0, 8);
-                        return value.FormatDateAllowUnknown();
+                        return cCommonMethods.FormatDateAllowUnknown(value);
                     });
             }
 
@@ -262,7 +262,7 @@ namespace LORLANIX.HL7.BIConvertor
 
                     value = otherRecode.Execute(parameters.NewValue(value));
 
-                    string senderID = message.GetValue(message.Segment("MSH").SegmentSet(1).GetRepeat(3));
+                    string senderID = message.Segment("MSH").SegmentSet(1).GetRepeat(3).GetValue();
                     string chartPrefix = "";
                     switch (senderID.ToUpper())
                     {

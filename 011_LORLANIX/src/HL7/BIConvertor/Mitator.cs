@@ -159,7 +159,7 @@ namespace LORLANIX.HL7.BIConvertor
                         // therefore keeps the ", " prefix.
                         int subStringFactor = value.Length > 0 ? 0 : 2;
 
-                        string strTwo = (message.GetValue("PID", setID, 11, 1, 2)?.Trim() ?? "");
+                        string strTwo = (message.GetValue("PID", setID, 11, 1, 2, 1)?.Trim() ?? "");
                         if (strTwo.Length > 0)
                         {
                             sb.Append($", {strTwo}");
@@ -187,7 +187,7 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create("",
                     (parameters, message, setID, value) =>
                     {
-                        string address_2 = (message.GetValue("PID", setID, 11, 1, 2)?.Trim() ?? "");
+                        string address_2 = (message.GetValue("PID", setID, 11, 1, 2, 1)?.Trim() ?? "");
                         if (value.Trim().Length == 0 && address_2.Length == 0)
                         {
                             return "";
@@ -209,7 +209,7 @@ namespace LORLANIX.HL7.BIConvertor
                             return value;
                         }
 
-                        return (message.GetValue("PID", setID, 17, 1, 1)?.Trim() ?? "");
+                        return (message.GetValue("PID", setID, 17, 1, 1, 1)?.Trim() ?? "");
                     });
             }
 

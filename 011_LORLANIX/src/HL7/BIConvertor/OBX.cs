@@ -28,7 +28,7 @@ namespace LORLANIX.HL7.BIConvertor
                 Int32 r = 0;
                 Int32 max = message.Segment("OBX")?.SegmentSets().Count() ?? 0;
 
-                HL7.MessageProcessing.HPath oPath = new HL7.MessageProcessing.HPath("OBX", 0, 3, 1, 1, 1);
+                HPath oPath = new HPath("OBX", 0, 3, 1, 1, 1);
                 // Scans the sets in order and returns the first match. Duplicate codes therefore
                 // resolve to the earliest OBX. The comparison is exact and case-sensitive.
                 for (Int32 i = max, setID = 1; setID <= i; setID++)

@@ -47,7 +47,7 @@ namespace LORLANIX.HL7.BIConvertor
                     (parameters, message, setID, value) =>
                     {
                         // This reads only the first repetition of EVN.1.
-                        var eventValue = message.GetValue("EVN", __setID: 1, __fieldID: 1, __componentID: 1, __subComponentID: 1, __repetitionID: 1);
+                        var eventValue = message.GetValue("EVN", 1, 1, 1, 1, 1);
                         // This is a substring test, so an empty event value also matches
                         // (IndexOf("") is 0) and gives a blank institution.
                         if ("A18,A34,A35,A36".IndexOf(eventValue) >= 0)
@@ -58,8 +58,8 @@ namespace LORLANIX.HL7.BIConvertor
                         // Only PV1 set 1 is read here, whatever the setID is. The discharge date
                         // wins over the admit date, so a discharged visit is interchanged as of
                         // its discharge day.
-                        var admitDate = message.GetValue("PV1", 1, 44).Left(8).FormatDateFlat();
-                        var dischargeDate = message.GetValue("PV1", 1, 45).Left(8).FormatDateFlat();
+                        var admitDate = message.GetValue("PV1", 1, 44, 1, 1, 1).Left(8).FormatDateFlat();
+                        var dischargeDate = message.GetValue("PV1", 1, 45, 1, 1, 1).Left(8).FormatDateFlat();
                         var visitDate = dischargeDate.Length > 0 ? dischargeDate : admitDate;
 
                         // Only the first 12 characters of PV1.10 are passed to the interchange.
@@ -76,14 +76,14 @@ namespace LORLANIX.HL7.BIConvertor
                     "PV1.10",
                     (parameters, message, setID, value) =>
                     {
-                        var eventType = message.GetValue("EVN", __setID: 1, __fieldID: 1, __componentID: 1, __subComponentID: 1, __repetitionID: 1);
+                        var eventType = message.GetValue("EVN", 1, 1, 1, 1, 1);
                         var retval = "";
                         // This is a substring test on the list, so an empty event type also
                         // passes. A MIS code is produced only for these events; every other event
                         // gives blank.
                         if ("A01,A04,A10".IndexOf(eventType) >= 0)
                         {
-                            var date = message.GetValue("PV1", 1, 44).Left(8).FormatDateFlat();
+                            var date = message.GetValue("PV1", 1, 44, 1, 1, 1).Left(8).FormatDateFlat();
                             retval = cGetMISCodeInterchange_Dalronix.Execute(value, date);
                         }
 
@@ -101,7 +101,7 @@ namespace LORLANIX.HL7.BIConvertor
                     // Base on Disposition Code: PV1.36
                     (parameters, message, setID, value) =>
                     {
-                        var eventType = message.GetValue("EVN", __setID: 1, __fieldID: 1, __componentID: 1, __subComponentID: 1, __repetitionID: 1);
+                        var eventType = message.GetValue("EVN", 1, 1, 1, 1, 1);
                         // A death date is produced only for A03 or A08. This is a substring test,
                         // so an empty event type also passes.
                         if ("A03,A08".IndexOf(eventType) < 0)
@@ -116,7 +116,7 @@ namespace LORLANIX.HL7.BIConvertor
                         if (value.Trim().Length == 2 &&
                             "20, 21, 22, 23".IndexOf(value.Trim()) >= 0)
                         {
-                            retval = message.GetValue("PV1", 1, 45).Left(8).FormatDateFlat();
+                            retval = message.GetValue("PV1", 1, 45, 1, 1, 1).Left(8).FormatDateFlat();
                         }
 
                         return retval;

@@ -30,7 +30,7 @@ namespace LORLANIX.HL7.BIConvertor
                         // The list here holds the same ten codes as the other revised-extract
                         // checks in this class. They must be edited together, or postal code and
                         // country could be drawn under different rules.
-                        var recordType = message.GetValue("MSH", setID, 3).Trim();
+                        var recordType = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
                         // The comparison is exact and case-sensitive after trimming, so "lgh" does
                         // not match. Note that MSH.3 is used here, while the nurse area recodes
                         // look at MSH.2.
@@ -38,12 +38,12 @@ namespace LORLANIX.HL7.BIConvertor
                             || recordType == "BCCA" || recordType == "CVA" || recordType == "BCH" || recordType == "BCW" || recordType == "HCW";
                         if (revisedExtract)
                         {
-                            return message.GetValue("PID", setID, 11, 1, 5).Trim();
+                            return message.GetValue("PID", setID, 11, 1, 5, 1).Trim();
                         }
 
                         // Facilities that are not in the list read ZNA.4.1. Any non-empty value
                         // passed in is ignored in both branches.
-                        return message.GetValue("ZNA", setID, 4, 1).Trim();
+                        return message.GetValue("ZNA", setID, 4, 1, 1, 1).Trim();
                     }
                 );
             }
@@ -56,7 +56,7 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create(string.Empty,
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
-                        var recordType = message.GetValue("MSH", setID, 3).Trim();
+                        var recordType = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
                         bool revisedExtract = recordType == "LGH" || recordType == "SGH" || recordType == "SSH" || recordType == "BCG" || recordType == "RWL"
                             || recordType == "BCCA" || recordType == "CVA" || recordType == "BCH" || recordType == "BCW" || recordType == "HCW";
                         if (revisedExtract)
@@ -82,7 +82,7 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create(string.Empty,
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
-                        var recordType = message.GetValue("MSH", setID, 3).Trim();
+                        var recordType = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
                         bool revisedExtract = recordType == "LGH" || recordType == "SGH" || recordType == "SSH" || recordType == "BCG" || recordType == "RWL"
                             || recordType == "BCCA" || recordType == "CVA" || recordType == "BCH" || recordType == "BCW" || recordType == "HCW";
                         if (revisedExtract)
@@ -107,18 +107,18 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create(string.Empty,
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
-                        var recordType = message.GetValue("MSH", setID, 3).Trim();
+                        var recordType = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
                         bool revisedExtract = recordType == "LGH" || recordType == "SGH" || recordType == "SSH" || recordType == "BCG" || recordType == "RWL"
                             || recordType == "BCCA" || recordType == "CVA" || recordType == "BCH" || recordType == "BCW" || recordType == "HCW";
                         if (revisedExtract)
                         {
                             // Facilities in the list read PID.21, and all others read ZAB.1.3. The
                             // incoming value is never used.
-                            return message.GetValue("PID", setID, 21, 1).Trim();
+                            return message.GetValue("PID", setID, 21, 1, 1, 1).Trim();
                         }
                         else
                         {
-                            return message.GetValue("ZAB", setID, 1, 3).Trim();
+                            return message.GetValue("ZAB", setID, 1, 3, 1, 1).Trim();
                         }
                     }
                 );
@@ -133,7 +133,7 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create(string.Empty,
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
-                        var recordType = message.GetValue("MSH", setID, 3).Trim();
+                        var recordType = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
                         bool revisedExtract = recordType == "LGH" || recordType == "SGH" || recordType == "SSH" || recordType == "BCG" || recordType == "RWL"
                             || recordType == "BCCA" || recordType == "CVA" || recordType == "BCH" || recordType == "BCW" || recordType == "HCW";
                         if (revisedExtract)
@@ -157,7 +157,7 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create(string.Empty,
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
-                        var sendingApp = message.GetValue("MSH", setID, 2).Trim();
+                        var sendingApp = message.GetValue("MSH", setID, 2, 1, 1, 1).Trim();
 
                         // MSH.2 is compared without regard to case, so "cerner" matches too.
                         // Anything else yields empty, without running the general recode.
@@ -183,7 +183,7 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create(string.Empty,
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
-                        var sendingApp = message.GetValue("MSH", setID, 2).Trim();
+                        var sendingApp = message.GetValue("MSH", setID, 2, 1, 1, 1).Trim();
 
                         // This uses the same MSH.2 check as RecodeAdmitNurseAreaGALNEVIK.
                         if (!sendingApp.Equals("CERNER", StringComparison.OrdinalIgnoreCase))
@@ -215,21 +215,21 @@ namespace LORLANIX.HL7.BIConvertor
                         // Both PV1 fields are trimmed and upper-cased, so "nb " still matches
                         // "NB". A null read becomes empty, which matches no branch and so leads to
                         // the ZRD.7 default.
-                        var pv114 = message.GetValue("PV1", setID, 14)?.Trim().ToUpperInvariant() ?? "";
-                        var pv118 = message.GetValue("PV1", setID, 18)?.Trim().ToUpperInvariant() ?? "";
+                        var pv114 = message.GetValue("PV1", setID, 14, 1, 1, 1)?.Trim().ToUpperInvariant() ?? "";
+                        var pv118 = message.GetValue("PV1", setID, 18, 1, 1, 1)?.Trim().ToUpperInvariant() ?? "";
                         var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeDate();
 
                         // Order matters. A newborn with PV1.14 = DI must be caught before the
                         // general NB/SB check below, or it would take ZRD.3 instead of ZRD.7.
                         if ( (pv118 == "NB") && (pv114 == "DI") ) {
-                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 7).Trim());
+                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 7, 1, 1, 1).Trim());
                             return recode.Execute(newParameters);
                         }
 
                         // Both NB and SB are tested before the EM rule, so a newborn or stillborn
                         // never falls through to ZRD.4.
                         if ( (pv118 == "NB") || (pv118 == "SB") ) {
-                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 3).Trim());
+                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 3, 1, 1, 1).Trim());
                             return recode.Execute(newParameters);
                         }
 
@@ -237,12 +237,12 @@ namespace LORLANIX.HL7.BIConvertor
                         // class drops to the ZRD.7 default.
                         if ( pv114 == "EM" ) {
                             if (pv118 == "IP" || pv118 == "DS") {
-                                var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 4).Trim());
+                                var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 4, 1, 1, 1).Trim());
                                 return recode.Execute(newParameters);
                             }
                         }
 
-                        var getValue = message.GetValue("ZRD", setID, 7).Trim();
+                        var getValue = message.GetValue("ZRD", setID, 7, 1, 1, 1).Trim();
                         var newParameter = parameters.NewValue(getValue);
                         return recode.Execute(newParameter);
                     }
@@ -262,31 +262,31 @@ namespace LORLANIX.HL7.BIConvertor
                     {
                         var messageEvent = message.Event;
 
-                        var pv114 = message.GetValue("PV1", setID, 14)?.Trim().ToUpperInvariant() ?? "";
-                        var pv118 = message.GetValue("PV1", setID, 18)?.Trim().ToUpperInvariant() ?? "";
+                        var pv114 = message.GetValue("PV1", setID, 14, 1, 1, 1)?.Trim().ToUpperInvariant() ?? "";
+                        var pv118 = message.GetValue("PV1", setID, 18, 1, 1, 1)?.Trim().ToUpperInvariant() ?? "";
                         var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeTimeSubString();
 
                         // This uses the same branch order as RecodeAdmitDateDADVPP. The two must
                         // stay in step so that an admit date and an admit time come from the same
                         // ZRD field.
                         if ( (pv118 == "NB") && (pv114 == "DI") ) {
-                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 7).Trim());
+                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 7, 1, 1, 1).Trim());
                             return recode.Execute(newParameters);
                         }
 
                         if ( (pv118 == "NB") || (pv118 == "SB") ) {
-                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 3).Trim());
+                            var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 3, 1, 1, 1).Trim());
                             return recode.Execute(newParameters);
                         }
 
                         if ( pv114 == "EM" ) {
                             if (pv118 == "IP" || pv118 == "DS") {
-                                var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 4).Trim());
+                                var newParameters = parameters.NewValue(message.GetValue("ZRD", setID, 4, 1, 1, 1).Trim());
                                 return recode.Execute(newParameters);
                             }
                         }
 
-                        var getValue = message.GetValue("ZRD", setID, 7).Trim();
+                        var getValue = message.GetValue("ZRD", setID, 7, 1, 1, 1).Trim();
                         var newParameter = parameters.NewValue(getValue);
                         return recode.Execute(newParameter);
                     }
@@ -303,7 +303,7 @@ namespace LORLANIX.HL7.BIConvertor
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
                         var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeDate();
-                        var newValue = message.GetValue("ZRD", setID, 4).Trim();
+                        var newValue = message.GetValue("ZRD", setID, 4, 1, 1, 1).Trim();
                         // A ZRD.4 made only of spaces counts as not populated, and ZRD.5 is used
                         // instead. If both are empty, the empty value still goes through the date
                         // recode.
@@ -312,7 +312,7 @@ namespace LORLANIX.HL7.BIConvertor
                             return recode.Execute(newParameters);
                         }
                         else {
-                            newValue = message.GetValue("ZRD", setID, 5).Trim();
+                            newValue = message.GetValue("ZRD", setID, 5, 1, 1, 1).Trim();
                             var newParameters = parameters.NewValue(newValue);
                             return recode.Execute(newParameters);
                         }
@@ -330,7 +330,7 @@ namespace LORLANIX.HL7.BIConvertor
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
                         var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeTimeSubString();
-                        var newValue = message.GetValue("ZRD", setID, 4).Trim();
+                        var newValue = message.GetValue("ZRD", setID, 4, 1, 1, 1).Trim();
                         // Same fallback as RecodeAdmitDateSDSVPP, so the date and the time are
                         // taken from the same ZRD field.
                         if (newValue.Trim().Length > 0) {
@@ -338,7 +338,7 @@ namespace LORLANIX.HL7.BIConvertor
                             return recode.Execute(newParameters);
                         }
                         else {
-                            newValue = message.GetValue("ZRD", setID, 5).Trim();
+                            newValue = message.GetValue("ZRD", setID, 5, 1, 1, 1).Trim();
                             var newParameters = parameters.NewValue(newValue);
                             return recode.Execute(newParameters);
                         }
@@ -356,14 +356,14 @@ namespace LORLANIX.HL7.BIConvertor
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
                         var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeDate();
-                        var newValue = message.GetValue("ZRD", setID, 4).Trim();
+                        var newValue = message.GetValue("ZRD", setID, 4, 1, 1, 1).Trim();
                         // ZRD.6 is used only when ZRD.4 is empty after trimming.
                         if (newValue.Trim().Length > 0) {
                             var newParameters = parameters.NewValue(newValue);
                             return recode.Execute(newParameters);
                         }
                         else {
-                            newValue = message.GetValue("ZRD", setID, 6).Trim();
+                            newValue = message.GetValue("ZRD", setID, 6, 1, 1, 1).Trim();
                             var newParameters = parameters.NewValue(newValue);
                             return recode.Execute(newParameters);
                         }
@@ -381,7 +381,7 @@ namespace LORLANIX.HL7.BIConvertor
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
                         var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeTimeSubString();
-                        var newValue = message.GetValue("ZRD", setID, 4).Trim();
+                        var newValue = message.GetValue("ZRD", setID, 4, 1, 1, 1).Trim();
                         // Same fallback as RecodeDischargeDateNACRSVPP, keeping the discharge date
                         // and time on one source field.
                         if (newValue.Trim().Length > 0) {
@@ -389,7 +389,7 @@ namespace LORLANIX.HL7.BIConvertor
                             return recode.Execute(newParameters);
                         }
                         else {
-                            newValue = message.GetValue("ZRD", setID, 6).Trim();
+                            newValue = message.GetValue("ZRD", setID, 6, 1, 1, 1).Trim();
                             var newParameters = parameters.NewValue(newValue);
                             return recode.Execute(newParameters);
                         }
@@ -405,7 +405,7 @@ namespace LORLANIX.HL7.BIConvertor
                 return DelegatedHL7Recode.Create(string.Empty,
                     (IHL7RecodeParameters parameters, HMessage message, int setID, string value) =>
                     {
-                        var pv114 = message.GetValue("PV1", setID, 14).Trim();
+                        var pv114 = message.GetValue("PV1", setID, 14, 1, 1, 1).Trim();
                         // The match is exact and case-sensitive, and only PV1.14 = "EM" gives
                         // "101".
                         if( pv114 == "EM" )
@@ -432,13 +432,13 @@ namespace LORLANIX.HL7.BIConvertor
                 Func<IHL7RecodeParameters, HMessage, int, string, string> recodeMapDate = (parameters, message, setID, _) =>
                 {
                     var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeDate();
-                    var sendingApp = message.GetValue("MSH", setID, 3).Trim();
+                    var sendingApp = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
 
                     // Facilities that are not in the Cerner list always use PV1.44, whatever the
                     // module type.
                     if( !cerner.IsEvrinexCernerHospital(sendingApp) )
                     {
-                        var newParameters = parameters.NewValue(message.GetValue("PV1", setID, 44).Trim());
+                        var newParameters = parameters.NewValue(message.GetValue("PV1", setID, 44, 1, 1, 1).Trim());
                         return recode.Execute(newParameters);
                     }
 
@@ -455,7 +455,7 @@ namespace LORLANIX.HL7.BIConvertor
                         {
                             // NACRS takes the admit date straight from ZRD.2, with no fallback
                             // field.
-                            var clientSpecificParameters = parameters.NewValue(message.GetValue("ZRD", setID, 2).Trim());
+                            var clientSpecificParameters = parameters.NewValue(message.GetValue("ZRD", setID, 2, 1, 1, 1).Trim());
                             return recode.Execute(clientSpecificParameters);
                         }
                         // An unrecognised module type yields empty rather than a PV1.44 value.
@@ -481,13 +481,13 @@ namespace LORLANIX.HL7.BIConvertor
                 Func<IHL7RecodeParameters, HMessage, int, string, string> recodeMapTime = (parameters, message, setID, _) =>
                 {
                     var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeTimeSubString();
-                    var sendingApp = message.GetValue("MSH", setID, 3).Trim();
+                    var sendingApp = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
 
                     // This matches the admit date routing, so date and time always come from the
                     // same field for a given facility and module.
                     if( !cerner.IsEvrinexCernerHospital(sendingApp) )
                     {
-                        var newParameters = parameters.NewValue(message.GetValue("PV1", setID, 44).Trim());
+                        var newParameters = parameters.NewValue(message.GetValue("PV1", setID, 44, 1, 1, 1).Trim());
                         return recode.Execute(newParameters);
                     }
 
@@ -500,7 +500,7 @@ namespace LORLANIX.HL7.BIConvertor
                             return RecodeAdmitTimeSDSVPP().Execute(parameters);
                         case eModuleType.MappingAndMethodology_NACRS_EVRINEX:
                         {
-                            var clientSpecificParameters = parameters.NewValue(message.GetValue("ZRD", setID, 2).Trim());
+                            var clientSpecificParameters = parameters.NewValue(message.GetValue("ZRD", setID, 2, 1, 1, 1).Trim());
                             return recode.Execute(clientSpecificParameters);
                         }
                         default:
@@ -523,11 +523,11 @@ namespace LORLANIX.HL7.BIConvertor
                 Func<IHL7RecodeParameters, HMessage, int, string, string> recodeMapDate = (parameters, message, setID, _) =>
                 {
                     var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeDate();
-                    var sendingApp = message.GetValue("MSH", setID, 3).Trim();
+                    var sendingApp = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
 
                     // Non-Cerner facilities use PV1.45 for discharge, where admit uses PV1.44.
                     if (!cerner.IsEvrinexCernerHospital(sendingApp)) {
-                        var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45).Trim() );
+                        var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45, 1, 1, 1).Trim() );
                         return recode.Execute(newParameters);
                     }
 
@@ -539,7 +539,7 @@ namespace LORLANIX.HL7.BIConvertor
                         case eModuleType.MappingAndMethodology_DAD_EVRINEX:
                         case eModuleType.MappingAndMethodology_SDS_EVRINEX:
                         {
-                            var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45).Trim() );
+                            var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45, 1, 1, 1).Trim() );
                             return recode.Execute(newParameters);
                         }
                         case eModuleType.MappingAndMethodology_NACRS_EVRINEX:
@@ -564,12 +564,12 @@ namespace LORLANIX.HL7.BIConvertor
                 Func<IHL7RecodeParameters, HMessage, int, string, string> recodeMapTime = (parameters, message, setID, _) =>
                 {
                     var recode = LORLANIX.HL7.BIConvertor.Recodes.Bravivik.RecodeTimeSubString();
-                    var sendingApp = message.GetValue("MSH", setID, 3).Trim();
+                    var sendingApp = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim();
 
                     // This mirrors RecodeMapDischDateFHAVPP, so discharge date and time are taken
                     // from the same field.
                     if (!cerner.IsEvrinexCernerHospital(sendingApp)){
-                        var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45).Trim() );
+                        var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45, 1, 1, 1).Trim() );
                         return recode.Execute(newParameters);
                     }
 
@@ -579,7 +579,7 @@ namespace LORLANIX.HL7.BIConvertor
                         case eModuleType.MappingAndMethodology_DAD_EVRINEX:
                         case eModuleType.MappingAndMethodology_SDS_EVRINEX:
                         {
-                            var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45).Trim() );
+                            var newParameters = parameters.NewValue( message.GetValue("PV1", setID, 45, 1, 1, 1).Trim() );
                             return recode.Execute(newParameters);
                         }
                         case eModuleType.MappingAndMethodology_NACRS_EVRINEX:
@@ -616,7 +616,7 @@ namespace LORLANIX.HL7.BIConvertor
                     {
                         // MSH.3 is upper-cased before lookup, so a lower-case sending facility
                         // still finds its region. A facility not in the map yields empty.
-                        var location = message.GetValue("MSH", setID, 3).Trim().ToUpper();
+                        var location = message.GetValue("MSH", setID, 3, 1, 1, 1).Trim().ToUpper();
                         return GALNEVIKRegionIDMap.GetRegionCode(location);
                     }
                 );
@@ -746,7 +746,7 @@ namespace LORLANIX.HL7.BIConvertor
 
                 return DelegatedHL7Recode.Create(string.Empty, (parameters, message, setID, value) =>
                 {
-                    var sendingApp = message.GetValue("MSH", setID, 2).Trim();
+                    var sendingApp = message.GetValue("MSH", setID, 2, 1, 1, 1).Trim();
                     // These three sending applications take their region from the third repeat of
                     // PID.3.1. That result is then fed into the chart number recode, so both
                     // recodes run in sequence for them.

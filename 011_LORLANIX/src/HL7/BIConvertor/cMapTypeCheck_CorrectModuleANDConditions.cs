@@ -80,7 +80,7 @@
               var layoutItem = _mapping.Layout.VisitLayout.LayoutElements[indexKey];
 
               if (layoutItem == null)
-                  return new ClientInterfaces.LayoutConditions.LayoutConditionInputValue(null);
+                  return new ClientInterfaces.LayoutConditions.LayoutConditionInputValue((string)null);
 
               return new ClientInterfaces.LayoutConditions.LayoutConditionInputValue(transmission.GetValue(layoutItem.Source)?.Trim());
           }

@@ -100,7 +100,7 @@ namespace Xceed.Editors
         {
             switch( m.Msg )
             {
-                case Win32.WM_MOUSEWHEEL:
+                case Xceed.Utils.Win32.Constants.WM_MOUSEWHEEL:
                     // LParam holds screen coordinates in its low and high words; the Point(int)
                     // constructor splits them, and PointToClient converts them so the raised event
                     // reports client coordinates like a normal wheel event.
@@ -184,13 +184,13 @@ namespace Xceed.Editors
             Margins imagePadding = winComboBox.ImagePadding;
             Size originalImageSize = image.Size;
 
-            ImageStyle imageStyle = winComboBox.ImageStyle;
+            Xceed.UI.ImageStyle imageStyle = winComboBox.ImageStyle;
             ContentAlignment imageAlignment = winComboBox.ImageAlignment;
             bool preserveImageAspectRatio = winComboBox.PreserveImageAspectRatio;
 
             // ImageSize overrides the image's own size only when a style is set; with aspect ratio
             // kept, the image is scaled to fit inside ImageSize.
-            if( ( imageSize.IsEmpty == false ) && ( imageStyle != ImageStyle.None ) )
+            if( ( imageSize.IsEmpty == false ) && ( imageStyle != Xceed.UI.ImageStyle.Align ) )
             {
                 if( preserveImageAspectRatio == true )
                 {
@@ -202,7 +202,7 @@ namespace Xceed.Editors
                 }
             }
 
-            DrawTool.DrawImage( graphics, destinationRectangle, image, imageAlignment, imageStyle, true, 1.0, preserveImageAspectRatio, originalImageSize );
+            DrawTool.DrawImage( graphics, destinationRectangle, image, imageAlignment, ( Xceed.Utils.Drawing.ImageStyle )imageStyle, true, 1.0, preserveImageAspectRatio, originalImageSize );
         }
 
         protected override void OnMouseWheel( System.Windows.Forms.MouseEventArgs e )

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using LORLANIX.Common;
 using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;

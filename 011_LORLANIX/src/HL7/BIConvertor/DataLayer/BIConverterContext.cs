@@ -85,7 +85,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
                     var recodeFactory = new HL7RecodeFactory();
                     // One layout factory is shared across all rows, so each row's LayoutID is
                     // resolved through the same instance.
-                    var layoutFactory = new InterchangeLayoutFactory(_db, useWinrecsUtility: true, _userHospitalProfileLinks);
+                    var layoutFactory = new InterchangeLayoutFactory(_db, isHL7: true, _userHospitalProfileLinks);
                     var mapTypeCheckFactory = new MapTypeCheckFactory();
 
                     foreach (DataRow row in listTable.Rows)
@@ -94,7 +94,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
                         var layout = layoutFactory.GetLayout(layoutID);
                         var mapping = new MappingVisit(
                             recordID: row.ToInt("RecordID"),
-                            mapType: row.ToEnum<MappingType>("MappingType"),
+                            mappingType: row.ToEnum<MappingType>("MappingType"),
                             moduleID:row.ToEnum<eModuleID>("ModuleID"),
                             institutionFieldKey: row.ToString("InstitutionFieldKey"),
                             mappingCheckID: row.ToInt("MappingCheckID"),

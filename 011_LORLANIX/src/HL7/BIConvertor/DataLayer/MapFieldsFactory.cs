@@ -80,7 +80,7 @@ namespace LORLANIX.HL7.BIConvertor.DataLayer
                 var hPath = new HPath(row.ToString("Segment"), row.ToInt("SetID"), row.ToInt("FieldID"), row.ToInt("FieldOcc"),
                     row.ToInt("Component"), row.ToInt("SubComponent"));
                 var source = MappingSource.HL7((int)mapField, maxFields, hPath, recode);
-                var mapping = new MapField(mapField, source);
+                var mapping = new MapField(mapField, (MappingSource.HL7MappingSource)source);
                 list.Add(mapping);
             }
             return list;

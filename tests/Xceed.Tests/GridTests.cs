@@ -1,0 +1,65 @@
+using System.Data;
+using System.Windows.Forms;
+using Xceed.Grid;
+using Xunit;
+
+namespace Xceed.Tests
+{
+  /// <summary>The grid as the client forms use it: bound to a DataTable, then sorted by a column.</summary>
+  public class GridTests
+  {
+    private static DataTable CreatePatients()
+    {
+      DataTable table = new DataTable( "Patients" );
+      table.Columns.Add( "Chart", typeof( int ) );
+      table.Columns.Add( "Name", typeof( string ) );
+      table.Rows.Add( 30, "Carter" );
+      table.Rows.Add( 10, "Adams" );
+      table.Rows.Add( 20, "Baker" );
+      return table;
+    }
+
+    [Fact]
+    public void BoundGridShowsTheTableRows()
+    {
+      using( Form form = new Form() )
+      {
+        GridControl grid = new GridControl();
+        form.Controls.Add( grid );
+        grid.DataSource = CreatePatients();
+        form.Show();
+
+        Assert.Equal( 3, grid.DataRows.Count );
+        Assert.NotNull( grid.Columns[ "Name" ] );
+        Assert.Equal( "Carter", grid.DataRows[ 0 ].Cells[ "Name" ].Value );
+        Assert.Equal( 30, grid.DataRows[ 0 ].Cells[ "Chart" ].Value );
+      }
+    }
+
+    [Fact]
+    public void SortingAColumnOrdersTheRows()
+    {
+      using( Form form = new Form() )
+      {
+        GridControl grid = new GridControl();
+        form.Controls.Add( grid );
+        grid.DataSource = CreatePatients();
+        form.Show();
+
+        grid.Columns[ "Chart" ].SortDirection = SortDirection.Ascending;
+        Assert.Equal( new object[] { "Adams", "Baker", "Carter" }, Names( grid ) );
+
+        grid.Columns[ "Chart" ].SortDirection = SortDirection.Descending;
+        Assert.Equal( new object[] { "Carter", "Baker", "Adams" }, Names( grid ) );
+      }
+    }
+
+    private static object[] Names( GridControl grid )
+    {
+      object[] names = new object[ grid.DataRows.Count ];
+      for( int i = 0; i < names.Length; i++ )
+        names[ i ] = grid.DataRows[ i ].Cells[ "Name" ].Value;
+      return names;
+    }
+  }
+}
