@@ -30,7 +30,7 @@ namespace LORLANIX.HL7.BIConvertor
                 (eModuleType.Corrections, eModuleID.CorrectionsCompliance),
                 (eModuleType.Corrections, eModuleID.CorrectionsPsychiatric),
 				(eModuleType.Corrections, eModuleID.Corrections),
-                (eModuleType.VH, eModuleID.VH),
+                (eModuleType.VHIST, eModuleID.VH),
                 (eModuleType.Registration, eModuleID.Registration),
 				(eModuleType.MedRecs, eModuleID.MedRecs),
 				(eModuleType.Personnel, eModuleID.Personnel)

@@ -20,7 +20,7 @@ internal class Program
     [STAThread]
     private static void Main()
     {
-        ILogTarget target = LORLANIX.Utils.Logging.Log.Configuration.AddTarget(LogTargetType.TXT, LogLevelType.DEBUG);
+        ILogTarget target = LORLANIX.Utils.Logging.Log.Configuration.AddTarget(LogTargetType.Text, LogLevelType.Details);
         target.Name = "WinRecs 3 Monolith";
         target.LogDir = LogFolder;
 
@@ -37,19 +37,19 @@ internal class Program
 
         var lep = new LoginEntryPoint();
 
-        eUnloadState state = eUnloadState.OUTERLOOP;
+        eUnloadState state = eUnloadState.LogOff;
         // Only an OUTERLOOP result repeats sign-in; any other state from the loaded modules ends
         // the program.
-        while ( state == eUnloadState.OUTERLOOP)
+        while ( state == eUnloadState.LogOff)
         {
             var (unLoadState, ctor) = lep.RunThroughMonolith(ls.ToArray());
-            if (unLoadState != eUnloadState.CLOSE)
+            if (unLoadState != eUnloadState.ShutDown)
             {
                 state = new cDynamicLoad().Run(ctor);
             }
             else
             {
-                state = eUnloadState.CLOSE;
+                state = eUnloadState.ShutDown;
             }
         }
 

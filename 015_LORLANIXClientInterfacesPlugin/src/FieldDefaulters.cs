@@ -14,12 +14,12 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.MADE1: return module.GetField("FK11004");
-                case eModuleType.MADE2: return module.GetField("FK21004");
-                case eModuleType.MADE3: return module.GetField("FK30604");
-                case eModuleType.MODA1: return module.GetField("FK101205");
-                case eModuleType.MODA2: return module.GetField("FK202304");
-                case eModuleType.MODA3: return module.GetField("FK303204");
+                case eModuleType.DAD: return module.GetField("FK11004");
+                case eModuleType.SDS: return module.GetField("FK21004");
+                case eModuleType.NACRS: return module.GetField("FK30604");
+                case eModuleType.VALREFEN: return module.GetField("FK101205");
+                case eModuleType.CCRS: return module.GetField("FK202304");
+                case eModuleType.MHRS: return module.GetField("FK303204");
             }
 
             return null;
@@ -29,12 +29,12 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.MADE1: return module.GetField("FK11005");
-                case eModuleType.MADE2: return module.GetField("FK21005");
-                case eModuleType.MADE3: return module.GetField("FK30605");
-                case eModuleType.MODA1: return module.GetField("FK101206");
-                case eModuleType.MODA2: return module.GetField("FK202305");
-                case eModuleType.MODA3: return module.GetField("FK303205");
+                case eModuleType.DAD: return module.GetField("FK11005");
+                case eModuleType.SDS: return module.GetField("FK21005");
+                case eModuleType.NACRS: return module.GetField("FK30605");
+                case eModuleType.VALREFEN: return module.GetField("FK101206");
+                case eModuleType.CCRS: return module.GetField("FK202305");
+                case eModuleType.MHRS: return module.GetField("FK303205");
             }
 
             return null;
@@ -50,11 +50,11 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.MADE1: return module.GetField("FK11316");
-                case eModuleType.MADE2: return module.GetField("FK21316");
-                case eModuleType.MADE3: return module.GetField("FK30816");
-                case eModuleType.MODA1: return module.GetField("FK101617");
-                case eModuleType.MODA3: return module.GetField("FK303017");
+                case eModuleType.DAD: return module.GetField("FK11316");
+                case eModuleType.SDS: return module.GetField("FK21316");
+                case eModuleType.NACRS: return module.GetField("FK30816");
+                case eModuleType.VALREFEN: return module.GetField("FK101617");
+                case eModuleType.MHRS: return module.GetField("FK303017");
             }
 
             return null;
@@ -64,11 +64,11 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.MADE1: return module.GetField("FK11317");
-                case eModuleType.MADE2: return module.GetField("FK21317");
-                case eModuleType.MADE3: return module.GetField("FK30817");
-                case eModuleType.MODA1: return module.GetField("FK101618");
-                case eModuleType.MODA3: return module.GetField("FK303018");
+                case eModuleType.DAD: return module.GetField("FK11317");
+                case eModuleType.SDS: return module.GetField("FK21317");
+                case eModuleType.NACRS: return module.GetField("FK30817");
+                case eModuleType.VALREFEN: return module.GetField("FK101618");
+                case eModuleType.MHRS: return module.GetField("FK303018");
             }
 
             return null;
@@ -80,7 +80,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
         protected override IField GetProviderField(IModule module)
         {
             // Only MADE3 modules carry a consult provider; every other type is skipped.
-            if (module.ModuleElement.ModuleType == eModuleType.MADE3)
+            if (module.ModuleElement.ModuleType == eModuleType.NACRS)
             {
                 return module.GetField("FK31505");
             }
@@ -90,7 +90,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
         protected override IField GetProviderServiceField(IModule module)
         {
-            if (module.ModuleElement.ModuleType == eModuleType.MADE3)
+            if (module.ModuleElement.ModuleType == eModuleType.NACRS)
             {
                 return module.GetField("FK31506");
             }
@@ -103,7 +103,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
     {
         protected override IField GetProviderField(IModule module)
         {
-            if (module.ModuleElement.ModuleType == eModuleType.MADE3)
+            if (module.ModuleElement.ModuleType == eModuleType.NACRS)
             {
                 return module.GetField("FK30512");
             }
@@ -113,7 +113,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
         protected override IField GetProviderServiceField(IModule module)
         {
-            if (module.ModuleElement.ModuleType == eModuleType.MADE3)
+            if (module.ModuleElement.ModuleType == eModuleType.NACRS)
             {
                 return module.GetField("FK30513");
             }
@@ -131,8 +131,8 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.MADE1: return module.GetField("FK10814");
-                case eModuleType.MADE2: return module.GetField("FK20814");
+                case eModuleType.DAD: return module.GetField("FK10814");
+                case eModuleType.SDS: return module.GetField("FK20814");
             }
 
             return null;
@@ -142,8 +142,8 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             switch (module.ModuleElement.ModuleType)
             {
-                case eModuleType.MADE1: return module.GetField("FK10815");
-                case eModuleType.MADE2: return module.GetField("FK20815");
+                case eModuleType.DAD: return module.GetField("FK10815");
+                case eModuleType.SDS: return module.GetField("FK20815");
             }
 
             return null;
@@ -207,13 +207,13 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
             switch (moduleType)
             {
-                case eModuleType.MADE1:
-                case eModuleType.MADE2:
-                case eModuleType.MODA1:
-                case eModuleType.MODA2:
-                case eModuleType.MODA3:
+                case eModuleType.DAD:
+                case eModuleType.SDS:
+                case eModuleType.VALREFEN:
+                case eModuleType.CCRS:
+                case eModuleType.MHRS:
                     return "702";
-                case eModuleType.MADE3:
+                case eModuleType.NACRS:
                     return "703";
             }
 

@@ -87,29 +87,29 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             switch (moduleType)
             {
-                case eModuleType.MADE1:
+                case eModuleType.DAD:
                     return ("FK10038", "FK10036", "FK10037");
-                case eModuleType.MADE2:
+                case eModuleType.SDS:
                     return ("FK20038", "FK20036", "FK20037");
-                case eModuleType.MADE3:
+                case eModuleType.NACRS:
                     return ("FK30041", "FK30039", "FK30040");
-                case eModuleType.MADE4:
+                case eModuleType.CJRRH:
                     return ("FK40038", "FK40036", "FK40037");
-                case eModuleType.MADE5:
+                case eModuleType.CJRRK:
                     return ("FK50038", "FK50036", "FK50037");
-                case eModuleType.MODA1:
+                case eModuleType.VALREFEN:
                     return ("FK100131", "FK100129", "FK100130");
-                case eModuleType.MODA2:
+                case eModuleType.CCRS:
                     return ("FK200168", "FK200166", "FK200167");
-                case eModuleType.MODA3:
+                case eModuleType.MHRS:
                     return ("FK300138", "FK300136", "FK300137");
-                case eModuleType.MODA4:
+                case eModuleType.ZENVAFEN:
                     return ("FK400038", "FK400036", "FK400037");
-                case eModuleType.AMBULANCE_OCCURRENCE:
+                case eModuleType.OCAN:
                     return ("FK600125", "FK600123", "FK600124");
-                case eModuleType.BIO_MATERIAL_COLLECTION:
+                case eModuleType.IRRS:
                     return ("FK700419", "FK700417", "FK700418");
-                case eModuleType.NURSING_ASSESSMENT:
+                case eModuleType.VHIST:
                     return ("FK2050115", "FK2050113", "FK2050114");
                 default:
                     return EmptyFieldKeys;

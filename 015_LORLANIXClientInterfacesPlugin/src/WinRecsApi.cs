@@ -1,5 +1,4 @@
 using GenHL7 = LORLANIX.HL7;
-using GenMHRS = LORLANIX.HL7.MHRS;
 using GenCommon = LORLANIX.Common;
 using GenInterfacesPlugin = LORLANIX.ClientInterfaces.Plugin;
 using GenClassInterfaces = LORLANIX.ClassInterfaces;
@@ -12,6 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using LORLANIX.Tools;
 using LORLANIX.Utility;
+using LORLANIX.Common;
 using DataSet = System.Data.DataSet;
 
 namespace LORLANIX.ClientInterfaces.Plugin
@@ -51,7 +51,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
         public IWinRecsApiResult<int> HL7AuditNumberWeeksToKeep()
         {
             // The profile value is stored as text and converted to a whole number here.
-            int numberOfWeeksToKeepHL7Records = ParseInteger(coreController.CoreControlDetail.Profile.GetProfileElement(GenClassInterfaces.eProfileElement.AuditHL7NumberWeeks));
+            int numberOfWeeksToKeepHL7Records = cCommonMethods.ParseInteger(coreController.CoreControlDetail.Profile.GetProfileElement(GenClassInterfaces.eProfileElement.KeepAuditHL7));
 
             return WinRecsApiResult.CreateResult(numberOfWeeksToKeepHL7Records);
         }
@@ -60,7 +60,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
         {
             // Access means View permission is explicitly Granted; any other access value counts as
             // no access.
-            return coreController.CoreControlDetail.UserModuleOperations[moduleId][GenClassInterfaces.eOperation.View] == GenClassInterfaces.eOperationAccess.Granted;
+            return coreController.CoreControlDetail.UserModuleOperations[moduleId][GenClassInterfaces.eOperation.Read] == GenClassInterfaces.eOperationAccess.Yes;
         }
 
         #region NewRecord
@@ -78,7 +78,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
             // A true flag from PreNew means the operation is blocked for this user, so no new
             // record is created and the error is returned instead.
-            if (module.PreNew()[GenClassInterfaces.eOperationElement.ModuleSaveOperation] == true)
+            if (module.PreNew()[GenClassInterfaces.eOperationElement.InvalidOperationAccess] == true)
             {
                 winRecsErrors.AddError($@"Save operation is not valid for the User account " +
                                         $@"(RecordID: {record.RecordKey}; ModuleID: {record.ModuleId})");
@@ -127,11 +127,11 @@ namespace LORLANIX.ClientInterfaces.Plugin
             // overload.
             if (module.CoreController.CoreControlDetail.User.UserID == 7 || module.CoreController.CoreControlDetail.User.UserID == 6)
             {
-                VerifyType = module.Verify(module.Messages, GenClassInterfaces.eVerifyLevel.Min_Elements_Populated, GenClassInterfaces.eEditLibrary.None, false);
+                VerifyType = module.Verify(module.Messages, GenClassInterfaces.eVerifyLevel.Save, GenClassInterfaces.eEditLibrary.System, false);
             }
             else
             {
-                VerifyType = module.Verify(GenClassInterfaces.eVerifyLevel.Min_Elements_Populated, GenClassInterfaces.eEditLibrary.None);
+                VerifyType = module.Verify(GenClassInterfaces.eVerifyLevel.Save, GenClassInterfaces.eEditLibrary.System);
             }
 
             module.PostVerify();
@@ -160,7 +160,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
             // Each true flag from PreSave blocks the save. Every check still runs, so the caller
             // receives all blocking reasons at once, not just the first.
-            if (operation[GenClassInterfaces.eOperationElement.ModuleSaveOperation])
+            if (operation[GenClassInterfaces.eOperationElement.InvalidOperationAccess])
             {
                 winRecsApiErrors.AddError($@"Save operation is not valid for the User account" +
                                         $@"(RecordID: {record.RecordKey}; ModuleID: {record.ModuleId})");
@@ -168,7 +168,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
                 hasNoErrors = false;
             }
 
-            if (operation[GenClassInterfaces.eOperationElement.ModuleStatus])
+            if (operation[GenClassInterfaces.eOperationElement.InvalidHospitalLink])
             {
                 winRecsApiErrors.AddError($@"Record's hospital link is not valid for the User account" +
                                         $@"(RecordID: {record.RecordKey}; ModuleID: {record.ModuleId})");
@@ -176,7 +176,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
                 hasNoErrors = false;
             }
 
-            if (operation[GenClassInterfaces.eOperationElement.LockDownDate])
+            if (operation[GenClassInterfaces.eOperationElement.InvalidLockDownDate])
             {
                 winRecsApiErrors.AddError($@"Record's date is prior to the lock down date of the Institution" +
                                         $@"(RecordID: {record.RecordKey}; ModuleID: {record.ModuleId})");
@@ -184,7 +184,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
                 hasNoErrors = false;
             }
 
-            if (operation[GenClassInterfaces.eOperationElement.LockOutOtherUsers])
+            if (operation[GenClassInterfaces.eOperationElement.InvalidRecordLock])
             {
                 winRecsApiErrors.AddError($@"Record has been locked out by another User, interface was not be able save it" +
                                         $@"(RecordID: {record.RecordKey}; ModuleID: {record.ModuleId})");
@@ -194,7 +194,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
             // A record loaded by another user only adds a warning. The save still goes ahead and
             // the warning travels with the errors only when something else also blocks.
-            if (operation[GenClassInterfaces.eOperationElement.WarnModuleLoaded])
+            if (operation[GenClassInterfaces.eOperationElement.InvalidRecordHold])
             {
                 winRecsApiErrors.AddWarning($@"Record has been loaded by another User, interface changes may have been over-written" +
                                           $@"(RecordID: {record.RecordKey}; ModuleID: {record.ModuleId})");
@@ -237,7 +237,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
             bool hasNoErrors = true;
             var operation = module.PreFill();
 
-            if (operation[GenClassInterfaces.eOperationElement.LockOutOtherUsers])
+            if (operation[GenClassInterfaces.eOperationElement.InvalidRecordLock])
             {
                 winRecsApiErrors.AddError($"Record has been locked out by another User, interface was not be able save it. " +
                                         $"(ModuleID: {record.ModuleId}; RecordID: {record.RecordKey})");
@@ -245,7 +245,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
                 hasNoErrors = false;
             }
 
-            if (operation[GenClassInterfaces.eOperationElement.WarnModuleLoaded])
+            if (operation[GenClassInterfaces.eOperationElement.InvalidRecordHold])
             {
                 winRecsApiErrors.AddWarning($"Record has been loaded by another User, interface changes may have been over-written" +
                                           $"(ModuleID: {record.ModuleId}; RecordID: {record.RecordKey})");
@@ -275,7 +275,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
         #region GetRecord
         public IWinRecsRecord GetRecord(GenClassInterfaces.eModuleID moduleId)
         {
-            return new WinRecsRecord(coreController.GetModule(GenClassInterfaces.eModuleOwner.Interfaces, moduleId));
+            return new WinRecsRecord(coreController.GetModule(GenClassInterfaces.eModuleOwner.Interface, moduleId));
         }
         #endregion
 
@@ -328,11 +328,11 @@ namespace LORLANIX.ClientInterfaces.Plugin
             eProcessType process;
             if (isIncoming)
             {
-                process = isHL7 ?  eProcessType.DSIIncomingHL7 :  eProcessType.DSIIncomingBatch; 
+                process = isHL7 ?  eProcessType.HL7In :  eProcessType.BatchIn; 
             }
             else
             {
-                process = isHL7 ? eProcessType.DSIOutgoingHL7 :  eProcessType.DSIOutgoingBatch;
+                process = isHL7 ? eProcessType.HL7Out :  eProcessType.BatchOut;
             }
             // The audit row is written under the user captured when this API was constructed.
             cInterchangeAudit.Insert(WinRecsUser, process, batchId, recordKey, hL7EventType);
@@ -368,46 +368,46 @@ namespace LORLANIX.ClientInterfaces.Plugin
             // The merge is executed only when every check passes, and a false result from Execute
             // becomes the "Merge Failed" error.
             if (!def.HasValidSourceChart())
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_BATCH_VALIDATE_SRC_CHART_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeNoSource)}");
             else if (!def.HasValidTargetChart())
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_BATCH_DE_VALIDATE_DEST_CHART_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeNoTarget)}");
             }
             else if (def.HasSameChart())
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_BATCH_VALIDATE_SAME_CHART_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeSameCharts)}");
             }
             else if (def.HasMergeSourceChart())
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_BATCH_VALIDATE_SRC_MERGED_CHART_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeSourceMerged)}");
             }
             else if (def.HasMergeTargetChart())
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_BATCH_VALIDATE_DEST_MERGED_CHART_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeTargetMerged)}");
             }
             else if (def.HasLockSourceChart())
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_CUST_MERGE_LOCKED_SRC_ENCNBR_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeSourceLocked)}");
             }
             else if (def.HasLockTargetChart())
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_CUST_MERGE_LOCKED_DEST_ENCNBR_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeTargetLocked)}");
             }
             else if (def.HasInvalidVisitHospitalLink(coreController.CoreControlDetail.User))
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_BATCH_MHRS_CHART_MERGE_MHLINK_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeInvalidHospital)}");
             }
             else if (def.HasVisitDuplicates())
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.WS_BATCH_MHRS_CHART_MERGE_CONSOLD_CHART_DUPLS_ERROR)}");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] {GetResourceStringValue(GenClassInterfaces.eStringResourceMessages.MergeDuplicateEntry)}");
             }
             else if (def.HasSourceWithSubmittedRecords(sourceID)) 
             {
-                errors.AddError($"[{GenClassInterfaces.eModuleType.Visit}] Source Visits flagged as submitted to CIHI. Manual merge required ");
+                errors.AddError($"[{GenClassInterfaces.eModuleType.VHIST}] Source Visits flagged as submitted to CIHI. Manual merge required ");
             }
             else if (def.Execute() == false)
             {
-                errors.AddError($"Merge Failed [{GenClassInterfaces.eModuleType.Visit}]");
+                errors.AddError($"Merge Failed [{GenClassInterfaces.eModuleType.VHIST}]");
             }
 
             return WinRecsApiResult.VoidResult(errors);
@@ -432,9 +432,9 @@ namespace LORLANIX.ClientInterfaces.Plugin
                 winRecsApiErrors.AddError("Record must be of type MHRS.");
             }
 
-            if (mhrsRecord.ModuleId != GenClassInterfaces.eModuleID.mhrsformsfullassessment
+            if (mhrsRecord.ModuleId != GenClassInterfaces.eModuleID.CurrentMHRSA
                 &&
-                mhrsRecord.ModuleId != GenClassInterfaces.eModuleID.mhrsformsminimumdataset)
+                mhrsRecord.ModuleId != GenClassInterfaces.eModuleID.CurrentMHRSS)
             {
                 winRecsApiErrors.AddError("MHRS Record must be a Short Stay or Full Admission.");
             }
@@ -447,7 +447,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
             GenClientInterfaces.MHRS_Flip_ShortStay_FullAdmission mhrsFlip = GenClientInterfaces.MHRS_Flip_ShortStay_FullAdmission.Create();
             // The flip goes in the opposite direction of the current form: a minimum data set
             // becomes a full admission, and a full assessment becomes a short stay.
-            if (mhrsRecord.ModuleId == GenClassInterfaces.eModuleID.mhrsformsminimumdataset)
+            if (mhrsRecord.ModuleId == GenClassInterfaces.eModuleID.CurrentMHRSS)
             {
                 mhrsFlip.ChangeToFullAdmission(mhrsRecord.RecordKey);
             }

@@ -32,23 +32,23 @@ namespace LORLANIX.ClientInterfaces.Plugin
 			// Response types not listed below leave the defaulter null, so the request is ignored
 			// without error.
 			FieldDefaulter defaulter = null;
-			if (needUserResponseType == eNeedUserResponseType.PROVIDER)
+			if (needUserResponseType == eNeedUserResponseType.ShowProviderServiceList)
 			{
 				defaulter = new ProviderServiceFieldDefaulter();
 			}
-			else if (needUserResponseType == eNeedUserResponseType.INTERVENTIONISTPROVIDER)
+			else if (needUserResponseType == eNeedUserResponseType.ShowIntervProviderServiceList)
 			{
 				defaulter = new InterventionProviderServiceFieldDefaulter();
 			}
-			else if (needUserResponseType == eNeedUserResponseType.CONSULT)
+			else if (needUserResponseType == eNeedUserResponseType.ShowConsultServiceList)
 			{
 				defaulter = new ConsultServiceFieldDefaulter();
 			}
-			else if (needUserResponseType == eNeedUserResponseType.NPA_PROVIDER)
+			else if (needUserResponseType == eNeedUserResponseType.ShowNonPhysicianAssessmentService)
 			{
 				defaulter = new NonPhysicianAssessmentServiceFieldDefaulter();
 			}
-			else if (needUserResponseType == eNeedUserResponseType.MADE_PROVIDER)
+			else if (needUserResponseType == eNeedUserResponseType.ShowMADEProviderServiceList)
 			{
 				defaulter = new MADEProviderServiceFieldDefaulter();
 			}
@@ -119,7 +119,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
 			// Fields whose data type is FIELDNAME take the incoming value as their system value;
 			// all others store it as the interface-in value.
-			if (field.FieldDetail.FieldDataType == eFieldDataType.FIELDNAME)
+			if (field.FieldDetail.FieldDataType == eFieldDataType.Key)
 			{
 				field.SetSystem(occurrence, value);
 			}
@@ -169,8 +169,8 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
 			foreach (var field in group)
 			{
-				if (field.FieldDetail.FieldDataType >= eFieldDataType.TEXT &&
-				    field.FieldElements[occurrence][eFieldValueKey.SYS].Length > 0)
+				if (field.FieldDetail.FieldDataType >= eFieldDataType.Text &&
+				    field.FieldElements[occurrence][eFieldValueKey.System].Length > 0)
 				{
 					blank = false;
 					break;
@@ -307,7 +307,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 			}
 			// By operator precedence this reads (LOOK_UP and "0") or blank: a blank value counts
 			// as empty for every field type, "0" only for lookups.
-			if ((mainDataType == eMainDataType.LOOK_UP) && (systemValue == "0") || string.IsNullOrWhiteSpace(systemValue))
+			if ((mainDataType == eMainDataType.LookUp) && (systemValue == "0") || string.IsNullOrWhiteSpace(systemValue))
 			{
 				return false;
 			}
@@ -357,11 +357,11 @@ namespace LORLANIX.ClientInterfaces.Plugin
 
 		public void SetSuspendValidation(bool value)
 		{
-			var newValue = value ? eSuspendLevel.SUSPEND_ALL : eSuspendLevel.NONE;
+			var newValue = value ? eSuspendLevel.Module : eSuspendLevel.Off;
 			var oldValue = module.Fields.SuspendEditChecks;
 			// Turning suspension off keeps any partial suspend level already set, so only
 			// SUSPEND_ALL is cleared back to NONE.
-			if (newValue == eSuspendLevel.NONE && oldValue != eSuspendLevel.NONE && oldValue != eSuspendLevel.SUSPEND_ALL)
+			if (newValue == eSuspendLevel.Off && oldValue != eSuspendLevel.Off && oldValue != eSuspendLevel.Module)
 			{
 				newValue = oldValue;
 			}
@@ -371,7 +371,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 			module.Fields.SuspendStateDisableClear = newValue;
 			// This overrides the line above, so lookup edit checks end up fully suspended whatever
 			// value was passed.
-			module.Fields.SuspendLookUpEditChecks = eSuspendLevel.SUSPEND_ALL;
+			module.Fields.SuspendLookUpEditChecks = eSuspendLevel.Module;
 		}
 
 		public string GetMessages()
@@ -386,7 +386,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 			StringBuilder buffer = new StringBuilder();
 			foreach (var message in messages)
 			{
-				if (message.MessageType == eMessageType.EDIT)
+				if (message.MessageType == eMessageType.Error)
 				{
 					buffer.AppendLine(message.MessageText);
 				}

@@ -222,7 +222,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 				public override cSearchField CreateSearchField(IModule module, IUserProfile userProfile)
 				{
 					IField field = module.Fields[FieldKey];
-					return cSearchField.CreateBlankSearch(userProfile, eShowInResults.Ignore, field);
+					return cSearchField.CreateBlankSearch(userProfile, eShowInResults.No, field);
 				}
 			}
 
@@ -243,7 +243,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 				public override cSearchField CreateSearchField(IModule module, IUserProfile userProfile)
 				{
 					IField field = module.Fields[FieldKey];
-					return cSearchField.CreateExactMatchSearch(userProfile, eShowInResults.Ignore, field, SearchValue);
+					return cSearchField.CreateExactMatchSearch(userProfile, eShowInResults.No, field, SearchValue);
 				}
 
 			}
@@ -263,7 +263,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
 				public override cSearchField CreateSearchField(IModule module, IUserProfile userProfile)
 				{
 					IField field = module.Fields[FieldKey];
-					return cSearchField.CreateBetweenSearch(userProfile, eShowInResults.Ignore, field, SearchValue1, SearchValue2);
+					return cSearchField.CreateBetweenSearch(userProfile, eShowInResults.No, field, SearchValue1, SearchValue2);
 				}
 			}
 

@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
-using static LORLANIX.ModuleManagement.cModules;
 using Microsoft.Data.SqlClient;
 using LORLANIX.DataAccess;
 

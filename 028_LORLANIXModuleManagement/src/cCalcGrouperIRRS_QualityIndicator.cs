@@ -1,7 +1,6 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
 using LORLANIX.Utils.Logging;
-using static LORLANIX.ModuleManagement.cModules;
 
 namespace LORLANIX.ModuleManagement
 {

@@ -9,7 +9,7 @@ namespace LORLANIX.ModuleManagement
   /// The modules that are open now, keyed by each module's own Guid, so several instances of the
   /// same module ID can be open at once.
   /// </summary>
-  internal class cModules : IEnumerable<IModule>
+  internal class cModules : IModules
   {
     #region Fields
     private Dictionary<Guid, IModule> moduleObjects;
@@ -25,6 +25,8 @@ namespace LORLANIX.ModuleManagement
 
     #region Properties
     public ICoreController CoreController { get; private set; }
+
+    public ICoreControlDetail CoreControlDetail { get { return CoreController.CoreControlDetail; } }
 
     public int Count { get { return moduleObjects.Count; } }
     #endregion Properties
@@ -44,7 +46,7 @@ namespace LORLANIX.ModuleManagement
     #endregion Indexers
 
     #region Methods
-    private IModule CreateObject(long userID,
+    public IModule CreateObject(long userID,
                                  eModuleID moduleID,
                                  bool isProfile)
     {
@@ -80,6 +82,25 @@ namespace LORLANIX.ModuleManagement
       IModule module = CreateObject(CoreController.CoreControlDetail.User.UserProfile.RoleID, moduleID, false);
       moduleObjects[module.ModuleKey] = module;
       return module;
+    }
+
+    /// <summary>
+    /// Adds an already created module to the open set.
+    /// </summary>
+    public IModule Include(IModule module)
+    {
+      moduleObjects[module.ModuleKey] = module;
+      return module;
+    }
+
+    /// <summary>
+    /// The first open module with this ID, or null.
+    /// </summary>
+    public IModule GetModule(eModuleID moduleID)
+    {
+      foreach (IModule module in moduleObjects.Values)
+        if (module.ModuleElement.ModuleID == moduleID) return module;
+      return null;
     }
 
     /// <summary>

@@ -161,19 +161,19 @@ namespace LORLANIX.WinRecs
                     // A Site maps to the first variant the user may save, checked in the order
                     // Trauma, ALS, Stroke, STEMI. If none is allowed, control falls through to
                     // Undetermined.
-                    if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteTrauma][eOperation.Save] == eOperationAccess.Allow)
+                    if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteTrauma][eOperation.Save] == eOperationAccess.Yes)
                     {
                         return eModuleID.SiteTrauma;
                     }
-                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteALS][eOperation.Save] == eOperationAccess.Allow)
+                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteALS][eOperation.Save] == eOperationAccess.Yes)
                     {
                         return eModuleID.SiteALS;
                     }
-                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteStroke][eOperation.Save] == eOperationAccess.Allow)
+                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteStroke][eOperation.Save] == eOperationAccess.Yes)
                     {
                         return eModuleID.SiteStroke;
                     }
-                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteSTEMI][eOperation.Save] == eOperationAccess.Allow)
+                    else if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SiteSTEMI][eOperation.Save] == eOperationAccess.Yes)
                     {
                         return eModuleID.SiteSTEMI;
                     }
@@ -203,17 +203,17 @@ namespace LORLANIX.WinRecs
             switch (Module.ModuleElement.ModuleType)
             {
                 case eModuleType.Region:
-                    return Module.Fields["FK19996"].FieldElements[1][eFieldValueKey.Value];
+                    return Module.Fields["FK19996"].FieldElements[1][eFieldValueKey.System];
                 case eModuleType.Hospital:
-                    return Module.Fields["FK29996"].FieldElements[1][eFieldValueKey.Value];
+                    return Module.Fields["FK29996"].FieldElements[1][eFieldValueKey.System];
                 case eModuleType.Site:
-                    return Module.Fields["FK39996"].FieldElements[1][eFieldValueKey.Value];
+                    return Module.Fields["FK39996"].FieldElements[1][eFieldValueKey.System];
                 case eModuleType.User:
-                    return Module.Fields["FK49996"].FieldElements[1][eFieldValueKey.Value];
+                    return Module.Fields["FK49996"].FieldElements[1][eFieldValueKey.System];
                 case eModuleType.Provider:
-                    return Module.Fields["FK59996"].FieldElements[1][eFieldValueKey.Value];
+                    return Module.Fields["FK59996"].FieldElements[1][eFieldValueKey.System];
                 case eModuleType.Agency:
-                    return Module.Fields["FK409996"].FieldElements[1][eFieldValueKey.Value];
+                    return Module.Fields["FK409996"].FieldElements[1][eFieldValueKey.System];
                 default:
                     return "";
             }
@@ -240,22 +240,22 @@ namespace LORLANIX.WinRecs
             switch (Module.ModuleElement.ModuleType)
             {
                 case eModuleType.Region:
-                    Module.Fields["FK19996"].FieldElements[1][eFieldValueKey.Value] = txtProfileName.Text;
+                    Module.Fields["FK19996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
                 case eModuleType.Hospital:
-                    Module.Fields["FK29996"].FieldElements[1][eFieldValueKey.Value] = txtProfileName.Text;
+                    Module.Fields["FK29996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
                 case eModuleType.Site:
-                    Module.Fields["FK39996"].FieldElements[1][eFieldValueKey.Value] = txtProfileName.Text;
+                    Module.Fields["FK39996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
                 case eModuleType.User:
-                    Module.Fields["FK49996"].FieldElements[1][eFieldValueKey.Value] = txtProfileName.Text;
+                    Module.Fields["FK49996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
                 case eModuleType.Provider:
-                    Module.Fields["FK59996"].FieldElements[1][eFieldValueKey.Value] = txtProfileName.Text;
+                    Module.Fields["FK59996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
                 case eModuleType.Agency:
-                    Module.Fields["FK409996"].FieldElements[1][eFieldValueKey.Value] = txtProfileName.Text;
+                    Module.Fields["FK409996"].FieldElements[1][eFieldValueKey.System] = txtProfileName.Text;
                     break;
             }
 

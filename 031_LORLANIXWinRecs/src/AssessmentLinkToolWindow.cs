@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using LORLANIX.Tools;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
-using LORLANIX.Utils.DatabaseTypes.SystemPreferences;
-using LORLANIX.Utils.DatabaseTypes.UserPreferences;
 using LORLANIX.Utils.Logging;
 using System.Collections.Generic;
 using LORLANIX.Utils;

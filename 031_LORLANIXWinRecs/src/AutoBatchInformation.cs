@@ -1,6 +1,5 @@
 using LORLANIX.BatchInterchange;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.AutoSchedule;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using System;
@@ -9,6 +8,7 @@ using Xceed.Editors;
 using Xceed.Grid;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -342,7 +342,7 @@ namespace LORLANIX.WinRecs
                 // statement.
                 long recordID = cCommonMethods.ParseLong(Convert.ToString(MaintenanceElements.RecordID));
                 string statement = $"delete [dbo].[W3_AutoBatchList] where RecordID = {recordID}";
-                ICommand command = new cCommand(eCommandType.SQLText, statement, "");
+                ICommand command = new cCommand(eCommandType.TextStatement, statement, "");
                 cDataAccess.GetInstance().ExecuteStatement(command);
             }
 

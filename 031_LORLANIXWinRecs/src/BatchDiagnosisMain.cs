@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = ((IField)cell.ParentColumn.Tag).FieldElements[1];
                     if (fieldElement != null)
                     {
-                        cell.Value = fieldElement[eFieldValueKey.ValueDesc];
+                        cell.Value = fieldElement[eFieldValueKey.System];
                         cell.Tag = fieldElement;
                     }
                 }
@@ -211,7 +211,7 @@ namespace LORLANIX.WinRecs
 
         private static string GetData(IModule Module, string fieldKey)
         {
-            return Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.BlankifNotValidated];
+            return Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
         }
 
         #endregion

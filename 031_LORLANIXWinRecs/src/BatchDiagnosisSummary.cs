@@ -200,7 +200,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = ((IField)cell.ParentColumn.Tag).FieldElements[occurrence];
                     if (fieldElement != null)
                     {
-                        cell.Value = fieldElement[eFieldValueKey.ValueDesc];
+                        cell.Value = fieldElement[eFieldValueKey.System];
                         cell.Tag = fieldElement;
                         cell.BackColor = System.Drawing.SystemColors.ButtonFace;
                     }
@@ -222,7 +222,7 @@ namespace LORLANIX.WinRecs
 
         private static string GetData(IModule Module, string fieldKey)
         {
-            return Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.BlankifNotValidated];
+            return Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
         }
 
         #endregion

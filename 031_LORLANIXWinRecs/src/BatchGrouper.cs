@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -19,10 +20,10 @@ namespace LORLANIX.WinRecs
 		private System.Windows.Forms.Label lblBatchYear;
 		private System.Windows.Forms.Label lblInstitutionNumber;
 		private System.Windows.Forms.Label lblOnlyValid;
-		private LORLANIX.WinRecs.MaintenanceInputBox mibInstitutionNumber;
-		private LORLANIX.WinRecs.MaintenanceInputBox mibBatchYear;
-		private LORLANIX.WinRecs.MaintenanceInputBox mibOnlyValid;
-		private LORLANIX.WinRecs.MaintenanceInputBox mibFlagForCorrection;
+		private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibInstitutionNumber;
+		private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibBatchYear;
+		private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibOnlyValid;
+		private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibFlagForCorrection;
 		private System.Windows.Forms.Label lblFlagChanged;
 		private MaintenanceInputBox mibStoreOptimizedData;
 		private System.Windows.Forms.Label lblStoreOptimized;
@@ -512,19 +513,19 @@ namespace LORLANIX.WinRecs
 			this.lblBatchYear = new System.Windows.Forms.Label();
 			this.lblInstitutionNumber = new System.Windows.Forms.Label();
 			this.lblOnlyValid = new System.Windows.Forms.Label();
-			this.mibInstitutionNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibBatchYear = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibOnlyValid = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibFlagForCorrection = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibInstitutionNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibBatchYear = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibOnlyValid = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibFlagForCorrection = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblFlagChanged = new System.Windows.Forms.Label();
 			this.mibStoreOptimizedData = new MaintenanceInputBox();
 			this.lblStoreOptimized = new System.Windows.Forms.Label();
 			this.lblPurgeOptimizedAfter = new System.Windows.Forms.Label();
 			this.btnCheckLocks = new Xceed.Editors.WinButton();
 			this.btnClearLocks = new Xceed.Editors.WinButton();
-			this.mibPurgeOptimizedAfter = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibPurgeOptimizedAfter = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.SuspendLayout();
 			// 
 			// lblDateTo

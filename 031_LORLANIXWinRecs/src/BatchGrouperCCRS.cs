@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -310,7 +311,7 @@ namespace LORLANIX.WinRecs
             
             if (!CheckFileSettings()) return;
 
-            IModule _ClassModule = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.WinRecs, eModuleID.BatchGrouper);
+            IModule _ClassModule = this.MaintenanceElements.CoreController.GetModule(eModuleOwner.System, eModuleID.BatchGrouper);
             // The module is flagged for batch verification while the batch runs. The flag is
             // cleared and the module closed once Execute returns.
             _ClassModule.IsBatchVerify = true;

@@ -4,8 +4,7 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Tools;
 using LORLANIX.Utility;
-using LORLANIX.WinRecs.AbstractList;
-using LORLANIX.WinRecs.BatchGrouper;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -277,7 +276,7 @@ namespace LORLANIX.WinRecs
 
         private void FillBatchSettings()
         {
-            settings[eBatchGrouperSetting.ModuleID] = ((int)eModuleID.IRRS).ToString();
+            settings[eBatchGrouperSetting.ModuleID] = ((int)eModuleID.CurrentIRRS_01).ToString();
             settings[eBatchGrouperSetting.InstitutionSystem] = mibInstitutionNumber.InputText;
             settings[eBatchGrouperSetting.InstitutionDisplay] = mibInstitutionNumber.DisplayText;
             settings[eBatchGrouperSetting.BatchYear] = mibBatchYear.InputText;
@@ -335,7 +334,7 @@ namespace LORLANIX.WinRecs
             if (!CheckFileSettings())
                 return;
 
-            IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.BatchGrouper, eModuleID.IRRS);
+            IModule module = MaintenanceElements.CoreController.GetModule(eModuleOwner.BatchGrouper, eModuleID.CurrentIRRS_01);
             module.IsBatchVerify = true;
             FillBatchSettings();
 

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs;
 
@@ -329,7 +330,7 @@ public class BatchGrouperMHRS : MaintenanceWorkAreaUserControl,IMaintenanceWorkA
 		}
 
 		// IsBatchVerify is set for the duration of the run and reset before the module is closed.
-		IModule grouperModule = MaintenanceElements.CoreController.GetModule(eModuleOwner.Batch, eModuleID.BatchGrouper);
+		IModule grouperModule = MaintenanceElements.CoreController.GetModule(eModuleOwner.FileCreateBatch, eModuleID.BatchGrouper);
 		grouperModule.IsBatchVerify = true;
 		FillBatchSettings();
 

@@ -4,6 +4,7 @@ using LORLANIX.BatchInterchange;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -285,7 +286,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			// Batch settings
-			IModule module = this.MaintenanceElements.CoreController.GetModule( eModuleOwner.Batch, GetModuleID() );
+			IModule module = this.MaintenanceElements.CoreController.GetModule( eModuleOwner.FileCreateBatch, GetModuleID() );
 			// The module stays in batch-verify mode only while the grouper runs, and is reset and
 			// closed after.
 			module.IsBatchVerify = true;
@@ -330,7 +331,7 @@ namespace LORLANIX.WinRecs
 
 		private bool CheckModuleAccess(eModuleID moduleID)
 		{
-			return this.MaintenanceElements.CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Update] == eOperationAccess.Allow;
+			return this.MaintenanceElements.CoreController.CoreControlDetail.UserModuleOperations[moduleID][eOperation.Update] == eOperationAccess.Yes;
 		}
 
 		public override bool ExecuteAction(eMaintenanceAction maintenanceAction)
@@ -459,14 +460,14 @@ namespace LORLANIX.WinRecs
             this.lblBatchYear = new System.Windows.Forms.Label();
             this.lblInstitutionNumber = new System.Windows.Forms.Label();
             this.lblOnlyValid = new System.Windows.Forms.Label();
-            this.mibInstitutionNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibBatchYear = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibOnlyValid = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInstitutionNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibBatchYear = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibOnlyValid = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.btnClearLocks = new Xceed.Editors.WinButton();
             this.btnCheckLocks = new Xceed.Editors.WinButton();
-            this.mibFlagForCorrection = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibFlagForCorrection = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblFlagChanged = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -10,6 +10,7 @@ using LORLANIX.Common;
 using LORLANIX.Tools;
 using LORLANIX.DynamicLoad;
 using LORLANIX.Utils.Logging;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -456,11 +457,11 @@ namespace LORLANIX.WinRecs
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BatchGrouperSDS));
-			this.mibOnlyValid = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibBatchYear = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibInstitutionNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibOnlyValid = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibBatchYear = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibInstitutionNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblOnlyValid = new System.Windows.Forms.Label();
 			this.lblInstitutionNumber = new System.Windows.Forms.Label();
 			this.lblBatchYear = new System.Windows.Forms.Label();
@@ -468,7 +469,7 @@ namespace LORLANIX.WinRecs
 			this.lblDateTo = new System.Windows.Forms.Label();
 			this.btnClearLocks = new Xceed.Editors.WinButton();
 			this.btnCheckLocks = new Xceed.Editors.WinButton();
-			this.mibFlagForCorrection = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibFlagForCorrection = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblFlagChanged = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

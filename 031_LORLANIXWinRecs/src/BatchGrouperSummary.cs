@@ -178,7 +178,7 @@ namespace LORLANIX.WinRecs
 					fieldElement = ((IField)d.ParentColumn.Tag).FieldElements[occurrence];
 					if (null != fieldElement)
 					{
-						d.Value = fieldElement[eFieldValueKey.Complete];
+						d.Value = fieldElement[eFieldValueKey.System];
 						d.Tag = fieldElement;
 					}
 				}

@@ -8,6 +8,7 @@ using Xceed.Editors;
 
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -611,19 +612,19 @@ namespace LORLANIX.WinRecs
             this.lblBatchYear = new System.Windows.Forms.Label();
             this.lblInstitutionNumber = new System.Windows.Forms.Label();
             this.lblOnlyValid = new System.Windows.Forms.Label();
-            this.mibInstitutionNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibBatchYear = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibOnlyValid = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFlagForCorrection = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInstitutionNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibBatchYear = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibOnlyValid = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFlagForCorrection = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblFlagChanged = new System.Windows.Forms.Label();
-            this.mibStoreOptimizedData = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibStoreOptimizedData = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblStoreOptimized = new System.Windows.Forms.Label();
             this.lblPurgeOptimizedAfter = new System.Windows.Forms.Label();
             this.btnCheckLocks = new Xceed.Editors.WinButton();
             this.btnClearLocks = new Xceed.Editors.WinButton();
-            this.mibPurgeOptimizedAfter = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibPurgeOptimizedAfter = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.SuspendLayout();
             // 
             // lblDateTo

@@ -10,12 +10,10 @@ using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.TreeView;
 
 
-using Xceed.SmartUI.Util;
 
 
 
 
-using Xceed.SmartUI.Controls.ShortcutBar;
 
 
 using LORLANIX.ClassInterfaces;

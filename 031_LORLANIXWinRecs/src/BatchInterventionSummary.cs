@@ -8,10 +8,6 @@ using System.Windows.Forms;
 using Xceed.Editors;
 using Xceed.Grid;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.PopupCalendar;
-using Xceed.SmartUI.Controls.SpinEdit;
-using Xceed.Utils.Controls.Calendar;
-using Xceed.Utils.Controls.Zoom;
 
 namespace LORLANIX.WinRecs
 {
@@ -193,7 +189,7 @@ namespace LORLANIX.WinRecs
 					fieldElement = ((IField)d.ParentColumn.Tag).FieldElements[occurrence];
 					if (null != fieldElement)
 					{
-						d.Value = fieldElement[eFieldValueKey.Complete];
+						d.Value = fieldElement[eFieldValueKey.System];
 						d.Tag = fieldElement;
 						d.BackColor = SystemColors.ButtonFace;
 					}
@@ -223,7 +219,7 @@ namespace LORLANIX.WinRecs
 		
 		private static string GetData(IModule Module,string fieldKey)
 		{
-			return  Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Value];
+			return  Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
 		}
 		#endregion Private
 

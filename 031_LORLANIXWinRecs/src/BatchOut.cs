@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.TreeView;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -429,7 +430,7 @@ namespace LORLANIX.WinRecs
                 case eMainDataType.String:
                     inputBox.Build(coreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.String));
                     break;
-                case eMainDataType.Numeric:
+                case eMainDataType.Number:
                     inputBox.Build(coreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Numeric, eMaintenanceComboDisplay.UserDescription, 0, "", ""));
                     break;
                 case eMainDataType.Date:
@@ -438,7 +439,7 @@ namespace LORLANIX.WinRecs
                 case eMainDataType.Time:
                     inputBox.Build(coreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.Time));
                     break;
-                case eMainDataType.Lookup:
+                case eMainDataType.LookUp:
                     inputBox.Build(coreController.CoreControlDetail, new cMaintenanceInputProperty(eMaintenanceInputDataType.LookSystem, field));
                     break;
                 default:

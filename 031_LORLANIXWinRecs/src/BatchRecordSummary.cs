@@ -301,7 +301,7 @@ namespace LORLANIX.WinRecs
         {
             // Always reads element 1 of the field. A key missing from Module.Fields is not handled
             // here.
-            return Module.Fields[fieldKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.VALUE];
+            return Module.Fields[fieldKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
         }
 
         private void gridControl_DataRow_HeightChanged(object sender, System.EventArgs e)

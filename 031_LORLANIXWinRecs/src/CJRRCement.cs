@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs
 			// The label shows the stored description, so a saved code shows its text without a new
 			// lookup.
 			fibCement.SetUpFieldInput(coreController.CoreControlDetail, module.Fields[cCJRR_Controller.GetCementFieldKey(module.ModuleElement.ModuleType)], module.Fields[cCJRR_Controller.GetCementFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber]);
-			lblCementDesc.Text = module.Fields[cCJRR_Controller.GetCementFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.FieldValueDescription];
+			lblCementDesc.Text = module.Fields[cCJRR_Controller.GetCementFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.System];
 
 			fibCementOther.SetUpFieldInput(coreController.CoreControlDetail, module.Fields[cCJRR_Controller.GetCementOtherFieldKey(module.ModuleElement.ModuleType)], module.Fields[cCJRR_Controller.GetCementOtherFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber]);
 
@@ -78,9 +78,9 @@ namespace LORLANIX.WinRecs
 			// Only the text fields are written back; the cement code is not kept here. The Other
 			// name is stored upper-cased, the same as the focus and F2 handlers apply. Product and
 			// lot numbers are kept as typed.
-			module.Fields[cCJRR_Controller.GetCementOtherFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.FieldValueKeepText] = fibCementOther.Text.ToUpper();
-			module.Fields[cCJRR_Controller.GetCementProductNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.FieldValueKeepText] = fibProductNumber.Text;
-			module.Fields[cCJRR_Controller.GetCementLotNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.FieldValueKeepText] = fibLotNumber.Text;
+			module.Fields[cCJRR_Controller.GetCementOtherFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.System] = fibCementOther.Text.ToUpper();
+			module.Fields[cCJRR_Controller.GetCementProductNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.System] = fibProductNumber.Text;
+			module.Fields[cCJRR_Controller.GetCementLotNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[jointOccurrenceNumber][eFieldValueKey.System] = fibLotNumber.Text;
 		}
 
 		public void Clear()
@@ -126,7 +126,7 @@ namespace LORLANIX.WinRecs
 
 		public void UpdateLookUpDescription(IFieldElement fieldElement)
 		{
-			lblCementDesc.Text = fieldElement[eFieldValueKey.FieldValueDescription];
+			lblCementDesc.Text = fieldElement[eFieldValueKey.System];
 		}
 
 		private void CheckOtherField()
@@ -185,7 +185,7 @@ namespace LORLANIX.WinRecs
 		{
 			// A lookup runs only when the code differs from its begin text, so tabbing through an
 			// unchanged field starts none. The Other box is checked either way.
-			if (!ShowF2 && fibCement.FieldElement[eFieldValueKey.FieldValueBeginText] != fibCement.Text)
+			if (!ShowF2 && fibCement.FieldElement[eFieldValueKey.System] != fibCement.Text)
 				OnExecuteLookUp(false, fibCement.Text);
 			CheckOtherField();
 		}
@@ -195,7 +195,7 @@ namespace LORLANIX.WinRecs
 			// F2 on this text box runs no lookup. It commits the upper-cased text and raises the
 			// value change with navigate set.
 			fibCementOther.Text = fibCementOther.Text.ToUpper();
-			fibCementOther.FieldElement[eFieldValueKey.FieldValueText] = fibCementOther.Text;
+			fibCementOther.FieldElement[eFieldValueKey.Display] = fibCementOther.Text;
 			OnCJRRFieldValueChange(fibCementOther, true);
 		}
 
@@ -208,16 +208,16 @@ namespace LORLANIX.WinRecs
 		{
 			// This change check compares against the old text, not the begin text. Leaving the box
 			// reports with navigate false, unlike the F2 path.
-			if (fibCementOther.FieldElement[eFieldValueKey.FieldValueOldText] != fibCementOther.Text)
+			if (fibCementOther.FieldElement[eFieldValueKey.System] != fibCementOther.Text)
 			{
 				fibCementOther.Text = fibCementOther.Text.ToUpper();
-				fibCementOther.FieldElement[eFieldValueKey.FieldValueText] = fibCementOther.Text;
+				fibCementOther.FieldElement[eFieldValueKey.Display] = fibCementOther.Text;
 				OnCJRRFieldValueChange(fibCementOther, false);
 			}
 		}
 		private void fibProductNumber_ExecuteF2(bool f2, string criteria)
 		{
-			fibProductNumber.FieldElement[eFieldValueKey.FieldValueText] = fibProductNumber.Text;
+			fibProductNumber.FieldElement[eFieldValueKey.Display] = fibProductNumber.Text;
 			OnCJRRFieldValueChange(fibProductNumber, true);
 		}
 
@@ -228,15 +228,15 @@ namespace LORLANIX.WinRecs
 
 		private void fibProductNumber_LostFocus(object sender, EventArgs e)
 		{
-			if (fibProductNumber.FieldElement[eFieldValueKey.FieldValueOldText] != fibProductNumber.Text)
+			if (fibProductNumber.FieldElement[eFieldValueKey.System] != fibProductNumber.Text)
 			{
-				fibProductNumber.FieldElement[eFieldValueKey.FieldValueText] = fibProductNumber.Text;
+				fibProductNumber.FieldElement[eFieldValueKey.Display] = fibProductNumber.Text;
 				OnCJRRFieldValueChange(fibProductNumber, false);
 			}
 		}
 		private void fibLotNumber_ExecuteF2(bool f2, string criteria)
 		{
-			fibLotNumber.FieldElement[eFieldValueKey.FieldValueText] = fibLotNumber.Text;
+			fibLotNumber.FieldElement[eFieldValueKey.Display] = fibLotNumber.Text;
 			OnCJRRFieldValueChange(fibLotNumber, true);
 		}
 
@@ -247,9 +247,9 @@ namespace LORLANIX.WinRecs
 
 		private void fibLotNumber_LostFocus(object sender, EventArgs e)
 		{
-			if (fibLotNumber.FieldElement[eFieldValueKey.FieldValueOldText] != fibLotNumber.Text)
+			if (fibLotNumber.FieldElement[eFieldValueKey.System] != fibLotNumber.Text)
 			{
-				fibLotNumber.FieldElement[eFieldValueKey.FieldValueText] = fibLotNumber.Text;
+				fibLotNumber.FieldElement[eFieldValueKey.Display] = fibLotNumber.Text;
 				OnCJRRFieldValueChange(fibLotNumber, false);
 			}
 		}

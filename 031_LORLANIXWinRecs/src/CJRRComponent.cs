@@ -49,12 +49,12 @@ namespace LORLANIX.WinRecs
 			// occurrence picks the element. The label shows the stored description, so a saved
 			// code needs no new lookup.
 			fibComponent.SetUpFieldInput(coreController.CoreControlDetail, module.Fields[cCJRR_Controller.GetComponentFieldKey(module.ModuleElement.ModuleType, componentOccurrence)], module.Fields[cCJRR_Controller.GetComponentFieldKey(module.ModuleElement.ModuleType, componentOccurrence)].FieldElements[jointOccurrenceNumber]);
-			lblComponentDesc.Text = module.Fields[cCJRR_Controller.GetComponentFieldKey(module.ModuleElement.ModuleType, componentOccurrence)].FieldElements[jointOccurrenceNumber][eFieldValueKey.FieldValueDescription];
+			lblComponentDesc.Text = module.Fields[cCJRR_Controller.GetComponentFieldKey(module.ModuleElement.ModuleType, componentOccurrence)].FieldElements[jointOccurrenceNumber][eFieldValueKey.System];
 		}
 
 		public void UpdateLookUpDescription(IFieldElement fieldElement)
 		{
-			lblComponentDesc.Text = fieldElement[eFieldValueKey.FieldValueDescription];
+			lblComponentDesc.Text = fieldElement[eFieldValueKey.System];
 		}
 
 		public void Clear()
@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
 		private void fibComponent_LostFocus(object sender, EventArgs e)
 		{
 			// Leaving the box runs a lookup only when the code differs from its begin text.
-			if (fibComponent.FieldElement[eFieldValueKey.FieldValueBeginText] != fibComponent.Text)
+			if (fibComponent.FieldElement[eFieldValueKey.System] != fibComponent.Text)
 				OnExecuteLookUp(false, fibComponent.Text);
 		}
 

@@ -55,20 +55,20 @@ namespace LORLANIX.WinRecs
 			this.rbtnJoint1.Checked = false;
 			this.rbtnJoint2.Checked = false;
 
-			if (cCommonMethods.ParseLong(module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.Value]) == 1)
+			if (cCommonMethods.ParseLong(module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.System]) == 1)
 				this.rbtnJoint1.Checked = true;
-			else if (cCommonMethods.ParseLong(module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.Value]) == 2)
+			else if (cCommonMethods.ParseLong(module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.System]) == 2)
 				this.rbtnJoint2.Checked = true;
 		}
 
 		public void Keep()
 		{
 			if (this.rbtnJoint1.Checked)
-				this.Module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.Value] = "1";
+				this.Module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.System] = "1";
 			else if (this.rbtnJoint2.Checked)
-                this.Module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.Value] = "2";
+                this.Module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.System] = "2";
 			else if (!this.rbtnJoint1.Checked || !this.rbtnJoint2.Checked)
-                this.Module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.Value] = "";
+                this.Module.Fields[cCJRR_Controller.GetJointFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.System] = "";
 		}
 
 		/// <summary>

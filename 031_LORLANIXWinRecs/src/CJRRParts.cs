@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
 
 			this.fibManufacturer.SetUpFieldInput(coreController.CoreControlDetail, module.Fields[cCJRR_Controller.GetManufacturerFieldKey(module.ModuleElement.ModuleType)], module.Fields[cCJRR_Controller.GetManufacturerFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence]);
 			// The description comes from the stored element, not from a new lookup.
-			this.lblManufacturerDesc.Text = module.Fields[cCJRR_Controller.GetManufacturerFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.LookUpDesc];
+			this.lblManufacturerDesc.Text = module.Fields[cCJRR_Controller.GetManufacturerFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.System];
 			this.fibManufacturerOther.SetUpFieldInput(coreController.CoreControlDetail, module.Fields[cCJRR_Controller.GetManufacturerOtherFieldKey(module.ModuleElement.ModuleType)], module.Fields[cCJRR_Controller.GetManufacturerOtherFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence]);
 			this.fibProductNumber.SetUpFieldInput(coreController.CoreControlDetail, module.Fields[cCJRR_Controller.GetManuProductNumberFieldKey(module.ModuleElement.ModuleType)], module.Fields[cCJRR_Controller.GetManuProductNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence]);
 			this.fibLotNumber.SetUpFieldInput(coreController.CoreControlDetail, module.Fields[cCJRR_Controller.GetManuLotNumberFieldKey(module.ModuleElement.ModuleType)], module.Fields[cCJRR_Controller.GetManuLotNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence]);
@@ -94,9 +94,9 @@ namespace LORLANIX.WinRecs
 
 			try 
 			{ 
-				module.Fields[cCJRR_Controller.GetManufacturerOtherFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.Alpha] = this.fibManufacturerOther.Text.ToUpper(); 
-				module.Fields[cCJRR_Controller.GetManuProductNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.Alpha] = this.fibProductNumber.Text; 
-				module.Fields[cCJRR_Controller.GetManuLotNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.Alpha] = this.fibLotNumber.Text; 
+				module.Fields[cCJRR_Controller.GetManufacturerOtherFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.System] = this.fibManufacturerOther.Text.ToUpper(); 
+				module.Fields[cCJRR_Controller.GetManuProductNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.System] = this.fibProductNumber.Text; 
+				module.Fields[cCJRR_Controller.GetManuLotNumberFieldKey(module.ModuleElement.ModuleType)].FieldElements[fieldElementOccurrence][eFieldValueKey.System] = this.fibLotNumber.Text; 
 			} 
 			catch { }
 		}
@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
     }
     public void UpdateLookUpDescription(IFieldElement fieldElement)
     {
-			this.lblManufacturerDesc.Text = fieldElement[eFieldValueKey.LookUpDesc];
+			this.lblManufacturerDesc.Text = fieldElement[eFieldValueKey.System];
     }
     
     /// <summary>
@@ -183,7 +183,7 @@ namespace LORLANIX.WinRecs
 		{
 			// A lookup runs only if the typed text differs from the stored code, so tabbing
 			// through an unchanged code doesn't search again; the Other check runs either way.
-			if (this.fibManufacturer.FieldElement[eFieldValueKey.LookUpCode] != this.fibManufacturer.Text)
+			if (this.fibManufacturer.FieldElement[eFieldValueKey.System] != this.fibManufacturer.Text)
 				OnExecuteLookUp(false, this.fibManufacturer.Text);
 			CheckOtherField();
 		}
@@ -195,7 +195,7 @@ namespace LORLANIX.WinRecs
 		private void fibManufacturerOther_ExecuteF2(bool f2, string criteria)
 		{
 			this.fibManufacturerOther.Text = this.fibManufacturerOther.Text.ToUpper();
-			this.fibManufacturerOther.FieldElement[eFieldValueKey.Value] = this.fibManufacturerOther.Text;
+			this.fibManufacturerOther.FieldElement[eFieldValueKey.System] = this.fibManufacturerOther.Text;
 			OnCJRRFieldValueChange(this.fibManufacturerOther, true);
 		}
 
@@ -206,17 +206,17 @@ namespace LORLANIX.WinRecs
 
 		void fibManufacturerOther_LostFocus(object sender, System.EventArgs e)
 		{
-			if (this.fibManufacturerOther.FieldElement[eFieldValueKey.OldAlpha] != this.fibManufacturerOther.Text)
+			if (this.fibManufacturerOther.FieldElement[eFieldValueKey.System] != this.fibManufacturerOther.Text)
 			{
 				this.fibManufacturerOther.Text = this.fibManufacturerOther.Text.ToUpper();
-				this.fibManufacturerOther.FieldElement[eFieldValueKey.Value] = this.fibManufacturerOther.Text;
+				this.fibManufacturerOther.FieldElement[eFieldValueKey.System] = this.fibManufacturerOther.Text;
 				OnCJRRFieldValueChange(this.fibManufacturerOther, false);
 			}
 		}
 
 		private void fibProductNumber_ExecuteF2(bool f2, string criteria)
 		{
-			this.fibProductNumber.FieldElement[eFieldValueKey.Value] = this.fibProductNumber.Text;
+			this.fibProductNumber.FieldElement[eFieldValueKey.System] = this.fibProductNumber.Text;
 			OnCJRRFieldValueChange(this.fibProductNumber, true);
 		}
 
@@ -227,16 +227,16 @@ namespace LORLANIX.WinRecs
 
 		void fibProductNumber_LostFocus(object sender, System.EventArgs e)
 		{
-			if (this.fibProductNumber.FieldElement[eFieldValueKey.OldAlpha] != this.fibProductNumber.Text)
+			if (this.fibProductNumber.FieldElement[eFieldValueKey.System] != this.fibProductNumber.Text)
 			{
-				this.fibProductNumber.FieldElement[eFieldValueKey.Value] = this.fibProductNumber.Text;
+				this.fibProductNumber.FieldElement[eFieldValueKey.System] = this.fibProductNumber.Text;
 				OnCJRRFieldValueChange(this.fibProductNumber, false);
 			}
 		}
 
 		private void fibLotNumber_ExecuteF2(bool f2, string criteria)
 		{
-			this.fibLotNumber.FieldElement[eFieldValueKey.Value] = this.fibLotNumber.Text;
+			this.fibLotNumber.FieldElement[eFieldValueKey.System] = this.fibLotNumber.Text;
 			OnCJRRFieldValueChange(this.fibLotNumber, true);
 		}
 
@@ -247,9 +247,9 @@ namespace LORLANIX.WinRecs
 
 		void fibLotNumber_LostFocus(object sender, System.EventArgs e)
 		{
-			if (this.fibLotNumber.FieldElement[eFieldValueKey.OldAlpha] != this.fibLotNumber.Text)
+			if (this.fibLotNumber.FieldElement[eFieldValueKey.System] != this.fibLotNumber.Text)
 			{
-				this.fibLotNumber.FieldElement[eFieldValueKey.Value] = this.fibLotNumber.Text;
+				this.fibLotNumber.FieldElement[eFieldValueKey.System] = this.fibLotNumber.Text;
 				OnCJRRFieldValueChange(this.fibLotNumber, false);
 			}
 		}

@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
             // Left and right codes for all three module types are accepted whatever the module
             // type. Checking a button here fires its CheckedChanged handler, so loading also
             // writes the same code back and raises CJRRFieldValueChange.
-            switch (cCommonMethods.ParseLong(module.Fields[cCJRR_Controller.GetSideFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.FieldValue]))
+            switch (cCommonMethods.ParseLong(module.Fields[cCJRR_Controller.GetSideFieldKey(this.Module.ModuleElement.ModuleType)].FieldElements[this.JointOccurrenceNumber][eFieldValueKey.System]))
             {
                 case 2431:
                 case 4561:
@@ -111,15 +111,15 @@ namespace LORLANIX.WinRecs
             switch (this.Module.ModuleElement.ModuleType)
             {
                 case eModuleType.FSREC:
-                    Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "2431";
+                    Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "2431";
                     break;
 
                 case eModuleType.HIPREC:
-                    Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "16591";
+                    Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "16591";
                     break;
 
                 case eModuleType.KNEEREC:
-                    Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "4561";
+                    Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "4561";
                     break;
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -134,15 +134,15 @@ namespace LORLANIX.WinRecs
             switch (this.Module.ModuleElement.ModuleType)
             {
                 case eModuleType.FSREC:
-                    Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "2432";
+                    Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "2432";
                     break;
 
                 case eModuleType.HIPREC:
-                    Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "16592";
+                    Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "16592";
                     break;
 
                 case eModuleType.KNEEREC:
-                    Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "4562";
+                    Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "4562";
                     break;
                 default:
                     throw new Exception("Invalid Module Type for CJRR");
@@ -155,15 +155,15 @@ namespace LORLANIX.WinRecs
             switch (this.Module.ModuleElement.ModuleType)
             {
                 case eModuleType.FSREC:
-                    Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "";
+                    Module.Fields["FK12905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "";
                     break;
 
                 case eModuleType.HIPREC:
-                    Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "";
+                    Module.Fields["FK22905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "";
                     break;
 
                 case eModuleType.KNEEREC:
-                    Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.FieldValue] = "";
+                    Module.Fields["FK32905"].FieldElements[JointOccurrenceNumber][eFieldValueKey.System] = "";
                     break;
                 default:
                     throw new Exception("Invalid Module Type for CJRR");

@@ -326,7 +326,7 @@ namespace LORLANIX.WinRecs
                       
         private ICommand Command()
         {
-            cCommand command = new cCommand(eCommandType.Procedure, "FetchMasterChartLinks", "");
+            cCommand command = new cCommand(eCommandType.StoredProcedure, "FetchMasterChartLinks", "");
             command.Parameters.Include(new cParameter("@recordID", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 0, ChartListValues.RecordKey.ToString()));
 
             return command;

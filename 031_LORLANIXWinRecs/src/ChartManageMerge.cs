@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using LORLANIX.Tools;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
 	/// <summary>

@@ -4,6 +4,7 @@ using LORLANIX.Tools;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -256,8 +257,8 @@ namespace LORLANIX.WinRecs
         {
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibTarget = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSource = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibTarget = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSource = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblTarget = new System.Windows.Forms.Label();
             this.lblSource = new System.Windows.Forms.Label();
             this.chartManageListRelocate1 = new LORLANIX.WinRecs.VisitListRelocate();

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Tools;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -203,7 +204,7 @@ namespace LORLANIX.WinRecs
             this.lblSourceDescription = new System.Windows.Forms.Label();
             this.lblMergeList = new System.Windows.Forms.Label();
             this.unMergeList = new LORLANIX.WinRecs.MergeList();
-            this.mibChart = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibChart = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblChart = new System.Windows.Forms.Label();
             this.chartManageVisitList1 = new LORLANIX.WinRecs.VisitListFileCreate();
             this.panel1.SuspendLayout();

@@ -516,7 +516,7 @@ namespace LORLANIX.WinRecs
             {
                 if (_PatientIDFieldKey.Length > 0)
                 {
-                    _PatientId = LORLANIX.Common.cCommonMethods.ParseLong(Module.Fields[_PatientIDFieldKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Value]);
+                    _PatientId = LORLANIX.Common.cCommonMethods.ParseLong(Module.Fields[_PatientIDFieldKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System]);
                 }
             }
             catch
@@ -593,7 +593,7 @@ namespace LORLANIX.WinRecs
             {
                 if (ChartNumberFieldKey.Length > 0)
                 {
-                    chartNumber = Module.Fields[ChartNumberFieldKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.BeforeValue];
+                    chartNumber = Module.Fields[ChartNumberFieldKey].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System];
                 }
             }
             catch

@@ -397,12 +397,12 @@ public class ChartVolumeSubToolWindow : UserControl
     fvolumeVisitLink.PatientID = this.Module.ModuleDataAccess.RecordKey;
     // In the CPI module the chart, region and hospital come from the open record's fields;
     // elsewhere they are looked up from the volume.
-    if (this.Module.ModuleElement.ModuleID == eModuleID.CPI)
+    if (this.Module.ModuleElement.ModuleID == eModuleID.CentralPatientIndex)
     {
-      fvolumeVisitLink.ChartNumber = this.Module.Fields["FK1016"].FieldElements[1][eFieldValueKey.Data];
-      fvolumeVisitLink.RegionID = cCommonMethods.ParseLong(this.Module.Fields["FK1012"].FieldElements[1][eFieldValueKey.RecordID]);
+      fvolumeVisitLink.ChartNumber = this.Module.Fields["FK1016"].FieldElements[1][eFieldValueKey.System];
+      fvolumeVisitLink.RegionID = cCommonMethods.ParseLong(this.Module.Fields["FK1012"].FieldElements[1][eFieldValueKey.System]);
       fvolumeVisitLink.RegionName = this.Module.Fields["FK1012"].FieldElements[1][eFieldValueKey.Display];
-      fvolumeVisitLink.Hospital = cCommonMethods.ParseLong(this.Module.Fields["FK1013"].FieldElements[1][eFieldValueKey.RecordID]);
+      fvolumeVisitLink.Hospital = cCommonMethods.ParseLong(this.Module.Fields["FK1013"].FieldElements[1][eFieldValueKey.System]);
       fvolumeVisitLink.HospitalName = this.Module.Fields["FK1013"].FieldElements[1][eFieldValueKey.Display];
     }
     else

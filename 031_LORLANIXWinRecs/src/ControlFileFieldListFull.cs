@@ -52,7 +52,7 @@ namespace LORLANIX.WinRecs
 			// highlight.
 			dataRow.Cells[0].BackColor = SystemColors.Window;
 			dataRow.Cells[0].ForeColor = SystemColors.WindowText;
-			if (field.OriginalFieldEnabled == eFieldEnabled.No)
+			if (field.OriginalFieldEnabled == eFieldEnabled.Disable)
 			{
 				dataRow.Cells[0].BackColor = Color.LightGray;
 			}

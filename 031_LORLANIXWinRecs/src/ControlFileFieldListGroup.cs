@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
 			// A hidden field overrides a disabled one and also greys the text.
 			dataRow.Cells[0].BackColor = SystemColors.Window;
 			dataRow.Cells[0].ForeColor = SystemColors.WindowText;
-			if (field.OriginalFieldEnabled == eFieldEnabled.Disabled)
+			if (field.OriginalFieldEnabled == eFieldEnabled.Disable)
 			{
 				dataRow.Cells[0].BackColor = Color.LightGray;
 			}

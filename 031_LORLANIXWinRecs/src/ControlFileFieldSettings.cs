@@ -7,7 +7,6 @@ using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.FileCreate;
 using LORLANIX.Utility;
-using LORLANIX.WinRecs.CommonWinFunctions;
 
 namespace LORLANIX.WinRecs
 {
@@ -103,7 +102,7 @@ namespace LORLANIX.WinRecs
 
             // Grouped fields keep the status and default value of their group, so those inputs are
             // locked.
-            if (Field.GroupType != eGroupType.None)
+            if (Field.GroupType != eGroupType.NONE)
             {
                 mibStatus.EnableControl(false);
                 mibDefault.EnableControl(false);
@@ -127,13 +126,13 @@ namespace LORLANIX.WinRecs
 		{
 			switch (value)
 			{
-				case eFieldStatus.Optional:
+				case eFieldStatus.None:
 					return 512;
 
-				case eFieldStatus.Recommended:
+				case eFieldStatus.None:
 					return 515;
 
-				case eFieldStatus.Mandatory:
+				case eFieldStatus.SystemRequire:
 					return 518;
 
 				case eFieldStatus.None:
@@ -150,13 +149,13 @@ namespace LORLANIX.WinRecs
 			switch (value)
 			{
 				case "512":
-					return eFieldStatus.Optional;
+					return eFieldStatus.None;
 
 				case "515":
-					return eFieldStatus.Recommended;
+					return eFieldStatus.None;
 
 				case "518":
-					return eFieldStatus.Mandatory;
+					return eFieldStatus.SystemRequire;
 
 				default:
 					return eFieldStatus.None;
@@ -165,7 +164,7 @@ namespace LORLANIX.WinRecs
 
 		private bool ConvertFieldEnabled(eFieldEnabled value)
 		{
-			if (value == eFieldEnabled.Enabled)
+			if (value == eFieldEnabled.Enable)
 			{
 				return true;
 			}
@@ -178,15 +177,15 @@ namespace LORLANIX.WinRecs
 		{
 			if (value)
 			{
-				return eFieldEnabled.Enabled;
+				return eFieldEnabled.Enable;
 			}
 
-			return eFieldEnabled.Disabled;
+			return eFieldEnabled.Disable;
 		}
 
 		private bool ConvertFieldVisible(eFieldVisible value)
 		{
-			if (value == eFieldVisible.Visible)
+			if (value == eFieldVisible.VISIBLE)
 			{
 				return true;
 			}
@@ -198,7 +197,7 @@ namespace LORLANIX.WinRecs
 		{
 			if (value)
 			{
-				return eFieldVisible.Visible;
+				return eFieldVisible.VISIBLE;
 			}
 
 			return eFieldVisible.Hidden;
@@ -215,21 +214,21 @@ namespace LORLANIX.WinRecs
 		{
 			var enabled = ConvertFieldEnabled(cCommonMethods.ParseBoolean(mibEnabled.InputText));
 
-			if (enabled == eFieldEnabled.Disabled && Field.GroupType != eGroupType.None)
+			if (enabled == eFieldEnabled.Disable && Field.GroupType != eGroupType.NONE)
             {
-                UpdateEnableStatus(false, eFieldEnabled.Disabled);
+                UpdateEnableStatus(false, eFieldEnabled.Disable);
             }
-			else if (enabled == eFieldEnabled.Enabled && Field.GroupType != eGroupType.None && !CheckEnableGroupFieldsStatus())
+			else if (enabled == eFieldEnabled.Enable && Field.GroupType != eGroupType.NONE && !CheckEnableGroupFieldsStatus())
 			{
-                UpdateEnableStatus(false, eFieldEnabled.Enabled);
+                UpdateEnableStatus(false, eFieldEnabled.Enable);
             }
-			else if (enabled == eFieldEnabled.Disabled && Field.GroupType == eGroupType.None && !CheckEnableGroupFieldsStatus())
+			else if (enabled == eFieldEnabled.Disable && Field.GroupType == eGroupType.NONE && !CheckEnableGroupFieldsStatus())
 			{
-                UpdateEnableStatus(false, eFieldEnabled.Disabled);
+                UpdateEnableStatus(false, eFieldEnabled.Disable);
             }
-			else if (enabled == eFieldEnabled.Enabled && Field.GroupType == eGroupType.None)
+			else if (enabled == eFieldEnabled.Enable && Field.GroupType == eGroupType.NONE)
 			{
-                UpdateEnableStatus(true, eFieldEnabled.Enabled);
+                UpdateEnableStatus(true, eFieldEnabled.Enable);
 			}
 		}
 
@@ -241,35 +240,35 @@ namespace LORLANIX.WinRecs
         {
             var originalVisible = ConvertFieldVisible(cCommonMethods.ParseBoolean(mibVisible.InputText));
 
-            if (originalVisible == eFieldVisible.Hidden && Field.GroupType != eGroupType.None)
+            if (originalVisible == eFieldVisible.Hidden && Field.GroupType != eGroupType.NONE)
             {
                 UpdateVisibleStatus(false, eFieldVisible.Hidden);
             }
             
-            else if (originalVisible == eFieldVisible.Visible && Field.GroupType != eGroupType.None && !CheckVisibleGroupFieldsStatus())
+            else if (originalVisible == eFieldVisible.VISIBLE && Field.GroupType != eGroupType.NONE && !CheckVisibleGroupFieldsStatus())
             {
-                UpdateVisibleStatus(false, eFieldVisible.Visible);
+                UpdateVisibleStatus(false, eFieldVisible.VISIBLE);
             }
             
-            else if (originalVisible == eFieldVisible.Hidden && Field.GroupType == eGroupType.None && !CheckVisibleGroupFieldsStatus())
+            else if (originalVisible == eFieldVisible.Hidden && Field.GroupType == eGroupType.NONE && !CheckVisibleGroupFieldsStatus())
             {
                 UpdateVisibleStatus(false, eFieldVisible.Hidden);
             }
             
-            else if (originalVisible == eFieldVisible.Visible && Field.GroupType == eGroupType.None)
+            else if (originalVisible == eFieldVisible.VISIBLE && Field.GroupType == eGroupType.NONE)
             {
-                UpdateVisibleStatus(true, eFieldVisible.Visible);
+                UpdateVisibleStatus(true, eFieldVisible.VISIBLE);
             }
             
             // Making either of these fields visible also makes its paired field visible. Hiding it
             // does not hide the pair.
-            if (originalVisible == eFieldVisible.Visible && Field.FieldKey == "FK12901")
+            if (originalVisible == eFieldVisible.VISIBLE && Field.FieldKey == "FK12901")
             {
-                Fields["FK12902"].FieldVisible = eFieldVisible.Visible;
+                Fields["FK12902"].FieldVisible = eFieldVisible.VISIBLE;
             }
-            else if (originalVisible == eFieldVisible.Visible && Field.FieldKey == "FK22901")
+            else if (originalVisible == eFieldVisible.VISIBLE && Field.FieldKey == "FK22901")
             {
-                Fields["FK22902"].FieldVisible = eFieldVisible.Visible;
+                Fields["FK22902"].FieldVisible = eFieldVisible.VISIBLE;
             }
         }
 
@@ -281,8 +280,8 @@ namespace LORLANIX.WinRecs
 		{
 			foreach (cControlFileField field in Fields)
 			{
-				if (field.GroupType == eGroupType.None &&
-					field.OriginalFieldEnabled == eFieldEnabled.Enabled &&
+				if (field.GroupType == eGroupType.NONE &&
+					field.OriginalFieldEnabled == eFieldEnabled.Enable &&
 					field.GroupID == Field.GroupID &&
 					field.FieldID != Field.FieldID)
 				{
@@ -297,8 +296,8 @@ namespace LORLANIX.WinRecs
         {
             foreach (cControlFileField field in Fields)
             {
-                if (field.GroupType == eGroupType.None &&
-                    field.FieldVisible == eFieldVisible.Visible &&
+                if (field.GroupType == eGroupType.NONE &&
+                    field.FieldVisible == eFieldVisible.VISIBLE &&
                     field.GroupID == Field.GroupID &&
                     field.FieldID != Field.FieldID)
                 {
@@ -317,7 +316,7 @@ namespace LORLANIX.WinRecs
                 {
                     // When onlyHeader is true, only the group's header fields change. When it is
                     // false, every field with this GroupID changes.
-                    if (!onlyHeader || (onlyHeader && field.GroupType != eGroupType.None))
+                    if (!onlyHeader || (onlyHeader && field.GroupType != eGroupType.NONE))
                     {
                         field.OriginalFieldEnabled = fieldEnabled;
 
@@ -326,7 +325,7 @@ namespace LORLANIX.WinRecs
                         if (field.AccessLevel == eAccessLevel.CIHI ||
                             field.AccessLevel == eAccessLevel.Provincial)
                         {
-                            field.OriginalFieldEnabled = eFieldEnabled.Disabled;
+                            field.OriginalFieldEnabled = eFieldEnabled.Disable;
                         }
                     }
                 }
@@ -339,7 +338,7 @@ namespace LORLANIX.WinRecs
             {
                 if (field.GroupID == Field.GroupID)
                 {
-                    if (!onlyHeader || (onlyHeader && field.GroupType != eGroupType.None))
+                    if (!onlyHeader || (onlyHeader && field.GroupType != eGroupType.NONE))
                     {
                         field.FieldVisible = fieldVisible;
 

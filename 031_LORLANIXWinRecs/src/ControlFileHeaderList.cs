@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
             dataRow.Cells[0].BackColor = SystemColors.Window;
             dataRow.Cells[0].ForeColor = SystemColors.WindowText;
 
-            if (field.OriginalFieldEnabled == eFieldEnabled.No)
+            if (field.OriginalFieldEnabled == eFieldEnabled.Disable)
             {
                 dataRow.Cells[0].BackColor = Color.LightGray;
             }
@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
             // Top-group and read-only, protected or system fields get no row, so row indexes need
             // not match collection indexes, and neighbouring rows may not be neighbouring fields.
             if (field.GroupType == eGroupType.Top ||
-                field.AccessLevel == eAccessLevel.ReadOnly ||
+                field.AccessLevel == eAccessLevel.Visible ||
                 field.AccessLevel == eAccessLevel.Protected ||
                 field.AccessLevel == eAccessLevel.System)
             {

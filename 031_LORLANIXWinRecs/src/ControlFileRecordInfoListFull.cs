@@ -55,7 +55,7 @@ namespace LORLANIX.WinRecs
 			dataRow.Cells[0].BackColor = SystemColors.Window;
 			dataRow.Cells[0].ForeColor = System.Drawing.SystemColors.WindowText;
 
-			if (field.OriginalFieldEnabled == eFieldEnabled.Disabled)
+			if (field.OriginalFieldEnabled == eFieldEnabled.Disable)
 			{
 				dataRow.Cells[0].BackColor = Color.LightGray;
 			}
@@ -113,7 +113,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Grouped fields and fields with Read, Security or WriteSecure access never get a row,
 			// so Supress and Reload cannot show them later.
-			if (field.GroupType != eGroupType.None || field.AccessLevel == eAccessLevel.Read || field.AccessLevel == eAccessLevel.Security || field.AccessLevel == eAccessLevel.WriteSecure)
+			if (field.GroupType != eGroupType.NONE || field.AccessLevel == eAccessLevel.Read || field.AccessLevel == eAccessLevel.Security || field.AccessLevel == eAccessLevel.WriteSecure)
 			{
 				return;
 			}

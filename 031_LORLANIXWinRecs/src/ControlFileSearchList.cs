@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
 		private Xceed.Grid.DataRow AddField(cControlFileField field)
 		{
 			if (field.SearchField <= 0 ||
-				field.GroupType != eGroupType.None ||
+				field.GroupType != eGroupType.NONE ||
 				field.AccessLevel == eAccessLevel.System ||
 				field.AccessLevel == eAccessLevel.Setup ||
 				field.AccessLevel == eAccessLevel.SecondTier)

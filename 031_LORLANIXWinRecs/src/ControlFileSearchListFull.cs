@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
         {
             dataRow.Cells[0].BackColor = SystemColors.Window;
             dataRow.Cells[0].ForeColor = SystemColors.WindowText;
-            if (field.OriginalFieldEnabled == eFieldEnabled.Disabled)
+            if (field.OriginalFieldEnabled == eFieldEnabled.Disable)
             {
                 dataRow.Cells[0].BackColor = Color.LightGray;
             }

@@ -96,16 +96,16 @@ namespace LORLANIX.WinRecs
         {
             // The record-level status is written only when it is not already "C", so a record that
             // is already complete is not updated again.
-            if (Module.Fields["FK2070503"].FieldElements[1][eFieldValueKey.FieldValue] != "C")
+            if (Module.Fields["FK2070503"].FieldElements[1][eFieldValueKey.System] != "C")
             {
-                Module.Fields["FK2070503"].FieldElements[1][eFieldValueKey.ValueKeyNeedsUpdate] = "8";
+                Module.Fields["FK2070503"].FieldElements[1][eFieldValueKey.System] = "8";
             }
 
             // An existing completion date is kept, and a date is stamped only when none is
             // present.
-            if (cCommonMethods.IsDate(Module.Fields["FK2070505"].FieldElements[1][eFieldValueKey.FieldValue]) == false)
+            if (cCommonMethods.IsDate(Module.Fields["FK2070505"].FieldElements[1][eFieldValueKey.System]) == false)
             {
-                Module.Fields["FK2070505"].FieldElements[1][eFieldValueKey.ValueKeyNeedsUpdate] = cCommonMethods.GetDateFormatWithBackSlash();
+                Module.Fields["FK2070505"].FieldElements[1][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash();
             }
 
             // The module is put into edit mode before the save so the pending values are written.
@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
             // captured.
             if (RecordKey == "")
             {
-                RecordKey = Module.Fields["FK2070001"].FieldElements[1][eFieldValueKey.ValueKeyNeedsUpdate];
+                RecordKey = Module.Fields["FK2070001"].FieldElements[1][eFieldValueKey.System];
             }
         }
 
@@ -271,15 +271,15 @@ namespace LORLANIX.WinRecs
         private void AddRowH()
         {
             // Only the deficiency module has the item fields read below.
-            if (Module.ModuleElement.ModuleID != eModuleID.Deficiency)
+            if (Module.ModuleElement.ModuleID != eModuleID.ChartDeficiency)
             {
                 return;
             }
 
             // The record key is captured here so SetDeficiencyComplete and the completion event
             // can use it after the save.
-            RecordKey = Module.Fields["FK2070001"].FieldElements[1][eFieldValueKey.ValueKeyNeedsUpdate];
-            selectProvider = Module.Fields["FK2070302"].FieldElements[1][eFieldValueKey.ValueKeyNeedsUpdate];
+            RecordKey = Module.Fields["FK2070001"].FieldElements[1][eFieldValueKey.System];
+            selectProvider = Module.Fields["FK2070302"].FieldElements[1][eFieldValueKey.System];
 
             try
             {
@@ -293,11 +293,11 @@ namespace LORLANIX.WinRecs
                     }
                     // Each FK2070403 element holds an occurrence number. That number indexes the
                     // code, number and status fields of the same item.
-                    itemCount = cCommonMethods.ParseInteger(det[eFieldValueKey.ValueKeyNeedsUpdate]);
+                    itemCount = cCommonMethods.ParseInteger(det[eFieldValueKey.System]);
                     gridRow.Cells[COL_OCC].Value = itemCount.ToString();
-                    gridRow.Cells[COL_CODE].Value = Module.Fields["FK2070408"].FieldElements[itemCount][eFieldValueKey.ValueKeyText];
-                    gridRow.Cells[COL_NUMBER].Value = Module.Fields["FK2070404"].FieldElements[itemCount][eFieldValueKey.ValueKeyText];
-                    gridRow.Cells[COL_STATUS].Value = Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.ValueKeyText];
+                    gridRow.Cells[COL_CODE].Value = Module.Fields["FK2070408"].FieldElements[itemCount][eFieldValueKey.System];
+                    gridRow.Cells[COL_NUMBER].Value = Module.Fields["FK2070404"].FieldElements[itemCount][eFieldValueKey.System];
+                    gridRow.Cells[COL_STATUS].Value = Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.System];
 
                     gridRow.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
                     gridRow.EndEdit();
@@ -465,14 +465,14 @@ namespace LORLANIX.WinRecs
         {
             int itemCount = cCommonMethods.ParseInteger(selectRecord);
             // Nothing happens without a selected item or outside the deficiency module.
-            if ((Module == null) || (Module.ModuleElement.ModuleID != eModuleID.Deficiency) || (itemCount < 0) || (selectRecord.Trim().Length == 0))
+            if ((Module == null) || (Module.ModuleElement.ModuleID != eModuleID.ChartDeficiency) || (itemCount < 0) || (selectRecord.Trim().Length == 0))
             {
                 return;
             }
             //set the populated for the item selecter as Complete
-            if (Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.FieldValue] != "C")
+            if (Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.System] != "C")
             {
-                Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.ValueKeyNeedsUpdate] = "8";
+                Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.System] = "8";
                 // Grid row index is the occurrence number minus one, so occurrence numbers are
                 // assumed to start at 1 and follow grid row order. For example, occurrence 3 is
                 // DataRows[2]. This only updates the visible cell; the field update on the line
@@ -480,16 +480,16 @@ namespace LORLANIX.WinRecs
                 this.gridControl.DataRows[itemCount-1].Cells[COL_STATUS].Value="C"; //quicker but not saved, must be done as well
             }
             //calculate days to complete
-            if (cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.FieldValue]) == false)
+            if (cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.System]) == false)
             {
                 // The completion date is stamped before the day count is read, because the count
                 // uses this field as its end date. Reversing these two lines would measure against
                 // the old, non-date value.
-                Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.ValueKeyNeedsUpdate] = cCommonMethods.GetDateFormatWithBackSlash();
+                Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash();
                 // Days are counted from the FK2070405 date to the completion date. For example, 1
                 // March to 11 March gives 10.
-                int days = (int)cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[itemCount][eFieldValueKey.FieldValue], Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.FieldValue]);
-                Module.Fields["FK2070407"].FieldElements[itemCount][eFieldValueKey.ValueKeyNeedsUpdate] = days.ToString();
+                int days = (int)cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[itemCount][eFieldValueKey.System], Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.System]);
+                Module.Fields["FK2070407"].FieldElements[itemCount][eFieldValueKey.System] = days.ToString();
             }
 
             //check for deficiency complete
@@ -498,14 +498,14 @@ namespace LORLANIX.WinRecs
             // Completion is judged by FieldValue, not by the pending value set above.
             foreach (IFieldElement det in Module.Fields["FK2070403"].FieldElements)
             {
-                itemCount = cCommonMethods.ParseInteger(det[eFieldValueKey.ValueKeyNeedsUpdate]);
+                itemCount = cCommonMethods.ParseInteger(det[eFieldValueKey.System]);
                 // An item with no occurrence number, or with an empty code, ends the handler here.
                 // The record is not saved and no event is raised.
-                if (itemCount <= 0 || Module.Fields["FK2070408"].FieldElements[itemCount][eFieldValueKey.FieldValue].Trim().Length == 0)
+                if (itemCount <= 0 || Module.Fields["FK2070408"].FieldElements[itemCount][eFieldValueKey.System].Trim().Length == 0)
                 {
                     return;
                 }
-                if (Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.FieldValue] != "C")
+                if (Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.System] != "C")
                 {
                     completed = false;
                     // The first open item ends the handler. The item's pending changes stay on the
@@ -518,7 +518,7 @@ namespace LORLANIX.WinRecs
                 SetDeficiencyComplete();
             }
             //build new list
-            OnDeficiencyCompletedSelected(eModuleID.Deficiency.ToString(), RecordKey, false);
+            OnDeficiencyCompletedSelected(eModuleID.ChartDeficiency.ToString(), RecordKey, false);
         }
 
         void cmdCompleteAll_Click(object sender, EventArgs e)
@@ -527,24 +527,24 @@ namespace LORLANIX.WinRecs
             //do for all
             foreach (IFieldElement det in Module.Fields["FK2070403"].FieldElements)
             {
-                itemCount = cCommonMethods.ParseInteger(det[eFieldValueKey.ValueKeyNeedsUpdate]);
+                itemCount = cCommonMethods.ParseInteger(det[eFieldValueKey.System]);
                 // An invalid item stops the loop before the save. Items handled earlier in the
                 // loop keep their pending changes but are not saved here.
-                if (itemCount <= 0 || Module.Fields["FK2070408"].FieldElements[itemCount][eFieldValueKey.FieldValue].Trim().Length == 0)
+                if (itemCount <= 0 || Module.Fields["FK2070408"].FieldElements[itemCount][eFieldValueKey.System].Trim().Length == 0)
                 {
                     return;
                 }
-                if (Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.FieldValue] != "C")
+                if (Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.System] != "C")
                 {
-                    Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.ValueKeyNeedsUpdate] = "8";
+                    Module.Fields["FK2070414"].FieldElements[itemCount][eFieldValueKey.System] = "8";
                     this.gridControl.DataRows[itemCount - 1].Cells[COL_STATUS].Value = "C"; //quicker but not saved, must be done as well
                 }
                 //calculate days to complete
-                if (cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.FieldValue]) == false)
+                if (cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.System]) == false)
                 {
-                    Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.ValueKeyNeedsUpdate] = cCommonMethods.GetDateFormatWithBackSlash();
-                    int days = (int)cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[itemCount][eFieldValueKey.FieldValue], Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.FieldValue]);
-                    Module.Fields["FK2070407"].FieldElements[itemCount][eFieldValueKey.ValueKeyNeedsUpdate] = days.ToString();
+                    Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash();
+                    int days = (int)cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[itemCount][eFieldValueKey.System], Module.Fields["FK2070406"].FieldElements[itemCount][eFieldValueKey.System]);
+                    Module.Fields["FK2070407"].FieldElements[itemCount][eFieldValueKey.System] = days.ToString();
                 }
             }//end of check
             // Unlike the single-item path, the record is marked complete and saved without
@@ -552,7 +552,7 @@ namespace LORLANIX.WinRecs
             SetDeficiencyComplete();
 
             //build new list
-            OnDeficiencyCompletedSelected(eModuleID.Deficiency.ToString(), RecordKey, true);
+            OnDeficiencyCompletedSelected(eModuleID.ChartDeficiency.ToString(), RecordKey, true);
         }
         string selectRecord = "";
 

@@ -9,7 +9,6 @@ namespace LORLANIX.WinRecs {
 	using LORLANIX.DataAccess;
 	using LORLANIX.ClassInterfaces;
 	using LORLANIX.Utils.Logging;
-	using LORLANIX.WinRecs.Docking;
 
 	using Xceed.Grid;
 	using Xceed.Grid.Viewers;
@@ -100,7 +99,7 @@ namespace LORLANIX.WinRecs {
 							// field FK2070206 rather than the record key; any parse or index
 							// failure is swallowed and leaves the key at 0.
 							if (Module.Fields["FK2070206"].FieldElements.Count > 0) {
-								keyValue = Module.Fields["FK2070206"].FieldElements[1][eFieldValueKey.Value].ParseLong();
+								keyValue = Module.Fields["FK2070206"].FieldElements[1][eFieldValueKey.System].ParseLong();
 							}
 						} catch {
 						}

@@ -128,7 +128,7 @@ namespace LORLANIX.WinRecs
             this.ClearGrid();
 
             // ClearGrid has already hidden the grid, so an empty record leaves the panel blank.
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Empty)
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(this.Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));

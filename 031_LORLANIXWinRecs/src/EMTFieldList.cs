@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
                     // This overload lists only fields of the given MultipleIndex, outside any
                     // group and neither join keys nor lookup tables; AddField still applies its
                     // own visibility and licence checks.
-                    if (field.FieldDetail.MultipleIndex == multipleIndex && field.FieldDetail.GroupType == eGroupType.None && field.FieldDetail.FieldDataType != eFieldDataType.ModuleJoinKey && field.FieldDetail.FieldDataType != eFieldDataType.LookupTable)
+                    if (field.FieldDetail.MultipleIndex == multipleIndex && field.FieldDetail.GroupType == eGroupType.NONE && field.FieldDetail.FieldDataType != eFieldDataType.ModuleJoinKey && field.FieldDetail.FieldDataType != eFieldDataType.LookupTable)
                     {
                         AddField(field);
                     }
@@ -132,7 +132,7 @@ namespace LORLANIX.WinRecs
 
             // The earlier checks drop only First and Exit, so this one excludes every other
             // non-None group type as well.
-            if ((field.FieldDetail.GroupType == eGroupType.None) && (IsValidFieldGroup(field)))
+            if ((field.FieldDetail.GroupType == eGroupType.NONE) && (IsValidFieldGroup(field)))
             {
                 AddFieldListItem(field);
             }

@@ -251,7 +251,7 @@ namespace LORLANIX.WinRecs
             gridControl.Enabled = false;
             AssignInput(RowIndex);
             IsUpdateValue = true;
-            OnEEngineConditionStateChangedEvent(eRecordState.NewRecord);
+            OnEEngineConditionStateChangedEvent(eRecordState.New);
         }
 
         private void EditRow() {    

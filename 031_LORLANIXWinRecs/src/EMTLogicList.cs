@@ -310,7 +310,7 @@ namespace LORLANIX.WinRecs
                 AssignInput(RowIndex);
 
                 IsUpdateValue = true;
-                OnEEngineConditionStateChangedEvent(eRecordState.Modified);
+                OnEEngineConditionStateChangedEvent(eRecordState.Edit);
             }
         }
 
@@ -372,7 +372,7 @@ namespace LORLANIX.WinRecs
                 this.ResetInput();
                 this.IsUpdateValue = true;
 
-                this.OnEEngineConditionStateChangedEvent(eRecordState.None);
+                this.OnEEngineConditionStateChangedEvent(eRecordState.Idle);
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
-using static System.Windows.Forms.ComboBoxEx;
 
 namespace LORLANIX.WinRecs
 {

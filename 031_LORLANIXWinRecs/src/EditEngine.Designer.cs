@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs {
     partial class EditEngine {
         /// <summary> 
@@ -70,8 +71,8 @@ namespace LORLANIX.WinRecs {
             this.mnuLogicalEditor = new System.Windows.Forms.ToolStripMenuItem();
             this.spltList = new System.Windows.Forms.Splitter();
             this.pnlEdit = new System.Windows.Forms.Panel();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.pnlConditionType = new System.Windows.Forms.Panel();
             this.optLogical = new System.Windows.Forms.RadioButton();
             this.optField = new System.Windows.Forms.RadioButton();
@@ -89,11 +90,11 @@ namespace LORLANIX.WinRecs {
             this.lblEditType = new System.Windows.Forms.Label();
             this.txtMessage = new System.Windows.Forms.TextBox();
             this.pnlLogical = new System.Windows.Forms.Panel();
-            this.eEngineLogical1 = new LORLANIX.WinRecs.EEngineLogical();
+            this.eEngineLogical1 = new LORLANIX.WinRecs.EditEngineControls.EEngineLogical();
             this.pnlField = new System.Windows.Forms.Panel();
             this.eEngineField1 = new LORLANIX.WinRecs.EEngineField();
             this.pnlHistory = new System.Windows.Forms.Panel();
-            this.editEngineHistory = new LORLANIX.WinRecs.EditEngineHistory();
+            this.editEngineHistory = new LORLANIX.WinRecs.EditEngineControls.EditEngineHistory();
             this.pnlWorkArea = new System.Windows.Forms.Panel();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
@@ -437,7 +438,7 @@ namespace LORLANIX.WinRecs {
             this.eEngineLogical1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.eEngineLogical1.Location = new System.Drawing.Point(0, 0);
             this.eEngineLogical1.Name = "eEngineLogical1";
-            this.eEngineLogical1.RecordState = LORLANIX.ClassInterfaces.eRecordState.None;
+            this.eEngineLogical1.RecordState = LORLANIX.ClassInterfaces.eRecordState.Idle;
             this.eEngineLogical1.Size = new System.Drawing.Size(602, 154);
             this.eEngineLogical1.TabIndex = 1;
             // 
@@ -459,7 +460,7 @@ namespace LORLANIX.WinRecs {
             this.eEngineField1.Location = new System.Drawing.Point(0, 0);
             this.eEngineField1.MaximumSize = new System.Drawing.Size(810, 511);
             this.eEngineField1.Name = "eEngineField1";
-            this.eEngineField1.RecordState = LORLANIX.ClassInterfaces.eRecordState.None;
+            this.eEngineField1.RecordState = LORLANIX.ClassInterfaces.eRecordState.Idle;
             this.eEngineField1.Size = new System.Drawing.Size(602, 208);
             this.eEngineField1.TabIndex = 0;
             // 

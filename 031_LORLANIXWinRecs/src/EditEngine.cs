@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs {
     using LORLANIX.ClassInterfaces;
     using LORLANIX.Utility;
@@ -89,7 +90,7 @@ namespace LORLANIX.WinRecs {
         public eRecordState RecordState {
             get {
                 if (EditValues == null)
-                    return eRecordState.None;
+                    return eRecordState.Idle;
                 else
                     return EditValues.RecordState;
             }
@@ -237,7 +238,7 @@ namespace LORLANIX.WinRecs {
         /// sync or the data is valid, and -1 when Verify found problems and showed them.
         /// </summary>
         public int SyncControls() {
-            if (EditValues == null || EditValues.RecordState == eRecordState.None)
+            if (EditValues == null || EditValues.RecordState == eRecordState.Idle)
                 return 1;
 
             string editType = "0";
@@ -260,12 +261,12 @@ namespace LORLANIX.WinRecs {
             if (optField.Checked) {
                 ruleType = "1";
                 ruleID = eEngineField1.RecordID.ToString();
-                eEngineField1.RecordState = eRecordState.None;
+                eEngineField1.RecordState = eRecordState.Idle;
             }
             else if (optLogical.Checked) {
                 ruleType = "2";
                 ruleID = eEngineLogical1.RecordID.ToString();
-                eEngineLogical1.RecordState = eRecordState.None;
+                eEngineLogical1.RecordState = eRecordState.Idle;
             }
 
             // On update the name is written only when the trimmed text differs, so an unchanged
@@ -709,7 +710,7 @@ namespace LORLANIX.WinRecs {
         }
         private bool CheckInvalidRecordLock(long recordID, eEngineRuleType ruleType) {
             if (cRecordLockEdit.CheckRecord(CoreController.CoreControlDetail.User,
-                recordID, ruleType) != eRecordState.None)
+                recordID, ruleType) != eRecordState.Idle)
                 OnEditEngineShowUserLockList(recordID);
 
             return true;
@@ -717,7 +718,7 @@ namespace LORLANIX.WinRecs {
 
         private bool CheckInvalidRecordHold(long recordID, eEngineRuleType ruleType) {
             if (cRecordLockEdit.CheckRecord(CoreController.CoreControlDetail.User,
-                recordID, ruleType) != eRecordState.None) {
+                recordID, ruleType) != eRecordState.Idle) {
                 MessageBox.Show("This record has been loaded by another User, your changes may be over-written.",
                     "Record Hold", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
@@ -764,7 +765,7 @@ namespace LORLANIX.WinRecs {
                     SyncControls();
                 }
 
-                if (EditValues.RecordState != eRecordState.None && IsUpdateValue) {
+                if (EditValues.RecordState != eRecordState.Idle && IsUpdateValue) {
                     if (EditValues.RecordState == eRecordState.Update) {
                         DialogResult result
                             = MessageBox.Show("The Edit has changed. Would you like to return to save the changes?",

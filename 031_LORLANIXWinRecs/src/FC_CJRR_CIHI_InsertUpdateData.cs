@@ -157,7 +157,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         string commandText = BatchSummaryInvalidHSQL();
         if (commandText.Trim().Length > 0)
         {
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
             {
                 if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -170,7 +170,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandText = BatchSummaryInvalidKSQL();
         if (commandText.Trim().Length > 0)
         {
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
             {
                 if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -455,7 +455,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
             return;
         }
 
-        ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+        ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
         DataAccess.cDataAccess.GetInstance().ExecuteStatement(command);
     }
 
@@ -476,7 +476,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         string commandText = SetBatchCountHSQL(BatchTempTableName);
         if (commandText.Trim().Length > 0)
         {
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
             {
                 if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -495,7 +495,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         string commandText = SetBatchCountKSQL(BatchTempTableName);
         if (commandText.Trim().Length > 0)
         {
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
             {
                 if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -514,7 +514,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         string commandText = SetBatchCountInsertSQL();
         if (commandText.Trim().Length > 0)
         {
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
             {
                 if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -533,7 +533,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         string commandText = SetBatchCountUpdateSQL();
         if (commandText.Trim().Length > 0)
         {
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
             {
                 if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -603,7 +603,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
             string commandText = BatchSummaryInvalidHSQL();
             if (commandText.Trim().Length > 0)
             {
-                ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+                ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
                 using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
                 {
                     if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -615,7 +615,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
             commandText = BatchSummaryInvalidKSQL();
             if (commandText.Trim().Length > 0)
             {
-                ICommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+                ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
                 using (DataSet resultsDataSet = DataAccess.cDataAccess.GetInstance().RetrieveStatement(command))
                 {
                     if (resultsDataSet != null && resultsDataSet.Tables[0].Rows.Count > 0)
@@ -671,7 +671,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
             return;
         }
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLStatement, commandText);
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
         DataAccess.cDataAccess.GetInstance().ExecuteStatement(command);
     }
 
@@ -1043,7 +1043,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         auditBuilder.Append(",");
         auditBuilder.Append(BatchRecordCountH);
         auditBuilder.Append(")");
-        return new DataAccess.cCommand(eCommandType.SQLStatement, auditBuilder.ToString());
+        return new DataAccess.cCommand(eCommandType.TextStatement, auditBuilder.ToString());
     }
 
     private ICommand CommandFileCreateAuditK()
@@ -1078,7 +1078,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         auditBuilder.Append(",");
         auditBuilder.Append(BatchRecordCountK);
         auditBuilder.Append(")");
-        return new DataAccess.cCommand(eCommandType.SQLStatement, auditBuilder.ToString());
+        return new DataAccess.cCommand(eCommandType.TextStatement, auditBuilder.ToString());
     }
 
     private string ClearFileCreateRecordListSQL()

@@ -267,7 +267,7 @@ namespace LORLANIX.WinRecs {
 				return;
 			}
 
-			cCommand command = new(eCommandType.SQLStatement, strSQL, "");
+			cCommand command = new(eCommandType.TextStatement, strSQL, "");
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 
@@ -315,7 +315,7 @@ namespace LORLANIX.WinRecs {
 			if (!this.BatchFileSettings.CompleteReVerify) {
 				string strSQL = this.BatchSummaryInvalidSQL();
 				if (strSQL.Trim().Length > 0) {
-					cCommand command = new(eCommandType.SQLStatement, strSQL, "");
+					cCommand command = new(eCommandType.TextStatement, strSQL, "");
 					using DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command);
 					if ((ds != null) && (ds.Tables[0].Rows.Count > 0)) {
 						this.CountVerify = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][0].ToString());
@@ -332,7 +332,7 @@ namespace LORLANIX.WinRecs {
 			this.CountInvalid = 0;
 			string strSQL = this.BatchSummaryInvalidSQL();
 			if (strSQL.Trim().Length > 0) {
-				cCommand command = new(eCommandType.SQLStatement, strSQL, "");
+				cCommand command = new(eCommandType.TextStatement, strSQL, "");
 				using DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command);
 				if ((ds != null) && (ds.Tables[0].Rows.Count > 0)) {
 					this.CountInvalid = cCommonMethods.ParseInteger(ds.Tables[0].Rows[0][0].ToString());
@@ -381,7 +381,7 @@ namespace LORLANIX.WinRecs {
 				return;
 			}
 
-			cCommand command = new(eCommandType.SQLStatement, strSQL, "");
+			cCommand command = new(eCommandType.TextStatement, strSQL, "");
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 
@@ -467,7 +467,7 @@ namespace LORLANIX.WinRecs {
 			// 14:07:33:120 is stored as "14:07".
 			sbSQL.Append(" convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), " + this.CoreController.CoreControlDetail.User.UserID.ToString());
 			sbSQL.Append(" from W3_FileCreateRecordList where LayoutType = 133 and InstitutionNumber = " + this.BatchFileSettings.InstitutionSystem.ToString() + " and BatchYear = " + cCommonMethods.FormatVarchar(this.BatchFileSettings.BatchYear) + " and BatchPeriod = " + cCommonMethods.FormatVarchar(this.BatchFileSettings.BatchPeriod));
-			return new cCommand(eCommandType.SQLStatement, sbSQL.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
 		}
 
 		/// <summary>
@@ -490,7 +490,7 @@ namespace LORLANIX.WinRecs {
 				cCommonMethods.FormatVarchar(this.BatchFileSettings.GetFileName(0)) + ",getdate(), " +
 				this.CoreController.CoreControlDetail.User.UserID.ToString() + "," +
 				this.BatchRecordCount.ToString() + ")");
-			return new cCommand(eCommandType.SQLStatement, sbSQL.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
 		}
 
 		private ICommand CommandFileCreateHistoryMADE() {
@@ -499,7 +499,7 @@ namespace LORLANIX.WinRecs {
 			sbSQL.Append(" select [RecordID], 173,");
 			sbSQL.Append(" convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), " + this.CoreController.CoreControlDetail.User.UserID.ToString());
 			sbSQL.Append(" from W3_FileCreateRecordList where LayoutType = 173 and InstitutionNumber = " + this.BatchFileSettings.InstitutionSystem.ToString() + " and BatchYear = " + cCommonMethods.FormatVarchar(this.BatchFileSettings.BatchYear) + " and BatchPeriod = " + cCommonMethods.FormatVarchar(this.BatchFileSettings.BatchPeriod));
-			return new cCommand(eCommandType.SQLStatement, sbSQL.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
 		}
 
 		/// <summary>
@@ -521,7 +521,7 @@ namespace LORLANIX.WinRecs {
 				cCommonMethods.FormatVarchar(this.BatchFileSettings.GetFileName(1)) + ",getdate(), " +
 				this.CoreController.CoreControlDetail.User.UserID.ToString() + "," +
 				this.BatchRecordCount.ToString() + ")");
-			return new cCommand(eCommandType.SQLStatement, sbSQL.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
 		}
 
 		/// <summary>

@@ -171,7 +171,7 @@ namespace LORLANIX.WinRecs
 		public DataSet GetBatchFileContent()
 		{
 			string storedProcedureName = cGetStoredProcedureNameDAD.Execute("Delete_CIHI", BatchFileSettings.BatchYear);
-			ICommand commandLoadContent = new cCommand(eCommandType.StoredProc, storedProcedureName, "", 3600);
+			ICommand commandLoadContent = new cCommand(eCommandType.StoredProcedure, storedProcedureName, "", 3600);
 			commandLoadContent.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
 			commandLoadContent.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 			commandLoadContent.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -181,7 +181,7 @@ namespace LORLANIX.WinRecs
 		public DataSet GetBatchFileContentMADE()
 		{
 			string storedProcedureName = cGetStoredProcedureNameDAD.Execute("Delete_MADE", BatchFileSettings.BatchYear);
-			ICommand commandLoadContent = new cCommand(eCommandType.StoredProc, storedProcedureName, "", 3600);
+			ICommand commandLoadContent = new cCommand(eCommandType.StoredProcedure, storedProcedureName, "", 3600);
 			commandLoadContent.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
 			commandLoadContent.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 			commandLoadContent.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
 			//Deletions
 
 			string storedProcedureName = cGetStoredProcedureNameDAD.Execute("Delete_Load", BatchFileSettings.BatchYear);
-			cCommand commandLoadContent = new cCommand(eCommandType.StoredProc, storedProcedureName);
+			cCommand commandLoadContent = new cCommand(eCommandType.StoredProcedure, storedProcedureName);
 			commandLoadContent.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
 			commandLoadContent.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
 			commandLoadContent.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.DateFrom));
@@ -303,7 +303,7 @@ namespace LORLANIX.WinRecs
 			// This default stands when the full-count procedure returns no rows.
 			this.CountCompleteBatch = this.CountCurrentBatch;
 			string storedProcedureName = cGetStoredProcedureNameDAD.Execute("Delete_FullCount", BatchFileSettings.BatchYear);
-			cCommand commandLoadContent = new cCommand(eCommandType.StoredProc, storedProcedureName);
+			cCommand commandLoadContent = new cCommand(eCommandType.StoredProcedure, storedProcedureName);
 
 			commandLoadContent.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
 			commandLoadContent.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.DateFrom));
@@ -352,7 +352,7 @@ namespace LORLANIX.WinRecs
 			if(sql.Trim().Length == 0)
 				return;
 
-			cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+			cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
 			cDataAccess.GetInstance().ExecuteStatement(command);
 		}
 
@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
 		{
 			string storedProcedureName = cGetStoredProcedureNameDAD.Execute("PurgeCIHI", BatchFileSettings.BatchYear);
 
-			cCommand commandWorkLists = new cCommand(eCommandType.StoredProc, storedProcedureName);
+			cCommand commandWorkLists = new cCommand(eCommandType.StoredProcedure, storedProcedureName);
 			commandWorkLists.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
 			commandWorkLists.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.String, 50, this.CoreController.CoreControlDetail.User.UserID.ToString()));
 
@@ -408,7 +408,7 @@ namespace LORLANIX.WinRecs
 			sql.Append(this.BatchRecordCount);
 			sql.Append(")");
 
-			ICommand command = new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+			ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 
 			return(command);
 		}
@@ -444,7 +444,7 @@ namespace LORLANIX.WinRecs
 			sql.Append(this.BatchRecordCount);
 			sql.Append(")");
 
-			ICommand command = new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+			ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 
 			return (command);
 		}

@@ -153,7 +153,7 @@ namespace LORLANIX.WinRecs
 
             cmd = cGetStoredProcedureNameDAD.Execute("Submit_CIHI", BatchFileSettings.BatchYear);
 
-            cmCIHI = new cCommand(eCommandType.StoredProc, cmd, "", 3600);
+            cmCIHI = new cCommand(eCommandType.StoredProcedure, cmd, "", 3600);
             cmCIHI.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             // The province is the first character of InstitutionDisplay.
             cmCIHI.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(BatchFileSettings.InstitutionDisplay, 1)));
@@ -178,7 +178,7 @@ namespace LORLANIX.WinRecs
 
             cmd = cGetStoredProcedureNameDAD.Execute("Submit_MADE", BatchFileSettings.BatchYear);
 
-            cmMADE = new cCommand(eCommandType.StoredProc, cmd, "", 3600);
+            cmMADE = new cCommand(eCommandType.StoredProcedure, cmd, "", 3600);
             cmMADE.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             cmMADE.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmMADE.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -327,7 +327,7 @@ namespace LORLANIX.WinRecs
 
             cmd = cGetStoredProcedureNameDAD.Execute("Submit_Load", BatchFileSettings.BatchYear);
 
-            var cmLoad = new cCommand(eCommandType.StoredProc, cmd);
+            var cmLoad = new cCommand(eCommandType.StoredProcedure, cmd);
             cmLoad.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             cmLoad.Parameters.Include(new cParameter("@includeSubmit", ParameterDirection.Input, DbType.Int32, 0, cCommonMethods.ParseInteger(BatchFileSettings.IncludeSubmitted)));
             cmLoad.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
@@ -350,7 +350,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            var cmSync = new cCommand(eCommandType.Text, cmd, "");
+            var cmSync = new cCommand(eCommandType.TextStatement, cmd, "");
 
             cDataAccess.GetInstance().ExecuteStatement(cmSync);
         }
@@ -474,7 +474,7 @@ namespace LORLANIX.WinRecs
 
                 if (cmd.Trim().Length > 0)
                 {
-                    var cmVerify = new cCommand(eCommandType.Text, cmd, "");
+                    var cmVerify = new cCommand(eCommandType.TextStatement, cmd, "");
                 
                     using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmVerify))
                     {
@@ -499,7 +499,7 @@ namespace LORLANIX.WinRecs
 
             if (cmd.Trim().Length > 0)
             {
-                var cmVerify = new cCommand(eCommandType.Text, cmd, "");
+                var cmVerify = new cCommand(eCommandType.TextStatement, cmd, "");
                 
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmVerify))
                 {
@@ -593,7 +593,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            var cmDrop = new cCommand(eCommandType.Text, cmd, "");
+            var cmDrop = new cCommand(eCommandType.TextStatement, cmd, "");
 
             cDataAccess.GetInstance().ExecuteStatement(cmDrop);
         }

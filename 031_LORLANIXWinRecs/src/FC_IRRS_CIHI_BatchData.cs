@@ -166,7 +166,7 @@ namespace LORLANIX.WinRecs
             string sql = BatchSummaryInvalidSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -304,7 +304,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+            cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(objCommand);
         }
 
@@ -332,7 +332,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCount01SQL(BatchTempTableName);
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -352,7 +352,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCount02SQL(BatchTempTableName);
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -372,7 +372,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCount03SQL(BatchTempTableName);
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -392,7 +392,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCount04SQL(BatchTempTableName);
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -412,7 +412,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCount05SQL(BatchTempTableName);
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -432,7 +432,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCount06SQL(BatchTempTableName);
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -452,7 +452,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCountInsertSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -472,7 +472,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCountCorrectSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -492,7 +492,7 @@ namespace LORLANIX.WinRecs
             string sql = SetBatchCountUpdateSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -517,7 +517,7 @@ namespace LORLANIX.WinRecs
                 string sql = BatchSummaryInvalidSQL();
                 if (sql.Trim().Length > 0)
                 {
-                    cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+                    cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
                     using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(objCommand))
                     {
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -569,7 +569,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            cCommand objCommand = new cCommand(eCommandType.Text, sql, "");
+            cCommand objCommand = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(objCommand);
         }
 
@@ -772,7 +772,7 @@ namespace LORLANIX.WinRecs
 
             // If EditLibrary is none of these three values, no where clause is added and every row
             // in the table is counted.
-            if (this.BatchFileSettings.EditLibrary == eEditLibrary.All)
+            if (this.BatchFileSettings.EditLibrary == eEditLibrary.Both)
             {
                 sql.Append(" where IsValid = 3 or IsCustomValid = 3 ");
             }
@@ -804,7 +804,7 @@ namespace LORLANIX.WinRecs
             // W3_FileCreateListIRRS by institution, year and period, not through the temp table.
             sql.Append(" where s.IsCorrect = 27092 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand objCommand = new cCommand(eCommandType.ParameterizedText, sql.ToString(), "");
+            cCommand objCommand = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             objCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             // The sizes 4 and 2 limit the year and period values as passed.
             objCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.ClinicYear));
@@ -823,7 +823,7 @@ namespace LORLANIX.WinRecs
             // nothing for rows already filed.
             sql.Append(" where s.IsFileCreate = 27090 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand objCommand = new cCommand(eCommandType.ParameterizedText, sql.ToString(), "");
+            cCommand objCommand = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             objCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             objCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.ClinicYear));
             objCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));

@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
             string sql = BatchSummaryInvalidSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+                cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet dsInvalidCount = cDataAccess.GetInstance().RetrieveStatement(command))
                 {
                     // A non-null result is assumed to have a first table. The count is read from
@@ -294,7 +294,7 @@ namespace LORLANIX.WinRecs
             if (sqlSync.Trim().Length == 0)
                 return;
 
-            cCommand command = new cCommand(eCommandType.SQLStatement, sqlSync, "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sqlSync, "");
             cDataAccess.GetInstance().ExecuteStatement(command);
         }
 
@@ -320,7 +320,7 @@ namespace LORLANIX.WinRecs
                 string sql = BatchSummaryInvalidSQL();
                 if (sql.Trim().Length > 0)
                 {
-                    cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+                    cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
                     using (DataSet dsInvalidCount = cDataAccess.GetInstance().RetrieveStatement(command))
                     {
                         if (dsInvalidCount != null && dsInvalidCount.Tables[0].Rows.Count > 0)
@@ -369,7 +369,7 @@ namespace LORLANIX.WinRecs
             if (sql.Trim().Length == 0)
                 return;
 
-            cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(command);
         }
 

@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
             // values apart from valid = current.
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStatement, sql, "");
+                cCommand cmd = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -335,7 +335,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            cCommand cmd = new cCommand(eCommandType.SQLStatement, sp, "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sp, "");
             cDataAccess.GetInstance().ExecuteStatement(cmd);
         }
 
@@ -412,7 +412,7 @@ namespace LORLANIX.WinRecs
                 String sql = BatchSummaryInvalidSQL();
                 if (sql.Trim().Length > 0)
                 {
-                    cCommand cmd = new cCommand(eCommandType.SQLStatement, sql, "");
+                    cCommand cmd = new cCommand(eCommandType.TextStatement, sql, "");
                     using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
                     {
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -489,7 +489,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            cCommand cmd = new cCommand(eCommandType.SQLStatement, sp, "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sp, "");
             cDataAccess.GetInstance().ExecuteStatement(cmd);
         }
 

@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
             string sql = this.BatchSummaryInvalidSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand dbCommand = new cCommand(eCommandType.SQLStatement, sql, "");
+                cCommand dbCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(dbCommand))
                 {
                     // The count is the first cell of the first row. With no rows, the count stays
@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
             int sequence = cGetNextAbstractNumberNACRS.Execute(this.BatchFileSettings.AbstractNumber, this.BatchFileSettings.InstitutionSystem, this.BatchFileSettings.PeriodDateFrom, this.BatchFileSettings.PeriodDateTo);
 
             string sp = cGetStoredProcedureNameNACRS.Execute("Submit_CIHI1", this.BatchFileSettings.BatchYear);
-            ICommand dbCommand = new cCommand(eCommandType.StoreProcedure, sp, "", 3600);
+            ICommand dbCommand = new cCommand(eCommandType.StoredProcedure, sp, "", 3600);
             dbCommand.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             // The province is the first character of InstitutionDisplay.
             dbCommand.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(this.BatchFileSettings.InstitutionDisplay, 1)));
@@ -282,7 +282,7 @@ namespace LORLANIX.WinRecs
         private void SetBatchRecordList()
         {
             string sp = cGetStoredProcedureNameNACRS.Execute("Submit_Load1", this.BatchFileSettings.BatchYear);
-            cCommand dbCommand = new cCommand(eCommandType.StoreProcedure, sp);
+            cCommand dbCommand = new cCommand(eCommandType.StoredProcedure, sp);
             dbCommand.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, this.BatchTempTableName));
             dbCommand.Parameters.Include(new cParameter("@includeSubmit", ParameterDirection.Input, DbType.Int32, 0, Common.cCommonMethods.ParseInteger(this.BatchFileSettings.IncludeSubmitted)));
             dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
@@ -301,7 +301,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLStatement, sql, "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sql, "");
 
             cDataAccess.GetInstance().ExecuteStatement(dbCommand);
         }
@@ -328,7 +328,7 @@ namespace LORLANIX.WinRecs
             string sql = this.BatchSummarySentSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand dbCommand = new cCommand(eCommandType.SQLText, sql, "");
+                cCommand dbCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
                 dbCommand.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateFrom));
                 dbCommand.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateTo));
@@ -356,7 +356,7 @@ namespace LORLANIX.WinRecs
             string sql = this.BatchSummaryTotalSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand dbCommand = new cCommand(eCommandType.SQLText, sql, "");
+                cCommand dbCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
                 dbCommand.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateFrom));
                 dbCommand.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateTo));
@@ -387,7 +387,7 @@ namespace LORLANIX.WinRecs
                 string sql = this.BatchSummaryInvalidSQL();
                 if (sql.Trim().Length > 0)
                 {   
-                    cCommand dbCommand = new cCommand(eCommandType.SQLStatement, sql, "");
+                    cCommand dbCommand = new cCommand(eCommandType.TextStatement, sql, "");
                     using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(dbCommand))
                     {
                         if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
@@ -444,7 +444,7 @@ namespace LORLANIX.WinRecs
             string sql = this.ClearFileCreateRecordListSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand dbCommand = new cCommand(eCommandType.SQLText, sql, "");
+                cCommand dbCommand = new cCommand(eCommandType.TextStatement, sql, "");
                 dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
                 dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
                 dbCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -461,7 +461,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLStatement, sql, "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sql, "");
 
             cDataAccess.GetInstance().ExecuteStatement(dbCommand);
         }
@@ -570,7 +570,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sb.Append(" where s.IsComplete in (3994,3996,3997) and l.LayoutType = 135 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             dbCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -587,7 +587,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 135 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             dbCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -605,7 +605,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from NACRS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 135 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             dbCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -621,7 +621,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 135 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             dbCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -641,7 +641,7 @@ namespace LORLANIX.WinRecs
             // record.
             sb.Append(" and not exists (select 1 from NACRS_Assessment na where na.RecordID = l.RecordID) ");
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             dbCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             dbCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -665,7 +665,7 @@ namespace LORLANIX.WinRecs
             sb.Append("@batchYear");
             sb.Append(" and BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(this.BatchFileSettings.BatchPeriod));
-            cCommand dbCommand = new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
 
             return dbCommand;
@@ -705,7 +705,7 @@ namespace LORLANIX.WinRecs
             sb.Append(this.BatchRecordCount);
             sb.Append(")");
 
-            cCommand dbCommand = new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            cCommand dbCommand = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             dbCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
 
             return dbCommand;

@@ -140,7 +140,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         var sql = this.BatchSummaryInvalidSQL();
         if (sql.Trim().Length > 0)
         {
-            var command = new cCommand(eCommandType.Text, sql);
+            var command = new cCommand(eCommandType.TextStatement, sql);
 
             using (var aDataSet = cDataAccess.GetInstance().RetrieveStatement(command))
             {
@@ -348,7 +348,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
             return;
         }
 
-        var command = new cCommand(eCommandType.Text, sql);
+        var command = new cCommand(eCommandType.TextStatement, sql);
         cDataAccess.GetInstance().ExecuteStatement(command);
     }
 
@@ -381,7 +381,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
             var sql = this.BatchSummaryInvalidSQL();
             if (sql.Trim().Length > 0)
             {
-                var command = new cCommand(eCommandType.Text, sql);
+                var command = new cCommand(eCommandType.TextStatement, sql);
 
                 using (var dataSet = cDataAccess.GetInstance().RetrieveStatement(command))
                 {
@@ -420,7 +420,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
 
         if (sql.Trim().Length > 0)
         {
-            var command = new cCommand(eCommandType.ParameterizedText, sql);
+            var command = new cCommand(eCommandType.ParameterizedQuery, sql);
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -437,7 +437,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
             return;
         }
 
-        var command = new cCommand(eCommandType.Text, sql);
+        var command = new cCommand(eCommandType.TextStatement, sql);
         cDataAccess.GetInstance().ExecuteStatement(command);
     }
 
@@ -521,7 +521,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
         sb.Append(" where l.LayoutType = 138 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        var command = new cCommand(eCommandType.ParameterizedText, sb.ToString());
+        var command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
         command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
         command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
         command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -537,7 +537,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         sb.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
         sb.Append(" where l.LayoutType = 138 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        var command = new cCommand(eCommandType.ParameterizedText, sb.ToString());
+        var command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
         command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
         command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
         command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -556,7 +556,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         sb.Append(CoreController.CoreControlDetail.User.UserID);
         sb.Append(" from W3_FileCreateRecordList where LayoutType = 138 and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
 
-        var command = new cCommand(eCommandType.ParameterizedText, sb.ToString());
+        var command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
         command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
         command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
         command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -596,7 +596,7 @@ public partial class FC_NACRS2_CIHI_CorrectDeleteData : UserControl
         sb.Append(BatchRecordCount);
         sb.Append(")");
 
-        var command = new cCommand(eCommandType.ParameterizedText, sb.ToString());
+        var command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString());
         command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
 
         return command;

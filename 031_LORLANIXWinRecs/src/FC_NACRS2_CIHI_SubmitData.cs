@@ -116,7 +116,7 @@ namespace LORLANIX.WinRecs
             string cmdText = this.BatchSummaryInvalidSQL();
             if (cmdText.Trim().Length > 0)
             {
-                ICommand cmd = new cCommand(eCommandType.SQLStatement, cmdText, "");
+                ICommand cmd = new cCommand(eCommandType.TextStatement, cmdText, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
                 {
                     // A null result or an empty table leaves the count at 0, which is set before
@@ -277,7 +277,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            ICommand cmd = new cCommand(eCommandType.SQLStatement, cmdText, "");
+            ICommand cmd = new cCommand(eCommandType.TextStatement, cmdText, "");
             cDataAccess.GetInstance().ExecuteStatement(cmd);
         }
 
@@ -351,7 +351,7 @@ namespace LORLANIX.WinRecs
                 string cmdText = this.BatchSummaryInvalidSQL();
                 if (cmdText.Trim().Length > 0)
                 {
-                    ICommand cmd = new cCommand(eCommandType.SQLStatement, cmdText, "");
+                    ICommand cmd = new cCommand(eCommandType.TextStatement, cmdText, "");
                     using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
                     {
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -413,7 +413,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            ICommand cmd = new cCommand(eCommandType.SQLStatement, cmdText, "");
+            ICommand cmd = new cCommand(eCommandType.TextStatement, cmdText, "");
             cDataAccess.GetInstance().ExecuteStatement(cmd);
         }
 
@@ -588,7 +588,7 @@ namespace LORLANIX.WinRecs
             cmdText.Append(cCommonMethods.ParseInteger(this.BatchFileSettings.BatchYear));
             cmdText.Append(" and BatchPeriod = ");
             cmdText.Append(cCommonMethods.FormatVarchar(this.BatchFileSettings.BatchPeriod));
-            return new cCommand(eCommandType.SQLStatement, cmdText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, cmdText.ToString(), "");
         }
 
         private ICommand CommandFileCreateAudit()
@@ -626,7 +626,7 @@ namespace LORLANIX.WinRecs
             // caller has to set BatchRecordCount before calling BatchRecordCommands.
             cmdText.Append(this.BatchRecordCount);
             cmdText.Append(")");
-            return new cCommand(eCommandType.SQLStatement, cmdText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, cmdText.ToString(), "");
         }
 
         /// <summary>

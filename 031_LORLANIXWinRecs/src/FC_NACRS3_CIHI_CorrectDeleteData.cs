@@ -155,7 +155,7 @@ namespace LORLANIX.WinRecs {
 			this.CountInvalid = 0;
 			string stmt = BatchSummaryInvalidSQL();
 			if (stmt.Trim().Length > 0) {
-				ICommand command = new cCommand(eCommandType.SQLStatement, stmt, "");
+				ICommand command = new cCommand(eCommandType.TextStatement, stmt, "");
 				using (System.Data.DataSet dta = cDataAccess.GetInstance().RetrieveStatement(command)) {
 					if (dta != null && dta.Tables[0].Rows.Count > 0) {
 						this.CountInvalid = cCommonMethods.ParseInteger(dta.Tables[0].Rows[0][0].ToString());
@@ -396,7 +396,7 @@ namespace LORLANIX.WinRecs {
 			if (stmt.Trim().Length == 0) {
 				return;
 			}
-			cCommand cmd = new cCommand(eCommandType.SQLStatement, stmt, "");
+			cCommand cmd = new cCommand(eCommandType.TextStatement, stmt, "");
 			cDataAccess.GetInstance().ExecuteStatement(cmd);
 		}
 
@@ -422,7 +422,7 @@ namespace LORLANIX.WinRecs {
 			this.CountCorrectCJRR = 0;
 			string stmt = BatchRecordListCJRRCSQL();
 			if (stmt.Trim().Length > 0) {
-				cCommand cmd = new cCommand(eCommandType.SQLStatement, stmt, "");
+				cCommand cmd = new cCommand(eCommandType.TextStatement, stmt, "");
 				using (System.Data.DataSet dta = cDataAccess.GetInstance().RetrieveStatement(cmd)) {
 					if (dta != null && dta.Tables[0].Rows.Count > 0) {
 						this.CountCorrectCJRR = cCommonMethods.ParseInteger(dta.Tables[0].Rows[0][0].ToString());
@@ -442,7 +442,7 @@ namespace LORLANIX.WinRecs {
 			this.CountDeleteCJRR = 0;
 			string stmt = BatchRecordListCJRRDSQL();
 			if (stmt.Trim().Length > 0) {
-				cCommand cmd = new cCommand(eCommandType.SQLStatement, stmt, "");
+				cCommand cmd = new cCommand(eCommandType.TextStatement, stmt, "");
 				using (System.Data.DataSet dta = cDataAccess.GetInstance().RetrieveStatement(cmd)) {
 					if (dta != null && dta.Tables[0].Rows.Count > 0) {
 						this.CountDeleteCJRR = cCommonMethods.ParseInteger(dta.Tables[0].Rows[0][0].ToString());
@@ -465,7 +465,7 @@ namespace LORLANIX.WinRecs {
 			if (!this.BatchFileSettings.CompleteReVerify) {
 				string stmt = BatchSummaryInvalidSQL();
 				if (stmt.Trim().Length > 0) {
-					cCommand cmd = new cCommand(eCommandType.SQLStatement, stmt, "");
+					cCommand cmd = new cCommand(eCommandType.TextStatement, stmt, "");
 					using (System.Data.DataSet dta = cDataAccess.GetInstance().RetrieveStatement(cmd)) {
 						if (dta != null && dta.Tables[0].Rows.Count > 0) {
 							this.CountVerify = cCommonMethods.ParseInteger(dta.Tables[0].Rows[0][0].ToString());
@@ -493,7 +493,7 @@ namespace LORLANIX.WinRecs {
 			if (this.CountCorrectCJRR > 0) {
 				string stmt = BatchSummaryInvalidCJRRSQL();
 				if (stmt.Trim().Length > 0) {
-					ICommand command = new cCommand(eCommandType.SQLStatement, stmt, "");
+					ICommand command = new cCommand(eCommandType.TextStatement, stmt, "");
 					using (System.Data.DataSet dta = cDataAccess.GetInstance().RetrieveStatement(command)) {
 						if (dta != null && dta.Tables[0].Rows.Count > 0) {
 							this.CountInvalidCJRR = cCommonMethods.ParseInteger(dta.Tables[0].Rows[0][0].ToString());
@@ -546,7 +546,7 @@ namespace LORLANIX.WinRecs {
 			if (stmt.Trim().Length == 0) {
 				return;
 			}
-			cCommand cmd = new cCommand(eCommandType.SQLStatement, stmt, "");
+			cCommand cmd = new cCommand(eCommandType.TextStatement, stmt, "");
 			cDataAccess.GetInstance().ExecuteStatement(cmd);
 		}
 

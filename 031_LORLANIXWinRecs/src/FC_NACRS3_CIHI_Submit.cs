@@ -181,7 +181,7 @@ namespace LORLANIX.WinRecs
             
             // The edit library combo stays disabled when the edit engine is disabled.
             // btnClear_Click applies this again after re-enabling the controls.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NONE)
                 cboEditLibrary.Enabled = false;
 	    }
 
@@ -320,7 +320,7 @@ namespace LORLANIX.WinRecs
             // again instead of prompting.
             AlreadyReverify = false;
             EnableSettingControls(true);
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NONE)
                 cboEditLibrary.Enabled = false;
 
             OnFileSettingsReset();

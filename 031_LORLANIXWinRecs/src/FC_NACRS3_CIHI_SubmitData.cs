@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
             String sql = BatchSummaryInvalidSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+                cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -325,7 +325,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(command);
         }
 
@@ -347,7 +347,7 @@ namespace LORLANIX.WinRecs
             String sql = BatchRecordListCJRRSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+                cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -406,7 +406,7 @@ namespace LORLANIX.WinRecs
             // Without grouper permission the count is -1 and the label shows n/a.
             // CheckBatchRecordCount only prompts when the count is above zero, so -1 skips the
             // grouper prompt.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.None)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CMG_Grouper == eCDKeyPermission.NONE)
             {
                 CountGrouper = -1;
                 lblCountGrouper.Text = "n/a";
@@ -446,7 +446,7 @@ namespace LORLANIX.WinRecs
                 String sql = BatchSummaryInvalidSQL();
                 if (sql.Trim().Length > 0)
                 {
-                    cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+                    cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
                     using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command))
                     {
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -473,7 +473,7 @@ namespace LORLANIX.WinRecs
                 String sql = BatchSummaryInvalidCJRRSQL();
                 if (sql.Trim().Length > 0)
                 {
-                    cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+                    cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
                     using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(command))
                     {
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -549,7 +549,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            cCommand command = new cCommand(eCommandType.SQLStatement, sql, "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(command);
         }
 

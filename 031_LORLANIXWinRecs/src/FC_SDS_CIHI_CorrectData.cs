@@ -206,7 +206,7 @@ namespace LORLANIX.WinRecs
 		{
 			// The procedure name depends on BatchYear.
 			string commandText = cGetStoredProcedureNameSDS.Execute("Correct_CIHI", BatchFileSettings.BatchYear);
-			ICommand command = new cCommand(eCommandType.Procedure, commandText, "", 3600);
+			ICommand command = new cCommand(eCommandType.StoredProcedure, commandText, "", 3600);
 			command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
 			// The province is the first character of InstitutionDisplay, so "A123" gives "A".
 			command.Parameters.Include(new cParameter("@province", ParameterDirection.Input, DbType.String, 1, cCommonMethods.Left(BatchFileSettings.InstitutionDisplay, 1)));
@@ -220,7 +220,7 @@ namespace LORLANIX.WinRecs
 		public DataSet GetBatchFileContentMADE()
 		{
 			string commandText = cGetStoredProcedureNameSDS.Execute("Correct_MADE", BatchFileSettings.BatchYear);
-			ICommand command = new cCommand(eCommandType.Procedure, commandText, "", 3600);
+			ICommand command = new cCommand(eCommandType.StoredProcedure, commandText, "", 3600);
 			command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
 			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -324,7 +324,7 @@ namespace LORLANIX.WinRecs
 		private void SetBatchRecordList()
 		{
 			string commandText = cGetStoredProcedureNameSDS.Execute("Correct_Load", BatchFileSettings.BatchYear);
-			cCommand cCommand = new cCommand(eCommandType.Procedure, commandText);
+			cCommand cCommand = new cCommand(eCommandType.StoredProcedure, commandText);
 			cCommand.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
 			cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cCommand.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.DateFrom));
@@ -355,7 +355,7 @@ namespace LORLANIX.WinRecs
 			// Remain becomes 0.
 			CountCompleteBatch = CountCurrentBatch;
 			string commandText = cGetStoredProcedureNameSDS.Execute("Correct_FullCount", BatchFileSettings.BatchYear);
-			cCommand cCommand = new cCommand(eCommandType.Procedure, commandText);
+			cCommand cCommand = new cCommand(eCommandType.StoredProcedure, commandText);
 			cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cCommand.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.DateFrom));
 			cCommand.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.DateTo));

@@ -367,7 +367,7 @@ namespace LORLANIX.WinRecs
             if (sql.Trim().Length == 0)
                 return;
 
-            ICommand cmd = new cCommand(eCommandType.SQLText, sql, "");
+            ICommand cmd = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(cmd);
         }
 
@@ -413,7 +413,7 @@ namespace LORLANIX.WinRecs
             sql.Append(BatchRecordCount);                                                                   //Record Count
             sql.Append(")");
 
-            return new cCommand(eCommandType.SQLText, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         /// <summary>
@@ -443,7 +443,7 @@ namespace LORLANIX.WinRecs
             sql.Append(BatchRecordCount);                                                                   //Record Count
             sql.Append(")");
 
-            return new cCommand(eCommandType.SQLText, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
         #endregion Command maintenance
 

@@ -186,7 +186,7 @@ namespace LORLANIX.WinRecs {
             }
 
             // Only reached when the list is non-empty, because of the early return above.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NONE)
                 cboEditLibrary.Enabled = false;
         }
 
@@ -317,7 +317,7 @@ namespace LORLANIX.WinRecs {
             EnableSettingControls(true);
 
             // Re-applies the edit engine restriction that the blanket enable above just lifted.
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.EditEngine == eCDKeyPermission.NONE)
                 this.cboEditLibrary.Enabled = false;
 
             this.OnFileSettingsReset();

@@ -9,7 +9,6 @@ using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
-using LORLANIX.ClientInterfaces.Pluginable;
 
 namespace LORLANIX.WinRecs
 {

@@ -3,11 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
-using LORLANIX.Global;
 using System.Net.WebSockets;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.InterfaceClasses;
-using LORLANIX.CoreController;
 using LORLANIX.ModuleManagement;
 using LORLANIX.Tools;
 

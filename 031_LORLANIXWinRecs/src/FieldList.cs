@@ -4,19 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 
-using DataAccessLayer;
 
 using Xceed.UI;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ShortcutBar;
 using Xceed.SmartUI.Controls.OutlookShortcutBar;
-using Xceed.SmartUI.Controls.ButtonBar;
-using Xceed.SmartUI.Controls.OutlookBar;
-using Xceed.SmartUI.Controls.RichEditor;
-using Xceed.SmartUI.Controls.TreeExplorer;
-using Xceed.Utils.Images;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
@@ -28,10 +21,6 @@ using LORLANIX.ModuleManagement;
 using LORLANIX.Tools;
 using LORLANIX.DynamicLoad;
 
-using DT = LORLANIX.Utility.cDateTimeUtility;
-using FU = LORLANIX.Utility.cFileUtility;
-using IU = LORLANIX.Utility.cImageUtility;
-using SU = LORLANIX.Utility.cStringUtility;
 
 namespace LORLANIX.WinRecs
 {
@@ -125,7 +114,7 @@ namespace LORLANIX.WinRecs
                 return;
 
             // Group fields are left out here; GroupList turns them into toolbar buttons.
-            if (field.FieldDetail.GroupType == eGroupType.None)
+            if (field.FieldDetail.GroupType == eGroupType.NONE)
             {
                 AddFieldListItem(field);
             }

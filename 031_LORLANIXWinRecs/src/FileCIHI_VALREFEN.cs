@@ -6,6 +6,7 @@ using Xceed.UI;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.FileCreate;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -369,9 +370,9 @@ namespace LORLANIX.WinRecs
 			this.winButton1 = new Xceed.Editors.WinButton();
 			this.wbtnCheckLocks = new Xceed.Editors.WinButton();
 			this.wbtnClearLocks = new Xceed.Editors.WinButton();
-			this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibClinicYear = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibClinicYear = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.label1 = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.wcboInstitutionNumber)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.wcboInstitutionNumber.DropDownControl)).BeginInit();

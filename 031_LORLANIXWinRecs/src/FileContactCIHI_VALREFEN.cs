@@ -5,13 +5,12 @@ using Xceed.Editors;
 using Xceed.Grid;
 
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Classes;
 using LORLANIX.DataAccess;
 using LORLANIX.Common;
 using LORLANIX.Tools;
 using LORLANIX.Utility;
-using LORLANIX.Controls;
 using LORLANIX.FileCreate;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -5,6 +5,7 @@ using LORLANIX.Common;
 using LORLANIX.FileCreate;
 using Xceed.Editors;
 using Xceed.UI;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

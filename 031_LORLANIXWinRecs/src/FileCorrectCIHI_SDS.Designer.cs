@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class FileCorrectCIHI_SDS
@@ -59,8 +60,8 @@ namespace LORLANIX.WinRecs
             this.lblCompleteReverify = new System.Windows.Forms.Label();
             this.wcboBatchPeriod = new Xceed.Editors.WinComboBox();
             this.winButton1 = new Xceed.Editors.WinButton();
-            this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.wcboCareType = new Xceed.Editors.WinComboBox();
             this.winButton3 = new Xceed.Editors.WinButton();
             this.lblCareType = new System.Windows.Forms.Label();

@@ -9,6 +9,7 @@ using LORLANIX.Utility;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Tools;
 using LORLANIX.FileCreate;
+using LORLANIX.WinRecs.EditEngineControls;
 
 
 namespace LORLANIX.WinRecs

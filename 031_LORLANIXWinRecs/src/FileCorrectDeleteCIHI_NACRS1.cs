@@ -6,6 +6,7 @@ using System.Linq;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.FileCreate;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -29,8 +30,8 @@ namespace LORLANIX.WinRecs
         private global::Xceed.Editors.WinButton winButton1;
         private global::Xceed.Editors.WinButton wbtnCheckLocks;
         private global::Xceed.Editors.WinButton wbtnClearLocks;
-        private global::LORLANIX.WinRecs.MaintenanceInputBox mibDateTo;
-        private global::LORLANIX.WinRecs.MaintenanceInputBox mibDateFrom;
+        private global::LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDateTo;
+        private global::LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDateFrom;
         private Xceed.Editors.WinComboBox wcboCareType;
         private Xceed.Editors.WinButton winButton3;
         private System.Windows.Forms.Label lblCareType;        
@@ -379,8 +380,8 @@ namespace LORLANIX.WinRecs
             this.winButton1 = new Xceed.Editors.WinButton();
             this.wbtnCheckLocks = new global::Xceed.Editors.WinButton();
             this.wbtnClearLocks = new global::Xceed.Editors.WinButton();
-            this.mibDateTo = new global::LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateFrom = new global::LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDateTo = new global::LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateFrom = new global::LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.wcboCareType = new Xceed.Editors.WinComboBox();
             this.winButton3 = new Xceed.Editors.WinButton();
             this.lblCareType = new System.Windows.Forms.Label();

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Xceed.Editors;
 using Xceed.UI;
 using Xceed.SmartUI;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

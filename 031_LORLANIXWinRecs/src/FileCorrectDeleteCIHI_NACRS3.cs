@@ -4,6 +4,7 @@ using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.FileCreate;
 using Xceed.UI;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

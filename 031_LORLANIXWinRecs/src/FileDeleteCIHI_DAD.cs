@@ -17,6 +17,7 @@ using LORLANIX.Utils.Logging;
 using LORLANIX.ClassInterfaces;
 
 using static LORLANIX.Common.cCommonMethods;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs	
 {
@@ -552,8 +553,8 @@ namespace LORLANIX.WinRecs
             this.wcboCareType = new Xceed.Editors.WinComboBox();
             this.winButton3 = new Xceed.Editors.WinButton();
             this.lblCareType = new System.Windows.Forms.Label();
-            this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             ((System.ComponentModel.ISupportInitialize)(this.wcboInstitutionNumber)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.wcboInstitutionNumber.DropDownControl)).BeginInit();
             this.wcboInstitutionNumber.SuspendLayout();

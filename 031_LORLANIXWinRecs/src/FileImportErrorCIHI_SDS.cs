@@ -5,9 +5,6 @@ using LORLANIX.ClientInterfaces.Plugin;
 
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
-using LORLANIX.DataAccess.Process;
-using LORLANIX.DataGlobal;
-using LORLANIX.Instantiator;
 using LORLANIX.EditsRules;
 
 namespace LORLANIX.WinRecs

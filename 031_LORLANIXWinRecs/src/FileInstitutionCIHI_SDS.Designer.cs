@@ -4,7 +4,7 @@ using LORLANIX.Common;
 using Xceed.UI;
 using Xceed.Editors;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonGrid;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs;
 
@@ -36,32 +36,32 @@ partial class FileInstitutionCIHI_SDS
 	/// </summary>
 	private void InitializeComponent()
 	{
-		this.mibSDSinstitutionNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
+		this.mibSDSinstitutionNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 		this.lblDaySurgeryInstitutionNumber = new System.Windows.Forms.Label();
-		this.mibNACRSDSIndicator = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibeCHAPPeerGroup = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibFrenchEditFlag = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibBedSize = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSecondaryContactEmailAddress = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSecondaryContactPhoneExt = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSecondaryContactPhoneNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSecondaryContactName = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibPrimaryContactEmailAddress = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibPrimaryContactExt = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibPrimaryContactPhoneNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibPrimaryContactName = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibMailingPostalCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibMailingProvince = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibMailingCity = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibMailingStreetAddress2 = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibMailingStreetAddress1 = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSitePostalCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSiteProvince = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSiteCity = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSiteStreetAddress2 = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibSiteStreetAddress1 = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibFiscalYear = new LORLANIX.WinRecs.MaintenanceInputBox();
-		this.mibReportingFacilityProvinceTerritory = new LORLANIX.WinRecs.MaintenanceInputBox();
+		this.mibNACRSDSIndicator = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibeCHAPPeerGroup = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibFrenchEditFlag = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibBedSize = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSecondaryContactEmailAddress = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSecondaryContactPhoneExt = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSecondaryContactPhoneNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSecondaryContactName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibPrimaryContactEmailAddress = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibPrimaryContactExt = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibPrimaryContactPhoneNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibPrimaryContactName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibMailingPostalCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibMailingProvince = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibMailingCity = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibMailingStreetAddress2 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibMailingStreetAddress1 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSitePostalCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSiteProvince = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSiteCity = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSiteStreetAddress2 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibSiteStreetAddress1 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibFiscalYear = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+		this.mibReportingFacilityProvinceTerritory = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 		this.lblECHAPPeerGroup = new System.Windows.Forms.Label();
 		this.lblNACRSDSIndicator = new System.Windows.Forms.Label();
 		this.lblFrenchEditFlag = new System.Windows.Forms.Label();

@@ -1,10 +1,10 @@
 using System;
 using Xceed.Editors;
 using Xceed.UI;
-using Xceed.SmartUI.Controls.ButtonGrid;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utils;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Controller;
 using LORLANIX.Common;
 using LORLANIX.FileCreate;
 

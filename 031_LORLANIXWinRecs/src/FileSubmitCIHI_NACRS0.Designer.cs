@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs {
     partial class FileSubmitCIHI_NACRS0 {
         /// <summary> 
@@ -42,8 +43,8 @@ namespace LORLANIX.WinRecs {
             this.wcboEditLibrary = new Xceed.Editors.WinComboBox();
             this.winButton4 = new Xceed.Editors.WinButton();
             this.lblEditLibrary = new System.Windows.Forms.Label();
-            this.mibDateFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDateTo = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDateFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDateTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.wcboCareType = new Xceed.Editors.WinComboBox();
             this.winButton3 = new Xceed.Editors.WinButton();
             this.lblCareType = new System.Windows.Forms.Label();

@@ -1,4 +1,4 @@
-using LORLANIX.Windows;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

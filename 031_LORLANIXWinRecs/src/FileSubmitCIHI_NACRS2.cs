@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using LORLANIX.Common;
 using LORLANIX.FileCreate;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Windows;
 using LORLANIX.Tools;
 
 namespace LORLANIX.WinRecs

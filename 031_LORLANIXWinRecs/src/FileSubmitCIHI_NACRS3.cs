@@ -10,6 +10,7 @@ using LORLANIX.FileCreate;
 using LORLANIX.Tools;
 using LORLANIX.Utility;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs;
 

@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
         {
             // Only fields that are stored in a table, not grouped, and not System, Resource or
             // Denied access are offered.
-            if ((field.FieldDetail.TableName.Length > 0) && (field.FieldDetail.AccessLevel != eAccessLevel.System) && (field.FieldDetail.AccessLevel != eAccessLevel.Resource) && (field.FieldDetail.AccessLevel != eAccessLevel.Denied) && (field.FieldDetail.GroupType == eGroupType.None))
+            if ((field.FieldDetail.TableName.Length > 0) && (field.FieldDetail.AccessLevel != eAccessLevel.System) && (field.FieldDetail.AccessLevel != eAccessLevel.Resource) && (field.FieldDetail.AccessLevel != eAccessLevel.Denied) && (field.FieldDetail.GroupType == eGroupType.NONE))
             {
                 AddFieldListItem(field);
             }

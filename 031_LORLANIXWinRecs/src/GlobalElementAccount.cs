@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Utils.Logging;
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     /// <summary>

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.OutlookShortcutBar;
 
-using DataAccessLayer;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
@@ -19,10 +18,6 @@ using LORLANIX.ModuleManagement;
 using LORLANIX.Tools;
 using LORLANIX.DynamicLoad;
 
-using DT = LORLANIX.Utility.cDateTimeUtility;
-using FU = LORLANIX.Utility.cFileUtility;
-using IU = LORLANIX.Utility.cImageUtility;
-using SU = LORLANIX.Utility.cStringUtility;
 
 namespace LORLANIX.WinRecs
 {
@@ -152,7 +147,7 @@ namespace LORLANIX.WinRecs
             {
                 case eGroupType.CollapsiblePanel:
                 case eGroupType.Subheader:
-                case eGroupType.Header:
+                case eGroupType.HEADER:
                     AddHeaderTool(field);
                     break;
             }

@@ -11,7 +11,6 @@ using Xceed;
 using Xceed.UI;
 using Xceed.Editors;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonPanel;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.BatchInterchange;
@@ -164,7 +163,7 @@ namespace LORLANIX.WinRecs
             gridControl.Columns.Clear();
 
             // When no record is loaded, the grid is left empty after clearing.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
             SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSizeNonEdit)));
 
@@ -222,7 +221,7 @@ namespace LORLANIX.WinRecs
             column.CanBeSorted = false;
             // Hidden fields still get a column, so a column exists for every field that has Write
             // access.
-            column.Visible = (field.FieldDetail.FieldVisible == eFieldVisible.Yes);
+            column.Visible = (field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE);
 
             gridControl.Columns.Add(column);
         }
@@ -241,7 +240,7 @@ namespace LORLANIX.WinRecs
 
                     if (fieldElement != null)
                     {
-                        cell.Value = fieldElement[eFieldValueKey.CurlD];
+                        cell.Value = fieldElement[eFieldValueKey.System];
                         cell.Tag = fieldElement;
                     }
                 }
@@ -258,7 +257,7 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
             gridControl.Columns.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
             SetFontSize(cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSizeNonEdit)));
 
@@ -312,7 +311,7 @@ namespace LORLANIX.WinRecs
             gridControl.DataRows.Clear();
 
             // Also checked here because FillV clears the rows itself and can be called on its own.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
             foreach (IField field in Module.Fields.GetFieldGroup(38001))
             {
@@ -364,9 +363,9 @@ namespace LORLANIX.WinRecs
             dataRow.Cells[0].BackColor = SystemColors.ButtonFace;
             dataRow.Cells[0].Value = field.FieldDetail.UserHeader;
             dataRow.Cells[1].BackColor = SystemColors.Window;
-            dataRow.Cells[1].Value = fieldElement[eFieldValueKey.CurlForm];
+            dataRow.Cells[1].Value = fieldElement[eFieldValueKey.System];
             // Rows for hidden fields are created but not shown.
-            dataRow.Visible = (field.FieldDetail.FieldVisible == eFieldVisible.Yes);
+            dataRow.Visible = (field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE);
 
             dataRow.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
             dataRow.EndEdit();

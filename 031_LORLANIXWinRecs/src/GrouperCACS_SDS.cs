@@ -259,7 +259,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = ((IField)cell.ParentColumn.Tag).FieldElements[1];
                     if (fieldElement is not null)
                     {
-                        cell.Value = fieldElement[eFieldValueKey.ValueValue];
+                        cell.Value = fieldElement[eFieldValueKey.System];
                         cell.Tag = fieldElement;
                     }
                 }
@@ -373,9 +373,9 @@ namespace LORLANIX.WinRecs
             row.Cells[COL_VALUE].BackColor = SystemColors.Window;
             // The vertical layout shows the display value, while the horizontal layout shows the
             // stored value.
-            row.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.ValueDisplay];
+            row.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.Display];
             // Hidden fields still get a row, but it is not visible.
-            row.Visible = (field.FieldDetail.FieldVisible == eFieldVisible.Visible);
+            row.Visible = (field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE);
             row.HeightChanged += new System.EventHandler(gridControl_DataRow_HeightChanged);
             row.EndEdit();
         }

@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
 
             // if the user doesnt have the HIG CD key or the profile element is not on 
             // hide the HIG radio button
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper == eCDKeyPermission.Denied
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper == eCDKeyPermission.NONE
                 || (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) != "ON" &&
                 this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) != "5"))
             {
@@ -252,7 +252,7 @@ namespace LORLANIX.WinRecs
             this.gridControlCMG.DataRows.Clear();
             this.gridControlCMG.Columns.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -291,7 +291,7 @@ namespace LORLANIX.WinRecs
             AddRowH();
 
             // If user dont have the HIG cd key and if user profile is not turned on, will stay in the original function
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.Denied  
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NONE  
                 && (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "ON" ||
                 this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "5"))
             {
@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void AddColumnH(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.ReadOnly)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
             {
                 return;
             }
@@ -350,7 +350,7 @@ namespace LORLANIX.WinRecs
             column.CanBeGrouped = false;
             column.CanBeSorted = false;
 
-            column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Yes;
+            column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
 
             this.gridControlCMG.Columns.Add(column);
 
@@ -369,7 +369,7 @@ namespace LORLANIX.WinRecs
             column.CanBeGrouped = false;
             column.CanBeSorted = false;
 
-            column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Yes;
+            column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
 
             this.gridControlHIG.Columns.Add(column);
         }
@@ -387,7 +387,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = ((IField)dataCell.ParentColumn.Tag).FieldElements[1];
                     if (fieldElement != null)
                     {
-                        dataCell.Value = fieldElement[eFieldValueKey.cValue2];
+                        dataCell.Value = fieldElement[eFieldValueKey.System];
                         // The element is kept on the cell so handlers reached from the cell can
                         // find the field element behind it.
                         dataCell.Tag = fieldElement;
@@ -417,7 +417,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = ((IField)dataCell.ParentColumn.Tag).FieldElements[1];
                     if (fieldElement != null)
                     {
-                        dataCell.Value = fieldElement[eFieldValueKey.cValue2];
+                        dataCell.Value = fieldElement[eFieldValueKey.System];
                         dataCell.Tag = fieldElement;
                     }
                 }
@@ -449,7 +449,7 @@ namespace LORLANIX.WinRecs
             this.gridControlHIG.DataRows.Clear();
             this.gridControlHIG.Columns.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -554,7 +554,7 @@ namespace LORLANIX.WinRecs
         {
             this.gridControlCMG.DataRows.Clear();
 
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -569,7 +569,7 @@ namespace LORLANIX.WinRecs
                 AddRowV(field);
             }
 
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.Denied
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey.HIG_Grouper != eCDKeyPermission.NONE
                 && (this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "ON" ||
                     this.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.cHIG_Grouper_Data_and_Code_Row) == "5"))
             {
@@ -588,7 +588,7 @@ namespace LORLANIX.WinRecs
         {
 
 
-            if (field.FieldDetail.AccessLevel != eAccessLevel.ReadOnly)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
             {
                 return;
             }
@@ -619,11 +619,11 @@ namespace LORLANIX.WinRecs
             dataRow.Cells[COL_HEADER].Value = field.FieldDetail.UserHeader;
 
             dataRow.Cells[COL_VALUE].BackColor = SystemColors.Window;
-            dataRow.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.cValue3];
+            dataRow.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.System];
 
             // Hidden fields still get a row but it is not visible. This keeps the row set the same
             // whatever the field visibility.
-            dataRow.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Yes;
+            dataRow.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
 
             dataRow.HeightChanged += new EventHandler(this.gridControl_DataRow_HeightChanged);
 
@@ -632,7 +632,7 @@ namespace LORLANIX.WinRecs
 
         private void AddRowV_HIG(IField field)
         {
-            if (field.FieldDetail.AccessLevel != eAccessLevel.ReadOnly)
+            if (field.FieldDetail.AccessLevel != eAccessLevel.Visible)
             {
                 return;
             }
@@ -659,9 +659,9 @@ namespace LORLANIX.WinRecs
             dataRow.Cells[COL_HEADER].Value = field.FieldDetail.UserHeader;
 
             dataRow.Cells[COL_VALUE].BackColor = SystemColors.Window;
-            dataRow.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.cValue3];
+            dataRow.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.System];
 
-            dataRow.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Yes;
+            dataRow.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
 
             dataRow.HeightChanged += new EventHandler(this.gridControl_DataRow_HeightChanged);
 

@@ -240,7 +240,7 @@ namespace LORLANIX.WinRecs
 						{
 							// Horizontal mode shows FORMATTEDVALUE, while vertical mode shows
 							// DISPLAYVALUE.
-							cell.Value = fieldElement[eFieldValueKey.FORMATTEDVALUE];
+							cell.Value = fieldElement[eFieldValueKey.System];
 							cell.Tag = fieldElement;
 						}
                 }
@@ -373,7 +373,7 @@ namespace LORLANIX.WinRecs
 			
 			//Value cell
 			row.Cells[COL_VALUE].BackColor = System.Drawing.SystemColors.Window;
-			row.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.DISPLAYVALUE];
+			row.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.Display];
 
 			row.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 			row.EndEdit();

@@ -252,7 +252,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = (cell.ParentColumn.Tag as IField).FieldElements[1];
                     if (fieldElement != null)
                     {
-                        cell.Value = fieldElement[eFieldValueKey.BestValue];
+                        cell.Value = fieldElement[eFieldValueKey.System];
                         cell.Tag = fieldElement;  //Pass Field element to textbox for saving.
                     }
                 }
@@ -399,7 +399,7 @@ namespace LORLANIX.WinRecs
             row.Cells[COL_HEADER].Value = field.FieldDetail.UserHeader;
 
             row.Cells[COL_VALUE].BackColor = SystemColors.Window;
-            row.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.DisplayValue];
+            row.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.Display];
 
             // the ability to change row height
             row.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);

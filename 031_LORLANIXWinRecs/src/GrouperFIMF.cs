@@ -214,7 +214,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement el = ((IField)cell.ParentColumn.Tag).FieldElements[1];
                     if (el != null)
                     {
-                        cell.Value = el[eFieldValueKey.ViewData];
+                        cell.Value = el[eFieldValueKey.System];
                         cell.Tag = el;
                     }
                 }
@@ -331,7 +331,7 @@ namespace LORLANIX.WinRecs
             row.Cells[1].BackColor = SystemColors.Window; //normal mini detail
             // The vertical layout shows description data, while the horizontal layout shows view
             // data.
-            row.Cells[1].Value = el[eFieldValueKey.DescriptionData];
+            row.Cells[1].Value = el[eFieldValueKey.System];
 
             //event to resize fields
             row.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);

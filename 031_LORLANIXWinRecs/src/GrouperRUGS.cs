@@ -271,7 +271,7 @@ namespace LORLANIX.WinRecs
       column.CanBeGrouped = false;
       column.CanBeSorted = false;
       // Hidden fields still get a column, so their values remain in the row but are not shown.
-      column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Visible;
+      column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
       this.gridControlRUG44.Columns.Add(column);
 
 
@@ -286,7 +286,7 @@ namespace LORLANIX.WinRecs
       column.ReadOnly = true;
       column.CanBeGrouped = false;
       column.CanBeSorted = false;
-      column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Visible;
+      column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
       this.gridControlRUG34.Columns.Add(column);
 
     }
@@ -304,7 +304,7 @@ namespace LORLANIX.WinRecs
           IFieldElement fe = (cell.ParentColumn.Tag as IField).FieldElements[1];
           if(fe != null)
           {
-            cell.Value = fe[eFieldValueKey.Value];
+            cell.Value = fe[eFieldValueKey.System];
             cell.Tag = fe;
           }
         }
@@ -328,7 +328,7 @@ namespace LORLANIX.WinRecs
           IFieldElement fe = (cell.ParentColumn.Tag as IField).FieldElements[1];
           if(fe != null)
           {
-            cell.Value = fe[eFieldValueKey.Value];
+            cell.Value = fe[eFieldValueKey.System];
             cell.Tag = fe;
           }
         }
@@ -490,7 +490,7 @@ namespace LORLANIX.WinRecs
       row.Cells[1].Value = fe[eFieldValueKey.Description];
 
       // Hidden fields still get a row, which is only made invisible.
-      row.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Visible;
+      row.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
       row.HeightChanged += this.gridControl_DataRow_HeightChanged;
       row.EndEdit();
       row.DoubleClick += this.doubleClick_Grid;
@@ -526,7 +526,7 @@ namespace LORLANIX.WinRecs
       row.Cells[1].BackColor = SystemColors.Window;
       row.Cells[1].Value = fe[eFieldValueKey.Description];
 
-      row.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Visible;
+      row.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
       row.HeightChanged += this.gridControl_DataRow_HeightChanged;
       row.EndEdit();
       row.DoubleClick += this.doubleClick_Grid;

@@ -1,10 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LORLANIX.Utilities;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Constants;
-using LORLANIX.Routines;
 using LORLANIX.Common;
 using LORLANIX.Utils.Logging;
 using Xceed.Grid;
@@ -218,7 +215,7 @@ namespace LORLANIX.WinRecs
             column.CanBeGrouped = false;
             column.CanBeSorted = false;
             // Hidden fields still get a column so that their width setting keeps being saved.
-            column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Yes;
+            column.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
             gridControlRUG44.Columns.Add(column);
         }
         
@@ -351,10 +348,10 @@ namespace LORLANIX.WinRecs
             newFieldElementRow.Cells[COL_VALUE].BackColor = System.Drawing.SystemColors.Window;
             // The vertical layout shows the long description, while the horizontal layout shows
             // the short description.
-            newFieldElementRow.Cells[COL_VALUE].Value = lFieldElement[eFieldValueKey.LongDescription];
+            newFieldElementRow.Cells[COL_VALUE].Value = lFieldElement[eFieldValueKey.Description];
 
             //Visibility
-            newFieldElementRow.Visible = field.FieldDetail.FieldVisible == eFieldVisible.Yes;
+            newFieldElementRow.Visible = field.FieldDetail.FieldVisible == eFieldVisible.VISIBLE;
             newFieldElementRow.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
             newFieldElementRow.EndEdit();
             newFieldElementRow.DoubleClick += new EventHandler(doubleClick_Grid);

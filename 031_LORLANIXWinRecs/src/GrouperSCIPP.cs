@@ -281,7 +281,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = ((IField)cell.ParentColumn.Tag).FieldElements[1];
                     if (fieldElement != null)
                     {
-                        cell.Value = fieldElement[eFieldValueKey.Single];
+                        cell.Value = fieldElement[eFieldValueKey.System];
                         cell.Tag = fieldElement;
                     }
                 }

@@ -1,6 +1,7 @@
 using System;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -26,10 +27,10 @@ namespace LORLANIX.WinRecs
         private void InitializeComponent()
         {
             this.lblDeficiencyAddDays = new System.Windows.Forms.Label();
-            this.mibStartDeficiencyNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDeficiencyAddDays = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibStartDeficiencyNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDeficiencyAddDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblMininumDeficiency = new System.Windows.Forms.Label();
-            this.mibMininumDeficiency = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibMininumDeficiency = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblStartDeficiencyNumber = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Xceed.Editors;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Xceed.Editors;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -31,12 +32,12 @@ namespace LORLANIX.WinRecs
         {
             this.lblFolioICD = new System.Windows.Forms.Label();
             this.wbtnMoreICD = new Xceed.Editors.WinButton();
-            this.mibFolioICD = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibFolioICD = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.wbtnMoreCCI = new Xceed.Editors.WinButton();
-            this.mibFolioCCI = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibFolioCCI = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblFolioCCI = new System.Windows.Forms.Label();
             this.wbtnReportPath = new Xceed.Editors.WinButton();
-            this.mibReportPath = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibReportPath = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblReportPath = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

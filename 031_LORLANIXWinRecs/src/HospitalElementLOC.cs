@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -242,8 +243,8 @@ namespace LORLANIX.WinRecs
 		{
 			this.lblPullIDFormat = new System.Windows.Forms.Label();
 			this.lblManualReturnLoc = new System.Windows.Forms.Label();
-			this.mibManualReturnLocation = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibPullListIDFormat = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibManualReturnLocation = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibPullListIDFormat = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.SuspendLayout();
 			// 
 			// lblPullIDFormat

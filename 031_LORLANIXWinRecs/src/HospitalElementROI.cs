@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -261,9 +262,9 @@ namespace LORLANIX.WinRecs
 			this.lblGSTNumber = new System.Windows.Forms.Label();
 			this.lblTaxRate1 = new System.Windows.Forms.Label();
 			this.lblTaxRate2 = new System.Windows.Forms.Label();
-			this.mibTaxRate2 = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibTaxRate1 = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibGSTNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibTaxRate2 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibTaxRate1 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibGSTNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.SuspendLayout();
 			// 
 			// lblGSTNumber

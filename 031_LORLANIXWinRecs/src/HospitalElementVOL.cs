@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.MaintenanceElements;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

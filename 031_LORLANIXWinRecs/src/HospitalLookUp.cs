@@ -5,11 +5,11 @@ using System.Windows.Forms;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
-using LORLANIX.DataAccess.ORM;
 using LORLANIX.Utility;
 
 using Xceed.Grid;
 using Xceed.Editors;
+using LORLANIX.WinRecs.EditEngineControls;
 #endregion Using Directives
 
 namespace LORLANIX.WinRecs

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LORLANIX.Common;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -11,7 +11,7 @@ namespace LORLANIX.WinRecs
   /// Writes one mental-health assessment row as an omhrs RecordEntry element. Key fields come
   /// first, then the remaining non-blank fields named by the record spec.
   /// </summary>
-  public class IAR_MHRS_Record : LORLANIX.WinRecs.FixedRecord
+  public class IAR_MHRS_Record : LORLANIX.FileCreate.FixedRecord
   {
     /// <summary>
     /// Source of every non-key element written by ToXML_Node. Each FieldSpec pairs a row field ID

@@ -1,4 +1,5 @@
 using System.Drawing;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs;
 

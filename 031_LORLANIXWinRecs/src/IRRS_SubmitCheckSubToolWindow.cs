@@ -22,7 +22,7 @@ namespace LORLANIX.WinRecs
 
         public IRRS_SubmitCheckSubToolWindow(ICoreController coreController)
         {
-            this.ModuleID = eModuleID.Unknown;
+            this.ModuleID = eModuleID.None;
             this.RecordID = 0;
             this.CoreController = coreController;
             this.PreviousToColumn = -1;
@@ -196,7 +196,7 @@ namespace LORLANIX.WinRecs
             // Nothing is raised when no handler is attached, when the module did not parse, or
             // when the record ID is zero or less.
             if ((this.VisitSelected == null)
-                || (moduleID == eModuleID.Unknown)
+                || (moduleID == eModuleID.None)
                 || (recordID <= 0))
             {
                 return;
@@ -227,7 +227,7 @@ namespace LORLANIX.WinRecs
             // The Tag is always the two-element long array set in AddRecordItemHistory.
             valOf = ((long[])this.lvHistory.SelectedItems[0].Tag);
 
-            eModuleID id = cCommonMethods.ParseEnum(valOf[0].ToString(), eModuleID.Unknown);
+            eModuleID id = cCommonMethods.ParseEnum(valOf[0].ToString(), eModuleID.None);
             long recordID = valOf[1];
 
             this.OnVisitSelected(id, recordID);

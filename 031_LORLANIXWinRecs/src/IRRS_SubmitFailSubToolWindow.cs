@@ -26,7 +26,7 @@ namespace LORLANIX.WinRecs
 
         public IRRS_SubmitFailSubToolWindow(ICoreController coreController)
         {
-            this.ModuleID = eModuleID.Unknown;
+            this.ModuleID = eModuleID.None;
             this.RecordID = 0;
             this.CoreController = coreController;
             this.PreviousToColumn = -1;
@@ -321,7 +321,7 @@ namespace LORLANIX.WinRecs
             long recordID)
         {
             if ((this.VisitSelected == null)
-                || (moduleID == eModuleID.Unknown)
+                || (moduleID == eModuleID.None)
                 || (recordID <= 0))
             {
                 return;
@@ -352,7 +352,7 @@ namespace LORLANIX.WinRecs
             // The Tag is always the two-element long array set in AddRecordItemHistory.
             valOf = ((long[])this.lvHistory.SelectedItems[0].Tag);
 
-            eModuleID id = cCommonMethods.ParseEnum(valOf[0].ToString(), eModuleID.Unknown);
+            eModuleID id = cCommonMethods.ParseEnum(valOf[0].ToString(), eModuleID.None);
             long recordID = valOf[1];
 
             this.OnVisitSelected(id, recordID);

@@ -7,7 +7,6 @@ namespace LORLANIX.WinRecs
     using System.Windows.Forms;
     using Xceed.SmartUI;
     using Xceed.SmartUI.Controls.TreeView;
-    using Xceed.SmartUI.Execution;
     using LORLANIX.Common;
 
     public class ImportErrorListCIHI_SDS : UserControl

@@ -127,7 +127,7 @@ namespace LORLANIX.WinRecs
         public void ShowFieldF2(bool f2, string criteria)
         {
             if (Field == null || FieldElement == null) { return; }
-            if (FieldElement.FieldEnabled != eFieldEnabled.Locked && Field.FieldDetail.MainDataType == eMainDataType.LookUpList)
+            if (FieldElement.FieldEnabled != eFieldEnabled.Enable && Field.FieldDetail.MainDataType == eMainDataType.LookUpList)
             {
                 ShowFieldLookUpF2(f2, criteria);
                 return;
@@ -185,7 +185,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            if (FieldElement.FieldEnabled == eFieldEnabled.Enabled && FieldInputBox1 != null)
+            if (FieldElement.FieldEnabled == eFieldEnabled.Enable && FieldInputBox1 != null)
             {
                 FieldInputBox1.Text = value;
             }
@@ -250,7 +250,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void ShowFieldLookUpF2(bool f2, string criteria)
         {
-            if (Field == null || FieldElement == null || FieldElement.FieldEnabled == eFieldEnabled.Locked) { return; }
+            if (Field == null || FieldElement == null || FieldElement.FieldEnabled == eFieldEnabled.Enable) { return; }
             string header = Field.FieldDetail.UserHeader;
             string python = cShowLookUp.Execute(CoreController.CoreControlDetail, Field, FieldElement, header, criteria, f2);
             if (python == "-1")
@@ -301,7 +301,7 @@ namespace LORLANIX.WinRecs
                     row.Cells[COL_VALUE].Value = "";
                     row.Cells[COL_DESCRIPTION].Value = "";
                     row.Cells[COL_STATUS].BackgroundImage = null;
-                    if (((IField)row.Tag).FieldDetail.OriginalFieldStatus != eFieldStatus.Empty)
+                    if (((IField)row.Tag).FieldDetail.OriginalFieldStatus != eFieldStatus.None)
                     {
                         row.Cells[COL_STATUS].BackgroundImage = imglStatus.Images[(int)((IField)row.Tag).FieldDetail.OriginalFieldStatus - 1];
                     }
@@ -393,7 +393,7 @@ namespace LORLANIX.WinRecs
                         FieldInputBox1 = (FieldInputBox)row.Cells[COL_VALUE].CellEditorControl;
 
                         FieldInputBox1.SetUpFieldInput(Module.CoreController.CoreControlDetail, field, fieldElement);
-                        if (fieldElement.FieldEnabled == eFieldEnabled.Locked)
+                        if (fieldElement.FieldEnabled == eFieldEnabled.Enable)
                         {
                             FieldInputBox1.UnLock = false;
                         }
@@ -598,7 +598,7 @@ namespace LORLANIX.WinRecs
                     color = Color.LightSteelBlue;
                     dataRow.Cells[COL_HEADER].BackColor = Color.LightSteelBlue;
                 }
-                else if(fieldElement.FieldEnabled == eFieldEnabled.Locked)
+                else if(fieldElement.FieldEnabled == eFieldEnabled.Enable)
                 {
                     color = Color.LightGray;
                 }
@@ -927,7 +927,7 @@ namespace LORLANIX.WinRecs
                             NavigateAfterInput();
                             break;
 
-                        case eInputProcessStatus.Invalid:
+                        case eInputProcessStatus.Fail:
                             SetCellEditorManagerBackColor(Color.Gold);
                             fieldElement.ResetValue();
                             break;
@@ -942,7 +942,7 @@ namespace LORLANIX.WinRecs
                         case eInputProcessStatus.Multiple:
                             // When the input matches several entries, the lookup opens filtered by
                             // the element's Criteria value.
-                            ShowFieldF2(false, fieldElement[eFieldValueKey.Criteria]);
+                            ShowFieldF2(false, fieldElement[eFieldValueKey.System]);
                             break;
                         default:
                             break;
@@ -956,7 +956,7 @@ namespace LORLANIX.WinRecs
             DataRow dataRow = FindGridDataRow(field);
             if (dataRow == null) { return; }
 
-            if (fieldElement.FieldStatus != eFieldStatus.Empty)
+            if (fieldElement.FieldStatus != eFieldStatus.None)
             {
                 // A non-empty status maps to image index value minus one, so value 1 shows
                 // SysRequire.bmp at index 0. The enum order must match the imglStatus order.
@@ -978,7 +978,7 @@ namespace LORLANIX.WinRecs
             if (dataRow != null)
             {
                 ChangeDataRowColour(dataRow, fieldElement);
-                if ( fieldElement.FieldEnabled == eFieldEnabled.Locked && FieldInputBox1 != null && FieldInputBox1.Field != null && FieldInputBox1.Field.FieldDetail.FieldID == field.FieldDetail.FieldID)
+                if ( fieldElement.FieldEnabled == eFieldEnabled.Enable && FieldInputBox1 != null && FieldInputBox1.Field != null && FieldInputBox1.Field.FieldDetail.FieldID == field.FieldDetail.FieldID)
                 {
                     FieldInputBox1.SetUpFieldInput(Module.CoreController.CoreControlDetail, field, fieldElement);
                     FieldInputBox1.UnLock = false;
@@ -1156,7 +1156,7 @@ namespace LORLANIX.WinRecs
             {
                 Cell dataCell = sender as Cell;
                 CellRow dataRow = dataCell.ParentRow;
-                if (((dataRow.Tag is IField) == true) && (((IField)dataRow.Tag).FieldElements[1].FieldEnabled == eFieldEnabled.Locked))
+                if (((dataRow.Tag is IField) == true) && (((IField)dataRow.Tag).FieldElements[1].FieldEnabled == eFieldEnabled.Enable))
                 {
                     RightClickMenu.Show(gridControl, dataCell.ClientPointToGrid(new Point(e.X, e.Y)));
                 }
@@ -1217,7 +1217,7 @@ namespace LORLANIX.WinRecs
             FieldInputBox1.SetUpFieldInput(Module.CoreController.CoreControlDetail, messageField, fieldElement);
             // The box takes the row height so it fills the cell at any user row height.
             FieldInputBox1.Height = ((Cell)sender).ParentRow.Height;
-            if (fieldElement.FieldEnabled == eFieldEnabled.Locked)
+            if (fieldElement.FieldEnabled == eFieldEnabled.Enable)
             {
                 FieldInputBox1.UnLock = false;
             }
@@ -1484,7 +1484,7 @@ namespace LORLANIX.WinRecs
             dataRow.Cells[COL_STATUS].BackColor = SystemColors.ButtonFace;
             dataRow.Cells[COL_STATUS].BackgroundImageAlignment = ContentAlignment.MiddleCenter;
             dataRow.Cells[COL_STATUS].BackgroundImageStyle = ImageStyle.AutoSize;
-            if (field.FieldDetail.OriginalFieldStatus != eFieldStatus.Empty)
+            if (field.FieldDetail.OriginalFieldStatus != eFieldStatus.None)
             {
                 dataRow.Cells[COL_STATUS].BackgroundImage = imglStatus.Images[(int)field.FieldDetail.OriginalFieldStatus - 1];
             }
@@ -1512,7 +1512,7 @@ namespace LORLANIX.WinRecs
                 dataRow.Cells[COL_VALUE].BackColor = Color.LightSteelBlue;
                 dataRow.Cells[COL_DESCRIPTION].BackColor = Color.LightSteelBlue;
             }
-            else if (field.FieldDetail.OriginalFieldEnabled == eFieldEnabled.Locked)
+            else if (field.FieldDetail.OriginalFieldEnabled == eFieldEnabled.Enable)
             {
                 dataRow.Cells[COL_VALUE].BackColor = Color.LightGray;
                 dataRow.Cells[COL_DESCRIPTION].BackColor = Color.LightGray;
@@ -1546,8 +1546,6 @@ namespace LORLANIX.WinRecs
             this.changingRowHeight = false;
         }
         #region Keys
-        [DllImport("user32.dll", EntryPoint = "PeekMessage", CharSet = CharSet.Auto)]
-        private static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
 
         /// <summary>
         /// Mirrors the Win32 MSG layout for PeekMessage marshalling. The field order and sizes must
@@ -1564,12 +1562,17 @@ namespace LORLANIX.WinRecs
             public int pt_y;
         }
 
+        private bool removePendingChars;
+
         /// <summary>
         /// Intercepts keys before the focused in-cell editor sees them. A handled key stops here;
         /// any other key falls through to the normal preview chain.
         /// </summary>
         protected override bool ProcessKeyPreview(ref Message m)
         {
+            bool isChar = m.Msg == WM_CHAR || m.Msg == WM_SYSCHAR || m.Msg == WM_IME_CHAR;
+            if (isChar && removePendingChars) { removePendingChars = false; return true; }
+            if (!isChar) { removePendingChars = false; }
             KeyEventArgs keyEventArgs = null;
             // Character messages carry a character code in WParam, not a virtual-key code, so they
             // are never turned into KeyEventArgs and only get removed below.
@@ -1609,17 +1612,9 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
-            if (base.IsDisposed)
-            {
-                return;
-            }
-            MSG msg = default(MSG);
-            HandleRef hWnd = new HandleRef(this, Handle);
-            // PM_REMOVE takes each message off the queue. The loop ends once PeekMessage finds
-            // none left in the range.
-            while (PeekMessage(ref msg, hWnd, msgMin, msgMax, PM_REMOVE))
-            {
-            }
+            // user32 PeekMessage does not exist under Mono: the character message already queued for this
+            // key is dropped by ProcessKeyPreview when it arrives (removePendingChars).
+            removePendingChars = true;
         }
         /// <summary>
         /// Keys are not trapped while the record is inactive. Tab is treated the same as Enter, and

@@ -193,7 +193,7 @@ namespace LORLANIX.WinRecs
             if (field.FieldDetail.MultipleIndex != MultipleIndex && field.FieldDetail.FieldDataType != eFieldDataType.Title)
                 return;
 
-            if (field.FieldDetail.AccessLevel == eAccessLevel.NoAccess || field.FieldDetail.AccessLevel == eAccessLevel.ReadOnly || field.FieldDetail.AccessLevel == eAccessLevel.WriteOnly)
+            if (field.FieldDetail.AccessLevel == eAccessLevel.NoAccess || field.FieldDetail.AccessLevel == eAccessLevel.Visible || field.FieldDetail.AccessLevel == eAccessLevel.WriteOnly)
                 return;
             
             int index = gridControl.Rows.Add();
@@ -243,7 +243,7 @@ namespace LORLANIX.WinRecs
             if (Field == null || FieldElement == null)
                 return;
 
-            if (FieldElement.FieldEnabled != eFieldEnabled.GreyedOut && Field.FieldDetail.MainDataType == eMainDataType.Table)
+            if (FieldElement.FieldEnabled != eFieldEnabled.Enable && Field.FieldDetail.MainDataType == eMainDataType.Table)
                 ShowFieldLookUpF2(f2, criteria);
             else if (Field.FieldDetail.FieldDataType == eFieldDataType.FieldNotes)
                 ShowFieldNoteF2();
@@ -257,7 +257,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void ShowFieldLookUpF2(bool f2, string criteria)
         {
-            if (Field == null || FieldElement == null || FieldElement.FieldEnabled == eFieldEnabled.GreyedOut)
+            if (Field == null || FieldElement == null || FieldElement.FieldEnabled == eFieldEnabled.Enable)
                 return;
 
             string fieldHeader = Field.FieldDetail.UserHeader;
@@ -311,7 +311,7 @@ namespace LORLANIX.WinRecs
             if (FieldInputBox1 != null)
                 return FieldInputBox1.Text;
 
-            return FieldElement[eFieldValueKey.ValueOriginal];
+            return FieldElement[eFieldValueKey.System];
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
             if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Closed || FieldElement == null)
                 return;
 
-            if (FieldElement.FieldEnabled == eFieldEnabled.YesEditable)
+            if (FieldElement.FieldEnabled == eFieldEnabled.Enable)
             {             
                 if (FieldInputBox1 != null)
                     FieldInputBox1.Text = value;
@@ -335,7 +335,7 @@ namespace LORLANIX.WinRecs
             if (Field == null || FieldElement == null)
                 return;
 
-            ProcessSystemValue(eNavigationDirection.Reset, FieldElement[eFieldValueKey.ValuePrevious]);
+            ProcessSystemValue(eNavigationDirection.Reset, FieldElement[eFieldValueKey.System]);
         }
 
         private void NavigateResetOriginal()
@@ -343,7 +343,7 @@ namespace LORLANIX.WinRecs
             if (Field == null || FieldElement == null)
                 return;
 
-            ProcessSystemValue(eNavigationDirection.Reset, FieldElement[eFieldValueKey.Value]);
+            ProcessSystemValue(eNavigationDirection.Reset, FieldElement[eFieldValueKey.System]);
         }
 
         private void NavigateField(IField field)
@@ -385,8 +385,6 @@ namespace LORLANIX.WinRecs
             ProcessInputValue(eNavigationDirection.PageDown);
         }
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
 
         /// <summary>
         /// Must keep the same field order and sizes as the Win32 MSG structure. PeekMessage writes
@@ -626,7 +624,7 @@ namespace LORLANIX.WinRecs
                     colour = Color.LightSteelBlue;
                     dataRow.Cells[COL_HEADER].BackColor = Color.LightSteelBlue;
                 }                    
-                else if (fieldElement.FieldEnabled == eFieldEnabled.GreyedOut)                
+                else if (fieldElement.FieldEnabled == eFieldEnabled.Enable)                
                     colour = Color.LightGray;               
             }
 
@@ -660,7 +658,7 @@ namespace LORLANIX.WinRecs
                 return false;
 
             NavigationDirection = navigationDirection;
-            fe[eFieldValueKey.ValueSystem] = value;
+            fe[eFieldValueKey.System] = value;
 
             return true;
         }
@@ -701,7 +699,7 @@ namespace LORLANIX.WinRecs
                 // in NavigateAfterInput, once the module raises UpdateInput or UpdateValue with an
                 // Accept or PossibleMatches status.
                 NavigationDirection = navigationDirection;
-                fe[eFieldValueKey.ValueBuffer] = inputText;
+                fe[eFieldValueKey.System] = inputText;
                 return true;
             }
             else
@@ -832,14 +830,14 @@ namespace LORLANIX.WinRecs
             
             if (dataRow != null)
             {
-                dataRow.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.ValueOriginal];
-                dataRow.Cells[COL_DESCRIPTION].Value = fieldElement[eFieldValueKey.DescriptionOriginal];
+                dataRow.Cells[COL_VALUE].Value = fieldElement[eFieldValueKey.System];
+                dataRow.Cells[COL_DESCRIPTION].Value = fieldElement[eFieldValueKey.System];
                 ChangeDataRowColour(dataRow, fieldElement);                
 
                 // A time value whose system value is "99:99" is drawn in dark red. Every other
                 // value resets to the normal text colour, so a colour left over from an earlier
                 // value does not persist.
-                if ((fieldElement.FieldDetail.FieldDataType == eFieldDataType.Time4Hr || fieldElement.FieldDetail.FieldDataType == eFieldDataType.Time) && fieldElement[eFieldValueKey.ValueSystem] == "99:99")
+                if ((fieldElement.FieldDetail.FieldDataType == eFieldDataType.Time4Hr || fieldElement.FieldDetail.FieldDataType == eFieldDataType.Time) && fieldElement[eFieldValueKey.System] == "99:99")
                     dataRow.Cells[COL_VALUE].ForeColor = Color.DarkRed;
                 else
                     dataRow.Cells[COL_VALUE].ForeColor = SystemColors.ControlText;
@@ -848,7 +846,7 @@ namespace LORLANIX.WinRecs
             // The open editor is rebuilt only when it belongs to the updated field and its text no
             // longer matches the buffered value, so an edit in progress that already agrees is
             // left alone.
-            if (FieldInputBox1 != null && FieldInputBox1.Field.FieldDetail.FieldID == field.FieldDetail.FieldID && FieldInputBox1.Text != fieldElement[eFieldValueKey.ValueBuffer])
+            if (FieldInputBox1 != null && FieldInputBox1.Field.FieldDetail.FieldID == field.FieldDetail.FieldID && FieldInputBox1.Text != fieldElement[eFieldValueKey.System])
                 FieldInputBox1.SetUpFieldInput(Module.CoreController.CoreControlDetail, field, fieldElement);           
 
             if (Field != null && field.FieldDetail.FieldID == Field.FieldDetail.FieldID)
@@ -915,7 +913,7 @@ namespace LORLANIX.WinRecs
                         NavigateAfterInput();
                         break;
 
-                    case eInputProcessStatus.Invalid:
+                    case eInputProcessStatus.Fail:
                         SetCellEditorManagerBackColor(Color.Gold);
                         fieldElement.ResetValue();                        
                         break;
@@ -931,7 +929,7 @@ namespace LORLANIX.WinRecs
                         break;
                                                   
                     case eInputProcessStatus.FieldNotes:
-                        ShowFieldF2(false, fieldElement[eFieldValueKey.ValueInput]);                        
+                        ShowFieldF2(false, fieldElement[eFieldValueKey.System]);                        
                         break;                    
                 }
             }
@@ -948,7 +946,7 @@ namespace LORLANIX.WinRecs
 
             // Status images are indexed from FieldStatus minus 1, which assumes Accept is the
             // status with no image and the others start at 1. An Accept status clears the image.
-            if (fieldElement.FieldStatus != eFieldStatus.Accept)
+            if (fieldElement.FieldStatus != eFieldStatus.None)
                 ((VisualGridElement)dataRow.Cells[COL_STATUS]).BackgroundImage = imglStatus.Images[(int)fieldElement.FieldStatus - 1];                                              
             else
                 ((VisualGridElement)dataRow.Cells[COL_STATUS]).BackgroundImage = null;
@@ -968,7 +966,7 @@ namespace LORLANIX.WinRecs
                 // When the field being edited becomes greyed out, its editor is rebuilt, locked,
                 // and the grid moves on to the next accessible field, so input cannot continue on
                 // a disabled field.
-                if (fieldElement.FieldEnabled == eFieldEnabled.GreyedOut)
+                if (fieldElement.FieldEnabled == eFieldEnabled.Enable)
                 {
                     if (FieldInputBox1 != null && FieldInputBox1.Field != null && FieldInputBox1.Field.FieldDetail.FieldID == field.FieldDetail.FieldID)
                     {
@@ -1179,6 +1177,8 @@ namespace LORLANIX.WinRecs
             changingRowHeight = false;
         }
 
+        private bool removePendingChars;
+
         /// <summary>
         /// Runs before the focused child control sees the key. WM_CHAR, WM_SYSCHAR and WM_IME_CHAR
         /// are skipped so only key-down and key-up messages reach the trapped handlers. A true
@@ -1187,6 +1187,9 @@ namespace LORLANIX.WinRecs
         /// </summary>
         protected override bool ProcessKeyPreview(ref Message m)
         {
+            bool isChar = m.Msg == SharedWinMethods.WM_CHAR || m.Msg == SharedWinMethods.WM_SYSCHAR || m.Msg == SharedWinMethods.WM_IME_CHAR;
+            if (isChar && removePendingChars) { removePendingChars = false; return true; }
+            if (!isChar) { removePendingChars = false; }
             KeyEventArgs e = null;
 
             //we dont want to process any cell editor inputs that will cause an invalid cast to CellRow or error
@@ -1230,16 +1233,9 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void RemovePendingMessages(int msgMin, int msgMax)
         {
-            if (IsDisposed)
-                return;
-
-            MSG msg = new MSG();
-            // Handle is used directly with no IsHandleCreated check, so reading it can force
-            // creation of the window handle.
-            HandleRef hWnd = new HandleRef(this, Handle);
-            while (PeekMessage(ref msg, hWnd, msgMin, msgMax, SharedWinMethods.PM_REMOVE))
-            {
-            }
+            // user32 PeekMessage does not exist under Mono: the character message already queued for this
+            // key is dropped by ProcessKeyPreview when it arrives (removePendingChars).
+            removePendingChars = true;
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
 using LORLANIX.ClientInterfaces;
-using LORLANIX.Common.cExtensions;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

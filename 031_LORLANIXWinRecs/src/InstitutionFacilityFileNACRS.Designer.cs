@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class InstitutionFacilityFileNACRS
@@ -99,29 +100,29 @@ namespace LORLANIX.WinRecs
             this.lblCardiacCatheterizationFlag = new System.Windows.Forms.Label();
             this.lblOtherAmbulatoryCareFlag = new System.Windows.Forms.Label();
             this.lblAcuteCareNumber = new System.Windows.Forms.Label();
-            this.mibReportingFacilityProvince = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFacilityName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAcuteCareNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFacilitySiteName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibStreet = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPostalCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFirstContactName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFirstContactNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFirstContactExt = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFirstContactEmail = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSecondContactName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSecondContactNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSecondContactExt = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSecondContactEmail = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCareFaxNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEmergencyFlag = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSurgicalDayNightCareFlag = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibOncologyFlag = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRenalDialysisFlag = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCardiacCatheterizationFlag = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibReportingLevelCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibOtherAmbulatoryCareFlag = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSiteCity = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibReportingFacilityProvince = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFacilityName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAcuteCareNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFacilitySiteName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibStreet = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPostalCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFirstContactName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFirstContactNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFirstContactExt = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFirstContactEmail = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSecondContactName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSecondContactNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSecondContactExt = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSecondContactEmail = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCareFaxNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEmergencyFlag = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSurgicalDayNightCareFlag = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibOncologyFlag = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRenalDialysisFlag = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCardiacCatheterizationFlag = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibReportingLevelCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibOtherAmbulatoryCareFlag = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSiteCity = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.SuspendLayout();
             // 
             // lblReportingFacilityProvince

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -32,25 +33,25 @@ namespace LORLANIX.WinRecs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InstitutionLookupSettings));
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mib3MOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mib3MOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lbl3MOut = new System.Windows.Forms.Label();
-            this.mibInstitutionType = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInstitutionType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInstitutionType = new System.Windows.Forms.Label();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
-            this.mibHospitalType = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAcuteInstitution = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibHospitalType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAcuteInstitution = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAcuteInstitution = new System.Windows.Forms.Label();
             this.lblHospitalType = new System.Windows.Forms.Label();
-            this.mibUseMentalHealth = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibInstitutionFacilityNumb = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidateDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidateCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCareType = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibUseMentalHealth = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibInstitutionFacilityNumb = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidateDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidateCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCareType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUseMentalHealth = new System.Windows.Forms.Label();
             this.lblCareType = new System.Windows.Forms.Label();
             this.lblValidTo = new System.Windows.Forms.Label();

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

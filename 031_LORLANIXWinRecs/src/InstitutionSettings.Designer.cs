@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class InstitutionSettings
@@ -34,36 +35,36 @@ namespace LORLANIX.WinRecs
             this.lblAutoGenEncounterNum = new System.Windows.Forms.Label();
             this.lblEnableSearchAudit = new System.Windows.Forms.Label();
             this.lblStartwithEncoutnerNumber = new System.Windows.Forms.Label();
-            this.mibCIHISiteNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLockDownDate = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNewChartPrefix = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAutoGenerateEncounterNo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibOverlookCIHIEdits = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibStartwithEncounterNum = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibWorkSheet_old = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibCIHISiteNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLockDownDate = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNewChartPrefix = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAutoGenerateEncounterNo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibOverlookCIHIEdits = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibStartwithEncounterNum = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibWorkSheet_old = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblWorksheet = new System.Windows.Forms.Label();
-            this.mibWorkSheet = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibInterventionCopy = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibWorkSheet = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibInterventionCopy = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterventionCopy = new System.Windows.Forms.Label();
-            this.mibWorksheetCJRR = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibWorksheetCJRR = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblWorksheetCJRR = new System.Windows.Forms.Label();
-            this.mibCostRIW = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibCostRIW = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblCostRIW = new System.Windows.Forms.Label();
             this.lblAutoProject12 = new System.Windows.Forms.Label();
-            this.mibAutoProject12 = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAutoProject12 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblCopyAssessment = new System.Windows.Forms.Label();
-            this.mibCopyAssessment = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNextAssessDateDays = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibCopyAssessment = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNextAssessDateDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblNextAssessDateDays = new System.Windows.Forms.Label();
-            this.mibFormatAA1 = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibFormatAA1 = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblFormatAA1 = new System.Windows.Forms.Label();
-            this.mibDDateShortStay = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDDateShortStay = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblDDateShortStay = new System.Windows.Forms.Label();
-            this.mibAssessDateDays = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAssessDateDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAssessDateDays = new System.Windows.Forms.Label();
-            this.mibHL7OSave = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibHL7OSave = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblHL7OSave = new System.Windows.Forms.Label();
-            this.mibNoDefaultDischDAD = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibNoDefaultDischDAD = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblNoDefaultDischDAD = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

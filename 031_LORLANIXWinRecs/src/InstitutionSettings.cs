@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Xceed.Grid;
-using Xceed.SmartUI.Controls.ButtonEditControl;
 using LORLANIX.ClientInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

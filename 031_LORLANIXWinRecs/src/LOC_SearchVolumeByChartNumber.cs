@@ -115,7 +115,7 @@ using LORLANIX.DataAccess;
             // Within a chart the newest volume comes first.
             query.AppendLine("ORDER BY ChartNumber, v.ValidFrom desc, VolumeNumber desc");
 
-            ICommand c = new cCommand(eCommandType.Query, query.ToString());
+            ICommand c = new cCommand(eCommandType.TextAdHocQuery, query.ToString());
 
             // Parameters are added under the same trim test that added their placeholders, so the
             // SQL and the parameters stay in step.

@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
             }
             query.AppendLine("ORDER BY ChartNumber, v.ValidFrom desc, VolumeNumber desc");
 
-            ICommand c = new cCommand(eCommandType.Query, query.ToString());
+            ICommand c = new cCommand(eCommandType.TextAdHocQuery, query.ToString());
 
             // The parameters gathered in the branch above match the placeholders that branch
             // wrote.

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Pluginable;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

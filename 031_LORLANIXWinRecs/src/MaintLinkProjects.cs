@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using LORLANIX.ClientInterfaces;
 
 using Xceed.Grid;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 
 #region Component References
 using LORLANIX.ClientInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 #endregion Component References
 
 
@@ -388,18 +389,18 @@ namespace LORLANIX.WinRecs
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-            this.mibBodyRegion = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibBodyRegion = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblBodyRegion = new System.Windows.Forms.Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Xceed.Editors;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -351,25 +352,25 @@ namespace LORLANIX.WinRecs
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-            this.mibUsageCD = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibUsageCD = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUsageCD = new System.Windows.Forms.Label();
-            this.mibMaxDoesPF = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibMaxDoesPF = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblMaxDoesPF = new System.Windows.Forms.Label();
-            this.mibDurationUnit = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDurationUnit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblDurationUnit = new System.Windows.Forms.Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibActiveType = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibActiveType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblActiveType = new System.Windows.Forms.Label();
-            this.mibActiveStatus = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibActiveStatus = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblActiveStatus = new System.Windows.Forms.Label();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();

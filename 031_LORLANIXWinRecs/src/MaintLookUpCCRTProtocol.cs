@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using LORLANIX.ClientInterfaces.DataAccessInterface;
-using LORLANIX.ClientInterfaces.VocabularyInterface;
-using LORLANIX.Common.DatabaseColumns;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

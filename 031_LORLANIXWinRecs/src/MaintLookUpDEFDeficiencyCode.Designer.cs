@@ -3,6 +3,7 @@
 using LORLANIX.Common;
 using System;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 #endregion
 
@@ -52,22 +53,22 @@ public partial class MaintLookUpDEFDeficiencyCode : LORLANIX.WinRecs.Maintenance
         this.lblValidFrom = new System.Windows.Forms.Label();
         this.lblValidTo = new System.Windows.Forms.Label();
         this.panel1 = new System.Windows.Forms.Panel();
-        this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+        this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
         this.lblInterfaceOut = new System.Windows.Forms.Label();
         this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-        this.mibCountDays = new LORLANIX.WinRecs.MaintenanceInputBox();
+        this.mibCountDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
         this.lblCountDays = new System.Windows.Forms.Label();
-        this.mibLinkCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+        this.mibLinkCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
         this.lblLinkCode = new System.Windows.Forms.Label();
-        this.mibType = new LORLANIX.WinRecs.MaintenanceInputBox();
+        this.mibType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
         this.lblType = new System.Windows.Forms.Label();
-        this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+        this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
         this.timer1 = new System.Windows.Forms.Timer(this.components);
         this.panel2.SuspendLayout();
         this.panel1.SuspendLayout();

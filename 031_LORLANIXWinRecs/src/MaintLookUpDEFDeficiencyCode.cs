@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LORLANIX.Utility;
 using LORLANIX.Common;
+using LORLANIX.WinRecs.EditEngineControls;
 
 
 /// <summary>
@@ -33,22 +34,22 @@ namespace LORLANIX.WinRecs
         private System.Windows.Forms.Label lblValidFrom;
         private System.Windows.Forms.Label lblValidTo;
         private System.Windows.Forms.Panel panel1;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidTo;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidFrom;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibLookUpNote;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibDefaultDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidationCode;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDisplayCode;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibLinkCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidTo;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidFrom;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibLookUpNote;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDefaultDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidationCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDisplayCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibLinkCode;
         private System.Windows.Forms.Label lblLinkCode;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibType;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibType;
         private System.Windows.Forms.Label lblType;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibCountDays;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibCountDays;
         private System.Windows.Forms.Label lblCountDays;
         private Xceed.Editors.WinButton wbtnProfileLinks;
         private System.Windows.Forms.Timer timer1;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibInterfaceOut;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibInterfaceOut;
         private System.Windows.Forms.Label lblInterfaceOut;
 
         #endregion.

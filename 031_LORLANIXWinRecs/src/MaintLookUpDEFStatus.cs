@@ -7,7 +7,7 @@ using Xceed.Grid;
 using Xceed.Editors;
 
 using LORLANIX.ClientInterfaces;
-using LORLANIX.WinRecs.Actions;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -455,22 +455,22 @@ namespace LORLANIX.WinRecs
 			this.lblValidFrom = new System.Windows.Forms.Label();
 			this.lblValidTo = new System.Windows.Forms.Label();
 			this.panel1 = new System.Windows.Forms.Panel();
-			this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblInterfaceOut = new System.Windows.Forms.Label();
 			this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-			this.mibLetterName = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibLetterName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblLetterName = new System.Windows.Forms.Label();
-			this.mibSuspensionType = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibSuspensionType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblSuspensionType = new System.Windows.Forms.Label();
-			this.mibDays = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblDays = new System.Windows.Forms.Label();
-			this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.panel2.SuspendLayout();
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();

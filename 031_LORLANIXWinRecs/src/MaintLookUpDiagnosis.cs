@@ -6,11 +6,11 @@ using Microsoft.Win32;
 using LORLANIX.Common;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.ClientInterfaces.Pluginable;
 using LORLANIX.DataAccess;
 using LORLANIX.Tools;
 using LORLANIX.Utility;
 using LORLANIX.Utils.Logging;
+using LORLANIX.WinRecs.EditEngineControls;
 
 
 namespace LORLANIX.WinRecs

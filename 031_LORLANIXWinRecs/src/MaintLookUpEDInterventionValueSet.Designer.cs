@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class MaintLookUpEDInterventionValueSet
@@ -31,21 +32,21 @@ namespace LORLANIX.WinRecs
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MaintLookUpEDInterventionValueSet));
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
-            this.mibSCTdescription = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibSCTdescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblSCTdescription = new System.Windows.Forms.Label();
-            this.mibDescriptionID = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDescriptionID = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblDescriptionID = new System.Windows.Forms.Label();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-            this.mibSNOMED_CT_CA_ConceptID = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibSNOMED_CT_CA_ConceptID = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblSNOMED_CT_CA_ConceptID = new System.Windows.Forms.Label();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.lblValidFrom = new System.Windows.Forms.Label();
@@ -59,7 +60,7 @@ namespace LORLANIX.WinRecs
             this.maintenanceInterchange1 = new LORLANIX.WinRecs.MaintenanceInterchange();
             this.imglStatus = new System.Windows.Forms.ImageList(this.components);
             this.imglTrigger = new System.Windows.Forms.ImageList(this.components);
-            this.mibInterventionType = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterventionType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterventionType = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.Common;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -444,15 +445,15 @@ namespace LORLANIX.WinRecs
             this.lblValidFrom = new Label();
             this.lblValidTo = new Label();
             this.panel1 = new Panel();
-            this.mibAT = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAT = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAT = new Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -350,13 +351,13 @@ namespace LORLANIX.WinRecs
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();

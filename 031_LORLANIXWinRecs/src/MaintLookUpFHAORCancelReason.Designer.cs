@@ -1,4 +1,5 @@
 using LORLANIX.ClientInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

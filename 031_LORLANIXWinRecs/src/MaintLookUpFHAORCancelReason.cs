@@ -2,6 +2,7 @@ using LORLANIX.ClientInterfaces;
 using System.Windows.Forms;
 
 using LORLANIX.Tools;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

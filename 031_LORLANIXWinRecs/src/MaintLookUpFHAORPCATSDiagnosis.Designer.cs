@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
 	public partial class MaintLookUpFHAORPCATSDiagnosis
@@ -43,13 +44,13 @@ namespace LORLANIX.WinRecs
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -322,13 +323,13 @@ namespace LORLANIX.WinRecs
         private System.Windows.Forms.Label lblValidFrom;
         private System.Windows.Forms.Label lblValidTo;
         private System.Windows.Forms.Panel panel1;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidTo;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidFrom;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibLookUpNote;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibDefaultDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidationCode;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDisplayCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidTo;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidFrom;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibLookUpNote;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDefaultDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidationCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDisplayCode;
         private Xceed.Editors.WinButton wbtnProfileLinks;
 	}
 }

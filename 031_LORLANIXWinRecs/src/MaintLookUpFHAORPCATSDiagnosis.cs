@@ -5,6 +5,7 @@ using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using Xceed.Grid;
 using Xceed.UI;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

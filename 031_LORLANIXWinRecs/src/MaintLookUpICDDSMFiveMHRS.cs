@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonPanel;
-using Xceed.SmartUI.Controls.ObjectGrid;
-using Xceed.SmartUI.Controls.PropertyGrid;
-using Xceed.SmartUI.Resources;
 using Xceed.Editors;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Maintenance;
 using LORLANIX.DataAccess;
 using LORLANIX.Tools;
 using LORLANIX.Utility;
@@ -9,6 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Xceed.Grid;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

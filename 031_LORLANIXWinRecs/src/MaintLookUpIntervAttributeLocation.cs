@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     using System;
@@ -24,14 +25,14 @@ namespace LORLANIX.WinRecs
 		private System.Windows.Forms.ImageList imglStatus;
 		private System.Windows.Forms.ImageList imglTrigger;
         private LORLANIX.WinRecs.MaintenanceInterchange maintenanceInterchange1;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidTo;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidFrom;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibLookUpNote;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibDefaultDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidationCode;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDisplayCode;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibInterfaceOut;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidTo;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidFrom;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibLookUpNote;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDefaultDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidationCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDisplayCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibInterfaceOut;
         private System.Windows.Forms.Label lblInterfaceOut;
         private System.ComponentModel.IContainer components;
 
@@ -300,7 +301,7 @@ namespace LORLANIX.WinRecs
             this.IsUpdated = true;
         }
 
-        private void MaintenanceInputFocus_EventHandler(LORLANIX.WinRecs.MaintenanceInputBox maintenanceInputBox)
+        private void MaintenanceInputFocus_EventHandler(LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox maintenanceInputBox)
         {
             this.OnMaintenanceFieldFocus(maintenanceInputBox);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -347,13 +348,13 @@ namespace LORLANIX.WinRecs
             this.panel1 = new System.Windows.Forms.Panel();
             this.mibInterfaceOut = new MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

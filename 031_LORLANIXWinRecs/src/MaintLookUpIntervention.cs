@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LORLANIX.Message.Client;
 
-using Common;
+using LORLANIX.Common;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -451,32 +451,32 @@ namespace LORLANIX.WinRecs
    this.lblValidFrom = new System.Windows.Forms.Label();
    this.lblValidTo = new System.Windows.Forms.Label();
    this.panel1 = new System.Windows.Forms.Panel();
-   this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblInterfaceOut = new System.Windows.Forms.Label();
    this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-   this.mibCity = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibCity = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblCity = new System.Windows.Forms.Label();
-   this.mibAddress = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibAddress = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblAddress = new System.Windows.Forms.Label();
-   this.mibRequestPrority = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibRequestPrority = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblRequestPriority = new System.Windows.Forms.Label();
-   this.mibLocation = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibLocation = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblLocation = new System.Windows.Forms.Label();
-   this.mibContact = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibContact = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.blbContact = new System.Windows.Forms.Label();
-   this.mibPhone = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibPhone = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblPhone = new System.Windows.Forms.Label();
-   this.mibPostalCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibPostalCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblPostalCode = new System.Windows.Forms.Label();
-   this.mibProvince = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibProvince = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.lblProvince = new System.Windows.Forms.Label();
-   this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-   this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-   this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-   this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-   this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-   this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-   this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+   this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+   this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+   this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+   this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+   this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+   this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+   this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
    this.panel2.SuspendLayout();
    this.panel1.SuspendLayout();
    this.SuspendLayout();

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -488,24 +489,24 @@ namespace LORLANIX.WinRecs
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-            this.mibLoanHospital = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibLoanHospital = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.blbLoanHospital = new System.Windows.Forms.Label();
-            this.mibDays = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblCountDays = new System.Windows.Forms.Label();
-            this.mibInHospital = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInHospital = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInHospital = new System.Windows.Forms.Label();
-            this.mibType = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblType = new System.Windows.Forms.Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

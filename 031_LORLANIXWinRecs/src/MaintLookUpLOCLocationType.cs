@@ -5,13 +5,9 @@ using Microsoft.Win32;
 using System.Diagnostics;
 
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonStrip;
-using Xceed.SmartUI.Controls.CheckStates;
 
 using LORLANIX.DataAccess;
-using LORLANIX.WinRecsCommon;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Pluginable;
 
 using LORLANIX.FileCreate;
 using LORLANIX.ClientInterfaces.Plugin;
@@ -20,6 +16,7 @@ using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.BatchInterchange;
 using Xceed.Grid;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -7,6 +7,7 @@ using LORLANIX.BatchInterchange;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Tools;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

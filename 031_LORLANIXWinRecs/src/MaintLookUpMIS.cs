@@ -5,14 +5,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Systems.Logging;
-using Systems.Windows.Forms;
-using Systems.DataAccess;
-using Systems.ClientInterfaces;
-using Systems.Utility;
-using Systems.FileCreate;
 
-using Systems.ClientInterfaces.Pluginable;
+using LORLANIX.WinRecs.EditEngineControls;
 
 /// <summary>
 /// Maintenance work area for one management-information lookup code: fields on the left panel,

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Xceed.Editors;
 
 using LORLANIX.WinRecs;
+using LORLANIX.WinRecs.EditEngineControls;
 
 
 namespace LORLANIX.WinRecs

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -32,16 +33,16 @@ namespace LORLANIX.WinRecs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MaintLookUpPresentComplaint));
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblLookUpNote = new System.Windows.Forms.Label();
@@ -318,13 +319,13 @@ namespace LORLANIX.WinRecs
         private System.Windows.Forms.Splitter splitter1;
         private System.Windows.Forms.Panel panel2;
         private LORLANIX.WinRecs.MaintenanceInterchange maintenanceInterchange1;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidTo;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidFrom;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibLookUpNote;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibDefaultDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDescription;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibValidationCode;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibUserDisplayCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidTo;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidFrom;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibLookUpNote;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDefaultDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDescription;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidationCode;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDisplayCode;
         private Xceed.Editors.WinButton wbtnProfileLinks;
         private MaintenanceInputBox mibInterfaceOut;
         private System.Windows.Forms.Label lblInterfaceOut;

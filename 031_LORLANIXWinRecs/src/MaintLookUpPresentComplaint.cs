@@ -5,6 +5,7 @@ using LORLANIX.EditsRules;
 using LORLANIX.Tools;
 using System;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -8,6 +8,7 @@ using LORLANIX.DataAccess;
 using LORLANIX.Utility;
 using LORLANIX.BatchInterchange;
 using LORLANIX.ClientInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 
@@ -378,16 +379,16 @@ namespace LORLANIX.WinRecs
             lblValidFrom = new System.Windows.Forms.Label();
             lblValidTo = new System.Windows.Forms.Label();
             panel1 = new System.Windows.Forms.Panel();
-            mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             lblInterfaceOut = new System.Windows.Forms.Label();
             wbtnProfileLinks = new Xceed.Editors.WinButton();
-            mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             panel2.SuspendLayout();
             panel1.SuspendLayout();
             SuspendLayout();

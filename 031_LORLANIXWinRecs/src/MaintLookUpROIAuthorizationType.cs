@@ -4,11 +4,8 @@ using System.Windows.Forms;
 
 using LORLANIX.ClientInterfaces;
 
-using LORLANIX.FactoryController;
-using LORLANIX.WinUserControls.Methods;
-using LORLANIX.WinUserControls.Livelink;
 
-using LORLANIX.MaintenanceControllers;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

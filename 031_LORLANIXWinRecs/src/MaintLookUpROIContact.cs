@@ -3,11 +3,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Xceed.Editors;
-using Xceed.SmartUI.Controls.ChildPanel;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
-using Shared;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

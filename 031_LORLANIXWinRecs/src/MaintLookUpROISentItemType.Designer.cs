@@ -1,5 +1,4 @@
-using LORLANIX.WinRecs.WinTool.UserInterface;
-using LORLANIX.WinToolBasics.UserInterface;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

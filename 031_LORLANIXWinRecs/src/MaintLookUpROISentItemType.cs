@@ -4,16 +4,7 @@ using System;
 using System.Drawing.Imaging;
 using System.Resources;
 using System.Windows.Forms;
-using LORLANIX.CodeElements.Editing;
-using LORLANIX.CodeElements.Functions;
-using LORLANIX.CodeElements.Profiling;
-using LORLANIX.CodeElements.Security;
-using LORLANIX.CodeElements.Utility;
-using LORLANIX.DatabaseLookup.Queries;
-using LORLANIX.Returns;
-using LORLANIX.WinRecs.Properties;
-using LORLANIX.WinRecs.WinTool.UserInterface;
-using LORLANIX.WinToolBasics.UserInterface;
+using LORLANIX.WinRecs.EditEngineControls;
 #endregion
 
 namespace LORLANIX.WinRecs

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Acuity.CIHI.Messages;
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     /// <summary>

@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.Utility;
-using ClassInterfaces;
-using Common_cs.ToolsCommon;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -344,16 +344,16 @@ namespace LORLANIX.WinRecs
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MaintLookUpSCUCodes));
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblLookUpNote = new System.Windows.Forms.Label();

@@ -5,20 +5,16 @@ using System.Windows.Forms;
 
 using Xceed.Editors;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonBar;
-using Xceed.SmartUI.Xtra.StatusBar;
-using Xceed.SmartUI.Controls.GridEditor;
-using Xceed.SmartUI.Controls.Grid;
 
 using LORLANIX.Utility;
 
-using LORLANIX.Utils.Tools;
 using LORLANIX.ClassInterfaces;
 
 using LORLANIX.Tools;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.BatchInterchange;
 using LORLANIX.EditsRules;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -30,14 +26,14 @@ namespace LORLANIX.WinRecs
   {
     private LORLANIX.WinRecs.MaintenanceInterchange maintenanceInterchange1;
     private System.Windows.Forms.Panel panel1;
-    private LORLANIX.WinRecs.MaintenanceInputBox mibValidTo;
+    private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidTo;
     private System.Windows.Forms.Label lblValidTo;
-    private LORLANIX.WinRecs.MaintenanceInputBox mibValidFrom;
-    private LORLANIX.WinRecs.MaintenanceInputBox mibLookUpNote;
-    private LORLANIX.WinRecs.MaintenanceInputBox mibDefaultDescription;
-    private LORLANIX.WinRecs.MaintenanceInputBox mibUserDescription;
-    private LORLANIX.WinRecs.MaintenanceInputBox mibValidationCode;
-    private LORLANIX.WinRecs.MaintenanceInputBox mibUserDisplayCode;
+    private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidFrom;
+    private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibLookUpNote;
+    private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDefaultDescription;
+    private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDescription;
+    private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibValidationCode;
+    private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibUserDisplayCode;
     private System.Windows.Forms.Label lblValidFrom;
     private System.Windows.Forms.Label lblLookUpNote;
     private System.Windows.Forms.Label lblUserDescription;
@@ -341,16 +337,16 @@ namespace LORLANIX.WinRecs
       this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MaintLookUpMBTransferFacilities));
       this.panel1 = new System.Windows.Forms.Panel();
-      this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblInterfaceOut = new System.Windows.Forms.Label();
       this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-      this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblValidTo = new System.Windows.Forms.Label();
       this.lblValidFrom = new System.Windows.Forms.Label();
       this.lblLookUpNote = new System.Windows.Forms.Label();

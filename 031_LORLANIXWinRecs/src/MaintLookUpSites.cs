@@ -6,6 +6,7 @@ using LORLANIX.ClientInterfaces;
 using Xceed.Editors;
 using Xceed.UI;
 using LORLANIX.Common;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -3,8 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.Common;
-using LORLANIX.DataAccess.Entities;
-using LORLANIX.DataAccess.Queries;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -516,15 +515,15 @@ namespace LORLANIX.WinRecs
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblLookUpNote = new System.Windows.Forms.Label();
             this.lblUserDescription = new System.Windows.Forms.Label();
@@ -534,7 +533,7 @@ namespace LORLANIX.WinRecs
             this.panel2 = new System.Windows.Forms.Panel();
             this.maintenanceInterchange1 = new LORLANIX.WinRecs.MaintenanceInterchange();
             this.btnProfileLinks = new System.Windows.Forms.Button();
-            this.mibDefaultValue = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDefaultValue = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblDefaultValue = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using LORLANIX.ClassInterfaces;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
     {

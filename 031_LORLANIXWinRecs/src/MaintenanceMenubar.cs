@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.Menu;
 using Xceed.SmartUI.Controls.MenuBar;
 using Xceed.SmartUI.Controls.ToolBar;
 

@@ -146,61 +146,61 @@ namespace LORLANIX.WinRecs
             //[5906] EMT (Case Study)
             //[5907] EMT (Explorational)
             //[5921] Executive Reports
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MISSIONS_1][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MISSIONS_1][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5902_Missions], GRAPE, eModuleType.Missions);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_DISP_2040000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_DISP_2040000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5903_Prior_Submission_Display], GRAPE, eModuleType.VisitDisplay);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_OVERSIGHT_2050000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_OVERSIGHT_2050000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5904_Oversight_Module], GREEN, eModuleType.Oversight);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_2060000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_2060000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5905_EMT], YELLOW, eModuleType.EMT);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_YEARAVE_2070000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_YEARAVE_2070000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5906_EMT_Case_Study], BLUE, eModuleType.EMTYearAverage);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_EMT_2080000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_EMT_2080000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5907_EMT_Explorational], BLUE, eModuleType.SubmissionEMT);
             }
             // A single Executive Reports entry stands for four report modules. It appears if the
             // user can view any one of them. The ID list shows each of these modules as its own
             // entry.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_EXEC_SUMMARY_30003][eOperation.View] != eOperationAccess.None
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.None
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.None
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_EXEC_SUMMARY_30003][eOperation.View] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5921_Executive_Reports], YELLOW, eModuleType.Executive);
             }
             // One SqlQEngine entry covers both engine modules and appears if either is viewable.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.None
-                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.No
+                || CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5926_SqlQEngine_2], GREEN, eModuleType.SqlQEngine);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5927_Records], RED, eModuleType.Records);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.INVESTIGATOR_40000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.INVESTIGATOR_40000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5929_Investigator], GRAPE, eModuleType.Investigator);
             }
             //[5930] Edits
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EDITS_50000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EDITS_50000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5930_Edits], GRAPE, eModuleType.Edits);
             }
             //[5980] Mass Change
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MASSCHANGE_400000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MASSCHANGE_400000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5980_MassChange], YELLOW, eModuleID.MASSCHANGE_400000);
             }
@@ -212,69 +212,69 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void BuildModuleListByID()
         {
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MISSIONS_1][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MISSIONS_1][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5902_Missions], GRAPE, eModuleID.MISSIONS_1);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_DISP_2040000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_DISP_2040000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5903_Prior_Submission_Display], GRAPE, eModuleID.VISIT_DISP_2040000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_OVERSIGHT_2050000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_OVERSIGHT_2050000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5904_Oversight_Module], GREEN, eModuleID.SUBMISSION_OVERSIGHT_2050000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_2060000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_2060000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5905_EMT], YELLOW, eModuleID.VISIT_EMT_2060000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_YEARAVE_2070000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VISIT_EMT_YEARAVE_2070000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5906_EMT_Case_Study], BLUE, eModuleID.VISIT_EMT_YEARAVE_2070000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_EMT_2080000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SUBMISSION_EMT_2080000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5907_EMT_Explorational], BLUE, eModuleID.SUBMISSION_EMT_2080000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_EXEC_SUMMARY_30003][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_EXEC_SUMMARY_30003][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5931_Executive_Summary_Report], YELLOW, eModuleID.REPORTS_EXEC_SUMMARY_30003);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5922_Financial_Reports], YELLOW, eModuleID.REPORTS_FINANCIAL_30001);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5923_Utilization_Reports], YELLOW, eModuleID.REPORTS_UTILIZATION_30002);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5924_Executive_Summary], YELLOW, eModuleID.EXEC_REPORTS_30000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5925_SqlQEngine_1], BLUE, eModuleID.SQLQENGINE_1_10001);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5926_SqlQEngine_2], GREEN, eModuleID.SQLQENGINE_2_10000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5927_Records], RED, eModuleID.RECORDS_20000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.INVESTIGATOR_40000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.INVESTIGATOR_40000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5929_Investigator], GRAPE, eModuleID.INVESTIGATOR_40000);
             }
             //[5930] Edits
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EDITS_50000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EDITS_50000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5930_Edits], GRAPE, eModuleID.EDITS_50000);
             }
             //[5980] Mass Change
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MASSCHANGE_400000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MASSCHANGE_400000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5980_MassChange], YELLOW, eModuleID.MASSCHANGE_400000);
             }
@@ -292,27 +292,27 @@ namespace LORLANIX.WinRecs
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5004_None], NONE, eModuleID.NA);
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_FINANCIAL_30001][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5922_Financial_Reports], YELLOW, eModuleID.REPORTS_FINANCIAL_30001);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.REPORTS_UTILIZATION_30002][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5923_Utilization_Reports], YELLOW, eModuleID.REPORTS_UTILIZATION_30002);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.EXEC_REPORTS_30000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5924_Executive_Summary], YELLOW, eModuleID.EXEC_REPORTS_30000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_1_10001][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5925_SqlQEngine_1], BLUE, eModuleID.SQLQENGINE_1_10001);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SQLQENGINE_2_10000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5926_SqlQEngine_2], GREEN, eModuleID.SQLQENGINE_2_10000);
             }
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.RECORDS_20000][eOperation.View] != eOperationAccess.No)
             {
                 AddItem(CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ID_5927_Records], RED, eModuleID.RECORDS_20000);
             }

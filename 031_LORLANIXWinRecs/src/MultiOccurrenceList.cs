@@ -7,7 +7,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 
 using Xceed.Grid;
-using Xceed.Grid.Interactivity;
 
 namespace LORLANIX.WinRecs  
 {
@@ -122,7 +121,7 @@ namespace LORLANIX.WinRecs
 			// A null element blanks the row instead of leaving the previous occurrence's text.
 			if (fieldElement != null) 
 			{
-				sValue = fieldElement[eFieldValueKey.Manual];
+				sValue = fieldElement[eFieldValueKey.System];
 				sDescription = fieldElement[eFieldValueKey.Description];
 			}
 			Xceed.Grid.DataRow dr = FindGridDataRow(field);
@@ -164,7 +163,7 @@ namespace LORLANIX.WinRecs
 					// Reset first so a field that becomes enabled again loses its grey. Only the
 					// value cell changes here.
 					dr.Cells[COL_VALUE].BackColor = SystemColors.Window;
-					if (fieldElement.FieldEnabled == LORLANIX.ClassInterfaces.eFieldEnabled.Disabled)
+					if (fieldElement.FieldEnabled == LORLANIX.ClassInterfaces.eFieldEnabled.Disable)
 					{
 						dr.Cells[COL_VALUE].BackColor = System.Drawing.SystemColors.ButtonFace;
 					}
@@ -258,7 +257,7 @@ namespace LORLANIX.WinRecs
 				case eGroupType.Base:
 					AddRow_Field(field);
 					break;
-				case eGroupType.Standard:
+				case eGroupType.NONE:
 					break;
 				case eGroupType.Multiple:
 					break;
@@ -324,7 +323,7 @@ namespace LORLANIX.WinRecs
 			dataRow.Cells[COL_VALUE].BackColor = SystemColors.Window;
 			dataRow.Cells[COL_DESCRIPTION].BackColor = SystemColors.Window;
 			// Fields disabled at build time grey both value and description.
-			if (field.FieldDetail.OriginalFieldEnabled == LORLANIX.ClassInterfaces.eFieldEnabled.Disabled)
+			if (field.FieldDetail.OriginalFieldEnabled == LORLANIX.ClassInterfaces.eFieldEnabled.Disable)
 			{
 				dataRow.Cells[COL_VALUE].BackColor = System.Drawing.Color.LightGray;
 				dataRow.Cells[COL_DESCRIPTION].BackColor = System.Drawing.Color.LightGray;

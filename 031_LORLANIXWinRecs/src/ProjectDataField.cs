@@ -1,5 +1,6 @@
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 
 namespace LORLANIX.WinRecs;

@@ -1,5 +1,5 @@
-using LORLANIX.WinRecs.MaintenanceController;
 using System.Resources;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -59,18 +59,18 @@ namespace LORLANIX.WinRecs
       this.maintenanceInterchange1 = new LORLANIX.WinRecs.MaintenanceInterchange();
       this.splitter1 = new System.Windows.Forms.Splitter();
       this.panel1 = new System.Windows.Forms.Panel();
-      this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblInterfaceOut = new System.Windows.Forms.Label();
       this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-      this.mibModuleLink = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibModuleLink = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblModuleLink = new System.Windows.Forms.Label();
-      this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblValidTo = new System.Windows.Forms.Label();
       this.lblValidFrom = new System.Windows.Forms.Label();
       this.lblLookUpNote = new System.Windows.Forms.Label();

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using LORLANIX.Common;
 using LORLANIX.Utility;
-using LORLANIX.WinRecs.MaintenanceController;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

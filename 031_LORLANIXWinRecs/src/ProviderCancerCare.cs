@@ -1,10 +1,5 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClientInterfaces.Defaults;
-using LORLANIX.Common.AddressIDNumberFormat;
-using LORLANIX.Common.AddressIDNumberFormat.Profiles.SA;
-using LORLANIX.Common.AddressIDNumberFormat.Utility;
 using LORLANIX.DataAccess;
-using LORLANIX.FileCreate.IGM.ClassProperties;
 using LORLANIX.Tools;
 using LORLANIX.Utility;
 using System;
@@ -12,7 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Security.Principal;
 using System.Windows.Forms;
-using Xceed.SmartUI.Controls.MaskedEditor;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {    
@@ -226,11 +221,11 @@ namespace LORLANIX.WinRecs
             this.lblFirstName = new System.Windows.Forms.Label();
             this.lblLastName = new System.Windows.Forms.Label();
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
-            this.mibHCPNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibHCPStatus = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibHCPProgram = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibFirstName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLastName = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibHCPNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibHCPStatus = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibHCPProgram = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibFirstName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLastName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
             this.SuspendLayout();
             // 

@@ -3,6 +3,7 @@ namespace LORLANIX.WinRecs;
 using System;
 using System.Windows.Forms;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 
 public class ProviderDeficiency : MaintenanceWorkAreaUserControl, IMaintenanceWorkAreaType
 {
@@ -253,13 +254,13 @@ public class ProviderDeficiency : MaintenanceWorkAreaUserControl, IMaintenanceWo
         this.lblLastLetterIssue = new System.Windows.Forms.Label();
         this.lblLastLetterDate = new System.Windows.Forms.Label();
         this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
-        this.mibProviderStatus = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibCurrentProvdrLevel = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibLastLetterIssue = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibLastLetterDate = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibResident = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibMaxDeficiencyLevel = new LORLANIX.WinRecs.MaintenanceInputBox();
-        this.mibMinDeficiency = new LORLANIX.WinRecs.MaintenanceInputBox();
+        this.mibProviderStatus = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibCurrentProvdrLevel = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibLastLetterIssue = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibLastLetterDate = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibResident = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibMaxDeficiencyLevel = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+        this.mibMinDeficiency = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
         this.lblMinDeficiency = new System.Windows.Forms.Label();
         ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
         this.SuspendLayout();

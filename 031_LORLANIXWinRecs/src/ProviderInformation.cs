@@ -5,15 +5,8 @@ using System.Windows.Forms;
 using Xceed.Editors;
 using Xceed.Grid;
 
-using LORLANIX.CoreSecurity.Business;
-using LORLANIX.ClassInterfaces.MaintenanceElements;
-using LORLANIX.ClassInterfaces.Business;
-using LORLANIX.ClassInterfaces.ClassFactories;
 using LORLANIX.Utility;
-using LORLANIX.WinLib;
-using LORLANIX.Common.Validate;
-using LORLANIX.WinRecs.Codes;
-using LORLANIX.WinRecs.Maintenance;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -505,18 +498,18 @@ namespace LORLANIX.WinRecs
             this.maintenanceInterchange1 = new MaintenanceInterchange();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mibInterfaceOut = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibInterfaceOut = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblInterfaceOut = new System.Windows.Forms.Label();
             this.wbtnProfileLinks = new Xceed.Editors.WinButton();
-            this.mibCJRRSurgonID = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibCJRRSurgonID = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblCJRRSurgonID = new System.Windows.Forms.Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibLookUpNote = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDefaultDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDescription = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidationCode = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUserDisplayCode = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibLookUpNote = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDefaultDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDescription = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidationCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUserDisplayCode = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.lblLookUpNote = new System.Windows.Forms.Label();
@@ -524,7 +517,7 @@ namespace LORLANIX.WinRecs
             this.lblDefaultDescription = new System.Windows.Forms.Label();
             this.lblValidationCode = new System.Windows.Forms.Label();
             this.lblUserDisplayCode = new System.Windows.Forms.Label();
-            this.mibROIRequestID = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibROIRequestID = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblROIRequestID = new System.Windows.Forms.Label();
             this.panel2.SuspendLayout();
             this.panel3.SuspendLayout();

@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
   partial class ProviderServices
@@ -20,16 +21,16 @@ namespace LORLANIX.WinRecs
     private void InitializeComponent()
     {
       this.pnlFields = new System.Windows.Forms.Panel();
-      this.mibModuleType = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibModuleType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblModuleType = new System.Windows.Forms.Label();
-      this.mibType = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblType = new System.Windows.Forms.Label();
-      this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-      this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+      this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.lblService = new System.Windows.Forms.Label();
       this.lblValidTo = new System.Windows.Forms.Label();
       this.lblValidFrom = new System.Windows.Forms.Label();
-      this.mibService = new LORLANIX.WinRecs.MaintenanceInputBox();
+      this.mibService = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
       this.pnlGrid = new System.Windows.Forms.Panel();
       this.mibList = new LORLANIX.WinRecs.MaintenanceMultipleGrid();
       this.pnlFields.SuspendLayout();

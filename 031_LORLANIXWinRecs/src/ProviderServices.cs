@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LORLANIX.Common;
 
-using LORLANIX.Control;
-using LORLANIX.GlobalStaticValues;
-using LORLANIX.Utils.Serialization;
 
-using LORLANIX.Control.EditRichTextBox.Print;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using LORLANIX.Common;
 using LORLANIX.ClientInterfaces;
 using Xceed.Grid;
-using Xceed.SmartUI.Controls.ButtonPanel;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -326,10 +326,10 @@ namespace LORLANIX.WinRecs
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WinRecs.ProviderUnavailable));
             this.pnlFields = new System.Windows.Forms.Panel();
             this.wbtnNewType = new LORLANIX.WinRecs.WinRecsButton();
-            this.mibType = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibType = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblType = new System.Windows.Forms.Label();
-            this.mibValidTo = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibValidFrom = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibValidTo = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibValidFrom = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblValidTo = new System.Windows.Forms.Label();
             this.lblValidFrom = new System.Windows.Forms.Label();
             this.pnlGrid = new System.Windows.Forms.Panel();

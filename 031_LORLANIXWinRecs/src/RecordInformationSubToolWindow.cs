@@ -296,7 +296,7 @@ namespace LORLANIX.WinRecs
                     IFieldElement fieldElement = ( gridCell.ParentColumn.Tag as IField ).FieldElements[ 1 ];
                     if ( fieldElement is not null )
                     {
-                        gridCell.Value = fieldElement[ eFieldValueKey.original ];
+                        gridCell.Value = fieldElement[ eFieldValueKey.System ];
                         gridCell.Tag = fieldElement;
                     }
                 }
@@ -451,8 +451,8 @@ namespace LORLANIX.WinRecs
 
             // The vertical layout shows the current value and its description. The horizontal
             // layout shows the original value.
-            gridRow.Cells[ COL_VALUE ].Value = fieldElement[ eFieldValueKey.current ];
-            gridRow.Cells[ COL_DESCRIPTION ].Value = fieldElement[ eFieldValueKey.description ];
+            gridRow.Cells[ COL_VALUE ].Value = fieldElement[ eFieldValueKey.System ];
+            gridRow.Cells[ COL_DESCRIPTION ].Value = fieldElement[ eFieldValueKey.System ];
 
             gridRow.HeightChanged += new EventHandler( gridControl_DataRow_HeightChanged );
             gridRow.EndEdit();

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Collections;
+using LORLANIX.FileCreate;
 
 namespace LORLANIX.WinRecs
 {

@@ -4,6 +4,7 @@ using System;
 
 using System.Windows.Forms;
 using LORLANIX.WinRecs;
+using LORLANIX.WinRecs.EditEngineControls;
 
 #endregion       
 

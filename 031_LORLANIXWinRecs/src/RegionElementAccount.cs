@@ -5,15 +5,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Xceed.Grid;
-using Xceed.SmartUI.Controls.ReportView.Implementation;
 
 using LORLANIX.BatchInterchange;
-using LORLANIX.BatchProcessing;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.ModuleManagement;
-using LORLANIX.ProcessDataSubmission;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -406,21 +404,21 @@ namespace LORLANIX.WinRecs
 
         private void InitializeComponent()
         {
-            this.mibNoMatchLastName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNoMatchFirstName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNoMatchUserName = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNoMatchPassword = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassUpperCase = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassLowerCase = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassAlphaChar = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassNumericChar = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassSpecialChar = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassStartAlpha = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibShowMulitplerUserAccess = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibMultipleUserAccess = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassMinimumSize = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibChangePassDays = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAllowPassAttempts = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibNoMatchLastName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNoMatchFirstName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNoMatchUserName = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNoMatchPassword = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassUpperCase = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassLowerCase = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassAlphaChar = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassNumericChar = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassSpecialChar = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassStartAlpha = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibShowMulitplerUserAccess = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibMultipleUserAccess = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassMinimumSize = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibChangePassDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAllowPassAttempts = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblNoMatchFirstName = new System.Windows.Forms.Label();
             this.lblNoMatchUserName = new System.Windows.Forms.Label();
             this.lblNoMatchPassword = new System.Windows.Forms.Label();
@@ -440,21 +438,21 @@ namespace LORLANIX.WinRecs
             this.labelNameHeader = new System.Windows.Forms.Label();
             this.labelInheritedHeader = new System.Windows.Forms.Label();
             this.labelValueHeader = new System.Windows.Forms.Label();
-            this.mibAllowPassAttemptsInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibChangePassDaysInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassMinimumSizeInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassStartAlphaInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassSpecialCharInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassNumericCharInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassAlphaCharInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassLowerCaseInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPassUpperCaseInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNoMatchPasswordInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNoMatchUserNameInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNoMatchFirstNameInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNoMatchLastNameInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibMultipleUserAccessInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibShowMulitplerUserAccessInherited = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAllowPassAttemptsInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibChangePassDaysInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassMinimumSizeInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassStartAlphaInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassSpecialCharInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassNumericCharInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassAlphaCharInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassLowerCaseInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPassUpperCaseInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNoMatchPasswordInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNoMatchUserNameInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNoMatchFirstNameInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNoMatchLastNameInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibMultipleUserAccessInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibShowMulitplerUserAccessInherited = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

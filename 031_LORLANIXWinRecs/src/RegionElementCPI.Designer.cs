@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 #nullable disable
 #pragma warning disable CA1001
 
@@ -34,11 +35,11 @@ namespace LORLANIX.WinRecs
 			this.lblAutoGenerateChartNo = new System.Windows.Forms.Label();
 			this.lblStartwithChartNumber = new System.Windows.Forms.Label();
 			this.lblUniqueChartNumber = new System.Windows.Forms.Label();
-			this.mibChartNumbersReIssued = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibUniqueChartNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibAutoGenerateChartNum = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibStartChartNum = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibFixLength = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibChartNumbersReIssued = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibUniqueChartNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibAutoGenerateChartNum = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibStartChartNum = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibFixLength = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblFixLength = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

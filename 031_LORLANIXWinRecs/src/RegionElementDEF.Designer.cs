@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 #nullable disable
 #pragma warning disable CA1001
 
@@ -31,10 +32,10 @@ namespace LORLANIX.WinRecs
 		private void InitializeComponent()
 		{
 			this.lblDeficiencyAddDays = new System.Windows.Forms.Label();
-			this.mibStartDeficiencyNumber = new LORLANIX.WinRecs.MaintenanceInputBox();
-			this.mibDeficiencyAddDays = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibStartDeficiencyNumber = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+			this.mibDeficiencyAddDays = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblMininumDeficiency = new System.Windows.Forms.Label();
-			this.mibMininumDeficiency = new LORLANIX.WinRecs.MaintenanceInputBox();
+			this.mibMininumDeficiency = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
 			this.lblStartDeficiencyNumber = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

@@ -2,13 +2,12 @@ using System;
 using System.Windows.Forms;
 
 
-using Common;
-using Ssi.Constants;
-using DataAccess;
-using InterfacesPluginable;
+using LORLANIX.Common;
+using LORLANIX.DataAccess;
 
 
-using ClientInterfaces;
+using LORLANIX.ClientInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 #nullable disable
 #pragma warning disable CA1001

@@ -1,4 +1,5 @@
 using LORLANIX.ClassInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,8 +1,8 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.Utils.Constants;
 using Xceed.Grid;
 using System;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

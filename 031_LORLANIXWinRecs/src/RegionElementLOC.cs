@@ -1,14 +1,11 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
-using LORLANIX.Utils.Constants;
-using LORLANIX.Utils.ProgressBar;
-using LORLANIX.Utils.Validation;
-using LORLANIX.WinRecs.Properties;
 using Xceed.Editors;
 using Xceed.Grid;
 using Xceed.UI;
 using System;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

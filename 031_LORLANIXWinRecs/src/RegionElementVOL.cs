@@ -1,10 +1,9 @@
 using LORLANIX.BatchInterchange;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Enums;
-using LORLANIX.ClientInterfaces.Pluginable;
 using LORLANIX.Common;
 using System;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Xceed.Grid;
 using LORLANIX.Utility;
 using LORLANIX.Tools;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1142,7 +1142,7 @@ namespace LORLANIX.WinRecs {
         private string GetReportPath(string recordid) {
             var folderName = "";
 
-            var command = new cCommand(eCommandType.SQLStatement, "select RecordID, UserCode, ReportPath " +
+            var command = new cCommand(eCommandType.TextStatement, "select RecordID, UserCode, ReportPath " +
                                       "from dbo.LU_Reports with(nolock) where RecordID = @recordID order by UserCode ");
 
             command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, recordid));
@@ -1165,7 +1165,7 @@ namespace LORLANIX.WinRecs {
         }
 
         private DataSet CheckReportRecord(string ModuleID) {
-            var command = new cCommand(eCommandType.SQLStatement, "select RecordID, RegionID, UserCode, ReportPath " +
+            var command = new cCommand(eCommandType.TextStatement, "select RecordID, RegionID, UserCode, ReportPath " +
                                            "from dbo.LU_Reports with(nolock) order by UserCode ");
 
             return cDataAccess.GetInstance().RetrieveStatement(command);
@@ -1224,7 +1224,12 @@ namespace LORLANIX.WinRecs {
         /// </summary>
         /// <param name="m"></param>
 
+        private bool removePendingChars;
+
         protected override bool ProcessKeyPreview(ref Message m) {
+            bool isChar = m.Msg == (int)Msgs.WM_CHAR || m.Msg == (int)Msgs.WM_SYSCHAR || m.Msg == (int)Msgs.WM_IME_CHAR;
+            if (isChar && removePendingChars) { removePendingChars = false; return true; }
+            if (!isChar) { removePendingChars = false; }
             // Only key messages get through; WM_CHAR, WM_SYSCHAR and WM_IME_CHAR go straight to
             // the base handler. Key-down and system key-down messages are passed to
             // TrappedKeyDown, so F4 and F10 work whichever child control has the focus.
@@ -1254,18 +1259,9 @@ namespace LORLANIX.WinRecs {
         }
 
         private void RemovePendingMessages(int msgMin, int msgMax) {
-            // Reading Handle would create a window handle, so this returns early once the control
-            // is disposed.
-            if (IsDisposed) {
-                return;
-            }
-            var msg = new MSG();
-            var handle = this.Handle;
-            // With PM_REMOVE, each PeekMessage call takes one matching message off this window's
-            // queue. The loop runs until none in the range are left, and the body is empty because
-            // the messages are only being thrown away.
-            while (PeekMessage(ref msg, new HandleRef(this, handle), msgMin, msgMax, PM_REMOVE)) {
-            }
+            // user32 PeekMessage does not exist under Mono: the character message already queued for this
+            // key is dropped by ProcessKeyPreview when it arrives (removePendingChars).
+            removePendingChars = true;
         }
 
         private void TrappedKeyDown(KeyEventArgs e) {
@@ -1298,8 +1294,6 @@ namespace LORLANIX.WinRecs {
             public int pt_y;
         }
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern bool PeekMessage([In, Out] ref MSG msg, HandleRef hwnd, int msgMin, int msgMax, int remove);
 
         /// <summary>
         /// Clean up any resources being used.

@@ -9,7 +9,6 @@ using LORLANIX.DataAccess;
 using Xceed.Grid;
 using Xceed.Grid.Viewers;
 using Xceed.UI;
-using LORLANIX.WinRecs.Docking;
 
 namespace LORLANIX.WinRecs;
 
@@ -342,7 +341,7 @@ public class RequestHistorySubToolWindow : UserControl
         {
             var recordID = cCommonMethods.ParseLong(row.Cells[COL_RECORD_ID].Value.ToString());
 
-            var moduleID = cCommonMethods.ParseEnum(row.Cells[COL_MODULE_ID].Value.ToString(), eModuleID.Undefined);
+            var moduleID = cCommonMethods.ParseEnum(row.Cells[COL_MODULE_ID].Value.ToString(), eModuleID.None);
             if (recordID == Module.ModuleDataAccess.RecordKey )
             {
                 var row1 = row;
@@ -370,7 +369,7 @@ public class RequestHistorySubToolWindow : UserControl
     /// </summary>
     private void OnRequestSelected(string selectModule, string selectRecord)
     {
-        var eModuleValue = cCommonMethods.ParseEnum(selectModule, eModuleID.Undefined);
+        var eModuleValue = cCommonMethods.ParseEnum(selectModule, eModuleID.None);
         var selectedRecordKey = cCommonMethods.ParseLong(selectRecord);
         
         if (selectedRecordKey == 0)

@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
                 //sub-items
                 lvi.SubItems.Add(field.OccurrenceNumber.ToString());
                 lvi.SubItems.Add(field[eFieldValueKey.Original]);
-                lvi.SubItems.Add(field[eFieldValueKey.Current]);
+                lvi.SubItems.Add(field[eFieldValueKey.System]);
 
                 //add to list control
                 lvList.Items.Add(lvi);

@@ -3,6 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using LORLANIX.Utils.Logging;
+using LORLANIX.LogIn;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,14 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using LORLANIX.WinRecs.Methods;
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.ClientInterfaces.Pluginable;
-using LORLANIX.ClientInterfaces.Pluginable.Maintenance;
-using LORLANIX.ClientInterfaces.Pluginable.CoreControls;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -171,7 +168,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.DEF] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartDeficiency] != eCDKeyPermission.NoAccess)
             {
                 lblReportDEF.Visible = true;
                 mibReportDEF.Visible = true;
@@ -182,7 +179,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.LOC] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ChartLocator] != eCDKeyPermission.NoAccess)
             {
                 lblReportLOC.Visible = true;
                 mibReportLOC.Visible = true;
@@ -193,7 +190,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ROI] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ReleaseInformation] != eCDKeyPermission.NoAccess)
             {
                 lblReportROI.Visible = true;
                 mibReportROI.Visible = true;
@@ -218,7 +215,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.SDS] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] != eCDKeyPermission.NoAccess)
             {
                 lblReportSDS.Visible = true;
                 mibReportSDS.Visible = true;
@@ -230,7 +227,7 @@ namespace LORLANIX.WinRecs
             }
 
             // NACRS is shown if any of the four NACRS-related modules is allowed.
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS] != eCDKeyPermission.NoAccess
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentNACRS3] != eCDKeyPermission.NoAccess
                 || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSCIHI] != eCDKeyPermission.NoAccess 
                 || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRSTQIP] != eCDKeyPermission.NoAccess 
                 || this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.NACRS_Checker] != eCDKeyPermission.NoAccess)
@@ -258,7 +255,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.VALREFEN] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentVALREFEN_Admit] != eCDKeyPermission.NoAccess)
             {
                 lblReportVALREFEN.Visible = true;
                 mibReportVALREFEN.Visible = true;
@@ -269,7 +266,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CCRS] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCRS_0A] != eCDKeyPermission.NoAccess)
             {
                 lblReportCCRS.Visible = true;
                 mibReportCCRS.Visible = true;
@@ -281,7 +278,7 @@ namespace LORLANIX.WinRecs
             }
 
             // IRRS is placed before MHRS and OCAN here, unlike the designer order.
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.IRRS] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentIRRS_01] != eCDKeyPermission.NoAccess)
             {
                 lblReportIRRS.Visible = true;
                 mibReportIRRS.Visible = true;
@@ -292,7 +289,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.MHRS] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentMHRSA] != eCDKeyPermission.NoAccess)
             {
                 lblReportMHRS.Visible = true;
                 mibReportMHRS.Visible = true;
@@ -303,7 +300,7 @@ namespace LORLANIX.WinRecs
                 dynamicControlY += 30;
             }
 
-            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.OCAN] != eCDKeyPermission.NoAccess)
+            if (this.MaintenanceElements.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentOCAN_Core] != eCDKeyPermission.NoAccess)
             {
                 lblReportOCAN.Visible = true;
                 mibReportOCAN.Visible = true;

@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 #nullable disable
 
 namespace LORLANIX.WinRecs

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

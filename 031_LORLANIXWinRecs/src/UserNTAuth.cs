@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Encryption.Legacy;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class UserProfileAccessMaint
@@ -31,12 +32,12 @@ namespace LORLANIX.WinRecs
             this.lblAccessUpdateHistory = new System.Windows.Forms.Label();
             this.lblAccessProviderMaintenance = new System.Windows.Forms.Label();
             this.lblAccessLookUpMaintenance = new System.Windows.Forms.Label();
-            this.mibAccessLookUpMaintenance = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessProviderMaintenance = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessUpdateHistory = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessProjectMaintenance = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAccessLookUpMaintenance = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessProviderMaintenance = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessUpdateHistory = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessProjectMaintenance = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAccessProjectMaintenance = new System.Windows.Forms.Label();
-            this.mibAccessScheduler = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAccessScheduler = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAccessScheduler = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

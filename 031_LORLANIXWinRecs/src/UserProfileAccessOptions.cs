@@ -5,7 +5,7 @@ using System.Windows.Forms;
 // WinRecs Controls
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
-using LORLANIX.Controls;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,6 +1,7 @@
 using LORLANIX.Common;
 using System.Windows.Forms;
 using System.ComponentModel;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {  
@@ -265,18 +266,18 @@ namespace LORLANIX.WinRecs
             this.lblAccessBatchInterface = new System.Windows.Forms.Label();
             this.lblAccessPurgeUndelete = new System.Windows.Forms.Label();
             this.lblAccessEditsEngine = new System.Windows.Forms.Label();
-            this.mibAccessPurgeUndelete = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessEditsEngine = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessBatchInterface = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessBatchGrouper = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessFileCreate = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibAccessAbstProfile = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAccessPurgeUndelete = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessEditsEngine = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessBatchInterface = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessBatchGrouper = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessFileCreate = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibAccessAbstProfile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAccessAbstProfile = new System.Windows.Forms.Label();
-            this.mibAccessDBUpdate = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAccessDBUpdate = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAccessDBUpdate = new System.Windows.Forms.Label();
-            this.mibAccessHDIU = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAccessHDIU = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAccessHDIU = new System.Windows.Forms.Label();
-            this.mibAccessWRP = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibAccessWRP = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblAccessWRP = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // lblAccessFileCreate

@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class UserProfileCJRR
@@ -39,22 +40,22 @@ namespace LORLANIX.WinRecs
             this.lblNew = new System.Windows.Forms.Label();
             this.lblRead = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.mibShowCompleteMessage = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibReSetSubmission = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCreateSubmitFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPrint = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPurge = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDelete = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEdit = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNew = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRead = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSelectAll = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRecordClone = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibShowCompleteMessage = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibReSetSubmission = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCreateSubmitFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPrint = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPurge = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDelete = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEdit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNew = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRead = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSelectAll = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRecordClone = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblRecordClone = new System.Windows.Forms.Label();
-            this.mibRecordProfile = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibRecordProfile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblRecordProfile = new System.Windows.Forms.Label();
-            this.mibEditHistorical = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibEditHistorical = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblEditHistorical = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

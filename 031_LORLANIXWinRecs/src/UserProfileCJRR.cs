@@ -1,7 +1,6 @@
 using System.Windows.Forms;
-using LORLANIX.ClassInterfaces.Plugin.MaintenanceForm;
 using LORLANIX.Common;
-using LORLANIX.WinRecs.Controller;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class UserProfileCPI : LORLANIX.WinRecs.MaintenanceWorkAreaUserControl
@@ -27,17 +28,17 @@ namespace LORLANIX.WinRecs
             this.lblNew = new System.Windows.Forms.Label();
             this.lblRead = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.mibSelectAll = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSetTerminalDigit = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibShowChartLinks = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibModifyCharts = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPrint = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPurge = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDelete = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEdit = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNew = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRead = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibClearCPILock = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibSelectAll = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSetTerminalDigit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibShowChartLinks = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibModifyCharts = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPrint = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPurge = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDelete = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEdit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNew = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRead = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibClearCPILock = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblClearLock = new System.Windows.Forms.Label();
             this.SuspendLayout();
 
@@ -363,18 +364,18 @@ namespace LORLANIX.WinRecs
         private System.Windows.Forms.Label lblEdit;
         private System.Windows.Forms.Label lblNew;
         private System.Windows.Forms.Label lblRead;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibRead;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibNew;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibEdit;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibDelete;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibPurge;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibPrint;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibModifyCharts;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibShowChartLinks;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibSetTerminalDigit;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibSelectAll;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibRead;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibNew;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibEdit;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibDelete;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibPurge;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibPrint;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibModifyCharts;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibShowChartLinks;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibSetTerminalDigit;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibSelectAll;
         private System.Windows.Forms.Label label1;
-        private LORLANIX.WinRecs.MaintenanceInputBox mibClearCPILock;
+        private LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox mibClearCPILock;
         private System.Windows.Forms.Label lblClearLock;
     }
 }

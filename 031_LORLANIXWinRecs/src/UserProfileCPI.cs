@@ -1,8 +1,7 @@
 using System.Windows.Forms;
-using LORLANIX.Assists;
-using LORLANIX.Elements;
 using LORLANIX.Utils;
 using LORLANIX.Utils.Logging;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -7,6 +7,7 @@ using LORLANIX.Common;
 using LORLANIX.WinRecs;
 using Xceed.SmartUI;
 using Xceed.Grid;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -141,9 +142,9 @@ namespace LORLANIX.WinRecs
                 {
                     foreach (Control control in base.Controls)
                     {
-                        if (control is LORLANIX.WinRecs.MaintenanceInputBox && ((LORLANIX.WinRecs.MaintenanceInputBox)control).MaintenanceInputProperty.MaintenanceInputDataType == eMaintenanceInputDataType.Check)
+                        if (control is LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox && ((LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox)control).MaintenanceInputProperty.MaintenanceInputDataType == eMaintenanceInputDataType.Check)
                         {
-                            ((LORLANIX.WinRecs.MaintenanceInputBox)control).EnableControl(true);
+                            ((LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox)control).EnableControl(true);
                         }
                     }
                 }
@@ -152,16 +153,16 @@ namespace LORLANIX.WinRecs
             {
                 foreach (Control control in base.Controls)
                 {
-                    if (control is LORLANIX.WinRecs.MaintenanceInputBox)
+                    if (control is LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox)
                     {
                         // Read and Select All stay untouched so the user can turn Read back on.
                         // The Abstracts Prompt box is a check box too, so it is cleared and locked
                         // with the rest.
-                        if (((LORLANIX.WinRecs.MaintenanceInputBox)control).MaintenanceInputProperty.MaintenanceInputDataType == eMaintenanceInputDataType.Check 
+                        if (((LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox)control).MaintenanceInputProperty.MaintenanceInputDataType == eMaintenanceInputDataType.Check 
                             && control.Name != "mibRead" && control.Name != "mibSelectAll")
                         {
-                            ((LORLANIX.WinRecs.MaintenanceInputBox)control).InputText = "0";
-                            ((LORLANIX.WinRecs.MaintenanceInputBox)control).EnableControl(false);
+                            ((LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox)control).InputText = "0";
+                            ((LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox)control).EnableControl(false);
                         }
                     }
                 }
@@ -392,14 +393,14 @@ namespace LORLANIX.WinRecs
             this.lblNew = new System.Windows.Forms.Label();
             this.lblRead = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.mibSelectAll = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPrint = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPurge = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDelete = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEdit = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNew = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRead = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDef = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibSelectAll = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPrint = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPurge = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDelete = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEdit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNew = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRead = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDef = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblDef = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using LORLANIX.Common;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -495,27 +496,27 @@ namespace LORLANIX.WinRecs
             this.lblNew = new System.Windows.Forms.Label();
             this.lblRead = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.mibSelectAll = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibShowCompleteMessage = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCreateSubmitFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPrint = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPurge = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDelete = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEdit = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNew = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRead = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEditHistorical = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibSelectAll = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibShowCompleteMessage = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCreateSubmitFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPrint = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPurge = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDelete = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEdit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNew = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRead = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEditHistorical = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblEditHistorical = new System.Windows.Forms.Label();
-            this.mibServiceIRRS = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibServiceIRRS = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblServiceIRRS = new System.Windows.Forms.Label();
-            this.mibUseDisch = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibUseDisch = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUseDisch = new System.Windows.Forms.Label();
-            this.mibUseTrack = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibUseTrack = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUseTrack = new System.Windows.Forms.Label();
-            this.mibUseReferral = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibUseReferral = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUseReferral = new System.Windows.Forms.Label();
-            this.mibEditSubmit = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibEditSubmit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblEditS = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.DataAccess;
-using LORLANIX.Plugins;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.DataSubSchema;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,4 +1,5 @@
 using Xceed.Editors;
+using LORLANIX.WinRecs.EditEngineControls;
 
 
 namespace LORLANIX.WinRecs

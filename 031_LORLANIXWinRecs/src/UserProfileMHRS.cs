@@ -6,6 +6,7 @@ using LORLANIX.ClientInterfaces;
 
 using Xceed.UI;
 using Xceed.SmartUI.Controls;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class UserProfileNACRS0
@@ -37,15 +38,15 @@ namespace LORLANIX.WinRecs
             this.lblNew = new System.Windows.Forms.Label();
             this.lblRead = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCreateSubmitFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPrint = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPurge = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDelete = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEdit = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNew = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRead = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibSelectAll = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCreateSubmitFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPrint = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPurge = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDelete = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEdit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNew = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRead = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibSelectAll = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.SuspendLayout();
             // 
             // lblCorrect

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using LORLANIX.WinRecs;
 using LORLANIX.Common;
 using LORLANIX.Utility;
-using LORLANIX.HelperTools;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

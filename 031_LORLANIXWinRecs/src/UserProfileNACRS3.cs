@@ -10,6 +10,7 @@ using Xceed.DockingWindows;
 using Xceed.Grid;
 using Xceed.Editors;
 using Xceed.UI;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

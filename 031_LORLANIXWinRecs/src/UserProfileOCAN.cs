@@ -2,11 +2,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Maintenance;
 using LORLANIX.Common;
-using LORLANIX.Common.Maintenance;
 using LORLANIX.Tools;
-using LORLANIX.DataAccess.Models;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

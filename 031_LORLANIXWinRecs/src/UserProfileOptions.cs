@@ -2,9 +2,9 @@
 using System;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Exceptions;
 using LORLANIX.Common;
 using LORLANIX.Utility;
+using LORLANIX.WinRecs.EditEngineControls;
 #endregion
 
 namespace LORLANIX.WinRecs

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System.ComponentModel;
 using System.Drawing;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs {
     /// <summary>

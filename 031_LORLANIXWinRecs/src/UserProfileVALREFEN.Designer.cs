@@ -1,3 +1,4 @@
+using LORLANIX.WinRecs.EditEngineControls;
 namespace LORLANIX.WinRecs
 {
     partial class UserProfileVALREFEN
@@ -38,25 +39,25 @@ namespace LORLANIX.WinRecs
             this.lblNew = new System.Windows.Forms.Label();
             this.lblRead = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.mibSelectAll = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibShowCompleteMessage = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibCreateSubmitFile = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPrint = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibPurge = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibDelete = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibEdit = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibNew = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibRead = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibUseInterim = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibSelectAll = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibShowCompleteMessage = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCreateCorrectionFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibCreateSubmitFile = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPrint = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibPurge = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibDelete = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibEdit = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibNew = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibRead = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibUseInterim = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUseInterim = new System.Windows.Forms.Label();
-            this.mibUsePost = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibUsePost = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUsePost = new System.Windows.Forms.Label();
-            this.mibReSetSubmissions = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibReSetSubmissions = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblReSetSubmissions = new System.Windows.Forms.Label();
-            this.mibEditHistorical = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibEditHistorical = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblEditHistorical = new System.Windows.Forms.Label();
-            this.mibUseFollow = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibUseFollow = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblUseFollow = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

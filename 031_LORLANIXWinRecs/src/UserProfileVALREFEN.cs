@@ -5,6 +5,7 @@ using LORLANIX.DataAccess;
 using LORLANIX.Utility;
 using LORLANIX.WinRecs;
 using LORLANIX.Utils.Logging;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using LORLANIX.Utility;
 using LORLANIX.Common;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 
 using LORLANIX.ClientInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,12 +1,10 @@
 using System.Windows.Forms;
 using Xceed.Grid;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonPanel;
-using Xceed.SmartUI.Controls.Splitter;
-using Xceed.SmartUI.Controls.Stripe;
 using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.ClientInterfaces;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

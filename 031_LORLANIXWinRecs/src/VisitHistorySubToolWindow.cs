@@ -2,7 +2,6 @@
 
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
-using LORLANIX.WinRecs.Docking;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -366,7 +365,7 @@ namespace LORLANIX.WinRecs
                 // Unknown and are left to setUpRows.
                 foreach (System.Data.DataRow row in dataSet.Tables[0].Rows)
                 {
-                    if (cCommonMethods.ParseEnum<eModuleID>(row[1].ToString(), eModuleID.Unknown) == eModuleID.CCRPt)
+                    if (cCommonMethods.ParseEnum<eModuleID>(row[1].ToString(), eModuleID.None) == eModuleID.CCRPt)
                     {
                         AddRowH(row);
                     }
@@ -385,7 +384,7 @@ namespace LORLANIX.WinRecs
             {
                 foreach (System.Data.DataRow row in dataSet.Tables[0].Rows)
                 {
-                    if (cCommonMethods.ParseEnum<eModuleID>(row[1].ToString(), eModuleID.Unknown) !=
+                    if (cCommonMethods.ParseEnum<eModuleID>(row[1].ToString(), eModuleID.None) !=
                         eModuleID.CCRPt)
                     {
                         AddRowH(row);
@@ -535,7 +534,7 @@ namespace LORLANIX.WinRecs
                 // Only the record key is compared. A row from another module with the same key is
                 // highlighted as well.
                 long rowRecordID = cCommonMethods.ParseLong(row.Cells[COL_RECORD_ID].Value.ToString());
-                var moduleID = cCommonMethods.ParseEnum<eModuleID>(row.Cells[COL_MODULE_ID].Value.ToString(),eModuleID.Unknown);
+                var moduleID = cCommonMethods.ParseEnum<eModuleID>(row.Cells[COL_MODULE_ID].Value.ToString(),eModuleID.None);
                 if (rowRecordID != Module.ModuleDataAccess.RecordKey)
                 {
                     continue;
@@ -568,7 +567,7 @@ namespace LORLANIX.WinRecs
         {
             // Does nothing without a subscriber, or when the module is Unknown, or when the record
             // ID is not positive, for example from an unparsable cell.
-            if (VisitSelected == null || moduleID == eModuleID.Unknown || recordID <= 0)
+            if (VisitSelected == null || moduleID == eModuleID.None || recordID <= 0)
             {
                 return;
             }
@@ -670,7 +669,7 @@ namespace LORLANIX.WinRecs
 
             var parentRow = ((Cell) sender).ParentRow;
             var moduleID = cCommonMethods.ParseEnum<eModuleID>(parentRow.Cells[COL_MODULE_ID].Value.ToString(),
-                                                               eModuleID.Unknown);
+                                                               eModuleID.None);
             var recordID = cCommonMethods.ParseLong(parentRow.Cells[COL_RECORD_ID].Value.ToString());
 
             OnVisitSelected(moduleID, recordID);

@@ -9,7 +9,6 @@ using Xceed.Editors;
 using LORLANIX.Common;
 using COMMON = LORLANIX.Common.cCommonMethods;
 using INTF = LORLANIX.ClassInterfaces;
-using LORLANIX.WinRecs.Docking;
 using Xceed.Utils.Collections;
 using LORLANIX.Tools;
 

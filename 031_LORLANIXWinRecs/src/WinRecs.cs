@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
 				// Create core controller.
 				ModuleManagement.cCoreController coreController = new ModuleManagement.cCoreController();
 				// Initialize
-				coreController.Initialize(true, eLogInType.Domain, false, argsParser.DataSource, argsParser.ServerName, argsParser.DatabaseName, argsParser.UserId);	
+				coreController.Initialize(true, eLogInType.WinRecs, false, argsParser.DataSource, argsParser.ServerName, argsParser.DatabaseName, argsParser.UserId);	
 
 				// Create Application
 				fWinRecs winRecs = new fWinRecs(argsParser.LauchCode, coreController);
@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
 				this.FinalizeWinRecs(coreController);
 
 				// LogOff is read only after the finalize dialog has closed.
-				return winRecs.LogOff ? eUnloadState.LogOff : eUnloadState.Ok;
+				return winRecs.LogOff ? eUnloadState.LogOff : eUnloadState.None;
 			}
 			catch (Exception ex)
 			{
@@ -124,7 +124,7 @@ namespace LORLANIX.WinRecs
 			var finalPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "LORLANIX", "Logs", "Client");
 
 			// create a log configuration and add a target
-			var target = Log.Configuration.AddTarget(LogTargetType.File, LogLevelType.Trace);
+			var target = Log.Configuration.AddTarget(LogTargetType.Text, LogLevelType.Trace);
 			target.LogDir = finalPath;
 			target.Name = "WinRecs 3";
 			// The factory is initialized only after the target's directory and name are set, and
@@ -195,17 +195,17 @@ namespace LORLANIX.WinRecs
 		private static eDataSource GetDataSource(object source)
 		{
 			// Unidentified is replaced by walsrv001_med_main, so this never returns Unidentified.
-			var result = cCommonMethods.ParseEnum(source.ToString(), eDataSource.Unidentified);
-			if (result == eDataSource.Unidentified)
+			var result = cCommonMethods.ParseEnum(source.ToString(), eDataSource.Unknown);
+			if (result == eDataSource.Unknown)
 			{
-				return eDataSource.walsrv001_med_main;
+				return eDataSource.MSSQL;
 			}
 			return result;
 		}
 
 		private static eLaunchCode GetLaunchCode(object launchCode)
 		{
-			return cCommonMethods.ParseEnum(launchCode.ToString(), eLaunchCode.None);
+			return cCommonMethods.ParseEnum(launchCode.ToString(), eLaunchCode.NORMAL);
 		}
 
 		public eLaunchCode LauchCode { get; private set; }

@@ -7,6 +7,7 @@ using LORLANIX.Utility;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -25,7 +26,7 @@ namespace LORLANIX.WinRecs
             ModuleID = moduleID;
             RecordID = 0;
             IsUpdateValue = false;
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
         }
 
         private ICoreController CoreController { get; set; }
@@ -82,7 +83,7 @@ namespace LORLANIX.WinRecs
             { DeleteEditRecordLock(); }
             dictionary.Clear();
             RecordID = 0;
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
             IsUpdateValue = false;
         }
 
@@ -179,7 +180,7 @@ order by EditName; ", "");
             StringBuilder sb = new StringBuilder();
             sb.Append("delete ENGN_Edit where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand SaveTable()
@@ -214,7 +215,7 @@ order by EditName; ", "");
             sb.Append(",");
             sb.Append("0"); // IsDelete
             sb.Append(")");
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
     }

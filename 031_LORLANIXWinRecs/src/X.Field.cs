@@ -7,6 +7,7 @@ using LORLANIX.Utility;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -26,7 +27,7 @@ namespace LORLANIX.WinRecs
             RecordID = 0;
             IsUpdateValue = false;
             Rules = new cEEngineValues();
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
         }
 
         private ICoreController CoreController { get; set; }
@@ -78,7 +79,7 @@ namespace LORLANIX.WinRecs
             // clean.
             Rules.Clear();
             RecordID = 0;
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
             IsUpdateValue = false;
         }
 
@@ -191,7 +192,7 @@ namespace LORLANIX.WinRecs
             // RecordID is an Int64 written straight into the SQL text, so only digits reach the
             // statement.
             sb.Append(RecordID.ToString());
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetDataSetValues()
@@ -199,7 +200,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from ENGN_FieldValues with(nolock)  where RecordID = ");
             sb.Append(RecordID.ToString());
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private ICommand DeleteTable()
@@ -207,7 +208,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete ENGN_FieldCondition where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteTableValues()
@@ -215,7 +216,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete ENGN_FieldValues where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand SaveTable()
@@ -256,7 +257,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append("0"); // IsDelete
             sb.Append(")");
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private void SaveValuesList(ICommands commands)
@@ -284,7 +285,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(rule.RuleDescription));
             sb.Append(")");
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
     }

@@ -7,6 +7,7 @@ using LORLANIX.Utility;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -28,7 +29,7 @@ namespace LORLANIX.WinRecs
             Rules = new cEEngineRules();
             // Fields starts as null, and no shown code assigns it.
             Fields = null;
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
         }
 
         private ICoreController CoreController { get; set; }
@@ -72,7 +73,7 @@ namespace LORLANIX.WinRecs
             dictionary.Clear();
             Rules.Clear();
             RecordID = 0;
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
             IsUpdateValue = false;
         }
 
@@ -173,7 +174,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from ENGN_LogicalCondition  with(nolock) where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetDataSetRules()
@@ -192,7 +193,7 @@ namespace LORLANIX.WinRecs
             sb.Append("inner join ENGN_LogicalCondition c with(nolock)  on r.RuleID = c.RecordID");
             sb.Append($" where r.RuleType = 2 and r.RecordID = {RecordID}");
             
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private ICommand DeleteTable()
@@ -200,7 +201,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete ENGN_LogicalCondition where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteTableRules()
@@ -208,7 +209,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete ENGN_LogicalRules where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand SaveTable()
@@ -233,7 +234,7 @@ namespace LORLANIX.WinRecs
             // for it.
             sb.Append(cCommonMethods.ParseLong(this["MultipleIndex"])); // MultipleIndex
             sb.Append(")");
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private void SaveRulesList(ICommands commands)
@@ -259,7 +260,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(rule.RuleKey);
             sb.Append(")");
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
     }

@@ -5,10 +5,8 @@ using System.Data;
 using Xceed.Grid;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
-using LORLANIX.Common.DisplayForms;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
-using LORLANIX.Tools.Scheduler;
 using LORLANIX.ModuleManagement;
 
 namespace LORLANIX.WinRecs
@@ -234,12 +232,12 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            ZENVAFENRegisterID = cCommonMethods.ParseLong(fieldElement[eFieldValueKey.FKValue]);
+            ZENVAFENRegisterID = cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]);
             // The filter value is a semicolon list: chart;health card;province;regional ID. For
             // example, "123;AB456;ON;R9" gives chart 123, health card "AB456", province "ON" and
             // regional ID "R9". With fewer than four parts, everything but ZENVAFENRegisterID stays at
             // the cleared values.
-            string[] values = fieldElement[eFieldValueKey.FilterValue].Split(';');
+            string[] values = fieldElement[eFieldValueKey.Filter].Split(';');
             if (values.Length < 4)
             {
                 return;
@@ -396,15 +394,15 @@ namespace LORLANIX.WinRecs
                     // When the grid already has rows and the changed value equals the one it was
                     // built from, the rebuild is skipped. When the grid is empty, any of these
                     // three keys always triggers a rebuild.
-                    if ((field.FieldDetail.FieldKey == "FK30022" && cCommonMethods.ParseLong(field.FieldElements[1][eFieldValueKey.FKValue]) == chartNumber))
+                    if ((field.FieldDetail.FieldKey == "FK30022" && cCommonMethods.ParseLong(field.FieldElements[1][eFieldValueKey.System]) == chartNumber))
                     {
                         rebuildFlag = false;
                     }
-                    else if ((field.FieldDetail.FieldKey == "FK30102" && field.FieldElements[1][eFieldValueKey.Value] == healthCareNumber))
+                    else if ((field.FieldDetail.FieldKey == "FK30102" && field.FieldElements[1][eFieldValueKey.System] == healthCareNumber))
                     {
                         rebuildFlag = false;
                     }
-                    else if ((field.FieldDetail.FieldKey == "FK30104" && field.FieldElements[1][eFieldValueKey.Value] == HCNProvince))
+                    else if ((field.FieldDetail.FieldKey == "FK30104" && field.FieldElements[1][eFieldValueKey.System] == HCNProvince))
                     {
                         rebuildFlag = false;
                     }

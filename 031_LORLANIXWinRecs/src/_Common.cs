@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs;
 
@@ -68,7 +69,6 @@ public delegate void ModuleClosedEvent(LORLANIX.ClassInterfaces.IModule module);
 public delegate void ModuleCreatedEvent(LORLANIX.ClassInterfaces.IModule module);
 public delegate void ModuleSelectedEvent(LORLANIX.ClassInterfaces.eModuleID moduleID);
 public delegate void ModuleToolWindowClosedEvent(LORLANIX.ClassInterfaces.IModule module);
-public delegate void CloseModuleClickEvent();
 public delegate void	 OccurrenceChangedEvent();
 
 //main window navigation
@@ -79,14 +79,10 @@ public delegate void AbstractProfileSelectEvent(long recordKey);
 public delegate void ChartSelectedEvent(long patientID);
 public delegate void ChartListSelectedEvent(long patientID);
 public delegate void PatientRosterListRecordSelectEvent(LORLANIX.ClassInterfaces.eModuleID moduleID, long recordID);
-public delegate void VisitSelectedEvent(cSelectRecord selectVisit);
-public delegate void VisitListSelectChangeEvent();
 
 public delegate void DeficiencySelectedEvent(cSelectRecord selectDeficiency);
 public delegate void DeficiencyListSelectedEvent(cSelectRecord selectDeficiency);
-public delegate void DeficiencyCompleteEvent(cSelectRecord selectRequest, bool IsAll);
 
-public delegate void ProviderMaintainenceEvent(cSelectRecord selectRequest);
 
 public delegate void RequestSelectedEvent(cSelectRecord selectRequest);
 
@@ -108,11 +104,9 @@ public delegate void RowSelectedEvent(ToolGridRecordSelect toolGridRecordSelect)
 public delegate void RecordSelectedEvent(ToolGridRecordSelect toolGridRecordSelect);
 
 //back next navigation event
-public delegate void	CJRRFieldChangeEvent(LORLANIX.ClassInterfaces.IFieldElement fieldElement);
 /// <summary>
 /// navigate tells the handler whether the change should also move to another field.
 /// </summary>
-public delegate void	CJRRFieldValueChangeEvent(LORLANIX.ClassInterfaces.IFieldElement fieldElement, bool navigate);
 
 //batch
 public delegate void UpdateGrouperProgressCountHandler(int count);
@@ -137,7 +131,6 @@ public delegate void ModuleComboSelectTypeEvent(LORLANIX.ClassInterfaces.eModule
 public delegate void	EEngineConditionStateChangedEvent(LORLANIX.ClassInterfaces.eRecordState state);
 
 //editengine explorer click
-public delegate void ExecuteLookUpEvent(FieldInputBox fieldInputBox, LORLANIX.ClassInterfaces.IField field, LORLANIX.ClassInterfaces.IFieldElement fieldElement, bool f2, string criteria);
 /// <summary>
 /// f2 shows whether the lookup came from the F2 key; criteria holds the search text.
 /// </summary>
@@ -160,7 +153,6 @@ public delegate void EditEngineCreateEvent(object sender, EditEngineCreateEventA
 public delegate void EditEngineDeleteEvent(object sender, EditEngineDeleteEventArgs e);
 public delegate void EditEngineSelectEvent(object sender, EditEngineSelectEventArgs e);
 public delegate void EditEngineFieldSelectEvent(string fieldKey, string header);
-public delegate void EditEngineShowUserLockListEvent(long recordID);
 /// <summary>
 /// The only delegate here with a return value; the bool tells the raiser whether the field could be
 /// selected.
@@ -170,7 +162,6 @@ public delegate bool EditEngineMultiListSelectEvent(string fieldKey);
 public delegate void EEFieldShowUserLockListEvent(long recordID);
 public delegate void EELogicalShowUserLockListEvent(long recordID);
 
-public delegate void EELookUpFindResultsSelectedEvent(string systemValue, string selectedValue);
 
 //eme
 public delegate void EMTCreateEvent(object sender);

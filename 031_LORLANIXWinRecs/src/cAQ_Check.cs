@@ -29,7 +29,7 @@ internal static class cAQ_Check
         // by a different coder match.
         string commandText = " select r.RecordID from VH_Record r left join VH_AbstractQueue q on r.RecordID = q.RecordID where q.RecordID = @rID and q.Coder <> @cID ";
 
-        cCommand command = new cCommand(eCommandType.SQLStatement, commandText);
+        cCommand command = new cCommand(eCommandType.TextStatement, commandText);
 
         command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
         command.Parameters.Include(new cParameter("@cID", DbType.Int64, 0, coder));

@@ -219,7 +219,7 @@ internal static class cAQ_GetAbstract
 
         commandText.AppendLine(" order by v.VisitDate, v.VisitTime, cpi.ChartNumber");
 
-        return new cCommand(eCommandType.Statement, commandText.ToString());
+        return new cCommand(eCommandType.TextStatement, commandText.ToString());
     }
 
     /// <summary>

@@ -70,6 +70,6 @@ internal static class cAQ_GetAbstractAssigned
         commandText.AppendLine($"where q.coder = {coder} and r.isDelete not in (1, 3) ");
         commandText.AppendLine("order by v.VisitDate, v.VisitTime, cpi.ChartNumber");
 
-        return new cCommand(eCommandType.Statement, commandText.ToString());
+        return new cCommand(eCommandType.TextStatement, commandText.ToString());
     }    
 }

@@ -18,7 +18,7 @@ internal static class cAQ_Purge
     {
         string commandText = " delete from VH_AbstractQueue where RecordID = @rID and Coder = @cID ";
 
-        cCommand command = new cCommand(eCommandType.SQLStatement, commandText);
+        cCommand command = new cCommand(eCommandType.TextStatement, commandText);
 
         command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
         command.Parameters.Include(new cParameter("@cID", DbType.Int64, 0, coder));

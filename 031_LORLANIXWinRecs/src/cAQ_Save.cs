@@ -34,7 +34,7 @@ internal static class cAQ_Save
         // so a duplicate assignment inserts nothing.
         commandText.AppendLine($"where r.RecordID = {cCommonMethods.ParseInteger(recordID)} and q.RecordID is null ");
 
-        return new cCommand(eCommandType.Statement, commandText.ToString());
+        return new cCommand(eCommandType.TextStatement, commandText.ToString());
     }
 
     private static ICommand AuditCommand(string recordID, long coder)
@@ -49,6 +49,6 @@ internal static class cAQ_Save
         // again.
         commandText.AppendLine($"where Coder = {coder} and recordID = {cCommonMethods.ParseInteger(recordID)} ");
 
-        return new cCommand(eCommandType.Statement, commandText.ToString());
+        return new cCommand(eCommandType.TextStatement, commandText.ToString());
     }
 }

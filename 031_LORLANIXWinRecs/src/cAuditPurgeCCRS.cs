@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
             sbSelect.Append(cCommonMethods.FormatVarchar(universalEpisodeIdentifier));
             sbSelect.Append(")");
 
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }   
     }
 }

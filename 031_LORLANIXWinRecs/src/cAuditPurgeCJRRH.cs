@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
             sbSelect.AppendLine($"from (select top 1 * from VH_Record where RecordID = {recordID} and AppType = 40000) r, ");
             sbSelect.AppendLine($" (select top 1 * from VH_Visit where RecordID = {recordID}) v, ");
             sbSelect.AppendLine($"(select top 1 * from AUD_OperationAudit where RecordID = {recordID} and ModuleType = 40000 and Operation = 5 order by OperationTime desc) a");
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
     }
 }

@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
             // deleted more than once is credited to its last deletion.
             sb.AppendLine("(select top 1 * from AUD_OperationAudit where RecordID = " + recordID + " and ModuleType = 10000 and Operation = 5 order by OperationTime desc) a");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), string.Empty);
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), string.Empty);
         }
         #endregion
     }

@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
             // Operation 5 ordered newest first picks the last deletion of this deficiency.
             sb.AppendLine("(select top 1 * from AUD_OperationAudit where RecordID = " + recordID + " and ModuleType = 2070000 and Operation = 5 order by OperationTime desc) a");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), string.Empty);
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), string.Empty);
         }
         #endregion
     }

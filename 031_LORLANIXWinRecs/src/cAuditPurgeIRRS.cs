@@ -159,7 +159,7 @@ namespace LORLANIX.WinRecs
             // Latest delete entry, so the audit names the user of the last deletion.
             sb.AppendLine("(select top 1 * from AUD_OperationAudit where RecordID = " + recordID + " and ModuleType = 700000 and Operation = 5 order by OperationTime desc) a");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), string.Empty);
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), string.Empty);
         }
         #endregion
     }

@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
             sb.AppendLine($" (select top 1 * from VH_Visit where RecordID = {recordID}) v, ");
             sb.AppendLine($"(select top 1 * from AUD_OperationAudit where RecordID = {recordID} and ModuleType = 30000 and Operation = 5 order by OperationTime desc) a");
 
-            return new cCommand(ClassInterfaces.eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(ClassInterfaces.eCommandType.TextStatement, sb.ToString());
         }
     }
 }

@@ -127,7 +127,7 @@ namespace LORLANIX.WinRecs
             sb.AppendLine($"from (select top 1 * from VH_Record where RecordID = {recordID} and AppType = 600000) r, ");
             sb.AppendLine($" (select top 1 * from VH_Visit where RecordID = {recordID}) v, ");
             sb.AppendLine($"(select top 1 * from AUD_OperationAudit where RecordID = {recordID} and ModuleType = 600000 and Operation = 5 order by OperationTime desc) a");            
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -104,7 +104,7 @@ namespace LORLANIX.WinRecs {
       // Operation = 5 with descending OperationTime picks the latest delete event when a record
       // was deleted more than once.
       Sql.AppendLine($"(select top 1 * from AUD_OperationAudit where RecordID = {recordID} and ModuleType = 2080000 and Operation = 5 order by OperationTime desc) a");
-      return new cCommand(eCommandType.Text, Sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
     }
   }
 

@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs {
       // ModuleType 20000 must match the AppType filter above and the fetch query; Operation 5 with
       // descending time selects the latest delete.
       Sql.AppendLine($"(select top 1 * from AUD_OperationAudit where RecordID = {recordID} and ModuleType = 20000 and Operation = 5 order by OperationTime desc) a");
-      return new cCommand(eCommandType.Text, Sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
     }
   }
 

@@ -126,7 +126,7 @@ namespace LORLANIX.WinRecs {
       // ModuleType 2050000 must match the AppType filter on VH_Record; Operation 5 picks delete
       // events, newest first.
       Sql.AppendLine($"(select top 1 * from AUD_OperationAudit where RecordID = {recordID} and ModuleType = 2050000 and Operation = 5 order by OperationTime desc) a");
-      return new cCommand(eCommandType.Text, Sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
     }
   }
 

@@ -285,7 +285,7 @@ namespace LORLANIX.WinRecs
             // statement.
             sql.Append(this.RecordID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sql.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sql.ToString(), ""));
         }
 
         private ICommand DeleteListTable()
@@ -294,7 +294,7 @@ namespace LORLANIX.WinRecs
             sql.Append("delete W3_AutoBatchList where RecordID = ");
             sql.Append(this.RecordID);
 
-            return new cCommand(eCommandType.Text, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private ICommand SaveListTable()
@@ -324,7 +324,7 @@ namespace LORLANIX.WinRecs
             // current time.
             sql.Append(", getdate())");
 
-            return new cCommand(eCommandType.Text, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
         #endregion
 

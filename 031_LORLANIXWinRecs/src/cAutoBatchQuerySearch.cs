@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
 
             select.Append(sqlWhere.ToString());
             select.Append(orderBy.ToString());
-            return new cCommand(eCommandType.Text, select.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, select.ToString(), "");
         }
 
         #region IQuerySearch Memebers

@@ -4,7 +4,7 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.DynamicLoad;
 using LORLANIX.Utility;
-using cCommonMethods = LORLANIX.DynamicLoad.cCommonMethods;
+using cCommonMethods = LORLANIX.Common.cCommonMethods;
 
 /// <summary>
 /// Holds the settings for one batch run. Build loads them, Reset clears them, and the Update

@@ -241,7 +241,7 @@ namespace LORLANIX.WinRecs {
 
             String currentDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm");
             for (var occurence = 1; occurence <= fieldGroup.GetOccurrenceCount(); occurence++) {
-                Module.Fields[fieldTag].FieldElements[occurence][eFieldValueKey.DatabaseValue] = currentDate;
+                Module.Fields[fieldTag].FieldElements[occurence][eFieldValueKey.Original] = currentDate;
             }
         }
 
@@ -269,9 +269,9 @@ namespace LORLANIX.WinRecs {
             // otherwise an empty value, written to every occurrence.
             for (var occurence = 1; occurence <= fieldGroup.GetOccurrenceCount(); occurence++) {
                 if (cCommonMethods.IsDate(Settings[eBatchGrouperSetting.PurgeOptimizedDataAfter])) {
-                    Module.Fields[fieldTag].FieldElements[occurence][eFieldValueKey.DatabaseValue] = Settings[eBatchGrouperSetting.PurgeOptimizedDataAfter].ToString();
+                    Module.Fields[fieldTag].FieldElements[occurence][eFieldValueKey.Original] = Settings[eBatchGrouperSetting.PurgeOptimizedDataAfter].ToString();
                 } else {
-                    Module.Fields[fieldTag].FieldElements[occurence][eFieldValueKey.DatabaseValue] = "";
+                    Module.Fields[fieldTag].FieldElements[occurence][eFieldValueKey.Original] = "";
                 }
 
             }
@@ -292,15 +292,15 @@ namespace LORLANIX.WinRecs {
             // A module not listed here still reaches the update with the flag "0".
             switch (module.ModuleElement.ModuleID) {
                 case eModuleID.CoreAbstracting:
-                    if (Module.Fields["FK12604"].FieldElements[1][eFieldValueKey.DatabaseValue] == "2081" ||
-                        Module.Fields["FK12605"].FieldElements[1][eFieldValueKey.DatabaseValue] == "2092") {
+                    if (Module.Fields["FK12604"].FieldElements[1][eFieldValueKey.Original] == "2081" ||
+                        Module.Fields["FK12605"].FieldElements[1][eFieldValueKey.Original] == "2092") {
                         return null;
                     }
                     isCorrectFlag = "2092";
                     break;
                 case eModuleID.LTCAbstracting:
-                    if (Module.Fields["FK22604"].FieldElements[1][eFieldValueKey.DatabaseValue] == "16081" ||
-                        Module.Fields["FK22605"].FieldElements[1][eFieldValueKey.DatabaseValue] == "16092") {
+                    if (Module.Fields["FK22604"].FieldElements[1][eFieldValueKey.Original] == "16081" ||
+                        Module.Fields["FK22605"].FieldElements[1][eFieldValueKey.Original] == "16092") {
                         return null;
                     }
                     isCorrectFlag = "16092";
@@ -308,15 +308,15 @@ namespace LORLANIX.WinRecs {
                 // These two cases are reversed compared with the ones above: a record is flagged
                 // only when the first field holds the given code.
                 case eModuleID.NacrsDischarge:
-                    if (Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.DatabaseValue] != "4003" ||
-                        Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.DatabaseValue] == "4015") {
+                    if (Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Original] != "4003" ||
+                        Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Original] == "4015") {
                         return null;
                     }
                     isCorrectFlag = "4015";
                     break;
                 case eModuleID.ChargeAbstracting:
-                    if (Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.DatabaseValue] != "4002" ||
-                        Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.DatabaseValue] == "4012") {
+                    if (Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Original] != "4002" ||
+                        Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Original] == "4012") {
                         return null;
                     }
                     isCorrectFlag = "4012";

@@ -296,9 +296,9 @@ namespace LORLANIX.WinRecs
                 {
                     // Reads the code straight from the element and not via GetDataOcc. A blank
                     // code is sent as "CCI. " with a trailing space.
-                    if (fe[eFieldValueKey.Value].Length > 0)
+                    if (fe[eFieldValueKey.System].Length > 0)
                     {
-                        sRes.AppendLine("COD:CCI." + fe[eFieldValueKey.Value]);
+                        sRes.AppendLine("COD:CCI." + fe[eFieldValueKey.System]);
                     }
                     else
                     {
@@ -433,7 +433,7 @@ namespace LORLANIX.WinRecs
 
             // Looks up the facility from the RecordID of occurrence 1 of FK10014. An Org_id that
             // is missing or blank falls back to the field's own display value.
-            IInstitution institution = module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.RecordID]));
+            IInstitution institution = module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.System]));
             if (institution != null)
             {
                 sData = institution.InstitutionElements[eProfileElement.Org_id];
@@ -553,12 +553,12 @@ namespace LORLANIX.WinRecs
         private static string GetData(IModule module, string fieldKey)
         {
             // Occurrence numbers start at 1 in FieldElements, so index 1 is the first value.
-            return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Value];
+            return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
         }
 
         private static string GetDataOcc(IModule module, string fieldKey, int occurrence)
         {
-            return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.Value];
+            return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.System];
         }
 
         //SCU codes for DAD- OCAN

@@ -143,7 +143,7 @@ namespace LORLANIX.WinRecs
             string sData = "";
 
             // Uses the same Org_id lookup with fallback as the DAD builder, keyed on FK300211.
-            IInstitution institution = module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK300211"].FieldElements[1][eFieldValueKey.RecordID]));
+            IInstitution institution = module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK300211"].FieldElements[1][eFieldValueKey.System]));
             if (institution != null)
             {
                 sData = institution.InstitutionElements[eProfileElement.Org_id];
@@ -161,12 +161,12 @@ namespace LORLANIX.WinRecs
 
         private static string GetData(IModule module, string fieldKey)
         {
-            return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.Value];
+            return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
         }
 
         private static string GetDataOcc(IModule module, string fieldKey, int occurrence)
         {
-            return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.Value];
+            return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.System];
         }
 
     }

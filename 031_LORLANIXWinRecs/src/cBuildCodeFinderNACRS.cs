@@ -143,13 +143,13 @@ internal static class cBuildCodeFinderNACRS
       // Transfer From
       data = "0";
       // Only the setting value "1" counts as a transfer; any other value is sent as 0.
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferFrom] == "1")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.InstFromHospitalType] == "1")
          data = "1";
       sb.AppendLine("TRFFR:" + data);
 
       // Transfer To
       data = "0";
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTo] == "1")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.InstToHospitalType] == "1")
          data = "1";
       sb.AppendLine("TRFTO:" + data);
 
@@ -159,7 +159,7 @@ internal static class cBuildCodeFinderNACRS
          sb.AppendLine("BPI:" + data);
 
       // Health Card Number
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferFrom] == "8")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.InstFromHospitalType] == "8")
       {
          data = GetData(module, "FK30213");
          if (data.Trim().Length > 0)
@@ -219,8 +219,8 @@ internal static class cBuildCodeFinderNACRS
          if (fe.OccurrenceNumber > 1 || data.Trim().Length > 0)
          {
             // Code
-            if (fe[eFieldValueKey.CodedData].Length > 0)
-               sb.AppendLine("COD:CCI." + fe[eFieldValueKey.CodedData]);
+            if (fe[eFieldValueKey.System].Length > 0)
+               sb.AppendLine("COD:CCI." + fe[eFieldValueKey.System]);
             else
                sb.AppendLine("COD:CCI. ");  // Adding the '.' here as a workaround.
             // Start Date
@@ -270,7 +270,7 @@ internal static class cBuildCodeFinderNACRS
       // The institution's ErroneousData element takes precedence; the raw field value is used only
       // when no institution matches or that element is blank.
       IInstitution inst = module.CoreController.CoreControlDetail.Profile.
-         GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.RecordID]));
+         GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
       if (inst != null)
          number = inst.InstitutionElements[eProfileElement.ErroneousData];
       if (number.Trim().Length > 0)
@@ -392,12 +392,12 @@ internal static class cBuildCodeFinderNACRS
    /// </summary>
    static string GetData(IModule module, string fieldKey)
    {
-      return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.CodedData];
+      return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
    }
 
    static string GetDataOcc(IModule module, string fieldKey, int occurrence)
    {
-      return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.CodedData];
+      return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.System];
    }
 }
 }

@@ -142,14 +142,14 @@ internal static class cBuildCodeFinderSDS
 
       // Transfer From
       data = "0";
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferFrom] == "1")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.InstFromHospitalType] == "1")
          data = "1";
       sb.AppendLine("TRFFR:" + data);
 
 
       // Transfer To
       data = "0";
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferTo] == "1")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.InstToHospitalType] == "1")
          data = "1";
       sb.AppendLine("TRFTO:" + data);
       
@@ -161,7 +161,7 @@ internal static class cBuildCodeFinderSDS
 
 
       // Health Card Number
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.TransferFrom] == "8")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.InstFromHospitalType] == "8")
       {
          data = GetData(module, "FK20304");
          if (data.Trim().Length > 0)
@@ -231,8 +231,8 @@ internal static class cBuildCodeFinderSDS
          if (fe.OccurrenceNumber > 1 || data.Trim().Length > 0)
          {
             // Code
-            if (fe[eFieldValueKey.CodedData].Length > 0)
-               sb.AppendLine("COD:CCI." + fe[eFieldValueKey.CodedData]);
+            if (fe[eFieldValueKey.System].Length > 0)
+               sb.AppendLine("COD:CCI." + fe[eFieldValueKey.System]);
             else
                sb.AppendLine("COD:CCI. ");  // Adding the '.' here as a workaround.
             // Start Date
@@ -325,7 +325,7 @@ internal static class cBuildCodeFinderSDS
       // The institution's ErroneousData element is preferred; the raw FK20014 value is the
       // fallback.
       IInstitution inst = module.CoreController.CoreControlDetail.Profile.
-         GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.RecordID]));
+         GetInstitutionByRecordID(cCommonMethods.ParseLong(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.System]));
       if (inst != null)
          number = inst.InstitutionElements[eProfileElement.ErroneousData];
       if (number.Trim().Length > 0)
@@ -442,7 +442,7 @@ internal static class cBuildCodeFinderSDS
 
    static string GetData(IModule module, string fieldKey)
    {
-      return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.CodedData];
+      return module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
    }
 
    /// <summary>
@@ -451,7 +451,7 @@ internal static class cBuildCodeFinderSDS
    /// </summary>
    static string GetDataOcc(IModule module, string fieldKey, int occurrence)
    {
-      return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.CodedData];
+      return module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.System];
    }
 }
 }

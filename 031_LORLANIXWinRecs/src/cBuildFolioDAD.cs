@@ -52,11 +52,11 @@ namespace LORLANIX.WinRecs
                 {
                     if (_occurrence.OccurrenceNumber == 1) { _ = _fileContents.AppendLine("[CCI]"); }
 
-                    if (_occurrence[eFieldValueKey.AssociatedText].Length > 0)
+                    if (_occurrence[eFieldValueKey.System].Length > 0)
                     {
                         // The code comes from the occurrence's own associated text; SI, LO and EX
                         // are read from their own fields at the same occurrence number.
-                        _ = _fileContents.AppendLine($"CODE={_occurrence[eFieldValueKey.AssociatedText]}");
+                        _ = _fileContents.AppendLine($"CODE={_occurrence[eFieldValueKey.System]}");
                     }
                     else
                     {
@@ -100,8 +100,8 @@ namespace LORLANIX.WinRecs
             return _fileContents.ToString();
         }
 
-        private static string GetData(IModule module, string fieldKey) => module.Fields[fieldKey].FieldElements[1][eFieldValueKey.AssociatedText];
-        private static string GetDataOcc(IModule module, string fieldKey, int occurrence) => module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.AssociatedText];
+        private static string GetData(IModule module, string fieldKey) => module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
+        private static string GetDataOcc(IModule module, string fieldKey, int occurrence) => module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.System];
 
     }
 

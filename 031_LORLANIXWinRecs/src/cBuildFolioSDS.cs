@@ -54,9 +54,9 @@ namespace LORLANIX.WinRecs
 
                     // The code is taken from the occurrence element itself; the attributes are
                     // read from their own fields by occurrence number.
-                    if (_occurrence[eFieldValueKey.AssociatedText].Length > 0)
+                    if (_occurrence[eFieldValueKey.System].Length > 0)
                     {
-                        _ = _fileContents.AppendLine($"CODE={_occurrence[eFieldValueKey.AssociatedText]}");
+                        _ = _fileContents.AppendLine($"CODE={_occurrence[eFieldValueKey.System]}");
                     }
                     else
                     {
@@ -98,8 +98,8 @@ namespace LORLANIX.WinRecs
             return _fileContents.ToString();
         }
 
-        private static string GetData(IModule module, string fieldKey) => module.Fields[fieldKey].FieldElements[1][eFieldValueKey.AssociatedText];
-        private static string GetDataOcc(IModule module, string fieldKey, int occurrence) => module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.AssociatedText];
+        private static string GetData(IModule module, string fieldKey) => module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
+        private static string GetDataOcc(IModule module, string fieldKey, int occurrence) => module.Fields[fieldKey].FieldElements[occurrence][eFieldValueKey.System];
 
     }
 

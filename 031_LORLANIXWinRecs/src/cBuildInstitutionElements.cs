@@ -22,7 +22,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sqlStatement = new();
             sqlStatement.Append("select * from INST_Elements  with(nolock) where RecordID = ");
             sqlStatement.Append(recordID);
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

@@ -18,7 +18,7 @@ namespace LORLANIX.WinRecs
         {
             // Overwrites the module, link and assessment type in place. Every parameter is sent as
             // Int64, even the int arguments, and the module enum is cast to its number.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update VH_Record set" +
                 "  AppID = @aID" +
                 ",AppLink = @aLink" +
@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
         {
             // Updates only an existing IRRS_SecA row. If the record has no row, nothing changes,
             // so it is paired with CommandSecAI_DischF, which covers that case.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecA set" +
                 "  DischAssessType = @dType" +
             "  where RecordID = @rID");
@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             // The "select top 1 ... from IRRS_SecA" yields a row only when the table already holds
             // at least one row. On an empty table this insert adds nothing. The not-exists guard
             // stops a second row for the same RecordID.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " insert into IRRS_SecA (RecordID, DischAssessType)" +
             " select top 1 @rID, @dType" +
             " from IRRS_SecA" +
@@ -69,7 +69,7 @@ namespace LORLANIX.WinRecs
         {
             // Clears A9 when switching to the track type. CommandVisitDate02 later copies A9 into
             // VisitDate, so the order of these steps decides whether that date is blank.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecA set" +
                        "  A9 = null" +
                  ",DischTrackType = @dType" +
@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
         {
             // Same source trick as CommandSecAI_DischF. With no row at all in IRRS_SecA, nothing
             // is inserted.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " insert into IRRS_SecA (RecordID, A9, DischTrackType)" +
             " select top 1 @rID, null, @dType" +
             " from IRRS_SecA where not exists (select 1 from IRRS_SecA where RecordID = @rID)");
@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
         {
             // Points the record at a new link and encounter. The copy commands below read from the
             // encounter's rows by enctrID, so those ids must belong to the target encounter.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update VH_Record set" +
                 "  LinkID = @lID" +
                 ",EnctrID = @eID" +
@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
         {
             // Copies identity fields from the encounter record's demographic row. If that row is
             // missing, the derived table is empty and the target row stays unchanged.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update VH_Demographic set" +
                 "  FirstName = u.FirstName" +
                 ",MiddleName = u.MiddleName" +
@@ -143,7 +143,7 @@ namespace LORLANIX.WinRecs
         {
             // Takes only AdmitDate, and takes it from the link record rather than from the
             // encounter record.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update VH_Visit set" +
                 "  AdmitDate = u.AdmitDate" +
             "  from (select * from VH_Visit where RecordID = @lID) as u" +
@@ -159,7 +159,7 @@ namespace LORLANIX.WinRecs
         {
             // Copies visit identifiers from the encounter record and leaves dates alone. Dates are
             // handled by the link and discharge commands.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update VH_Visit set" +
                 "  InstitutionNumber = u.InstitutionNumber" +
                 ",MISCode = u.MISCode" +
@@ -179,7 +179,7 @@ namespace LORLANIX.WinRecs
         {
             // Update half of an update-then-insert pair. CommandVisitIRRSI inserts the row when
             // the target has none.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_Visit set" +
                 "  cihiEncounterID = u.cihiEncounterID" +
                 ",cihiReferralID = u.cihiReferralID" +
@@ -197,7 +197,7 @@ namespace LORLANIX.WinRecs
         {
             // Inserts only when the source encounter row exists and the target row does not.
             // Running it twice, or after the update, adds no duplicate.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " insert into IRRS_Visit (RecordID, cihiEncounterID, cihiReferralID, SensitivityLevel)" +
             "  select @rID, cihiEncounterID, cihiReferralID, SensitivityLevel" +
             "  from IRRS_Visit where RecordID = @eID" +
@@ -213,7 +213,7 @@ namespace LORLANIX.WinRecs
         {
             // Copies the section A answers, not A12, A2b/A2c or the discharge and track types.
             // Those have their own commands, so each can be applied or cleared separately.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecA set" +
                 "  A6b = u.A6b" +
                 ",A4 = u.A4" +
@@ -243,7 +243,7 @@ namespace LORLANIX.WinRecs
             // Insert counterpart of CommandSecAU. If the target already has a row, from
             // CommandSecAI_DischF or CommandSecAI_TrackF for example, nothing is inserted, so
             // CommandSecAU must run to copy the answers.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " insert into IRRS_SecA (RecordID,A6b,A4,Suffix,A7a,A7b,A7c,A7d,A7e,A7f,A7g,A7h,A7i,A7j,A7k)" +
             "  select @rID,A6b,A4,Suffix,A7a,A7b,A7c,A7d,A7e,A7f,A7g,A7h,A7i,A7j,A7k" +
             "  from IRRS_SecA where RecordID = @eID" +
@@ -259,7 +259,7 @@ namespace LORLANIX.WinRecs
         {
             // Copies A12 by itself. CommandVisitDate03 uses A12 as the transfer visit date and
             // falls back to AdmitDate when it is empty.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecA set" +
                 "  A12 = u.A12" +
             "  from (select * from IRRS_SecA where RecordID = @eID) as u" +
@@ -275,7 +275,7 @@ namespace LORLANIX.WinRecs
         {
             // Update only. No insert form exists, so a target without a SecA row gets no A2
             // values.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecA set" +
                 "  A2b = u.A2b" +
                 ",A2c = u.A2c" +
@@ -291,7 +291,7 @@ namespace LORLANIX.WinRecs
         public static ICommand CommandSecBU(long recordID, long enctrID)
         {
             // Same update-then-insert pattern as section A, applied to IRRS_SecB.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecB set" +
                 "  B4 = u.B4" +
                 ",ResidenceCode = u.ResidenceCode" +
@@ -321,7 +321,7 @@ namespace LORLANIX.WinRecs
         public static ICommand CommandSecBI(long recordID, long enctrID)
         {
             // Inserts only when the encounter has a SecB row and the target has none.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " insert into IRRS_SecB (RecordID, B4, ResidenceCode, B5a, B5b," +
             "  B11a, B11b, B11c, B11d, B11e, B11f, B11g, B11h, B11i, B11j, B11k, B11l)" +
             "  select @rID, B4, ResidenceCode, B5a, B5b," +
@@ -338,7 +338,7 @@ namespace LORLANIX.WinRecs
         public static ICommand CommandSecADU(long recordID, long enctrID)
         {
             // Same update-then-insert pattern as section A, applied to IRRS_SecAD.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecAD set" +
                 "  AD1 = u.AD1" +
                 ",AD2 = u.AD2" +
@@ -356,7 +356,7 @@ namespace LORLANIX.WinRecs
         //*****************************************************************
         public static ICommand CommandSecADI(long recordID, long enctrID)
         {
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " insert into IRRS_SecAD (RecordID,AD1,AD2,AD4a,AD4b,AD4c)" +
             "  select @rID,AD1,AD2,AD4a,AD4b,AD4c" +
             "  from IRRS_SecAD where RecordID = @eID" +
@@ -372,7 +372,7 @@ namespace LORLANIX.WinRecs
         {
             // Blanks the discharge date as an empty string rather than null. The visit-date
             // commands treat len(isnull(x,'')) = 0 as no date.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update VH_Visit set" +
                 "  DischargeDate = ''" +
             "  where VH_Visit.RecordID = @rID");
@@ -386,7 +386,7 @@ namespace LORLANIX.WinRecs
         {
             // Resets both discharge kind flags to zero together. If this ran between the SecA
             // _DischF/_TrackF commands and the visit-date step, it would undo them.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecA set" +
                 "  DischAssessType = 0" +
                 ",DischTrackType = 0" +
@@ -400,7 +400,7 @@ namespace LORLANIX.WinRecs
         public static ICommand CommandSecA12_Clear(long recordID)
         {
             // Empty string, not null, so CommandVisitDate03 falls back to AdmitDate.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecA set" +
                 "  A12 = ''" +
             "  where RecordID = @rID");
@@ -414,7 +414,7 @@ namespace LORLANIX.WinRecs
         {
             // Zeroes R2 and R4. If CommandSecRU runs after this, it refills them when a matching
             // source record exists.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecR set" +
                 "  R2 = 0" +
                 ",R4 = 0" +
@@ -430,7 +430,7 @@ namespace LORLANIX.WinRecs
             // Takes the discharge date from another record on the same encounter whose AppID is
             // 700004 or 700005 and whose IsFileCreate status equals 335522. If there are several
             // matches, the row used is not fixed. If there are none, the date is left as it was.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update VH_Visit set" +
                 "  DischargeDate = u.DischargeDate" +
             "  from (" +
@@ -454,7 +454,7 @@ namespace LORLANIX.WinRecs
         {
             // Uses the same source filter as CommandVisitDisch, so R2/R4 come from the same kind
             // of record as the discharge date.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update IRRS_SecR set" +
                 "  R2 = u.R2" +
                 ",R4 = u.R4" +
@@ -479,7 +479,7 @@ namespace LORLANIX.WinRecs
         {
             // The not-exists guard covers only the target. If several source records match, one
             // row is inserted per match.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " insert into IRRS_SecR (RecordID, R2, R4)" +
             "  select @rID, R2, R4" +
             "  from IRRS_SecR v" +
@@ -530,7 +530,7 @@ namespace LORLANIX.WinRecs
         private static ICommand CommandVisitDate01(eModuleID moduleID, long recordID)
         {
             // The admission visit date is A9, or AdmitDate when A9 is null or empty.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update v set v.VisitDate =" +
             " (case when len(isnull(ia.A9, '')) = 0 then v.AdmitDate else ia.A9 end)" +
             "  from VH_Record r" +
@@ -547,7 +547,7 @@ namespace LORLANIX.WinRecs
         {
             // No fallback. A9 is copied as it is, so if CommandSecAU_TrackF has just cleared it,
             // VisitDate becomes null.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update v set v.VisitDate = ia.A9" +
             "  from VH_Record r" +
             "  inner join VH_Visit v on r.RecordID = v.RecordID" +
@@ -563,7 +563,7 @@ namespace LORLANIX.WinRecs
         {
             // The transfer visit date is A12, or AdmitDate when A12 is empty. For example, after
             // CommandSecA12_Clear the result is AdmitDate.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update v set v.VisitDate =" +
             " (case when len(isnull(ia.A12, '')) = 0 then v.AdmitDate else ia.A12 end)" +
             "  from VH_Record r" +
@@ -580,7 +580,7 @@ namespace LORLANIX.WinRecs
         {
             // Uses DischargeDate, so it must run after CommandVisitDisch or CommandVisitD_Clear.
             // The inner join means a record with no SecA row is not updated.
-            cCommand theCommand = new(eCommandType.NonQuery,
+            cCommand theCommand = new(eCommandType.TextStatement,
             " update v set v.VisitDate = v.DischargeDate" +
             "  from VH_Record r" +
             "  inner join VH_Visit v on r.RecordID = v.RecordID" +

@@ -87,7 +87,7 @@ namespace LORLANIX.WinRecs
                 return "";
             // Reads the value at index 1 of the field's elements. The other getters follow the
             // same pattern, except for gender.
-            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.BoundControlValue];
+            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.System];
         }
 
         private string GetFirstName()
@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
             }
             if (fieldElementName.Length == 0)
                 return "";
-            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.BoundControlValue];
+            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.System];
         }
 
         private string GetLastName()
@@ -135,7 +135,7 @@ namespace LORLANIX.WinRecs
             }
             if (fieldElementName.Length == 0)
                 return "";
-            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.BoundControlValue];
+            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.System];
         }
 
         private string GetGender()
@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs
                 return "";
             // Gender is taken from DropDownListValue1, not BoundControlValue, unlike the other
             // four fields.
-            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.DropDownListValue1];
+            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.System];
         }
 
         private string GetBirthDate()
@@ -188,7 +188,7 @@ namespace LORLANIX.WinRecs
                 return "";
             // The birth date is returned as the stored text. It is not parsed, so its format is
             // whatever the field holds.
-            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.BoundControlValue];
+            return Module.Fields[fieldElementName].FieldElements[1][ClassInterfaces.eFieldValueKey.System];
         }
 
         #region IDisposable Members

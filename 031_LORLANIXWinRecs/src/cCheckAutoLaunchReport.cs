@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
             else if (regionLinks.Length > 0) strSQL.AppendLine($"and (r.RecordID is null or r.RegionLink in ({regionLinks})) ");
             else if (hospitalLinks.Length > 0) strSQL.AppendLine($"and (h.RecordID is null or h.HospitalLink in ({hospitalLinks})) ");
 
-            ICommand command = new cCommand(eCommandType.Select, strSQL.ToString());
+            ICommand command = new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString());
             return command;
         }
 
@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs
             string institutionNumberKey = GetInstitutionNumberKey(module);
 
             // Reads the value from field element 1 of the module's institution field.
-            if (institutionNumberKey.Length > 0) institutionNumber = cCommonMethods.ParseLong(module.Fields[institutionNumberKey].FieldElements[1][eFieldValueKey.Value]);
+            if (institutionNumberKey.Length > 0) institutionNumber = cCommonMethods.ParseLong(module.Fields[institutionNumberKey].FieldElements[1][eFieldValueKey.System]);
 
             return institutionNumber;
         }

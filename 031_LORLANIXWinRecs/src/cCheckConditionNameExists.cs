@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
             System.Data.DataSet dataSet;
             object value;
 
-            dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQL, command));
+            dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, command));
             if(dataSet == null)
                 return 0;
 

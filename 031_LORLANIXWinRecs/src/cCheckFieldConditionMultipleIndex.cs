@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
             sb.Append($"where c.RecordID = {recordID} ");
             sb.Append($"and(f1.MultipleIndex <> {multipleIndex}  or isnull(f2.MultipleIndex, {multipleIndex}) <> {multipleIndex})");
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

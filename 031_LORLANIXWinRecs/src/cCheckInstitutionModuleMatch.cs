@@ -127,7 +127,7 @@ namespace LORLANIX.WinRecs
             // The institution is compared as quoted text while the AppID is compared as a number.
             stringBuilder.Append($"where RecordID = '{institution}' and FilterLink = {appID}");
 
-            return new cCommand(eCommandType.Sql, stringBuilder.ToString());
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
         }
         #endregion
     }

@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs
                 // Always filter on default value
                 sql.AppendLine("    and l." + (modern ? "RegionID" : "RegionLink") + " in (0, " + string.Join(", ", regionLinks) + "))");
             }
-            ICommand command = new cCommand(eCommandType.Text, sql.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString());
             // Only the value is sent as a parameter. Table and column names come from the layout
             // and are joined into the SQL text.
             command.Parameters.Include(new cParameter("@value", DbType.AnsiString, 0, value));

@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
             // null comparison, so that row is not returned.
             builder.Append($"and(f1.MultipleIndex <> {multipleIndex}  or isnull(f2.MultipleIndex, {multipleIndex}) <> {multipleIndex})");
 
-            return new cCommand(eCommandType.Sql, builder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, builder.ToString(), "");
         }
     }
 }

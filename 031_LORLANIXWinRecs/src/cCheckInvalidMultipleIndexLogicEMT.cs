@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
         private static ICommand Command(Int64 recordID, int multipleIndex)
         {
             string command = $"select RuleType, RuleID from ENGN_LogicalRules where RecordID = {recordID}";
-            return new cCommand(eCommandType.Sql, command, "");
+            return new cCommand(eCommandType.TextStatement, command, "");
         }
     }
 }

@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
         
         private static ICommand Command(long recordID, int multipleIndex)
         {
-            return new cCommand(eCommandType.SQL, $"select RuleType, RuleID from ENGN_LogicalRules where RecordID = {recordID}");
+            return new cCommand(eCommandType.TextStatement, $"select RuleType, RuleID from ENGN_LogicalRules where RecordID = {recordID}");
         }
     }
 }

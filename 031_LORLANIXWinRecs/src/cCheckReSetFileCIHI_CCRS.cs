@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
             statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
             statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
     }
 }

@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

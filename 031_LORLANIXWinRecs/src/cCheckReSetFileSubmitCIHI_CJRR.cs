@@ -51,6 +51,6 @@ internal static class cCheckReSetFileSubmitCIHI_CJRR
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
 		sb.Append(" and ");
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
-		return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 }

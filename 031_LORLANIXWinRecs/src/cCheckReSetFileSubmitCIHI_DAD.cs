@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sqlStatement.Append(" and ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

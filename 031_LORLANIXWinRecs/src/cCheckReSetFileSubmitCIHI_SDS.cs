@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" and ");
             builder.Append(Common.cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
 			SQL.Append( @" and " + cCommonMethods.FormatVarchar( dateTo ) );
 			SQL.Append( @" and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) " );
 
-			return new cCommand( eCommandType.Sql, SQL.ToString() );
+			return new cCommand( eCommandType.TextStatement, SQL.ToString() );
 		}
 	}
 }

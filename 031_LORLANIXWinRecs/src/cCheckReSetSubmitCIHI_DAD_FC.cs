@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(dateTo));  
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
 
         }
     }

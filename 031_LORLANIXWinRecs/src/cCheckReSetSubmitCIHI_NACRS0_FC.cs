@@ -58,6 +58,6 @@ internal static class cCheckReSetSubmitCIHI_NACRS0_FC
         sql.Append(cCommonMethods.FormatVarchar(dateFrom));
         sql.Append(" and ");
         sql.Append(cCommonMethods.FormatVarchar(dateTo));
-        return new cCommand(eCommandType.Statement, (sql.ToString()), string.Empty);
+        return new cCommand(eCommandType.TextStatement, (sql.ToString()), string.Empty);
     }
 }

@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
                 sql.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.Statement, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
     }
 }

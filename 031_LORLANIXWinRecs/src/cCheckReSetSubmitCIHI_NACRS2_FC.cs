@@ -94,7 +94,7 @@ namespace LORLANIX.WinRecs
                 sb.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         #endregion Methods

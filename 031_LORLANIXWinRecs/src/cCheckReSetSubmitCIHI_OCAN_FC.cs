@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
             // Newest file creation date first, one row per distinct date.
             query.Append(" order by s.FileCreateDate desc");
 
-            return new cCommand(eCommandType.Text, query.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, query.ToString(), "");
 
         }
     }

@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" and ");
             sql.Append(cCommonMethods.FormatVarchar(dateTo));
             
-            return new cCommand(eCommandType.Select, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
 
         #endregion

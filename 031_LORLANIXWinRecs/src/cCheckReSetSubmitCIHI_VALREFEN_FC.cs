@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" and v.VisitDate between @dateFrom");
 			sb.Append(" and @dateTo");
 
-			ICommand iCommand = new cCommand(eCommandType.ParameterizedText, sb.ToString(), "");
+			ICommand iCommand = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			iCommand.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, dateFrom));
 			iCommand.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, dateTo));
 			return iCommand;

@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
             var sb = new StringBuilder();
             sb.Append("select RoleID from USER_Profile with(nolock) where RoleID = ");
             sb.Append(userID);
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

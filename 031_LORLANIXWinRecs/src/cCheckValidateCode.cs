@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
         {
             StringBuilder sql = new StringBuilder();
             sql.Append(" select RecordID from " + tableName + " where ValidateCode = @validateCode");
-            ICommand command = new cCommand(eCommandType.Text, sql.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString());
             command.Parameters.Include(new cParameter("@validateCode", DbType.AnsiString, 0, validateCode));
             return command;
         }

@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
             builder.Append(cCommonMethods.FormatVarchar(dateTo));
             builder.Append("\tand AppType > 0 ");
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

@@ -54,31 +54,31 @@ namespace LORLANIX.WinRecs
 			SmartItem chartMaintenanceNode = cCreateMaintenanceSmartItem.Execute(null, "ChartMaint", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ChartMaintenanceTitle], eMaintenanceWorkAreaType.None);
 
 			//CPI
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCPI][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCPI][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(chartMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileCPI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CPI], eMaintenanceWorkAreaType.CtrlFileCPI);
 			}
 
 			//VOL
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileVOL][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileVOL][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(chartMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileVOL.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VOL], eMaintenanceWorkAreaType.CtrlFileVOL);
 			}
 
 			//VHST
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileVHST][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileVHST][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(chartMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileVHST.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VHST], eMaintenanceWorkAreaType.CtrlFileVHST);
 			}
 
 			//LOC
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileLOC][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileLOC][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(chartMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileLOC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CtrlFileLOCTitle], eMaintenanceWorkAreaType.CtrlFileLOC);
 			}
 
 			//DEF
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileDEF][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileDEF][eOperation.View] != eOperationAccess.No)
 			{
 				// The DEF entry is labelled with the IGRP string resource, not one named after
 				// DEF. Keep that pairing if the resources are renamed.
@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			//ROI
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileROI][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileROI][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(chartMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileROI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ROI], eMaintenanceWorkAreaType.CtrlFileROI);
 			}
@@ -110,61 +110,61 @@ namespace LORLANIX.WinRecs
 			SmartItem abstractingMaintenanceNode = cCreateMaintenanceSmartItem.Execute(null, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AbstractingHeader], eMaintenanceWorkAreaType.None);
 
 			//NACRS Ctrl File
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS0][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS0][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileNACRS0.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCRS], eMaintenanceWorkAreaType.CtrlFileNACRS0);
 			}
 
 			//NACRS Ctrl File
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS1][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS1][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileNACRS1.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PPCS], eMaintenanceWorkAreaType.CtrlFileNACRS1);
 			}
 
 			//NACRS CtrlFileNACRS2
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS2][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS2][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileNACRS2.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NACRS], eMaintenanceWorkAreaType.CtrlFileNACRS2);
 			}
 
 			//NACRS Ctrl File
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS3][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNACRS3][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileNACRS3.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MCIS], eMaintenanceWorkAreaType.CtrlFileNACRS3);
 			}
 
 			//Mental Hygiene
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCCR][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCCR][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileCCR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MentalHygiene], eMaintenanceWorkAreaType.CtrlFileCCR);
 			}
 
 			//Ambulatory
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileDAD][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileDAD][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileDAD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Ambulatory], eMaintenanceWorkAreaType.CtrlFileDAD);
 			}
 
 			//Day Surgery
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileSDS][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileSDS][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileSDS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DaySurgery], eMaintenanceWorkAreaType.CtrlFileSDS);
 			}
 
 			//Hemodialysis
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCJRRH][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCJRRH][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileCJRRH.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hemodialysis], eMaintenanceWorkAreaType.CtrlFileCJRRH);
 			}
 
 			//Chemotherapy
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCJRRK][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCJRRK][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileCJRRK.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Chemotherapy], eMaintenanceWorkAreaType.CtrlFileCJRRK);
 			}
 
 			//Complex Continuing Care
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCCMR][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCCMR][eOperation.View] != eOperationAccess.No)
 			{
 				cCreateMaintenanceSmartItem.Execute(abstractingMaintenanceNode, eMaintenanceWorkAreaType.CtrlFileCCMR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ComplexContinuingRecord], eMaintenanceWorkAreaType.CtrlFileCCMR);
 			}
@@ -188,7 +188,7 @@ namespace LORLANIX.WinRecs
 			SmartItem clinicalMaintenanceNode = cCreateMaintenanceSmartItem.Execute(null, "Clinic", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ClinicalHeader], eMaintenanceWorkAreaType.None);
 
 			//National Rehabilitation
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileVALREFEN][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileVALREFEN][eOperation.View] != eOperationAccess.No)
 			{
 				// Once the user can view the VALREFEN module, the admit, discharge and post-discharge
 				// follow-up entries are always added. Only impairment and program have separate
@@ -197,12 +197,12 @@ namespace LORLANIX.WinRecs
 				cCreateMaintenanceSmartItem.Execute(nationalReportingSierra, eMaintenanceWorkAreaType.CtrlFileNRSA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NationalRehabilitationAdmit], eMaintenanceWorkAreaType.CtrlFileNRSA);
 				// The impairment and program entries need both the VALREFEN View check above and their
 				// own module's View access.
-				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNRSI][eOperation.View] != eOperationAccess.None)
+				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNRSI][eOperation.View] != eOperationAccess.No)
 				{
 					cCreateMaintenanceSmartItem.Execute(nationalReportingSierra, eMaintenanceWorkAreaType.CtrlFileNRSI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NationalRehabilitationImpairment], eMaintenanceWorkAreaType.CtrlFileNRSI);
 				}
 				cCreateMaintenanceSmartItem.Execute(nationalReportingSierra, eMaintenanceWorkAreaType.CtrlFileNRSD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NationalRehabilitationDischarge], eMaintenanceWorkAreaType.CtrlFileNRSD);
-				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNRSP][eOperation.View] != eOperationAccess.None)
+				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileNRSP][eOperation.View] != eOperationAccess.No)
 				{
 					cCreateMaintenanceSmartItem.Execute(nationalReportingSierra, eMaintenanceWorkAreaType.CtrlFileNRSP.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.NationalRehabilitationProgram], eMaintenanceWorkAreaType.CtrlFileNRSP);
 				}
@@ -210,7 +210,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			//Complex Continuing Care
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCCRS][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileCCRS][eOperation.View] != eOperationAccess.No)
 			{
 				// All ten CCRS leaves depend on the single CCRS View permission. None has a
 				// separate check.
@@ -228,7 +228,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			//Intermediate Care
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileIRRS][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileIRRS][eOperation.View] != eOperationAccess.No)
 			{
 				// All seven IRRS leaves are gated only by the IRRS View permission. The sub-group
 				// heading uses the ClinicalReportingStandards label.
@@ -243,7 +243,7 @@ namespace LORLANIX.WinRecs
 			}
 
 			//Mental Hyageine Continuing Care
-			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileMHRS][eOperation.View] != eOperationAccess.None)
+			if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileMHRS][eOperation.View] != eOperationAccess.No)
 			{
 				// All five MHRS leaves depend only on the MHRS View permission.
 				var mentalHyageineContinuingCareReportingSierra = cCreateMaintenanceSmartItem.Execute(clinicalMaintenanceNode, "ClinicMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MentalHyageneContinuingCare], eMaintenanceWorkAreaType.None);
@@ -255,21 +255,21 @@ namespace LORLANIX.WinRecs
 			}
 
 			//Ontario Client Assessment Network
-			if ((CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANC][eOperation.View] != eOperationAccess.None) || (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANS][eOperation.View] != eOperationAccess.None) || (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANF][eOperation.View] != eOperationAccess.None))
+			if ((CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANC][eOperation.View] != eOperationAccess.No) || (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANS][eOperation.View] != eOperationAccess.No) || (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANF][eOperation.View] != eOperationAccess.No))
 			{
 				// The OCAN heading is created when any one of the three OCAN modules is viewable,
 				// and each child is then checked on its own. A user with View on only OCANS
 				// therefore gets a heading with just the screening entry.
 				var ontarioClientAssessmentNetwork = cCreateMaintenanceSmartItem.Execute(clinicalMaintenanceNode, "ClinicOCAN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCAN], eMaintenanceWorkAreaType.None);
-				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANC][eOperation.View] != eOperationAccess.None)
+				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANC][eOperation.View] != eOperationAccess.No)
 				{
 					cCreateMaintenanceSmartItem.Execute(ontarioClientAssessmentNetwork, eMaintenanceWorkAreaType.CtrlFileOCANC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCANComprehensive], eMaintenanceWorkAreaType.CtrlFileOCANC);
 				}
-				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANS][eOperation.View] != eOperationAccess.None)
+				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANS][eOperation.View] != eOperationAccess.No)
 				{
 					cCreateMaintenanceSmartItem.Execute(ontarioClientAssessmentNetwork, eMaintenanceWorkAreaType.CtrlFileOCANS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCANScreening], eMaintenanceWorkAreaType.CtrlFileOCANS);
 				}
-				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANF][eOperation.View] != eOperationAccess.None)
+				if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CtrlFileOCANF][eOperation.View] != eOperationAccess.No)
 				{
 					cCreateMaintenanceSmartItem.Execute(ontarioClientAssessmentNetwork, eMaintenanceWorkAreaType.CtrlFileOCANF.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCANReassessment], eMaintenanceWorkAreaType.CtrlFileOCANF);
 				}

@@ -105,7 +105,7 @@ namespace LORLANIX.WinRecs
             }
 
             // A non-admin user sees only their own record.
-            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.No)
+            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.NO)
             {
                 from.Append(" and p.RecordID = ");
                 from.Append(CoreController.CoreControlDetail.User.UserID);
@@ -145,7 +145,7 @@ namespace LORLANIX.WinRecs
 
             sel.Append(from.ToString());
             sel.Append(ordr.ToString());
-            return new cCommand(eCommandType.Text, sel.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sel.ToString(), "");
         }
 
         public string SearchName { get; private set; }

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
                 sb.Append((int)moduleID);
             }
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private static ICommand InsertUserFieldList(eModuleID moduleID, long userID, long copyID)
@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
                 sb.Append((int)moduleID);
             }
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

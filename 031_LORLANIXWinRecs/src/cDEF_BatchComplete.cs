@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
             strSQL.AppendLine("	insert dbo.AUD_RecordUpdateHistory(ModuleOwner, ModuleType, AppID, RecordID, UserID, OperationTime) ");
             strSQL.AppendLine("    select 11,1, 2070000, " + RecordID.ToString() + ", " + UserID.ToString() + ", GETDATE()");
             strSQL.AppendLine("end ");
-            ICommand cmd = new cCommand(eCommandType.Text, strSQL.ToString());
+            ICommand cmd = new cCommand(eCommandType.TextStatement, strSQL.ToString());
             return cmd;
 		}
         #endregion

@@ -96,7 +96,7 @@ namespace LORLANIX.WinRecs
             strSQL.AppendLine($"    and isnull(cpi.SensitivityLevel, 0) <= {sensitivityLevel} ");
             // Rows are ordered by deficiency number and then detail number.
             strSQL.AppendLine("order by r.DeficiencyNumber, Act.DetailNumber ");
-            ICommand cmd = new cCommand(eCommandType.Text, strSQL.ToString());
+            ICommand cmd = new cCommand(eCommandType.TextStatement, strSQL.ToString());
             return cmd;
 		}
         #endregion

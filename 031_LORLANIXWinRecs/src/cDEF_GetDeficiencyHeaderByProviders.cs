@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
                 strSQL.AppendLine("        and (case when isnull(M.HospitalID, 0) = 0 then " + HospitalLink.ToString() + " else M.HospitalID end) = " + HospitalLink.ToString());
             }
 			strSQL.AppendLine("set nocount off");
-			ICommand cmd = new cCommand(eCommandType.Text, strSQL.ToString());
+			ICommand cmd = new cCommand(eCommandType.TextStatement, strSQL.ToString());
 			return cmd;
 		}
 		#endregion

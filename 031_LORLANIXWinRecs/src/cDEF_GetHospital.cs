@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
 			strSQL.Append("select RecordID as [ ], isnull(UserCode, '') as [Hospital], isnull(UserDescription, '') as [Hospital Description] ");
 			// Only hospitals whose validity window covers the current time are listed.
 			strSQL.Append("from dbo.HOSP_LookUp  with(nolock) where getdate() between validfrom and validto order by UserCode ");
-			ICommand cmd = new cCommand(eCommandType.Text, strSQL.ToString());
+			ICommand cmd = new cCommand(eCommandType.TextStatement, strSQL.ToString());
 			return cmd;
 		}
 

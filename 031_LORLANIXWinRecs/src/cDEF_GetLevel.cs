@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
 			// Only letter levels 0 to 5 with a positive day count are listed. ValidateCode is
 			// ordered as text, which matches numeric order for single digits.
 			strSQL.Append(" where ValidateCode in ('0', '1', '2', '3', '4', '5') and NumberDays > 0 order by ValidateCode ");
-			ICommand cmd = new cCommand(eCommandType.Text, strSQL.ToString());
+			ICommand cmd = new cCommand(eCommandType.TextStatement, strSQL.ToString());
 			return cmd;
 		}
         #endregion

@@ -116,7 +116,7 @@ namespace LORLANIX.WinRecs
             strSQL.Append(strFilter.ToString());
 			strSQL.Append(strOrder.ToString());
 			
-			ICommand cmd = new cCommand(eCommandType.Text, strSQL.ToString());
+			ICommand cmd = new cCommand(eCommandType.TextStatement, strSQL.ToString());
 			return cmd;
 		}
         #endregion

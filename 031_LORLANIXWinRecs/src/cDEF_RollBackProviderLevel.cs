@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs
             // rolled-back level and the new last-letter value.
             strSQL.AppendLine("    select NEWID(),11,1, -1, @Provider, @Coder, 1, 8, GETDATE(), 'Rollback to Level ' + cast(@RollBackLevel as varchar(10)) + ' - Last Letter to ' + CONVERT(varchar(10), @Level) ");
             strSQL.AppendLine("end");
-            ICommand cmd = new cCommand(eCommandType.Text, strSQL.ToString());
+            ICommand cmd = new cCommand(eCommandType.TextStatement, strSQL.ToString());
 			return cmd;
 		}
         #endregion

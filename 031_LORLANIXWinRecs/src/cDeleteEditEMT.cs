@@ -23,7 +23,7 @@ namespace LORLANIX.WinRecs
             // Sets IsDelete instead of removing the row, so every query here filters on IsDelete.
             sb.Append(" update ENGN_Edit set IsDelete = 1 where RecordID = ");
             sb.Append(recordID);
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.Sql, sb.ToString(), ""));
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
 
             return true;
         }

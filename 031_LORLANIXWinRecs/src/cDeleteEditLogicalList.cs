@@ -14,7 +14,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update ENGN_LogicalCondition set IsDelete = 1 where RecordID = ");
             sb.Append(recordID);
 
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.SQL, sb.ToString()));
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, sb.ToString()));
 
             return true;
         }

@@ -14,7 +14,7 @@ static internal class cDeleteInstitutionSetting
             return;
         }
 
-        var command = new cCommand(eCommandType.Delete, " delete INST_Settings where RecordID = @rID and KeyCode = @kc ", "");
+        var command = new cCommand(eCommandType.TextStatement, " delete INST_Settings where RecordID = @rID and KeyCode = @kc ", "");
         command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
         command.Parameters.Include(new cParameter("@kc", DbType.String, 50, keyCode));
         cDataAccess.GetInstance().ExecuteStatement(command);

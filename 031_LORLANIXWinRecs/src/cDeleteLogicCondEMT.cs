@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" update ENGN_LogicalCondition set IsDelete = 1 where RecordID = ");
             builder.Append(recordID);
             
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.Sql, builder.ToString(), ""));
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, builder.ToString(), ""));
 
             return true;
         }

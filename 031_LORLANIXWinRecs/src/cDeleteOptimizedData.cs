@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs {
             // depends on how the server converts that text back.
             sql.Append(" where g.Occurrence >= 2 and (g.ExpiryDate <= convert(varchar(10), getdate(), 110) or g.ExpiryDate = '1900-01-01 00:00:00.000' or g.ExpiryDate is null) ");
 
-            return new cCommand(eCommandType.ExecuteNonQuery, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         private static ICommand Command_HIG() {
@@ -41,11 +41,11 @@ namespace LORLANIX.WinRecs {
             sql.Append(" delete h from DAD_GrouperCMG g join DAD_GrouperHIG h on g.RecordID = h.RecordID and g.Occurrence = h.Occurrence and g.GrouperYear = h.GrouperYear ");
             sql.Append(" where g.Occurrence >= 2 and (g.ExpiryDate <= convert(varchar(10), getdate(), 110) or g.ExpiryDate = '1900-01-01 00:00:00.000' or g.ExpiryDate is null) ");
 
-            return new cCommand(eCommandType.ExecuteNonQuery, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         private static ICommand Command_CMG() {
-            return new cCommand(eCommandType.ExecuteNonQuery, " delete DAD_GrouperCMG where Occurrence >= 2 and (ExpiryDate <= convert(varchar(10), getdate(), 110) or ExpiryDate = '1900-01-01 00:00:00.000' or ExpiryDate is null) ");
+            return new cCommand(eCommandType.TextStatement, " delete DAD_GrouperCMG where Occurrence >= 2 and (ExpiryDate <= convert(varchar(10), getdate(), 110) or ExpiryDate = '1900-01-01 00:00:00.000' or ExpiryDate is null) ");
         }
     }
 }

@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
             // removed.
             sql.AppendLine("delete from AUD_MaintenanceAudit where Recordid = " + RecordID + " and FilterKey = 'LU_Reports'");
 
-            return new cCommand(eCommandType.Text, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
     }
 }

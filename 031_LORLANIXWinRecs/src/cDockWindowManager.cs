@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Xceed.DockingWindows;
 using Xceed.DockingWindows.TabbedMdi;
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonStrip;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utility;

@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
             // the time comes from the database server's clock, not the client's
             sb.Append(", GetDate()) ");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
     }

@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
         {
             DeleteEditRecordLock();
 
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
             RegionalLinks.ReSet();
             HospitalLinks.ReSet();
 
@@ -355,7 +355,7 @@ namespace LORLANIX.WinRecs
             sql.Append("delete ENGN_Edit where RecordID = ");
             sql.Append(RecordID);
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private ICommand DeleteRegionTable()
@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
             sql.Append("delete ENGN_Edit_RegionLink where [RecordID] = ");
             sql.Append(RecordID);
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private ICommand DeleteHospitalTable()
@@ -375,7 +375,7 @@ namespace LORLANIX.WinRecs
             sql.Append("delete ENGN_Edit_HospitalLink where [RecordID] = ");
             sql.Append(RecordID);
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private ICommand SaveTable()
@@ -407,7 +407,7 @@ namespace LORLANIX.WinRecs
             sql.Append(cCommonMethods.FormatVarchar(cCommonMethods.FormatDate(ValidTo)));
             sql.Append(",0)");
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private void SaveRegionLinks(ICommands commands)
@@ -431,7 +431,7 @@ namespace LORLANIX.WinRecs
             sql.Append(linkID);
             sql.Append(")");
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private void SaveHospitalLinks(ICommands commands)
@@ -454,7 +454,7 @@ namespace LORLANIX.WinRecs
             sql.Append(linkID);
             sql.Append(")");
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace LORLANIX.WinRecs
             sql.Append((int)eRecordOperation.Save);
             sql.Append(", GetDate()) ");
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
         #endregion
     }

@@ -97,7 +97,7 @@ namespace LORLANIX.WinRecs
         {
             DeleteEditRecordLock();
 
-            RecordState = eRecordState.None;
+            RecordState = eRecordState.Idle;
             RecordID = 0;
             ModuleID = eModuleID.None;
             ConditionName = "";
@@ -339,7 +339,7 @@ namespace LORLANIX.WinRecs
             sql.Append("delete ENGN_FieldCondition where RecordID = ");
             sql.Append(RecordID);
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private ICommand SaveTable()
@@ -374,7 +374,7 @@ namespace LORLANIX.WinRecs
             sql.Append(cCommonMethods.FormatVarchar(NoteValue));
             sql.Append(",0)");
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
         /// <summary>
         /// Same audit layout as the edit rule, but the rule type is recorded as Field.
@@ -397,7 +397,7 @@ namespace LORLANIX.WinRecs
             sql.Append((int)eRecordOperation.Save);
             sql.Append(", GetDate()) ");
 
-            return new cCommand(eCommandType.SQLStatement, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
         #endregion
     }

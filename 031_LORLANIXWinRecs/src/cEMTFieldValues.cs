@@ -300,7 +300,7 @@ namespace LORLANIX.WinRecs
       sql.Append("ENGN_FieldValues with(nolock) where RecordID = ");
       sql.Append(RecordID);
 
-      return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sql.ToString(), ""));
+      return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sql.ToString(), ""));
     }
 
 
@@ -309,7 +309,7 @@ namespace LORLANIX.WinRecs
       StringBuilder sql = new StringBuilder();
       sql.Append("delete ENGN_FieldValues where RecordID = ");
       sql.Append(RecordID);
-      return new cCommand(eCommandType.Sql, sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
 
 
@@ -325,7 +325,7 @@ namespace LORLANIX.WinRecs
       sql.Append(cCommonMethods.FormatVarchar(value.Description));
       sql.Append(")");
 
-      return new cCommand(eCommandType.Sql, sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
 
 

@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs
       StringBuilder sql = new StringBuilder();
       sql.Append("delete ENGN_LogicalCondition where RecordID = ");
       sql.Append(RecordID);
-      return new cCommand(eCommandType.Sql, sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
     private ICommand SaveTable()
     {
@@ -166,7 +166,7 @@ namespace LORLANIX.WinRecs
       sql.Append(",");
       sql.Append(MultipleIndex);
       sql.Append(",0)");
-      return new cCommand(eCommandType.Sql, sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
     private ICommand SaveAudit()
     {
@@ -185,7 +185,7 @@ namespace LORLANIX.WinRecs
       sql.Append(", 1, ");
       sql.Append(4);
       sql.Append(", GetDate()) ");
-      return new cCommand(eCommandType.Sql, sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
     #endregion Save Methods
   }

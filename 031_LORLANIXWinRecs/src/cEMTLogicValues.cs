@@ -300,7 +300,7 @@ namespace LORLANIX.WinRecs
       sql.Append(" inner join ENGN_LogicalCondition c with(nolock) on r.RuleID = c.RecordID");
       sql.Append(" where r.RuleType = 2 and r.RecordID = ");
       sql.Append(RecordID);
-      return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sql.ToString(), ""));
+      return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sql.ToString(), ""));
     }
 
 
@@ -309,7 +309,7 @@ namespace LORLANIX.WinRecs
       StringBuilder sql = new StringBuilder();
       sql.Append("delete ENGN_LogicalRules where RecordID = ");
       sql.Append(RecordID);
-      return new cCommand(eCommandType.Sql, sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
 
 
@@ -327,7 +327,7 @@ namespace LORLANIX.WinRecs
       sql.Append(",");
       sql.Append(value.RuleKey);
       sql.Append(")");
-      return new cCommand(eCommandType.Sql, sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
     }
 
 

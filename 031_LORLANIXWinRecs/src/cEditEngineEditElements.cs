@@ -109,7 +109,7 @@ namespace LORLANIX.WinRecs
             switch (maintenanceWorkAreaType)
             {
                 case eMaintenanceWorkAreaType.EngineEditCPI:
-                    ModuleID = eModuleID.CPI;
+                    ModuleID = eModuleID.CentralPatientIndex;
                     Label = " CPI Edit Engine - Edit Rules ";
                     // ModuleID is stored as its integer text, for example a module whose enum
                     // value is 3 becomes "3".
@@ -117,13 +117,13 @@ namespace LORLANIX.WinRecs
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";
                     return new EditEngineEdit(this);
                 case eMaintenanceWorkAreaType.EngineEditDAD:
-                    ModuleID = eModuleID.DAD;
+                    ModuleID = eModuleID.CurrentDAD;
                     Label = " DAD Edit Engine - Edit Rules ";
                     MaintenanceWorkAreaTypeAttributes!["ModuleID"] = ((int)ModuleID).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";
                     return new EditEngineEdit(this);
                 case eMaintenanceWorkAreaType.EngineEditSDS:
-                    ModuleID = eModuleID.SDS;
+                    ModuleID = eModuleID.CurrentSDS;
                     Label = " SDS Edit Engine - Edit Rules ";
                     MaintenanceWorkAreaTypeAttributes!["ModuleID"] = ((int)ModuleID).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Edit";
@@ -278,7 +278,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and isnull(ModuleID, 0) = ");
             sb.Append((int)ModuleID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private ICommand DeleteConditionTable()
@@ -289,7 +289,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete ENGN_Edit where RecordID = ");
             sb.Append(RecordID);
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -324,7 +324,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.FormatVarchar(cCommonMethods.FormatDate(this["ValidTo"])));            
             sb.Append(")");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ public class cEditEngineEditQuerySearch : IQuerySearch
 
         sb.Append(" order by EditName ");
 
-        return new cCommand(eCommandType.Text, sb.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
     }
 
     public string SearchName

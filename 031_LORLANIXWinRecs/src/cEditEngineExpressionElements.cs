@@ -149,7 +149,7 @@ namespace LORLANIX.WinRecs
             switch(maintenanceWorkAreaType)
             {
                 case eMaintenanceWorkAreaType.EngineExpressionCPI:
-                    ModuleID = eModuleID.CPI;
+                    ModuleID = eModuleID.CentralPatientIndex;
                     Label = "CPI Edit Engine - Expression Conditions";
                     // The module is stored as its integer value in text, e.g. a module whose value
                     // is 3 is stored as "3".
@@ -157,37 +157,37 @@ namespace LORLANIX.WinRecs
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Expression";
                     return new EditEngineExpressionCondition(this);
                 case eMaintenanceWorkAreaType.EngineExpressionDAD:
-                    ModuleID = eModuleID.DAD;
+                    ModuleID = eModuleID.CurrentDAD;
                     Label = "DAD Edit Engine - Expression Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Expression";
                     return new EditEngineExpressionCondition(this);
                 case eMaintenanceWorkAreaType.EngineExpressionSDS:
-                    ModuleID = eModuleID.SDS;
+                    ModuleID = eModuleID.CurrentSDS;
                     Label = "SDS Edit Engine - Expression Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Expression";
                     return new EditEngineExpressionCondition(this);
                 case eMaintenanceWorkAreaType.EngineExpressionNACRS1:
-                    ModuleID = eModuleID.NACRS1;
+                    ModuleID = eModuleID.CurrentNACRS1;
                     Label = "NACRS-L1 Edit Engine - Expression Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Expression";
                     return new EditEngineExpressionCondition(this);
                 case eMaintenanceWorkAreaType.EngineExpressionNACRS3:
-                    ModuleID = eModuleID.NACRS3;
+                    ModuleID = eModuleID.CurrentNACRS3;
                     Label = "NACRS-L3 Edit Engine - Expression Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Expression";
                     return new EditEngineExpressionCondition(this);
                 case eMaintenanceWorkAreaType.EngineExpressionCJRRH:
-                    ModuleID = eModuleID.CJRRH;
+                    ModuleID = eModuleID.CurrentCJRRH;
                     Label = "CJRR-Hip Edit Engine - Expression Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Expression";
                     return new EditEngineExpressionCondition(this);
                 case eMaintenanceWorkAreaType.EngineExpressionCJRRK:
-                    ModuleID = eModuleID.CJRRK;
+                    ModuleID = eModuleID.CurrentCJRRK;
                     Label = "CJRR-Knee Edit Engine - Expression Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Expression";
@@ -375,7 +375,7 @@ namespace LORLANIX.WinRecs
             // isnull means rows with no ModuleID match a module whose integer value is 0.
             tmpStrBld.Append(" and isnull(ModuleID, 0) = ");
             tmpStrBld.Append(( int )ModuleID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, tmpStrBld.ToString()));
         }
         /// <summary>
         /// Get the field value dataset for the work area
@@ -386,7 +386,7 @@ namespace LORLANIX.WinRecs
             StringBuilder tmpStrBld = new StringBuilder();
             tmpStrBld.Append("select * from ENGN_FieldValues with(nolock)  where RecordID = ");
             tmpStrBld.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, tmpStrBld.ToString()));
         }
         /// <summary>
         /// This method will return the ICommand text for deleting the master condition table record
@@ -399,7 +399,7 @@ namespace LORLANIX.WinRecs
             // removed.
             tmpStrBld.Append("delete ENGN_FieldCondition where RecordID = ");
             tmpStrBld.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// This method will return the ICommand text for deleting the value field table record
@@ -410,7 +410,7 @@ namespace LORLANIX.WinRecs
             StringBuilder tmpStrBld = new StringBuilder();
             tmpStrBld.Append("delete ENGN_FieldValues where RecordID = ");
             tmpStrBld.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// This method will return the ICommand text for saving the master condition table record
@@ -447,7 +447,7 @@ namespace LORLANIX.WinRecs
             tmpStrBld.Append(",");
             tmpStrBld.Append(cCommonMethods.FormatVarchar(this["BetweenTo"]));
             tmpStrBld.Append(")");
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// This method will iterate through the parent condition list for some grids expects the user to select
@@ -480,7 +480,7 @@ namespace LORLANIX.WinRecs
             tmpStrBld.Append(",");
             tmpStrBld.Append(cCommonMethods.FormatVarchar(value));
             tmpStrBld.Append(")");
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// To update the maintenance work state for this maintenance

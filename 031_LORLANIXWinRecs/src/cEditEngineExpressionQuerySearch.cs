@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
             }
             // Results are sorted by name so they show in a stable order.
             tmpStrBld.Append(" order by EditName ");
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// The query search name

@@ -149,44 +149,44 @@ namespace LORLANIX.WinRecs
             switch(maintenanceWorkAreaType)
             {
                 case eMaintenanceWorkAreaType.EngineLogicalCPI:
-                    ModuleID = eModuleID.CPI;
+                    ModuleID = eModuleID.CentralPatientIndex;
                     Label = "CPI Edit Engine - Logical Conditions";
                     // The module is stored as its integer value in text.
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Logical";
                     return new EditEngineLogicalCondition(this);
                 case eMaintenanceWorkAreaType.EngineLogicalDAD:
-                    ModuleID = eModuleID.DAD;
+                    ModuleID = eModuleID.CurrentDAD;
                     Label = "DAD Edit Engine - Logical Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Logical";
                     return new EditEngineLogicalCondition(this);
                 case eMaintenanceWorkAreaType.EngineLogicalSDS:
-                    ModuleID = eModuleID.SDS;
+                    ModuleID = eModuleID.CurrentSDS;
                     Label = "SDS Edit Engine - Logical Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Logical";
                     return new EditEngineLogicalCondition(this);
                 case eMaintenanceWorkAreaType.EngineLogicalNACRS1:
-                    ModuleID = eModuleID.NACRS1;
+                    ModuleID = eModuleID.CurrentNACRS1;
                     Label = "NACRS-L1 Edit Engine - Logical Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Logical";
                     return new EditEngineLogicalCondition(this);
                 case eMaintenanceWorkAreaType.EngineLogicalNACRS3:
-                    ModuleID = eModuleID.NACRS3;
+                    ModuleID = eModuleID.CurrentNACRS3;
                     Label = "NACRS-L3 Edit Engine - Logical Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Logical";
                     return new EditEngineLogicalCondition(this);
                 case eMaintenanceWorkAreaType.EngineLogicalCJRRH:
-                    ModuleID = eModuleID.CJRRH;
+                    ModuleID = eModuleID.CurrentCJRRH;
                     Label = "CJRR-Hip Edit Engine - Logical Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Logical";
                     return new EditEngineLogicalCondition(this);
                 case eMaintenanceWorkAreaType.EngineLogicalCJRRK:
-                    ModuleID = eModuleID.CJRRK;
+                    ModuleID = eModuleID.CurrentCJRRK;
                     Label = "CJRR-Knee Edit Engine - Logical Conditions";
                     MaintenanceWorkAreaTypeAttributes["ModuleID"] = ( ( int )ModuleID ).ToString();
                     MaintenanceWorkAreaTypeAttributes["EditType"] = "Logical";
@@ -371,7 +371,7 @@ namespace LORLANIX.WinRecs
             tmpStrBld.Append(RecordID);
             tmpStrBld.Append(" and isnull(ModuleID, 0) = ");
             tmpStrBld.Append(( int )ModuleID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, tmpStrBld.ToString()));
         }
         /// <summary>
         /// Get the field value dataset for the work area
@@ -389,7 +389,7 @@ namespace LORLANIX.WinRecs
             tmpStrBld.Append("union ");
             tmpStrBld.Append("select r.RecordID, r.RuleType, r.RuleID, c.EditName from ENGN_LogicalRules r  with(nolock) inner join ENGN_LogicalCondition c  with(nolock) on r.RuleID = c.RecordID where r.RuleType = 2 and r.RecordID = ");
             tmpStrBld.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, tmpStrBld.ToString()));
         }
         /// <summary>
         /// This method will return the ICommand text for deleting the master condition table record
@@ -401,7 +401,7 @@ namespace LORLANIX.WinRecs
             // This deletes by RecordID alone, whatever the module.
             tmpStrBld.Append("delete ENGN_LogicalCondition where RecordID = ");
             tmpStrBld.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// This method will return the ICommand text for deleting the value field table record
@@ -414,7 +414,7 @@ namespace LORLANIX.WinRecs
             // back.
             tmpStrBld.Append("delete ENGN_LogicalRules where RecordID = ");
             tmpStrBld.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// This method will return the ICommand text for saving the master condition table record
@@ -433,7 +433,7 @@ namespace LORLANIX.WinRecs
             tmpStrBld.Append(",");
             tmpStrBld.Append(cCommonMethods.ParseInteger(this["OperatorType"]).ToString());
             tmpStrBld.Append(")");
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// This method will iterate through the parent condition list for some grids expects the user to select
@@ -482,7 +482,7 @@ namespace LORLANIX.WinRecs
             tmpStrBld.Append(",");
             tmpStrBld.Append(tmpValue);
             tmpStrBld.Append(")");
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// To update the maintenance work state for this maintenance

@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
             }
             // Sorting by name gives a stable order in the list.
             tmpStrBld.Append(" order by EditName ");
-            return new cCommand(eCommandType.SQLStatement, tmpStrBld.ToString());
+            return new cCommand(eCommandType.TextStatement, tmpStrBld.ToString());
         }
         /// <summary>
         /// The query search name

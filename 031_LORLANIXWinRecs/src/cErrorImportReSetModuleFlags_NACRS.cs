@@ -66,20 +66,20 @@ namespace LORLANIX.WinRecs
         {
             // A DR01 error, or an FK32305 code of "4013", moves the abstract to the 4002/4012 pair
             // and skips the general reset below.
-            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] == "4013")
+            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4013")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4002";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4012";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4002";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4012";
                 return;
             }
 
             // An FK32305 code of "4016" is left as it stands; any other code gets the 4001/4011
             // pair and FK32309 is set to "4550".
-            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] != "4016")
+            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4011";
-                module.Fields["FK32309"].FieldElements[1][eFieldValueKey.Code] = "4550";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
+                module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4550";
             }
         }
 
@@ -87,68 +87,68 @@ namespace LORLANIX.WinRecs
         {
             // Levels 1 and 2 test FK32305 for "4016" rather than "4013" and move to the 4003/4015
             // pair instead.
-            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] == "4016")
+            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4003";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4015";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4003";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4015";
                 return;
             }
 
-            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] != "4016")
+            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4011";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
             }
         }
 
         private static void SetModuleFlagsL2(IModule module, cFileErrorImportCIHI_NACRS fileImport)
         {
-            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] == "4016")
+            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4003";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4015";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4003";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4015";
                 return;
             }
 
-            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] != "4016")
+            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4011";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
             }
         }
 
         private static void SetModuleFlagsL3(IModule module, cFileErrorImportCIHI_NACRS fileImport)
         {
-            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] == "4013")
+            if (fileImport.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4013")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4002";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4012";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4002";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4012";
                 // Elements 1 and 2 of FK32917 are checked separately, and only an element whose
                 // system value is "2" is set to "1".
-                if (Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK32917"], 1) == "2") module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Code] = "1";
-                if (Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK32917"], 2) == "2") module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Code] = "1";
+                if (Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK32917"], 1) == "2") module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "1";
+                if (Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK32917"], 2) == "2") module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "1";
                 return;
             }
 
             // Here the skip code is "4013", not "4016" as on the other levels, so an abstract with
             // "4016" is reset to 4001/4011.
-            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] != "4013")
+            if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4013")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Code] = "4011";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
                 // FK32916 and FK32917 are cleared to "0" only for an element whose FK32916 system
                 // value is "1"; each of the two elements is handled on its own.
                 if (Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK32916"], 1) == "1")
                 {
-                    module.Fields["FK32916"].FieldElements[1][eFieldValueKey.Code] = "0";
-                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Code] = "0";
-                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Code] = "0";
+                    module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "0";
                 }
                 if (Common.cCommonMethods.GetFieldElementSystem(module.Fields["FK32916"], 2) == "1")
                 {
-                    module.Fields["FK32916"].FieldElements[2][eFieldValueKey.Code] = "0";
-                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Code] = "0";
-                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Code] = "0";
+                    module.Fields["FK32916"].FieldElements[2][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "0";
                 }
             }
         }

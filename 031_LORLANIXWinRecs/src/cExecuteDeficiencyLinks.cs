@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
 		{
 			foreach (IFieldElement fldElement in module.Fields["FK2070408"].FieldElements)
 			{
-				if (cCommonMethods.ParseLong(fldElement[eFieldValueKey.ValueNumeric]) == linkID)
+				if (cCommonMethods.ParseLong(fldElement[eFieldValueKey.System]) == linkID)
 				{
 					return false;
 				}
@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
 			foreach (long item in links)
 			{
 				int occurrence = GetOccurrence(module, fieldGroup);
-				fieldGroup["FK2070408"].FieldElements[occurrence][eFieldValueKey.ValueNumeric] = item.ToString();
+				fieldGroup["FK2070408"].FieldElements[occurrence][eFieldValueKey.System] = item.ToString();
 			}
 		}
 
@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
 		{
 			// A single empty first occurrence is reused. Any other case appends a new occurrence,
 			// so codes already entered are never overwritten.
-			if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup["FK2070408"].FieldElements[1][eFieldValueKey.ValueNumeric]) == 0)
+			if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup["FK2070408"].FieldElements[1][eFieldValueKey.System]) == 0)
 			{
 				return 1;
 			}

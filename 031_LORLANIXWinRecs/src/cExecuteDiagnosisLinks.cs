@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
         {
             foreach (IFieldElement fieldElement in module.Fields[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements)
             {
-                if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.Value]) == linkID)
+                if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]) == linkID)
                 {
                     return false;
                 }
@@ -69,7 +69,7 @@ namespace LORLANIX.WinRecs
                 // Each link gets its own occurrence, taken from the group again per link so every
                 // write goes to a fresh or blank slot.
                 int occurrence = GetOccurrence(module, fieldGroup);
-                fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.Value] = linkID.ToString();
+                fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = linkID.ToString();
             }
         }
 
@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
         {
             // A group whose only occurrence still holds zero or an unparsable value is reused
             // instead of leaving a blank first row.
-            if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.Value]) == 0)
+            if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 return 1;
             }

@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
         {
             foreach (IFieldElement fieldElement in module.Fields[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements)
             {
-                if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.Value]) == linkID)
+                if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]) == linkID)
                 {
                     return false;
                 }
@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
                 // The group is looked up again for each link, so each code lands in its own new or
                 // blank occurrence.
                 int occurrence = GetOccurrence(module, fieldGroup);
-                fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.Value] = linkID.ToString();
+                fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = linkID.ToString();
             }
         }
 
@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs
         {
             // A single occurrence whose value parses to zero is reused instead of creating a
             // second row.
-            if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.Value]) == 0)
+            if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 return 1;
             }

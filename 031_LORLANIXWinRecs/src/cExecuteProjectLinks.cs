@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs
         {
             foreach (IFieldElement fieldElement in module.Fields[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements)
             {
-                if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.Value]) == linkID)
+                if (cCommonMethods.ParseLong(fieldElement[eFieldValueKey.System]) == linkID)
                 {
                     return false;
                 }
@@ -66,14 +66,14 @@ namespace LORLANIX.WinRecs
                 // Each project is written to its own occurrence, reusing a blank first one if that
                 // is the only one there.
                 int occurrence = GetOccurrence(module, fieldGroup);
-                fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.Value] = linkID.ToString();
+                fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[occurrence][eFieldValueKey.System] = linkID.ToString();
             }
         }
 
         private int GetOccurrence(IModule module, IFieldGroup fieldGroup)
         {
             // One occurrence whose value parses to zero counts as empty and is filled in place.
-            if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.Value]) == 0)
+            if (fieldGroup.GetOccurrenceCount() == 1 && cCommonMethods.ParseLong(fieldGroup[GetFieldKeyLink(module.ModuleElement.ModuleType)].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 return 1;
             }

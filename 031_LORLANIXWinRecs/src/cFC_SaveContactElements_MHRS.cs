@@ -86,7 +86,7 @@ internal static class cFC_SaveContactElements_MHRS
 	/// </summary>
 	private static ICommand DeleteElementValue(long recordID, string key)
 	{
-		cCommand cCommand = new cCommand(eCommandType.Sql, " delete INST_Elements where RecordID = @rID and KeyCode = @kc ", "");
+		cCommand cCommand = new cCommand(eCommandType.TextStatement, " delete INST_Elements where RecordID = @rID and KeyCode = @kc ", "");
 		cCommand.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 		// The longest key used here, "MHRS_CI_DatabaseEmail", is 21 characters, within the size 50
 		// given to @kc.
@@ -96,7 +96,7 @@ internal static class cFC_SaveContactElements_MHRS
 
 	private static ICommand SaveElementValue(long recordID, string key, string value)
 	{
-		cCommand cCommand = new cCommand(eCommandType.Sql, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
+		cCommand cCommand = new cCommand(eCommandType.TextStatement, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
 		cCommand.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
 		cCommand.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));
 		// Values get the same size 50 as keys. That includes the name, address and e-mail fields.

@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
         private static ICommand DeleteElementValue(long recordID, string key)
         {
             ICommand command = new cCommand(
-                            eCommandType.Text,
+                            eCommandType.TextStatement,
                             " delete INST_Elements where RecordID = @rID and KeyCode = @kc ",
                             "");
             command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs
         private static ICommand SaveElementValue(long recordID, string key, string value)
         {
             ICommand command = new cCommand(
-                eCommandType.Text,
+                eCommandType.TextStatement,
                 " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ",
                 "");
             command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));

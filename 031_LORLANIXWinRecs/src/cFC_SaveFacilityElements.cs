@@ -101,7 +101,7 @@ namespace LORLANIX.WinRecs
         {
             // This removes every row for the record and key, so duplicate rows left from earlier
             // saves are cleared as well.
-            cCommand cm = new cCommand(eCommandType.Delete,
+            cCommand cm = new cCommand(eCommandType.TextStatement,
             " delete INST_Elements where RecordID = @rID and KeyCode = @kc ",
              "");
 
@@ -116,7 +116,7 @@ namespace LORLANIX.WinRecs
         private static ICommand SaveElementValue(long recordID, string key,
          string value)
         {
-            cCommand cm = new cCommand(eCommandType.Delete,
+            cCommand cm = new cCommand(eCommandType.TextStatement,
             " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ",
              "");
 

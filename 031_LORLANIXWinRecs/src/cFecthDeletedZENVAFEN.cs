@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
 				}				
 				sb.Append(") ");
 			}
-			return new cCommand(eCommandType.Text, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 		}
 	}
 }

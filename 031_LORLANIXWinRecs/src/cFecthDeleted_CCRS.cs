@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
                 sbSelect.Append(") ");
             }
 
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         } 
     }
 }

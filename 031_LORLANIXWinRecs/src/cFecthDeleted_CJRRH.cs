@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
                 sbSelect.Append(")) ");
             }
 
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
     }
 }

@@ -81,7 +81,7 @@ namespace LORLANIX.WinRecs
                 }
                 sqlStr.Append(")) ");
             }
-            return new cCommand(eCommandType.Statement, sqlStr.ToString());
+            return new cCommand(eCommandType.TextStatement, sqlStr.ToString());
 		}
 	}
 }

@@ -62,7 +62,7 @@ namespace LORLANIX.WinRecs
                 }
                 sqlStr.Append(")) ");
             }
-            return new cCommand(eCommandType.Statement, sqlStr.ToString());
+            return new cCommand(eCommandType.TextStatement, sqlStr.ToString());
 		}
 	}
 }

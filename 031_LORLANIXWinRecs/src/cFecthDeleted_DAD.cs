@@ -134,7 +134,7 @@ namespace LORLANIX.WinRecs
 			}
 			#endregion
 
-			return new cCommand(eCommandType.Text, sb.ToString(), string.Empty);
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), string.Empty);
 		}
 		#endregion
     }

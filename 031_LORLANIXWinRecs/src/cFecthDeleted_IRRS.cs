@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
                 sb.Append(") ");
             }
             #endregion
-            return new cCommand(eCommandType.Text, sb.ToString(), string.Empty);
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), string.Empty);
         }
         #endregion
     }

@@ -87,7 +87,7 @@ namespace LORLANIX.WinRecs
                 sb.Append(")) ");
             }
 
-            return new cCommand(ClassInterfaces.eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(ClassInterfaces.eCommandType.TextStatement, sb.ToString());
         }
     }
 }

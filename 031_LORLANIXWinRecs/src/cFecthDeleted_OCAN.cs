@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs
                 sb.Append(")) ");
             }
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs {
         Sql.Append(")) ");
       }
 
-      return new cCommand(eCommandType.Text, Sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
     }
 
   }

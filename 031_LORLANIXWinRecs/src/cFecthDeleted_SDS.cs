@@ -88,7 +88,7 @@ namespace LORLANIX.WinRecs {
         Sql.Append(")) ");
       }
 
-      return new cCommand(eCommandType.Text, Sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
     }
 
   }

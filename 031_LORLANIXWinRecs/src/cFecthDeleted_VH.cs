@@ -88,7 +88,7 @@ namespace LORLANIX.WinRecs
             stb.Append(")) ");
          }
 
-         return new cCommand(eCommandType.Sql, stb.ToString(), "");
+         return new cCommand(eCommandType.TextStatement, stb.ToString(), "");
       }
 
       #endregion

@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
                 SQL.Append(" and r.LinkID <> ");
                 // Field values are parsed to long before being appended, so only a number can
                 // reach the SQL text.
-                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700103"].FieldElements[0][eFieldValueKey.Value]));
+                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700103"].FieldElements[0][eFieldValueKey.System]));
             }
             else
             {
@@ -76,28 +76,28 @@ namespace LORLANIX.WinRecs
                 SQL.Append(" or (r.AssessmentType = 330005 and isnull(isa.DischAssessType, 0) in (330022, 330023)) ");
                 SQL.Append(" or (r.AssessmentType = 330006 and isnull(isa.DischTrackType, 0) in (330032, 330033))) ");
                 SQL.Append(" and r.RecordID <> ");
-                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700108"].FieldElements[0][eFieldValueKey.Value]));
+                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700108"].FieldElements[0][eFieldValueKey.System]));
             }
             SQL.Append(" and r.PatientID = ");
-            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700305"].FieldElements[0][eFieldValueKey.Value]));
+            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700305"].FieldElements[0][eFieldValueKey.System]));
             // A region of zero or less applies no region filter; otherwise rows with no region (0
             // or null) still match.
-            if (cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 SQL.Append(" and isnull(r.RegionID, 0) in (0, ");
-                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.Value]));
+                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.System]));
                 SQL.Append(") ");
             }
             // The hospital filter follows the same rule, keeping unassigned rows alongside the
             // chosen hospital.
-            if (cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 SQL.Append(" and isnull(r.HospitalID, 0) in (0, ");
-                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.Value]));
+                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.System]));
                 SQL.Append(") ");
             }
 
-            return new cCommand(eCommandType.Sql, SQL.ToString());
+            return new cCommand(eCommandType.TextStatement, SQL.ToString());
         }
     }
     #endregion cFecthEnctr_IRRS

@@ -43,25 +43,25 @@ namespace LORLANIX.WinRecs
             strsql.Append(" where isnull(r.IsProfile, 0) = 0 and r.AppType = 200000 and (r.AppID = 200000 or r.AppID = 200001)  ");
             strsql.Append(" and r.RecordID <> ");
             // Leaves the current visit record itself out of the list of records it may link to.
-            strsql.Append(cCommonMethods.ParseLong(module.Fields["FK200006"].FieldElements[0][eFieldValueKey.Value]));
+            strsql.Append(cCommonMethods.ParseLong(module.Fields["FK200006"].FieldElements[0][eFieldValueKey.System]));
             strsql.Append(" and r.PatientID = ");
-            strsql.Append(cCommonMethods.ParseLong(module.Fields["FK200211"].FieldElements[0][eFieldValueKey.Value]));
+            strsql.Append(cCommonMethods.ParseLong(module.Fields["FK200211"].FieldElements[0][eFieldValueKey.System]));
             // The region filter applies only when the region field parses to a positive value;
             // zero or a negative value leaves all regions in the list.
-            if (cCommonMethods.ParseLong(module.Fields["FK200103"].FieldElements[0][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK200103"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 // A record with no region (null or 0) still matches when a region filter is set,
                 // so only records tied to a different region are dropped.
-                strsql.Append(" and isnull(r.RegionID, 0) in (0, " + cCommonMethods.ParseLong(module.Fields["FK200103"].FieldElements[0][eFieldValueKey.Value]) + ") ");
+                strsql.Append(" and isnull(r.RegionID, 0) in (0, " + cCommonMethods.ParseLong(module.Fields["FK200103"].FieldElements[0][eFieldValueKey.System]) + ") ");
             }
-            if (cCommonMethods.ParseLong(module.Fields["FK200104"].FieldElements[0][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK200104"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 // Same rule as the region filter: records with no hospital stay in the list, and
                 // only those tied to another hospital are excluded.
-                strsql.Append(" and isnull(r.HospitalID, 0) in (0, " + cCommonMethods.ParseLong(module.Fields["FK200104"].FieldElements[0][eFieldValueKey.Value]) + ") ");
+                strsql.Append(" and isnull(r.HospitalID, 0) in (0, " + cCommonMethods.ParseLong(module.Fields["FK200104"].FieldElements[0][eFieldValueKey.System]) + ") ");
             }
 
-            return new cCommand(eCommandType.Sql, strsql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, strsql.ToString(), "");
         }
     }
 
@@ -96,9 +96,9 @@ namespace LORLANIX.WinRecs
             // field.
             strsql.Append(module.ModuleDataAccess.RecordKey);
             strsql.Append(" and r.LinkID = ");
-            strsql.Append(cCommonMethods.ParseLong(module.Fields["FK200006"].FieldElements[0][eFieldValueKey.Value]));
+            strsql.Append(cCommonMethods.ParseLong(module.Fields["FK200006"].FieldElements[0][eFieldValueKey.System]));
 
-            return new cCommand(eCommandType.Sql, strsql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, strsql.ToString(), "");
         }
     }
 }

@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs
                 if (!showParent)
                 {
                     SQL.Append(" and r.LinkID <> ");
-                    SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700103"].FieldElements[0][eFieldValueKey.Value]));
+                    SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700103"].FieldElements[0][eFieldValueKey.System]));
                 }
             }
             else
@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs
                 if (!showParent)
                 {
                     SQL.Append(" and r.RecordID <> ");
-                    SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700108"].FieldElements[0][eFieldValueKey.Value]));
+                    SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700108"].FieldElements[0][eFieldValueKey.System]));
                 }
             }
             // Keeps only records that at least one discharge-type record of this patient points to
@@ -81,27 +81,27 @@ namespace LORLANIX.WinRecs
                 // The string starts without a leading space, so it depends on the previous
                 // fragment ending in a space.
                 SQL.Append("and r.RecordID in (select distinct LinkID from VH_Record where AppType = 700000 and AppID in (700004, 700005) and r.PatientID = ");
-                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700305"].FieldElements[0][eFieldValueKey.Value]));
+                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700305"].FieldElements[0][eFieldValueKey.System]));
                 SQL.Append(") ");
             }
             SQL.Append(" and r.PatientID = ");
-            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700305"].FieldElements[0][eFieldValueKey.Value]));
+            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700305"].FieldElements[0][eFieldValueKey.System]));
             // A region or hospital of zero or less means no filter, and unassigned rows are always
             // kept.
-            if (cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 SQL.Append(" and isnull(r.RegionID, 0) in (0, ");
-                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.Value]));
+                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700104"].FieldElements[0][eFieldValueKey.System]));
                 SQL.Append(") ");
             }
-            if (cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.Value]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 SQL.Append(" and isnull(r.HospitalID, 0) in (0, ");
-                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.Value]));
+                SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700105"].FieldElements[0][eFieldValueKey.System]));
                 SQL.Append(") ");
             }
 
-            return new cCommand(eCommandType.Sql, SQL.ToString());
+            return new cCommand(eCommandType.TextStatement, SQL.ToString());
         }
     }
 

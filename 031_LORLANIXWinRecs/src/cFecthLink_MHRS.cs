@@ -48,26 +48,26 @@ namespace LORLANIX.WinRecs
             cmdSql.Append(" where isnull(r.IsProfile, 0) = 0 and r.AppType = 300000 and r.AppID = 300000  ");
             cmdSql.Append(" and r.RecordID <> ");
             // Leaves out the current record, identified by FK300006.
-            cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300006"].FieldElements[0][eFieldValueKey.EntryData]));
+            cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300006"].FieldElements[0][eFieldValueKey.System]));
             cmdSql.Append(" and r.PatientID = ");
-            cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300103"].FieldElements[0][eFieldValueKey.EntryData]));
+            cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300103"].FieldElements[0][eFieldValueKey.System]));
             // The region filter applies only when FK300101 is positive. Records with a null or 0
             // region still match.
-            if (cCommonMethods.ParseLong(module.Fields["FK300101"].FieldElements[0][eFieldValueKey.EntryData]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK300101"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 cmdSql.Append(" and isnull(r.RegionID, 0) in (0, ");
-                cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300101"].FieldElements[0][eFieldValueKey.EntryData]));
+                cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300101"].FieldElements[0][eFieldValueKey.System]));
                 cmdSql.Append(") ");
             }
             // Same rule for the hospital field FK300102: records with a null or 0 hospital are
             // kept.
-            if (cCommonMethods.ParseLong(module.Fields["FK300102"].FieldElements[0][eFieldValueKey.EntryData]) > 0)
+            if (cCommonMethods.ParseLong(module.Fields["FK300102"].FieldElements[0][eFieldValueKey.System]) > 0)
             {
                 cmdSql.Append(" and isnull(r.HospitalID, 0) in (0, ");
-                cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300102"].FieldElements[0][eFieldValueKey.EntryData]));
+                cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300102"].FieldElements[0][eFieldValueKey.System]));
                 cmdSql.Append(") ");
             }
-            return new cCommand(eCommandType.Text, cmdSql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, cmdSql.ToString(), "");
         }
         #endregion
     }

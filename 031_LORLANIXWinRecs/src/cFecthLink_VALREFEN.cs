@@ -63,7 +63,7 @@ namespace LORLANIX.WinRecs
             }
 
             // All values are inlined as parsed longs, so no parameters are passed.
-            return new cCommand(eCommandType.Select, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sbSelect.ToString(), "");
         }   
     }
 }

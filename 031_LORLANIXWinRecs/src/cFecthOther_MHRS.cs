@@ -48,8 +48,8 @@ namespace LORLANIX.WinRecs
             cmdSql.Append(module.ModuleDataAccess.RecordKey);
             cmdSql.Append(" and r.LinkID = ");
             // Returns records whose LinkID points at the current record's FK300006 value.
-            cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300006"].FieldElements[0][eFieldValueKey.EntryData]));
-            return new cCommand(eCommandType.Text, cmdSql.ToString(), "");
+            cmdSql.Append(cCommonMethods.ParseLong(module.Fields["FK300006"].FieldElements[0][eFieldValueKey.System]));
+            return new cCommand(eCommandType.TextStatement, cmdSql.ToString(), "");
         }
         #endregion
     }

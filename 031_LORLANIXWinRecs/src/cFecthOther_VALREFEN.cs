@@ -40,7 +40,7 @@ namespace LORLANIX.WinRecs
             sbSelect.Append(" and r.LinkID = ");
             sbSelect.Append(cCommonMethods.ParseLong(module.Fields["FK100006"].FieldElements[0][(eFieldValueKey)3]));
 
-            return new cCommand(eCommandType.Select, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sbSelect.ToString(), "");
         }
     }
 }

@@ -42,6 +42,6 @@ public static class cFetchAbstractProfileList
 		}
 		sb.Append(" order by p.ProfileName ");
 		// The SQL is built as literal text with no parameters.
-		return new DataAccess.cCommand(ClassInterfaces.eCommandType.Select, sb.ToString(), "");
+		return new DataAccess.cCommand(ClassInterfaces.eCommandType.TextAdHocQuery, sb.ToString(), "");
 	}
 }

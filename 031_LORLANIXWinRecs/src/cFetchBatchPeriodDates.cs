@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" and BatchYear = ");
             builder.Append(batchYear);
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

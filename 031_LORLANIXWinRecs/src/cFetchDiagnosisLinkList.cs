@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
                 criteria.Append(CriteriaHospitalLink(module));
             }
 
-            ICommand command = new cCommand(eCommandType.Text, sql.ToString() + criteria.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString() + criteria.ToString());
 
             // recordID is a long but is sent as Int32, so ids larger than the Int32 range will not
             // match.

@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             
             builder.Append(" order by e.EditName ");
 
-            return new cCommand(eCommandType.Sql, builder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, builder.ToString(), "");
         }
 
 

@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" group by ModuleID, EditName having count(EditName) > 1 ");
             builder.Append(" order by EditName ");
 
-            return new cCommand(eCommandType.Sql, builder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, builder.ToString(), "");
         }
     }
 }

@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
 
             sql.Append(" order by EditName ");
 
-            return new cCommand(eCommandType.StoredProc, sql.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sql.ToString());
         }
     }
 }

@@ -22,7 +22,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and EditType <> 0 ");
             sb.Append(" order by EditName ");
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

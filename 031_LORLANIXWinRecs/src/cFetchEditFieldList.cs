@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
             sb.Append((int)moduleID);
             sb.Append(" order by EditName ");
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

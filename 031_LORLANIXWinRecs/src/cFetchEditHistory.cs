@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs
             sb.Append((int)appID);
             sb.Append(" order by a.OperationTime desc ");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
 
             sql.Append(" order by e.EditName ");
 
-            return new cCommand(eCommandType.StoredProc, sql.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sql.ToString());
         }
 
         private static string FilterProfileRegional(IUserProfileLinks regionLinks)

@@ -65,7 +65,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(" select RecordID, 2 as EngnType, 'LOG' as 'Condition Type', EditName as 'Name' from ENGN_LogicalCondition with(nolock) ");
             stringBuilder.Append(WhereSQLLogical(moduleID, recordID, lookUpSearchType, criteria, multipleIndex));
 
-            return new cCommand(eCommandType.Sql, stringBuilder.ToString());
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
         }
 
         /// <summary>

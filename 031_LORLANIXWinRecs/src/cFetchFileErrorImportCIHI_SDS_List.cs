@@ -25,6 +25,6 @@ internal static class cFetchFileErrorImportCIHI_SDS_List
         sql.Append(processID);
         sql.Append(" order by RecordID");
 
-        return new cCommand(eCommandType.StoreProcedure, sql.ToString(), "");
+        return new cCommand(eCommandType.StoredProcedure, sql.ToString(), "");
     }
 }

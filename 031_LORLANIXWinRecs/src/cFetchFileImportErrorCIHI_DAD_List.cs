@@ -19,7 +19,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(" from DAD_ImportErrorCIHI  with(nolock) where ProcessID = ");
             sqlStatement.Append(processID);
             sqlStatement.Append(" order by RecordID");
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

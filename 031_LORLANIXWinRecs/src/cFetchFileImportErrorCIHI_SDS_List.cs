@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
             builder.Append(processID);
             builder.Append(" order by RecordID");
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
             sql.Append(Convert.ToInt32(appID));
             sql.Append(" order by a.OperationTime desc ");
 
-            return new cCommand(eCommandType.StoredProc, sql.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sql.ToString());
         }
     }
 }

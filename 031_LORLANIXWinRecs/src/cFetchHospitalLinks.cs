@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
             sql.Append(lookUpLayout["RecordKeyColumn"]);
             sql.Append(" = ");
             sql.Append(recordID);
-            return new cCommand(eCommandType.Text, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
             sql.Append(recordID);
             sql.Append(" and LinkValue = ");
             sql.Append(linkID);
-            return new cCommand(eCommandType.Text, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
 
         }
     }

@@ -24,7 +24,7 @@ namespace LORLANIX.WinRecs
         {
             // Only hospitals valid today are listed, ordered first by region so that hospitals of
             // the same region come out together.
-            return new cCommand(eCommandType.Sql, "select RecordID, UserCode, UserDescription from HOSP_LookUp with(nolock) where ValidFrom <= getdate() and ValidTo >= getdate() order by RegionID, UserCode, UserDescription ");
+            return new cCommand(eCommandType.TextStatement, "select RecordID, UserCode, UserDescription from HOSP_LookUp with(nolock) where ValidFrom <= getdate() and ValidTo >= getdate() order by RegionID, UserCode, UserDescription ");
         }
     }
 }

@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
             sql.Append(lookUpLayout["RecordKeyColumn"]);
             sql.Append(" = ");
             sql.Append(recordID);
-            return new cCommand(eCommandType.Text, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
     }
 }

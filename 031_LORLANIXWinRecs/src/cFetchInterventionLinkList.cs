@@ -55,7 +55,7 @@ namespace LORLANIX.WinRecs
                 criteria.Append(CriteriaHospitalLink(module));
             }
 
-            ICommand command = new cCommand(eCommandType.Text, sql.ToString() + criteria.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, sql.ToString() + criteria.ToString());
 
             // recordID is sent as Int32, so it must fit in the Int32 range.
             command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, recordID));

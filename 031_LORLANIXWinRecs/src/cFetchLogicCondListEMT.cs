@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
             sql.Append(Convert.ToInt32(moduleID));
             sql.Append(" order by EditName ");
 
-            return new cCommand(eCommandType.StoredProc, sql.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sql.ToString());
         }
     }
 }

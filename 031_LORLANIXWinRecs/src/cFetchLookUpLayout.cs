@@ -87,7 +87,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from FLD_LookUpLayout  with(nolock) ");
             sql.Append(" where RecordID = ");
             sql.Append(layoutID);
-            return new cCommand(eCommandType.Text, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
     }
 }

@@ -16,7 +16,7 @@ namespace LORLANIX.WinRecs
         public static DataSet Execute(ICoreController coreController, cMaintenanceWorkAreaTypeAttributes lookUpLayout, long recordID)
         {
             // Fetches up to 100 rows with the given record key. coreController is not used.
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, SQL(lookUpLayout, recordID)));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, SQL(lookUpLayout, recordID)));
         }
     
         public static DataSet Execute(ICoreController coreController,
@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
                                       bool activeValuesOnly,
                                       bool useTopCount)
         {
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text,
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement,
                                                                SQL(coreController, searchType, lookUpID, lookUpLayout, criteria, clause, activeValuesOnly, useTopCount)));
         }
         //Change End 03760
@@ -273,7 +273,7 @@ namespace LORLANIX.WinRecs
             // The match ignores case but must be the whole name.
             if (columnName.ToUpper() == "VALIDFROM" || columnName.ToUpper() == "VALIDTO")
             {
-                string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateEntryFormat));
+                string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat));
                 sql.Append($"dbo.ConvertToDateString({columnName}, {dateFormat}) as {columnName}");
             }
             else

@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
 		/// </summary>
 		public static DataSet Execute (string tableName, string columnName, long sourceID)
 		{
-			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.SQLStatement, SQL( tableName, columnName, sourceID ) ) );
+			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.TextStatement, SQL( tableName, columnName, sourceID ) ) );
 		}
 
 		/// <summary>

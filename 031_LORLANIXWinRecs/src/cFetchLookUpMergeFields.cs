@@ -16,7 +16,7 @@ namespace LORLANIX.WinRecs
 	{
 		public static DataSet Execute (long lookUpID)
 		{
-			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.SQLStatement, SQL( lookUpID ) ) );
+			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.TextStatement, SQL( lookUpID ) ) );
 		}
 
 		/// <summary>

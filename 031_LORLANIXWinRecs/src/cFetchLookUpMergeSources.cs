@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Returns the other rows that share the target's validate code, which are the
 			// candidates for merging into the target.
-			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.SQLStatement, SQL( coreController, lookUpLayout, targetID, validateValue ) ) );
+			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.TextStatement, SQL( coreController, lookUpLayout, targetID, validateValue ) ) );
 		}
 
 		//--------------------------------------------------------------------------

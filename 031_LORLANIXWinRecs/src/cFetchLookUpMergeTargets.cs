@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Returns every row whose validate code occurs more than once in the lookup table,
 			// optionally narrowed by a search text.
-			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.SQLStatement, SQL( coreController, lookUpLayout, criteria ) ) );
+			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.TextStatement, SQL( coreController, lookUpLayout, criteria ) ) );
 		}
 
 		//--------------------------------------------------------------------------

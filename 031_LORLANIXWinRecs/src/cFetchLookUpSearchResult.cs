@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs
             // Implement ORDER BY clause
             stringBuilder.Append(OrderSQL(lookUpSearchType, maintenanceInputProperty));
 
-            return new cCommand(eCommandType.Sql, stringBuilder.ToString());
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace LORLANIX.WinRecs
     {
         public static System.Data.DataSet Execute(eModuleID moduleID, string fieldKey)
         {
-            if(moduleID == eModuleID.Undefined || fieldKey.Length == 0)
+            if(moduleID == eModuleID.None || fieldKey.Length == 0)
                 return null;
 
             if(!long.TryParse(fieldKey.Replace("FK", ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out _))
@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
             sb.Append("select l.LookUpTableName, l.ValidateCodeColumn, f.LookUpID from FLD_Fields f  with(nolock) inner join FLD_LookUpLayout l  with(nolock) on f.LookUpLayout = l.RecordID where f.FieldID = ");
             sb.Append(long.Parse(fieldKey.Replace("FK", ""), NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture));
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

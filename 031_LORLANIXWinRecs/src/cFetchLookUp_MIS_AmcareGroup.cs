@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
 		//--------------------------------------------------------------------------
 		public static DataSet Execute (string misCode)
 		{
-			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.SQLStatement, SQL( misCode ) ) );
+			return DA.GetInstance().RetrieveStatement( new cCommand( eCommandType.TextStatement, SQL( misCode ) ) );
 		}
 
 		//--------------------------------------------------------------------------

@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(WhereSQL(lookUpSearchType, maintenanceInputProperty));
 			sb.Append(OrderSQL(lookUpSearchType, maintenanceInputProperty));
 
-			return new cCommand(eCommandType.Select, sb.ToString(), "");
+			return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
 		}
 
 		private static string WhereSQL(eLookUpSearchClause lookUpSearchType, cMaintenanceInputProperty maintenanceInputProperty)

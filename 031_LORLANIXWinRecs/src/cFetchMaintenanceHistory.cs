@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
             }
             stringBuilder.Append(" order by a.OperationTime desc ");
 
-            return new cCommand(eCommandType.Sql, stringBuilder.ToString());
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
         }
     }
 }

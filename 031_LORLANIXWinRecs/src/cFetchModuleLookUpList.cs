@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
 			// batch's result.
 			sql.AppendLine( " exec (@sql) " );
 
-			return new cCommand( eCommandType.SQLStatement, sql.ToString() );
+			return new cCommand( eCommandType.TextStatement, sql.ToString() );
 		}
 	}
 }

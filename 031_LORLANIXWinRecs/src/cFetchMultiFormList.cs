@@ -23,7 +23,7 @@ namespace LORLANIX.WinRecs
 
             sb.Append($"select u.FieldID, u.UserHeader, f.MultipleIndex from FLD_Fields f  with(nolock) inner join FLD_UsersFields u  with(nolock) on f.FieldID = u.FieldID  where f.GroupType = 3 and UserID = {userID} and u.AppID = {appID} and u.FieldVisible = 1 order by u.UserHeader ASC");
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

@@ -44,9 +44,9 @@ namespace LORLANIX.WinRecs
             SQL.Append(" and r.EnctrID = ");
             // If the encounter field does not hold a usable number, the query matches on whatever
             // ParseLong returns for it.
-            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700108"].FieldElements[0][eFieldValueKey.Value]));
+            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700108"].FieldElements[0][eFieldValueKey.System]));
 
-            return new cCommand(eCommandType.Sql, SQL.ToString());
+            return new cCommand(eCommandType.TextStatement, SQL.ToString());
         }
 
         #endregion Methods

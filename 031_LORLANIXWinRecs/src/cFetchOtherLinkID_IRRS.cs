@@ -50,9 +50,9 @@ namespace LORLANIX.WinRecs
             SQL.Append(" and r.RecordID <> ");
             SQL.Append(module.ModuleDataAccess.RecordKey);
             SQL.Append(" and r.LinkID = ");
-            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700103"].FieldElements[0][eFieldValueKey.Value]));
+            SQL.Append(cCommonMethods.ParseLong(module.Fields["FK700103"].FieldElements[0][eFieldValueKey.System]));
 
-            return new cCommand(eCommandType.Sql, SQL.ToString());
+            return new cCommand(eCommandType.TextStatement, SQL.ToString());
         }
 
         #endregion Constructors and Destructors

@@ -47,18 +47,18 @@ namespace LORLANIX.WinRecs
                 SQL.Append(", ");
                 // Every value passes through NumericKey, so only digits reach the SQL; a
                 // non-numeric value becomes 0.
-                SQL.Append(NumericKey(fieldInt[eFieldValueKey.valKey]));
+                SQL.Append(NumericKey(fieldInt[eFieldValueKey.System]));
             }
             SQL.Append(") ");
             // An institution of "0" means none is chosen, and visits from every institution are
             // counted.
-            if (module.Fields["FK10014"].FieldElements[1][eFieldValueKey.valKey] != "0")
+            if (module.Fields["FK10014"].FieldElements[1][eFieldValueKey.System] != "0")
             {
                 SQL.Append(" and v.InstitutionNumber = ");
-                SQL.Append(NumericKey(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.valKey]));
+                SQL.Append(NumericKey(module.Fields["FK10014"].FieldElements[1][eFieldValueKey.System]));
             }
             SQL.Append(CommonSQL(module));
-            return new cCommand(eCommandType.SQL, SQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQL.ToString(), "");
         }
 
         private static ICommand CommandSDS(IModule module)
@@ -70,16 +70,16 @@ namespace LORLANIX.WinRecs
             foreach (IFieldElement fieldInt in module.Fields["FK21104"].FieldElements)
             {
                 SQL.Append(", ");
-                SQL.Append(NumericKey(fieldInt[eFieldValueKey.valKey]));
+                SQL.Append(NumericKey(fieldInt[eFieldValueKey.System]));
             }
             SQL.Append(") ");
-            if (module.Fields["FK20014"].FieldElements[1][eFieldValueKey.valKey] != "0")
+            if (module.Fields["FK20014"].FieldElements[1][eFieldValueKey.System] != "0")
             {
                 SQL.Append(" and v.InstitutionNumber = ");
-                SQL.Append(NumericKey(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.valKey]));
+                SQL.Append(NumericKey(module.Fields["FK20014"].FieldElements[1][eFieldValueKey.System]));
             }
             SQL.Append(CommonSQL(module));
-            return new cCommand(eCommandType.SQL, SQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQL.ToString(), "");
         }
 
         private static ICommand CommandNACRS(IModule module)
@@ -91,16 +91,16 @@ namespace LORLANIX.WinRecs
             foreach (IFieldElement fieldInt in module.Fields["FK30704"].FieldElements)
             {
                 SQL.Append(", ");
-                SQL.Append(NumericKey(fieldInt[eFieldValueKey.valKey]));
+                SQL.Append(NumericKey(fieldInt[eFieldValueKey.System]));
             }
             SQL.Append(") ");
-            if (module.Fields["FK30015"].FieldElements[1][eFieldValueKey.valKey] != "0")
+            if (module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System] != "0")
             {
                 SQL.Append(" and v.InstitutionNumber = ");
-                SQL.Append(NumericKey(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.valKey]));
+                SQL.Append(NumericKey(module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System]));
             }
             SQL.Append(CommonSQL(module));
-            return new cCommand(eCommandType.SQL, SQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQL.ToString(), "");
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
             // Groups by hospital, then shows the newest visit first within each hospital.
             _ = commandText.Append(" order by r.HospitalID, v.VisitDate desc");
 
-            return new cCommand(eCommandType.SQL, commandText.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandText.ToString(), "");
         }
     }
 }

@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs
             // " and".
             _ = txt.Append(" order by p.ProfileName ");
 
-            return new cCommand(eCommandType.SQL, txt.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, txt.ToString(), "");
         }
 
         /// <summary>

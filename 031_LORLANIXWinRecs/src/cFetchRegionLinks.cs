@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
 			sql.Append( " = " );
 			sql.Append( recordID );
 
-			return new cCommand( eCommandType.SQLStatement, sql.ToString() );
+			return new cCommand( eCommandType.TextStatement, sql.ToString() );
 		}
 
 		//--------------------------------------------------------------------------
@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
 			sql.Append( " and LinkValue = " );
 			sql.Append( linkID );
 
-			return new cCommand( eCommandType.SQLStatement, sql.ToString() );
+			return new cCommand( eCommandType.TextStatement, sql.ToString() );
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private static ICommand Command()
         {
-            return new cCommand(eCommandType.Sql, "select RecordID, UserCode, UserDescription from REGN_LookUp with(nolock) where ValidFrom <= getdate() and ValidTo >= getdate() order by UserCode, UserDescription ");
+            return new cCommand(eCommandType.TextStatement, "select RecordID, UserCode, UserDescription from REGN_LookUp with(nolock) where ValidFrom <= getdate() and ValidTo >= getdate() order by UserCode, UserDescription ");
         }
     }
 }

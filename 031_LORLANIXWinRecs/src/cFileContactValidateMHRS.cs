@@ -4,7 +4,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Utility;
 using LORLANIX.EditsRules;
 using LORLANIX.Utils.Logging;
-using LORLANIX.Common.CommonEvents;
 using System.Windows.Forms;
 
 namespace LORLANIX.WinRecs

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.SharedClasses;
 using LORLANIX.Common;
-using LORLANIX.Utility.Validations;
 
 namespace LORLANIX.WinRecs
 {

@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
-using LORLANIX.EditsRules.OutputEditsInterface;
 using LORLANIX.Common;
 using LORLANIX.Zipper;
 using LORLANIX.WinRecs;

@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
                 sb.Append("select isnull(InstCareType, 0) from LU_Institutions with(nolock) where ValidateCode = ");
                 sb.Append(cCommonMethods.FormatVarchar(institution));
 
-                DataSet DS = cDataAccess.GetInstance().RetrieveStatement(new cCommand(ClassInterfaces.eCommandType.SQL, sb.ToString(), ""));
+                DataSet DS = cDataAccess.GetInstance().RetrieveStatement(new cCommand(ClassInterfaces.eCommandType.TextStatement, sb.ToString(), ""));
 
                 using (DS)
                 {

@@ -44,7 +44,7 @@ namespace LORLANIX.WinRecs
                     {
                         // Element 1 of the field holds the value; any failure, such as a missing
                         // field, is swallowed by the catch and the input is returned as given.
-                        hospitalLink = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.valKey]);
+                        hospitalLink = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System]);
                     }
                 }
             }

@@ -40,7 +40,7 @@ namespace LORLANIX.WinRecs
                     {
                         // Any exception while reading the field is swallowed, leaving the result
                         // at 0.
-                        retVal = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.valKey]);
+                        retVal = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System]);
                     }
                 }
             }

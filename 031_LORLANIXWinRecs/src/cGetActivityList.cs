@@ -63,7 +63,7 @@ namespace LORLANIX.WinRecs
             // RecordID breaks ties.
             sqlCommand.AppendLine($" Order by [Hosp ID], convert(varchar(50), DateOut, 111) desc, convert(varchar(50), TimeOut, 114) desc, RecordID desc " );
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.SQL, sqlCommand.ToString(), "");
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
     }
 }

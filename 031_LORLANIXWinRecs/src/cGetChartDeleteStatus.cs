@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
 				" where RecordID = ");
 			sqlStr.Append(recordID);
 
-			return new cCommand(eCommandType.Statement, sqlStr.ToString());
+			return new cCommand(eCommandType.TextStatement, sqlStr.ToString());
 		}
 	}
 }

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
             {
                 // Element index 1 holds the value; an empty key from an unmapped module type is
                 // passed straight to the field lookup.
-                returnValue = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.FieldValueForeignKey]);
+                returnValue = cCommonMethods.ParseLong(module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System]);
             }
 
             return returnValue;
@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
                 string fieldKey = GetChartNumberKey(module.ModuleElement.ModuleID);
                 // Reads the option description, the displayed chart number, rather than the
                 // foreign key read by GetPatientID.
-                returnValue = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.FieldValueOptionDescr];
+                returnValue = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
             }
             catch
             {
@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                returnValue = cCommonMethods.ParseLong(module.Fields[linkKey].FieldElements[1][eFieldValueKey.FieldValueForeignKey]);
+                returnValue = cCommonMethods.ParseLong(module.Fields[linkKey].FieldElements[1][eFieldValueKey.System]);
             }
 
             return returnValue;
@@ -99,7 +99,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                returnValue = cCommonMethods.ParseLong(module.Fields[linkKey].FieldElements[1][eFieldValueKey.FieldValueForeignKey]);
+                returnValue = cCommonMethods.ParseLong(module.Fields[linkKey].FieldElements[1][eFieldValueKey.System]);
             }
 
             return returnValue;

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
                     IField field = baseModule.Fields[searchField.Field.FieldDetail.FieldKey];
                     if( null != field)
                     {
-                        field.FieldElements[1][eFieldValueKey.FieldValueOnAPR_loc] = searchField.Criteria;
+                        field.FieldElements[1][eFieldValueKey.System] = searchField.Criteria;
                     }
                 }
             }

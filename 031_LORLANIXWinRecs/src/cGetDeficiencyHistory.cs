@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
             // Within each hospital, the newest deficiency numbers come first.
             builder.AppendLine("order by [Hosp ID], [Def. ID] desc ");
 
-            return new cCommand(eCommandType.SQLStatement, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

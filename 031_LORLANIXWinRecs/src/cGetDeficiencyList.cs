@@ -74,7 +74,7 @@ namespace LORLANIX.WinRecs
             // space or ")" so the statement stays valid.
             builder.Append("order by [Hosp ID], [Disch. Date] desc");
 
-            return new cCommand(eCommandType.SQLStatement, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
             else
                 stringBuilder.Append(" and HospitalID = @hospitalID ");
 
-            ICommand command = new cCommand(eCommandType.Select, stringBuilder.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextAdHocQuery, stringBuilder.ToString(), "");
             command.Parameters.Include(new cParameter("@recordKey", DbType.Int32, 0, chartListValues.RecordKey));
             command.Parameters.Include(new cParameter("@chartNumber", DbType.String, 50, chartListValues.ChartNumber));
             // Always added, even when the text uses no @hospitalID.

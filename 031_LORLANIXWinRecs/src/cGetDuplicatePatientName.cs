@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             else
                 stringBuilder.Append(" and HospitalID = @hospitalID ");
 
-            ICommand command = new cCommand(eCommandType.Select, stringBuilder.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextAdHocQuery, stringBuilder.ToString(), "");
             command.Parameters.Include(new cParameter("@recordKey", DbType.Int32, 0, chartListValues.RecordKey));
             command.Parameters.Include(new cParameter("@lastName", DbType.String, 50, chartListValues.LastName));
             command.Parameters.Include(new cParameter("@firstName", DbType.String, 50, chartListValues.FirstName));

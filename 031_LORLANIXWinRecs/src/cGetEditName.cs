@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
             System.Data.DataSet dataSet;
             object value;
 
-            dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQL, command));
+            dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, command));
             if(dataSet == null || dataSet.Tables[0].Rows.Count == 0)
                 return "";
 

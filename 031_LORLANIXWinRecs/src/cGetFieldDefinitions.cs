@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command(int appID)
         {
-            var c = new cCommand(eCommandType.Text, @"
+            var c = new cCommand(eCommandType.TextStatement, @"
             select FieldDefnText, FieldID
             from FLD_FieldDefinitions 
             where AppID = @AppID", "");

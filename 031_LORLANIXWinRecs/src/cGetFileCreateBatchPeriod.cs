@@ -48,7 +48,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" and [RecordID] = ");
             builder.Append(recordID);
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

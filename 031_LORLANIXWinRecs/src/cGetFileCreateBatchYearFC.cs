@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
             var sql = new StringBuilder();
             sql.Append("select [KeyValue] from [INST_Elements] with(nolock)  where [KeyCode] = 'CIHIYear' and [RecordID] = ");
             sql.Append(recordID);
-            return new cCommand(eCommandType.Select, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
     }
 }

@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
 			sb.AppendLine("where h.RecordID = @recordID order by h.ProcessDate desc");
 			sb.AppendLine("");
 
-			cCommand command = new cCommand(eCommandType.Query, sb.ToString(), "");
+			cCommand command = new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
 			// The record key is passed as a parameter, not placed in the SQL text.
 			command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, recordID));
 			return command;

@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" select ProcessID from NACRS_ImportErrorCIHI with(nolock) where FileName = ");
             sql.Append(Common.cCommonMethods.FormatVarchar(fileName));
 
-            return new cCommand(eCommandType.Select, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
     }
 }

@@ -27,6 +27,6 @@ internal static class cGetFileErrorImportCIHI_SDS_ProcessID
         var sql = new StringBuilder();
         sql.Append(" select ProcessID from SDS_ImportErrorCIHI with(nolock) where FileName = ");
         sql.Append(cCommonMethods.FormatVarchar(fileName));
-        return new cCommand(eCommandType.StoreProcedure, sql.ToString(), "");
+        return new cCommand(eCommandType.StoredProcedure, sql.ToString(), "");
     }
 }

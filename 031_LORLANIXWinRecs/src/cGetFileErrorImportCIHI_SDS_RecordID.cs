@@ -41,6 +41,6 @@ internal static class cGetFileErrorImportCIHI_SDS_RecordID
         sql.Append(cCommonMethods.ParseLong(fileImport.BatchNumber));
         sql.Append(" and a.AbstractNumber = ");
         sql.Append(cCommonMethods.ParseLong(fileImport.AbstractNumber));
-        return new cCommand(eCommandType.StoreProcedure, sql.ToString(), "");
+        return new cCommand(eCommandType.StoredProcedure, sql.ToString(), "");
     }
 }

@@ -23,7 +23,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sqlStatement = new();
             sqlStatement.Append(" select ProcessID from DAD_ImportErrorCIHI with(nolock)  where FileName = ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileName));
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(cCommonMethods.ParseLong(fileImportErrorCIHI.BatchNumber));
             sqlStatement.Append(" and a.AbstractNumber = ");
             sqlStatement.Append(cCommonMethods.ParseLong(fileImportErrorCIHI.AbstractNumber));
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

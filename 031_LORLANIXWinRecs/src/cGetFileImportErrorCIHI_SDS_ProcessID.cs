@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
             // The name must match the FileName value written when the errors were saved.
             builder.Append(Common.cCommonMethods.FormatVarchar(fileName));
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" and a.AbstractNumber = ");
             builder.Append(Common.cCommonMethods.ParseLong(fileImportErrorCIHI.AbstractNumber));
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

@@ -74,7 +74,7 @@ namespace LORLANIX.WinRecs
                 }
             }
             
-            return new cCommand(eCommandType.SQLStatement, SQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQL.ToString(), "");
         }
         #endregion
     }

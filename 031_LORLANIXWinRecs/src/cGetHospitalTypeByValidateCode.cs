@@ -44,7 +44,7 @@ namespace LORLANIX.WinRecs
 			sql.Append( " select HospitalType from LU_Institutions where ValidateCode = " );
 			sql.Append( CM.FormatVarchar( validateCode ) );
 
-			return new cCommand( eCommandType.SQLStatement, sql.ToString() );
+			return new cCommand( eCommandType.TextStatement, sql.ToString() );
 		}
 	}
 }

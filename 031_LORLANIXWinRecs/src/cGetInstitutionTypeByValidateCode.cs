@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
 			sql.Append( " select InstitutionType from LU_Institutions where ValidateCode = " );
 			sql.Append( CM.FormatVarchar( validateCode ) );
 
-			return new cCommand( eCommandType.SQLStatement, sql.ToString() );
+			return new cCommand( eCommandType.TextStatement, sql.ToString() );
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from VH_InterchangeHistory i with(nolock) left join USER_Profile l with(nolock) on l.RecordID = i.UserID where i.RecordID = @recordID ");
             sb.Append(" order by i.ProcessDate desc, i.ProcessTime desc ");
 
-            cCommand command = new cCommand(eCommandType.Statement, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             // The Int64 key is sent as Int32, so a key above Int32.MaxValue will not fit the
             // parameter type.
             command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, recordID));

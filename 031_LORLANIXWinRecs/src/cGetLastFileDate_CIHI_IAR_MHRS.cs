@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs
             sqlWhere.Append(" and ");
             sqlWhere.Append(cCommonMethods.FormatVarchar(dateTo));
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.Statement, sqlWhere.ToString());
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlWhere.ToString());
         } //Command()
     } //cGetLastFileDate_CIHI_IAR_MHRS
 }

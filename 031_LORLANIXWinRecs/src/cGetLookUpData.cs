@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs
             }
             sb.Append(" order by UserCode ");
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private static string SqlText(string value)

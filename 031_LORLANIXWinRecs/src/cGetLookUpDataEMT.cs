@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs
 
             sb.Append(" order by UserCode ");
 
-            return new cCommand(eCommandType.StoredProc, sb.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sb.ToString());
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace LORLANIX.WinRecs
 
             oSQL.Append(" order by UserCode");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Select, oSQL.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, oSQL.ToString());
         }
     }
 }

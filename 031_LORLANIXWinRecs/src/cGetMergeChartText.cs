@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
         {
             string resultsText = "";
             // Only the CPI module is looked up; every other module returns an empty string.
-            if (moduleID == eModuleID.CPI)
+            if (moduleID == eModuleID.CentralPatientIndex)
             {
                 resultsText = cGetMergeChart_CPI.Execute(recordID);
             }

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs {
             sb.Append("select TargetChartNumber from AUD_ChartManageCPI  with(nolock) where ManageType = 1 and UnDoState = 1 and SourcePatientID = ");
             sb.Append(recordID);
             sb.Append(" order by AuditDate desc ");
-            return new cCommand(eCommandType.SQL, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         #endregion
     }

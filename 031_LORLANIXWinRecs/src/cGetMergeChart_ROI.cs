@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs {
             sb.Append("select TargetChartNumber from AUD_ChartManageCPI c  with(nolock) inner join ROI_Record v with(nolock)  on c.SourcePatientID = v.PatientID where c.ManageType = 1 and c.UnDoState = 1 and v.RecordID = ");
             sb.Append(recordID);
             sb.Append(" order by c.AuditDate desc ");
-            return new cCommand(eCommandType.SQL, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         #endregion
     }

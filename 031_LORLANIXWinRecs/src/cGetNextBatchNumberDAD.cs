@@ -63,6 +63,6 @@ internal static class cGetNextBatchNumberDAD
         commandString.Append(" and ");
         commandString.Append(cCommonMethods.FormatVarchar(batchDateTo));
 
-        return new cCommand(eCommandType.Select, commandString.ToString(), "");
+        return new cCommand(eCommandType.TextAdHocQuery, commandString.ToString(), "");
     }
 }

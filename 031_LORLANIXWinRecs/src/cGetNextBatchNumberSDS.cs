@@ -55,7 +55,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" and ");
 			sb.Append(cCommonMethods.FormatVarchar(batchDateTo));
 
-			return new cCommand(eCommandType.SQLStatement, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 		}
 	}
 }

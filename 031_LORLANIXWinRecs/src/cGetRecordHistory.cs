@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
           // Only successful record saves are listed, newest first, limited to rows with no module
           // owner or one of the listed owner IDs. Left joins keep rows whose user or owner lookup
           // is missing, showing blank names.
-          ICommand command = new cCommand(eCommandType.Text,
+          ICommand command = new cCommand(eCommandType.TextStatement,
             "select l.UserDescription as [User], a.OperationTime as [Updated], m.UserDescription as [Executed] " +
             "from AUD_OperationAudit a with(nolock) " +
             "left join LU_ModuleOwner m with(nolock) on a.ModuleOwner = m.RecordID " +

@@ -94,7 +94,7 @@ namespace LORLANIX.WinRecs
                 SQL.Append(" and isnull(InstitutionNumber, 0) = 0");
             }
             SQL.Append(" order by UserDescription");
-            return new cCommand(eCommandType.SQL, SQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQL.ToString(), "");
         }
     }
 }

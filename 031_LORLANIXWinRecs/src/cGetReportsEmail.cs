@@ -33,7 +33,7 @@ namespace LORLANIX.WinRecs
                 }
                 SQL.AppendLine(") ");
             }
-            return new cCommand(eCommandType.SQL, SQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQL.ToString(), "");
         }
     }
 }

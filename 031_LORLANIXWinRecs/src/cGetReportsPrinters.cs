@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
                 }
                 SQL.Append(") ");
             }
-            return new cCommand(eCommandType.SQL, SQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQL.ToString(), "");
         }
     }
 }

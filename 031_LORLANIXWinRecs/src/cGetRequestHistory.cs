@@ -49,7 +49,7 @@ internal static class cGetRequestHistory
         // The sort uses the formatted date string, so the order follows the text of that format.
         cSF.AppendLine("order by [Hosp ID], [Date] desc ");
 
-        return new cCommand(eCommandType.Statement, cSF.ToString(), "");
+        return new cCommand(eCommandType.TextStatement, cSF.ToString(), "");
     }
 
 }

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
             sbSelect.Append("where s.RecordID = ");
             sbSelect.Append(recordID);
 
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
     }
 }

@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs
             sbSelect.Append(" where RecordID = ");
             sbSelect.Append(recordID);
 
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
     }
 }

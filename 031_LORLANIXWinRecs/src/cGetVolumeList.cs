@@ -23,7 +23,7 @@ namespace LORLANIX.WinRecs
         {
             string dateFormat = cCommonMethods.GetSQLDateFormat(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LocaleDateFormat));
 
-            ICommand cmd = new cCommand(eCommandType.Select, "", "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, "", "");
             StringBuilder sql = new StringBuilder();
 
             sql.Append("select  v.RecordID, ");

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Caretaker.Common;
-using Caretaker.Grouper.Common;
 
 namespace LORLANIX.WinRecs
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Caretaker.Grouper.Common;
 
 namespace LORLANIX.WinRecs
 {

@@ -406,7 +406,7 @@ namespace LORLANIX.WinRecs
             sqlCommand.Append("select * from dbo.HOSP_LookUp  with(nolock) where RecordID = ");
             sqlCommand.Append(RecordID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sqlCommand.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), ""));
         }
 
         private DataSet GetInterchangeDataSet()
@@ -415,7 +415,7 @@ namespace LORLANIX.WinRecs
             sqlCommand.Append("select * from dbo.HOSP_Interchange with(nolock)  where RecordID = ");
             sqlCommand.Append(RecordID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sqlCommand.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), ""));
         }
 
         private DataSet GetElementsDataSet()
@@ -446,7 +446,7 @@ from (
             sqlCommand.Append("select PrivacyMessage from dbo.HOSP_Message  with(nolock) where RecordID = ");
             sqlCommand.Append(RecordID);
 
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Sql, sqlCommand.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), ""));
         }
 
         #region Save
@@ -455,7 +455,7 @@ from (
             StringBuilder sqlCommand = new StringBuilder();
             sqlCommand.Append("delete dbo.HOSP_LookUp where RecordID = ");
             sqlCommand.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sqlCommand.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
 
         private ICommand SaveLookUpTable()
@@ -484,7 +484,7 @@ from (
             sqlCommand.Append(cCommonMethods.FormatVarchar(this["InterfaceOut"]));
             sqlCommand.Append(")");
 
-            return new cCommand(eCommandType.Sql, sqlCommand.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
 
         private ICommand DeleteInterchangeTable()
@@ -492,7 +492,7 @@ from (
             StringBuilder sqlCommand = new StringBuilder();
             sqlCommand.Append("delete HOSP_Interchange where [RecordID] = ");
             sqlCommand.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sqlCommand.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
 
         private void SaveInterchangeList(ICommands commands)
@@ -514,7 +514,7 @@ from (
             sqlCommand.Append(",");
             sqlCommand.Append(cCommonMethods.FormatVarchar(value));
             sqlCommand.Append(")");
-            return new cCommand(eCommandType.Sql, sqlCommand.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
 
         private ICommand DeleteElementValue()
@@ -549,7 +549,7 @@ values (@RecordID, @KeyCode, @KeyValue)", "");
             StringBuilder sqlCommand = new StringBuilder();
             sqlCommand.Append("delete dbo.HOSP_Message where RecordID = ");
             sqlCommand.Append(RecordID);
-            return new cCommand(eCommandType.Sql, sqlCommand.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
 
         private ICommand SavePrivacyMessageTable()
@@ -561,12 +561,12 @@ values (@RecordID, @KeyCode, @KeyValue)", "");
             // The message is cut to its first 6500 characters before it is inserted.
             sqlCommand.Append(cCommonMethods.FormatVarchar(cCommonMethods.Left(this["PrivacyMessage"], 6500)));
             sqlCommand.Append(")");
-            return new cCommand(eCommandType.Sql, sqlCommand.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
 
         private ICommand SaveCacheStatus()
         {
-            return new cCommand(eCommandType.Sql, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
+            return new cCommand(eCommandType.TextStatement, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
         }
         #endregion Save
 
@@ -664,7 +664,7 @@ values (@RecordID, @KeyCode, @KeyValue)", "");
                 cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElementZENVAFEN.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Hospital_ZENVAFEN_Menu], eMaintenanceWorkAreaType.HospitalElementZENVAFEN);
             }
 
-            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CodeFinder3M != eCDKeyPermission.Disabled)
+            if (CoreController.CoreControlDetail.Profile.ProfileCDKey.CodeFinder3M != eCDKeyPermission.NONE)
             {
                 cCreateMaintenanceSmartItem.Execute(smartItem, eMaintenanceWorkAreaType.HospitalElement3M.ToString(), "3-M CodeFinder Options", eMaintenanceWorkAreaType.HospitalElement3M);
             }
@@ -875,7 +875,7 @@ values (@RecordID, @KeyCode, @KeyValue)", "");
                 sqlCommand.Append(" order by h.UserDescription");
             }
 
-            return new cCommand(eCommandType.Sql, sqlCommand.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlCommand.ToString(), "");
         }
 
         public string SearchName { get; private set; }

@@ -133,11 +133,11 @@ namespace LORLANIX.WinRecs
         {
             cImportBuffers cloneBuffers = new(1, 1);
             cloneBuffers.Include(new cImportBuffer("FK10120",
-                module.Fields["FK10120"].FieldElements[1][eFieldValueKey.Stored]));
+                module.Fields["FK10120"].FieldElements[1][eFieldValueKey.System]));
             cloneBuffers.Include(new cImportBuffer("FK11907",
-                module.Fields["FK11907"].FieldElements[1][eFieldValueKey.Stored]));
+                module.Fields["FK11907"].FieldElements[1][eFieldValueKey.System]));
             cloneBuffers.Include(new cImportBuffer("FK10405",
-                module.Fields["FK10405"].FieldElements[1][eFieldValueKey.Stored]));
+                module.Fields["FK10405"].FieldElements[1][eFieldValueKey.System]));
             return cloneBuffers;
 
         }

@@ -116,9 +116,9 @@ namespace LORLANIX.WinRecs
         {
             cImportBuffers cloneBuffers = new(1, 1);
             cloneBuffers.Include(new cImportBuffer("FK31007",
-                module.Fields["FK31007"].FieldElements[1][eFieldValueKey.Stored]));
+                module.Fields["FK31007"].FieldElements[1][eFieldValueKey.System]));
             cloneBuffers.Include(new cImportBuffer("FK30409",
-                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.Stored]));
+                module.Fields["FK30409"].FieldElements[1][eFieldValueKey.System]));
             return cloneBuffers;
 
         }

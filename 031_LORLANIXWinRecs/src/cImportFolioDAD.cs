@@ -6,8 +6,6 @@ using LORLANIX.EditsRules;
 using LORLANIX.DynamicLoad;
 
 using LORLANIX.ModuleManagement;
-using LORLANIX.ModuleManagement.ModuleRules;
-using LORLANIX.ModuleManagement.DatabaseMaintenance;
 
 using LORLANIX.Utility;
 

@@ -314,7 +314,7 @@ namespace LORLANIX.WinRecs
             // see uncommitted rows.
             sql.Append("select * from INST_LookUp  with(nolock) where RecordID = ");
             sql.Append(RecordID);
-            return (DataSet)cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sql.ToString(), ""));
+            return (DataSet)cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sql.ToString(), ""));
         }
 
         private DataSet GetInterchangeDataSet()
@@ -322,12 +322,12 @@ namespace LORLANIX.WinRecs
             StringBuilder sql = new StringBuilder();
             sql.Append("select * from INST_Interchange with(nolock)  where RecordID = ");
             sql.Append(RecordID);
-            return (DataSet)cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sql.ToString(), ""));
+            return (DataSet)cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sql.ToString(), ""));
         }
 
         private DataSet GetElementsDataSet()
         {
-            cCommand command = new cCommand(eCommandType.Sql,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                                             "select RecordID, KeyCode, KeyValue from INST_Elements i where RecordID = @RecordID",
                                             "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
@@ -340,7 +340,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sql = new StringBuilder();
             sql.Append("delete INST_Interchange where [RecordID] = ");
             sql.Append(RecordID);
-            return new cCommand(eCommandType.Text, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private ICommand SaveLookUpTable()
@@ -377,7 +377,7 @@ namespace LORLANIX.WinRecs
 
         private ICommand SaveInterchangeValue(string value)
         {
-            cCommand command = new cCommand(eCommandType.Sql, "insert into INST_Interchange ([RecordID], [InterchangeCode]) values ( @RecordID, @InterchangeCode)", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "insert into INST_Interchange ([RecordID], [InterchangeCode]) values ( @RecordID, @InterchangeCode)", "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
             // Null codes are stored as empty strings rather than database nulls.
             command.Parameters.Include(new cParameter("@InterchangeCode", DbType.String, 0, value ?? ""));
@@ -386,7 +386,7 @@ namespace LORLANIX.WinRecs
 
         private ICommand DeleteElementValues()
         {
-            cCommand command = new cCommand(eCommandType.Sql, "delete INST_Elements where [RecordID] = @RecordID", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "delete INST_Elements where [RecordID] = @RecordID", "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
             return command;
 
@@ -394,7 +394,7 @@ namespace LORLANIX.WinRecs
 
         private ICommand SaveElementValue(string key, string value)
         {
-            cCommand command = new cCommand(eCommandType.Sql, "insert into INST_Elements ([RecordID], [KeyCode], [KeyValue]) values (@RecordID, @KeyCode, @KeyValue)", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "insert into INST_Elements ([RecordID], [KeyCode], [KeyValue]) values (@RecordID, @KeyCode, @KeyValue)", "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
             command.Parameters.Include(new cParameter("@KeyCode", DbType.String, 0, key ?? ""));
             command.Parameters.Include(new cParameter("@KeyValue", DbType.String, 0, value ?? ""));
@@ -405,7 +405,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private ICommand SaveCacheStatus()
         {
-            return new cCommand(eCommandType.Text, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
+            return new cCommand(eCommandType.TextStatement, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
         }
 
         protected void OnUpdateRecordState(eMaintRecordState recordState)

@@ -138,7 +138,7 @@ namespace LORLANIX.WinRecs
 
                 sqlStatement.Append(" order by i.UserDescription");
             }
-            return new cCommand(eCommandType.Select, sqlStatement.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString(), "");
         }
         #endregion
         #region Public Methods

@@ -57,7 +57,7 @@ using LORLANIX.Common;
                 query.AppendLine("VALUES(@UniqueID, @Notes, @LoanReason)");
             }
             
-            ICommand c = new cCommand(eCommandType.Query, query.ToString());
+            ICommand c = new cCommand(eCommandType.TextAdHocQuery, query.ToString());
 
             c.Parameters.Include(new cParameter("@DateOut", ParameterDirection.Input, DbType.String, (int)50, (Object)DateOut));
             c.Parameters.Include(new cParameter("@TimeOut", ParameterDirection.Input, DbType.String, (int)50, (Object)TimeOut));

@@ -29,14 +29,14 @@ namespace LORLANIX.WinRecs
             case eModuleID.DAD_AccountingCare:
             case eModuleID.DAD_CareOnly:
                return new cLaunchCodeFinderDAD(module, bridgeFileName);
-            case eModuleID.SDS:
+            case eModuleID.CurrentSDS:
                return new cLaunchCodeFinderSDS(module, bridgeFileName);
-            case eModuleID.NACRS:
+            case eModuleID.CurrentNACRS3:
             case eModuleID.NACRS_AccountingOnly:
             case eModuleID.NACRS_CareOnly:
             case eModuleID.NACRS_Lite:
                return new cLaunchCodeFinderNACRS(module, bridgeFileName);
-            case eModuleID.MHRS:
+            case eModuleID.CurrentMHRSA:
             case eModuleID.MHRS_AccountingCare:
             case eModuleID.MHRS_AccountingOnly:
             case eModuleID.MHRS_CareOnly:

@@ -47,12 +47,12 @@ internal static class cLaunchDeficiency
 		// Field element 1 is read and written on both sides; the source's ID field is copied as an
 		// edit value so it is saved with the new deficiency record.
 		moduleDEF.Fields["FK2070202"].FieldElements[1]
-			[eFieldValueKey.EditValue] =
+			[eFieldValueKey.Input] =
 			moduleSource.Fields[SourceUniqueIDFieldName].FieldElements[1]
-				[eFieldValueKey.EditValue];
+				[eFieldValueKey.Input];
 
 		moduleDEF.Fields["FK2070206"].FieldElements[1]
-			[eFieldValueKey.EditValue] =
+			[eFieldValueKey.Input] =
 			moduleSource.ModuleDataAccess.RecordKey.ToString();
 	}
 }

@@ -1,5 +1,4 @@
 using LORLANIX.ClassInterfaces;
-using LORLANIX.WinRecs.Properties;
 using System;
 using System.Windows.Forms;
 using LORLANIX.Utils.Logging;
@@ -52,7 +51,7 @@ namespace LORLANIX.WinRecs
             using (fSplash)
             {
                 fSplash.Show();
-                returnLModule = coreController.GetModule(eModuleOwner.WinRecs, eModuleID.LOC);
+                returnLModule = coreController.GetModule(eModuleOwner.System, eModuleID.ChartLocator);
                 fSplash.Close();
             }
 			cRecordNew.Execute(coreController, returnLModule, false, 0, 0, 0);

@@ -145,7 +145,7 @@ namespace LORLANIX.WinRecs
 
             s.AppendLine("set Nocount off");
 
-            cCommand cmd = new cCommand(eCommandType.Statement, s.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, s.ToString(), "");
 
             // All three values are passed as Int32, so a userID or FieldID outside the int range
             // cannot be sent.

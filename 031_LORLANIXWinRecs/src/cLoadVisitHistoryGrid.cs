@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
     {
       // The same command object is passed to cGetLinksSQL below, which may add parameters of its
       // own before the text is set.
-      ICommand command = new cCommand(eCommandType.Parameterized, "", "");
+      ICommand command = new cCommand(eCommandType.ParameterizedQuery, "", "");
 
       // Column fragments and join fragments are built separately. Each field adds its column here
       // and any join it needs to baseStatement, and the joins are appended only after every
@@ -271,7 +271,7 @@ namespace LORLANIX.WinRecs
     //----------------------------------------------------------------------
     private static ICommand Command(ICoreController coreController, long patientID)
     {
-      ICommand command = new cCommand(eCommandType.Parameterized, "", "");
+      ICommand command = new cCommand(eCommandType.ParameterizedQuery, "", "");
 
       StringBuilder selectStatement = new StringBuilder();
       StringBuilder baseStatement   = new StringBuilder();      

@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append((int)operation);
             stringBuilder.Append(", GetDate()) ");
 
-            return new cCommand(eCommandType.Sql, stringBuilder.ToString());
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString());
         }
     }
 }

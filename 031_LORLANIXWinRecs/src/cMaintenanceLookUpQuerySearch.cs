@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
             selectClause.Append(whereClause.ToString());
             selectClause.Append(orderbyClause.ToString());
 
-            return new cCommand(eCommandType.SqlStatement, selectClause.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, selectClause.ToString(), "");
 
         }
 

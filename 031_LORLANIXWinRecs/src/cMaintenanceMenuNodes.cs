@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.TreeView;
-using static LORLANIX.ClassInterfaces.CoreClass.cCoreControlDetail;
 
 namespace LORLANIX.WinRecs
 {

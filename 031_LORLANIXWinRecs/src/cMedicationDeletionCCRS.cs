@@ -26,9 +26,9 @@ namespace LORLANIX.WinRecs
         {
             // Y1 comes from the same occurrence that the insert below uses, so the delete clears
             // exactly the row about to be replaced.
-            cCommand commandText = new cCommand(eCommandType.Update, " delete CCRS_SecU_MedicationDeleted where RecordID = @rKey and Y1 = @y1 ");
+            cCommand commandText = new cCommand(eCommandType.TextStatement, " delete CCRS_SecU_MedicationDeleted where RecordID = @rKey and Y1 = @y1 ");
             commandText.Parameters.Include(new cParameter("@rKey", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            commandText.Parameters.Include(new cParameter("@y1", DbType.String, 50, module.Fields["FK202409"].FieldElements[occurrence][eFieldValueKey.Value]));
+            commandText.Parameters.Include(new cParameter("@y1", DbType.String, 50, module.Fields["FK202409"].FieldElements[occurrence][eFieldValueKey.System]));
             return commandText;
         }
 
@@ -43,16 +43,16 @@ namespace LORLANIX.WinRecs
             // The occurrence number is saved so the archived row can be matched to its original
             // position.
             command.Parameters.Include(new cParameter("@occ", DbType.Int32, 0, occurrence));
-            command.Parameters.Include(new cParameter("@u1", DbType.String, 255, module.Fields["FK202403"].FieldElements[occurrence][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@u1", DbType.String, 255, module.Fields["FK202403"].FieldElements[occurrence][eFieldValueKey.System]));
             // These integer parameters take the field's raw text, so that text has to be numeric
             // or empty for the insert to succeed.
-            command.Parameters.Include(new cParameter("@u2", DbType.Int32, 0, module.Fields["FK202404"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@u3", DbType.Int32, 0, module.Fields["FK202405"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@u4", DbType.Int32, 0, module.Fields["FK202406"].FieldElements[occurrence][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@u2", DbType.Int32, 0, module.Fields["FK202404"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@u3", DbType.Int32, 0, module.Fields["FK202405"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@u4", DbType.Int32, 0, module.Fields["FK202406"].FieldElements[occurrence][eFieldValueKey.System]));
             // U5 is limited to 2 characters.
-            command.Parameters.Include(new cParameter("@u5", DbType.String, 2, module.Fields["FK202407"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@u6", DbType.Int32, 0, module.Fields["FK202408"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@y1", DbType.String, 50, module.Fields["FK202409"].FieldElements[occurrence][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@u5", DbType.String, 2, module.Fields["FK202407"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@u6", DbType.Int32, 0, module.Fields["FK202408"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@y1", DbType.String, 50, module.Fields["FK202409"].FieldElements[occurrence][eFieldValueKey.System]));
             return command;
         }
     }

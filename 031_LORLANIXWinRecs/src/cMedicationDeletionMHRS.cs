@@ -25,9 +25,9 @@ namespace LORLANIX.WinRecs
         private static ICommand DeleteCommand(IModule module, int occurrence)
         {
             // X1 is taken from the same occurrence that the insert uses.
-            cCommand commandText = new cCommand(eCommandType.Update, " delete MHRS_MedicationDeleted where RecordID = @rKey and X1 = @x1 ");
+            cCommand commandText = new cCommand(eCommandType.TextStatement, " delete MHRS_MedicationDeleted where RecordID = @rKey and X1 = @x1 ");
             commandText.Parameters.Include(new cParameter("@rKey", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            commandText.Parameters.Include(new cParameter("@x1", DbType.String, 50, module.Fields["FK302359"].FieldElements[occurrence][eFieldValueKey.Value]));
+            commandText.Parameters.Include(new cParameter("@x1", DbType.String, 50, module.Fields["FK302359"].FieldElements[occurrence][eFieldValueKey.System]));
             return commandText;
         }
 
@@ -40,16 +40,16 @@ namespace LORLANIX.WinRecs
             ICommand command = new cCommand(eCommandType.Insert, commandText.ToString());
             command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             command.Parameters.Include(new cParameter("@occ", DbType.Int32, 0, occurrence));
-            command.Parameters.Include(new cParameter("@x1", DbType.String, 50, module.Fields["FK302359"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@x70", DbType.String, 50, module.Fields["FK302353"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@r2b", DbType.String, 50, module.Fields["FK302354"].FieldElements[occurrence][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@x1", DbType.String, 50, module.Fields["FK302359"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@x70", DbType.String, 50, module.Fields["FK302353"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@r2b", DbType.String, 50, module.Fields["FK302354"].FieldElements[occurrence][eFieldValueKey.System]));
             // These integer parameters take the field's raw text, so that text has to be numeric
             // or empty for the insert to succeed.
-            command.Parameters.Include(new cParameter("@r2c", DbType.Int32, 0, module.Fields["FK302355"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@r2d", DbType.Int32, 0, module.Fields["FK302356"].FieldElements[occurrence][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@r2e", DbType.Int32, 0, module.Fields["FK302357"].FieldElements[occurrence][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@r2c", DbType.Int32, 0, module.Fields["FK302355"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@r2d", DbType.Int32, 0, module.Fields["FK302356"].FieldElements[occurrence][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@r2e", DbType.Int32, 0, module.Fields["FK302357"].FieldElements[occurrence][eFieldValueKey.System]));
             // R2f is limited to 2 characters.
-            command.Parameters.Include(new cParameter("@r2f", DbType.String, 2, module.Fields["FK302358"].FieldElements[occurrence][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@r2f", DbType.String, 2, module.Fields["FK302358"].FieldElements[occurrence][eFieldValueKey.System]));
             return command;
         }
     }

@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Change Link
-            if ((eModuleID)Module.ModuleElement.ModuleID != eModuleID.CCRS)
+            if ((eModuleID)Module.ModuleElement.ModuleID != eModuleID.CurrentCCRS_0A)
             {
                 // 
                 // mnuChgAssessLink
@@ -137,12 +137,12 @@ namespace LORLANIX.WinRecs
         {
             // Module is null after Dispose, and NoRecord means nothing is loaded, so a click in
             // either state does nothing.
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             // When FK203504 holds 27089, the change is refused with the submitted message. The
             // link, update status and defaulting handlers apply the same guard.
-            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.CorrectValue] == "27089")
+            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted, the assessment type can not be changed");
                 return;
@@ -165,10 +165,10 @@ namespace LORLANIX.WinRecs
                     // FK200003 holds the module ID as text, i.e. ((int)CCRSFullEditor).ToString().
                     // These writes go to the old module and reach storage through the save below,
                     // before the new module fills from the same key.
-                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.CorrectValue] = ((int)eModuleID.CCRSFullEditor).ToString();
+                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CCRSFullEditor).ToString();
                     // The full editor and its access variant both use 26002. The interRAI editor
                     // uses 26003.
-                    Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.CorrectValue] = "26002";
+                    Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26002";
 
                     break;
 
@@ -181,15 +181,15 @@ namespace LORLANIX.WinRecs
                     }
 
                     newModuleID = eModuleID.CCRSFullEditorAccess;
-                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.CorrectValue] = ((int)eModuleID.CCRSFullEditorAccess).ToString();
-                    Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.CorrectValue] = "26002";
+                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CCRSFullEditorAccess).ToString();
+                    Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26002";
 
                     break;
 
                 case eModuleID.CCRSInterRAIEditor:
                     newModuleID = eModuleID.CCRSInterRAIEditor;
-                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.CorrectValue] = ((int)eModuleID.CCRSInterRAIEditor).ToString();
-                    Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.CorrectValue] = "26003";
+                    Module.Fields["FK200003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CCRSInterRAIEditor).ToString();
+                    Module.Fields["FK200102"].FieldElements[1][eFieldValueKey.System] = "26003";
 
                     break;
 
@@ -229,7 +229,7 @@ namespace LORLANIX.WinRecs
             {
                 case eModuleID.CCRSFullEditor:
                     // Accomplishment and late response
-                    newModule.Fields["FK200151"].FieldElements[1][eFieldValueKey.CorrectValue] = "26044";
+                    newModule.Fields["FK200151"].FieldElements[1][eFieldValueKey.System] = "26044";
 
                     if (preModuleID == eModuleID.CCRSInterRAIEditor)
                     {
@@ -249,7 +249,7 @@ namespace LORLANIX.WinRecs
 
                 case eModuleID.CCRSFullEditorAccess:
                     // Accomplishment and late response
-                    newModule.Fields["FK200151"].FieldElements[1][eFieldValueKey.CorrectValue] = "26045";
+                    newModule.Fields["FK200151"].FieldElements[1][eFieldValueKey.System] = "26045";
 
                     if (preModuleID == eModuleID.CCRSInterRAIEditor)
                     {
@@ -269,7 +269,7 @@ namespace LORLANIX.WinRecs
 
                 case eModuleID.CCRSInterRAIEditor:
                     // Screening Completed
-                    newModule.Fields["FK200158"].FieldElements[1][eFieldValueKey.CorrectValue] = "26047";
+                    newModule.Fields["FK200158"].FieldElements[1][eFieldValueKey.System] = "26047";
 
                     if (preModuleID == eModuleID.CCRSFullEditor || preModuleID == eModuleID.CCRSFullEditorAccess)
                     {
@@ -292,7 +292,7 @@ namespace LORLANIX.WinRecs
             cRecordClose.Execute(Module);
 
             // Verify and save the new module
-            cRecordVerify.Execute(newModule, eVerifyLevel.System, eShowMessageStatus.Skip);
+            cRecordVerify.Execute(newModule, eVerifyLevel.Full, eShowMessageStatus.Skip);
             // The new module is verified at system level and saved without prompts before the
             // profile settings are put back.
             cRecordEdit.Execute(newModule, eShowMessageStatus.Skip);
@@ -315,10 +315,10 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void mnuChgAssessLink_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
-            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.CorrectValue] == "27089")
+            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted, the assessment link can not be changed");
                 return;
@@ -345,10 +345,10 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void mnuReSetSaveStatus_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
                 return;
 
-            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.CorrectValue] == "27089")
+            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted, the update status can not be changed");
                 return;
@@ -367,17 +367,17 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void mnuDefaultAssessment_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
-            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.CorrectValue] == "27089")
+            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27089")
             {
                 cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted, the assessment can no longer be defaulted");
                 return;
             }
 
             // Default current assessment from the previous one
-            cDefaultAssessmentCCRS.Execute(Module, cCommonMethods.ParseLong(Module.Fields["FK200006"].FieldElements[1][eFieldValueKey.CorrectValue]), "Y");
+            cDefaultAssessmentCCRS.Execute(Module, cCommonMethods.ParseLong(Module.Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), "Y");
 
             cShowMessageWindow.Execute(eMessageType.Information, "The current assessment has been updated with the defaults from the previous assessment");
         }

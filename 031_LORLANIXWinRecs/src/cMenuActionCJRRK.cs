@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
             // denied ADD_EDIT on CJRRK.
             if (Module == null ||
                 Module.ModuleElement.RecordElement.RecordState == eRecordState.NULL ||
-                Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CJRRK][eOperation.ADD_EDIT] == eOperationAccess.DENIED)
+                Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.ADD_EDIT] == eOperationAccess.DENIED)
             {
                 return;
             }
@@ -128,24 +128,24 @@ namespace LORLANIX.WinRecs
 
             // FK50121 is passed to the abstract list below as its number. A parsed value of zero
             // is a hard stop, unlike the checks that follow.
-            if (cCommonMethods.ParseLong(Module.Fields["FK50121"].FieldElements[1][eFieldValueKey.VALUE_CURRENT]) == 0)
+            if (cCommonMethods.ParseLong(Module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 cShowMessageWindow.Execute(eMessageType.OK, "The CJRR to Abstract linking requires the Chart Number field to syncronize");
                 return;
             }
 
             // make sure that enough fields are entered to do the link before opening linking List
-            if (cCommonMethods.ParseLong(Module.Fields["FK50017"].FieldElements[1][eFieldValueKey.VALUE_CURRENT]) == 0 ||
-                !cCommonMethods.IsDate(Module.Fields["FK50018"].FieldElements[1][eFieldValueKey.VALUE_CURRENT]) ||
-                !cCommonMethods.IsTime(Module.Fields["FK50019"].FieldElements[1][eFieldValueKey.VALUE_CURRENT]) ||
-                cCommonMethods.ParseLong(Module.Fields["FK50124"].FieldElements[1][eFieldValueKey.VALUE_CURRENT]) == 0 ||
-                cCommonMethods.ParseLong(Module.Fields["FK50123"].FieldElements[1][eFieldValueKey.VALUE_CURRENT]) == 0)
+            if (cCommonMethods.ParseLong(Module.Fields["FK50017"].FieldElements[1][eFieldValueKey.System]) == 0 ||
+                !cCommonMethods.IsDate(Module.Fields["FK50018"].FieldElements[1][eFieldValueKey.System]) ||
+                !cCommonMethods.IsTime(Module.Fields["FK50019"].FieldElements[1][eFieldValueKey.System]) ||
+                cCommonMethods.ParseLong(Module.Fields["FK50124"].FieldElements[1][eFieldValueKey.System]) == 0 ||
+                cCommonMethods.ParseLong(Module.Fields["FK50123"].FieldElements[1][eFieldValueKey.System]) == 0)
             {
                 if (cShowMessageWindow.Execute(eMessageType.QUESTION_YN, "The CJRR to Abstract linking uses the fields: Abstract Institution Number, Admit Date, Admit Time, Type of Replacement, and Side(location). One (or more) of these values has not been entered, this could impact the systems ability to syncronize. Would you like to proceed anyway?") == eMessageResponse.NO)
                     return;
             }
 
-            fCJRRAbstractList LinkList = new fCJRRAbstractList(CoreController, cCommonMethods.ParseLong(Module.Fields["FK50121"].FieldElements[1][eFieldValueKey.VALUE_CURRENT]));
+            fCJRRAbstractList LinkList = new fCJRRAbstractList(CoreController, cCommonMethods.ParseLong(Module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System]));
             LinkList.ShowDialog();
 
             long selectedRecID = LinkList.RecordID;
@@ -160,9 +160,9 @@ namespace LORLANIX.WinRecs
                     return;
 
                 // Clearing the link sets all three link fields to "0" together.
-                Module.Fields["FK50014"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "0";
-                Module.Fields["FK50015"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "0";
-                Module.Fields["FK50016"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "0";
+                Module.Fields["FK50014"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK50015"].FieldElements[1][eFieldValueKey.System] = "0";
+                Module.Fields["FK50016"].FieldElements[1][eFieldValueKey.System] = "0";
 
                 cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
                 // Verify runs at MAXIMUM with messages skipped. If either the system or the EMT

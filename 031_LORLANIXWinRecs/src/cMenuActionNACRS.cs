@@ -141,11 +141,11 @@ internal class cMenuActionNACRS:IDisposable
   private bool CheckMISCodeClinicLite()
   {
     //check mis code
-    int misCodeId=cCommonMethods.ParseInteger(Module.Fields["FK30405"].FieldElements[ 1][eFieldValueKey.Value]);
+    int misCodeId=cCommonMethods.ParseInteger(Module.Fields["FK30405"].FieldElements[ 1][eFieldValueKey.System]);
     // The record counts as Clinic Lite only when three things hold: the FK30405 id is above zero,
     // the FK30032 code is CL, DI or OT, and the looked-up row's ClinicLite flag is Yes or Default.
     // With an id of zero or less, or any other type code, the result is false without a lookup.
-    string controlType=Module.Fields["FK30032"].FieldElements[1][eFieldValueKey.Code];
+    string controlType=Module.Fields["FK30032"].FieldElements[1][eFieldValueKey.System];
     int flag=0;
     bool isClinicLite = false;
 
@@ -179,7 +179,7 @@ internal class cMenuActionNACRS:IDisposable
   {
     // Only the code "N" lets the level change. Any other code, including an empty one, is treated
     // as submitted.
-    if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Code] != "N")
+    if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] != "N")
     {
       cShowMessageWindow.Execute(eMessageType.MessageBox,"This record has been submitted, the NACRS Level can not be changed");
       return;
@@ -208,9 +208,9 @@ internal class cMenuActionNACRS:IDisposable
 
     // The new module id and this pair of level codes are written before the save, so the record is
     // stored under Clinic Lite. The Level 3 click writes its own pair into the same fields.
-    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.Value]=Convert.ToString((int)eModuleID.RecordNACRSClinicLite);
-    Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.Value]="7004";
-    Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.Value]="4550";
+    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.System]=Convert.ToString((int)eModuleID.RecordNACRSClinicLite);
+    Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.System]="7004";
+    Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System]="4550";
 
     //Turn-off profile Data Enforcement and Auto-Categorization
     string profileElementDataEnforcement=CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DataEnforcement);
@@ -285,7 +285,7 @@ internal class cMenuActionNACRS:IDisposable
   {
     // In this direction the submitted test reads the FK32309 code, and only "Y" blocks. The Clinic
     // Lite direction tests FK32304 against "N" instead.
-    if(Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.Code] == "Y")
+    if(Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "Y")
     {
       cShowMessageWindow.Execute(eMessageType.MessageBox,"This record has been submitted, the NACRS Level can not be changed");
       return;
@@ -312,9 +312,9 @@ internal class cMenuActionNACRS:IDisposable
     moduleIDNew = eModuleID.RecordNACRS3;
             
     // Mirrors the Clinic Lite change, with the Level 3 module id and its own pair of codes.
-    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.Value]=Convert.ToString((int)eModuleID.RecordNACRS3);
-    Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.Value]="7009";
-    Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.Value]="4552";
+    Module.Fields["FK30003"].FieldElements[1][eFieldValueKey.System]=Convert.ToString((int)eModuleID.RecordNACRS3);
+    Module.Fields["FK30004"].FieldElements[1][eFieldValueKey.System]="7009";
+    Module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System]="4552";
 
     //Turn-off profile Data Enforcement and Auto-Categorization
     string profileElementDataEnforcement=CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DataEnforcement);

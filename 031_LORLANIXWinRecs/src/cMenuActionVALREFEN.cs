@@ -166,7 +166,7 @@ namespace LORLANIX.WinRecs
                     cRecordVerify.Execute(foundItem, eVerifyLevel.Full, eShowMessageStatus.Skip);                    
                     // This is reset to None after every verify, whatever the saved status, so
                     // later edits run without suspension.
-                    foundItem.Fields.SuspendStateDisableClear = eSuspendLevel.None;
+                    foundItem.Fields.SuspendStateDisableClear = eSuspendLevel.Off;
                 }
                 CoreController.CoreControlDetail.Profile.SetProfileElement(eProfileType.User, eProfileElement.AllowFileCorrection, orgFileCorrectStatus);                
             }
@@ -184,7 +184,7 @@ namespace LORLANIX.WinRecs
 
             // The link can change only while the first element of FK102404 has the value code "N".
             // Any other code is reported as submitted.
-            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.ValueCode] != "N")
+            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] != "N")
             {
                 cShowMessageWindow.Execute(eMessageType.ClientInformation, "This record has been submitted, the assessment link can not be changed");
                 return;
@@ -213,7 +213,7 @@ namespace LORLANIX.WinRecs
         {
             // Unlike the link change, this also refuses a record in the EmptyAddNew state.
             if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
-            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.ValueCode] != "N")
+            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] != "N")
             {
                 cShowMessageWindow.Execute(eMessageType.ClientInformation, "This record has been submitted, the update status can not be changed");
                 return;
@@ -234,14 +234,14 @@ namespace LORLANIX.WinRecs
             if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields) return;
             // This test uses the value ID "9972", while the link and status actions test the value
             // code "N".
-            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.ValueID] == "9972")
+            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9972")
             {
                 cShowMessageWindow.Execute(eMessageType.ClientInformation, "This record has been submitted, the assessment can no longer be defaulted");
                 return;
             };
             // The previous assessment is picked by the parsed value ID of FK100006. "Y" is passed
             // through as given.
-            cDefaultAssessmentVALREFEN.Execute(Module, cCommonMethods.ParseLong(Module.Fields["FK100006"].FieldElements[1][eFieldValueKey.ValueID]), "Y");
+            cDefaultAssessmentVALREFEN.Execute(Module, cCommonMethods.ParseLong(Module.Fields["FK100006"].FieldElements[1][eFieldValueKey.System]), "Y");
             cShowMessageWindow.Execute(eMessageType.ClientInformation, "The current assessment has been updated with the defaults from the previous assessment");
         }
 

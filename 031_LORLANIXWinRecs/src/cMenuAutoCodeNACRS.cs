@@ -178,9 +178,9 @@ internal class cMenuAutoCodeNACRS:IDisposable
     fFindRecordClone fFindRecordClone=
       new fFindRecordClone(CoreController,
       cFetchRecordClone.Execute(Module.ModuleDataAccess.RecordKey, //current recordkey
-      cCommonMethods.ParseLong(Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.Value]), //client id
+      cCommonMethods.ParseLong(Module.Fields["FK30022"].FieldElements[1][eFieldValueKey.System]), //client id
       Module.ModuleElement.ModuleType, //module type
-      cCommonMethods.ParseLong(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.Value])));
+      cCommonMethods.ParseLong(Module.Fields["FK30405"].FieldElements[1][eFieldValueKey.System])));
     fFindRecordClone.ShowDialog();
 
     cSearchResult searchResult=fFindRecordClone.SearchResult;

@@ -129,7 +129,7 @@ namespace LORLANIX.WinRecs
       searchResult = null;
 
       // An invalid module ID ends the click without coding anything.
-      if (moduleID == eModuleID.Invalid)
+      if (moduleID == eModuleID.None)
         return;
 
       Utility.cAutoCodeVisit autoCode = new Utility.cAutoCodeVisit(Module);
@@ -152,7 +152,7 @@ namespace LORLANIX.WinRecs
 
       // The clone list is fetched for the current record key and the parsed system value of the
       // first FK20020 field element.
-      fFindRecordClone findRecordClone = new fFindRecordClone(CoreController, cFetchRecordClone.Execute(Module.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Module.Fields["FK20020"].FieldElements[1][eFieldValueKey.SystemValue]), Module.ModuleElement.ModuleType, 0));
+      fFindRecordClone findRecordClone = new fFindRecordClone(CoreController, cFetchRecordClone.Execute(Module.ModuleDataAccess.RecordKey, cCommonMethods.ParseLong(Module.Fields["FK20020"].FieldElements[1][eFieldValueKey.System]), Module.ModuleElement.ModuleType, 0));
       findRecordClone.ShowDialog();
 
       Utility.cSearchResult searchResult = findRecordClone.SearchResult;
@@ -165,7 +165,7 @@ namespace LORLANIX.WinRecs
       searchResult.Dispose();
       searchResult = null;
 
-      if (moduleID == eModuleID.Invalid)
+      if (moduleID == eModuleID.None)
         return;
 
       Utility.cAutoCodeVisit autoCode = new Utility.cAutoCodeVisit(Module);

@@ -104,10 +104,10 @@ namespace LORLANIX.WinRecs
         private void mnuReSetFileCreate_Click(object sender, EventArgs e)
         {
 
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
                 return;
 
-            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.CorrectValue] == "27090")
+            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RecordPendingDeletion]);
                 return;
@@ -126,10 +126,10 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void mnuSetFileCorrect_Click(object sender, EventArgs e)
         {
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
                 return;
 
-            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.CorrectValue] == "27090")
+            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090")
             {
                 cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.SetFileCorrection]);
                 return;
@@ -149,20 +149,20 @@ namespace LORLANIX.WinRecs
         private void mnuReSetFileCorrect_Click(object sender, EventArgs e)
         {
 
-            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
+            if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.New)
                 return;
 
             // 27091 is tested first so that it gets its own message rather than the generic one
             // below.
-            if (Module.Fields["FK203505"].FieldElements[1][eFieldValueKey.CorrectValue] == "27091")
+            if (Module.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] == "27091")
             {
                 cShowMessageWindow.Execute(eMessageType.Error, " This correction status is already set to no ");
                 return;
             }
 
             // Also refused when FK203504 holds 27090.
-            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.CorrectValue] == "27090"
-                || Module.Fields["FK203505"].FieldElements[1][eFieldValueKey.CorrectValue] != "27092")
+            if (Module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] == "27090"
+                || Module.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] != "27092")
             {
                 cShowMessageWindow.Execute(eMessageType.Error, " The correction status can not be re-set to no if it is not pending ");
                 return;

@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
 
             // This is the same value written to FK40205 below, so the check and the assignment
             // must be changed together.
-            if (Module.Fields["FK40205"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] == "5151")
+            if (Module.Fields["FK40205"].FieldElements[1][eFieldValueKey.System] == "5151")
             {
                 cShowMessageWindow.Execute(eMessageType.OK, "This record status is already set to no file created");
                 return;
@@ -114,9 +114,9 @@ namespace LORLANIX.WinRecs
             }
 
             // All three status fields are set together, and only after the user confirms.
-            Module.Fields["FK40105"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "5031";
-            Module.Fields["FK40205"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "5151";
-            Module.Fields["FK40206"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "5161";
+            Module.Fields["FK40105"].FieldElements[1][eFieldValueKey.System] = "5031";
+            Module.Fields["FK40205"].FieldElements[1][eFieldValueKey.System] = "5151";
+            Module.Fields["FK40206"].FieldElements[1][eFieldValueKey.System] = "5161";
         }
 
         #endregion Methods

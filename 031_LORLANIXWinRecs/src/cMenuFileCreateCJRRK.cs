@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
 
             // This is the same value written to FK50205 below, so the check and the assignment
             // must be changed together.
-            if (Module.Fields["FK50205"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] == "6151")
+            if (Module.Fields["FK50205"].FieldElements[1][eFieldValueKey.System] == "6151")
             {
                 cShowMessageWindow.Execute(eMessageType.OK, "This record status is already set to no file created");
                 return;
@@ -114,9 +114,9 @@ namespace LORLANIX.WinRecs
             }
 
             // All three status fields are set together, and only after the user confirms.
-            Module.Fields["FK50105"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "6031";
-            Module.Fields["FK50205"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "6151";
-            Module.Fields["FK50206"].FieldElements[1][eFieldValueKey.VALUE_CURRENT] = "6161";
+            Module.Fields["FK50105"].FieldElements[1][eFieldValueKey.System] = "6031";
+            Module.Fields["FK50205"].FieldElements[1][eFieldValueKey.System] = "6151";
+            Module.Fields["FK50206"].FieldElements[1][eFieldValueKey.System] = "6161";
         }
 
         #endregion Methods

@@ -143,7 +143,7 @@ internal class cMenuFileCreateNACRS:IDisposable
 
     // This FK32304 value blocks re-setting file creation. The same value also blocks Set File
     // Correct and the later Re-set File Correct test.
-    if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value]== "4001")
+    if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System]== "4001")
     {
       cShowMessageWindow.Execute(eMessageType.MessageBoxWarning,this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotReSetFileCreate]);
       return;
@@ -168,7 +168,7 @@ internal class cMenuFileCreateNACRS:IDisposable
       (Module.ModuleElement.RecordElement.RecordState==eRecordState.Closed))
       return;
 
-    if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value]== "4001")
+    if(Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System]== "4001")
     {
       cShowMessageWindow.Execute(eMessageType.MessageBoxWarning, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.CanNotSetFileCorrect]);
       return;
@@ -195,7 +195,7 @@ internal class cMenuFileCreateNACRS:IDisposable
       return;
 
     // When FK32305 already holds this value, nothing is reset.
-    if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Value] == "4011")
+    if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4011")
     {
       cShowMessageWindow.Execute(eMessageType.MessageBoxWarning, " This correction status is already set to no ");
       return;
@@ -206,7 +206,7 @@ internal class cMenuFileCreateNACRS:IDisposable
     if (Module.ModuleElement.ModuleID == eModuleID.RecordNACRS1 ||
         Module.ModuleElement.ModuleID == eModuleID.RecordNACRS2)
     {
-      if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Value] == "4012")
+      if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4012")
       {
         if (cShowMessageWindow.Execute(eMessageType.MessageDialogYN, " The correction status is set for Level 3, do you want to reset it anyway? ") == eMessageResponse.Yes)
         {
@@ -217,7 +217,7 @@ internal class cMenuFileCreateNACRS:IDisposable
     }
     else
     {
-      if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Value] == "4015")
+      if (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4015")
       {
         if (cShowMessageWindow.Execute(eMessageType.MessageDialogYN, " The correction status is not set for Level 3, do you want to reset it anyway? ") == eMessageResponse.Yes)
         {
@@ -230,9 +230,9 @@ internal class cMenuFileCreateNACRS:IDisposable
     // Because of the branch above, a Level 1 or 2 record reaches this point only with "4015", and
     // any other module only with "4012". For example, a Level 3 record holding "4015" has already
     // returned.
-    if((Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value]== "4001")||
-      ((Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Value]!= "4012")&&
-        (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Value]!= "4015")))
+    if((Module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System]== "4001")||
+      ((Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System]!= "4012")&&
+        (Module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System]!= "4015")))
     {
       cShowMessageWindow.Execute(eMessageType.MessageBoxWarning," The correction status can not be re-set to no if it is not pending ");
       return;

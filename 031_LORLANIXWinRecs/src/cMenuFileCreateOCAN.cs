@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
             if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
             // The reset is refused when FK607906 has value ID "321340", and the refusal is shown
             // as a server error.
-            if (Module.Fields["FK607906"].FieldElements[1][eFieldValueKey.ValueID] == "321340")
+            if (Module.Fields["FK607906"].FieldElements[1][eFieldValueKey.System] == "321340")
             {
                 cShowMessageWindow.Execute(eMessageType.ServerError, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
                 return;

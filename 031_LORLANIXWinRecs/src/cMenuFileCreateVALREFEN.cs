@@ -112,7 +112,7 @@ namespace LORLANIX.WinRecs
             if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
             // The reset is refused when FK102404 has value ID "9971", and the refusal is shown as
             // a server error.
-            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.ValueID] == "9971")
+            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
                 cShowMessageWindow.Execute(eMessageType.ServerError, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
                 return;
@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
         {
             if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
             // Set-correction is refused in the same FK102404 state as re-set file create.
-            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.ValueID] == "9971")
+            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
                 cShowMessageWindow.Execute(eMessageType.ServerError, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ServerErrorFileCorrect]);
                 return;
@@ -151,14 +151,14 @@ namespace LORLANIX.WinRecs
             if (Module == null || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyNoFields || Module.ModuleElement.RecordElement.RecordState == eRecordState.EmptyAddNew) return;
             // This "already no" check runs first, so value ID "9981" gets its own message before
             // the pending test.
-            if (Module.Fields["FK102405"].FieldElements[1][eFieldValueKey.ValueID] == "9981")
+            if (Module.Fields["FK102405"].FieldElements[1][eFieldValueKey.System] == "9981")
             {
                 cShowMessageWindow.Execute(eMessageType.ServerError, " This correction status is already set to no ");
                 return;
             };
             // A reset is allowed only when FK102405 is "9982" and FK102404 is not "9971". Every
             // other combination is refused.
-            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.ValueID] == "9971" || Module.Fields["FK102405"].FieldElements[1][eFieldValueKey.ValueID] != "9982")
+            if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971" || Module.Fields["FK102405"].FieldElements[1][eFieldValueKey.System] != "9982")
             {
                 cShowMessageWindow.Execute(eMessageType.ServerError, " The correction status can not be re-set to no if it is not pending ");
                 return;

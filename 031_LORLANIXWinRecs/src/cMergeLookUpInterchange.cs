@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Only builds the command. The caller runs it, and it must run before
 			// cMergeLookUpPurge removes the source row.
-			return new cCommand( eCommandType.SQLStatement, SQL( lookUpLayout, sourceID, targetID ) );
+			return new cCommand( eCommandType.TextStatement, SQL( lookUpLayout, sourceID, targetID ) );
 		}
 
 		//--------------------------------------------------------------------------

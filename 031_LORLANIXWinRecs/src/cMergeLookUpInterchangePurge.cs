@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
 		//--------------------------------------------------------------------------
 		public static ICommand Execute (cMaintenanceWorkAreaTypeAttributes lookUpLayout, long sourceID, long targetID)
 		{
-			return new cCommand( eCommandType.SQLStatement, SQL( lookUpLayout, sourceID, targetID ) );
+			return new cCommand( eCommandType.TextStatement, SQL( lookUpLayout, sourceID, targetID ) );
 		}
 
 		//--------------------------------------------------------------------------

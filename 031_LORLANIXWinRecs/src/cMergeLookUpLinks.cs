@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
 		{
 			// Builds the statement that repoints one linking column from the source lookup ID to
 			// the target. It is meant to run once for each field from cFetchLookUpMergeFields.
-			return new cCommand( eCommandType.SQLStatement, SQL( tableName, columnName, sourceID, targetID ) );
+			return new cCommand( eCommandType.TextStatement, SQL( tableName, columnName, sourceID, targetID ) );
 		}
 
 		//--------------------------------------------------------------------------

@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
 		//--------------------------------------------------------------------------
 		public static ICommand Execute (cMaintenanceWorkAreaTypeAttributes lookUpLayout, long sourceID)
 		{
-			return new cCommand( eCommandType.SQLStatement, SQL( lookUpLayout, sourceID ) );
+			return new cCommand( eCommandType.TextStatement, SQL( lookUpLayout, sourceID ) );
 		}
 
 		//--------------------------------------------------------------------------

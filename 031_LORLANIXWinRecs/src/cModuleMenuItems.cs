@@ -111,23 +111,23 @@ namespace LORLANIX.WinRecs
 
             // A module is listed when the user's Access operation for it is anything other than
             // None. Any read or higher level is enough to show it.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Configuration][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.Configuration.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configuration], GRAPE, eModuleID.Configuration);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CentralPatientIndex.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configuration], GRAPE, eModuleID.CentralPatientIndex);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceSynch][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceSynch.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Synch], GRAPE, eModuleID.ChartMaintainnceSynch);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.Volumes.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Synch], GRAPE, eModuleID.Volumes);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceBackupRestore][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceBackupRestore.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BackupRestore], GREEN, eModuleID.ChartMaintainnceBackupRestore);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VisitHistory][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.VisitHistory.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BackupRestore], GREEN, eModuleID.VisitHistory);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainncePendingFileReview][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.ChartMaintainncePendingFileReview.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PendingFile], YELLOW, eModuleID.ChartMaintainncePendingFileReview);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.ChartLocator.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PendingFile], YELLOW, eModuleID.ChartLocator);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceDataAudit][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceDataAudit.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAudit], BLUE, eModuleID.ChartMaintainnceDataAudit);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.ChartDeficiency.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAudit], BLUE, eModuleID.ChartDeficiency);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartMaintainnceTasksToDo][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.ChartMaintainnceTasksToDo.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Task], BLUE, eModuleID.ChartMaintainnceTasksToDo);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.ReleaseInformation.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Task], BLUE, eModuleID.ReleaseInformation);
 
             // A group with no permitted children is dropped as null rather than shown empty.
             return (node.Items.Count > 0) ? node : null;
@@ -137,35 +137,35 @@ namespace LORLANIX.WinRecs
         {
             var node = CreateParentItem(itemType, search, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstracting], GREEN);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingSummary][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingSummary.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AbstractingSummary], YELLOW, eModuleID.AbstractingSummary);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentDAD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AbstractingSummary], YELLOW, eModuleID.CurrentDAD);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingAbstract][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingAbstract.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstract], YELLOW, eModuleID.AbstractingAbstract);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCR][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentCCR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstract], YELLOW, eModuleID.CurrentCCR);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingGeneral][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingGeneral.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.General], YELLOW, eModuleID.AbstractingGeneral);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentSDS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.General], YELLOW, eModuleID.CurrentSDS);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingL1][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingL1.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.L1], YELLOW, eModuleID.AbstractingL1);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentNACRS3.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.L1], YELLOW, eModuleID.CurrentNACRS3);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingEC][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingEC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EC], BLUE, eModuleID.AbstractingEC);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentNACRS1.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EC], BLUE, eModuleID.CurrentNACRS1);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingMR][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingMR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MR], GREEN, eModuleID.AbstractingMR);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentNACRS2.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MR], GREEN, eModuleID.CurrentNACRS2);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingCM][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingCM.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CM], RED, eModuleID.AbstractingCM);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentNACRS0.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CM], RED, eModuleID.CurrentNACRS0);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingExceptionCombine][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingExceptionCombine.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Combine], GRAPE, eModuleID.AbstractingExceptionCombine);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentCJRRH.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Combine], GRAPE, eModuleID.CurrentCJRRH);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractingExceptionSplit][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.AbstractingExceptionCombine.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Split], GRAPE, eModuleID.AbstractingExceptionSplit);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentCJRRH.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Split], GRAPE, eModuleID.CurrentCJRRK);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Acceptance][eOperation.Access] != eOperationAccess.None)
-                AddChildItem(itemType, search, node, eModuleID.Acceptance.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Acceptance], YELLOW, eModuleID.Acceptance);
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Access] != eOperationAccess.No)
+                AddChildItem(itemType, search, node, eModuleID.CurrentZENVAFEN_Register.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Acceptance], YELLOW, eModuleID.CurrentZENVAFEN_Register);
 
             return (node.Items.Count > 0) ? node : null;
         }
@@ -178,46 +178,46 @@ namespace LORLANIX.WinRecs
             // Access to ClinicVALREFEN gates the whole VALREFEN sub-group. Inside it, the update and
             // fall-risk items are added without a further check, while the other items need their
             // own access.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFEN][eOperation.Access] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Admit][eOperation.Access] != eOperationAccess.No)
             {
                 var valrefen = CreateParentItem(itemType, search, "ClinicVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VALREFEN], GRAPE);
                 // The sub-group is attached to the clinical node before its children are filled
                 // in. It is never empty, because the next line adds a child unconditionally.
                 node.Items.Add(valrefen);
 
-                AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFEN.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValrefenUpdate], GRAPE, eModuleID.ClinicVALREFEN);
+                AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Admit.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValrefenUpdate], GRAPE, eModuleID.CurrentVALREFEN_Admit);
                 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFENSkinCare][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENSkinCare.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SkinCareReport], GRAPE, eModuleID.ClinicVALREFENSkinCare);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Disch][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Disch.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SkinCareReport], GRAPE, eModuleID.CurrentVALREFEN_Disch);
 
-                AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENFallRisk.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FallRiskReport], GRAPE, eModuleID.ClinicVALREFENFallRisk);
+                AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Follow.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FallRiskReport], GRAPE, eModuleID.CurrentVALREFEN_Follow);
                 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFENFlowsheet][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENFlowsheet.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Flowsheet], GRAPE, eModuleID.ClinicVALREFENFlowsheet);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Interim][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Interim.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Flowsheet], GRAPE, eModuleID.CurrentVALREFEN_Interim);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicVALREFENWound][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, valrefen, eModuleID.ClinicVALREFENWound.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.WoundReport], GRAPE, eModuleID.ClinicVALREFENWound);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Post][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Post.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.WoundReport], GRAPE, eModuleID.CurrentVALREFEN_Post);
             }
             #endregion            
 
             #region CCRS
             // Access to ClinicCCRS alone opens this sub-group, and every CCRS child is then added
             // without its own access check.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicCCRS][eOperation.Access] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCRS_0A][eOperation.Access] != eOperationAccess.No)
             {
                 var ccrs = CreateParentItem(itemType, search, "ClinicCCRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CleartyRiskForSepsis], BLUE);
                 node.Items.Add(ccrs);
 
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PatientUpdate], BLUE, eModuleID.ClinicCCRS);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSSummary.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Summary], BLUE, eModuleID.ClinicCCRSSummary);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSPD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PopulationDevelopment], BLUE, eModuleID.ClinicCCRSPD);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSMD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelDevelopment], BLUE, eModuleID.ClinicCCRSMD);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSRvP.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReviewPerformance], BLUE, eModuleID.ClinicCCRSRvP);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSMM.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelManagement], BLUE, eModuleID.ClinicCCRSMM);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSLookup.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Lookup], BLUE, eModuleID.ClinicCCRSLookup);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSDataAggregation.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAggregation], BLUE, eModuleID.ClinicCCRSDataAggregation);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSReview.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PerformReview], BLUE, eModuleID.ClinicCCRSReview);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicCCRSSet.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SetsMaintenance], BLUE, eModuleID.ClinicCCRSSet);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_0A.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PatientUpdate], BLUE, eModuleID.CurrentCCRS_0A);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_09.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Summary], BLUE, eModuleID.CurrentCCRS_09);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_17.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PopulationDevelopment], BLUE, eModuleID.CurrentCCRS_17);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_05.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelDevelopment], BLUE, eModuleID.CurrentCCRS_05);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_01.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ReviewPerformance], BLUE, eModuleID.CurrentCCRS_01);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_02.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ModelManagement], BLUE, eModuleID.CurrentCCRS_02);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_03.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Lookup], BLUE, eModuleID.CurrentCCRS_03);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_06.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAggregation], BLUE, eModuleID.CurrentCCRS_06);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_07.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PerformReview], BLUE, eModuleID.CurrentCCRS_07);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentCCRS_08.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SetsMaintenance], BLUE, eModuleID.CurrentCCRS_08);
             }
             #endregion
 
@@ -225,39 +225,39 @@ namespace LORLANIX.WinRecs
             // Access to ClinicIRRS adds the update, view, data integration and configuration items
             // unconditionally. Task definition, task assignment and requestor definition each need
             // their own access.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRS][eOperation.Access] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_01][eOperation.Access] != eOperationAccess.No)
             {
                 var ccrs = CreateParentItem(itemType, search, "ClinicIRRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.IRRS], BLUE);
                 node.Items.Add(ccrs);
 
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Update], BLUE, eModuleID.ClinicIRRS);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSView.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ViewSummary], BLUE, eModuleID.ClinicIRRSView);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSDataIntegrationServices.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataIntergrationServices], BLUE, eModuleID.ClinicIRRSDataIntegrationServices);
-                AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSConfiguration.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configurations], BLUE, eModuleID.ClinicIRRSConfiguration);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_01.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Update], BLUE, eModuleID.CurrentIRRS_01);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_02.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ViewSummary], BLUE, eModuleID.CurrentIRRS_02);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_03.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataIntergrationServices], BLUE, eModuleID.CurrentIRRS_03);
+                AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_04.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configurations], BLUE, eModuleID.CurrentIRRS_04);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRSTaskDefinition][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSTaskDefinition.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskDefinition], BLUE, eModuleID.ClinicIRRSTaskDefinition);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_05][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_05.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskDefinition], BLUE, eModuleID.CurrentIRRS_05);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRSTaskAssignment][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSTaskAssignment.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskAssignment], BLUE, eModuleID.ClinicIRRSTaskAssignment);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_06][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_06.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskAssignment], BLUE, eModuleID.CurrentIRRS_06);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicIRRSRequestorDefinition][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, ccrs, eModuleID.ClinicIRRSRequestorDefinition.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequestorDefinition], BLUE, eModuleID.ClinicIRRSRequestorDefinition);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_0R][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_0R.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequestorDefinition], BLUE, eModuleID.CurrentIRRS_0R);
             }
             #endregion
 
             #region MHRS
             // Access to ClinicMHRS adds all five MHRS items with no further checks.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicMHRS][eOperation.Access] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentMHRSA][eOperation.Access] != eOperationAccess.No)
             {
                 var mhrs = CreateParentItem(itemType, search, "ClinicMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MHRS], GREEN);
                 node.Items.Add(mhrs);
 
-                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Input], GREEN, eModuleID.ClinicMHRS);
-                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSHistory.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.History], GREEN, eModuleID.ClinicMHRSHistory);
-                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSSynopsis.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Synopsis], GREEN, eModuleID.ClinicMHRSSynopsis);
-                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSRecapitulation.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Recapitulation], GREEN, eModuleID.ClinicMHRSRecapitulation);
-                AddChildItem(itemType, search, mhrs, eModuleID.ClinicMHRSAlert.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Alert], GREEN, eModuleID.ClinicMHRSAlert);
+                AddChildItem(itemType, search, mhrs, eModuleID.CurrentMHRSA.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Input], GREEN, eModuleID.CurrentMHRSA);
+                AddChildItem(itemType, search, mhrs, eModuleID.CurrentMHRSS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.History], GREEN, eModuleID.CurrentMHRSS);
+                AddChildItem(itemType, search, mhrs, eModuleID.CurrentMHRSC.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Synopsis], GREEN, eModuleID.CurrentMHRSC);
+                AddChildItem(itemType, search, mhrs, eModuleID.CurrentMHRSQ.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Recapitulation], GREEN, eModuleID.CurrentMHRSQ);
+                AddChildItem(itemType, search, mhrs, eModuleID.CurrentMHRSD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Alert], GREEN, eModuleID.CurrentMHRSD);
             }
             #endregion
 
@@ -265,21 +265,21 @@ namespace LORLANIX.WinRecs
             // The OCAN sub-group has no access entry of its own. It is shown when any one of its
             // three modules is permitted, and each child is then checked again, so only the
             // permitted ones appear.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANAssessments][eOperation.Access] != eOperationAccess.None ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANReports][eOperation.Access] != eOperationAccess.None ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANVisitationQueue][eOperation.Access] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Access] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Access] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Access] != eOperationAccess.No)
             {
                 var ocan = CreateParentItem(itemType, search, "ClinicOCAN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCAN], RED);
                 node.Items.Add(ocan);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANAssessments][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, ocan, eModuleID.ClinicOCANAssessments.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Assessments], RED, eModuleID.ClinicOCANAssessments);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, ocan, eModuleID.CurrentOCAN_Core.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Assessments], RED, eModuleID.CurrentOCAN_Core);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANReports][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, ocan, eModuleID.ClinicOCANReports.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Reports], RED, eModuleID.ClinicOCANReports);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, ocan, eModuleID.CurrentOCAN_Self.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Reports], RED, eModuleID.CurrentOCAN_Self);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ClinicOCANVisitationQueue][eOperation.Access] != eOperationAccess.None)
-                    AddChildItem(itemType, search, ocan, eModuleID.ClinicOCANVisitationQueue.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VisitationQueue], RED, eModuleID.ClinicOCANVisitationQueue);
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Access] != eOperationAccess.No)
+                    AddChildItem(itemType, search, ocan, eModuleID.CurrentOCAN_Full.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VisitationQueue], RED, eModuleID.CurrentOCAN_Full);
             }
             #endregion
 

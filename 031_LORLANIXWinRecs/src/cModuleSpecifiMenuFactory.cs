@@ -16,19 +16,19 @@ namespace LORLANIX.WinRecs
             // share a single menu class.
             switch (module.ModuleElement.ModuleID)
             {
-                case eModuleID.CPI:
+                case eModuleID.CentralPatientIndex:
                     return new cMenuCPI(coreController, module);
-                case eModuleID.VOL:
+                case eModuleID.Volumes:
                     return new cMenuVOL(coreController, module);
-                case eModuleID.DEF:
+                case eModuleID.ChartDeficiency:
                     return new cMenuDEF(coreController, module);
-                case eModuleID.LOC:
+                case eModuleID.ChartLocator:
                     return new cMenuLOC(coreController, module);
-                case eModuleID.DAD:
+                case eModuleID.CurrentDAD:
                     return new cMenuDAD(coreController, module);
-                case eModuleID.SDS:
+                case eModuleID.CurrentSDS:
                     return new cMenuSDS(coreController, module);
-                case eModuleID.NACRS:
+                case eModuleID.CurrentNACRS3:
                 // Each NACRS version listed here uses the same menu; a new version ID has to be
                 // added explicitly, or it falls through to the default.
                 case eModuleID.NACRS2008_1:
@@ -39,9 +39,9 @@ namespace LORLANIX.WinRecs
                     return new cMenuCJRRH(coreController, module);
                 case eModuleID.CJRRKRecord:
                     return new cMenuCJRRK(coreController, module);
-                case eModuleID.ZENVAFEN:
+                case eModuleID.CurrentZENVAFEN_Register:
                     return new cMenuZENVAFEN(coreController, module);
-                case eModuleID.VALREFEN:
+                case eModuleID.CurrentVALREFEN_Admit:
                 // Every VALREFEN version listed maps to one menu class. The same explicit-listing rule
                 // applies to the CCRS, IRRS, MHRS and OCAN groups below.
                 case eModuleID.VALREFEN2012_1:
@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
                 case eModuleID.VALREFEN2014_2:
                 case eModuleID.VALREFEN2014_3:
                     return new cMenuVALREFEN(coreController, module);
-                case eModuleID.CCRS:
+                case eModuleID.CurrentCCRS_0A:
                 case eModuleID.CCRS2011_1:
                 case eModuleID.CCRS2009_1:
                 case eModuleID.CCRS2012_1:
@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
                 case eModuleID.CCRS2014_3:
                 case eModuleID.CCRS2016_1:
                     return new cMenuCCRS(coreController, module);
-                case eModuleID.IRRS:
+                case eModuleID.CurrentIRRS_01:
                 case eModuleID.IRRS2009_1:
                 case eModuleID.IRRS2009_2:
                 case eModuleID.IRRS2014_1:
@@ -68,13 +68,13 @@ namespace LORLANIX.WinRecs
                 case eModuleID.IRRS2016_1:
                 case eModuleID.IRRS2018_1:
                     return new cMenuIRRS(coreController, module);
-                case eModuleID.MHRS:
+                case eModuleID.CurrentMHRSA:
                 case eModuleID.MHRS2014_1:
                 case eModuleID.MHRS2014_2:
                 case eModuleID.MHRS2014_3:
                 case eModuleID.MHRS2014_4:
                     return new cMenuMHRS(coreController, module);
-                case eModuleID.OCAN:
+                case eModuleID.CurrentOCAN_Core:
                 case eModuleID.OCAN2016_1:
                 case eModuleID.OCAN2018_1:
                     return new cMenuOCAN(coreController, module);

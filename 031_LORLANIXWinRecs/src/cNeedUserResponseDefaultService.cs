@@ -59,12 +59,12 @@ namespace LORLANIX.WinRecs
 		{
 			if (checkFld != null && defaultFld != null)
 			{
-				long lngProvider = cCommonMethods.ParseLong(checkFld.FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+				long lngProvider = cCommonMethods.ParseLong(checkFld.FieldElements[occurrenceNumber][eFieldValueKey.System]);
 				// A blank or zero provider clears the service to "0" rather than leaving a service
 				// that belonged to the previous provider.
 				if (lngProvider == 0)
 				{
-					defaultFld.FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric] = "0";
+					defaultFld.FieldElements[occurrenceNumber][eFieldValueKey.System] = "0";
 				}
 				else
 				{
@@ -75,7 +75,7 @@ namespace LORLANIX.WinRecs
 					long lngDefaultId = 0;
 					// The stored default is looked up by provider, the main type code and the
 					// record's search date, formatted as yyyy/MM/dd.
-					lngDefaultId = cDefaultProviderService.Execute(true, cCommonMethods.ParseLong(checkFld.FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]), mainType, module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+					lngDefaultId = cDefaultProviderService.Execute(true, cCommonMethods.ParseLong(checkFld.FieldElements[occurrenceNumber][eFieldValueKey.System]), mainType, module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 					// With one or no choices the stored default is used without asking, even when
 					// the force profile setting is on.
 					if (lngCountList > 1)
@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
 					// field's current value untouched.
 					if (lngDefaultId > 0)
 					{
-						defaultFld.FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric] = lngDefaultId.ToString();
+						defaultFld.FieldElements[occurrenceNumber][eFieldValueKey.System] = lngDefaultId.ToString();
 					}
 				}
 			}

@@ -26,7 +26,7 @@ namespace LORLANIX.WinRecs
 		{
 			cExecuteDeficiencyLinks linkDeficiencyCode = new cExecuteDeficiencyLinks();
 			// A blank entry parses to zero, and the lookup then finds no row to link.
-			int interventionId = cCommonMethods.ParseInteger(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			int interventionId = cCommonMethods.ParseInteger(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			LookUpDEFDeficiencyCodeRow row = CachedLookUps.GetInstance().LookUpDEFDeficiencyCodeTable.FindByRecordId(interventionId);
 			if (row != null)
 			{

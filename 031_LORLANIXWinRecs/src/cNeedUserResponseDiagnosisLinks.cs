@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
 		private void SetProjectLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteProjectLinks diagnosisCode = new cExecuteProjectLinks();
-			long diagnosisPK = cCommonMethods.ParseLong(module.Fields[GetKeyDiagnosis(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long diagnosisPK = cCommonMethods.ParseLong(module.Fields[GetKeyDiagnosis(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			// Source type 1 tells the link helpers that the entered code is a diagnosis.
 			diagnosisCode.Execute(module, 1, diagnosisPK, occurrenceNumber);
 		}
@@ -43,14 +43,14 @@ namespace LORLANIX.WinRecs
 		private bool SetDiagnosisLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteDiagnosisLinks diagnosisCode = new cExecuteDiagnosisLinks();
-			long diagnosisPK = cCommonMethods.ParseLong(module.Fields[GetKeyDiagnosis(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long diagnosisPK = cCommonMethods.ParseLong(module.Fields[GetKeyDiagnosis(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			return diagnosisCode.Execute(module, 1, diagnosisPK, occurrenceNumber);
 		}
 
 		private void SetInterventionLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteInterventionLinks diagnosisCode = new cExecuteInterventionLinks();
-			long diagnosisPK = cCommonMethods.ParseLong(module.Fields[GetKeyDiagnosis(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long diagnosisPK = cCommonMethods.ParseLong(module.Fields[GetKeyDiagnosis(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			diagnosisCode.Execute(module, 1, diagnosisPK, occurrenceNumber);
 		}
 

@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
 		private void SetProjectLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteProjectLinks interventionLink = new cExecuteProjectLinks();
-			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			// Source type 2 marks the entered code as an intervention for every link helper.
 			interventionLink.Execute(module, 2, interventionPK, occurrenceNumber);
 		}
@@ -43,14 +43,14 @@ namespace LORLANIX.WinRecs
 		private void SetDiagnosisLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteDiagnosisLinks interventionLink = new cExecuteDiagnosisLinks();
-			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			interventionLink.Execute(module, 2, interventionPK, occurrenceNumber);
 		}
 
 		private bool SetInterventionLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteInterventionLinks interventionLink = new cExecuteInterventionLinks();
-			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			return interventionLink.Execute(module, 2, interventionPK, occurrenceNumber);
 		}
 

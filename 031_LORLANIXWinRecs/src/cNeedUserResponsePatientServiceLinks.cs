@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
 		private void SetProjectLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteProjectLinks interventionLink = new cExecuteProjectLinks();
-			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			// Source type 3 marks the entered code as a patient service.
 			interventionLink.Execute(module, 3, interventionPK, occurrenceNumber);
 		}
@@ -39,14 +39,14 @@ namespace LORLANIX.WinRecs
 		private void SetDiagnosisLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteDiagnosisLinks interventionLink = new cExecuteDiagnosisLinks();
-			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			interventionLink.Execute(module, 3, interventionPK, occurrenceNumber);
 		}
 
 		private bool SetInterventionLinks(IModule module, int occurrenceNumber)
 		{
 			cExecuteInterventionLinks interventionLink = new cExecuteInterventionLinks();
-			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.ValueNumeric]);
+			long interventionPK = cCommonMethods.ParseLong(module.Fields[GetKeyIntervention(module.ModuleElement.ModuleType)].FieldElements[occurrenceNumber][eFieldValueKey.System]);
 			return interventionLink.Execute(module, 3, interventionPK, occurrenceNumber);
 		}
 

@@ -6,7 +6,6 @@ using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.MenuBar;
 using Xceed.SmartUI.Controls.TreeView;
 using Xceed.SmartUI.Controls.ExplorerTaskPane;
-using Xceed.SmartUI.Xml.Style;
 #endregion Using
 
 namespace LORLANIX.WinRecs

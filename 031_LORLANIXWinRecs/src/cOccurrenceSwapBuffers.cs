@@ -34,13 +34,13 @@ namespace LORLANIX.WinRecs
                 string value = "";
                 // A missing element gives an empty string rather than no entry, so the buffer
                 // always has one entry per qualifying field.
-                if (field.FieldDetail.GroupType == eGroupType.FieldGroup && field.FieldDetail.FieldDataType != eFieldDataType.File && field.FieldElements[occurrenceNumber] != null)
+                if (field.FieldDetail.GroupType == eGroupType.NONE && field.FieldDetail.FieldDataType != eFieldDataType.File && field.FieldElements[occurrenceNumber] != null)
                 {
-                    value = field.FieldElements[occurrenceNumber][eFieldValueKey.DataBase];
+                    value = field.FieldElements[occurrenceNumber][eFieldValueKey.System];
                 }
 
                 //Save only base field values
-                if (field.FieldDetail.GroupType == eGroupType.FieldGroup && field.FieldDetail.FieldDataType != eFieldDataType.File)
+                if (field.FieldDetail.GroupType == eGroupType.NONE && field.FieldDetail.FieldDataType != eFieldDataType.File)
                 {
                     this.list.Add(new cOccurrenceSwapBuffer(fieldKey, value));
                 }
@@ -70,12 +70,12 @@ namespace LORLANIX.WinRecs
                 {
                     // Values are written through the EraseData key, unlike the DataBase key used
                     // when they were read.
-                    FieldGroup[occurrenceSwapBuffer.FieldKey].FieldElements[occurrenceNumber][eFieldValueKey.EraseData] = occurrenceSwapBuffer.FieldValue;
+                    FieldGroup[occurrenceSwapBuffer.FieldKey].FieldElements[occurrenceNumber][eFieldValueKey.System] = occurrenceSwapBuffer.FieldValue;
                 }
             }
 
             //Resume checks
-            this.Module.Fields.SuspendChecks(eSuspendLevel.None);
+            this.Module.Fields.SuspendChecks(eSuspendLevel.Off);
         }
         #endregion SetOccurrenceValues
 

@@ -19,7 +19,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            cDataAccess.GetInstance().ExecuteStatement(Command(coreControlDetail.User, eModuleOwner.Core, moduleType, moduleID, recordKey, 1, functionAttempt));
+            cDataAccess.GetInstance().ExecuteStatement(Command(coreControlDetail.User, eModuleOwner.System, moduleType, moduleID, recordKey, 1, functionAttempt));
 		}
 
 		private static ICommand Command(IUser user, eModuleOwner moduleOwner, eModuleType moduleType, eModuleID moduleID, long recordKey, int successful, eOperation operation)
@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
 			sqlStr.Append((int)operation);
 			sqlStr.Append(", GetDate()) ");
 			
-			return new cCommand(eCommandType.Statement, sqlStr.ToString());
+			return new cCommand(eCommandType.TextStatement, sqlStr.ToString());
 		}
 	} 
 }

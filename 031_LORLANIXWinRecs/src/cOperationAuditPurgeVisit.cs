@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
 			{
 				return;
 			}
-            cDataAccess.GetInstance().ExecuteStatement(Command(coreControlDetail.User, eModuleOwner.Core, recordKey, 1, functionAttempt));
+            cDataAccess.GetInstance().ExecuteStatement(Command(coreControlDetail.User, eModuleOwner.System, recordKey, 1, functionAttempt));
 		}
 
         private static ICommand Command(IUser user, eModuleOwner moduleOwner, long recordKey, int successful, eOperation operation)
@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
 			sqlStr.Append(", GetDate() from VH_Record where RecordID = ");
 			sqlStr.Append(recordKey);
 
-			return new cCommand(eCommandType.Statement, sqlStr.ToString());
+			return new cCommand(eCommandType.TextStatement, sqlStr.ToString());
 		}
 	} 
 }

@@ -42,21 +42,21 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command_VH_Status(long recordID)
         {
-            cCommand command = new cCommand(eCommandType.Update, "update VH_Status set IsCorrect = 312741 where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 312741 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return command;
         }
 
         private static ICommand Command_MHRS_SecAA(long recordID)
         {
-            cCommand command = new cCommand(eCommandType.Update, "update MHRS_SecAA set X2 = 300052 where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update MHRS_SecAA set X2 = 300052 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return command;
         }
 
         private static ICommand Command_MHRS_Medication(long recordID)
         {
-            cCommand command = new cCommand(eCommandType.Update, "update MHRS_Medication set X2 = 300052 where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update MHRS_Medication set X2 = 300052 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return command;
         }
@@ -82,14 +82,14 @@ namespace LORLANIX.WinRecs
                module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
 
             //Reset themantic and specific fields.
-            module.Fields["FK302704"].FieldElements[1][eFieldValueKey.Value] = "312731";
+            module.Fields["FK302704"].FieldElements[1][eFieldValueKey.System] = "312731";
             // The status fields are always overwritten with these codes, whatever they held
             // before, and the three fields below are cleared.
-            module.Fields["FK302705"].FieldElements[1][eFieldValueKey.Value] = "312741";
-            module.Fields["FK300113"].FieldElements[1][eFieldValueKey.Value] = "300052";
-            module.Fields["FK302707"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK302601"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK302602"].FieldElements[1][eFieldValueKey.Value] = "";
+            module.Fields["FK302705"].FieldElements[1][eFieldValueKey.System] = "312741";
+            module.Fields["FK300113"].FieldElements[1][eFieldValueKey.System] = "300052";
+            module.Fields["FK302707"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK302601"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK302602"].FieldElements[1][eFieldValueKey.System] = "";
 
             //Check sec. a-a.
             if (module.Fields.FieldExists("FK302360"))
@@ -100,19 +100,19 @@ namespace LORLANIX.WinRecs
                 {
                     // Only values that parse to a positive integer are reset. Blank or zero
                     // entries are left as they are.
-                    if (cCommonMethods.ParseInteger(fieldElement[eFieldValueKey.Value]) > 0)
+                    if (cCommonMethods.ParseInteger(fieldElement[eFieldValueKey.System]) > 0)
                     {
-                        if (fieldElement[eFieldValueKey.Value] != "300052")
+                        if (fieldElement[eFieldValueKey.System] != "300052")
                         {
-                            fieldElement[eFieldValueKey.Value] = "300052";
+                            fieldElement[eFieldValueKey.System] = "300052";
                         }
                     }
 
                     // This check runs even when FK302360 was not positive, so every occurrence
                     // with a "1" flag is cleared to "0".
-                    if (module.Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Value] == "1")
+                    if (module.Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] == "1")
                     {
-                        module.Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Value] = "0";
+                        module.Fields["FK302361"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] = "0";
                     }
                 }
             }
@@ -162,7 +162,7 @@ namespace LORLANIX.WinRecs
             ICommands commands = new cCommands();
             // Only the first occurrence of FK32916 is checked, and any value other than "1"
             // returns the empty set.
-            if (module == null || module.Fields["FK32916"].FieldElements[1][eFieldValueKey.Value] != "1") return commands;
+            if (module == null || module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] != "1") return commands;
 
             // The delete runs first so that a matching row is replaced rather than duplicated when
             // this runs again for the same intervention.
@@ -178,17 +178,17 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private static ICommand DeleteCommand(IModule module)
         {
-            cCommand command = new cCommand(eCommandType.Update,
+            cCommand command = new cCommand(eCommandType.TextStatement,
                                                       " delete VH_CJRR_Deleted " +
                                                       " where RecordID = @rKey and " +
                                                       " [CJRRIntervention] = @interv and " +
                                                       " [Status] = @stat and " +
                                                       " [Location] = @loc ");
             command.Parameters.Include(new cParameter("@rKey", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            command.Parameters.Include(new cParameter("@interv", DbType.String, 50, module.Fields["FK32913"].FieldElements[1][eFieldValueKey.Value]));
-            command.Parameters.Include(new cParameter("@stat", DbType.String, 50, module.Fields["FK32914"].FieldElements[1][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@interv", DbType.String, 50, module.Fields["FK32913"].FieldElements[1][eFieldValueKey.System]));
+            command.Parameters.Include(new cParameter("@stat", DbType.String, 50, module.Fields["FK32914"].FieldElements[1][eFieldValueKey.System]));
             // Location is limited to 2 characters, while intervention and status allow 50.
-            command.Parameters.Include(new cParameter("@loc", DbType.String, 2, module.Fields["FK32915"].FieldElements[1][eFieldValueKey.Value]));
+            command.Parameters.Include(new cParameter("@loc", DbType.String, 2, module.Fields["FK32915"].FieldElements[1][eFieldValueKey.System]));
 
             return command;
         }
@@ -204,13 +204,13 @@ namespace LORLANIX.WinRecs
             sb.Append(" values (@rKey, @inst, @vDate, @aNum, @bPer, @interv, @stat, @loc) ");
             cCommand cmd = new cCommand(eCommandType.Insert, sb.ToString());
             cmd.Parameters.Include(new cParameter("@rKey", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
-            cmd.Parameters.Include(new cParameter("@inst", DbType.Int32, 0, module.Fields["FK30403"].FieldElements[1][eFieldValueKey.Value]));
-            cmd.Parameters.Include(new cParameter("@vDate", DbType.String, 50, module.Fields["FK30210"].FieldElements[1][eFieldValueKey.Value]));
-            cmd.Parameters.Include(new cParameter("@aNum", DbType.Int32, 0, module.Fields["FK30020"].FieldElements[1][eFieldValueKey.Value]));
-            cmd.Parameters.Include(new cParameter("@bPer", DbType.Int32, 0, module.Fields["FK30017"].FieldElements[1][eFieldValueKey.Value]));
-            cmd.Parameters.Include(new cParameter("@interv", DbType.String, 50, module.Fields["FK32913"].FieldElements[1][eFieldValueKey.Value]));
-            cmd.Parameters.Include(new cParameter("@stat", DbType.String, 50, module.Fields["FK32914"].FieldElements[1][eFieldValueKey.Value]));
-            cmd.Parameters.Include(new cParameter("@loc", DbType.String, 2, module.Fields["FK32915"].FieldElements[1][eFieldValueKey.Value]));
+            cmd.Parameters.Include(new cParameter("@inst", DbType.Int32, 0, module.Fields["FK30403"].FieldElements[1][eFieldValueKey.System]));
+            cmd.Parameters.Include(new cParameter("@vDate", DbType.String, 50, module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]));
+            cmd.Parameters.Include(new cParameter("@aNum", DbType.Int32, 0, module.Fields["FK30020"].FieldElements[1][eFieldValueKey.System]));
+            cmd.Parameters.Include(new cParameter("@bPer", DbType.Int32, 0, module.Fields["FK30017"].FieldElements[1][eFieldValueKey.System]));
+            cmd.Parameters.Include(new cParameter("@interv", DbType.String, 50, module.Fields["FK32913"].FieldElements[1][eFieldValueKey.System]));
+            cmd.Parameters.Include(new cParameter("@stat", DbType.String, 50, module.Fields["FK32914"].FieldElements[1][eFieldValueKey.System]));
+            cmd.Parameters.Include(new cParameter("@loc", DbType.String, 2, module.Fields["FK32915"].FieldElements[1][eFieldValueKey.System]));
             return cmd;
         }
     }
@@ -234,8 +234,8 @@ namespace LORLANIX.WinRecs
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalAmbulatoryCareReportingSystem ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
 
-            if (module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] != "4002" &&
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] != "4003") return;
+            if (module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] != "4002" &&
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] != "4003") return;
 
             // The final information message is shown only when passed stays true.
             bool passed = true;
@@ -249,7 +249,7 @@ namespace LORLANIX.WinRecs
                     passed = false;
                     if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordCategory] == "D" || module.ModuleElement.RecordElement[eRecordSettingKey.RecordCategory] == "E")
                     {
-                        if (module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] == "4002")
+                        if (module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002")
                         {
                             passed = true;
                             cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted to CIHI both level 3 and level 1/2. It will remove the level 3 submission flag and be flagged as deleted, but should be sent to CIHI in a correction/deletion file for level 1/2 before the final purge");
@@ -300,21 +300,21 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command_VH_Status(long recordID)
         {
-            cCommand command = new cCommand(eCommandType.Update, "update VH_Status set IsCorrect = 4011 where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 4011 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return command;
         }
 
         private static ICommand Command_NACRS_Abstract(long recordID)
         {
-            cCommand command = new cCommand(eCommandType.Update, "update NACRS_Abstract set CIHIReturnStatus = '1' where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update NACRS_Abstract set CIHIReturnStatus = '1' where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return command;
         }
 
         private static ICommand Command_VH_CJRR(long recordID)
         {
-            cCommand command = new cCommand(eCommandType.Update, "update VH_CJRR set IsCorrect = 0 where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update VH_CJRR set IsCorrect = 0 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return command;
         }
@@ -342,38 +342,38 @@ namespace LORLANIX.WinRecs
 
             if (setting == "D" || setting == "E")
             {
-                if (module.ModuleElement.RecordElement[eRecordSettingKey.FacilityIdentifier] == "ED" && module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] == "4002")
+                if (module.ModuleElement.RecordElement[eRecordSettingKey.FacilityIdentifier] == "ED" && module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] == "4002")
                 {
                     status = "4003";
                 }
             }
             // The status check above reads FK32304 before this line overwrites it, so the two must
             // stay in this order.
-            module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Value] = status;
-            module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Value] = "4011";
-            module.Fields["FK30019"].FieldElements[1][eFieldValueKey.Value] = "1";
-            module.Fields["FK30018"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK30016"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK30017"].FieldElements[1][eFieldValueKey.Value] = "";
+            module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = status;
+            module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
+            module.Fields["FK30019"].FieldElements[1][eFieldValueKey.System] = "1";
+            module.Fields["FK30018"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK30016"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK30017"].FieldElements[1][eFieldValueKey.System] = "";
 
             // Only the value "4551" is changed. Any other value in FK32309 is left alone.
-            if (module.Fields["FK32309"].FieldElements[1][eFieldValueKey.Value] == "4551")
+            if (module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] == "4551")
             {
-                module.Fields["FK32309"].FieldElements[1][eFieldValueKey.Value] = "4550";
+                module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4550";
             }
 
             // Only occurrences 1 and 2 of the joint-replacement flags are reset. Any higher
             // occurrence keeps its value.
             if (cCommonMethods.GetFieldElementSystem(module.Fields["FK32916"], 1) == "1")
             {
-                module.Fields["FK32916"].FieldElements[1][eFieldValueKey.Value] = "0";
-                module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Value] = "0";
+                module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] = "0";
+                module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "0";
             }
 
             if (cCommonMethods.GetFieldElementSystem(module.Fields["FK32916"], 2) == "1")
             {
-                module.Fields["FK32916"].FieldElements[2][eFieldValueKey.Value] = "0";
-                module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Value] = "0";
+                module.Fields["FK32916"].FieldElements[2][eFieldValueKey.System] = "0";
+                module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "0";
             }
         }
     }
@@ -427,7 +427,7 @@ namespace LORLANIX.WinRecs
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalRehabilitationReportingSystem ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
 
-            cCommand command = new cCommand(eCommandType.Update, "update VH_Status set IsCorrect = 9981 where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 9981 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             ((cDataAccess)cDataAccess.GetInstance()).ExecuteStatement(command);
         }
@@ -452,11 +452,11 @@ namespace LORLANIX.WinRecs
             if (module == null || module.ModuleElement.ModuleType != eModule.NationalRehabilitationReportingSystem ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
 
-            module.Fields["FK102404"].FieldElements[1][eFieldValueKey.Value] = "9971";
-            module.Fields["FK102405"].FieldElements[1][eFieldValueKey.Value] = "9981";
-            module.Fields["FK102406"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK102302"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK102303"].FieldElements[1][eFieldValueKey.Value] = "";
+            module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] = "9971";
+            module.Fields["FK102405"].FieldElements[1][eFieldValueKey.System] = "9981";
+            module.Fields["FK102406"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK102302"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK102303"].FieldElements[1][eFieldValueKey.System] = "";
         }
     }
 
@@ -478,10 +478,10 @@ namespace LORLANIX.WinRecs
             if (module == null || module.ModuleElement.ModuleType != eModule.OntarioCancerAnalysisNetwork ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
 
-            module.Fields["FK607906"].FieldElements[1][eFieldValueKey.Value] = "321340";
-            module.Fields["FK607907"].FieldElements[1][eFieldValueKey.Value] = "321350";
-            module.Fields["FK608016"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK608017"].FieldElements[1][eFieldValueKey.Value] = "";
+            module.Fields["FK607906"].FieldElements[1][eFieldValueKey.System] = "321340";
+            module.Fields["FK607907"].FieldElements[1][eFieldValueKey.System] = "321350";
+            module.Fields["FK608016"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK608017"].FieldElements[1][eFieldValueKey.System] = "";
         }
     }
 
@@ -504,7 +504,7 @@ namespace LORLANIX.WinRecs
             if (module == null || module.ModuleElement.ModuleType != eModule.SpecialtyDataSet ||
                module.ModuleElement.RecordElement.RecordState == eRecordState.NewBlankRecord) return;
 
-            cCommand command = new cCommand(eCommandType.Update, "update VH_Status set IsCorrect = 16091 where RecordID = @recordID");
+            cCommand command = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 16091 where RecordID = @recordID");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             ((cDataAccess)cDataAccess.GetInstance()).ExecuteStatement(command);
         }

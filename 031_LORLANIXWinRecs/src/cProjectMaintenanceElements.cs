@@ -729,7 +729,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append("select * from LU_Projects " +
                                     " with(nolock) where RecordID = ");
             stringBuilder.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
         }
 
         /// <summary>
@@ -742,7 +742,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append("select * from LU_Project_RegionLink " +
                                     " with(nolock) where RecordID = ");
             stringBuilder.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
         }
 
         /// <summary>
@@ -755,7 +755,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append("select * from LU_Project_HospitalLink " +
                                     " with(nolock) where RecordID = ");
             stringBuilder.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
         }
 
         /// <summary>
@@ -768,7 +768,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append("select * from LU_Project_Interchange " +
                                     " with(nolock) where RecordID = ");
             stringBuilder.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
         }
 
         /// <summary>
@@ -793,7 +793,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(cCommonMethods.FormatVarchar(RecordID.ToString()));
             stringBuilder.Append(" and LookUpID = ");
             stringBuilder.Append(index);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
         }
 
         /// <summary>
@@ -807,7 +807,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append("select * from LU_ProjectDataField_Interchange" +
                                     " with(nolock) where RecordID = ");
             stringBuilder.Append(recordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), ""));
         }
 
         /// <summary>
@@ -820,7 +820,7 @@ namespace LORLANIX.WinRecs
             // inserts the row back afterwards.
             stringBuilder.Append("delete LU_Projects where RecordID = ");
             stringBuilder.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -831,7 +831,7 @@ namespace LORLANIX.WinRecs
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("delete LU_Project_RegionLink where [RecordID] = ");
             stringBuilder.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -842,7 +842,7 @@ namespace LORLANIX.WinRecs
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("delete LU_Project_HospitalLink where [RecordID] = ");
             stringBuilder.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -853,7 +853,7 @@ namespace LORLANIX.WinRecs
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("delete LU_Project_Interchange where RecordID = ");
             stringBuilder.Append(RecordID);
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -866,7 +866,7 @@ namespace LORLANIX.WinRecs
             // form used when saving.
             stringBuilder.Append("delete LU_ProjectDataField where FilterLink = ");
             stringBuilder.Append(cCommonMethods.FormatVarchar(RecordID.ToString()));
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -877,7 +877,7 @@ namespace LORLANIX.WinRecs
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("delete LU_ProjectDataField_Interchange where FilterLink = ");
             stringBuilder.Append(cCommonMethods.FormatVarchar(RecordID.ToString()));
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -1087,7 +1087,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(",");
             stringBuilder.Append(cCommonMethods.FormatVarchar(this["DataFieldDefault24"]));
             stringBuilder.Append(")");
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -1119,7 +1119,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(",");
             stringBuilder.Append(linkID);
             stringBuilder.Append(")");
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -1151,7 +1151,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(",");
             stringBuilder.Append(linkID);
             stringBuilder.Append(")");
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -1181,7 +1181,7 @@ namespace LORLANIX.WinRecs
             // The code is quoted through FormatVarchar because InterchangeCode is stored as text.
             stringBuilder.Append(cCommonMethods.FormatVarchar(value));
             stringBuilder.Append(")");
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -1266,7 +1266,7 @@ namespace LORLANIX.WinRecs
             // list.
             stringBuilder.Append(dataField);
             stringBuilder.Append(")");
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -1304,7 +1304,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(",");
             stringBuilder.Append(index);
             stringBuilder.Append(")");
-            return new cCommand(eCommandType.SQLStatement, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         /// <summary>
@@ -1314,7 +1314,7 @@ namespace LORLANIX.WinRecs
         {
             // Marks the shared lookup cache entry for this cache type as dirty, so readers of that
             // cache know the stored data has changed.
-            return new cCommand(eCommandType.SQLStatement, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 2", "");
+            return new cCommand(eCommandType.TextStatement, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 2", "");
         }
 
         /// <summary>

@@ -132,7 +132,7 @@ namespace LORLANIX.WinRecs
             stringB.Append(stringValues.ToString());
             stringB.Append(stringOrder.ToString());
 
-            return new cCommand(eCommandType.SQL, stringB.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringB.ToString(), "");
         }
 
         public string SearchName { get; private set; }

@@ -17,7 +17,7 @@ namespace LORLANIX.WinRecs
                     // Level 1 verification; a system or EMT failure blocks the save and the close.
                     IVerifyType verifyType = cRecordVerify.Execute(module, eVerifyLevel.Level1, eShowMessageStatus.Yes);
 
-                    if(eVerifyType.Fail == verifyType.VerifyTypeSystem || eVerifyType.Fail == verifyType.VerifyTypeEMT)
+                    if(eVerifyType.Error == verifyType.VerifyTypeSystem || eVerifyType.Error == verifyType.VerifyTypeEMT)
                     {
                         cInvalidRequiredFields.Execute();
                         return false;

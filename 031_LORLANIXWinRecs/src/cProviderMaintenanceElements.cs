@@ -576,7 +576,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from PRVDR_LookUp  with(nolock) where RecordID = ");
             sb.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetRegionDataSet()
@@ -584,7 +584,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from PRVDR_RegionLink  with(nolock) where RecordID = ");
             sb.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetHospitalDataSet()
@@ -592,7 +592,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from PRVDR_HospitalLink  with(nolock) where RecordID = ");
             sb.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetInterchangeDataSet()
@@ -600,7 +600,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from PRVDR_Interchange with(nolock)  where RecordID = ");
             sb.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetElementsDataSet()
@@ -608,7 +608,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("select * from PRVDR_Elements with(nolock)  where RecordID = ");
             sb.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetServiceDataSet()
@@ -628,7 +628,7 @@ namespace LORLANIX.WinRecs
             // Ordering by Occurrence keeps the grid order the same as the stored order, and Save
             // writes that order back as 1..n.
             sb.Append(" order by l.Occurrence ");
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetUnavailabilityDataSet()
@@ -640,7 +640,7 @@ namespace LORLANIX.WinRecs
             sb.Append("convert(varchar(20), ValidFrom, 111) as ValidFrom, convert(varchar(20), ValidTo, 111) as ValidTo from PRVDR_UnAvailable with(nolock) where RecordID = ");
             sb.Append(this.RecordID);
             sb.Append(" order by Occurrence");
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetRecordNotesDataSet()
@@ -650,7 +650,7 @@ namespace LORLANIX.WinRecs
             // loaded. The delete-and-reinsert in Save then drops them.
             sb.Append("select n.RecordID,n.Occurrence,n.UserID,n.NoteDateTime,n.Note,u.UserDescription from PRVDR_RecordNotes as n with (nolock) JOIN User_Profile as u with (nolock) on n.UserID = u.RecordID where n.RecordID = ");
             sb.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private ICommand DeleteLookUpTable()
@@ -658,7 +658,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete dbo.PRVDR_LookUp where RecordID = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -693,7 +693,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(this["InterfaceOut"]));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteRegionTable()
@@ -701,7 +701,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete PRVDR_RegionLink where [RecordID] = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteHospitalTable()
@@ -709,7 +709,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete PRVDR_HospitalLink where [RecordID] = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteInterchangeTable()
@@ -717,7 +717,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete dbo.PRVDR_Interchange where [RecordID] = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private void SaveRegionLinks(ICommands commands)
@@ -739,7 +739,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(linkID);
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private void SaveHospitalLinks(ICommands commands)
@@ -761,7 +761,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(linkID);
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -785,7 +785,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(value));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteElementValue()
@@ -793,7 +793,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete dbo.PRVDR_Elements where [RecordID] = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand SaveElementValue(string key, string value)
@@ -806,7 +806,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(value));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteServiceValue()
@@ -814,7 +814,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete dbo.LU_ProviderServiceList where ProviderID = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteUnavailabilityValue()
@@ -822,7 +822,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete dbo.PRVDR_UnAvailable where RecordID = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteRecordNotes()
@@ -830,7 +830,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete dbo.PRVDR_RecordNotes where RecordID = ");
             sb.Append(this.RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -879,7 +879,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(module);
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand SaveUnavailabilityValue(int occurrence, long unavailabilityType, string validFrom, string validTo)
@@ -896,7 +896,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(cCommonMethods.FormatDateDataType(validTo)));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -911,14 +911,14 @@ namespace LORLANIX.WinRecs
                 string sql = note.SaveSQL("PRVDR_RecordNotes");
                 if (sql.Length > 0)
                 {
-                    commands.Include(new cCommand(eCommandType.Text, sql, ""));
+                    commands.Include(new cCommand(eCommandType.TextStatement, sql, ""));
                 }
             }
         }
 
         private ICommand SaveCacheStatus()
         {
-            return new cCommand(eCommandType.Text, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 2", "");
+            return new cCommand(eCommandType.TextStatement, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 2", "");
         }
 
         /// <summary>

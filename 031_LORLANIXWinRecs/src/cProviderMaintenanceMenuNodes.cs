@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
             // Any access level other than Deny shows the section. Adding a new access level would
             // make this section visible unless that level is excluded here.
             if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ProviderDeficiency][eOperation.RecordAccess]
-                != eOperationAccess.Deny)
+                != eOperationAccess.No)
             {
                 newMenuItemList.Add(cCreateMaintenanceSmartItem.Execute(null,
                     eMaintenanceWorkAreaType.ProviderDeficiency.ToString(),
@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
             // Gated on the Cancer module's record access, not on a provider-specific module. Any
             // level except Deny shows Cancer Care.
             if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Cancer][eOperation.RecordAccess]
-                != eOperationAccess.Deny)
+                != eOperationAccess.No)
             {
                 newMenuItemList.Add(cCreateMaintenanceSmartItem.Execute(null,
                       eMaintenanceWorkAreaType.ProviderCancerCare.ToString(), "Cancer Care",

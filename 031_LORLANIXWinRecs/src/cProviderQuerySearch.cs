@@ -182,7 +182,7 @@ namespace LORLANIX.WinRecs
             selectStatement.Append(whereStatement.ToString());
             selectStatement.Append(orderByStatement.ToString());
 
-            return new cCommand(eCommandType.Statement, selectStatement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, selectStatement.ToString(), "");
         }
 
         public string SearchName { get; private set; }

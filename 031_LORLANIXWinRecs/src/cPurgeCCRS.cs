@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs
             sbDelete.Append(" where RecordID = ");
             sbDelete.Append(recordID);
 
-            return new cCommand(eCommandType.SQL, sbDelete.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbDelete.ToString(), "");
         }
     }
 }

@@ -52,7 +52,7 @@ namespace LORLANIX.WinRecs
             sbSelect.Append(tableName);
             sbSelect.Append(" where RecordID = ");
             sbSelect.Append(recordID);
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
     }
 }

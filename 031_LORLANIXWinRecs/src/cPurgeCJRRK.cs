@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
 			sqlStr.Append(" where RecordID = ");
 			sqlStr.Append(recordID);
 
-			return new cCommand(eCommandType.Statement, sqlStr.ToString());
+			return new cCommand(eCommandType.TextStatement, sqlStr.ToString());
 		}
 	} 
 }

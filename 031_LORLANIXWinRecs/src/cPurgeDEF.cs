@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
             sb.Append(tableName);
             sb.Append(" where RecordID = ");
             sb.Append(recordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), string.Empty);
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), string.Empty);
         }
         #endregion
     }

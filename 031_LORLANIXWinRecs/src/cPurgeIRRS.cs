@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" where RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" where h.SubmitType <> 189 and s.RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" delete IRRS_SubmitHistory where SubmitType <> 189 and RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" where RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs {
       // A record with no rows in a table simply deletes nothing, so running the purge twice leaves
       // the same result.
       Sql.Append(recordID);
-      return new cCommand(eCommandType.Text, Sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
     }
 
   }

@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs {
       Sql.Append(tableName);
       Sql.Append(" where RecordID = ");
       Sql.Append(recordID);
-      return new cCommand(eCommandType.Text, Sql.ToString(), "");
+      return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
     }
 
   }

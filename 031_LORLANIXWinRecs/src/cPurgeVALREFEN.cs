@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" where RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.Statement, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
          stb.Append(tableName);
          stb.Append(" where RecordID = ");
          stb.Append(recordID);
-         return new cCommand(eCommandType.Sql, stb.ToString(), "");
+         return new cCommand(eCommandType.TextStatement, stb.ToString(), "");
       }
 
       #endregion

@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(tableName);
 			sb.Append(" where RecordID = ");
 			sb.Append(recordID);
-			return new cCommand(eCommandType.Text, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 		}
 	}
 }

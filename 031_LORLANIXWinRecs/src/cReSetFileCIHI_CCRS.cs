@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs
             statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
             statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
 
 
@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
             statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
         
         private static ICommand CCRS_Abstract(IFileSettings fileSettings)
@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
             statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
             statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
 
 
@@ -82,7 +82,7 @@ namespace LORLANIX.WinRecs
             statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
             statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
          
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
 
 
@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs
             statement.Append(" and (v.VisitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
             statement.Append(" or (v.AdmitDate between " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + " and " + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]) + " and r.AssessmentType = 26043 and datediff(day, v.Admitdate, v.VisitDate) <= 14)) ");
 
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
 
 
@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
             statement.Append("," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesFromDate]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FilesToDate]));
             statement.Append(",'',getdate()," + "1)");
              
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
        
 

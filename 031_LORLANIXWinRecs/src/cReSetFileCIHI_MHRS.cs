@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         static ICommand VH_Status_Correct(IFileSettings fileSettings)
@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         static ICommand MHRS_Abstract(IFileSettings fileSettings)
@@ -91,7 +91,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         static ICommand MHRS_SecAA(IFileSettings fileSettings)
@@ -109,7 +109,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         static ICommand MHRS_Medication(IFileSettings fileSettings)
@@ -128,7 +128,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and ");
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         static ICommand AUD_FileCreate(IFileSettings fileSettings)
@@ -160,7 +160,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
             sb.Append(",'',getdate(),1)");
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

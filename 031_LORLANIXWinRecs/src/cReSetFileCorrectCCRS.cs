@@ -14,7 +14,7 @@ namespace LORLANIX.WinRecs
         public static void Execute(IModule module)
         {
             if (!cCheckLogInStatus.GetInstance().Execute()) return;
-            if (module == null || module.ModuleElement.ModuleType != eModuleType.cmCCRSModule || module.ModuleElement.RecordElement.RecordState == eRecordState.NewRecord) return;
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.cmCCRSModule || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
             long recordID = module.ModuleDataAccess.RecordKey;
             // The three updates go to the database together in one batch.
             ICommands commands = new cCommands();
@@ -26,21 +26,21 @@ namespace LORLANIX.WinRecs
 
         private static ICommand Command_VH_Status(long recordID)
         {
-            ICommand ReSetField = new cCommand(eCommandType.Update, "update VH_Status set IsCorrect = 27091 where RecordID = @recordID");
+            ICommand ReSetField = new cCommand(eCommandType.TextStatement, "update VH_Status set IsCorrect = 27091 where RecordID = @recordID");
             ReSetField.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return ReSetField;
         }
 
         private static ICommand Command_CCRS_SecAA(long recordID)
         {
-            ICommand ReSetField = new cCommand(eCommandType.Update, "update CCRS_SecAA set Y3 = 26055 where RecordID = @recordID");
+            ICommand ReSetField = new cCommand(eCommandType.TextStatement, "update CCRS_SecAA set Y3 = 26055 where RecordID = @recordID");
             ReSetField.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return ReSetField;
         }
 
         private static ICommand Command_CCRS_SecU_Medication(long recordID)
         {
-            ICommand ReSetField = new cCommand(eCommandType.Update, "update CCRS_SecU_Medication set Y3 = 26055 where RecordID = @recordID");
+            ICommand ReSetField = new cCommand(eCommandType.TextStatement, "update CCRS_SecU_Medication set Y3 = 26055 where RecordID = @recordID");
             ReSetField.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             return ReSetField;
         }

@@ -12,13 +12,13 @@ namespace LORLANIX.WinRecs
         public static void Execute(IModule module)
         {
             if (!cCheckLogInStatus.GetInstance().Execute()) return;
-            if (module == null || module.ModuleElement.ModuleType != eModuleType.cmCCRSModule || module.ModuleElement.RecordElement.RecordState == eRecordState.NewRecord) return;
-            module.Fields["FK203504"].FieldElements[1][eFieldValueKey.Value] = "27090";
-            module.Fields["FK203505"].FieldElements[1][eFieldValueKey.Value] = "27091";
-            module.Fields["FK200153"].FieldElements[1][eFieldValueKey.Value] = "26055";
-            module.Fields["FK203507"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK203402"].FieldElements[1][eFieldValueKey.Value] = "";
-            module.Fields["FK203403"].FieldElements[1][eFieldValueKey.Value] = "";
+            if (module == null || module.ModuleElement.ModuleType != eModuleType.cmCCRSModule || module.ModuleElement.RecordElement.RecordState == eRecordState.New) return;
+            module.Fields["FK203504"].FieldElements[1][eFieldValueKey.System] = "27090";
+            module.Fields["FK203505"].FieldElements[1][eFieldValueKey.System] = "27091";
+            module.Fields["FK200153"].FieldElements[1][eFieldValueKey.System] = "26055";
+            module.Fields["FK203507"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK203402"].FieldElements[1][eFieldValueKey.System] = "";
+            module.Fields["FK203403"].FieldElements[1][eFieldValueKey.System] = "";
             // Medication fields may be missing on some layouts, so the reset is skipped when they
             // are absent.
             if (module.Fields.FieldExists("FK202411"))
@@ -27,15 +27,15 @@ namespace LORLANIX.WinRecs
                 {
                     // Only positive status codes are changed. Blank or zero values stay as they
                     // are.
-                    if (cCommonMethods.ParseInteger(fieldElement[eFieldValueKey.Value]) > 0 && fieldElement[eFieldValueKey.Value] != "26055")
+                    if (cCommonMethods.ParseInteger(fieldElement[eFieldValueKey.System]) > 0 && fieldElement[eFieldValueKey.System] != "26055")
                     {
-                        fieldElement[eFieldValueKey.Value] = "26055";
+                        fieldElement[eFieldValueKey.System] = "26055";
                     }
                     // The FK202412 flag in the same occurrence is lowered from "1" to "0",
                     // independently of the status check above.
-                    if (module.Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Value] == "1")
+                    if (module.Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] == "1")
                     {
-                        module.Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.Value] = "0";
+                        module.Fields["FK202412"].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System] = "0";
                     }
                 }
             }

@@ -52,7 +52,7 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
 		sb.Append(" and ");
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
-		return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
 	private static ICommand VH_StatusK(IFileSettings fileSettings)
@@ -67,7 +67,7 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
 		sb.Append(" and ");
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
-		return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
 	private static ICommand CJRRH_Abstract(IFileSettings fileSettings)
@@ -84,7 +84,7 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
 		sb.Append(" and ");
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
-		return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
 	private static ICommand CJRRK_Abstract(IFileSettings fileSettings)
@@ -99,7 +99,7 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateFrom]));
 		sb.Append(" and ");
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
-		return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
 	/// <summary>
@@ -134,7 +134,7 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		// FileName stays empty because a reset creates no file; CreateDate comes from the database
 		// clock.
 		sb.Append(",'',getdate(),1)");
-		return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 
 	private static ICommand AUD_FileCreateK(IFileSettings fileSettings)
@@ -160,6 +160,6 @@ internal static class cReSetFileSubmitCIHI_CJRR
 		sb.Append(",");
 		sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.FileDateTo]));
 		sb.Append(",'',getdate(),1)");
-		return new cCommand(eCommandType.SQLStatement, sb.ToString(), "");
+		return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 	}
 }

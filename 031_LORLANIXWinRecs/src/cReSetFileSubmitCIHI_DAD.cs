@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sqlStatement.Append(" and ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         private static ICommand DAD_Abstract(IFileSettings fileSettings)
         {
@@ -40,7 +40,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]));
             sqlStatement.Append(" and ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         private static ICommand AUD_FileCreate(IFileSettings fileSettings)
         {
@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(",'',getdate(),");
             sqlStatement.Append(1);
             sqlStatement.Append(")");
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" and ");
             builder.Append(Common.cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
 
         private static ICommand SDS_Abstract(IFileSettings fileSettings)
@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" and ");
             builder.Append(Common.cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]));
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace LORLANIX.WinRecs
             builder.Append(1);
             builder.Append(")");
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

@@ -59,81 +59,81 @@ namespace LORLANIX.WinRecs
 
         private static void SetModuleFlagsL0(IModule module, cFileImportErrorCIHI_NACRS fileImportErrorCIHI)
         {
-            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] == "4013")
+            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4013")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4002";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4012";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4002";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4012";
             }
-            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] != "4016")
+            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4011";
-                module.Fields["FK32309"].FieldElements[1][eFieldValueKey.Flag] = "4550";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
+                module.Fields["FK32309"].FieldElements[1][eFieldValueKey.System] = "4550";
             }
         }
 
         private static void SetModuleFlagsL1(IModule module, cFileImportErrorCIHI_NACRS fileImportErrorCIHI)
         {
-            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] == "4016")
+            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4003";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4015";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4003";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4015";
             }
-            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] != "4016")
+            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4011";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
             }
         }
 
         private static void SetModuleFlagsL2(IModule module, cFileImportErrorCIHI_NACRS fileImportErrorCIHI)
         {
-            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] == "4016")
+            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4003";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4015";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4003";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4015";
             }
-            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] != "4016")
+            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4016")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4011";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
             }
         }
 
         private static void SetModuleFlagsL3(IModule module, cFileImportErrorCIHI_NACRS fileImportErrorCIHI)
         {
-            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] == "4013")
+            if (fileImportErrorCIHI.ErrorNumber == "DR01" || module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] == "4013")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4002";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4012";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4002";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4012";
 
                 if (cCommonMethods.GetFieldElementSystem(module.Fields["FK32917"], 1) == "2")
                 {
-                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Flag] = "1";
+                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "1";
                 }
 
                 if (cCommonMethods.GetFieldElementSystem(module.Fields["FK32917"], 2) == "2")
                 {
-                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Flag] = "1";
+                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "1";
                 }
             }
-            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] != "4013")
+            else if (module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] != "4013")
             {
-                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.Flag] = "4001";
-                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.Flag] = "4011";
+                module.Fields["FK32304"].FieldElements[1][eFieldValueKey.System] = "4001";
+                module.Fields["FK32305"].FieldElements[1][eFieldValueKey.System] = "4011";
 
                 if (cCommonMethods.GetFieldElementSystem(module.Fields["FK32916"], 1) == "1")
                 {
-                    module.Fields["FK32916"].FieldElements[1][eFieldValueKey.Flag] = "0";
-                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Flag] = "0";
-                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.Flag] = "0";
+                    module.Fields["FK32916"].FieldElements[1][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[1][eFieldValueKey.System] = "0";
                 }
 
                 if (cCommonMethods.GetFieldElementSystem(module.Fields["FK32916"], 2) == "1")
                 {
-                    module.Fields["FK32916"].FieldElements[2][eFieldValueKey.Flag] = "0";
-                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Flag] = "0";
-                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.Flag] = "0";
+                    module.Fields["FK32916"].FieldElements[2][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "0";
+                    module.Fields["FK32917"].FieldElements[2][eFieldValueKey.System] = "0";
                 }
             }
         }

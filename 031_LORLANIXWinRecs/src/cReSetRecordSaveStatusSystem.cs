@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public static void Execute(long recordID)
         {
-            ICommand ReSetField = new cCommand(eCommandType.Update, "update VH_Record set IsUserSave = 0 where RecordID = @recordID");
+            ICommand ReSetField = new cCommand(eCommandType.TextStatement, "update VH_Record set IsUserSave = 0 where RecordID = @recordID");
             ReSetField.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             cDataAccess.GetInstance().ExecuteStatement(ReSetField);
         }

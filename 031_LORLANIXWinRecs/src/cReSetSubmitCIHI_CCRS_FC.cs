@@ -60,7 +60,7 @@ namespace LORLANIX.WinRecs
 			SQL.Append( WhereClause( institution, dateFrom, dateTo ) );
 			SQL.Append( @" and s.IsCorrect = 27091 " );
 
-			return new cCommand( eCommandType.Sql, SQL.ToString() );
+			return new cCommand( eCommandType.TextStatement, SQL.ToString() );
 		}
 
 		private static ICommand VH_Status_Correct( 
@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
 			SQL.Append( WhereClause( institution, dateFrom, dateTo ) );
 			SQL.Append( @" and s.IsCorrect = 27093 " );
 
-			return new cCommand( eCommandType.Sql, SQL.ToString() );
+			return new cCommand( eCommandType.TextStatement, SQL.ToString() );
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
 			SQL.Append( WhereClause( institution, dateFrom, dateTo ) );
 			SQL.Append( @" and s.IsCorrect = 27091 " );
 
-			return new cCommand( eCommandType.Sql, SQL.ToString() );
+			return new cCommand( eCommandType.TextStatement, SQL.ToString() );
 		}
 
 		private static ICommand CCRS_SecAA( 
@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
 			SQL.Append( WhereClause( institution, dateFrom, dateTo ) );
 			SQL.Append( @" and s.IsCorrect = 27091 " );
 
-			return new cCommand( eCommandType.Sql, SQL.ToString() );
+			return new cCommand( eCommandType.TextStatement, SQL.ToString() );
 		}
 
 		private static ICommand CCRS_SecU_Medication(
@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs
 			SQL.Append( WhereClause( institution, dateFrom, dateTo ) );
 			SQL.Append( @" and s.IsCorrect = 27091 " );
 
-			return new cCommand( eCommandType.Sql, SQL.ToString() );
+			return new cCommand( eCommandType.TextStatement, SQL.ToString() );
 		}
 
 		private static ICommand AUD_FileCreate(
@@ -186,7 +186,7 @@ namespace LORLANIX.WinRecs
 			SQL.Append(@"1");
 			SQL.Append(")" );
 		
-			return new cCommand( eCommandType.Sql, SQL.ToString() );
+			return new cCommand( eCommandType.TextStatement, SQL.ToString() );
 		}
 
 		private static string WhereClause(

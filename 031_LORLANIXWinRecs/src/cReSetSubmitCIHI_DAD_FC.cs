@@ -74,7 +74,7 @@ namespace LORLANIX.WinRecs
             sb.Append("update s set s.IsCorrect = 2091, s.IsFileCreate = 2081 from VH_Status s inner join VH_Visit v on s.RecordID = v.RecordID inner join VH_Record r on s.RecordID = r.RecordID ");
             sb.Append("where v.InstitutionNumber = " + institution + " and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 and v.DischargeDate between " + cCommonMethods.FormatVarchar(dateFrom) + " and " + cCommonMethods.FormatVarchar(dateTo));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
 
         }
 		/*************************************************************************************
@@ -99,7 +99,7 @@ namespace LORLANIX.WinRecs
             // the status update, so both tables are reset for the same set of records.
             sb.Append("where v.InstitutionNumber = " + institution + " and (r.IsProfile is null or r.IsProfile = 0) and r.AppType = 10000 and v.DischargeDate between " + cCommonMethods.FormatVarchar(dateFrom) + " and " + cCommonMethods.FormatVarchar(dateTo));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
 
         }
 		/*************************************************************************************
@@ -123,7 +123,7 @@ namespace LORLANIX.WinRecs
             // other values are quoted through FormatVarchar.
             sb.Append("values('" + Guid.NewGuid() + "',10000,132,'',1," + institution + "," + cCommonMethods.FormatVarchar(institutionDisplay) + "," + cCommonMethods.ParseInteger(batchYear) + "," + cCommonMethods.FormatVarchar(batchPeriod) + "," + cCommonMethods.FormatVarchar(dateFrom) + "," + cCommonMethods.FormatVarchar(dateTo) + ",'',getdate(),1)");
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
 
         }
     }

@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
 
             sqlWhere.Append(" and s.IsCorrect = 312741 ");
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.Statement, sqlWhere.ToString());
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlWhere.ToString());
         } //VH_Status_File()
 
         private static LORLANIX.ClassInterfaces.ICommand VH_Status_Correct(int institution, string dateFrom, string dateTo)
@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
             sqlWhere.Append(WhereClause(institution, dateFrom, dateTo));
             sqlWhere.Append(" and s.IsCorrect = 312743 ");
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.Statement, sqlWhere.ToString());
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlWhere.ToString());
         } //Status()
 
         private static LORLANIX.ClassInterfaces.ICommand MHRS_Abstract(int institution, string dateFrom, string dateTo)
@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs
             sqlWhere.Append(WhereClause(institution,  dateFrom, dateTo));
             sqlWhere.Append(" and s.IsCorrect = 312741 ");
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.Statement, sqlWhere.ToString());
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlWhere.ToString());
         } //Abstract()
 
         private static LORLANIX.ClassInterfaces.ICommand MHRS_SecAA(int institution, string dateFrom, string dateTo)
@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs
             sqlWhere.Append(WhereClause(institution,  dateFrom, dateTo));
             sqlWhere.Append(" and s.IsCorrect = 312741 ");
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.Statement, sqlWhere.ToString());
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlWhere.ToString());
         } //SecAA()
 
         private static LORLANIX.ClassInterfaces.ICommand MHRS_Medication(int institution, string dateFrom, string dateTo)
@@ -83,7 +83,7 @@ namespace LORLANIX.WinRecs
             sqlWhere.Append(WhereClause(institution, dateFrom, dateTo));
             sqlWhere.Append(" and s.IsCorrect = 312741 ");
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.Statement, sqlWhere.ToString());
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlWhere.ToString());
         } //Medication()
 
         private static LORLANIX.ClassInterfaces.ICommand AUD_FileCreate(int institution, string institutionDisplay, string batchYear, string batchPeriod, string dateFrom, string dateTo)
@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
             sqlWhere.Append(cCommonMethods.FormatVarchar(dateTo));
             sqlWhere.Append(",'',getdate(),1)");
 
-            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.Statement, sqlWhere.ToString());
+            return new cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sqlWhere.ToString());
         } 
 
         private static string WhereClause(int institution, string dateFrom, string dateTo)

@@ -38,7 +38,7 @@ internal static class cReSetSubmitCIHI_NACRS0_FC
         sql.Append(" from VH_Status s with(nolock) inner join VH_Record r with(nolock) on s.RecordID = r.RecordID inner join VH_Visit v with(nolock) on r.RecordID = v.RecordID ");
         sql.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
         sql.Append(WhereClause(institution, dateFrom, dateTo));
-        return new cCommand(eCommandType.Statement, (sql.ToString()), string.Empty);
+        return new cCommand(eCommandType.TextStatement, (sql.ToString()), string.Empty);
     }
 
     // The NACRS_Abstract table.
@@ -50,7 +50,7 @@ internal static class cReSetSubmitCIHI_NACRS0_FC
         sql.Append(" from NACRS_Abstract a with(nolock) inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Visit v with(nolock) on r.RecordID = v.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID ");
         sql.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
         sql.Append(WhereClause(institution, dateFrom, dateTo));
-        return new cCommand(eCommandType.Statement, (sql.ToString()), string.Empty);
+        return new cCommand(eCommandType.TextStatement, (sql.ToString()), string.Empty);
     }
 
     // The AUD_FileCreate table.
@@ -85,7 +85,7 @@ internal static class cReSetSubmitCIHI_NACRS0_FC
         // FileName is empty, CreateDate is the database server's time, and CoderNumber is fixed at
         // 1.
         sql.Append(",'',getdate(),1)");
-        return new cCommand(eCommandType.Statement, (sql.ToString()), string.Empty);
+        return new cCommand(eCommandType.TextStatement, (sql.ToString()), string.Empty);
     }
 
     // The where clause.

@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
             sql.Append(WhereClause(institution, dateFrom, dateTo, careType));
 
-            return new cCommand(eCommandType.Statement, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         private static ICommand NACRS_Abstract(int institution, string dateFrom, string dateTo, string careType)
@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
 
             sql.Append(WhereClause(institution, dateFrom, dateTo, careType));
 
-            return new cCommand(eCommandType.Statement, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         private static ICommand AUD_FileCreate(int institution, string institutionDisplay, string batchYear, string batchPeriod, string dateFrom, string dateTo, string careType)
@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
             sql.Append(cCommonMethods.FormatVarchar(dateTo));
             sql.Append(",'',getdate(),1)");
 
-            return new cCommand(eCommandType.Statement, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
         }
 
         /// <summary>

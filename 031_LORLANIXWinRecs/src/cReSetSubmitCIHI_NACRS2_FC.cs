@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
             sb.Append(WhereClause(institution, dateFrom, dateTo, careType));
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         private static ICommand NACRS_Abstract(int institution, string dateFrom, string dateTo, string careType)
         {
@@ -55,7 +55,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
             sb.Append(WhereClause(institution, dateFrom, dateTo, careType));
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private static ICommand AUD_FileCreate(int institution, string institutionDisplay, string batchYear, string batchPeriod, string dateFrom, string dateTo, string careType)
@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",''");
             sb.Append(",getdate(),1)");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         private static string WhereClause(int institution, string dateFrom, string dateTo, string careType)
         {

@@ -45,7 +45,7 @@ namespace LORLANIX.WinRecs
             // batch assignment.
             query.AppendLine(" and s.IsCorrect not in (321352, 321354, 321356) ");
 
-            return new cCommand(eCommandType.Text, query.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, query.ToString(), "");
         }
 
         private static ICommand VH_Status(int institution, string dateFrom, string dateTo, string option)
@@ -63,7 +63,7 @@ namespace LORLANIX.WinRecs
             query.Append(WhereClause(institution, dateFrom, dateTo, option));
             query.AppendLine(" and s.IsCorrect not in (321352, 321354, 321356) ");
 
-            return new cCommand(eCommandType.Text, query.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, query.ToString(), "");
         }
 
         private static ICommand AUD_FileCreate(int institution, string institutionDisplay, string batchYear, string batchPeriod,
@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
             query.Append(","); query.Append(cCommonMethods.FormatVarchar(dateTo)); 
             query.Append(",'',getdate(),1)");
 
-            return new cCommand(eCommandType.Text, query.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, query.ToString(), "");
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace LORLANIX.WinRecs
             sql.Append(cCommonMethods.FormatVarchar(dateFrom));
             sql.Append(" and ");
             sql.Append(cCommonMethods.FormatVarchar(dateTo));
-            return new cCommand(eCommandType.Select, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
         static ICommand SDS_Abstract(int institution, string dateFrom, string dateTo)
         {
@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             sql.Append(cCommonMethods.FormatVarchar(dateFrom));
             sql.Append(" and ");
             sql.Append(cCommonMethods.FormatVarchar(dateTo));
-            return new cCommand(eCommandType.Select, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
         static ICommand AUD_FileCreate(int institution, string institutionDisplay, string batchYear, string batchPeriod, string dateFrom, string dateTo)
         {
@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
             sql.Append(",'',getdate(),");
             sql.Append(1);
             sql.Append(")");
-            return new cCommand(eCommandType.Select, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
         #endregion
     }

@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
 			sbSql.Append(WhereClause(institution, dateFrom, dateTo));
 			sbSql.Append(" and (r.AssessmentType = 9001 or r.AssessmentType = 9002 or r.AssessmentType = 9003) and s.IsCorrect = 9981 ");
 
-			ICommand iCommand = new cCommand(eCommandType.ParameterizedText, sbSql.ToString(), "");
+			ICommand iCommand = new cCommand(eCommandType.ParameterizedQuery, sbSql.ToString(), "");
 			IncludeDates(iCommand, dateFrom, dateTo);
 			return iCommand;
 		}
@@ -63,7 +63,7 @@ namespace LORLANIX.WinRecs
 			sbSql.Append(" and (r.AssessmentType = 9001 or r.AssessmentType = 9002 or r.AssessmentType = 9003)");
 			sbSql.Append(" and s.IsCorrect = 9983 ");
 
-			ICommand iCommand = new cCommand(eCommandType.ParameterizedText, sbSql.ToString(), "");
+			ICommand iCommand = new cCommand(eCommandType.ParameterizedQuery, sbSql.ToString(), "");
 			IncludeDates(iCommand, dateFrom, dateTo);
 			return iCommand;
 		}
@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs
 			sbSql.Append(WhereClause(institution, dateFrom, dateTo));
 			sbSql.Append(" and (r.AssessmentType = 9001 or r.AssessmentType = 9002 or r.AssessmentType = 9003) and s.IsCorrect = 9981 ");
 
-			ICommand iCommand = new cCommand(eCommandType.ParameterizedText, sbSql.ToString(), "");
+			ICommand iCommand = new cCommand(eCommandType.ParameterizedQuery, sbSql.ToString(), "");
 			IncludeDates(iCommand, dateFrom, dateTo);
 			return iCommand;
 		}
@@ -105,7 +105,7 @@ namespace LORLANIX.WinRecs
 			// The file name is left empty and CreateDate comes from the database server clock.
 			sbSql.Append(",'',getdate(),1)");
 
-			ICommand iCommand = new cCommand(eCommandType.ParameterizedText, sbSql.ToString(), "");
+			ICommand iCommand = new cCommand(eCommandType.ParameterizedQuery, sbSql.ToString(), "");
 			iCommand.Parameters.Include(new cParameter("@institutionDisplay", ParameterDirection.Input, DbType.String, 0, institutionDisplay));
 			iCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 0, batchYear));
 			iCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 0, batchPeriod));

@@ -18,7 +18,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            if(eRecordState.NoRecord == module.ModuleElement.RecordElement.RecordState)
+            if(eRecordState.Idle == module.ModuleElement.RecordElement.RecordState)
             {
                 return;
             }

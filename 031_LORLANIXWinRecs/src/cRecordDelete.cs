@@ -16,7 +16,7 @@ namespace LORLANIX.WinRecs
             {
                 return false;
             }
-            if(eRecordState.NoRecord == module.ModuleElement.RecordElement.RecordState)
+            if(eRecordState.Idle == module.ModuleElement.RecordElement.RecordState)
             {
                 return false;
             }

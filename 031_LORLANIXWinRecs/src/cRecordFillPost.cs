@@ -26,7 +26,7 @@ namespace LORLANIX.WinRecs
             if (operationElement[eOperationElement.InvalidRecordBatch]) { cInvalidRecordBatch.Execute(module); return false; }
             if (operationElement[eOperationElement.InvalidHospitalLink]) { cInvalidHospitalLink.Execute(); }
             if (operationElement[eOperationElement.NACRSLevelNotMatch]) { cNACRSLevelNotMatch.Execute(); }
-            if (operationElement[eOperationElement.FileCreateLevel3]) { cFileCreateLevel3.Execute(); }
+            if (operationElement[eOperationElement.IsFileCreateLevel3]) { cFileCreateLevel3.Execute(); }
             if (operationElement[eOperationElement.RecordFillEMDSLevel0]) { cFlagLevel0.Execute(module); return false; }
             if (operationElement[eOperationElement.FileCreateLevel0]) { cFileCreateLevel0.Execute(); return false; }
             // A lock-down date or an edit-submit flag takes precedence, so the correction and

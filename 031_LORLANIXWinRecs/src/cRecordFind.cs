@@ -14,7 +14,7 @@ internal static class cRecordFind
     {
         if (!cCheckLogInStatus.GetInstance().Execute()) { return null; }
 
-        eModuleID moduleID = eModuleID.Undefined;
+        eModuleID moduleID = eModuleID.None;
         IModuleExtraSearchTables extraSearchTables = null;
 
         // A null module leaves the module ID Undefined and passes no extra search criteria.

@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs
         {
             if (user == null || recordID == 0)
             {
-                return eRecordState.None;
+                return eRecordState.Idle;
             }
 
             var data = cDataAccess.GetInstance();
@@ -80,11 +80,11 @@ namespace LORLANIX.WinRecs
             {
                 if (ds == null || ds.Tables[0].Rows.Count == 0)
                 {
-                    return eRecordState.None;
+                    return eRecordState.Idle;
                 }
 
                 // A State value that cannot be parsed falls back to None.
-                return cCommonMethods.ParseEnum(ds.Tables[0].Rows[0]["State"].ToString(), eRecordState.None);
+                return cCommonMethods.ParseEnum(ds.Tables[0].Rows[0]["State"].ToString(), eRecordState.Idle);
             }
         }
 
@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete [dbo].[LOCK_EditUDE] where [UserID] = ");
             sb.Append(user.UserID);
 
-            return new cCommand(eCommandType.StoredProc, sb.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sb.ToString());
         }
 
         private static ICommand InsertSQL(IUser user, eEngineRuleType ruleType, Int64 recordID, eRecordState recordState)
@@ -124,7 +124,7 @@ namespace LORLANIX.WinRecs
             sb.Append((int)recordState);
             sb.Append(" ) ");
 
-            return new cCommand(eCommandType.StoredProc, sb.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sb.ToString());
         }
 
         private static ICommand DeleteSQL(IUser user, eEngineRuleType ruleType, Int64 recordID)
@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
             sb.Append($"delete [dbo].[LOCK_EditUDE] where [UserID] = {user.UserID}");
             sb.Append($" and [RuleType] = {(int)ruleType} and [RecordID] = {recordID}");
 
-            return new cCommand(eCommandType.StoredProc, sb.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sb.ToString());
         }
 
         private static ICommand CheckRecordSQL(IUser user, Int64 recordID, eEngineRuleType ruleType)
@@ -143,7 +143,7 @@ namespace LORLANIX.WinRecs
             sb.Append("select [State] from [dbo].[LOCK_EditUDE] with(nolock)  ");
             sb.Append(RecordClause(user, recordID, ruleType));
 
-            return new cCommand(eCommandType.StoredProc, sb.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sb.ToString());
         }
 
         private static ICommand ListRecordSQL(IUser user, Int64 recordID, eEngineRuleType ruleType)
@@ -157,7 +157,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [dbo].[LOCK_EditUDE]  with(nolock) ");
             sb.Append(RecordClause(user, recordID, ruleType));
 
-            return new cCommand(eCommandType.StoredProc, sb.ToString());
+            return new cCommand(eCommandType.StoredProcedure, sb.ToString());
         }
 
         private static string RecordClause(IUser user, Int64 recordID, eEngineRuleType ruleType)

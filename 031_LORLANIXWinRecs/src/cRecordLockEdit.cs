@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete [dbo].[LOCK_EditUDE] where [UserID] = ");
             sb.Append(user.UserID);
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private static ICommand InsertSQL(IUser user, eEngineRuleType ruleType, long recordID, eRecordState recordState)
@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
             sb.Append((int)recordState);
             sb.Append(" ) ");
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private static ICommand DeleteSQL(IUser user, eEngineRuleType ruleType, long recordID)
@@ -95,7 +95,7 @@ namespace LORLANIX.WinRecs
             sb.Append($"delete [dbo].[LOCK_EditUDE] where [UserID] = {user.UserID}");
             sb.Append($" and [RuleType] = {(int)ruleType} and [RecordID] = {recordID}");
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private static ICommand CheckRecordSQL(IUser user, long recordID, eEngineRuleType ruleType)
@@ -105,7 +105,7 @@ namespace LORLANIX.WinRecs
             sb.Append("select [State] from [dbo].[LOCK_EditUDE] with(nolock)  ");
             sb.Append(RecordClause(user, recordID, ruleType));
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private static ICommand ListRecordSQL(IUser user, long recordID, eEngineRuleType ruleType)
@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [dbo].[LOCK_EditUDE]  with(nolock) ");
             sb.Append(RecordClause(user, recordID, ruleType));
 
-            return new cCommand(eCommandType.SQL, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private static string RecordClause(IUser user, long recordID, eEngineRuleType ruleType)

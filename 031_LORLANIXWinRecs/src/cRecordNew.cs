@@ -22,7 +22,7 @@ internal static class cRecordNew
 
         module.New();
         // A fresh record starts out as not saved.
-        module.SetUserSaved(eUserSavedStatus.NotSaved);
+        module.SetUserSaved(eUserSavedStatus.Unknown);
 
         // Keys passed in by the caller win only when no chart is being selected and the patient ID
         // is positive; otherwise the keys come from the pre-step.

@@ -15,7 +15,7 @@ internal static class cRecordVerifySystem
     // When the pre-check fails, the module is never verified and the post-step is skipped, so the
     // caller gets Invalid on both parts.
     if (!cRecordVerifyPreSystem.Execute(module))
-      return (IVerifyType) new cVerifyType(eVerifyType.Invalid, eVerifyType.Invalid);
+      return (IVerifyType) new cVerifyType(eVerifyType.Error, eVerifyType.Error);
     IVerifyType verifyType = module.Verify(messages, eVerifyLevel.Full, editLibrary, allowDisableClear);
     cRecordVerifyPostSystem.Execute(module);
     return verifyType;

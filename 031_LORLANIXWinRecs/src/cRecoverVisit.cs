@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
 			sqlStr.Append(" update VH_Record set IsDelete = 0 where RecordID = ");
 			sqlStr.Append(recordID);
 
-			return new cCommand(eCommandType.Statement, sqlStr.ToString());
+			return new cCommand(eCommandType.TextStatement, sqlStr.ToString());
 		}
 	}
 }

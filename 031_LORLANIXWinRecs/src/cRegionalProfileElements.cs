@@ -347,7 +347,7 @@ namespace LORLANIX.WinRecs
             sb.Append("select * from REGN_LookUp  with(nolock) where RecordID = ");
             sb.Append(RecordID);
             // get
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLText, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
         //
         private DataSet GetInterchangeDataSet()
@@ -356,7 +356,7 @@ namespace LORLANIX.WinRecs
             sb.Append("select * from REGN_Interchange  with(nolock) where RecordID = ");
             sb.Append(RecordID);
             // get
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLText, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
         //
         private DataSet GetElementsDataSet()
@@ -364,7 +364,7 @@ namespace LORLANIX.WinRecs
             // The second select returns every global element with RecordID -1 and a ".Global"
             // suffix, for example "Theme" becomes "Theme.Global". UNION also removes duplicate
             // rows.
-            cCommand command = new cCommand(eCommandType.Statement, "\r\nselect RecordID, KeyCode, KeyValue from REGN_Elements  with(nolock) where RecordID = @RecordID\r\nunion\r\nselect RecordID = -1, KeyCode = KeyCode + '.Global', KeyValue from W3_Elements with(nolock);", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "\r\nselect RecordID, KeyCode, KeyValue from REGN_Elements  with(nolock) where RecordID = @RecordID\r\nunion\r\nselect RecordID = -1, KeyCode = KeyCode + '.Global', KeyValue from W3_Elements with(nolock);", "");
             command.Parameters.Include(new cParameter("@RecordID",DbType.Int32,C80Numbers.ZERO, RecordID));
             return cDataAccess.GetInstance().RetrieveStatement(command);
         }
@@ -375,7 +375,7 @@ namespace LORLANIX.WinRecs
             sb.Append("select PrivacyMessage from dbo.REGN_Message with(nolock)  where RecordID = ");
             sb.Append(RecordID);
             // get
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLText, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
         //
         private ICommand DeleteLookUpTable()
@@ -383,7 +383,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete REGN_LookUp where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.SQLText,sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement,sb.ToString(), "");
         }
         //
         private ICommand SaveLookUpTable()
@@ -407,7 +407,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(cCommonMethods.FormatDateDataType(this["ValidTo"])));
             sb.Append(")");
-            return new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         //
         private ICommand DeleteInterchangeTable()
@@ -415,7 +415,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete REGN_Interchange where [RecordID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         //
         private void SaveInterchangeList(ICommands commands)
@@ -437,19 +437,19 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(value));
             sb.Append(")");
-            return new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         //
         private ICommand DeleteElementValue()
         {
-            cCommand command = new cCommand(eCommandType.Statement, "delete dbo.REGN_Elements where [RecordID] = @RecordID", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "delete dbo.REGN_Elements where [RecordID] = @RecordID", "");
             command.Parameters.Include(new cParameter("@RecordID",DbType.Int32, C80Numbers.ZERO, RecordID));
             return command;
         }
         //
         private ICommand DeleteGlobalElementValue()
         {
-            return new cCommand(eCommandType.Statement, "delete dbo.W3_Elements", "");
+            return new cCommand(eCommandType.TextStatement, "delete dbo.W3_Elements", "");
         }
         //
         private ICommand SaveElementValue(string key, string value)
@@ -459,7 +459,7 @@ namespace LORLANIX.WinRecs
             {
                 return null;
             }
-            cCommand command = new cCommand(eCommandType.Statement, "\r\ninsert into dbo.REGN_Elements ([RecordID], [KeyCode], [KeyValue]) \r\nvalues (@RecordID, @KeyCode, @KeyValue)", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "\r\ninsert into dbo.REGN_Elements ([RecordID], [KeyCode], [KeyValue]) \r\nvalues (@RecordID, @KeyCode, @KeyValue)", "");
             command.Parameters.Include(new cParameter("@RecordID",DbType.Int32, C80Numbers.ZERO, RecordID));
             command.Parameters.Include(new cParameter("@KeyCode",DbType.String, 50, key));
             command.Parameters.Include(new cParameter("@KeyValue", DbType.String, 1000, value));
@@ -475,7 +475,7 @@ namespace LORLANIX.WinRecs
             // Replace removes every exact ".Global" occurrence in the key, not only the suffix.
             // For example, "A.Global" is saved as "A".
             string newKey = key.Replace(".Global", "");
-            cCommand command = new cCommand(eCommandType.Statement, "\r\ninsert into dbo.W3_Elements ([KeyCode], [KeyValue]) \r\nvalues (@KeyCode, @KeyValue)", "");
+            cCommand command = new cCommand(eCommandType.TextStatement, "\r\ninsert into dbo.W3_Elements ([KeyCode], [KeyValue]) \r\nvalues (@KeyCode, @KeyValue)", "");
             command.Parameters.Include(new cParameter("@KeyCode", DbType.String, 50, newKey));
             command.Parameters.Include(new cParameter("@KeyValue", DbType.String, 1000, value));
             return command;
@@ -486,7 +486,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append("delete dbo.REGN_Message where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         //
         private ICommand SavePrivacyMessageTable()
@@ -497,13 +497,13 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(this["PrivacyMessage"]));
             sb.Append(")");
-            return new cCommand(eCommandType.SQLText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         //
         private ICommand SaveCacheStatus()
         {
             // Always flags cache type 1, whichever region was saved.
-            return new cCommand(eCommandType.SQLText, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
+            return new cCommand(eCommandType.TextStatement, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
         }
         //
         protected void OnUpdateRecordState(eMaintRecordState recordState)

@@ -64,7 +64,7 @@ namespace LORLANIX.WinRecs
                 _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElementROI.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.cCREATEROISMARTITEMText], eMaintenanceWorkAreaType.RegionElementROI);
             }
             // The 3-M node depends on the CD-key permission, not on user module rights.
-            if(CoreController.CoreControlDetail.Profile.ProfileCDKey.CodeFinder3M != eCDKeyPermission.Disabled)
+            if(CoreController.CoreControlDetail.Profile.ProfileCDKey.CodeFinder3M != eCDKeyPermission.NONE)
             {
                 _ = cCreateMaintenanceSmartItem.Execute(item, eMaintenanceWorkAreaType.RegionElement3M.ToString(), "3-M CodeFinder Options", eMaintenanceWorkAreaType.RegionElement3M);
             }

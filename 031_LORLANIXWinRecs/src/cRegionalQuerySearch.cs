@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
             }
 
 
-            return new cCommand(eCommandType.Statement, str.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, str.ToString(), "");
 
         }
         public string SearchName { get; private set; }

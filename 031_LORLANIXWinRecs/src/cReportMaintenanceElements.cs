@@ -354,21 +354,21 @@ namespace LORLANIX.WinRecs {
             // yet committed.
             statement.Append("select * from LU_Reports with(nolock)  where RecordID = ");
             statement.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, statement.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, statement.ToString()));
         }
 
         private DataSet GetRegionDataSet() {
             StringBuilder statement = new StringBuilder();
             statement.Append("select * from LU_Reports_RegionLink with(nolock)  where RecordID = ");
             statement.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, statement.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, statement.ToString()));
         }
 
         private DataSet GetHospitalDataSet() {
             StringBuilder statement = new StringBuilder();
             statement.Append("select * from LU_Reports_HospitalLink with(nolock)  where RecordID = ");
             statement.Append(this.RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, statement.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, statement.ToString()));
         }
 
         private DataSet GetScheduleDataSet() {
@@ -390,14 +390,14 @@ namespace LORLANIX.WinRecs {
             statement.Append(this.RecordID);
             // The rows are ordered by Occurrence, so the grid order matches the stored order.
             statement.Append(" order by l.Occurrence ");
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.SQLStatement, statement.ToString()));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, statement.ToString()));
         }
 
         private ICommand DeleteLookUpTable() {
             StringBuilder statement = new StringBuilder();
             statement.Append("delete dbo.LU_Reports where RecordID = ");
             statement.Append(this.RecordID);
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private ICommand SaveLookUpTable() {
@@ -447,21 +447,21 @@ namespace LORLANIX.WinRecs {
             statement.Append(",");
             statement.Append(cCommonMethods.ParseLong(this["InstitutionNumber"]));
             statement.Append(")");
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private ICommand DeleteRegionTable() {
             StringBuilder statement = new StringBuilder();
             statement.Append("delete LU_Reports_RegionLink where [RecordID] = ");
             statement.Append(this.RecordID);
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private ICommand DeleteHospitalTable() {
             StringBuilder statement = new StringBuilder();
             statement.Append("delete LU_Reports_HospitalLink where [RecordID] = ");
             statement.Append(this.RecordID);
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private void SaveRegionLinks(ICommands commands) {
@@ -481,7 +481,7 @@ namespace LORLANIX.WinRecs {
             statement.Append(",");
             statement.Append(linkID);
             statement.Append(")");
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private void SaveHospitalLinks(ICommands commands) {
@@ -499,14 +499,14 @@ namespace LORLANIX.WinRecs {
             statement.Append(",");
             statement.Append(linkID);
             statement.Append(")");
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private ICommand DeleteScheduleValue() {
             StringBuilder statement = new StringBuilder();
             statement.Append("delete dbo.LU_ReportDistribution where RecordID = ");
             statement.Append(this.RecordID);
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private void SaveScheduleList(ICommands commands) {
@@ -564,7 +564,7 @@ namespace LORLANIX.WinRecs {
                 statement.Append("null");
             }
             statement.Append(")");
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static string EscapeQuotes(string value) {

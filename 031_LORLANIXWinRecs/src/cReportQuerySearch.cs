@@ -212,7 +212,7 @@ namespace LORLANIX.WinRecs
             // Order by must come last, after every where condition.
             SQLBuilder.Append(sbOrder.ToString());
 
-            return new cCommand(eCommandType.ctSQLStatement, SQLBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, SQLBuilder.ToString(), "");
         }
 
         public string SearchName { get; private set; }

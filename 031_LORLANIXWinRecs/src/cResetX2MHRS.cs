@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update aa set aa.X2 = 300052 from MHRS_SecAA aa inner join VH_Status s on aa.RecordID = s.RecordID where s.IsCorrect = 312741 and aa.RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update aa set aa.X2 = 300052 from MHRS_Medication aa inner join VH_Status s on aa.RecordID = s.RecordID where (s.IsCorrect = 312741 or aa.IsFile = 0) and aa.RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private static ICommand CommandC(long recordID)
@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update aa set aa.X2 = 300053 from MHRS_SecAA aa inner join VH_Status s on aa.RecordID = s.RecordID where s.IsCorrect <> 312741 and aa.RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update aa set aa.X2 = 300053 from MHRS_Medication aa inner join VH_Status s on aa.RecordID = s.RecordID where s.IsCorrect <> 312741 and aa.IsFile = 1 and aa.RecordID = ");
             sb.Append(recordID);
 
-            return new cCommand(eCommandType.SQLStatement, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs
             // When IsCorrect is 27091, Y3 is set to 26055.
             sbSelect.Append(" update aa set aa.Y3 = 26055 from CCRS_SecAA aa inner join VH_Status s on aa.RecordID = s.RecordID where s.IsCorrect = 27091 and aa.RecordID = ");
             sbSelect.Append(recordID);
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
         private static ICommand CommandMedN(long recordID)
         {
@@ -38,14 +38,14 @@ namespace LORLANIX.WinRecs
             // is.
             sbSelect.Append(" update aa set aa.Y3 = 26055 from CCRS_SecU_Medication aa inner join VH_Status s on aa.RecordID = s.RecordID where (s.IsCorrect = 27091 or aa.IsFile = 0) and aa.RecordID = ");
             sbSelect.Append(recordID);
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
         private static ICommand CommandC(long recordID)
         {
             StringBuilder sbSelect = new StringBuilder();
             sbSelect.Append(" update aa set aa.Y3 = 26056 from CCRS_SecAA aa inner join VH_Status s on aa.RecordID = s.RecordID where s.IsCorrect <> 27091 and aa.RecordID = ");
             sbSelect.Append(recordID);
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
         private static ICommand CommandMedC(long recordID)
         {
@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs
             // Unfiled rows keep the value from CommandMedN.
             sbSelect.Append(" update aa set aa.Y3 = 26056 from CCRS_SecU_Medication aa inner join VH_Status s on aa.RecordID = s.RecordID where s.IsCorrect <> 27091 and aa.IsFile = 1 and aa.RecordID = ");
             sbSelect.Append(recordID);
-            return new cCommand(eCommandType.SQL, sbSelect.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSelect.ToString(), "");
         }
     }
 }

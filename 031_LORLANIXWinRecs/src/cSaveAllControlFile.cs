@@ -96,12 +96,12 @@ namespace LORLANIX.WinRecs
             statement.Append(" and UserID > 5 ");
             statement.Append(profileLink);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateHeaderFieldsDisable(eModuleID moduleID, cControlFileField field, string profileLink)
         {
-            if (field.GroupType==eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Enabled || field.FieldVisible == eFieldVisible.Visible))
+            if (field.GroupType==eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Enable || field.FieldVisible == eFieldVisible.VISIBLE))
                 return null;
 
 
@@ -114,12 +114,12 @@ namespace LORLANIX.WinRecs
             statement.Append(" and UserID > 5 ");
             statement.Append(profileLink);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateHeaderFieldsEnable(eModuleID moduleID, cControlFileField field, string profileLink)
         {
-            if (field.GroupType==eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Disabled || field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType==eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable || field.FieldVisible == eFieldVisible.Remove))
                 return null;
 
 
@@ -137,12 +137,12 @@ namespace LORLANIX.WinRecs
             statement.Append(" and UserID > 5 ");
             statement.Append(profileLink);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateFieldHeaderDisable(eModuleID moduleID, cControlFileField field, string profileLink)
         {
-            if (field.GroupType != eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Enabled || field.FieldVisible == eFieldVisible.Visible))
+            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Enable || field.FieldVisible == eFieldVisible.VISIBLE))
                 return null;
 
             StringBuilder statement = new StringBuilder();
@@ -158,12 +158,12 @@ namespace LORLANIX.WinRecs
             statement.Append(") and UserID > 5 ");
             statement.Append(profileLink);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateFieldHeaderEnable(eModuleID moduleID, cControlFileField field, string profileLink)
         {
-            if (field.GroupType != eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Disabled && field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable && field.FieldVisible == eFieldVisible.Remove))
                 return null;
 
             StringBuilder statement = new StringBuilder();
@@ -174,7 +174,7 @@ namespace LORLANIX.WinRecs
             statement.Append(") and UserID > 5 ");
             statement.Append(profileLink);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateFieldDisable(eModuleID moduleID, cControlFileField field, string profileLink)
@@ -187,7 +187,7 @@ namespace LORLANIX.WinRecs
             statement.Append(") and UserID > 5 ");
             statement.Append(profileLink);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
     }
 }

@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
             statement.Append(" and FieldID = ");
             statement.Append(field.FieldID);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
     }
 }

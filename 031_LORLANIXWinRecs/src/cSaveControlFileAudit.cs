@@ -31,13 +31,13 @@ namespace LORLANIX.WinRecs
 
             if (field.InitialFieldEnabled != field.OriginalFieldEnabled)
             {
-                statements.Include(Command(3, insertStatement.ToString(), field.InitialFieldEnabled == eFieldEnabled.Enabled ? "Y" : "N", field.OriginalFieldEnabled == eFieldEnabled.Enabled ? "Y" : "N"));
+                statements.Include(Command(3, insertStatement.ToString(), field.InitialFieldEnabled == eFieldEnabled.Enable ? "Y" : "N", field.OriginalFieldEnabled == eFieldEnabled.Enable ? "Y" : "N"));
                 field.InitialFieldEnabled = field.OriginalFieldEnabled;
             }
 
             if (field.InitialFieldVisible != field.FieldVisible)
             {
-                statements.Include(Command(4, insertStatement.ToString(), field.InitialFieldVisible == eFieldVisible.Visible ? "Y" : "N", field.FieldVisible == eFieldVisible.Visible ? "Y" : "N"));
+                statements.Include(Command(4, insertStatement.ToString(), field.InitialFieldVisible == eFieldVisible.VISIBLE ? "Y" : "N", field.FieldVisible == eFieldVisible.VISIBLE ? "Y" : "N"));
                 field.InitialFieldVisible = field.FieldVisible;
             }
 
@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
             StringBuilder statement = new StringBuilder();
             statement.Append($"{insertStatement}, {option}, {cCommonMethods.FormatVarchar(oldValue)}, {cCommonMethods.FormatVarchar(newValue)})");
             
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
     }
 }

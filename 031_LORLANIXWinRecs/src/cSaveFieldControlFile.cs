@@ -46,12 +46,12 @@ namespace LORLANIX.WinRecs
             statement.Append(" and UserID = ");
             statement.Append(userID);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateHeaderFieldsDisable(long userID, eModuleID moduleID, cControlFileField field)
         {
-            if (field.GroupType == eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Enabled || field.FieldVisible == eFieldVisible.Visible))
+            if (field.GroupType == eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Enable || field.FieldVisible == eFieldVisible.VISIBLE))
                 return null;
 
 
@@ -64,12 +64,12 @@ namespace LORLANIX.WinRecs
             statement.Append(" and UserID = ");
             statement.Append(userID);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateHeaderFieldsEnable(long userID, eModuleID moduleID, cControlFileField field)
         {
-            if (field.GroupType == eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Disabled || field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType == eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable || field.FieldVisible == eFieldVisible.Remove))
                 return null;
 
 
@@ -89,12 +89,12 @@ namespace LORLANIX.WinRecs
             statement.Append(" and UserID = ");
             statement.Append(userID);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateFieldHeaderDisable(long userID, eModuleID moduleID, cControlFileField field)
         {
-            if (field.GroupType != eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Enabled || field.FieldVisible == eFieldVisible.Visible))
+            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Enable || field.FieldVisible == eFieldVisible.VISIBLE))
                 return null;
 
             StringBuilder statement = new StringBuilder();
@@ -112,12 +112,12 @@ namespace LORLANIX.WinRecs
             statement.Append(") and UserID = ");
             statement.Append(userID);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateFieldHeaderEnable(long userID, eModuleID moduleID, cControlFileField field)
         {
-            if (field.GroupType != eGroupType.Standard || (field.OriginalFieldEnabled == eFieldEnabled.Disabled && field.FieldVisible == eFieldVisible.Remove))
+            if (field.GroupType != eGroupType.NONE || (field.OriginalFieldEnabled == eFieldEnabled.Disable && field.FieldVisible == eFieldVisible.Remove))
                 return null;
 
             StringBuilder statement = new StringBuilder();
@@ -128,7 +128,7 @@ namespace LORLANIX.WinRecs
             statement.Append(") and UserID = ");
             statement.Append(userID);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
 
         private static ICommand UpdateFieldDisable(long userID, eModuleID moduleID, cControlFileField field)
@@ -141,7 +141,7 @@ namespace LORLANIX.WinRecs
             statement.Append(") and UserID = ");
             statement.Append(userID);
 
-            return new cCommand(eCommandType.SQLStatement, statement.ToString());
+            return new cCommand(eCommandType.TextStatement, statement.ToString());
         }
     }
 }

@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.FormatVarchar(fileImport.ChartNumber));
             sb.Append(")");
 
-            return new cCommand(ClassInterfaces.eCommandType.SQL, sb.ToString(), "");
+            return new cCommand(ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
 
         #endregion

@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs
 
             // The insert is run through ExecuteStatement, even though the command is labelled as a
             // select type.
-            return new cCommand(eCommandType.Select, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
     }
 }

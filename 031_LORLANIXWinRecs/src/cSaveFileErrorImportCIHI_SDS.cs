@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
 			Sql.Append(cCommonMethods.FormatVarchar(fileImport.ChartNumber));
 			Sql.Append(")");
 
-			return new cCommand(eCommandType.Text, Sql.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, Sql.ToString(), "");
 		}
 	}
 }

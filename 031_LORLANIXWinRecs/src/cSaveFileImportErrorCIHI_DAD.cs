@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
 			sqlStatement.Append(",");
 			sqlStatement.Append(cCommonMethods.FormatVarchar(fileImportErrorCIHI.ChartNumber));
 			sqlStatement.Append(")");
-			return new cCommand(eCommandType.Select, sqlStatement.ToString());
+			return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

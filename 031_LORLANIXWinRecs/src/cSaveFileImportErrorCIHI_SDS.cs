@@ -82,7 +82,7 @@ namespace LORLANIX.WinRecs
             builder.Append(Common.cCommonMethods.FormatVarchar(fileImportErrorCIHI.ChartNumber));
             builder.Append(")");
 
-            return new cCommand(eCommandType.Sql, builder.ToString());
+            return new cCommand(eCommandType.TextStatement, builder.ToString());
         }
     }
 }

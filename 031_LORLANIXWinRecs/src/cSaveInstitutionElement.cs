@@ -13,7 +13,7 @@ internal static class cSaveInstitutionElement
   /// </summary>
   public static void Execute(long recordID, string keyCode, string keyValue)
   {
-    cCommand command = new cCommand(eCommandType.Text, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
+    cCommand command = new cCommand(eCommandType.TextStatement, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
     command.Parameters.Include((IParameter) new cParameter("@rID", DbType.Int64, 0, (object) recordID));
     command.Parameters.Include((IParameter) new cParameter("@kc", DbType.String, 50, (object) keyCode));
     command.Parameters.Include((IParameter) new cParameter("@kv", DbType.String, 50, (object) keyValue));

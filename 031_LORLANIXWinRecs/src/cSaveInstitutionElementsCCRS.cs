@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
 
             statement.Append("delete INST_Elements where [RecordID] = " + recordID + " and [KeyCode] = " + cCommonMethods.FormatVarchar(key));
 
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
 
         private static ICommand SaveElementValue(long recordID, string key, string value)
@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
 
             statement.Append("insert into INST_Elements ([RecordID], [KeyCode], [KeyValue]) values (" + recordID + "," + cCommonMethods.FormatVarchar(key) + "," + cCommonMethods.FormatVarchar(value) + ")");
 
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
     }
 }

@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(recordID);
             sqlStatement.Append(" and [KeyCode] = ");
             sqlStatement.Append(cCommonMethods.FormatVarchar(key));
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         private static ICommand SaveElementValue(long recordID, string key, string value)
         {
@@ -84,7 +84,7 @@ namespace LORLANIX.WinRecs
             sqlStatement.Append(",");
             sqlStatement.Append(cCommonMethods.FormatVarchar(value));
             sqlStatement.Append(")");
-            return new cCommand(eCommandType.Select, sqlStatement.ToString());
+            return new cCommand(eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
         #endregion
     }

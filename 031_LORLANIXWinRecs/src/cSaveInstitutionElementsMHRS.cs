@@ -95,7 +95,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and [KeyCode] = ");
             sb.Append(cCommonMethods.FormatVarchar(key));
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.FormatVarchar(value));
             sb.Append(")");
 
-            return new cCommand(eCommandType.Sql, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

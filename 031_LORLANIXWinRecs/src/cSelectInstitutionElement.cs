@@ -13,7 +13,7 @@ internal static class cSelectInstitutionElement
   /// </summary>
   public static string Execute(long recordID, string keyCode)
   {
-    cCommand command = new cCommand(eCommandType.Text, " select KeyValue from INST_Elements with (nolock) where RecordID = @rID and KeyCode = @kc ", "");
+    cCommand command = new cCommand(eCommandType.TextStatement, " select KeyValue from INST_Elements with (nolock) where RecordID = @rID and KeyCode = @kc ", "");
     command.Parameters.Include((IParameter) new cParameter("@rID", DbType.Int64, 0, (object) recordID));
     command.Parameters.Include((IParameter) new cParameter("@kc", DbType.String, 50, (object) keyCode));
     // The nolock hint reads without waiting on writers, so a value still being saved may be seen.

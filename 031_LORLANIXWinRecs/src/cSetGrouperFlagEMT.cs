@@ -56,7 +56,7 @@ namespace LORLANIX.WinRecs
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProc, text);
+            return new cCommand(eCommandType.StoredProcedure, text);
         }
 
         private static ICommands ExecuteCommands(eModuleID moduleID, string flag)
@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProc, text);
+            return new cCommand(eCommandType.StoredProcedure, text);
         }
 
         private static ICommand ExecuteCommand(eModuleID moduleID, string flag)
@@ -121,7 +121,7 @@ namespace LORLANIX.WinRecs
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProc, text);
+            return new cCommand(eCommandType.StoredProcedure, text);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProc, text);
+            return new cCommand(eCommandType.StoredProcedure, text);
         }
 
         private static ICommands ExecuteCommands(eModuleID moduleID, string flag)
@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProc, text);
+            return new cCommand(eCommandType.StoredProcedure, text);
         }
 
         private static ICommand ExecuteCommand(eModuleID moduleID, string flag)
@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
                     return null;
             }
 
-            return new cCommand(eCommandType.StoredProc, text);
+            return new cCommand(eCommandType.StoredProcedure, text);
         }
     }
 }

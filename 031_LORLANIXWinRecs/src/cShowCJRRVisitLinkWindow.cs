@@ -122,93 +122,93 @@ namespace LORLANIX.WinRecs {
 			// The abstract identifiers, diagnosis and intervention codes are always overwritten,
 			// so the record tracks the visit it is linked to, even when the user has locked the
 			// remaining fields.
-			module.Fields["FK40014"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AbstractRecordID.ToString();
-			module.Fields["FK40017"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AbstractInstitutionNumber.ToString();
-			module.Fields["FK40015"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.MainDiagnosisCode.ToString();
-			module.Fields["FK40016"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InterventionCode.ToString();
+			module.Fields["FK40014"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractRecordID.ToString();
+			module.Fields["FK40017"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractInstitutionNumber.ToString();
+			module.Fields["FK40015"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.MainDiagnosisCode.ToString();
+			module.Fields["FK40016"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InterventionCode.ToString();
 			// When this flag is "1", only the four abstract fields above are refreshed and every
 			// patient, visit, health-card and procedure field is left exactly as it was.
-			if (module.Fields["FK40205"].FieldElements[1][eFieldValueKey.Value] == "1") return;
+			if (module.Fields["FK40205"].FieldElements[1][eFieldValueKey.System] == "1") return;
 			// The hospital is filled only when the stored value parses to zero and the visit
 			// supplies a positive ID, so a missing visit hospital never blanks or zeroes an
 			// existing one.
-			if (cCommonMethods.ParseLong(module.Fields["FK40013"].FieldElements[1][eFieldValueKey.Value]) == 0 && cjrrRecord.HospitalID > 0) {
-				module.Fields["FK40013"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HospitalID.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK40013"].FieldElements[1][eFieldValueKey.System]) == 0 && cjrrRecord.HospitalID > 0) {
+				module.Fields["FK40013"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HospitalID.ToString();
 			}
 			// The patient ID is always overwritten, unlike the surrounding fields which are filled
 			// only when empty.
-			module.Fields["FK40121"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.PatientID.ToString();
-			if (cCommonMethods.ParseLong(module.Fields["FK40120"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK40120"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InstitutionNumber.ToString();
+			module.Fields["FK40121"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.PatientID.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK40120"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InstitutionNumber.ToString();
 			}
 			// Date and time fields are replaced whenever the stored text fails the date or time
 			// check, so an invalid entry is treated like an empty one.
-			if (!cCommonMethods.IsDate(module.Fields["FK40018"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK40018"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AdmitDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK40018"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK40018"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AdmitDate;
 			}
-			if (!cCommonMethods.IsTime(module.Fields["FK40019"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK40019"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AdmitTime;
+			if (!cCommonMethods.IsTime(module.Fields["FK40019"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK40019"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AdmitTime;
 			}
-			if (!cCommonMethods.IsDate(module.Fields["FK40020"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK40020"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.DischargeDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK40020"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK40020"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.DischargeDate;
 			}
-			if (!cCommonMethods.IsTime(module.Fields["FK40021"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK40021"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.DischargeTime;
+			if (!cCommonMethods.IsTime(module.Fields["FK40021"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK40021"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.DischargeTime;
 			}
 			// Text fields count as empty only at length zero; a value of spaces is kept.
-			if (module.Fields["FK40113"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK40113"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.MaidenName;
+			if (module.Fields["FK40113"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK40113"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.MaidenName;
 			}
-			if (module.Fields["FK40112"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK40112"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.LastName;
+			if (module.Fields["FK40112"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK40112"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.LastName;
 			}
-			if (module.Fields["FK40111"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK40111"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.MiddleName;
+			if (module.Fields["FK40111"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK40111"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.MiddleName;
 			}
-			if (module.Fields["FK40110"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK40110"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.FirstName;
+			if (module.Fields["FK40110"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK40110"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.FirstName;
 			}
-			if (module.Fields["FK40119"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK40119"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.PostalCode;
+			if (module.Fields["FK40119"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK40119"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.PostalCode;
 			}
 			// Coded fields count as empty when the stored text parses to 0, which is how an unset
 			// code is held.
-			if (cCommonMethods.ParseLong(module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.GenderCode.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK40118"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK40118"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.GenderCode.ToString();
 			}
-			if (!cCommonMethods.IsDate(module.Fields["FK40117"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK40117"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.BirthDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK40117"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK40117"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.BirthDate;
 			}
 			// A stored health-card number of "0" or "1" is treated as a placeholder: number,
 			// version and province are all overwritten together so the three stay consistent. Any
 			// other non-empty number keeps the stored card, and each part is filled only where
 			// blank.
-			if (module.Fields["FK40115"].FieldElements[1][eFieldValueKey.Value] == "0" || module.Fields["FK40115"].FieldElements[1][eFieldValueKey.Value] == "1") {
-				module.Fields["FK40115"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareNumber;
-				module.Fields["FK40116"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareVersion;
-				module.Fields["FK40114"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareProvinceCode.ToString();
+			if (module.Fields["FK40115"].FieldElements[1][eFieldValueKey.System] == "0" || module.Fields["FK40115"].FieldElements[1][eFieldValueKey.System] == "1") {
+				module.Fields["FK40115"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareNumber;
+				module.Fields["FK40116"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareVersion;
+				module.Fields["FK40114"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareProvinceCode.ToString();
 			} else {
-				if (module.Fields["FK40115"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-					module.Fields["FK40115"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareNumber;
+				if (module.Fields["FK40115"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+					module.Fields["FK40115"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareNumber;
 				}
-				if (module.Fields["FK40116"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-					module.Fields["FK40116"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareVersion;
+				if (module.Fields["FK40116"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+					module.Fields["FK40116"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareVersion;
 				}
-				if (cCommonMethods.ParseLong(module.Fields["FK40114"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-					module.Fields["FK40114"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareProvinceCode.ToString();
+				if (cCommonMethods.ParseLong(module.Fields["FK40114"].FieldElements[1][eFieldValueKey.System]) == 0) {
+					module.Fields["FK40114"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareProvinceCode.ToString();
 				}
 			}
-			if (!cCommonMethods.IsDate(module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK40122"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InterventionDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK40122"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK40122"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InterventionDate;
 			}
-			if (cCommonMethods.ParseLong(module.Fields["FK40124"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK40124"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.ReplacementTypeCode.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK40124"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK40124"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.ReplacementTypeCode.ToString();
 			}
-			if (cCommonMethods.ParseLong(module.Fields["FK40123"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK40123"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.SideLocationCode.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK40123"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK40123"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.SideLocationCode.ToString();
 			}
-			if (cCommonMethods.ParseLong(module.Fields["FK40106"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK40106"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InterventionProvider.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK40106"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK40106"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InterventionProvider.ToString();
 			}
 		}
 
@@ -218,81 +218,81 @@ namespace LORLANIX.WinRecs {
 		static private void FillFieldValuesKnee(ICoreController coreController, IModule module, cCJRR_Record cjrrRecord) {
 			if (cjrrRecord.Action == eCJRR_Action.NoAction) return;
 			if (cjrrRecord.CJRR_ModuleID != eModuleID.KNEE) return;
-			module.Fields["FK50014"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AbstractRecordID.ToString();
-			module.Fields["FK50017"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AbstractInstitutionNumber.ToString();
-			module.Fields["FK50015"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.MainDiagnosisCode.ToString();
-			module.Fields["FK50016"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InterventionCode.ToString();
+			module.Fields["FK50014"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractRecordID.ToString();
+			module.Fields["FK50017"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AbstractInstitutionNumber.ToString();
+			module.Fields["FK50015"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.MainDiagnosisCode.ToString();
+			module.Fields["FK50016"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InterventionCode.ToString();
 			// Same lock flag as the hip record: only the four abstract fields above are refreshed
 			// when it is "1".
-			if (module.Fields["FK50205"].FieldElements[1][eFieldValueKey.Value] == "1") return;
-			if (cCommonMethods.ParseLong(module.Fields["FK50013"].FieldElements[1][eFieldValueKey.Value]) == 0 && cjrrRecord.HospitalID > 0) {
-				module.Fields["FK50013"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HospitalID.ToString();
+			if (module.Fields["FK50205"].FieldElements[1][eFieldValueKey.System] == "1") return;
+			if (cCommonMethods.ParseLong(module.Fields["FK50013"].FieldElements[1][eFieldValueKey.System]) == 0 && cjrrRecord.HospitalID > 0) {
+				module.Fields["FK50013"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HospitalID.ToString();
 			}
-			module.Fields["FK50121"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.PatientID.ToString();
-			if (cCommonMethods.ParseLong(module.Fields["FK50120"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK50120"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InstitutionNumber.ToString();
+			module.Fields["FK50121"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.PatientID.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK50120"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK50120"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InstitutionNumber.ToString();
 			}
-			if (!cCommonMethods.IsDate(module.Fields["FK50018"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK50018"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AdmitDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK50018"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK50018"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AdmitDate;
 			}
-			if (!cCommonMethods.IsTime(module.Fields["FK50019"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK50019"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.AdmitTime;
+			if (!cCommonMethods.IsTime(module.Fields["FK50019"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK50019"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.AdmitTime;
 			}
-			if (!cCommonMethods.IsDate(module.Fields["FK50020"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK50020"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.DischargeDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK50020"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK50020"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.DischargeDate;
 			}
-			if (!cCommonMethods.IsTime(module.Fields["FK50021"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK50021"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.DischargeTime;
+			if (!cCommonMethods.IsTime(module.Fields["FK50021"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK50021"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.DischargeTime;
 			}
-			if (module.Fields["FK50113"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK50113"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.MaidenName;
+			if (module.Fields["FK50113"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK50113"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.MaidenName;
 			}
-			if (module.Fields["FK50112"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK50112"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.LastName;
+			if (module.Fields["FK50112"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK50112"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.LastName;
 			}
-			if (module.Fields["FK50111"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK50111"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.MiddleName;
+			if (module.Fields["FK50111"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK50111"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.MiddleName;
 			}
-			if (module.Fields["FK50110"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK50110"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.FirstName;
+			if (module.Fields["FK50110"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK50110"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.FirstName;
 			}
-			if (module.Fields["FK50119"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-				module.Fields["FK50119"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.PostalCode;
+			if (module.Fields["FK50119"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+				module.Fields["FK50119"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.PostalCode;
 			}
-			if (cCommonMethods.ParseLong(module.Fields["FK50118"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK50118"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.GenderCode.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK50118"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK50118"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.GenderCode.ToString();
 			}
-			if (!cCommonMethods.IsDate(module.Fields["FK50117"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK50117"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.BirthDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK50117"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK50117"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.BirthDate;
 			}
 			// A stored number of "0" or "1" is a placeholder, so number, version and province are
 			// replaced together; otherwise each is filled only where blank.
-			if (module.Fields["FK50115"].FieldElements[1][eFieldValueKey.Value] == "0" || module.Fields["FK50115"].FieldElements[1][eFieldValueKey.Value] == "1") {
-				module.Fields["FK50115"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareNumber;
-				module.Fields["FK50116"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareVersion;
-				module.Fields["FK50114"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareProvinceCode.ToString();
+			if (module.Fields["FK50115"].FieldElements[1][eFieldValueKey.System] == "0" || module.Fields["FK50115"].FieldElements[1][eFieldValueKey.System] == "1") {
+				module.Fields["FK50115"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareNumber;
+				module.Fields["FK50116"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareVersion;
+				module.Fields["FK50114"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareProvinceCode.ToString();
 			} else {
-				if (module.Fields["FK50115"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-					module.Fields["FK50115"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareNumber;
+				if (module.Fields["FK50115"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+					module.Fields["FK50115"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareNumber;
 				}
-				if (module.Fields["FK50116"].FieldElements[1][eFieldValueKey.Value].Length == 0) {
-					module.Fields["FK50116"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareVersion;
+				if (module.Fields["FK50116"].FieldElements[1][eFieldValueKey.System].Length == 0) {
+					module.Fields["FK50116"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareVersion;
 				}
-				if (cCommonMethods.ParseLong(module.Fields["FK50114"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-					module.Fields["FK50114"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.HealthCareProvinceCode.ToString();
+				if (cCommonMethods.ParseLong(module.Fields["FK50114"].FieldElements[1][eFieldValueKey.System]) == 0) {
+					module.Fields["FK50114"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.HealthCareProvinceCode.ToString();
 				}
 			}
-			if (!cCommonMethods.IsDate(module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Value])) {
-				module.Fields["FK50122"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InterventionDate;
+			if (!cCommonMethods.IsDate(module.Fields["FK50122"].FieldElements[1][eFieldValueKey.System])) {
+				module.Fields["FK50122"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InterventionDate;
 			}
-			if (cCommonMethods.ParseLong(module.Fields["FK50124"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK50124"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.ReplacementTypeCode.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK50124"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK50124"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.ReplacementTypeCode.ToString();
 			}
-			if (cCommonMethods.ParseLong(module.Fields["FK50123"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK50123"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.SideLocationCode.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK50123"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK50123"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.SideLocationCode.ToString();
 			}
-			if (cCommonMethods.ParseLong(module.Fields["FK50106"].FieldElements[1][eFieldValueKey.Value]) == 0) {
-				module.Fields["FK50106"].FieldElements[1][eFieldValueKey.Value] = cjrrRecord.InterventionProvider.ToString();
+			if (cCommonMethods.ParseLong(module.Fields["FK50106"].FieldElements[1][eFieldValueKey.System]) == 0) {
+				module.Fields["FK50106"].FieldElements[1][eFieldValueKey.System] = cjrrRecord.InterventionProvider.ToString();
 			}
 		}
 	}

@@ -11,7 +11,7 @@ internal static class cShowLookUp
 {
     public static String Execute(ICoreControlDetail coreControlDetail, IField field, IFieldElement fieldElement, String header, String criteria, Boolean f2)
     {
-        if (field.FieldDetail.MainDataType != eMainDataType.Lookup) { return "0"; }
+        if (field.FieldDetail.MainDataType != eMainDataType.LookUp) { return "0"; }
 
         fLookUpFindResults findWindow = new fLookUpFindResults(coreControlDetail, field, fieldElement, header, criteria, f2);
 

@@ -52,7 +52,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(", ");
 			sb.Append(module.CoreController.CoreControlDetail.User.UserID);
 			sb.Append(", 1, getdate(), 0 )");
-			return new cCommand(eCommandType.Text, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 		}
 	}
 }

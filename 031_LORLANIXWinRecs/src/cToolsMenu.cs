@@ -250,14 +250,14 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("DAD");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileDAD_CIHI_Submit));
             }
 
             // Correction and deletion share one right, FileGenCIHIReplaceDelete, so both appear or
             // neither does.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction File", eMaintenanceWorkType.FileDAD_CIHI_Correct));
                 submenu.Items.Add(CreateMenu("CIHI Deletion File", eMaintenanceWorkType.FileDAD_CIHI_Delete));
@@ -265,7 +265,7 @@ namespace LORLANIX.WinRecs
 
             // Institution and error files are gated on the submit right, not the replace/delete
             // right. They are added after the correction items to keep this menu order.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Institution File", eMaintenanceWorkType.FileDAD_CIHI_Institution));
                 submenu.Items.Add(CreateMenu("CIHI Detailed Error File", eMaintenanceWorkType.FileDAD_CIHI_Error));
@@ -285,18 +285,18 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("SDS");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileSDS_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction File", eMaintenanceWorkType.FileSDS_CIHI_Correct));
                 submenu.Items.Add(CreateMenu("CIHI Deletion File", eMaintenanceWorkType.FileSDS_CIHI_Delete));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.SDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Institution File", eMaintenanceWorkType.FileSDS_CIHI_Institution));
                 submenu.Items.Add(CreateMenu("CIHI Detailed Error File", eMaintenanceWorkType.FileSDS_CIHI_Error));
@@ -362,12 +362,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 0 (Clinic Lite)");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level0_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level0_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS0_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level0_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level0_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS0_CIHI_CorrectDelete));
             }
@@ -384,12 +384,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 1");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level1_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level1_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS1_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level1_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level1_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS1_CIHI_CorrectDelete));
             }
@@ -406,12 +406,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 2");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level2_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level2_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS2_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level2_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level2_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS2_CIHI_CorrectDelete));
             }
@@ -428,12 +428,12 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("NACRS Level 3");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level3_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level3_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission File", eMaintenanceWorkType.FileNACRS3_CIHI_Submit));
             }
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level3_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.NACRS_Level3_EditCheck][eOperation.FileGenCIHIReplaceDelete] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Correction/Deletion File", eMaintenanceWorkType.FileNACRS3_CIHI_CorrectDelete));
             }
@@ -450,7 +450,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("CJRR");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CJRR_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CJRR_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileCJRR_CIHI_InsertUpdate));
             }
@@ -467,7 +467,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("VALREFEN");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VALREFEN_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VALREFEN_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileVALREFEN_CIHI_InsertUpdate));
                 submenu.Items.Add(CreateMenu("CIHI Contact Information File", eMaintenanceWorkType.FileVALREFEN_CIHI_Contact));
@@ -485,7 +485,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("MDS (CCRS)");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CCRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CCRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileCCRS_CIHI_InsertUpdate));
                 submenu.Items.Add(CreateMenu("CIHI Contact Information File", eMaintenanceWorkType.FileCCRS_CIHI_Contact));
@@ -503,7 +503,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("IRRS");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.IRRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.IRRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Submission Service Controller", eMaintenanceWorkType.FileIRRS_CIHI_Controller));
             }
@@ -520,7 +520,7 @@ namespace LORLANIX.WinRecs
         {
             SmartItem submenu = CreateParenteMenu("MHRS");
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MHRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MHRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("CIHI Insert/Update Data Submission File", eMaintenanceWorkType.FileMHRS_CIHI_InsertUpdate));
                 submenu.Items.Add(CreateMenu("CIHI Contact Information File", eMaintenanceWorkType.FileMHRS_CIHI_Contact));
@@ -541,7 +541,7 @@ namespace LORLANIX.WinRecs
             // Both conditions must hold: the MHRS submit right and the SubmitIAR CD key set
             // exactly to Enabled. Any other key value hides the entry even when the submit right
             // is granted.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MHRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None &&
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.MHRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No &&
                 CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR == eCDKeyPermission.kCDKeyEnabled)
             {
                 submenu.Items.Add(CreateMenu("MHRS IAR Insert/Update Data Submission File", eMaintenanceWorkType.FileMHRS_IAR_InsertUpdate));
@@ -561,9 +561,9 @@ namespace LORLANIX.WinRecs
             SmartItem submenu = CreateParenteMenu("OCAN");
 
             // OCAN IAR InsertUpdate
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCAN_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCANSDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCANNACRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.None)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCAN_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCANSDS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.OCANNACRS_EditCheck][eOperation.FileGenCIHISubmit] != eOperationAccess.No)
             {
                 submenu.Items.Add(CreateMenu("OACAN IAR Insert/Update Data Submission File", eMaintenanceWorkType.FileOCAN_IAR_InsertUpdate));
             }

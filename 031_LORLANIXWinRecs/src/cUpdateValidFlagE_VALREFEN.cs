@@ -16,7 +16,7 @@ namespace LORLANIX.WinRecs
 			// A record ID of zero is ignored and no statement runs.
 			if (recordID == 0) { return; }
 
-			ICommand iCommand = new cCommand(eCommandType.ParameterizedText, " update VH_Status set IsValid = 9953 where RecordID = @recordID ", "");
+			ICommand iCommand = new cCommand(eCommandType.ParameterizedQuery, " update VH_Status set IsValid = 9953 where RecordID = @recordID ", "");
 
 			// The parameter is declared Int32 even though recordID is a long.
 			iCommand.Parameters.Include(new cParameter("@recordID", ParameterDirection.Input, DbType.Int32, 0, recordID));

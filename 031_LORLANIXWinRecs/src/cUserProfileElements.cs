@@ -304,7 +304,7 @@ namespace LORLANIX.WinRecs
 
             commands.Include(SaveModuleOperations(eModuleID.VRMaintenance)); // 10001
             commands.Include(SaveModuleOperations(eModuleID.VRProfile)); // 10000
-            commands.Include(SaveModuleOperations(eModuleID.Abstracting)); // 20000
+            commands.Include(SaveModuleOperations(eModuleID.ChartDeficiency)); // 20000
             commands.Include(SaveModuleOperations(eModuleID.BatchEncoder)); // 30003
             commands.Include(SaveModuleOperations(eModuleID.BatchApproval)); // 30001
             commands.Include(SaveModuleOperations(eModuleID.BatchExport)); // 30002
@@ -319,8 +319,8 @@ namespace LORLANIX.WinRecs
             commands.Include(SaveModuleOperations(eModuleID.Logon)); // 100004
             commands.Include(SaveModuleOperations(eModuleID.LOSDeduct)); // 100002
 
-            commands.Include(SaveModuleOperations(eModuleID.DAD)); // 200000
-            commands.Include(SaveModuleOperations(eModuleID.NACRS)); // 200005
+            commands.Include(SaveModuleOperations(eModuleID.CurrentDAD)); // 200000
+            commands.Include(SaveModuleOperations(eModuleID.CurrentNACRS3)); // 200005
             commands.Include(SaveModuleOperations(eModuleID.CMG)); // 200006
             commands.Include(SaveModuleOperations(eModuleID.Bridge)); // 200007
             commands.Include(SaveModuleOperations(eModuleID.QRIS)); // 200003
@@ -773,7 +773,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_Profile  with(nolock)");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetRegionDataSet()
@@ -783,7 +783,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_RegionLink with(nolock) "); 
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetHospitalDataSet()
@@ -793,7 +793,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_HospitalLink with(nolock) ");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetInterchangeDataSet()
@@ -803,7 +803,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_Interchange with(nolock) ");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetElementsDataSet()
@@ -813,7 +813,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_Elements with(nolock) ");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
 
         }
 
@@ -824,7 +824,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_Authenticate with(nolock) ");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private DataSet GetModuleOperationsDataSet()
@@ -834,7 +834,7 @@ namespace LORLANIX.WinRecs
             sb.Append("dbo.USER_ModuleOperations with(nolock) ");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         private ICommand DeleteLookUpTable()
@@ -843,7 +843,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_Profile");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -881,7 +881,7 @@ namespace LORLANIX.WinRecs
                 .Append(cCommonMethods.FormatVarchar(this["InterfaceOut"]))
                 .Append(")");
 
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
 
@@ -898,7 +898,7 @@ namespace LORLANIX.WinRecs
                 .Append(",[ChartPrefix] = ").Append(cCommonMethods.FormatVarchar(this["ChartPrefix"]))
                 .Append(",[SensitvityLevel] = ").Append(cCommonMethods.FormatVarchar(this["SensitvityLevel"]))
                 .Append("where [RoleID] = ").Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteRegionTable()
@@ -907,7 +907,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_RegionLink");
             sb.Append(" where [RecordID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteRegionTableRole()
@@ -916,7 +916,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_RegionLink where RecordID in (");
             sb.Append("select RecordID from USER_Profile where RoleID = ");
             sb.Append(RecordID).Append(") ");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
 
@@ -926,7 +926,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_HospitalLink");
             sb.Append(" where [RecordID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteHospitalTableRole()
@@ -935,7 +935,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_HospitalLink where RecordID in (");
             sb.Append("select RecordID from USER_Profile where RoleID = ");
             sb.Append(RecordID).Append(") ");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteInterchangeTable()
@@ -944,7 +944,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_Interchange");
             sb.Append(" where [RecordID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private void SaveRegionLinks(ICommands commands)
@@ -965,7 +965,7 @@ namespace LORLANIX.WinRecs
                 .Append(RecordID).Append(",")
                 .Append(linkID)
                 .Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -981,7 +981,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_Profile p inner join USER_RegionLink l on p.RoleID = l.RecordID ");
             sb.Append("where RoleID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
 
@@ -1003,7 +1003,7 @@ namespace LORLANIX.WinRecs
             sb.Append(RecordID).Append(",");
             sb.Append(linkID);
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1018,7 +1018,7 @@ namespace LORLANIX.WinRecs
             sb.Append("USER_Profile p inner join USER_HospitalLink l on p.RoleID = l.RecordID ");
             sb.Append("where RoleID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1043,7 +1043,7 @@ namespace LORLANIX.WinRecs
             sb.Append(RecordID).Append(",");
             sb.Append(cCommonMethods.FormatVarchar(value));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
 
@@ -1053,7 +1053,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_Elements");
             sb.Append(" where [RecordID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1074,7 +1074,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" , 'NTAuthPass1New', 'NTAuthPass2New', 'NTAuthPass3New', 'NTAuthPass4New', 'NTAuthPass5New' ");
             sb.Append(" ) and p.RoleID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand SaveElementValue(string key, string value)
@@ -1087,7 +1087,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.FormatVarchar(key)).Append(",");
             sb.Append(cCommonMethods.FormatVarchar(value));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         /// <summary>
         /// Copies the role's elements to each user of the role. It leaves out the same per-user
@@ -1109,7 +1109,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" , 'NTAuthPass1New', 'NTAuthPass2New', 'NTAuthPass3New', 'NTAuthPass4New', 'NTAuthPass5New' ");
             sb.Append(" ) and p.RoleID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
 
@@ -1119,7 +1119,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_Authenticate");
             sb.Append(" where [RecordID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1136,7 +1136,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.FormatVarchar(this["UserPassword"])).Append(",");
             sb.Append(cCommonMethods.FormatVarchar(this["UserPasswordNew"]));
             sb.Append(", 0, 0, '2099-04-01 00:00:00.000')");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteModuleOperations()
@@ -1145,7 +1145,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete dbo.USER_ModuleOperations");
             sb.Append(" where RecordID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteModuleOperationsRole()
@@ -1154,7 +1154,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete USER_ModuleOperations where RecordID in (");
             sb.Append("select RecordID from USER_Profile where RoleID = ");
             sb.Append(RecordID).Append(") ");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1178,7 +1178,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.ParseLong(this["ModuleOperation" + ((int)moduleID).ToString() + "Submit"])).Append(",");
             sb.Append(cCommonMethods.ParseLong(this["ModuleOperation" + ((int)moduleID).ToString() + "Correct"]));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1194,7 +1194,7 @@ namespace LORLANIX.WinRecs
             sb.Append("from USER_Profile p inner join USER_ModuleOperations l on p.RoleID = l.RecordID ");
             sb.Append("where RoleID = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1212,7 +1212,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.ParseLong(this["RoleID"]));
             sb.Append(" where [RoleID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1228,7 +1228,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete FLD_UsersFields");
             sb.Append(" where [UserID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         private ICommand DeleteUserVisitHistory()
@@ -1240,7 +1240,7 @@ namespace LORLANIX.WinRecs
             sb.Append("delete FLD_VisitHistory");
             sb.Append(" where [UserID] = ");
             sb.Append(RecordID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1258,7 +1258,7 @@ namespace LORLANIX.WinRecs
             sb.Append("select distinct UserID from ");
             sb.Append("FLD_UsersFields where UserID = ");
             sb.Append(RecordID);
-            DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sb.ToString(), ""));
+            DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
 
             using (dataSet)
             {
@@ -1281,7 +1281,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",[FieldID],[GroupID],[SortOrder],[UserHeader],[UserNote],[FieldStatus],[FieldEnabled],[FieldVisible],[DefaultField],[DefaultValue],[InheritValue],[SearchField],[RecordInfoField] ");
             sb.Append("from FLD_UsersFields where UserID = ");
             sb.Append(BaseID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1295,7 +1295,7 @@ namespace LORLANIX.WinRecs
             sb.Append(RecordID);
             sb.Append(", ListType, VisitColumnID, Header, SortOrder from FLD_VisitHistory where UserID = ");
             sb.Append(BaseID);
-            return new cCommand(eCommandType.Text, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         /// <summary>
@@ -1303,7 +1303,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private ICommand SaveCacheStatus()
         {
-            return new cCommand(eCommandType.Text, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
+            return new cCommand(eCommandType.TextStatement, "update W3_CacheStatus set [IsDirty] = 1 where CacheType = 1", "");
         }
 
         protected void OnUpdateRecordState(eMaintRecordState recordState)

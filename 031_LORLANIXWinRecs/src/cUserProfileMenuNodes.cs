@@ -68,19 +68,19 @@ namespace LORLANIX.WinRecs
             {
                 cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserDEF.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUDEF], eMaintenanceWorkAreaType.UserDEF);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ZENVAFEN] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_Register] != eCDKeyPermission.Custom201)
             {
                 cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserROI.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUROI], eMaintenanceWorkAreaType.UserROI);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CCR] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentCCR] != eCDKeyPermission.Custom201)
             {
                 cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserCCR.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUCCR], eMaintenanceWorkAreaType.UserCCR);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.DAD] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentDAD] != eCDKeyPermission.Custom201)
             {
                 cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserDAD.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUDAD], eMaintenanceWorkAreaType.UserDAD);
             }
-            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.SDS] != eCDKeyPermission.Custom201)
+            if (this.CoreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentSDS] != eCDKeyPermission.Custom201)
             {
                 cCreateMaintenanceSmartItem.Execute(result, eMaintenanceWorkAreaType.UserSDS.ToString(), this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.mMODUSDS], eMaintenanceWorkAreaType.UserSDS);
             }

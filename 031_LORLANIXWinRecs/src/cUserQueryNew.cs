@@ -121,7 +121,7 @@ namespace LORLANIX.WinRecs
             }
             queryBuilder.Append(queryBuilderWhere.ToString());
             queryBuilder.Append(queryBuilderOrderBy.ToString());
-            return new cCommand(global::LORLANIX.ClassInterfaces.eCommandType.Select, queryBuilder.ToString());
+            return new cCommand(global::LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, queryBuilder.ToString());
             #endregion Query to select from User Profile
         }
 

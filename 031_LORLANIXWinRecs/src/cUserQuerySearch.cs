@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Non-administrators only ever get their own profile row.
-            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.No)
+            if (CoreController.CoreControlDetail.User.UserProfile.IsAdmin == eIsAdmin.NO)
             {
                 where.Append(" and p.RecordID = ");
                 where.Append(CoreController.CoreControlDetail.User.UserID);
@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
             sb.Append(where.ToString());
             sb.Append(order.ToString());
 
-            return new cCommand(eCommandType.Sql, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
         public string SearchName { get; private set; }

@@ -294,7 +294,7 @@ namespace LORLANIX.WinRecs
                     FillInterventions();
                     break;
                 case (eModuleID.CACS_SDS):
-                case (eModuleID.NACRS):
+                case (eModuleID.CurrentNACRS3):
                 case (eModuleID.NACRS_APPS):
                 case (eModuleID.NACRS_Submit):
                 case (eModuleID.NACRS_Verify):
@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
                     ReFillInterventions();
                     break;
                 case (eModuleID.CACS_SDS):
-                case (eModuleID.NACRS):
+                case (eModuleID.CurrentNACRS3):
                 case (eModuleID.NACRS_APPS):
                 case (eModuleID.NACRS_Submit):
                 case (eModuleID.NACRS_Verify):
@@ -449,8 +449,8 @@ namespace LORLANIX.WinRecs
             }
 
             // This always ends at None, not at whatever level was in force before the method ran.
-            Module.Fields.SuspendFill = eSuspendLevel.None;
-            Module.Fields.SuspendChecks(eSuspendLevel.None);
+            Module.Fields.SuspendFill = eSuspendLevel.Off;
+            Module.Fields.SuspendChecks(eSuspendLevel.Off);
         }
 
         /// <summary>
@@ -513,7 +513,7 @@ namespace LORLANIX.WinRecs
                     case eModuleID.CACS_SDS:
                         key = "FK21102";
                         break;
-                    case eModuleID.NACRS:
+                    case eModuleID.CurrentNACRS3:
                         key = "FK30702";
                         break;
                     case eModuleID.NACRS_APPS:
@@ -554,7 +554,7 @@ namespace LORLANIX.WinRecs
                     case eModuleID.CACS_SDS:
                         key = "FK21302";
                         break;
-                    case eModuleID.NACRS:
+                    case eModuleID.CurrentNACRS3:
                         key = "FK30802";
                         break;
                     case eModuleID.NACRS_APPS:
@@ -595,7 +595,7 @@ namespace LORLANIX.WinRecs
                     interventionSummary.KeepSettings();
                     break;
                 case eModuleID.CACS_SDS:
-                case eModuleID.NACRS:
+                case eModuleID.CurrentNACRS3:
                 case (eModuleID.NACRS_APPS):
                 case (eModuleID.NACRS_Submit):
                 case (eModuleID.NACRS_Verify):

@@ -63,18 +63,18 @@ namespace LORLANIX.WinRecs
             // Record update history is visible only when AllowUserUpdateAccess parses true.
             tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AllowUserUpdateAccess));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractHospital][eOperation.CanView] == eOperationAccess.None)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractHospital][eOperation.CanView] == eOperationAccess.No)
             {
                 tmuChartAct.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.Assessment][eOperation.CanView] == eOperationAccess.None)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.Assessment][eOperation.CanView] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ZENVAFEN][eOperation.CanView] == eOperationAccess.None)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.CanView] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;

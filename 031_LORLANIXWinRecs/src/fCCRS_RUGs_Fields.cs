@@ -183,7 +183,7 @@ public class fCCRS_RUGs_Fields : Form
 				if (field.FieldDetail.MainDataType != eMainDataType.ControlGroup)
 				{
 					ListViewItem listViewItem = this.lvRUGs.Items.Add(field.FieldDetail.UserHeader);
-					listViewItem.SubItems.Add(field.FieldElements[1][eFieldValueKey.C_RUG_FieldValue]);
+					listViewItem.SubItems.Add(field.FieldElements[1][eFieldValueKey.System]);
 				}
 			}
 		}
@@ -326,8 +326,8 @@ public class fCCRS_RUGs_Fields : Form
 		IFieldElement fieldElement = this.Module.Fields[key].FieldElements[1];
 		ListViewItem listViewItem = this.lvFields.Items.Add(fieldElement.FieldDetail.CIHI_ID);
 		listViewItem.SubItems.Add(fieldElement.FieldDetail.UserHeader);
-		listViewItem.SubItems.Add(fieldElement[eFieldValueKey.C_RUG_FieldValue]);
-		listViewItem.SubItems.Add(fieldElement[eFieldValueKey.L_ValueDescription]);
+		listViewItem.SubItems.Add(fieldElement[eFieldValueKey.System]);
+		listViewItem.SubItems.Add(fieldElement[eFieldValueKey.System]);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -254,10 +254,10 @@ namespace LORLANIX.WinRecs
             {
                 return "";
             }
-            string header = fieldElement[eFieldValueKey.FieldValueUserHeader];
-            if (fieldElement[eFieldValueKey.FieldValueDescription].Length > 0)
+            string header = fieldElement[eFieldValueKey.System];
+            if (fieldElement[eFieldValueKey.System].Length > 0)
             {
-                header = header + " - " + fieldElement[eFieldValueKey.FieldValueDescription];
+                header = header + " - " + fieldElement[eFieldValueKey.System];
             }
             return header;
         }
@@ -313,18 +313,18 @@ namespace LORLANIX.WinRecs
 
             // The label reads "CJRR Occurrence: n- [code]". Location and status are added only
             // when they are non-empty, then joint type and date follow.
-            selected = selected + "- [" + Module.Fields[cCJRR_Controller.GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCode] + "]";
-            if (Module.Fields[cCJRR_Controller.GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCode].Length > 0)
+            selected = selected + "- [" + Module.Fields[cCJRR_Controller.GetIntervFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] + "]";
+            if (Module.Fields[cCJRR_Controller.GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System].Length > 0)
             {
-                selected = selected + " [LOC: " + Module.Fields[cCJRR_Controller.GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCode] + "]";
+                selected = selected + " [LOC: " + Module.Fields[cCJRR_Controller.GetLocationFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] + "]";
             }
-            if (Module.Fields[cCJRR_Controller.GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCode].Length > 0)
+            if (Module.Fields[cCJRR_Controller.GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System].Length > 0)
             {
-                selected = selected + " [STAT: " + Module.Fields[cCJRR_Controller.GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCode] + "]";
+                selected = selected + " [STAT: " + Module.Fields[cCJRR_Controller.GetStatusFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] + "]";
             }
 
-            selected = selected + " - " + Module.Fields[cCJRR_Controller.GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCode];
-            selected = selected + " - " + Module.Fields[cCJRR_Controller.GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueUserHeader];
+            selected = selected + " - " + Module.Fields[cCJRR_Controller.GetJointTypeFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System];
+            selected = selected + " - " + Module.Fields[cCJRR_Controller.GetIntervDateFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System];
 
             lblSelected.Text = selected;
         }
@@ -341,22 +341,22 @@ namespace LORLANIX.WinRecs
                 {
                     // Coded fields reset to "0" and free-text fields to "". Both are written
                     // through the code lookup index key.
-                    Module.Fields[cCJRR_Controller.GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "0";
+                    Module.Fields[cCJRR_Controller.GetJointFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] = "0";
                 }
-                Module.Fields[cCJRR_Controller.GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "0";
+                Module.Fields[cCJRR_Controller.GetSideFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] = "0";
 
-                Module.Fields[cCJRR_Controller.GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "0";
-                Module.Fields[cCJRR_Controller.GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "";
-                Module.Fields[cCJRR_Controller.GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "";
-                Module.Fields[cCJRR_Controller.GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "";
+                Module.Fields[cCJRR_Controller.GetCementFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] = "0";
+                Module.Fields[cCJRR_Controller.GetCementOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] = "";
+                Module.Fields[cCJRR_Controller.GetCementProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] = "";
+                Module.Fields[cCJRR_Controller.GetCementLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[JointOccurrence][eFieldValueKey.System] = "";
 
-                Module.Fields[cCJRR_Controller.GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "0";
+                Module.Fields[cCJRR_Controller.GetComponentFieldKey(Module.ModuleElement.ModuleType, 1)].FieldElements[JointOccurrence][eFieldValueKey.System] = "0";
                 DeleteJointParts(1);
 
-                Module.Fields[cCJRR_Controller.GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "0";
+                Module.Fields[cCJRR_Controller.GetComponentFieldKey(Module.ModuleElement.ModuleType, 2)].FieldElements[JointOccurrence][eFieldValueKey.System] = "0";
                 DeleteJointParts(2);
 
-                Module.Fields[cCJRR_Controller.GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldElements[JointOccurrence][eFieldValueKey.FieldValueCodeLookupIndex] = "0";
+                Module.Fields[cCJRR_Controller.GetComponentFieldKey(Module.ModuleElement.ModuleType, 3)].FieldElements[JointOccurrence][eFieldValueKey.System] = "0";
                 DeleteJointParts(3);
 
                 this.cjrrJointIdentifier1.Clear();
@@ -388,10 +388,10 @@ namespace LORLANIX.WinRecs
             for (int i = 1; i <= MAX_PART; i++)
             {
                 partOcc = ((JointOccurrence - 1) * (MAX_COMPONENTS * MAX_PART)) + ((compOcc - 1) * MAX_PART) + i;
-                Module.Fields[cCJRR_Controller.GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.FieldValueCodeLookupIndex] = "0";
-                Module.Fields[cCJRR_Controller.GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.FieldValueCodeLookupIndex] = "";
-                Module.Fields[cCJRR_Controller.GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.FieldValueCodeLookupIndex] = "";
-                Module.Fields[cCJRR_Controller.GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.FieldValueCodeLookupIndex] = "";
+                Module.Fields[cCJRR_Controller.GetManufacturerFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.System] = "0";
+                Module.Fields[cCJRR_Controller.GetManufacturerOtherFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.System] = "";
+                Module.Fields[cCJRR_Controller.GetManuProductNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.System] = "";
+                Module.Fields[cCJRR_Controller.GetManuLotNumberFieldKey(Module.ModuleElement.ModuleType)].FieldElements[partOcc][eFieldValueKey.System] = "";
             }
         }
 
@@ -740,7 +740,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            if (fieldElement.FieldEnabled == eFieldEnabled.Disabled)
+            if (fieldElement.FieldEnabled == eFieldEnabled.Disable)
             {
                 return;
             }
@@ -753,7 +753,7 @@ namespace LORLANIX.WinRecs
 
             // Tested before the empty case. When the stored header is empty and nothing was typed,
             // focus moves on and nothing is cleared.
-            if (f2 == false && criteria == fieldElement[eFieldValueKey.FieldValueUserHeader])
+            if (f2 == false && criteria == fieldElement[eFieldValueKey.System])
             {
                 // Go to next field when value is not changed.
                 Navigate(cFieldWorkSheetNavigateCJRR.NextField(Module.ModuleElement.ModuleType, Module.Fields, fieldElement, tabControl1.SelectedIndex + 1));
@@ -761,7 +761,7 @@ namespace LORLANIX.WinRecs
             else if (f2 == false && criteria.Length == 0)
             {
                 // Clear Value when Delete key is pressed.
-                fieldElement[eFieldValueKey.FieldValueCodeLookupIndex] = "0";
+                fieldElement[eFieldValueKey.System] = "0";
                 RefreshTreeView(fieldElement, true);
                 UpdateLookUpDescription(fieldElement);
             }
@@ -781,7 +781,7 @@ namespace LORLANIX.WinRecs
                     if (newValue != "0")
                     {
                         // Put the new value into field.
-                        fieldElement[eFieldValueKey.FieldValueCodeLookupIndex] = newValue;
+                        fieldElement[eFieldValueKey.System] = newValue;
                         if (fieldInputBox != null)
                         {
                             fieldInputBox.ResetValue();
@@ -874,8 +874,8 @@ namespace LORLANIX.WinRecs
                     // The component and part position are read from two other fields at the same
                     // occurrence, not derived from the occurrence number. A component index
                     // outside 1 to 3 updates nothing.
-                    int partIndex = cCommonMethods.ParseInteger(Module.Fields[cCJRR_Controller.GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.FieldValueCodeLookupIndex]);
-                    int compIndex = cCommonMethods.ParseInteger(Module.Fields[cCJRR_Controller.GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.FieldValueCodeLookupIndex]);
+                    int partIndex = cCommonMethods.ParseInteger(Module.Fields[cCJRR_Controller.GetPartOccurrencePartFieldKey(Module.ModuleElement.ModuleType)].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System]);
+                    int compIndex = cCommonMethods.ParseInteger(Module.Fields[cCJRR_Controller.GetPartOccurrenceComponentFieldKey(Module.ModuleElement.ModuleType)].FieldElements[fieldElement.OccurrenceNumber][eFieldValueKey.System]);
                     if (compIndex == 1)
                     {
                         this.cjrrParts1.UpdateLookUpDescription(fieldElement, partIndex);

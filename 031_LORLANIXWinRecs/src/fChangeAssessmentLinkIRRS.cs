@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
             this.CreateHeaderLinks();
             // Go by the field names, not the local names. This compares field FK700108 with the
             // current record key, and btnSelect reads the same field into ParentRecordKey.
-            long ParentParentRecordKey = cCommonMethods.ParseLong(this.Module.Fields["FK700108"].FieldElements[0][eFieldValueKey.Search]);
+            long ParentParentRecordKey = cCommonMethods.ParseLong(this.Module.Fields["FK700108"].FieldElements[0][eFieldValueKey.System]);
             long ParentRecordKey = this.Module.ModuleDataAccess.RecordKey;
             bool assessmentLink = (ParentParentRecordKey == ParentRecordKey);
 
@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
 
             this.CreateHeaderOther();
 
-            long ParentRecordKey = cCommonMethods.ParseLong(this.Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.Search]);
+            long ParentRecordKey = cCommonMethods.ParseLong(this.Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.System]);
 
             // With no FK700103 value the list keeps only its headers and no query is run.
             if (ParentRecordKey > 0)
@@ -258,8 +258,8 @@ namespace LORLANIX.WinRecs
         {
             // Here FK700103 is the old parent. It gets its current flag reset at the end, just
             // like the new parent.
-            long ParentParentRecordKey = cCommonMethods.ParseLong(this.Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.Search]);
-            long ParentRecordKey       = cCommonMethods.ParseLong(this.Module.Fields["FK700108"].FieldElements[0][eFieldValueKey.Search]);
+            long ParentParentRecordKey = cCommonMethods.ParseLong(this.Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.System]);
+            long ParentRecordKey       = cCommonMethods.ParseLong(this.Module.Fields["FK700108"].FieldElements[0][eFieldValueKey.System]);
             long CurrentRecordKey      = this.Module.ModuleDataAccess.RecordKey;
 
             long NewParentRecordKey = 0;

@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
             Module = module;
             // Stays Invalid until an update succeeds, so closing by any other route reports no
             // change to the caller.
-            ModuleID = eModuleID.Invalid;
+            ModuleID = eModuleID.None;
             
             Load += Form_Load;
             FormClosing += Form_FormClosing;
@@ -94,7 +94,7 @@ namespace LORLANIX.WinRecs
                     // The stored discharge subtype decides which discharge option is current.
                     // 330023 is the value UpdateFirst writes and 330022 the value UpdateChild
                     // writes.
-                    var typeS = Module.Fields["FK700114"].FieldElements[0][eFieldValueKey.RealValue];
+                    var typeS = Module.Fields["FK700114"].FieldElements[0][eFieldValueKey.System];
                     if (typeS == "330023")
                         opt5FR.Enabled = false;
                     else if (typeS == "330022")
@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
                 case eModuleID.MedS1T:
                     // Same rule for tracking-only: 330033 comes from UpdateFirst and 330032 from
                     // UpdateChild.
-                    var typeT = Module.Fields["FK700115"].FieldElements[0][eFieldValueKey.RealValue];
+                    var typeT = Module.Fields["FK700115"].FieldElements[0][eFieldValueKey.System];
                     if (typeT == "330033")
                         opt6FR.Enabled = false;
                     else if (typeT == "330032")
@@ -222,9 +222,9 @@ namespace LORLANIX.WinRecs
         private eModuleID UpdateFirst(eModuleID moduleID)
         {
             // Written with the old current flag cleared or set below, as the old current record.
-            Int64 curRecKey = cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.RealValue]); // current record
+            Int64 curRecKey = cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.System]); // current record
             Int64 curEnctrKey = Module.ModuleDataAccess.RecordKey; // current enctr
-            Int64 curRecKey6 = cCommonMethods.ParseLong(Module.Fields["FK700108"].FieldElements[0][eFieldValueKey.RealValue]); // current record for rsrce6
+            Int64 curRecKey6 = cCommonMethods.ParseLong(Module.Fields["FK700108"].FieldElements[0][eFieldValueKey.System]); // current record for rsrce6
             Int64 curEnctrKey6 = Module.ModuleDataAccess.RecordKey; // current enctr for rsrce6
             int apptype = GetAppType(moduleID);
             int asstype = GetAssessmentType(moduleID);
@@ -270,7 +270,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private eModuleID UpdateChild(eModuleID moduleID, long oldEnctrID)
         {
-            Int64 curRecKey = cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.RealValue]); // current record
+            Int64 curRecKey = cCommonMethods.ParseLong(Module.Fields["FK700103"].FieldElements[0][eFieldValueKey.System]); // current record
             Int64 curEnctrKey = Module.ModuleDataAccess.RecordKey; // current enctr
             Int64 linkRecKey = 0;
             Int64 linkEnctrKey = 0;
@@ -291,7 +291,7 @@ namespace LORLANIX.WinRecs
             // A missing selection or any zero key writes nothing and returns Invalid, so the OK
             // handler shows its message and keeps the dialog open.
             if (linkRecKey == 0 || linkEnctrKey == 0 || newFormKey == 0)
-                return eModuleID.Invalid;
+                return eModuleID.None;
 
             cCommands sqlCmds = new cCommands();
             sqlCmds.Include(cChangeAssessmentDataIRRS.CommandRecordModule(moduleID, apptype, asstype, curEnctrKey));
@@ -419,7 +419,7 @@ namespace LORLANIX.WinRecs
 
             // Also reached when no option is checked, since ModuleID keeps its earlier value,
             // which starts as Invalid.
-            if (ModuleID == eModuleID.Invalid)
+            if (ModuleID == eModuleID.None)
             {
                 cShowMessageWindow.Execute(eMessageType.Information, "To change, you must select an assessment type and parent link (if applicable)");
                 return;
@@ -430,7 +430,7 @@ namespace LORLANIX.WinRecs
         private void wbtnCancel_Click(object sender, EventArgs e)
         {
             // Resetting ModuleID here makes a cancel report Invalid to the caller.
-            ModuleID = eModuleID.Invalid;
+            ModuleID = eModuleID.None;
             Close();
         }
 

@@ -474,154 +474,154 @@ namespace LORLANIX.WinRecs
          {
           // CPI
          case eMaintenanceWorkAreaType.CtrlFileCPI:
-             return eModuleID.CPI;
+             return eModuleID.CentralPatientIndex;
          // VOL
          case eMaintenanceWorkAreaType.CtrlFileVOL:
-             return eModuleID.VOL;
+             return eModuleID.Volumes;
 
             // VST
          case eMaintenanceWorkAreaType.CtrlFileVHST:
-            return eModuleID.VHST;
+            return eModuleID.VisitHistory;
             // LOC
          case eMaintenanceWorkAreaType.CtrlFileLOC:
-             return eModuleID.LOC;
+             return eModuleID.ChartLocator;
          // DEF
          case eMaintenanceWorkAreaType.CtrlFileDEF:
-             return eModuleID.DEF;
+             return eModuleID.ChartDeficiency;
 
             // ROI
          case eMaintenanceWorkAreaType.CtrlFileROI:
-            return eModuleID.ROI;
+            return eModuleID.ReleaseInformation;
             // DAD
          case eMaintenanceWorkAreaType.CtrlFileDAD:
-             return eModuleID.DAD;
+             return eModuleID.CurrentDAD;
          // CCRS
          case eMaintenanceWorkAreaType.CtrlFileCCR:
-             return eModuleID.CCR;
+             return eModuleID.CurrentCCR;
 
             // SDS
          case eMaintenanceWorkAreaType.CtrlFileSDS:
-            return eModuleID.SDS;
+            return eModuleID.CurrentSDS;
             // NACRS3
          case eMaintenanceWorkAreaType.CtrlFileNACRS3:
-             return eModuleID.NACRS3;
+             return eModuleID.CurrentNACRS3;
          // NACRS0
          case eMaintenanceWorkAreaType.CtrlFileNACRS0:
-             return eModuleID.NACRS0;
+             return eModuleID.CurrentNACRS0;
 
             // NACRS1
          case eMaintenanceWorkAreaType.CtrlFileNACRS1:
-            return eModuleID.NACRS1;
+            return eModuleID.CurrentNACRS1;
             // NACRS2
          case eMaintenanceWorkAreaType.CtrlFileNACRS2:
-             return eModuleID.NACRS2;
+             return eModuleID.CurrentNACRS2;
          // CJRRH
          case eMaintenanceWorkAreaType.CtrlFileCJRRH:
-             return eModuleID.CJRRH;
+             return eModuleID.CurrentCJRRH;
 
             // CJRRK
          case eMaintenanceWorkAreaType.CtrlFileCJRRK:
-            return eModuleID.CJRRK;
+            return eModuleID.CurrentCJRRK;
             // NRSA
          case eMaintenanceWorkAreaType.CtrlFileNRSA:
-             return eModuleID.NRSA;
+             return eModuleID.CurrentVALREFEN_Admit;
          // NRSI
          case eMaintenanceWorkAreaType.CtrlFileNRSI:
-             return eModuleID.NRSI;
+             return eModuleID.CurrentVALREFEN_Interim;
 
             // NRSD
          case eMaintenanceWorkAreaType.CtrlFileNRSD:
-            return eModuleID.NRSD;
+            return eModuleID.CurrentVALREFEN_Disch;
             // NRSP
          case eMaintenanceWorkAreaType.CtrlFileNRSP:
-             return eModuleID.NRSP;
+             return eModuleID.CurrentVALREFEN_Post;
          // NRSF
          case eMaintenanceWorkAreaType.CtrlFileNRSF:
-             return eModuleID.NRSF;
+             return eModuleID.CurrentVALREFEN_Follow;
 
             // CCRS0A
          case eMaintenanceWorkAreaType.CtrlFileCCRS0A:
-            return eModuleID.CCRS0A;
+            return eModuleID.CurrentCCRS_0A;
             // CCRS01
          case eMaintenanceWorkAreaType.CtrlFileCCRS01:
-             return eModuleID.CCRS01;
+             return eModuleID.CurrentCCRS_01;
          // CCRS02
          case eMaintenanceWorkAreaType.CtrlFileCCRS02:
-             return eModuleID.CCRS02;
+             return eModuleID.CurrentCCRS_02;
 
             // CCRS03
          case eMaintenanceWorkAreaType.CtrlFileCCRS03:
-            return eModuleID.CCRS03;
+            return eModuleID.CurrentCCRS_03;
             // CCRS05
          case eMaintenanceWorkAreaType.CtrlFileCCRS05:
-             return eModuleID.CCRS05;
+             return eModuleID.CurrentCCRS_05;
          // CCRS06
          case eMaintenanceWorkAreaType.CtrlFileCCRS06:
-             return eModuleID.CCRS06;
+             return eModuleID.CurrentCCRS_06;
 
             // CCRS07
          case eMaintenanceWorkAreaType.CtrlFileCCRS07:
-            return eModuleID.CCRS07;
+            return eModuleID.CurrentCCRS_07;
             // CCRS08
          case eMaintenanceWorkAreaType.CtrlFileCCRS08:
-             return eModuleID.CCRS08;
+             return eModuleID.CurrentCCRS_08;
          // CCRS09
          case eMaintenanceWorkAreaType.CtrlFileCCRS09:
-             return eModuleID.CCRS09;
+             return eModuleID.CurrentCCRS_09;
 
             // CCRS17
          case eMaintenanceWorkAreaType.CtrlFileCCRS17:
-            return eModuleID.CCRS17;
+            return eModuleID.CurrentCCRS_17;
             // IRRS01
          case eMaintenanceWorkAreaType.CtrlFileIRRS01:
-             return eModuleID.IRRS01;
+             return eModuleID.CurrentIRRS_01;
          // IRRS02
          case eMaintenanceWorkAreaType.CtrlFileIRRS02:
-             return eModuleID.IRRS02;
+             return eModuleID.CurrentIRRS_02;
 
             // IRRS03
          case eMaintenanceWorkAreaType.CtrlFileIRRS03:
-            return eModuleID.IRRS03;
+            return eModuleID.CurrentIRRS_03;
             // IRRS04
          case eMaintenanceWorkAreaType.CtrlFileIRRS04:
-             return eModuleID.IRRS04;
+             return eModuleID.CurrentIRRS_04;
          // IRRS05
          case eMaintenanceWorkAreaType.CtrlFileIRRS05:
-             return eModuleID.IRRS05;
+             return eModuleID.CurrentIRRS_05;
 
             // IRRS06
          case eMaintenanceWorkAreaType.CtrlFileIRRS06:
-            return eModuleID.IRRS06;
+            return eModuleID.CurrentIRRS_06;
             // IRRS0R
          case eMaintenanceWorkAreaType.CtrlFileIRRS0R:
-             return eModuleID.IRRS0R;
+             return eModuleID.CurrentIRRS_0R;
          // MHRSA
          case eMaintenanceWorkAreaType.CtrlFileMHRSA:
-             return eModuleID.MHRSA;
+             return eModuleID.CurrentMHRSA;
 
             // MHRSS
          case eMaintenanceWorkAreaType.CtrlFileMHRSS:
-            return eModuleID.MHRSS;
+            return eModuleID.CurrentMHRSS;
             // MHRSC
          case eMaintenanceWorkAreaType.CtrlFileMHRSC:
-             return eModuleID.MHRSC;
+             return eModuleID.CurrentMHRSC;
          // MHRSQ
          case eMaintenanceWorkAreaType.CtrlFileMHRSQ:
-             return eModuleID.MHRSQ;
+             return eModuleID.CurrentMHRSQ;
 
             // MHRSD
          case eMaintenanceWorkAreaType.CtrlFileMHRSD:
-            return eModuleID.MHRSD;
+            return eModuleID.CurrentMHRSD;
             // OCANF
          case eMaintenanceWorkAreaType.CtrlFileOCANF:
-             return eModuleID.OCANF;
+             return eModuleID.CurrentOCAN_Full;
          // OCANS
          case eMaintenanceWorkAreaType.CtrlFileOCANS:
-             return eModuleID.OCANS;
+             return eModuleID.CurrentOCAN_Self;
 
             // OCANC
          case eMaintenanceWorkAreaType.CtrlFileOCANC:
-            return eModuleID.OCANC;
+            return eModuleID.CurrentOCAN_Core;
             case eMaintenanceWorkAreaType.CtrlFileCCMR:
              return eModuleID.CCMR;
          default:

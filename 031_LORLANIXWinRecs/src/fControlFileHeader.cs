@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Resources;
 
 using Xceed.SmartUI;
-using Xceed.SmartUI.Controls.ButtonBar;
 using Xceed.SmartUI.Controls.MenuBar;
 using Xceed.SmartUI.Controls.ToolBar;
 using Xceed.SmartUI.UIStyle;

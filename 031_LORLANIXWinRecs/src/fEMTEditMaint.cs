@@ -7,6 +7,7 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.Utils.Logging;
+using LORLANIX.WinRecs.EditEngineControls;
 
 #endregion
 

@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
 
             // A module of Unknown and record IDs of 0 mean nothing is loaded. FillEditRecord
             // treats a key of 0 as "no record".
-            ModuleID = eModuleID.Unknown;
+            ModuleID = eModuleID.None;
             EditRecordID = 0;
             RuleRecordID = 0;
 
@@ -81,11 +81,11 @@ namespace LORLANIX.WinRecs
         {
             switch (ModuleID)
             {
-                case eModuleID.CPI: return "[CPI] Central Patient Index";
-                case eModuleID.ROI: return "[ROI] Release of Information";
-                case eModuleID.DEF: return "[DEF] Chart Deficiency";
-                case eModuleID.CJRR_Hip: return "[CJRR] Hip Canadian Joint Replacement Registry";
-                case eModuleID.CJRR_Knee: return "[CJRR] Knee Canadian Joint Replacement Registry";
+                case eModuleID.CentralPatientIndex: return "[CPI] Central Patient Index";
+                case eModuleID.ReleaseInformation: return "[ROI] Release of Information";
+                case eModuleID.ChartDeficiency: return "[DEF] Chart Deficiency";
+                case eModuleID.CurrentCJRRH: return "[CJRR] Hip Canadian Joint Replacement Registry";
+                case eModuleID.CurrentCJRRK: return "[CJRR] Knee Canadian Joint Replacement Registry";
                 case eModuleID.DAD_AbsCare: return "[DAD] AbsCare Inpatient";
                 case eModuleID.SDS_AbsCare: return "[SDS] AbsCare Day Surgery";
                 case eModuleID.NACRS_AmCareL0: return "[NACRS] Level 0 (Clinic Lite) AmCare";
@@ -197,7 +197,7 @@ namespace LORLANIX.WinRecs
             }
 
             ModuleID = eModuleID.DAD_AbsCare;
-            if(ModuleID != eModuleID.Unknown)
+            if(ModuleID != eModuleID.None)
             {
                 IMaintenanceElements maintenanceElements = new cEditEngineEditElements(CoreController);
                 // The new record's ID comes from the elements object after New(0). That ID then

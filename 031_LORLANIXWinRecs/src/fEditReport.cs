@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
             sbSQL.Append(")");
 
 
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.Statement, sbSQL.ToString(), ""));
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, sbSQL.ToString(), ""));
         }
 
         private void DeleteReportSettings(string RecordID)
@@ -128,7 +128,7 @@ namespace LORLANIX.WinRecs
             sbSQL.Append(cCommonMethods.FormatVarchar(RecordID));
 
 
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.Statement, sbSQL.ToString(), ""));
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, sbSQL.ToString(), ""));
         }
     }
 }

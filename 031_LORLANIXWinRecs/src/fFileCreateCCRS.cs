@@ -7,7 +7,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using Extensions;
 
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Common;
@@ -353,7 +352,7 @@ namespace LORLANIX.WinRecs
                 // Any AppID outside the ten modules added in Build parses to, or falls through to,
                 // a null Module. The next line dereferences it, so every row must carry one of
                 // those IDs.
-                eModuleID moduleID = cCommonMethods.ParseEnum(contentRow["AppID"].ToString(), eModuleID.Unknown);
+                eModuleID moduleID = cCommonMethods.ParseEnum(contentRow["AppID"].ToString(), eModuleID.None);
                 this.SetModule(moduleID);
 
                 // Batch mode stays on until LoadRecord turns it off for a record opened from the
@@ -362,8 +361,8 @@ namespace LORLANIX.WinRecs
 
                 // Both verify states fall back to NotVerified when the stored value does not
                 // parse.
-                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(contentRow["IsValid"].ToString(), eVerifyType.NotVerified),
-                                                         cCommonMethods.ParseEnum(contentRow["IsCustomValid"].ToString(), eVerifyType.NotVerified));
+                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(contentRow["IsValid"].ToString(), eVerifyType.Idle),
+                                                         cCommonMethods.ParseEnum(contentRow["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 long recordKey = cCommonMethods.ParseLong(contentRow["RecordID"].ToString());
 
@@ -998,7 +997,7 @@ namespace LORLANIX.WinRecs
         {
             if (this.Module == null) { return; }
             // A locked record is not put into edit.
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Locked) { return; }
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Locked) { return; }
 
             cRecordEdit.Execute(this.Module, eShowMessageStatus.Skip);
         }
@@ -1006,7 +1005,7 @@ namespace LORLANIX.WinRecs
         private void DoSaveRecord()
         {
             if (this.Module == null) { return; }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord) { return; }
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return; }
 
             DateTime startTime = DateTime.Now;
 
@@ -1019,7 +1018,7 @@ namespace LORLANIX.WinRecs
 
             // Either a valid system result or a valid EMT result ends the save here without
             // putting the record back into edit.
-            if (verifyType.VerifyTypeSystem == eVerifyType.Valid || verifyType.VerifyTypeEMT == eVerifyType.Valid)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Pass || verifyType.VerifyTypeEMT == eVerifyType.Pass)
             {
                 cInvalidRequiredFields.Execute();
                 return;
@@ -1042,7 +1041,7 @@ namespace LORLANIX.WinRecs
         private void DoCancelRecord()
         {
             if (this.Module == null) { return; }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord) { return; }
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return; }
 
             cRecordCancel.Execute(this.Module);
         }
@@ -1050,7 +1049,7 @@ namespace LORLANIX.WinRecs
         private void DoVerifyRecord()
         {
             if (this.Module == null) { return; }
-            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.NoRecord) { return; }
+            if (this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) { return; }
 
             this.Module.Messages.Close();
             cRecordVerifySystem.Execute(this.Module, this.Module.Messages, this.fc_Control.BatchFileSettings.EditLibrary, !this.fc_Control.BatchFileSettings.KeepDisabledValue);

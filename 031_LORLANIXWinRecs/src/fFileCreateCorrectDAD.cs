@@ -1014,7 +1014,7 @@ namespace LORLANIX.WinRecs
 
             // A failure in either the system checks or the EMT checks blocks the save, and the
             // user is shown the required-field prompt instead.
-            if (verifyType.VerifyTypeSystem == eVerifyType.Failed || verifyType.VerifyTypeEMT == eVerifyType.Failed)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

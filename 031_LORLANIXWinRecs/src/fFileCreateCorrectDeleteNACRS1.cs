@@ -649,7 +649,7 @@ namespace LORLANIX.WinRecs
 
             // A record with an invalid system or EMT result is not saved; the required-field
             // notice is shown instead.
-            if (verifyTypes.VerifyTypeSystem == eVerifyType.Invalid || verifyTypes.VerifyTypeEMT == eVerifyType.Invalid)
+            if (verifyTypes.VerifyTypeSystem == eVerifyType.Error || verifyTypes.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

@@ -88,18 +88,18 @@ namespace LORLANIX.WinRecs
             // The profile element text decides visibility through ParseBoolean.
             this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.VisitAssessLinkOption));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivityCharts][eOperation.View] == eOperationAccess.Deny)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivityCharts][eOperation.View] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CaseRegistryRecords][eOperation.View] == eOperationAccess.Deny)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CaseRegistryRecords][eOperation.View] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CaseEventsRecords][eOperation.View] == eOperationAccess.Deny)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.CaseEventsRecords][eOperation.View] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -203,7 +203,7 @@ namespace LORLANIX.WinRecs
                 // before every verify. new Guid throws FormatException on text that is not a GUID.
                 Guid batchKey = new Guid(fc_Data.BatchKey);
                 // Row values that do not parse as eVerifyType fall back to None.
-                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.None), cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.None));
+                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 cBatchVerify.Execute(batchKey, verifyType, fc_Control.BatchFileSettings, this.BatchFileMessages, this.Module, cCommonMethods.ParseLong(row["RecordID"].ToString()));
                 this.UpdateProgressBarVerify(++progress);

@@ -9,7 +9,6 @@ using LORLANIX.Utility;
 using LORLANIX.Utils;
 using LORLANIX.Utils.Logging;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.Pluginable;
 using LORLANIX.BatchInterchange;
 using LORLANIX.FileCreate;
 using LORLANIX.EditsRules;

@@ -116,13 +116,13 @@ namespace LORLANIX.WinRecs
             tmuFileHist.Text = stringResource[eStringResourceMenus.FileHistory];
             tmuFieldDef.Text = stringResource[eStringResourceMenus.FieldDefinition];
             tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ShowUpdateFunction));
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractResident][eOperation.Read] == eOperationAccess.Deny) tmuChartAct.Visible = false;
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficChart][eOperation.Read] == eOperationAccess.Deny)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.AbstractResident][eOperation.Read] == eOperationAccess.No) tmuChartAct.Visible = false;
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficChart][eOperation.Read] == eOperationAccess.No)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.RequestChart][eOperation.Read] == eOperationAccess.Deny)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.RequestChart][eOperation.Read] == eOperationAccess.No)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -192,7 +192,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Build()
         {
-            Module = CoreController.CreateModule(eModuleOwner.Core, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.DynamicModule10);
+            Module = CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.DynamicModule10);
             fc_Control.Initialize(CoreController, LoadBatchFileSettings);
         }
 
@@ -246,7 +246,7 @@ namespace LORLANIX.WinRecs
                 // key that is not a Guid throws here.
                 Guid batchKey = new Guid(fc_Data.BatchKey);
                 // IsValid or IsCustomValid values that do not parse fall back to eVerifyType.None.
-                cVerifyType batchVerifyType = new cVerifyType(cCommonMethods.ParseEnum(record["IsValid"].ToString(), eVerifyType.None), cCommonMethods.ParseEnum(record["IsCustomValid"].ToString(), eVerifyType.None));
+                cVerifyType batchVerifyType = new cVerifyType(cCommonMethods.ParseEnum(record["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum(record["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 cBatchVerify.Execute(batchKey, batchVerifyType, fc_Control.BatchFileSettings, BatchFileMessages, Module, cCommonMethods.ParseLong(record["RecordID"].ToString()));
 
@@ -741,7 +741,7 @@ namespace LORLANIX.WinRecs
         {
             if (!IsModuleControlLoaded) return;
             // Records with no state, or opened view-only, are not put into edit.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.None || Module.ModuleElement.RecordElement.RecordState == eRecordState.ViewOnly) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.ViewOnly) return;
 
             cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
         }
@@ -754,7 +754,7 @@ namespace LORLANIX.WinRecs
         private void DoSaveRecord()
         {
             if (!IsModuleControlLoaded) return;
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.None) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
 
             DateTime timeVerify = DateTime.Now;
 
@@ -763,7 +763,7 @@ namespace LORLANIX.WinRecs
 
             DateTime.Now.Subtract(timeVerify);
 
-            if (verifyType.VerifyTypeSystem == eVerifyType.Required || verifyType.VerifyTypeEMT == eVerifyType.Required)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Critical || verifyType.VerifyTypeEMT == eVerifyType.Critical)
             {
                 cInvalidRequiredFields.Execute();
             }
@@ -780,14 +780,14 @@ namespace LORLANIX.WinRecs
         private void DoCancelRecord()
         {
             if (!IsModuleControlLoaded) return;
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.None) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
             cRecordCancel.Execute(Module);
         }
 
         private void DoVerifyRecord()
         {
             if (!IsModuleControlLoaded) return;
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.None) return;
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle) return;
             Module.Messages.Close();
             // Uses the same edit library as save.
             cRecordVerifySystem.Execute(Module, Module.Messages, fc_Control.BatchFileSettings.EditLibrary, true);

@@ -104,16 +104,16 @@ namespace LORLANIX.WinRecs
 
             this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.RecordHistorySummary));
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivity][eOperation.Report] == eOperationAccess.None)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartActivity][eOperation.Report] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDefinition][eOperation.Report] == eOperationAccess.None)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDefinition][eOperation.Report] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartRequest][eOperation.Report] == eOperationAccess.None)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartRequest][eOperation.Report] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;

@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
             this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ShowReportRecordHistory));
             if (coreController.CoreControlDetail.UserModuleOperations
                 [eModuleID.FileSubmitDelDAD][eOperation.ViewUpdate] ==
-                    eOperationAccess.None
+                    eOperationAccess.No
                 )
             {
                 this.tmuChartAct.Visible = false;
@@ -81,7 +81,7 @@ namespace LORLANIX.WinRecs
 
             if (coreController.CoreControlDetail.UserModuleOperations
                 [eModuleID.FileSubmitDelDI][eOperation.ViewUpdate] ==
-                    eOperationAccess.None
+                    eOperationAccess.No
                 )
             {
                 this.tmuDefHist.Visible = false;
@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
 
             if (coreController.CoreControlDetail.UserModuleOperations
                 [eModuleID.FileSubmitDelNACRS][eOperation.ViewUpdate] ==
-                    eOperationAccess.None
+                    eOperationAccess.No
                 )
             {
                 this.tmuRequestHist.Visible = false;
@@ -156,7 +156,7 @@ namespace LORLANIX.WinRecs
         {
             // The module is created on Load rather than in the constructor, so Module stays null
             // until the form has loaded.
-            this.Module = this.CoreController.CreateModule(eModuleOwner.LORLANIX, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileSubmitDelSDS);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.System, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.FileSubmitDelSDS);
             this.fc_Control.Initialize(this.CoreController);
         }
 

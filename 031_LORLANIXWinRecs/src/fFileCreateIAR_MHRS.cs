@@ -953,8 +953,8 @@ namespace LORLANIX.WinRecs
 			IVerifyType isVerified = cRecordVerifySystem.Execute(Module, Module.Messages, fc_Control.BatchFileSettings.EditLibrary, true);
 
 			TimeSpan verifyDuration = DateTime.Now.Subtract(startTime);
-			if (isVerified.VerifyTypeSystem == eVerifyType.Invalid
-				|| isVerified.VerifyTypeEMT == eVerifyType.Invalid)
+			if (isVerified.VerifyTypeSystem == eVerifyType.Error
+				|| isVerified.VerifyTypeEMT == eVerifyType.Error)
 			{
 				cInvalidRequiredFields.Execute();
 				return;

@@ -894,7 +894,7 @@ namespace LORLANIX.WinRecs
 
             // A failed system or EMT verify shows the required-field notice and stops before the
             // save dialog.
-            if (iSystemVerifyType.VerifyTypeSystem == eVerifyType.Fail || iSystemVerifyType.VerifyTypeEMT == eVerifyType.Fail)
+            if (iSystemVerifyType.VerifyTypeSystem == eVerifyType.Error || iSystemVerifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

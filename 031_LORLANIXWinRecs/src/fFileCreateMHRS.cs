@@ -307,7 +307,7 @@ namespace LORLANIX.WinRecs
                 eModuleID moduleID = cCommonMethods.ParseEnum<eModuleID>(row["AppID"].ToString(), eModuleID.None);
                 SetModule(moduleID);
                 Module.IsBatchVerify = true;
-                cVerifyType batchVerifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.NotVerified), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.NotVerified));
+                cVerifyType batchVerifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(batchKey, batchVerifyType, fc_Control.BatchFileSettings, BatchFileMessages, Module, cCommonMethods.ParseLong(row["RecordID"].ToString()));
                 UpdateProgressBarVerify(++count);
             }
@@ -905,7 +905,7 @@ namespace LORLANIX.WinRecs
             Module.Messages.Close();
             IVerifyType verifyType = cRecordVerifySystem.Execute(Module, Module.Messages, fc_Control.BatchFileSettings.EditLibrary, !fc_Control.BatchFileSettings.KeepDisabledValue);
 
-            if (verifyType.VerifyTypeSystem == eVerifyType.Invalid || verifyType.VerifyTypeEMT == eVerifyType.Invalid)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

@@ -120,18 +120,18 @@ namespace LORLANIX.WinRecs
             // true.
             tmuRecordHist.Visible= cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.EnableEditLog));
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartCompletion][eOperation.Search] == eOperationAccess.DisAllow)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartCompletion][eOperation.Read] == eOperationAccess.DisAllow)
             {
                 tmuChartAct.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Search] == eOperationAccess.DisAllow)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] == eOperationAccess.DisAllow)
             {
                 tmuDefHist.Visible = false;
                 tmuChartDef.Visible = false;
             }
 
-            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficiencyRequest][eOperation.Search] == eOperationAccess.DisAllow)
+            if (coreController.CoreControlDetail.UserModuleOperations[eModuleID.DeficiencyRequest][eOperation.Read] == eOperationAccess.DisAllow)
             {
                 tmuRequestHist.Visible = false;
                 tmuChartDef.Visible = false;
@@ -257,7 +257,7 @@ namespace LORLANIX.WinRecs
                 // single record.
                 Module.IsBatchVerify = true;
                 // Missing or unparsable flags count as NotVerified.
-                cVerifyType verifyTypeUpdate = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsValid"].ToString(), eVerifyType.NotVerified), cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsCustomValid"].ToString(), eVerifyType.NotVerified));
+                cVerifyType verifyTypeUpdate = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum<eVerifyType>(dataRow["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(batchKey, verifyTypeUpdate, fc_Control.BatchFileSettings, BatchFileMessages, Module, recordID);
 
                 UpdateProgressBarVerify(++progress);
@@ -822,7 +822,7 @@ namespace LORLANIX.WinRecs
 
             // An invalid system or EMT result shows the required-field prompt and stops here, so
             // the splash dialog below is reached only by records that pass.
-            if (vt.VerifyTypeSystem == eVerifyType.Invalid || vt.VerifyTypeEMT == eVerifyType.Invalid)
+            if (vt.VerifyTypeSystem == eVerifyType.Error || vt.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

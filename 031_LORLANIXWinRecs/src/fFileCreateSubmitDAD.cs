@@ -192,8 +192,8 @@ namespace LORLANIX.WinRecs
                 // BatchKey must be a valid Guid string, or the Guid constructor throws
                 // FormatException.
                 Guid batchKey = new Guid(fc_Data.BatchKey);
-                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.None),
-                    cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.None));
+                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum<eVerifyType>(row["IsValid"].ToString(), eVerifyType.Idle),
+                    cCommonMethods.ParseEnum<eVerifyType>(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 recordID = cCommonMethods.ParseLong(row["RecordID"].ToString());
                 cBatchVerify.Execute(batchKey, verifyType, fc_Control.BatchFileSettings, BatchFileMessages, Module, recordID);
                 UpdateProgressBarVerify(++progress);
@@ -778,7 +778,7 @@ namespace LORLANIX.WinRecs
         {
             // This does nothing for a record that is Void or already in Edit, so it may be called
             // repeatedly.
-            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Void || Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit)
+            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit)
                 return;
 
             cRecordEdit.Execute(Module, eShowMessageStatus.Skip);
@@ -786,7 +786,7 @@ namespace LORLANIX.WinRecs
 
         private void DoSaveRecord()
         {
-            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Void)
+            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             Module.Messages.Close();
@@ -811,7 +811,7 @@ namespace LORLANIX.WinRecs
 
         private void DoCancelRecord()
         {
-            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Void)
+            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             cRecordCancel.Execute(Module);
@@ -819,7 +819,7 @@ namespace LORLANIX.WinRecs
 
         private void DoVerifyRecord()
         {
-            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Void)
+            if (!IsModuleControlLoaded || Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
                 return;
 
             Module.Messages.Close();

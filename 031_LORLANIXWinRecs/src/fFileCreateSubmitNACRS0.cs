@@ -746,7 +746,7 @@ namespace LORLANIX.WinRecs
               !this.fc_Control.BatchFileSettings.KeepDisabledValue);
             TimeSpan vumpan = DateTime.Now.Subtract(vst);
             //
-            if(verifyType.VerifyTypeSystem == eVerifyType.Fail || verifyType.VerifyTypeEMT == eVerifyType.Fail)
+            if(verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

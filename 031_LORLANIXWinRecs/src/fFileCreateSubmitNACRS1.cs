@@ -9,7 +9,6 @@ using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.FileCreate;
 using LORLANIX.ModuleManagement;
-using LORLANIX.ReportManager;
 using LORLANIX.Utility;
 
 namespace LORLANIX.WinRecs
@@ -85,7 +84,7 @@ namespace LORLANIX.WinRecs
          {
             this.tmuChartAct.Visible = false;
          }
-         if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Deficiency][eOperation.Access] == eOperationAccess.NoAccess)
+         if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Access] == eOperationAccess.NoAccess)
          {
             this.tmuDefHist.Visible = false;
             this.tmuChartDef.Visible = false;
@@ -721,7 +720,7 @@ namespace LORLANIX.WinRecs
       {
          // A record in None or Idle state has nothing to edit.
          if (!this.IsModuleControlLoaded ||
-             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None ||
+             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle ||
              this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
          {
             return;
@@ -733,7 +732,7 @@ namespace LORLANIX.WinRecs
       private void DoSaveRecord()
       {
          if (!this.IsModuleControlLoaded ||
-             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
          {
             return;
          }
@@ -771,7 +770,7 @@ namespace LORLANIX.WinRecs
       private void DoCancelRecord()
       {
          if (!this.IsModuleControlLoaded ||
-             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
          {
             return;
          }
@@ -782,7 +781,7 @@ namespace LORLANIX.WinRecs
       private void DoVerifyRecord()
       {
          if (!this.IsModuleControlLoaded ||
-             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+             this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
          {
             return;
          }

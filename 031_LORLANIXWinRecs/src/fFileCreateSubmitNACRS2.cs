@@ -95,18 +95,18 @@ namespace LORLANIX.WinRecs
             // Record update history is shown only when this profile element parses as true.
             this.tmuRecordHist.Visible = cCommonMethods.ParseBoolean(coreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.View_All_Record_Update_History));
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartAssessActivity][eOperation.Access] == eOperationAccess.Deny)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartAssessActivity][eOperation.Access] == eOperationAccess.No)
             {
                 this.tmuChartAct.Visible = false;
             }
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartFieldDeficiency][eOperation.Access] == eOperationAccess.Deny)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartFieldDeficiency][eOperation.Access] == eOperationAccess.No)
             {
                 this.tmuDefHist.Visible = false;
                 this.tmuChartDef.Visible = false;
             }
 
-            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartFieldRequest][eOperation.Access] == eOperationAccess.Deny)
+            if (this.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartFieldRequest][eOperation.Access] == eOperationAccess.No)
             {
                 this.tmuRequestHist.Visible = false;
                 this.tmuChartDef.Visible = false;
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
         {
             // The module is created for the user's role with the SubmitNACRS3_FC module id, and
             // the message-list select handler checks for that same id.
-            this.Module = this.CoreController.CreateModule(eModuleOwner.WinRecs, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.SubmitNACRS3_FC);
+            this.Module = this.CoreController.CreateModule(eModuleOwner.System, this.CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.SubmitNACRS3_FC);
 
             // fc_Control needs the settings passed to the constructor before any toolbar action
             // reads BatchFileSettings.
@@ -291,7 +291,7 @@ namespace LORLANIX.WinRecs
                 // constructor throws a FormatException.
                 Guid batchKey = new Guid(this.fc_Data.BatchKey);
                 // Both columns fall back to None when their text is not a valid eVerifyType.
-                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.None), cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.None));
+                cVerifyType verifyType = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.Idle));
 
                 long recordID = cCommonMethods.ParseLong(row["RecordID"].ToString());
 
@@ -957,7 +957,7 @@ namespace LORLANIX.WinRecs
         private void DoEditRecord()
         {
             // Module control must be available
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Edit)
             {
                 // An edit is started only when a record is present and not already in edit, so
                 // repeated calls do nothing.
@@ -970,7 +970,7 @@ namespace LORLANIX.WinRecs
         private void DoSaveRecord()
         {
             // Module control must be available
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -988,7 +988,7 @@ namespace LORLANIX.WinRecs
 
             // A fail on either the system or the EMT side stops the save, and the record stays in
             // edit.
-            if (result.VerifyTypeSystem == eVerifyType.Fail || result.VerifyTypeEMT == eVerifyType.Fail)
+            if (result.VerifyTypeSystem == eVerifyType.Error || result.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
 
@@ -1011,7 +1011,7 @@ namespace LORLANIX.WinRecs
         private void DoCancelRecord()
         {
             // Module control must be available
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }
@@ -1022,7 +1022,7 @@ namespace LORLANIX.WinRecs
         private void DoVerifyRecord()
         {
             // Module control must be available
-            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.None)
+            if (!this.IsModuleControlLoaded || this.Module.ModuleElement.RecordElement.RecordState == eRecordState.Idle)
             {
                 return;
             }

@@ -148,7 +148,7 @@ namespace LORLANIX.WinRecs {
         /// the settings passed in at construction.
         /// </summary>
         private void Build() {
-            this.Module = CoreController.CreateModule(eModuleOwner.WinRecs, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.NACRS3_CIHI_Abstract);
+            this.Module = CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.NACRS3_CIHI_Abstract);
             this.fc_Control.Initialize(CoreController, this.LoadBatchFileSettings);
         }
 
@@ -194,8 +194,8 @@ namespace LORLANIX.WinRecs {
             foreach (DataRow row in this.fc_Data.BatchDataSet.Tables[0].Rows) {
                 Guid secureGUID = new Guid(this.fc_Data.BatchKey);
                 // A missing or unparseable status falls back to Unknown.
-                cVerifyType verifyTypeResponse = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.Unknown),
-                    cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.Unknown));
+                cVerifyType verifyTypeResponse = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.Idle),
+                    cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(secureGUID, verifyTypeResponse, this.fc_Control.BatchFileSettings, BatchFileMessages, this.Module, cCommonMethods.ParseLong(row["RecordID"].ToString()));
                 UpdateProgressBarVerify(++count);
             }
@@ -675,7 +675,7 @@ namespace LORLANIX.WinRecs {
 
             TimeSpan time2 = DateTime.Now.Subtract(time1);
 
-            if (verifyType.VerifyTypeSystem == eVerifyType.Invalid || verifyType.VerifyTypeEMT == eVerifyType.Invalid) {
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error) {
                 cInvalidRequiredFields.Execute();
                 return;
             }

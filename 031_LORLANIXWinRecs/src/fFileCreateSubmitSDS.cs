@@ -849,7 +849,7 @@ namespace LORLANIX.WinRecs
 
             DateTime timerVerify = DateTime.Now.Subtract(timer);
 
-            if (verifyTypeResult.VerifyTypeSystem == eVerifyType.Fail || verifyTypeResult.VerifyTypeEMT == eVerifyType.Fail)
+            if (verifyTypeResult.VerifyTypeSystem == eVerifyType.Error || verifyTypeResult.VerifyTypeEMT == eVerifyType.Error)
             {
                 cInvalidRequiredFields.Execute();
                 return;

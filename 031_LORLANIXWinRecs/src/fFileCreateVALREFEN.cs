@@ -156,9 +156,9 @@ namespace LORLANIX.WinRecs
         {
             // Build runs from the Load handler. Dictionary.Add throws on a duplicate key, so it
             // must run only once per form.
-            Modules.Add(eModuleID.BatchNRSIP, CoreController.CreateModule(eModuleOwner.WinRecs, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSIP));
-            Modules.Add(eModuleID.BatchNRSD, CoreController.CreateModule(eModuleOwner.WinRecs, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSD));
-            Modules.Add(eModuleID.BatchNRSA, CoreController.CreateModule(eModuleOwner.WinRecs, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSA));
+            Modules.Add(eModuleID.BatchNRSIP, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSIP));
+            Modules.Add(eModuleID.BatchNRSD, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSD));
+            Modules.Add(eModuleID.BatchNRSA, CoreController.CreateModule(eModuleOwner.System, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.BatchNRSA));
             // No module is current until a message record is selected.
             Module = null;
 
@@ -221,7 +221,7 @@ namespace LORLANIX.WinRecs
                 eModuleID moduleID = cCommonMethods.ParseEnum(row["AppID"].ToString(), eModuleID.None);
                 SetModule(moduleID);
                 Module.IsBatchVerify = true;
-                cVerifyType verifyTypeCustom = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.NotVerified), cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.NotVerified));
+                cVerifyType verifyTypeCustom = new cVerifyType(cCommonMethods.ParseEnum(row["IsValid"].ToString(), eVerifyType.Idle), cCommonMethods.ParseEnum(row["IsCustomValid"].ToString(), eVerifyType.Idle));
                 cBatchVerify.Execute(batchKey, verifyTypeCustom,
                     fc_Control.BatchFileSettings, BatchFileMessages, Module,
                      cCommonMethods.ParseLong(row["RecordID"].ToString()));
@@ -717,7 +717,7 @@ namespace LORLANIX.WinRecs
             IVerifyType verifyType = cRecordVerifySystem.Execute(Module, Module.Messages, fc_Control.BatchFileSettings.EditLibrary, !fc_Control.BatchFileSettings.KeepDisabledValue);
             end = DateTime.Now;
             TimeSpan timeVerifySystem = end.Subtract(start);
-            if (verifyType.VerifyTypeSystem == eVerifyType.Fail || verifyType.VerifyTypeEMT == eVerifyType.Fail)
+            if (verifyType.VerifyTypeSystem == eVerifyType.Error || verifyType.VerifyTypeEMT == eVerifyType.Error)
             {
                 // Nothing is saved on this path.
                 cInvalidRequiredFields.Execute();

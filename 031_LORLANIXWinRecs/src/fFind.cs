@@ -206,7 +206,7 @@ namespace LORLANIX.WinRecs
 		private void BuildModule(LORLANIX.ClassInterfaces.eModuleID moduleID)
 		{
 			CoreController.CoreControlDetail.User.UserSettings["searchModule"] = ((int)moduleID).ToString();
-			Module = CoreController.GetModule(LORLANIX.ClassInterfaces.eModuleOwner.Core, moduleID);
+			Module = CoreController.GetModule(LORLANIX.ClassInterfaces.eModuleOwner.System, moduleID);
 
 			findFieldList.Fill(Module);
 

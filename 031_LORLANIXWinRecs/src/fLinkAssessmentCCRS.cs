@@ -193,7 +193,7 @@ namespace LORLANIX.WinRecs
 			CreateHeaderOther();
 			// Other assessments are listed only when the current record already has a link;
 			// otherwise the list has headers and no rows.
-			if (cCommonMethods.ParseLong(Module.Fields["FK200006"].FieldElements[0][eFieldValueKey.ValueKey3]) > 0)
+			if (cCommonMethods.ParseLong(Module.Fields["FK200006"].FieldElements[0][eFieldValueKey.System]) > 0)
 			{
 				using (DataSet ds = cFecthOther_CCRS.Fetch(Module))
 				{
@@ -247,7 +247,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" update VH_Record set LinkID = ");
 			sb.Append(LinkID);
 			sb.Append(links);
-			return new cCommand(eCommandType.ExecuteNonQuery, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 		}
 
         private ICommand CommandVisit(string links)
@@ -261,7 +261,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(RecordID);			
 			sb.Append(" ) u ");
 			sb.Append(links);
-			return new cCommand(eCommandType.ExecuteNonQuery, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 		}
 
         private ICommand CommandSecAA(string links)
@@ -274,13 +274,13 @@ namespace LORLANIX.WinRecs
 			sb.Append(RecordID);			
 			sb.Append(" ) u ");
 			sb.Append(links);
-			return new cCommand(eCommandType.ExecuteNonQuery, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 		}
 
 		private ICommand CommandCurrentOldLink()
 		{
 			cCommand sqlCommand = new(eCommandType.StoredProcedure, "SetCurrentFlagCCRS", "");
-            ((ICommand)sqlCommand).Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, Module.Fields["FK200006"].FieldElements[0][eFieldValueKey.ValueKey3]));
+            ((ICommand)sqlCommand).Parameters.Include(new cParameter("@linkID", DbType.Int64, 0, Module.Fields["FK200006"].FieldElements[0][eFieldValueKey.System]));
 			return sqlCommand;
 		}
 

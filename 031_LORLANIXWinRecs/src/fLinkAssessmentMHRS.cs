@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
             this.CreateHeaderOther();
             // With no parent set (FK300006 is 0 or less), no siblings are listed and only the
             // current record can be moved.
-            if (cCommonMethods.ParseLong(this.Module.Fields["FK300006"].FieldElements[0][eFieldValueKey.Value]) <= 0)
+            if (cCommonMethods.ParseLong(this.Module.Fields["FK300006"].FieldElements[0][eFieldValueKey.System]) <= 0)
             {
                 return;
             }
@@ -240,7 +240,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(this.LinkID);
             stringBuilder.Append(" ) u ");
             stringBuilder.Append(links);
-            return new cCommand(eCommandType.Text, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         private ICommand CommandVisit(string links)
@@ -253,7 +253,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(this.LinkID);
             stringBuilder.Append(" ) u ");
             stringBuilder.Append(links);
-            return new cCommand(eCommandType.Text, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         private ICommand CommandSecAA(string links)
@@ -266,7 +266,7 @@ namespace LORLANIX.WinRecs
             stringBuilder.Append(this.LinkID);
             stringBuilder.Append(" ) u ");
             stringBuilder.Append(links);
-            return new cCommand(eCommandType.Text, stringBuilder.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
         }
 
         private ICommand CommandCurrentOldLink()
@@ -274,7 +274,7 @@ namespace LORLANIX.WinRecs
             // Refreshes current flags among the records still under the old parent. The value
             // comes from the module field as it is when the command is built.
             cCommand cCommand = new cCommand(eCommandType.StoredProcedure, "SetCurrentFlagMHRS", "");
-            ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@linkID", System.Data.DbType.Int64, 0, (object)this.Module.Fields["FK300006"].FieldElements[0][eFieldValueKey.Value]));
+            ((ICommand)cCommand).Parameters.Include((IParameter)new cParameter("@linkID", System.Data.DbType.Int64, 0, (object)this.Module.Fields["FK300006"].FieldElements[0][eFieldValueKey.System]));
             return cCommand;
         }
 

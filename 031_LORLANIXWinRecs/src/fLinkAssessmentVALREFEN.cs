@@ -10,7 +10,6 @@ using LORLANIX.Common;
 using LORLANIX.DataAccess;
 using LORLANIX.Utility;
 using LORLANIX.Tools;
-using LORLANIX.Utility.ListViewItemSorters;
 
 namespace LORLANIX.WinRecs
 {
@@ -157,7 +156,7 @@ namespace LORLANIX.WinRecs
 			CreateHeaderOther();
 			// Other assessments are only fetched when this field's FieldID is above zero.
 			// Otherwise the list stays empty.
-			if (Module.Fields["FK100006"].FieldElements[0][eFieldValueKey.FieldID].ParseLong() > 0)
+			if (Module.Fields["FK100006"].FieldElements[0][eFieldValueKey.System].ParseLong() > 0)
 			{
 				using (DataSet ds = cFecthOther_VALREFEN.Fetch(Module))
 				{
@@ -220,7 +219,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" update VH_Record set LinkID = ");
 			sb.Append(LinkID);
 			sb.Append(links);
-			return new cCommand(eCommandType.Update, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 		}
 
 		private ICommand CommandVisit(string links)
@@ -235,7 +234,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" ) u ");
 			// The caller's text is appended as is, so it has to carry its own leading " where".
 			sb.Append(links);
-			return new cCommand(eCommandType.Update, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 		}
 
 		# endregion

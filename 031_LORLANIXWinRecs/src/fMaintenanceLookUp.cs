@@ -10,14 +10,12 @@ using Xceed.SmartUI;
 using Xceed.SmartUI.Controls;
 using Xceed.SmartUI.Controls.ToolBar;
 using Xceed.Grid;
-using Xceed.SmartUI.Xml;
-using Xceed.SmartUI.Util;
 
 using LORLANIX.Common;
 using LORLANIX.Utility;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.ClassInterfaces.Effics.Controls;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -275,7 +273,7 @@ namespace LORLANIX.WinRecs
 			sql.Append(recordID);
 
 			// Return
-			return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, sql.ToString(), ""));
+			return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sql.ToString(), ""));
 		}
 		#endregion
 
@@ -473,7 +471,7 @@ namespace LORLANIX.WinRecs
 			sql.Append(RecordID);
 
 			// Return
-			return new cCommand(eCommandType.Text, sql.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 		}
 
 		private ICommand SaveLookUpTable()
@@ -517,7 +515,7 @@ namespace LORLANIX.WinRecs
 			sql.Append(")");			
 									
 			// Return
-			return new cCommand(eCommandType.Text, sql.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
 		}
 		#endregion
 

@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLANIX.ClientInterfaces;
-using LORLANIX.ClientInterfaces.FormInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.Utils;
 using Xceed.Grid;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
@@ -601,27 +601,27 @@ namespace LORLANIX.WinRecs
         private void InitializeComponent()
         {
             this.pnlFields = new System.Windows.Forms.Panel();
-            this.mibHourDay = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibHourDay = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.label1 = new System.Windows.Forms.Label();
             this.txtPrinter = new System.Windows.Forms.TextBox();
-            this.mibDayWeek = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDayWeek = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblDayWeek = new System.Windows.Forms.Label();
-            this.mibDayMonth = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibDayMonth = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblDayOfMonth = new System.Windows.Forms.Label();
-            this.mibSchedule = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibSchedule = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblSchedule = new System.Windows.Forms.Label();
-            this.mibPrintCopy = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibPrintCopy = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblPrintCopy = new System.Windows.Forms.Label();
-            this.mibPrinter = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibPrinter = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblPrinter = new System.Windows.Forms.Label();
-            this.mibEmail = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibEmail = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblEmail = new System.Windows.Forms.Label();
-            this.mibLastRunDate = new LORLANIX.WinRecs.MaintenanceInputBox();
-            this.mibTime = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibLastRunDate = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
+            this.mibTime = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.lblHospital = new System.Windows.Forms.Label();
             this.lblLastRunDate = new System.Windows.Forms.Label();
             this.lblTime = new System.Windows.Forms.Label();
-            this.mibHospital = new LORLANIX.WinRecs.MaintenanceInputBox();
+            this.mibHospital = new LORLANIX.WinRecs.EditEngineControls.MaintenanceInputBox();
             this.pnlGrid = new System.Windows.Forms.Panel();
             this.mibReportSchedule = new LORLANIX.WinRecs.MaintenanceMultipleGrid();
             this.printDialog1 = new System.Windows.Forms.PrintDialog();

@@ -6,15 +6,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using LORLANIX.WinRecs.Objects;
-using LORLANIX.WinRecs.Widget;
 using LORLANIX.Common;
-using LORLANIX.BatchInterchange.Submits;
 using LORLANIX.ClassInterfaces;
-using LORLANIX.DataAccess.Cache.Lists;
 using LORLANIX.DataAccess.Cache.LookUps;
 using LORLANIX.DataAccess.Cache;
 using LORLANIX.DataAccess;
+using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {

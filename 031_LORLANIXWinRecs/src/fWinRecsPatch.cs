@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using Xceed.DockingWindows;
 using Xceed.Grid;
-using Xceed.SmartUI.Controls.CommandBars;
-using Xceed.SmartUI.Controls.Ribbon;
-using Xceed.SmartUI.Resources;
 using Xceed.SmartUI;
-using Xceed.Grid.DataCards;
 using Xceed.Grid.Editors;
 
 using LORLANIX.ClassInterfaces;

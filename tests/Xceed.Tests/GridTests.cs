@@ -54,11 +54,13 @@ namespace Xceed.Tests
       }
     }
 
+    /// <summary>The names in display order (the grid keeps DataRows in data order and sorts its display list).</summary>
     private static object[] Names( GridControl grid )
     {
-      object[] names = new object[ grid.DataRows.Count ];
+      Xceed.Grid.Collections.ReadOnlyDataRowList rows = grid.GetSortedDataRows( true );
+      object[] names = new object[ rows.Count ];
       for( int i = 0; i < names.Length; i++ )
-        names[ i ] = grid.DataRows[ i ].Cells[ "Name" ].Value;
+        names[ i ] = rows[ i ].Cells[ "Name" ].Value;
       return names;
     }
   }

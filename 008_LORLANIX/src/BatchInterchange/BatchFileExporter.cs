@@ -59,12 +59,12 @@ namespace LORLANIX.BatchInterchange
             this.loggedInUser = loggedInUser;
             this.batchInterchangeContext = batchInterchangeContext;
             this.coreController = new cCoreController();
-            coreController.Initialize(false, eLogInType.Batch, false, eDataSource.Local, "", "", "7");
+            coreController.Initialize(false, eLogInType.Batch, false, eDataSource.MSSQL, "", "", "7");
             this.api = new WinRecsApi(coreController);
 
             // First, create the interchange layout factory
             IUserProfileLinks userProfileLinks = coreController.CoreControlDetail.User.UserHospitalProfileLinks;
-            this.interchangeLayoutFactory = new InterchangeLayoutFactory(cDataAccess.GetInstance(), strictInstitutionControl: false, userProfileLinks);
+            this.interchangeLayoutFactory = new InterchangeLayoutFactory(cDataAccess.GetInstance(), false, userProfileLinks);
         }
 
         public BatchFileExporter(InterchangeLayoutFactory interchangeLayoutFactory, IUser loggedInUser, BatchInterchangeContext batchInterchangeContext)
@@ -73,7 +73,7 @@ namespace LORLANIX.BatchInterchange
             this.interchangeLayoutFactory = interchangeLayoutFactory;
             this.batchInterchangeContext = batchInterchangeContext;
             this.coreController = new cCoreController();
-            coreController.Initialize(false, eLogInType.Batch, false, eDataSource.Local, "", "", "7");
+            coreController.Initialize(false, eLogInType.Batch, false, eDataSource.MSSQL, "", "", "7");
             this.api = new WinRecsApi(coreController);
         }
 
@@ -280,7 +280,7 @@ namespace LORLANIX.BatchInterchange
 
                     cInterchangeAudit.Insert(
                         loggedInUser,
-                        eProcessType.Export,
+                        eProcessType.BatchOut,
                         interchangeMessages.BatchID,
                         recordId,
                         HL7EventType.None);
@@ -462,7 +462,7 @@ namespace LORLANIX.BatchInterchange
                     var searchType = layoutCriteria.SearchType;
 
                     // BR: Search by description: if the criteria is 0 and the field is an LU, then Rec_XXX = '0' criteria not required.
-                    if (searchType == LayoutCriteriaSearchType.Lookup)
+                    if (searchType == LayoutCriteriaSearchType.IgnoreIfBlank)
                     {
                         // We know the searchType was lookup, and that layoutCriteria.Criteria could be anything
                         bool isValid = record.FieldIsLULookup(fieldKey);
@@ -474,7 +474,7 @@ namespace LORLANIX.BatchInterchange
                              string.IsNullOrWhiteSpace(layoutCriteria.Criteria))
                             continue;
 
-                        searchType = LayoutCriteriaSearchType.Equal;
+                        searchType = LayoutCriteriaSearchType.Equals;
                     }
                     var tableName = record.GetFieldTableName(fieldKey);
                     var columnName = record.GetFieldColumnName(fieldKey);
@@ -493,7 +493,7 @@ namespace LORLANIX.BatchInterchange
             {
                 batchYear = record.GetSystemValue("FK10015", 1);
             }
-            else if (record.ModuleType == eModuleType.NACRSCA)
+            else if (record.ModuleType == eModuleType.NACRS)
             {
                 batchYear = record.GetSystemValue("FK30016", 1);
             }
@@ -504,7 +504,7 @@ namespace LORLANIX.BatchInterchange
                 {
                     endDate = record.GetSystemValue("FK10007", 1);
                 }
-                else if (record.ModuleType == eModuleType.NACRSCA)
+                else if (record.ModuleType == eModuleType.NACRS)
                 {
                     endDate = record.GetSystemValue("FK30007", 1);
                 }

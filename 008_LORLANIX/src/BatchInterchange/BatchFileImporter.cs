@@ -45,7 +45,7 @@ namespace LORLANIX.BatchInterchange
             this.interchangeLayoutFactory = interchangeLayoutFactory;
 
             this.coreController = new cCoreController();
-            this.coreController.Initialize(false, eLogInType.Console, false, eDataSource.SQL, "", "", "7");
+            this.coreController.Initialize(false, eLogInType.Batch, false, eDataSource.MSSQL, "", "", "7");
 
             WinrecsUser = user;
             shownToUser = true;
@@ -196,12 +196,12 @@ namespace LORLANIX.BatchInterchange
                 // The raw line is passed as provider content only when the provider interface key
                 // permission is available and the provider check accepts the text. Otherwise an
                 // empty string is passed.
-                if (coreController.CoreControlDetail.Profile.ProfileCDKey.ProviderInterface == eCDKeyPermission.eAvailable)
+                if (coreController.CoreControlDetail.Profile.ProfileCDKey.ProviderInterface == eCDKeyPermission.FULL)
                 {
                     providerInFileContent = ProviderMaintenanceService.CanProcess(transmission.Text) ? transmission.Text : "";
                 }
 
-                processInterchange.Execute(HL7EventRecodeType.Default, interchangeTransaction, providerInFileContent);
+                processInterchange.Execute(HL7EventRecodeType.None, interchangeTransaction, providerInFileContent);
             }
             catch (Exception ex)
             {

@@ -1,3 +1,4 @@
+using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 
 namespace LORLANIX.BatchInterchange

@@ -35,7 +35,7 @@ namespace LORLANIX.BatchInterchange
             // Initializes its own console controller, so the layout factory's profile links come
             // from that controller's user, not from loggedInUser.
             this.coreController = new cCoreController();
-            this.coreController.Initialize(false, eLogInType.Console, false, eDataSource.SQL, "", "", "7");
+            this.coreController.Initialize(false, eLogInType.Batch, false, eDataSource.MSSQL, "", "", "7");
 
             api = new WinRecsApi(this.coreController);
             var userHospitalProfileLinks = coreController.CoreControlDetail.User.UserHospitalProfileLinks;

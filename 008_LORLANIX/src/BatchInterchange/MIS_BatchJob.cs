@@ -257,11 +257,11 @@ namespace LORLANIX.BatchInterchange
                     return false;
                 }
 
-                IWinRecsRecord codeRecord = api.GetRecord(eModuleID.Visit);
+                IWinRecsRecord codeRecord = api.GetRecord(eModuleID.CurrentNACRS3);
                 // The current owner is saved here so it can be put back after the save.
                 eModuleOwner owner = api.GetModule(codeRecord).ModuleOwner;
 
-                api.GetModule(codeRecord).ModuleOwner = eModuleOwner.BatchInterchange;
+                api.GetModule(codeRecord).ModuleOwner = eModuleOwner.Interface;
 
                 // The record to update is the unvalidated visit itself. The matched recent record
                 // only supplies the coding in ac.Execute.
@@ -311,7 +311,7 @@ namespace LORLANIX.BatchInterchange
         {
             string codeUserField = "";
 
-            if (record.ModuleType == eModuleType.Visit)
+            if (record.ModuleType == eModuleType.NACRS)
             {
                 // Only Visit records get a coder value; other module types pass through unchanged.
                 codeUserField = "FK30021"; //Medical Coder for Visit module

@@ -2071,10 +2071,10 @@ namespace LORLANIX.ClientInterfaces
                 case eModuleType.NACRS:
                     element = "FK30015";
                     break;
-                case eModuleType.OBS:
+                case eModuleType.CJRRH:
                     element = "FK40017";
                     break;
-                case eModuleType.ED:
+                case eModuleType.CJRRK:
                     element = "FK50017";
                     break;
                 case eModuleType.VALREFEN:
@@ -2142,10 +2142,10 @@ namespace LORLANIX.ClientInterfaces
                 case eModuleType.NACRS:
                     element = "FK30022";
                     break;
-                case eModuleType.OBS:
+                case eModuleType.CJRRH:
                     element = "FK40121";
                     break;
-                case eModuleType.ED:
+                case eModuleType.CJRRK:
                     element = "FK50121";
                     break;
                 case eModuleType.VALREFEN:
@@ -2213,10 +2213,10 @@ namespace LORLANIX.ClientInterfaces
                 case eModuleType.NACRS:
                     element = "FK30022";
                     break;
-                case eModuleType.OBS:
+                case eModuleType.CJRRH:
                     element = "FK40121";
                     break;
-                case eModuleType.ED:
+                case eModuleType.CJRRK:
                     element = "FK50121";
                     break;
                 case eModuleType.VALREFEN:
@@ -2259,10 +2259,10 @@ namespace LORLANIX.ClientInterfaces
                 case eModuleType.NACRS:
                     element1 = "FK30015";
                     break;
-                case eModuleType.OBS:
+                case eModuleType.CJRRH:
                     element1 = "FK40017";
                     break;
-                case eModuleType.ED:
+                case eModuleType.CJRRK:
                     element1 = "FK50017";
                     break;
                 case eModuleType.VALREFEN:
@@ -2950,9 +2950,9 @@ namespace LORLANIX.ClientInterfaces
                  [eModuleType.CCRS] = (fieldCode: "FK203502", newStatusCode: "27081"),
                  [eModuleType.MHRS] = (fieldCode: "FK302701", newStatusCode: "312704"),
                  [eModuleType.IRRS] = (fieldCode: "FK704503", newStatusCode: "335504"),
-                 [eModuleType.ValueBasedCare] = (fieldCode: "FK2050502", newStatusCode: "7244"),
-                 [eModuleType.OBS] = (fieldCode: "FK40203", newStatusCode: "5134"),
-                 [eModuleType.ED] = (fieldCode: "FK50203", newStatusCode: "6134"),
+                 [eModuleType.VHIST] = (fieldCode: "FK2050502", newStatusCode: "7244"),
+                 [eModuleType.CJRRH] = (fieldCode: "FK40203", newStatusCode: "5134"),
+                 [eModuleType.CJRRK] = (fieldCode: "FK50203", newStatusCode: "6134"),
                  [eModuleType.ZENVAFEN] = (fieldCode: "FK400802", newStatusCode: "22361"),
                  [eModuleType.OCAN] = (fieldCode: "FK607902", newStatusCode: "321300"),
              };

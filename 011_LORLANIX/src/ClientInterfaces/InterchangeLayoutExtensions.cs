@@ -30,7 +30,7 @@ namespace LORLANIX.ClientInterfaces
             }
             else if (results.Count() > 1)
             {
-                var keyFields = groupLayout.LayoutElements.KeyFields.GetLayoutKeySet(ModuleType.Interchange).ToList();
+                var keyFields = groupLayout.LayoutElements.KeyFields.GetLayoutKeySet(1).ToList();
 
                 institutionElement = results
                     .Select(e => new { Element = e, Target = e.Target as MappingTarget.WinRecsMappingTarget })

@@ -247,10 +247,10 @@ namespace LORLANIX.ClientInterfaces
                 case LayoutType.DelimitSelectCPIBI:
                     // Chart-only types build their chart from the layout's own id with no chart
                     // link or check.
-                    chart = layoutFactory.Create(layoutId, layoutType, layoutName, eModuleID.Chart, 0, 0, allowCreate, allowUpdate, validationEnabled, postFillId);
+                    chart = layoutFactory.Create(layoutId, layoutType, layoutName, eModuleID.CentralPatientIndex, 0, 0, allowCreate, allowUpdate, validationEnabled, postFillId);
                     break;
                 default:
-                    chart = layoutFactory.Create(chartLayoutId, layoutType, layoutName, eModuleID.Chart, 0, 0, allowCreate, allowUpdate, validationEnabled, postFillId);
+                    chart = layoutFactory.Create(chartLayoutId, layoutType, layoutName, eModuleID.CentralPatientIndex, 0, 0, allowCreate, allowUpdate, validationEnabled, postFillId);
                     visit = layoutFactory.Create(layoutId, layoutType, layoutName, moduleId, chartLayoutId, layoutCheckId, allowCreate, allowUpdate, validationEnabled, postFillId);
                     break;
             }

@@ -99,7 +99,7 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         public IInterchangeMessage LogFail(string message, long layoutID=0, string transaction="", int lineNumber=0, eModuleID moduleID=0, long recordKey=0, int occurrence=0, int fieldID=0)
         {
-            IInterchangeMessage interchangeMessage = Include(new InterchangeMessage(InterchangeMessageType.Failed, message, layoutID, transaction, lineNumber, moduleID, recordKey, occurrence, fieldID));
+            IInterchangeMessage interchangeMessage = Include(new InterchangeMessage(InterchangeMessageType.Fail, message, layoutID, transaction, lineNumber, moduleID, recordKey, occurrence, fieldID));
             log.Error(interchangeMessage.ToString());
             return interchangeMessage;
         }
@@ -131,7 +131,7 @@ namespace LORLANIX.ClientInterfaces
         /// </summary>
         public IInterchangeMessage LogInterfaceIn(string message, long layoutID=0, string transaction="", int lineNumber=0, eModuleID moduleID=0, long recordKey=0, int occurrence=0, int fieldID=0)
         {
-            IInterchangeMessage interchangeMessage = Include(new InterchangeMessage(InterchangeMessageType.Interface, message, layoutID, transaction, lineNumber, moduleID, recordKey, occurrence, fieldID));
+            IInterchangeMessage interchangeMessage = Include(new InterchangeMessage(InterchangeMessageType.InterfaceIn, message, layoutID, transaction, lineNumber, moduleID, recordKey, occurrence, fieldID));
             log.Error(interchangeMessage.ToString());
             return interchangeMessage;
 

@@ -26,7 +26,7 @@ namespace LORLANIX.ClientInterfaces
                 case "90113":
                 case "90906":
                 case "90904":
-                    if (moduleID == eModuleID.Inpatient || moduleID == eModuleID.InpatientSurgery)
+                    if (moduleID == eModuleID.CurrentDAD || moduleID == eModuleID.CurrentCCR)
                     {
                         return true;
                     }
@@ -38,7 +38,7 @@ namespace LORLANIX.ClientInterfaces
                 case "91112":
                 case "91128":
                 case "91113":
-                    if (moduleID == eModuleID.EmergencyDepartment)
+                    if (moduleID == eModuleID.CurrentSDS)
                     {
                         return true;
                     }
@@ -47,10 +47,10 @@ namespace LORLANIX.ClientInterfaces
                         return false;
                     }
                 case "98112":
-                    if (moduleID == eModuleID.OutpatientSurgery ||
-                        moduleID == eModuleID.Clinic ||
-                        moduleID == eModuleID.AdvanceSurgery ||
-                        moduleID == eModuleID.OutpatientDiagnostics)
+                    if (moduleID == eModuleID.CurrentNACRS3 ||
+                        moduleID == eModuleID.CurrentNACRS1 ||
+                        moduleID == eModuleID.CurrentNACRS2 ||
+                        moduleID == eModuleID.CurrentNACRS0)
                     {
                         return true;
                     }

@@ -33,23 +33,23 @@ namespace LORLANIX.ClientInterfaces
 
             switch (layout.ModuleId)
             {
-                case eModuleID.Inpatient: // 10000
-                case eModuleID.InpatientSurgery: // 10001
+                case eModuleID.CurrentDAD: // 10000
+                case eModuleID.CurrentCCR: // 10001
                     if (moduleType == "10000" || moduleType == "10001")
                     {
                         return true;
                     }
                     break;
-                case eModuleID.EmergencyDepartment: // 20000
+                case eModuleID.CurrentSDS: // 20000
                     if (moduleType == "20000")
                     {
                         return true;
                     }
                     break;
-                case eModuleID.OutpatientSurgery: // 30000
-                case eModuleID.Clinic: // 30001
-                case eModuleID.AdvanceSurgery: // 30002
-                case eModuleID.OutpatientDiagnostics: // 30003
+                case eModuleID.CurrentNACRS3: // 30000
+                case eModuleID.CurrentNACRS1: // 30001
+                case eModuleID.CurrentNACRS2: // 30002
+                case eModuleID.CurrentNACRS0: // 30003
                     // Module type "30003" is not accepted here, even for the OutpatientDiagnostics
                     // layout.
                     if (moduleType == "30000" || moduleType == "30001" || moduleType == "30002")
@@ -57,8 +57,8 @@ namespace LORLANIX.ClientInterfaces
                         return true;
                     }
                     break;
-                case eModuleID.PapSmear: // 40000
-                case eModuleID.Beta: // 50000
+                case eModuleID.CurrentCJRRH: // 40000
+                case eModuleID.CurrentCJRRK: // 50000
                     // Pap smear and Beta layouts match only institutions whose module type is "J".
                     if (moduleType == "J")
                     {

@@ -52,14 +52,14 @@ namespace LORLANIX.ClientInterfaces
             // Only inpatient and emergency layouts can match; every other module fails.
             switch (layout.ModuleId)
             {
-                case eModuleID.Inpatient: // 10000
-                case eModuleID.InpatientSurgery: // 10001
+                case eModuleID.CurrentDAD: // 10000
+                case eModuleID.CurrentCCR: // 10001
                     if (moduleType == "10000" || moduleType == "10001")
                     {
                         return true;
                     }
                     break;
-                case eModuleID.EmergencyDepartment: // 20000
+                case eModuleID.CurrentSDS: // 20000
                     if (moduleType == "20000")
                     {
                         return true;
@@ -94,14 +94,14 @@ namespace LORLANIX.ClientInterfaces
 
             switch (layout.ModuleId)
             {
-                case eModuleID.Inpatient: // 10000
-                case eModuleID.InpatientSurgery: // 10001
+                case eModuleID.CurrentDAD: // 10000
+                case eModuleID.CurrentCCR: // 10001
                     if (moduleType == "10000" || moduleType == "10001")
                     {
                         return true;
                     }
                     break;
-                case eModuleID.EmergencyDepartment: // 20000
+                case eModuleID.CurrentSDS: // 20000
                     if (moduleType == "20000")
                     {
                         return true;

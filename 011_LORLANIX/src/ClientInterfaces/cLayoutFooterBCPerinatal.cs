@@ -10,11 +10,11 @@ namespace LORLANIX.ClientInterfaces
     {
         public string Execute(ILayoutSet layout, IWinRecsRecord record, ITransmission transmission, int recordCount = 0)
         {
-            if(record.ModuleType == (int)RecordType.DAD)
+            if(record.ModuleType == eModuleType.DAD)
             {
                 return ExecuteDAD(layout, record, transmission, 0);
             }
-            else if(record.ModuleType == (int)RecordType.SDS)
+            else if(record.ModuleType == eModuleType.SDS)
             {
                 return ExecuteSDS(layout, record, transmission, 0);
             }
@@ -40,9 +40,9 @@ namespace LORLANIX.ClientInterfaces
 
         private string GetInstitutionNumber(IWinRecsRecord record)
         {
-            return record.ModuleType == (int)RecordType.DAD 
+            return record.ModuleType == eModuleType.DAD 
                 ? record.GetValidateValue("FK10014", 1) 
-                : record.ModuleType == (int)RecordType.SDS 
+                : record.ModuleType == eModuleType.SDS 
                     ? record.GetValidateValue("FK20014", 1) 
                     : "";
         }
@@ -65,11 +65,11 @@ namespace LORLANIX.ClientInterfaces
         private ICommand MotherAndInfantCountCommand(ILayoutSet layout, IWinRecsRecord record)
         {
             string query;
-            if(record.ModuleType == (int)RecordType.DAD)
+            if(record.ModuleType == eModuleType.DAD)
             {
                 query = MotherAndInfantCountQueryDAD(layout, record);
             }
-            else if(record.ModuleType == (int)RecordType.SDS)
+            else if(record.ModuleType == eModuleType.SDS)
             {
                 query = MotherAndInfantCountQuerySDS(layout, record);
             }

@@ -106,7 +106,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
             // else writes to NACRS.
             var moduleId = recordGroup.First().CareType == FieldMappingAttribute.CareType.DAD
                 ? eModuleID.eIntervention
-                : eModuleID.eNacrs;
+                : eModuleID.CurrentNACRS3;
             var @record = _api.GetRecord(moduleId);
             _api.CreateSearchQuery(@record);
 
@@ -129,7 +129,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
                 return;
             }
 
-            if (moduleId == eModuleID.eNacrs && cCommonMethods.DateDiffCompare("2022/03/31", groupKey.EpisodeStartDate) <= 0)
+            if (moduleId == eModuleID.CurrentNACRS3 && cCommonMethods.DateDiffCompare("2022/03/31", groupKey.EpisodeStartDate) <= 0)
             {
                 _interchangeMessages.LogError("Error: Intervention Date is prior to 2022/04/01. DATE: " + groupKey.EpisodeStartDate + ")", 0, "", 0, 0, 0, 0, 0);
 
@@ -183,8 +183,8 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
 
             // the first time an intervention form is opened it behaves differently; cycling its workbooks
             // once puts the form into a state the interface can work with.
-            module.WorkBook(eWorkBookType.eSearchRecordW);
-            module.WorkBook(eWorkBookType.eDeleteRecordW);
+            module.WorkBook(eWorkBookType.cjrrUse);
+            module.WorkBook(eWorkBookType.cjrrClear);
 
             foreach (var cjrrRecord in recordGroup)
             {
@@ -258,7 +258,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
                 return careType;
             }
 
-            if (maybeModuleId == eModuleID.eNacrs)
+            if (maybeModuleId == eModuleID.CurrentNACRS3)
             {
                 var careType = Result.Success(FieldMappingAttribute.CareType.NACRS);
                 _instCareTypeCache.Add(institutionNumber, careType);
@@ -698,7 +698,7 @@ namespace LORLANIX.ClientInterfaces.CustomDalronix
             for (var componentIndex = 0; componentIndex < record.Components.Count; componentIndex++)
             {
                 var component = record.Components[componentIndex];
-                if (component.Type == CjrrComponentType.Error)
+                if (component.Type == CjrrComponentType.None)
                     continue;
                 var propertyName = componentProperties[componentIndex];
                 headerMap[propertyName].SetValue(record, component.Type);

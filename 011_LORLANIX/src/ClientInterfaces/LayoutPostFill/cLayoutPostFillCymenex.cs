@@ -25,11 +25,11 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
             switch (layout.ModuleId)
             {
-                case eModuleID.eModuleDAD:
+                case eModuleID.CurrentDAD:
                 case eModuleID.eModuleDAD_BI:
                     Execute_DAD(layout, record, transmission);
                     break;
-                case eModuleID.eModuleNACRS:
+                case eModuleID.CurrentNACRS3:
                 case eModuleID.eModuleNACRS_BI:
                 case eModuleID.eModuleNACRS_Lite:
                 case eModuleID.eModuleNACRS_Lite_BI:

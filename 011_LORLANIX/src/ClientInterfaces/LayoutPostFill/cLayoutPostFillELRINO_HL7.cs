@@ -19,13 +19,13 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             switch (layout.ModuleId)
             {
                 case eModuleID.CurrentIRRS_01:                            // 700000
-                case eModuleID.IRRS_Consult:                    // 700001
-                case eModuleID.IRRS_Consult_Wt:                 // 700002
-                case eModuleID.IRRS_Consult_WtNP:               // 700003
-                case eModuleID.IRRS_Psychiatric:                // 700004
-                case eModuleID.IRRS_Psychiatric_NAS:            // 700005
+                case eModuleID.CurrentIRRS_02:                    // 700001
+                case eModuleID.CurrentIRRS_03:                 // 700002
+                case eModuleID.CurrentIRRS_04:               // 700003
+                case eModuleID.CurrentIRRS_05:                // 700004
+                case eModuleID.CurrentIRRS_06:            // 700005
 
-                case eModuleID.IRRS_Adult:                      // 700015
+                case eModuleID.CurrentIRRS_0R:                      // 700015
 
                     ProcessIRRS(layout, record, transmission);
 

@@ -44,7 +44,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         public void Execute_NACRS(ILayout iLayout, IWinRecsRecord iCurrentRecord, ITransmission iTransmission)
         {
             // Runs for ED form types, or for any form whose record id in FK30405 parses to zero.
-            string formtype = iCurrentRecord.GetRecordElement(LORLANIX.ClassInterfaces.eRecordSettingKey.FormType);
+            string formtype = iCurrentRecord.GetRecordElement(LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType);
             long recordKey = LORLANIX.Common.cCommonMethods.ParseLong(iCurrentRecord.GetSystemValue("FK30405", 1));//RecID
             if ((formtype == "ED") || (recordKey == 0))
             {

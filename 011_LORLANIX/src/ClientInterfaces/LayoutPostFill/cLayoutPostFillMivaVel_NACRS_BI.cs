@@ -21,13 +21,13 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             if (record.IsSavedByUser)
                 return;
 
-            GetCancerCareVisit(layout, record);
+            GetCancerCareVisit(layout, record, transmission);
         }
 
-        private void GetCancerCareVisit(ILayout layout, IWinRecsRecord record)
+        private void GetCancerCareVisit(ILayout layout, IWinRecsRecord record, ITransmission transmission)
         {
             long cancerCareVisitSourceFK = 0;
-            string cancerCareVisitFK = layout.VisitLayoutElements["FK30102"].GetValue(layout).Trim();
+            string cancerCareVisitFK = layout.LayoutElements["FK30102"].GetValue(transmission).Trim();
 
             // A blank reference, or one only a single character long, is not searched for.
             if (!string.IsNullOrWhiteSpace(cancerCareVisitFK) && cancerCareVisitFK.Length > 1)

@@ -25,7 +25,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             if (layout.ModuleId != eModuleID.eModuleNACRS_Lite_BI)
                 return;
-            string systemRecordType = record.GetRecordElement(eRecordSettingKey.SystemRecordType);
+            string systemRecordType = record.GetRecordElement(eRecordSettingKey.RecordType);
             if (systemRecordType == "CL" || systemRecordType == "DS" || systemRecordType=="OT")
             {
                 // Defaults are applied once, keyed on FK30003 not yet being "30003", so later runs

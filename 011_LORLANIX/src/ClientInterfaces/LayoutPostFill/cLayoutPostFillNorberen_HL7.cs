@@ -19,7 +19,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)
             {
-                case eModuleID.eModuleNACRS:
+                case eModuleID.CurrentNACRS3:
                 case eModuleID.eModuleNACRS_BI:
                 case eModuleID.eModuleNACRS_Lite:
                 case eModuleID.eModuleNACRS_Lite_BI:
@@ -300,7 +300,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 LayoutElement ele = e as LayoutElement;
                 string fieldKey = ele.GetFieldKey();
                 HPath path = (ele.Source as MappingSource.HL7MappingSource).Path;
-                Field field = transmission.Data.Segment(path)?.SegmentSet(1)?.Field(path);
+                Field field = (transmission as Transmission.HL7Transmission).Data.Segment(path)?.SegmentSet(1)?.Field(path);
 
                 if (field?.RepeatCount > 0)
                 {

@@ -27,7 +27,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
         private void ProcessZENVAFEN(ILayout layout, IWinRecsRecord record, ITransmission transmission)
         {
-            if (record.ModuleId != MedVisionModule.ZENVAFEN)
+            if (record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_ZENVAFEN)
             {
                 return;
             }
@@ -53,11 +53,11 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
         private void ProcessVALREFEN(ILayout layout, IWinRecsRecord record, ITransmission transmission)
         {
-            if (record.ModuleId != MedVisionModule.VALREFEN_DI &&
-                record.ModuleId != MedVisionModule.VALREFEN_EW &&
-                record.ModuleId != MedVisionModule.VALREFEN_NC &&
-                record.ModuleId != MedVisionModule.VALREFEN_SI &&
-                record.ModuleId != MedVisionModule.VALREFEN_WI)
+            if (record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_VALREFEN_DI &&
+                record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_VALREFEN_EW &&
+                record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_VALREFEN_NC &&
+                record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_VALREFEN_SI &&
+                record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_VALREFEN_WI)
             {
                 return;
             }
@@ -116,7 +116,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
         private void ProcessMHRS(ILayout layout, IWinRecsRecord record, ITransmission transmission)
         {
-            if (record.ModuleId != MedVisionModule.MHRS && record.ModuleId != MedVisionModule.MHRS_Census && record.ModuleId != MedVisionModule.MHRS_SCU)
+            if (record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_MHRS && record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_MHRS_Census && record.ModuleId != LORLANIX.ClassInterfaces.eModuleID.MedVision_MHRS_SCU)
             {
                 return;
             }

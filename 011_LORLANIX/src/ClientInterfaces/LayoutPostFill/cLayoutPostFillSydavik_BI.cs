@@ -516,7 +516,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             switch (layout.ModuleId)
             {
-                case eModuleID.HL7: //CPI HL7 Message
+                case eModuleID.CentralPatientIndex: //CPI HL7 Message
                     Execute_CPI(layout, record, transmission);
                     break;
                 case eModuleID.DAD_Abstracting_Admission:
@@ -783,7 +783,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             };
 
             // HL7 records always pass link "0"; all other modules pass their record key.
-            string linkID = record.ModuleId == eModuleID.HL7 ? "0" : record.RecordKey.ToString();
+            string linkID = record.ModuleId == eModuleID.CentralPatientIndex ? "0" : record.RecordKey.ToString();
             // An empty volumeKey means there is no stored volume record, so 0 is passed instead of
             // reading a field with an empty key.
             long volumeRecordID = cCommonMethods.ParseLong(volumeKey.Length == 0 ? "0" : record.GetSystemValue(volumeKey, 1));
@@ -791,7 +791,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
             // Write back only when a new volume record ID came back. HL7 records are excluded
             // because their volumeKey is empty.
-            if (result > 0 && record.ModuleId != eModuleID.HL7 && volumeRecordID != result)
+            if (result > 0 && record.ModuleId != eModuleID.CentralPatientIndex && volumeRecordID != result)
             {
                 record.SetSystemValue(volumeKey, 1, result.ToString());
             }

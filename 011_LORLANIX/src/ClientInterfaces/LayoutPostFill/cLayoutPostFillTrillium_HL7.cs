@@ -43,15 +43,15 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
                 // CCRS
                 case eModuleID.CurrentCCRS_0A:                            // 200000
-                case eModuleID.CCRS_eloping:                    // 200001
-                case eModuleID.CCRS_fourw:                      // 200002
-                case eModuleID.CCRS_gueststay:                  // 200003
-                case eModuleID.CCRS_initial:                    // 200005
-                case eModuleID.CCRS_Oncenter:                   // 200006
-                case eModuleID.CCRS_OncenterRefused:            // 200007
-                case eModuleID.CCRS_Psychos_long:               // 200009
-                case eModuleID.CCRS_Psychos_short:              // 200010
-                case eModuleID.CCRS_Wellness_Legacy:            // 200011
+                case eModuleID.CurrentCCRS_09:                    // 200001
+                case eModuleID.CurrentCCRS_17:                      // 200002
+                case eModuleID.CurrentCCRS_05:                  // 200003
+                case eModuleID.CurrentCCRS_01:                    // 200005
+                case eModuleID.CurrentCCRS_02:                   // 200006
+                case eModuleID.CurrentCCRS_03:            // 200007
+                case eModuleID.CurrentCCRS_06:               // 200009
+                case eModuleID.CurrentCCRS_07:              // 200010
+                case eModuleID.CurrentCCRS_08:            // 200011
 
                     this.ProcessCCRS(layout, record, transmission);
 
@@ -59,7 +59,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
                 // VALREFEN
                 case eModuleID.CurrentVALREFEN_Admit:			                    // 100000
-                case eModuleID.VALREFEN_2024:                        // 100001
+                case eModuleID.CurrentVALREFEN_Disch:                        // 100001
 
                     this.ProcessVALREFEN(layout, record, transmission);
 
@@ -67,13 +67,13 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
 
                 // IRRS
                 case eModuleID.CurrentIRRS_01:                            // 700000
-                case eModuleID.IRRS_Consult:                    // 700001
-                case eModuleID.IRRS_Consult_Wt:                 // 700002
-                case eModuleID.IRRS_Consult_WtNP:               // 700003
-                case eModuleID.IRRS_Psychiatric:                // 700004
-                case eModuleID.IRRS_Psychiatric_NAS:            // 700005
+                case eModuleID.CurrentIRRS_02:                    // 700001
+                case eModuleID.CurrentIRRS_03:                 // 700002
+                case eModuleID.CurrentIRRS_04:               // 700003
+                case eModuleID.CurrentIRRS_05:                // 700004
+                case eModuleID.CurrentIRRS_06:            // 700005
 
-                case eModuleID.IRRS_Adult:                      // 700015
+                case eModuleID.CurrentIRRS_0R:                      // 700015
 
                     this.ProcessIRRS(layout, record, transmission);
 
@@ -113,10 +113,10 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
                 // Only visits
                 switch (record.ModuleId)
                 {
-                    case eModuleID.CCRS_Oncenter:
-                    case eModuleID.CCRS_OncenterRefused:
-                    case eModuleID.CCRS_initial:
-                    case eModuleID.CCRS_eloping:
+                    case eModuleID.CurrentCCRS_02:
+                    case eModuleID.CurrentCCRS_03:
+                    case eModuleID.CurrentCCRS_01:
+                    case eModuleID.CurrentCCRS_09:
                     case eModuleID.CurrentCCRS_0A:
                         break;
 
@@ -195,7 +195,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             // Only the five VALREFEN record modules listed here are processed, whatever the layout
             // module was.
             if ((record.ModuleId != eModuleID.CurrentVALREFEN_Admit) &&
-                (record.ModuleId != eModuleID.VALREFEN_2024) &&
+                (record.ModuleId != eModuleID.CurrentVALREFEN_Disch) &&
                 (record.ModuleId != eModuleID.VALREFEN_2024_ED) &&
                 (record.ModuleId != eModuleID.VALREFEN_2025) &&
                 (record.ModuleId != eModuleID.VALREFEN_2025_ED))

@@ -31,7 +31,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             switch (layout.ModuleId)
             {
                 case eModuleID.CurrentZENVAFEN_Register:                             // 400000
-                case eModuleID.ZENVAFEN_eloping:                     // 420000
+                case eModuleID.CurrentZENVAFEN_Activity:                     // 420000
 
                     this.ProcessZENVAFEN(layout, record, transmission);
                     

@@ -31,7 +31,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
             {
                 // VALREFEN
                 case eModuleID.CurrentVALREFEN_Admit:			                    // 100000
-                case eModuleID.VALREFEN_2024:                        // 100001
+                case eModuleID.CurrentVALREFEN_Disch:                        // 100001
 
                     this.ProcessVALREFEN(layout, record, transmission);
 
@@ -51,7 +51,7 @@ namespace LORLANIX.ClientInterfaces.LayoutPostFill
         {
             // The switch also routes VALREFEN layouts here, but only VALREFEN_2024 records go past this
             // check.
-            if (record.ModuleId != eModuleID.VALREFEN_2024)
+            if (record.ModuleId != eModuleID.CurrentVALREFEN_Disch)
             {
                 return;
             }

@@ -52,6 +52,7 @@ namespace LORLANIX.ClientInterfaces.Plugin
         bool IsEditRecordState { get; }
         bool IsSubmitFileCreated { get; }
         bool HasBeenUpdated { get; }
+        bool IsClosed { get; }
         void Edit();
         void SetUserSavedStatus(eUserSavedStatus status);
         bool ContainsField(string fieldKey);

@@ -1087,7 +1087,7 @@ public class RecodeFactory
                 return recode.RecodeInstitutionNACRS_TorbeRo();
 
             case 342:
-                return recode.RecodeTriagelevel_TelmeRel();
+                return recode.RecodeTriagelevel_ZenlanoAre();
 
             case 343:
                 return recode.RecodeAdmitCategory_TorbeRo();
@@ -1127,9 +1127,9 @@ public class RecodeFactory
             case 358:
                 return recode.Substring(2, 10).RemoveLeadingZeroes().RecodeChartNumber();
             case 359:
-                return recode.RecodeGetFirstName_WelvaVio();
+                return recode.RecodeFirstName();
             case 360:
-                return recode.RecodeGetMiddleName_WelvaVio().RecodeChartNumber();
+                return recode.RecodeMiddleName().RecodeChartNumber();
             case 361:
                 return recode.RecodeProject065Question1();
             case 362:

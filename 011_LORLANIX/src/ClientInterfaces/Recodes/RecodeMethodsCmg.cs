@@ -14,7 +14,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year", (record, element, value) => {
                 // Only DAD records are looked up; a null record or any other module type gives an
                 // empty string.
-                if (record == null || record.ModuleType != (int)FileTypes.DAD) { return ""; }
+                if (record == null || record.ModuleType != eModuleType.DAD) { return ""; }
 
                 //get the CMG from the DB
                 long recordID = record.RecordKey;
@@ -36,7 +36,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         public static IRecode RecodeCMGRIW(this IRecode recode)
         {
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year", (record, element, value) => {
-                if (record == null || record.ModuleType != (int)FileTypes.DAD) { return ""; }
+                if (record == null || record.ModuleType != eModuleType.DAD) { return ""; }
 
                 //get the CMG RIW from the DB
                 long recordID = record.RecordKey;
@@ -54,7 +54,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         public static IRecode RecodeCMGComplexity(this IRecode recode)
         {
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year", (record, element, value) => {
-                if (record == null || record.ModuleType != (int)FileTypes.DAD) { return ""; }
+                if (record == null || record.ModuleType != eModuleType.DAD) { return ""; }
 
                 //get the CMG Complexity from the DB
                 long recordID = record.RecordKey;
@@ -72,7 +72,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         public static IRecode RecodeMCC(this IRecode recode)
         {
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year", (record, element, value) => {
-                if (record == null || record.ModuleType != (int)FileTypes.DAD) { return ""; }
+                if (record == null || record.ModuleType != eModuleType.DAD) { return ""; }
 
                 //get the MCC from the DB
                 long recordID = record.RecordKey;

@@ -121,10 +121,10 @@ namespace LORLANIX.ClientInterfaces.Recodes
             // "".
             switch (record.ModuleType)
             {
-                case eModuleType.Hospital:
-                    keyField = WinRecsKeyFields.AdmitDate_DAD;
+                case eModuleType.DAD:
+                    keyField = FieldKeysDAD.AdmissionDate;
                     break;
-                case eModuleType.Ambulatory:
+                case eModuleType.NACRS:
                     keyField = "FK30210";
                     break;
             }
@@ -140,7 +140,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year"
                    , (record, element, value) =>
                    {
-                       if (record == null || record.ModuleType != eModuleType.Hospital)
+                       if (record == null || record.ModuleType != eModuleType.DAD)
                            return "";
 
                        long recordKey = record.RecordKey;
@@ -164,7 +164,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return recode.AddRecordRecode("Get CMG History of Occurrence 1 for batch year"
                    , (record, element, value) =>
                    {
-                       if (record == null || record.ModuleType != eModuleType.Hospital)
+                       if (record == null || record.ModuleType != eModuleType.DAD)
                            return "";
 
                        long recordKey = record.RecordKey;
@@ -185,16 +185,16 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year"
                    , (record, element, value) =>
                    {
-                       if (record == null || record.ModuleType != eModuleType.Hospital)
+                       if (record == null || record.ModuleType != eModuleType.DAD)
                            return "";
 
                        long recordKey = record.RecordKey;
                        // The record's group year is preferred; only when it is empty is the year
                        // derived from the admit date.
-                       string batchYear = record.GetSystemValue(WinRecsKeyFields.GroupYear_All);
+                       string batchYear = record.GetSystemValue(FieldKeysDAD.CMG_GrouperYear);
                        if (string.IsNullOrEmpty(batchYear))
                        {
-                           batchYear = GetBatchYear(record.GetSystemValue(WinRecsKeyFields.AdmitDate_DAD));
+                           batchYear = GetBatchYear(record.GetSystemValue(FieldKeysDAD.AdmissionDate));
                        }
                        // When neither the group year nor the admit date is usable, the batch year
                        // is "0", which is what goes into the query as GrouperYear.
@@ -215,15 +215,15 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year"
                    , (record, element, value) =>
                    {
-                       if (record == null || record.ModuleType != eModuleType.Hospital)
+                       if (record == null || record.ModuleType != eModuleType.DAD)
                            return "";
 
                        long recordKey = record.RecordKey;
                        // Same batch year selection as RecodeCMG, applied to the history table.
-                       string batchYear = record.GetSystemValue(WinRecsKeyFields.GroupYear_All);
+                       string batchYear = record.GetSystemValue(FieldKeysDAD.CMG_GrouperYear);
                        if (string.IsNullOrEmpty(batchYear))
                        {
-                           batchYear = GetBatchYear(record.GetSystemValue(WinRecsKeyFields.AdmitDate_DAD));
+                           batchYear = GetBatchYear(record.GetSystemValue(FieldKeysDAD.AdmissionDate));
                        }
                        string query = $"select top 1 isnull({column}, '') from DAD_GrouperCMG_History where RecordID = {recordKey} and GrouperYear = {cCommonMethods.ParseInteger(batchYear)} and Occurrence = 1";
                        ICommand command = new cCommand(eCommandType.TextAdHocQuery, query);
@@ -244,11 +244,11 @@ namespace LORLANIX.ClientInterfaces.Recodes
                    {
                        // Ambulatory records only; the batch year falls back to the date in FK30210
                        // when the group year is empty.
-                       if (record == null || record.ModuleType != eModuleType.Ambulatory)
+                       if (record == null || record.ModuleType != eModuleType.NACRS)
                            return "";
 
                        long recordKey = record.RecordKey;
-                       string batchYear = record.GetSystemValue(WinRecsKeyFields.GroupYear_NACRS);
+                       string batchYear = record.GetSystemValue(FieldKeysNACRS.CACS_GrouperYear);
                        if (string.IsNullOrEmpty(batchYear))
                        {
                            batchYear = GetBatchYear(record.GetSystemValue("FK30210"));
@@ -273,7 +273,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             return recode.AddRecordRecode("Get CMG of Occurrence 1 for batch year"
                    , (record, element, value) =>
                    {
-                       if (record == null || record.ModuleType != eModuleType.Ambulatory)
+                       if (record == null || record.ModuleType != eModuleType.NACRS)
                            return "";
 
                        long recordKey = record.RecordKey;
@@ -324,7 +324,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                        // Ambulatory records hold the patient record id in FK30022, all others in
                        // FK10020; a value that does not parse leaves the id at 0.
                        string keyField = "FK30022";
-                       if (record.ModuleType != eModuleType.Ambulatory)
+                       if (record.ModuleType != eModuleType.NACRS)
                            keyField = "FK10020";
 
                        long.TryParse(record.GetSystemValue(keyField), out long patientRecordId);
@@ -346,16 +346,16 @@ namespace LORLANIX.ClientInterfaces.Recodes
                            return "";
 
                        string diagnosis = "";
-                       if (record.ModuleType == eModuleType.Ambulatory)
+                       if (record.ModuleType == eModuleType.NACRS)
                        {
                            // The admit diagnosis is the first diagnosis whose type is "1" for
                            // ambulatory records and "5" for hospital records; other modules give
                            // "".
-                           diagnosis = GetAdmitDiagnosis(record, WinRecsKeyFields.Diagnosis_NACRS, WinRecsKeyFields.DiagnosisType_NACRS, "1");
+                           diagnosis = GetAdmitDiagnosis(record, FieldKeysNACRS.ProblemCode, FieldKeysNACRS.ProblemType, "1");
                        }
-                       else if (record.ModuleType == eModuleType.Hospital)
+                       else if (record.ModuleType == eModuleType.DAD)
                        {
-                           diagnosis = GetAdmitDiagnosis(record, WinRecsKeyFields.Diagnosis_DAD, WinRecsKeyFields.DiagnosisType_DAD, "5");
+                           diagnosis = GetAdmitDiagnosis(record, FieldKeysDAD.DiagnosisCode, FieldKeysDAD.DiagnosisType, "5");
                        }
 
                        return diagnosis;
@@ -400,7 +400,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                         if (record == null)
                             return "";
 
-                        string miscode = record.GetValidateValue(WinRecsKeyFields.MISCode_NACRS, 1);
+                        string miscode = record.GetValidateValue(FieldKeysNACRS.MISCode, 1);
 
                         // "9999" is returned whenever the MIS code does not start with 7, is four
                         // characters or shorter, or matches none of the groups below.
@@ -470,11 +470,11 @@ namespace LORLANIX.ClientInterfaces.Recodes
 
                         // Scans patient services in occurrence order and returns the user code of
                         // the first one whose type equals selectType; none gives "".
-                        for (int i = 1; i <= record.GetOccurrenceCount(WinRecsKeyFields.PatientServiceCode_DAD); i++)
+                        for (int i = 1; i <= record.GetOccurrenceCount(FieldKeysDAD.PatientService); i++)
                         {
-                            if (record.GetValidateValue(WinRecsKeyFields.PatientServiceType_DAD, i) == selectType)
+                            if (record.GetValidateValue(FieldKeysDAD.PatientServiceType, i) == selectType)
                             {
-                                psUserCode = record.GetUserCode(WinRecsKeyFields.PatientServiceCode_DAD, i);
+                                psUserCode = record.GetUserCode(FieldKeysDAD.PatientService, i);
                                 break;
                             }
                         }
@@ -531,7 +531,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                             return "";
 
                         string AbortionFlag = "N";
-                        string FINDXCell = (int)record.ModuleId == (int)eModuleType.Hospital ? WinRecsKeyFields.Fin_DX_Cell_DAD : "FK31005";                        
+                        string FINDXCell = (int)record.ModuleId == (int)eModuleType.DAD ? FieldKeysDAD.NumberPreviousTherapeuticAbortions : "FK31005";                        
                         string FIN = record.GetValidateValue(FINDXCell);
 
                         // "Y" when the element value plus the final diagnosis cell value is
@@ -559,14 +559,14 @@ namespace LORLANIX.ClientInterfaces.Recodes
 
                         int los = 0;
 
-                        for (int i = 1; i <= record.GetOccurrenceCount(WinRecsKeyFields.SCUCode_DAD); i++)
+                        for (int i = 1; i <= record.GetOccurrenceCount(FieldKeysDAD.SCUNumber); i++)
                         {
                             // An empty selectSCU sums every unit; otherwise only units whose user
                             // code matches are added. No units give "0".
                             if (selectSCU.Length == 0
-                                || record.GetUserCode(WinRecsKeyFields.SCUCode_DAD, i) == selectSCU)
+                                || record.GetUserCode(FieldKeysDAD.SCUNumber, i) == selectSCU)
                             {
-                                los = los + cCommonMethods.ParseInteger(record.GetValidateValue(WinRecsKeyFields.LineOfService_DAD, i));
+                                los = los + cCommonMethods.ParseInteger(record.GetValidateValue(FieldKeysDAD.SCULOSDays, i));
                             }
                         }
 
@@ -587,7 +587,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                         if (record == null)
                             return "";
 
-                        string key = (int)record.ModuleId == (int)eModuleType.Hospital ? WinRecsKeyFields.AgeCode_DAD : WinRecsKeyFields.AgeCode_NACRS;
+                        string key = (int)record.ModuleId == (int)eModuleType.DAD ? FieldKeysDAD.AdmissionAgeCode : FieldKeysNACRS.AgeCode;
 
                         string ageCode = record.GetValidateValue(key);
 
@@ -610,10 +610,10 @@ namespace LORLANIX.ClientInterfaces.Recodes
                         if (record == null)
                             return "";
 
-                        string arrivalDate = record.GetValidateValue(WinRecsKeyFields.ArrivalDate_NACRS);
-                        string arrivalTime = record.GetValidateValue(WinRecsKeyFields.ArrivalTime_NACRS);
-                        string regDate = record.GetValidateValue(WinRecsKeyFields.RegistrationDate_NACRS);
-                        string regTime = record.GetValidateValue(WinRecsKeyFields.RegistrationTime_NACRS);
+                        string arrivalDate = record.GetValidateValue(FieldKeysNACRS.ArrivalDate);
+                        string arrivalTime = record.GetValidateValue(FieldKeysNACRS.ArrivalTime);
+                        string regDate = record.GetValidateValue(FieldKeysNACRS.RegistrationDate);
+                        string regTime = record.GetValidateValue(FieldKeysNACRS.RegistrationTime);
 
                         string diff = "";
                         // The length checks keep empty times out even if IsTime accepts them, so a
@@ -644,10 +644,10 @@ namespace LORLANIX.ClientInterfaces.Recodes
                         if (record == null)
                             return "";
 
-                        string arrivalDate = record.GetValidateValue(WinRecsKeyFields.ArrivalDate_NACRS);
-                        string arrivalTime = record.GetValidateValue(WinRecsKeyFields.ArrivalTime_NACRS);
-                        string triageDate = record.GetValidateValue(WinRecsKeyFields.TriageDate_NACRS);
-                        string triageTime = record.GetValidateValue(WinRecsKeyFields.TriageTime_NACRS);
+                        string arrivalDate = record.GetValidateValue(FieldKeysNACRS.ArrivalDate);
+                        string arrivalTime = record.GetValidateValue(FieldKeysNACRS.ArrivalTime);
+                        string triageDate = record.GetValidateValue(FieldKeysNACRS.TriageDate);
+                        string triageTime = record.GetValidateValue(FieldKeysNACRS.TriageTime);
 
                         string diff = "";
                         if (cCommonMethods.IsDate(arrivalDate) && cCommonMethods.IsTime(arrivalTime) && cCommonMethods.IsDate(triageDate) && cCommonMethods.IsTime(triageTime)
@@ -704,8 +704,8 @@ namespace LORLANIX.ClientInterfaces.Recodes
                            return "";
 
                        string providerService = "";
-                       string providerTypeKey = record.ModuleType == eModuleType.Hospital ? WinRecsKeyFields.Hospital_ProviderType : WinRecsKeyFields.ProviderType_NACRS;
-                       string providerServiceKey = record.ModuleType == eModuleType.Hospital ? WinRecsKeyFields.Hospital_Service : WinRecsKeyFields.ProviderService_NACRS;
+                       string providerTypeKey = record.ModuleType == eModuleType.DAD ? FieldKeysDAD.ProviderType : FieldKeysNACRS.ProviderType;
+                       string providerServiceKey = record.ModuleType == eModuleType.DAD ? FieldKeysDAD.ProviderService : FieldKeysNACRS.ProviderService;
 
                        for (int i = 1; i <= record.GetOccurrenceCount(providerTypeKey); i++)
                        {
@@ -786,7 +786,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                     else if (value.ToLower() == "Living Arrangement is transitional/temp".ToLower() || value.ToLower() == "Living in acute care".ToLower())
                     {
                         //only change living in acute care to 1 if file type is rehabilitation.
-                        if (layout.ModuleId == eModuleType.AdmitUnit)
+                        if ((int)layout.ModuleId == (int)eModuleType.AdmitUnit)
                         {
                             // Transitional or acute-care living only counts as 1 on AdmitUnit
                             // layouts; elsewhere it falls through to "0".

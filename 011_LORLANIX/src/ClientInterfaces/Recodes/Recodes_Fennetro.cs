@@ -1,3 +1,4 @@
+using LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.CustomGALNEVIK.AdmittingServicesWardTransfers;
 using LORLANIX.ClientInterfaces.Plugin;
@@ -119,7 +120,7 @@ public static class Recodes_Fennetro
             case eModuleType.SDS:
                 tablen = "SDS_RecordNotes";
                 break;
-            case eModuleType.VH:
+            case eModuleType.VHIST:
                 tablen = "VH_RecordNotes";
                 break;
             case eModuleType.VOL:

@@ -100,11 +100,11 @@ namespace LORLANIX.ClientInterfaces.Recodes
             string institutionNumber = "";
             // Only surgery and maternal modules carry an institution field; any other module gives
             // an empty number and so an unformatted chart.
-            if (record.ModuleType == eConstant.ModuleTypeGenericIPSurgery)
+            if (record.ModuleType == eModuleType.GenericIPSurgery)
             {
                 institutionNumber = record.GetValidateValue("FK10014", 1);
             }
-            else if (record.ModuleType == eConstant.ModuleTypeGenericIPMaternal)
+            else if (record.ModuleType == eModuleType.GenericIPMaternal)
             {
                 institutionNumber = record.GetValidateValue("FK20014", 1);
             }
@@ -124,10 +124,10 @@ namespace LORLANIX.ClientInterfaces.Recodes
         {
             if (record == null) return "";
 
-            if (record.ModuleType == eConstant.ModuleTypeGenericIPMaternal)
+            if (record.ModuleType == eModuleType.GenericIPMaternal)
                 return "M";
 
-            if (record.ModuleType != eConstant.ModuleTypeGenericIPSurgery)
+            if (record.ModuleType != eModuleType.GenericIPSurgery)
                 return "";
 
             string surgeryDiagnosis;
@@ -173,15 +173,15 @@ namespace LORLANIX.ClientInterfaces.Recodes
         {
             if (record == null) return value;
 
-            if (record.ModuleType != eConstant.ModuleTypeGenericIPSurgery && record.ModuleType != eConstant.ModuleTypeGenericIPMaternal)
+            if (record.ModuleType != eModuleType.GenericIPSurgery && record.ModuleType != eModuleType.GenericIPMaternal)
                 return value;
 
-            string deceasedFlag = (record.ModuleType == eConstant.ModuleTypeGenericIPSurgery ? record.GetValidateValue("FK10306", 1) : record.GetValidateValue("FK20306", 1));
+            string deceasedFlag = (record.ModuleType == eModuleType.GenericIPSurgery ? record.GetValidateValue("FK10306", 1) : record.GetValidateValue("FK20306", 1));
 
             if (deceasedFlag.ToUpper() == "S")
                 return "9";                   //hcn = 9
 
-            if (record.ModuleType != eConstant.ModuleTypeGenericIPSurgery)
+            if (record.ModuleType != eModuleType.GenericIPSurgery)
                 return value;
 
             if (value == "" || value == "0" || value == "1")
@@ -211,7 +211,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         /// </summary>
         private static string recordNUCI2(IWinRecsRecord record, ILayoutElement element, string value)
         {
-            if (record == null || record.ModuleType != eConstant.ModuleTypeGenericIPSurgery)
+            if (record == null || record.ModuleType != eModuleType.GenericIPSurgery)
                 return "";
 
             int losDays = 0;
@@ -247,7 +247,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
         /// </summary>
         private static string recordNUCI3(IWinRecsRecord record, ILayoutElement element, string value)
         {
-            if (record == null || record.ModuleType != eConstant.ModuleTypeGenericIPSurgery)
+            if (record == null || record.ModuleType != eModuleType.GenericIPSurgery)
                 return "";
 
             int losDays = 0;

@@ -48,7 +48,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
             string keyField = "";
             switch (record.ModuleType)
             {
-                case eModuleType.DAS: { keyField = "FK10402"; break; }
+                case eModuleType.DAD: { keyField = "FK10402"; break; }
                 case eModuleType.SDS: { keyField = "FK30210"; break; }
             }
             return keyField;
@@ -83,7 +83,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 {
                     //database SDS_Ancillary has fields 11 and 12 which are not supported in the client.
                     //This Recode uses main field RA.2 to read sub field from the array element.
-                    if (record != null && record.ModuleType == eModuleType.DAS)
+                    if (record != null && record.ModuleType == eModuleType.DAD)
                     {
                         string serviceCode = record.GetValidateValue("FK10507");
                         if (serviceCode.Length > 0)
@@ -114,12 +114,12 @@ namespace LORLANIX.ClientInterfaces.Recodes
                 {
                     if (record != null)
                     {
-                        string keyField = record.ModuleType == eModuleType.DAS ? "FK10014" : "FK30015";
+                        string keyField = record.ModuleType == eModuleType.DAD ? "FK10014" : "FK30015";
                         // The institution is found through the record ID held in element 1 of the
                         // module's key field. The value is kept only when that institution has the
                         // mental health module flag set to "1". Otherwise it is blanked.
-                        IInstitution currentInstitution = record.GetModule().CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(record.GetModule().Fields[keyField].FieldElements[1][eFieldValueKey.KeyValue].ParseLong());
-                        if (currentInstitution != null && currentInstitution.InstitutionElements[eProfileElement.MentalHealthModuleYN] == "1")
+                        IInstitution currentInstitution = record.GetModule().CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(record.GetModule().Fields[keyField].FieldElements[1][eFieldValueKey.System].ParseLong());
+                        if (currentInstitution != null && currentInstitution.InstitutionElements[eProfileElement.UseMentalHealth] == "1")
                         {
                             return value;
                         }

@@ -26,7 +26,7 @@ namespace LORLANIX.ClientInterfaces.Recodes
                                             {
                                                 // Any module that is not DAS uses the SDS entry code
                                                 // element.
-                                                if (layout.ModuleId == eModuleType.DAS)
+                                                if (layout.ModuleId == eModuleID.CurrentDAD)
                                                 {
                                                     entryCodeFieldKey = "DAD_Admission.EntryCode.1";
                                                 }

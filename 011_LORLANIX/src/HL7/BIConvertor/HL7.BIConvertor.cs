@@ -422,10 +422,10 @@ namespace LORLANIX.HL7.BIConvertor
                     return Recodes.GALNEVIK.GALNEVIK_ERH_PatientRegion();
 
                 case (int)HL7RecodeEnum.GALNEVIK_PRILEZA_Emergency_EDRegistration_Date:
-                    return Recodes.GALNEVIK.GALNEVIK_PRILEZA_Emergency_EDRegistration_Date();
+                    return Recodes.GALNEVIK.GALNEVIK_UBC_Emergency_EDRegistration_Date();
 
                 case (int)HL7RecodeEnum.GALNEVIK_PRILEZA_Emergency_EDRegistration_Time:
-                    return Recodes.GALNEVIK.GALNEVIK_PRILEZA_Emergency_EDRegistration_Time();
+                    return Recodes.GALNEVIK.GALNEVIK_UBC_Emergency_EDRegistration_Time();
 
                 case (int)HL7RecodeEnum.NK2:
                     // NK2 and EM use General contact-type rules. The RecodeContactTypeNK setting

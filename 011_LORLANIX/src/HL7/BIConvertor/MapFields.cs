@@ -13,7 +13,7 @@ public class MapFields : IEnumerable<MapField>
 
     public MapFields(IEnumerable<MapField> fields)
     {
-        ModuleID = LORLANIX.ClassInterfaces.eModuleID.ID_UNDETERMINED;
+        ModuleID = LORLANIX.ClassInterfaces.eModuleID.None;
         AddRange(fields);
     }
 

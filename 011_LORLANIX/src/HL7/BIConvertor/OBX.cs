@@ -33,7 +33,7 @@ namespace LORLANIX.HL7.BIConvertor
                 // resolve to the earliest OBX. The comparison is exact and case-sensitive.
                 for (Int32 i = max, setID = 1; setID <= i; setID++)
                 {
-                    oPath.SetID = setID;
+                    oPath = new HPath("OBX", setID, 3, 1, 1, 1);
                     if (message.GetValue(oPath) == code)
                     {
                         return setID;                        

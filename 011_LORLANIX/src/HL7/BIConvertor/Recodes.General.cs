@@ -665,13 +665,14 @@ namespace LORLANIX.HL7.BIConvertor
                 {
                     var result = new StringBuilder();
 
-                    var allResults = message[NodeType.Value, false, location];
+                    var path = (HPath)location;
+                    var allResults = message.Segment(path)?.SegmentSet(path.SetKey)?.Field(path);
                     // A failed lookup at the location returns blank; otherwise n is a zero-based
                     // index, so n=0 takes the first repeat and an n past the end returns blank.
-                    if (allResults.HasFailure) { return string.Empty; }
+                    if (allResults == null) { return string.Empty; }
 
                     // The location is queried a second time rather than reusing allResults.
-                    var vs = message[NodeType.Value, false, location].Value;
+                    var vs = message.Segment(path)?.SegmentSet(path.SetKey)?.Field(path).Repeats().Select(r => r.GetValue(path.Component));
                     int valueCounter = 0;
                     foreach (string item in vs)
                     {

@@ -59,16 +59,16 @@ namespace Xceed.Utils.Environment
 
           if( !isResultOk )
           {
-            return Control.DefaultFont;
+            return ( Font )Control.DefaultFont.Clone();
           }
 
-          // On any failure, or if the call itself throws, the shared Control.DefaultFont is
-          // returned instead of a new font.
+          // On any failure, or if the call itself throws, a copy of Control.DefaultFont is
+          // returned, since callers dispose the font they get.
           return Font.FromLogFont( unmNonClientMetrics.lfSmCaptionFont );
         }
         catch( Exception )
         {
-          return Control.DefaultFont;
+          return ( Font )Control.DefaultFont.Clone();
         }
       }
     }

@@ -57,7 +57,7 @@ public class cVisitTransferGALNEVIK
         ICommands commands = new cCommands();
         commands.Include( DeleteNursing());
         commands.Include( DeleteService());
-        commands.Include( cInterchangeAudit.Command( user, eProcessType.Save, BatchID, RecordID ));
+        commands.Include( cInterchangeAudit.Command( user, eProcessType.User, BatchID, RecordID ));
         commands.Include( UpdateBOP13() );
         foreach( cTransferNursingAreaGALNEVIK nursing in  TransferNursingAreaFHAs)
         {

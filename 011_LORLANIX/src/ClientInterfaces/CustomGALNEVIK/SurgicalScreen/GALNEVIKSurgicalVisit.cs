@@ -50,7 +50,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
             ICommands cmds = new cCommands();
             cmds.Include(this.DeleteEpisodes());
             cmds.Include(this.DeleteProcedures());
-            cmds.Include(cInterchangeAudit.Command(user, eProcessType.ELDAD, BatchID, RecordID));
+            cmds.Include(cInterchangeAudit.Command(user, eProcessType.User, BatchID, RecordID));
             foreach (cSurgicalEpisodeGALNEVIK en in SurgicalEpisodeFHAs)
             {
                 // Episode numbers count from 1 in the order episodes were added.
@@ -85,7 +85,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         private ICommand DeleteEpisodes()
         {
             StringBuilder command = new StringBuilder();
-            if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.DAD_Archive)
+            if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.HistoryDAD)
             {
                 command.Append("delete DAD_GALNEVIK_SurgicalEpisode ");
             }
@@ -128,7 +128,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         private ICommand DeleteProcedures()
         {
             StringBuilder command = new StringBuilder();
-            if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.DAD_Archive)
+            if (ModuleID == eModuleID.CurrentDAD || ModuleID == eModuleID.HistoryDAD)
             {
                 command.Append("delete DAD_GALNEVIK_SurgicalProcedure ");
             }

@@ -81,7 +81,7 @@ namespace LORLANIX.ClientInterfaces.CustomGALNEVIK.SurgicalScreen
         public ICommand Command(eModuleID moduleID, long recordID, int episode)
         {
             StringBuilder command = new StringBuilder();
-            if (moduleID == eModuleID.CurrentDAD || moduleID == eModuleID.DAD_Archive)
+            if (moduleID == eModuleID.CurrentDAD || moduleID == eModuleID.HistoryDAD)
             {
                 command.Append("insert into DAD_GALNEVIK_SurgicalEpisode ");
             }

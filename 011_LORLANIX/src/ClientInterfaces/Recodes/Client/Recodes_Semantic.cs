@@ -36,12 +36,12 @@ namespace LORLANIX.ClientInterfaces.Recodes.Client
 
 		public static IRecode Get_CostPerRIW(this IRecode obj)
 		{
-		    return obj.GetRecordProfileElement(eProfileElement.eCostPerRIW);
+		    return obj.GetRecordProfileElement(eProfileElement.CostPerRIW);
 		}
 
 		public static IRecode Get_GrouperDataOnServer(this IRecode obj)
 		{
-            return obj.GetRecordProfileElement(eProfileElement.eMiscData1);
+            return obj.GetRecordProfileElement(eProfileElement.GrouperDataOnServer);
         }
 
 		public static IRecode Get_FiscalYear(this IRecode obj)

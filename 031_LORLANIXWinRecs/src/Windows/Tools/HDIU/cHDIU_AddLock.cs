@@ -43,7 +43,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             // become empty strings, while UserName and WorkStation must not be null.
             sb.AppendLine($"values(1, '{LogID?.Replace("'", "''")}', {UserID.ToString()}, '{UserName.Replace("'", "''")}', '{StartFrom?.Replace("'", "''")}', '{WorkStation.Replace("'", "''")}')");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }        
 
     }

@@ -70,7 +70,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             sb.AppendLine($"from {TableName}    ");
             sb.AppendLine("group by InstitutionNumber, BatchYear, BatchPeriod) z ");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }        
 
     }

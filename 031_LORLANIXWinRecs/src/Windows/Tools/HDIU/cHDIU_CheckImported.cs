@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             StringBuilder sb = new StringBuilder();
             sb.Append($"select * from [dbo].[AUD_HDIU_Log] where [FileName] = '{FileName?.Replace("'", "''")}'");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

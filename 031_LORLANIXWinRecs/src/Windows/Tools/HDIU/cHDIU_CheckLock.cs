@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             // against StartTime.
             sb.Append("select Coder, CoderName, StartFrom = convert(varchar(20), StartTime, 120), WorkStation from dbo.HDIU_Lock ");
          
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
 
     }

@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             StringBuilder sb = new StringBuilder();
             sb.Append("select count(*) from [dbo].[HOSP_LookUp] ");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
                 sb.Append($"where coder = {coder.ToString()} and starttime = '{StartTime?.Replace("'", "''")}'");
             }
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }        
 
     }

@@ -44,7 +44,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             // a missing table is not an error.
             sb.AppendLine("if exists (select * from information_schema.tables where table_name = @TableName) exec(@Sql)");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }        
 
     }

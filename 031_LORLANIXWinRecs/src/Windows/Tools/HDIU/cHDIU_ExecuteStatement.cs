@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
         /// </summary>
         private static ICommand Command(string command)
         {
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, command, "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, command, "");
         }        
 
     }

@@ -34,7 +34,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
         /// </summary>
         private static ICommand Command(string Script)
         {
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, Script, "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, Script, "");
         }        
 
     }

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             // field at the same position in an imported row.
             sb.Append($"select [FieldName], [MaxLength] from [dbo].[HDIU_Mapping] where MappingID = {mappingID.ToString()} order by FieldOrder  ");
          
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             // all left out.
             sb.Append($"select count(*) from [dbo].{TableName} where AbstractID > 0");
          
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

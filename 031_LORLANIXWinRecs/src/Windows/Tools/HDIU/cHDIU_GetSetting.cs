@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             sb.AppendLine($"where GrouperYear = {MethodYear.ToString()} and Grouper = '{Grouper?.Replace("'", "''")}'");
             sb.AppendLine("order by Grouper");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             // source file; for example, RecordID 3 with StartLine 1 gives 4.
             sb.Append($"select RecordID + {StartLine.ToString()} from [dbo].{TableName} where AbstractID is null order by RecordID ");
          
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

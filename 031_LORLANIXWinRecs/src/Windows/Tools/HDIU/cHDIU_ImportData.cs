@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             }
             sb.Append(")");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }        
 
     }

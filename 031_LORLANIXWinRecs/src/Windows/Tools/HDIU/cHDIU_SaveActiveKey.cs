@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs.Windows.Tools.HDIU
             sb.AppendLine("    insert into dbo.HOSP_HDIU(RecordID, GrouperYear, CDKey)");
             sb.AppendLine($"    values({HospitalID.ToString()}, {Year.ToString()}, '{Keys.Replace("'", "''")}')");
 
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sb.ToString(), "");
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 }

@@ -1,0 +1,188 @@
+namespace LORLANIX.WinRecs
+{
+    partial class fWinRecs
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.menuBar = new Xceed.SmartUI.Controls.MenuBar.SmartMenuBar();
+            this.mnuFile = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuModules = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuRecentRecords = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuView = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuTools = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuMaintenance = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuOptions = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuLogOff = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuExit = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewModuleMenu = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewActiveModule = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewAbstractQueue = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewIRRS_SubmitApprove = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewIRRS_SubmitFail = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewRecordInformation = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewMessage = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewChartList = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewVisitHistory = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewAssessmentLink = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewChartVolume = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewRequestHistory = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewDeficiencyHistory = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewDeficiencyComplete = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewDeficiencyList = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewGrouper = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewZENVAFENRegister = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewFieldAudit = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewVolume = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewChartActivity = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewChartLocation = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewRecordUpdateHistory = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewInterchangeHistory = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewFileCreateHistory = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.mnuViewFieldDefinition = new Xceed.SmartUI.Controls.MenuBar.MenuItem();
+            this.menuBar.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuBar
+            // 
+            this.menuBar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.menuBar.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuFile, this.mnuModules, this.mnuRecentRecords, this.mnuView, this.mnuTools, this.mnuMaintenance, this.mnuOptions });
+            this.menuBar.Location = new System.Drawing.Point(0, 0);
+            this.menuBar.Name = "menuBar";
+            this.menuBar.TabIndex = 0;
+            this.menuBar.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Metallic;
+            // 
+            // mnuFile
+            // 
+            this.mnuFile.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuLogOff, this.mnuExit });
+            this.mnuFile.Text = "File";
+            this.mnuLogOff.Text = "Log Off";
+            this.mnuLogOff.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuLogOff_Click);
+            this.mnuExit.Text = "Exit";
+            this.mnuExit.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuExit_Click);
+            this.mnuModules.Text = "Modules";
+            this.mnuRecentRecords.Text = "Recent Records";
+            // 
+            // mnuView: the side panels of the dock window manager
+            // 
+            this.mnuView.Items.AddRange(new Xceed.SmartUI.SmartItem[] { this.mnuViewModuleMenu, this.mnuViewActiveModule, this.mnuViewAbstractQueue, this.mnuViewIRRS_SubmitApprove, this.mnuViewIRRS_SubmitFail, this.mnuViewRecordInformation, this.mnuViewMessage, this.mnuViewChartList, this.mnuViewVisitHistory, this.mnuViewAssessmentLink, this.mnuViewChartVolume, this.mnuViewRequestHistory, this.mnuViewDeficiencyHistory, this.mnuViewDeficiencyComplete, this.mnuViewDeficiencyList, this.mnuViewGrouper, this.mnuViewZENVAFENRegister, this.mnuViewFieldAudit, this.mnuViewVolume, this.mnuViewChartActivity, this.mnuViewChartLocation, this.mnuViewRecordUpdateHistory, this.mnuViewInterchangeHistory, this.mnuViewFileCreateHistory, this.mnuViewFieldDefinition });
+            this.mnuView.Text = "View";
+            this.mnuViewModuleMenu.Text = "Module Menu";
+            this.mnuViewModuleMenu.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewModuleMenu_Click);
+            this.mnuViewActiveModule.Text = "Active Module";
+            this.mnuViewActiveModule.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewActiveModule_Click);
+            this.mnuViewAbstractQueue.Text = "Abstracting Queue";
+            this.mnuViewAbstractQueue.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewAbstractQueue_Click);
+            this.mnuViewIRRS_SubmitApprove.Text = "IRRS Submit Approve";
+            this.mnuViewIRRS_SubmitApprove.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewIRRS_SubmitApprove_Click);
+            this.mnuViewIRRS_SubmitFail.Text = "IRRS Submit Fail";
+            this.mnuViewIRRS_SubmitFail.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewIRRS_SubmitFail_Click);
+            this.mnuViewRecordInformation.Text = "Record Information";
+            this.mnuViewRecordInformation.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewRecordInformation_Click);
+            this.mnuViewMessage.Text = "Messages";
+            this.mnuViewMessage.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewMessage_Click);
+            this.mnuViewChartList.Text = "Chart List";
+            this.mnuViewChartList.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewChartList_Click);
+            this.mnuViewVisitHistory.Text = "Visit History";
+            this.mnuViewVisitHistory.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewVisitHistory_Click);
+            this.mnuViewAssessmentLink.Text = "Assessment Links";
+            this.mnuViewAssessmentLink.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewAssessmentLink_Click);
+            this.mnuViewChartVolume.Text = "Chart Volumes";
+            this.mnuViewChartVolume.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewChartVolume_Click);
+            this.mnuViewRequestHistory.Text = "Request History";
+            this.mnuViewRequestHistory.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewRequestHistory_Click);
+            this.mnuViewDeficiencyHistory.Text = "Deficiency History";
+            this.mnuViewDeficiencyHistory.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewDeficiencyHistory_Click);
+            this.mnuViewDeficiencyComplete.Text = "Deficiency Complete";
+            this.mnuViewDeficiencyComplete.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewDeficiencyComplete_Click);
+            this.mnuViewDeficiencyList.Text = "Deficiency List";
+            this.mnuViewDeficiencyList.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewDeficiencyList_Click);
+            this.mnuViewGrouper.Text = "Grouper";
+            this.mnuViewGrouper.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewGrouper_Click);
+            this.mnuViewZENVAFENRegister.Text = "ZENVAFEN Register";
+            this.mnuViewZENVAFENRegister.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewZENVAFENRegister_Click);
+            this.mnuViewFieldAudit.Text = "Field Audit";
+            this.mnuViewFieldAudit.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewFieldAudit_Click);
+            this.mnuViewVolume.Text = "Volumes";
+            this.mnuViewVolume.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewVolume_Click);
+            this.mnuViewChartActivity.Text = "Chart Activity";
+            this.mnuViewChartActivity.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewChartActivity_Click);
+            this.mnuViewChartLocation.Text = "Chart Location";
+            this.mnuViewChartLocation.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewChartLocation_Click);
+            this.mnuViewRecordUpdateHistory.Text = "Record Update History";
+            this.mnuViewRecordUpdateHistory.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewRecordUpdateHistory_Click);
+            this.mnuViewInterchangeHistory.Text = "Interchange History";
+            this.mnuViewInterchangeHistory.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewInterchangeHistory_Click);
+            this.mnuViewFileCreateHistory.Text = "File Create History";
+            this.mnuViewFileCreateHistory.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewFileCreateHistory_Click);
+            this.mnuViewFieldDefinition.Text = "Field Definition";
+            this.mnuViewFieldDefinition.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.mnuViewFieldDefinition_Click);
+            this.mnuTools.Text = "Tools";
+            this.mnuMaintenance.Text = "Maintenance";
+            this.mnuOptions.Text = "Options";
+            // 
+            // fWinRecs
+            // 
+            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.Controls.Add(this.menuBar);
+            this.IsMdiContainer = true;
+            this.Name = "fWinRecs";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "WinRecs " + Global.WinRecsVersion;
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.menuBar.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private Xceed.SmartUI.Controls.MenuBar.SmartMenuBar menuBar;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuFile;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuModules;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuRecentRecords;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuView;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuTools;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuMaintenance;
+        internal Xceed.SmartUI.Controls.MenuBar.MenuItem mnuOptions;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuLogOff;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuExit;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewModuleMenu;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewActiveModule;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewAbstractQueue;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewIRRS_SubmitApprove;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewIRRS_SubmitFail;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewRecordInformation;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewMessage;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewChartList;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewVisitHistory;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewAssessmentLink;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewChartVolume;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewRequestHistory;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewDeficiencyHistory;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewDeficiencyComplete;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewDeficiencyList;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewGrouper;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewZENVAFENRegister;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewFieldAudit;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewVolume;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewChartActivity;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewChartLocation;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewRecordUpdateHistory;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewInterchangeHistory;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewFileCreateHistory;
+        private Xceed.SmartUI.Controls.MenuBar.MenuItem mnuViewFieldDefinition;
+    }
+}
