@@ -536,6 +536,46 @@ namespace LORLANIX.ClassInterfaces {
         [StringValue("ScheduleEMail")]
         ScheduleEMail,
         [StringValue("LockForMergeRelocate")]
-        LockForMergeRelocate
+        LockForMergeRelocate,
+        [StringValue("MothBasicOption1")]
+        MothBasicOption1,
+        [StringValue("MothBasicOption2")]
+        MothBasicOption2,
+        [StringValue("MothBasicOption3")]
+        MothBasicOption3,
+        [StringValue("MothBasicOption4")]
+        MothBasicOption4,
+        [StringValue("MothBasicOption5")]
+        MothBasicOption5,
+        [StringValue("BasicDemographicsGridRow6")]
+        BasicDemographicsGridRow6,
+        [StringValue("BasicDemographicsGridRow7")]
+        BasicDemographicsGridRow7,
+        [StringValue("BasicDemographicsGridRow8")]
+        BasicDemographicsGridRow8,
+        [StringValue("BasicDemographicsGridRow9")]
+        BasicDemographicsGridRow9,
+        [StringValue("BasicDemographicsGridRow10")]
+        BasicDemographicsGridRow10,
+        [StringValue("BasicDemographicsGridRow11")]
+        BasicDemographicsGridRow11,
+        [StringValue("BasicDemographicsGridRow12")]
+        BasicDemographicsGridRow12,
+        [StringValue("BasicDemographicsGridRow13")]
+        BasicDemographicsGridRow13,
+        [StringValue("BasicDemographicsGridRow14")]
+        BasicDemographicsGridRow14,
+        [StringValue("BasicDemographicsGridRow15")]
+        BasicDemographicsGridRow15,
+        [StringValue("BasicDemographicsGridRow16")]
+        BasicDemographicsGridRow16,
+        [StringValue("BasicDemographicsGridRow17")]
+        BasicDemographicsGridRow17,
+        [StringValue("BasicDemographicsGridRow18")]
+        BasicDemographicsGridRow18,
+        [StringValue("BasicDemographicsGridRow19")]
+        BasicDemographicsGridRow19,
+        [StringValue("CJRRFlag")]
+        CJRRFlag
     }
 }

@@ -92,7 +92,7 @@ namespace LORLANIX.AutoBatchWorker
         }
 
         // The log is split before copying so that later messages go to a new file.
-        Log.Split();
+        // Log.Split(); -- ILogger has no Split: the log file is copied as it stands
         CompleteFile(logFile, completedFolder, true);
       }
       catch (Exception exception)

@@ -1,6 +1,5 @@
 using System;
-using LORLANIX.AutoBatchWorker.DataLayer.Legacy;
-using LORLANIX.AutoBatchWorker.Domain;
+using LORLANIX.AutoBatchWorker.DataLayer;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.DynamicLoad;

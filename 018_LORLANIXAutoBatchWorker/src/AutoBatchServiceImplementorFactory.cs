@@ -20,7 +20,7 @@ namespace LORLANIX.AutoBatchWorker
         /// </summary>
         public override IWorkerInitializer CreateInitializer(LORLANIX.Utils.Logging.ILogger log)
         {
-            return new DataLayer.Legacy.AutoBatchInitializer(eDataSource.RESTful,
+            return new AutoBatchInitializer(eDataSource.MSSQL,
                                                              this.server,
                                                              this.database,
                                                              log: log);
@@ -29,7 +29,7 @@ namespace LORLANIX.AutoBatchWorker
         public override IWorkerRunner CreateRunner(IWorkerInitializer initializer)
         {
             // The cast fails if the initializer passed in came from another factory.
-            return new AutoBatchRunner((DataLayer.Legacy.AutoBatchInitializer)initializer);
+            return new AutoBatchRunner((AutoBatchInitializer)initializer);
         }
     }
 }

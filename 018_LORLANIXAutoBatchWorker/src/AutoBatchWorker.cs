@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using LORLANIX.AutoBatchWorker.DataLayer.Legacy;
-using LORLANIX.AutoBatchWorker.Domain;
-using LORLANIX.AutoBatchWorker.Domain.Extensions;
+using LORLANIX.AutoBatchWorker.DataLayer;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.Utils.Logging;
@@ -168,7 +166,7 @@ namespace LORLANIX.AutoBatchWorker
                     // complete folder after a failed import.
                     this.ImportFile(item, stagedFile.FullName);
 
-                    file.CompleteFile(completedFolder, override_: false);
+                    file.CompleteFile(completedFolder, copyFileOnly: false);
                 }
 
                 completedFolder.CopyLogToCompleteFolder();

@@ -15,8 +15,7 @@ namespace LORLANIX.AutoBatchWorker
 
       switch (status)
       {
-        case eCoreInitializeStatus.ConnectionFailed:
-        case eCoreInitializeStatus.TableUpdateFailed:
+        case eCoreInitializeStatus.Fail:
           return null;
         default:
           return coreController;
@@ -30,24 +29,22 @@ namespace LORLANIX.AutoBatchWorker
       string databaseName)
     {
       // Logs in as a batch session without SQL debugging.
-      eCoreInitializeStatus status = coreController.Initialize(sqlDebug: false, 
+      eCoreInitializeStatus status = coreController.Initialize(debug: false, 
           eLogInType.Batch, 
-          forceInitialize: force, 
+          force: force, 
           dataSource: dataSource, 
-          serverName: serverName, 
-          databaseName: databaseName, 
-          service: "7"
+          server: serverName, 
+          database: databaseName, 
+          userID: "7"
           ).CoreInitializeStatus;
 
       switch (status)
       {
-        case eCoreInitializeStatus.ConnectionFailed:
-          return eCoreInitializeStatus.ConnectionFailed;
-        case eCoreInitializeStatus.TableUpdateFailed:
-          return eCoreInitializeStatus.TableUpdateFailed;
+        case eCoreInitializeStatus.Fail:
+          return eCoreInitializeStatus.Fail;
         // Every status other than the two failures is treated as success.
         default:
-          return eCoreInitializeStatus.ConnectionSuccessful;
+          return eCoreInitializeStatus.Pass;
       }
     }
   }

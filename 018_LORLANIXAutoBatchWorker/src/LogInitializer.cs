@@ -19,7 +19,7 @@ namespace LORLANIX.AutoBatchWorker
 
       if (!Log.IsInitialized)
       {
-        var target = Log.Configuration.AddTarget(LogTargetType.File, LogLevelType.Min);
+        var target = Log.Configuration.AddTarget(LogTargetType.Text, LogLevelType.Normal);
         target.LogDir = logDir;
         target.Name = "LORLANIX WinRecs 3 Auto Batch";
         Log.LogFactory.Initialize();

@@ -508,7 +508,7 @@ namespace LORLANIX.WinRecs
 
             sB.Append(" order by v.VisitDate desc, v.AdmitDate desc, v.DischargeDate desc ");
 
-            ICommand command = new cCommand(eCommandType.DataStatement, sB.ToString(), "");
+            ICommand command = new cCommand(eCommandType.TextStatement, sB.ToString(), "");
 
             return command;
         }

@@ -554,7 +554,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         {
             // The binds use the H institution and the period dates, not DateFrom and DateTo, so
             // this count covers the whole period rather than the loaded range.
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
             command.Parameters.Include(new DataAccess.cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettingsH.PeriodDateFrom));
             command.Parameters.Include(new DataAccess.cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettingsH.PeriodDateTo));
@@ -576,7 +576,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         string commandText = BatchSummaryTotalSQL();
         if (commandText.Trim().Length > 0)
         {
-            ICommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandText);
+            ICommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
             command.Parameters.Include(new DataAccess.cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettingsH.PeriodDateFrom));
             command.Parameters.Include(new DataAccess.cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettingsH.PeriodDateTo));
@@ -654,7 +654,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         string commandText = ClearFileCreateRecordListSQL();
         if (commandText.Trim().Length > 0)
         {
-            DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandText);
+            DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandText);
             // @institution, @batchYear and @batchPeriod come from the H settings only.
             command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
             command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsH.BatchYear));
@@ -849,7 +849,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 145 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsH.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsH.BatchPeriod));
@@ -864,7 +864,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 142 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsK.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsK.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsK.BatchPeriod));
@@ -880,7 +880,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 146 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsH.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsH.BatchPeriod));
@@ -895,7 +895,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 143 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsK.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsK.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsK.BatchPeriod));
@@ -912,7 +912,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from CJRRH_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 145 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsH.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsH.BatchPeriod));
@@ -927,7 +927,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from CJRRH_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 146 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsH.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsH.BatchPeriod));
@@ -943,7 +943,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from CJRRK_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 142 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsK.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsK.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsK.BatchPeriod));
@@ -958,7 +958,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from CJRRK_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
         commandBuilder.Append(" where l.LayoutType = 143 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsK.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsK.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsK.BatchPeriod));
@@ -978,7 +978,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from W3_FileCreateRecordList ");
         commandBuilder.Append(" where LayoutType in (145, 146) and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsH.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsH.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsH.BatchPeriod));
@@ -997,7 +997,7 @@ public class FC_CJRR_CIHI_InsertUpdateData : UserControl
         commandBuilder.Append(" from W3_FileCreateRecordList ");
         commandBuilder.Append(" where LayoutType in (142, 143) and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
 
-        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.SQLCommand, commandBuilder.ToString());
+        DataAccess.cCommand command = new DataAccess.cCommand(eCommandType.TextStatement, commandBuilder.ToString());
         command.Parameters.Include(new DataAccess.cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettingsK.InstitutionSystem));
         command.Parameters.Include(new DataAccess.cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettingsK.BatchYear));
         command.Parameters.Include(new DataAccess.cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettingsK.BatchPeriod));

@@ -367,7 +367,7 @@ namespace LORLANIX.WinRecs {
 		private void ClearFileCreateRecordList() {
 			string strSQL = this.ClearFileCreateRecordListSQL();
 			if (strSQL.Trim().Length > 0) {
-				cCommand command = new cCommand(eCommandType.SQLStatementParameter, strSQL, "");
+				cCommand command = new cCommand(eCommandType.ParameterizedQuery, strSQL, "");
 				command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
 				command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
 				command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -452,7 +452,7 @@ namespace LORLANIX.WinRecs {
 			sbSQL.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
 			sbSQL.Append(" where l.LayoutType = 133 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-			cCommand command = new(eCommandType.SQLStatementParameter, sbSQL.ToString(), "");
+			cCommand command = new(eCommandType.ParameterizedQuery, sbSQL.ToString(), "");
 			command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
 			command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
 			command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));

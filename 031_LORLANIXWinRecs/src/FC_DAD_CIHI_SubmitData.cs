@@ -374,7 +374,7 @@ namespace LORLANIX.WinRecs
 
             if (cmd.Trim().Length > 0)
             {
-                var cmSent = new cCommand(eCommandType.DynamicSQL, cmd, "");
+                var cmSent = new cCommand(eCommandType.TextStatement, cmd, "");
                 cmSent.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmSent.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
                 cmSent.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateTo));
@@ -405,7 +405,7 @@ namespace LORLANIX.WinRecs
 
             if (cmd.Trim().Length > 0)
             {
-                var cmTotal = new cCommand(eCommandType.DynamicSQL, cmd, "");
+                var cmTotal = new cCommand(eCommandType.TextStatement, cmd, "");
                 cmTotal.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmTotal.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
                 cmTotal.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateTo));
@@ -442,7 +442,7 @@ namespace LORLANIX.WinRecs
 
             if (cmd.Trim().Length > 0)
             {
-                var cmGrouper = new cCommand(eCommandType.DynamicSQL, cmd, "");
+                var cmGrouper = new cCommand(eCommandType.TextStatement, cmd, "");
                 cmGrouper.Parameters.Include(new cParameter("@batYear", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.BatchYear));
 
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmGrouper))
@@ -576,7 +576,7 @@ namespace LORLANIX.WinRecs
 
             if (cmd.Trim().Length > 0)
             {
-                cmDelete = new cCommand(eCommandType.DynamicSQL, cmd, "");
+                cmDelete = new cCommand(eCommandType.TextStatement, cmd, "");
                 cmDelete.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmDelete.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
                 cmDelete.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -713,7 +713,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 132 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand cmd = new cCommand(eCommandType.DynamicSQL, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -729,7 +729,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from DAD_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 132 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand cmd = new cCommand(eCommandType.DynamicSQL, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -746,7 +746,7 @@ namespace LORLANIX.WinRecs
             sb.Append(CoreController.CoreControlDetail.User.UserID);
             sb.Append(" from W3_FileCreateRecordList where LayoutType = 132 and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
 
-            cCommand cmd = new cCommand(eCommandType.DynamicSQL, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -776,7 +776,7 @@ namespace LORLANIX.WinRecs
             sb.Append(BatchRecordCount);
             sb.Append(")");
 
-            cCommand cmd = new cCommand(eCommandType.DynamicSQL, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@instNumber", ParameterDirection.Input, DbType.String, 255, BatchFileSettings.InstitutionDisplay));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -797,7 +797,7 @@ namespace LORLANIX.WinRecs
             sb.Append(CoreController.CoreControlDetail.User.UserID);
             sb.Append(" from W3_FileCreateRecordList where LayoutType = 172 and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
 
-            cCommand cmd = new cCommand(eCommandType.DynamicSQL, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -824,7 +824,7 @@ namespace LORLANIX.WinRecs
             sb.Append(BatchRecordCount);
             sb.Append(")");
 
-            cCommand cmd = new cCommand(eCommandType.DynamicSQL, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@instNumber", ParameterDirection.Input, DbType.String, 255, BatchFileSettings.InstitutionDisplay));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));

@@ -355,7 +355,7 @@ namespace LORLANIX.WinRecs
             string sql = ClearFileCreateRecordListSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sql, "");
+                cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
                 command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -441,7 +441,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update s set s.IsCorrect = 4013, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 156 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -454,7 +454,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update a set a.SubmissionLevelCode = 3470 ");
             sb.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 156 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -475,7 +475,7 @@ namespace LORLANIX.WinRecs
             sb.Append("@batchYear");
             sb.Append(" and BatchPeriod = ");
             sb.Append("@batchPeriod");
-            cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -514,7 +514,7 @@ namespace LORLANIX.WinRecs
             sb.Append(",");
             sb.Append(BatchRecordCount);
             sb.Append(")");
-            cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@instNumber", ParameterDirection.Input, DbType.String, 0, BatchFileSettings.InstitutionDisplay));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));

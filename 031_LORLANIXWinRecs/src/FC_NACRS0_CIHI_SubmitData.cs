@@ -359,7 +359,7 @@ namespace LORLANIX.WinRecs
             String sql = BatchSummarySentSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStatementParameterized, sql, "");
+                cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql, "");
 
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
@@ -382,7 +382,7 @@ namespace LORLANIX.WinRecs
             String sql = BatchSummaryTotalSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStatementParameterized, sql, "");
+                cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql, "");
 
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
@@ -472,7 +472,7 @@ namespace LORLANIX.WinRecs
             String sp = ClearFileCreateRecordListSQL();
             if (sp.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStatementParameterized, sp, "");
+                cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sp, "");
 
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -596,7 +596,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 155 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand cmd1 = new cCommand(eCommandType.SQLStatementParameterized, sb.ToString(), "");
+            cCommand cmd1 = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             cmd1.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd1.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -613,7 +613,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from NACRS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 155 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand cmd1 = new cCommand(eCommandType.SQLStatementParameterized, sb.ToString(), "");
+            cCommand cmd1 = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             cmd1.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd1.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -630,7 +630,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 155 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand cmd1 = new cCommand(eCommandType.SQLStatementParameterized, sb.ToString(), "");
+            cCommand cmd1 = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             cmd1.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd1.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -654,7 +654,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" where l.LayoutType = 155 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
             sb.Append(" and not exists (select 1 from NACRS_Assessment na where na.RecordID = l.RecordID) ");
 
-            cCommand cmd1 = new cCommand(eCommandType.SQLStatementParameterized, sb.ToString(), "");
+            cCommand cmd1 = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             cmd1.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd1.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -674,7 +674,7 @@ namespace LORLANIX.WinRecs
             sb.Append(CoreController.CoreControlDetail.User.UserID);
             sb.Append(" from W3_FileCreateRecordList where LayoutType = 155 and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
 
-            cCommand cmd1 = new cCommand(eCommandType.SQLStatementParameterized, sb.ToString(), "");
+            cCommand cmd1 = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             cmd1.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd1.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -719,7 +719,7 @@ namespace LORLANIX.WinRecs
             sb.Append(BatchRecordCount);                    //[RecordCount]
             sb.Append(")");
 
-            cCommand cmd1 = new cCommand(eCommandType.SQLStatementParameterized, sb.ToString(), "");
+            cCommand cmd1 = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             // @batchYear is the only parameter; every other value is already in the text.
             cmd1.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));

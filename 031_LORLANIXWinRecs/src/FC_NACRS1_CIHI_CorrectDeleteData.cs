@@ -112,7 +112,7 @@ namespace LORLANIX.WinRecs
             string batchSummaryInvalidSQL = BatchSummaryInvalidSQL();
             if (batchSummaryInvalidSQL.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SelectStatement, batchSummaryInvalidSQL, "");
+                cCommand command = new cCommand(eCommandType.TextAdHocQuery, batchSummaryInvalidSQL, "");
                 using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(command))
                 {
                     // If no row comes back, CountInvalid stays 0 and every correction counts as
@@ -265,7 +265,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            cCommand command = new cCommand(eCommandType.SelectStatement, sql, "");
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(command);
         }
         private void SetBatchSummaryCurrent()
@@ -289,7 +289,7 @@ namespace LORLANIX.WinRecs
                 string batchSummaryInvalidSQL = BatchSummaryInvalidSQL();
                 if (batchSummaryInvalidSQL.Trim().Length > 0)
                 {
-                    cCommand command = new cCommand(eCommandType.SelectStatement, batchSummaryInvalidSQL, "");
+                    cCommand command = new cCommand(eCommandType.TextAdHocQuery, batchSummaryInvalidSQL, "");
                     using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(command))
                     {
                         if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
@@ -326,7 +326,7 @@ namespace LORLANIX.WinRecs
             string sql = ClearFileCreateRecordListSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.ParameterizedStatement, sql, "");
+                cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
                 command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -340,7 +340,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            cCommand command = new cCommand(eCommandType.SelectStatement, sql, "");
+            cCommand command = new cCommand(eCommandType.TextAdHocQuery, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(command);
         }
         private void ShowFileExplorer(string folder)
@@ -407,7 +407,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update s set s.IsCorrect = 4016, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 136 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            cCommand command = new cCommand(eCommandType.ParameterizedStatement, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -419,7 +419,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" update a set a.SubmissionLevelCode = 3471 ");
             sb.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 136 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            cCommand command = new cCommand(eCommandType.ParameterizedStatement, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -436,7 +436,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from W3_FileCreateRecordList where LayoutType = 136 and InstitutionNumber = @institution");
             sb.Append(" and BatchYear = @batchYear");
             sb.Append(" and BatchPeriod = @batchPeriod");
-            cCommand command = new cCommand(eCommandType.ParameterizedStatement, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -474,7 +474,7 @@ namespace LORLANIX.WinRecs
             // calling BatchRecordCommands.
             sb.Append(BatchRecordCount);
             sb.Append(")");
-            cCommand command = new cCommand(eCommandType.ParameterizedStatement, sb.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             return command;
         }

@@ -299,7 +299,7 @@ namespace LORLANIX.WinRecs
             string cmdText = this.BatchSummarySentSQL();
             if (cmdText.Trim().Length > 0)
             {
-                ICommand cmd = new cCommand(eCommandType.Scalar, cmdText, "");
+                ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText, "");
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateFrom));
                 cmd.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateTo));
@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs
             string cmdText = this.BatchSummaryTotalSQL();
             if (cmdText.Trim().Length > 0)
             {
-                ICommand cmd = new cCommand(eCommandType.Scalar, cmdText, "");
+                ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText, "");
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateFrom));
                 cmd.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, this.BatchFileSettings.PeriodDateTo));
@@ -398,7 +398,7 @@ namespace LORLANIX.WinRecs
             string cmdText = this.ClearFileCreateRecordListSQL();
             if (cmdText.Trim().Length > 0)
             {
-                ICommand cmd = new cCommand(eCommandType.Scalar, cmdText, "");
+                ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText, "");
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
                 cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -506,7 +506,7 @@ namespace LORLANIX.WinRecs
             // Only records whose IsComplete is one of these three codes are moved to 3995; other
             // completion states are left as they are.
             cmdText.Append(" where s.IsComplete in (3994,3996,3997) and l.LayoutType = 137 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.Scalar, cmdText.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -521,7 +521,7 @@ namespace LORLANIX.WinRecs
             cmdText.Append(" update s set s.IsFileCreate = 4003, s.IsLiteSubmit = 4552, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             cmdText.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             cmdText.Append(" where l.LayoutType = 137 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.Scalar, cmdText.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -534,7 +534,7 @@ namespace LORLANIX.WinRecs
             cmdText.Append(" update a set a.BatchYear = l.BatchYear, a.BatchPeriod = l.BatchPeriodID, a.AbstractNumber = l.AbstractNumber ");
             cmdText.Append(" from NACRS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             cmdText.Append(" where l.LayoutType = 137 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.Scalar, cmdText.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -547,7 +547,7 @@ namespace LORLANIX.WinRecs
             cmdText.Append(" update a set a.SubmissionLevelCode = 3472 ");
             cmdText.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             cmdText.Append(" where l.LayoutType = 137 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.Scalar, cmdText.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));
@@ -564,7 +564,7 @@ namespace LORLANIX.WinRecs
             // The not exists clause is what skips records that already have an assessment row. The
             // left join adds no filter of its own.
             cmdText.Append(" and not exists (select 1 from NACRS_Assessment na where na.RecordID = l.RecordID) ");
-            ICommand cmd = new cCommand(eCommandType.Scalar, cmdText.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.TextAdHocQuery, cmdText.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, this.BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, this.BatchFileSettings.BatchPeriod));

@@ -533,7 +533,7 @@ namespace LORLANIX.WinRecs {
 		private void ClearFileCreateRecordList() {
 			string stmt = ClearFileCreateRecordListSQL();
 			if (stmt.Trim().Length > 0) {
-				cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, stmt, "");
+				cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, stmt, "");
 				cmd.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 				cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 				cmd.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -686,7 +686,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(" update s set s.IsCorrect = 4013, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
 			sb.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
 			sb.Append(" where l.LayoutType = 140 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 0, this.BatchFileSettings.InstitutionSystem));
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			cmd.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -698,7 +698,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(" update a set a.SubmissionLevelCode = 3473 ");
 			sb.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
 			sb.Append(" where l.LayoutType = 140 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			cmd.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -717,7 +717,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(" and BatchYear = @batchYear");
 			sb.Append(" and BatchPeriod = ");
 			sb.Append(cCommonMethods.FormatVarchar(BatchFileSettings.BatchPeriod));
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			return cmd;
 		}
@@ -755,7 +755,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(",");
 			sb.Append(this.BatchRecordCount);
 			sb.Append(")");
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			return cmd;
 		}
@@ -769,7 +769,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(" update s set s.IsFile = 1, s.IsCorrect = 2 ");
 			sb.Append(" from [VH_CJRR] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
 			sb.Append(" where l.LayoutType = 160 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@institution", System.Data.ParameterDirection.Input, System.Data.DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			cmd.Parameters.Include(new cParameter("@batchPeriod", System.Data.ParameterDirection.Input, System.Data.DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -786,7 +786,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(" and BatchYear = @batchYear");
 			sb.Append(" and BatchPeriod = ");
 			sb.Append(cCommonMethods.FormatVarchar(BatchFileSettings.BatchPeriod));
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			return cmd;
 		}
@@ -821,7 +821,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(",");
 			sb.Append(this.BatchRecordCountCJRRC);
 			sb.Append(")");
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			return cmd;
 		}
@@ -856,7 +856,7 @@ namespace LORLANIX.WinRecs {
 			sb.Append(",");
 			sb.Append(this.BatchRecordCountCJRRD);
 			sb.Append(")");
-			cCommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sb.ToString(), "");
+			cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 			cmd.Parameters.Include(new cParameter("@batchYear", System.Data.ParameterDirection.Input, System.Data.DbType.String, 4, BatchFileSettings.BatchYear));
 			return cmd;
 		}

@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
             String sql = BatchSummarySentSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sql, "");
+                cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 command.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
                 command.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateTo));
@@ -386,7 +386,7 @@ namespace LORLANIX.WinRecs
             String sql = BatchSummaryTotalSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sql, "");
+                cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 command.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
                 command.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateTo));
@@ -417,7 +417,7 @@ namespace LORLANIX.WinRecs
             String sql = BatchSummaryGrouperSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sql, "");
+                cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 // @batYear is passed as an integer here, while the other queries pass BatchYear as
                 // a 4-character string.
                 command.Parameters.Include(new cParameter("@batYear", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.BatchYear));
@@ -534,7 +534,7 @@ namespace LORLANIX.WinRecs
             String sql = ClearFileCreateRecordListSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand command = new cCommand(eCommandType.SQLStatementWithParameters, sql, "");
+                cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 command.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
                 command.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -710,7 +710,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" update s set s.IsCorrect = 4011 ");
             sql.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sql.Append(" where s.IsCorrect = 4015 and l.LayoutType = 139 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -726,7 +726,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" update s set s.IsFileCreate = 4002, s.IsComplete = 3991, s.IsLiteSubmit = 4552, s.FileCreateDate = convert(varchar(10), GETDATE(), 111) ");
             sql.Append(" from [VH_Status] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             sql.Append(" where l.LayoutType = 139 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -741,7 +741,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" update a set a.BatchYear = l.BatchYear, a.BatchPeriod = l.BatchPeriodID, a.AbstractNumber = l.AbstractNumber ");
             sql.Append(" from NACRS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sql.Append(" where l.LayoutType = 139 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -754,7 +754,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" update a set a.SubmissionLevelCode = 3473 ");
             sql.Append(" from [NACRS_Assessment] a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sql.Append(" where l.LayoutType = 139 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -772,7 +772,7 @@ namespace LORLANIX.WinRecs
             // the same code by CommandAssessment, so after both commands every listed record has
             // SubmissionLevelCode 3473.
             sql.Append(" and not exists (select 1 from NACRS_Assessment na where na.RecordID = l.RecordID) ");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -790,7 +790,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from W3_FileCreateRecordList where LayoutType = 139 and InstitutionNumber = @institution");
             sql.Append(" and BatchYear = @batchYear");
             sql.Append(" and BatchPeriod = @batchPeriod");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.Int32, 0, CoreController.CoreControlDetail.User.UserID));
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -815,7 +815,7 @@ namespace LORLANIX.WinRecs
             // stood when the command was built.
             sql.Append("@userID,@recordCount");
             sql.Append(")");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             // A new GUID is made each time the command is built, so every audit row gets its own
             // AuditID.
             cmd.Parameters.Include(new cParameter("@auditID", ParameterDirection.Input, DbType.String, 36, Guid.NewGuid().ToString()));
@@ -839,7 +839,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from [VH_CJRR] s inner join W3_FileCreateRecordList l on s.RecordID = l.RecordID ");
             // Only records listed under layout 159 are flagged as filed for CJRR.
             sql.Append(" where l.LayoutType = 159 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -855,7 +855,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from W3_FileCreateRecordList where LayoutType = 159 and InstitutionNumber = @institution");
             sql.Append(" and BatchYear = @batchYear");
             sql.Append(" and BatchPeriod = @batchPeriod");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.Int32, 0, CoreController.CoreControlDetail.User.UserID));
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -876,7 +876,7 @@ namespace LORLANIX.WinRecs
             sql.Append(",getdate(), ");
             sql.Append("@userID,@recordCount");
             sql.Append(")");
-            ICommand cmd = new cCommand(eCommandType.SQLStatementWithParameters, sql.ToString(), "");
+            ICommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             cmd.Parameters.Include(new cParameter("@auditID", ParameterDirection.Input, DbType.String, 36, Guid.NewGuid().ToString()));
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@instNumber", ParameterDirection.Input, DbType.String, 50, BatchFileSettings.InstitutionDisplay));

@@ -338,7 +338,7 @@ namespace LORLANIX.WinRecs
 			string text = SyncBatchDataSQL();
 			if (text.Trim().Length != 0)
 			{
-				cCommand command = new cCommand(eCommandType.TSQLStatement, text, "");
+				cCommand command = new cCommand(eCommandType.TextStatement, text, "");
 				cDataAccess.GetInstance().ExecuteStatement(command);
 			}
 		}
@@ -388,7 +388,7 @@ namespace LORLANIX.WinRecs
 				string text = BatchSummaryInvalidSQL();
 				if (text.Trim().Length > 0)
 				{
-					cCommand cCommand = new cCommand(eCommandType.TSQLStatement, text, "");
+					cCommand cCommand = new cCommand(eCommandType.TextStatement, text, "");
 					using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(cCommand))
 					{
 						if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
@@ -410,7 +410,7 @@ namespace LORLANIX.WinRecs
 			string text = BatchSummaryInvalidSQL();
 			if (text.Trim().Length > 0)
 			{
-				cCommand cCommand = new cCommand(eCommandType.TSQLStatement, text, "");
+				cCommand cCommand = new cCommand(eCommandType.TextStatement, text, "");
 				using (DataSet dataSet = cDataAccess.GetInstance().RetrieveStatement(cCommand))
 				{
 					if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
@@ -446,7 +446,7 @@ namespace LORLANIX.WinRecs
 			string text = ClearFileCreateRecordListSQL();
 			if (text.Trim().Length > 0)
 			{
-				cCommand cCommand = new cCommand(eCommandType.ParameterizedStatement, text, "");
+				cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, text, "");
 				cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 				cCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 				cCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -459,7 +459,7 @@ namespace LORLANIX.WinRecs
 			string text = DropBatchDataTableSQL();
 			if (text.Trim().Length != 0)
 			{
-				cCommand command = new cCommand(eCommandType.TSQLStatement, text, "");
+				cCommand command = new cCommand(eCommandType.TextStatement, text, "");
 				cDataAccess.GetInstance().ExecuteStatement(command);
 			}
 		}
@@ -559,7 +559,7 @@ namespace LORLANIX.WinRecs
 			// Only layout 163 rows are marked here, even when MADE rows with layout 183 are also
 			// listed.
 			stringBuilder.Append(" where l.LayoutType = 163 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
-			cCommand cCommand = new cCommand(eCommandType.ParameterizedStatement, stringBuilder.ToString(), "");
+			cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, stringBuilder.ToString(), "");
 			cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 			cCommand.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -574,7 +574,7 @@ namespace LORLANIX.WinRecs
 			// keeps hh:mi on a 24-hour clock.
 			stringBuilder.Append(" select [RecordID], 163, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), @userID ");
 			stringBuilder.Append(" from W3_FileCreateRecordList where LayoutType = 163 and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
-			cCommand cCommand = new cCommand(eCommandType.ParameterizedStatement, stringBuilder.ToString(), "");
+			cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, stringBuilder.ToString(), "");
 			cCommand.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.Int32, 0, CoreController.CoreControlDetail.User.UserID));
 			cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -587,7 +587,7 @@ namespace LORLANIX.WinRecs
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("insert into\tAUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]) ");
 			stringBuilder.Append("values(@auditID, 20000, 163, '', 0, @institution, @instNumber, @batchYear, @batchPeriod, @dateFrom, @dateTo, @fileName, getdate(), @userID, @recordCount)");
-			cCommand cCommand = new cCommand(eCommandType.ParameterizedStatement, stringBuilder.ToString(), "");
+			cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, stringBuilder.ToString(), "");
 			// A new audit ID is made each time the command is built, so each call to
 			// BatchRecordCommands adds a separate audit row.
 			cCommand.Parameters.Include(new cParameter("@auditID", ParameterDirection.Input, DbType.String, 36, Guid.NewGuid().ToString()));
@@ -610,7 +610,7 @@ namespace LORLANIX.WinRecs
 			stringBuilder.Append(" insert into [VH_FileCreateHistory] ([RecordID],[Type],[ProcessDate],[ProcessTime],[UserID]) ");
 			stringBuilder.Append(" select [RecordID], 183, convert(varchar(10), GETDATE(), 111), convert(varchar(5), GETDATE(), 14), @userID ");
 			stringBuilder.Append(" from W3_FileCreateRecordList where LayoutType = 183 and InstitutionNumber = @institution and BatchYear = @batchYear and BatchPeriod = @batchPeriod ");
-			cCommand cCommand = new cCommand(eCommandType.ParameterizedStatement, stringBuilder.ToString(), "");
+			cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, stringBuilder.ToString(), "");
 			cCommand.Parameters.Include(new cParameter("@userID", ParameterDirection.Input, DbType.Int32, 0, CoreController.CoreControlDetail.User.UserID));
 			cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cCommand.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
@@ -623,7 +623,7 @@ namespace LORLANIX.WinRecs
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("insert into\tAUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber],[RecordCount]) ");
 			stringBuilder.Append("values(@auditID, 20000, 183, '', 0, @institution, @instNumber, @batchYear, @batchPeriod, @dateFrom, @dateTo, @fileName, getdate(), @userID, @recordCount)");
-			cCommand cCommand = new cCommand(eCommandType.ParameterizedStatement, stringBuilder.ToString(), "");
+			cCommand cCommand = new cCommand(eCommandType.ParameterizedQuery, stringBuilder.ToString(), "");
 			cCommand.Parameters.Include(new cParameter("@auditID", ParameterDirection.Input, DbType.String, 36, Guid.NewGuid().ToString()));
 			cCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
 			cCommand.Parameters.Include(new cParameter("@instNumber", ParameterDirection.Input, DbType.String, 255, BatchFileSettings.InstitutionDisplay));

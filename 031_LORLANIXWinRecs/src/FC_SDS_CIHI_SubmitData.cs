@@ -242,7 +242,7 @@ namespace LORLANIX.WinRecs
             BatchNumberSeed = cGetNextBatchNumberSDS.Execute(BatchFileSettings.InstitutionSystem, BatchFileSettings.BatchYear, BatchFileSettings.BatchPeriod, BatchFileSettings.PeriodDateFrom, BatchFileSettings.PeriodDateTo);
 
             string spName = cGetStoredProcedureNameSDS.Execute("Submit_CIHI", BatchFileSettings.BatchYear);
-            ICommand command = new cCommand(eCommandType.StoredProcedureName, spName, "", 3600);
+            ICommand command = new cCommand(eCommandType.StoredProcedure, spName, "", 3600);
 
             command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             // The province parameter is the first character of InstitutionDisplay.
@@ -265,7 +265,7 @@ namespace LORLANIX.WinRecs
         public DataSet GetBatchFileContentMADE()
         {
             string spName = cGetStoredProcedureNameSDS.Execute("Submit_MADE", BatchFileSettings.BatchYear);
-            ICommand command = new cCommand(eCommandType.StoredProcedureName, spName, "", 3600);
+            ICommand command = new cCommand(eCommandType.StoredProcedure, spName, "", 3600);
 
             command.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             command.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
@@ -428,7 +428,7 @@ namespace LORLANIX.WinRecs
         private void SetBatchRecordList()
         {
             string spName = cGetStoredProcedureNameSDS.Execute("Submit_Load", BatchFileSettings.BatchYear);
-            cCommand spCommand = new cCommand(eCommandType.StoredProcedureName, spName);
+            cCommand spCommand = new cCommand(eCommandType.StoredProcedure, spName);
 
             spCommand.Parameters.Include(new cParameter("@tableName", ParameterDirection.Input, DbType.String, 50, BatchTempTableName));
             spCommand.Parameters.Include(new cParameter("@includeSubmit", ParameterDirection.Input, DbType.Int32, 0, cCommonMethods.ParseInteger(BatchFileSettings.IncludeSubmitted)));
@@ -450,7 +450,7 @@ namespace LORLANIX.WinRecs
             string sql = SyncBatchDataSQL();
             if (sql.Trim().Length == 0) { return; }
 
-            cCommand cmdBase = new cCommand(eCommandType.SQLString, sql, "");
+            cCommand cmdBase = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(cmdBase);
         }
         /// <summary>
@@ -473,7 +473,7 @@ namespace LORLANIX.WinRecs
             string sql = BatchSummarySentSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sql, "");
+                cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
                 cmd.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateTo));
@@ -502,7 +502,7 @@ namespace LORLANIX.WinRecs
             string sql = BatchSummaryTotalSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sql, "");
+                cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batFrom", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateFrom));
                 cmd.Parameters.Include(new cParameter("@batTo", ParameterDirection.Input, DbType.String, 10, BatchFileSettings.PeriodDateTo));
@@ -538,7 +538,7 @@ namespace LORLANIX.WinRecs
             string sql = BatchSummaryGrouperSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sql, "");
+                cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 cmd.Parameters.Include(new cParameter("@batYear", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.BatchYear));
 
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
@@ -572,7 +572,7 @@ namespace LORLANIX.WinRecs
                 string sql = BatchSummaryInvalidSQL();
                 if (sql.Trim().Length > 0)
                 {
-                    cCommand cmd = new cCommand(eCommandType.SQLString, sql, "");
+                    cCommand cmd = new cCommand(eCommandType.TextStatement, sql, "");
                     using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
                     {
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -597,7 +597,7 @@ namespace LORLANIX.WinRecs
             string sql = BatchSummaryInvalidSQL();
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLString, sql, "");
+                cCommand cmd = new cCommand(eCommandType.TextStatement, sql, "");
                 using (DataSet ds = cDataAccess.GetInstance().RetrieveStatement(cmd))
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -689,7 +689,7 @@ namespace LORLANIX.WinRecs
 
             if (sql.Trim().Length > 0)
             {
-                cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sql, "");
+                cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sql, "");
                 cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
                 cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
                 cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -706,7 +706,7 @@ namespace LORLANIX.WinRecs
             string sql = DropBatchDataTableSQL();
             if (sql.Trim().Length == 0) { return; }
 
-            cCommand cmd = new cCommand(eCommandType.SQLString, sql, "");
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sql, "");
             cDataAccess.GetInstance().ExecuteStatement(cmd);
         }
         /// <summary>
@@ -896,7 +896,7 @@ namespace LORLANIX.WinRecs
             // status.
             sb.Append(" where l.LayoutType = 162 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -917,7 +917,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" from SDS_Abstract a inner join W3_FileCreateRecordList l on a.RecordID = l.RecordID ");
             sb.Append(" where l.LayoutType = 162 and l.InstitutionNumber = @institution and l.BatchYear = @batchYear and l.BatchPeriod = @batchPeriod ");
 
-            cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, BatchFileSettings.InstitutionSystem));
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
             cmd.Parameters.Include(new cParameter("@batchPeriod", ParameterDirection.Input, DbType.String, 2, BatchFileSettings.BatchPeriod));
@@ -945,7 +945,7 @@ namespace LORLANIX.WinRecs
             // travels as a parameter.
             sb.Append(cCommonMethods.FormatVarchar(BatchFileSettings.BatchPeriod));
 
-            cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 
             return cmd;
@@ -986,7 +986,7 @@ namespace LORLANIX.WinRecs
             sb.Append(BatchRecordCount);
             sb.Append(")");
 
-            cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 
             return cmd;
@@ -1009,7 +1009,7 @@ namespace LORLANIX.WinRecs
             sb.Append(" and BatchPeriod = ");
             sb.Append(cCommonMethods.FormatVarchar(BatchFileSettings.BatchPeriod));
 
-            cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 
             return cmd;
@@ -1049,7 +1049,7 @@ namespace LORLANIX.WinRecs
             sb.Append(BatchRecordCount);
             sb.Append(")");
 
-            cCommand cmd = new cCommand(eCommandType.SQLStringParameters, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
             cmd.Parameters.Include(new cParameter("@batchYear", ParameterDirection.Input, DbType.String, 4, BatchFileSettings.BatchYear));
 
             return cmd;

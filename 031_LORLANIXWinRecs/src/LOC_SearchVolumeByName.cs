@@ -116,7 +116,7 @@ namespace LORLANIX.WinRecs
             // Newest volume first within each chart, by start date then volume number.
             sb.AppendLine("ORDER BY ChartNumber, v.ValidFrom desc, VolumeNumber desc");
             
-            return new cCommand(eCommandType.eText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         #endregion
     }

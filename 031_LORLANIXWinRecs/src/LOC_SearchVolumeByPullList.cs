@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
             // PullTime last keeps repeated requests for the same volume in request order.
             sb.AppendLine("ORDER BY ChartNumber, v.ValidFrom desc, VolumeNumber desc, PullTime");
 
-            return new cCommand(eCommandType.eText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         #endregion
     }

@@ -105,7 +105,7 @@ namespace LORLANIX.WinRecs
 
             sb.AppendLine("ORDER BY ChartNumber, v.ValidFrom desc, VolumeNumber desc");
 
-            return new cCommand(eCommandType.eText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
         #endregion
     }

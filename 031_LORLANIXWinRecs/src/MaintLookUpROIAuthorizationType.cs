@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
     /// Maintenance screen for one release-of-information authorization type lookup entry. Fill,
     /// New, Edit, Keep, Cancel, Print and Release arrive through ExecuteAction.
     /// </summary>
-    public class MaintLookUpROIAuthorizationType : WinUserControls.MaintenanceWorkAreaUserControl, IMaintenanceWorkAreaType
+    public class MaintLookUpROIAuthorizationType : MaintenanceWorkAreaUserControl, IMaintenanceWorkAreaType
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Splitter splitter1;

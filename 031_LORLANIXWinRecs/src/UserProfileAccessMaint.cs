@@ -4,7 +4,7 @@ using LORLANIX.WinRecs.EditEngineControls;
 
 namespace LORLANIX.WinRecs
 {
-    public partial class UserProfileAccessMaint : LORLANIX.WinRecs.MaintenanceWorkAreaUserControl, LORLANIX.ClientInterfaces.IMaintenanceWorkAreaType
+    public partial class UserProfileAccessMaint : LORLANIX.WinRecs.MaintenanceWorkAreaUserControl, LORLANIX.WinRecs.IMaintenanceWorkAreaType
     {
         #region Constructor
 

@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
         {
             // The using block disposes the command after the awaited execution completes or
             // throws.
-            using (cCommand command = new cCommand(eCommandType.kSQL, commandText, ""))
+            using (cCommand command = new cCommand(eCommandType.TextStatement, commandText, ""))
             {
                 await database.ExecuteNonQueryAsync(command);
             }

@@ -160,7 +160,7 @@ namespace LORLANIX.WinRecs
 
         private DataSet GetDataSet()
         {
-            cCommand command = new cCommand(eCommandType.DataSet, @"
+            cCommand command = new cCommand(eCommandType.TextStatement, @"
 select RecordID, RegionID, HospitalID, ModuleID, EditName, EditType, MessageText, RuleType, RuleID
 , ValidFrom = convert(varchar(10), ValidFrom, 23)
 , ValidTo = convert(varchar(10), ValidTo, 23)

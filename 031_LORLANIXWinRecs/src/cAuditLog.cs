@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
                "getdate(), " +
                "'" + UserName.Replace("'", "''") + "'"
             );
-         return new cCommand(eCommandType.ExecSQLSelectStmt, b.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, b.ToString(), "");
       }
       #endregion
    }   

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
             SQL.Append("insert into dbo.AUD_ReportViewer(ReportName, UserID, ReportDate, ReportSQL, ActionType, ActionLocation) ");
             SQL.Append("select @reportName, @coder, getdate(), @sqlString, @actionType, @actionLocation ");
 
-            cCommand command = new cCommand(eCommandType.SQLParameterStatement, SQL.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, SQL.ToString(), "");
             command.Parameters.Include(new cParameter("@reportName", DbType.String, 255, reportName));
             // The long coder is sent as Int32, so a user ID beyond the Int32 range cannot be
             // stored as is.

@@ -76,7 +76,7 @@ namespace LORLANIX.WinRecs
 				fileDateValue = fileDate;
 			}
 
-			ICommand command = new cCommand(eCommandType.ParameterizedStatement, sqlStr.ToString());
+			ICommand command = new cCommand(eCommandType.ParameterizedQuery, sqlStr.ToString());
 			command.Parameters.Include(new cParameter("@instNo", DbType.String, 0, VarcharValue(instNo)));
 			command.Parameters.Include(new cParameter("@chartNo", DbType.String, 0, VarcharValue(chartNo)));
 			// Names and coder values are cut to 50 characters, presumably to fit the column

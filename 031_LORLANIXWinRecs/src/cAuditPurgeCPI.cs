@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
             sqlStr.AppendLine($"from (select top 1 * from CPI_Record where RecordID = {recordID}) r, ");
             sqlStr.AppendLine($"(select top 1 * from AUD_OperationAudit where RecordID = {recordID} and ModuleType = 1 and Operation = 5 order by OperationTime desc) a");
 
-			ICommand command = new cCommand(eCommandType.ParameterizedStatement, sqlStr.ToString());
+			ICommand command = new cCommand(eCommandType.ParameterizedQuery, sqlStr.ToString());
 			command.Parameters.Include(new cParameter("@chartNo", DbType.String, 0, VarcharValue(chartNo)));
 			// The patient name is allowed 100 characters here, against 50 in the visit purge
 			// audit.

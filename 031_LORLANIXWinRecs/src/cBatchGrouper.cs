@@ -323,7 +323,7 @@ namespace LORLANIX.WinRecs {
                     break;
             }
 
-            cCommand updateStatement = new cCommand(eCommandType.ExecuteScalar, 
+            cCommand updateStatement = new cCommand(eCommandType.TextAdHocQuery, 
                                 "update VH_Status set IsCorrect = @isCorrect where RecordID = @recordID");
             updateStatement.Parameters.Include(new cParameter("@isCorrect", DbType.Int32, 0, isCorrectFlag));
             updateStatement.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
         {
             // Only edits that are not soft-deleted count; a null IsDelete is treated as not
             // deleted.
-            cCommand command = new(eCommandType.Parameterised,
+            cCommand command = new(eCommandType.ParameterizedQuery,
                                    " select count(*) from ENGN_Edit with(nolock) where (IsDelete is null or IsDelete = 0) and RuleID = @recordID ",
                                    "");
             // The ID is passed as Int32 even though recordID is Int64.
@@ -48,7 +48,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" select count(distinct LR.RecordID) from ENGN_LogicalRules LR with(nolock) where RuleType = 2 and @recordID in (LR.RuleId) ");
             builder.Append(" and exists (select * from ENGN_LogicalCondition with(nolock) where (IsDelete is null or IsDelete = 0) and RecordID = LR.RecordID)  ");
             
-            cCommand command = new(eCommandType.Parameterised, builder.ToString(), "");
+            cCommand command = new(eCommandType.ParameterizedQuery, builder.ToString(), "");
             command.Parameters.Include(new cParameter ("@recordID", DbType.Int32, 0, recordID));
             
             return ExecuteScalar(command);
@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
             builder.Append(" select count(distinct LR.RecordID) from ENGN_LogicalRules LR with(nolock) where RuleType = 1 and @recordID in (LR.RuleId) ");
             builder.Append(" and exists (select * from ENGN_LogicalCondition with(nolock) where (IsDelete is null or IsDelete = 0) and RecordID = LR.RecordID)  ");
             
-            cCommand command = new(eCommandType.Parameterised, builder.ToString(), "");
+            cCommand command = new(eCommandType.ParameterizedQuery, builder.ToString(), "");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, recordID));
             
             return ExecuteScalar(command);

@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
         private static ICommand Command(string updateID)
         {
             string sql = "select UpdateName from AUD_DatabaseUpdate with(nolock) where UpdateID = @updateId";
-            cCommand comm = new(eCommandType.SQLPlainText, sql, "");
+            cCommand comm = new(eCommandType.TextStatement, sql, "");
             // A string of length 50 matches the id parameter written by cSaveDatabaseUpdateAudit.
             comm.Parameters.Include(new cParameter("@updateId", ParameterDirection.Input, DbType.String, 50, updateID));
 

@@ -45,7 +45,7 @@ internal static class cCheckHasSubmitNACRS1_FC
         // converting them.
         sqlStmt.Append(" where r.AppType = 30000 and m.AmCareGroup = 'ED' and s.IsFileCreate = 4001 and v.InstitutionNumber = @institution and v.AdmitDate between @dateFrom and @dateTo ");
 
-        cCommand aCommand = new(eCommandType.ParameterizedSql, sqlStmt.ToString());
+        cCommand aCommand = new(eCommandType.ParameterizedQuery, sqlStmt.ToString());
         aCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, institutionNumber));
         aCommand.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, dateFrom));
         aCommand.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, dateTo));

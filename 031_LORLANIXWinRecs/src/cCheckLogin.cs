@@ -40,7 +40,7 @@ namespace LORLANIX.WinRecs
          sb.Append("SELECT pr.principal_id, pr.name, pr.type_desc,  pe.state_desc, pe.permission_name ");
          sb.Append("FROM sys.server_principals AS pr JOIN sys.server_permissions AS pe ON pe.grantee_principal_id = pr.principal_id ");
          sb.Append("where pr.name = '" + UserName.Replace("'", "''") + "'");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
       #endregion
    }

@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
                 commandText.Append("@filterLink");
                 commandText.Append(")");
             }
-            ICommand command = new cCommand(eCommandType.Insert, commandText.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, commandText.ToString());
             command.Parameters.Include(new cParameter("@searchDate", DbType.String, 50, searchDate));
             if (filterLink.Length > 0)
             {

@@ -36,7 +36,7 @@ namespace LORLANIX.WinRecs
         // execute scalar command
         private static int ExecuteScalar(string command, string editName)
         {
-            cCommand sqlCommand = new cCommand(eCommandType.Parameterised, command, "");
+            cCommand sqlCommand = new cCommand(eCommandType.ParameterizedQuery, command, "");
             sqlCommand.Parameters.Include(new cParameter("@editName", DbType.String, 0, editName));
 
             DataSet resultSet = cDataAccess.GetInstance().RetrieveStatement(sqlCommand);

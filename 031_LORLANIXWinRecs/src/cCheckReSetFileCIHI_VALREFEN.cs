@@ -81,7 +81,7 @@ namespace LORLANIX.WinRecs
 
 			stringBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(fromDate) + " and " + cCommonMethods.FormatVarchar(toDate) + "");
 
-			return new cCommand(eCommandType.SQLScript, stringBuilder.ToString(), "");	
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");	
 		} 
 		#endregion Command.
 	}

@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" and ");
             sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }

@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
                 sql.Append(" and left(icd.ValidateCode,4) in ('T400','T401','T402','T403','T404','T406') ");
                 sql.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }

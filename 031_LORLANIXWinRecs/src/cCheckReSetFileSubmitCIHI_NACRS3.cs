@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
                 }
             }
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }

@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs
             sql.Append(cCommonMethods.FormatVarchar(dateFrom));
             sql.Append(" and ");
             sql.Append(cCommonMethods.FormatVarchar(dateTo));
-            return new cCommand(eCommandType.DynamicSQL, sql.ToString(), ""); ;
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), ""); ;
         }
     }
 }

@@ -102,7 +102,7 @@ namespace LORLANIX.WinRecs
 				sb.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
 			}
 
-			return new cCommand(eCommandType.StringSQL, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 		}
   }
 }

@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
          // fail.
          sb.Append($"if exists (select * from [sys].[sysusers] where name = '{UserName.Replace("'", "''")}') ");
          sb.Append("exec sp_revokedbaccess N'" + UserName.Replace("'", "''") + "'");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
 
       private static ICommand DropSchemaCommand(string UserName)
@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
          System.Text.StringBuilder sb = new System.Text.StringBuilder();
          sb.Append("if exists (select * from [sys].[schemas] where name = 'winrecs') ");
          sb.Append("drop schema winrecs");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
 
       #endregion

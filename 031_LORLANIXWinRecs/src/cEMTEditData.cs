@@ -320,7 +320,7 @@ namespace LORLANIX.WinRecs
                     " order by EditName "
                 );
 
-            ICommand command = new cCommand(eCommandType.ParameterizedSQLStatement, sql.ToString(), "");
+            ICommand command = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             // The key is bound as Int32 while RecordID is a long, so keys above Int32.MaxValue
             // cannot be matched.
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
@@ -332,7 +332,7 @@ namespace LORLANIX.WinRecs
         {
             StringBuilder sql = new StringBuilder();
             sql.Append("select * from ENGN_Edit_RegionLink  with(nolock) where RecordID = @RecordID");
-            ICommand command = new cCommand(eCommandType.ParameterizedSQLStatement, sql.ToString(), "");
+            ICommand command = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
             return cDataAccess.GetInstance().RetrieveStatement(command);
         }
@@ -341,7 +341,7 @@ namespace LORLANIX.WinRecs
         {
             StringBuilder sql = new StringBuilder();
             sql.Append("select * from ENGN_Edit_HospitalLink  with(nolock) where RecordID = @RecordID");
-            ICommand command = new cCommand(eCommandType.ParameterizedSQLStatement, sql.ToString(), "");
+            ICommand command = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
             return cDataAccess.GetInstance().RetrieveStatement(command);
         }

@@ -123,7 +123,7 @@ namespace LORLANIX.WinRecs
       // Region and hospital are fixed to 0, and each row is marked as not deleted and as imported.
       sql.Append(" ( @recordID, 0, 0, @moduleID, @editName, @editType, @messageText, @ruleType, @ruleID, @validFrom, @validTo, 0, 1 ) ");
 
-      cCommand insert = new cCommand(eCommandType.ParameterizedSql, sql.ToString());
+      cCommand insert = new cCommand(eCommandType.ParameterizedQuery, sql.ToString());
 
       // RecordID and RuleID are shifted by the same seed, so each edit still points to its rule
       // imported under that seed. Example: seed 5000 turns RecordID 12 into 5012 and RuleID 7 into

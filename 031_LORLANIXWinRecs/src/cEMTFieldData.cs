@@ -322,7 +322,7 @@ namespace LORLANIX.WinRecs
                 );
 
 
-            ICommand command = new cCommand(eCommandType.ParameterizedSQLStatement, sql.ToString(), "");
+            ICommand command = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
             // The key is bound as Int32 while RecordID is a long.
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
 

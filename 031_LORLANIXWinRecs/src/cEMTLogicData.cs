@@ -139,7 +139,7 @@ namespace LORLANIX.WinRecs
       sql.Append(" select RecordID, ModuleID, EditName, OperatorType, MultipleIndex ");
       sql.Append(" from ENGN_LogicalCondition with(nolock) ");
       sql.Append(" where RecordID = @RecordID ");
-      cCommand command = new cCommand(eCommandType.SqlRetrieve, sql.ToString(), "");
+      cCommand command = new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
       command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, eParameterDirection.Input, RecordID));
       return cDataAccess.GetInstance().RetrieveStatement(command);
     }

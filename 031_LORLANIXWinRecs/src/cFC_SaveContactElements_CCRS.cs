@@ -132,7 +132,7 @@ namespace LORLANIX.WinRecs
         {
             // Removes every row for this record and key, not just one, so any duplicate rows left
             // by earlier saves are also cleared.
-            cCommand delete = new cCommand(eCommandType.InsertUpdateOrDelete, " delete INST_Elements where RecordID = @rID and KeyCode = @kc ", "");
+            cCommand delete = new cCommand(eCommandType.TextStatement, " delete INST_Elements where RecordID = @rID and KeyCode = @kc ", "");
             delete.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
             // The key parameter is declared with size 50, and every key name used by Execute is
             // shorter than that.
@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private static ICommand SaveElementValue(long recordID, string key, string value)
         {
-            cCommand insert = new cCommand(eCommandType.InsertUpdateOrDelete, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
+            cCommand insert = new cCommand(eCommandType.TextStatement, " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
             // Size 0 is passed because Int64 is fixed-width and needs no length.
             insert.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
             insert.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));

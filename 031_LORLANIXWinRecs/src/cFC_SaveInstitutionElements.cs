@@ -113,7 +113,7 @@ internal static class cFC_SaveInstitutionElements
     /// </summary>
     private static ICommand DeleteElementValue(long recordID, string key)
     {
-        var command = new cCommand(eCommandType.Append, " delete INST_Elements where RecordID = @rID and KeyCode = @kc ", "");
+        var command = new cCommand(eCommandType.TextStatement, " delete INST_Elements where RecordID = @rID and KeyCode = @kc ", "");
         // Size 0 is used for the fixed-width Int64 record ID.
         command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
         command.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));
@@ -126,7 +126,7 @@ internal static class cFC_SaveInstitutionElements
     /// </summary>
     private static ICommand SaveElementValue(long recordID, string key, string value)
     {
-        var command = new cCommand(eCommandType.Append,
+        var command = new cCommand(eCommandType.TextStatement,
             " insert into INST_Elements (RecordID, KeyCode, KeyValue) values (@rID, @kc, @kv) ", "");
         command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, recordID));
         command.Parameters.Include(new cParameter("@kc", DbType.String, 50, key));

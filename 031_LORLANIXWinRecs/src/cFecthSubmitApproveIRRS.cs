@@ -85,7 +85,7 @@ namespace LORLANIX.WinRecs
 
             // Each parameter is added under the same condition that wrote its placeholder, so the
             // two condition lists must stay in step.
-            SQLData = new cCommand(eCommandType.SqlParameter, SQL.ToString());
+            SQLData = new cCommand(eCommandType.ParameterizedQuery, SQL.ToString());
             if (inst > 0)
             {
                 // A value of zero or less for inst, user or nurse means no filter.

@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
                 SQL.Append(" and c.[ChartNumber] = @cn ");
             }
 
-            SQLData = new cCommand(eCommandType.SqlParameter, SQL.ToString());
+            SQLData = new cCommand(eCommandType.ParameterizedQuery, SQL.ToString());
             if (inst > 0)
             {
                 SQLData.Parameters.Include(new cParameter("@i", DbType.Int32, 0, inst));

@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
             // TransID is compared as a string up to 50 characters; an ID with no messages returns
             // an empty table.
             SQL.Append(" where m.[TransID] = @tid ");
-            SQLData = new cCommand(eCommandType.SqlParameter, SQL.ToString());
+            SQLData = new cCommand(eCommandType.ParameterizedQuery, SQL.ToString());
             SQLData.Parameters.Include(new cParameter("@tid", DbType.String, 50, transactionID));
 
             return SQLData;

@@ -14,7 +14,7 @@ namespace LORLANIX.WinRecs {
         /// </summary>
         public static DataSet Execute(String batchRecordListSQL) {
 
-            ICommand command = new cCommand(eCommandType.ExecuteDataset, batchRecordListSQL);
+            ICommand command = new cCommand(eCommandType.TextStatement, batchRecordListSQL);
 
             return cDataAccess.GetInstance().RetrieveStatement(command);
 

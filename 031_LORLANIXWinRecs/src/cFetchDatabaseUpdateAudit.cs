@@ -21,7 +21,7 @@ from AUD_DatabaseUpdate a with(nolock)
 left join USER_Profile u with(nolock) on a.UserID = u.RecordID
 order by a.ExecutionDate desc 
 ";
-            cCommand comm = new(eCommandType.SQLPlainText, sql, "");
+            cCommand comm = new(eCommandType.TextStatement, sql, "");
             return comm;
         }
     }

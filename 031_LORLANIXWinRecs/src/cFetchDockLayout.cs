@@ -19,7 +19,7 @@ namespace LORLANIX.WinRecs
 
     private static ICommand Command(IUser user)
     {
-      cCommand command = new cCommand(eCommandType.Dynamic,
+      cCommand command = new cCommand(eCommandType.TextStatement,
                                       " select [XceedDock] " +
                                       "from USER_XceedDockLayout with(nolock) where [RecordID] = @rID "
                                      );

@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" where RecordID = ");
 			// The record ID is appended as a number, so the query text holds digits only.
 			sb.Append(recordID);
-			return new cCommand(eCommandType.TEXT, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 
 		}
 

@@ -24,7 +24,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" with(nolock) ");
 			sb.Append(" where RecordID = ");
 			sb.Append(recordID);
-			return new cCommand(eCommandType.TEXT, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 
 		}
 

@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
             sql.Append(processID);
             sql.Append(" order by RecordID");
 
-            return new cCommand(eCommandType.Reader, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
     }
 }

@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
             sql.Append(processID);
             sql.Append(" order by RecordID");
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }

@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(@" on lc.RecordID = lr.RecordID 
 					where lc.RecordID = ");
 			sb.Append(recordID);
-			return new cCommand(eCommandType.TEXT, sb.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
 		}
 
 	}

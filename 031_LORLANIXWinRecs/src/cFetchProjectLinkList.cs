@@ -58,7 +58,7 @@ namespace LORLANIX.WinRecs
 			}
 			sql.Append( sqlCriteria.ToString() );
 
-			cCommand command = new cCommand( eCommandType.ParameterizedStatement, sql.ToString() );
+			cCommand command = new cCommand( eCommandType.ParameterizedQuery, sql.ToString() );
 			// Both values are sent as Int32. A recordID larger than Int32 allows cannot be carried
 			// by this parameter type.
 			command.Parameters.Include( new cParameter( "@recordID", DbType.Int32, 0, recordID ) );

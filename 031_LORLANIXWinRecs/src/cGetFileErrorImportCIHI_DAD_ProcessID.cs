@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" select ProcessID from DAD_ImportErrorCIHI with(nolock) where FileName = ");
             sql.Append(cCommonMethods.FormatVarchar(fileName));
 
-            return new cCommand(eCommandType.Reader, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
     }
 }

@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" and a.AbstractNumber = ");
             sql.Append(cCommonMethods.ParseLong(fileImport.AbstractNumber));
 
-            return new cCommand(eCommandType.Reader, sql.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, sql.ToString(), "");
         }
     }
 }

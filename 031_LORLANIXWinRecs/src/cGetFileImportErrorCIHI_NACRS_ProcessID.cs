@@ -32,7 +32,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" select ProcessID from NACRS_ImportErrorCIHI  with(nolock) where FileName = ");
             sql.Append(cCommonMethods.FormatVarchar(fileName));
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }

@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" and a.AbstractNumber = ");        
             sql.Append(cCommonMethods.ParseLong(fileImportErrorCIHI.AbstractNumber));
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }

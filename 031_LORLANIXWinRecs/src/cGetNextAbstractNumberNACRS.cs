@@ -54,7 +54,7 @@ internal static class cGetNextAbstractNumberNACRS
         sqlStmt.Append(" where v.InstitutionNumber = @institution");
         sqlStmt.Append(" and v.AdmitDate between @dateFrom and @dateTo ");
 
-        cCommand aCommand = new(eCommandType.ParameterizedSql, sqlStmt.ToString());
+        cCommand aCommand = new(eCommandType.ParameterizedQuery, sqlStmt.ToString());
         aCommand.Parameters.Include(new cParameter("@institution", ParameterDirection.Input, DbType.Int32, 0, institution));
         aCommand.Parameters.Include(new cParameter("@dateFrom", ParameterDirection.Input, DbType.String, 10, batchDateFrom));
         aCommand.Parameters.Include(new cParameter("@dateTo", ParameterDirection.Input, DbType.String, 10, batchDateTo));

@@ -201,7 +201,7 @@ namespace LORLANIX.WinRecs
             // recreate it.
             sql.AppendLine("drop table #VolumeSelect ");
             sql.AppendLine("set nocount off ");
-            return new cCommand(eCommandType.Inline, vars.ToString() + sql.ToString());
+            return new cCommand(eCommandType.TextStatement, vars.ToString() + sql.ToString());
         }
     }
 }

@@ -50,7 +50,7 @@ namespace LORLANIX.WinRecs
                 }
                 sql.Append("))");
             }
-            return new cCommand(eCommandType.Inline, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
 
         }
 

@@ -174,7 +174,7 @@ namespace LORLANIX.WinRecs
             // the formatted text, so the order follows the text of the chosen format.
             commandStr.AppendLine("order by Institution, RegisterDate desc, SequenceNumber desc ");
             commandStr.AppendLine("set nocount off ");     
-            return new cCommand(eCommandType.Pass, commandStr.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandStr.ToString(), "");
         }
     }
 }

@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
          // erroring.
          sb.Append($"if not exists(select * from[sys].[sysusers] where name = '{UserName.Replace("'", "''")}') ");
          sb.Append("exec sp_grantdbaccess N'" + UserName.Replace("'", "''") + "', N'" + UserName.Replace("'", "''") + "'");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
 
       private static ICommand Command_AddRole(string UserName, string RoleName)
@@ -82,21 +82,21 @@ namespace LORLANIX.WinRecs
          // UserName is.
          sb.Append("if not exists (select * from [sys].[sysusers] where [name] = 'WinRecs') ");
          sb.Append("exec sp_addrolemember N'" + RoleName?.Replace("'", "''") + "', N'" + UserName.Replace("'", "''") + "'");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
 
       private static ICommand Command_GrandPermission(string UserName, string ModuleList)
       {
          System.Text.StringBuilder sb = new System.Text.StringBuilder();
          sb.Append("exec M_SetViewPermission N'" + UserName?.Replace("'", "''") + "', N'" + ModuleList?.Replace("'", "''") + "'");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
 
       private static ICommand Command_CheckUser(string UserName)
       {
          System.Text.StringBuilder sb = new System.Text.StringBuilder();
          sb.Append($"select * from sys.sysusers where [name] = '{UserName?.Replace("'", "''")}'");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
 
       private static ICommand Command_CheckUserRole(string UserName, string RoleName)
@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
          sb.Append("join sys.database_role_members r on p.principal_id = r.member_principal_id ");
          sb.Append("join sys.database_principals m on r.role_principal_id = m.principal_id ");
          sb.Append($"where p.[name] = '{UserName?.Replace("'", "''")}' and m.[name] = '{RoleName?.Replace("'", "''")}' ");
-         return new cCommand(eCommandType.ExecSQLSelectStmt, sb.ToString(), "");
+         return new cCommand(eCommandType.TextAdHocQuery, sb.ToString(), "");
       }
 
       /// <summary>

@@ -423,7 +423,7 @@ namespace LORLANIX.WinRecs
             // Hospital rows keep their real RecordID. Region rows are tagged -1 and global rows
             // -2, and every global row is returned for every hospital. Only the KeyCode and
             // KeyValue columns are used by BuildElements.
-            var command = new cCommand(eCommandType.SqlWithParameters, @"
+            var command = new cCommand(eCommandType.ParameterizedQuery, @"
 select RecordID, KeyCode, KeyValue 
 from (
     select RecordID, KeyCode, KeyValue from HOSP_Elements e where RecordID = @RecordID
@@ -519,7 +519,7 @@ from (
 
         private ICommand DeleteElementValue()
         {
-            var command = new cCommand(eCommandType.SqlWithParameters, @"delete dbo.HOSP_Elements where [RecordID] = @RecordID", "");
+            var command = new cCommand(eCommandType.ParameterizedQuery, @"delete dbo.HOSP_Elements where [RecordID] = @RecordID", "");
             command.Parameters.Include(new cParameter("@RecordID", DbType.Int32, 0, RecordID));
 
             return command;
@@ -532,7 +532,7 @@ from (
             if (key.EndsWith(".Global", StringComparison.OrdinalIgnoreCase)) { return null; };
             if (key.EndsWith(".Region", StringComparison.OrdinalIgnoreCase)) { return null; };
 
-            var command = new cCommand(eCommandType.SqlWithParameters, @"
+            var command = new cCommand(eCommandType.ParameterizedQuery, @"
 insert into dbo.HOSP_Elements ([RecordID], [KeyCode], [KeyValue]) 
 values (@RecordID, @KeyCode, @KeyValue)", "");
 

@@ -1174,7 +1174,7 @@ namespace LORLANIX.WinRecs
                 // as a parameter.
                 oSelect.Append(cCommonMethods.FormatVarchar(institution));
 
-                DataSet ds = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.eSelect, oSelect.ToString()));
+                DataSet ds = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, oSelect.ToString()));
 
                 // The using block disposes the DataSet once the first cell has been read. Only the
                 // first row is used if several match.
@@ -1207,7 +1207,7 @@ namespace LORLANIX.WinRecs
                 oSelect.Append("where ValidateCode = ");
                 oSelect.Append(cCommonMethods.FormatVarchar(institution));
 
-                DataSet ds = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.eSelect, oSelect.ToString()));
+                DataSet ds = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextAdHocQuery, oSelect.ToString()));
 
                 using (ds)
                 {

@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
 
             sbSQL.AppendLine("delete from dbo.LOC_Activity where RecordID = " + RecordID.ToString());
 
-            return new cCommand(eCommandType.eCT_SqlCommand, sbSQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
         }
     }
 }

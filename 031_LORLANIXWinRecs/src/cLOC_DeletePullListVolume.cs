@@ -47,7 +47,7 @@ namespace LORLANIX.WinRecs
             sbSQL.AppendLine("set [Status] = 1 ");
             sbSQL.AppendLine("where RecordID = @RecordID ");
 
-            return new cCommand(eCommandType.eCT_SqlCommand, sbSQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
         }
     }
 }

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
             sbSQL.AppendLine("set [IsDelete] = 0, LoanDate = (case when [status] = 1 then LoanDate else null end), LoanTime = (case when [status] = 1 then LoanTime else null end)");
             sbSQL.AppendLine("where PullID = @PullID ");
 
-            return new cCommand(eCommandType.eCT_SqlCommand, sbSQL.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sbSQL.ToString(), "");
         }
     }
 }

@@ -698,7 +698,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@" where RecordID = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -737,7 +737,7 @@ namespace LORLANIX.WinRecs
             values.Append(@") ");
             statement.Append(values.ToString());
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -757,7 +757,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@" where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace LORLANIX.WinRecs
             statement.Append(linkID);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -809,7 +809,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@" where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -841,7 +841,7 @@ namespace LORLANIX.WinRecs
             statement.Append(linkID);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private ICommand DeleteInterchangeTable()
@@ -853,7 +853,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@" where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -871,7 +871,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_ProjectLinks where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -885,7 +885,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_ProjectLinks_RegionLink where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private ICommand DeleteProjectLinkHospitalLinksTable()
@@ -895,7 +895,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_ProjectLinks_HospitalLink where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -912,7 +912,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_DiagnosisLinks where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private ICommand DeleteDiagnosisLinkRegionLinksTable()
@@ -922,7 +922,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_DiagnosisLinks_RegionLink where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private ICommand DeleteDiagnosisLinkHospitalLinksTable()
@@ -932,7 +932,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_DiagnosisLinks_HospitalLink where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -949,7 +949,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_InterventionLinks where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private ICommand DeleteInterventionLinkRegionLinksTable()
@@ -959,7 +959,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_InterventionLinks_RegionLink where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private ICommand DeleteInterventionLinkHospitalLinksTable()
@@ -969,7 +969,7 @@ namespace LORLANIX.WinRecs
             statement.Append(@"delete ICD_InterventionLinks_HospitalLink where [RecordID] = ");
             statement.Append(RecordID);
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private void SaveInterchangeList(ICommands commands)
@@ -1003,7 +1003,7 @@ namespace LORLANIX.WinRecs
             if (cCommonMethods.ParseLong(MaintenanceWorkAreaTypeAttributes[LOOKUP_ID]) > 0) { statement.Append(@","); statement.Append(MaintenanceWorkAreaTypeAttributes[LOOKUP_ID]); }
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -1054,7 +1054,7 @@ namespace LORLANIX.WinRecs
             statement.Append(value);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -1085,7 +1085,7 @@ namespace LORLANIX.WinRecs
             statement.Append(regionLink);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private void SaveProjectLinkHospitalLinks(ICommands commands, int occurrence, int icdType, long recordID, long linkID)
@@ -1113,7 +1113,7 @@ namespace LORLANIX.WinRecs
             statement.Append(hospLink);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -1159,7 +1159,7 @@ namespace LORLANIX.WinRecs
             statement.Append(value);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private void SaveDiagnosisLinkRegionLinks(ICommands commands, int occurrence, int icdType, long recordID, long linkID)
@@ -1187,7 +1187,7 @@ namespace LORLANIX.WinRecs
             statement.Append(regionLink);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private void SaveDiagnosisLinkHospitalLinks(ICommands commands, int occurrence, int icdType, long recordID, long linkID)
@@ -1215,7 +1215,7 @@ namespace LORLANIX.WinRecs
             statement.Append(hospLink);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -1261,7 +1261,7 @@ namespace LORLANIX.WinRecs
             statement.Append(value);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private void SaveInterventionLinkRegionLinks(ICommands commands, int occurrence, int icdType, long recordID, long linkID)
@@ -1289,7 +1289,7 @@ namespace LORLANIX.WinRecs
             statement.Append(regionLink);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         private void SaveInterventionLinkHospitalLinks(ICommands commands, int occurrence, int icdType, long recordID, long linkID)
@@ -1317,7 +1317,7 @@ namespace LORLANIX.WinRecs
             statement.Append(hospLink);
             statement.Append(@")");
 
-            return new cCommand(eCommandType.UpdateDelete, statement.ToString(), @"");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), @"");
         }
 
         /// <summary>
@@ -1326,7 +1326,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private ICommand SaveCacheStatus()
         {
-            return new cCommand(eCommandType.UpdateDelete, @"update W3_CacheStatus set [IsDirty] = 1 where CacheType = 2", @"");
+            return new cCommand(eCommandType.TextStatement, @"update W3_CacheStatus set [IsDirty] = 1 where CacheType = 2", @"");
         }
 
         #endregion

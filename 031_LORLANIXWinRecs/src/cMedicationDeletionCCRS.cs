@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs
             commandText.Append(" insert into CCRS_SecU_MedicationDeleted ([RecordID],[Occurrence],[U1],[U2],[U3],[U4],[U5],[U6],[Y1],[Y3]) ");
             // Y3 is stored as a fixed code, not read from the record.
             commandText.Append(" values (@rID,@occ,@u1,@u2,@u3,@u4,@u5,@u6,@y1,26057) ");
-            ICommand command = new cCommand(eCommandType.Insert, commandText.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, commandText.ToString());
             command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             // The occurrence number is saved so the archived row can be matched to its original
             // position.

@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
             commandText.Append(" insert into MHRS_MedicationDeleted ([RecordID],[Occurrence], X1, X2, X70, R2b, R2c, R2d, R2e, R2f) ");
             // X2 is stored as a fixed code, not taken from the record.
             commandText.Append(" values (@rID,@occ,@x1,300051,@x70, @r2b, @r2c, @r2d, @r2e, @r2f) ");
-            ICommand command = new cCommand(eCommandType.Insert, commandText.ToString());
+            ICommand command = new cCommand(eCommandType.TextStatement, commandText.ToString());
             command.Parameters.Include(new cParameter("@rID", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             command.Parameters.Include(new cParameter("@occ", DbType.Int32, 0, occurrence));
             command.Parameters.Include(new cParameter("@x1", DbType.String, 50, module.Fields["FK302359"].FieldElements[occurrence][eFieldValueKey.System]));

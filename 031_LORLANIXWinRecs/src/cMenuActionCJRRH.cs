@@ -5,6 +5,7 @@ using System;
 using System.Windows.Forms;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.MenuBar;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
 
 namespace LORLANIX.WinRecs
 {

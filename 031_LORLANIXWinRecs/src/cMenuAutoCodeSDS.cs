@@ -1,6 +1,7 @@
 using System;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.MenuBar;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
 using System.Windows.Forms;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;

@@ -202,7 +202,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sb = new StringBuilder();
             sb.Append(" insert into VH_CJRR_Deleted ([RecordID],[InstitutionNumber],[VisitDate],[AbstractNumber],[BatchPeriod],[CJRRIntervention],[Status],[Location]) ");
             sb.Append(" values (@rKey, @inst, @vDate, @aNum, @bPer, @interv, @stat, @loc) ");
-            cCommand cmd = new cCommand(eCommandType.Insert, sb.ToString());
+            cCommand cmd = new cCommand(eCommandType.TextStatement, sb.ToString());
             cmd.Parameters.Include(new cParameter("@rKey", DbType.Int64, 0, module.ModuleDataAccess.RecordKey));
             cmd.Parameters.Include(new cParameter("@inst", DbType.Int32, 0, module.Fields["FK30403"].FieldElements[1][eFieldValueKey.System]));
             cmd.Parameters.Include(new cParameter("@vDate", DbType.String, 50, module.Fields["FK30210"].FieldElements[1][eFieldValueKey.System]));

@@ -41,7 +41,7 @@ namespace LORLANIX.WinRecs
             {
                 sql.Append(" where RecordID in ("+ ToIdList(recordIDs) +")");
             } 
-            return new cCommand(eCommandType.Inline, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
 
         }
 

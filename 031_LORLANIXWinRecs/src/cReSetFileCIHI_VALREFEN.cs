@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
 
 			stringBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(fromDate) + " and " + cCommonMethods.FormatVarchar(toDate) + "");
 
-			return new cCommand(eCommandType.SQLScript, stringBuilder.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
 		}
 
 		private static ICommand VH_Status_Correct(IFileSettings fileSettings)
@@ -92,7 +92,7 @@ namespace LORLANIX.WinRecs
 
 			stringBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(fromDate) + " and " + cCommonMethods.FormatVarchar(toDate) + "");
 
-			return new cCommand(eCommandType.SQLScript, stringBuilder.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
 		}
 
 		/// <summary>
@@ -122,7 +122,7 @@ namespace LORLANIX.WinRecs
 
 			stringBuilder.Append(" and v.VisitDate between " + cCommonMethods.FormatVarchar(fromDate) + " and " + cCommonMethods.FormatVarchar(toDate) + "");
 
-			return new cCommand(eCommandType.SQLScript, stringBuilder.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
 		}
 
 		/// <summary>
@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs
 								 "([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) " +
 								 "values('" + Guid.NewGuid() + "',100000,192,'',1," + institutionNumber + "," + cCommonMethods.FormatVarchar(institutionSystem) + "," + batchYear + "," + cCommonMethods.FormatVarchar(batchPeriod) + "," + cCommonMethods.FormatVarchar(fromDate) + "," + cCommonMethods.FormatVarchar(toDate) + ",'',getdate(),1)");
 			
-			return new cCommand(eCommandType.SQLScript, stringBuilder.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
 		}
 		#endregion Command.
 	}

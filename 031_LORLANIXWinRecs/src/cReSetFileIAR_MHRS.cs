@@ -68,7 +68,7 @@ namespace LORLANIX.WinRecs
             sb.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.PeriodEndDate]));
             sb.Append(" and (isdate(DateCorrectedToCCIM) = 1 or isdate(DateSubmittedToCCIM) = 1) ");
 
-            return new cCommand(eCommandType.InlineText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
     }
 
@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
             // time.
             sb.AppendLine($"              else cast(DateSubmittedToCCIM + ' ' +  TimeSubmittedToCCIM as datetime) end) = {cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BackPeriodEndDate])}");
 
-            return new cCommand(eCommandType.InlineText, sb.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sb.ToString(), "");
         }
 
     }

@@ -44,7 +44,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" and ");
             sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private static ICommand NACRS_Abstract(IFileSettings fileSettings)
@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" and ");
             sql.Append(cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDateTo]));
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private static ICommand AUD_FileCreate(IFileSettings fileSettings)
@@ -103,7 +103,7 @@ namespace LORLANIX.WinRecs
 
             sql.Append(",''" + ",getdate(),1)");
 
-            return new cCommand(eCommandType.StatementNamed, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
     }
 }

@@ -81,7 +81,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.eStatement, sqlStatement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlStatement.ToString(), "");
         }
 
         static ICommand NACRS_Abstract(IFileSettings fileSettings)
@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.eStatement, sqlStatement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlStatement.ToString(), "");
         }
 
         static ICommand AUD_FileCreate(IFileSettings fileSettings)
@@ -145,7 +145,7 @@ namespace LORLANIX.WinRecs
             // database server clock.
             sqlStatement.Append("'',getdate(),1)");
 
-            return new cCommand(eCommandType.eStatement, sqlStatement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlStatement.ToString(), "");
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.eStatement, sqlStatement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlStatement.ToString(), "");
         }
 
         static ICommand NACRS_Abstract(IFileSettings fileSettings)
@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
                 sqlStatement.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.eStatement, sqlStatement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlStatement.ToString(), "");
         }
 
         static ICommand AUD_FileCreate(IFileSettings fileSettings)
@@ -137,7 +137,7 @@ namespace LORLANIX.WinRecs
             // Empty file name, server-side timestamp and a fixed last value close the row.
             sqlStatement.Append("'',getdate(),1)");
 
-            return new cCommand(eCommandType.eStatement, sqlStatement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sqlStatement.ToString(), "");
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
                 commandString.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.TSQL, commandString.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandString.ToString(), "");
         }
 
         private static ICommand VH_Status(IFileSettings fileSettings)
@@ -109,7 +109,7 @@ namespace LORLANIX.WinRecs
                 commandString.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.TSQL, commandString.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandString.ToString(), "");
         }
 
         private static ICommand NACRS_Abstract(IFileSettings fileSettings)
@@ -152,7 +152,7 @@ namespace LORLANIX.WinRecs
                 commandString.Append(" and lup.ValidateCode <> 'Q' and r.RecordID = er.RecordID) ");
             }
 
-            return new cCommand(eCommandType.TSQL, commandString.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandString.ToString(), "");
         }
 
         private static ICommand AUD_FileCreate(IFileSettings fileSettings)
@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs
             commandString.Append("insert into AUD_FileCreate ([AuditID],[AppType],[FileType],[CareType],[IsReSet],[InstSystem],[InstNumber],[BatchYear],[BatchPeriod],[DateFrom],[DateTo],[FileName],[CreateDate],[CoderNumber]) " +
                 "values('" + Guid.NewGuid() + "'," + 30000 + "," + 139 + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.CareType]) + ",1," + fileSettings[eFileSetting.FacilityNumber] + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchYear]) + "," + fileSettings[eFileSetting.BatchPeriod] + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.BatchDate]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateFrom]) + "," + cCommonMethods.FormatVarchar(fileSettings[eFileSetting.DateTo]) + ",'',getdate(),1" + ")");
 
-            return new cCommand(eCommandType.TSQL, commandString.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, commandString.ToString(), "");
         }
     }
 }

@@ -43,7 +43,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from VH_Record r with(nolock) inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sql.Append(WhereClause(institution, dateFrom, dateTo));
             sql.Append(" and s.IsCorrect = 312741 ");
-            return new cCommand(eCommandType.DynamicSQL, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private static ICommand VH_Status_Correct(int institution, string dateFrom, string dateTo)
@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from VH_Record r with(nolock) inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sql.Append(WhereClause(institution, dateFrom, dateTo));
             sql.Append(" and s.IsCorrect = 312743 ");
-            return new cCommand(eCommandType.DynamicSQL, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private static ICommand MHRS_Abstract(int institution, string dateFrom, string dateTo)
@@ -63,7 +63,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from MHRS_Abstract a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sql.Append(WhereClause(institution, dateFrom, dateTo));
             sql.Append(" and s.IsCorrect = 312741 ");
-            return new cCommand(eCommandType.DynamicSQL, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private static ICommand MHRS_SecAA(int institution, string dateFrom, string dateTo)
@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from MHRS_SecAA a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sql.Append(WhereClause(institution, dateFrom, dateTo));
             sql.Append(" and s.IsCorrect = 312741 ");
-            return new cCommand(eCommandType.DynamicSQL, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private static ICommand MHRS_Medication(int institution, string dateFrom, string dateTo)
@@ -84,7 +84,7 @@ namespace LORLANIX.WinRecs
             sql.Append(" from MHRS_Medication a inner join VH_Record r with(nolock) on a.RecordID = r.RecordID inner join VH_Status s with(nolock) on r.RecordID = s.RecordID inner join VH_Visit v with(nolock)  on r.RecordID = v.RecordID ");
             sql.Append(WhereClause(institution, dateFrom, dateTo));
             sql.Append(" and s.IsCorrect = 312741 ");
-            return new cCommand(eCommandType.DynamicSQL, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         private static ICommand AUD_FileCreate(int institution, string institutionDisplay, string batchYear, string batchPeriod, string dateFrom, string dateTo)
@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
             sql.Append(",");
             sql.Append(cCommonMethods.FormatVarchar(dateTo));
             sql.Append(",'',getdate(),1)");
-            return new cCommand(eCommandType.DynamicSQL, sql.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, sql.ToString(), "");
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
 			sb.Append(WhereClause(institution, dateFrom, dateTo, careType));
 
-			return new cCommand(eCommandType.StringSQL, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 
 		}
 
@@ -65,7 +65,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
 			sb.Append(WhereClause(institution, dateFrom, dateTo, careType));
 
-			return new cCommand(eCommandType.StringSQL, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 
 		}
 
@@ -79,7 +79,7 @@ namespace LORLANIX.WinRecs
 			sb.Append(" left join LU_MISCodes m with(nolock) on v.MISCode = m.RecordID ");
 			sb.Append(WhereClause(institution, dateFrom, dateTo, careType));
 
-			return new cCommand(eCommandType.StringSQL, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 		}
 
 		private static ICommand AUD_FileCreate(int institution, string institutionDisplay, string batchYear, string batchPeriod, string dateFrom, string dateTo, string careType)
@@ -125,7 +125,7 @@ namespace LORLANIX.WinRecs
 			sb.Append("1");
 			sb.Append(")");
 
-			return new cCommand(eCommandType.StringSQL, sb.ToString());
+			return new cCommand(eCommandType.TextStatement, sb.ToString());
 
 		}
 

@@ -23,15 +23,15 @@ namespace LORLANIX.WinRecs
 		{
 			ICommands commands = new cCommands();
 
-			ICommand command1 = new cCommand(eCommandType.ParameterizedStatement, " update VH_CJRR set IsFile = 1 where IsFile = 5 and RecordID = @recordID ");
+			ICommand command1 = new cCommand(eCommandType.ParameterizedQuery, " update VH_CJRR set IsFile = 1 where IsFile = 5 and RecordID = @recordID ");
 			command1.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 			commands.Include(command1);
 
-			ICommand command2 = new cCommand(eCommandType.ParameterizedStatement, " update VH_CJRR set IsCorrect = 1 where IsCorrect = 5 and RecordID = @recordID ");
+			ICommand command2 = new cCommand(eCommandType.ParameterizedQuery, " update VH_CJRR set IsCorrect = 1 where IsCorrect = 5 and RecordID = @recordID ");
 			command2.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 			commands.Include(command2);
 
-			ICommand command3 = new cCommand(eCommandType.ParameterizedStatement, " update VH_CJRR set IsCorrect = 2 where IsCorrect = 6 and RecordID = @recordID ");
+			ICommand command3 = new cCommand(eCommandType.ParameterizedQuery, " update VH_CJRR set IsCorrect = 2 where IsCorrect = 6 and RecordID = @recordID ");
 			command3.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
 			commands.Include(command3);
 			

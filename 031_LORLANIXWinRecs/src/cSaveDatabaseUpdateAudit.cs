@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
             // ExecutionDate comes from the database server clock, not the client's.
             sq.Append("@updateId,@updateName,@updateDescription,@systemVersion, getdate(),@userId,@filePath");
             sq.Append(")");
-            cCommand comm = new(eCommandType.SQLPlainText, sq.ToString(), "");
+            cCommand comm = new(eCommandType.TextStatement, sq.ToString(), "");
             // The id is stored as text of up to 50 characters, matching the lookup parameter.
             comm.Parameters.Include(new cParameter("@updateId", ParameterDirection.Input, DbType.String, 50, patchUpdate.Id.ToString()));
             comm.Parameters.Include(new cParameter("@updateName", ParameterDirection.Input, DbType.String, -1, (object)patchUpdate.Name ?? DBNull.Value));

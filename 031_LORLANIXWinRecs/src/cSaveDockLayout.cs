@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
 
     private static ICommand DeleteSQL(long userID)
     {
-      cCommand command = new cCommand(eCommandType.Dynamic,
+      cCommand command = new cCommand(eCommandType.TextStatement,
                                       " delete USER_XceedDockLayout where [RecordID] = @rID "
                                      );
       command.Parameters.Include(new cParameter("@rID", DbType.Int32, 0, userID));
@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
 
     private static ICommand InsertSQL(long userID, byte[] fileStream)
     {
-      cCommand command = new cCommand(eCommandType.Dynamic,
+      cCommand command = new cCommand(eCommandType.TextStatement,
                                       " insert into USER_XceedDockLayout([RecordID],[XceedDock]) values (@rID, @xdock) "
                                      );
       command.Parameters.Include(new cParameter("@rID", DbType.Int32, 0, userID));

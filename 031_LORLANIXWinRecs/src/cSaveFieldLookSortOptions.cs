@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
 		{
 			// This only updates an existing row for the user, module and field; if none exists,
 			// nothing is saved and no error comes from here.
-			ICommand command = new cCommand(eCommandType.ActionQuery, "update [FLD_UsersFields] set [LookSortColumn] = @lookC, [LookSortDirection] = @lookD where [UserID] = @uID and [AppID] = @aID and [FieldID] = @fID");
+			ICommand command = new cCommand(eCommandType.TextStatement, "update [FLD_UsersFields] set [LookSortColumn] = @lookC, [LookSortDirection] = @lookD where [UserID] = @uID and [AppID] = @aID and [FieldID] = @fID");
 			// userID and fieldID are long but are sent as Int32, so the values must fit in an int.
 			command.Parameters.Include(new cParameter("@uID", DbType.Int32, 0, userID));
 			command.Parameters.Include(new cParameter("@aID", DbType.Int32, 0, (int)moduleID));

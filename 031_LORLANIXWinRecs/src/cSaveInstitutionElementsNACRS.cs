@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs {
             updateSB.Append(" and [KeyCode] = ");
             updateSB.Append(Common.cCommonMethods.FormatVarchar(key));
 
-            return new cCommand(ClassInterfaces.eCommandType.NoParameter, updateSB.ToString(), "");
+            return new cCommand(ClassInterfaces.eCommandType.TextStatement, updateSB.ToString(), "");
         }
 
         static private ICommand SaveElementValue(long recordID, string key, string value) {
@@ -80,7 +80,7 @@ namespace LORLANIX.WinRecs {
             InsertSB.Append(Common.cCommonMethods.FormatVarchar(value));
             InsertSB.Append(")");
 
-            return new cCommand(ClassInterfaces.eCommandType.NoParameter, InsertSB.ToString(), "");
+            return new cCommand(ClassInterfaces.eCommandType.TextStatement, InsertSB.ToString(), "");
         }
     }
 }

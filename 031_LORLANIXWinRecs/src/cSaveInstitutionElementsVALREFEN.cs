@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs
 			stringBuilder.Append("delete INST_Elements " +
 								"where [RecordID] = " + recordID + " and [KeyCode] = " + cCommonMethods.FormatVarchar(key));
 
-			return new cCommand(eCommandType.SQLScript, stringBuilder.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
 		}
 		#endregion DeleteElementValue.
 
@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
 			stringBuilder.Append("insert into INST_Elements ([RecordID], [KeyCode], [KeyValue]) " + 
 								"values (" + recordID + "," + cCommonMethods.FormatVarchar(key) + "," + cCommonMethods.FormatVarchar(value) + ")");
 			
-			return new cCommand(eCommandType.SQLScript, stringBuilder.ToString(), "");
+			return new cCommand(eCommandType.TextStatement, stringBuilder.ToString(), "");
 		}
 		#endregion SaveElementValue.
 	}

@@ -35,7 +35,7 @@ namespace LORLANIX.WinRecs
             StringBuilder sql = new();
 
             sql.Append($"insert into dbo.VOL_PrintQueue(RecordID, UserID) values({RecordID.ToString()}, {UserID.ToString()})");
-            return new cCommand(eCommandType.Inline, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
 
         }
 

@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
 
             }
 
-            return new cCommand(eCommandType.Inline, sql.ToString());
+            return new cCommand(eCommandType.TextStatement, sql.ToString());
 
         }
 

@@ -16,7 +16,7 @@ namespace LORLANIX.WinRecs
 			if( recordID == 0 )
 				return;
 
-			cCommand _command = new cCommand( eCommandType.SqlWithParameters, @" update VH_Status set IsValid = 27083 where RecordID = @recordID " );
+			cCommand _command = new cCommand( eCommandType.ParameterizedQuery, @" update VH_Status set IsValid = 27083 where RecordID = @recordID " );
 			_command.Parameters.Include( new cParameter( @"@recordID", ParameterDirection.Input, DbType.Int32, 0, recordID ) );
 
 			cDataAccess.GetInstance().ExecuteStatement( _command );

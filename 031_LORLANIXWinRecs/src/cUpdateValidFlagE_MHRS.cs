@@ -22,7 +22,7 @@ namespace LORLANIX.WinRecs
             {
                 StringBuilder sql = new StringBuilder();
                 sql.Append(" update VH_Status set IsValid = 312703 where RecordID = @recordID ");
-                cCommand command = new cCommand(eCommandType.ParameterizedSQL, sql.ToString(), "");
+                cCommand command = new cCommand(eCommandType.ParameterizedQuery, sql.ToString(), "");
                 command.Parameters.Include(new cParameter("@recordID", ParameterDirection.Input, DbType.Int32, 0, recordID));
                 cDataAccess.GetInstance().ExecuteStatement(command);
             }

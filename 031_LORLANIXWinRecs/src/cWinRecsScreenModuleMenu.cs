@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.MenuBar;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
 using LORLANIX.Common;
 using LORLANIX.ClassInterfaces;
 

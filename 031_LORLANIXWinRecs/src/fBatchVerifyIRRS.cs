@@ -150,11 +150,11 @@ namespace LORLANIX.WinRecs
             // One module is built per record type, under the user's role. Dictionary.Add throws on
             // a repeated ID, so Build must run only once per form.
             Modules.Add(eModuleID.IRRSSpECS, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.IRRSSpECS));
-            Modules.Add(eModuleID.IRRSECS01, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.IRRSECS01));
-            Modules.Add(eModuleID.IRRSECS02, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.IRRSECS02));
-            Modules.Add(eModuleID.IRRSECS03, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.IRRSECS03));
-            Modules.Add(eModuleID.IRRSECS04, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.IRRSECS04));
-            Modules.Add(eModuleID.IRRSECS05, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.IRRSECS05));
+            Modules.Add(eModuleID.CurrentIRRS_01, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_01));
+            Modules.Add(eModuleID.CurrentIRRS_02, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_02));
+            Modules.Add(eModuleID.CurrentIRRS_03, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_03));
+            Modules.Add(eModuleID.CurrentIRRS_04, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_04));
+            Modules.Add(eModuleID.CurrentIRRS_05, CoreController.CreateModule(eModuleOwner.Detail, CoreController.CoreControlDetail.User.UserProfile.RoleID, eModuleID.CurrentIRRS_05));
 
             // No module is current until a record is picked from the message list.
             Module = null;
@@ -170,11 +170,11 @@ namespace LORLANIX.WinRecs
             switch (moduleID)
             {
                 case eModuleID.IRRSSpECS: Module = Modules[eModuleID.IRRSSpECS]; break;
-                case eModuleID.IRRSECS01: Module = Modules[eModuleID.IRRSECS01]; break;
-                case eModuleID.IRRSECS02: Module = Modules[eModuleID.IRRSECS02]; break;
-                case eModuleID.IRRSECS03: Module = Modules[eModuleID.IRRSECS03]; break;
-                case eModuleID.IRRSECS04: Module = Modules[eModuleID.IRRSECS04]; break;
-                case eModuleID.IRRSECS05: Module = Modules[eModuleID.IRRSECS05]; break;
+                case eModuleID.CurrentIRRS_01: Module = Modules[eModuleID.CurrentIRRS_01]; break;
+                case eModuleID.CurrentIRRS_02: Module = Modules[eModuleID.CurrentIRRS_02]; break;
+                case eModuleID.CurrentIRRS_03: Module = Modules[eModuleID.CurrentIRRS_03]; break;
+                case eModuleID.CurrentIRRS_04: Module = Modules[eModuleID.CurrentIRRS_04]; break;
+                case eModuleID.CurrentIRRS_05: Module = Modules[eModuleID.CurrentIRRS_05]; break;
                 default: Module = null; break;
             }
         }
@@ -499,11 +499,11 @@ namespace LORLANIX.WinRecs
                         break;
                     }
 
-                case eModuleID.IRRSECS01:
-                    SetModule(eModuleID.IRRSECS01);
+                case eModuleID.CurrentIRRS_01:
+                    SetModule(eModuleID.CurrentIRRS_01);
                     if (IsModuleControlLoaded02)
                     {
-                        ShowModule(eModuleID.IRRSECS01);
+                        ShowModule(eModuleID.CurrentIRRS_01);
                         ActivateTools();
                         return;
                     }
@@ -514,11 +514,11 @@ namespace LORLANIX.WinRecs
                         break;
                     }
 
-                case eModuleID.IRRSECS02:
-                    SetModule(eModuleID.IRRSECS02);
+                case eModuleID.CurrentIRRS_02:
+                    SetModule(eModuleID.CurrentIRRS_02);
                     if (IsModuleControlLoaded03)
                     {
-                        ShowModule(eModuleID.IRRSECS02);
+                        ShowModule(eModuleID.CurrentIRRS_02);
                         ActivateTools();
                         return;
                     }
@@ -529,11 +529,11 @@ namespace LORLANIX.WinRecs
                         break;
                     }
 
-                case eModuleID.IRRSECS03:
-                    SetModule(eModuleID.IRRSECS03);
+                case eModuleID.CurrentIRRS_03:
+                    SetModule(eModuleID.CurrentIRRS_03);
                     if (IsModuleControlLoaded04)
                     {
-                        ShowModule(eModuleID.IRRSECS03);
+                        ShowModule(eModuleID.CurrentIRRS_03);
                         ActivateTools();
                         return;
                     }
@@ -544,11 +544,11 @@ namespace LORLANIX.WinRecs
                         break;
                     }
 
-                case eModuleID.IRRSECS04:
-                    SetModule(eModuleID.IRRSECS04);
+                case eModuleID.CurrentIRRS_04:
+                    SetModule(eModuleID.CurrentIRRS_04);
                     if (IsModuleControlLoaded05)
                     {
-                        ShowModule(eModuleID.IRRSECS04);
+                        ShowModule(eModuleID.CurrentIRRS_04);
                         ActivateTools();
                         return;
                     }
@@ -559,11 +559,11 @@ namespace LORLANIX.WinRecs
                         break;
                     }
 
-                case eModuleID.IRRSECS05:
-                    SetModule(eModuleID.IRRSECS05);
+                case eModuleID.CurrentIRRS_05:
+                    SetModule(eModuleID.CurrentIRRS_05);
                     if (IsModuleControlLoaded06)
                     {
-                        ShowModule(eModuleID.IRRSECS05);
+                        ShowModule(eModuleID.CurrentIRRS_05);
                         ActivateTools();
                         return;
                     }
@@ -601,27 +601,27 @@ namespace LORLANIX.WinRecs
             }
             if (IsModuleControlLoaded02)
             {
-                SetModule(eModuleID.IRRSECS01);
+                SetModule(eModuleID.CurrentIRRS_01);
                 Module.Close();
             }
             if (IsModuleControlLoaded03)
             {
-                SetModule(eModuleID.IRRSECS02);
+                SetModule(eModuleID.CurrentIRRS_02);
                 Module.Close();
             }
             if (IsModuleControlLoaded04)
             {
-                SetModule(eModuleID.IRRSECS03);
+                SetModule(eModuleID.CurrentIRRS_03);
                 Module.Close();
             }
             if (IsModuleControlLoaded05)
             {
-                SetModule(eModuleID.IRRSECS04);
+                SetModule(eModuleID.CurrentIRRS_04);
                 Module.Close();
             }
             if (IsModuleControlLoaded06)
             {
-                SetModule(eModuleID.IRRSECS05);
+                SetModule(eModuleID.CurrentIRRS_05);
                 Module.Close();
             }
         }

@@ -10,6 +10,7 @@ using System.Resources;
 
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.MenuBar;
+using MenuItem = Xceed.SmartUI.Controls.MenuBar.MenuItem;
 using Xceed.SmartUI.Controls.ToolBar;
 using Xceed.SmartUI.UIStyle;
 #endregion

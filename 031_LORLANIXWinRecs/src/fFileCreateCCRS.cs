@@ -262,18 +262,18 @@ namespace LORLANIX.WinRecs
             var roleID = this.CoreController.CoreControlDetail.User.UserProfile.RoleID;
 
             //CCRS
-            this.Modules.Add(eModuleID.I2CCRS_CN, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_CN));
-            this.Modules.Add(eModuleID.I2CCRS_17, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_17));
-            this.Modules.Add(eModuleID.I2CCRS_09, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_09));
-            this.Modules.Add(eModuleID.I2CCRS_01, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_01));
-            this.Modules.Add(eModuleID.I2CCRS_02, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_02));
+            this.Modules.Add(eModuleID.CurrentCCRS_0A, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_0A));
+            this.Modules.Add(eModuleID.CurrentCCRS_17, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_17));
+            this.Modules.Add(eModuleID.CurrentCCRS_09, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_09));
+            this.Modules.Add(eModuleID.CurrentCCRS_01, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_01));
+            this.Modules.Add(eModuleID.CurrentCCRS_02, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_02));
 
             //CCO
-            this.Modules.Add(eModuleID.I2CCRS_03, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_03));
-            this.Modules.Add(eModuleID.I2CCRS_05, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_05));
-            this.Modules.Add(eModuleID.I2CCRS_06, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_06));
-            this.Modules.Add(eModuleID.I2CCRS_07, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_07));
-            this.Modules.Add(eModuleID.I2CCRS_08, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.I2CCRS_08));
+            this.Modules.Add(eModuleID.CurrentCCRS_03, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_03));
+            this.Modules.Add(eModuleID.CurrentCCRS_05, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_05));
+            this.Modules.Add(eModuleID.CurrentCCRS_06, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_06));
+            this.Modules.Add(eModuleID.CurrentCCRS_07, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_07));
+            this.Modules.Add(eModuleID.CurrentCCRS_08, this.CoreController.CreateModule(eModuleOwner.FileCreate, roleID, eModuleID.CurrentCCRS_08));
 
             this.Module = null;
 
@@ -288,17 +288,17 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.I2CCRS_CN: { this.Module = this.Modules[eModuleID.I2CCRS_CN]; break; }
-                case eModuleID.I2CCRS_17: { this.Module = this.Modules[eModuleID.I2CCRS_17]; break; }
-                case eModuleID.I2CCRS_09: { this.Module = this.Modules[eModuleID.I2CCRS_09]; break; }
-                case eModuleID.I2CCRS_01: { this.Module = this.Modules[eModuleID.I2CCRS_01]; break; }
-                case eModuleID.I2CCRS_02: { this.Module = this.Modules[eModuleID.I2CCRS_02]; break; }
+                case eModuleID.CurrentCCRS_0A: { this.Module = this.Modules[eModuleID.CurrentCCRS_0A]; break; }
+                case eModuleID.CurrentCCRS_17: { this.Module = this.Modules[eModuleID.CurrentCCRS_17]; break; }
+                case eModuleID.CurrentCCRS_09: { this.Module = this.Modules[eModuleID.CurrentCCRS_09]; break; }
+                case eModuleID.CurrentCCRS_01: { this.Module = this.Modules[eModuleID.CurrentCCRS_01]; break; }
+                case eModuleID.CurrentCCRS_02: { this.Module = this.Modules[eModuleID.CurrentCCRS_02]; break; }
 
-                case eModuleID.I2CCRS_03: { this.Module = this.Modules[eModuleID.I2CCRS_03]; break; }
-                case eModuleID.I2CCRS_05: { this.Module = this.Modules[eModuleID.I2CCRS_05]; break; }
-                case eModuleID.I2CCRS_06: { this.Module = this.Modules[eModuleID.I2CCRS_06]; break; }
-                case eModuleID.I2CCRS_07: { this.Module = this.Modules[eModuleID.I2CCRS_07]; break; }
-                case eModuleID.I2CCRS_08: { this.Module = this.Modules[eModuleID.I2CCRS_08]; break; }
+                case eModuleID.CurrentCCRS_03: { this.Module = this.Modules[eModuleID.CurrentCCRS_03]; break; }
+                case eModuleID.CurrentCCRS_05: { this.Module = this.Modules[eModuleID.CurrentCCRS_05]; break; }
+                case eModuleID.CurrentCCRS_06: { this.Module = this.Modules[eModuleID.CurrentCCRS_06]; break; }
+                case eModuleID.CurrentCCRS_07: { this.Module = this.Modules[eModuleID.CurrentCCRS_07]; break; }
+                case eModuleID.CurrentCCRS_08: { this.Module = this.Modules[eModuleID.CurrentCCRS_08]; break; }
                 default: { this.Module = null; break; }
             }
         }
@@ -784,103 +784,103 @@ namespace LORLANIX.WinRecs
         {
             switch (moduleID)
             {
-                case eModuleID.I2CCRS_CN:
+                case eModuleID.CurrentCCRS_0A:
                     {
-                        this.SetModule(eModuleID.I2CCRS_CN);
+                        this.SetModule(eModuleID.CurrentCCRS_0A);
 
                         // The module's window and tools already exist, so they are shown and
                         // reactivated instead of created a second time.
-                        if (this.IsModuleControlLoaded0A) { this.ShowModule(eModuleID.I2CCRS_CN); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded0A) { this.ShowModule(eModuleID.CurrentCCRS_0A); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded0A = true;
                         break;
                     }
-                case eModuleID.I2CCRS_17:
+                case eModuleID.CurrentCCRS_17:
                     {
-                        this.SetModule(eModuleID.I2CCRS_17);
+                        this.SetModule(eModuleID.CurrentCCRS_17);
 
-                        if (this.IsModuleControlLoaded01) { this.ShowModule(eModuleID.I2CCRS_17); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded01) { this.ShowModule(eModuleID.CurrentCCRS_17); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded01 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_09:
+                case eModuleID.CurrentCCRS_09:
                     {
-                        this.SetModule(eModuleID.I2CCRS_09);
+                        this.SetModule(eModuleID.CurrentCCRS_09);
 
-                        if (this.IsModuleControlLoaded02) { this.ShowModule(eModuleID.I2CCRS_09); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded02) { this.ShowModule(eModuleID.CurrentCCRS_09); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded02 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_01:
+                case eModuleID.CurrentCCRS_01:
                     {
-                        this.SetModule(eModuleID.I2CCRS_01);
+                        this.SetModule(eModuleID.CurrentCCRS_01);
 
-                        if (this.IsModuleControlLoaded03) { this.ShowModule(eModuleID.I2CCRS_01); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded03) { this.ShowModule(eModuleID.CurrentCCRS_01); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded03 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_02:
+                case eModuleID.CurrentCCRS_02:
                     {
-                        this.SetModule(eModuleID.I2CCRS_02);
+                        this.SetModule(eModuleID.CurrentCCRS_02);
 
-                        if (this.IsModuleControlLoaded05) { this.ShowModule(eModuleID.I2CCRS_02); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded05) { this.ShowModule(eModuleID.CurrentCCRS_02); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded05 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_03:
+                case eModuleID.CurrentCCRS_03:
                     {
-                        this.SetModule(eModuleID.I2CCRS_03);
+                        this.SetModule(eModuleID.CurrentCCRS_03);
 
-                        if (this.IsModuleControlLoaded06) { this.ShowModule(eModuleID.I2CCRS_03); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded06) { this.ShowModule(eModuleID.CurrentCCRS_03); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded06 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_05:
+                case eModuleID.CurrentCCRS_05:
                     {
-                        this.SetModule(eModuleID.I2CCRS_05);
+                        this.SetModule(eModuleID.CurrentCCRS_05);
 
-                        if (this.IsModuleControlLoaded07) { this.ShowModule(eModuleID.I2CCRS_05); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded07) { this.ShowModule(eModuleID.CurrentCCRS_05); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded07 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_06:
+                case eModuleID.CurrentCCRS_06:
                     {
-                        this.SetModule(eModuleID.I2CCRS_06);
+                        this.SetModule(eModuleID.CurrentCCRS_06);
 
-                        if (this.IsModuleControlLoaded08) { this.ShowModule(eModuleID.I2CCRS_06); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded08) { this.ShowModule(eModuleID.CurrentCCRS_06); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded08 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_07:
+                case eModuleID.CurrentCCRS_07:
                     {
-                        this.SetModule(eModuleID.I2CCRS_07);
+                        this.SetModule(eModuleID.CurrentCCRS_07);
 
-                        if (this.IsModuleControlLoaded09) { this.ShowModule(eModuleID.I2CCRS_07); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded09) { this.ShowModule(eModuleID.CurrentCCRS_07); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded09 = true;
                         break;
                     }
-                case eModuleID.I2CCRS_08:
+                case eModuleID.CurrentCCRS_08:
                     {
-                        this.SetModule(eModuleID.I2CCRS_08);
+                        this.SetModule(eModuleID.CurrentCCRS_08);
 
-                        if (this.IsModuleControlLoaded17) { this.ShowModule(eModuleID.I2CCRS_08); this.ActivateTools(); return; }
+                        if (this.IsModuleControlLoaded17) { this.ShowModule(eModuleID.CurrentCCRS_08); this.ActivateTools(); return; }
 
                         this.CreateTools();
                         this.IsModuleControlLoaded17 = true;
@@ -907,61 +907,61 @@ namespace LORLANIX.WinRecs
         {
             if (this.IsModuleControlLoaded0A)
             {
-                this.SetModule(eModuleID.I2CCRS_CN);
+                this.SetModule(eModuleID.CurrentCCRS_0A);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded01)
             {
-                this.SetModule(eModuleID.I2CCRS_17);
+                this.SetModule(eModuleID.CurrentCCRS_17);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded02)
             {
-                this.SetModule(eModuleID.I2CCRS_09);
+                this.SetModule(eModuleID.CurrentCCRS_09);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded03)
             {
-                this.SetModule(eModuleID.I2CCRS_01);
+                this.SetModule(eModuleID.CurrentCCRS_01);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded05)
             {
-                this.SetModule(eModuleID.I2CCRS_02);
+                this.SetModule(eModuleID.CurrentCCRS_02);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded06)
             {
-                this.SetModule(eModuleID.I2CCRS_03);
+                this.SetModule(eModuleID.CurrentCCRS_03);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded07)
             {
-                this.SetModule(eModuleID.I2CCRS_05);
+                this.SetModule(eModuleID.CurrentCCRS_05);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded08)
             {
-                this.SetModule(eModuleID.I2CCRS_06);
+                this.SetModule(eModuleID.CurrentCCRS_06);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded09)
             {
-                this.SetModule(eModuleID.I2CCRS_07);
+                this.SetModule(eModuleID.CurrentCCRS_07);
                 this.Module.Close();
             }
 
             if (this.IsModuleControlLoaded17)
             {
-                this.SetModule(eModuleID.I2CCRS_08);
+                this.SetModule(eModuleID.CurrentCCRS_08);
                 this.Module.Close();
             }
         }

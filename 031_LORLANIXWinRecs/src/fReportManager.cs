@@ -259,7 +259,7 @@ namespace LORLANIX.WinRecs
             // Only the first row's third column (ReportPath) is used. Rows are ordered by
             // UserCode, so when an ID has several rows the lowest UserCode wins. No row gives an
             // empty string.
-            ICommand command = new cCommand(eCommandType.Standard, "select RecordID, UserCode, ReportPath from dbo.LU_Reports with(nolock) where RecordID = @recordID order by UserCode ", "");
+            ICommand command = new cCommand(eCommandType.TextStatement, "select RecordID, UserCode, ReportPath from dbo.LU_Reports with(nolock) where RecordID = @recordID order by UserCode ", "");
             command.Parameters.Include(new cParameter("@recordID", DbType.Int32, 0, recordid));
             DataSet data = cDataAccess.GetInstance().RetrieveStatement(command);
             if (data != null)

@@ -177,7 +177,7 @@ namespace LORLANIX.WinRecs
       sb.Append(" order by UserCode ");
      
       
-      return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.eSQL, sb.ToString(), ""));
+      return cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
     }
 
 
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
         {
           sb.Append(recordId.ToString());
 
-          cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.eSQL, sb.ToString(), ""));
+          cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, sb.ToString(), ""));
         }
 
         long itemCount = this.resultsGrid.Build(FindName, CoreController.CoreControlDetail.User, CheckReportRecord());

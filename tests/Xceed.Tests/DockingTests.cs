@@ -13,21 +13,24 @@ namespace Xceed.Tests
       using( Form form = new Form() )
       {
         form.Size = new System.Drawing.Size( 800, 600 );
-        System.Console.Error.WriteLine("A"); DockLayoutManager manager = new DockLayoutManager( form, null ); System.Console.Error.WriteLine("B");
+        DockLayoutManager manager = new DockLayoutManager( form, null );
 
-        ToolWindow toolWindow = new ToolWindow( "chartList" ); System.Console.Error.WriteLine("B2");
+        ToolWindow toolWindow = new ToolWindow( "chartList" );
         toolWindow.Text = "Chart List";
-        manager.ToolWindows.Add( toolWindow ); System.Console.Error.WriteLine("C");
-        toolWindow.DockTo( DockTargetHost.DockHost, DockPosition.Left ); System.Console.Error.WriteLine("D");
-        form.Show(); System.Console.Error.WriteLine("E");
+        manager.ToolWindows.Add( toolWindow );
+        toolWindow.DockTo( DockTargetHost.DockHost, DockPosition.Left );
+        form.Show();
 
         Assert.Equal( ToolWindowState.Docked, toolWindow.State );
         Assert.True( toolWindow.ToolWindowVisible );
         Assert.NotNull( toolWindow.Parent );
 
-        System.Console.Error.WriteLine("F"); toolWindow.Hide(); System.Console.Error.WriteLine("G");
+        toolWindow.Hide();
 
         Assert.False( toolWindow.ToolWindowVisible );
+
+        // The manager is a component of the form: it lets go of its windows before the form goes.
+        manager.Dispose();
       }
     }
   }

@@ -26,7 +26,7 @@ namespace LORLANIX.AutoBatchWorker.DataLayer
           dr.ToInt("RecordID"),
           dr.ToString("UserDescription"),
           dr.ToString("BatchFolder"),
-          dr.ToEnum("LayoutType", ClientInterfaces.LayoutType.None),
+          dr.ToEnum("LayoutType", ClientInterfaces.LayoutType.NotFound),
           dr.ToInt("LayoutID"),
           dr.ToEnum("FrequencySchedule", eFrequencySchedule.None),
           dr.ToEnum("FrequencyDayMonth", eFrequencyDayMonth.None),
@@ -61,7 +61,7 @@ namespace LORLANIX.AutoBatchWorker.DataLayer
           FrequencyTime,
           LastProcessDate
          from W3_AutoBatchList ";
-      return new cCommand(eCommandType.Text, COMMAND, "");
+      return new cCommand(eCommandType.TextAdHocQuery, COMMAND, "");
     }
   }
 }

@@ -33,7 +33,7 @@ namespace LORLANIX.AutoBatchWorker.DataLayer
              set LastProcessDate = getdate()
            where RecordID = @RecordID";
 
-      const eCommandType COMMAND_TYPE = eCommandType.Text;
+      const eCommandType COMMAND_TYPE = eCommandType.TextStatement;
       const string XML_ROOT = "";
       var command = new cCommand(COMMAND_TYPE, COMMAND, XML_ROOT);
 

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using LORLANIX.ClassInterfaces;
+using LORLANIX.ClientInterfaces;
+using LORLANIX.ClientInterfaces.LayoutPostFill;
+using LORLANIX.ClientInterfaces.Plugin;
+using LORLANIX.ClientInterfaces.Recodes;
+using LORLANIX.HL7;
+using LORLANIX.HL7.BIConvertor;
+using Xunit;
+
+namespace ClientInterfaces.Tests
+{
+    public class ConverterTests
+    {
+        private const string AdmitMessage =
+            "MSH|^~\\&|ADT|HOSP|WINRECS|HOSP|20240105101500||ADT^A01|MSG0001|P|2.3\r" +
+            "EVN|A01|20240105101500\r" +
+            "PID|1||AB-12.345^^^MRN||DOE^JOHN||19800101|M\r" +
+            "PV1|1|I|W1^101^1\r";
+
+        private static IWinRecsRecord Record(Dictionary<string, string> fields, bool isNew = true) =>
+            Fake<IWinRecsRecord>.Create(f => f
+                .On("ModuleId", a => eModuleID.CurrentDAD)
+                .On("ModuleType", a => eModuleType.DAD)
+                .On("IsNewRecord", a => isNew)
+                .On("ContainsField", a => true)
+                .On("GetModule", a => Fake<IModule>.Create())
+                .On("GetSystemValue", a => fields.TryGetValue((string)a[0], out var v) ? v : "")
+                .On("SetSystemValue", a => { fields[(string)a[0]] = (string)a[2]; return null; })
+                .On("SetInterfaceInValue", a => { fields[(string)a[0]] = (string)a[2]; return null; }));
+
+        [Fact]
+        public void AdmitMessageFieldIsRecodedByTheConverterAndWrittenIntoTheRecord()
+        {
+            // PID.3.1 through the converter's StripAlphaNumeric recode (HL7RecodeEnum 3) into the chart number field.
+            var source = MappingSource.HL7(1, "chart", HPath.Create("PID", 1, 3, 1, 1, 1, false),
+                new HL7RecodeFactory().Create((int)HL7RecodeEnum.StripAlphaNumeric));
+            var target = MappingTarget.WinRecs("VH_Record.ChartNumber", FieldKeysDAD.ChartNumber, 1, OccurrenceKeyType.No, "chart");
+            var recode = new RecodeFactory().Create(0);
+            var element = new IncomingLayoutElement(false, eIsUpdatable.Yes, false, "chart", null, recode, source, target,
+                MappingTransform.Create(source, recode), RepeatSupportedType.No);
+            var layout = new Layout(7, LayoutType.HL7VisitBI, "ADT", eModuleID.CurrentDAD, 0, 0, true, AllowUpdateType.Allow,
+                new LayoutElements(new LayoutKeyFields(new LayoutKeyField[0]), new ILayoutElement[] { element }), null, null, true, 0);
+            var transmission = Transmission.HL7(new TextBasedRawInputData(AdmitMessage), eModuleType.DAD, HL7EventType.A01);
+            var fields = new Dictionary<string, string>();
+
+            var result = new LayoutElementProcessor(null, true, Fake<IInterchangeMessages>.Create(), 1).ProcessLayoutElement(
+                HL7EventType.A01, Record(fields), layout, transmission, element, (MappingTarget.WinRecsMappingTarget)target,
+                MultiIndexOccurrencePair.Create(MultiIndex.Standard, OccurrenceNumber.Unknown()));
+
+            Assert.True(result.IsSuccess);
+            Assert.Equal("AB12345", fields[FieldKeysDAD.ChartNumber]);
+        }
+
+        [Fact]
+        public void FactorySelectsThePostFillByTheLayoutsNumberAndItFillsANewRecord()
+        {
+            var layout = new Layout(8, LayoutType.FixedAutoVisitBI, "NACRS", eModuleID.CurrentNACRS3, 0, 0, true, AllowUpdateType.Allow,
+                LayoutElements.Empty, null, null, true, 2);
+            var fields = new Dictionary<string, string>();
+
+            var postFill = LayoutPostFillFactory.Create(layout, eModuleType.NACRS);
+            postFill.Execute(layout, Record(fields), null);
+
+            Assert.IsType<cLayoutPostFillBelreBex_NACRS>(postFill);
+            Assert.Equal("224", fields["FK30405"]);
+        }
+
+        [Fact]
+        public void PostFillLeavesAnExistingRecordUntouched()
+        {
+            var layout = new Layout(8, LayoutType.FixedAutoVisitBI, "NACRS", eModuleID.CurrentNACRS3, 0, 0, true, AllowUpdateType.Allow,
+                LayoutElements.Empty, null, null, true, 2);
+            var fields = new Dictionary<string, string>();
+
+            LayoutPostFillFactory.Create(layout, eModuleType.NACRS).Execute(layout, Record(fields, isNew: false), null);
+
+            Assert.Empty(fields);
+        }
+    }
+}
