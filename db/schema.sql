@@ -332,3 +332,58 @@ CREATE TABLE lu_maintenance (                   -- LU_Maintenance (general look-
 INSERT INTO user_authenticate (recordid, username, userpassword, passwordattempt) VALUES (2, 'WINRECS', 'B1Pw3bzLBaS9TgwWozHoeA==', 0);
 INSERT INTO user_profile (recordid, lastname, firstname, userdescription, validfrom, validto) VALUES (2, 'User', 'WinRecs', 'WinRecs User', '2000-01-01', '2199-12-31');
 INSERT INTO user_elements (recordid, keycode, keyvalue) VALUES (2, 'FirstPasswordAccess', 'False');
+
+-- Reports (034 launch report, 035 report scheduler): report lookups, distribution (schedule), viewer audit.
+CREATE TABLE lu_reports (
+    recordid             integer PRIMARY KEY,
+    regionid             integer,
+    hospitalid           integer,
+    filterlink           integer,
+    usercode             varchar(50) NOT NULL DEFAULT '',
+    validatecode         varchar(50) NOT NULL DEFAULT '',
+    userdescription      varchar(255) NOT NULL DEFAULT '',  -- the report's name (mail subject in 035)
+    validatedescription  varchar(255) NOT NULL DEFAULT '',
+    validfrom            timestamp,
+    validto              timestamp,
+    reportpath           varchar(500),                       -- the report file
+    appid                integer,
+    roleid               integer,
+    emailformat          integer,                            -- lu_maintenance.recordid; its validatecode is the export format (PDF, DOC, XLS, XML, RTF, HTML)
+    autolaunch           integer,
+    autolaunchload       integer,
+    interfaceout         integer,                            -- > 0: an interface report (035 shows Y)
+    autolaunchsave       integer,
+    institutionnumber    integer
+);
+
+CREATE TABLE lu_reports_regionlink   (recordid integer NOT NULL, regionlink integer NOT NULL);
+CREATE TABLE lu_reports_hospitallink (recordid integer NOT NULL, hospitallink integer NOT NULL);
+
+CREATE TABLE lu_reportdistribution (
+    recordid           integer NOT NULL,                     -- lu_reports.recordid
+    occurrence         integer NOT NULL,
+    hospitalid         integer,                              -- 0/NULL: every hospital
+    emailaddress       varchar(500),                         -- recipients separated by ';'
+    printers           varchar(255),
+    printcopy          integer,
+    frequencyschedule  integer,                              -- lu_maintenance.recordid
+    frequencydaymonth  integer,                              -- lu_maintenance.recordid
+    frequencydayweek   integer,                              -- lu_maintenance.recordid
+    frequencyhourday   integer,                              -- lu_maintenance.recordid
+    frequencytime      varchar(10),                          -- HH:mm
+    lastprintdate      timestamp,
+    PRIMARY KEY (recordid, occurrence)
+);
+
+CREATE TABLE aud_reportviewer (
+    reportname      varchar(255),
+    userid          integer,
+    reportdate      timestamp,
+    reportsql       varchar(7000),
+    actiontype      varchar(10),                             -- View, Print, Mail, Refresh
+    actionlocation  varchar(255)
+);
+
+-- Also read/written here and already requested by 028 (/tmp/requests/db-028.sql); kept only if that file is not applied:
+CREATE TABLE IF NOT EXISTS user_settings (recordid integer NOT NULL, keycode varchar(50) NOT NULL, keyvalue varchar(1000));
+CREATE TABLE IF NOT EXISTS hosp_lookup (recordid integer NOT NULL, regionid integer, usercode varchar(50), validatecode varchar(50), userdescription varchar(200));

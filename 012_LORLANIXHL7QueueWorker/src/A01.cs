@@ -23,24 +23,24 @@ namespace LORLANIX.HL7.QueueWorker
 			eModuleType moduleType = eventProcessor.GetModuleType();
 			switch (moduleType)
 			{
-				case eModuleType.Registration:
-					return eModuleID.Registration;
-				case eModuleType.Scheduling:
-					return eModuleID.Scheduling;
-				case eModuleType.Appointment:
-					return eModuleID.Appointment;
-				case eModuleType.HealthInformation:
-					return eModuleID.HealthInformation;
-				case eModuleType.Education:
-					return eModuleID.Education;
-				case eModuleType.LabBlood:
-					return eModuleID.LabBlood;
-				case eModuleType.Immunization:
-					return eModuleID.Immunization;
-				case eModuleType.Nutrition:
-					return eModuleID.Nutrition;
-				case eModuleType.Deficiency:
-					return eModuleID.Deficiency;
+				case eModuleType.DAD:
+					return eModuleID.CurrentDAD;
+				case eModuleType.SDS:
+					return eModuleID.CurrentSDS;
+				case eModuleType.NACRS:
+					return eModuleID.CurrentNACRS3;
+				case eModuleType.VHIST:
+					return eModuleID.VisitHistory;
+				case eModuleType.ZENVAFEN:
+					return eModuleID.CurrentZENVAFEN_Register;
+				case eModuleType.CCRS:
+					return eModuleID.CurrentCCRS_0A;
+				case eModuleType.VALREFEN:
+					return eModuleID.CurrentVALREFEN_Admit;
+				case eModuleType.MHRS:
+					return eModuleID.CurrentMHRSA;
+				case eModuleType.DEF:
+					return eModuleID.ChartDeficiency;
 
 				default:
 					eventProcessor.LogErrorUnknownModuleType(moduleType);
@@ -68,7 +68,7 @@ namespace LORLANIX.HL7.QueueWorker
 		/// </summary>
 		public override eModuleID GetModuleID(EventProcessor eventProcessor)
 		{
-			return eModuleID.TimeLineEntity;
+			return eModuleID.CentralPatientIndex;
 		}
 
 		protected override void OnProcessEvent(EventProcessor eventProcessor)

@@ -23,25 +23,25 @@ namespace LORLANIX.HL7.QueueWorker
     {
         private EventProcessor _eventProcessor;
 
-        public override HL7EventType EventType => HL7EventType.PatientTransfer_A02;
+        public override HL7EventType EventType => HL7EventType.A02;
 
         public override eModuleID GetModuleID(EventProcessor eventProcessor)
         {
             switch (eventProcessor.GetModuleType())
             {
-                case eModuleType.Acute:
-                    return eModuleID.Acute;
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
 
-                case eModuleType.Psych:
-                case eModuleType.ED:
+                case eModuleType.SDS:
+                case eModuleType.NACRS:
                     // Psych and ED records are rejected here; Layout may still be null at this
                     // point, so the key details are only read when a layout exists.
                     eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only " + (Layout == null ? "[No Layout was loaded for this event] " : Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout)));
-                    return eModuleID.Null;
+                    return eModuleID.None;
 
                 default:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                    return eModuleID.Null;
+                    return eModuleID.None;
             }
         }
 
@@ -55,7 +55,7 @@ namespace LORLANIX.HL7.QueueWorker
             // compared only after it has been resolved for this message.
             _eventProcessor.CheckModuleID();
 
-            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.Acute)
+            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.CurrentDAD)
             {
                 _eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only " + Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout));
                 return;
@@ -101,7 +101,7 @@ namespace LORLANIX.HL7.QueueWorker
             EditModule(record);
 
             // Get the next available occurrence
-            int occ = GetNextOccurrence(record, MapFieldType.AdmissionFacilityID, "FK10902", "FK10906");
+            int occ = GetNextOccurrence(record, MapFieldType.ServiceNurseArea, "FK10902", "FK10906");
 
             // The order matters: location fields are filled first, then SCU changes, the worksheet
             // and post-fill, all before the single verify and save.
@@ -170,57 +170,57 @@ namespace LORLANIX.HL7.QueueWorker
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.AdmissionFacilityID,
+                    MapFieldType.ServiceNurseArea,
                     "FK10906");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionAssignedLOCATION,
+                    MapFieldType.ServiceNurseUnits,
                     "FK10907");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.HospitalService,
+                    MapFieldType.PatientService,
                     "FK10903");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionAssignedROOM,
+                    MapFieldType.TransferOutDate,
                     "FK10908");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionAssignedBED,
+                    MapFieldType.TransferOutTime,
                     "FK10909");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionDate,
+                    MapFieldType.TransferInDate,
                     "FK10910");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionTime,
+                    MapFieldType.TransferInTime,
                     "FK10911");
                 
                 // Write the date/time back to the previous occurrence if it was empty
                 string transferDateString = record.GetSystemValue("FK10910", occurrence - 1);
                 // The date back-fill reads the value mapped as the assigned room and writes it
                 // only when that value parses as a date and the previous date is not one.
-                var transferDateMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedROOM);
+                var transferDateMessageString = GetMessageItemValue(MapFieldType.TransferOutDate);
                 if (occurrence > 1 && cCommonMethods.IsDate(transferDateString) == false && cCommonMethods.IsDate(transferDateMessageString))
                     record.SetSystemValue("FK10910", occurrence - 1, transferDateMessageString);
 
                 string transferTimeString = record.GetSystemValue("FK10911", occurrence - 1);
                 // Likewise the time back-fill reads the value mapped as the assigned bed, with the
                 // same date checks.
-                var transferTimeMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedBED);
+                var transferTimeMessageString = GetMessageItemValue(MapFieldType.TransferOutTime);
                 if (occurrence > 1 && cCommonMethods.IsDate(transferTimeString) == false && cCommonMethods.IsDate(transferTimeMessageString))
                     record.SetSystemValue("FK10911", occurrence - 1, transferTimeMessageString);
             }
@@ -229,63 +229,63 @@ namespace LORLANIX.HL7.QueueWorker
         private void RunTransferWorkSheet(IWinRecsRecord record)
         {
             // The worksheet entry is added only for provider-change recodes.
-            if (_eventProcessor.HL7.EventRecode != HL7EventRecodeType.ProviderChange_PRC)
+            if (_eventProcessor.HL7.EventRecode != HL7EventRecodeType.ModifyTransferWorkSheet)
                 return;
 
             // For the worksheet key the comparison with the last location is skipped, so a filled
             // last entry always gets a new occurrence after it.
-            int occurrence = GetNextOccurrence(record, MapFieldType.AdmissionFacilityID, "FK10802", "FK10807");
+            int occurrence = GetNextOccurrence(record, MapFieldType.ServiceNurseArea, "FK10802", "FK10807");
 
             UpdateFieldValue(
                 record,
                 occurrence,
-                MapFieldType.AdmissionFacilityID,
+                MapFieldType.ServiceNurseArea,
                 "FK10807");
 
             UpdateFieldValue(
                 record,
                 occurrence,
-                MapFieldType.PtLocationAdmissionAssignedLOCATION,
+                MapFieldType.ServiceNurseUnits,
                 "FK10808");
 
             UpdateFieldValue(
                 record,
                 occurrence,
-                MapFieldType.HospitalService,
+                MapFieldType.PatientService,
                 "FK10803");
 
             UpdateFieldValue(
                 record,
                 occurrence,
-                MapFieldType.PtLocationAdmissionAssignedROOM,
+                MapFieldType.TransferOutDate,
                 "FK10809");
 
             UpdateFieldValue(
                 record,
                 occurrence,
-                MapFieldType.PtLocationAdmissionAssignedBED,
+                MapFieldType.TransferOutTime,
                 "FK10810");
 
             UpdateFieldValue(
                 record,
                 occurrence,
-                MapFieldType.PtLocationAdmissionDate,
+                MapFieldType.TransferInDate,
                 "FK10811");
 
             UpdateFieldValue(
                 record,
                 occurrence,
-                MapFieldType.PtLocationAdmissionTime,
+                MapFieldType.TransferInTime,
                 "FK10812");
             
             // Write the date/time back to the previous occurrence if it was empty
             string transferDateString = record.GetSystemValue("FK10811", occurrence - 1);
-            var transferDateMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedROOM);
+            var transferDateMessageString = GetMessageItemValue(MapFieldType.TransferOutDate);
             if (occurrence > 1 && cCommonMethods.IsDate(transferDateString) == false && cCommonMethods.IsDate(transferDateMessageString))
                 record.SetSystemValue("FK10811", occurrence - 1, transferDateMessageString);
 
             string transferTimeString = record.GetSystemValue("FK10812", occurrence - 1);
-            var transferTimeMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedBED);
+            var transferTimeMessageString = GetMessageItemValue(MapFieldType.TransferOutTime);
             if (occurrence > 1 && cCommonMethods.IsDate(transferTimeString) == false && cCommonMethods.IsDate(transferTimeMessageString))
                 record.SetSystemValue("FK10812", occurrence - 1, transferTimeMessageString);
         }
@@ -295,7 +295,7 @@ namespace LORLANIX.HL7.QueueWorker
             if( record.IsSavedByUser )
                 return;
 
-            if (_eventProcessor.HL7.EventRecode == HL7EventRecodeType.ScuChange_SCU)
+            if (_eventProcessor.HL7.EventRecode == HL7EventRecodeType.ModifySCU)
                 ModifyScu(record, occurrence);
         }
 

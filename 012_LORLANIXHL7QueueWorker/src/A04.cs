@@ -16,6 +16,6 @@ namespace LORLANIX.HL7.QueueWorker
     /// </summary>
     class A04 : A01, IA04
     {
-        public override HL7EventType EventType => HL7EventType.PatientPreRegister_A04;
+        public override HL7EventType EventType => HL7EventType.A04;
     }
 }

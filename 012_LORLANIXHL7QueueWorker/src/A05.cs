@@ -16,6 +16,6 @@ namespace LORLANIX.HL7.QueueWorker
     /// </summary>
     class A05 : A28, IA05
     {
-        public override HL7EventType EventType => HL7EventType.PatientPreRegister_A05;
+        public override HL7EventType EventType => HL7EventType.A05;
     }
 }

@@ -25,18 +25,18 @@ namespace LORLANIX.HL7.QueueWorker
         {
             switch (eventProcessor.GetModuleType())
             {
-                case eModuleType.Static:
-                    return eModuleID.Static;
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
 
-                case eModuleType.Visit:
-                case eModuleType.Episode:
+                case eModuleType.SDS:
+                case eModuleType.NACRS:
                     var transmission = Transaction?.Transmission;
                     eventProcessor.LogErrorWrongModuleType("Change outpatient to inpatient for Acute only " + (transmission == null ? null : ErrorMessageManager.KeyFieldDetails(transmission, Layout.VisitLayout)));
-                    return eModuleID.Unknown;
+                    return eModuleID.None;
 
                 default:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                    return eModuleID.Unknown;
+                    return eModuleID.None;
             }
 
         }
@@ -74,7 +74,7 @@ namespace LORLANIX.HL7.QueueWorker
             string visitNumber = eventProcessor.MapFieldList[MapFieldType.VisitNumber]?.GetValue(eventProcessor.HL7);
             
             // abstraction: record number
-            string accountNumber = eventProcessor.MapFieldList[MapFieldType.AccountNumber].GetValue(eventProcessor.HL7);
+            string accountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7);
             ModuleRecordId moduleRecordId = eventProcessor.Context.GetSourceAbstract(visitNumber, accountNumber);
             if (moduleRecordId == ModuleRecordId.Empty)
             {
@@ -104,7 +104,7 @@ namespace LORLANIX.HL7.QueueWorker
         /// </summary>
         private bool ProcessSource_Abstract(long recordKey, IWinRecsRecord record)
         {
-            if (record.ModuleType == eModuleType.Static)
+            if (record.ModuleType == eModuleType.DAD)
             {
                 return true; // exit silently
             }
@@ -133,15 +133,15 @@ namespace LORLANIX.HL7.QueueWorker
             }
             else
             {
-                if (record.ModuleId == eModuleID.Visit)
+                if (record.ModuleId == eModuleID.CurrentSDS)
                 {
                     string admitDate = record.GetSystemValue("FK20302");
                     string dischargeDate = record.GetSystemValue("FK20402");
-                    string admitDateInMessage = eventProcessor.MapFieldList[MapFieldType.AdmitDate].GetValue(eventProcessor.HL7);
+                    string admitDateInMessage = eventProcessor.MapFieldList[MapFieldType.AdmissionDate].GetValue(eventProcessor.HL7);
 
                     // With Recode2, the record is purged only when the stored admit date matches
                     // the message exactly as a string. After a purge, save and audit are skipped.
-                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode2) && (admitDate == admitDateInMessage))
+                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.PurgeRecord) && (admitDate == admitDateInMessage))
                     {
                         eventProcessor.Api.PurgeRecord(record);
                         return true; // exit silently
@@ -149,17 +149,17 @@ namespace LORLANIX.HL7.QueueWorker
 
                     // With Recode3 and no valid discharge date, the visit is closed on its own
                     // admit date.
-                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode3) && !cCommonMethods.IsDate(dischargeDate))
+                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.A06_EditAbstract) && !cCommonMethods.IsDate(dischargeDate))
                     {
                         record.Edit();
                         record.SetSystemValue("FK20402", 1, admitDate); // discharge date takes the admit date
                     }
                 }
-                else if (record.ModuleType == eModuleType.Episode)
+                else if (record.ModuleType == eModuleType.NACRS)
                 {
                     string dischargeDate = record.GetSystemValue("FK30305");
 
-                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode3) && !cCommonMethods.IsDate(dischargeDate))
+                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.A06_EditAbstract) && !cCommonMethods.IsDate(dischargeDate))
                     {
                         // With Recode3 and no valid FK30305, the value is copied from FK30210 as
                         // stored, without any date check.

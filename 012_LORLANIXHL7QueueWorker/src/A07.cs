@@ -1,14 +1,8 @@
-using LORLANIX.HL7.Parser.Framework.Enums;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.DynamicLoad;
-using LORLANIX.DynamicLoad.Framework;
 using LORLANIX.HL7.BIConvertor;
-using LORLANIX.HL7.QueueWorker.Abstract;
-using LORLANIX.HL7.QueueWorker.Framework;
-using LORLANIX.ModuleManagement.Framework.ConvertorPlugin;
-using LORLANIX.Services.Common.DataAccess;
 
 namespace LORLANIX.HL7.QueueWorker
 {
@@ -32,12 +26,12 @@ namespace LORLANIX.HL7.QueueWorker
             // logging an error.
             switch (eventProcessor.GetModuleType())
             {
-                case eModuleType.Outpatient:
-                    return eModuleID.Outpatient;
-                case eModuleType.Acute:
-                    return eModuleID.Acute;
+                case eModuleType.SDS:
+                    return eModuleID.CurrentSDS;
+                case eModuleType.NACRS:
+                    return eModuleID.CurrentNACRS3;
                 // Returning 0 marks the module as unresolved, with the error already logged.
-                case eModuleType.Inpatient:
+                case eModuleType.DAD:
                     // Change inpatient to outpatient is not supported for acute visits since changing to O could also mean day surgery which is abstracted in the same tab
                     eventProcessor.LogErrorWrongModuleType(
                         $"Change inpatient to outpatient should not be Acute {Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout)}");
@@ -71,26 +65,26 @@ namespace LORLANIX.HL7.QueueWorker
             // Any module from Acute through Rehabilitation is mapped to the first of those modules
             // this processor can access, checked in a fixed order; other modules pass through
             // unchanged.
-            if (moduleID >= LORLANIX.ClassInterfaces.eModuleID.Acute && moduleID <= LORLANIX.ClassInterfaces.eModuleID.Rehabilitation)
+            if (moduleID >= LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS3 && moduleID <= LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS0)
             {
-                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.Acute))
+                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS3))
                 {
-                    return LORLANIX.ClassInterfaces.eModuleID.Acute;
+                    return LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS3;
                 }
 
-                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.PsychStats))
+                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS1))
                 {
-                    return LORLANIX.ClassInterfaces.eModuleID.PsychStats;
+                    return LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS1;
                 }
 
-                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.MentalHealth))
+                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS2))
                 {
-                    return LORLANIX.ClassInterfaces.eModuleID.MentalHealth;
+                    return LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS2;
                 }
 
-                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.Rehabilitation))
+                if (eventProcessor.CheckModuleAccess(LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS0))
                 {
-                    return LORLANIX.ClassInterfaces.eModuleID.Rehabilitation;
+                    return LORLANIX.ClassInterfaces.eModuleID.CurrentNACRS0;
                 }
             }
 
@@ -103,7 +97,7 @@ namespace LORLANIX.HL7.QueueWorker
             var site = eventProcessor.MapFieldList[MapFieldType.Site]?.GetValue(eventProcessor.HL7);
             var productionArea = eventProcessor.MapFieldList[MapFieldType.ProductionArea]?.GetValue(eventProcessor.HL7);
             var siteAccountID = eventProcessor.MapFieldList[MapFieldType.VisitNumber].GetValue(eventProcessor.HL7);
-            var locationValue = eventProcessor.MapFieldList[MapFieldType.PatientAssignedLocation].GetValue(eventProcessor.HL7);
+            var locationValue = eventProcessor.MapFieldList[MapFieldType.ServiceNurseArea].GetValue(eventProcessor.HL7);
             ModuleRecordId moduleRecord;
             // For a patient class switch, the source is looked up more narrowly. These four sites
             // match on production area, and all other sites first match on location within the
@@ -118,7 +112,7 @@ namespace LORLANIX.HL7.QueueWorker
                 {
                     moduleRecord = context.GetSourceAbstract(site, siteAccountID, locationValue, 
                         (int)LORLANIX.ClassInterfaces.eModuleID
-                        .Inpatient);
+                        .CurrentDAD);
                     // If no inpatient record matches that location, fall back to a lookup by site
                     // and visit number alone.
                     if (moduleRecord == ModuleRecordId.Empty)
@@ -148,8 +142,8 @@ namespace LORLANIX.HL7.QueueWorker
                 return true;
             }
 
-            if (moduleID == LORLANIX.ClassInterfaces.eModuleID.Inpatient ||
-                moduleID == LORLANIX.ClassInterfaces.eModuleID.DaySurgery)
+            if (moduleID == LORLANIX.ClassInterfaces.eModuleID.CurrentDAD ||
+                moduleID == LORLANIX.ClassInterfaces.eModuleID.CurrentSDS)
             {
                 var sourceAbstractRecord = eventProcessor.GetRecord(moduleID);
                 var ret = ProcessSource_Abstract(recordKey, sourceAbstractRecord);

@@ -1,4 +1,3 @@
-using LORLANIX.HL7.Parser.Framework.Enums;
 
 namespace LORLANIX.HL7.QueueWorker
 {   

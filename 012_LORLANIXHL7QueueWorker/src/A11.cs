@@ -1,10 +1,7 @@
 using CSharpFunctionalExtensions;
-using LORLANIX.HL7.Parser.Framework.Enums;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.HL7.QueueWorker.Framework;
-using LORLANIX.Services.Common.DataAccess;
 
 namespace LORLANIX.HL7.QueueWorker
 {
@@ -20,24 +17,24 @@ namespace LORLANIX.HL7.QueueWorker
             // to Registry. Unknown types log an error and return 0.
             switch (eventProcessor.GetModuleType())
             {
-                case eModuleType.Inpatient:
-                    return eModuleID.Inpatient;
-                case eModuleType.Outpatient:
-                    return eModuleID.Outpatient;
-                case eModuleType.Acute:
-                    return eModuleID.Acute;
-                case eModuleType.Births:
-                    return eModuleID.Births;
-                case eModuleType.CongenitalAnomalies:
-                    return eModuleID.CongenitalAnomalies;
-                case eModuleType.Emergency:
-                    return eModuleID.Emergency;
-                case eModuleType.DayProcedure:
-                    return eModuleID.DayProcedure;
-                case eModuleType.Deeming:
-                    return eModuleID.Deeming;
-                case eModuleType.Registration:
-                    return eModuleID.Registry;
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
+                case eModuleType.SDS:
+                    return eModuleID.CurrentSDS;
+                case eModuleType.VHIST:
+                    return eModuleID.VisitHistory;
+                case eModuleType.ZENVAFEN:
+                    return eModuleID.CurrentZENVAFEN_Register;
+                case eModuleType.CCRS:
+                    return eModuleID.CurrentCCRS_0A;
+                case eModuleType.NACRS:
+                    return eModuleID.CurrentNACRS3;
+                case eModuleType.VALREFEN:
+                    return eModuleID.CurrentVALREFEN_Admit;
+                case eModuleType.MHRS:
+                    return eModuleID.CurrentMHRSA;
+                case eModuleType.CPI:
+                    return eModuleID.CentralPatientIndex;
                 default:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
                     return 0;

@@ -22,20 +22,20 @@ internal class A12 : HL7Event, IA12
     {
         switch (eventProcessor.GetModuleType())
         {
-            case eModuleType.Visit:
-                return eModuleID.Visit;
+            case eModuleType.DAD:
+                return eModuleID.CurrentDAD;
 
-            case eModuleType.Emergency:
+            case eModuleType.SDS:
 
-            case eModuleType.MentalHealth:
+            case eModuleType.NACRS:
                 eventProcessor.LogErrorWrongModuleType("Cancel Patient Transfer for Acute (CCR) only " +
                                                        Transaction?.Transmission
                                                            ?.KeyFieldDetails(Layout.VisitLayout) + " ");
-                return eModuleID.Undefined;
+                return eModuleID.None;
 
             default:
                 eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                return eModuleID.Undefined;
+                return eModuleID.None;
         }
     }
 
@@ -46,7 +46,7 @@ internal class A12 : HL7Event, IA12
 
         // Work goes on only when the module check leaves the purged-visit module selected. Any
         // other module ID is logged as an error, and nothing is read or changed.
-        if (eventProcessor.MapFieldList.ModuleID != eModuleID.VisitPurged)
+        if (eventProcessor.MapFieldList.ModuleID != eModuleID.CurrentDAD)
         {
             eventProcessor.InterchangeMessages.LogError(
                 $"Cancel Patient Transfer for Acute (CCR) only: {eventProcessor.HL7.MessageEvent} " +
@@ -103,7 +103,7 @@ internal class A12 : HL7Event, IA12
                 //Remove Transfer Occurrence from Receiving Record
 
                 var assignLastOccurrence =
-                    GetLastOccurrence(record, MapFieldType.A12, "FK10902"); //--- 1.2 -Transferring Unit
+                    GetLastOccurrence(record, MapFieldType.ServiceNurseArea, "FK10902"); //--- 1.2 -Transferring Unit
                 // The receiving unit entry is removed only if the A12 map field exists and at
                 // least one occurrence is present.
                 if (assignLastOccurrence > 0)
@@ -125,11 +125,11 @@ internal class A12 : HL7Event, IA12
 
                 //Remove Supplement Unit Occurrence from Supplement Record
 
-                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.PtTransferAdult)
+                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.ModifyTransferWorkSheet)
                 {
                     // Only adult patient transfers also touch the FK10802 occurrences. The same
                     // delete-last and clear-previous rule applies.
-                    assignLastOccurrence = GetLastOccurrence(record, MapFieldType.A12, "FK10802"); //--- 1.2 -Unit
+                    assignLastOccurrence = GetLastOccurrence(record, MapFieldType.ServiceNurseArea, "FK10802"); //--- 1.2 -Unit
                     if (assignLastOccurrence > 0)
                     {
                         record.Edit();
@@ -144,9 +144,9 @@ internal class A12 : HL7Event, IA12
                     }
                 }
 
-                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.ExpTransferOut)
+                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.ModifySCU)
                 {
-                    var MapFieldStore = MapFieldType.A20;
+                    var MapFieldStore = MapFieldType.SCUNumber;
                     var occurrenceKey = "FK11402";
 
                     assignLastOccurrence =

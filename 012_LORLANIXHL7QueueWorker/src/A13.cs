@@ -12,39 +12,39 @@ internal class A13 : HL7Event, IA13
     {
         switch (eventProcessor.GetModuleType())
         {
-            case eModuleType.Undefined:
+            case eModuleType.None:
                 eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                return eModuleID.Undefined;
+                return eModuleID.None;
 
-            case eModuleType.Visit:
-                return eModuleID.Visit;
+            case eModuleType.DAD:
+                return eModuleID.CurrentDAD;
 
-            case eModuleType.Emergency:
-                return eModuleID.Emergency;
+            case eModuleType.SDS:
+                return eModuleID.CurrentSDS;
 
-            case eModuleType.MentalHealth:
-                return eModuleID.MentalHealth;
+            case eModuleType.NACRS:
+                return eModuleID.CurrentNACRS3;
 
-            case eModuleType.EmergencySupplement:
-                return eModuleID.EmergencySupplement;
+            case eModuleType.CJRRH:
+                return eModuleID.CurrentCJRRH;
 
-            case eModuleType.Observation:
-                return eModuleID.ObservationTreatment;
+            case eModuleType.CCRS:
+                return eModuleID.CurrentCCRS_0A;
 
-            case eModuleType.Admission:
-                return eModuleID.Admission;
+            case eModuleType.VALREFEN:
+                return eModuleID.CurrentVALREFEN_Admit;
 
-            case eModuleType.Dispositions:
-                return eModuleID.Disposition;
+            case eModuleType.ZENVAFEN:
+                return eModuleID.CurrentZENVAFEN_Register;
 
-            case eModuleType.ESAP:
-                return eModuleID.ESAProutine;
+            case eModuleType.MHRS:
+                return eModuleID.CurrentMHRSA;
 
-            case eModuleType.VisitSupplement:
-                return eModuleID.VisitSupplement;
+            case eModuleType.VHIST:
+                return eModuleID.VisitHistory;
 
             default:
-                return eModuleID.Undefined;
+                return eModuleID.None;
         }
     }
 
@@ -56,9 +56,9 @@ internal class A13 : HL7Event, IA13
         var visitKey = eventProcessor.GetVisitRecordKey(record, Layout.VisitLayout, Transaction.Transmission, EventType);
         // A routine ESAP record with no match gets one retry against the mental ESAP module before
         // the result is processed.
-        if (visitKey == 0L && eventProcessor.MapFieldList.ModuleID == eModuleID.ESAProutine)
+        if (visitKey == 0L && eventProcessor.MapFieldList.ModuleID == eModuleID.CurrentMHRSA)
         {
-            record = eventProcessor.GetRecord(eModuleID.ESAPmental);
+            record = eventProcessor.GetRecord(eModuleID.CurrentMHRSC);
             visitKey = eventProcessor.GetVisitRecordKey(record, Layout.VisitLayout, Transaction.Transmission, EventType);
         }
 
@@ -113,19 +113,19 @@ internal class A13 : HL7Event, IA13
                 // Because of operator precedence, this reads as (no purged-visit access AND Visit)
                 // OR (Reset AND not Visit). For a Visit record that means a purge only without
                 // purged-visit access. For Reset, any non-Visit module is purged.
-                if (!eventProcessor.CheckModuleAccess(eModuleID.VisitPurged) &&
-                    record.ModuleType == eModuleType.Visit
-                    || eventProcessor.HL7.EventRecode == HL7EventRecodeType.Reset
-                    && (record.ModuleType != eModuleType.Visit ||
-                        record.ModuleType == eModuleType.Emergency ||
-                        record.ModuleType == eModuleType.MentalHealth))
+                if (!eventProcessor.CheckModuleAccess(eModuleID.CurrentDAD) &&
+                    record.ModuleType == eModuleType.DAD
+                    || eventProcessor.HL7.EventRecode == HL7EventRecodeType.PurgeRecord
+                    && (record.ModuleType != eModuleType.DAD ||
+                        record.ModuleType == eModuleType.SDS ||
+                        record.ModuleType == eModuleType.NACRS))
                     eventProcessor.Api.PurgeRecord(record);
-                else if (record.ModuleType == eModuleType.Admission ||
-                         record.ModuleType == eModuleType.Observation ||
-                         record.ModuleType == eModuleType.ESAP && record.ModuleId == eModuleID.ESAProutine ||
-                         record.ModuleType == eModuleType.Dispositions)
+                else if (record.ModuleType == eModuleType.VALREFEN ||
+                         record.ModuleType == eModuleType.CCRS ||
+                         record.ModuleType == eModuleType.MHRS && record.ModuleId == eModuleID.CurrentMHRSA ||
+                         record.ModuleType == eModuleType.ZENVAFEN)
                     eventProcessor.Api.PurgeRecord(record);
-                else if (record.ModuleType == eModuleType.ESAP && record.ModuleId == eModuleID.ESAPmental)
+                else if (record.ModuleType == eModuleType.MHRS && record.ModuleId == eModuleID.CurrentMHRSC)
                 {
                     // Mental ESAP is never purged. Its assessment type is changed instead, and
                     // each returned error is logged separately. Success and audit are still
@@ -173,28 +173,28 @@ internal class A13 : HL7Event, IA13
     {
         switch (record.ModuleType)
         {
-            case eModuleType.Visit:
+            case eModuleType.DAD:
                 record.SetInputValue("FK10402", 1, "");
                 record.SetInputValue("FK10403", 1, "");
                 record.SetInputValue("FK10405", 1, "");
                 record.SetInputValue("FK10407", 1, "");
                 break;
 
-            case eModuleType.Emergency:
+            case eModuleType.SDS:
                 record.SetInputValue("FK20402", 1, "");
                 record.SetInputValue("FK20403", 1, "");
                 record.SetInputValue("FK20405", 1, "");
                 record.SetInputValue("FK20407", 1, "");
                 break;
 
-            case eModuleType.MentalHealth:
+            case eModuleType.NACRS:
                 record.SetInputValue("FK30305", 1, "");
                 record.SetInputValue("FK30306", 1, "");
                 record.SetInputValue("FK30409", 1, "");
                 record.SetInputValue("FK30419", 1, "");
                 break;
 
-            case eModuleType.VisitSupplement:
+            case eModuleType.VHIST:
                 record.SetInputValue("FK2050207", 1, "");
                 record.SetInputValue("FK2050208", 1, "");
                 break;

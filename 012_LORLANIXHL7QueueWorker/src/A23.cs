@@ -1,6 +1,5 @@
 using LORLANIX.HL7.BIConvertor;
 using LORLANIX.DataAccess;
-using LORLANIX.DataAccess.Entities;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 
@@ -25,15 +24,15 @@ namespace LORLANIX.HL7.QueueWorker
         {
             switch (eventProcessor.GetModuleType())
             {
-                case eModuleType.Medical:   return eModuleID.Medical;
-                case eModuleType.Nursing:   return eModuleID.Nursing;
-                case eModuleType.Clinic:    return eModuleID.Clinic;
-                case eModuleType.Chart:     return eModuleID.Chart;
-                case eModuleType.Worker:     return eModuleID.Worker;        
-                case eModuleType.Procedures: return eModuleID.Procedures;
-                case eModuleType.Pharmacy:  return eModuleID.Pharmacy;
-                case eModuleType.Radiology: return eModuleID.Radiology;
-                case eModuleType.Lab:       return eModuleID.Lab;
+                case eModuleType.DAD:   return eModuleID.CurrentDAD;
+                case eModuleType.CCRS:   return eModuleID.CurrentCCRS_0A;
+                case eModuleType.NACRS:    return eModuleID.CurrentNACRS1;
+                case eModuleType.VHIST:     return eModuleID.VisitHistory;
+                case eModuleType.ZENVAFEN:     return eModuleID.CurrentZENVAFEN_Register;        
+                case eModuleType.SDS: return eModuleID.CurrentSDS;
+                case eModuleType.VALREFEN:  return eModuleID.CurrentVALREFEN_Admit;
+                case eModuleType.MHRS: return eModuleID.CurrentMHRSA;
+                case eModuleType.Lab:       return eModuleID.mLab;
                 // Any other module type has no visit record to delete, so an error is logged and
                 // None is returned to stop processing.
                 default:
@@ -66,10 +65,10 @@ namespace LORLANIX.HL7.QueueWorker
                 // For these modules the visit layout's module is overwritten with the mapped
                 // module, so the key lookup below searches the right module whatever type the
                 // caller sent.
-                case eModuleID.Lab          :
-                case eModuleID.Radiology    :
-                case eModuleID.Procedures   :
-                case eModuleID.Pharmacy     :
+                case eModuleID.mLab          :
+                case eModuleID.CurrentMHRSA    :
+                case eModuleID.CurrentSDS   :
+                case eModuleID.CurrentVALREFEN_Admit     :
                     Layout.VisitLayout.ModuleId = moduleId;
                     break;
             }

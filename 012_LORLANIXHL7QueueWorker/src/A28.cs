@@ -1,4 +1,3 @@
-using LORLANIX.DataAccess.Entities;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
@@ -6,7 +5,6 @@ using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.DynamicLoad;
 using LORLANIX.Utils;
 using LORLANIX.HL7.BIConvertor;
-using LORLANIX.HL7.Utilities;
 using LORLANIX.Utils.Logging;
 using LORLANIX.Tools;
 
@@ -30,7 +28,7 @@ namespace LORLANIX.HL7.QueueWorker
                     // Raise Error as the module type could not be determined
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());  
                     return eModuleID.None;
-                case eModuleType.ChartSearch: return eModuleID.ChartSearch;
+                case eModuleType.CPI: return eModuleID.CentralPatientIndex;
                 default:
                     return eModuleID.None;
             }                                        

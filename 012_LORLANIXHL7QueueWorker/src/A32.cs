@@ -1,4 +1,3 @@
-using LORLANIX.DataAccess.Entities;
 using LORLANIX.DataAccess;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;

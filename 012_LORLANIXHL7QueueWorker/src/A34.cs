@@ -1,4 +1,3 @@
-using LORLANIX.DataAccess.Entities;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
@@ -6,7 +5,6 @@ using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.DynamicLoad;
 using LORLANIX.Utils;
 using LORLANIX.HL7.BIConvertor;
-using LORLANIX.HL7.Utilities;
 using LORLANIX.Utils.Logging;
 using System.Data;
 
@@ -27,7 +25,7 @@ namespace LORLANIX.HL7.QueueWorker
                 case eModuleType.None:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
                     return eModuleID.None;
-                case eModuleType.ChartSearch: return eModuleID.ChartSearch;
+                case eModuleType.CPI: return eModuleID.CentralPatientIndex;
                 default:
                     // Chart merges apply to the ChartSearch module only, so any other module is
                     // rejected with an explicit error.
@@ -51,8 +49,8 @@ namespace LORLANIX.HL7.QueueWorker
 
             // The chart number fields are read without a null check, so this event needs both of
             // them mapped.
-            var newChartnumber = eventProcessor.MapFieldList[MapFieldType.ComponentChartNumber].GetValue(eventProcessor.HL7);
-            var oldChartnumber = eventProcessor.MapFieldList[MapFieldType.PatientId_Old_SourceLocationID].GetValue(eventProcessor.HL7);
+            var newChartnumber = eventProcessor.MapFieldList[MapFieldType.ChartNumber].GetValue(eventProcessor.HL7);
+            var oldChartnumber = eventProcessor.MapFieldList[MapFieldType.ChartNumberSource].GetValue(eventProcessor.HL7);
             long newComponentKey = eventProcessor.Context.GetChartRecordID(ModuleType, ModuleID, newChartnumber);
             long oldComponentKey = eventProcessor.Context.GetChartRecordID(ModuleType, ModuleID, oldChartnumber);
             
@@ -65,7 +63,7 @@ namespace LORLANIX.HL7.QueueWorker
             {
                 // The result records the old chart's key as the patient id, with no visit.
                 eventProcessor.HL7.InterchangeResult = new InterchangeResult(oldComponentKey, 0);
-                eventProcessor.LogSuccess("merged Chart " + newChartnumber + " to " + oldChartnumber, eModuleID.ChartSearch, eventProcessor.HL7.MessageEvent);
+                eventProcessor.LogSuccess("merged Chart " + newChartnumber + " to " + oldChartnumber, eModuleID.CentralPatientIndex, eventProcessor.HL7.MessageEvent);
                 // The audit patient-id merge runs only after a successful chart merge.
                 QueueWorkerContext context = new QueueWorkerContext();
                 //To get the Patient Id From Chart Number and run ProcessMergeHL7AuditPatientID in SQL 
@@ -79,7 +77,7 @@ namespace LORLANIX.HL7.QueueWorker
                     // skipped.
                     if(e.IsError)
                     {
-                        eventProcessor.InterchangeMessages.LogError(e.Message + $" (HL7 ProcessEvent: {EventType}; DataBase: {eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.ChartSearch);
+                        eventProcessor.InterchangeMessages.LogError(e.Message + $" (HL7 ProcessEvent: {EventType}; DataBase: {eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.CentralPatientIndex);
                     }
                 }
             }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using LORLANIX.DataAccess.Entities;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
@@ -28,7 +27,7 @@ namespace LORLANIX.HL7.QueueWorker
                 case eModuleType.None:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());  // Raise Error as the module type could not be determined
                     return eModuleID.None;
-                case eModuleType.ChartSearch: return eModuleID.ChartSearch;
+                case eModuleType.CPI: return eModuleID.CentralPatientIndex;
                 default:
                     return eModuleID.None;
             }                                        
@@ -41,23 +40,23 @@ namespace LORLANIX.HL7.QueueWorker
                 strModuleId = eventProcessor.MapFieldList[MapFieldType.ModuleID].GetValue(eventProcessor.HL7);
             // The module ID is optional, but these three fields are read without null checks and
             // must be mapped.
-            string recordNumber = eventProcessor.MapFieldList[MapFieldType.PatientId_Old_SourceLocationID].GetValue(eventProcessor.HL7);
+            string recordNumber = eventProcessor.MapFieldList[MapFieldType.ChartNumberSource].GetValue(eventProcessor.HL7);
             // The new number is read from the prior-account field and the old one from the account
             // field; the lookup and update below depend on this pairing.
-            string newAccountNumber = eventProcessor.MapFieldList[MapFieldType.PriorAccountNumber].GetValue(eventProcessor.HL7).Trim();
-            string oldAccountNumber = eventProcessor.MapFieldList[MapFieldType.AccountNumber].GetValue(eventProcessor.HL7).Trim();
+            string newAccountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumberSource].GetValue(eventProcessor.HL7).Trim();
+            string oldAccountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7).Trim();
 
 
             //Assigning the New and Old Account Numbers
             if (newAccountNumber.Length == 0)
             {
                 
-                eventProcessor.InterchangeMessages.LogFail($"Merge Failed [No Encounter Number]: {eventProcessor.HL7.MessageEvent} on DataBase({eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.ChartSearch);
+                eventProcessor.InterchangeMessages.LogFail($"Merge Failed [No Encounter Number]: {eventProcessor.HL7.MessageEvent} on DataBase({eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.CentralPatientIndex);
                 return;
             }
             if (oldAccountNumber.Length == 0)
             {
-                eventProcessor.InterchangeMessages.LogFail($"Merge Failed [No Old Encounter Number]: {eventProcessor.HL7.MessageEvent} on DataBase({eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.ChartSearch);
+                eventProcessor.InterchangeMessages.LogFail($"Merge Failed [No Old Encounter Number]: {eventProcessor.HL7.MessageEvent} on DataBase({eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.CentralPatientIndex);
                 return;
             }
 
@@ -82,12 +81,12 @@ namespace LORLANIX.HL7.QueueWorker
                     eventProcessor.Context.ProcessMergeEncounterNumberA35(sVisitRecordIDs.ToString(), newAccountNumber);
 
                     //Writting Log Messages
-                    eventProcessor.LogSuccess($"{ds.Tables[0].Rows.Count} visit(s) encounter number has changed ", eModuleID.ChartSearch);
+                    eventProcessor.LogSuccess($"{ds.Tables[0].Rows.Count} visit(s) encounter number has changed ", eModuleID.CentralPatientIndex);
                     // This return skips the no-visit failure log written after the if block.
                     return;
                 }
 
-                eventProcessor.InterchangeMessages.LogFail($"Merge Failed [No Visit Found]: {EventType} on DataBase({eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.ChartSearch);
+                eventProcessor.InterchangeMessages.LogFail($"Merge Failed [No Visit Found]: {EventType} on DataBase({eventProcessor.Context.DatabaseName}) ", 0, "", 0, eModuleID.CentralPatientIndex);
             }
         }
     }          

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using LORLANIX.DataAccess.Entities;
 using LORLANIX.DataAccess;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
@@ -9,7 +8,6 @@ using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.DynamicLoad;
 using LORLANIX.Utils;
 using LORLANIX.HL7.BIConvertor;
-using LORLANIX.HL7.Utilities;
 using LORLANIX.Utils.Logging;
 using LORLANIX.Tools;
 
@@ -28,7 +26,7 @@ namespace LORLANIX.HL7.QueueWorker
                 case eModuleType.None:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());  // Raise Error as the module type could not be determined
                     return eModuleID.None;
-                case eModuleType.ChartSearch: return eModuleID.ChartSearch;
+                case eModuleType.CPI: return eModuleID.CentralPatientIndex;
                 default:
                     return eModuleID.None;
             }
@@ -55,10 +53,10 @@ namespace LORLANIX.HL7.QueueWorker
             if (eventProcessor.MapFieldList[MapFieldType.ModuleID] != null)
                 lModuleID = eventProcessor.MapFieldList[MapFieldType.ModuleID].GetValue(eventProcessor.HL7);
 
-            string lComponentChartNumber = eventProcessor.MapFieldList[MapFieldType.ComponentChartNumber].GetValue(eventProcessor.HL7).Trim();
-            string sPriorComponentChartNumber = eventProcessor.MapFieldList[MapFieldType.PatientId_Old_SourceLocationID].GetValue(eventProcessor.HL7).Trim();
-            string lEncounterNumber = eventProcessor.MapFieldList[MapFieldType.AccountNumber].GetValue(eventProcessor.HL7).Trim();
-            string lPriorEncounterNumber = eventProcessor.MapFieldList[MapFieldType.PriorAccountNumber].GetValue(eventProcessor.HL7).Trim();
+            string lComponentChartNumber = eventProcessor.MapFieldList[MapFieldType.ChartNumber].GetValue(eventProcessor.HL7).Trim();
+            string sPriorComponentChartNumber = eventProcessor.MapFieldList[MapFieldType.ChartNumberSource].GetValue(eventProcessor.HL7).Trim();
+            string lEncounterNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7).Trim();
+            string lPriorEncounterNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumberSource].GetValue(eventProcessor.HL7).Trim();
 
             // All four values are required even though only the chart numbers are used below; if
             // any is empty after trimming, a resource message is logged and nothing is merged.
@@ -66,7 +64,7 @@ namespace LORLANIX.HL7.QueueWorker
             {
                 // Result blocks until the resource string is returned.
                 var invalidArgumentMessage = eventProcessor.Api.GetStringResourceValue(eStringResourceMessages.MergeHL7InsufficientInfo).Result;
-                eventProcessor.InterchangeMessages.LogError("[Insufficient info] " + invalidArgumentMessage, 0, "", 0, eModuleID.ChartSearch);
+                eventProcessor.InterchangeMessages.LogError("[Insufficient info] " + invalidArgumentMessage, 0, "", 0, eModuleID.CentralPatientIndex);
                 return;
             }
 
@@ -87,7 +85,7 @@ namespace LORLANIX.HL7.QueueWorker
                 {
                     if (e.IsError)
                     {
-                        eventProcessor.InterchangeMessages.LogError($"{e.Message} " + "(HL7 ProcessEvent: " + $"{eventProcessor.HL7.ProcessEvent}" + "; DataBase: " + $"{eventProcessor.Context.DatabaseName}" + "); " + $"{Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout)} ", 0, "", 0, eModuleID.ChartSearch);
+                        eventProcessor.InterchangeMessages.LogError($"{e.Message} " + "(HL7 ProcessEvent: " + $"{eventProcessor.HL7.ProcessEvent}" + "; DataBase: " + $"{eventProcessor.Context.DatabaseName}" + "); " + $"{Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout)} ", 0, "", 0, eModuleID.CentralPatientIndex);
                     }
                 }
             }

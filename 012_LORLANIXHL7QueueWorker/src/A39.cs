@@ -2,7 +2,6 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
 using LORLANIX.HL7.BIConvertor;
-using LORLANIX.HL7.Parser.OruHl7;
 
 namespace LORLANIX.HL7.QueueWorker
 {
@@ -32,15 +31,15 @@ namespace LORLANIX.HL7.QueueWorker
 
             switch (moduleType)
             {
-                case eModuleType._Undefined:
+                case eModuleType.None:
                     eventProcessor.LogErrorUnknownModuleType(moduleType);
-                    return eModuleID._Invalid;
+                    return eModuleID.None;
 
-                case eModuleType.Encounter:
-                    return eModuleID.Encounter;
+                case eModuleType.CPI:
+                    return eModuleID.CentralPatientIndex;
 
                 default:
-                    return eModuleID._Invalid;
+                    return eModuleID.None;
             }
         }
 
@@ -72,8 +71,8 @@ namespace LORLANIX.HL7.QueueWorker
             if (eventProcessor.MapFieldList[MapFieldType.SourceHospital] != null)
                 merge_facility = eventProcessor.MapFieldList[MapFieldType.SourceHospital].GetValue(eventProcessor.HL7);
 
-            if (eventProcessor.MapFieldList[MapFieldType.Hospital] != null)
-                merge_MRN = eventProcessor.MapFieldList[MapFieldType.Hospital].GetValue(eventProcessor.HL7);
+            if (eventProcessor.MapFieldList[MapFieldType.HospitalID] != null)
+                merge_MRN = eventProcessor.MapFieldList[MapFieldType.HospitalID].GetValue(eventProcessor.HL7);
 
             string targetMRN = eventProcessor.MapFieldList[MapFieldType.ChartNumber].GetValue(eventProcessor.HL7);
             string targetEncounter = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7);

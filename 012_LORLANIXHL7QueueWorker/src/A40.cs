@@ -1,6 +1,5 @@
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.HL7.Parser.OruHl7;
 
 namespace LORLANIX.HL7.QueueWorker
 {
@@ -22,7 +21,7 @@ namespace LORLANIX.HL7.QueueWorker
 
         public override eModuleID GetModuleID(EventProcessor eventProcessor)
         {
-            return eModuleID.Encounter;
+            return eModuleID.CentralPatientIndex;
         }
 
     }

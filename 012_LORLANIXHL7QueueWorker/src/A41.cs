@@ -20,7 +20,7 @@ namespace LORLANIX.HL7.QueueWorker
 
         public override eModuleID GetModuleID(EventProcessor eventProcessor)
         {
-            return eModuleID.Encounter;
+            return eModuleID.CentralPatientIndex;
         }
 
         protected override void OnProcessEvent(EventProcessor eventProcessor)

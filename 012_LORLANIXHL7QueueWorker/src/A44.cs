@@ -30,25 +30,25 @@ namespace LORLANIX.HL7.QueueWorker
 
             switch (moduleType)
             {
-                case eModuleType.Header:
-                    return eModuleID.Header;
-                case eModuleType.AbstractInpatient:
-                    return eModuleID.AbstractInpatient;
-                case eModuleType.EmergencyAmb:
-                    return eModuleID.EmergencyAmb;
-                case eModuleType.EmergencyAmbSupplement:
-                    return eModuleID.EmergencyAmbSupplement;
-                case eModuleType.AdultCriticalCare:
-                    return eModuleID.AdultCriticalCare;
-                case eModuleType.NursingOrders:
-                    return eModuleID.NursingOrders;
-                case eModuleType.ClericalOrders:
-                    return eModuleID.ClericalOrders;
-                case eModuleType.OrPhysician:
-                    return eModuleID.OrPhysician;
+                case eModuleType.VHIST:
+                    return eModuleID.VisitHistory;
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
+                case eModuleType.NACRS:
+                    return eModuleID.CurrentNACRS3;
+                case eModuleType.CJRRK:
+                    return eModuleID.CurrentCJRRK;
+                case eModuleType.CCRS:
+                    return eModuleID.CurrentCCRS_0A;
+                case eModuleType.MHRS:
+                    return eModuleID.CurrentMHRSA;
+                case eModuleType.VALREFEN:
+                    return eModuleID.CurrentVALREFEN_Admit;
+                case eModuleType.SDS:
+                    return eModuleID.CurrentSDS;
             }
             eventProcessor.LogErrorUnknownModuleType(moduleType);
-            return eModuleID._Invalid;
+            return eModuleID.None;
         }
 
 
@@ -64,7 +64,7 @@ namespace LORLANIX.HL7.QueueWorker
                 BIConvertor.MapField MRN = eventProcessor.MapFieldList[BIConvertor.MapFieldType.ChartNumber] ?? throw new Exception("Target ChartNumber location is not configured in MapFieldList for the incoming HL7 message.");
                 BIConvertor.MapField sourceMRN = eventProcessor.MapFieldList[BIConvertor.MapFieldType.ChartNumberSource] ?? throw new Exception("Source ChartNumber (called ChartNumberSource) location is not configured in MapFieldList for the incoming HL7 message.");
                 BIConvertor.MapField sourceEncounterID = eventProcessor.MapFieldList[BIConvertor.MapFieldType.EncounterNumberSource] ?? throw new Exception("Source ChartNumber (called EncounterNumberSource) location is not configured in MapFieldList for the incoming HL7 message.");
-                BIConvertor.MapField hospital = eventProcessor.MapFieldList[BIConvertor.MapFieldType.Hospital];
+                BIConvertor.MapField hospital = eventProcessor.MapFieldList[BIConvertor.MapFieldType.HospitalID];
 
                 string targetMRN = MRN?.GetValue(eventProcessor.HL7);
                 string sourceMRNValue = sourceMRN?.GetValue(eventProcessor.HL7);
@@ -154,7 +154,7 @@ SET         ChartNumber     =       @TargetChartNumber
         ,   FixChartNumber  =       (SELECT Top(1) FixChartNumber FROM VH_Record WHERE ChartNumber = @TargetChartNumber )
 WHERE       RecordID        =       @SourceRecordID ";
 
-                DataAccess.cCommand commandVisitFix = new(eCommandType.Text, commandText_VisitUpdate);
+                DataAccess.cCommand commandVisitFix = new(eCommandType.TextStatement, commandText_VisitUpdate);
 
                 commandVisitFix.Parameters.Include(new DataAccess.cParameter("@TargetChartNumber", System.Data.DbType.String, 50, targetMRN));
                 commandVisitFix.Parameters.Include(new DataAccess.cParameter("@SourceRecordID", System.Data.DbType.Int64, 0, sourceRecordID));
@@ -174,7 +174,7 @@ SELECT      NEWID(), 13, (case when appid = 10001 then 10000 when appid between 
 FROM        VH_Record 
 WHERE       RecordID        =       @SourceRecordID ";
 
-                DataAccess.cCommand commandAudit = new(eCommandType.Text, commandTextAudit);
+                DataAccess.cCommand commandAudit = new(eCommandType.TextStatement, commandTextAudit);
 
                 commandAudit.Parameters.Include(new DataAccess.cParameter("@SourceRecordID", DbType.Int64, 50, sourceRecordID));
 
@@ -202,7 +202,7 @@ INSERT INTO	VH_InterchangeHistory
 (			RecordID,	Occurrence, Type,	ProcessDate,						ProcessTime,										UserID,		W2Code,		tAppType,	BatchID	)
 SELECT		@RecordID,	1,			2,		convert(varchar, getdate(), 111),	left(convert(varchar, getdate(), 108), 5),			6,			null,		null,		@BatchID
 ";
-                DataAccess.cCommand commandInterchange = new(eCommandType.Text, commandTextInterchange);
+                DataAccess.cCommand commandInterchange = new(eCommandType.TextStatement, commandTextInterchange);
 
                 commandInterchange.Parameters.Include(new DataAccess.cParameter("@RecordID", DbType.Int64, 50, sourceRecordID));
                 commandInterchange.Parameters.Include(new DataAccess.cParameter("@BatchID", DbType.Int64, 50, eventProcessor.InterchangeMessages.BatchID));

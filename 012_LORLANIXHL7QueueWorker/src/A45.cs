@@ -1,4 +1,5 @@
 using LORLANIX.ClassInterfaces;
+using LORLANIX.ClientInterfaces.Plugin;
 
 namespace LORLANIX.HL7.QueueWorker
 {
@@ -27,20 +28,20 @@ namespace LORLANIX.HL7.QueueWorker
 
             switch (moduleType)
             {
-                case eModuleType.AbstractInpatient:
-                    return eModuleID.AbstractInpatient;
-                case eModuleType.AbstractInpatientSupplement:
-                    return eModuleID.AbstractInpatientSupplement;
-                case eModuleType.EmergencyAmb:
-                    return eModuleID.EmergencyAmb;
-                case eModuleType.EmergencyAmbSupplement:
-                    return eModuleID.EmergencyAmbSupplement;
-                case eModuleType.Header:
-                    return eModuleID.Header;
-                case eModuleType.MothersNewbornAddendum:
-                    return eModuleID.MothersNewbornAddendum;
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
+                case eModuleType.CJRRH:
+                    return eModuleID.CurrentCJRRH;
+                case eModuleType.NACRS:
+                    return eModuleID.CurrentNACRS3;
+                case eModuleType.CJRRK:
+                    return eModuleID.CurrentCJRRK;
+                case eModuleType.VHIST:
+                    return eModuleID.VisitHistory;
+                case eModuleType.ZENVAFEN:
+                    return eModuleID.CurrentZENVAFEN_Register;
                 default:
-                    return eModuleID.Encounter;
+                    return eModuleID.CentralPatientIndex;
             }
         }
 
@@ -60,7 +61,7 @@ namespace LORLANIX.HL7.QueueWorker
 
             // Hospital is optional and may stay null; the other three mappings must be configured
             // or GetValue is called on null.
-            string hospital = eventProcessor.MapFieldList[BIConvertor.MapFieldType.Hospital]?.GetValue(eventProcessor.HL7);
+            string hospital = eventProcessor.MapFieldList[BIConvertor.MapFieldType.HospitalID]?.GetValue(eventProcessor.HL7);
             string sourceMRN = eventProcessor.MapFieldList[BIConvertor.MapFieldType.ChartNumberSource].GetValue(eventProcessor.HL7);
             string sourceEncounterID = eventProcessor.MapFieldList[BIConvertor.MapFieldType.EncounterNumberSource].GetValue(eventProcessor.HL7);
 
@@ -68,19 +69,19 @@ namespace LORLANIX.HL7.QueueWorker
 
             if (string.IsNullOrEmpty(sourceMRN))
             {
-                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing source chart number. ", 0, "", 0, eModuleID._Invalid, 0, 0, 0);
+                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing source chart number. ", 0, "", 0, eModuleID.None, 0, 0, 0);
                 return;
             }
 
             if (string.IsNullOrEmpty(sourceEncounterID))
             {
-                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing source encounter number. ", 0, "", 0, eModuleID._Invalid, 0, 0, 0);
+                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing source encounter number. ", 0, "", 0, eModuleID.None, 0, 0, 0);
                 return;
             }
 
             if (string.IsNullOrEmpty(targetMRN))
             {
-                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing target chart number. ", 0, "", 0, eModuleID._Invalid, 0, 0, 0);
+                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing target chart number. ", 0, "", 0, eModuleID.None, 0, 0, 0);
                 return;
             }
 
@@ -89,12 +90,12 @@ namespace LORLANIX.HL7.QueueWorker
             int visitCount = queueWorkerContext.GetSourceVisit(hospital, sourceMRN, sourceEncounterID, out eModuleID moduleID, out long VisitID, out long sourcePatientID, out long targetPatientID);
             if (visitCount == 0)
             {
-                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Visit not found. ", 0, "", 0, eModuleID._Invalid, 0, 0, 0);
+                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Visit not found. ", 0, "", 0, eModuleID.None, 0, 0, 0);
                 return;
             }
             else if (visitCount > 1)
             {
-                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Multiple visits found. ", 0, "", 0, eModuleID._Invalid, 0, 0, 0);
+                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Multiple visits found. ", 0, "", 0, eModuleID.None, 0, 0, 0);
                 return;
             }
 
@@ -104,7 +105,7 @@ namespace LORLANIX.HL7.QueueWorker
 
             if (targetRecordID == 0)
             {
-                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing CPI target chart number. ", 0, "", 0, eModuleID._Invalid, 0, 0, 0);
+                eventProcessor.InterchangeMessages.LogError($"Not Processed: {eventProcessor.HL7.ProcessEvent} Missing CPI target chart number. ", 0, "", 0, eModuleID.None, 0, 0, 0);
                 return;
             }
 

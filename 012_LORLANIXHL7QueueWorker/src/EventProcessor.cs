@@ -72,15 +72,15 @@ namespace LORLANIX.HL7.QueueWorker
 		internal eModuleType GetModuleType()
 		{
 			bool isCpiOnly = HL7.ProcessEvent.IsCpiOnly();
-			if (isCpiOnly) return eModuleType.TimeLineEntity;
+			if (isCpiOnly) return eModuleType.CPI;
 
 			bool isDeficiency = HL7.ProcessEvent.IsDeficiency();
-			if (isDeficiency) return eModuleType.HealthInformationDeficiency;
+			if (isDeficiency) return eModuleType.DEF;
 
-			var institutionMapField = MapFieldList[MapFieldType.BCInstitution];
+			var institutionMapField = MapFieldList[MapFieldType.Institution];
 			if (institutionMapField == null)
 			{
-				InterchangeMessages.LogWarning($"Warning: No map field found for {MapFieldType.BCInstitution}.");
+				InterchangeMessages.LogWarning($"Warning: No map field found for {MapFieldType.Institution}.");
 				return eModuleType.None;
 			}
 
@@ -92,7 +92,7 @@ namespace LORLANIX.HL7.QueueWorker
 			
 			if (institutionData.Length == 0)
 			{
-				moduleType = eModuleType.HealthInformation;
+				moduleType = eModuleType.VHIST;
 			}
 			else
 			{
@@ -130,37 +130,37 @@ namespace LORLANIX.HL7.QueueWorker
 			// or not access exists.
 			switch (MapFieldList.ModuleID)
 			{
-				case eModuleID.Registration:
-				case eModuleID.PreRegistration:
-					MapFieldList.ModuleID = eModuleID.Registration;
-					MapField registrationDateField = MapFieldList[MapFieldType.RegistrationDate];
+				case eModuleID.CurrentDAD:
+				case eModuleID.CurrentCCR:
+					MapFieldList.ModuleID = eModuleID.CurrentDAD;
+					MapField registrationDateField = MapFieldList[MapFieldType.AdmissionDate];
 					if (registrationDateField == null ||
-					    (cCommonMethods.IsDate(registrationDateField.GetValue(HL7)) == false && CheckModuleAccess(eModuleID.PreRegistration)))
+					    (cCommonMethods.IsDate(registrationDateField.GetValue(HL7)) == false && CheckModuleAccess(eModuleID.CurrentCCR)))
 					{
-						MapFieldList.ModuleID = eModuleID.PreRegistration;
+						MapFieldList.ModuleID = eModuleID.CurrentCCR;
 					}
 					break;
-				case eModuleID.Appointment:
-				case eModuleID.AppointmentComments:
-				case eModuleID.AppointmentScheduling:
-				case eModuleID.AppointmentPreRegistration:
+				case eModuleID.CurrentNACRS3:
+				case eModuleID.CurrentNACRS1:
+				case eModuleID.CurrentNACRS2:
+				case eModuleID.CurrentNACRS0:
 					// The order of these checks sets the preference among appointment modules. If
 					// none is accessible, the incoming ModuleID is left unchanged.
-					if (CheckModuleAccess(eModuleID.Appointment))
+					if (CheckModuleAccess(eModuleID.CurrentNACRS3))
 					{
-						MapFieldList.ModuleID = eModuleID.Appointment;
+						MapFieldList.ModuleID = eModuleID.CurrentNACRS3;
 					}
-					else if (CheckModuleAccess(eModuleID.AppointmentScheduling))
+					else if (CheckModuleAccess(eModuleID.CurrentNACRS2))
 					{
-						MapFieldList.ModuleID = eModuleID.AppointmentScheduling;
+						MapFieldList.ModuleID = eModuleID.CurrentNACRS2;
 					}
-					else if (CheckModuleAccess(eModuleID.AppointmentComments))
+					else if (CheckModuleAccess(eModuleID.CurrentNACRS1))
 					{
-						MapFieldList.ModuleID = eModuleID.AppointmentComments;
+						MapFieldList.ModuleID = eModuleID.CurrentNACRS1;
 					}
-					else if (CheckModuleAccess(eModuleID.AppointmentPreRegistration))
+					else if (CheckModuleAccess(eModuleID.CurrentNACRS0))
 					{
-						MapFieldList.ModuleID = eModuleID.AppointmentPreRegistration;
+						MapFieldList.ModuleID = eModuleID.CurrentNACRS0;
 					}
 
 					break;
@@ -225,17 +225,17 @@ namespace LORLANIX.HL7.QueueWorker
 
 		internal void LogSuccess(eModuleType moduleType, eModuleID moduleID, long recordKey = 0)
 		{
-			InterchangeMessages.LogSuccess($"Processed [{moduleType}]: {HL7.ProcessEvent} on DataBase({Context.DatabaseName})", moduleID, recordKey);
+			InterchangeMessages.LogSuccess($"Processed [{moduleType}]: {HL7.ProcessEvent} on DataBase({Context.DatabaseName})", moduleID: moduleID, recordKey: recordKey);
 		}
 
 		internal void LogSuccess(string message, eModuleID moduleID)
 		{
-			InterchangeMessages.LogSuccess($"Processed [{message}]: {HL7.ProcessEvent} on DataBase({Context.DatabaseName})", moduleID);
+			InterchangeMessages.LogSuccess($"Processed [{message}]: {HL7.ProcessEvent} on DataBase({Context.DatabaseName})", moduleID: moduleID);
 		}
 
 		internal void LogSuccess(string message, eModuleID moduleID, HL7EventType eventType)
 		{
-			InterchangeMessages.LogSuccess($"Processed [{message}]: {eventType} on DataBase({Context.DatabaseName})", moduleID);
+			InterchangeMessages.LogSuccess($"Processed [{message}]: {eventType} on DataBase({Context.DatabaseName})", moduleID: moduleID);
 		}
 
 		internal void LogError(string message)
@@ -466,62 +466,62 @@ namespace LORLANIX.HL7.QueueWorker
 		private static Dictionary<MapFieldType, Dictionary<eModuleType, string>> mapFieldFieldKeyMap =
 			new Dictionary<MapFieldType, Dictionary<eModuleType, string>>
 			{
-				[MapFieldType.BCInstitution] = new Dictionary<eModuleType, string>
+				[MapFieldType.Institution] = new Dictionary<eModuleType, string>
 				{
-					[eModuleType.Registration] = "FK10014",
-					[eModuleType.Scheduling] = "FK20014",
-					[eModuleType.Appointment] = "FK30015",
-					[eModuleType.Education] = "FK400203",
-					[eModuleType.Immunization] = "FK100104",
-					[eModuleType.LabBlood] = "FK200140",
-					[eModuleType.Nutrition] = "FK300211",
-					[eModuleType.HealthInformation] = null,
+					[eModuleType.DAD] = "FK10014",
+					[eModuleType.SDS] = "FK20014",
+					[eModuleType.NACRS] = "FK30015",
+					[eModuleType.ZENVAFEN] = "FK400203",
+					[eModuleType.VALREFEN] = "FK100104",
+					[eModuleType.CCRS] = "FK200140",
+					[eModuleType.MHRS] = "FK300211",
+					[eModuleType.VHIST] = null,
 				},
 
 				[MapFieldType.ChartNumber] = new Dictionary<eModuleType, string>
 				{
-					[eModuleType.Registration] = "FK10020",
-					[eModuleType.Scheduling] = "FK20020",
-					[eModuleType.Appointment] = "FK30022",
-					[eModuleType.Education] = "FK400020",
-					[eModuleType.Immunization] = "FK100107",
-					[eModuleType.LabBlood] = "FK200211",
-					[eModuleType.Nutrition] = "FK300103",
-					[eModuleType.HealthInformation] = "FK2050106",
+					[eModuleType.DAD] = "FK10020",
+					[eModuleType.SDS] = "FK20020",
+					[eModuleType.NACRS] = "FK30022",
+					[eModuleType.ZENVAFEN] = "FK400020",
+					[eModuleType.VALREFEN] = "FK100107",
+					[eModuleType.CCRS] = "FK200211",
+					[eModuleType.MHRS] = "FK300103",
+					[eModuleType.VHIST] = "FK2050106",
 				},
 
 				[MapFieldType.AdmissionDate] = new Dictionary<eModuleType, string>
 				{
-					[eModuleType.Registration] = "FK10302",
-					[eModuleType.Scheduling] = "FK20302",
-					[eModuleType.Appointment] = "FK30210",
-					[eModuleType.Education] = "FK400202",
-					[eModuleType.Immunization] = "FK100908",
-					[eModuleType.LabBlood] = "FK200302",
-					[eModuleType.Nutrition] = "FK300401",
-					[eModuleType.HealthInformation] = "FK2050205",
+					[eModuleType.DAD] = "FK10302",
+					[eModuleType.SDS] = "FK20302",
+					[eModuleType.NACRS] = "FK30210",
+					[eModuleType.ZENVAFEN] = "FK400202",
+					[eModuleType.VALREFEN] = "FK100908",
+					[eModuleType.CCRS] = "FK200302",
+					[eModuleType.MHRS] = "FK300401",
+					[eModuleType.VHIST] = "FK2050205",
 				},
 				[MapFieldType.AdmissionTime] = new Dictionary<eModuleType, string>
 				{
-					[eModuleType.Registration] = "FK10303",
-					[eModuleType.Scheduling] = "FK20303",
-					[eModuleType.Appointment] = "FK30211",
-					[eModuleType.Education] = null,
-					[eModuleType.Immunization] = null,
-					[eModuleType.LabBlood] = null,
-					[eModuleType.Nutrition] = null,
-					[eModuleType.HealthInformation] = "FK2050206",
+					[eModuleType.DAD] = "FK10303",
+					[eModuleType.SDS] = "FK20303",
+					[eModuleType.NACRS] = "FK30211",
+					[eModuleType.ZENVAFEN] = null,
+					[eModuleType.VALREFEN] = null,
+					[eModuleType.CCRS] = null,
+					[eModuleType.MHRS] = null,
+					[eModuleType.VHIST] = "FK2050206",
 				},
-				[MapFieldType.AhlEncounterNumber] = new Dictionary<eModuleType, string>
+				[MapFieldType.EncounterNumber] = new Dictionary<eModuleType, string>
 				{
-					[eModuleType.Registration] = "FK10507",
-					[eModuleType.Scheduling] = "FK20507",
-					[eModuleType.Appointment] = "FK30403",
-					[eModuleType.Education] = null,
-					[eModuleType.Immunization] = "FK100114",
-					[eModuleType.LabBlood] = "FK200159",
-					[eModuleType.Nutrition] = "FK300122",
-					[eModuleType.HealthInformation] = "FK2050402",
+					[eModuleType.DAD] = "FK10507",
+					[eModuleType.SDS] = "FK20507",
+					[eModuleType.NACRS] = "FK30403",
+					[eModuleType.ZENVAFEN] = null,
+					[eModuleType.VALREFEN] = "FK100114",
+					[eModuleType.CCRS] = "FK200159",
+					[eModuleType.MHRS] = "FK300122",
+					[eModuleType.VHIST] = "FK2050402",
 				},
 			};
 
@@ -553,7 +553,7 @@ namespace LORLANIX.HL7.QueueWorker
 		private static void IncludeInstitutionSearchField(IWinRecsSearchQuery query, IWinRecsRecord record,
 			MapFields mapFieldList, IHL7ProcessingState hl7)
 		{
-			IncludeSearchField(query, record, mapFieldList, hl7, MapFieldType.BCInstitution);
+			IncludeSearchField(query, record, mapFieldList, hl7, MapFieldType.Institution);
 		}
 
 		private static void IncludeChartNumberSearchField(IWinRecsSearchQuery query, IWinRecsRecord record,
@@ -577,7 +577,7 @@ namespace LORLANIX.HL7.QueueWorker
 		private static void IncludeEncounterNumberSearchField(IWinRecsSearchQuery query, IWinRecsRecord record,
 			MapFields mapFieldList, IHL7ProcessingState hl7)
 		{
-			IncludeSearchField(query, record, mapFieldList, hl7, MapFieldType.AhlEncounterNumber);
+			IncludeSearchField(query, record, mapFieldList, hl7, MapFieldType.EncounterNumber);
 		}
 
 		private static void IncludeSearchField(IWinRecsSearchQuery query, IWinRecsRecord record,
@@ -621,7 +621,7 @@ namespace LORLANIX.HL7.QueueWorker
 				return false;
 			}
 
-			MapField institutionMapField = mapFieldList[MapFieldType.BCInstitution];
+			MapField institutionMapField = mapFieldList[MapFieldType.Institution];
 			if (institutionMapField == null ||
 			    (institutionMapField.Source.Segment != "ZNA" && institutionMapField.Source.HL7FieldID != 1 && institutionMapField.Source.RecodeId != 19))
 			{
@@ -644,7 +644,7 @@ namespace LORLANIX.HL7.QueueWorker
 			}
 
 			string visitNumber = "";
-			MapField encounterField = mapFieldList[MapFieldType.AhlEncounterNumber];
+			MapField encounterField = mapFieldList[MapFieldType.EncounterNumber];
 			if (encounterField != null)
 			{
 				visitNumber = encounterField.GetValue(hl7);

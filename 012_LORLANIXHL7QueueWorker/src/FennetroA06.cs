@@ -23,18 +23,18 @@ namespace LORLANIX.HL7.QueueWorker
         {
             switch (eventProcessor.GetModuleType())
             {
-                case eModuleType.Static:
-                    return eModuleID.Static;
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
 
-                case eModuleType.Visit:
-                case eModuleType.Episode:
+                case eModuleType.SDS:
+                case eModuleType.NACRS:
                     var transmission = Transaction?.Transmission;
                     eventProcessor.LogErrorWrongModuleType("Change outpatient to inpatient for Acute only " + (transmission == null ? null : ErrorMessageManager.KeyFieldDetails(transmission, Layout.VisitLayout)));
-                    return eModuleID.Unknown;
+                    return eModuleID.None;
 
                 default:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                    return eModuleID.Unknown;
+                    return eModuleID.None;
             }
 
         }
@@ -65,7 +65,7 @@ namespace LORLANIX.HL7.QueueWorker
             string visitNumber = eventProcessor.MapFieldList[MapFieldType.VisitNumber]?.GetValue(eventProcessor.HL7);
             
             // abstraction: record number
-            string accountNumber = eventProcessor.MapFieldList[MapFieldType.AccountNumber].GetValue(eventProcessor.HL7);
+            string accountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7);
             
             // avoid duplicate day-level events matched to the same clinical episode due to a reused visit number
             string patHPN = eventProcessor.MapFieldList[MapFieldType.HealthCardNumber].GetValue(eventProcessor.HL7);
@@ -78,7 +78,7 @@ namespace LORLANIX.HL7.QueueWorker
 
             // The lookup is narrowed to the Day module and the health card number, so a reused
             // visit number does not match another patient's day event.
-            ModuleRecordId moduleRecordId = eventProcessor.Context.GetSourceAbstract(visitNumber, accountNumber, patHPN, (int)eModuleID.Day);
+            ModuleRecordId moduleRecordId = eventProcessor.Context.GetSourceAbstract(visitNumber, accountNumber, patHPN, (int)eModuleID.CurrentSDS);
             if (moduleRecordId == ModuleRecordId.Empty)
             {
                 return true; // exit silently
@@ -105,7 +105,7 @@ namespace LORLANIX.HL7.QueueWorker
         /// </summary>
         private bool ProcessSource_Abstract(long recordKey, IWinRecsRecord record)
         {
-            if (record.ModuleType == eModuleType.Static)
+            if (record.ModuleType == eModuleType.DAD)
             {
                 return true; // exit silently
             }
@@ -133,27 +133,27 @@ namespace LORLANIX.HL7.QueueWorker
             }
             else
             {
-                if (record.ModuleId == eModuleID.Visit)
+                if (record.ModuleId == eModuleID.CurrentSDS)
                 {
                     string admitDate = record.GetSystemValue("FK20302");
                     string dischargeDate = record.GetSystemValue("FK20402");
-                    string admitDateInMessage = eventProcessor.MapFieldList[MapFieldType.AdmitDate].GetValue(eventProcessor.HL7);
+                    string admitDateInMessage = eventProcessor.MapFieldList[MapFieldType.AdmissionDate].GetValue(eventProcessor.HL7);
 
                     // With Recode2, the record is purged only when the stored and message admit
                     // dates are the same string. Save and audit are then skipped.
-                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode2) && (admitDate == admitDateInMessage))
+                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.PurgeRecord) && (admitDate == admitDateInMessage))
                     {
                         eventProcessor.Api.PurgeRecord(record);
                         return true; // exit silently
                     }
 
-                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode3) && !cCommonMethods.IsDate(dischargeDate))
+                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.A06_EditAbstract) && !cCommonMethods.IsDate(dischargeDate))
                     {
                         record.Edit();
                         record.SetSystemValue("FK20402", 1, admitDate); // discharge date takes the admit date
                     }
                 }
-                else if (record.ModuleType == eModuleType.Episode)
+                else if (record.ModuleType == eModuleType.NACRS)
                 {
                     // Unlike the base variant, this branch always edits the record and writes
                     // message values, and it skips the verifier before saving.
@@ -171,7 +171,7 @@ namespace LORLANIX.HL7.QueueWorker
                     string expectedAdmissionDate = record.GetSystemValue("FK30305");
 
                     // Expected date is in the field mapped to admission date in pas, so have to work out whether event applies to this day level
-                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode3) && !cCommonMethods.IsDate(expectedAdmissionDate))
+                    if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.A06_EditAbstract) && !cCommonMethods.IsDate(expectedAdmissionDate))
                     {
                         // The date and time come from the same component, as yyyymmddhhmm. This
                         // step is only applied with Recode3 and when no valid date is stored.

@@ -21,13 +21,13 @@ namespace LORLANIX.HL7.QueueWorker
             {
                 get
                 {
-                    return HL7EventType._Invalid;
+                    return HL7EventType.None;
                 }
             }
 
             public override eModuleID GetModuleID(EventProcessor eventProcessor)
             {
-                return eModuleID._Invalid;
+                return eModuleID.None;
             }
 
 
@@ -84,6 +84,15 @@ namespace LORLANIX.HL7.QueueWorker
         }
 
         protected abstract void OnProcessEvent(EventProcessor eventProcessor);
+
+        /// <summary>
+        /// SCU change (recode ModifySCU) of the A02 handlers: the special-care-unit step of the DAD HL7 post-fill, which
+        /// discharges the open unit with the message's SCU discharge values and admits the message's unit in a new occurrence.
+        /// </summary>
+        protected void ModifyScu(LORLANIX.ClientInterfaces.Plugin.IWinRecsRecord record, int occurrence = 0)
+        {
+            new LORLANIX.ClientInterfaces.LayoutPostFill.cLayoutPostFillLanralix_DAD_HL7().Execute(Layout.VisitLayout, record, Transaction.Transmission);
+        }
 
     }
 

@@ -22,25 +22,25 @@ namespace LORLANIX.HL7.QueueWorker
     {
         private EventProcessor _eventProcessor;
 
-        public override HL7EventType EventType => HL7EventType.PatientTransfer_A02;
+        public override HL7EventType EventType => HL7EventType.A02;
 
         public override eModuleID GetModuleID(EventProcessor eventProcessor)
         {
             switch (eventProcessor.GetModuleType())
             {
-                case eModuleType.Acute:
-                    return eModuleID.Acute;
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
 
-                case eModuleType.Psych:
-                case eModuleType.ED:
+                case eModuleType.SDS:
+                case eModuleType.NACRS:
                     // Psych and ED records are rejected; Layout may be null here, so key details
                     // are read only when a layout exists.
                     eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only " + (Layout == null ? "[No Layout was loaded for this event] " : Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout)));
-                    return eModuleID.Null;
+                    return eModuleID.None;
 
                 default:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                    return eModuleID.Null;
+                    return eModuleID.None;
             }
         }
 
@@ -52,7 +52,7 @@ namespace LORLANIX.HL7.QueueWorker
 
             _eventProcessor.CheckModuleID();
 
-            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.Acute)
+            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.CurrentDAD)
             {
                 _eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only " + Transaction?.Transmission?.KeyFieldDetails(Layout.VisitLayout));
                 return;
@@ -93,7 +93,7 @@ namespace LORLANIX.HL7.QueueWorker
             EditModule(record);
 
             // Get the next available occurrence
-            int occ = GetNextOccurrence(record, MapFieldType.AdmissionFacilityID, "FK10902", "FK10906");
+            int occ = GetNextOccurrence(record, MapFieldType.ServiceNurseArea, "FK10902", "FK10906");
 
             RunPatientTransfer(record, occ);
             RunScuTransfers(record, occ);
@@ -159,55 +159,55 @@ namespace LORLANIX.HL7.QueueWorker
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.AdmissionFacilityID,
+                    MapFieldType.ServiceNurseArea,
                     "FK10906");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionAssignedLOCATION,
+                    MapFieldType.ServiceNurseUnits,
                     "FK10907");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.HospitalService,
+                    MapFieldType.PatientService,
                     "FK10903");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionAssignedROOM,
+                    MapFieldType.TransferOutDate,
                     "FK10908");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionAssignedBED,
+                    MapFieldType.TransferOutTime,
                     "FK10909");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionDate,
+                    MapFieldType.TransferInDate,
                     "FK10910");
 
                 UpdateFieldValue(
                     record,
                     occurrence,
-                    MapFieldType.PtLocationAdmissionTime,
+                    MapFieldType.TransferInTime,
                     "FK10911");
                 
                 // Write the date/time back to the previous occurrence if it was empty
                 string transferDateString = record.GetSystemValue("FK10910", occurrence - 1);
                 // The date back-fill reads the value mapped as the assigned room and writes it
                 // only when it parses as a date and the previous value does not.
-                var transferDateMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedROOM);
+                var transferDateMessageString = GetMessageItemValue(MapFieldType.TransferOutDate);
                 if (occurrence > 1 && cCommonMethods.IsDate(transferDateString) == false && cCommonMethods.IsDate(transferDateMessageString))
                     record.SetSystemValue("FK10910", occurrence - 1, transferDateMessageString);
 
                 string transferTimeString = record.GetSystemValue("FK10911", occurrence - 1);
-                var transferTimeMessageString = GetMessageItemValue(MapFieldType.PtLocationAdmissionAssignedBED);
+                var transferTimeMessageString = GetMessageItemValue(MapFieldType.TransferOutTime);
                 if (occurrence > 1 && cCommonMethods.IsDate(transferTimeString) == false && cCommonMethods.IsDate(transferTimeMessageString))
                     record.SetSystemValue("FK10911", occurrence - 1, transferTimeMessageString);
             }
@@ -218,7 +218,7 @@ namespace LORLANIX.HL7.QueueWorker
             if( record.IsSavedByUser )
                 return;
 
-            if (_eventProcessor.HL7.EventRecode == HL7EventRecodeType.ScuChange_SCU)
+            if (_eventProcessor.HL7.EventRecode == HL7EventRecodeType.ModifySCU)
                 ModifyScu(record, occurrence);
         }
 

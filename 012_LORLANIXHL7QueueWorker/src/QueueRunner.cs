@@ -56,7 +56,7 @@ namespace LORLANIX.HL7.QueueWorker
 
       public void Start()
       {
-         Log.Trace("QueueRunner started.", TraceOption.Component, 1);
+         Log.Trace("QueueRunner started.");
          IsStopped = false;
          _timer.Start();
       }
@@ -65,7 +65,7 @@ namespace LORLANIX.HL7.QueueWorker
       {
          _timer.Stop();
          IsStopped = true;
-         Log.Trace("QueueRunner stopped.", TraceOption.Component, 1);
+         Log.Trace("QueueRunner stopped.");
       }
 
       #endregion
@@ -74,11 +74,11 @@ namespace LORLANIX.HL7.QueueWorker
       {
          try
          {
-            Log.Trace("ElapsedEventArgs=" + e.SignalTime.ToLongTimeString(), TraceOption.Component, 1);
+            Log.Trace("ElapsedEventArgs=" + e.SignalTime.ToLongTimeString());
 
             if (IsStopped)
             {
-               Log.Trace("Queue is stopped; exiting", TraceOption.Component, 1);
+               Log.Trace("Queue is stopped; exiting");
                return;
             }
 
@@ -142,17 +142,17 @@ namespace LORLANIX.HL7.QueueWorker
       {
          if (!IsInitialized())
          {
-            Log.Trace("IsInitialized() == false: first attempt.", TraceOption.Component, 1);
+            Log.Trace("IsInitialized() == false: first attempt.");
             Initialize();
          }
 
          if (!IsInitialized())
          {
-            Log.Trace("IsInitialized() == false: second attempt.", TraceOption.Component, 1);
+            Log.Trace("IsInitialized() == false: second attempt.");
             return false;
          }
 
-         Log.Trace("IsInitialized() == true", TraceOption.Component, 1);
+         Log.Trace("IsInitialized() == true");
 
          return true;
       }

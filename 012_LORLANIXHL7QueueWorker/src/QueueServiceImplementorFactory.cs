@@ -21,7 +21,7 @@ namespace LORLANIX.HL7.QueueWorker
       public override IWorkerInitializer CreateInitializer(ILogger log)
       {
          return new QueueInitializer(
-            dataSource: LORLANIX.ClassInterfaces.eDataSource.SQL_SERVER,
+            dataSource: LORLANIX.ClassInterfaces.eDataSource.MSSQL,
             serverName: server,
             databaseName: database,
             log: log

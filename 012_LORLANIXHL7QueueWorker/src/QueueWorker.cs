@@ -68,7 +68,7 @@ namespace LORLANIX.HL7.QueueWorker
             return;
          }
 
-         _log.Trace($"MessageText={queueMessage}", TraceOption.Component, 1);
+         _log.Trace($"MessageText={queueMessage}");
          //***** Refresh Caches *****
 
          _api.RefreshCaches();

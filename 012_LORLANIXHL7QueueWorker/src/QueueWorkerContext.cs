@@ -204,13 +204,13 @@ namespace LORLANIX.HL7.QueueWorker
         public void ProcessMergeEncounterNumberA35(string recordKeys, string encounterNumber)
         {
             string command = ProcessMergeEncounterNumberA35Query(recordKeys, encounterNumber);
-            DB.ExecuteStatement(new DataAccess.cCommand(eCommandType.Execute, command, ""));
+            DB.ExecuteStatement(new DataAccess.cCommand(eCommandType.TextStatement, command, ""));
         }
 
         public void ProcessMergeEncounterNumberA36(string hospital, string chartNumber, string targetEncounter, string sourceEncounter)
         {
             string command = ProcessMergeEncounterNumberA36Query(hospital, chartNumber, targetEncounter, sourceEncounter);
-            DB.ExecuteStatement(new DataAccess.cCommand(eCommandType.Execute, command, ""));
+            DB.ExecuteStatement(new DataAccess.cCommand(eCommandType.TextStatement, command, ""));
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace LORLANIX.HL7.QueueWorker
         public void InsertInterchangeAudit(IWinRecsApi api, long batchID, long recordKey)
         {
             // Runs synchronously with no counter, using UnknownEvent as the event type.
-            api.AuditInterface(synchronous: true, noCounter: true, batchID, recordKey, HL7EventType.UnknownEvent);
+            api.AuditInterface(isHL7: true, isIncoming: true, batchID, recordKey, HL7EventType.None);
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace LORLANIX.HL7.QueueWorker
 
         private DataSet GetDataSet(string query)
         {
-            var command = new DataAccess.cCommand(eCommandType.ExecuteQuery, query, "");
+            var command = new DataAccess.cCommand(eCommandType.TextAdHocQuery, query, "");
 
             return GetDataSet(command);
         }
@@ -584,7 +584,7 @@ and EncounterNumber = {cCommonMethods.FormatVarchar(sourceEncounter)}
 
         private static ICommand ProcessMergeHL7AuditPatientIDCommand(long sourceID, long targetID)
         {
-            var command = new DataAccess.cCommand(eCommandType.ExecuteWithParameters,
+            var command = new DataAccess.cCommand(eCommandType.ParameterizedQuery,
                 @"
 update HL7_Audit
 set PatientID = @TargetID
@@ -643,7 +643,7 @@ where PatientID = @SourceID;
                 // 10 IDs are returned.
                 query.AppendLine("and  em.ValidateCode <> 'C'");
 
-                return new DataAccess.cCommand(eCommandType.Execute, query.ToString(), "");
+                return new DataAccess.cCommand(eCommandType.TextAdHocQuery, query.ToString(), "");
             }
         }
 
@@ -656,7 +656,7 @@ where PatientID = @SourceID;
 
             private static ICommand DeleteCommand(int weeks)
             {
-                var command = new DataAccess.cCommand(eCommandType.ExecuteWithParameters, "delete HL7_Audit where ProcessedTime < DATEADD(wk, @weeks, getdate());", "");
+                var command = new DataAccess.cCommand(eCommandType.ParameterizedQuery, "delete HL7_Audit where ProcessedTime < DATEADD(wk, @weeks, getdate());", "");
                 // DATEADD needs a negative count to go back in time. With weeks = 52 the parameter
                 // is -52, and rows processed more than 52 weeks before now are deleted.
                 command.Parameters.Include(new DataAccess.cParameter("@weeks", DbType.Int32, 0, (weeks * -1)));
@@ -731,7 +731,7 @@ values (@QueueID, @ListenDate, @MessageText, getdate(), @HL7Event, @ProcessEvent
                 string dischargeTime = string.Empty;
                 string encounterNumber = string.Empty;
 
-                var result = new DataAccess.cCommand(eCommandType.ExecuteWithParameters, insertAuditQuery, "");
+                var result = new DataAccess.cCommand(eCommandType.ParameterizedQuery, insertAuditQuery, "");
                 result.Parameters.Include(new DataAccess.cParameter("@QueueID", DbType.Int64, 0, id));
                 result.Parameters.Include(new DataAccess.cParameter("@ListenDate", DbType.DateTime, 0, listenDate));
                 result.Parameters.Include(new DataAccess.cParameter("@MessageText", DbType.String, -1, messageText));
@@ -785,7 +785,7 @@ values (@QueueID, @ListenDate, @MessageText, getdate(), @HL7Event, @ProcessEvent
                 string dischargeTime = hl7 != null ? fields.DischargeTime(hl7) : null;
                 string encounterNumber = hl7 != null ? fields.EncounterNumber(hl7) : null;
 
-                var result = new DataAccess.cCommand(eCommandType.ExecuteWithParameters, insertAuditQuery, "");
+                var result = new DataAccess.cCommand(eCommandType.ParameterizedQuery, insertAuditQuery, "");
                 result.Parameters.Include(new DataAccess.cParameter("@QueueID", DbType.Int64, 0, id));
                 result.Parameters.Include(new DataAccess.cParameter("@ListenDate", DbType.DateTime, 0, listenDate));
                 result.Parameters.Include(new DataAccess.cParameter("@MessageText", DbType.String, -1, messageText));
@@ -815,12 +815,12 @@ values (@QueueID, @ListenDate, @MessageText, getdate(), @HL7Event, @ProcessEvent
             {
                 // UnknownEvent and a missing event are both stored as an empty string. Any other
                 // value is stored as its enum name, within the 10-character parameter.
-                return (@event.HasValue && @event != HL7EventType.UnknownEvent) ? $"{@event}" : "";
+                return (@event.HasValue && @event != HL7EventType.None) ? $"{@event}" : "";
             }
 
             private static ICommand DeleteQueueCommand(QueueMessage queueMessage)
             {
-                var command = new DataAccess.cCommand(eCommandType.ExecuteWithParameters, deleteQueueQuery, "");
+                var command = new DataAccess.cCommand(eCommandType.ParameterizedQuery, deleteQueueQuery, "");
                 command.Parameters.Include(new DataAccess.cParameter("@RecordID", DbType.Int64, 0, queueMessage.Id));
                 return command;
             }

@@ -9,7 +9,7 @@ using LORLANIX.Common;
 using LORLANIX.HL7.BIConvertor;
 using LORLANIX.Tools;
 
-using HL7EventType = LORLANIX.ClassInterfaces.HL7EventType;
+using HL7EventType = LORLANIX.HL7.HL7EventType;
 
 namespace LORLANIX.HL7.QueueWorker
 {
@@ -32,7 +32,7 @@ namespace LORLANIX.HL7.QueueWorker
          eModuleType moduleType = eventProcessor.GetModuleType();
 
          //there is only chart module
-         if (moduleType == eModuleType.Chart)
+         if (moduleType == eModuleType.DEF)
          {
             return eModuleID.ChartDeficiency;
          }
@@ -101,9 +101,9 @@ namespace LORLANIX.HL7.QueueWorker
          }
 
          //update the occurrence using the ClosuresyncNumber....
-         if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.END_OF_DEFICIENCY)
+         if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.CompleteDEF)
          {
-            int matchingOccurrence = GetGetMatchOccurrence(record, MapFieldType.DEF_RESOLUTION_DATE, "FK2070403", "FK2070408");
+            int matchingOccurrence = GetGetMatchOccurrence(record, MapFieldType.DeficiencyCode, "FK2070403", "FK2070408");
             if (matchingOccurrence > 0)
             {
                // The record has to be in edit mode before any of the SetSystemValue calls below.

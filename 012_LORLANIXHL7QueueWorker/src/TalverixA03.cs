@@ -16,6 +16,6 @@ namespace LORLANIX.HL7.QueueWorker
     /// </summary>
     class TalverixA03 : TalverixA01, IA03
     {
-        public override HL7EventType EventType => HL7EventType.PatientDischarge_A03;
+        public override HL7EventType EventType => HL7EventType.A03;
     }
 }

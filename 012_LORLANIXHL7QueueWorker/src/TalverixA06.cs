@@ -19,12 +19,12 @@ internal class TalverixA06 : HL7Event, IA06
         // Every module type other than Static is logged as unknown, including Visit and Episode.
         switch (eventProcessor.GetModuleType())
         {
-            case eModuleType.Static:
-                return eModuleID.Account;
+            case eModuleType.DAD:
+                return eModuleID.CurrentDAD;
 
             default:
                 eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                return eModuleID.Unknown;
+                return eModuleID.None;
         }
     }
 
@@ -52,7 +52,7 @@ internal class TalverixA06 : HL7Event, IA06
         var visitNumber = eventProcessor.MapFieldList[MapFieldType.VisitNumber]?.GetValue(eventProcessor.HL7);
 
         // abstraction: record number
-        var accountNumber = eventProcessor.MapFieldList[MapFieldType.AccountNumber].GetValue(eventProcessor.HL7);
+        var accountNumber = eventProcessor.MapFieldList[MapFieldType.EncounterNumber].GetValue(eventProcessor.HL7);
         var moduleRecordId = eventProcessor.Context.GetSourceAbstract(visitNumber, accountNumber);
         if (moduleRecordId == ModuleRecordId.Empty)
         {
@@ -81,7 +81,7 @@ internal class TalverixA06 : HL7Event, IA06
     /// </summary>
     private bool ProcessSource_Abstract(long recordKey, IWinRecsRecord record)
     {
-        if (record.ModuleType == eModuleType.Static)
+        if (record.ModuleType == eModuleType.DAD)
         {
             return true; // exit silently
         }
@@ -109,32 +109,32 @@ internal class TalverixA06 : HL7Event, IA06
         }
         else
         {
-            if (record.ModuleId == eModuleID.Visit)
+            if (record.ModuleId == eModuleID.CurrentSDS)
             {
                 string admitDate = record.GetSystemValue("FK20302");
                 string dischargeDate = record.GetSystemValue("FK20402");
-                string admitDateInMessage = eventProcessor.MapFieldList[MapFieldType.AdmitDate].GetValue(eventProcessor.HL7);
+                string admitDateInMessage = eventProcessor.MapFieldList[MapFieldType.AdmissionDate].GetValue(eventProcessor.HL7);
 
                 // With Recode2 and matching admit date strings, the record is purged, and save and
                 // audit are skipped.
-                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode2 && admitDate == admitDateInMessage)
+                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.PurgeRecord && admitDate == admitDateInMessage)
                 {
                     eventProcessor.Api.PurgeRecord(record);
                     return true; // exit silently
                 }
 
-                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode3 && !cCommonMethods.IsDate(dischargeDate))
+                if (eventProcessor.HL7.EventRecode == HL7EventRecodeType.A06_EditAbstract && !cCommonMethods.IsDate(dischargeDate))
                 {
                     record.Edit();
                     record.SetSystemValue("FK20402", 1, admitDate); // discharge date takes the admit date
                 }
             }
 
-            else if (record.ModuleType == eModuleType.Episode)
+            else if (record.ModuleType == eModuleType.NACRS)
             {
                 string dischargeDate = record.GetSystemValue("FK30305");
 
-                if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.Recode3) && !cCommonMethods.IsDate(dischargeDate))
+                if ((eventProcessor.HL7.EventRecode == HL7EventRecodeType.A06_EditAbstract) && !cCommonMethods.IsDate(dischargeDate))
                 {
                     // This value is copied as stored, without any date check.
                     string expectedDischargeDate = record.GetSystemValue("FK30210");

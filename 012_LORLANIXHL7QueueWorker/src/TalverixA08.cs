@@ -1,8 +1,6 @@
-using LORLANIX.HL7.Parser.Framework.Enums;
 
 namespace LORLANIX.HL7.QueueWorker
 {
-    using Services.Common.DataAccess;
 
     /// <summary>
     /// Handles A08 by reusing TalverixA01 processing unchanged.

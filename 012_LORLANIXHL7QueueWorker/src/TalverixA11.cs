@@ -1,14 +1,10 @@
 using CSharpFunctionalExtensions;
-using LORLANIX.HL7.Parser.Framework.Enums;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.ClientInterfaces;
 using LORLANIX.ClientInterfaces.Plugin;
-using LORLANIX.DynamicLoad.Framework;
-using LORLANIX.HL7.QueueWorker.Framework;
 
 namespace LORLANIX.HL7.QueueWorker
 {
-    using Services.Common.DataAccess;
 
     /// <summary>
     /// Handles A11 by purging the matching record, which is always held in the Registry module.
@@ -23,10 +19,10 @@ namespace LORLANIX.HL7.QueueWorker
             switch (eventProcessor.GetModuleType())
             {
                 // if REGI, module is inpatient but these are stored in the registration module
-                case eModuleType.Inpatient:
-                case eModuleType.Acute:
-                case eModuleType.Registration:
-                    return eModuleID.Registry;
+                case eModuleType.DAD:
+                case eModuleType.VHIST:
+                case eModuleType.CPI:
+                    return eModuleID.CentralPatientIndex;
                 default:
                     eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
                     return 0;

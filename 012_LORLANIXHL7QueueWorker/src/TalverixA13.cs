@@ -16,19 +16,19 @@ internal class TalverixA13 : HL7Event, IA13
     {
         switch (eventProcessor.GetModuleType())
         {
-            case eModuleType.Undefined:
+            case eModuleType.None:
                 eventProcessor.LogErrorUnknownModuleType(eventProcessor.GetModuleType());
-                return eModuleID.Undefined;
+                return eModuleID.None;
 
-            case eModuleType.Visit:
+            case eModuleType.DAD:
 
-            case eModuleType.MentalHealth:
+            case eModuleType.NACRS:
 
-            case eModuleType.VisitSupplement:
-                return eModuleID.VisitSupplement;
+            case eModuleType.VHIST:
+                return eModuleID.VisitHistory;
 
             default:
-                return eModuleID.Undefined;
+                return eModuleID.None;
         }
     }
 
@@ -39,9 +39,9 @@ internal class TalverixA13 : HL7Event, IA13
         var record = eventProcessor.GetRecord(eventProcessor.MapFieldList.ModuleID);
         var visitKey = eventProcessor.GetVisitRecordKey(record, Layout.VisitLayout, Transaction.Transmission, EventType);
         // The ESAP retry is kept as in A13, although GetModuleID here never returns ESAProutine.
-        if (visitKey == 0L && eventProcessor.MapFieldList.ModuleID == eModuleID.ESAProutine)
+        if (visitKey == 0L && eventProcessor.MapFieldList.ModuleID == eModuleID.CurrentMHRSA)
         {
-            record = eventProcessor.GetRecord(eModuleID.ESAPmental);
+            record = eventProcessor.GetRecord(eModuleID.CurrentMHRSC);
             visitKey = eventProcessor.GetVisitRecordKey(record, Layout.VisitLayout, Transaction.Transmission, EventType);
         }
 
@@ -89,18 +89,18 @@ internal class TalverixA13 : HL7Event, IA13
             {
                 // Same precedence as in A13: (no purged-visit access AND Visit) OR (Reset AND not
                 // Visit) leads to a purge.
-                if (!eventProcessor.CheckModuleAccess(eModuleID.VisitPurged) &&
-                    record.ModuleType == eModuleType.Visit
-                    || eventProcessor.HL7.EventRecode == HL7EventRecodeType.Reset
-                    && (record.ModuleType != eModuleType.Visit ||
-                        record.ModuleType == eModuleType.Emergency ||
-                        record.ModuleType == eModuleType.MentalHealth))
+                if (!eventProcessor.CheckModuleAccess(eModuleID.CurrentDAD) &&
+                    record.ModuleType == eModuleType.DAD
+                    || eventProcessor.HL7.EventRecode == HL7EventRecodeType.PurgeRecord
+                    && (record.ModuleType != eModuleType.DAD ||
+                        record.ModuleType == eModuleType.SDS ||
+                        record.ModuleType == eModuleType.NACRS))
                     eventProcessor.Api.PurgeRecord(record);
-                else if (record.ModuleType == eModuleType.Admission ||
-                         record.ModuleType == eModuleType.Observation ||
-                         record.ModuleType == eModuleType.ESAP && record.ModuleId == eModuleID.ESAProutine)
+                else if (record.ModuleType == eModuleType.VALREFEN ||
+                         record.ModuleType == eModuleType.CCRS ||
+                         record.ModuleType == eModuleType.MHRS && record.ModuleId == eModuleID.CurrentMHRSA)
                     eventProcessor.Api.PurgeRecord(record);
-                else if (record.ModuleType == eModuleType.ESAP && record.ModuleId == eModuleID.ESAPmental)
+                else if (record.ModuleType == eModuleType.MHRS && record.ModuleId == eModuleID.CurrentMHRSC)
                 {
                     // Errors from the assessment type change are logged but do not stop the
                     // success log and audit.
@@ -147,28 +147,28 @@ internal class TalverixA13 : HL7Event, IA13
     {
         switch (record.ModuleType)
         {
-            case eModuleType.Visit:
+            case eModuleType.DAD:
                 record.SetInputValue("FK10402", 1, "");
                 record.SetInputValue("FK10403", 1, "");
                 record.SetInputValue("FK10405", 1, "");
                 record.SetInputValue("FK10407", 1, "");
                 break;
 
-            case eModuleType.Emergency:
+            case eModuleType.SDS:
                 record.SetInputValue("FK20402", 1, "");
                 record.SetInputValue("FK20403", 1, "");
                 record.SetInputValue("FK20405", 1, "");
                 record.SetInputValue("FK20407", 1, "");
                 break;
 
-            case eModuleType.MentalHealth:
+            case eModuleType.NACRS:
                 record.SetInputValue("FK30305", 1, "");
                 record.SetInputValue("FK30306", 1, "");
                 record.SetInputValue("FK30409", 1, "");
                 record.SetInputValue("FK30419", 1, "");
                 break;
 
-            case eModuleType.VisitSupplement:
+            case eModuleType.VHIST:
                 record.SetInputValue("FK2050207", 1, "");
                 record.SetInputValue("FK2050208", 1, "");
                 break;

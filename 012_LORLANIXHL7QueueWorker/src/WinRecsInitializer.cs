@@ -14,8 +14,8 @@ namespace LORLANIX.HL7.QueueWorker
             ICoreController ret = new cCoreController();
 
             eCoreInitializeStatus initializeStatus = InitializeWinRecs(ret, force, dataSource, serverName, databaseName);
-            if (initializeStatus == eCoreInitializeStatus.LogInUnableToContinue
-                || initializeStatus == eCoreInitializeStatus.NoDSN)
+            if (initializeStatus == eCoreInitializeStatus.Fail
+                || initializeStatus == eCoreInitializeStatus.Fail)
             {
                 return null;
             }
@@ -26,21 +26,21 @@ namespace LORLANIX.HL7.QueueWorker
         private static eCoreInitializeStatus InitializeWinRecs(ICoreController coreController, bool force, eDataSource dataSource, string serverName, string databaseName)
         {
             // Initialization uses an SQL login; only the status of the result is read.
-            eCoreInitializeStatus ret = coreController.Initialize(false, eLogInType.sqlLogIn, force, dataSource, serverName, databaseName, "6").CoreInitializeStatus;
+            eCoreInitializeStatus ret = coreController.Initialize(false, eLogInType.HL7, force, dataSource, serverName, databaseName, "6").CoreInitializeStatus;
 
-            if (ret == eCoreInitializeStatus.LogInUnableToContinue)
+            if (ret == eCoreInitializeStatus.Fail)
             {
-                return eCoreInitializeStatus.LogInUnableToContinue;
+                return eCoreInitializeStatus.Fail;
             }
 
-            if (ret == eCoreInitializeStatus.NoDSN)
+            if (ret == eCoreInitializeStatus.Fail)
             {
-                return eCoreInitializeStatus.NoDSN;
+                return eCoreInitializeStatus.Fail;
             }
 
             // Any status other than the two failures counts as initialized, so Execute returns the
             // core for it.
-            return eCoreInitializeStatus.Initialized;
+            return eCoreInitializeStatus.Pass;
         }
     }
 }

@@ -12,15 +12,15 @@ namespace LORLANIX.EditsRules
             // when a provider is present in FK202304 and no service is set in FK202305.
             if ((occurrenceNumber == 0) && (Module.GetUserSaved() == eUserSavedStatus.New))
             {
-                if ((cCommonMethods.ParseLong(Module.Fields[cFields.eFields.FK202304.ToString()].FieldElements[1][eFieldValueKey.System]) > 0) && (cCommonMethods.ParseLong(Module.Fields[cFields.eFields.FK202305.ToString()].FieldElements[1][eFieldValueKey.System]) <= 0))
+                if ((cCommonMethods.ParseLong(Module.Fields["FK202304"].FieldElements[1][eFieldValueKey.System]) > 0) && (cCommonMethods.ParseLong(Module.Fields["FK202305"].FieldElements[1][eFieldValueKey.System]) <= 0))
                 {
-                    long lActiveService = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields[cFields.eFields.FK202304.ToString()].FieldElements[1][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
+                    long lActiveService = cDefaultProviderService.Execute(false, cCommonMethods.ParseLong(Module.Fields["FK202304"].FieldElements[1][eFieldValueKey.System]), "702", Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"));
 
                     // A result of 0 or less means no active service was found, and the field is
                     // left empty.
                     if (lActiveService > 0)
                     {
-                        Module.Fields[cFields.eFields.FK202305.ToString()].FieldElements[1][eFieldValueKey.System] = lActiveService.ToString();
+                        Module.Fields["FK202305"].FieldElements[1][eFieldValueKey.System] = lActiveService.ToString();
                     }
                 }
             }

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 			if (occurrenceNumber > 0 && Module.Fields["FK201172"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// The record type is read once and reused for the "FA" branch below.
-				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];
+				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
 				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
 				// FK201173 and FK201174 are defaulted for every record type.

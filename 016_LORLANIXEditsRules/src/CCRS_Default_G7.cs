@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];
+			string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 			if (record != "FA" && record != "QA")
 			{
 				return;

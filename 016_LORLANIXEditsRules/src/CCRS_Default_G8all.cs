@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber)
 		{
-			if (Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord] != "FA")
+			if (Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] != "FA")
 			{
 				return;
 			}

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 			// record type.
 			if (occurrenceNumber > 0 && Module.Fields["FK201212"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
-				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];
+				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
 				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
 				// FK201213 and FK201214 are "FA" only. Example: an FA record gets all four

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 			// only on "FA" records.
 			if (occurrenceNumber > 0 && Module.Fields["FK201222"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
-				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];
+				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
 				Module.Fields.SuspendChecks(eSuspendLevel.ChecksAndEdits);
 				// These four fields are defaulted for every record type.

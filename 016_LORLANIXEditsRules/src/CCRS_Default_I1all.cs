@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 			if (occurrenceNumber > 0 && Module.Fields["FK201302"].FieldElements[1][eFieldValueKey.System] == "Y")
 			{
 				// The record type is read once and used for every FA block in this method.
-				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.TypeOfRecord];
+				string record = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
 				// Checks and edits are suspended for the whole run of writes, including the FA
 				// branches. The level returns to edits only at the end.

@@ -11,8 +11,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static readonly string[] J3Fields = new[]
         {
-            cFields.eFields.FK201442.ToString(), cFields.eFields.FK201443.ToString(), cFields.eFields.FK201444.ToString(), cFields.eFields.FK201445.ToString(), cFields.eFields.FK201446.ToString(),
-            cFields.eFields.FK201447.ToString(), cFields.eFields.FK201448.ToString(), cFields.eFields.FK201449.ToString(), cFields.eFields.FK201450.ToString(), cFields.eFields.FK201451.ToString()
+            "FK201442", "FK201443", "FK201444", "FK201445", "FK201446",
+            "FK201447", "FK201448", "FK201449", "FK201450", "FK201451"
         };
 
         public CCRS_Default_J2a(IModule module) : base(module, "CCRS_Default_J2a") { }
@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
 
             // A Text of "0" on FK201432 is the "no" answer that makes FK201433, and on FA records
             // the J3 group, meaningless.
-            if (occurrenceNumber > 0 && Module.ModuleOwner != eModuleOwner.MedicalQA && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display] == "0")
+            if (occurrenceNumber > 0 && Module.ModuleOwner != eModuleOwner.MedicalQA && Module.Fields["FK201432"].FieldElements[1][eFieldValueKey.Display] == "0")
             {
                 ClearFieldValues(recType);
             }
@@ -62,14 +62,14 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void HandleFAInterfacedLogic()
         {
-            if (J3Fields.Any(fieldKey => !string.IsNullOrEmpty(Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System]) && Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System] != "0") && Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display] == "0")
+            if (J3Fields.Any(fieldKey => !string.IsNullOrEmpty(Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System]) && Module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System] != "0") && Module.Fields["FK201432"].FieldElements[1][eFieldValueKey.Display] == "0")
             {
                 ClearJ3Fields();
                 // Reaching this point requires FK201432 Text to be "0", so this test is never true
                 // here and FK201433 is left alone.
-                if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display]))
+                if (string.IsNullOrEmpty(Module.Fields["FK201432"].FieldElements[1][eFieldValueKey.Display]))
                 {
-                    Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Display] = "";
+                    Module.Fields["FK201433"].FieldElements[1][eFieldValueKey.Display] = "";
                 }
             }
         }
@@ -80,9 +80,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void HandleQAInterfacedLogic()
         {
-            if (string.IsNullOrEmpty(Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display]) || Module.Fields[cFields.eFields.FK201432.ToString()].FieldElements[1][eFieldValueKey.Display] == "0")
+            if (string.IsNullOrEmpty(Module.Fields["FK201432"].FieldElements[1][eFieldValueKey.Display]) || Module.Fields["FK201432"].FieldElements[1][eFieldValueKey.Display] == "0")
             {
-                Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.Display] = "";
+                Module.Fields["FK201433"].FieldElements[1][eFieldValueKey.Display] = "";
             }
         }
 
@@ -91,7 +91,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private void ClearFieldValues(string recType)
         {
-            Module.Fields[cFields.eFields.FK201433.ToString()].FieldElements[1][eFieldValueKey.System] = "";
+            Module.Fields["FK201433"].FieldElements[1][eFieldValueKey.System] = "";
             if (recType == "FA")
             {
                 ClearJ3Fields();

@@ -11,15 +11,15 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201462.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201462"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 // Checks drop to resLoad while the items are written and are put back to load
                 // afterward, the same bracketing every default rule here uses.
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201463.ToString()].FieldElements[1][eFieldValueKey.System] = "26718";
-                Module.Fields[cFields.eFields.FK201464.ToString()].FieldElements[1][eFieldValueKey.System] = "26718";
-                Module.Fields[cFields.eFields.FK201465.ToString()].FieldElements[1][eFieldValueKey.System] = "26718";
-                Module.Fields[cFields.eFields.FK201466.ToString()].FieldElements[1][eFieldValueKey.System] = "26718";
+                Module.Fields["FK201463"].FieldElements[1][eFieldValueKey.System] = "26718";
+                Module.Fields["FK201464"].FieldElements[1][eFieldValueKey.System] = "26718";
+                Module.Fields["FK201465"].FieldElements[1][eFieldValueKey.System] = "26718";
+                Module.Fields["FK201466"].FieldElements[1][eFieldValueKey.System] = "26718";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

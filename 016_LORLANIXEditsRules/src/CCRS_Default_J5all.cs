@@ -10,12 +10,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201472.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201472"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201473.ToString()].FieldElements[1][eFieldValueKey.System] = "26723";
-                Module.Fields[cFields.eFields.FK201474.ToString()].FieldElements[1][eFieldValueKey.System] = "26723";
-                Module.Fields[cFields.eFields.FK201475.ToString()].FieldElements[1][eFieldValueKey.System] = "26723";
+                Module.Fields["FK201473"].FieldElements[1][eFieldValueKey.System] = "26723";
+                Module.Fields["FK201474"].FieldElements[1][eFieldValueKey.System] = "26723";
+                Module.Fields["FK201475"].FieldElements[1][eFieldValueKey.System] = "26723";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

@@ -11,17 +11,17 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201503.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201503"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
 
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201504.ToString()].FieldElements[1][eFieldValueKey.System] = "26728";
-                Module.Fields[cFields.eFields.FK201505.ToString()].FieldElements[1][eFieldValueKey.System] = "26728";
+                Module.Fields["FK201504"].FieldElements[1][eFieldValueKey.System] = "26728";
+                Module.Fields["FK201505"].FieldElements[1][eFieldValueKey.System] = "26728";
 
                 if (recType == "FA")
                 {
-                    Module.Fields[cFields.eFields.FK201506.ToString()].FieldElements[1][eFieldValueKey.System] = "26728";
+                    Module.Fields["FK201506"].FieldElements[1][eFieldValueKey.System] = "26728";
                 }
 
                 Module.Fields.SuspendChecks(eSuspendLevel.load);

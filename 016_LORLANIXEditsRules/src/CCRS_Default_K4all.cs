@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201522.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201522"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 string recType = Module.ModuleElement.RecordElement[eRecordSettingKey.ReportType];
 
@@ -19,11 +19,11 @@ namespace LORLANIX.EditsRules
 
                 if (recType == "FA")
                 {
-                    Module.Fields[cFields.eFields.FK201523.ToString()].FieldElements[1][eFieldValueKey.System] = "26743";
-                    Module.Fields[cFields.eFields.FK201524.ToString()].FieldElements[1][eFieldValueKey.System] = "26743";
+                    Module.Fields["FK201523"].FieldElements[1][eFieldValueKey.System] = "26743";
+                    Module.Fields["FK201524"].FieldElements[1][eFieldValueKey.System] = "26743";
                 }
 
-                Module.Fields[cFields.eFields.FK201525.ToString()].FieldElements[1][eFieldValueKey.System] = "26743";
+                Module.Fields["FK201525"].FieldElements[1][eFieldValueKey.System] = "26743";
 
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }

@@ -19,15 +19,15 @@ namespace LORLANIX.EditsRules
             // A "Y" in FK201603 fills the six items FK201604 to FK201609 with 26773, with checks
             // held at resLoad while they are written.
             if ((occurrenceNumber > 0) &&
-                            (Module.Fields[cFields.eFields.FK201603.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+                            (Module.Fields["FK201603"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201604.ToString()].FieldElements[1][eFieldValueKey.System] = "26773";
-                Module.Fields[cFields.eFields.FK201605.ToString()].FieldElements[1][eFieldValueKey.System] = "26773";
-                Module.Fields[cFields.eFields.FK201606.ToString()].FieldElements[1][eFieldValueKey.System] = "26773";
-                Module.Fields[cFields.eFields.FK201607.ToString()].FieldElements[1][eFieldValueKey.System] = "26773";
-                Module.Fields[cFields.eFields.FK201608.ToString()].FieldElements[1][eFieldValueKey.System] = "26773";
-                Module.Fields[cFields.eFields.FK201609.ToString()].FieldElements[1][eFieldValueKey.System] = "26773";
+                Module.Fields["FK201604"].FieldElements[1][eFieldValueKey.System] = "26773";
+                Module.Fields["FK201605"].FieldElements[1][eFieldValueKey.System] = "26773";
+                Module.Fields["FK201606"].FieldElements[1][eFieldValueKey.System] = "26773";
+                Module.Fields["FK201607"].FieldElements[1][eFieldValueKey.System] = "26773";
+                Module.Fields["FK201608"].FieldElements[1][eFieldValueKey.System] = "26773";
+                Module.Fields["FK201609"].FieldElements[1][eFieldValueKey.System] = "26773";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

@@ -11,16 +11,16 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201732.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201732"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201733.ToString()].FieldElements[1][eFieldValueKey.System] = "26803";
-                Module.Fields[cFields.eFields.FK201734.ToString()].FieldElements[1][eFieldValueKey.System] = "26803";
-                Module.Fields[cFields.eFields.FK201735.ToString()].FieldElements[1][eFieldValueKey.System] = "26803";
-                Module.Fields[cFields.eFields.FK201736.ToString()].FieldElements[1][eFieldValueKey.System] = "26803";
-                Module.Fields[cFields.eFields.FK201737.ToString()].FieldElements[1][eFieldValueKey.System] = "26803";
-                Module.Fields[cFields.eFields.FK201738.ToString()].FieldElements[1][eFieldValueKey.System] = "26803";
-                Module.Fields[cFields.eFields.FK201739.ToString()].FieldElements[1][eFieldValueKey.System] = "26803";
+                Module.Fields["FK201733"].FieldElements[1][eFieldValueKey.System] = "26803";
+                Module.Fields["FK201734"].FieldElements[1][eFieldValueKey.System] = "26803";
+                Module.Fields["FK201735"].FieldElements[1][eFieldValueKey.System] = "26803";
+                Module.Fields["FK201736"].FieldElements[1][eFieldValueKey.System] = "26803";
+                Module.Fields["FK201737"].FieldElements[1][eFieldValueKey.System] = "26803";
+                Module.Fields["FK201738"].FieldElements[1][eFieldValueKey.System] = "26803";
+                Module.Fields["FK201739"].FieldElements[1][eFieldValueKey.System] = "26803";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

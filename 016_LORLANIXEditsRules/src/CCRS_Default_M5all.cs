@@ -11,18 +11,18 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201752.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201752"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201753.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201754.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201755.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201756.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201757.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201758.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201759.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201760.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
-                Module.Fields[cFields.eFields.FK201761.ToString()].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201753"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201754"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201755"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201756"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201757"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201758"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201759"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201760"].FieldElements[1][eFieldValueKey.System] = "26808";
+                Module.Fields["FK201761"].FieldElements[1][eFieldValueKey.System] = "26808";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

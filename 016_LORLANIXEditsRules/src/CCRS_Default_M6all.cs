@@ -11,15 +11,15 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201772.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201772"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201773.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
-                Module.Fields[cFields.eFields.FK201774.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
-                Module.Fields[cFields.eFields.FK201775.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
-                Module.Fields[cFields.eFields.FK201776.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
-                Module.Fields[cFields.eFields.FK201777.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
-                Module.Fields[cFields.eFields.FK201778.ToString()].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields["FK201773"].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields["FK201774"].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields["FK201775"].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields["FK201776"].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields["FK201777"].FieldElements[1][eFieldValueKey.System] = "26813";
+                Module.Fields["FK201778"].FieldElements[1][eFieldValueKey.System] = "26813";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

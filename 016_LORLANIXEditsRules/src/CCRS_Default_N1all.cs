@@ -10,12 +10,12 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201803.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201803"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201804.ToString()].FieldElements[1][eFieldValueKey.System] = "26818";
-                Module.Fields[cFields.eFields.FK201805.ToString()].FieldElements[1][eFieldValueKey.System] = "26818";
-                Module.Fields[cFields.eFields.FK201806.ToString()].FieldElements[1][eFieldValueKey.System] = "26818";
+                Module.Fields["FK201804"].FieldElements[1][eFieldValueKey.System] = "26818";
+                Module.Fields["FK201805"].FieldElements[1][eFieldValueKey.System] = "26818";
+                Module.Fields["FK201806"].FieldElements[1][eFieldValueKey.System] = "26818";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

@@ -15,13 +15,13 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201822.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201822"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201823.ToString()].FieldElements[1][eFieldValueKey.System] = "26832";
-                Module.Fields[cFields.eFields.FK201824.ToString()].FieldElements[1][eFieldValueKey.System] = "26832";
-                Module.Fields[cFields.eFields.FK201825.ToString()].FieldElements[1][eFieldValueKey.System] = "26832";
-                Module.Fields[cFields.eFields.FK201826.ToString()].FieldElements[1][eFieldValueKey.System] = "26832";
+                Module.Fields["FK201823"].FieldElements[1][eFieldValueKey.System] = "26832";
+                Module.Fields["FK201824"].FieldElements[1][eFieldValueKey.System] = "26832";
+                Module.Fields["FK201825"].FieldElements[1][eFieldValueKey.System] = "26832";
+                Module.Fields["FK201826"].FieldElements[1][eFieldValueKey.System] = "26832";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

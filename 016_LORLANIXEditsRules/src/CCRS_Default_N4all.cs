@@ -19,21 +19,21 @@ namespace LORLANIX.EditsRules
             // A "Y" in FK201842 writes 26837 into all twelve items FK201843 to FK201854. Checks
             // stay suspended to resLoad until the last write so the items are not validated one by
             // one.
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK201842.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK201842"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK201843.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201844.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201845.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201846.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201847.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201848.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201849.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201850.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201851.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201852.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201853.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
-                Module.Fields[cFields.eFields.FK201854.ToString()].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201843"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201844"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201845"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201846"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201847"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201848"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201849"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201850"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201851"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201852"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201853"].FieldElements[1][eFieldValueKey.System] = "26837";
+                Module.Fields["FK201854"].FieldElements[1][eFieldValueKey.System] = "26837";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

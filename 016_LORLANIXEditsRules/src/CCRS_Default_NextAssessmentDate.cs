@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber == 0)
             {
-                if (cCommonMethods.IsDate(Module.Fields[cFields.eFields.FK200209.ToString()]?.FieldElements[1][eFieldValueKey.System]))
+                if (cCommonMethods.IsDate(Module.Fields["FK200209"]?.FieldElements[1][eFieldValueKey.System]))
                 {
                     return;
                 }
@@ -29,9 +29,9 @@ namespace LORLANIX.EditsRules
                 // Referral: the next date is 14 days after FK200302, so 2021/03/01 gives
                 // 2021/03/15.
                 case eModuleID.CCRS_Referral:
-                    if (cCommonMethods.IsDate(Module.Fields[cFields.eFields.FK200302.ToString()].FieldElements[1][eFieldValueKey.System]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System]))
                     {
-                        DateTime refDate = cCommonMethods.ParseDateTime(Module.Fields[cFields.eFields.FK200302.ToString()].FieldElements[1][eFieldValueKey.System]);
+                        DateTime refDate = cCommonMethods.ParseDateTime(Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System]);
                         refDate = refDate.AddDays(14);
 
                         NextAssessmentDate = cCommonMethods.FormatDateDataType(refDate);
@@ -41,9 +41,9 @@ namespace LORLANIX.EditsRules
                 // Client assessment: the date comes from earlier assessments found through the
                 // link ID in FK200006, and is looked up only when FK200302 holds a date.
                 case eModuleID.CCRS_ClientAssessment:
-                    if (cCommonMethods.IsDate(Module.Fields[cFields.eFields.FK200302.ToString()].FieldElements[1][eFieldValueKey.System]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System]))
                     {
-                        NextAssessmentDate = Get_NextAssessmentDate(cCommonMethods.ParseLong(Module.Fields[cFields.eFields.FK200006.ToString()].FieldElements[1][eFieldValueKey.System]), Module.Fields[cFields.eFields.FK200302.ToString()].FieldElements[1][eFieldValueKey.System]);
+                        NextAssessmentDate = Get_NextAssessmentDate(cCommonMethods.ParseLong(Module.Fields["FK200006"].FieldElements[1][eFieldValueKey.System]), Module.Fields["FK200302"].FieldElements[1][eFieldValueKey.System]);
                     }
 
                     break;
@@ -52,9 +52,9 @@ namespace LORLANIX.EditsRules
                 case eModuleID.CCRS_APS:
                 case eModuleID.CCRS_CM:
                 case eModuleID.CCRS_SignMedDoc:
-                    if (cCommonMethods.IsDate(Module.Fields[cFields.eFields.FK200208.ToString()].FieldElements[1][eFieldValueKey.System]))
+                    if (cCommonMethods.IsDate(Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System]))
                     {
-                        DateTime refDate = cCommonMethods.ParseDateTime(Module.Fields[cFields.eFields.FK200208.ToString()].FieldElements[1][eFieldValueKey.System]);
+                        DateTime refDate = cCommonMethods.ParseDateTime(Module.Fields["FK200208"].FieldElements[1][eFieldValueKey.System]);
                         refDate = refDate.AddDays(90);
 
                         NextAssessmentDate = cCommonMethods.FormatDateDataType(refDate);
@@ -69,7 +69,7 @@ namespace LORLANIX.EditsRules
             // unknown module, a missing date or a failed lookup leaves it unchanged.
             if (cCommonMethods.IsDate(NextAssessmentDate))
             {
-                Module.Fields[cFields.eFields.FK200209.ToString()].FieldElements[1][eFieldValueKey.System] = NextAssessmentDate;
+                Module.Fields["FK200209"].FieldElements[1][eFieldValueKey.System] = NextAssessmentDate;
             }
         }
 

@@ -11,30 +11,30 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK202003.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK202003"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 // Checks are held at resLoad for the whole block of writes and set back to load
                 // once the last item is written. If an item is added to this section, it belongs
                 // inside the bracket.
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK202004.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202005.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202006.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202007.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202008.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202009.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202010.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202011.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202012.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202013.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202014.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202015.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202016.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202017.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202018.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202019.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202020.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
-                Module.Fields[cFields.eFields.FK202021.ToString()].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202004"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202005"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202006"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202007"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202008"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202009"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202010"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202011"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202012"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202013"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202014"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202015"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202016"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202017"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202018"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202019"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202020"].FieldElements[1][eFieldValueKey.System] = "26853";
+                Module.Fields["FK202021"].FieldElements[1][eFieldValueKey.System] = "26853";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

@@ -11,14 +11,14 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if ((occurrenceNumber > 0) && (Module.Fields[cFields.eFields.FK202052.ToString()].FieldElements[1][eFieldValueKey.Display] == "Y"))
+            if ((occurrenceNumber > 0) && (Module.Fields["FK202052"].FieldElements[1][eFieldValueKey.Display] == "Y"))
             {
                 Module.Fields.SuspendChecks(eSuspendLevel.resLoad);
-                Module.Fields[cFields.eFields.FK202053.ToString()].FieldElements[1][eFieldValueKey.System] = "26858";
-                Module.Fields[cFields.eFields.FK202054.ToString()].FieldElements[1][eFieldValueKey.System] = "26858";
-                Module.Fields[cFields.eFields.FK202055.ToString()].FieldElements[1][eFieldValueKey.System] = "26858";
-                Module.Fields[cFields.eFields.FK202056.ToString()].FieldElements[1][eFieldValueKey.System] = "26858";
-                Module.Fields[cFields.eFields.FK202057.ToString()].FieldElements[1][eFieldValueKey.System] = "26858";
+                Module.Fields["FK202053"].FieldElements[1][eFieldValueKey.System] = "26858";
+                Module.Fields["FK202054"].FieldElements[1][eFieldValueKey.System] = "26858";
+                Module.Fields["FK202055"].FieldElements[1][eFieldValueKey.System] = "26858";
+                Module.Fields["FK202056"].FieldElements[1][eFieldValueKey.System] = "26858";
+                Module.Fields["FK202057"].FieldElements[1][eFieldValueKey.System] = "26858";
                 Module.Fields.SuspendChecks(eSuspendLevel.load);
             }
         }

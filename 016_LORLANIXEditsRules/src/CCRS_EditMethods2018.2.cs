@@ -542,7 +542,7 @@ namespace LORLANIX.EditsRules
             // When the province or record type does not match, the method returns without creating
             // a message or adding a not-applicable key. The rule is then left unrecorded, not
             // marked not applicable.
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.PROVINCE] != "ON")
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] != "ON")
                 return;
 
             if (recordType != "AD" && recordType != "UP")
@@ -567,7 +567,7 @@ namespace LORLANIX.EditsRules
             if (recordType != "AD" && recordType != "UP")
                 return;
 
-            if (module.ModuleElement.RecordElement[eRecordSettingKey.PROVINCE] != "ON")
+            if (module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] != "ON")
                 return;
 
             IFieldElement elm = module.GetFieldElement("FK200503");

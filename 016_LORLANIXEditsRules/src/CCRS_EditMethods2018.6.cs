@@ -57,7 +57,7 @@ namespace LORLANIX.EditsRules
     
     public override void Chemotherapy_P1aa_C1392(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "FA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
         return;
       var p1aaElement = module.GetFieldElement("FK201346");
       var p1aaiElement = module.GetFieldElement("FK202004");
@@ -71,7 +71,7 @@ namespace LORLANIX.EditsRules
 
     public override void RenalDialysis_P1ab_C1393(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "FA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
         return;
       var p1abElement = module.GetFieldElement("FK201349");
       var p1abiElement = module.GetFieldElement("FK202005");
@@ -85,7 +85,7 @@ namespace LORLANIX.EditsRules
 
     public override void Radiation_P1ah_C1394(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "FA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
         return;
       var p1ahElement = module.GetFieldElement("FK201346");
       var p1ahiElement = module.GetFieldElement("FK202011");
@@ -283,7 +283,7 @@ namespace LORLANIX.EditsRules
     public override void HospitalStays_P5_C1040(IMessages messages, IModule module)
     {
       // Hospital-stay counts are checked only on FA records.
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "FA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
         return;
       var e = module.GetFieldElement("FK202092");
       // A blank or non-numeric entry leaves the count at 0, which passes. Only a parsed value
@@ -299,7 +299,7 @@ namespace LORLANIX.EditsRules
 
     public override void EmergencyRoomVisits_P6_C1041(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "FA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
         return;
       var e = module.GetFieldElement("FK202093");
       int p6Value = 0;
@@ -314,7 +314,7 @@ namespace LORLANIX.EditsRules
 
     public override void PhysicianVisits_P7_C1042(IMessages messages, IModule module)
     {
-      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType];
+      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
       // Physician visit and order checks apply to QA and FA records. Other types return without
       // recording any outcome.
       if (rat != "QA" && rat != "FA")
@@ -333,7 +333,7 @@ namespace LORLANIX.EditsRules
 
     public override void PhysicianOrders_P8_C1043(IMessages messages, IModule module)
     {
-      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType];
+      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
       if (rat != "QA" && rat != "FA")
         return;
       var e = module.GetFieldElement("FK202095");
@@ -350,7 +350,7 @@ namespace LORLANIX.EditsRules
 
     public override void DateAssessmentSignedComplete_R2b_C1182(IMessages messages, IModule module)
     {
-      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType];
+      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
       if (rat != "QA" && rat != "FA")
         return;
       var r2bElement = module.GetFieldElement("FK200208");
@@ -370,7 +370,7 @@ namespace LORLANIX.EditsRules
 
     public override void SubmissionType_Y3_C1344(IMessages messages, IModule module)
     {
-      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType];
+      string rat = module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
       if (rat != "QA" && rat != "FA")
         return;
       string y3Key = "";
@@ -402,7 +402,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public override void PressureRelieving_M5a_M5c_C1268(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "QA")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "QA")
         return;
       IFieldElement m5aAnyUnavoidableElement = module.GetFieldElement("FK201703");
       IFieldElement m5aPositioningElement = module.GetFieldElement("FK201704");
@@ -436,7 +436,7 @@ namespace LORLANIX.EditsRules
     {
       // Discharge rules apply only to DC records. Other assessment types return without recording
       // any outcome.
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "DC")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "DC")
         return;
       var r2Element = module.GetFieldElement("FK200302");
       var deathElement = module.GetFieldElement("FK202223");
@@ -460,7 +460,7 @@ namespace LORLANIX.EditsRules
     
     public override void DischargeDate_R4_C1330(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "DC")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "DC")
         return;
       // The condition lives in Check_C1330. This method only reports the R2 and death-date fields
       // when that check returns true.
@@ -472,7 +472,7 @@ namespace LORLANIX.EditsRules
     
     public override void DischargeDate_R4_C1364(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "DC")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "DC")
         return;
       IFieldElement a3Element = module.GetFieldElement("FK200152");
       IFieldElement deathElement = module.GetFieldElement("FK202223");
@@ -495,7 +495,7 @@ namespace LORLANIX.EditsRules
     
     public override void DischargeDate_C1404(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "DC")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "DC")
         return;
       IFieldElement deathElement = module.GetFieldElement("FK202223");
       IFieldElement benefitPeriodIssueElement = module.GetFieldElement("FK200140");
@@ -527,7 +527,7 @@ namespace LORLANIX.EditsRules
     
     public override void DischToFacilityNumber_R3b_C1183(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "DC")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "DC")
         return;
       IFieldElement a21Element = module.GetFieldElement("FK202221");
       IFieldElement facilityNumberElement = module.GetFieldElement("FK202222");
@@ -546,7 +546,7 @@ namespace LORLANIX.EditsRules
     
     public override void DischToFacilityNumber_R3b_C1184(IMessages messages, IModule module)
     {
-      if (module.ModuleElement.RecordElement[eRecordSettingKey.RecordAssessmentType] != "DC")
+      if (module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "DC")
         return;
       IFieldElement a21Element = module.GetFieldElement("FK202221");
       IFieldElement facilityNumberElement = module.GetFieldElement("FK202222");

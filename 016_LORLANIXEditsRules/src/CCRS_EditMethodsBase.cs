@@ -305,9 +305,9 @@ namespace LORLANIX.EditsRules
         {
             // The patient key comes from the system value of FK200211. The admit date and
             // institution come from the valid values of FK200302 and FK200140.
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200211");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302");
-            IFieldElement infoAD4 = cCommonMethods.GetFieldElement(module, "FK200140");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200211", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302", 1);
+            IFieldElement infoAD4 = cCommonMethods.GetFieldElement(module, "FK200140", 1);
             // Any admission-type record other than this one, for the same patient, institution and
             // admit date, counts as a duplicate. A single match is enough to report the rule.
             SqlCommand cmd = new SqlCommand
@@ -336,9 +336,9 @@ namespace LORLANIX.EditsRules
 
         protected bool Check_C1294_01(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200211");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302");
-            IFieldElement infoAD4 = cCommonMethods.GetFieldElement(module, "FK200140");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200211", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302", 1);
+            IFieldElement infoAD4 = cCommonMethods.GetFieldElement(module, "FK200140", 1);
             // Builds one span per link group for the same patient and institution, from the
             // earliest admit date to the latest discharge date. It then counts spans that strictly
             // contain the entered date. For example, a span from day 10 to day 40 is counted for
@@ -371,8 +371,8 @@ namespace LORLANIX.EditsRules
 
         protected bool Check_C1294_09(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302", 1);
             // Counts records of the listed types in the link group whose stay strictly contains
             // the entered date. For example, admit on day 5 and discharge on day 20 matches an
             // entered day 12, but not day 5 or day 20. A NULL discharge date never matches.
@@ -397,9 +397,9 @@ namespace LORLANIX.EditsRules
         
         protected bool Check_C1357(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007");
-            IFieldElement infoAD4 = cCommonMethods.GetFieldElement(module, "FK200505");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007", 1);
+            IFieldElement infoAD4 = cCommonMethods.GetFieldElement(module, "FK200505", 1);
             // A duplicate here means another record in the same link group with the same visit
             // date and the same AD4 value. Field FK200007 supplies the date and FK200505 supplies
             // AD4, unlike the admission checks above.
@@ -426,9 +426,9 @@ namespace LORLANIX.EditsRules
 
         protected bool Check_C1270(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302");
-            IFieldElement admitDate = cCommonMethods.GetFieldElement(module, "FK200208");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302", 1);
+            IFieldElement admitDate = cCommonMethods.GetFieldElement(module, "FK200208", 1);
 
             // The query only runs when the admit field holds a valid date. Otherwise the rule
             // passes.
@@ -478,8 +478,8 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected bool Check_C1339(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302", 1);
 
             if (cCommonMethods.IsDate(cCommonMethods.GetFieldValidValue(visitDate)))
             {
@@ -513,9 +513,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected bool Check_C1330(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302");
-            IFieldElement utilDate = cCommonMethods.GetFieldElement(module, "FK202223");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200302", 1);
+            IFieldElement utilDate = cCommonMethods.GetFieldElement(module, "FK202223", 1);
 
             if (cCommonMethods.IsDate(cCommonMethods.GetFieldValidValue(visitDate)) && cCommonMethods.IsDate(cCommonMethods.GetFieldValidValue(utilDate)))
             {
@@ -538,9 +538,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected bool Check_C1387(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007");
-            IFieldElement infoI2f = cCommonMethods.GetFieldElement(module, "FK201368");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007", 1);
+            IFieldElement infoI2f = cCommonMethods.GetFieldElement(module, "FK201368", 1);
 
             // The "1" here is compared with the field's valid value as text. The helper applies
             // the lookup validate value to the stored code instead.
@@ -563,9 +563,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected bool Check_C1388(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007");
-            IFieldElement infoJ1c = cCommonMethods.GetFieldElement(module, "FK201406");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007", 1);
+            IFieldElement infoJ1c = cCommonMethods.GetFieldElement(module, "FK201406", 1);
 
             if (cCommonMethods.IsDate(cCommonMethods.GetFieldValidValue(visitDate)) && cCommonMethods.GetFieldValidValue(infoJ1c) == "1")
             {
@@ -586,9 +586,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected bool Check_C1389(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007");
-            IFieldElement infoJ1h = cCommonMethods.GetFieldElement(module, "FK201411");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007", 1);
+            IFieldElement infoJ1h = cCommonMethods.GetFieldElement(module, "FK201411", 1);
 
             if (cCommonMethods.IsDate(cCommonMethods.GetFieldValidValue(visitDate)) && cCommonMethods.GetFieldValidValue(infoJ1h) == "1")
             {
@@ -609,9 +609,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected bool Check_C1390(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007");
-            IFieldElement infoJ1j = cCommonMethods.GetFieldElement(module, "FK201413");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007", 1);
+            IFieldElement infoJ1j = cCommonMethods.GetFieldElement(module, "FK201413", 1);
 
             if (cCommonMethods.IsDate(cCommonMethods.GetFieldValidValue(visitDate)) && cCommonMethods.GetFieldValidValue(infoJ1j) == "1")
             {
@@ -632,9 +632,9 @@ namespace LORLANIX.EditsRules
         /// </summary>
         protected bool Check_C1391(Module module)
         {
-            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006");
-            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007");
-            IFieldElement infoJ1o = cCommonMethods.GetFieldElement(module, "FK201418");
+            IFieldElement dataCommon = cCommonMethods.GetFieldElement(module, "FK200006", 1);
+            IFieldElement visitDate = cCommonMethods.GetFieldElement(module, "FK200007", 1);
+            IFieldElement infoJ1o = cCommonMethods.GetFieldElement(module, "FK201418", 1);
 
             if (cCommonMethods.IsDate(cCommonMethods.GetFieldValidValue(visitDate)) && cCommonMethods.GetFieldValidValue(infoJ1o) == "1")
             {

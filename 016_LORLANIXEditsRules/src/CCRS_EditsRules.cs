@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// values sent to the engine.
         /// </summary>
         public CCRS_ADL_G1iB(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201120.ToString(), externalOccurrence)
+            : base(module, "FK201120", externalOccurrence)
         {
         }
 
@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             // passed to Include.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADL_G1iB(
                 this.Module.ModuleElement.ModuleID,
-                this.Module.Fields[Common.Element.FK201119.ToString()].FieldEdit());
+                this.Module.Fields["FK201119"].FieldEdit());
             stateResults.Include(stateResult);
         }
     }
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_ADL_G1jA : cState
      {
          public CCRS_ADL_G1jA(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201121.ToString(), externalOccurrence)
+             : base(module, "FK201121", externalOccurrence)
          {
          }
 
@@ -50,7 +50,7 @@ namespace LORLANIX.EditsRules
              // field, so changing how it is edited affects all of them.
              IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADL_G1jA(
                  this.Module.ModuleElement.ModuleID,
-                 this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit());
+                 this.Module.Fields["FK200602"].FieldEdit());
              stateResults.Include(stateResult);
          }
      }
@@ -61,7 +61,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ADL_G1jB : cState
     {
         public CCRS_ADL_G1jB(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201122.ToString(), externalOccurrence)
+            : base(module, "FK201122", externalOccurrence)
         {
         }
 
@@ -71,7 +71,7 @@ namespace LORLANIX.EditsRules
             // retyping that element touches both rules.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADL_G1jB(
                  this.Module.ModuleElement.ModuleID,
-                 this.Module.Fields[Common.Element.FK201121.ToString()].FieldEdit());
+                 this.Module.Fields["FK201121"].FieldEdit());
             stateResults.Include(stateResult);
         }
        
@@ -83,7 +83,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_Bathing_G2a : cState
      {
          public CCRS_Bathing_G2a(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201132.ToString(), externalOccurrence)
+             : base(module, "FK201132", externalOccurrence)
          {
          }
 
@@ -103,7 +103,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_Bathing_G2b : cState
     {
         public CCRS_Bathing_G2b(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201133.ToString(), externalOccurrence)
+            : base(module, "FK201133", externalOccurrence)
         {
         }
 
@@ -113,7 +113,7 @@ namespace LORLANIX.EditsRules
             // G2a checks.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_Bathing_G2b(
                          this.Module.ModuleElement.ModuleID,
-                         this.Module.Fields[Common.Element.FK201132.ToString()].FieldEdit());
+                         this.Module.Fields["FK201132"].FieldEdit());
             stateResults.Include(stateResult);   
         }
 
@@ -126,7 +126,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_Balance_G3a : cState
     {
         public CCRS_Balance_G3a(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201136.ToString(), externalOccurrence)
+            : base(module, "FK201136", externalOccurrence)
         {
         }
 
@@ -136,7 +136,7 @@ namespace LORLANIX.EditsRules
             // engine method and the own element key.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_Balance_G3a(
                   this.Module.ModuleElement.ModuleID,
-                  this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit());
+                  this.Module.Fields["FK200602"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     
@@ -149,7 +149,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_Balance_G3b : cState
      {
          public CCRS_Balance_G3b(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201137.ToString(), externalOccurrence)
+             : base(module, "FK201137", externalOccurrence)
          {
          }
 
@@ -157,7 +157,7 @@ namespace LORLANIX.EditsRules
          {
              IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_Balance_G3b(
                    this.Module.ModuleElement.ModuleID,
-                   this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit());
+                   this.Module.Fields["FK200602"].FieldEdit());
              stateResults.Include(stateResult); 
          }
      }
@@ -169,7 +169,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4aA : cState
     {
         public CCRS_RangeMotion_G4aA(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201141.ToString(), externalOccurrence)
+            : base(module, "FK201141", externalOccurrence)
         {
         }
 
@@ -190,7 +190,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_RangeMotion_G4aB : cState
      {
          public CCRS_RangeMotion_G4aB(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201142.ToString(), externalOccurrence)
+             : base(module, "FK201142", externalOccurrence)
          {
          }
 
@@ -211,7 +211,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4bA : cState
     {
         public CCRS_RangeMotion_G4bA(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201143.ToString(), externalOccurrence)
+            : base(module, "FK201143", externalOccurrence)
         {
         }
 
@@ -230,7 +230,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_RangeMotion_G4bB : cState
      {
          public CCRS_RangeMotion_G4bB(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201144.ToString(), externalOccurrence)
+             : base(module, "FK201144", externalOccurrence)
          {
          }
 
@@ -249,7 +249,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4cA : cState
     {
         public CCRS_RangeMotion_G4cA(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201145.ToString(), externalOccurrence)
+            : base(module, "FK201145", externalOccurrence)
         {
         }
 
@@ -268,7 +268,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4cB : cState
     {
         public CCRS_RangeMotion_G4cB(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201146.ToString(), externalOccurrence)
+            : base(module, "FK201146", externalOccurrence)
         {
         }
 
@@ -288,7 +288,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_RangeMotion_G4dA : cState
      {
          public CCRS_RangeMotion_G4dA(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201147.ToString(), externalOccurrence)
+             : base(module, "FK201147", externalOccurrence)
          {
          }
 
@@ -307,7 +307,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_RangeMotion_G4dB : cState
      {
          public CCRS_RangeMotion_G4dB(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201148.ToString(), externalOccurrence)
+             : base(module, "FK201148", externalOccurrence)
          {
          }
 
@@ -326,7 +326,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4eA : cState
     {
         public CCRS_RangeMotion_G4eA(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201149.ToString(), externalOccurrence)
+            : base(module, "FK201149", externalOccurrence)
         {
         }
 
@@ -345,7 +345,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4eB : cState
     {
         public CCRS_RangeMotion_G4eB(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201150.ToString(), externalOccurrence)
+            : base(module, "FK201150", externalOccurrence)
         {
         }
 
@@ -365,7 +365,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4fA : cState
     {
         public CCRS_RangeMotion_G4fA(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201151.ToString(), externalOccurrence)
+            : base(module, "FK201151", externalOccurrence)
         {
         }
 
@@ -384,7 +384,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_RangeMotion_G4fB : cState
     {
         public CCRS_RangeMotion_G4fB(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201152.ToString(), externalOccurrence)
+            : base(module, "FK201152", externalOccurrence)
         {
         }
 
@@ -405,7 +405,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeLocomotion_G5all : cState
     {
         public CCRS_ModeLocomotion_G5all(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201162.ToString(), externalOccurrence)
+            : base(module, "FK201162", externalOccurrence)
         {
         }
 
@@ -420,7 +420,7 @@ namespace LORLANIX.EditsRules
             // in turn read by G5a to G5d.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeLocomotion_G5all(
                             this.Module.ModuleElement.ModuleID,
-                            this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit());
+                            this.Module.Fields["FK200602"].FieldEdit());
             stateResults.Include(stateResult);             
         }
     }
@@ -433,7 +433,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeLocomotion_G5a : cState
     {
         public CCRS_ModeLocomotion_G5a(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201163.ToString(), externalOccurrence)
+            : base(module, "FK201163", externalOccurrence)
         {
         }
 
@@ -448,8 +448,8 @@ namespace LORLANIX.EditsRules
             // edit value, whatever that rule decided.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeLocomotion_G5a(
                             this.Module.ModuleElement.ModuleID,
-                            this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit(),
-                            this.Module.Fields[Common.Element.FK201162.ToString()].FieldEdit());
+                            this.Module.Fields["FK200602"].FieldEdit(),
+                            this.Module.Fields["FK201162"].FieldEdit());
             stateResults.Include(stateResult); 
         }
       
@@ -462,7 +462,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeLocomotion_G5b : cState
     {
         public CCRS_ModeLocomotion_G5b(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201164.ToString(), externalOccurrence)
+            : base(module, "FK201164", externalOccurrence)
         {
         }
 
@@ -476,8 +476,8 @@ namespace LORLANIX.EditsRules
             // parameters must keep the same order.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeLocomotion_G5b(
                             this.Module.ModuleElement.ModuleID,
-                            this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit(),
-                            this.Module.Fields[Common.Element.FK201162.ToString()].FieldEdit());
+                            this.Module.Fields["FK200602"].FieldEdit(),
+                            this.Module.Fields["FK201162"].FieldEdit());
             stateResults.Include(stateResult); 
         }
         
@@ -490,7 +490,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeLocomotion_G5c : cState
     {
         public CCRS_ModeLocomotion_G5c(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201165.ToString(), externalOccurrence)
+            : base(module, "FK201165", externalOccurrence)
         {
         }
 
@@ -501,7 +501,7 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeLocomotion_G5c(
                            this.Module.ModuleElement.ModuleID,
-                           this.Module.Fields[Common.Element.FK201162.ToString()].FieldEdit());
+                           this.Module.Fields["FK201162"].FieldEdit());
             stateResults.Include(stateResult); 
         }
         
@@ -514,7 +514,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeLocomotion_G5d : cState
     {
         public CCRS_ModeLocomotion_G5d(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201166.ToString(), externalOccurrence)
+            : base(module, "FK201166", externalOccurrence)
         {
         }
 
@@ -524,7 +524,7 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeLocomotion_G5d(
                            this.Module.ModuleElement.ModuleID,
-                           this.Module.Fields[Common.Element.FK201162.ToString()].FieldEdit());
+                           this.Module.Fields["FK201162"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -535,7 +535,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeTransfer_G6all : cState
     {
         public CCRS_ModeTransfer_G6all(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201172.ToString(), externalOccurrence)
+            : base(module, "FK201172", externalOccurrence)
         {
         }
 
@@ -561,7 +561,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeTransfer_G6a : cState
     {
         public CCRS_ModeTransfer_G6a(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201173.ToString(), externalOccurrence)
+            : base(module, "FK201173", externalOccurrence)
         {
         }
 
@@ -571,7 +571,7 @@ namespace LORLANIX.EditsRules
             // even though only G6all is checked there.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeTransfer_G6a(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK201172.ToString()].FieldEdit());
+                                 this.Module.Fields["FK201172"].FieldEdit());
             stateResults.Include(stateResult); 
         }
        
@@ -584,7 +584,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeTransfer_G6b : cState
     {
         public CCRS_ModeTransfer_G6b(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201174.ToString(), externalOccurrence)
+            : base(module, "FK201174", externalOccurrence)
         {
         }
 
@@ -592,7 +592,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeTransfer_G6b(
                                       this.Module.ModuleElement.ModuleID,
-                                      this.Module.Fields[Common.Element.FK201172.ToString()].FieldEdit());
+                                      this.Module.Fields["FK201172"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -604,7 +604,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_ModeTransfer_G6c : cState
      {
          public CCRS_ModeTransfer_G6c(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201175.ToString(), externalOccurrence)
+             : base(module, "FK201175", externalOccurrence)
          {
          }
 
@@ -615,7 +615,7 @@ namespace LORLANIX.EditsRules
 
              IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeTransfer_G6c(
                                this.Module.ModuleElement.ModuleID,
-                               this.Module.Fields[Common.Element.FK201172.ToString()].FieldEdit());
+                               this.Module.Fields["FK201172"].FieldEdit());
              stateResults.Include(stateResult); 
          }
      }
@@ -628,7 +628,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeTransfer_G6d : cState
     {
         public CCRS_ModeTransfer_G6d(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201176.ToString(), externalOccurrence)
+            : base(module, "FK201176", externalOccurrence)
         {
         }
 
@@ -638,7 +638,7 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeTransfer_G6d(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK201172.ToString()].FieldEdit());
+                                 this.Module.Fields["FK201172"].FieldEdit());
             stateResults.Include(stateResult); 
         }
        
@@ -651,7 +651,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ModeTransfer_G6e : cState
     {
         public CCRS_ModeTransfer_G6e(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201177.ToString(), externalOccurrence)
+            : base(module, "FK201177", externalOccurrence)
         {
         }
 
@@ -661,7 +661,7 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ModeTransfer_G6e(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK201172.ToString()].FieldEdit());
+                                 this.Module.Fields["FK201172"].FieldEdit());
             stateResults.Include(stateResult); 
         }
         
@@ -673,7 +673,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_TaskSegmentation_G7 : cState
     {
         public CCRS_TaskSegmentation_G7(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201182.ToString(), externalOccurrence)
+            : base(module, "FK201182", externalOccurrence)
         {
         }
 
@@ -682,7 +682,7 @@ namespace LORLANIX.EditsRules
             // Task segmentation has no kind gate and reads FK200602.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_TaskSegmentation_G7(
                  this.Module.ModuleElement.ModuleID,
-                 this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit());
+                 this.Module.Fields["FK200602"].FieldEdit());
             stateResults.Include(stateResult);
         }
     }
@@ -696,7 +696,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ADLRehabilitation_G8all : cState
     {
         public CCRS_ADLRehabilitation_G8all(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201186.ToString(), externalOccurrence)
+            : base(module, "FK201186", externalOccurrence)
         {
         }
 
@@ -708,7 +708,7 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADLRehabilitation_G8all(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit());
+                                 this.Module.Fields["FK200602"].FieldEdit());
             stateResults.Include(stateResult); 
         }
         
@@ -720,7 +720,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ADLRehabilitation_G8a : cState
     {
         public CCRS_ADLRehabilitation_G8a(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201187.ToString(), externalOccurrence)
+            : base(module, "FK201187", externalOccurrence)
         {
         }
 
@@ -733,8 +733,8 @@ namespace LORLANIX.EditsRules
             // field value.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADLRehabilitation_G8a(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit(),
-                                 this.Module.Fields[Common.Element.FK201186.ToString()].FieldEdit());
+                                 this.Module.Fields["FK200602"].FieldEdit(),
+                                 this.Module.Fields["FK201186"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -745,7 +745,7 @@ namespace LORLANIX.EditsRules
      public class CCRS_ADLRehabilitation_G8b : cState
      {
          public CCRS_ADLRehabilitation_G8b(IModule module, bool externalOccurrence)
-             : base(module, Common.Element.FK201188.ToString(), externalOccurrence)
+             : base(module, "FK201188", externalOccurrence)
          {
          }
 
@@ -757,8 +757,8 @@ namespace LORLANIX.EditsRules
              // engine method.
              IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADLRehabilitation_G8b(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit(),
-                                 this.Module.Fields[Common.Element.FK201186.ToString()].FieldEdit());
+                                 this.Module.Fields["FK200602"].FieldEdit(),
+                                 this.Module.Fields["FK201186"].FieldEdit());
              stateResults.Include(stateResult); 
          }
      }
@@ -769,7 +769,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ADLRehabilitation_G8c : cState
     {
         public CCRS_ADLRehabilitation_G8c(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201189.ToString(), externalOccurrence)
+            : base(module, "FK201189", externalOccurrence)
         {
         }
 
@@ -779,8 +779,8 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADLRehabilitation_G8c(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit(),
-                                 this.Module.Fields[Common.Element.FK201186.ToString()].FieldEdit());
+                                 this.Module.Fields["FK200602"].FieldEdit(),
+                                 this.Module.Fields["FK201186"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -791,7 +791,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ADLRehabilitation_G8d : cState
     {
         public CCRS_ADLRehabilitation_G8d(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201190.ToString(), externalOccurrence)
+            : base(module, "FK201190", externalOccurrence)
         {
         }
 
@@ -801,8 +801,8 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_ADLRehabilitation_G8d(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK200602.ToString()].FieldEdit(),
-                                 this.Module.Fields[Common.Element.FK201186.ToString()].FieldEdit());
+                                 this.Module.Fields["FK200602"].FieldEdit(),
+                                 this.Module.Fields["FK201186"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -815,7 +815,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_ChangeADLFunction_G9 : cState
     {
         public CCRS_ChangeADLFunction_G9(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201196.ToString(), externalOccurrence)
+            : base(module, "FK201196", externalOccurrence)
         {
         }
 
@@ -835,7 +835,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_BowelContinence_H1a : cState
     {
         public CCRS_BowelContinence_H1a(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201202.ToString(), externalOccurrence)
+            : base(module, "FK201202", externalOccurrence)
         {
         }
 
@@ -854,7 +854,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_BladderContinence_H1b : cState
     {
         public CCRS_BladderContinence_H1b(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201203.ToString(), externalOccurrence)
+            : base(module, "FK201203", externalOccurrence)
         {
         }
 
@@ -872,7 +872,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_BowelEliminationPattern_H2all : cState
     {
         public CCRS_BowelEliminationPattern_H2all(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201212.ToString(), externalOccurrence)
+            : base(module, "FK201212", externalOccurrence)
         {
         }
 
@@ -891,7 +891,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_BowelEliminationPattern_H2a : cState
     {
         public CCRS_BowelEliminationPattern_H2a(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201213.ToString(), externalOccurrence)
+            : base(module, "FK201213", externalOccurrence)
         {
         }
 
@@ -903,7 +903,7 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_BowelEliminationPattern_H2a(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK201212.ToString()].FieldEdit());
+                                 this.Module.Fields["FK201212"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -914,7 +914,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_BowelEliminationPattern_H2b : cState
     {
         public CCRS_BowelEliminationPattern_H2b(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201214.ToString(), externalOccurrence)
+            : base(module, "FK201214", externalOccurrence)
         {
         }
 
@@ -924,7 +924,7 @@ namespace LORLANIX.EditsRules
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_BowelEliminationPattern_H2b(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK201212.ToString()].FieldEdit());
+                                 this.Module.Fields["FK201212"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -935,7 +935,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_BowelEliminationPattern_H2c : cState
     {
         public CCRS_BowelEliminationPattern_H2c(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201215.ToString(), externalOccurrence)
+            : base(module, "FK201215", externalOccurrence)
         {
         }
 
@@ -944,7 +944,7 @@ namespace LORLANIX.EditsRules
             // There is no record-kind gate here, unlike H2a and H2b.
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_BowelEliminationPattern_H2c(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK201212.ToString()].FieldEdit());
+                                 this.Module.Fields["FK201212"].FieldEdit());
             stateResults.Include(stateResult); 
         }
 
@@ -956,7 +956,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_BowelEliminationPattern_H2d : cState
     {
         public CCRS_BowelEliminationPattern_H2d(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201216.ToString(), externalOccurrence)
+            : base(module, "FK201216", externalOccurrence)
         {
         }
 
@@ -964,7 +964,7 @@ namespace LORLANIX.EditsRules
         {
             IStateResult stateResult = CCRS_StateMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_BowelEliminationPattern_H2d(
                                  this.Module.ModuleElement.ModuleID,
-                                 this.Module.Fields[Common.Element.FK201212.ToString()].FieldEdit());
+                                 this.Module.Fields["FK201212"].FieldEdit());
             stateResults.Include(stateResult); 
         }
     }
@@ -975,7 +975,7 @@ namespace LORLANIX.EditsRules
     public class CCRS_AppliancesPrograms_H3all : cState
     {
         public CCRS_AppliancesPrograms_H3all(IModule module, bool externalOccurrence)
-            : base(module, Common.Element.FK201222.ToString(), externalOccurrence)
+            : base(module, "FK201222", externalOccurrence)
         {
         }
 

@@ -72,7 +72,7 @@ namespace LORLANIX.EditsRules
 					value = "1";
 					break;
 			}
-			Module.ModuleElement.RecordElement[eRecordSettingKey.AA7AdmissionType] = value;
+			Module.ModuleElement.RecordElement[eRecordSettingKey.AA7] = value;
 		}
 	}
 
@@ -118,7 +118,7 @@ namespace LORLANIX.EditsRules
 					break;
 			}
 
-			Module.ModuleElement.RecordElement[eRecordSettingKey.AA8ReasonForAssessmentType] = value;
+			Module.ModuleElement.RecordElement[eRecordSettingKey.AA8] = value;
 		}
 	}
 
@@ -149,7 +149,7 @@ namespace LORLANIX.EditsRules
 					break;
 			}
 
-			Module.ModuleElement.RecordElement[eRecordSettingKey.AA9DischargeType] = value;
+			Module.ModuleElement.RecordElement[eRecordSettingKey.AA9] = value;
 		}
 	}
 

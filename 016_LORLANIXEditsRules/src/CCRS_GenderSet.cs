@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //save Patient Gender
-            Module.ModuleElement.RecordElement[eRecordSettingKey.Sex] = Module.Fields["FK200120"].FieldElements[1][eFieldValueKey.System];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = Module.Fields["FK200120"].FieldElements[1][eFieldValueKey.System];
         }
     }
 }

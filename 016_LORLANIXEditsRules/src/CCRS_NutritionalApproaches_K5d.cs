@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         {
             // Non-"FA" assessments return before the rule set is even looked up, and no result is
             // included for this field.
-            if (Module.ModuleElement.RecordElement[eRecordSettingKey.ASSESSMENT_TYPE] != "FA")
+            if (Module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
                 return;
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_NutritionalApproaches_K5d(Module.ModuleElement.ModuleID, Module.Fields["FK201532"].FieldEdit(1));

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             var assessment = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            string assessmentType = Module.ModuleElement.RecordElement[eRecordSettingKey.ASSESSMENT_TYPE];
+            string assessmentType = Module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType];
 
             IStateResult stateResult = null;
             // For "FA", the FK201522 group answer is passed. For "QA", this field's own FK201525

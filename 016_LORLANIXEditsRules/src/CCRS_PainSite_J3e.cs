@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         {
             // Any assessment type other than "FA" returns here without calling Include, so no
             // result at all is recorded for this field.
-            if (Module.ModuleElement.RecordElement[eRecordSettingKey.ASSESSMENT_TYPE] != "FA")
+            if (Module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
                 return;
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_PainSite_J3e(Module.ModuleElement.ModuleID, Module.Fields["FK201432"].FieldEdit(1));

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             // Non-"FA" assessments return without calling Include, so no result is recorded.
-            if (Module.ModuleElement.RecordElement[eRecordSettingKey.ASSESSMENT_TYPE] != "FA")
+            if (Module.ModuleElement.RecordElement[eRecordSettingKey.AssessmentType] != "FA")
                 return;
 
             IStateResult stateResult = CCRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.CCRS_Problem_K1c(Module.ModuleElement.ModuleID, Module.Fields["FK201503"].FieldEdit(1));

@@ -18,37 +18,37 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_SpecialTreatments_P1am(eModuleID AppID, IFieldEdit P1aAll)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202016", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1an(eModuleID AppID, IFieldEdit P1aAll)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202017", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1ao(eModuleID AppID, IFieldEdit P1aAll)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202018", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1ap(eModuleID AppID, IFieldEdit P1aAll)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202019", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1aq(eModuleID AppID, IFieldEdit P1aAll)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202020", P1aAll, "Y", eFieldStatus.None);
         }
 
         public override IStateResult CCRS_SpecialTreatments_P1ar(eModuleID AppID, IFieldEdit P1aAll)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202021", P1aAll, "Y", eFieldStatus.None);
         }
 
@@ -58,62 +58,62 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_Therapies_P1baA(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202033", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1baB(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202034", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bbA(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202035", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bbB(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202036", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bcA(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202037", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bcB(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202038", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bdA(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202039", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bdB(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202040", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1beA(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202041", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1beB(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202042", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bfA(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202043", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Therapies_P1bfB(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202044", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
@@ -123,7 +123,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_InterventionPrograms_P2all(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202052", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
@@ -133,27 +133,27 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_InterventionPrograms_P2a(eModuleID AppID, IFieldEdit P2all)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202053", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2b(eModuleID AppID, IFieldEdit P2all)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202054", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2c(eModuleID AppID, IFieldEdit P2all)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202055", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2d(eModuleID AppID, IFieldEdit P2all)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202056", P2all, "Y", eFieldStatus.None);
         }
         public override IStateResult CCRS_InterventionPrograms_P2e(eModuleID AppID, IFieldEdit P2all)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return this.DisableFieldByValue("FK202057", P2all, "Y", eFieldStatus.None);
         }
         /// <summary>
@@ -162,83 +162,83 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_NursingRehabilitation_P3a(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202062", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3b(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202063", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3c(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202064", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3d(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202065", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3e(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202066", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3f(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202067", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3g(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202068", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3h(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202069", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3i(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202070", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3j(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202071", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_NursingRehabilitation_P3k(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202072", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_Devices_P4a(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202082", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4b(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202083", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4c(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202084", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4d(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202085", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_Devices_P4e(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202086", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
@@ -247,65 +247,65 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult CCRS_HospitalStay_P5(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202092", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_EmergencyVisit_P6(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202093", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_PhysicianVisit_P7(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202094", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_PhysicianOrders_P8(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202095", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_AbnormalLab_P9(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202096", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_DischargePotential_Q1a(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202103", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_DischargePotential_Q1b(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202104", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_DischargePotential_Q1c(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202105", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_OverallChange_Q2(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID) && !this.IsQAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID) && !IsQAAssessment(AppID)) return null;
             return new cStateResult("FK202111", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult CCRS_ParticipationAssessment_R1a(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_ParticipationAssessment_R1b(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202204", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult CCRS_ParticipationAssessment_R1c(eModuleID AppID)
         {
-            if (!this.IsFAAssessment(AppID)) return null;
+            if (!IsFAAssessment(AppID)) return null;
             return new cStateResult("FK202205", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
@@ -316,7 +316,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void CCRS_Signature_R2b(IStateResults stateResults, int occurrenceNumber, List<IFieldEdit> R2b, eModuleID AppID)
         {
-            if (this.IsFAAssessment(AppID) || this.IsQAAssessment(AppID))
+            if (IsFAAssessment(AppID) || IsQAAssessment(AppID))
             {
                 if (occurrenceNumber > 0)
                 {
@@ -468,7 +468,7 @@ namespace LORLANIX.EditsRules
             List<IFieldEdit> U6)
         {
             // Medication rows are evaluated only for full and quarterly assessments.
-            if (!(this.IsFAAssessment(AppID) || this.IsQAAssessment(AppID))) return;
+            if (!(IsFAAssessment(AppID) || IsQAAssessment(AppID))) return;
             if (occurrenceNumber > 0)
             {
                 // FK202403 is the U1 key. Every result for it is computed from all six columns of
@@ -495,7 +495,7 @@ namespace LORLANIX.EditsRules
             List<IFieldEdit> U5,
             List<IFieldEdit> U6)
         {
-            if (!(this.IsFAAssessment(AppID) || this.IsQAAssessment(AppID))) return;
+            if (!(IsFAAssessment(AppID) || IsQAAssessment(AppID))) return;
             if (occurrenceNumber > 0)
             {
                 // FK202404 is the U2 key. It is decided by the same six-column rule as U1, so both

@@ -142,12 +142,12 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // "O" is the default for any value other than "1" or "2", empty included.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "O";
+            Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = "O";
 
             // Returns right away so the later check cannot change the code again.
-            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Display] == "1") { Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "M"; return; }
+            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Display] == "1") { Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = "M"; return; }
 
-            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Display] == "2") { Module.ModuleElement.RecordElement[eRecordSettingKey.HEALTH_GENDER_CODE] = "F"; return; }
+            if (Module.Fields["FK40118"].FieldElements[1][eFieldValueKey.Display] == "2") { Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = "F"; return; }
         }
     }
 

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             // Only the first occurrence of each field is used, and the occurrence number is
             // ignored.
             editMethod?.ON_GestationalAge_18_06_05(messages, Module.Fields["FK10014"].FieldEdit(1),
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Age],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears],
                 Module.Fields["FK11907"].FieldEdit(1)
                 );
         }

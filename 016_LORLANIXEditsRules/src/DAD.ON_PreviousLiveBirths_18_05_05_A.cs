@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // Age is read from the record settings. Only the first occurrence of FK10014 and
             // FK11906 is checked.
             editMethod?.ON_PreviousLiveBirths_18_05_05_A(messages, Module.Fields["FK10014"].FieldEdit(1),
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Age],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears],
                 Module.Fields["FK11906"].FieldEdit(1)
                 );
         }

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // Only the first occurrence of each field is used. Age is read from the record
             // settings, so the occurrence number is ignored.
             editMethod?.ON_PreviousSpontaneousAbortions_18_03_05_A(messages, Module.Fields["FK10014"].FieldEdit(1),
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Age],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears],
                 Module.Fields["FK11904"].FieldEdit(1)
                 );
         }

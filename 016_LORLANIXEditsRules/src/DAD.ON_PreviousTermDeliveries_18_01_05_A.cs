@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // Age comes from the record settings, not from a field. Only the first occurrence of
             // each field is checked.
             editMethod?.ON_PreviousTermDeliveries_18_01_05_A(messages, Module.Fields["FK10014"].FieldEdit(1),
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Age],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears],
                 Module.Fields["FK11902"].FieldEdit(1)
                 );
         }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 
             // The inputs match the "a" variant exactly. Only the checker method differs.
             editMethod?.ON_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK10014"].FieldEdit(1),
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Age],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears],
                 Module.Fields["FK11902"].FieldEdit(1)
                 );
         }

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // The inputs match the "a" variant exactly. Only the first occurrence of each field is
             // used.
             editMethod?.ON_PreviousTherapeuticAbortions_18_04_05_B(messages, Module.Fields["FK10014"].FieldEdit(1),
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Age],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears],
                 Module.Fields["FK11905"].FieldEdit(1)
             );
         }

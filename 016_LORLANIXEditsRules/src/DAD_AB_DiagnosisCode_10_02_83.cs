@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
                 actualOccurrenceNumber,
                 Module.Fields["FK11104"].FieldEdits(),
                 Module.Fields["FK10014"].FieldEdit(1),
-                cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.CA_AGE_YEARS]),
+                cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]),
                 Module.Fields["FK11105"].FieldEdits()
             );
         }

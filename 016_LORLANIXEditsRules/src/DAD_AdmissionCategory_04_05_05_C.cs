@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Keep the order FK10305, FK10306. Unsupported years produce no check.
             factory?.AdmissionCategory_04_05_05_C(messages,

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The order FK10305, FK10306 matters. A null factory means nothing is checked.
             factory?.AdmissionCategory_S(messages,

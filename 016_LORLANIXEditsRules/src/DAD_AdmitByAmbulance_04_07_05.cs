@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Skipped when Create returns null. The first occurrence is always read.
             factory?.AdmitByAmbulance_04_07_05(messages,

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Order is FK10113 then FK10109. A null factory skips the edit.
             factory?.BirthdateIsEstimated_03_09_05_B(messages,

@@ -99,10 +99,10 @@ public class DAD_CalculateAdmissionAge : cFunction
             }
         }
 
-        Module.ModuleElement.RecordElement[eRecordSettingKey.PatientDobDateOfBirth] = Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.Input];
-        Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeYears] = xYears.ToString();
-        Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeMonths] = xMonths.ToString();
-        Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeDays] = testDays.ToString();
+        Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] = Module.Fields["FK10109"].FieldElements[1][eFieldValueKey.Input];
+        Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears] = xYears.ToString();
+        Module.ModuleElement.RecordElement[eRecordSettingKey.AgeMonths] = xMonths.ToString();
+        Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays] = testDays.ToString();
         Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAgeNewBornFlag] = value.ToString();
 
         Module.Fields["FK10112"].FieldElements[1][eFieldValueKey.System] = ageUnit;

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Date field first, then time field. The edit is skipped when there is no rule set.
             factory?.DatePatientLeftED_04_13_16(messages,

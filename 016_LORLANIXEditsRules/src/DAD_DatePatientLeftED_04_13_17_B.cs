@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Keep the pairs in order: FK10309 with FK10310, then FK10402 with FK10403. A null
             // factory skips the edit.

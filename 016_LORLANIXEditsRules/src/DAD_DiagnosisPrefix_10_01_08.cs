@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 
             // Age is read once from the record settings and applies to every prefix checked.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_08(messages, occurrenceNumber,
-       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AGE],
+       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears],
                    Module.Fields["FK11103"].FieldEdits()
                    );
         }

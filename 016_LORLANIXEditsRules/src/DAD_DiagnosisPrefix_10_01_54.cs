@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // Eight positional arguments follow age. All are field lists, so reordering them would
             // compile and silently change which fields are checked.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_54(messages, occurrenceNumber,
-             Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AGE],
+             Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears],
              Module.Fields["FK11103"].FieldEdits(),
                          Module.Fields["FK11104"].FieldEdits(),
                          Module.Fields["FK11105"].FieldEdits(),

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // The order is age, FK11103, FK11104, FK11105, FK11314, FK11320, FK11309, FK11304, and
             // it must match the rule set signature.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_55(messages, occurrenceNumber,
-             Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AGE],
+             Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears],
                          Module.Fields["FK11103"].FieldEdits(),
                           Module.Fields["FK11104"].FieldEdits(),
                           Module.Fields["FK11105"].FieldEdits(),

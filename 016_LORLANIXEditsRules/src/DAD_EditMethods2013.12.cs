@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 using static LORLANIX.Common.cCommonMethods;
 
 namespace LORLANIX.EditsRules

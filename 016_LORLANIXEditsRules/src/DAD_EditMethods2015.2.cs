@@ -608,7 +608,7 @@ namespace LORLANIX.EditsRules
             HashSet<string> typeSet = new() { "M", "1", "2", "W", "X", "Y" };
 
             // The CihiDad module is exempt, so it always records not applicable.
-            if (moduleID != eModuleID.CihiDad)
+            if (moduleID != eModuleID.CurrentDAD)
             {
                 foreach (IFieldEdit diagnosisCode in diagnosisCodes)
                 {

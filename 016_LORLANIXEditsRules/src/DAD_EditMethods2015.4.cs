@@ -673,7 +673,7 @@ namespace LORLANIX.EditsRules
         }
 
         //------------------------------------------------------------------
-        private bool CheckBC_ProjectField16_16_21(IMessages messages, IFieldEdit institutionNumber, string institutionType, IFieldEdit projectNumber,
+        protected bool CheckBC_ProjectField16_16_21(IMessages messages, IFieldEdit institutionNumber, string institutionType, IFieldEdit projectNumber,
             IFieldEdit projectDataField16, IFieldEdit projectDataField17, IFieldEdit projectDataField18, IFieldEdit projectDataField19, IFieldEdit projectDataField20)
         {
             // Applies to BC type "A" institutions for project "225" only.

@@ -1,4 +1,5 @@
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 using LORLANIX.DataAccess.Cache.LookUps;
 using static LORLANIX.Common.cCommonMethods;
 
@@ -83,7 +84,7 @@ namespace LORLANIX.EditsRules
                     string topCharacter = diagCode.Left(1);
                     // Takes the two characters after the leading letter, so "W19" gives 19 and
                     // "Y98" gives 98.
-                    int floatingValue = ParseInteger(diagCode.SubString(1, 2));
+                    int floatingValue = cCommonMethods.ParseInteger(diagCode.SubString(1, 2));
                     // Accepted external-cause ranges are V01 to V99, W00 to X99 and Y00 to Y98.
                     // V00 and Y99 do not satisfy the rule.
                     if ((topCharacter == "V") && floatingValue >= 1 && floatingValue <= 99 ||
@@ -214,7 +215,7 @@ namespace LORLANIX.EditsRules
             {
                 // Turns the service's own occurrence number into a list index. Occurrence 2 gives
                 // index 1.
-                patientIndex = ParseInteger(patientServices[patientService.OccurrenceNumber - 1].OccurrenceNumber) - 1;
+                patientIndex = cCommonMethods.ParseInteger(patientServices[patientService.OccurrenceNumber - 1].OccurrenceNumber) - 1;
 
                 // Index 0, the first service, is skipped because the main-diagnosis check covers
                 // it.
@@ -606,7 +607,7 @@ namespace LORLANIX.EditsRules
 
                 // The parts are joined as text before parsing, so "0" and "7" give 7, and "1" and
                 // "2" give 12.
-                int projectNumberInt = ParseInteger(projectField4.ValidateValue + projectField5.ValidateValue);
+                int projectNumberInt = cCommonMethods.ParseInteger(projectField4.ValidateValue + projectField5.ValidateValue);
 
                 if (projectField3Str.ValidateValue == "Y" || projectField3Str.ValidateValue == "P")
                 {
@@ -652,7 +653,7 @@ namespace LORLANIX.EditsRules
                 IFieldEdit projectField6Str = projectField6;
                 IFieldEdit projectField7Str = projectField7;
 
-                int projectNumberInt = ParseInteger(projectField6Str.ValidateValue + projectField7Str.ValidateValue);
+                int projectNumberInt = cCommonMethods.ParseInteger(projectField6Str.ValidateValue + projectField7Str.ValidateValue);
 
                 if (projectField3Str.ValidateValue == "Y" || projectField3Str.ValidateValue == "P")
                 {

@@ -354,7 +354,7 @@ namespace LORLANIX.EditsRules
             // At reproductive care level 7, the previous-deliveries and previous-births supplement
             // fields must stay blank. The rules that follow apply the same condition to their own
             // fields.
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && previousTermDeliveries.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && previousTermDeliveries.ValidateValue.Length != 0)
             {
                 messages.Create("18 01 10D", previousTermDeliveries);
                 return;
@@ -364,7 +364,7 @@ namespace LORLANIX.EditsRules
 
         public override void PreviousPreTermDeliveries_18_02_10_D(IMessages messages, string reproductiveCareLevel, IFieldEdit previousPreTermDeliveries)
         {
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && previousPreTermDeliveries.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && previousPreTermDeliveries.ValidateValue.Length != 0)
             {
                 messages.Create("18 02 10D", previousPreTermDeliveries);
                 return;
@@ -374,7 +374,7 @@ namespace LORLANIX.EditsRules
 
         public override void PreviousSpontaneousAbortions_18_03_10_D(IMessages messages, string reproductiveCareLevel, IFieldEdit previousSpontaneousAbortions)
         {
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && previousSpontaneousAbortions.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && previousSpontaneousAbortions.ValidateValue.Length != 0)
             {
                 messages.Create("18 03 10D", previousSpontaneousAbortions);
                 return;
@@ -384,7 +384,7 @@ namespace LORLANIX.EditsRules
 
         public override void PreviousTherapeuticAbortions_18_04_10_D(IMessages messages, string reproductiveCareLevel, IFieldEdit previousTherapeuticAbortions)
         {
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && previousTherapeuticAbortions.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && previousTherapeuticAbortions.ValidateValue.Length != 0)
             {
                 messages.Create("18 04 10D", previousTherapeuticAbortions);
                 return;
@@ -394,7 +394,7 @@ namespace LORLANIX.EditsRules
 
         public override void PreviousLiveBirths_18_05_10_E(IMessages messages, string reproductiveCareLevel, IFieldEdit previousLiveBirths)
         {
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && previousLiveBirths.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && previousLiveBirths.ValidateValue.Length != 0)
             {
                 messages.Create("18 05 10E", previousLiveBirths);
                 return;
@@ -406,7 +406,7 @@ namespace LORLANIX.EditsRules
         {
             // Unlike the neighbouring rules, this one raises an error when the gestational age is
             // blank at care level 7, not when it is filled.
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && gestationalAge.ValidateValue.Length == 0)
+            if (reproductiveCareLevel == "7" && gestationalAge.ValidateValue.Length == 0)
             {
                 messages.Create("18 06 05F", gestationalAge);
                 return;
@@ -416,7 +416,7 @@ namespace LORLANIX.EditsRules
 
         public override void DeliveryTime_18_07_10_F(IMessages messages, string reproductiveCareLevel, IFieldEdit deliveryTime)
         {
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && deliveryTime.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && deliveryTime.ValidateValue.Length != 0)
             {
                 messages.Create("18 07 10F", deliveryTime);
                 return;
@@ -426,7 +426,7 @@ namespace LORLANIX.EditsRules
 
         public override void DateOfMenses_18_08_10_F(IMessages messages, string reproductiveCareLevel, IFieldEdit dateOfMenses)
         {
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && dateOfMenses.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && dateOfMenses.ValidateValue.Length != 0)
             {
                 messages.Create("18 08 10F", dateOfMenses);
                 return;
@@ -436,7 +436,7 @@ namespace LORLANIX.EditsRules
 
         public override void Breastfeeding_18_09_10_E(IMessages messages, string reproductiveCareLevel, IFieldEdit breastfeeding)
         {
-            if (reproductiveCareLevel == cFieldConstants.F_C14_ReproductiveCareLevel_7 && breastfeeding.ValidateValue.Length != 0)
+            if (reproductiveCareLevel == "7" && breastfeeding.ValidateValue.Length != 0)
             {
                 messages.Create("18 09 10E", breastfeeding);
                 return;
@@ -664,7 +664,7 @@ namespace LORLANIX.EditsRules
                     {
                         // Counts identifiers across the whole record, including the current
                         // occurrence's own identifier. Two or more matches produce the error.
-                        if (jointIdentifier.ValidateValue == LORLANIX.Utility.cGlobals.C_GBL_FLAG_ONE)
+                        if (jointIdentifier.ValidateValue == "1")
                         {
                             jointIdentifierCount++;
                             failures.Add(jointIdentifier);
@@ -749,7 +749,7 @@ namespace LORLANIX.EditsRules
                     // Check occurrences of interventionJointIdentifier
                     foreach (var jointIdentifier in interventionJointIdentifiers)
                     {
-                        if (jointIdentifier.ValidateValue == LORLANIX.Utility.cGlobals.C_GBL_FLAG_TWO)
+                        if (jointIdentifier.ValidateValue == "2")
                         {
                             identifierCount++;
                             // The same code object is added once per match. With two matching

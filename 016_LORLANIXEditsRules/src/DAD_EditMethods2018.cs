@@ -694,6 +694,13 @@ namespace LORLANIX.EditsRules
             return false;
         }
 
+        // The 10 02 65B check is called here but written nowhere (not in any year): it raises nothing, as in 2013.
+        private bool CheckDiagnosisCode_10_02_65_B(IMessages messages, IFieldEdit diagnosisCode, List<IFieldEdit> diagnosisCodes)
+        {
+            messages.AddNotApplicableMessageKey("10 02 65B");
+            return false;
+        }
+
         public override void DiagnosisCode_10_02_65_B(IMessages messages, int occurrenceNumber, List<IFieldEdit> diagnosisCodes)
         {
             if (occurrenceNumber > 0)

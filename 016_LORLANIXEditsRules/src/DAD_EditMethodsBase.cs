@@ -52,6 +52,39 @@ namespace LORLANIX.EditsRules
             return false;
         }
 
+        /// <summary>
+        /// Patient-service category checks of the main patient service age edits (07 01 00, AB 07 01 52B/C,
+        /// BC 07 01 57C/D): true when the patient-service lookup row with this validate code is in the
+        /// department of that category. The submitting province is passed by the rules; the lookup already
+        /// holds the site's own (provincial) patient services.
+        /// </summary>
+        protected bool CheckObstetricsPatientService(string submittingProvince, string patientService)
+        {
+            return this.PatientServiceDepartmentIs(patientService, "Obstetrics");
+        }
+
+        protected bool CheckPaediatricPatientService(string submittingProvince, string patientService)
+        {
+            return this.PatientServiceDepartmentIs(patientService, "Paediatrics");
+        }
+
+        protected bool CheckAdultPatientService(string submittingProvince, string patientService)
+        {
+            return this.PatientServiceDepartmentIs(patientService, "Adult");
+        }
+
+        private bool PatientServiceDepartmentIs(string patientService, string department)
+        {
+            if (string.IsNullOrEmpty(patientService)) return false;
+            foreach (LookUpPatientServicesRow row in this.CachedLookUps.LookUpPatientServicesTable.Rows)
+            {
+                if (string.Equals(row.ValidateCode, patientService, StringComparison.OrdinalIgnoreCase) &&
+                    string.Equals(row.Department?.Trim(), department, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+            return false;
+        }
+
         public abstract void AB_Ancillary_03_11_08(IMessages messages, IFieldEdit institutionNumber, IFieldEdit ancillary11, IFieldEdit ancillary12, IFieldEdit ancillary13, IFieldEdit ancillary14, IFieldEdit ancillary15, IFieldEdit ancillary16, IFieldEdit ancillary17, IFieldEdit ancillary18, IFieldEdit ancillary19);
         public abstract void AB_Ancillary_03_20_08(IMessages messages, IFieldEdit institutionNumber, IFieldEdit ancillary20);
         public abstract void AB_Ancillary_03_21_05(IMessages messages, IFieldEdit institutionNumber, string institutionType, IFieldEdit ancillary21);

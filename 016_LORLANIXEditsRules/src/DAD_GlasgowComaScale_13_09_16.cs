@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         {
             // The age on admission is parsed from the record setting, and the module ID is passed
             // in too.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.GlasgowComaScale_13_09_16(messages, Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeOnAdmission]), Module.Fields["FK10504"].FieldEdit(1), Module.Fields["FK11104"].FieldEdits(), Module.Fields["FK11105"].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.GlasgowComaScale_13_09_16(messages, Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]), Module.Fields["FK10504"].FieldEdit(1), Module.Fields["FK11104"].FieldEdits(), Module.Fields["FK11105"].FieldEdits());
         }
     }
 }

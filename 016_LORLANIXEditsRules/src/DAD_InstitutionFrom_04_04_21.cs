@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips the edit for unsupported years. occurrenceNumber is
             // unused.

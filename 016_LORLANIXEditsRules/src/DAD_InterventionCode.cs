@@ -185,7 +185,7 @@ namespace LORLANIX.EditsRules
 
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
                 ?.InterventionCode_11_02_57(
-                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                     Module.Fields["FK11309"].FieldEdits());
         }
     }

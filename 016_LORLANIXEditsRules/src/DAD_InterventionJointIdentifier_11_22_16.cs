@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // checks use, and all occurrences of five fields. FK11332 comes before FK11331, and
             // the order is read by position.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                InterventionJointIdentifier_11_22_16(messages, occurrenceNumber, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_InstFacilityType],
+                InterventionJointIdentifier_11_22_16(messages, occurrenceNumber, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK11309"].FieldEdits(), Module.Fields["FK11311"].FieldEdits(), Module.Fields["FK11320"].FieldEdits(),
                 Module.Fields["FK11332"].FieldEdits(), Module.Fields["FK11331"].FieldEdits());
         }

@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
             // or non-numeric setting becomes depends on ParseInteger. The admission category is
             // passed as read.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
-                .MainPatientService_07_01_54(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_ADMISSIONCATEGORY], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_INSTITUTIONTYPE]), Module.Fields["FK10903"].FieldEdit(1), Module.Fields["FK10014"].FieldEdit(1), Module.Fields["FK10306"].FieldEdit(1));
+                .MainPatientService_07_01_54(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_ADMISSIONCATEGORY], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionType]), Module.Fields["FK10903"].FieldEdit(1), Module.Fields["FK10014"].FieldEdit(1), Module.Fields["FK10306"].FieldEdit(1));
         }
     }
 }

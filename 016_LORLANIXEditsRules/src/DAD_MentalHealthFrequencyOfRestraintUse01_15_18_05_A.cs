@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // Every occurrence of FK10903 is passed, through FieldEdits. Only the first occurrence
             // of FK11617 is passed.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse01_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse01_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK11617"].FieldEdit(1));
         }
 

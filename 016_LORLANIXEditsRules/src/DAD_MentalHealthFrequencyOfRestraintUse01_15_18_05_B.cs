@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // Passes every occurrence of FK10903, then the first occurrence of the pair FK11616
             // and FK11617. The order is positional and must match the rule-set method.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse01_15_18_05_B(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse01_15_18_05_B(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK11616"].FieldEdit(1), Module.Fields["FK11617"].FieldEdit(1));
         }
 

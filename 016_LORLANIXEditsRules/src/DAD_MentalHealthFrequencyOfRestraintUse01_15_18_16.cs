@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // Passes only the first occurrence of FK11616 and FK11617, in that order, because the
             // rule compares the two fields as a pair.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse01_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse01_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK11616"].FieldEdit(1), Module.Fields["FK11617"].FieldEdit(1));
         }
 

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // Every occurrence of FK10903 is passed. Of FK11619, the second field of its pair,
             // only occurrence 1 is passed.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse02_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse02_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK11619"].FieldEdit(1));
         }
 

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // Passes only occurrence 1 of FK11618 and FK11619. The rule-set method reads them by
             // position, so keep this order.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse02_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse02_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK11618"].FieldEdit(1), Module.Fields["FK11619"].FieldEdit(1));
         }
 

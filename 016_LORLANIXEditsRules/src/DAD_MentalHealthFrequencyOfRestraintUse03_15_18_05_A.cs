@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // Every occurrence of FK10903 is passed, along with only the first occurrence of
             // FK11621, the second field of its pair.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                 MentalHealthFrequencyOfRestraintUse03_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                 MentalHealthFrequencyOfRestraintUse03_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK11621"].FieldEdit(1));
         }
 

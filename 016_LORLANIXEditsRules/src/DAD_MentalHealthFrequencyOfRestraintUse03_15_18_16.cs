@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // Passes only the first occurrence of each field in the pair, in order: FK11620 and
             // then FK11621.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse03_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse03_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK11620"].FieldEdit(1), Module.Fields["FK11621"].FieldEdit(1));
         }
 

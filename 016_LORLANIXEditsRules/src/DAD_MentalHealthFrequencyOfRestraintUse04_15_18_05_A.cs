@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // Every occurrence of FK10903 is passed, with occurrence 1 of FK11623, the last field
             // in the series FK11617, FK11619, FK11621, FK11623.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse04_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse04_15_18_05_A(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK11623"].FieldEdit(1));
         }
 

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // Passes every occurrence of FK10903 and only occurrence 1 of the pair FK11622 and
             // FK11623, with the pair kept in order.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse04_15_18_05_B(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse04_15_18_05_B(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK11622"].FieldEdit(1), Module.Fields["FK11623"].FieldEdit(1));
         }
 

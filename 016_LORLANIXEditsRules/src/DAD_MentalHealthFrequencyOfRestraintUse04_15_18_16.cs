@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // Passes only occurrence 1 of FK11622 and then FK11623. The rule-set method reads them
             // in this positional order.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthFrequencyOfRestraintUse04_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthFrequencyOfRestraintUse04_15_18_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK11622"].FieldEdit(1), Module.Fields["FK11623"].FieldEdit(1));
         }
     }

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // Only occurrence 1 of FK11615 is read. If the fiscal year has no logic, no message is
             // produced.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthLegalStatusAtAdmission_15_16_05(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK11615"].FieldEdit(1)
                 );

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // FK10306 and FK11614 are read only at occurrence 1. The argument order must match the
             // fiscal-year logic.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthLegalStatusUponArrivalToEd_15_15_05a(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK10306"].FieldEdit(1),
                 Module.Fields["FK11614"].FieldEdit(1)

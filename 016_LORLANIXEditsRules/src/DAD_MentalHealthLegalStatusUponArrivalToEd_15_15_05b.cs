@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             // The order is setting, FK10903, FK10306 at occurrence 1, FK11614 at occurrence 1. An
             // unhandled fiscal year skips the edit.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthLegalStatusUponArrivalToEd_15_15_05b(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK10306"].FieldEdit(1),
                 Module.Fields["FK11614"].FieldEdit(1)

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The date of birth comes from the record settings, not from a field.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthLegalStatus_15_04_05(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthStatus], Module.ModuleElement.RecordElement[eRecordSettingKey.NonMentalHealthStatus], Module.Fields["FK11604"].FieldEdit(1), Module.Fields["FK10903"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth]);
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthLegalStatus_15_04_05(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthStatus], Module.ModuleElement.RecordElement[eRecordSettingKey.NonMentalHealthStatus], Module.Fields["FK11604"].FieldEdit(1), Module.Fields["FK10903"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate]);
         }
     }
 }

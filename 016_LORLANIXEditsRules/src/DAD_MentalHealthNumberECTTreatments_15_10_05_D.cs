@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // Only occurrence 1 of FK11610 is used, and the occurrence number is not passed. A
             // fiscal year without logic skips the edit.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthNumberECTTreatments_15_10_05_D(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK11610"].FieldEdit(1)
                 );
 

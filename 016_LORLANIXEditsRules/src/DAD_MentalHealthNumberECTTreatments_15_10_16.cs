@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // The order is setting, FK11610 at occurrence 1, FK10903, FK11309. A null factory
             // result produces no messages.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthNumberECTTreatments_15_10_16(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK11610"].FieldEdit(1),
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK11309"].FieldEdits()

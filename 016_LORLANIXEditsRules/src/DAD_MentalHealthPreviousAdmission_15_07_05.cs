@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The inputs match the legal status check, except that the target field is FK11607.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthPreviousAdmission_15_07_05(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthStatus], Module.ModuleElement.RecordElement[eRecordSettingKey.NonMentalHealthStatus], Module.Fields["FK11607"].FieldEdit(1), Module.Fields["FK10903"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth]);
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthPreviousAdmission_15_07_05(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthStatus], Module.ModuleElement.RecordElement[eRecordSettingKey.NonMentalHealthStatus], Module.Fields["FK11607"].FieldEdit(1), Module.Fields["FK10903"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate]);
         }
     }
 }

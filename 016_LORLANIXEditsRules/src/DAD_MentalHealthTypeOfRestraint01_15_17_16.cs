@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // FK11616 is read only at occurrence 1. When the fiscal year has no logic, nothing is
             // reported.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthTypeOfRestraint01_15_17_16(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK11616"].FieldEdit(1)
                 );

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // FK11618 is read only at occurrence 1. When the fiscal year has no logic, the edit is
             // skipped.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthTypeOfRestraint02_15_17_05(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK11618"].FieldEdit(1)
                 );

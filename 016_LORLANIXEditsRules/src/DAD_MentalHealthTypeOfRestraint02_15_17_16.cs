@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // Each field is read only at occurrence 1, in the order FK11618, FK11619, FK11616,
             // FK11617. The order must match the rule logic's parameters.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthTypeOfRestraint02_15_17_16(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK11618"].FieldEdit(1),
                 Module.Fields["FK11619"].FieldEdit(1),
                 Module.Fields["FK11616"].FieldEdit(1),

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         {
             // FK11620 is read only at occurrence 1. An unhandled fiscal year produces no messages.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthTypeOfRestraint03_15_17_05(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK11620"].FieldEdit(1)
                 );

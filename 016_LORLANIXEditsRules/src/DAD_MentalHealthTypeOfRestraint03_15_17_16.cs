@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // Only occurrence 1 of each field is passed. The two field pairs are read by position,
             // so keep FK11620/FK11621 ahead of FK11618/FK11619.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthTypeOfRestraint03_15_17_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthTypeOfRestraint03_15_17_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK11620"].FieldEdit(1), Module.Fields["FK11621"].FieldEdit(1), Module.Fields["FK11618"].FieldEdit(1), Module.Fields["FK11619"].FieldEdit(1));
         }
 

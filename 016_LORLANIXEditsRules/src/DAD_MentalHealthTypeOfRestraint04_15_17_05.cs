@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         {
             // FK11622 is read only at occurrence 1. A null factory result skips the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthTypeOfRestraint04_15_17_05(messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.MentalHealthFlag],
                 Module.Fields["FK10903"].FieldEdits(),
                 Module.Fields["FK11622"].FieldEdit(1)
                 );

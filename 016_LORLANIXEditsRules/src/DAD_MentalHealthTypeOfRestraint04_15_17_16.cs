@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // Passes the FK11622/FK11623 pair first and the FK11620/FK11621 pair second. The same
             // pattern appears in check 03, shifted by one pair.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-                MentalHealthTypeOfRestraint04_15_17_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.Get_Sans_Validation_InstFacilityType],
+                MentalHealthTypeOfRestraint04_15_17_16(messages, Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.InstitutionType],
                 Module.Fields["FK11622"].FieldEdit(1), Module.Fields["FK11623"].FieldEdit(1), Module.Fields["FK11620"].FieldEdit(1), Module.Fields["FK11621"].FieldEdit(1));
         }
 

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             => DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                 .NS_HealthCareNumber_03_01_09_A(messages,
                                                             Module.Fields["FK10014"].FieldEdit(1),
-                                                            Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                                                            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                                                             Module.Fields["FK10102"].FieldEdit(1),
                                                             Module.Fields["FK10103"].FieldEdit(1),
                                                             Module.Fields["FK10107"].FieldEdit(1),

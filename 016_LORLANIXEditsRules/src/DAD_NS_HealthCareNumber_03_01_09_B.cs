@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             => DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                 .NS_HealthCareNumber_03_01_09_B(messages,
                                                 Module.Fields["FK10014"].FieldEdit(1),
-                                                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                                                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                                                 Module.Fields["FK10102"].FieldEdit(1),
                                                 Module.Fields["FK10107"].FieldEdit(1),
                                                 Module.Fields["FK10306"].FieldEdit(1));

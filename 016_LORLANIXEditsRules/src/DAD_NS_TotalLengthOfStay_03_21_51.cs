@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             => DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                 .NS_TotalLengthOfStay_03_21_51(messages,
                                                             Module.Fields["FK10014"].FieldEdit(1),
-                                                            Module.ModuleElement.RecordElement[eRecordSettingKey.FacilityType],
+                                                            Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionType],
                                                             Module.Fields["FK10302"].FieldEdit(1),
                                                             Module.Fields["FK10402"].FieldEdit(1),
                                                             Module.Fields["FK10221"].FieldEdit(1),

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
                 ?.OutOfHospitalIndicator_11_13_52(
-                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                     Module.Fields["FK11320"].FieldEdits());
         }
     }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // Service (FK11005) comes before type (FK11003) here, the reverse of the provider-type
             // edits.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProviderService_09_03_05_A(messages, occurrenceNumber,
-       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AGE],
+       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears],
                    Module.Fields["FK11005"].FieldEdits(),
           Module.Fields["FK11003"].FieldEdits()
                    );

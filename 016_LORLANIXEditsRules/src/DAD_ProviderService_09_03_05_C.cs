@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 
             // Age is a record setting, shared by every occurrence checked here.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProviderService_09_03_05_C(messages, occurrenceNumber,
-       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AGE],
+       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears],
                    Module.Fields["FK11005"].FieldEdits(),
           Module.Fields["FK11003"].FieldEdits()
                    );

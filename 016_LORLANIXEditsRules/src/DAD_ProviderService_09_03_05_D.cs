@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // The parameter order is age, service, then type. A null rule set skips the whole
             // check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProviderService_09_03_05_D(messages, occurrenceNumber,
-       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AGE],
+       Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears],
                    Module.Fields["FK11005"].FieldEdits(),
           Module.Fields["FK11003"].FieldEdits()
                    );

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // occurrences.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ProviderType_09_01_05_C(messages,
         occurrenceNumber,
-        Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AGE],
+        Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears],
         Module.Fields["FK11003"].FieldEdits(),
         Module.Fields["FK11005"].FieldEdits()
         );

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            DAD_EditMethodFactory? factory;
+            DAD_EditMethodsBase? factory;
             factory = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call means an unsupported fiscal year raises no message at all.
             factory?.ResponsibilityForPayment_03_06_05_D(messages,

@@ -17,7 +17,7 @@ public class DAD_SecondDiagnosisCode_10_02_60 : cEdit {
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
             SecondDiagnosisCode_10_02_60(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
                 Module.Fields["FK11104"].FieldEdit(2),
                 Module.Fields["FK10405"].FieldEdit(1));
     }

@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
 
             // The record setting and the displayed field are always written together so they
             // cannot disagree.
-            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.ToInstitutionType] = institutionType;
+            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.InstitutionToType] = institutionType;
             Module.Fields["FK10412"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.System] = institutionType;
             Module.Fields["FK10412"].FieldElements[1][LORLANIX.ClassInterfaces.eFieldValueKey.Description] =
                 cGetCIHIInstitutionTypeDesc.Execute(institutionType);

@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             // non-numeric input depends on ParseInteger. The call also passes the admission
             // category, all service rows and one first-occurrence field.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
-                .TransferService_08_01_54(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_ADMISSIONCATEGORY], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_INSTITUTIONTYPE]), Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK10306"].FieldEdit(1));
+                .TransferService_08_01_54(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_ADMISSIONCATEGORY], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionType]), Module.Fields["FK10903"].FieldEdits(), Module.Fields["FK10306"].FieldEdit(1));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
                 .Create(Module.ModuleElement.RecordElement.FiscalYear)?
                 .Weight_03_29_52(
                     messages,
-                    cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.CacheDAD_AGE]),
+                    cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]),
                     Module.Fields["FK10120"].FieldEdit(1),
                     Module.Fields["FK10306"].FieldEdit(1),
                     Module.Fields["FK10109"].FieldEdit(1));

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // The parsed institution type goes first, then the weight field. A null factory result
             // for the fiscal year skips the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
-                .Weight_07_03_05_B(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_INSTITUTIONTYPE]), Module.Fields["FK10502"].FieldEdit(1));
+                .Weight_07_03_05_B(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionType]), Module.Fields["FK10502"].FieldEdit(1));
         }
     }
 }

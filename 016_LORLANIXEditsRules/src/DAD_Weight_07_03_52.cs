@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // The institution type setting is parsed to an integer first; what a blank or
             // unparsable setting yields depends on ParseInteger.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
-                .Weight_07_03_52(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_INSTITUTIONTYPE]), Module.Fields["FK10502"].FieldEdit(1), Module.Fields["FK10306"].FieldEdit(1));
+                .Weight_07_03_52(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionType]), Module.Fields["FK10502"].FieldEdit(1), Module.Fields["FK10306"].FieldEdit(1));
         }
     }
 }

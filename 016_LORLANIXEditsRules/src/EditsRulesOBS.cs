@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // rule in this file depends on this.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Breastfeeding_18_09_10_D(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21911"].FieldEdit(1));
         }
     }
@@ -45,7 +45,7 @@ namespace LORLANIX.EditsRules
             // error.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTermDeliveries_18_01_05_F(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21902"].FieldEdit(1),
                 Module.Fields["FK21903"].FieldEdit(1),
                 Module.Fields["FK21904"].FieldEdit(1),
@@ -66,7 +66,7 @@ namespace LORLANIX.EditsRules
             // ascending order, and the sibling rules follow the same pattern.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousPreTermDeliveries_18_02_05_F(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21903"].FieldEdit(1),
                 Module.Fields["FK21902"].FieldEdit(1),
                 Module.Fields["FK21904"].FieldEdit(1),
@@ -87,7 +87,7 @@ namespace LORLANIX.EditsRules
             // with FK21904 left out.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousSpontaneousAbortions_18_03_05_F(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21904"].FieldEdit(1),
                 Module.Fields["FK21902"].FieldEdit(1),
                 Module.Fields["FK21903"].FieldEdit(1),
@@ -109,7 +109,7 @@ namespace LORLANIX.EditsRules
             // ascending tail.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTherapeuticAbortions_18_04_05_F(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21905"].FieldEdit(1),
                 Module.Fields["FK21902"].FieldEdit(1),
                 Module.Fields["FK21903"].FieldEdit(1),
@@ -131,7 +131,7 @@ namespace LORLANIX.EditsRules
             // values as its siblings, only in a different order.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousLiveBirths_18_05_05_D(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21906"].FieldEdit(1),
                 Module.Fields["FK21902"].FieldEdit(1),
                 Module.Fields["FK21903"].FieldEdit(1),
@@ -428,7 +428,7 @@ namespace LORLANIX.EditsRules
             // fields.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.GestationalAge_18_06_51_A(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21907"].FieldEdit(1),
                 Module.Fields["FK20302"].FieldEdit(1),
                 Module.Fields["FK21309"].FieldEdits(),
@@ -450,7 +450,7 @@ namespace LORLANIX.EditsRules
         {
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.GestationalAge_18_06_51_B(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK21907"].FieldEdit(1),
                 Module.Fields["FK20302"].FieldEdit(1),
                 Module.Fields["FK20402"].FieldEdit(1));
@@ -529,7 +529,7 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TransfusionIndicator_17_01_16(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.BCSC],
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Birthdate],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
                 Module.Fields["FK21802"].FieldEdit(1),
                 Module.Fields["FK20014"].FieldEdit(1),
                 Module.Fields["FK20305"].FieldEdit(1));
@@ -592,7 +592,7 @@ namespace LORLANIX.EditsRules
             // All three are passed unparsed, and any date handling is left to the edit method.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TotalLengthOfStay_02_02_60(
                 messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Birthdate],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
                 Module.Fields["FK20302"].FieldEdit(1),
                 Module.Fields["FK20402"].FieldEdit(1));
         }

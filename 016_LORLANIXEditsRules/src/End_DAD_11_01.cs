@@ -222,7 +222,7 @@ namespace LORLANIX.EditsRules
             // text depends on ParseInteger.
             DAD_EditMethodFactory
                 .Create(Module.ModuleElement.RecordElement.FiscalYear)?
-                .InterventionCode_11_02_52(messages, occurrenceNumber, Common.cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAge]), Module.Fields["FK11309"].FieldEdits());
+                .InterventionCode_11_02_52(messages, occurrenceNumber, Common.cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]), Module.Fields["FK11309"].FieldEdits());
         }
     }
     #endregion

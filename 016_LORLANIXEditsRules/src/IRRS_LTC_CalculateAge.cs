@@ -53,7 +53,7 @@ namespace LORLANIX.EditsRules
 
             // The effective date is set to the birth date's text even when the age is left at 0.
             Module.ModuleElement.RecordElement[eRecordSettingKey.EffectiveDate] = Module.Fields["FK700252"].FieldElements[1][eFieldValueKey.Display];
-            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeInYears] = p_AgeYears.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears] = p_AgeYears.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.AgeInYearsEvaluate] = p_AgeYears.ToString();
         }
 

@@ -799,7 +799,7 @@ namespace LORLANIX.EditsRules
             if (fieldElement.ValidateValue.Length > 0 && fieldElement.ValidateValue.Length > maxLength)
             {
                 messages.Create("InvalidMaxLength", messageKey, fieldElement.FieldDetail.CIHI_Header,
-                    fieldElements: [fieldElement]);
+                    0, fieldElement);
             }
             else
             {
@@ -845,7 +845,7 @@ namespace LORLANIX.EditsRules
             {
                 // The checked field is listed first, so it is the one the message points at.
                 // FK700252 is included for context.
-                messages.Create("IRRS_0405", messageKey, message, fieldElements:[fieldElement2, fieldElement]);
+                messages.Create("IRRS_0405", messageKey, message, 0, fieldElement2, fieldElement);
             }
             else
             {
@@ -880,7 +880,7 @@ namespace LORLANIX.EditsRules
                 // The header is followed by ": " here, unlike the other helpers, so the message
                 // text reads on after it.
                 messages.Create("IRRS_0_1", messageKey, fieldElement.FieldDetail.CIHI_Header + ": ",
-                    fieldElements: [fieldElement]);
+                    0, fieldElement);
                 return false;
             }
             else
@@ -916,7 +916,7 @@ namespace LORLANIX.EditsRules
             if (fieldElement.ValidateValue.Length > 0 &&
                 !Validators.Zero_1_ASKU_ASKD_UNK_Validator(fieldElement.ValidateValue))
             {
-                messages.Create("IRRS_0_1_ASKU_ASKD_UNK", messageKey, fieldElement.FieldDetail.CIHI_Header, fieldElements: [fieldElement]);
+                messages.Create("IRRS_0_1_ASKU_ASKD_UNK", messageKey, fieldElement.FieldDetail.CIHI_Header, 0, fieldElement);
                 return false;
             }
             else

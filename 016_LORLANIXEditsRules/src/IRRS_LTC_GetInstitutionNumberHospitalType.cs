@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
 
             // An unmatched institution stores an empty string, which later RFP optional checks see
             // as no hospital type.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionHospitalType] = instChartNumberType;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.InstHospitalType] = instChartNumberType;
         }
         #endregion Entry Points
     }

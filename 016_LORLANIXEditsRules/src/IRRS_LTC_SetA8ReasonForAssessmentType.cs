@@ -50,7 +50,7 @@ namespace LORLANIX.EditsRules
                     break;
             }
 
-            Module.ModuleElement.RecordElement[eRecordSettingKey.A8AdmissionType] = p_action;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AA8] = p_action;
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
 
             // Always written, even when empty, so the admission type reflects only the current
             // module.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionType] = strTempValue;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AA7] = strTempValue;
         }
     }
 }

@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
                     break;
             }
 
-            Module.ModuleElement.RecordElement[eRecordSettingKey.AA9AdmissionType] = p_action;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AA9] = p_action;
         }
 
         #endregion

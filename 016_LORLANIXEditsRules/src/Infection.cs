@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
             // Fiscal year and abstract version are read as raw record settings here, separately
             // from the typed FiscalYear used to pick the rule set, so the rule can branch on
             // version within a single year.
-            stateResults.Include(sdsStateMethods?.SDS_PrevTermDelivery(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
+            stateResults.Include(sdsStateMethods?.SDS_PrevTermDelivery(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
         }
     }
 
@@ -84,7 +84,7 @@ namespace LORLANIX.EditsRules
         {
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_PrevPreTermDelivery(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
+            stateResults.Include(sdsStateMethods?.SDS_PrevPreTermDelivery(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
         }
     }
 
@@ -101,7 +101,7 @@ namespace LORLANIX.EditsRules
         {
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_PrevSpontAbortions(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
+            stateResults.Include(sdsStateMethods?.SDS_PrevSpontAbortions(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
         }
     }
 
@@ -117,7 +117,7 @@ namespace LORLANIX.EditsRules
         {
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_PrevTherAbortions(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
+            stateResults.Include(sdsStateMethods?.SDS_PrevTherAbortions(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1), Module.Fields["FK21907"].FieldEdit(1)));
         }
     }
 
@@ -135,7 +135,7 @@ namespace LORLANIX.EditsRules
 
             // Unlike its sibling checks, this one stops at FK21906 and does not pass the
             // gestational-age field FK21907.
-            stateResults.Include(sdsStateMethods?.SDS_PrevLiveBirths(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1)));
+            stateResults.Include(sdsStateMethods?.SDS_PrevLiveBirths(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK21902"].FieldEdit(1), Module.Fields["FK21903"].FieldEdit(1), Module.Fields["FK21904"].FieldEdit(1), Module.Fields["FK21905"].FieldEdit(1), Module.Fields["FK21906"].FieldEdit(1)));
         }
     }
 
@@ -155,7 +155,7 @@ namespace LORLANIX.EditsRules
             // occurrence of FK21104, so the overload picked here must match the year's rule set.
             // With a record year of 2021 only the seven-argument form is used.
             if (Module.ModuleElement.RecordElement.FiscalYear < 2022)
-                stateResults.Include(sdsStateMethods?.SDS_GestationalAge(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]
+                stateResults.Include(sdsStateMethods?.SDS_GestationalAge(Module.ModuleElement.RecordElement.FiscalYear.ToString()
                 , Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion]
                 , Module.Fields["FK21902"].FieldEdit(1)
                 , Module.Fields["FK21903"].FieldEdit(1)
@@ -163,7 +163,7 @@ namespace LORLANIX.EditsRules
                 , Module.Fields["FK21905"].FieldEdit(1)
                 , Module.Fields["FK21907"].FieldEdit(1)));
             else
-                stateResults.Include(sdsStateMethods?.SDS_GestationalAge(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]
+                stateResults.Include(sdsStateMethods?.SDS_GestationalAge(Module.ModuleElement.RecordElement.FiscalYear.ToString()
                 , Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion]
                 , Module.Fields["FK21902"].FieldEdit(1)
                 , Module.Fields["FK21903"].FieldEdit(1)
@@ -188,7 +188,7 @@ namespace LORLANIX.EditsRules
 
             // Every occurrence of FK20903 is supplied, so the delivery date is checked against the
             // full set rather than a single entry.
-            stateResults.Include(sdsStateMethods?.SDS_DeliveryDate(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK20903"].FieldEdits()));
+            stateResults.Include(sdsStateMethods?.SDS_DeliveryDate(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion], Module.Fields["FK20903"].FieldEdits()));
         }
     }
 
@@ -207,7 +207,7 @@ namespace LORLANIX.EditsRules
 
             // No field values are passed; the rule works only from fiscal year and abstract
             // version, for example to report the field as not applicable in that version.
-            stateResults.Include(sdsStateMethods?.SDS_DeliveryTime(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion]));
+            stateResults.Include(sdsStateMethods?.SDS_DeliveryTime(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion]));
         }
     }
 
@@ -227,7 +227,7 @@ namespace LORLANIX.EditsRules
             // This check is bound to FK21920 but calls the rule named SDS_LaborLOSHours, feeding
             // it date and time pairs (FK21908/FK21909 and FK22017/FK22018) to judge the labor
             // duration.
-            stateResults.Include(sdsStateMethods?.SDS_LaborLOSHours(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.Fields["FK21908"].FieldEdit(1), Module.Fields["FK21909"].FieldEdit(1), Module.Fields["FK22017"].FieldEdit(1), Module.Fields["FK22018"].FieldEdit(1)));
+            stateResults.Include(sdsStateMethods?.SDS_LaborLOSHours(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21908"].FieldEdit(1), Module.Fields["FK21909"].FieldEdit(1), Module.Fields["FK22017"].FieldEdit(1), Module.Fields["FK22018"].FieldEdit(1)));
         }
     }
 
@@ -246,7 +246,7 @@ namespace LORLANIX.EditsRules
 
             // Only fiscal year and the FK21907 value are passed, so this check depends on the
             // gestational-age field rather than on a date field.
-            stateResults.Include(sdsStateMethods?.SDS_LastMensesDate(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.Fields["FK21907"].FieldEdit(1)));
+            stateResults.Include(sdsStateMethods?.SDS_LastMensesDate(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21907"].FieldEdit(1)));
         }
     }
 
@@ -263,7 +263,7 @@ namespace LORLANIX.EditsRules
 
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_BreastFeedingDischarge(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion]));
+            stateResults.Include(sdsStateMethods?.SDS_BreastFeedingDischarge(Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_AbstractVersion]));
         }
     }
 
@@ -282,7 +282,7 @@ namespace LORLANIX.EditsRules
 
             // The operating-room, sterilization, complication and comment checks below pass only
             // the fiscal year, so any result they give is decided by year alone.
-            stateResults.Include(sdsStateMethods?.SDS_InitialOR(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]));
+            stateResults.Include(sdsStateMethods?.SDS_InitialOR(Module.ModuleElement.RecordElement.FiscalYear.ToString()));
         }
     }
 
@@ -299,7 +299,7 @@ namespace LORLANIX.EditsRules
 
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_SubsequentOR(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]));
+            stateResults.Include(sdsStateMethods?.SDS_SubsequentOR(Module.ModuleElement.RecordElement.FiscalYear.ToString()));
         }
     }
 
@@ -316,7 +316,7 @@ namespace LORLANIX.EditsRules
 
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_Sterilization(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]));
+            stateResults.Include(sdsStateMethods?.SDS_Sterilization(Module.ModuleElement.RecordElement.FiscalYear.ToString()));
         }
     }
 
@@ -333,7 +333,7 @@ namespace LORLANIX.EditsRules
 
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_Complication1(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]));
+            stateResults.Include(sdsStateMethods?.SDS_Complication1(Module.ModuleElement.RecordElement.FiscalYear.ToString()));
         }
     }
 
@@ -350,7 +350,7 @@ namespace LORLANIX.EditsRules
 
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_Complication2(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]));
+            stateResults.Include(sdsStateMethods?.SDS_Complication2(Module.ModuleElement.RecordElement.FiscalYear.ToString()));
         }
     }
 
@@ -367,7 +367,7 @@ namespace LORLANIX.EditsRules
 
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_Complication3(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]));
+            stateResults.Include(sdsStateMethods?.SDS_Complication3(Module.ModuleElement.RecordElement.FiscalYear.ToString()));
         }
     }
 
@@ -384,7 +384,7 @@ namespace LORLANIX.EditsRules
 
             SDS_StateMethodsBase sdsStateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 
-            stateResults.Include(sdsStateMethods?.SDS_ReprodComments(Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordKey_FiscalYear]));
+            stateResults.Include(sdsStateMethods?.SDS_ReprodComments(Module.ModuleElement.RecordElement.FiscalYear.ToString()));
         }
     }
 

@@ -15,8 +15,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_1_O1g",
-                getAction: edits => edits.Mammogram_O1g_ValidValues
+                messageKey: "IRRS_0_1_O1g",
+                methodWithoutOccurrence: edits => edits.Mammogram_O1g_ValidValues
             );
             // This entry and the next pass the same action under two different identifiers, so
             // that check is registered once per identifier. Removing either call leaves the check
@@ -24,16 +24,16 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0322",
-                getAction: edits => edits.Mammogram_O1g_0322
+                messageKey: "IRRS_0322",
+                methodWithoutOccurrence: edits => edits.Mammogram_O1g_0322
             );
             // This is the second identifier for Mammogram_O1g_0322. Keep the method name in step
             // with the entry above it so both identifiers register the same check.
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase>(
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0322_2026",
-                getAction: edits => edits.Mammogram_O1g_0322
+                messageKey: "IRRS_0322_2026",
+                methodWithoutOccurrence: edits => edits.Mammogram_O1g_0322
             );
         }
         /// <summary>
@@ -45,8 +45,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_1_O1h",
-                getAction: edits => edits.PneumovaxVaccine_O1h_ValidValues
+                messageKey: "IRRS_0_1_O1h",
+                methodWithoutOccurrence: edits => edits.PneumovaxVaccine_O1h_ValidValues
             );
         }
         /// <summary>
@@ -61,8 +61,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2a",
-                getAction: edits => edits.Chemotherapy_O2a_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2a",
+                methodWithoutOccurrence: edits => edits.Chemotherapy_O2a_ValidValues
             );
         }
         private void Dialysis(LORLANIX.ClassInterfaces.IEdits parent)
@@ -70,8 +70,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2b",
-                getAction: edits => edits.Dialysis_O2b_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2b",
+                methodWithoutOccurrence: edits => edits.Dialysis_O2b_ValidValues
             );
         }
         private void InfectionControlSegregation(LORLANIX.ClassInterfaces.IEdits parent)
@@ -79,8 +79,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2c",
-                getAction: edits => edits.InfectionControlSegregation_O2c_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2c",
+                methodWithoutOccurrence: edits => edits.InfectionControlSegregation_O2c_ValidValues
             );
         }
         /// <summary>
@@ -92,8 +92,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_Od",
-                getAction: edits => edits.IvMedication_O2d_ValidValues
+                messageKey: "IRRS_0_Thru_3_Od",
+                methodWithoutOccurrence: edits => edits.IvMedication_O2d_ValidValues
             );
         }
         private void OxygenTherapy(LORLANIX.ClassInterfaces.IEdits parent)
@@ -101,8 +101,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2e",
-                getAction: edits => edits.OxygenTherapy_O2e_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2e",
+                methodWithoutOccurrence: edits => edits.OxygenTherapy_O2e_ValidValues
             );
         }
         private void Radiation(LORLANIX.ClassInterfaces.IEdits parent)
@@ -110,8 +110,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2f",
-                getAction: edits => edits.Radiation_O2f_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2f",
+                methodWithoutOccurrence: edits => edits.Radiation_O2f_ValidValues
             );
         }
         private void Suctioning(LORLANIX.ClassInterfaces.IEdits parent)
@@ -119,8 +119,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2g",
-                getAction: edits => edits.Suctioning_O2g_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2g",
+                methodWithoutOccurrence: edits => edits.Suctioning_O2g_ValidValues
             );
         }
         private void TracheostomyCare(LORLANIX.ClassInterfaces.IEdits parent)
@@ -128,8 +128,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2h",
-                getAction: edits => edits.TracheostomyCare_O2h_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2h",
+                methodWithoutOccurrence: edits => edits.TracheostomyCare_O2h_ValidValues
             );
         }
         private void Transfusion(LORLANIX.ClassInterfaces.IEdits parent)
@@ -137,8 +137,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2i",
-                getAction: edits => edits.Transfusion_O2i_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2i",
+                methodWithoutOccurrence: edits => edits.Transfusion_O2i_ValidValues
             );
         }
         private void Ventilator(LORLANIX.ClassInterfaces.IEdits parent)
@@ -146,8 +146,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2j",
-                getAction: edits => edits.Ventilator_O2j_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2j",
+                methodWithoutOccurrence: edits => edits.Ventilator_O2j_ValidValues
             );
         }
         private void WoundCare(LORLANIX.ClassInterfaces.IEdits parent)
@@ -155,8 +155,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2k",
-                getAction: edits => edits.WoundCare_O2k_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2k",
+                methodWithoutOccurrence: edits => edits.WoundCare_O2k_ValidValues
             );
         }
         private void SchedToiletingProg(LORLANIX.ClassInterfaces.IEdits parent)
@@ -164,8 +164,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2l",
-                getAction: edits => edits.SchedToiletingProg_O2l_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2l",
+                methodWithoutOccurrence: edits => edits.SchedToiletingProg_O2l_ValidValues
             );
         }
         private void PalliativeCare(LORLANIX.ClassInterfaces.IEdits parent)
@@ -173,8 +173,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2m",
-                getAction: edits => edits.PalliativeCare_O2m_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2m",
+                methodWithoutOccurrence: edits => edits.PalliativeCare_O2m_ValidValues
             );
         }
         private void TurningProgram(LORLANIX.ClassInterfaces.IEdits parent)
@@ -182,8 +182,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_3_O2n",
-                getAction: edits => edits.TurningProgram_O2n_ValidValues
+                messageKey: "IRRS_0_Thru_3_O2n",
+                methodWithoutOccurrence: edits => edits.TurningProgram_O2n_ValidValues
             );
         }
         /// <summary>
@@ -196,8 +196,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3ab",
-                getAction: edits => edits.PhysTherapy_Days_O3ab_ValidValues
+                messageKey: "IRRS_0_thru_7_O3ab",
+                methodWithoutOccurrence: edits => edits.PhysTherapy_Days_O3ab_ValidValues
             );
         }
         /// <summary>
@@ -209,8 +209,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3ac",
-                getAction: edits => edits.PhysTherapy_Minutes_O3ac_ValidValues
+                messageKey: "IRRS_0_thru_7_O3ac",
+                methodWithoutOccurrence: edits => edits.PhysTherapy_Minutes_O3ac_ValidValues
             );
         }
         /// <summary>
@@ -222,8 +222,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_9999_O3aa",
-                getAction: edits => edits.PhysTherapy_Sched_O3aa_ValidValues
+                messageKey: "IRRS_0_Thru_9999_O3aa",
+                methodWithoutOccurrence: edits => edits.PhysTherapy_Sched_O3aa_ValidValues
             );
         }
         /// <summary>
@@ -235,8 +235,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3bb",
-                getAction: edits => edits.OccupationalTherapy_Days_O3bb_ValidValues
+                messageKey: "IRRS_0_thru_7_O3bb",
+                methodWithoutOccurrence: edits => edits.OccupationalTherapy_Days_O3bb_ValidValues
             );
         }
         private void OT_Minutes(LORLANIX.ClassInterfaces.IEdits parent)
@@ -244,8 +244,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3bc",
-                getAction: edits => edits.OccupationalTherapy_Minutes_O3bc_ValidValues
+                messageKey: "IRRS_0_thru_7_O3bc",
+                methodWithoutOccurrence: edits => edits.OccupationalTherapy_Minutes_O3bc_ValidValues
             );
         }
         /// <summary>
@@ -257,8 +257,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_9999_O3ba",
-                getAction: edits => edits.OccupationalTherapy_Sched_O3ba_ValidValues
+                messageKey: "IRRS_0_Thru_9999_O3ba",
+                methodWithoutOccurrence: edits => edits.OccupationalTherapy_Sched_O3ba_ValidValues
             );
         }
         /// <summary>
@@ -270,8 +270,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3cb",
-                getAction: edits => edits.SpeechAudioTherapy_Days_O3cb_ValidValues
+                messageKey: "IRRS_0_thru_7_O3cb",
+                methodWithoutOccurrence: edits => edits.SpeechAudioTherapy_Days_O3cb_ValidValues
             );
         }
         private void SpeechAudioTherapy_Minutes(LORLANIX.ClassInterfaces.IEdits parent)
@@ -279,8 +279,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3cc",
-                getAction: edits => edits.SpeechAudioTherapy_Minutes_O3cc_ValidValues
+                messageKey: "IRRS_0_thru_7_O3cc",
+                methodWithoutOccurrence: edits => edits.SpeechAudioTherapy_Minutes_O3cc_ValidValues
             );
         }
         private void SpeechAudioTherapy_Sched(LORLANIX.ClassInterfaces.IEdits parent)
@@ -288,8 +288,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_9999_O3ca",
-                getAction: edits => edits.SpeechAudioTherapy_Sched_O3ca_ValidValues
+                messageKey: "IRRS_0_Thru_9999_O3ca",
+                methodWithoutOccurrence: edits => edits.SpeechAudioTherapy_Sched_O3ca_ValidValues
             );
         }
         /// <summary>
@@ -300,8 +300,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3db",
-                getAction: edits => edits.RespTherapy_Days_O3db_ValidValues
+                messageKey: "IRRS_0_thru_7_O3db",
+                methodWithoutOccurrence: edits => edits.RespTherapy_Days_O3db_ValidValues
             );
         }
         private void RespTherapy_Minutes(LORLANIX.ClassInterfaces.IEdits parent)
@@ -309,8 +309,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3dc",
-                getAction: edits => edits.RespTherapy_Minutes_O3dc_ValidValues
+                messageKey: "IRRS_0_thru_7_O3dc",
+                methodWithoutOccurrence: edits => edits.RespTherapy_Minutes_O3dc_ValidValues
             );
         }
         private void RespTherapy_Sched(LORLANIX.ClassInterfaces.IEdits parent)
@@ -318,8 +318,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_9999_O3da",
-                getAction: edits => edits.RespTherapy_Sched_O3da_ValidValues
+                messageKey: "IRRS_0_Thru_9999_O3da",
+                methodWithoutOccurrence: edits => edits.RespTherapy_Sched_O3da_ValidValues
             );
         }
         /// <summary>
@@ -330,8 +330,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3eb",
-                getAction: edits => edits.FuncRehab_Days_O3eb_ValidValues
+                messageKey: "IRRS_0_thru_7_O3eb",
+                methodWithoutOccurrence: edits => edits.FuncRehab_Days_O3eb_ValidValues
             );
         }
         private void FuncRehab_Minutes(LORLANIX.ClassInterfaces.IEdits parent)
@@ -339,8 +339,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3ec",
-                getAction: edits => edits.FuncRehab_Minutes_O3ec_ValidValues
+                messageKey: "IRRS_0_thru_7_O3ec",
+                methodWithoutOccurrence: edits => edits.FuncRehab_Minutes_O3ec_ValidValues
             );
         }
         private void FuncRehab_Sched(LORLANIX.ClassInterfaces.IEdits parent)
@@ -348,8 +348,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_9999_O3ea",
-                getAction: edits => edits.FuncRehab_Sched_O3ea_ValidValues
+                messageKey: "IRRS_0_Thru_9999_O3ea",
+                methodWithoutOccurrence: edits => edits.FuncRehab_Sched_O3ea_ValidValues
             );
         }
         /// <summary>
@@ -360,8 +360,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3fb",
-                getAction: edits => edits.PsychTherapy_Days_O3fb_ValidValues
+                messageKey: "IRRS_0_thru_7_O3fb",
+                methodWithoutOccurrence: edits => edits.PsychTherapy_Days_O3fb_ValidValues
             );
         }
         private void PsychTherapy_Minutes(LORLANIX.ClassInterfaces.IEdits parent)
@@ -369,8 +369,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3fc",
-                getAction: edits => edits.PsychTherapy_Minutes_O3fc_ValidValues
+                messageKey: "IRRS_0_thru_7_O3fc",
+                methodWithoutOccurrence: edits => edits.PsychTherapy_Minutes_O3fc_ValidValues
             );
         }
         private void PsychTherapy_Sched(LORLANIX.ClassInterfaces.IEdits parent)
@@ -378,8 +378,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_9999_O3fa",
-                getAction: edits => edits.PsychTherapy_Sched_O3fa_ValidValues
+                messageKey: "IRRS_0_Thru_9999_O3fa",
+                methodWithoutOccurrence: edits => edits.PsychTherapy_Sched_O3fa_ValidValues
             );
         }
         /// <summary>
@@ -391,8 +391,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3gb",
-                getAction: edits => edits.RecTherapy_Days_O3gb_ValidValues
+                messageKey: "IRRS_0_thru_7_O3gb",
+                methodWithoutOccurrence: edits => edits.RecTherapy_Days_O3gb_ValidValues
             );
         }
         private void RecTherapy_Minutes(LORLANIX.ClassInterfaces.IEdits parent)
@@ -400,8 +400,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_thru_7_O3gc",
-                getAction: edits => edits.RecTherapy_Minutes_O3gc_ValidValues
+                messageKey: "IRRS_0_thru_7_O3gc",
+                methodWithoutOccurrence: edits => edits.RecTherapy_Minutes_O3gc_ValidValues
             );
         }
         private void RecTherapy_Scheduled(LORLANIX.ClassInterfaces.IEdits parent)
@@ -409,8 +409,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_9999_O3ga",
-                getAction: edits => edits.RecTherapy_Sched_O3ga_ValidValues
+                messageKey: "IRRS_0_Thru_9999_O3ga",
+                methodWithoutOccurrence: edits => edits.RecTherapy_Sched_O3ga_ValidValues
             );
         }
         /// <summary>
@@ -422,8 +422,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_99_O4a",
-                getAction: edits => edits.InpatientAcuteCare_Overnight_O4a_ValidValues
+                messageKey: "IRRS_0_Thru_99_O4a",
+                methodWithoutOccurrence: edits => edits.InpatientAcuteCare_Overnight_O4a_ValidValues
             );
         }
         /// <summary>
@@ -435,8 +435,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_99_O4b",
-                getAction: edits => edits.EmergencyRoomVisit_O4b_ValidValues
+                messageKey: "IRRS_0_Thru_99_O4b",
+                methodWithoutOccurrence: edits => edits.EmergencyRoomVisit_O4b_ValidValues
             );
         }
         /// <summary>
@@ -448,8 +448,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_5_O7a",
-                getAction: edits => edits.FullBedRails_O7a_ValidValues
+                messageKey: "IRRS_0_Thru_5_O7a",
+                methodWithoutOccurrence: edits => edits.FullBedRails_O7a_ValidValues
             );
         }
         private void TrunkRestraint(LORLANIX.ClassInterfaces.IEdits parent)
@@ -457,8 +457,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_5_O7b",
-                getAction: edits => edits.TrunkRestraint_O7b_ValidValues
+                messageKey: "IRRS_0_Thru_5_O7b",
+                methodWithoutOccurrence: edits => edits.TrunkRestraint_O7b_ValidValues
             );
         }
         private void ChairPreventsRising(LORLANIX.ClassInterfaces.IEdits parent)
@@ -466,8 +466,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_5_O7c",
-                getAction: edits => edits.ChairPreventsRising_O7c_ValidValues
+                messageKey: "IRRS_0_Thru_5_O7c",
+                methodWithoutOccurrence: edits => edits.ChairPreventsRising_O7c_ValidValues
             );
         }
         /// <summary>
@@ -479,8 +479,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_14_O5",
-                getAction: edits => edits.NumberDaysPhysicianVisits_O5_ValidValues
+                messageKey: "IRRS_0_Thru_14_O5",
+                methodWithoutOccurrence: edits => edits.NumberDaysPhysicianVisits_O5_ValidValues
             );
         }
         private void NumberDaysPhysicianOrders(LORLANIX.ClassInterfaces.IEdits parent)
@@ -488,8 +488,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_0_Thru_14_O6",
-                getAction: edits => edits.NumberDaysPhysicianOrders_O6_ValidValues
+                messageKey: "IRRS_0_Thru_14_O6",
+                methodWithoutOccurrence: edits => edits.NumberDaysPhysicianOrders_O6_ValidValues
             );
         }
         /// <summary>
@@ -501,8 +501,8 @@ namespace LORLANIX.EditsRules
             EditFactoryHelpers.Subscribe <Irrs_LTC_Edit, IRRS_LTC_EditMethodsBase> (
                 module: module,
                 parent: parent,
-                inRefID: "IRRS_1_2_P1a",
-                getAction: edits => edits.DecisionMaker_Care_P1a_ValidValues
+                messageKey: "IRRS_1_2_P1a",
+                methodWithoutOccurrence: edits => edits.DecisionMaker_Care_P1a_ValidValues
             );
         }
     }

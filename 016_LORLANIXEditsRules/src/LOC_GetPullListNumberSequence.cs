@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append("select max(ListNumber) ListNumber from dbo.LOC_Record with (nolock) where isnumeric(ListNumber) = 1 and ListNumber like @pullDate + '%'");
 
             // RETURN COMMAND OBJECT
-            cCommand command = new cCommand(eCommandType.ParameterizedSQL, strSQL.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, strSQL.ToString(), "");
             command.Parameters.Include(new cParameter("@pullDate", DbType.String, 50, pullDate ?? ""));
             return command;
         }

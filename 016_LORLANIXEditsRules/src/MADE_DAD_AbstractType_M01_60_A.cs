@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M01 60A". It checks the first occurrence of FK10602 on its own.
         /// </summary>
-        public MADE_DAD_AbstractType_M01_60_A(IModule module, bool externalOccurrence) : base(module, "M01 60A", externalOccurrence) { }
+        public MADE_DAD_AbstractType_M01_60_A(IModule module, bool externalOccurrence = false) : base(module, "M01 60A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // Fields are read through the module by key, so a missing key fails inside the indexer

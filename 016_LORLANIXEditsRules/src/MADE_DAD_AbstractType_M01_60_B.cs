@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M01 60B". It pairs FK10602 with FK10306, both first occurrence.
         /// </summary>
-        public MADE_DAD_AbstractType_M01_60_B(IModule module, bool externalOccurrence) : base(module, "M01 60B", externalOccurrence) { }
+        public MADE_DAD_AbstractType_M01_60_B(IModule module, bool externalOccurrence = false) : base(module, "M01 60B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // No message is added when no edit-method set exists for the record's fiscal year.

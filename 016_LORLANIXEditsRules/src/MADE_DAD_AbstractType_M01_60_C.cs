@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M01 60C". It pairs FK10602 with FK10014, both first occurrence.
         /// </summary>
-        public MADE_DAD_AbstractType_M01_60_C(IModule module, bool externalOccurrence) : base(module, "M01 60C", externalOccurrence) { }
+        public MADE_DAD_AbstractType_M01_60_C(IModule module, bool externalOccurrence = false) : base(module, "M01 60C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The fiscal year from the record element picks which cached edit-method set runs.

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "M01 60D". FK10903 and FK11104 are passed as whole collections, not single
         /// occurrences.
         /// </summary>
-        public MADE_DAD_AbstractType_M01_60_D(IModule module, bool externalOccurrence) : base(module, "M01 60D", externalOccurrence) { }
+        public MADE_DAD_AbstractType_M01_60_D(IModule module, bool externalOccurrence = false) : base(module, "M01 60D", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The argument order must match the AbstractType_M01_60_D signature. It uses the same

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M01 60E". It takes the same inputs as 60D, but the edit method differs.
         /// </summary>
-        public MADE_DAD_AbstractType_M01_60_E(IModule module, bool externalOccurrence) : base(module, "M01 60E", externalOccurrence) { }
+        public MADE_DAD_AbstractType_M01_60_E(IModule module, bool externalOccurrence = false) : base(module, "M01 60E", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // FK10903 and FK11104 are passed as full collections, so all their occurrences are

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M01 60F". It pairs FK10602 with FK10305, both first occurrence.
         /// </summary>
-        public MADE_DAD_AbstractType_M01_60_F(IModule module, bool externalOccurrence) : base(module, "M01 60F", externalOccurrence) { }
+        public MADE_DAD_AbstractType_M01_60_F(IModule module, bool externalOccurrence = false) : base(module, "M01 60F", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // This is skipped without a message when no edit-method set is found for the fiscal

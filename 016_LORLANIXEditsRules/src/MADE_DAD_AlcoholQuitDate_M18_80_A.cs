@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_AlcoholQuitDate_M18_80_A : cEdit
     {
-        public MADE_DAD_AlcoholQuitDate_M18_80_A(IModule module, bool externalOccurrence) : base(module, "M18 80A", externalOccurrence)
+        public MADE_DAD_AlcoholQuitDate_M18_80_A(IModule module, bool externalOccurrence = false) : base(module, "M18 80A", externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_AlcoholQuitDate_M18_80_B : cEdit
     {
-        public MADE_DAD_AlcoholQuitDate_M18_80_B(IModule module, bool externalOccurrence) : base(module, "M18 80B", externalOccurrence)
+        public MADE_DAD_AlcoholQuitDate_M18_80_B(IModule module, bool externalOccurrence = false) : base(module, "M18 80B", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_AlcoholQuitDate_M18_80_C : cEdit
     {
-        public MADE_DAD_AlcoholQuitDate_M18_80_C(IModule module, bool externalOccurrence) : base(module, "M18 80C", externalOccurrence)
+        public MADE_DAD_AlcoholQuitDate_M18_80_C(IModule module, bool externalOccurrence = false) : base(module, "M18 80C", externalOccurrence)
         {
         }
 

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M04 61A". It checks the first occurrence of FK10604 on its own.
         /// </summary>
-        public MADE_DAD_ArrivalDateER_M04_61_A(IModule module, bool externalOccurrence) : base(module, "M04 61A", externalOccurrence) { }
+        public MADE_DAD_ArrivalDateER_M04_61_A(IModule module, bool externalOccurrence = false) : base(module, "M04 61A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If the edit-method set is null for the fiscal year, nothing is checked.

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "M04 61B". It passes FK10604 and FK10306 plus the record type setting, which
         /// comes last.
         /// </summary>
-        public MADE_DAD_ArrivalDateER_M04_61_B(IModule module, bool externalOccurrence) : base(module, "M04 61B", externalOccurrence) { }
+        public MADE_DAD_ArrivalDateER_M04_61_B(IModule module, bool externalOccurrence = false) : base(module, "M04 61B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The record type comes after the fields here, unlike the LOS edits. Match the method

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M04 61C". It checks the first occurrence of FK10604 on its own, like 61A.
         /// </summary>
-        public MADE_DAD_ArrivalDateER_M04_61_C(IModule module, bool externalOccurrence) : base(module, "M04 61C", externalOccurrence) { }
+        public MADE_DAD_ArrivalDateER_M04_61_C(IModule module, bool externalOccurrence = false) : base(module, "M04 61C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // No message is added when the factory returns null for the fiscal year.

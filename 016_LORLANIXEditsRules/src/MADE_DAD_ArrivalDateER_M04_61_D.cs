@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M04 61D". It pairs FK10604 with FK10302, both first occurrence.
         /// </summary>
-        public MADE_DAD_ArrivalDateER_M04_61_D(IModule module, bool externalOccurrence) : base(module, "M04 61D", externalOccurrence) { }
+        public MADE_DAD_ArrivalDateER_M04_61_D(IModule module, bool externalOccurrence = false) : base(module, "M04 61D", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If the fiscal year has no edit-method set, the call is skipped.

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "M04 62B". It passes FK10605 and FK10306 plus the record type setting, which
         /// comes last.
         /// </summary>
-        public MADE_DAD_ArrivalTimeER_M04_62_B(IModule module, bool externalOccurrence) : base(module, "M04 62B", externalOccurrence) { }
+        public MADE_DAD_ArrivalTimeER_M04_62_B(IModule module, bool externalOccurrence = false) : base(module, "M04 62B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The argument layout mirrors M04 61B, with FK10605 in place of FK10604.

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M04 62C". It checks the first occurrence of FK10605 on its own.
         /// </summary>
-        public MADE_DAD_ArrivalTimeER_M04_62_C(IModule module, bool externalOccurrence) : base(module, "M04 62C", externalOccurrence) { }
+        public MADE_DAD_ArrivalTimeER_M04_62_C(IModule module, bool externalOccurrence = false) : base(module, "M04 62C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // No message is added when the factory returns null for the fiscal year.

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_ChartNumber_01_09 : cEdit
     {
-        public MADE_DAD_ChartNumber_01_09(IModule module, bool externalOccurrence) : base(module, "M_01_09", externalOccurrence)
+        public MADE_DAD_ChartNumber_01_09(IModule module, bool externalOccurrence = false) : base(module, "M_01_09", externalOccurrence)
         {
         }
 

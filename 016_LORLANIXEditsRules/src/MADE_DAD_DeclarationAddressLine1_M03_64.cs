@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_DeclarationAddressLine1_M03_64 : cEdit
     {
-        public MADE_DAD_DeclarationAddressLine1_M03_64(IModule module, bool externalOccurrence) : base(module, "M03 64", externalOccurrence)
+        public MADE_DAD_DeclarationAddressLine1_M03_64(IModule module, bool externalOccurrence = false) : base(module, "M03 64", externalOccurrence)
         {
         }
 

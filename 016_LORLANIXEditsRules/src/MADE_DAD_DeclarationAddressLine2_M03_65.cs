@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_DeclarationAddressLine2_M03_65 : cEdit
     {
-        public MADE_DAD_DeclarationAddressLine2_M03_65(IModule module, bool externalOccurrence) : base(module, "M03 65", externalOccurrence)
+        public MADE_DAD_DeclarationAddressLine2_M03_65(IModule module, bool externalOccurrence = false) : base(module, "M03 65", externalOccurrence)
         {
         }
 

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M03 69A". It pairs FK10603 with FK10108, both first occurrence.
         /// </summary>
-        public MADE_DAD_DeclarationNumber_M03_69_A(IModule module, bool externalOccurrence) : base(module, "M03 69A", externalOccurrence) { }
+        public MADE_DAD_DeclarationNumber_M03_69_A(IModule module, bool externalOccurrence = false) : base(module, "M03 69A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The fiscal year decides which cached edit-method set does the check. A null set

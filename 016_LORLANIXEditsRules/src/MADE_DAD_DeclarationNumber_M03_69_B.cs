@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "M03 69B". Besides fields, it passes the module type, record type and the
         /// data-access record key.
         /// </summary>
-        public MADE_DAD_DeclarationNumber_M03_69_B(IModule module, bool externalOccurrence) : base(module, "M03 69B", externalOccurrence) { }
+        public MADE_DAD_DeclarationNumber_M03_69_B(IModule module, bool externalOccurrence = false) : base(module, "M03 69B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The record key comes from ModuleDataAccess, so this edit depends on the record's

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_DeliveryDate_M18_79_C : cEdit
     {
-        public MADE_DAD_DeliveryDate_M18_79_C(IModule module, bool externalOccurrence) : base(module, "M18 79C", externalOccurrence)
+        public MADE_DAD_DeliveryDate_M18_79_C(IModule module, bool externalOccurrence = false) : base(module, "M18 79C", externalOccurrence)
         {
         }
 

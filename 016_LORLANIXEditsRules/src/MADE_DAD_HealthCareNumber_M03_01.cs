@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_HealthCareNumber_M03_01 : cEdit
     {
-        public MADE_DAD_HealthCareNumber_M03_01(IModule module, bool externalOccurrence) : base(module, "M03 70C", externalOccurrence)
+        public MADE_DAD_HealthCareNumber_M03_01(IModule module, bool externalOccurrence = false) : base(module, "M03 70C", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_HealthInsuranceExpiryDate_M03_70_B : cEdit
     {
-        public MADE_DAD_HealthInsuranceExpiryDate_M03_70_B(IModule module, bool externalOccurrence) : base(module, "M03 70B", externalOccurrence)
+        public MADE_DAD_HealthInsuranceExpiryDate_M03_70_B(IModule module, bool externalOccurrence = false) : base(module, "M03 70B", externalOccurrence)
         {
         }
 

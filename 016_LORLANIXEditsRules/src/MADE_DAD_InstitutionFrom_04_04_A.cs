@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_InstitutionFrom_04_04_A : cEdit
     {
-        public MADE_DAD_InstitutionFrom_04_04_A(IModule module, bool externalOccurrence) : base(module, "M04 04A", externalOccurrence)
+        public MADE_DAD_InstitutionFrom_04_04_A(IModule module, bool externalOccurrence = false) : base(module, "M04 04A", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_InstitutionFrom_04_04_B : cEdit
     {
-        public MADE_DAD_InstitutionFrom_04_04_B(IModule module, bool externalOccurrence) : base(module, "M04 04B", externalOccurrence)
+        public MADE_DAD_InstitutionFrom_04_04_B(IModule module, bool externalOccurrence = false) : base(module, "M04 04B", externalOccurrence)
         {
         }
 

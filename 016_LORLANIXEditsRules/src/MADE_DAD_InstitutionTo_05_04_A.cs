@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_InstitutionTo_05_04_A : cEdit
     {
-        public MADE_DAD_InstitutionTo_05_04_A(IModule module, bool externalOccurrence) : base(module, "M05 04A", externalOccurrence)
+        public MADE_DAD_InstitutionTo_05_04_A(IModule module, bool externalOccurrence = false) : base(module, "M05 04A", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_InstitutionTo_05_04_E : cEdit
     {
-        public MADE_DAD_InstitutionTo_05_04_E(IModule module, bool externalOccurrence) : base(module, "M05 04E", externalOccurrence)
+        public MADE_DAD_InstitutionTo_05_04_E(IModule module, bool externalOccurrence = false) : base(module, "M05 04E", externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "AGE MB". The header transmit quarter is parsed to an integer and passed with
         /// FK10109 and FK10302.
         /// </summary>
-        public MADE_DAD_PatientAge_MB(IModule module, bool externalOccurrence) : base(module, "AGE MB", externalOccurrence) { }
+        public MADE_DAD_PatientAge_MB(IModule module, bool externalOccurrence = false) : base(module, "AGE MB", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // Whatever ParseInteger yields for a missing or non-numeric quarter setting reaches

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M03 61". It checks only the first occurrence of FK10117.
         /// </summary>
-        public MADE_DAD_PatientGivenName_M03_61(IModule module, bool externalOccurrence) : base(module, "M03 61", externalOccurrence) { }
+        public MADE_DAD_PatientGivenName_M03_61(IModule module, bool externalOccurrence = false) : base(module, "M03 61", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The null-conditional call means a missing edit-method set produces no message.

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M03 63". It checks only the first occurrence of FK10703.
         /// </summary>
-        public MADE_DAD_PatientPhoneNumber_M03_63(IModule module, bool externalOccurrence) : base(module, "M03 63", externalOccurrence) { }
+        public MADE_DAD_PatientPhoneNumber_M03_63(IModule module, bool externalOccurrence = false) : base(module, "M03 63", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no edit-method set exists for the fiscal year, no validation runs.

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M03 60". It checks only the first occurrence of FK10115.
         /// </summary>
-        public MADE_DAD_PatientSurname_M03_60(IModule module, bool externalOccurrence) : base(module, "M03 60", externalOccurrence) { }
+        public MADE_DAD_PatientSurname_M03_60(IModule module, bool externalOccurrence = false) : base(module, "M03 60", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If the edit-method set is null for this fiscal year, the check is skipped.

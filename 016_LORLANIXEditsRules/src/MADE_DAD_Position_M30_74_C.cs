@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_Position_M30_74_C : cEdit
     {
-        public MADE_DAD_Position_M30_74_C(IModule module, bool externalOccurrence) : base(module, "M30 74C", externalOccurrence)
+        public MADE_DAD_Position_M30_74_C(IModule module, bool externalOccurrence = false) : base(module, "M30 74C", externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_Presentation_M30_75_A : cEdit
     {
-        public MADE_DAD_Presentation_M30_75_A(IModule module, bool externalOccurrence) : base(module, "M30 75A", externalOccurrence)
+        public MADE_DAD_Presentation_M30_75_A(IModule module, bool externalOccurrence = false) : base(module, "M30 75A", externalOccurrence)
         {
         }
 

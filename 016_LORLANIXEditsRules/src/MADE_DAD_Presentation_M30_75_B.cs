@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_Presentation_M30_75_B : cEdit
     {
-        public MADE_DAD_Presentation_M30_75_B(IModule module, bool externalOccurrence) : base(module, "M30 75B", externalOccurrence)
+        public MADE_DAD_Presentation_M30_75_B(IModule module, bool externalOccurrence = false) : base(module, "M30 75B", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_Presentation_M30_75_C : cEdit
     {
-        public MADE_DAD_Presentation_M30_75_C(IModule module, bool externalOccurrence) : base(module, "M30 75C", externalOccurrence)
+        public MADE_DAD_Presentation_M30_75_C(IModule module, bool externalOccurrence = false) : base(module, "M30 75C", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_SmokingPregnancy_M18_67_A : cEdit
     {
-        public MADE_DAD_SmokingPregnancy_M18_67_A(IModule module, bool externalOccurrence) : base(module, "M18 67A", externalOccurrence)
+        public MADE_DAD_SmokingPregnancy_M18_67_A(IModule module, bool externalOccurrence = false) : base(module, "M18 67A", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_SmokingPregnancy_M18_67_B : cEdit
     {
-        public MADE_DAD_SmokingPregnancy_M18_67_B(IModule module, bool externalOccurrence) : base(module, "M18 67B", externalOccurrence)
+        public MADE_DAD_SmokingPregnancy_M18_67_B(IModule module, bool externalOccurrence = false) : base(module, "M18 67B", externalOccurrence)
         {
         }
 

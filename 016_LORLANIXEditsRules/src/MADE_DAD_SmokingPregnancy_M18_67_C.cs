@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_SmokingPregnancy_M18_67_C : cEdit
     {
-        public MADE_DAD_SmokingPregnancy_M18_67_C(IModule module, bool externalOccurrence) : base(module, "M18 67C", externalOccurrence)
+        public MADE_DAD_SmokingPregnancy_M18_67_C(IModule module, bool externalOccurrence = false) : base(module, "M18 67C", externalOccurrence)
         {
         }
 

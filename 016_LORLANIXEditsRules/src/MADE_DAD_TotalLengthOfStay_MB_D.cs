@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "LOS MB D". It uses the record type plus FK10014, FK10302, FK10303, FK10402
         /// and FK10403.
         /// </summary>
-        public MADE_DAD_TotalLengthOfStay_MB_D(IModule module, bool externalOccurrence) : base(module, "LOS MB D", externalOccurrence) { }
+        public MADE_DAD_TotalLengthOfStay_MB_D(IModule module, bool externalOccurrence = false) : base(module, "LOS MB D", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // No fiscal year integer is passed here, unlike A to C. Only the record type setting

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "LOS MB E". It has the same inputs as LOS MB D, but a different edit method.
         /// </summary>
-        public MADE_DAD_TotalLengthOfStay_MB_E(IModule module, bool externalOccurrence) : base(module, "LOS MB E", externalOccurrence) { }
+        public MADE_DAD_TotalLengthOfStay_MB_E(IModule module, bool externalOccurrence = false) : base(module, "LOS MB E", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The argument order must match the TotalLengthOfStay_MB_E signature exactly, because

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M04 60A". Like every TransferFrom edit, it pairs FK10606 with FK10304.
         /// </summary>
-        public MADE_DAD_TransferFrom_M04_60_A(IModule module, bool externalOccurrence) : base(module, "M04 60A", externalOccurrence) { }
+        public MADE_DAD_TransferFrom_M04_60_A(IModule module, bool externalOccurrence = false) : base(module, "M04 60A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If the fiscal year has no edit-method set, the call is skipped.

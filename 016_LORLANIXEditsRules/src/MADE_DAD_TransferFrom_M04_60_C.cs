@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "M04 60C". It uses the same FK10606 and FK10304 inputs as the other
         /// TransferFrom edits.
         /// </summary>
-        public MADE_DAD_TransferFrom_M04_60_C(IModule module, bool externalOccurrence) : base(module, "M04 60C", externalOccurrence) { }
+        public MADE_DAD_TransferFrom_M04_60_C(IModule module, bool externalOccurrence = false) : base(module, "M04 60C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // Only the first occurrence of each field is checked. The null-conditional skips the

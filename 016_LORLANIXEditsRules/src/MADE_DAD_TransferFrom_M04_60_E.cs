@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "M04 60E". It uses the same FK10606 and FK10304 pair, only the edit method
         /// differs.
         /// </summary>
-        public MADE_DAD_TransferFrom_M04_60_E(IModule module, bool externalOccurrence) : base(module, "M04 60E", externalOccurrence) { }
+        public MADE_DAD_TransferFrom_M04_60_E(IModule module, bool externalOccurrence = false) : base(module, "M04 60E", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // No message is added when the factory returns null for the fiscal year.

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferFrom_M04_60_J : cEdit
     {
-        public MADE_DAD_TransferFrom_M04_60_J(IModule module, bool externalOccurrence) : base(module, "M04 60J", externalOccurrence)
+        public MADE_DAD_TransferFrom_M04_60_J(IModule module, bool externalOccurrence = false) : base(module, "M04 60J", externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferFrom_M04_60_R : cEdit
     {
-        public MADE_DAD_TransferFrom_M04_60_R(IModule module, bool externalOccurrence) : base(module, "M04 60R", externalOccurrence)
+        public MADE_DAD_TransferFrom_M04_60_R(IModule module, bool externalOccurrence = false) : base(module, "M04 60R", externalOccurrence)
         {
         }
 

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Edit code "M05 60A". TransferTo edits pair FK10607 with FK10404, except H, which uses
         /// FK10405.
         /// </summary>
-        public MADE_DAD_TransferTo_M05_60_A(IModule module, bool externalOccurrence) : base(module, "M05 60A", externalOccurrence) { }
+        public MADE_DAD_TransferTo_M05_60_A(IModule module, bool externalOccurrence = false) : base(module, "M05 60A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If the fiscal year has no edit-method set, the call is skipped.

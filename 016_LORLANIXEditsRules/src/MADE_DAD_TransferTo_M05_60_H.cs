@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M05 60H". Unlike the other TransferTo edits, it pairs FK10607 with FK10405.
         /// </summary>
-        public MADE_DAD_TransferTo_M05_60_H(IModule module, bool externalOccurrence) : base(module, "M05 60H", externalOccurrence) { }
+        public MADE_DAD_TransferTo_M05_60_H(IModule module, bool externalOccurrence = false) : base(module, "M05 60H", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The second field is FK10405, not FK10404. Keep that in mind when copying this edit.

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Edit code "M05 60I". It uses the FK10607 and FK10404 pair, only the edit method differs.
         /// </summary>
-        public MADE_DAD_TransferTo_M05_60_I(IModule module, bool externalOccurrence) : base(module, "M05 60I", externalOccurrence) { }
+        public MADE_DAD_TransferTo_M05_60_I(IModule module, bool externalOccurrence = false) : base(module, "M05 60I", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // No message is added when the factory returns null for the fiscal year.

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferTo_M05_60_K : cEdit
     {
-        public MADE_DAD_TransferTo_M05_60_K(IModule module, bool externalOccurrence) : base(module, "M05 60K", externalOccurrence)
+        public MADE_DAD_TransferTo_M05_60_K(IModule module, bool externalOccurrence = false) : base(module, "M05 60K", externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferTo_M05_60_L : cEdit
     {
-        public MADE_DAD_TransferTo_M05_60_L(IModule module, bool externalOccurrence) : base(module, "M05 60L", externalOccurrence)
+        public MADE_DAD_TransferTo_M05_60_L(IModule module, bool externalOccurrence = false) : base(module, "M05 60L", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferTo_M05_60_M : cEdit
     {
-        public MADE_DAD_TransferTo_M05_60_M(IModule module, bool externalOccurrence) : base(module, "M05 60M", externalOccurrence)
+        public MADE_DAD_TransferTo_M05_60_M(IModule module, bool externalOccurrence = false) : base(module, "M05 60M", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferTo_M05_60_N : cEdit
     {
-        public MADE_DAD_TransferTo_M05_60_N(IModule module, bool externalOccurrence) : base(module, "M05 60N", externalOccurrence)
+        public MADE_DAD_TransferTo_M05_60_N(IModule module, bool externalOccurrence = false) : base(module, "M05 60N", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferTo_M05_60_O : cEdit
     {
-        public MADE_DAD_TransferTo_M05_60_O(IModule module, bool externalOccurrence) : base(module, "M05 60O", externalOccurrence)
+        public MADE_DAD_TransferTo_M05_60_O(IModule module, bool externalOccurrence = false) : base(module, "M05 60O", externalOccurrence)
         {
         }
 

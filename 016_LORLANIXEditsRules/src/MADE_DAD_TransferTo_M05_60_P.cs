@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_TransferTo_M05_60_P : cEdit
     {
-        public MADE_DAD_TransferTo_M05_60_P(IModule module, bool externalOccurrence) : base(module, "M05 60P", externalOccurrence)
+        public MADE_DAD_TransferTo_M05_60_P(IModule module, bool externalOccurrence = false) : base(module, "M05 60P", externalOccurrence)
         {
         }
 

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // The file fiscal year is parsed from a record setting, separately from the record
             // fiscal year that selects the rules.
             MADE_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.
-            PatientAge_MB(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.FileFiscalYear]),
+            PatientAge_MB(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement.FiscalYear.ToString()),
                                     Module.Fields["FK20109"].FieldEdit(1),
                                     Module.Fields["FK20302"].FieldEdit(1));
         }

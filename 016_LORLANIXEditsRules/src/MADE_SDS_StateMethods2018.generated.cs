@@ -328,7 +328,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_AbstractType
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 					)
 				);
 
@@ -353,7 +353,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_DeclarationNumber
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10108"].FieldEdit(1)
 					)
 				);
@@ -379,10 +379,10 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_ERArrivalDate
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10306"].FieldEdit(1)
 						, Module.Fields["FK10014"].FieldEdit(1)
-						, Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.INSTITUTION_CLASS]
+						, Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.InstitutionType]
 					)
 				);
 
@@ -407,10 +407,10 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_ERArrivalTime
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10306"].FieldEdit(1)
 						, Module.Fields["FK10014"].FieldEdit(1)
-						, Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.INSTITUTION_CLASS]
+						, Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.InstitutionType]
 					)
 				);
 
@@ -435,7 +435,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_TransferFromFacility
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10304"].FieldEdit(1)
 					)
 				);
@@ -461,7 +461,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_TransferToFacility
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10405"].FieldEdit(1)
 						, Module.Fields["FK10404"].FieldEdit(1)
 					)
@@ -488,7 +488,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_Autopsy
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10405"].FieldEdit(1)
 					)
 				);
@@ -514,7 +514,7 @@ namespace LORLANIX.EditsRules
 				(
 					stateResults
 					, occurrenceNumber
-					, this.Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+					, this.Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 					, this.Module.Fields["FK10305"].FieldEdit(1)
 					, this.Module.Fields["FK12303"].FieldEdits()
 				 );
@@ -539,7 +539,7 @@ namespace LORLANIX.EditsRules
 				(
 					stateResults
 					, occurrenceNumber
-					, this.Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+					, this.Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 					, this.Module.Fields["FK10305"].FieldEdit(1)
 					, this.Module.Fields["FK12304"].FieldEdits()
 				 );
@@ -564,7 +564,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_Elopements
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10305"].FieldEdit(1)
 						, Module.Fields["FK10014"].FieldEdit(1)
 						, Module.Fields["FK10903"].FieldEdits()
@@ -592,7 +592,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_LeaveCertificates
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10305"].FieldEdit(1)
 						, Module.Fields["FK10014"].FieldEdit(1)
 						, Module.Fields["FK10903"].FieldEdits()
@@ -620,7 +620,7 @@ namespace LORLANIX.EditsRules
 				(
 					stateResults
 					, occurrenceNumber
-					, Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+					, Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 					, Module.Fields["FK12503"].FieldEdits()
 				 );
 			 }
@@ -644,7 +644,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_AnestheticLabor
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10903"].FieldEdits()
 					)
 				);
@@ -670,7 +670,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_PrenatalVisitDate
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10903"].FieldEdits()
 					)
 				);
@@ -696,7 +696,7 @@ namespace LORLANIX.EditsRules
 
 				stateResults.Include( stateMethods?.MADE_NumberPrenatalVisits_old
 					(
-						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.PROVINCE]
+						Module.ModuleElement.RecordElement[(LORLANIX.ClassInterfaces.eRecordSettingKey)LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince]
 						, Module.Fields["FK10903"].FieldEdits()
 					)
 				);

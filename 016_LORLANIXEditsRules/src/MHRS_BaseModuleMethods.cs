@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         #region general methods_1
         protected static bool IsAdmission(eModuleID AppID)
         {
-            if (AppID == eModuleID.Admission)
+            if (AppID == eModuleID.CurrentMHRSA)
                 return true;
             
             return false;
@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 
         protected static bool IsShortStay(eModuleID AppID)
         {
-            if (AppID == eModuleID.ShortStay)
+            if (AppID == eModuleID.CurrentMHRSS)
             {
                 return true;
             }
@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
 
         protected static bool IsChangeInStatus(eModuleID AppID)
         {
-            if (AppID == eModuleID.ChangeInStatus)
+            if (AppID == eModuleID.CurrentMHRSC)
             {
                 return true;
             }
@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
 
         protected static bool IsQuarterly(eModuleID AppID)
         {
-            if (AppID == eModuleID.Quarterly)
+            if (AppID == eModuleID.CurrentMHRSQ)
             {
                 return true;
             }
@@ -49,7 +49,7 @@ namespace LORLANIX.EditsRules
 
         protected static bool IsDischarge(eModuleID AppID)
         {
-            if (AppID == eModuleID.Discharge)
+            if (AppID == eModuleID.CurrentMHRSD)
                 return true;
             
             return false;

@@ -93,10 +93,10 @@ namespace LORLANIX.EditsRules
 			}
 			// These settings and fields are written even when the dates are invalid, which resets
 			// them to zero.
-			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_DateOfBirth] = Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.System];
-			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AdmitYears] = intYears.ToString();
-			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AdmitMonths] = intMonths.ToString();
-			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AdmitDays] = intDays.ToString();
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] = Module.Fields["FK300303"].FieldElements[1][eFieldValueKey.System];
+			Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears] = intYears.ToString();
+			Module.ModuleElement.RecordElement[eRecordSettingKey.AgeMonths] = intMonths.ToString();
+			Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays] = intDays.ToString();
 			Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_CalculateAge_AgeDescriptor] = intAgeDescriptor.ToString();
 
 			Module.Fields["FK302712"].FieldElements[1][eFieldValueKey.System] = strAgeDescriptorCode;

@@ -54,7 +54,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            Module.ModuleElement.RecordElement[eRecordSettingKey.EREC_SETTING_LOS_Calculated_Days] = intLOSDays.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.losDays] = intLOSDays.ToString();
             Module.Fields["FK302713"].FieldElements[1][eFieldValueKey.System] = intLOSDays.ToString();
         }
 

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_CarePlanSent_X164D_003200 : cEdit
 {
-    public MHRS_CarePlanSent_X164D_003200(IModule module, bool externalOccurrence) : base(
+    public MHRS_CarePlanSent_X164D_003200(IModule module, bool externalOccurrence = false) : base(
         module, "X164D_003200", externalOccurrence)
     {
     }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_Code_MustBeValid_DSM5_002660 : cEdit
 {
-    public MHRS_Code_MustBeValid_DSM5_002660(IModule module, bool externalOccurrence) : base(
+    public MHRS_Code_MustBeValid_DSM5_002660(IModule module, bool externalOccurrence = false) : base(
         module, "DSM5_002660", externalOccurrence)
     {
     }

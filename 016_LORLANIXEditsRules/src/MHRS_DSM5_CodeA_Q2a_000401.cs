@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_DSM5_CodeA_Q2a_000401 : cEdit
 {
-    public MHRS_DSM5_CodeA_Q2a_000401(IModule module, bool externalOccurrence) : base(
+    public MHRS_DSM5_CodeA_Q2a_000401(IModule module, bool externalOccurrence = false) : base(
         module, "Q2a_000401", externalOccurrence)
     {
     }

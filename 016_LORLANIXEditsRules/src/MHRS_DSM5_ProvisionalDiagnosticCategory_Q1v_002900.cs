@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_DSM5_ProvisionalDiagnosticCategory_Q1v_002900 : cEdit
 {
-    public MHRS_DSM5_ProvisionalDiagnosticCategory_Q1v_002900(IModule module, bool externalOccurrence) : base(
+    public MHRS_DSM5_ProvisionalDiagnosticCategory_Q1v_002900(IModule module, bool externalOccurrence = false) : base(
         module, "Q1v_002900", externalOccurrence)
     {
     }

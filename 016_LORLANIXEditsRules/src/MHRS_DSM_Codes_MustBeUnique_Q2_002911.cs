@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_DSM_Codes_MustBeUnique_Q2_002911 : cEdit
 {
-    public MHRS_DSM_Codes_MustBeUnique_Q2_002911(IModule module, bool externalOccurrence) : base(
+    public MHRS_DSM_Codes_MustBeUnique_Q2_002911(IModule module, bool externalOccurrence = false) : base(
         module, "Q2_002911", externalOccurrence)
     {
     }

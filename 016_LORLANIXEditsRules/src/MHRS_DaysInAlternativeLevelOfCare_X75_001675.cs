@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_DaysInAlternativeLevelOfCare_X75_001675 : cEdit
 {
-    public MHRS_DaysInAlternativeLevelOfCare_X75_001675(IModule module, bool externalOccurrence) : base(
+    public MHRS_DaysInAlternativeLevelOfCare_X75_001675(IModule module, bool externalOccurrence = false) : base(
         module, "X75_001675", externalOccurrence)
     {
     }

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            string newBornType = Module.ModuleElement.RecordElement[eRecordSettingKey.pr_RECORD_TYPE];
+            string newBornType = Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType];
 
             // Any record type other than A or S leaves these answers alone.
             if (newBornType != "A" && newBornType != "S")

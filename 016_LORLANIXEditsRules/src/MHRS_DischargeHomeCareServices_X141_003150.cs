@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_DischargeHomeCareServices_X141_003150 : cEdit
 {
-    public MHRS_DischargeHomeCareServices_X141_003150(IModule module, bool externalOccurrence) : base(
+    public MHRS_DischargeHomeCareServices_X141_003150(IModule module, bool externalOccurrence = false) : base(
         module, "X141_003150", externalOccurrence)
     {
     }

@@ -22,8 +22,8 @@ namespace LORLANIX.EditsRules
         {
             string serviceType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType]; //service Type
 
-            IFieldElement A3a = module.GetFieldElement(eMHAFK.FK300603);
-            IFieldElement A3b = module.GetFieldElement(eMHAFK.FK300604);
+            IFieldElement A3a = module.GetFieldElement("FK300603");
+            IFieldElement A3b = module.GetFieldElement("FK300604");
             // This rule is checked only for service types "A" and "S". Other types add neither an
             // error nor a not-applicable key.
             if (serviceType == "A" || serviceType == "S")
@@ -61,8 +61,8 @@ namespace LORLANIX.EditsRules
         {
             string serviceType = module.ModuleElement.RecordElement[eRecordSettingKey.RecordType]; //service Type
 
-            IFieldElement A3a = module.GetFieldElement(eMHAFK.FK300603);
-            IFieldElement A3b = module.GetFieldElement(eMHAFK.FK300604);
+            IFieldElement A3a = module.GetFieldElement("FK300603");
+            IFieldElement A3b = module.GetFieldElement("FK300604");
             // Same service type gate as AdmitStatus_A3a_001580.
             if (serviceType == "A" || serviceType == "S")
             {
@@ -91,8 +91,8 @@ namespace LORLANIX.EditsRules
 
         public override void AssessmentStatus_A3b_001600(IMessages messages, IModule module)
         {
-            IFieldElement Q5 = module.GetFieldElement(eMHAFK.FK302231);
-            IFieldElement A3b = module.GetFieldElement(eMHAFK.FK300604);
+            IFieldElement Q5 = module.GetFieldElement("FK302231");
+            IFieldElement A3b = module.GetFieldElement("FK300604");
             // This is the counterpart of PatientType_Q5_001651. Q5 = 4 requires A3b = 5, and A3b =
             // 5 requires Q5 = 4.
             if (Q5.ValidateValue == "4" && A3b.ValidateValue != "5")
@@ -114,10 +114,10 @@ namespace LORLANIX.EditsRules
 
         public override void PoliceIntervention_A5aA5b_001611(IMessages messages, IModule module)
         {
-            IFieldElement A5a = module.GetFieldElement(eMHAFK.FK300611);
-            IFieldElement A5b = module.GetFieldElement(eMHAFK.FK300612);
-            IFieldElement CC2f = module.GetFieldElement(eMHAFK.FK300407);
-            IFieldElement CC2h = module.GetFieldElement(eMHAFK.FK300409);
+            IFieldElement A5a = module.GetFieldElement("FK300611");
+            IFieldElement A5b = module.GetFieldElement("FK300612");
+            IFieldElement CC2f = module.GetFieldElement("FK300407");
+            IFieldElement CC2h = module.GetFieldElement("FK300409");
             // The police check applies if either reason for admission is "1". When both are
             // something else, the rule is not applicable.
             if (CC2f.ValidateValue == "1" || CC2h.ValidateValue == "1")
@@ -152,9 +152,9 @@ namespace LORLANIX.EditsRules
 
         public override void PoliceIntervention_A5aA5b_001630(IMessages messages, IModule module)
         {
-            IFieldElement A5a = module.GetFieldElement(eMHAFK.FK300611);
-            IFieldElement A5b = module.GetFieldElement(eMHAFK.FK300612);
-            IFieldElement A3b = module.GetFieldElement(eMHAFK.FK300604);
+            IFieldElement A5a = module.GetFieldElement("FK300611");
+            IFieldElement A5b = module.GetFieldElement("FK300612");
+            IFieldElement A3b = module.GetFieldElement("FK300604");
             // All three conditions must hold for the error. A blank A5a or A5b is not "0", so a
             // blank part does not raise it.
             if (A3b.ValidateValue == "5" && A5a.ValidateValue == "0" && A5b.ValidateValue == "0")
@@ -178,9 +178,9 @@ namespace LORLANIX.EditsRules
 
         public override void PoliceIntervention_A5aA5b_001640(IMessages messages, IModule module)
         {
-            IFieldElement Q5 = module.GetFieldElement(eMHAFK.FK302231);
-            IFieldElement A5a = module.GetFieldElement(eMHAFK.FK300611);
-            IFieldElement A5b = module.GetFieldElement(eMHAFK.FK300612);
+            IFieldElement Q5 = module.GetFieldElement("FK302231");
+            IFieldElement A5a = module.GetFieldElement("FK300611");
+            IFieldElement A5b = module.GetFieldElement("FK300612");
             // Q5 = 4 gates the police check in the same way A3b = 5 does in rule 001630.
             if (Q5.ValidateValue == "4")
             {
@@ -214,9 +214,9 @@ namespace LORLANIX.EditsRules
 
             // FK301494 can repeat. Each occurrence is re-fetched by its OccurrenceNumber so that
             // the message points at that exact field instance.
-            foreach (IFieldElement fieldElement in module.Fields[eMHAFK.FK301494].FieldElements)
+            foreach (IFieldElement fieldElement in module.Fields["FK301494"].FieldElements)
             {
-                CheckMedicalDiagnoses_I11_000691(messages, cCommonMethods.GetFieldElement(module, eMHAFK.FK301494, fieldElement.OccurrenceNumber));
+                CheckMedicalDiagnoses_I11_000691(messages, cCommonMethods.GetFieldElement(module, "FK301494", fieldElement.OccurrenceNumber));
             }
 
         }
@@ -264,8 +264,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void PatientType_Q5_001651(IMessages messages, IModule module)
         {
-            IFieldElement Q5 = module.GetFieldElement(eMHAFK.FK302231);
-            IFieldElement A3b = module.GetFieldElement(eMHAFK.FK300604);
+            IFieldElement Q5 = module.GetFieldElement("FK302231");
+            IFieldElement A3b = module.GetFieldElement("FK300604");
            
             // Q5 must be "4" whenever A3b is "5". Any other A3b value records the rule as not
             // applicable.
@@ -294,8 +294,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void NumECTSinceLastAssessment_X6_001660(IMessages messages, IModule module)
         {
-            IFieldElement X6 = module.GetFieldElement(eMHAFK.FK301731);
-            IFieldElement L6 = module.GetFieldElement(eMHAFK.FK301730);
+            IFieldElement X6 = module.GetFieldElement("FK301731");
+            IFieldElement L6 = module.GetFieldElement("FK301730");
             // The error fires only when L6 is "0" and X6 is anything other than "0", including
             // blank.
             if (X6.ValidateValue != "0" && L6.ValidateValue == "0")
@@ -329,8 +329,8 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            IFieldElement AA2 = module.GetFieldElement(eMHAFK.FK300208);
-            IFieldElement X4 = module.GetFieldElement(eMHAFK.FK300207);
+            IFieldElement AA2 = module.GetFieldElement("FK300208");
+            IFieldElement X4 = module.GetFieldElement("FK300207");
             // Only an empty value counts as missing. The content of AA2 is not checked here.
             if (X4.ValidateValue == "1" && AA2.ValidateValue.Length == 0)
             {
@@ -362,8 +362,8 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            IFieldElement AA2 = module.GetFieldElement(eMHAFK.FK300208);
-            IFieldElement X4 = module.GetFieldElement(eMHAFK.FK300207);
+            IFieldElement AA2 = module.GetFieldElement("FK300208");
+            IFieldElement X4 = module.GetFieldElement("FK300207");
             // Statuses other than 8 or 9 never raise this error, so a filled AA2 is accepted with
             // them.
             if (X4.ValidateValue == "8" || X4.ValidateValue == "9")
@@ -400,8 +400,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void DischReason_X90_001810(IMessages messages, IModule module)
         {
-            IFieldElement X90 = module.GetFieldElement(eMHAFK.FK302109);
-            IFieldElement P5 = module.GetFieldElement(eMHAFK.FK302406);
+            IFieldElement X90 = module.GetFieldElement("FK302109");
+            IFieldElement P5 = module.GetFieldElement("FK302406");
             string x90 = X90.ValidateValue;
             string p5 = P5.ValidateValue;
             // A blank X90 is treated as not applicable rather than as an error.
@@ -454,9 +454,9 @@ namespace LORLANIX.EditsRules
                 return;
             }
 
-            IFieldElement CC1 = module.GetFieldElement(eMHAFK.FK300401);
-            IFieldElement X80 = module.GetFieldElement(eMHAFK.FK302405);
-            IFieldElement X130 = module.GetFieldElement(eMHAFK.FK302407);
+            IFieldElement CC1 = module.GetFieldElement("FK300401");
+            IFieldElement X80 = module.GetFieldElement("FK302405");
+            IFieldElement X130 = module.GetFieldElement("FK302407");
             string cc1 = CC1.ValidateValue;
             string x80 = X80.ValidateValue;
             string x130 = X130.ValidateValue;
@@ -519,12 +519,12 @@ namespace LORLANIX.EditsRules
                 return;
             }
            
-            IFieldElement file_type = module.GetFieldElement(eMHAFK.FK300113);
-            IFieldElement A2 = module.GetFieldElement(eMHAFK.FK300602);
-            IFieldElement CC1 = module.GetFieldElement(eMHAFK.FK300401);
-            IFieldElement X80 = module.GetFieldElement(eMHAFK.FK302405);
-            IFieldElement P5 = module.GetFieldElement(eMHAFK.FK302406);
-            IFieldElement X130 = module.GetFieldElement(eMHAFK.FK302407);
+            IFieldElement file_type = module.GetFieldElement("FK300113");
+            IFieldElement A2 = module.GetFieldElement("FK300602");
+            IFieldElement CC1 = module.GetFieldElement("FK300401");
+            IFieldElement X80 = module.GetFieldElement("FK302405");
+            IFieldElement P5 = module.GetFieldElement("FK302406");
+            IFieldElement X130 = module.GetFieldElement("FK302407");
             string a2 = A2.ValidateValue;
             string cc1 = CC1.ValidateValue;
             string x80 = X80.ValidateValue;
@@ -592,9 +592,9 @@ namespace LORLANIX.EditsRules
                 return;
             }
             
-            IFieldElement Z3Date = module.GetFieldElement(eMHAFK.FK300601); //Assessment Date
-            IFieldElement CC1 = module.GetFieldElement(eMHAFK.FK300401);
-            IFieldElement X130 = module.GetFieldElement(eMHAFK.FK302407);
+            IFieldElement Z3Date = module.GetFieldElement("FK300601"); //Assessment Date
+            IFieldElement CC1 = module.GetFieldElement("FK300401");
+            IFieldElement X130 = module.GetFieldElement("FK302407");
             string z3date = Z3Date.ValidateValue;
             string cc1 = CC1.ValidateValue;
             string x130 = X130.ValidateValue;
@@ -652,9 +652,9 @@ namespace LORLANIX.EditsRules
                 return;
             }
             
-            IFieldElement X80 = module.GetFieldElement(eMHAFK.FK302405);
-            IFieldElement CC1 = module.GetFieldElement(eMHAFK.FK300401);
-            IFieldElement X130 = module.GetFieldElement(eMHAFK.FK302407);
+            IFieldElement X80 = module.GetFieldElement("FK302405");
+            IFieldElement CC1 = module.GetFieldElement("FK300401");
+            IFieldElement X130 = module.GetFieldElement("FK302407");
             string x80 = X80.ValidateValue;
             string cc1 = CC1.ValidateValue;
             string x130 = X130.ValidateValue;
@@ -712,8 +712,8 @@ namespace LORLANIX.EditsRules
                 return;
             }
         
-            IFieldElement CC2f_field = module.GetFieldElement(eMHAFK.FK300407);
-            IFieldElement CC2h_field = module.GetFieldElement(eMHAFK.FK300409);
+            IFieldElement CC2f_field = module.GetFieldElement("FK300407");
+            IFieldElement CC2h_field = module.GetFieldElement("FK300409");
             string CC2f = CC2f_field.ValidateValue;
             // The implication runs one way. CC2h = 1 requires CC2f = 1, but CC2f = 1 alone is
             // never checked.
@@ -751,8 +751,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void ArrivedInpatientUnitFromED_X8b_002090(IMessages messages, IModule module)
         {
-            IFieldElement X8a = module.GetFieldElement(eMHAFK.FK302401);
-            IFieldElement X8b = module.GetFieldElement(eMHAFK.FK302402);
+            IFieldElement X8a = module.GetFieldElement("FK302401");
+            IFieldElement X8b = module.GetFieldElement("FK302402");
             string x8a = X8a.ValidateValue;
             string x8b = X8b.ValidateValue;
 
@@ -781,8 +781,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void ArrivedInpatientUnitFromED_X8b_002100(IMessages messages, IModule module)
         {
-            IFieldElement X8a = module.GetFieldElement(eMHAFK.FK302401);
-            IFieldElement X8b = module.GetFieldElement(eMHAFK.FK302402);
+            IFieldElement X8a = module.GetFieldElement("FK302401");
+            IFieldElement X8b = module.GetFieldElement("FK302402");
             string x8a = X8a.ValidateValue;
             string x8b = X8b.ValidateValue;
 
@@ -811,8 +811,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void DateArrivedInpatientUnitFromED_X8c_002110(IMessages messages, IModule module)
         {
-            IFieldElement X8b = module.GetFieldElement(eMHAFK.FK302402);
-            IFieldElement X8c = module.GetFieldElement(eMHAFK.FK302403);
+            IFieldElement X8b = module.GetFieldElement("FK302402");
+            IFieldElement X8c = module.GetFieldElement("FK302403");
             string x8b = X8b.ValidateValue;
             string x8c = X8c.ValidateValue;
 
@@ -842,8 +842,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void DateArrivedInpatientUnitFromED_X8c_002120(IMessages messages, IModule module)
         {
-            IFieldElement X8b = module.GetFieldElement(eMHAFK.FK302402);
-            IFieldElement X8c = module.GetFieldElement(eMHAFK.FK302403);
+            IFieldElement X8b = module.GetFieldElement("FK302402");
+            IFieldElement X8c = module.GetFieldElement("FK302403");
             string x8b = X8b.ValidateValue;
             string x8c = X8c.ValidateValue;
 
@@ -872,8 +872,8 @@ namespace LORLANIX.EditsRules
         /// <param name="module"></param>
         public override void DateArrivedInpatientUnitFromED_X8c_002130(IMessages messages, IModule module)
         {
-            IFieldElement X8c = module.GetFieldElement(eMHAFK.FK302403);
-            IFieldElement X80 = module.GetFieldElement(eMHAFK.FK302405);
+            IFieldElement X8c = module.GetFieldElement("FK302403");
+            IFieldElement X80 = module.GetFieldElement("FK302405");
             string x8c = X8c.ValidateValue;
             string x80 = X80.ValidateValue;
 

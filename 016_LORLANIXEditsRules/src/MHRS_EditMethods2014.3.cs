@@ -589,7 +589,7 @@ namespace LORLANIX.EditsRules
             IFieldElement X8cAdmitRowsElement = module.GetFieldElement("FK302403");
             // The admission date is fetched through the cCommonMethods helper rather than
             // module.GetFieldElement.
-            IFieldElement admitdateRowsElement = cCommonMethods.GetFieldElement(module, "FK300401");
+            IFieldElement admitdateRowsElement = cCommonMethods.GetFieldElement(module, "FK300401", 1);
 			string X8cAdmitRowsStringValue = cCommonMethods.ParseDateTime(X8cAdmitRowsElement.ValidateValue).ToString();
             string admitDateRowsStringValue = cCommonMethods.ParseDateTime(admitdateRowsElement.ValidateValue).ToString();
             // This is an error when the arrival date falls before the admission date. Equal dates
@@ -617,8 +617,8 @@ namespace LORLANIX.EditsRules
         public override void DaysAwayFromBedPreviousFiscalYear_X131_002580(IMessages messages, IModule module)
         {
             // Both values are read through GetFieldValidValue rather than ValidateValue directly.
-            IFieldElement x130Element = cCommonMethods.GetFieldElement(module, "FK302407");
-            IFieldElement x131Element = cCommonMethods.GetFieldElement(module, "FK302408");
+            IFieldElement x130Element = cCommonMethods.GetFieldElement(module, "FK302407", 1);
+            IFieldElement x131Element = cCommonMethods.GetFieldElement(module, "FK302408", 1);
             string x130Value = cCommonMethods.GetFieldValidValue(x130Element);
             string x131Value = cCommonMethods.GetFieldValidValue(x131Element);
             // The match is on the exact string "0". Values such as "00" or " 0" do not trigger the

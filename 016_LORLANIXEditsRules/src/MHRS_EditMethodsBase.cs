@@ -25,6 +25,7 @@ namespace LORLANIX.EditsRules
         public virtual void Income_BB6d_000460(IMessages messages, IModule module) { }
         public virtual void Income_BB6e_000460(IMessages messages, IModule module) { }
         public virtual void Income_BB6f_000460(IMessages messages, IModule module) { }
+        public virtual void Income_BB6g_000460(IMessages messages, IModule module) { }
         public virtual void Income_BB6g_000480(IMessages messages, IModule module) { }
         public virtual void BirthDate_BB2_000440(IMessages messages, IModule module) { }
         public virtual void DateStayBegan_CC1_000490(IMessages messages, IModule module) { }

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // Copies the lookup record ID rather than the display value of FK300302.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.pr_PATIENT_GENDER] = Module.Fields["FK300302"].FieldElements[1][eFieldValueKey.System];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.Gender] = Module.Fields["FK300302"].FieldElements[1][eFieldValueKey.System];
         }
     }
 }

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             }
             // Written even when no institution matches, so an empty string clears any earlier
             // value.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.pr_MULTIHOSP_INSTNUM_HOSPTYPE] = InstitutionNumberHospitalType;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.InstHospitalType] = InstitutionNumberHospitalType;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_LongActingInjectableMedication_X161_003210 : cEdit
 {
-    public MHRS_LongActingInjectableMedication_X161_003210(IModule module, bool externalOccurrence) : base(
+    public MHRS_LongActingInjectableMedication_X161_003210(IModule module, bool externalOccurrence = false) : base(
         module, "X161_003210", externalOccurrence)
     {
     }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         /// The class keeps no fields of its own. The module, the code and externalOccurrence go
         /// straight to cState, so any rule data lives there.
         /// </summary>
-        public MHRS_I1j(IModule module, bool externalOccurrence)
+        public MHRS_I1j(IModule module, bool externalOccurrence = false)
             : base(module, "FK301410", externalOccurrence)
         {
         }
@@ -50,7 +50,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I1k : cState
     {
-        public MHRS_I1k(IModule module, bool externalOccurrence)
+        public MHRS_I1k(IModule module, bool externalOccurrence = false)
             : base(module, "FK301411", externalOccurrence)
         {
         }
@@ -73,7 +73,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I1l : cState
     {
-        public MHRS_I1l(IModule module, bool externalOccurrence)
+        public MHRS_I1l(IModule module, bool externalOccurrence = false)
             : base(module, "FK301412", externalOccurrence)
         {
         }
@@ -94,7 +94,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I1m : cState
     {
-        public MHRS_I1m(IModule module, bool externalOccurrence)
+        public MHRS_I1m(IModule module, bool externalOccurrence = false)
             : base(module, "FK301413", externalOccurrence)
         {
         }
@@ -115,7 +115,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I1n : cState
     {
-        public MHRS_I1n(IModule module, bool externalOccurrence)
+        public MHRS_I1n(IModule module, bool externalOccurrence = false)
             : base(module, "FK301414", externalOccurrence)
         {
         }
@@ -136,7 +136,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I1o : cState
     {
-        public MHRS_I1o(IModule module, bool externalOccurrence)
+        public MHRS_I1o(IModule module, bool externalOccurrence = false)
             : base(module, "FK301415", externalOccurrence)
         {
         }
@@ -157,7 +157,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I1p : cState
     {
-        public MHRS_I1p(IModule module, bool externalOccurrence)
+        public MHRS_I1p(IModule module, bool externalOccurrence = false)
             : base(module, "FK301416", externalOccurrence)
         {
         }
@@ -179,7 +179,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I1q : cState
     {
-        public MHRS_I1q(IModule module, bool externalOccurrence)
+        public MHRS_I1q(IModule module, bool externalOccurrence = false)
             : base(module, "FK301417", externalOccurrence)
         {
         }
@@ -201,7 +201,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I2a : cState
     {
-        public MHRS_I2a(IModule module, bool externalOccurrence)
+        public MHRS_I2a(IModule module, bool externalOccurrence = false)
             : base(module, "FK301418", externalOccurrence)
         {
         }
@@ -224,7 +224,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I2b : cState
     {
-        public MHRS_I2b(IModule module, bool externalOccurrence)
+        public MHRS_I2b(IModule module, bool externalOccurrence = false)
             : base(module, "FK301419", externalOccurrence)
         {
         }
@@ -245,7 +245,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I2c : cState
     {
-        public MHRS_I2c(IModule module, bool externalOccurrence)
+        public MHRS_I2c(IModule module, bool externalOccurrence = false)
             : base(module, "FK301420", externalOccurrence)
         {
         }
@@ -266,7 +266,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I2d : cState
     {
-        public MHRS_I2d(IModule module, bool externalOccurrence)
+        public MHRS_I2d(IModule module, bool externalOccurrence = false)
             : base(module, "FK301421", externalOccurrence)
         {
         }
@@ -287,7 +287,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I2e : cState
     {
-        public MHRS_I2e(IModule module, bool externalOccurrence)
+        public MHRS_I2e(IModule module, bool externalOccurrence = false)
             : base(module, "FK301422", externalOccurrence)
         {
         }
@@ -308,7 +308,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I2f : cState
     {
-        public MHRS_I2f(IModule module, bool externalOccurrence)
+        public MHRS_I2f(IModule module, bool externalOccurrence = false)
             : base(module, "FK301423", externalOccurrence)
         {
         }
@@ -329,7 +329,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I2g : cState
     {
-        public MHRS_I2g(IModule module, bool externalOccurrence)
+        public MHRS_I2g(IModule module, bool externalOccurrence = false)
             : base(module, "FK301424", externalOccurrence)
         {
         }
@@ -351,7 +351,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I3 : cState
     {
-        public MHRS_I3(IModule module, bool externalOccurrence)
+        public MHRS_I3(IModule module, bool externalOccurrence = false)
             : base(module, "FK301425", externalOccurrence)
         {
         }
@@ -372,7 +372,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I4 : cState
     {
-        public MHRS_I4(IModule module, bool externalOccurrence)
+        public MHRS_I4(IModule module, bool externalOccurrence = false)
             : base(module, "FK301426", externalOccurrence)
         {
         }
@@ -393,7 +393,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I5 : cState
     {
-        public MHRS_I5(IModule module, bool externalOccurrence)
+        public MHRS_I5(IModule module, bool externalOccurrence = false)
             : base(module, "FK301427", externalOccurrence)
         {
         }
@@ -415,7 +415,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I6aa : cState
     {
-        public MHRS_I6aa(IModule module, bool externalOccurrence)
+        public MHRS_I6aa(IModule module, bool externalOccurrence = false)
             : base(module, "FK301428", externalOccurrence)
         {
         }
@@ -436,7 +436,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I6ab : cState
     {
-        public MHRS_I6ab(IModule module, bool externalOccurrence)
+        public MHRS_I6ab(IModule module, bool externalOccurrence = false)
             : base(module, "FK301429", externalOccurrence)
         {
         }
@@ -457,7 +457,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I6b : cState
     {
-        public MHRS_I6b(IModule module, bool externalOccurrence)
+        public MHRS_I6b(IModule module, bool externalOccurrence = false)
             : base(module, "FK301430", externalOccurrence)
         {
         }
@@ -478,7 +478,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I7a : cState
     {
-        public MHRS_I7a(IModule module, bool externalOccurrence)
+        public MHRS_I7a(IModule module, bool externalOccurrence = false)
             : base(module, "FK301431", externalOccurrence)
         {
         }
@@ -520,7 +520,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I8a : cState
     {
-        public MHRS_I8a(IModule module, bool externalOccurrence)
+        public MHRS_I8a(IModule module, bool externalOccurrence = false)
             : base(module, "FK301433", externalOccurrence)
         {
         }
@@ -542,7 +542,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I8b : cState
     {
-        public MHRS_I8b(IModule module, bool externalOccurrence)
+        public MHRS_I8b(IModule module, bool externalOccurrence = false)
             : base(module, "FK301434", externalOccurrence)
         {
         }
@@ -563,7 +563,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I9 : cState
     {
-        public MHRS_I9(IModule module, bool externalOccurrence)
+        public MHRS_I9(IModule module, bool externalOccurrence = false)
             : base(module, "FK301435", externalOccurrence)
         {
         }
@@ -584,7 +584,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_I10 : cState
     {
-        public MHRS_I10(IModule module, bool externalOccurrence)
+        public MHRS_I10(IModule module, bool externalOccurrence = false)
             : base(module, "FK301436", externalOccurrence)
         {
         }

@@ -379,7 +379,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_J3a : cState
     {
-        public MHRS_J3a(IModule module, bool externalOccurrence)
+        public MHRS_J3a(IModule module, bool externalOccurrence = false)
             : base(module, "FK301518", externalOccurrence)
         {
         }
@@ -400,7 +400,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_J3b : cState
     {
-        public MHRS_J3b(IModule module, bool externalOccurrence)
+        public MHRS_J3b(IModule module, bool externalOccurrence = false)
             : base(module, "FK301519", externalOccurrence)
         {
         }

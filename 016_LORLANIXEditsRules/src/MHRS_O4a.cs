@@ -2,7 +2,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_O4a : cState {
-		public MHRS_O4a(IModule module, bool externalOccurrence) : base(module, "FK302010", externalOccurrence) {
+		public MHRS_O4a(IModule module, bool externalOccurrence = false) : base(module, "FK302010", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

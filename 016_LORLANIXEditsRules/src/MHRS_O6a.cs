@@ -2,7 +2,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_O6a : cState {
-		public MHRS_O6a(IModule module, bool externalOccurrence) : base(module, "FK302015", externalOccurrence) {
+		public MHRS_O6a(IModule module, bool externalOccurrence = false) : base(module, "FK302015", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

@@ -2,7 +2,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_O6b : cState {
-		public MHRS_O6b(IModule module, bool externalOccurrence) : base(module, "FK302016", externalOccurrence) {
+		public MHRS_O6b(IModule module, bool externalOccurrence = false) : base(module, "FK302016", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

@@ -2,7 +2,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_P2a : cState {
-		public MHRS_P2a(IModule module, bool externalOccurrence) : base(module, "FK302105", externalOccurrence) {
+		public MHRS_P2a(IModule module, bool externalOccurrence = false) : base(module, "FK302105", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

@@ -2,7 +2,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_P2b : cState {
-		public MHRS_P2b(IModule module, bool externalOccurrence) : base(module, "FK302106", externalOccurrence) {
+		public MHRS_P2b(IModule module, bool externalOccurrence = false) : base(module, "FK302106", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

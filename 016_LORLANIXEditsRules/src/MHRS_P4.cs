@@ -2,7 +2,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_P4 : cState {
-		public MHRS_P4(IModule module, bool externalOccurrence) : base(module, "FK302108", externalOccurrence) {
+		public MHRS_P4(IModule module, bool externalOccurrence = false) : base(module, "FK302108", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

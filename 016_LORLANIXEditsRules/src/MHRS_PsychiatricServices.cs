@@ -108,7 +108,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_IAR_DateEffected : cState
     {
-        public MHRS_IAR_DateEffected(IModule module, bool externalOccurrence) : base(module, "FK303802", externalOccurrence)
+        public MHRS_IAR_DateEffected(IModule module, bool externalOccurrence = false) : base(module, "FK303802", externalOccurrence)
         {
         }
 
@@ -128,7 +128,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_IAR_DateConsentGiven : cState
     {
-        public MHRS_IAR_DateConsentGiven(IModule module, bool externalOccurrence) : base(module, "FK303803", externalOccurrence)
+        public MHRS_IAR_DateConsentGiven(IModule module, bool externalOccurrence = false) : base(module, "FK303803", externalOccurrence)
         {
         }
 
@@ -145,7 +145,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_IAR_TimeConsentGiven : cState
     {
-        public MHRS_IAR_TimeConsentGiven(IModule module, bool externalOccurrence) : base(module, "FK303804", externalOccurrence)
+        public MHRS_IAR_TimeConsentGiven(IModule module, bool externalOccurrence = false) : base(module, "FK303804", externalOccurrence)
         {
         }
 
@@ -163,7 +163,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_IAR_WhoObtainedConsent : cState
     {
-        public MHRS_IAR_WhoObtainedConsent(IModule module, bool externalOccurrence) : base(module, "FK303805", externalOccurrence)
+        public MHRS_IAR_WhoObtainedConsent(IModule module, bool externalOccurrence = false) : base(module, "FK303805", externalOccurrence)
         {
         }
 
@@ -181,7 +181,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_IAR_DateInformationEnter : cState
     {
-        public MHRS_IAR_DateInformationEnter(IModule module, bool externalOccurrence) : base(module, "FK303806", externalOccurrence)
+        public MHRS_IAR_DateInformationEnter(IModule module, bool externalOccurrence = false) : base(module, "FK303806", externalOccurrence)
         {
         }
 
@@ -199,7 +199,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_IAR_TimeInformationEnter : cState
     {
-        public MHRS_IAR_TimeInformationEnter(IModule module, bool externalOccurrence) : base(module, "FK303807", externalOccurrence)
+        public MHRS_IAR_TimeInformationEnter(IModule module, bool externalOccurrence = false) : base(module, "FK303807", externalOccurrence)
         {
         }
 
@@ -217,7 +217,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X8A : cState
     {
-        public MHRS_X8A(IModule module, bool externalOccurrence) : base(module, "FK302401", externalOccurrence)
+        public MHRS_X8A(IModule module, bool externalOccurrence = false) : base(module, "FK302401", externalOccurrence)
         {
         }
 
@@ -235,7 +235,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X8B : cState
     {
-        public MHRS_X8B(IModule module, bool externalOccurrence) : base(module, "FK302402", externalOccurrence)
+        public MHRS_X8B(IModule module, bool externalOccurrence = false) : base(module, "FK302402", externalOccurrence)
         {
         }
 
@@ -253,7 +253,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X8C : cState
     {
-        public MHRS_X8C(IModule module, bool externalOccurrence) : base(module, "FK302403", externalOccurrence)
+        public MHRS_X8C(IModule module, bool externalOccurrence = false) : base(module, "FK302403", externalOccurrence)
         {
         }
 
@@ -271,7 +271,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X75 : cState
     {
-        public MHRS_X75(IModule module, bool externalOccurrence) : base(module, "FK302404", externalOccurrence)
+        public MHRS_X75(IModule module, bool externalOccurrence = false) : base(module, "FK302404", externalOccurrence)
         {
         }
 
@@ -288,7 +288,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_DischargeDate : cState
     {
-        public MHRS_DischargeDate(IModule module, bool externalOccurrence) : base(module, "FK302405", externalOccurrence)
+        public MHRS_DischargeDate(IModule module, bool externalOccurrence = false) : base(module, "FK302405", externalOccurrence)
         {
         }
 
@@ -322,7 +322,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X90 : cState
     {
-        public MHRS_X90(IModule module, bool externalOccurrence) : base(module, "FK302406", externalOccurrence)
+        public MHRS_X90(IModule module, bool externalOccurrence = false) : base(module, "FK302406", externalOccurrence)
         {
         }
 
@@ -340,7 +340,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X130 : cState
     {
-        public MHRS_X130(IModule module, bool externalOccurrence) : base(module, "FK302407", externalOccurrence)
+        public MHRS_X130(IModule module, bool externalOccurrence = false) : base(module, "FK302407", externalOccurrence)
         {
         }
 
@@ -360,7 +360,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X131 : cState
     {
-        public MHRS_X131(IModule module, bool externalOccurrence) : base(module, "FK302408", externalOccurrence)
+        public MHRS_X131(IModule module, bool externalOccurrence = false) : base(module, "FK302408", externalOccurrence)
         {
         }
 
@@ -380,7 +380,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X141_DischargedWithSupportReferral : cState
     {
-        public MHRS_X141_DischargedWithSupportReferral(IModule module, bool externalOccurrence) : base(module, "FK302114", externalOccurrence)
+        public MHRS_X141_DischargedWithSupportReferral(IModule module, bool externalOccurrence = false) : base(module, "FK302114", externalOccurrence)
         {
         }
 
@@ -400,7 +400,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X160_SchizophreniaPrimaryDiagnosis : cState
     {
-        public MHRS_X160_SchizophreniaPrimaryDiagnosis(IModule module, bool externalOccurrence) : base(module, "FK302253", externalOccurrence)
+        public MHRS_X160_SchizophreniaPrimaryDiagnosis(IModule module, bool externalOccurrence = false) : base(module, "FK302253", externalOccurrence)
         {
         }
 
@@ -420,7 +420,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X161_LongActingInjectableMedication : cState
     {
-        public MHRS_X161_LongActingInjectableMedication(IModule module, bool externalOccurrence) : base(module, "FK302254", externalOccurrence)
+        public MHRS_X161_LongActingInjectableMedication(IModule module, bool externalOccurrence = false) : base(module, "FK302254", externalOccurrence)
         {
         }
 
@@ -439,7 +439,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X162_TreatmentResistant : cState
     {
-        public MHRS_X162_TreatmentResistant(IModule module, bool externalOccurrence) : base(module, "FK302255", externalOccurrence)
+        public MHRS_X162_TreatmentResistant(IModule module, bool externalOccurrence = false) : base(module, "FK302255", externalOccurrence)
         {
         }
 
@@ -459,7 +459,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X163_TreatmentWithClozapine : cState
     {
-        public MHRS_X163_TreatmentWithClozapine(IModule module, bool externalOccurrence) : base(module, "FK302256", externalOccurrence)
+        public MHRS_X163_TreatmentWithClozapine(IModule module, bool externalOccurrence = false) : base(module, "FK302256", externalOccurrence)
         {
         }
 
@@ -478,7 +478,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_X164_CarePlanSent : cState
     {
-        public MHRS_X164_CarePlanSent(IModule module, bool externalOccurrence) : base(module, "FK302257", externalOccurrence)
+        public MHRS_X164_CarePlanSent(IModule module, bool externalOccurrence = false) : base(module, "FK302257", externalOccurrence)
         {
         }
 
@@ -498,7 +498,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_InteruptLOS : cState
     {
-        public MHRS_InteruptLOS(IModule module, bool externalOccurrence) : base(module, "FK303306", externalOccurrence)
+        public MHRS_InteruptLOS(IModule module, bool externalOccurrence = false) : base(module, "FK303306", externalOccurrence)
         {
         }
 
@@ -518,7 +518,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MHRS_BB8a_RacializedGroup : cState
     {
-        public MHRS_BB8a_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300335", externalOccurrence)
+        public MHRS_BB8a_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300335", externalOccurrence)
         {
         }
 
@@ -536,7 +536,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8b_RacializedGroup : cState
     {
 
-        public MHRS_BB8b_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300336", externalOccurrence)
+        public MHRS_BB8b_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300336", externalOccurrence)
         {
 
         }
@@ -557,7 +557,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8c_RacializedGroup : cState
     {
 
-        public MHRS_BB8c_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300337", externalOccurrence)
+        public MHRS_BB8c_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300337", externalOccurrence)
         {
 
         }
@@ -576,7 +576,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8d_RacializedGroup : cState
     {
 
-        public MHRS_BB8d_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300338", externalOccurrence)
+        public MHRS_BB8d_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300338", externalOccurrence)
         {
         }
 
@@ -594,7 +594,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8e_RacializedGroup : cState
     {
 
-        public MHRS_BB8e_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300339", externalOccurrence)
+        public MHRS_BB8e_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300339", externalOccurrence)
         {
         }
 
@@ -612,7 +612,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8f_RacializedGroup : cState
     {
 
-        public MHRS_BB8f_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300340", externalOccurrence)
+        public MHRS_BB8f_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300340", externalOccurrence)
         {
         }
 
@@ -630,7 +630,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8g_RacializedGroup : cState
     {
 
-        public MHRS_BB8g_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300341", externalOccurrence)
+        public MHRS_BB8g_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300341", externalOccurrence)
         {
         }
 
@@ -648,7 +648,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8h_RacializedGroup : cState
     {
 
-        public MHRS_BB8h_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300342", externalOccurrence)
+        public MHRS_BB8h_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300342", externalOccurrence)
         {
         }
 
@@ -666,7 +666,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8i_RacializedGroup : cState
     {
 
-        public MHRS_BB8i_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300343", externalOccurrence)
+        public MHRS_BB8i_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300343", externalOccurrence)
         {
         }
 
@@ -684,7 +684,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8j_RacializedGroup : cState
     {
 
-        public MHRS_BB8j_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300344", externalOccurrence)
+        public MHRS_BB8j_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300344", externalOccurrence)
         {
         }
 
@@ -703,7 +703,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8k_RacializedGroup : cState
     {
 
-        public MHRS_BB8k_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300345", externalOccurrence)
+        public MHRS_BB8k_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300345", externalOccurrence)
         {
         }
 
@@ -721,7 +721,7 @@ namespace LORLANIX.EditsRules
     public class MHRS_BB8l_RacializedGroup : cState
     {
 
-        public MHRS_BB8l_RacializedGroup(IModule module, bool externalOccurrence) : base(module, "FK300346", externalOccurrence)
+        public MHRS_BB8l_RacializedGroup(IModule module, bool externalOccurrence = false) : base(module, "FK300346", externalOccurrence)
         {
         }
 

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 {
     public class MHRS_Q2 : cState
     {
-        public MHRS_Q2(IModule module, bool externalOccurrence)
+        public MHRS_Q2(IModule module, bool externalOccurrence = false)
             : base(module, "FK302294", externalOccurrence)
         {
         }

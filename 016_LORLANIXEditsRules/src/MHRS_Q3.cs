@@ -3,7 +3,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_Q3 : cState {
-		public MHRS_Q3(IModule module, bool externalOccurrence) : base(module, "FK302229", externalOccurrence) {
+		public MHRS_Q3(IModule module, bool externalOccurrence = false) : base(module, "FK302229", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

@@ -2,7 +2,7 @@ using LORLANIX.ClassInterfaces;
 
 namespace LORLANIX.EditsRules {
 	public class MHRS_Q4_GafScore : cState {
-		public MHRS_Q4_GafScore(IModule module, bool externalOccurrence) : base(module, "FK302230", externalOccurrence) {
+		public MHRS_Q4_GafScore(IModule module, bool externalOccurrence = false) : base(module, "FK302230", externalOccurrence) {
 		}
 
 		public override void Validate(int occurrenceNumber, LORLANIX.ClassInterfaces.IStateResults stateResults) {

@@ -47,7 +47,7 @@ public class MHRS_C3 : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_C4a : cState
 {
-    public MHRS_C4a(IModule module, bool externalOccurrence) : base(module, "FK300809", externalOccurrence) { }
+    public MHRS_C4a(IModule module, bool externalOccurrence = false) : base(module, "FK300809", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -67,7 +67,7 @@ public class MHRS_C4a : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_C4b : cState
 {
-    public MHRS_C4b(IModule module, bool externalOccurrence) : base(module, "FK300810", externalOccurrence) { }
+    public MHRS_C4b(IModule module, bool externalOccurrence = false) : base(module, "FK300810", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -86,7 +86,7 @@ public class MHRS_C4b : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_C4c : cState
 {
-    public MHRS_C4c(IModule module, bool externalOccurrence) : base(module, "FK300811", externalOccurrence) { }
+    public MHRS_C4c(IModule module, bool externalOccurrence = false) : base(module, "FK300811", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -105,7 +105,7 @@ public class MHRS_C4c : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_C4d : cState
 {
-    public MHRS_C4d(IModule module, bool externalOccurrence) : base(module, "FK300812", externalOccurrence) { }
+    public MHRS_C4d(IModule module, bool externalOccurrence = false) : base(module, "FK300812", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -125,7 +125,7 @@ public class MHRS_C4d : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_C5 : cState
 {
-    public MHRS_C5(IModule module, bool externalOccurrence) : base(module, "FK300813", externalOccurrence) { }
+    public MHRS_C5(IModule module, bool externalOccurrence = false) : base(module, "FK300813", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -144,7 +144,7 @@ public class MHRS_C5 : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_C6 : cState
 {
-    public MHRS_C6(IModule module, bool externalOccurrence) : base(module, "FK300814", externalOccurrence) { }
+    public MHRS_C6(IModule module, bool externalOccurrence = false) : base(module, "FK300814", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -663,7 +663,7 @@ public class MHRS_F3f : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_F4 : cState
 {
-    public MHRS_F4(IModule module, bool externalOccurrence) : base(module, "FK301110", externalOccurrence) { }
+    public MHRS_F4(IModule module, bool externalOccurrence = false) : base(module, "FK301110", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -872,7 +872,7 @@ public class MHRS_G2e : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_G3 : cState
 {
-    public MHRS_G3(IModule module, bool externalOccurrence) : base(module, "FK301211", externalOccurrence) { }
+    public MHRS_G3(IModule module, bool externalOccurrence = false) : base(module, "FK301211", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -891,7 +891,7 @@ public class MHRS_G3 : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_G4 : cState
 {
-    public MHRS_G4(IModule module, bool externalOccurrence) : base(module, "FK301212", externalOccurrence) { }
+    public MHRS_G4(IModule module, bool externalOccurrence = false) : base(module, "FK301212", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -910,7 +910,7 @@ public class MHRS_G4 : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_H1 : cState
 {
-    public MHRS_H1(IModule module, bool externalOccurrence) : base(module, "FK301301", externalOccurrence) { }
+    public MHRS_H1(IModule module, bool externalOccurrence = false) : base(module, "FK301301", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -929,7 +929,7 @@ public class MHRS_H1 : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_H2 : cState
 {
-    public MHRS_H2(IModule module, bool externalOccurrence) : base(module, "FK301302", externalOccurrence) { }
+    public MHRS_H2(IModule module, bool externalOccurrence = false) : base(module, "FK301302", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -967,7 +967,7 @@ public class MHRS_H3 : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1a : cState
 {
-    public MHRS_I1a(IModule module, bool externalOccurrence) : base(module, "FK301401", externalOccurrence) { }
+    public MHRS_I1a(IModule module, bool externalOccurrence = false) : base(module, "FK301401", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -987,7 +987,7 @@ public class MHRS_I1a : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1b : cState
 {
-    public MHRS_I1b(IModule module, bool externalOccurrence) : base(module, "FK301402", externalOccurrence) { }
+    public MHRS_I1b(IModule module, bool externalOccurrence = false) : base(module, "FK301402", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -1006,7 +1006,7 @@ public class MHRS_I1b : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1c : cState
 {
-    public MHRS_I1c(IModule module, bool externalOccurrence) : base(module, "FK301403", externalOccurrence) { }
+    public MHRS_I1c(IModule module, bool externalOccurrence = false) : base(module, "FK301403", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -1025,7 +1025,7 @@ public class MHRS_I1c : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1d : cState
 {
-    public MHRS_I1d(IModule module, bool externalOccurrence) : base(module, "FK301404", externalOccurrence) { }
+    public MHRS_I1d(IModule module, bool externalOccurrence = false) : base(module, "FK301404", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -1044,7 +1044,7 @@ public class MHRS_I1d : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1e : cState
 {
-    public MHRS_I1e(IModule module, bool externalOccurrence) : base(module, "FK301405", externalOccurrence) { }
+    public MHRS_I1e(IModule module, bool externalOccurrence = false) : base(module, "FK301405", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -1063,7 +1063,7 @@ public class MHRS_I1e : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1f : cState
 {
-    public MHRS_I1f(IModule module, bool externalOccurrence) : base(module, "FK301406", externalOccurrence) { }
+    public MHRS_I1f(IModule module, bool externalOccurrence = false) : base(module, "FK301406", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -1082,7 +1082,7 @@ public class MHRS_I1f : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1g : cState
 {
-    public MHRS_I1g(IModule module, bool externalOccurrence) : base(module, "FK301407", externalOccurrence) { }
+    public MHRS_I1g(IModule module, bool externalOccurrence = false) : base(module, "FK301407", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -1101,7 +1101,7 @@ public class MHRS_I1g : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1h : cState
 {
-    public MHRS_I1h(IModule module, bool externalOccurrence) : base(module, "FK301408", externalOccurrence) { }
+    public MHRS_I1h(IModule module, bool externalOccurrence = false) : base(module, "FK301408", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {
@@ -1120,7 +1120,7 @@ public class MHRS_I1h : cState
 ////////////////////////////////////////////////////////////
 public class MHRS_I1i : cState
 {
-    public MHRS_I1i(IModule module, bool externalOccurrence) : base(module, "FK301409", externalOccurrence) { }
+    public MHRS_I1i(IModule module, bool externalOccurrence = false) : base(module, "FK301409", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
     {

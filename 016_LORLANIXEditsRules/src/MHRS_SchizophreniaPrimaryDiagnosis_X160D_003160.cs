@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_SchizophreniaPrimaryDiagnosis_X160D_003160 : cEdit
 {
-    public MHRS_SchizophreniaPrimaryDiagnosis_X160D_003160(IModule module, bool externalOccurrence) : base(
+    public MHRS_SchizophreniaPrimaryDiagnosis_X160D_003160(IModule module, bool externalOccurrence = false) : base(
         module, "X160D_003160", externalOccurrence)
     {
     }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_SchizophreniaPrimaryDiagnosis_X160_003260_A : cEdit
 {
-    public MHRS_SchizophreniaPrimaryDiagnosis_X160_003260_A(IModule module, bool externalOccurrence) : base(
+    public MHRS_SchizophreniaPrimaryDiagnosis_X160_003260_A(IModule module, bool externalOccurrence = false) : base(
         module, "X160_003260_A", externalOccurrence)
     {
     }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_SchizophreniaPrimaryDiagnosis_X160_003260_B : cEdit
 {
-    public MHRS_SchizophreniaPrimaryDiagnosis_X160_003260_B(IModule module, bool externalOccurrence) : base(
+    public MHRS_SchizophreniaPrimaryDiagnosis_X160_003260_B(IModule module, bool externalOccurrence = false) : base(
         module, "X160_003260_B", externalOccurrence)
     {
     }

@@ -323,7 +323,7 @@ namespace LORLANIX.EditsRules
             eFieldStatus       eFieldStatus  = eFieldStatus.None;
             bool               defaultValue  = false;
 
-            IFieldElement x8b = cCommonMethods.GetFieldElement(module, "FK302401");
+            IFieldElement x8b = cCommonMethods.GetFieldElement(module, "FK302401", 1);
 
             // Mandatory only when the assessment is short stay or discharge and X8a (FK302401) is
             // "1". In every other case the status is GENERAL, not NOT_APPLICABLE.
@@ -349,7 +349,7 @@ namespace LORLANIX.EditsRules
 
             eFieldStatus eFieldStatus  = eFieldStatus.None;
             eFieldEnabled      eFieldEnabled = eFieldEnabled.Disable;
-            IFieldElement x8c = cCommonMethods.GetFieldElement(module, "FK302402");
+            IFieldElement x8c = cCommonMethods.GetFieldElement(module, "FK302402", 1);
             
             // An X8b answer of "0" or empty returns early as grayed out with the default flag.
             // This relies on ValidateValue not being null, because Length is read directly.

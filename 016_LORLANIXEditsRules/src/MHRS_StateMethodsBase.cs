@@ -540,7 +540,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         {
             // No status is given on this early return, and cAllInvalidValues is true here. The
             // normal path below sets it to false.
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, cAllInvalidValues:true);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, clearValue: true);
         }
 
         //Indigenous Qs
@@ -584,7 +584,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         // A disabled field is always Zeroed, whatever FK300113 holds. An enabled field gets
         // Required or UnableToAssess. Only occurrence 1 is ever reported.
         return new cStateResult(fieldKey, 1, disabled ? eFieldEnabled.Disable: eFieldEnabled.Enable,  disabled ? eFieldStatus.None: statusActive,
-                cAllInvalidValues:false);
+                clearValue: false);
 
     }
 
@@ -613,7 +613,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         {
             // This return sets no status and skips every answer lookup below, so sibling answers
             // have no effect on such records.
-            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable,  cAllInvalidValues:true);
+            return new cStateResult(fieldKey, 1, eFieldEnabled.Disable, eFieldStatus.None, clearValue: true);
         }
 
         // Array order is the priority order. FK300344 beats FK300345, which beats FK300346, when
@@ -657,7 +657,7 @@ public abstract class MHRS_StateMethodsBase : MHRS_BaseModuleMethods
         // Disabled fields are Zeroed so no stale answer survives the lock. Enabled ones carry the
         // status chosen from FK300113.
         return new cStateResult(fieldKey, 1, disabled ? eFieldEnabled.Disable : eFieldEnabled.Enable, disabled ? eFieldStatus.None : statusActive,
-                cAllInvalidValues: false);
+                clearValue: false);
     }
 
     #endregion

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_TreatmentResistant_X162D_003180 : cEdit
 {
-    public MHRS_TreatmentResistant_X162D_003180(IModule module, bool externalOccurrence) : base(
+    public MHRS_TreatmentResistant_X162D_003180(IModule module, bool externalOccurrence = false) : base(
         module, "X162D_003180", externalOccurrence)
     {
     }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_TreatmentResistant_X162_003290 : cEdit
 {
-    public MHRS_TreatmentResistant_X162_003290(IModule module, bool externalOccurrence) : base(
+    public MHRS_TreatmentResistant_X162_003290(IModule module, bool externalOccurrence = false) : base(
         module, "X162_003290", externalOccurrence)
     {
     }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_TreatmentWithClozapine_X163S_003190 : cEdit
 {
-    public MHRS_TreatmentWithClozapine_X163S_003190(IModule module, bool externalOccurrence) : base(
+    public MHRS_TreatmentWithClozapine_X163S_003190(IModule module, bool externalOccurrence = false) : base(
         module, "X163S_003190", externalOccurrence)
     {
     }

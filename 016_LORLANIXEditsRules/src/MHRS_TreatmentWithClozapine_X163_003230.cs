@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 
 public class MHRS_TreatmentWithClozapine_X163_003230 : cEdit
 {
-    public MHRS_TreatmentWithClozapine_X163_003230(IModule module, bool externalOccurrence) : base(
+    public MHRS_TreatmentWithClozapine_X163_003230(IModule module, bool externalOccurrence = false) : base(
         module, "X163_003230", externalOccurrence)
     {
     }

@@ -73,7 +73,7 @@ namespace LORLANIX.EditsRules
         /// <param name="messageKey">dot notation message key</param>
         /// <param name="editMethodGetter">returns the edit method to execute</param>
         /// <param name="externalOccurrence">true if external occurrence should be logged if error ocuurs during edit method execution.</param>
-        void Subscribe(IEdits parent, string messageKey, MhrsEditMethodGetterDelegate editMethodGetter, bool externalOccurrence = false)
+        void Subscribe(IEdits parent, string messageKey, MhrsEditMethodGetterDelegate editMethodGetter, bool externalOccurrence = false, bool casemix = false, bool raiseEditAlways = false)
         {
             // The getter is stored, not called, so the edit method is looked up only when the edit
             // runs. Each call creates a separate MhrsEdit, even when the same message key is

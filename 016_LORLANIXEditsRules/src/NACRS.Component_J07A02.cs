@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
 		public override void Validate(Int32 occurrenceNumber, IMessages messages) {
 			// Every other module returns here without adding a message, so this edit is a no-op
 			// outside Pversion3.
-			if (Module.ModuleElement.ModuleID != eModuleID.Pversion3)
+			if (Module.ModuleElement.ModuleID != eModuleID.CurrentNACRS3)
 				return;
 
 			// A rule created with externalOccurrence set checks the whole field set, not the

@@ -217,7 +217,7 @@ namespace LORLANIX.EditsRules
             IFieldEdit genericStatusAttribute = module.GetFieldEdit("FK30405", 1);
             IFieldEdit encounterModule = module.GetFieldEdit("FK30031", 1);
 
-            if ((recordType == eRecordTypeSettingValue.CL.ToString()) &&
+            if ((recordType == RecordTypes.CL) &&
                 (encounterModule.ValidateValue == "31") &&
                 (injuryProblemCode.Left(3) != "Z53") &&
                 (mip.ValidateValue.Length == 0))

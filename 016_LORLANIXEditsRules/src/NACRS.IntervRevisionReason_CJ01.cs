@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
 		public NACRS_IntervRevisionReason_CJ01(IModule module, Boolean externalOccurrence) : base(module, "CJ01", externalOccurrence) { }
 		public override void Validate(Int32 occurrenceNumber, IMessages messages) {
 			// Modules other than Pversion3 return with no message.
-			if (Module.ModuleElement.ModuleID != eModuleID.Pversion3)
+			if (Module.ModuleElement.ModuleID != eModuleID.CurrentNACRS3)
 				return;
 
 			// External occurrence mode validates occurrence 0.

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 		public NACRS_Manufacturer_J080102(IModule module, Boolean externalOccurrence) : base(module, "J080102", externalOccurrence) { }
 		public override void Validate(Int32 occurrenceNumber, IMessages messages) {
 			// Modules other than Pversion3 return with no message.
-			if (Module.ModuleElement.ModuleID != eModuleID.Pversion3)
+			if (Module.ModuleElement.ModuleID != eModuleID.CurrentNACRS3)
 				return;
 
 			// In external occurrence mode, occurrence 0 is validated whatever index the caller

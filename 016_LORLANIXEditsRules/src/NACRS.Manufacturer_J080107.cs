@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
 		public override void Validate(Int32 occurrenceNumber, IMessages messages) {
 			// Only the Pversion3 module is checked. Any other module returns with no message
 			// added.
-			if (Module.ModuleElement.ModuleID != eModuleID.Pversion3)
+			if (Module.ModuleElement.ModuleID != eModuleID.CurrentNACRS3)
 				return;
 
 			// The value is reset but not passed on below, because this method's signature has no

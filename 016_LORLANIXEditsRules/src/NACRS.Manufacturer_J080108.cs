@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 		public NACRS_Manufacturer_J080108(IModule module, Boolean externalOccurrence) : base(module, "J080108", externalOccurrence) { }
 		public override void Validate(Int32 occurrenceNumber, IMessages messages) {
 			// Modules other than Pversion3 return with no message.
-			if (Module.ModuleElement.ModuleID != eModuleID.Pversion3)
+			if (Module.ModuleElement.ModuleID != eModuleID.CurrentNACRS3)
 				return;
 
 			// External occurrence mode forces index 0.

@@ -904,7 +904,7 @@ namespace LORLANIX.EditsRules
             // The mask comes from the facility profile linked to this record. Whatever
             // ParseInteger returns for a missing or non-numeric profile entry becomes the format
             // code passed on, so a bad profile value still reaches FormatFixChart.
-            int chartFormat = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.NACRSChartMask));
+            int chartFormat = cCommonMethods.ParseInteger(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ChartMask));
 
             // The unformatted chart number is the source, so any display mask on FK30022 does not
             // carry into FK30033. Only the first occurrence of each field is read and written.

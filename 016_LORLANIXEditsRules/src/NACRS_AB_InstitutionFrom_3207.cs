@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             // This passes FK30213 with FK30015, where AB3309 passes FK30303 with FK30015. Each is
             // read at occurrence 1 only, with FK30014 last. A null rule set for the fiscal year
             // skips the check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_InstitutionFrom_3207(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_InstitutionFrom_3207(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.Fields["FK30213"].FieldEdit(1), Module.Fields["FK30015"].FieldEdit(1),
                   Module.Fields["FK30014"].FieldEdit(1));
         }

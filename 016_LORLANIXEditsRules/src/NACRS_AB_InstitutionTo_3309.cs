@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
         {
             // This pairs FK30303 with FK30015, both at occurrence 1, where AB3207 uses FK30213.
             // occurrenceNumber is unused, and a null rule set for the fiscal year adds no message.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_InstitutionTo_3309(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_InstitutionTo_3309(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.Fields["FK30303"].FieldEdit(1), Module.Fields["FK30015"].FieldEdit(1),
                   Module.Fields["FK30014"].FieldEdit(1));
         }

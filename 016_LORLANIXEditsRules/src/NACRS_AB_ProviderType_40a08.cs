@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
         {
             // Messages come first here, and only occurrence 1 of FK30603 and FK30409 is read.
             // Jurisdiction follows province. A null rule set for the fiscal year skips the check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_ProviderType_40a08(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_ProviderType_40a08(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                   Module.Fields["FK30603"].FieldEdit(1), Module.Fields["FK30409"].FieldEdit(1),
                   Module.Fields["FK30014"].FieldEdit(1));

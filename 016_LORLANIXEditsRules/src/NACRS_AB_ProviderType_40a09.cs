@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             // Province and jurisdiction come before messages here, unlike AB40a08. FK30603 and
             // FK30605 pass every occurrence, and the caller's occurrence number passes through
             // unchanged. A null rule set skips the check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_ProviderType_40a09(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_ProviderType_40a09(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                   messages, occurrenceNumber,
                   Module.Fields["FK30603"].FieldEdits(),

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // The province and submission level come from the record settings, not from fields. A
             // null factory result passes null to Include.
-            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_AmbulatoryRegistrationNumber(Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel], Module.Fields["FK30404"].FieldEdit(1));
+            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_AmbulatoryRegistrationNumber(Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel], Module.Fields["FK30404"].FieldEdit(1));
             stateResults.Include(stateResult);
         }
 

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // This mirrors the registration number state: each of the two fields is checked
             // against the other.
-            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_AmbulatorySequenceNumber(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel], Module.Fields["FK30403"].FieldEdit(1));
+            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_AmbulatorySequenceNumber(Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel], Module.Fields["FK30403"].FieldEdit(1));
             stateResults.Include(stateResult);
         }
 

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             }
             // The province and submission level settings come before four full field lists, the
             // last of which is the field being validated.
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_AnaestheticTechnique(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel], Module.Fields["FK30806"].FieldEdits(), Module.Fields["FK30804"].FieldEdits(), Module.Fields["FK30802"].FieldEdits(), Module.Fields["FK30813"].FieldEdits());
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_AnaestheticTechnique(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel], Module.Fields["FK30806"].FieldEdits(), Module.Fields["FK30804"].FieldEdits(), Module.Fields["FK30802"].FieldEdits(), Module.Fields["FK30813"].FieldEdits());
         }
 
         #endregion 

@@ -68,7 +68,7 @@ namespace LORLANIX.EditsRules
             {
                 // Reached when a provider is set but no service is found, or when the provider
                 // code is empty rather than "0".
-                Module.OnNeedUserResponse(eNeedUserResponseType.DefaultedProviderServiceVerification, occNum);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowIntervAnaestheticServiceList, occNum);
             }
 
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_AnaesthetistService_Functions : cFunctions
     {
-        public NACRS_AnaesthetistService_Functions(IModule module) : base(module)
+        public NACRS_AnaesthetistService_Functions(IModule module)
         {
             Include(new NACRS_AnaesthetistProviderNumber_DefaultService(module));
         }

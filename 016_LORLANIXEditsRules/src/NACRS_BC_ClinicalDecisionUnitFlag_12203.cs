@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
             // This reads the same fields as the ON edit, FK31302, FK30417 and FK30014, at
             // occurrence 1, but calls the BC rule method. occurrenceNumber is unused. A null rule
             // set for the fiscal year adds no message.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_ClinicalDecisionUnitFlag_12203(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_ClinicalDecisionUnitFlag_12203(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK31302"].FieldEdit(1), Module.Fields["FK30417"].FieldEdit(1),
                 Module.Fields["FK30014"].FieldEdit(1));
         }

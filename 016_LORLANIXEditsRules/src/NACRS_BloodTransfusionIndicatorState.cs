@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // A null factory result, meaning no rule set for the fiscal year, passes null to
             // Include.
-            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_TransfusionIndicator(Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel]);
+            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_TransfusionIndicator(Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel]);
             stateResults.Include(stateResult);
         }
 

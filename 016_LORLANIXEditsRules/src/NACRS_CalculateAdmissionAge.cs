@@ -105,10 +105,10 @@ namespace LORLANIX.EditsRules
 
             // These settings are written even when either date is invalid, so they always reflect
             // the current field values.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.UndecodedBirthdate] = Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System];
-            Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeInYears] = resultYears.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeInMonths] = resultMonths.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeInDays] = resultDays.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] = Module.Fields["FK30109"].FieldElements[1][eFieldValueKey.System];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears] = resultYears.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeMonths] = resultMonths.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays] = resultDays.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeAlt] = resultIntDaysInt.ToString();
 
             Module.Fields["FK30122"].FieldElements[1][eFieldValueKey.System] = resultAge;

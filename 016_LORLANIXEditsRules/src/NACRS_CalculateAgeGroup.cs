@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             // negative value, gives group 3.
             string ageGroup = "3"; 
             // Reads the record setting, so the admission age rule must run first.
-            int result = cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.calculateAgeInYears]);
+            int result = cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]);
 
             if (result >= 0 && result <= 17)
                 ageGroup = "1";

@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                Module.OnNeedUserResponse(eNeedUserResponseType.NACRSConsultProvider, occurrenceNumber);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowConsultServiceList, occurrenceNumber);
             } 
         }
     }

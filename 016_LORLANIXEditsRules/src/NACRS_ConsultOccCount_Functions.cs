@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ConsultOccCount_Functions : cFunctions
     {
-        public NACRS_ConsultOccCount_Functions(IModule module) : base(module)
+        public NACRS_ConsultOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetConsultOccCount(module));
         }

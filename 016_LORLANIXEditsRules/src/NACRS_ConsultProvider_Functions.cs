@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ConsultProvider_Functions : cFunctions
     {
-        public NACRS_ConsultProvider_Functions(IModule module) : base(module)
+        public NACRS_ConsultProvider_Functions(IModule module)
         {
             Include(new NACRS_ConsultNumber_DefaultService(module));
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ConsultService_Functions : cFunctions
     {
-        public NACRS_ConsultService_Functions(IModule module) : base(module)
+        public NACRS_ConsultService_Functions(IModule module)
         {
             Include(new NACRS_SetConsultOccCount(module));
 

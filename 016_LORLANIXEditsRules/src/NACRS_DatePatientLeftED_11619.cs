@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
         {
             // FK30305, FK30306, FK30307 and FK30308 are read at occurrence 1, in this order. A
             // null rule set for the fiscal year skips the check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DatePatientLeftED_11619(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DatePatientLeftED_11619(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.Fields["FK30305"].FieldEdit(1), Module.Fields["FK30306"].FieldEdit(1),
                   Module.Fields["FK30307"].FieldEdit(1), Module.Fields["FK30308"].FieldEdit(1)
                   );

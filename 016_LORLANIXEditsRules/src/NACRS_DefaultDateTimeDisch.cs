@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         {
             // A plain call goes through the level-aware overload with no verify level, so it only
             // acts when the occurrence is positive and the record is new or user-saved.
-            this.Execute(occurrenceNumber, eVerifyLevel.none);
+            this.Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         /// <summary>
@@ -33,9 +33,9 @@ namespace LORLANIX.EditsRules
         {
             // Function is called at creation and save of record
             // Function is called only when user changes a field
-            if (verifyLevel == eVerifyLevel.verifieldoncreate ||
-                (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.newrecord ||
-                                          Module.GetUserSaved() == eUserSavedStatus.usersaved)))
+            if (verifyLevel == eVerifyLevel.Full ||
+                (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New ||
+                                          Module.GetUserSaved() == eUserSavedStatus.User)))
             {
                 // Passes the stored values, not the edit values, of the discharge date and time.
                 Module.Fields.DefaultDateTimeDisch(

@@ -45,7 +45,7 @@ namespace LORLANIX.EditsRules
             else if (occurrenceNumber > 0)
             {
                 // Make sure that the Provider Service entered on the user's selected occurrence is valid.
-                Module.OnNeedUserResponse(eNeedUserResponseType.VerifyInterventionProvider, occurrenceNumber);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowIntervProviderServiceList, occurrenceNumber);
             }
         }
     }

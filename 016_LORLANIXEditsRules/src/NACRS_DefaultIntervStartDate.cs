@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.ModuleElement.RecordElement[eRecordSettingKey.AmCareGroup] != "DS")
+            if (Module.ModuleElement.RecordElement[eRecordSettingKey.AmbulatoryCareGroup] != "DS")
             {
                 return;
             }

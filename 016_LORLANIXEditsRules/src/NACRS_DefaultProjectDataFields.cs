@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
                 if (projectId > 0)
                 {
                     // Since the field value will be updated from code, suspend all field checks until after.
-                    Module.Fields.SuspendChecks(eSuspendLevel.OnModify);
+                    Module.Fields.SuspendChecks(eSuspendLevel.Disable);
 
                     // Retrieve the project from cached LookUps
                     LookUpProjectsRow projectRow = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(projectId);
@@ -71,7 +71,7 @@ namespace LORLANIX.EditsRules
                     Module.Fields["FK31229"].FieldElements[occurrenceNumber][eFieldValueKey.System] = projectRow.DataFieldDefault24;
 
                     // Release all field checks until after.
-                    Module.Fields.SuspendChecks(eSuspendLevel.None);
+                    Module.Fields.SuspendChecks(eSuspendLevel.Off);
                 }
             }
         }

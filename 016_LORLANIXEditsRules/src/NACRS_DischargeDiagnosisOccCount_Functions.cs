@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_DischargeDiagnosisOccCount_Functions : cFunctions
     {
-        public NACRS_DischargeDiagnosisOccCount_Functions(IModule module) : base(module)
+        public NACRS_DischargeDiagnosisOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetDischargeDiagnosisOccCount(module));
         }

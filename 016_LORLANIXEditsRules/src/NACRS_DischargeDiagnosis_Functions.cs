@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_DischargeDiagnosis_Functions : cFunctions
     {
-        public NACRS_DischargeDiagnosis_Functions(IModule module) : base(module)
+        public NACRS_DischargeDiagnosis_Functions(IModule module)
         {
             Include(new NACRS_SetDischargeDiagnosisOccCount(module));
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_Discharge_SNOMED_Functions : cFunctions
     {
-        public NACRS_Discharge_SNOMED_Functions(IModule module) : base(module)
+        public NACRS_Discharge_SNOMED_Functions(IModule module)
         {
             Include(new NACRS_SetDischargeDiagnosisCodeBySNOMED(module));
         }

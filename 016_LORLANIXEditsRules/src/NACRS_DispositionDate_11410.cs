@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             // FK30305, FK30306, FK30210 and FK30211 are each read at occurrence 1, in this order.
             // ON11411 passes the same four fields to its own rule method. A null rule set for the
             // fiscal year skips the check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DispositionDate_11410(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DispositionDate_11410(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.Fields["FK30305"].FieldEdit(1), Module.Fields["FK30306"].FieldEdit(1),
                   Module.Fields["FK30210"].FieldEdit(1), Module.Fields["FK30211"].FieldEdit(1)
                   );

@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             // The same four fields as 11410, FK30305, FK30306, FK30210 and FK30211, are read at
             // occurrence 1 and passed to a different rule method. A null rule set for the fiscal
             // year adds no message.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DispositionDate_11411(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DispositionDate_11411(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.Fields["FK30305"].FieldEdit(1), Module.Fields["FK30306"].FieldEdit(1),
                   Module.Fields["FK30210"].FieldEdit(1), Module.Fields["FK30211"].FieldEdit(1)
                   );

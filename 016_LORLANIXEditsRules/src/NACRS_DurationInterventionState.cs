@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_DurationIntervention(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.ModuleElement.RecordElement[eRecordSettingKey.RegistrationDate], Module.Fields["FK30806"].FieldEdits(), Module.Fields["FK30811"].FieldEdits());
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_DurationIntervention(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.ModuleElement.RecordElement[eRecordSettingKey.RegistrationDate], Module.Fields["FK30806"].FieldEdits(), Module.Fields["FK30811"].FieldEdits());
         }
 
         #endregion 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_EDInterventionPicklistOccCount_Functions : cFunctions
     {
-        public NACRS_EDInterventionPicklistOccCount_Functions(IModule module) : base(module)
+        public NACRS_EDInterventionPicklistOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetEDInterventionPicklistOccCount(module));
         }

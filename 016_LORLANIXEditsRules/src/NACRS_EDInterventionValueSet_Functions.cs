@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_EDInterventionValueSet_Functions : cFunctions
     {
-        public NACRS_EDInterventionValueSet_Functions(IModule module) : base(module)
+        public NACRS_EDInterventionValueSet_Functions(IModule module)
         {
             Include(new NACRS_SetEDVSInterventionType(module));
             Include(new NACRS_SetEDVSOccCount(module));

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_EDInvestigativeTechnologyOccCount_Functions : cFunctions
     {
-        public NACRS_EDInvestigativeTechnologyOccCount_Functions(IModule module) : base(module)
+        public NACRS_EDInvestigativeTechnologyOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetEDInvestigativeTechnologyOccCount(module));
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_EDInvestigativeTechnology_Functions : cFunctions
     {
-        public NACRS_EDInvestigativeTechnology_Functions(IModule module) : base(module)
+        public NACRS_EDInvestigativeTechnology_Functions(IModule module)
         {
             Include(new NACRS_SetEDInvestigativeTechnologyOccCount(module));
         }

@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_EDVSInterventionType_Functions : cFunctions
     {
-        public NACRS_EDVSInterventionType_Functions(IModule module) : base(module)
+        public NACRS_EDVSInterventionType_Functions(IModule module)
         {
             Include(new NACRS_SetEDVSInterventionType(module));
         }

@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_EDVSOccCount_Functions : cFunctions
     {
-        public NACRS_EDVSOccCount_Functions(IModule module) : base(module)
+        public NACRS_EDVSOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetEDVSOccCount(module));
         }

@@ -84,7 +84,7 @@ namespace LORLANIX.EditsRules
 
                 {
 
-                    messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                    foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
                 }
                 else
                 {
@@ -95,7 +95,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
             }
         }
 
@@ -111,7 +111,7 @@ namespace LORLANIX.EditsRules
 
                 {
 
-                    messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                    foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
                 }
                 else
                 {
@@ -122,7 +122,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
             }
         }
 
@@ -138,7 +138,7 @@ namespace LORLANIX.EditsRules
 
                 {
 
-                    messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                    foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
                 }
                 else
                 {
@@ -149,7 +149,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
             }
         }
 
@@ -165,7 +165,7 @@ namespace LORLANIX.EditsRules
 
                 {
 
-                    messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                    foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
                 }
                 else
                 {
@@ -176,7 +176,7 @@ namespace LORLANIX.EditsRules
             }
             else
             {
-                messages.AddNotApplicableMessageKey("E17101", "E17102", "E17103", "E17104", "E17105");
+                foreach (string key in new[] { "E17101", "E17102", "E17103", "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
             }
         }
 
@@ -205,7 +205,7 @@ namespace LORLANIX.EditsRules
                         }
                         else
                         {
-                            messages.AddNotApplicableMessageKey("E17101", "E17102");
+                            foreach (string key in new[] { "E17101", "E17102" }) messages.AddNotApplicableMessageKey(key);
                         }
                     }
                 }
@@ -243,7 +243,7 @@ namespace LORLANIX.EditsRules
                         }
                         else
                         {
-                            messages.AddNotApplicableMessageKey("E17102", "E17103");
+                            foreach (string key in new[] { "E17102", "E17103" }) messages.AddNotApplicableMessageKey(key);
                         }
                     }
                 }
@@ -282,7 +282,7 @@ namespace LORLANIX.EditsRules
                         }
                         else
                         {
-                            messages.AddNotApplicableMessageKey("E17103", "E17104");
+                            foreach (string key in new[] { "E17103", "E17104" }) messages.AddNotApplicableMessageKey(key);
                         }
                     }
                 }
@@ -322,7 +322,7 @@ namespace LORLANIX.EditsRules
                         }
                         else
                         {
-                            messages.AddNotApplicableMessageKey("E17104", "E17105");
+                            foreach (string key in new[] { "E17104", "E17105" }) messages.AddNotApplicableMessageKey(key);
                         }
                     }
                 }
@@ -689,7 +689,7 @@ namespace LORLANIX.EditsRules
                             }
                             else
                             {
-                                messages.AddNotApplicableMessageKey("E17202", "E17203", "E17204");
+                                foreach (string key in new[] { "E17202", "E17203", "E17204" }) messages.AddNotApplicableMessageKey(key);
                             }
 
                         }
@@ -721,7 +721,7 @@ namespace LORLANIX.EditsRules
                             }
                             else
                             {
-                                messages.AddNotApplicableMessageKey("E17201", "E17203", "E17204");
+                                foreach (string key in new[] { "E17201", "E17203", "E17204" }) messages.AddNotApplicableMessageKey(key);
                             }
 
                         }
@@ -753,7 +753,7 @@ namespace LORLANIX.EditsRules
                             }
                             else
                             {
-                                messages.AddNotApplicableMessageKey("E17201", "E17202", "E17204");
+                                foreach (string key in new[] { "E17201", "E17202", "E17204" }) messages.AddNotApplicableMessageKey(key);
                             }
 
                         }
@@ -785,7 +785,7 @@ namespace LORLANIX.EditsRules
                             }
                             else
                             {
-                                messages.AddNotApplicableMessageKey("E17201", "E17202", "E17203");
+                                foreach (string key in new[] { "E17201", "E17202", "E17203" }) messages.AddNotApplicableMessageKey(key);
                             }
 
                         }
@@ -1275,7 +1275,7 @@ namespace LORLANIX.EditsRules
                 // One W14915 message carries every collected project-number reference, including
                 // repeats of the same field.
                 if (projectFields.Count > 0)
-                    messages.Create("W14915", projectFields);
+                    messages.Create("W14915", projectFields.ToArray());
             }
         }
 
@@ -1428,7 +1428,7 @@ namespace LORLANIX.EditsRules
                             projectFields.Add(projectNumbers[occurrenceNumber]);
 
                     if (projectFields.Count > 0)
-                        messages.Create("W15808", projectFields);
+                        messages.Create("W15808", projectFields.ToArray());
                 }
             }
         }

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         {
             // The ED1, ED2 and CLT levels are outside the scope of this rule, and only an S02 main
             // problem is checked.
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT) &&
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT) &&
                 (mainProblem.Left(3) == "S02"))
             {
                 foreach (IFieldEdit aProblemCode in problemCodes)
@@ -43,7 +43,7 @@ namespace LORLANIX.EditsRules
         {
             // The M16 main problem is only checked against the main intervention, not against the
             // other intervention codes.
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT) &&
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT) &&
                 (mainProblem.Left(3) == "M16") && (mainIntervention.Left(5) == "1VG53"))
             {
                 messages.Create(NacrsMessageCampaign2013.Message4433, mainProblem, mainIntervention);
@@ -57,7 +57,7 @@ namespace LORLANIX.EditsRules
         {
             // The M17 main problem is only checked against the main intervention, not against the
             // other intervention codes.
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT) &&
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT) &&
                 (mainProblem.Left(3) == "M17") && (mainIntervention.Left(5) == "1VA53"))
             {
                 messages.Create(NacrsMessageCampaign2013.Message4434, mainProblem, mainIntervention);
@@ -248,7 +248,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool CheckProblemCode_4509(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT))
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT))
             {
                 string chapterCode1 = problemCode.Left(1);
                 string chapterCode3 = problemCode.Left(3);
@@ -312,7 +312,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private bool CheckProblemCode_4510(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT))
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT))
             {
                 string chapterCode = problemCode.Left(1);
                 int secondarySpecificCode = cCommonMethods.ParseInteger(problemCode.SubString(1, 2));
@@ -358,7 +358,7 @@ namespace LORLANIX.EditsRules
 
         public override void ProblemCode_4511(IMessages messages, string ambulatoryModuleLevel, string reproductiveCareLevel, IFieldEdit mainProblemCode, List<IFieldEdit> problemCodes, IFieldEdit visitDisposition, IFieldEdit oOHIndicator, List<IFieldEdit> interventionCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT) &&
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT) &&
                 (reproductiveCareLevel == "1") && (visitDisposition.ValidateValue == "10") && (problemCodes.Count <= 1))
             {
                 // The first problem entry is passed as the field to point at. GetFieldEdit decides
@@ -394,7 +394,7 @@ namespace LORLANIX.EditsRules
         {
             // Only CLT is excluded here, unlike the neighbouring rules, so ED1 and ED2 visits are
             // checked as well.
-            if (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT)
+            if (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT)
             {
                 // Prefix lengths differ on purpose. The R95, R98 and R99 families match on three
                 // characters, R96, O96, O97 and I461 on four, and the O95 entries on exactly six,
@@ -454,7 +454,7 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a15(IMessages messages, string ambulatoryModuleLevel, IFieldEdit mainProblem, IFieldEdit problemCode)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT))
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) && (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT))
             {
                 string chapterCode = problemCode.Left(1);
                 // This reads the sixth character of the code, which is empty when the code is
@@ -499,9 +499,9 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a16(IMessages messages, string ambulatoryModuleLevel, IFieldEdit mainProblem, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT))
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT))
             {
                 string chapterCode = problemCode.Left(1);
                 string outcomeOfPregnancyCode = problemCode.SubString(5, 1);
@@ -597,9 +597,9 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a18(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT) &&
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT) &&
                 (problemCode.Left(3) == "B24"))
             {
                 // Any other entry starting with R75 or Z21 conflicts with B24. The first one found
@@ -643,9 +643,9 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a19(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT))
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT))
             {
                 if ((problemCode.Left(3) == "E10") || (problemCode.Left(3) == "E11") || (problemCode.Left(3) == "E12") ||
                     (problemCode.Left(3) == "E13") || (problemCode.Left(3) == "E14"))
@@ -689,9 +689,9 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a20(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT))
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT))
             {
                 string threeCharacterCode = problemCode.Left(3);
                 if ((threeCharacterCode == "E10") || (threeCharacterCode == "E11") || (threeCharacterCode == "E12") ||
@@ -743,9 +743,9 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a25(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT))
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT))
             {
                 string threeCharacterCode = problemCode.Left(3);
                 if ((threeCharacterCode == "J80") || (threeCharacterCode == "J96"))
@@ -796,7 +796,7 @@ namespace LORLANIX.EditsRules
             var j44Codes = new HashSet<string> { "J440", "J441", "J448", "J449" };
             string fourCharacterCode = problemCode.Left(4);
             // Unlike the other rules, this one applies only when the module level equals ED3.
-            if (ambulatoryModuleLevel == AmbulatoryModuleSearchLevelBase.ED3 &&
+            if (ambulatoryModuleLevel == AmbulatoryModuleLevels.ED3 &&
                 j44Codes.Contains(fourCharacterCode) &&
                 problemCodes.Count(pc => j44Codes.Contains(pc.ValidateValue)) > 1)
             {
@@ -832,9 +832,9 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a32(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT) &&
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT) &&
                 (problemCode.Left(4) == "S026"))
             {
                 foreach (IFieldEdit additionalCode in problemCodes)
@@ -874,9 +874,9 @@ namespace LORLANIX.EditsRules
 
         private bool CheckProblemCode_45a35(IMessages messages, string ambulatoryModuleLevel, IFieldEdit problemCode, List<IFieldEdit> problemCodes)
         {
-            if ((ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED1) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.ED2) &&
-                (ambulatoryModuleLevel != AmbulatoryModuleSearchLevelBase.CLT) &&
+            if ((ambulatoryModuleLevel != AmbulatoryModuleLevels.ED1) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.ED2) &&
+                (ambulatoryModuleLevel != AmbulatoryModuleLevels.CLT) &&
                 (problemCode.Left(3) == "I50"))
             {
                 foreach (var additionalCode in problemCodes)

@@ -89,17 +89,17 @@ namespace LORLANIX.EditsRules
             switch (institutionReportLevel)
             {
                 case "A":
-                    if ((moduleID != eModuleID.eCLTModule) && (moduleID != eModuleID.eACRModuleLevel1)) result = true; break;
+                    if ((moduleID != eModuleID.CurrentNACRS0) && (moduleID != eModuleID.CurrentNACRS1)) result = true; break;
                 case "B":
-                    if ((moduleID != eModuleID.eCLTModule) && (moduleID != eModuleID.eEDModuleLevel1)) result = true; break;
+                    if ((moduleID != eModuleID.CurrentNACRS0) && (moduleID != eModuleID.CurrentNACRS1)) result = true; break;
                 case "C":
-                    if ((moduleID != eModuleID.eCLTModule) && (moduleID != eModuleID.eEDModuleLevel2)) result = true; break;
+                    if ((moduleID != eModuleID.CurrentNACRS0) && (moduleID != eModuleID.CurrentNACRS2)) result = true; break;
                 case "D":
-                    if ((moduleID != eModuleID.eCLTModule) && (moduleID != eModuleID.eACRModuleLevel1)
-                        && (moduleID != eModuleID.eEDModuleLevel1)) result = true; break;
+                    if ((moduleID != eModuleID.CurrentNACRS0) && (moduleID != eModuleID.CurrentNACRS1)
+                        && (moduleID != eModuleID.CurrentNACRS1)) result = true; break;
                 case "E":
-                    if ((moduleID != eModuleID.eCLTModule) && (moduleID != eModuleID.eEDModuleLevel2)
-                        && (moduleID != eModuleID.eEDModuleLevel1)) result = true; break;
+                    if ((moduleID != eModuleID.CurrentNACRS0) && (moduleID != eModuleID.CurrentNACRS2)
+                        && (moduleID != eModuleID.CurrentNACRS1)) result = true; break;
             }
             if (result)
                 messages.Create("00001", institutionNumber);
@@ -141,7 +141,7 @@ namespace LORLANIX.EditsRules
         {
             bool result = false;
             string msgKey = "";
-            if (moduleID == eModuleID.eACRModuleLevel1 || moduleID == eModuleID.eEDModuleLevel2)
+            if (moduleID == eModuleID.CurrentNACRS1 || moduleID == eModuleID.CurrentNACRS2)
             {
                 if (isFileCreate.SystemValue == "4002")
                 {
@@ -151,7 +151,7 @@ namespace LORLANIX.EditsRules
             }
             // This check runs after the file-create check. When both conditions hold, the "L0" key
             // overwrites "L3", so only one message is created.
-            if (moduleID != eModuleID.eCLTModule)
+            if (moduleID != eModuleID.CurrentNACRS0)
             {
                 if (isLiteStatus.SystemValue == "4551")
                 {

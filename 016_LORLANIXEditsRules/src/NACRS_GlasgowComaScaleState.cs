@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             }
             // All problem code occurrences are passed, not just the first, so the check can look
             // at every problem.
-            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_GlasgowComaScale(Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.ModuleElement.RecordElement[eRecordSettingKey.Age], Module.Fields["FK30704"].FieldEdits());
+            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_GlasgowComaScale(Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears], Module.Fields["FK30704"].FieldEdits());
             stateResults.Include(stateResult);
         }
 

@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InstitutionFrom_Functions : cFunctions
     {
-        public NACRS_InstitutionFrom_Functions(IModule module) : base(module)
+        public NACRS_InstitutionFrom_Functions(IModule module)
         {
             // The institution-from type lookup is attached before the institution-to default.
             Include(new NACRS_InstitutionFromGetType(module));

@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InstitutionTo_Functions : cFunctions
     {
-        public NACRS_InstitutionTo_Functions(IModule module) : base(module)
+        public NACRS_InstitutionTo_Functions(IModule module)
         {
             Include(new NACRS_InstitutionToGetType(module));
         }

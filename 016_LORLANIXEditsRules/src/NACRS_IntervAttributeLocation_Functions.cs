@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_IntervAttributeLocation_Functions : cFunctions
     {
-        public NACRS_IntervAttributeLocation_Functions(IModule module) : base(module)
+        public NACRS_IntervAttributeLocation_Functions(IModule module)
         {
             Include(new NACRS_SetCJRRFlag(module));
         }

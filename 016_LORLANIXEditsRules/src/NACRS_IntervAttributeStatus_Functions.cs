@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_IntervAttributeStatus_Functions : cFunctions
     {
-        public NACRS_IntervAttributeStatus_Functions(IModule module) : base(module)
+        public NACRS_IntervAttributeStatus_Functions(IModule module)
         {
             Include(new NACRS_SetCJRRFlag(module));
         }

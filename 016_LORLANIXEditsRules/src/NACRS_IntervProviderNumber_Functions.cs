@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_IntervProviderNumber_Functions : cFunctions
     {
-        public NACRS_IntervProviderNumber_Functions(IModule module) : base(module)
+        public NACRS_IntervProviderNumber_Functions(IModule module)
         {
             Include(new NACRS_DefaultIntervProviderService(module));
         }

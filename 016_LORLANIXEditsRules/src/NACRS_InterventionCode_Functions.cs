@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InterventionCode_Functions : cFunctions
     {
-        public NACRS_InterventionCode_Functions(IModule module) : base(module)
+        public NACRS_InterventionCode_Functions(IModule module)
         {
             Include(new NACRS_SetVisitInterventionCode(module));
             // Attributes are cleared before the duration, link and flag rules are attached, so

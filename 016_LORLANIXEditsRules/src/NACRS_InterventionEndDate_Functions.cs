@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InterventionEndDate_Functions : cFunctions
     {
-        public NACRS_InterventionEndDate_Functions(IModule module) : base(module)
+        public NACRS_InterventionEndDate_Functions(IModule module)
         {
             Include(new NACRS_CalculateInterventionDuration(module));
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InterventionEndTime_Functions : cFunctions
     {
-        public NACRS_InterventionEndTime_Functions(IModule module) : base(module)
+        public NACRS_InterventionEndTime_Functions(IModule module)
         {
             Include(new NACRS_CalculateInterventionDuration(module));
         }

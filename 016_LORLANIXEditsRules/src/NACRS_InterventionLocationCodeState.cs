@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             }
             // Both the code list and the start date list are passed in full, so they can be
             // matched occurrence by occurrence.
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_InterventionLocationCode(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30806"].FieldEdits(), Module.Fields["FK30804"].FieldEdits());
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_InterventionLocationCode(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30806"].FieldEdits(), Module.Fields["FK30804"].FieldEdits());
         }
 
         #endregion 

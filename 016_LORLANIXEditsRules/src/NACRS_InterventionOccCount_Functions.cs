@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InterventionOccCount_Functions : cFunctions
     {
-        public NACRS_InterventionOccCount_Functions(IModule module) : base(module)
+        public NACRS_InterventionOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetInterventionOccCount(module));
         }

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             }
             // Only the first problem code is passed, while all start time occurrences are passed,
             // so each date can be paired with a time.
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_InterventionStartDate(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.RegistrationDate], Module.Fields["FK30805"].FieldEdits(), Module.Fields["FK30704"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel]);
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_InterventionStartDate(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.RegistrationDate], Module.Fields["FK30805"].FieldEdits(), Module.Fields["FK30704"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel]);
         }
 
         #endregion 

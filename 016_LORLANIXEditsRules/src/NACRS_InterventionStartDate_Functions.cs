@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InterventionStartDate_Functions : cFunctions
     {
-        public NACRS_InterventionStartDate_Functions(IModule module) : base(module)
+        public NACRS_InterventionStartDate_Functions(IModule module)
         {
             // The end date default is attached before the duration calculation, so the duration
             // rule comes after it.

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // There is no external reset here. The check writes its findings to stateResults
             // directly.
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_InterventionStartTime(stateResults, occurrenceNumber, Module.Fields["FK30804"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel]);
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_InterventionStartTime(stateResults, occurrenceNumber, Module.Fields["FK30804"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel]);
         }
 
         #endregion 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_InterventionStartTime_Functions : cFunctions
     {
-        public NACRS_InterventionStartTime_Functions(IModule module) : base(module)
+        public NACRS_InterventionStartTime_Functions(IModule module)
         {
             Include(new NACRS_CalculateInterventionDuration(module));
             Include(new NACRS_DefaultInterventionEpisodeNumber(module));

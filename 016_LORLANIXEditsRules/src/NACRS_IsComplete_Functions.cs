@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_IsComplete_Functions : cFunctions
     {
-        public NACRS_IsComplete_Functions(IModule module) : base(module)
+        public NACRS_IsComplete_Functions(IModule module)
         {
             Include(new NACRS_SetDefaultInstitutionSubmitLevel(module));
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_IsLiteStatus_Functions : cFunctions
     {
-        public NACRS_IsLiteStatus_Functions(IModule module) : base(module)
+        public NACRS_IsLiteStatus_Functions(IModule module)
         {
             Include(new NACRS_SetDefaultInstitutionSubmitLevel(module));
         }

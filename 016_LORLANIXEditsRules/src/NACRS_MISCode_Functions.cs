@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_MISCode_Functions : cFunctions
     {
-        public NACRS_MISCode_Functions(IModule module) : base(module)
+        public NACRS_MISCode_Functions(IModule module)
         {
             Include(new NACRS_SetMISOccCount(module));
         }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_MISOccCount_Functions : cFunctions
     {
-        public NACRS_MISOccCount_Functions(IModule module) : base(module)
+        public NACRS_MISOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetMISOccCount(module));
         }

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         {
             // Nothing is reported when the fiscal year yields no edit method.
             var editMethod = NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethod?.MIS_00001(messages, Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement[eRecordSettingKey.eFiscalYear], Module.ModuleElement.RecordElement[eRecordSettingKey.elanguage], Module.Fields["FK30405"].FieldEdit(1));
+            editMethod?.MIS_00001(messages, Module.ModuleElement.ModuleID, Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.ModuleElement.RecordElement[eRecordSettingKey.elanguage], Module.Fields["FK30405"].FieldEdit(1));
         }
     }
 }

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
            // Unlike the other health care number edits, this one also passes FK30105 after FK30102
            // and FK30104, each at occurrence 1. occurrenceNumber is unused, and a null rule set
            // skips the check.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NB_HealthCareNumber_0214(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NB_HealthCareNumber_0214(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1), Module.Fields["FK30105"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

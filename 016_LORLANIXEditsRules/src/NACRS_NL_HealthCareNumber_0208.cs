@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
            // occurrenceNumber is unused, so this checks occurrence 1 of FK30102 and FK30104, the
            // same fields the other health care number edits read. A null rule set for the fiscal
            // year adds no message.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_HealthCareNumber_0208(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_HealthCareNumber_0208(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

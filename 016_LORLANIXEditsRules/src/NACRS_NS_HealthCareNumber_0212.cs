@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
         {
            // occurrenceNumber is ignored; only occurrence 1 of FK30102, FK30104 and FK30014 is
            // checked. A null rule set for the fiscal year skips the check.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NS_HealthCareNumber_0212(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NS_HealthCareNumber_0212(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

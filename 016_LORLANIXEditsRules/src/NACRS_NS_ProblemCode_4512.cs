@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
             // There is no ExternalOccurrence reset here, so the caller's occurrence number always
             // passes through unchanged. FK30704 passes all occurrences; FK30014 passes occurrence
             // 1 only.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NS_ProblemCode_4512(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NS_ProblemCode_4512(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   messages, occurrenceNumber, Module.Fields["FK30704"].FieldEdits(),
                   Module.Fields["FK30014"].FieldEdit(1));
         }

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
            // occurrenceNumber is ignored, and only occurrence 1 of FK30102, FK30104 and FK30014 is
            // checked. When the fiscal year has no rule set, Create returns null and no message is
            // added.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NT_HealthCareNumber_0225(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NT_HealthCareNumber_0225(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             // Only occurrence 1 of FK30107, the residence code field, is checked, together with
             // FK30014. occurrenceNumber is unused. A null rule set for the fiscal year skips the
             // check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NT_ResidenceCode_0610(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NT_ResidenceCode_0610(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK30107"].FieldEdit(1),
                 Module.Fields["FK30014"].FieldEdit(1));
         }

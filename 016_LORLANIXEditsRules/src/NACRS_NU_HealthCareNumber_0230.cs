@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
            // occurrenceNumber is ignored; only occurrence 1 of FK30102, FK30104 and FK30014 is
            // read. When the fiscal year maps to no rule set, the null result from Create skips the
            // check.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_HealthCareNumber_0230(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_HealthCareNumber_0230(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

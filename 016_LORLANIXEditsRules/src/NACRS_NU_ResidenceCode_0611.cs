@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
         {
             // Only occurrence 1 of FK30107 and FK30014 is checked, and occurrenceNumber is unused.
             // A null rule set for the fiscal year adds no message.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_ResidenceCode_0611(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_ResidenceCode_0611(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.Fields["FK30107"].FieldEdit(1),
                 Module.Fields["FK30014"].FieldEdit(1));
         }

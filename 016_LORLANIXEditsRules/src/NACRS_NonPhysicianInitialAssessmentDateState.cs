@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // The province and EDVisit settings come first in the call, ahead of the first
             // occurrence of each of the five fields.
-            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_NonPhysicianInitialAssessmentDate(Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30417"].FieldEdit(1), Module.Fields["FK30409"].FieldEdit(1), Module.Fields["FK30603"].FieldEdit(1), Module.Fields["FK30605"].FieldEdit(1), Module.Fields["FK30511"].FieldEdit(1));
+            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_NonPhysicianInitialAssessmentDate(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30417"].FieldEdit(1), Module.Fields["FK30409"].FieldEdit(1), Module.Fields["FK30603"].FieldEdit(1), Module.Fields["FK30605"].FieldEdit(1), Module.Fields["FK30511"].FieldEdit(1));
             stateResults.Include(stateResult);
         }
 

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // The field id is FK30513, but the call reads FK30511, the time field, as its only
             // field input.
-            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_NonPhysicianInitialAssessmentProviderService(Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30511"].FieldEdit(1));
+            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_NonPhysicianInitialAssessmentProviderService(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30511"].FieldEdit(1));
             stateResults.Include(stateResult);
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_NonPhysicianInitialAssessmentService_Functions : cFunctions
     {
-        public NACRS_NonPhysicianInitialAssessmentService_Functions(IModule module) : base(module)
+        public NACRS_NonPhysicianInitialAssessmentService_Functions(IModule module)
         {
             Include(new NACRS_NonPhysicianInitialAssessment_DefaultService(module));
         }

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // This pairs with the date state, which reads this field in turn, so the two fields
             // are checked against each other.
-            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_NonPhysicianInitialAssessmentTime(Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30510"].FieldEdit(1));
+            IStateResult stateResult = NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_NonPhysicianInitialAssessmentTime(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.EDVisit], Module.Fields["FK30510"].FieldEdit(1));
             stateResults.Include(stateResult);
         }
 

@@ -32,7 +32,7 @@ namespace LORLANIX.EditsRules
             // occurrenceNumber is never used here, so ExternalOccurrence has no effect on this
             // edit. Only occurrence 1 of FK31302, FK30417 and FK30014 is read. A null rule set for
             // the fiscal year skips the check, and messages is passed first.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ClinicalDecisionUnitFlag_12203(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ClinicalDecisionUnitFlag_12203(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.Fields["FK31302"].FieldEdit(1), Module.Fields["FK30417"].FieldEdit(1), Module.Fields["FK30014"].FieldEdit(1));
         }
  

@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
             // setting is passed after the occurrence number; the ON5107 edit passes the ED
             // destination setting in that slot instead. FK30822 and FK30811 pass every occurrence;
             // FK30014 passes occurrence 1 only.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_DurationIntervention_5106(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_DurationIntervention_5106(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                    Module.Fields["FK30822"].FieldEdits(), Module.Fields["FK30811"].FieldEdits(),
                    Module.Fields["FK30014"].FieldEdit(1));

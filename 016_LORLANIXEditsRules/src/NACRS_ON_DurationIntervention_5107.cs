@@ -41,7 +41,7 @@ namespace LORLANIX.EditsRules
             // A null rule set for the fiscal year adds no message. The EDDestination setting sits
             // where ON5106 passes Jurisdiction, and both read the same fields: FK30822 and FK30811
             // with every occurrence, FK30014 with occurrence 1.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_DurationIntervention_5107(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_DurationIntervention_5107(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.EDDestination],
                    Module.Fields["FK30822"].FieldEdits(), Module.Fields["FK30811"].FieldEdits(),
                    Module.Fields["FK30014"].FieldEdit(1));

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
         {
             // occurrenceNumber is unused here, so only occurrence 1 of FK30303 and FK30014 is
             // checked. A null rule set for the fiscal year skips the check.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_InstitutionTo_3910(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_InstitutionTo_3910(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                   Module.Fields["FK30303"].FieldEdit(1),
                   Module.Fields["FK30014"].FieldEdit(1));
         }

@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
             // FK30605 and FK30014 are passed in a fixed order the callee relies on. A null rule
             // set for the fiscal year adds no message.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_NonPhysicianInitialAssessmentDate_13304(messages, 
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                 Module.Fields["FK30510"].FieldEdit(1), Module.Fields["FK30417"].FieldEdit(1),
                 Module.Fields["FK30409"].FieldEdit(1),

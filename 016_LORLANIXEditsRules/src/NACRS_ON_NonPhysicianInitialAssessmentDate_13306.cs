@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
             // the same fields, in the same order, as ON13307: FK30510, FK30511, FK30502, FK30503,
             // FK30603, FK30605, then FK30014. A null rule set for the fiscal year skips the check.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_NonPhysicianInitialAssessmentDate_13306(messages, 
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                 Module.Fields["FK30510"].FieldEdit(1), Module.Fields["FK30511"].FieldEdit(1),
                 Module.Fields["FK30502"].FieldEdit(1), Module.Fields["FK30503"].FieldEdit(1),

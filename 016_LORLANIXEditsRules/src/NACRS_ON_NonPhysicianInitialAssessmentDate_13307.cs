@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
             // match ON13306 in the same order; the two edits differ only in the rule method
             // called. A null rule set for the fiscal year adds no message.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_NonPhysicianInitialAssessmentDate_13307(messages, 
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                 Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                 Module.Fields["FK30510"].FieldEdit(1), Module.Fields["FK30511"].FieldEdit(1),
                 Module.Fields["FK30502"].FieldEdit(1), Module.Fields["FK30503"].FieldEdit(1),

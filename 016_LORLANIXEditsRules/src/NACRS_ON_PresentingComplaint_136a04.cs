@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
             // occurrenceNumber is unused. Only occurrence 1 of FK31603 and FK30014 is read. A null
             // rule set for the fiscal year skips the check.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_PresentingComplaint_136a04(messages, 
-                 Module.ModuleElement.RecordElement[(eRecordSettingKey.Province)],
+                 Module.ModuleElement.RecordElement[(eRecordSettingKey.SubmitProvince)],
                 Module.Fields["FK31603"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
                     

@@ -42,7 +42,7 @@ namespace LORLANIX.EditsRules
             // Province, then messages, occurrence and jurisdiction go first in this order;
             // FK30703, FK30704 and FK30806 pass every occurrence, while FK30014 passes only
             // occurrence 1.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProblemPrefix_4308(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProblemPrefix_4308(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                    Module.Fields["FK30703"].FieldEdits(), Module.Fields["FK30704"].FieldEdits(),
                    Module.Fields["FK30806"].FieldEdits(),

@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             // The fiscal year picks the rule set; when Create returns null the ?. skips the check
             // and no message is added. FK31203 and FK31204 are passed whole, every occurrence,
             // while FK30014 passes only occurrence 1.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField1_146a09(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField1_146a09(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                    messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Jurisdiction],
                    Module.Fields["FK31203"].FieldEdits(), Module.Fields["FK31204"].FieldEdits(),
                    Module.Fields["FK30014"].FieldEdit(1));

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
 
             // A null rule set for the fiscal year skips the check entirely. FK31203, FK31204 and
             // FK31210 pass all occurrences; FK30014 passes occurrence 1 only.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField7_152a06(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField7_152a06(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                    messages, occurrenceNumber,
                    Module.Fields["FK31203"].FieldEdits(), Module.Fields["FK31204"].FieldEdits(), Module.Fields["FK31210"].FieldEdits(),
                    Module.Fields["FK30014"].FieldEdit(1));

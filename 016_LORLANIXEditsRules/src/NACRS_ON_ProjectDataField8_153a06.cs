@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
 
             // A null rule set for the fiscal year adds no message. This edit reads FK31210 and
             // FK31211 with FK31203, all occurrences of each, plus occurrence 1 of FK30014.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField8_153a06(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField8_153a06(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                    messages, occurrenceNumber,
                    Module.Fields["FK31203"].FieldEdits(), Module.Fields["FK31210"].FieldEdits(), Module.Fields["FK31211"].FieldEdits(),
                    Module.Fields["FK30014"].FieldEdit(1));

@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
 
             // A null rule set for the fiscal year skips the check. FK31212 is read here with
             // FK31203 and FK31204, all occurrences; FK30014 passes occurrence 1 only.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField9_154a06(Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField9_154a06(Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                    messages, occurrenceNumber,
                    Module.Fields["FK31203"].FieldEdits(), Module.Fields["FK31204"].FieldEdits(), Module.Fields["FK31212"].FieldEdits(),
                    Module.Fields["FK30014"].FieldEdit(1));

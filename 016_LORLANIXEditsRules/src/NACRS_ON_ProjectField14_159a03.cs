@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             // edits. The rule method is named ProjectDataField14 although the class says
             // ProjectField14. The caller's occurrence number passes through with no
             // ExternalOccurrence reset.
-            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField14_159a03(Module.ModuleElement.RecordElement[(eRecordSettingKey.Province)],
+            NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ON_ProjectDataField14_159a03(Module.ModuleElement.RecordElement[(eRecordSettingKey.SubmitProvince)],
                    messages, occurrenceNumber,
                    Module.Fields["FK30014"].FieldEdit(1), Module.Fields["FK31203"].FieldEdits(),
                     Module.Fields["FK31217"].FieldEdits(),

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_OOHIndicator_Functions : cFunctions
     {
-        public NACRS_OOHIndicator_Functions(IModule module) : base(module)
+        public NACRS_OOHIndicator_Functions(IModule module)
         {
             Include(new NACRS_DefaultIntervAnaestTech(module));
         }

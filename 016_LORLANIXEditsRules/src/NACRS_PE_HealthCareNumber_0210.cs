@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
            // occurrenceNumber is unused, and only occurrence 1 of FK30102, FK30104 and FK30014 is
            // passed. When the fiscal year maps to no rule set, Create's null result means the
            // check never runs.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_0210(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_0210(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_PresentingComplaint_Functions : cFunctions
     {
-        public NACRS_PresentingComplaint_Functions(IModule module) : base(module)
+        public NACRS_PresentingComplaint_Functions(IModule module)
         {
             Include(new NACRS_SetPresentingComplaintsOccCount(module));
         }

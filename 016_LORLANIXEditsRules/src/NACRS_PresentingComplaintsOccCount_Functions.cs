@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_PresentingComplaintsOccCount_Functions : cFunctions
     {
-        public NACRS_PresentingComplaintsOccCount_Functions(IModule module) : base(module)
+        public NACRS_PresentingComplaintsOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetPresentingComplaintsOccCount(module));
         }

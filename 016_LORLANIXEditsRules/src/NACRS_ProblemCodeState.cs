@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             }
             // The check sees all occurrences of its own field, so it can compare occurrences with
             // each other.
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_ProblemCode(stateResults, occurrenceNumber, Module.ModuleElement.ModuleID, Module.Fields["FK30704"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel]);
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_ProblemCode(stateResults, occurrenceNumber, Module.ModuleElement.ModuleID, Module.Fields["FK30704"].FieldEdits(), Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel]);
         }
 
         #endregion 

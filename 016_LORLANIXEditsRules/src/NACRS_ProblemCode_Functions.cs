@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ProblemCode_Functions : cFunctions
     {
-        public NACRS_ProblemCode_Functions(IModule module) : base(module)
+        public NACRS_ProblemCode_Functions(IModule module)
         {
             Include(new NACRS_SetVisitDiagnosisCode(module));
             Include(new NACRS_ProblemCode_DefaultType(module));

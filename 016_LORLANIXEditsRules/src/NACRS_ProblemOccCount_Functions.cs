@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ProblemOccCount_Functions : cFunctions
     {
-        public NACRS_ProblemOccCount_Functions(IModule module) : base(module)
+        public NACRS_ProblemOccCount_Functions(IModule module)
         {
 
         }

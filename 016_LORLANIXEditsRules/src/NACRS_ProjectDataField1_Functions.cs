@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ProjectDataField1_Functions : cFunctions
     {
-        public NACRS_ProjectDataField1_Functions(IModule module) : base(module)
+        public NACRS_ProjectDataField1_Functions(IModule module)
         {
             Include(new NACRS_ProjectDataField065(module));
         }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ProjectNumber_Functions : cFunctions
     {
-        public NACRS_ProjectNumber_Functions(IModule module) : base(module)
+        public NACRS_ProjectNumber_Functions(IModule module)
         {
             // Project data field defaults are attached before the count rule, so the count comes
             // after them.

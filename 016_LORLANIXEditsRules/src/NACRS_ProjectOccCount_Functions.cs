@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ProjectOccCount_Functions : cFunctions
     {
-        public NACRS_ProjectOccCount_Functions(IModule module) : base(module)
+        public NACRS_ProjectOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetProjectOccCount(module));
 

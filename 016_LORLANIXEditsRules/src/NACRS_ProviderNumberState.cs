@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // The occurrence number is passed as given, with no external reset. The check writes
             // its findings to stateResults directly.
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_ProviderNumber(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel], Module.Fields["FK30409"].FieldEdit(1), Module.Fields["FK30605"].FieldEdits());
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_ProviderNumber(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel], Module.Fields["FK30409"].FieldEdit(1), Module.Fields["FK30605"].FieldEdits());
         }
 
         #endregion 

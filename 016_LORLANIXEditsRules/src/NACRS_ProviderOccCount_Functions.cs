@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ProviderOccCount_Functions : cFunctions
     {
-        public NACRS_ProviderOccCount_Functions(IModule module) : base(module)
+        public NACRS_ProviderOccCount_Functions(IModule module)
         {
             Include(new NACRS_SetProviderOccCount(module));
 

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             }
             // The check writes to stateResults directly instead of returning a result. If the
             // factory returns null, nothing is written.
-            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_ProviderType(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.Province], Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionLevel], Module.Fields["FK30409"].FieldEdit(1), Module.Fields["FK30605"].FieldEdits());
+            NACRS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NACRS_ProviderType(stateResults, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince], Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionSubmitLevel], Module.Fields["FK30409"].FieldEdit(1), Module.Fields["FK30605"].FieldEdits());
         }
 
         #endregion 

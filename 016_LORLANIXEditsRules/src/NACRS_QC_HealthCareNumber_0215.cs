@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             // read. A null rule set for the fiscal year adds no message.
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.QC_HealthCareNumber_0215(
 	            messages,
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
     			Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
 	            Module.Fields["FK30014"].FieldEdit(1));
         }

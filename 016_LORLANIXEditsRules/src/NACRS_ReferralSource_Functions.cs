@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ReferralSource_Functions : cFunctions
     {
-        public NACRS_ReferralSource_Functions(IModule module) : base(module)
+        public NACRS_ReferralSource_Functions(IModule module)
         {
             Include(new NACRS_DefaultReferredTo(module));
         }

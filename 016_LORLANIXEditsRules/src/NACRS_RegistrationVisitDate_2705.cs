@@ -45,7 +45,7 @@ namespace LORLANIX.EditsRules
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.RegistrationVisitTime_2801(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RALBEVANPortalUploadVersionNumber],
-                Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
                 Module.ModuleElement.RecordElement[eRecordSettingKey.ArrivalDatetime],
                 Module.Fields["FK30211"].FieldEdit(1)
                 );
@@ -168,7 +168,7 @@ namespace LORLANIX.EditsRules
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PhysicianInitialAssessmentDate_2915(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RALBEVANPortalUploadVersionNumber],
-                Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
                 Module.Fields["FK30502"].FieldEdit(1)
                 );
         }
@@ -291,7 +291,7 @@ namespace LORLANIX.EditsRules
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PhysicianInitialAssessmentTime_3006(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RALBEVANPortalUploadVersionNumber],
-                Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
                 Module.Fields["FK30503"].FieldEdit(1)
                 );
         }
@@ -319,7 +319,7 @@ namespace LORLANIX.EditsRules
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ReferralSourcePriortoAmbulatoryCareVisit_3104(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RALBEVANPortalUploadVersionNumber],
-                Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
                 Module.Fields["FK30212"].FieldEdit(1)
                 );
         }
@@ -406,7 +406,7 @@ namespace LORLANIX.EditsRules
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.VisitDisposition_3503(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RALBEVANPortalUploadVersionNumber],
-                Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+                Module.ModuleElement.RecordElement.FiscalYear.ToString(),
                 Module.Fields["FK30409"].FieldEdit(1)
                 );
         }
@@ -467,7 +467,7 @@ namespace LORLANIX.EditsRules
             NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.InstitutionTo_3903(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RALBEVANPortalUploadVersionNumber],
-                Module.ModuleElement.RecordElement[eRecordSettingKey.Age],
+                Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears],
                 Module.Fields["FK30303"].FieldEdit(1),
                 Module.Fields["FK30409"].FieldEdit(1)
                 );

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
         {
            // occurrenceNumber is unused, so only occurrence 1 of FK30102, FK30104 and FK30014 is
            // checked. A fiscal year with no rule set makes Create return null and adds no message.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_HealthCareNumber_0221(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_HealthCareNumber_0221(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

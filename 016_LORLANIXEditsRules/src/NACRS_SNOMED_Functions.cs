@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_SNOMED_Functions : cFunctions
     {
-        public NACRS_SNOMED_Functions(IModule module) : base(module)
+        public NACRS_SNOMED_Functions(IModule module)
         {
             Include(new NACRS_SetDiagnosisCodeBySNOMED(module));
         }

@@ -49,7 +49,7 @@ namespace LORLANIX.EditsRules
                 }
             }
 
-            Module.ModuleElement.RecordElement[eRecordSettingKey.AmCareGroup] = newAmCareGroup;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AmbulatoryCareGroup] = newAmCareGroup;
             Module.ModuleElement.RecordElement[eRecordSettingKey.AmCareTypeCode] = newAmCareTypeCode;
         }
 
@@ -61,9 +61,9 @@ namespace LORLANIX.EditsRules
 
             IFieldElement fld = Module.Fields["FK30032"].FieldElements[1];
 
-            if (!String.IsNullOrWhiteSpace(Module.ModuleElement.RecordElement[eRecordSettingKey.AmCareGroup]))
+            if (!String.IsNullOrWhiteSpace(Module.ModuleElement.RecordElement[eRecordSettingKey.AmbulatoryCareGroup]))
             {
-                CachedQuery query = new CachedQueryFactory().CreateQuery(fld, Module.ModuleElement.RecordElement[eRecordSettingKey.AmCareGroup]);
+                CachedQuery query = new CachedQueryFactory().CreateQuery(fld, Module.ModuleElement.RecordElement[eRecordSettingKey.AmbulatoryCareGroup]);
                 ICachedLookUpRow cachedLookUpRow = CachedLookUps.GetInstance().FindByValidationCode(query);
 
                 if (cachedLookUpRow != null)

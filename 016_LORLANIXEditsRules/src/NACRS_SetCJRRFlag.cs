@@ -22,18 +22,18 @@ namespace LORLANIX.EditsRules
                 return;
 
             // The institution flag is refreshed on every run, before it is checked below.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionCJRRFlag] = GetCJRRFlag();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlagInstitution] = GetCJRRFlag();
 
             int occNumHIP = 0;
             // Only records with a search date on or after 2022-04-01 at an institution flagged "1"
             // are searched. Otherwise the record is treated as having no hip record.
             if (Module.ModuleElement.RecordElement.SearchDate >= System.DateTime.Parse("2022-04-01") &&
-                Module.ModuleElement.RecordElement[eRecordSettingKey.InstitutionCJRRFlag] == "1") occNumHIP = CheckCJRR();
+                Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlagInstitution] == "1") occNumHIP = CheckCJRR();
 
             // If Hip record is found
             if (occNumHIP > 0)
             {
-                Module.ModuleElement.RecordElement[eRecordSettingKey.IsRecordCJRR] = "1";
+                Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] = "1";
                 // The deletion workbook is called before the compare below, which reads FK32916.
                 Module.WorkBook(eWorkBookType.DELETION);
                 // If volume of interventions to delete exist
@@ -96,10 +96,10 @@ namespace LORLANIX.EditsRules
                 // Warns the user when, during editing, a record that was marked CJRR no longer
                 // qualifies.
                 if (Module.ModuleAction == eModuleAction.edit &&
-                    Module.ModuleElement.RecordElement[eRecordSettingKey.IsRecordCJRR] == "1") Module.OnNeedUserResponse(eNeedUserResponseType.strnoedit, occurrenceNumber);
+                    Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] == "1") Module.OnNeedUserResponse(eNeedUserResponseType.RemoveCJRR, occurrenceNumber);
 
                 // Cleared on every run where no hip record is found.
-                Module.ModuleElement.RecordElement[eRecordSettingKey.IsRecordCJRR] = "0";
+                Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] = "0";
 
                 // Import intervention that should not be reset before inserting
                 if (Module.ModuleAction == eModuleAction.save || Module.ModuleAction == eModuleAction.createrecord)

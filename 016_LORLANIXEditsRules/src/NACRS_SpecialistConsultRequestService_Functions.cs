@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_SpecialistConsultRequestService_Functions : cFunctions
     {
-        public NACRS_SpecialistConsultRequestService_Functions(IModule module) : base(module)
+        public NACRS_SpecialistConsultRequestService_Functions(IModule module)
         {
             Include(new NACRS_SpecialistConsultRequest_DefaultService(module));
         }

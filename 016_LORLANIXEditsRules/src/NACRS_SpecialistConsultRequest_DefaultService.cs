@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
                 else
                 {
                     // Let the user know that the service for the selected provider number is empty.
-                    Module.OnNeedUserResponse(eNeedUserResponseType.NACRSSpecialConsultVerification, 1);
+                    Module.OnNeedUserResponse(eNeedUserResponseType.ShowSpecialistRequestService, 1);
                 }
             }
         }

@@ -281,7 +281,7 @@ namespace LORLANIX.EditsRules
 				Module.ModuleElement.RecordElement.FiscalYear)
 				?.NACRS_AutologousTransfusion(
 					Module.ModuleElement.ModuleID,
-					Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+					Module.ModuleElement.RecordElement.FiscalYear.ToString(),
 					Module.Fields["FK30902"].FieldEdit(1));
 			stateResults.Include(result);
 		}
@@ -527,7 +527,7 @@ namespace LORLANIX.EditsRules
 					Module.ModuleElement.RecordElement.FiscalYear)
 				?.NACRS_ProjectDataField1(
 					stateResults, occurrenceNumber,
-					Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+					Module.ModuleElement.RecordElement.FiscalYear.ToString(),
 					Module.ModuleElement.RecordElement[eRecordSettingKey.ProjectNumber],
 					Module.Fields["FK31203"].FieldEdits(),
 					Module.Fields["FK31204"].FieldEdits());
@@ -629,7 +629,7 @@ namespace LORLANIX.EditsRules
 			NACRS_StateMethodFactory.Create(
 					Module.ModuleElement.RecordElement.FiscalYear)
 				?.NACRS_ProjectDataField7(stateResults, occurrenceNumber,
-				Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+				Module.ModuleElement.RecordElement.FiscalYear.ToString(),
 				Module.Fields["FK31203"].FieldEdits(),
 				Module.Fields["FK31210"].FieldEdits(),
 				Module.Fields["FK31204"].FieldEdits());
@@ -654,7 +654,7 @@ namespace LORLANIX.EditsRules
 			NACRS_StateMethodFactory.Create(
 					Module.ModuleElement.RecordElement.FiscalYear)
 				?.NACRS_ProjectDataField8(stateResults, occurrenceNumber,
-				Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+				Module.ModuleElement.RecordElement.FiscalYear.ToString(),
 				Module.Fields["FK31203"].FieldEdits(),
 				Module.Fields["FK31211"].FieldEdits(),
 				Module.Fields["FK31210"].FieldEdits());

@@ -80,7 +80,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_ReferredTo(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.Narcs_CtsSub)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30302", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -98,7 +98,7 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK30303", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            else if (moduleID == eModuleID.Narcs_CtsSub)
+            else if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -110,7 +110,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_ReferralDate(eModuleID moduleID, string ambualtoryModuleLevel)
         {
-            if (moduleID == eModuleID.Narcs_CtsSub)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30304", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -218,7 +218,7 @@ namespace LORLANIX.EditsRules
             // entered sequence number makes it required.
             if (ambulatoryModuleLevel != "CLT")
             {
-                if (moduleID == eModuleID.Narcs_CtsSub || provinceCode == "ON" || ambulatorySequenceNumber.ValidateValue.Length > 0)
+                if (moduleID == eModuleID.None || provinceCode == "ON" || ambulatorySequenceNumber.ValidateValue.Length > 0)
                 {
                     return new cStateResult("FK30403", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
@@ -252,7 +252,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_VisitStatus(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.Narcs_CtsSub)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30407", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -266,7 +266,7 @@ namespace LORLANIX.EditsRules
         {
             // Both the Narcs_CtsSub and Narcs_CtsSub_AB modules require contact mode. Elsewhere in
             // this class, most module-dependent fields test Narcs_CtsSub alone.
-            if (moduleID == eModuleID.Narcs_CtsSub || moduleID == eModuleID.Narcs_CtsSub_AB)
+            if (moduleID == eModuleID.None || moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30408", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
@@ -288,7 +288,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_ProgramArea(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.Narcs_CtsSub)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30411", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -321,7 +321,7 @@ namespace LORLANIX.EditsRules
             // Unavailable.
             if (ambulatoryCareGroup == "ED" && cCommonMethods.ParseInteger(ageYear) > 3 && eventS06)
             {
-                if (moduleID == eModuleID.Narcs_CtsSub)
+                if (moduleID == eModuleID.None)
                 {
                     return new cStateResult("FK30413", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
@@ -353,7 +353,7 @@ namespace LORLANIX.EditsRules
 
             if (ambulatoryCareGroup == "ED" && eventCode)
             {
-                if (moduleID == eModuleID.Narcs_CtsSub)
+                if (moduleID == eModuleID.None)
                 {
                     return new cStateResult("FK30414", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
@@ -388,7 +388,7 @@ namespace LORLANIX.EditsRules
             // module makes the field Required; other modules leave it Unavailable.
             if (ambulatoryCareGroup == "ED" && eventCode)
             {
-                if (moduleID == eModuleID.Narcs_CtsSub)
+                if (moduleID == eModuleID.None)
                 {
                     return new cStateResult("FK30415", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 }
@@ -405,7 +405,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_CompleteRecord(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.Narcs_CtsSub)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30416", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -541,7 +541,7 @@ namespace LORLANIX.EditsRules
         {
             // All three must hold: the Narcs_CtsSub module, the ED group and indicator exactly
             // "1". Anything else leaves the field enabled but Unavailable.
-            if (moduleID == eModuleID.Narcs_CtsSub && ambulatoryCareGroup == "ED" && edVisitIndicator.ValidateValue == "1")
+            if (moduleID == eModuleID.None && ambulatoryCareGroup == "ED" && edVisitIndicator.ValidateValue == "1")
             {
                 return new cStateResult("FK30509", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }

@@ -143,7 +143,7 @@ namespace LORLANIX.EditsRules
 
             // The module and first-line test is ORed with a filled provider type. So any line with
             // a type entered gets FutureVersion, whatever the module.
-            if ((moduleID == eModuleID.TTM30_00_WithSelection &&
+            if ((moduleID == eModuleID.None &&
                  occurrenceNumber == 1 && visitDisposition.ValidateValue != "02") ||
                 providerType.ValidateValue.Length > 0)
             {
@@ -272,7 +272,7 @@ namespace LORLANIX.EditsRules
             // Only line 1, and only for the TTM30_00_WithSelection module at a level other than
             // ED1, ED2 or CLT, gets FutureVersion. Every other line is suppressed as Appropriate.
             if (ambulatoryModuleLevel != "ED1" && ambulatoryModuleLevel != "ED2" && ambulatoryModuleLevel != "CLT" &&
-                moduleID == eModuleID.TTM30_00_WithSelection && occurrenceNumber == 1)
+                moduleID == eModuleID.None && occurrenceNumber == 1)
             {
                 return new cStateResult("FK30704", occurrenceNumber, eFieldEnabled.Disable,
                     eFieldStatus.None, false);

@@ -13,7 +13,7 @@ public partial class NACRS_StateMethods2013 : NACRS_StateMethodsBase
 
     public override IStateResult NACRS_TransfusionIndicator(eModuleID moduleID, string provinceCode, string ambulatoryModuleLevel)
     {
-        if (moduleID == eModuleID.Header)
+        if (moduleID == eModuleID.None)
         {
             // Only the header module depends on province. AB and BC get the missing status and
             // every other province is blocking. Non-header modules are always enabled and OK.

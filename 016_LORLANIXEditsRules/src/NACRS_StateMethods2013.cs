@@ -180,7 +180,7 @@ namespace LORLANIX.EditsRules
 
             // Every permission except Denied enables the title. The title's value is never
             // cleared.
-            if (coreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.ZENVAFEN] != eCDKeyPermission.Denied)
+            if (coreController.CoreControlDetail.Profile.ProfileCDKey[eModuleID.CurrentZENVAFEN_Register] != eCDKeyPermission.NONE)
             {
                 enabled = eFieldEnabled.Enable;
             }
@@ -659,7 +659,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult NACRS_LivingArrangement(eModuleID moduleID)
         {
             // Highlighted for the ED module only. It stays enabled for every module.
-            if (moduleID == eModuleID.ED)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30111", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -684,7 +684,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_HighestLevelEducation(eModuleID moduleID)
         {
-           if (moduleID == eModuleID.ED)
+           if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30113", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -806,7 +806,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_AmbulanceCallNumber(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.ED)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30203", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -1034,7 +1034,7 @@ namespace LORLANIX.EditsRules
         public override IStateResult NACRS_ReferralSource(eModuleID moduleID, string ambulatoryCareGroup)
         {
             // Required only when the module and the care group are both ED.
-            if (moduleID == eModuleID.ED && ambulatoryCareGroup == "ED")
+            if (moduleID == eModuleID.None && ambulatoryCareGroup == "ED")
             {
                 return new cStateResult("FK30212", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
@@ -1050,7 +1050,7 @@ namespace LORLANIX.EditsRules
 
         public override IStateResult NACRS_InstitutionFrom(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.ED)
+            if (moduleID == eModuleID.None)
             {
                 return new cStateResult("FK30213", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }

@@ -657,7 +657,7 @@ namespace LORLANIX.EditsRules
             /// ‘72’ – Discharged from Urgent Care Centre
             /// ‘73’ – Discharged from Fast Track (Adult)
             /// ‘74’ – Discharged from Fast Track (Ped
-            if ( accept.Contains(visitDisposition.ValidateValue) && moduleID == eModuleID.NACRSED)
+            if ( accept.Contains(visitDisposition.ValidateValue) && moduleID == eModuleID.None)
             {
                 // This check runs first, so in the ED module a disposition in the accept list
                 // disables the field before the transfer rule is tested.
@@ -673,7 +673,7 @@ namespace LORLANIX.EditsRules
             }
             // Any level other than 'CLT' reaches NotRequired here. Only a 'CLT' level outside the
             // SDC and SSW modules gets the Unmodified result below.
-            if ( moduleID == eModuleID.NACRSSdc || moduleID == eModuleID.NACRSSsw || ambulatoryModuleLevel != "CLT")
+            if ( moduleID == eModuleID.None || moduleID == eModuleID.None || ambulatoryModuleLevel != "CLT")
             {
                 return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
@@ -787,7 +787,7 @@ namespace LORLANIX.EditsRules
             }
 
             ////Enabled/Mandatory& Modifiable if ED reporting  and not first occurrence OR Provider Type is not first occurrence OR Visit Didposition is not ‘61’
-            if (moduleID == eModuleID.NACRSED && occurrenceNumber >= 1 && visitDisposition.ValidateValue!= "61" || providerType.ValidateValue.Length > 0)
+            if (moduleID == eModuleID.None && occurrenceNumber >= 1 && visitDisposition.ValidateValue!= "61" || providerType.ValidateValue.Length > 0)
             {
                 return new cStateResult("FK30605", occurrenceNumber, eFieldEnabled.Enable, eFieldStatus.None, false);
             }

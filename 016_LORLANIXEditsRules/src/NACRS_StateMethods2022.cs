@@ -58,12 +58,12 @@ namespace LORLANIX.EditsRules
             // Both the disposition and the module must match. For other modules, these
             // dispositions fall through to the later branches.
             if (visitDispositionOutpatientDepartmentDcontinuingCare.Contains(visitDisposition.ValidateValue)
-                && moduleID == eModuleID.NACRS_AMBULATORY)
+                && moduleID == eModuleID.None)
                 return new cStateResult("FK30303", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (visitDispositionAmbulanceEvacHealthCare.Contains(visitDisposition.ValidateValue)
                 && (ambulatoryModuleLevel != "ED1" && ambulatoryModuleLevel != "ED2" && ambulatoryModuleLevel != "CLT"))
                 return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
-            else if (moduleID == eModuleID.NACRS_COMPLEX_CONT || moduleID == eModuleID.NACRS_PALLIATIVE_CARE
+            else if (moduleID == eModuleID.None || moduleID == eModuleID.None
                 || ambulatoryModuleLevel != "CLT")
                 return new cStateResult("FK30303", 1, eFieldEnabled.Enable, eFieldStatus.None, false);
             else
@@ -894,7 +894,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override IStateResult NACRS_CJRR_GridHeader(eModuleID moduleID, string cjrrFlag)
         {
-            if (moduleID == eModuleID.NACRS_AMBULATORY && cjrrFlag == "1")
+            if (moduleID == eModuleID.None && cjrrFlag == "1")
             {
                 return new cStateResult("FK32901", 1,
                     eFieldEnabled.Enable, eFieldStatus.None, false);
@@ -927,7 +927,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckNACRS_CJRR_RevisionReason(int occurrenceNumber, eModuleID moduleID,
             string cjrrFlag, IFieldEdit interventionCode, IFieldEdit intvAttributeStatus)
         {
-            if (moduleID == eModuleID.NACRS_AMBULATORY && cjrrFlag == "1")
+            if (moduleID == eModuleID.None && cjrrFlag == "1")
             {
                 // The code is matched on its first five characters, so "1VA53LA" matches "1VA53".
                 string icdCode = interventionCode.Left(5);

@@ -31,14 +31,14 @@ namespace LORLANIX.EditsRules
             // already entered.
             if (admitAmbulance.ValidateValue == "N" && ambulatoryModuleLevel.Contains("ED"))
             {
-                return new cStateResult(FieldName: "FK30214", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                return new cStateResult(fieldKey: "FK30214", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
             }
 
             // With "N" outside ED the field is still blanked and cleared, but its status is
             // reported as optional rather than blank.
             if (admitAmbulance.ValidateValue == "N")
             {
-                return new cStateResult(FieldName: "FK30214", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                return new cStateResult(fieldKey: "FK30214", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
             }
 
             // Contains matches "ED" anywhere in the module level string, not only an exact code.
@@ -55,20 +55,20 @@ namespace LORLANIX.EditsRules
                     && values.Contains(admitAmbulance.ValidateValue)
                     && edVisitIndicator.ValidateValue == "1")
                 {
-                    return new cStateResult(FieldName: "FK30214", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+                    return new cStateResult(fieldKey: "FK30214", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
                 }
 
                 // Date and time are paired: a filled arrival time makes this date mandatory.
                 // Otherwise, at an ED module level, the date is expected blank.
                 if (ambulanceArrivalTime.ValidateValue.Length > 0)
                 {
-                    return new cStateResult(FieldName: "FK30214", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.SystemRequire);
+                    return new cStateResult(fieldKey: "FK30214", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.SystemRequire);
                 }
 
-                return new cStateResult(FieldName: "FK30214", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+                return new cStateResult(fieldKey: "FK30214", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
             }
 
-            return new cStateResult(FieldName: "FK30214", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+            return new cStateResult(fieldKey: "FK30214", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
         }
 
         /// <summary>
@@ -88,12 +88,12 @@ namespace LORLANIX.EditsRules
         {
             if (admitAmbulance.ValidateValue == "N" && ambulatoryModuleLevel.Contains("ED"))
             {
-                return new cStateResult(FieldName: "FK30215", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                return new cStateResult(fieldKey: "FK30215", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
             }
 
             if (admitAmbulance.ValidateValue == "N")
             {
-                return new cStateResult(FieldName: "FK30215", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                return new cStateResult(fieldKey: "FK30215", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
             }
 
             if (ambulatoryModuleLevel.Contains("ED"))
@@ -105,18 +105,18 @@ namespace LORLANIX.EditsRules
                     && values.Contains(admitAmbulance.ValidateValue)
                     && edVisitIndicator.ValidateValue == "1")
                 {
-                    return new cStateResult(FieldName: "FK30215", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+                    return new cStateResult(fieldKey: "FK30215", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
                 }
 
                 if (ambulanceArrivalDate.ValidateValue.Length > 0)
                 {
-                    return new cStateResult(FieldName: "FK30215", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.SystemRequire);
+                    return new cStateResult(fieldKey: "FK30215", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.SystemRequire);
                 }
 
-                return new cStateResult(FieldName: "FK30215", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+                return new cStateResult(fieldKey: "FK30215", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
             }
 
-            return new cStateResult(FieldName: "FK30215", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+            return new cStateResult(fieldKey: "FK30215", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
         }
 
         /// <summary>
@@ -137,10 +137,10 @@ namespace LORLANIX.EditsRules
             {
                 if (ambulatoryModuleLevel.Contains("ED"))
                 {
-                    return new cStateResult(FieldName: "FK30216", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                    return new cStateResult(fieldKey: "FK30216", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
                 }
 
-                return new cStateResult(FieldName: "FK30216", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                return new cStateResult(fieldKey: "FK30216", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
             }
 
             if (ambulatoryModuleLevel.Contains("ED"))
@@ -151,18 +151,18 @@ namespace LORLANIX.EditsRules
                     && values.Contains(admitAmbulance.ValidateValue)
                     && edVisitIndicator.ValidateValue == "1")
                 {
-                    return new cStateResult(FieldName: "FK30216", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+                    return new cStateResult(fieldKey: "FK30216", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
                 }
 
                 // There is no blank fallback here, unlike the arrival rules. At an ED module level
                 // with no transfer time the date falls through to optional.
                 if (ambulanceTransferTime.ValidateValue.Length > 0)
                 {
-                    return new cStateResult(FieldName: "FK30216", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.SystemRequire);
+                    return new cStateResult(fieldKey: "FK30216", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.SystemRequire);
                 }
             }
 
-            return new cStateResult(FieldName: "FK30216", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+            return new cStateResult(fieldKey: "FK30216", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
         }
 
         /// <summary>
@@ -184,10 +184,10 @@ namespace LORLANIX.EditsRules
             {
                 if (ambulatoryModuleLevel.Contains("ED"))
                 {
-                    return new cStateResult(FieldName: "FK30217", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                    return new cStateResult(fieldKey: "FK30217", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
                 }
 
-                return new cStateResult(FieldName: "FK30217", RecordDelimiterID: 1, Enabled: Blanked, FieldStatus: eFieldStatus.None, Clear: true);
+                return new cStateResult(fieldKey: "FK30217", occurrenceNumber: 1, fieldEnabled: Disable, fieldStatus: eFieldStatus.None, clearValue: true);
             }
 
             // Unlike the other three rules, a filled transfer date makes this time mandatory
@@ -195,7 +195,7 @@ namespace LORLANIX.EditsRules
             // the Ontario optional case below.
             if (ambulanceTransferDate.ValidateValue.Length > 0)
             {
-                return new cStateResult(FieldName: "FK30217", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.SystemRequire);
+                return new cStateResult(fieldKey: "FK30217", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.SystemRequire);
             }
 
             if (ambulatoryModuleLevel.Contains("ED"))
@@ -208,13 +208,13 @@ namespace LORLANIX.EditsRules
                     && values.Contains(admitAmbulance.ValidateValue)
                     && edVisitIndicator.ValidateValue == "1")
                 {
-                    return new cStateResult(FieldName: "FK30217", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+                    return new cStateResult(fieldKey: "FK30217", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
                 }
 
-                return new cStateResult(FieldName: "FK30217", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+                return new cStateResult(fieldKey: "FK30217", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
             }
 
-            return new cStateResult(FieldName: "FK30217", RecordDelimiterID: 1, Enabled: ReadOnly, FieldStatus: eFieldStatus.None);
+            return new cStateResult(fieldKey: "FK30217", occurrenceNumber: 1, fieldEnabled: Enable, fieldStatus: eFieldStatus.None);
         }
     }
 }

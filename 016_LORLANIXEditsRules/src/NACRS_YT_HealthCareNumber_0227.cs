@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
         {
            // occurrenceNumber is unused; only occurrence 1 of FK30102, FK30104 and FK30014 is
            // read. A null rule set for the fiscal year adds no message.
-           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.YT_HealthCareNumber_0227(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+           NACRS_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.YT_HealthCareNumber_0227(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
                  Module.Fields["FK30102"].FieldEdit(1), Module.Fields["FK30104"].FieldEdit(1),
                  Module.Fields["FK30014"].FieldEdit(1));
         }

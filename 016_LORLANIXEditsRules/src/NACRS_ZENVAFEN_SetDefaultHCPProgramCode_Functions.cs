@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ZENVAFEN_SetDefaultHCPProgramCode_Functions : cFunctions
     {
-        public NACRS_ZENVAFEN_SetDefaultHCPProgramCode_Functions(IModule module) : base(module)
+        public NACRS_ZENVAFEN_SetDefaultHCPProgramCode_Functions(IModule module)
         {
             Include(new NACRS_ZENVAFEN_SetHCPProgramCode(module));
 

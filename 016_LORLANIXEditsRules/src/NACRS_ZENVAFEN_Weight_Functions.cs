@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class NACRS_ZENVAFEN_Weight_Functions : cFunctions
     {
-        public NACRS_ZENVAFEN_Weight_Functions(IModule module) : base(module)
+        public NACRS_ZENVAFEN_Weight_Functions(IModule module)
         {
             Include(new NACRS_ZENVAFEN_FormatWeightKilo(module));
         }

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             string _sTemp = "";
-            eRecordSettingKey _rs = eRecordSettingKey.ERS_RECORD_TYPE;
+            eRecordSettingKey _rs = eRecordSettingKey.RecordType;
             // Any module ID other than these three writes an empty record type.
             switch ((int) Module.ModuleElement.ModuleID)
             {
@@ -95,7 +95,7 @@ namespace LORLANIX.EditsRules
                     _LOS = 0;
                 }
             }
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_LOS] = _LOS.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.losDays] = _LOS.ToString();
         }
     }
 
@@ -180,10 +180,10 @@ namespace LORLANIX.EditsRules
             }
             // All five age settings are written even when either date is missing or invalid. In
             // that case they hold 0, and the DOB setting holds the raw field text.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_CLIENT_DOB] = Module.Fields["FK600212"].FieldElements[1][eFieldValueKey.Default];
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_AGE_YEARS] = _tYears.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_AGE_MONTHS] = _tMonths.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_AGE_DAYS] = _tDays.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] = Module.Fields["FK600212"].FieldElements[1][eFieldValueKey.Default];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears] = _tYears.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeMonths] = _tMonths.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays] = _tDays.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.ERS_AGE_UNITS] = _vAgeUnits.ToString();
         }
     }
@@ -233,10 +233,10 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            eRecordSettingKey _rs = eRecordSettingKey.ERS_PROVINCE;
+            eRecordSettingKey _rs = eRecordSettingKey.SubmitProvince;
             // An empty or unknown issuing territory in the profile goes through the same
             // conversion, so the result depends on what GetProvinceCodeAlpha returns for it.
-            Module.ModuleElement.RecordElement[_rs] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.PE_PROVINCE_TERRITORY_ISSUE));
+            Module.ModuleElement.RecordElement[_rs] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber));
         }
     }
 
@@ -290,7 +290,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            eRecordSettingKey _rs = eRecordSettingKey.ERS_GENDER;
+            eRecordSettingKey _rs = eRecordSettingKey.Gender;
             string _sTemp = Module.Fields["FK600219"].FieldElements[1][eFieldValueKey.Default];
             // Gender is copied as given, so an empty field clears the record gender.
             Module.ModuleElement.RecordElement[_rs] = _sTemp;
@@ -303,7 +303,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.NA);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
@@ -311,12 +311,12 @@ namespace LORLANIX.EditsRules
             // File-level verification always applies the default. Otherwise it needs a real
             // occurrence (above 0) and either a new record or one the user has not saved, so saved
             // edits are not overwritten.
-            if (verifyLevel == eVerifyLevel.File || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.NEW
-                || Module.GetUserSaved() == eUserSavedStatus.NO)))
+            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New
+                || Module.GetUserSaved() == eUserSavedStatus.Unknown)))
             {
                 // Unlike most rules here, this reads the occurrence passed in rather than
                 // occurrence 1.
-                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK600113"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
+                Module.Fields.DefaultDateTimeAdmit(Module.Fields["FK600113"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
             }
         }
     }
@@ -327,17 +327,17 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.NA);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
         {
             // Same gate as the admit default: file verification, or a real occurrence on a new or
             // unsaved record.
-            if (verifyLevel == eVerifyLevel.File || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.NEW
-                || Module.GetUserSaved() == eUserSavedStatus.NO)))
+            if (verifyLevel == eVerifyLevel.Full || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New
+                || Module.GetUserSaved() == eUserSavedStatus.Unknown)))
             {
-                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK600114"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
+                Module.Fields.DefaultDateTimeDisch(Module.Fields["FK600114"].FieldElements[occurrenceNumber][eFieldValueKey.System], null);
             }
         }
     }
@@ -348,7 +348,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.NA);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
@@ -376,7 +376,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.NA);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
@@ -414,7 +414,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.NA);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
@@ -448,7 +448,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(int occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.NA);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)

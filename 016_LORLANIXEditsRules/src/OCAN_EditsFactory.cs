@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules
         /// fails. None of the groups below pass externalOccurrence, so every check they add uses
         /// false.
         /// </summary>
-        private void Subscribe(IEdits parent, string messageKey, OCANEditMethodGetterDelegate editMethodGetter, bool externalOccurrence = false)
+        private void Subscribe(IEdits parent, string messageKey, OCANEditMethodGetterDelegate editMethodGetter, bool externalOccurrence = false, bool subscribeDeep = false)
         {
             IEdit e = new OCANEdit(module, messageKey: messageKey, editMethodGetter: editMethodGetter, externalOccurrence: externalOccurrence);
             parent.Include(e);

@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
                 enabled = eFieldEnabled.Enable;
                 // Without Submit permission on the profile, the field is marked Partial. With it,
                 // the status stays None, so the field is enabled but no status is added.
-                if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.Submit)
+                if (module.CoreController.CoreControlDetail.Profile.ProfileCDKey.SubmitIAR != eCDKeyPermission.FULL)
                 {
                     status = eFieldStatus.None;
                 }

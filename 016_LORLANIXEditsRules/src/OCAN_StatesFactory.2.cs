@@ -163,7 +163,7 @@ public partial class OCAN_StatesFactory : IStatesFactory
     /// The getter is stored, not called, so the state chooses which check method to run when the
     /// group is evaluated.
     /// </summary>
-    private void Subscribe(IStates parent, string stateKey, OCANStateMethodGetterDelegate stateMethodGetter, bool externalOccurrence = false)
+    private void Subscribe(IStates parent, string stateKey, OCANStateMethodGetterDelegate stateMethodGetter, bool externalOccurrence = false, bool autoSuspend = false)
     {
         // The external-occurrence flag defaults to false, and no call shown here overrides it, so
         // every state built in this file is created with it off.

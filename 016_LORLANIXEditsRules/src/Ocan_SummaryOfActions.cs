@@ -36,7 +36,7 @@ namespace LORLANIX.EditsRules
             {
                 // Domains are compared as parsed integers, so the stored lookup and the passed
                 // domain must share the same numeric form to match.
-                if (Common.cCommonMethods.ParseInteger(module.Fields["FK607705"].FieldElements[element.OccurrenceNumber].Value) == Common.cCommonMethods.ParseInteger(domain))
+                if (Common.cCommonMethods.ParseInteger(module.Fields["FK607705"].FieldElements[element.OccurrenceNumber][eFieldValueKey.System]) == Common.cCommonMethods.ParseInteger(domain))
                 {
                     domainPresent = true;
                     occurrence = element.OccurrenceNumber;
@@ -46,7 +46,7 @@ namespace LORLANIX.EditsRules
             // An existing domain keeps its priority; only its details are overwritten.
             if (domainPresent)
             {
-                module.Fields["FK607706"].FieldElements[occurrence].Value = module.Fields[fieldKey].FieldElements[1].Value;
+                module.Fields["FK607706"].FieldElements[occurrence][eFieldValueKey.System] = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
                 return;
             }
 
@@ -58,16 +58,16 @@ namespace LORLANIX.EditsRules
             occurrence = fieldGroup.GetOccurrenceCount();
             // A group with one occurrence and an empty domain is the initial blank row and is
             // filled in place; any other state needs a new occurrence.
-            if ((occurrence == 1 && fieldGroup["FK607705"].FieldElements[1].Value.Length != 0) || occurrence > 1)
+            if ((occurrence == 1 && fieldGroup["FK607705"].FieldElements[1][eFieldValueKey.System].Length != 0) || occurrence > 1)
             {
                 occurrence = fieldGroup.CreateOccurrence();
                 // Filling the blank first row leaves a single entry, so no reorder is needed in
                 // that case.
                 reorderSummaryOfActionRequired = true;
             }
-            fieldGroup["FK607705"].FieldElements[occurrence].Value = lookupID;
-            fieldGroup["FK607704"].FieldElements[occurrence].Value  = priorityNumber.ToString();
-            fieldGroup["FK607706"].FieldElements[occurrence].Value = module.Fields[fieldKey].FieldElements[1].Value;
+            fieldGroup["FK607705"].FieldElements[occurrence][eFieldValueKey.System] = lookupID;
+            fieldGroup["FK607704"].FieldElements[occurrence][eFieldValueKey.System]  = priorityNumber.ToString();
+            fieldGroup["FK607706"].FieldElements[occurrence][eFieldValueKey.System] = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
 
             //Reorder if required
             if (reorderSummaryOfActionRequired)
@@ -112,9 +112,9 @@ namespace LORLANIX.EditsRules
                         // Taken after earlier entries in this loop were written, so each new
                         // domain gets a distinct priority.
                         priorityNumber = GetPriorityNumber(module);
-                        fieldGroup["FK607705"].FieldElements[occurrence].Value = GetDomainLookup(domain);
-                        fieldGroup["FK607704"].FieldElements[occurrence].Value = priorityNumber.ToString();
-                        fieldGroup["FK607706"].FieldElements[occurrence].Value = module.Fields[fieldKey].FieldElements[1].Value;
+                        fieldGroup["FK607705"].FieldElements[occurrence][eFieldValueKey.System] = GetDomainLookup(domain);
+                        fieldGroup["FK607704"].FieldElements[occurrence][eFieldValueKey.System] = priorityNumber.ToString();
+                        fieldGroup["FK607706"].FieldElements[occurrence][eFieldValueKey.System] = module.Fields[fieldKey].FieldElements[1][eFieldValueKey.System];
                     }
                 }
             }
@@ -141,7 +141,7 @@ namespace LORLANIX.EditsRules
 
             foreach (IFieldElement element in module.Fields["FK607703"].FieldElements)
             {
-                priorityNumber = cCommonMethods.ParseInteger(module.Fields["FK607704"].FieldElements[element.OccurrenceNumber].Value);
+                priorityNumber = cCommonMethods.ParseInteger(module.Fields["FK607704"].FieldElements[element.OccurrenceNumber][eFieldValueKey.System]);
                 // Blank or unparsable priorities parse to 0 and are ignored, so an empty row does
                 // not take a number.
                 if (priorityNumber != 0)
@@ -421,9 +421,9 @@ namespace LORLANIX.EditsRules
             Dictionary<int, string[]> summaryUnordered = new Dictionary<int, string[]>();
             for (int entry = 1; entry <= occurrences; entry++)
             {
-                domain = cCommonMethods.ParseInteger(module.Fields["FK607705"].FieldElements[entry].Value);
-                priority = module.Fields["FK607704"].FieldElements[entry].Value;
-                details = module.Fields["FK607706"].FieldElements[entry].Value;
+                domain = cCommonMethods.ParseInteger(module.Fields["FK607705"].FieldElements[entry][eFieldValueKey.System]);
+                priority = module.Fields["FK607704"].FieldElements[entry][eFieldValueKey.System];
+                details = module.Fields["FK607706"].FieldElements[entry][eFieldValueKey.System];
                 // Dictionary.Add throws if two entries parse to the same domain, so duplicates,
                 // including two blank domains that both parse to 0, stop the reorder.
                 summaryUnordered.Add(domain, new string[] { priority, details });
@@ -437,9 +437,9 @@ namespace LORLANIX.EditsRules
             for (int entry = 1; entry <= occurrences; entry++)
             {
                 // The domain is written back as its parsed integer text.
-                fieldGroup["FK607705"].FieldElements[entry].Value = summaryOrdered.ElementAt(entry - 1).Key.ToString();
-                fieldGroup["FK607704"].FieldElements[entry].Value = summaryOrdered.ElementAt(entry - 1).Value[0];
-                fieldGroup["FK607706"].FieldElements[entry].Value = summaryOrdered.ElementAt(entry - 1).Value[1];
+                fieldGroup["FK607705"].FieldElements[entry][eFieldValueKey.System] = summaryOrdered.ElementAt(entry - 1).Key.ToString();
+                fieldGroup["FK607704"].FieldElements[entry][eFieldValueKey.System] = summaryOrdered.ElementAt(entry - 1).Value[0];
+                fieldGroup["FK607706"].FieldElements[entry][eFieldValueKey.System] = summaryOrdered.ElementAt(entry - 1).Value[1];
             }
             // Checks are suspended around the rewrite so that the rows, which are briefly mixed
             // mid-write, are not checked one field at a time.

@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             // The methods object is looked up again on every validation. The factory caches it per
             // fiscal year, so later calls for the same year reuse the same instance.
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateResults.Include(stateMethods?.ROI_GSTNumber(Module.Fields[FC.FK2080409].FieldEdit(1)));
+            stateResults.Include(stateMethods?.ROI_GSTNumber(Module.Fields[ROI_Field.FK2080409].FieldEdit(1)));
         }
         #endregion
     }
@@ -53,7 +53,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateResults.Include(stateMethods?.ROI_AmountPaid(Module.Fields[FC.FK2080409].FieldEdit(1)));
+            stateResults.Include(stateMethods?.ROI_AmountPaid(Module.Fields[ROI_Field.FK2080409].FieldEdit(1)));
         }
         #endregion
     }
@@ -77,7 +77,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateResults.Include(stateMethods?.ROI_AmountOwed(Module.Fields[FC.FK2080409].FieldEdit(1)));
+            stateResults.Include(stateMethods?.ROI_AmountOwed(Module.Fields[ROI_Field.FK2080409].FieldEdit(1)));
         }
         #endregion
     }
@@ -101,7 +101,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateResults.Include(stateMethods?.ROI_DueDate(Module.Fields[FC.FK2080409].FieldEdit(1)));
+            stateResults.Include(stateMethods?.ROI_DueDate(Module.Fields[ROI_Field.FK2080409].FieldEdit(1)));
         }
         #endregion
     }
@@ -130,7 +130,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_PaymentDate(stateResults, occurrenceNumber, Module.Fields[FC.FK2081103].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_PaymentDate(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2081103].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -154,7 +154,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_PaymentTime(stateResults, occurrenceNumber, Module.Fields[FC.FK2081103].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_PaymentTime(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2081103].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -178,7 +178,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_PaymentMethod(stateResults, occurrenceNumber, Module.Fields[FC.FK2081103].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_PaymentMethod(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2081103].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -202,7 +202,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_PaymentAmount(stateResults, occurrenceNumber, Module.Fields[FC.FK2081103].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_PaymentAmount(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2081103].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -226,7 +226,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_PaymentCheque(stateResults, occurrenceNumber, Module.Fields[FC.FK2081103].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_PaymentCheque(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2081103].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -250,7 +250,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_PaymentComments(stateResults, occurrenceNumber, Module.Fields[FC.FK2081103].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_PaymentComments(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2081103].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -275,7 +275,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_ItemPrice(stateResults, occurrenceNumber, Module.Fields[FC.FK2080903].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_ItemPrice(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2080903].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -299,7 +299,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateMethods?.ROI_ItemTax(stateResults, occurrenceNumber, Module.Fields[FC.FK2080903].FieldEdits(), Module.Fields[FC.FK2080409].FieldEdit(1));
+            stateMethods?.ROI_ItemTax(stateResults, occurrenceNumber, Module.Fields[ROI_Field.FK2080903].FieldEdits(), Module.Fields[ROI_Field.FK2080409].FieldEdit(1));
         }
         #endregion
     }
@@ -323,7 +323,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             ROI_StateMethodsBase stateMethods = ROI_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            stateResults.Include(stateMethods?.ROI_ExtensionDays(Module.Fields[FC.FK2080809].FieldEdit(1)));
+            stateResults.Include(stateMethods?.ROI_ExtensionDays(Module.Fields[ROI_Field.FK2080809].FieldEdit(1)));
         }
         #endregion
     }

@@ -147,13 +147,13 @@ namespace LORLANIX.EditsRules
             IStates result = null;
             switch (fieldKey)
             {
-                case FC.FK2080302: result = new ROI_RequesterID_States(Module); break;
-                case FC.FK2080404: result = new ROI_RequestReceiveDate_States(Module); break;
-                case FC.FK2080202: result = new ROI_ChartNumber_States(Module); break;
-                case FC.FK2080508: result = new ROI_AuthorizationRequired_States(Module); break;
-                case FC.FK2080509: result = new ROI_AuthorizationReceived_States(Module); break;
-                case FC.FK2080409: result = new ROI_RequestChargeable_States(Module); break;
-                case FC.FK2080809: result = new ROI_ExtensionNoticed_States(Module); break;
+                case ROI_Field.FK2080302: result = new ROI_RequesterID_States(Module); break;
+                case ROI_Field.FK2080404: result = new ROI_RequestReceiveDate_States(Module); break;
+                case ROI_Field.FK2080202: result = new ROI_ChartNumber_States(Module); break;
+                case ROI_Field.FK2080508: result = new ROI_AuthorizationRequired_States(Module); break;
+                case ROI_Field.FK2080509: result = new ROI_AuthorizationReceived_States(Module); break;
+                case ROI_Field.FK2080409: result = new ROI_RequestChargeable_States(Module); break;
+                case ROI_Field.FK2080809: result = new ROI_ExtensionNoticed_States(Module); break;
             }
             return result;
         }

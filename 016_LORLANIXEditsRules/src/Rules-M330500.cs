@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_ArrivalTimeER_M04_62_D : cEdit
     {
-        public MADE_DAD_ArrivalTimeER_M04_62_D(IModule module, bool externalOccurrence)
+        public MADE_DAD_ArrivalTimeER_M04_62_D(IModule module, bool externalOccurrence = false)
             : base(module, "M04 62D", externalOccurrence) { }
         /// <summary>
         /// The occurrence number is ignored here because each field is read at occurrence 1, so the
@@ -36,7 +36,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class MADE_DAD_ArrivalTimeER_M04_62_E : cEdit
     {
-        public MADE_DAD_ArrivalTimeER_M04_62_E(IModule module, bool externalOccurrence)
+        public MADE_DAD_ArrivalTimeER_M04_62_E(IModule module, bool externalOccurrence = false)
             : base(module, "M04 62A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -54,7 +54,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Autopsy_M05_61_A : cEdit
     {
-        public MADE_DAD_Autopsy_M05_61_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_Autopsy_M05_61_A(IModule module, bool externalOccurrence = false)
             : base(module, "M05 61A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -70,7 +70,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Autopsy_M05_61_B : cEdit
     {
-        public MADE_DAD_Autopsy_M05_61_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_Autopsy_M05_61_B(IModule module, bool externalOccurrence = false)
             : base(module, "M05 61B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -102,7 +102,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateDesignatedALC_M08_63_B : cEdit
     {
-        public MADE_DAD_DateDesignatedALC_M08_63_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateDesignatedALC_M08_63_B(IModule module, bool externalOccurrence = false)
             : base(module, "M08 63B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -118,7 +118,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateDesignatedALC_M08_63_C : cEdit
     {
-        public MADE_DAD_DateDesignatedALC_M08_63_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateDesignatedALC_M08_63_C(IModule module, bool externalOccurrence = false)
             : base(module, "M08 63C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -151,7 +151,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateDesignatedALC_M08_63_E : cEdit
     {
-        public MADE_DAD_DateDesignatedALC_M08_63_E(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateDesignatedALC_M08_63_E(IModule module, bool externalOccurrence = false)
             : base(module, "M08 63E", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -200,7 +200,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateReassignedAcute_M08_64_C : cEdit
     {
-        public MADE_DAD_DateReassignedAcute_M08_64_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateReassignedAcute_M08_64_C(IModule module, bool externalOccurrence = false)
             : base(module, "M08 64C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -216,7 +216,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateReassignedAcute_M08_64_D : cEdit
     {
-        public MADE_DAD_DateReassignedAcute_M08_64_D(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateReassignedAcute_M08_64_D(IModule module, bool externalOccurrence = false)
             : base(module, "M08 64D", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -247,7 +247,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Elopements_M15_60_A : cEdit
     {
-        public MADE_DAD_Elopements_M15_60_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_Elopements_M15_60_A(IModule module, bool externalOccurrence = false)
             : base(module, "M15 60A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -262,7 +262,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Elopements_M15_60_B : cEdit
     {
-        public MADE_DAD_Elopements_M15_60_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_Elopements_M15_60_B(IModule module, bool externalOccurrence = false)
             : base(module, "M15 60B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -280,7 +280,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Elopements_M15_60_C : cEdit
     {
-        public MADE_DAD_Elopements_M15_60_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_Elopements_M15_60_C(IModule module, bool externalOccurrence = false)
             : base(module, "M15 60C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -296,7 +296,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_LeaveCertificates_M15_61_A : cEdit
     {
-        public MADE_DAD_LeaveCertificates_M15_61_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_LeaveCertificates_M15_61_A(IModule module, bool externalOccurrence = false)
             : base(module, "M15 61A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -311,7 +311,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_LeaveCertificates_M15_61_B : cEdit
     {
-        public MADE_DAD_LeaveCertificates_M15_61_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_LeaveCertificates_M15_61_B(IModule module, bool externalOccurrence = false)
             : base(module, "M15 61B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -327,7 +327,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_LeaveCertificates_M15_61_C : cEdit
     {
-        public MADE_DAD_LeaveCertificates_M15_61_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_LeaveCertificates_M15_61_C(IModule module, bool externalOccurrence = false)
             : base(module, "M15 61C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -418,7 +418,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateFirstPrenatalVisit_M18_61_A : cEdit
     {
-        public MADE_DAD_DateFirstPrenatalVisit_M18_61_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateFirstPrenatalVisit_M18_61_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 61A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -433,7 +433,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateFirstPrenatalVisit_M18_61_B : cEdit
     {
-        public MADE_DAD_DateFirstPrenatalVisit_M18_61_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateFirstPrenatalVisit_M18_61_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 61B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -450,7 +450,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateFirstPrenatalVisit_M18_61_C : cEdit
     {
-        public MADE_DAD_DateFirstPrenatalVisit_M18_61_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateFirstPrenatalVisit_M18_61_C(IModule module, bool externalOccurrence = false)
             : base(module, "M18 61C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -466,7 +466,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_DateFirstPrenatalVisit_M18_61_D : cEdit
     {
-        public MADE_DAD_DateFirstPrenatalVisit_M18_61_D(IModule module, bool externalOccurrence)
+        public MADE_DAD_DateFirstPrenatalVisit_M18_61_D(IModule module, bool externalOccurrence = false)
             : base(module, "M18 61D", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -482,7 +482,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_NumberPrenatalVisits_M18_62_A : cEdit
     {
-        public MADE_DAD_NumberPrenatalVisits_M18_62_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_NumberPrenatalVisits_M18_62_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 62A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -497,7 +497,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_NumberPrenatalVisits_M18_62_B : cEdit
     {
-        public MADE_DAD_NumberPrenatalVisits_M18_62_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_NumberPrenatalVisits_M18_62_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 62B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -513,7 +513,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Gravida_M18_63_A : cEdit
     {
-        public MADE_DAD_Gravida_M18_63_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_Gravida_M18_63_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 63A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -528,7 +528,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Gravida_M18_63_B : cEdit
     {
-        public MADE_DAD_Gravida_M18_63_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_Gravida_M18_63_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 63B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -544,7 +544,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Para_M18_64_A : cEdit
     {
-        public MADE_DAD_Para_M18_64_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_Para_M18_64_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 64A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -559,7 +559,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Para_M18_64_B : cEdit
     {
-        public MADE_DAD_Para_M18_64_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_Para_M18_64_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 64B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -575,7 +575,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_Para_M18_64_C : cEdit
     {
-        public MADE_DAD_Para_M18_64_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_Para_M18_64_C(IModule module, bool externalOccurrence = false)
             : base(module, "M18 64C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -592,7 +592,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_NewbornWeight_M18_65_A : cEdit
     {
-        public MADE_DAD_NewbornWeight_M18_65_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_NewbornWeight_M18_65_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 65A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -607,7 +607,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_NewbornWeight_M18_65_B : cEdit
     {
-        public MADE_DAD_NewbornWeight_M18_65_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_NewbornWeight_M18_65_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 65B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -623,7 +623,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_SmokingQuitDate_M18_68_A : cEdit
     {
-        public MADE_DAD_SmokingQuitDate_M18_68_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_SmokingQuitDate_M18_68_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 68A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -638,7 +638,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_SmokingQuitDate_M18_68_B : cEdit
     {
-        public MADE_DAD_SmokingQuitDate_M18_68_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_SmokingQuitDate_M18_68_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 68B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -658,7 +658,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_SmokingQuitDate_M18_68_C : cEdit
     {
-        public MADE_DAD_SmokingQuitDate_M18_68_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_SmokingQuitDate_M18_68_C(IModule module, bool externalOccurrence = false)
             : base(module, "M18 68C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -674,7 +674,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_AlcoholDuringPregnancy_M18_69_A : cEdit
     {
-        public MADE_DAD_AlcoholDuringPregnancy_M18_69_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_AlcoholDuringPregnancy_M18_69_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 69A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -689,7 +689,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_AlcoholDuringPregnancy_M18_69_B : cEdit
     {
-        public MADE_DAD_AlcoholDuringPregnancy_M18_69_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_AlcoholDuringPregnancy_M18_69_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 69B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -708,7 +708,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_AlcoholDuringPregnancy_M18_69_C : cEdit
     {
-        public MADE_DAD_AlcoholDuringPregnancy_M18_69_C(IModule module, bool externalOccurrence)
+        public MADE_DAD_AlcoholDuringPregnancy_M18_69_C(IModule module, bool externalOccurrence = false)
             : base(module, "M18 69C", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -724,7 +724,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_PreConceptionalFolicAcid_M18_72_A : cEdit
     {
-        public MADE_DAD_PreConceptionalFolicAcid_M18_72_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_PreConceptionalFolicAcid_M18_72_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 72A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -739,7 +739,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_PreConceptionalFolicAcid_M18_72_B : cEdit
     {
-        public MADE_DAD_PreConceptionalFolicAcid_M18_72_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_PreConceptionalFolicAcid_M18_72_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 72B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -755,7 +755,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_PostConceptionalFolicAcid_M18_73_A : cEdit
     {
-        public MADE_DAD_PostConceptionalFolicAcid_M18_73_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_PostConceptionalFolicAcid_M18_73_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 73A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -770,7 +770,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_PostConceptionalFolicAcid_M18_73_B : cEdit
     {
-        public MADE_DAD_PostConceptionalFolicAcid_M18_73_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_PostConceptionalFolicAcid_M18_73_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 73B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -786,7 +786,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_StartFirstStageDate_M18_74_A : cEdit
     {
-        public MADE_DAD_StartFirstStageDate_M18_74_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_StartFirstStageDate_M18_74_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 74A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -801,7 +801,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_StartFirstStageDate_M18_74_B : cEdit
     {
-        public MADE_DAD_StartFirstStageDate_M18_74_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_StartFirstStageDate_M18_74_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 74B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -817,7 +817,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_StartFirstStageTime_M18_75_A : cEdit
     {
-        public MADE_DAD_StartFirstStageTime_M18_75_A(IModule module, bool externalOccurrence)
+        public MADE_DAD_StartFirstStageTime_M18_75_A(IModule module, bool externalOccurrence = false)
             : base(module, "M18 75A", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
@@ -832,7 +832,7 @@ namespace LORLANIX.EditsRules
 
     public class MADE_DAD_StartFirstStageTime_M18_75_B : cEdit
     {
-        public MADE_DAD_StartFirstStageTime_M18_75_B(IModule module, bool externalOccurrence)
+        public MADE_DAD_StartFirstStageTime_M18_75_B(IModule module, bool externalOccurrence = false)
             : base(module, "M18 75B", externalOccurrence) { }
         public override void Validate(int occurrenceNumber, IMessages messages)
         {

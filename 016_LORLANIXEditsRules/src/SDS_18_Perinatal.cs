@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
     {
       // The factory is picked by the record's fiscal year, and the fiscal-year setting is passed
       // in again as a value so the rule logic can read it too.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTermDeliveries_18_01_10_D(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear], 
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTermDeliveries_18_01_10_D(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(), 
         Module.Fields["FK21902"].FieldEdit(1));
 
     }
@@ -32,7 +32,7 @@ namespace LORLANIX.EditsRules
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
       // Only occurrence 1 of FK21903 is checked, against the same limit as rule 18 01 10D.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousPreTermDeliveries_18_02_10_D(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousPreTermDeliveries_18_02_10_D(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21903"].FieldEdit(1));
     }
   }
@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
       // Only occurrence 1 of FK21904 is checked.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousSpontaneousAbortions_18_03_10_D(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousSpontaneousAbortions_18_03_10_D(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21904"].FieldEdit(1));
     }
   }
@@ -62,7 +62,7 @@ namespace LORLANIX.EditsRules
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
       // Only occurrence 1 of FK21905 is checked.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTherapeuticAbortions_18_04_10_D(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTherapeuticAbortions_18_04_10_D(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21905"].FieldEdit(1));
     }
   }
@@ -80,7 +80,7 @@ namespace LORLANIX.EditsRules
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
       // Only occurrence 1 of FK21906 is checked.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousLiveBirths_18_05_10_E(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousLiveBirths_18_05_10_E(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21906"].FieldEdit(1));
     }
   }
@@ -95,7 +95,7 @@ namespace LORLANIX.EditsRules
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
       // For example, 21 and 46 fail; 22 and 45 pass.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.GestationalAge_18_06_05_F(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.GestationalAge_18_06_05_F(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21907"].FieldEdit(1));
     }
   }
@@ -110,7 +110,7 @@ namespace LORLANIX.EditsRules
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
       // Only occurrence 1 of FK21909 is checked; for example, 2400 fails.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DeliveryTime_18_07_10_F(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DeliveryTime_18_07_10_F(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21909"].FieldEdit(1));
     }
   }
@@ -126,7 +126,7 @@ namespace LORLANIX.EditsRules
     {
       // Only FK21910 is passed, so any delivery date the rule needs must come from elsewhere in
       // the rule logic.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DateOfMenses_18_08_10_F(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DateOfMenses_18_08_10_F(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21910"].FieldEdit(1));
     }
   }
@@ -141,7 +141,7 @@ namespace LORLANIX.EditsRules
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
       // Only occurrence 1 of FK21911 is checked.
-      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Breastfeeding_18_09_10_E(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear],
+      DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Breastfeeding_18_09_10_E(messages, Module.ModuleElement.RecordElement.FiscalYear.ToString(),
         Module.Fields["FK21911"].FieldEdit(1));
     }
   }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             // Patient age from record settings sits between the two fields. The ! suppresses only
             // the compiler warning.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_Ancillary_03_21_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAge_Years]!, Module.Fields["FK20221"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_Ancillary_03_21_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]!, Module.Fields["FK20221"].FieldEdit(1));
         }
     }
 }

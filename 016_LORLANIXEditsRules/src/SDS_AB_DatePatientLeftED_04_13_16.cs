@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             // Patient age is passed before the two fields, and the later field key comes first.
             // Keep this order matched to the method's signature.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_DatePatientLeftED_04_13_16(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAge_Years]!, Module.Fields["FK20309"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_DatePatientLeftED_04_13_16(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]!, Module.Fields["FK20309"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
         }
     }
 }

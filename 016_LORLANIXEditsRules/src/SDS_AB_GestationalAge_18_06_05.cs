@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // DAD_YEAR is passed unparsed along with the first FK21907 occurrence. A null rule set
             // for the fiscal year skips the check.
-            edit?.AB_GestationalAge_18_06_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21907"].FieldEdit(1));
+            edit?.AB_GestationalAge_18_06_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21907"].FieldEdit(1));
         }
     }
 }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             // ContinuingCareLOS is stored as a setting string and is parsed to an integer before
             // the call. The other arguments are record sex and two first-occurrence fields.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_MainPatientService_07_01_52_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.ContinuingCareLOS]), Module.Fields["FK20903"].FieldEdit(1), Module.Fields["FK20109"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_MainPatientService_07_01_52_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.ContinuingCareLOS]), Module.Fields["FK20903"].FieldEdit(1), Module.Fields["FK20109"].FieldEdit(1));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
             // This takes the same inputs as the B rule, including the integer-parsed
             // ContinuingCareLOS, and calls the C method. Nothing runs when the factory returns
             // null.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_MainPatientService_07_01_52_C(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.ContinuingCareLOS]), Module.Fields["FK20903"].FieldEdit(1), Module.Fields["FK20109"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_MainPatientService_07_01_52_C(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.ContinuingCareLOS]), Module.Fields["FK20903"].FieldEdit(1), Module.Fields["FK20109"].FieldEdit(1));
         }
     }
 }

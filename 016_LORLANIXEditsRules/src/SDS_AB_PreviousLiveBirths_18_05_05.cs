@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // DAD_YEAR is passed unparsed along with the first FK21906 occurrence. The check is
             // skipped when no rule set exists for the fiscal year.
-            edit?.AB_PreviousLiveBirths_18_05_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21906"].FieldEdit(1));
+            edit?.AB_PreviousLiveBirths_18_05_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21906"].FieldEdit(1));
         }
     }
 }

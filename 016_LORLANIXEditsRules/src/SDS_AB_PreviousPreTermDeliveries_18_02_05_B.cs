@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Calls the B rule method on the same inputs as the A rule. The check is skipped when
             // the fiscal year has no rule set.
-            edit?.AB_PreviousPreTermDeliveries_18_02_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21903"].FieldEdit(1));
+            edit?.AB_PreviousPreTermDeliveries_18_02_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21903"].FieldEdit(1));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // DAD_YEAR is passed unparsed along with the first FK21904 occurrence. The check is
             // skipped when no rule set exists for the fiscal year.
-            edit?.AB_PreviousSpontaneousAbortions_18_03_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21904"].FieldEdit(1));
+            edit?.AB_PreviousSpontaneousAbortions_18_03_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21904"].FieldEdit(1));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // DAD_YEAR is passed as the raw record setting, not parsed. Only the first FK21902
             // occurrence is checked. A null rule set skips the check.
-            edit?.AB_PreviousTermDeliveries_18_01_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21902"].FieldEdit(1));
+            edit?.AB_PreviousTermDeliveries_18_01_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21902"].FieldEdit(1));
         }
     }
 }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Same inputs as 18 01 05 AB but a separate rule method. A null rule set for the
             // fiscal year skips the check.
-            edit?.AB_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21902"].FieldEdit(1));
+            edit?.AB_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21902"].FieldEdit(1));
         }
     }
 }

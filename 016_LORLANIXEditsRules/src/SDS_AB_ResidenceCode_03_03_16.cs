@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             // Patient age is the last argument here, unlike the NB and NU residence rules, which
             // take only two fields.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_ResidenceCode_03_03_16(messages, Module.Fields["FK20014"].FieldEdit(1), Module.Fields["FK20105"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.PatientAge_Years]!);
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.AB_ResidenceCode_03_03_16(messages, Module.Fields["FK20014"].FieldEdit(1), Module.Fields["FK20105"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]!);
         }
     }
 }

@@ -33,13 +33,13 @@ public class SDS_BC_Anaesthetist_11_11_16_NEW : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_Anaesthetist_11_11_16_NEW(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK21318].FieldEdits(), //II
-            Module.Fields[FieldName.FK21304].FieldEdits(), //AD
-            Module.Fields[FieldName.FK21319].FieldEdits(), //IN
-            Module.Fields[FieldName.FK21311].FieldEdits(), //IR
-            Module.Fields[FieldName.FK21320].FieldEdits(), //PN
-            Module.Fields[FieldName.FK21309].FieldEdits()); //IG
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.IntervAnaesthetist].FieldEdits(), //II
+            Module.Fields[FieldKeysSDS.IntervEpisodeStartDate].FieldEdits(), //AD
+            Module.Fields[FieldKeysSDS.IntervAnaestheticTechnique].FieldEdits(), //IN
+            Module.Fields[FieldKeysSDS.IntervAttributeStatus].FieldEdits(), //IR
+            Module.Fields[FieldKeysSDS.IntervOOHIndicator].FieldEdits(), //PN
+            Module.Fields[FieldKeysSDS.InterventionCode].FieldEdits()); //IG
     }
 
     #endregion Public methods

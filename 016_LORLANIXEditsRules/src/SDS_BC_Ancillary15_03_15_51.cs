@@ -25,8 +25,8 @@ public class SDS_BC_Ancillary15_03_15_51 : cEdit
         // year yields no edit set, the ?. skips the call and adds nothing to messages.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_Ancillary15_03_15_51(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK20215].FieldEdit(1)); //PT
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.AncillaryField15].FieldEdit(1)); //PT
     }
 
     #endregion Public methods

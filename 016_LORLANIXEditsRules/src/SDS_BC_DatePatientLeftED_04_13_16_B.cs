@@ -25,9 +25,9 @@ public class SDS_BC_DatePatientLeftED_04_13_16_B : cEdit
         // null for the fiscal year, the check is skipped with no message.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_DatePatientLeftED_04_13_16_B(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
-            Module.Fields[FieldName.FK20306].FieldEdit(1),
-            Module.Fields[FieldName.FK20309].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.DatePatientLeftED].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -26,12 +26,12 @@ public class SDS_BC_HealthCareNumber_03_01_09_B_2015 : cEdit
         // validated. The check is skipped when there is no edit set for the year.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_HealthCareNumber_03_01_09_B_2015(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.BirthParticipation],
-            Module.Fields[FieldName.FK20102].FieldEdit(1),
-            Module.Fields[FieldName.FK20103].FieldEdit(1),
-            Module.Fields[FieldName.FK20107].FieldEdit(1),
-            Module.Fields[FieldName.FK20306].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.HCNVersion].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -33,8 +33,8 @@ public class SDS_BC_MainPatientService_07_01_08 : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_MainPatientService_07_01_08(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK20903].FieldEdits()); //GS 
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.PatientService].FieldEdits()); //GS 
     }
 
     #endregion Public methods

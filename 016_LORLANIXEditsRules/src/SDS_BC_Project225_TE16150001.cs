@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The argument order is identical to the SK edit; Module is passed first so the
             // data-access check can read more of the record.
             DAD?.BC_Project225_TE16150001(Module, messages, occurrenceNumber,

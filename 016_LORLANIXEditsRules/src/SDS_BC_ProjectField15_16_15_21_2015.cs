@@ -32,11 +32,11 @@ public class SDS_BC_ProjectField15_16_15_21_2015 : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_ProjectField15_16_15_21_2015(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
             Module.ModuleElement.RecordElement[eRecordSettingKey.DatabaseType],
-            Module.Fields[FieldName.FK21718].FieldEdits(), //R1
-            Module.Fields[FieldName.FK21719].FieldEdits(), //R2
-            Module.Fields[FieldName.FK21703].FieldEdits()); //PC
+            Module.Fields[FieldKeysSDS.ProjectDataField15].FieldEdits(), //R1
+            Module.Fields[FieldKeysSDS.ProjectDataField16].FieldEdits(), //R2
+            Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits()); //PC
     }
 
     #endregion Public methods

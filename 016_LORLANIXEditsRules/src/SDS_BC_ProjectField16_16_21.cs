@@ -26,14 +26,14 @@ public class SDS_BC_ProjectField16_16_21 : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_ProjectField16_16_21(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
             Module.ModuleElement.RecordElement[eRecordSettingKey.DatabaseType],
-            Module.Fields[FieldName.FK21703].FieldEdits(), //PC
-            Module.Fields[FieldName.FK21719].FieldEdits(), //R2
-            Module.Fields[FieldName.FK21720].FieldEdits(), //R3
-            Module.Fields[FieldName.FK21723].FieldEdits(), //R6
-            Module.Fields[FieldName.FK21724].FieldEdits(), //R7
-            Module.Fields[FieldName.FK21725].FieldEdits()); //R8
+            Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits(), //PC
+            Module.Fields[FieldKeysSDS.ProjectDataField16].FieldEdits(), //R2
+            Module.Fields[FieldKeysSDS.ProjectDataField17].FieldEdits(), //R3
+            Module.Fields[FieldKeysSDS.ProjectDataField18].FieldEdits(), //R6
+            Module.Fields[FieldKeysSDS.ProjectDataField19].FieldEdits(), //R7
+            Module.Fields[FieldKeysSDS.ProjectDataField20].FieldEdits()); //R8
     }
 
     #endregion Public methods

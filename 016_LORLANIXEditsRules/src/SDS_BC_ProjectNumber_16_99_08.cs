@@ -32,9 +32,9 @@ public class SDS_BC_ProjectNumber_16_99_08 : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.BC_ProjectNumber_16_99_08(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
             Module.ModuleElement.RecordElement[eRecordSettingKey.DatabaseType],
-            Module.Fields[FieldName.FK21703].FieldEdits()); //PC
+            Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits()); //PC
     }
 
     #endregion Public methods

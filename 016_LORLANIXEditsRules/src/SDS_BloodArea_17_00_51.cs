@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no checks exist for the fiscal year, the edit is skipped.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // ReportCategoryCode comes from the record settings, not from a field; StateCode
             // FK20014 and FK20305 come last.
             DAD?.BloodArea_17_00_51(messages,

@@ -23,25 +23,25 @@ public class SDS_C1Inhibitor : cState
 		// The arguments are positional, and FK21836 sits after FK21848 as in the sibling rules.
 		// FieldEdit(1) reads only the first occurrence of each field.
 		stateResults.Include(stateMethods?.SDS_C1Inhibitor (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK20014" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK20305" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21802" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21803" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21807" ].FieldEdit ( 1 ) ,
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields [ "FK20014" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK20305" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21802" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21803" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21807" ].FieldEdit ( 1 ) ,
 
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21811" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21815" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21819" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21824" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21828" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21832" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21840" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21844" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21848" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21836" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21852" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21856" ].FieldEdit ( 1 )
+			Module.Fields [ "FK21811" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21815" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21819" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21824" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21828" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21832" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21840" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21844" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21848" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21836" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21852" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21856" ].FieldEdit ( 1 )
 			)
 		);
 	}

@@ -19,7 +19,7 @@ public class SDS_CJRR_GridHeader : cState
 		// The fiscal year selects the rule set, and a null rule set passes null to Include.
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_CJRR_GridHeader (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.GridHeader ]
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.GridHeader ]
 			)
 		);
 	}

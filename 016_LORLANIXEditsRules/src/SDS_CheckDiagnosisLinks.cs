@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                this.Module.OnNeedUserResponse(eNeedUserResponseType.LinkDiagnosis, occurrenceNumber);
+                this.Module.OnNeedUserResponse(eNeedUserResponseType.CheckDiagnosisLinks, occurrenceNumber);
             }
         }
     }

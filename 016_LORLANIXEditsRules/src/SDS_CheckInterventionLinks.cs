@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
         {
             if (occurrenceNumber > 0)
             {
-                this.Module.OnNeedUserResponse(eNeedUserResponseType.LinkIntervention, occurrenceNumber);
+                this.Module.OnNeedUserResponse(eNeedUserResponseType.ChecInterventionLinks, occurrenceNumber);
             }
         }
     }

@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
         {
             // Without a verify level, the call runs as Accept, which takes the occurrence,
             // record-state and saved-status path rather than the import path.
-            Execute(occurrenceNumber, ClassInterfaces.eVerifyLevel.Accept);
+            Execute(occurrenceNumber, ClassInterfaces.eVerifyLevel.Load);
         }
 
         /// <summary>
@@ -47,10 +47,10 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber, ClassInterfaces.eVerifyLevel verifyLevel)
         {
             // #defaultDateTimeAdmit(H20302v,H20303v)
-            if (verifyLevel == ClassInterfaces.eVerifyLevel.DemographicImport
+            if (verifyLevel == ClassInterfaces.eVerifyLevel.Full
                 || (occurrenceNumber > 0 &&
-                (Module.ModuleElement.RecordElement.RecordState == ClassInterfaces.eRecordState.InternalAdding
-                || Module.GetUserSaved() == ClassInterfaces.eUserSavedStatus.Saved)))
+                (Module.ModuleElement.RecordElement.RecordState == ClassInterfaces.eRecordState.New
+                || Module.GetUserSaved() == ClassInterfaces.eUserSavedStatus.User)))
             {
                 // Passes the FK20302 date and the FK20303 time of this occurrence. Under import
                 // the occurrence can be 0 or less, so the field elements must accept that index.

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
 
             // No occurrence number is passed, so the rule set reports without one. The seven
             // single fields are passed in key order.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_53(messages, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits(), 
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_53(messages, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits(), 
                 Module.Fields["FK21202"].FieldEdit(1), Module.Fields["FK21203"].FieldEdit(1), Module.Fields["FK21204"].FieldEdit(1),
                 Module.Fields["FK21205"].FieldEdit(1), Module.Fields["FK21206"].FieldEdit(1), Module.Fields["FK21207"].FieldEdit(1),
                 Module.Fields["FK21208"].FieldEdit(1));

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         {
             // If no rule set exists for the fiscal year, the null-conditional call skips the check
             // and reports nothing.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_67(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_67(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
     }
 }

@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         {
             // FieldEdits() passes every occurrence. If the fiscal year has no rule set, nothing is
             // reported.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_68(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_68(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits());
         }
     }
 }

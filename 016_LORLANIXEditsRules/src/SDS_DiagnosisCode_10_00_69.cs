@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         {
             // A missing rule set for the fiscal year makes this a silent no-op rather than an
             // error.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_69(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_69(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits());
         }
     }
 }

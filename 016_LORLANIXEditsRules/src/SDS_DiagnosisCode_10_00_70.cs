@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The call is skipped when the factory returns null for the record's fiscal year.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_70(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_70(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits());
         }
     }
 }

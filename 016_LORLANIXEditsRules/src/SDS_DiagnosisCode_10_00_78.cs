@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         {
             // The argument order is code list then type list. Swapping them changes the rule's
             // meaning.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_78(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_78(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
     }
 }

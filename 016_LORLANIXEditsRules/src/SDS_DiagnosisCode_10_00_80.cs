@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         {
             // This passes the code list and the type list. Nothing runs when the fiscal year has
             // no rule set.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_80(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_00_80(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
     }
 }

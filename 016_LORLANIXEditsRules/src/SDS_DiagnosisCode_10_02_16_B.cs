@@ -23,8 +23,8 @@ namespace LORLANIX.EditsRules
             }
             // These are the same inputs as 16a. The year-specific method holds the difference
             // between the two edits.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_16_B(messages, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits(), 
-                Module.Fields[FieldConstants.PROTHESIS_IND].FieldEdit(1), Module.Fields[FieldConstants.PROSTH_JOINT_IND].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_16_B(messages, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits(), 
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1), Module.Fields[FieldKeysSDS.GestationalAge].FieldEdit(1));
         }
     }
 }

@@ -23,8 +23,8 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_52_B(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), 
-                Module.Fields[FieldConstants.PRED_PAL_IND].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_52_B(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), 
+                Module.Fields[FieldKeysSDS.Gender].FieldEdit(1));
         }
     }
 }

@@ -1,4 +1,5 @@
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 
 
 namespace LORLANIX.EditsRules
@@ -19,7 +20,7 @@ namespace LORLANIX.EditsRules
             // This variant uses the DAD record count. The setting string is converted with
             // cCommonMethods.ParseInteger before the call.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_53(messages, occurrenceNumber, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_RECORD_COUNT]),
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1));
         }
     }
 }

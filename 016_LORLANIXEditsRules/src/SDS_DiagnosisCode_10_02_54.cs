@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
             // The indicator is passed as a single first occurrence, while the codes are passed as
             // a list.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_54(messages, occurrenceNumber,
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.PRED_DI_IND].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit(1));
         }
     }
 }

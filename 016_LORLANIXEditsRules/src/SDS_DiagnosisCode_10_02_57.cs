@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         {
             // The first code is passed before the list, which is the reverse of the order used in
             // 10 02 59.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_57(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1), Module.Fields[FieldConstants.DIAG_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_57(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1), Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits());
         }
     }
 }

@@ -18,8 +18,8 @@ namespace LORLANIX.EditsRules
         {
             // This passes the full code and type lists plus the first code separately, so the main
             // code can be compared with the rest.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_59(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits(), 
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_59(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits(), 
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1));
         }
     }
 

@@ -18,8 +18,8 @@ namespace LORLANIX.EditsRules
         {
             // The first code is passed separately so it can be treated apart from the other
             // occurrences.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_61_A(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1),
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_61_A(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
     }
 }

@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
             // All four inputs are full occurrence lists, passed in the order code, type, first
             // procedure, second procedure.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_61_B(messages, occurrenceNumber,
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(),Module.Fields[FieldConstants.DIAG_TD].FieldEdits(),Module.Fields[FieldConstants.INTER_PROC_FIRST].FieldEdits(), Module.Fields[FieldConstants.INTER_PROC_SECOND].FieldEdits());
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(),Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits(),Module.Fields[FieldKeysSDS.TransferWorksheetService].FieldEdits(), Module.Fields[FieldKeysSDS.TransferWorksheetType].FieldEdits());
         }
     }
 

@@ -24,8 +24,8 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             }
             // The prosthesis indicator is passed as a single first occurrence.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_62(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits(),
-                Module.Fields[FieldConstants.PROTHESIS_IND].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_62(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits(),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
     }
 }

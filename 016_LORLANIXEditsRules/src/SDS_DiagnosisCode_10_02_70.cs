@@ -22,8 +22,8 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_70(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), 
-                Module.Fields[FieldConstants.PROTHESIS_IND].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_70(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), 
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
     }
 }

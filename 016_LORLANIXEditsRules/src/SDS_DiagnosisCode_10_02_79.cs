@@ -19,7 +19,7 @@ namespace LORLANIX.EditsRules
         {
             // The call passes the code list then the type list, with the occurrence number
             // unchanged.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_79(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_79(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
     }
 }

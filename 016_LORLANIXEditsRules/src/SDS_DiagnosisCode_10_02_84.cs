@@ -23,8 +23,8 @@ namespace LORLANIX.EditsRules
             }
             // The code and type lists are passed in that order. A missing fiscal-year rule set
             // skips the check.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_84(messages, occurrenceNumber, Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), 
-                Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisCode_10_02_84(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), 
+                Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
     }
 }

@@ -18,8 +18,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The argument order is prefix, code, then type. The rule set depends on this order.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_05_B(messages, occurrenceNumber, Module.Fields[FieldConstants.PREFIX_DI].FieldEdits(),
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits(), Module.Fields[FieldConstants.DIAG_TD].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_05_B(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisPrefix].FieldEdits(),
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
             
     }

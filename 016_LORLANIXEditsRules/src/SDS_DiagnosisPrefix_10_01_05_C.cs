@@ -19,8 +19,8 @@ namespace LORLANIX.EditsRules
         {
             // The prefix list comes before the code list. Nothing runs if the fiscal year has no
             // rule set.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_05_C(messages, occurrenceNumber, Module.Fields[FieldConstants.PREFIX_DI].FieldEdits(),
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_05_C(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisPrefix].FieldEdits(),
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits());
         }
     }
 }

@@ -18,8 +18,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // It uses the same inputs as variant c. The year-specific method decides what differs.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_05_D(messages, occurrenceNumber, Module.Fields[FieldConstants.PREFIX_DI].FieldEdits(),
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_05_D(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisPrefix].FieldEdits(),
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits());
         }
     }
 }

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             }
 
             // The death indicator is read from record settings rather than from a module field.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_08(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.PATIENT_DEATH_INDICATOR], Module.Fields[FieldConstants.PREFIX_DI].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_08(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.PATIENT_DEATH_INDICATOR], Module.Fields[FieldKeysSDS.DiagnosisPrefix].FieldEdits());
         }
     }
 }

@@ -16,8 +16,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // The prefix list is passed first and the code list second.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_51(messages, occurrenceNumber, Module.Fields[FieldConstants.PREFIX_DI].FieldEdits(),
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_51(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisPrefix].FieldEdits(),
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits());
         }
     }
 }

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             }
             // FieldEdit(1) passes only the first FK20405 occurrence, not the list.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_52(messages, occurrenceNumber, Module.Fields[FieldConstants.PREFIX_DI].FieldEdits(),
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.DiagnosisPrefix_10_01_52(messages, occurrenceNumber, Module.Fields[FieldKeysSDS.DiagnosisPrefix].FieldEdits(),
                 Module.Fields["FK20405"].FieldEdit(1));
         }
     }

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Ancillary26_Edits(IModule module)
         {
-            _ = Include(new SDS_AncillaryField26_03_11_05(module));
+            _ = Include(new SDS_AncillaryField26_03_11_05(module, false));
         }
     }
 
@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Ancillary27_Edits(IModule module)
         {
-            _ = Include(new SDS_AncillaryField27_03_11_05(module));
+            _ = Include(new SDS_AncillaryField27_03_11_05(module, false));
         }
     }
 
@@ -38,34 +38,34 @@ namespace LORLANIX.EditsRules
             _ = Include(new SDS_DiagnosisPrefix_10_01_54(module, true));
             _ = Include(new SDS_DiagnosisPrefix_10_01_55(module, true));
 
-            _ = Include(new SDS_InterventionLocation_11_10_16(module));
-            _ = Include(new SDS_OutOfHospitalIndicator_11_13_52(module));
-            _ = Include(new SDS_OutOfHospitalIndicator_11_13_51(module));
-            _ = Include(new SDS_OutOfHospitalIndicator_11_13_05_A(module));
-            _ = Include(new SDS_OutOfHospitalIndicator_11_13_05_B(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_16(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_C(module));
-            _ = Include(new SDS_EpisodeStartTime_11_17_16(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_16(module));
-            _ = Include(new SDS_EpisodeEndTime_11_19_16(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_D(module));
-            _ = Include(new SDS_ON_Anaesthetist_11_11_16(module));
-            _ = Include(new SDS_MB_InterventionProviderNumber_11_06_54(module));
-            _ = Include(new SDS_MB_Anaesthetist_11_11_16(module));
-            _ = Include(new SDS_ON_InterventionJointIdentifier_11_22_50(module));
-            _ = Include(new SDS_MB_InterventionJointIdentifier_11_22_50(module));
-            _ = Include(new SDS_NS_InterventionJointIdentifier_11_22_50(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_16(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_05_A(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_05_B(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_05_C(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_B(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_C(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_D(module));
-            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_E(module));
-            _ = Include(new SDS_RevisionReason_11_23_05_A(module));
-            _ = Include(new SDS_RevisionReason_11_23_16(module));
-            _ = Include(new SDS_RevisionReason_11_23_05_B(module));
+            _ = Include(new SDS_InterventionLocation_11_10_16(module, false));
+            _ = Include(new SDS_OutOfHospitalIndicator_11_13_52(module, false));
+            _ = Include(new SDS_OutOfHospitalIndicator_11_13_51(module, false));
+            _ = Include(new SDS_OutOfHospitalIndicator_11_13_05_A(module, false));
+            _ = Include(new SDS_OutOfHospitalIndicator_11_13_05_B(module, false));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_16(module, false));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_C(module, false));
+            _ = Include(new SDS_EpisodeStartTime_11_17_16(module, false));
+            _ = Include(new SDS_EpisodeEndDate_11_18_16(module, false));
+            _ = Include(new SDS_EpisodeEndTime_11_19_16(module, false));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_D(module, false));
+            _ = Include(new SDS_ON_Anaesthetist_11_11_16(module, false));
+            _ = Include(new SDS_MB_InterventionProviderNumber_11_06_54(module, false));
+            _ = Include(new SDS_MB_Anaesthetist_11_11_16(module, false));
+            _ = Include(new SDS_ON_InterventionJointIdentifier_11_22_50(module, false));
+            _ = Include(new SDS_MB_InterventionJointIdentifier_11_22_50(module, false));
+            _ = Include(new SDS_NS_InterventionJointIdentifier_11_22_50(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_16(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_05_A(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_05_B(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_05_C(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_B(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_C(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_D(module, false));
+            _ = Include(new SDS_InterventionJointIdentifier_11_22_16_E(module, false));
+            _ = Include(new SDS_RevisionReason_11_23_05_A(module, false));
+            _ = Include(new SDS_RevisionReason_11_23_16(module, false));
+            _ = Include(new SDS_RevisionReason_11_23_05_B(module, false));
             _ = Include(new SDS_JointIdentifier_20_01_05_B(module, true));
             _ = Include(new SDS_JointIdentifier_20_01_05_C(module, true));
             _ = Include(new SDS_JointIdentifier_20_01_05_D(module, true));
@@ -93,8 +93,8 @@ namespace LORLANIX.EditsRules
             _ = Include(new SDS_Component_20_07_05_L(module, true));
             // SDS_EpisodeStartDate_11_01_05 is also included by the episode start time group.
             // Changing either field re-runs it.
-            _ = Include(new SDS_EpisodeStartDate_11_01_05(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_52(module));
+            _ = Include(new SDS_EpisodeStartDate_11_01_05(module, false));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_52(module, false));
         }
     }
 
@@ -107,15 +107,15 @@ namespace LORLANIX.EditsRules
     {
         public SDS_OOHInstitution_Edits(IModule module)
         {
-            _ = Include(new SDS_AnaestheticTechnique_11_12_52(module));
-            _ = Include(new SDS_AnaestheticTechnique_11_12_51(module));
-            _ = Include(new SDS_OutOfHospitalIndicator_11_13_51(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_A(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_B(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_16(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_C(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_D(module));
-            _ = Include(new SDS_OOHInstitutionNumber_11_14_52(module));
+            _ = Include(new SDS_AnaestheticTechnique_11_12_52(module, false));
+            _ = Include(new SDS_AnaestheticTechnique_11_12_51(module, false));
+            _ = Include(new SDS_OutOfHospitalIndicator_11_13_51(module, false));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_A(module, true));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_B(module, true));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_16(module, false));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_C(module, false));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_05_D(module, false));
+            _ = Include(new SDS_OOHInstitutionNumber_11_14_52(module, false));
         }
     }
 
@@ -126,9 +126,9 @@ namespace LORLANIX.EditsRules
     {
         public SDS_UnplanReturnToLocation_Edits(IModule module)
         {
-            _ = Include(new SDS_UnplannedReturnToOR_11_15_05_A(module));
-            _ = Include(new SDS_UnplannedReturnToOR_11_15_05_B(module));
-            _ = Include(new SDS_UnplannedReturnToOR_11_15_51(module));
+            _ = Include(new SDS_UnplannedReturnToOR_11_15_05_A(module, false));
+            _ = Include(new SDS_UnplannedReturnToOR_11_15_05_B(module, false));
+            _ = Include(new SDS_UnplannedReturnToOR_11_15_51(module, false));
         }
     }
 
@@ -141,20 +141,20 @@ namespace LORLANIX.EditsRules
     {
         public SDS_EpisodeStartTime_Edits(IModule module)
         {
-            _ = Include(new SDS_EpisodeStartDate_11_01_17_A(module));
-            _ = Include(new SDS_EpisodeStartDate_11_01_17_B(module));
-            _ = Include(new SDS_EpisodeStartTime_11_17_05(module));
-            _ = Include(new SDS_EpisodeStartTime_11_17_10(module));
-            _ = Include(new SDS_EpisodeStartTime_11_17_16(module));
-            _ = Include(new SDS_EpisodeStartTime_11_17_55(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_17_A(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_F(module));
+            _ = Include(new SDS_EpisodeStartDate_11_01_17_A(module, false));
+            _ = Include(new SDS_EpisodeStartDate_11_01_17_B(module, true));
+            _ = Include(new SDS_EpisodeStartTime_11_17_05(module, false));
+            _ = Include(new SDS_EpisodeStartTime_11_17_10(module, false));
+            _ = Include(new SDS_EpisodeStartTime_11_17_16(module, false));
+            _ = Include(new SDS_EpisodeStartTime_11_17_55(module, false));
+            _ = Include(new SDS_EpisodeEndDate_11_18_17_A(module, false));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_F(module, true));
             // SDS_EpisodeDuration_11_21_05 and 11_21_51 are listed in all three timing groups
             // (start time, end date and end time), so a change to any one of those fields
             // re-evaluates the duration.
-            _ = Include(new SDS_EpisodeDuration_11_21_05(module));
-            _ = Include(new SDS_EpisodeDuration_11_21_51(module));
-            _ = Include(new SDS_EpisodeStartDate_11_01_05(module));
+            _ = Include(new SDS_EpisodeDuration_11_21_05(module, false));
+            _ = Include(new SDS_EpisodeDuration_11_21_51(module, false));
+            _ = Include(new SDS_EpisodeStartDate_11_01_05(module, false));
         }
     }
 
@@ -166,16 +166,16 @@ namespace LORLANIX.EditsRules
     {
         public SDS_EpisodeEndDate_Edits(IModule module)
         {
-            _ = Include(new SDS_EpisodeEndDate_11_18_01(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_10(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_16(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_19_A(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_17_A(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_17_B(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_19_B(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_55(module));
-            _ = Include(new SDS_EpisodeDuration_11_21_05(module));
-            _ = Include(new SDS_EpisodeDuration_11_21_51(module));
+            _ = Include(new SDS_EpisodeEndDate_11_18_01(module, false));
+            _ = Include(new SDS_EpisodeEndDate_11_18_10(module, false));
+            _ = Include(new SDS_EpisodeEndDate_11_18_16(module, false));
+            _ = Include(new SDS_EpisodeEndDate_11_18_19_A(module, true));
+            _ = Include(new SDS_EpisodeEndDate_11_18_17_A(module, false));
+            _ = Include(new SDS_EpisodeEndDate_11_18_17_B(module, true));
+            _ = Include(new SDS_EpisodeEndDate_11_18_19_B(module, true));
+            _ = Include(new SDS_EpisodeEndDate_11_18_55(module, false));
+            _ = Include(new SDS_EpisodeDuration_11_21_05(module, false));
+            _ = Include(new SDS_EpisodeDuration_11_21_51(module, false));
         }
     }
 
@@ -187,14 +187,14 @@ namespace LORLANIX.EditsRules
     {
         public SDS_EpisodeEndTime_Edits(IModule module)
         {
-            _ = Include(new SDS_EpisodeEndDate_11_18_17_A(module));
-            _ = Include(new SDS_EpisodeEndDate_11_18_17_B(module));
-            _ = Include(new SDS_EpisodeEndTime_11_19_05(module));
-            _ = Include(new SDS_EpisodeEndTime_11_19_10(module));
-            _ = Include(new SDS_EpisodeEndTime_11_19_16(module));
-            _ = Include(new SDS_EpisodeEndTime_11_19_55(module));
-            _ = Include(new SDS_EpisodeDuration_11_21_05(module));
-            _ = Include(new SDS_EpisodeDuration_11_21_51(module));
+            _ = Include(new SDS_EpisodeEndDate_11_18_17_A(module, false));
+            _ = Include(new SDS_EpisodeEndDate_11_18_17_B(module, true));
+            _ = Include(new SDS_EpisodeEndTime_11_19_05(module, false));
+            _ = Include(new SDS_EpisodeEndTime_11_19_10(module, false));
+            _ = Include(new SDS_EpisodeEndTime_11_19_16(module, false));
+            _ = Include(new SDS_EpisodeEndTime_11_19_55(module, false));
+            _ = Include(new SDS_EpisodeDuration_11_21_05(module, false));
+            _ = Include(new SDS_EpisodeDuration_11_21_51(module, false));
         }
     }
 
@@ -220,15 +220,15 @@ namespace LORLANIX.EditsRules
     {
         public SDS_PreAdmitFlag_Edits(IModule module)
         {
-            _ = Include(new SDS_InterventionCode_11_02_68(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_A(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_B(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_C(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_D(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_E(module));
-            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_F(module));
-            _ = Include(new SDS_AnaestheticTechnique_11_12_10(module));
-            _ = Include(new SDS_MB_InterventionProviderNumber_11_06_54(module));
+            _ = Include(new SDS_InterventionCode_11_02_68(module, false));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_A(module, false));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_B(module, false));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_C(module, true));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_D(module, false));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_E(module, false));
+            _ = Include(new SDS_InterventionPreAdmitFlag_11_20_05_F(module, true));
+            _ = Include(new SDS_AnaestheticTechnique_11_12_10(module, false));
+            _ = Include(new SDS_MB_InterventionProviderNumber_11_06_54(module, false));
         }
     }
 
@@ -239,7 +239,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption1_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption1_14_01_05(module));
+            _ = Include(new SDS_BasicOption1_14_01_05(module, false));
         }
     }
 
@@ -247,7 +247,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption2_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption2_14_02_05(module));
+            _ = Include(new SDS_BasicOption2_14_02_05(module, false));
         }
     }
 
@@ -255,7 +255,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption3_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption3_14_03_05(module));
+            _ = Include(new SDS_BasicOption3_14_03_05(module, false));
         }
     }
 
@@ -263,7 +263,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption4_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption4_14_04_05(module));
+            _ = Include(new SDS_BasicOption4_14_04_05(module, false));
         }
     }
 
@@ -271,7 +271,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption5_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption5_14_05_05(module));
+            _ = Include(new SDS_BasicOption5_14_05_05(module, false));
         }
     }
 
@@ -279,7 +279,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption6_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption6_14_06_05(module));
+            _ = Include(new SDS_BasicOption6_14_06_05(module, false));
         }
     }
 
@@ -287,7 +287,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption7_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption7_14_07_05(module));
+            _ = Include(new SDS_BasicOption7_14_07_05(module, false));
         }
     }
 
@@ -295,7 +295,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption8_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption8_14_08_05(module));
+            _ = Include(new SDS_BasicOption8_14_08_05(module, false));
         }
     }
 
@@ -303,7 +303,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption9_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption9_14_09_05(module));
+            _ = Include(new SDS_BasicOption9_14_09_05(module, false));
         }
     }
 
@@ -311,7 +311,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption10_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption10_14_10_05(module));
+            _ = Include(new SDS_BasicOption10_14_10_05(module, false));
         }
     }
 
@@ -319,7 +319,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption11_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption11_14_11_05(module));
+            _ = Include(new SDS_BasicOption11_14_11_05(module, false));
         }
     }
 
@@ -327,7 +327,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption12_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption12_14_12_05(module));
+            _ = Include(new SDS_BasicOption12_14_12_05(module, false));
         }
     }
 
@@ -335,7 +335,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption13_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption13_14_13_05(module));
+            _ = Include(new SDS_BasicOption13_14_13_05(module, false));
         }
     }
 
@@ -343,7 +343,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption14_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption14_14_14_05(module));
+            _ = Include(new SDS_BasicOption14_14_14_05(module, false));
         }
     }
 
@@ -351,7 +351,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption15_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption15_14_15_05(module));
+            _ = Include(new SDS_BasicOption15_14_15_05(module, false));
         }
     }
 
@@ -359,7 +359,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption16_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption16_14_16_05(module));
+            _ = Include(new SDS_BasicOption16_14_16_05(module, false));
         }
     }
 
@@ -367,7 +367,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption17_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption17_14_17_05(module));
+            _ = Include(new SDS_BasicOption17_14_17_05(module, false));
         }
     }
 
@@ -375,7 +375,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption18_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption18_14_18_05(module));
+            _ = Include(new SDS_BasicOption18_14_18_05(module, false));
         }
     }
 
@@ -383,7 +383,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_BasicOption19_Edits(IModule module)
         {
-            _ = Include(new SDS_BasicOption19_14_19_05(module));
+            _ = Include(new SDS_BasicOption19_14_19_05(module, false));
         }
     }
 
@@ -391,7 +391,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_ReferralSource_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthSourceOfReferral_15_02_05(module));
+            _ = Include(new SDS_MentalHealthSourceOfReferral_15_02_05(module, false));
         }
     }
 
@@ -403,8 +403,8 @@ namespace LORLANIX.EditsRules
     {
         public SDS_AdmitMethod_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthAdmissionMethod_15_03_05(module));
-            _ = Include(new SDS_ON_MentalHealthAdmissionMethod_15_03_05(module));
+            _ = Include(new SDS_MentalHealthAdmissionMethod_15_03_05(module, false));
+            _ = Include(new SDS_ON_MentalHealthAdmissionMethod_15_03_05(module, false));
         }
     }
 
@@ -412,8 +412,8 @@ namespace LORLANIX.EditsRules
     {
         public SDS_LegalStatusChange_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthLegalStatus_15_04_05(module));
-            _ = Include(new SDS_ON_MentalHealthLegalStatus_15_04_05(module));
+            _ = Include(new SDS_MentalHealthLegalStatus_15_04_05(module, false));
+            _ = Include(new SDS_ON_MentalHealthLegalStatus_15_04_05(module, false));
         }
     }
 
@@ -421,8 +421,8 @@ namespace LORLANIX.EditsRules
     {
         public SDS_AWOL_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthDischargeAWOL_15_05_05_A(module));
-            _ = Include(new SDS_MentalHealthDischargeAWOL_15_05_05_B(module));
+            _ = Include(new SDS_MentalHealthDischargeAWOL_15_05_05_A(module, false));
+            _ = Include(new SDS_MentalHealthDischargeAWOL_15_05_05_B(module, false));
         }
     }
 
@@ -430,8 +430,8 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Suicide_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthSuicide_15_06_05_A(module));
-            _ = Include(new SDS_MentalHealthSuicide_15_06_05_B(module));
+            _ = Include(new SDS_MentalHealthSuicide_15_06_05_A(module, false));
+            _ = Include(new SDS_MentalHealthSuicide_15_06_05_B(module, false));
         }
     }
 
@@ -439,7 +439,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_PreviousPsychiatricAdmit_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthPreviousAdmission_15_07_05(module));
+            _ = Include(new SDS_MentalHealthPreviousAdmission_15_07_05(module, false));
         }
     }
 
@@ -447,8 +447,8 @@ namespace LORLANIX.EditsRules
     {
         public SDS_ReferredTo_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthReferredTo_15_08_05_A(module));
-            _ = Include(new SDS_MentalHealthReferredTo_15_08_05_B(module));
+            _ = Include(new SDS_MentalHealthReferredTo_15_08_05_A(module, false));
+            _ = Include(new SDS_MentalHealthReferredTo_15_08_05_B(module, false));
         }
     }
 
@@ -460,10 +460,10 @@ namespace LORLANIX.EditsRules
     {
         public SDS_ECTTreatment_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthECTTreatments_15_09_05(module));
-            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_A(module));
-            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_B(module));
-            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_C(module));
+            _ = Include(new SDS_MentalHealthECTTreatments_15_09_05(module, false));
+            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_A(module, false));
+            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_B(module, false));
+            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_C(module, false));
         }
     }
 
@@ -475,9 +475,9 @@ namespace LORLANIX.EditsRules
     {
         public SDS_NumberECT_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_A(module));
-            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_B(module));
-            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_C(module));
+            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_A(module, false));
+            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_B(module, false));
+            _ = Include(new SDS_MentalHealthNumberECTTreatments_15_10_05_C(module, false));
         }
     }
 
@@ -485,7 +485,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Education_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthEducation_15_12_05(module));
+            _ = Include(new SDS_MentalHealthEducation_15_12_05(module, false));
         }
     }
 
@@ -493,7 +493,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_EmploymentStatus_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthEmployment_15_13_05(module));
+            _ = Include(new SDS_MentalHealthEmployment_15_13_05(module, false));
         }
     }
 
@@ -501,7 +501,7 @@ namespace LORLANIX.EditsRules
     {
         public SDS_FinancialSupport_Edits(IModule module)
         {
-            _ = Include(new SDS_MentalHealthFinancialSupport_15_14_05(module));
+            _ = Include(new SDS_MentalHealthFinancialSupport_15_14_05(module, false));
         }
     }
 
@@ -514,65 +514,65 @@ namespace LORLANIX.EditsRules
     {
         public SDS_ProjectNumber_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField1_16_01_70(module));
-            _ = Include(new SDS_ProjectField1_16_01_71(module));
-            _ = Include(new SDS_ProjectField1_16_01_72(module));
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField11_16_11_70(module));
-            _ = Include(new SDS_ProjectField11_16_11_71(module));
-            _ = Include(new SDS_ProjectField12_16_12_70(module));
-            _ = Include(new SDS_ProjectField12_16_12_71(module));
-            _ = Include(new SDS_ProjectField16_16_16_70(module));
-            _ = Include(new SDS_ProjectField16_16_16_71(module));
-            _ = Include(new SDS_ProjectField17_16_17_70(module));
-            _ = Include(new SDS_ProjectField17_16_17_71(module));
-            _ = Include(new SDS_ProjectField17_16_17_72(module));
-            _ = Include(new SDS_ProjectField17_16_17_73(module));
-            _ = Include(new SDS_ProjectField17_16_17_74(module));
-            _ = Include(new SDS_ProjectNumber_16_99_50(module));
-            _ = Include(new SDS_ProjectNumber_16_99_51(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ON_ProjectField1_16_01_16(module));
-            _ = Include(new SDS_ON_ProjectField1_16_01_05(module));
-            _ = Include(new SDS_ON_ProjectField7_16_07_05(module));
-            _ = Include(new SDS_ON_ProjectField8_16_08_05(module));
-            _ = Include(new SDS_ON_ProjectField9_16_09_05(module));
-            _ = Include(new SDS_ON_ProjectField14_16_14_01(module));
-            _ = Include(new SDS_ON_ProjectArea_16_00_61(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField1_16_01_05_B(module));
-            _ = Include(new SDS_ProjectField2_16_02_05_B(module));
-            _ = Include(new SDS_ProjectField3_16_03_05_B(module));
-            _ = Include(new SDS_ProjectField4_16_04_05_B(module));
-            _ = Include(new SDS_ProjectField6_16_06_05_B(module));
-            _ = Include(new SDS_ProjectField8_16_08_05_B(module));
-            _ = Include(new SDS_ProjectField10_16_10_05_B(module));
-            _ = Include(new SDS_ProjectField12_16_12_05_B(module));
-            _ = Include(new SDS_ProjectField12_16_12_05_C(module));
-            _ = Include(new SDS_ProjectField13_16_13_05_B(module));
-            _ = Include(new SDS_ProjectField13_16_13_19(module));
-            _ = Include(new SDS_ProjectField21_16_21_05_B(module));
-            _ = Include(new SDS_ProjectField22_16_22_05(module));
-            _ = Include(new SDS_ProjectField23_16_23_05(module));
-            _ = Include(new SDS_ProjectField23_16_23_05_B(module));
-            _ = Include(new SDS_ProjectField24_16_24_05(module));
+            _ = Include(new SDS_ProjectField1_16_01_70(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_71(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_72(module, true));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField11_16_11_70(module, false));
+            _ = Include(new SDS_ProjectField11_16_11_71(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_70(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_71(module, false));
+            _ = Include(new SDS_ProjectField16_16_16_70(module, false));
+            _ = Include(new SDS_ProjectField16_16_16_71(module, true));
+            _ = Include(new SDS_ProjectField17_16_17_70(module, false));
+            _ = Include(new SDS_ProjectField17_16_17_71(module, false));
+            _ = Include(new SDS_ProjectField17_16_17_72(module, false));
+            _ = Include(new SDS_ProjectField17_16_17_73(module, false));
+            _ = Include(new SDS_ProjectField17_16_17_74(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_50(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_51(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ON_ProjectField1_16_01_16(module, true));
+            _ = Include(new SDS_ON_ProjectField1_16_01_05(module, true));
+            _ = Include(new SDS_ON_ProjectField7_16_07_05(module, true));
+            _ = Include(new SDS_ON_ProjectField8_16_08_05(module, true));
+            _ = Include(new SDS_ON_ProjectField9_16_09_05(module, true));
+            _ = Include(new SDS_ON_ProjectField14_16_14_01(module, false));
+            _ = Include(new SDS_ON_ProjectArea_16_00_61(module, true));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_05_B(module, false));
+            _ = Include(new SDS_ProjectField2_16_02_05_B(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_05_B(module, false));
+            _ = Include(new SDS_ProjectField4_16_04_05_B(module, false));
+            _ = Include(new SDS_ProjectField6_16_06_05_B(module, false));
+            _ = Include(new SDS_ProjectField8_16_08_05_B(module, false));
+            _ = Include(new SDS_ProjectField10_16_10_05_B(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_05_B(module, true));
+            _ = Include(new SDS_ProjectField12_16_12_05_C(module, false));
+            _ = Include(new SDS_ProjectField13_16_13_05_B(module, false));
+            _ = Include(new SDS_ProjectField13_16_13_19(module, false));
+            _ = Include(new SDS_ProjectField21_16_21_05_B(module, false));
+            _ = Include(new SDS_ProjectField22_16_22_05(module, false));
+            _ = Include(new SDS_ProjectField23_16_23_05(module, false));
+            _ = Include(new SDS_ProjectField23_16_23_05_B(module, false));
+            _ = Include(new SDS_ProjectField24_16_24_05(module, false));
 
             // These BC-prefixed checks and the 16_13 and 16_04 ProjectFields checks follow the
             // per-question checks. The 16_04_04 check is also listed in question groups 3 to 11,
             // and 16_13_04, 16_13_05_A and 16_13_05_B are listed in question 13.
-            _ = Include(new SDS_BC_ProjectField16_16_16_16(module));
-            _ = Include(new SDS_BC_ProjectNumber_16_99_08(module));
-            _ = Include(new SDS_BC_ProjectField16_16_21(module));
-            _ = Include(new SDS_ProjectFields_16_13_05_A(module));
-            _ = Include(new SDS_ProjectFields_16_13_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
-            _ = Include(new SDS_ProjectFields_16_13_04(module));
+            _ = Include(new SDS_BC_ProjectField16_16_16_16(module, false));
+            _ = Include(new SDS_BC_ProjectNumber_16_99_08(module, false));
+            _ = Include(new SDS_BC_ProjectField16_16_21(module, false));
+            _ = Include(new SDS_ProjectFields_16_13_05_A(module, false));
+            _ = Include(new SDS_ProjectFields_16_13_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
+            _ = Include(new SDS_ProjectFields_16_13_04(module, false));
 
             // SDS_NS_ProjectField1_16_01_06 is the only NS check here. It is listed in this group
             // and in question 1.
-            _ = Include(new SDS_NS_ProjectField1_16_01_06(module));
+            _ = Include(new SDS_NS_ProjectField1_16_01_06(module, false));
             
         }
     }
@@ -586,21 +586,21 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question1_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField1_16_01_05(module));
-            _ = Include(new SDS_ProjectField1_16_01_70(module));
-            _ = Include(new SDS_ProjectField1_16_01_71(module));
-            _ = Include(new SDS_ProjectField1_16_01_72(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField16_16_16_71(module));
-            _ = Include(new SDS_ProjectField17_16_17_71(module));
-            _ = Include(new SDS_ProjectField17_16_17_72(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ON_ProjectField1_16_01_16(module));
-            _ = Include(new SDS_ON_ProjectField1_16_01_05(module));
-            _ = Include(new SDS_ON_ProjectField7_16_07_05(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField1_16_01_05_B(module));
-            _ = Include(new SDS_NS_ProjectField1_16_01_06(module));            
+            _ = Include(new SDS_ProjectField1_16_01_05(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_70(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_71(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_72(module, true));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField16_16_16_71(module, true));
+            _ = Include(new SDS_ProjectField17_16_17_71(module, false));
+            _ = Include(new SDS_ProjectField17_16_17_72(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ON_ProjectField1_16_01_16(module, true));
+            _ = Include(new SDS_ON_ProjectField1_16_01_05(module, true));
+            _ = Include(new SDS_ON_ProjectField7_16_07_05(module, true));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_05_B(module, false));
+            _ = Include(new SDS_NS_ProjectField1_16_01_06(module, false));            
         }
     }
 
@@ -608,17 +608,17 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question2_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField1_16_01_70(module));
-            _ = Include(new SDS_ProjectField1_16_01_71(module));
-            _ = Include(new SDS_ProjectField1_16_01_72(module));
-            _ = Include(new SDS_ProjectField2_16_02_05(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField16_16_16_71(module));
-            _ = Include(new SDS_ProjectField17_16_17_71(module));
-            _ = Include(new SDS_ProjectField17_16_17_72(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField2_16_02_05_B(module));            
+            _ = Include(new SDS_ProjectField1_16_01_70(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_71(module, false));
+            _ = Include(new SDS_ProjectField1_16_01_72(module, true));
+            _ = Include(new SDS_ProjectField2_16_02_05(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField16_16_16_71(module, true));
+            _ = Include(new SDS_ProjectField17_16_17_71(module, false));
+            _ = Include(new SDS_ProjectField17_16_17_72(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField2_16_02_05_B(module, false));            
         }
     }
 
@@ -626,18 +626,18 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question3_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_05(module));
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField3_16_03_05_B(module));
-            _ = Include(new SDS_ProjectField4_16_04_05_B(module));
-            _ = Include(new SDS_ProjectField6_16_06_05_B(module));
-            _ = Include(new SDS_ProjectField8_16_08_05_B(module));
-            _ = Include(new SDS_ProjectField10_16_10_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_05(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_05_B(module, false));
+            _ = Include(new SDS_ProjectField4_16_04_05_B(module, false));
+            _ = Include(new SDS_ProjectField6_16_06_05_B(module, false));
+            _ = Include(new SDS_ProjectField8_16_08_05_B(module, false));
+            _ = Include(new SDS_ProjectField10_16_10_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -649,14 +649,14 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question4_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField4_16_04_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField4_16_04_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField4_16_04_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField4_16_04_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -664,14 +664,14 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question5_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField5_16_05_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField4_16_04_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField5_16_05_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField4_16_04_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -679,14 +679,14 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question6_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField6_16_06_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField6_16_06_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField6_16_06_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField6_16_06_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -698,16 +698,16 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question7_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField7_16_07_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ON_ProjectField7_16_07_05(module));
-            _ = Include(new SDS_ON_ProjectField8_16_08_05(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField6_16_06_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField7_16_07_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ON_ProjectField7_16_07_05(module, true));
+            _ = Include(new SDS_ON_ProjectField8_16_08_05(module, true));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField6_16_06_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -715,15 +715,15 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question8_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField8_16_08_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ON_ProjectField8_16_08_05(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField8_16_08_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField8_16_08_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ON_ProjectField8_16_08_05(module, true));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField8_16_08_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -735,15 +735,15 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question9_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField9_16_09_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ON_ProjectField9_16_09_05(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField8_16_08_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField9_16_09_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ON_ProjectField9_16_09_05(module, true));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField8_16_08_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -751,14 +751,14 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question10_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField3_16_03_70(module));
-            _ = Include(new SDS_ProjectField3_16_03_71(module));
-            _ = Include(new SDS_ProjectField3_16_03_72(module));
-            _ = Include(new SDS_ProjectField10_16_10_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField10_16_10_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField3_16_03_70(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_71(module, false));
+            _ = Include(new SDS_ProjectField3_16_03_72(module, true));
+            _ = Include(new SDS_ProjectField10_16_10_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField10_16_10_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -770,15 +770,15 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question11_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField11_16_11_05(module));
-            _ = Include(new SDS_ProjectField11_16_11_70(module));
-            _ = Include(new SDS_ProjectField11_16_11_71(module));
-            _ = Include(new SDS_ProjectField12_16_12_70(module));
-            _ = Include(new SDS_ProjectField12_16_12_71(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField10_16_10_05_B(module));
-            _ = Include(new SDS_ProjectFields_16_04_04(module));
+            _ = Include(new SDS_ProjectField11_16_11_05(module, false));
+            _ = Include(new SDS_ProjectField11_16_11_70(module, false));
+            _ = Include(new SDS_ProjectField11_16_11_71(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_70(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_71(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField10_16_10_05_B(module, false));
+            _ = Include(new SDS_ProjectFields_16_04_04(module, false));
         }
     }
 
@@ -791,13 +791,13 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question12_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField12_16_12_05(module));
-            _ = Include(new SDS_ProjectField12_16_12_70(module));
-            _ = Include(new SDS_ProjectField12_16_12_71(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField12_16_12_05_B(module));
-            _ = Include(new SDS_ProjectField12_16_12_05_C(module));
+            _ = Include(new SDS_ProjectField12_16_12_05(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_70(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_71(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_05_B(module, true));
+            _ = Include(new SDS_ProjectField12_16_12_05_C(module, false));
         }
     }
 
@@ -805,16 +805,16 @@ namespace LORLANIX.EditsRules
     {
         public SDS_Question13_Edits(IModule module)
         {
-            _ = Include(new SDS_ProjectField12_16_12_70(module));
-            _ = Include(new SDS_ProjectField12_16_12_71(module));
-            _ = Include(new SDS_ProjectField13_16_13_05(module));
-            _ = Include(new SDS_ProjectNumber_16_99_06(module));
-            _ = Include(new SDS_ProjectNumber_16_00_16(module));
-            _ = Include(new SDS_ProjectField13_16_13_05_B(module));
-            _ = Include(new SDS_ProjectField13_16_13_19(module));
-            _ = Include(new SDS_ProjectFields_16_13_04(module));
-            _ = Include(new SDS_ProjectFields_16_13_05_A(module));
-            _ = Include(new SDS_ProjectFields_16_13_05_B(module));
+            _ = Include(new SDS_ProjectField12_16_12_70(module, false));
+            _ = Include(new SDS_ProjectField12_16_12_71(module, false));
+            _ = Include(new SDS_ProjectField13_16_13_05(module, false));
+            _ = Include(new SDS_ProjectNumber_16_99_06(module, false));
+            _ = Include(new SDS_ProjectNumber_16_00_16(module, false));
+            _ = Include(new SDS_ProjectField13_16_13_05_B(module, false));
+            _ = Include(new SDS_ProjectField13_16_13_19(module, false));
+            _ = Include(new SDS_ProjectFields_16_13_04(module, false));
+            _ = Include(new SDS_ProjectFields_16_13_05_A(module, false));
+            _ = Include(new SDS_ProjectFields_16_13_05_B(module, false));
         }
     }
 }

@@ -15,7 +15,7 @@ public class SDS_GestationalAge_18_06_05_G : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.GestationalAge_18_06_05_G(messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ReportingProvince],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
             Module.Fields["FK21907"].FieldEdit(1),
             Module.Fields["FK21104"].FieldEdits());
     }

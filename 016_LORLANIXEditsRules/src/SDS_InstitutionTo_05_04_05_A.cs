@@ -16,7 +16,7 @@ public class SDS_InstitutionTo_05_04_05_A : cEdit
         // FK20404 and FK20405 follow it.
         DAD_EditMethodFactory.Create( Module.ModuleElement.RecordElement.FiscalYear )?.InstitutionTo_05_04_05_A(
             messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ProvinceShort],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
             Module.Fields["FK20404"].FieldEdit(1),
             Module.Fields["FK20405"].FieldEdit(1)
         );

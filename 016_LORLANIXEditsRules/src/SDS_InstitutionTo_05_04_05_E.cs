@@ -15,7 +15,7 @@ public class SDS_InstitutionTo_05_04_05_E : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages)
     {
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.InstitutionTo_05_04_05_E(messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.Province],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
             Module.Fields["FK20404"].FieldEdit(1),
             Module.Fields["FK20405"].FieldEdit(1));
     }

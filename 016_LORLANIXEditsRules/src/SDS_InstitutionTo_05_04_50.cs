@@ -16,7 +16,7 @@ public class SDS_InstitutionTo_05_04_50 : cEdit
         // year decides the outcome.
         DAD_EditMethodFactory.Create( Module.ModuleElement.RecordElement.FiscalYear )?.InstitutionTo_05_04_50(
             messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ProvinceShort],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
             Module.Fields["FK20404"].FieldEdit(1),
             Module.Fields["FK20405"].FieldEdit(1)
         );

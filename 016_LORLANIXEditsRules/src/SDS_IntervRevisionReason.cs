@@ -25,12 +25,12 @@ public class SDS_IntervRevisionReason : cState
 		// null rule set adds nothing.
 		stateMethods?.SDS_IntervRevisionReason(
 			stateResults, occurrenceNumber,
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement[ LORLANIX.ClassInterfaces.eRecordSettingKey.InterventionCode ],
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21309" ].FieldEdits(),
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21311" ].FieldEdits(),
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21320" ].FieldEdits(),
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21332" ].FieldEdits(),
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21331" ].FieldEdits()
+			Module.ModuleElement.RecordElement[ LORLANIX.ClassInterfaces.eRecordSettingKey.InterventionCode ],
+			Module.Fields[ "FK21309" ].FieldEdits(),
+			Module.Fields[ "FK21311" ].FieldEdits(),
+			Module.Fields[ "FK21320" ].FieldEdits(),
+			Module.Fields[ "FK21332" ].FieldEdits(),
+			Module.Fields[ "FK21331" ].FieldEdits()
 		  );
         #pragma warning restore CA1416 // This call site is reachable on all platforms. 'SDS_StateMethodFactory.Create(FiscalYear)' is unsupported on: 'ios', 'maccatalyst', 'tvos'
 	}

@@ -23,10 +23,10 @@ public class SDS_MHFrequencyOfRestraint01 : cState
 		// The order is the type field, then the frequency field. The other frequency rules keep
 		// the same order.
 		stateResults.Include(stateMethods?.SDS_MHFrequencyOfRestraint01 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21616" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21617" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21616" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21617" ].FieldEdit ( 1 )
 			)
 		);
 	}
@@ -49,10 +49,10 @@ public class SDS_MHFrequencyOfRestraint02 : cState
 	{
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHFrequencyOfRestraint02 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21618" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21619" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21618" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21619" ].FieldEdit ( 1 )
 			)
 		);
 	}
@@ -75,10 +75,10 @@ public class SDS_MHFrequencyOfRestraint03 : cState
 	{
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHFrequencyOfRestraint03 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21620" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21621" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21620" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21621" ].FieldEdit ( 1 )
 			)
 		);
 	}
@@ -101,10 +101,10 @@ public class SDS_MHFrequencyOfRestraint04 : cState
 	{
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHFrequencyOfRestraint04 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21622" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21623" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21622" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21623" ].FieldEdit ( 1 )
 			)
 		);
 	}

@@ -18,9 +18,9 @@ public class SDS_MHLegalStatusAtAdmission : cState
 		// The rule set is chosen by fiscal year, and a null rule set passes null to Include.
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHLegalStatusAtAdmission (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21615" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21615" ].FieldEdit ( 1 )
 			)
 		);
 	}

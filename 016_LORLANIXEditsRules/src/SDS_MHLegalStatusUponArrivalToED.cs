@@ -19,10 +19,10 @@ public class SDS_MHLegalStatusUponArrivalToED : cState
 		// The rule set is chosen by fiscal year, and null skips the check.
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHLegalStatusUponArrivalToED (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20306" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21614" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK20306" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21614" ].FieldEdit ( 1 )
 			)
 		);
 	}

@@ -21,9 +21,9 @@ public class SDS_MHTypeOfRestraint01 : cState
 	{
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHTypeOfRestraint01 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21616" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21616" ].FieldEdit ( 1 )
 			)
 		);
 	}
@@ -47,10 +47,10 @@ public class SDS_MHTypeOfRestraint02 : cState
 		// keeps this pattern.
 		stateResults.Include( stateMethods?.
 			SDS_MHTypeOfRestraint02 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21617" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21616" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21617" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21616" ].FieldEdit ( 1 )
 			)
 		);
 	}
@@ -74,10 +74,10 @@ public class SDS_MHTypeOfRestraint03 : cState
 	{
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHTypeOfRestraint03 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21619" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21618" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21619" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21618" ].FieldEdit ( 1 )
 			)
 		);
 	}
@@ -101,10 +101,10 @@ public class SDS_MHTypeOfRestraint04 : cState
 	{
 		var stateMethods = SDS_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
 		stateResults.Include(stateMethods?.SDS_MHTypeOfRestraint04 (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK20903" ].FieldEdits() ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21621" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields[ "FK21620" ].FieldEdit ( 1 )
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields[ "FK20903" ].FieldEdits() ,
+			Module.Fields[ "FK21621" ].FieldEdit ( 1 ) ,
+			Module.Fields[ "FK21620" ].FieldEdit ( 1 )
 			)
 		);
 	}

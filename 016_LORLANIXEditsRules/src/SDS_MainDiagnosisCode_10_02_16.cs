@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // No occurrence number is passed. FieldEdit(1) limits the check to the first code.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainDiagnosisCode_10_02_16(messages, Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainDiagnosisCode_10_02_16(messages, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1));
         }
     }
 }

@@ -1,4 +1,5 @@
 using LORLANIX.ClassInterfaces;
+using LORLANIX.Common;
 
 
 namespace LORLANIX.EditsRules
@@ -23,7 +24,7 @@ namespace LORLANIX.EditsRules
             // This variant uses the NACRS record count rather than the DAD count, with the first
             // code and first PRED_DI_IND.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainDiagnosisCode_10_02_53(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.NACRS_RECORD_COUNT]),
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1), Module.Fields[FieldConstants.PRED_DI_IND].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1), Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit(1));
         }
     }
 }

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             }
             // No occurrence number is passed, so the reset above does not reach the rule set.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainDiagnosisCode_10_02_67(messages, Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainDiagnosisCode_10_02_67(messages, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1));
         }
     }
 

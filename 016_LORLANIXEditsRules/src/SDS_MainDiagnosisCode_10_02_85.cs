@@ -21,8 +21,8 @@ namespace LORLANIX.EditsRules
                 occurrenceNumber = 0;
             }
             // No occurrence number is passed, so messages are not tied to a particular occurrence.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainDiagnosisCode_10_02_85(messages, Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(1), 
-                Module.Fields[FieldConstants.PRED_DI_IND].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainDiagnosisCode_10_02_85(messages, Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit(1));
         }
     }
 

@@ -19,7 +19,7 @@ public class SDS_MainPatientService_07_01_54 : cEdit
     {
         // The fiscal year is read twice: once to choose the rule set and once, parsed to an
         // integer, as an input to the rule.
-        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainPatientService_07_01_54(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FacilityState], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear]), Module.Fields["FK20903"].FieldEdit(1), Module.Fields["FK20014"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MainPatientService_07_01_54(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.FacilityState], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement.FiscalYear.ToString()), Module.Fields["FK20903"].FieldEdit(1), Module.Fields["FK20014"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
 
     }
 }

@@ -36,7 +36,7 @@ public class SDS_MentalHealthDischargeAWOL_15_05_05_A : cEdit
 		// factory returns null for the record's fiscal year, the check is skipped and no message
 		// is raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthDischargeAWOL_15_05_05_A(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21605"].FieldEdit(),
 			Module.Fields["FK20405"].FieldEdit());

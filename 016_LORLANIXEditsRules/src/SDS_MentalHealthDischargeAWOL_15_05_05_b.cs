@@ -35,7 +35,7 @@ public class SDS_MentalHealthDischargeAWOL_15_05_05_B : cEdit
 		// Any change to which fields are read should be made in both files to keep them in step.
 		// If the factory returns null for the fiscal year, the check is skipped.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthDischargeAWOL_15_05_05_B(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21605"].FieldEdit(),
 			Module.Fields["FK20405"].FieldEdit());

@@ -35,7 +35,7 @@ public class SDS_MentalHealthECTTreatments_15_09_05 : cEdit
 		// as the second field argument in the three checks that follow. If the factory returns
 		// null for the record's fiscal year, this check is skipped and no message is raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthECTTreatments_15_09_05(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21609"].FieldEdit());
 	}

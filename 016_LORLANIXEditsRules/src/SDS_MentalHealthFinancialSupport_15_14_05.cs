@@ -36,7 +36,7 @@ public class SDS_MentalHealthFinancialSupport_15_14_05 : cEdit
 		// returns null for the record's fiscal year, the check is skipped and no message is
 		// raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthFinancialSupport_15_14_05(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21613"].FieldEdit());
 	}

@@ -36,7 +36,7 @@ public class SDS_MentalHealthLegalStatus_15_04_05 : cEdit
 		// context rather than the field alone. The attendance category is passed last, after the
 		// fields. If the factory returns null, nothing is checked.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthLegalStatus_15_04_05(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21604"].FieldEdit(),
 			Module.Fields["FK20903"].FieldEdits(),

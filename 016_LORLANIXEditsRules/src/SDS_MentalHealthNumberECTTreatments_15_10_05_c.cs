@@ -36,7 +36,7 @@ public class SDS_MentalHealthNumberECTTreatments_15_10_05_C : cEdit
 		// it. If the factory returns null for the record's fiscal year, the check is skipped and
 		// no message is raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthNumberECTTreatments_15_10_05_C(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21610"].FieldEdit(),
 			Module.Fields["FK21609"].FieldEdit());

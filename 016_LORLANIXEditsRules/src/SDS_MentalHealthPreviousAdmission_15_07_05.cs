@@ -36,7 +36,7 @@ public class SDS_MentalHealthPreviousAdmission_15_07_05 : cEdit
 		// passed last. If the factory returns null for the record's fiscal year, the check is
 		// skipped and no message is raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthPreviousAdmission_15_07_05(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21607"].FieldEdit(),
 			Module.Fields["FK20903"].FieldEdits(),

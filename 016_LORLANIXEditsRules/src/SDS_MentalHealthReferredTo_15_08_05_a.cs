@@ -35,7 +35,7 @@ public class SDS_MentalHealthReferredTo_15_08_05_A : cEdit
 		// FK20405 is not given, so this check cannot depend on it. If the factory returns null for
 		// the record's fiscal year, the check is skipped and no message is raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthReferredTo_15_08_05_A(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21608"].FieldEdit());
 	}

@@ -36,7 +36,7 @@ public class SDS_MentalHealthReferredTo_15_08_05_B : cEdit
 		// the factory returns null for the record's fiscal year, the check is skipped and no
 		// message is raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthReferredTo_15_08_05_B(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21608"].FieldEdit(),
 			Module.Fields["FK20405"].FieldEdit());

@@ -36,7 +36,7 @@ public class SDS_MentalHealthSourceOfReferral_15_02_05 : cEdit
 		// Only the single value of FK21602 is passed. If the factory returns null for the fiscal
 		// year, the check is skipped.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthSourceOfReferral_15_02_05(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21602"].FieldEdit());
 	}

@@ -35,7 +35,7 @@ public class SDS_MentalHealthSuicide_15_06_05_A : cEdit
 		// the same arguments, so the two differ only inside their methods. If the factory returns
 		// null for the record's fiscal year, the check is skipped and no message is raised.
 		DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MentalHealthSuicide_15_06_05_A(messages,
-			Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+			Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
 			Module.ModuleElement.RecordElement[eRecordSettingKey.AdmissionDate],
 			Module.Fields["FK21606"].FieldEdit(),
 			Module.Fields["FK20405"].FieldEdit());

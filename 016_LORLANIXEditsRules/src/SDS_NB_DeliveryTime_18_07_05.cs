@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
         {
             // Sex is taken from record settings. The trailing ! suppresses only the nullable
             // warning. A null factory result means no check runs for this fiscal year.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NB_DeliveryTime_18_07_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, Module.Fields["FK21909"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NB_DeliveryTime_18_07_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, Module.Fields["FK21909"].FieldEdit(1));
         }
     }
 }

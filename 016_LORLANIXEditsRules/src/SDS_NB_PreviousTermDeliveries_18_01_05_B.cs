@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
             // This passes record-level sex together with the first occurrence of the field. When
             // no edit-method set matches the fiscal year, the null-conditional call skips
             // validation.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NB_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, Module.Fields["FK21902"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NB_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, Module.Fields["FK21902"].FieldEdit(1));
         }
     }
 }

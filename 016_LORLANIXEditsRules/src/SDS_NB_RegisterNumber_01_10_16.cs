@@ -24,10 +24,10 @@ namespace LORLANIX.EditsRules
             // card.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NB_RegisterNumber_01_10_16(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.sSpecFac].FieldEdit()
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit()
-            , Module.Fields[FieldRiintSite.sSiteHC].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.RegisterNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit());
         }
         #endregion
     }

@@ -27,24 +27,24 @@ public class SDS_NL_Ancillary_03_11_08 : cEdit
         // skipped when Create returns null for the fiscal year.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_Ancillary_03_11_08(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK20211].FieldEdit(1), //XR
-            Module.Fields[FieldName.FK20212].FieldEdit(1), //US
-            Module.Fields[FieldName.FK20213].FieldEdit(1), //FL
-            Module.Fields[FieldName.FK20214].FieldEdit(1), //VI
-            Module.Fields[FieldName.FK20215].FieldEdit(1), //PT
-            Module.Fields[FieldName.FK20216].FieldEdit(1), //MA
-            Module.Fields[FieldName.FK20217].FieldEdit(1), //BN
-            Module.Fields[FieldName.FK20218].FieldEdit(1), //RV
-            Module.Fields[FieldName.FK20219].FieldEdit(1), //NS
-            Module.Fields[FieldName.FK20220].FieldEdit(1), //ES
-            Module.Fields[FieldName.FK20221].FieldEdit(1), //DR
-            Module.Fields[FieldName.FK20222].FieldEdit(1), //CS
-            Module.Fields[FieldName.FK20223].FieldEdit(1), //PC
-            Module.Fields[FieldName.FK20224].FieldEdit(1), //CO
-            Module.Fields[FieldName.FK20225].FieldEdit(1), //PS
-            Module.Fields[FieldName.FK20226].FieldEdit(1), //CT
-            Module.Fields[FieldName.FK20227].FieldEdit(1)); //MR
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.AncillaryField11].FieldEdit(1), //XR
+            Module.Fields[FieldKeysSDS.AncillaryField12].FieldEdit(1), //US
+            Module.Fields[FieldKeysSDS.AncillaryField13].FieldEdit(1), //FL
+            Module.Fields[FieldKeysSDS.AncillaryField14].FieldEdit(1), //VI
+            Module.Fields[FieldKeysSDS.AncillaryField15].FieldEdit(1), //PT
+            Module.Fields[FieldKeysSDS.AncillaryField16].FieldEdit(1), //MA
+            Module.Fields[FieldKeysSDS.AncillaryField17].FieldEdit(1), //BN
+            Module.Fields[FieldKeysSDS.AncillaryField18].FieldEdit(1), //RV
+            Module.Fields[FieldKeysSDS.AncillaryField19].FieldEdit(1), //NS
+            Module.Fields[FieldKeysSDS.AncillaryField20].FieldEdit(1), //ES
+            Module.Fields[FieldKeysSDS.AncillaryField21].FieldEdit(1), //DR
+            Module.Fields[FieldKeysSDS.AncillaryField22].FieldEdit(1), //CS
+            Module.Fields[FieldKeysSDS.AncillaryField23].FieldEdit(1), //PC
+            Module.Fields[FieldKeysSDS.AncillaryField24].FieldEdit(1), //CO
+            Module.Fields[FieldKeysSDS.AncillaryField25].FieldEdit(1), //PS
+            Module.Fields[FieldKeysSDS.AncillaryField26].FieldEdit(1), //CT
+            Module.Fields[FieldKeysSDS.AncillaryField27].FieldEdit(1)); //MR
     }
 
     #endregion Public methods

@@ -25,9 +25,9 @@ public class SDS_NL_BreastfeedingDischarge_18_09_16 : cEdit
         // year means no validation runs and no message is added.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_BreastfeedingDischarge_18_09_16(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), 
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), 
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21911].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.BreastfeedingDischarge].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -25,10 +25,10 @@ public class SDS_NL_DatePatientLeftED_04_13_16 : cEdit
         // between the CI field and the two date fields. A null factory result skips it.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_DatePatientLeftED_04_13_16(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.DatabaseType],
-            Module.Fields[FieldName.FK20306].FieldEdit(1),
-            Module.Fields[FieldName.FK20309].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.DatePatientLeftED].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -25,9 +25,9 @@ public class SDS_NL_DeliveryTime_18_07_05 : cEdit
         // The check is skipped when the fiscal year has no edit set.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_DeliveryTime_18_07_05(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21909].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.DeliveryTime].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -22,9 +22,9 @@ namespace LORLANIX.EditsRules
             // If no rule set exists for the fiscal year, the ?. skips validation and adds no
             // message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
-            ?.NL_GestationalAge_18_06_05(messages, Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            ?.NL_GestationalAge_18_06_05(messages, Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //IntitutionNumber
-            , Module.Fields[FieldRiintSite.nGestationWk].FieldEdit());
+            , Module.Fields[FieldKeysSDS.GestationalAge].FieldEdit());
         }
         #endregion
 

@@ -25,10 +25,10 @@ public class SDS_NL_HealthCareNumber_03_01_06 : cEdit
         // check runs only when the factory returns an edit set for the record's fiscal year.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_HealthCareNumber_03_01_06(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.BirthParticipation],
-            Module.Fields[FieldName.FK20102].FieldEdit(1),
-            Module.Fields[FieldName.FK20107].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -35,14 +35,14 @@ public class SDS_NL_InterventionProviderNumber_11_06_54 : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_InterventionProviderNumber_11_06_54(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK21316].FieldEdits(), //IP
-            Module.Fields[FieldName.FK21317].FieldEdits(), //Sł
-            Module.Fields[FieldName.FK21304].FieldEdits(), //AD
-            Module.Fields[FieldName.FK21311].FieldEdits(), //IR
-            Module.Fields[FieldName.FK21320].FieldEdits(), //PN
-            Module.Fields[FieldName.FK21323].FieldEdits(), //SN
-            Module.Fields[FieldName.FK21309].FieldEdits()); //IG
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.IntervProviderNumber].FieldEdits(), //IP
+            Module.Fields[FieldKeysSDS.IntervProviderService].FieldEdits(), //Sł
+            Module.Fields[FieldKeysSDS.IntervEpisodeStartDate].FieldEdits(), //AD
+            Module.Fields[FieldKeysSDS.IntervAttributeStatus].FieldEdits(), //IR
+            Module.Fields[FieldKeysSDS.IntervOOHIndicator].FieldEdits(), //PN
+            Module.Fields[FieldKeysSDS.IntervPreAdmitFlag].FieldEdits(), //SN
+            Module.Fields[FieldKeysSDS.InterventionCode].FieldEdits()); //IG
     }
 
     #endregion Public methods

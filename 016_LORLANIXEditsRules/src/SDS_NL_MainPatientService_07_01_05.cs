@@ -25,9 +25,9 @@ public class SDS_NL_MainPatientService_07_01_05 : cEdit
         // resolves to no edit set, the check is skipped without a message.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_MainPatientService_07_01_05(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK20305].FieldEdit(1), //HN
-            Module.Fields[FieldName.FK20903].FieldEdit(1)); //GS
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit(1), //HN
+            Module.Fields[FieldKeysSDS.PatientService].FieldEdit(1)); //GS
     }
 
     #endregion Public methods

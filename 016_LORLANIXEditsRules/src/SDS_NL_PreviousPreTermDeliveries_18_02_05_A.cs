@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // message is raised.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NL_PreviousPreTermDeliveries_18_02_05_A(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //InstitutionNumber
-            , Module.Fields[FieldRiintSite.nPreterm].FieldEdit());
+            , Module.Fields[FieldKeysSDS.NumberPreviousPreTermDeliveries].FieldEdit());
         }
         #endregion
     }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // record gets no message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NL_PreviousSpontaneousAbortions_18_03_05_A(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //InstitutionNumber
-            , Module.Fields[FieldRiintSite.nSpontAbortN].FieldEdit());
+            , Module.Fields[FieldKeysSDS.NumberPreviousSpontaneousAbortions].FieldEdit());
         }
         #endregion
     }

@@ -25,9 +25,9 @@ public class SDS_NL_PreviousTermDeliveries_18_01_05_A : cEdit
         // variant's method name. The check runs only when Create resolves the fiscal year.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_PreviousTermDeliveries_18_01_05_A(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21902].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.NumberPreviousTermDeliveries].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // the order the rule method declares.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NL_PreviousTherapeuticAbortions_18_04_05_A(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //IntitutionNumber
-            , Module.Fields[FieldRiintSite.nTherapAbortN].FieldEdit());
+            , Module.Fields[FieldKeysSDS.NumberPreviousTherapeuticAbortions].FieldEdit());
         }
         #endregion
 

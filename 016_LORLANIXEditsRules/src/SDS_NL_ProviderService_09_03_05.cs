@@ -32,9 +32,9 @@ public class SDS_NL_ProviderService_09_03_05 : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_ProviderService_09_03_05(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK21005].FieldEdits(), //O4
-            Module.Fields[FieldName.FK21003].FieldEdits()); //GN
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.ProviderService].FieldEdits(), //O4
+            Module.Fields[FieldKeysSDS.ProviderType].FieldEdits()); //GN
     }
 
     #endregion Public methods

@@ -28,10 +28,10 @@ public class SDS_NL_RegisterNumber_01_10_16 : cEdit
         // the fiscal year.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_RegisterNumber_01_10_16(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK20022].FieldEdit(1), //RN
-            Module.Fields[FieldName.FK20306].FieldEdit(1), //BD
-            Module.Fields[FieldName.FK20305].FieldEdit(1)); //HN
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.RegisterNumber].FieldEdit(1), //RN
+            Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1), //BD
+            Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit(1)); //HN
     }
 
     #endregion Public methods

@@ -25,8 +25,8 @@ public class SDS_NL_ResidenceCode_03_03_16 : cEdit
         // skips the check and adds nothing to messages.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_ResidenceCode_03_03_16(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), 
-            Module.Fields[FieldName.FK20105].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), 
+            Module.Fields[FieldKeysSDS.ResidenceCode].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -35,9 +35,9 @@ public class SDS_NL_TransferService_08_01_57 : cEdit
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_TransferService_08_01_57(
             messages,
             occurrenceNumber,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), 
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), 
             cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.ParticipationType]),
-            Module.Fields[FieldName.FK20903].FieldEdits()); 
+            Module.Fields[FieldKeysSDS.PatientService].FieldEdits()); 
     }
 
     #endregion Public methods

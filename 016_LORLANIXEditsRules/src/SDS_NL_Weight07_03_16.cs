@@ -25,9 +25,9 @@ public class SDS_NL_Weight07_03_16 : cEdit
         // with no message when Create returns null for the fiscal year.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NL_Weight07_03_16(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
-            Module.Fields[FieldName.FK20502].FieldEdit(1),
-            Module.Fields[FieldName.FK20306].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.Weight].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -23,8 +23,8 @@ namespace LORLANIX.EditsRules
             // message is raised.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_Ancillary_03_11_08(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.iAgeYrs].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField11].FieldEdit());
         }
         #endregion
     }

@@ -23,8 +23,8 @@ namespace LORLANIX.EditsRules
             // message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_Ancillary_03_20_05(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.dtDateAdmin].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField20].FieldEdit());
         }
         #endregion
     }

@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
             // time.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_Ancillary_03_21_06(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.dRecDate].FieldEdit()
-            , Module.Fields[FieldRiintSite.dRecTime].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField21].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField22].FieldEdit());
         }
         #endregion
     }

@@ -23,10 +23,10 @@ namespace LORLANIX.EditsRules
             // If the fiscal year has no rule set, the ?. skips the call and no message is raised.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_Ancillary_03_21_16(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.dtDateAdmin].FieldEdit()
-            , Module.Fields[FieldRiintSite.dRecDate].FieldEdit()
-            , Module.Fields[FieldRiintSite.dRecTime].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField20].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField21].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField22].FieldEdit());
         }
         #endregion
     }

@@ -23,8 +23,8 @@ namespace LORLANIX.EditsRules
             // message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_Ancillary_03_23_08(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.dDateSeen].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField23].FieldEdit());
         }
         #endregion
     }

@@ -22,9 +22,9 @@ namespace LORLANIX.EditsRules
             // Keep dDischarged before tDischTime; the rule method reads them by position.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_Ancillary_03_26_08(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.dDischarged].FieldEdit()
-            , Module.Fields[FieldRiintSite.tDischTime].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField26].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField27].FieldEdit());
         }
         #endregion
     }

@@ -23,10 +23,10 @@ namespace LORLANIX.EditsRules
             // dDateLeftED is the sub-validation condition; keep it before the site field.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_DatePatientLeftED_04_13_16(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassCCC] //bypass .Bypass_CCC()
-            , Module.Fields[FieldRiintSite.dDateLeftED].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit());
+            , Module.Fields[FieldKeysSDS.DatePatientLeftED].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit());
         }
         #endregion
     }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_DeliveryTime_18_07_05(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //IntitutionNumber
-            , Module.Fields[FieldRiintSite.sDlyTime].FieldEdit());
+            , Module.Fields[FieldKeysSDS.DeliveryTime].FieldEdit());
         }
         #endregion
 

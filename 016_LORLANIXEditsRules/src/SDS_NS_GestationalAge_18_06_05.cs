@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
             // If no rule set exists for the fiscal year, the ?. skips validation and adds no
             // message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
-            ?.NS_GestationalAge_18_06_05(messages, Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            ?.NS_GestationalAge_18_06_05(messages, Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //IntitutionNumber
-            , Module.Fields[FieldRiintSite.nGestationWk].FieldEdit());
+            , Module.Fields[FieldKeysSDS.GestationalAge].FieldEdit());
         }
         #endregion
 

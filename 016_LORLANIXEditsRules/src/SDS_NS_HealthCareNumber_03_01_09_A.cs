@@ -24,12 +24,12 @@ namespace LORLANIX.EditsRules
             // field, as the rule method reads them by position.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_HealthCareNumber_03_01_09_A(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassCCC_CMC_HC_LHIN_Provider] //bypass .Bypass_CCC_CMC_HC_LHIN_Provider()
-            , Module.Fields[FieldRiintLong.sHCLong].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintLong.sHCN].FieldEdit()
-            , Module.Fields[FieldRiintLong.nFileYrHC].FieldEdit()
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit());
+            , Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.HCNVersion].FieldEdit()
+            , Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit()
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit());
         }
         #endregion
     }

@@ -24,11 +24,11 @@ namespace LORLANIX.EditsRules
             // for that record.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_HealthCareNumber_03_01_09_B(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassCCC_CMC_HC_LHIN_Provider] //bypass .Bypass_CCC_CMC_HC_LHIN_Provider()
-            , Module.Fields[FieldRiintLong.sHCLong].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintLong.nFileYrHC].FieldEdit()
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit());
+            , Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit()
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit());
         }
         #endregion
     }

@@ -23,7 +23,7 @@ public class SDS_NS_InterventionJointIdentifier_11_22_50 : cEdit
 
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NS_InterventionJointIdentifier_11_22_50(messages,
             occurrenceNumber,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmissionProvince],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince],
             Module.Fields["FK20014"].FieldEdit(1),
             Module.Fields["FK21309"].FieldEdits(),
             Module.Fields["FK21311"].FieldEdits(),

@@ -30,14 +30,14 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_InterventionProviderNumber_11_06_54(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintIntervention.nIntType].FieldEdits() //uses counter until [intIntervID_[X]] is determined
-            , Module.Fields[FieldRiintIntervention.nIntCode].FieldEdits()
-            , Module.Fields[FieldRiintIntervention.dDateInt].FieldEdits()
-            , Module.Fields[FieldRiintIntervention.sProvNo].FieldEdits()
-            , Module.Fields[FieldRiintIntervention.sSpecFIntPrvd].FieldEdits()
-            , Module.Fields[FieldRiintIntervention.sFrmServLHINIntPhys].FieldEdits()
-            , Module.Fields[FieldRiintIntervention.sSiteHCIntPhys].FieldEdits());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.IntervProviderNumber].FieldEdits() //uses counter until [intIntervID_[X]] is determined
+            , Module.Fields[FieldKeysSDS.IntervProviderService].FieldEdits()
+            , Module.Fields[FieldKeysSDS.IntervEpisodeStartDate].FieldEdits()
+            , Module.Fields[FieldKeysSDS.IntervAttributeStatus].FieldEdits()
+            , Module.Fields[FieldKeysSDS.IntervOOHIndicator].FieldEdits()
+            , Module.Fields[FieldKeysSDS.IntervPreAdmitFlag].FieldEdits()
+            , Module.Fields[FieldKeysSDS.InterventionCode].FieldEdits());
         }
         #endregion
     }

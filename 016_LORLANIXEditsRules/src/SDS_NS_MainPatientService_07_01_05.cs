@@ -22,9 +22,9 @@ namespace LORLANIX.EditsRules
             // Arguments are positional: record number, main patient service, then site field.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_MainPatientService_07_01_05(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdit()
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.PatientService].FieldEdit()
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit());
         }
         #endregion
     }

@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
             // message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_MainPatientService_07_01_52(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
-            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdit()
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.PatientService].FieldEdit()
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit());
         }
         #endregion
     }

@@ -22,9 +22,9 @@ namespace LORLANIX.EditsRules
             // Arguments are positional: record number, institution setting, then nPreterm.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_PreviousPreTermDeliveries_18_02_05_B(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //InstitutionNumber
-            , Module.Fields[FieldRiintSite.nPreterm].FieldEdit());
+            , Module.Fields[FieldKeysSDS.NumberPreviousPreTermDeliveries].FieldEdit());
         }
         #endregion
     }

@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
             // raised.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_PreviousSpontaneousAbortions_18_03_05_B(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //InstitutionNumber
-            , Module.Fields[FieldRiintSite.nSpontAbortN].FieldEdit());
+            , Module.Fields[FieldKeysSDS.NumberPreviousSpontaneousAbortions].FieldEdit());
         }
         #endregion
     }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // gets no message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_PreviousTermDeliveries_18_01_05_B(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //IntitutionNumber
-            , Module.Fields[FieldRiintSite.nTerm].FieldEdit());
+            , Module.Fields[FieldKeysSDS.NumberPreviousTermDeliveries].FieldEdit());
         }
         #endregion
     }

@@ -23,9 +23,9 @@ namespace LORLANIX.EditsRules
             // message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_PreviousTherapeuticAbortions_18_04_05_B(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.tierSiteIHF] //IntitutionNumber
-            , Module.Fields[FieldRiintSite.nTherapAbortN].FieldEdit());
+            , Module.Fields[FieldKeysSDS.NumberPreviousTherapeuticAbortions].FieldEdit());
         }
         #endregion
 

@@ -29,10 +29,10 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ProjectField1_16_01_16_C(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdit()
-            , Module.Fields[FieldRiintProjSteward.sProCode].FieldEdits()//uses counter until [sSv_] is determined
-            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.PatientService].FieldEdit()
+            , Module.Fields[FieldKeysSDS.ProjectDataField1].FieldEdits()//uses counter until [sSv_] is determined
+            , Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits()
             );
         }
         #endregion

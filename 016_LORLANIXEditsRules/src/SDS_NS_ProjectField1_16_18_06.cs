@@ -29,11 +29,11 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ProjectField1_16_18_06(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintResearch.tResTime1].FieldEdits()//uses counter until [sSv_] is determined
-            , Module.Fields[FieldRiintResearch.tResTime2].FieldEdits()
-            , Module.Fields[FieldRiintResearch.tResTime3].FieldEdits()
-            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.ProjectDataField18].FieldEdits()//uses counter until [sSv_] is determined
+            , Module.Fields[FieldKeysSDS.ProjectDataField19].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField20].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits()
             );
         }
         #endregion

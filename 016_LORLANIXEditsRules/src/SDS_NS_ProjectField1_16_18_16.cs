@@ -28,13 +28,13 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ProjectField1_16_18_16(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdit()
-            , Module.Fields[FieldRiintProjSteward.sProCode].FieldEdits()//uses counter until [sSv_] is determined
-            , Module.Fields[FieldRiintResearch.tResTime1].FieldEdits()
-            , Module.Fields[FieldRiintResearch.tResTime2].FieldEdits()
-            , Module.Fields[FieldRiintResearch.tResTime3].FieldEdits()
-            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.PatientService].FieldEdit()
+            , Module.Fields[FieldKeysSDS.ProjectDataField1].FieldEdits()//uses counter until [sSv_] is determined
+            , Module.Fields[FieldKeysSDS.ProjectDataField18].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField19].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField20].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits()
             );
         }
         #endregion

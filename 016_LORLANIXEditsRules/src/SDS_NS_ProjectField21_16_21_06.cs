@@ -27,12 +27,12 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ProjectField21_16_21_06(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintResearch.dResDate1Yr].FieldEdits()//uses counter until [sSv_] is determined
-            , Module.Fields[FieldRiintResearch.sResDate1Dm1].FieldEdits()
-            , Module.Fields[FieldRiintResearch.sResDate1Dm2].FieldEdits()
-            , Module.Fields[FieldRiintResearch.sResDate1Dd].FieldEdits()
-            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.ProjectDataField21].FieldEdits()//uses counter until [sSv_] is determined
+            , Module.Fields[FieldKeysSDS.ProjectDataField22].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField23].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField24].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits()
             );
         }
         #endregion

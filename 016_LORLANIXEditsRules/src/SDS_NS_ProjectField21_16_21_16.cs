@@ -29,14 +29,14 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ProjectField21_16_21_16(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdit()
-            , Module.Fields[FieldRiintResearch.sProCode].FieldEdits()//uses counter until [sSv_] is determined
-            , Module.Fields[FieldRiintResearch.dResDate1Yr].FieldEdits()
-            , Module.Fields[FieldRiintResearch.sResDate1Dm1].FieldEdits()
-            , Module.Fields[FieldRiintResearch.sResDate1Dm2].FieldEdits()
-            , Module.Fields[FieldRiintResearch.sResDate1Dd].FieldEdits()
-            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.PatientService].FieldEdit()
+            , Module.Fields[FieldKeysSDS.ProjectDataField2].FieldEdits()//uses counter until [sSv_] is determined
+            , Module.Fields[FieldKeysSDS.ProjectDataField21].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField22].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField23].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectDataField24].FieldEdits()
+            , Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits()
             );
         }
         #endregion

@@ -27,9 +27,9 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ProjectField_16_00_57(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintSite.nMainPServ].FieldEdits()//used for Sv[X]
-            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits());
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.PatientService].FieldEdits()//used for Sv[X]
+            , Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits());
         }
         #endregion
     }

@@ -27,8 +27,8 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ProjectNumber_16_99_08(messages
             , occurrenceNumber
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintProjSteward.sServ].FieldEdits());//used for sv[X]
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.ProjectNumber].FieldEdits());//used for sv[X]
         }
         #endregion
     }

@@ -24,11 +24,11 @@ namespace LORLANIX.EditsRules
             // wrapper; field order must match the rule method.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_RegisterNumber_01_10_16(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassCCC]
-            , Module.Fields[FieldRiintSite.sSpecFac].FieldEdit()
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit()
-            , Module.Fields[FieldRiintSite.sSiteHC].FieldEdit());
+            , Module.Fields[FieldKeysSDS.RegisterNumber].FieldEdit()
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit());
         }
         #endregion
     }

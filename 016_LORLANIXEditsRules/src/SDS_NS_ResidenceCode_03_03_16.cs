@@ -24,11 +24,11 @@ namespace LORLANIX.EditsRules
             // residence province.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_ResidenceCode_03_03_16(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassCCC] //bypass .Bypass_CCC_CMC_HC_LHIN_Provider()
-            , Module.Fields[FieldRiintSite.sFrmServLHINSite].FieldEdit()//subvalidation condition
-            , Module.Fields[FieldRiintSite.sSiteHC].FieldEdit()
-            , Module.Fields[FieldRiintLong.nResidenceProv].FieldEdit());
+            , Module.Fields[FieldKeysSDS.EntryCode].FieldEdit()//subvalidation condition
+            , Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit()
+            , Module.Fields[FieldKeysSDS.ResidenceCode].FieldEdit());
         }
         #endregion
 

@@ -24,13 +24,13 @@ namespace LORLANIX.EditsRules
             // and time follow it in this order.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)
             ?.NS_TotalLengthOfStay_03_21_51(messages
-            , Module.Fields[FieldRiintSite.nRIIntNo].FieldEdit()
+            , Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit()
             , Module.ModuleElement.RecordElement[eRecordSettingKey.bypassPatientTransfer] //CalyearMinus5 .bypassPatientTransfer
             //IIF(CalyearMinus5<Year([t_RIIntSite.dRecDate]),t_RIIntSite.nTransFrom Is Not Null Or t_RIIntSite.dTransferOutDate Is Not Null,False)
-            , Module.Fields[FieldRiintSite.nTransFrom].FieldEdit()
-            , Module.Fields[FieldRiintSite.dTransferOutDate].FieldEdit()
-            , Module.Fields[FieldRiintSite.dRecDate].FieldEdit()
-            , Module.Fields[FieldRiintSite.dRecTime].FieldEdit());
+            , Module.Fields[FieldKeysSDS.AdmissionDate].FieldEdit()
+            , Module.Fields[FieldKeysSDS.DischargeDate].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField21].FieldEdit()
+            , Module.Fields[FieldKeysSDS.AncillaryField22].FieldEdit());
         }
         #endregion
 

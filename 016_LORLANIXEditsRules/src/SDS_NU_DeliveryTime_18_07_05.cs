@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
         {
             // Sex comes from record settings and the field from occurrence 1. Nothing runs when
             // the fiscal year has no edit-method set.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_DeliveryTime_18_07_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, Module.Fields["FK21909"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_DeliveryTime_18_07_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, Module.Fields["FK21909"].FieldEdit(1));
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
         {
             // The inputs match the NB gestational age rule, but this calls the NU method. A null
             // factory result skips the check.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_GestationalAge_18_06_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, Module.Fields["FK21907"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_GestationalAge_18_06_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, Module.Fields["FK21907"].FieldEdit(1));
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
         {
             // This is the B counterpart of the A rule and uses the same inputs. The ! only
             // silences the nullable warning.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_PreviousPreTermDeliveries_18_02_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, Module.Fields["FK21903"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_PreviousPreTermDeliveries_18_02_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, Module.Fields["FK21903"].FieldEdit(1));
         }
     }
 }

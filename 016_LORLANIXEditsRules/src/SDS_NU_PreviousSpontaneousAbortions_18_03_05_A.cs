@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
         {
             // Record-level sex is passed with the field's first occurrence. The ! suppresses only
             // the compiler warning. A null factory result skips the edit.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_PreviousSpontaneousAbortions_18_03_05_A(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Sex]!, Module.Fields["FK21904"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.NU_PreviousSpontaneousAbortions_18_03_05_A(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.Gender]!, Module.Fields["FK21904"].FieldEdit(1));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)
                 ?.ON_MentalHealthAdmissionMethod_15_03_05(messages,
                         this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType], //RECORD TYPE 
-                        this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.FacilityType], //FACILITY TYPE 
+                        this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.InstitutionType], //FACILITY TYPE 
                         Module.Fields["FK21603"].FieldEdit(1) //ADMISSION METHOD/ARRIVAL MODE 
         );
         }

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)
                 ?.ON_MentalHealthLegalStatus_15_04_05(messages,
                         this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType], //RECORD TYPE 
-                        this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.FacilityType], //FACILITY TYPE
+                        this.Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.InstitutionType], //FACILITY TYPE
                         Module.Fields["FK21604"].FieldEdit(1) //PATIENT'S LEGAL STATUS ON ADMISSION 
         );
         }

@@ -25,25 +25,25 @@ public class SDS_PCC : cState
 		// The arguments are positional. FK21836 comes after FK21848 here, and the order must match
 		// the parameter list of SDS_PCC in the rule set.
 		stateResults.Include(stateMethods?.SDS_PCC (
-			( LORLANIX.ClassInterfaces.IReportTemplateElement )Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK20014" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK20305" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21802" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21803" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21807" ].FieldEdit ( 1 ) ,
+			Module.ModuleElement.RecordElement [ LORLANIX.ClassInterfaces.eRecordSettingKey.RecordType ] ,
+			Module.Fields [ "FK20014" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK20305" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21802" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21803" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21807" ].FieldEdit ( 1 ) ,
 
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21811" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21815" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21819" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21824" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21828" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21832" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21840" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21844" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21848" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21836" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21852" ].FieldEdit ( 1 ) ,
-			( LORLANIX.ClassInterfaces.IField )Module.Fields [ "FK21856" ].FieldEdit ( 1 )
+			Module.Fields [ "FK21811" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21815" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21819" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21824" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21828" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21832" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21840" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21844" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21848" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21836" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21852" ].FieldEdit ( 1 ) ,
+			Module.Fields [ "FK21856" ].FieldEdit ( 1 )
 			)
 		);
 	}

@@ -26,11 +26,11 @@ public class SDS_PE_Ancillary_03_11_08 : cEdit
         // when the year has no edit set.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_Ancillary_03_11_08(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK20211].FieldEdit(1), //XR
-            Module.Fields[FieldName.FK20212].FieldEdit(1), //US
-            Module.Fields[FieldName.FK20213].FieldEdit(1), //FL
-            Module.Fields[FieldName.FK20214].FieldEdit(1)); //VI
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.AncillaryField11].FieldEdit(1), //XR
+            Module.Fields[FieldKeysSDS.AncillaryField12].FieldEdit(1), //US
+            Module.Fields[FieldKeysSDS.AncillaryField13].FieldEdit(1), //FL
+            Module.Fields[FieldKeysSDS.AncillaryField14].FieldEdit(1)); //VI
     }
 
     #endregion Public methods

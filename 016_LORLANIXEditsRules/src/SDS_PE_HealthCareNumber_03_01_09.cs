@@ -25,11 +25,11 @@ public class SDS_PE_HealthCareNumber_03_01_09 : cEdit
         // 1 and passed positionally. The check runs only for fiscal years with an edit set.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_03_01_09(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.BirthParticipation],
-            Module.Fields[FieldName.FK20102].FieldEdit(1),
-            Module.Fields[FieldName.FK20103].FieldEdit(1),
-            Module.Fields[FieldName.FK20107].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.HCNVersion].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1));
     }
 
     #endregion Public methods

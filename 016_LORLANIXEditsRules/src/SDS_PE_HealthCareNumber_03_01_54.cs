@@ -26,11 +26,11 @@ public class SDS_PE_HealthCareNumber_03_01_54 : cEdit
         // check.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_03_01_54(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.BirthParticipation],
-            Module.Fields[FieldName.FK20102].FieldEdit(1),
-            Module.Fields[FieldName.FK20107].FieldEdit(1),
-            Module.Fields[FieldName.FK20306].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -26,9 +26,9 @@ public class SDS_PE_HealthCareNumber_07_01_52 : cEdit
         // Create returns null.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PE_HealthCareNumber_07_01_52(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1), //CI
-            Module.Fields[FieldName.FK20305].FieldEdit(1), //HN
-            Module.Fields[FieldName.FK20903].FieldEdit(1)); //GS
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1), //CI
+            Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit(1), //HN
+            Module.Fields[FieldKeysSDS.PatientService].FieldEdit(1)); //GS
     }
 
     #endregion Public methods

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no checks exist for the fiscal year, the edit is skipped.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             DAD?.Plasma_17_04_05(messages, Module.Fields["FK21811"].FieldEdit(1));
         }
     }

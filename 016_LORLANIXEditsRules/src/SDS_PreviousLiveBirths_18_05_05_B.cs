@@ -17,9 +17,9 @@ public class SDS_PreviousLiveBirths_18_05_05_B : cEdit
     {
         // FK21906 goes first as the field under test, and the four sibling counts follow in
         // field-key order. The argument order must match the method's parameters.
-        DataAccess.DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousLiveBirths_18_05_05_B(
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousLiveBirths_18_05_05_B(
             messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
             Module.ModuleElement.RecordElement[eRecordSettingKey.MothersMedicalRecordNumber],
             Module.Fields["FK21906"].FieldEdit(),
             Module.Fields["FK21902"].FieldEdit(),

@@ -17,9 +17,9 @@ public class SDS_PreviousPreTermDeliveries_18_02_05_B : cEdit
     {
         // FK21903 goes first as the field under test, and FK21902 moves into the related slots.
         // The order is positional, so it must match the method's parameters.
-        DataAccess.DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousPreTermDeliveries_18_02_05_B(
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousPreTermDeliveries_18_02_05_B(
             messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
             Module.ModuleElement.RecordElement[eRecordSettingKey.MothersMedicalRecordNumber],
             Module.Fields["FK21903"].FieldEdit(),
             Module.Fields["FK21902"].FieldEdit(),

@@ -17,9 +17,9 @@ public class SDS_PreviousSpontaneousAbortions_18_03_05_B : cEdit
     {
         // FK21904 goes first as the field under test, and the other counts follow. The order is
         // positional, so swapping fields checks the wrong one.
-        DataAccess.DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousSpontaneousAbortions_18_03_05_B(
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousSpontaneousAbortions_18_03_05_B(
             messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
             Module.ModuleElement.RecordElement[eRecordSettingKey.MothersMedicalRecordNumber],
             Module.Fields["FK21904"].FieldEdit(),
             Module.Fields["FK21902"].FieldEdit(),

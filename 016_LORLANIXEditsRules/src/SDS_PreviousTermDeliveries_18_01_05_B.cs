@@ -21,7 +21,7 @@ public class SDS_PreviousTermDeliveries_18_01_05_B : cEdit
         // order is positional, so swapping fields silently checks the wrong one.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTermDeliveries_18_01_05_B(
             messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
             Module.ModuleElement.RecordElement[eRecordSettingKey.MothersMedicalRecordNumber],
             Module.Fields["FK21902"].FieldEdit(),
             Module.Fields["FK21903"].FieldEdit(),

@@ -17,9 +17,9 @@ public class SDS_PreviousTherapeuticAbortions_18_04_05_B : cEdit
     {
         // FK21905 goes first as the field under test, and the other counts follow. The order is
         // positional, so swapping fields checks the wrong one.
-        DataAccess.DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTherapeuticAbortions_18_04_05_B(
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.PreviousTherapeuticAbortions_18_04_05_B(
             messages,
-            Module.ModuleElement.RecordElement[eRecordSettingKey.DateOfBirth],
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate],
             Module.ModuleElement.RecordElement[eRecordSettingKey.MothersMedicalRecordNumber],
             Module.Fields["FK21905"].FieldEdit(),
             Module.Fields["FK21902"].FieldEdit(),

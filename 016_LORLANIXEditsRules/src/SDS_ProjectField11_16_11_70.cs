@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Section5 comes first and ReportingStatus second; swapping them changes which field
             // is checked.
             DAD?.ProjectField11_16_11_70(messages, occurrenceNumber,

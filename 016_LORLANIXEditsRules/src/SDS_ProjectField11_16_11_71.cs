@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The argument order must stay Section5 then ReportingStatus, matching 16 11 70.
             DAD?.ProjectField11_16_11_71(messages, occurrenceNumber,
                                          Module.Fields["FK21714"].FieldEdits(),  // Section5

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Section6 goes first as the field under test, then ReportingStatus, then the Section5
             // group in order A, B, C.
             DAD?.ProjectField12_16_12_70(messages, occurrenceNumber,

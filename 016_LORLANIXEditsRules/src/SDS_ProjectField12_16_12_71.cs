@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         {
             // The argument order must stay aligned with 16 12 70 so both quarter branches read the
             // same fields.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             DAD?.ProjectField12_16_12_71(messages, occurrenceNumber,
                                          Module.Fields["FK21715"].FieldEdits(),  // Section6
                                          Module.Fields["FK21703"].FieldEdits(),  // ReportingStatus

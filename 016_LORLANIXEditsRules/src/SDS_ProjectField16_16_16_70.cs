@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Section7 comes first and ReportingStatus second.
             DAD?.ProjectField16_16_16_70(messages, occurrenceNumber,
                                          Module.Fields["FK21719"].FieldEdits(),  // Section7

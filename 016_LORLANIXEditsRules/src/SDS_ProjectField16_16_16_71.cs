@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // FundingCode comes from FK21309, not from FK21304 as in the other range edits, so a
             // shared change must keep this key.
             DAD?.ProjectField16_16_16_71(messages, occurrenceNumber,

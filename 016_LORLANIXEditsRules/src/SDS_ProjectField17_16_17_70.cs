@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
 
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Section8 is the field under test and goes first; the rest follow in the order listed
             // in the summary.
             DAD?.ProjectField17_16_17_70(messages, occurrenceNumber,

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Unlike 16 17 72, this edit omits Section7 and includes Order, ProjectField2 and
             // FundingCode FK21304; keep the sibling argument lists distinct.
             DAD?.ProjectField17_16_17_71(messages, occurrenceNumber,

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Thirteen fields go in, with Section7 placed after ProjectField2; the order must
             // match the data-access method.
             DAD?.ProjectField17_16_17_72(messages, occurrenceNumber,

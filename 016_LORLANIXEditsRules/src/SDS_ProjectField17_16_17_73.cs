@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no checks exist for the fiscal year, the edit is skipped.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // These ten inputs match 16 17 70 and 16 17 74, with no Order, ProjectField2 or
             // FundingCode.
             DAD?.ProjectField17_16_17_73(messages, occurrenceNumber,

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no checks exist for the fiscal year, the edit is skipped.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // These are the same ten inputs as 16 17 73, in the same order.
             DAD?.ProjectField17_16_17_74(messages, occurrenceNumber,
                                          Module.Fields["FK21720"].FieldEdits(),  // Section8

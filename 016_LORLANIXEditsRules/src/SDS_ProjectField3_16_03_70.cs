@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         {
             // The checks are chosen by the record's fiscal year; if the factory returns null for
             // that year, the call below is skipped and no message is added.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Argument order is positional and must match the data-access signature; the field
             // keys are passed as given and are looked up in Module.Fields, so a missing key fails
             // here.

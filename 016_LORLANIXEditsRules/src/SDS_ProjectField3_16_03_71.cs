@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // A null result for an unsupported fiscal year silently skips this edit.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Passes the same nine fields as 16 03 70, in the same order, so the two quarter
             // branches receive identical inputs.
             DAD?.ProjectField3_16_03_71(messages, occurrenceNumber,

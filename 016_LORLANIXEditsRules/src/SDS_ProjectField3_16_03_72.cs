@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Twelve fields go in the order the data-access method expects; FK21304 belongs to
             // another field group.
             DAD?.ProjectField3_16_03_72(messages, occurrenceNumber,

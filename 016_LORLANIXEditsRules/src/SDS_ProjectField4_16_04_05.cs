@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no checks exist for the fiscal year, nothing is validated.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             DAD?.ProjectField4_16_04_05(messages, occurrenceNumber,
                                          Module.Fields["FK21707"].FieldEdits());  // Section1
         }

@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
         {
             // The checks are chosen by fiscal year; a null result means the whole blank-or-zero
             // check is skipped for the record.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Keys ascend from FK21703 to FK21729 with FK21721 and FK21722 skipped; inserting or
             // reordering one shifts every later parameter by one.
             DAD?.ProjectNumber_16_99_06(messages, occurrenceNumber,

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // StateCode uses FieldEdit(1), which reads a single item, whereas ReportingStatus
             // passes all of its edits.
             DAD?.ProjectNumber_16_99_50(messages, occurrenceNumber,

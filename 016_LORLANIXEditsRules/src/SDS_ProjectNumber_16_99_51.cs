@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // A null factory result for the year skips the check entirely.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             DAD?.ProjectNumber_16_99_51(messages, occurrenceNumber,
                                          Module.Fields["FK21703"].FieldEdits()); // ReportingStatus
         }

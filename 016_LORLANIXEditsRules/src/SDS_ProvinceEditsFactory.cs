@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
 
             // The profile may hold the province as a numeric code or as an abbreviation, so both
             // forms are matched below.
-            string stateProfile = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceState);
+            string stateProfile = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber);
 
             if(stateProfile == "6" || stateProfile == "MB")
             {

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
        
             // The province is read again on every call, so a profile change takes effect on the
             // next rule set built.
-            string stateProfile = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceState);
+            string stateProfile = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber);
          
             if(stateProfile == "6" || stateProfile == "MB")
             {

@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             // The SDS edit reuses the DAD factory and the DAD rule method. It supplies FK20108
             // where the DAD edit supplies FK10108, so both record types follow the same year's
             // rules. Only occurrence 1 is checked. A fiscal year with no rule set passes silently.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibiliyForPayment_03_06_05_A(messages, Module.Fields["FK20108"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_05_A(messages, Module.Fields["FK20108"].FieldEdit(1));
         }
         #endregion Methods.....
     }

@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             // shared DAD method, after the SourceSystem setting. Both are read at occurrence 1,
             // and occurrenceNumber is unused. The DAD factory chooses by fiscal year, and a null
             // result skips the check.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibiliyForPayment_03_06_05_B(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SourceSystem], Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_05_B(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SourceSystem], Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
         }
         #endregion Methods.....
     }

@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             // method. Only the first occurrence of each field is examined, and occurrenceNumber is
             // ignored. If the fiscal year has no rule set, the null-conditional call leaves the
             // record unchecked.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibiliyForPayment_03_06_05_D(messages, Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20305"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_05_D(messages, Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20305"].FieldEdit(1));
         }
         #endregion Methods.....
     }

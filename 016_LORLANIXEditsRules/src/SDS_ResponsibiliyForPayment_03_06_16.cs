@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             // FK10305. The DAD factory and method serve both record types. Both fields are read at
             // occurrence 1. A null rule set for the record's fiscal year skips the check without a
             // message.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibiliyForPayment_03_06_16(messages, Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20305"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ResponsibilityForPayment_03_06_16(messages, Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20305"].FieldEdit(1));
         }
         #endregion Methods.....
     }

@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
         public cRuleSet Create(ClassInterfaces.IField field)
         {
             IStatesFactory stateFactory = SDS_ProvinceStatesFactory.Create(this.Module);
-            ClassInterfaces.IEditsFactory editsfactory = SDS_ProvinceEditsFactory.Create(this.Module);
+            IEditsFactory editsfactory = SDS_ProvinceEditsFactory.Create(this.Module);
             
             return new cRuleSet(this.Module, new SDS_FunctionsFactory(this.Module), new SDS_StatesFactory(this.Module), stateFactory, new SDS_EditsFactory(this.Module), editsfactory, this.EngineEditCatalog, field);
         }

@@ -26,9 +26,9 @@ public class SDS_SK_BreastfeedingDischarge_18_09_16 : cEdit
         // field.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_BreastfeedingDischarge_18_09_16(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21911].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.BreastfeedingDischarge].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -26,9 +26,9 @@ public class SDS_SK_DeliveryTime_18_07_05 : cEdit
         // field is passed.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_DeliveryTime_18_07_05(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21909].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.DeliveryTime].FieldEdit(1));
     }
 
     #endregion Public methods

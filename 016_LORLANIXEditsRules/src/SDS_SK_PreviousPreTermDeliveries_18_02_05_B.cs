@@ -26,9 +26,9 @@ public class SDS_SK_PreviousPreTermDeliveries_18_02_05_B : cEdit
         // parameters.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousPreTermDeliveries_18_02_05_B(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21903].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.NumberPreviousPreTermDeliveries].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -25,9 +25,9 @@ public class SDS_SK_PreviousSpontaneousAbortions_18_03_05_B : cEdit
         // Each field is read at occurrence 1 only, never across repeats.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousSpontaneousAbortions_18_03_05_B(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21904].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.NumberPreviousSpontaneousAbortions].FieldEdit(1));
     }
 
     #endregion Public methods

@@ -25,9 +25,9 @@ public class SDS_SK_PreviousTermDeliveries_18_01_05_B : cEdit
         // you regenerate. The check runs only when the factory resolves this fiscal year.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousTermDeliveries_18_01_05(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21902].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.NumberPreviousTermDeliveries].FieldEdit(1));
     }
 
     #endregion Public methods

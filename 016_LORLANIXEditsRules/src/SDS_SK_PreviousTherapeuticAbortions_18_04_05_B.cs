@@ -25,9 +25,9 @@ public class SDS_SK_PreviousTherapeuticAbortions_18_04_05_B : cEdit
         // out-of-province code comes from the record settings, not from Module.Fields.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousTherapeuticAbortions_18_04_05_B(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21905].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.NumberPreviousTherapeuticAbortions].FieldEdit(1));
     }
 
     #endregion Public methods

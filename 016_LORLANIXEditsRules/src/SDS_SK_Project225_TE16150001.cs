@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             {
                 occurrenceNumber = 0;
             }
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The Module itself goes first, ahead of messages, unlike the other edits; StateCode
             // reads one item with FieldEdit(1).
             DAD?.SK_Project225_TE16150001(Module, messages, occurrenceNumber,

@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             // method's positional parameters used by the DAD edit. All three are read at
             // occurrence 1. The DAD factory selects by fiscal year, and a null result skips the
             // edit silently.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ResponsibiliyForPayment_03_06_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ResponsibilityForPayment_03_06_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.Fields["FK20108"].FieldEdit(1), Module.Fields["FK20107"].FieldEdit(1));
         }
         #endregion Methods.....
     }

@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
             // FieldEdit(2) selects the second occurrence. FK20405 contributes only its first
             // occurrence. No occurrence number is passed.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SecondDiagnosisCode_10_02_60(messages, Module.ModuleElement.RecordElement[eRecordSettingKey.SECOND_DIAGNOSIS_ELEMENT_COUNT],
-                Module.Fields[FieldConstants.DIAG_CODE].FieldEdit(2), Module.Fields["FK20405"].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(2), Module.Fields["FK20405"].FieldEdit(1));
         }
     }
 }

@@ -36,29 +36,29 @@ namespace LORLANIX.EditsRules
             //We no longer convert the $14 flag to 'OB' for Free Standing Birth Center.  
             //Neonatal cases are not admited to ERs nor are outpatients and MB excluded from GB so does not matter
             //EDIT - no longer convert 6 into 0 based on RFC screen for $14 
-            Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCareInd] = "0";
+            Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCare] = "0";
             // The order of these checks sets precedence, and the first match wins: newborn, then
             // undelivered, delivered, lactating and therapeutic abortion, and stillborn last.
             // Reordering them changes the flag for cases that match more than one check.
             if (CheckNewbornNeonate())
             {
-                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCareInd] = "1";
+                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCare] = "1";
             }
             else if (CheckObstetricsUndelivered())
             {
-                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCareInd] = "5";
+                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCare] = "5";
             }
             else if (CheckObstetricsDelivered())
             {
-                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCareInd] = "3";
+                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCare] = "3";
             }
             else if (CheckLactatingMom())
             {
-                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCareInd] = "2";
+                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCare] = "2";
             }
             else if (CheckTherapeuticAbortion())
             {
-                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCareInd] = "4";
+                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCare] = "4";
             }
 
             //Per CIHI spec, stillborn cases (H20305==S and H20306==S) must have $14 = 7.  This exception came in at one time
@@ -67,7 +67,7 @@ namespace LORLANIX.EditsRules
             else if (Module.ModuleElement.RecordElement.FiscalYear >= 2018
                 && CheckStillbornCase())
             {
-                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCareInd] = "7";
+                Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.ReproductiveCare] = "7";
             }
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace LORLANIX.EditsRules
             // The test is true for admit category N. It is also true for a patient under 29 in age
             // units who is not category S and has a valid birth date (FK20109).
             if (Module.Fields["FK20306"].FieldEdit(1).ValidateValue.ToUpper() == "N"
-                || (CommonMethods.ParseLong(Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.PatientAge]) < 29
+                || (CommonMethods.ParseLong(Module.ModuleElement.RecordElement[ClassInterfaces.eRecordSettingKey.AgeYears]) < 29
                     && Module.Fields["FK20306"].FieldEdit(1).ValidateValue.ToUpper() != "S"
                     && (CommonMethods.IsDate(Module.Fields["FK20109"].FieldEdit(1).ValidateValue))))
             {

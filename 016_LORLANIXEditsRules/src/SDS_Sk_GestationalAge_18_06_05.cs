@@ -25,9 +25,9 @@ public class SDS_Sk_GestationalAge_18_06_05 : cEdit
         // none. The check runs only for fiscal years the factory resolves.
         DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_GestationalAge_18_06_05(
             messages,
-            Module.Fields[FieldName.FK20014].FieldEdit(1),
+            Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
             Module.ModuleElement.RecordElement[eRecordSettingKey.OutOfProvinceCode],
-            Module.Fields[FieldName.FK21907].FieldEdit(1));
+            Module.Fields[FieldKeysSDS.GestationalAge].FieldEdit(1));
     }
 
     #endregion Public methods

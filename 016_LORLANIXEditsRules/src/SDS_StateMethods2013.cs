@@ -11,6 +11,8 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public partial class SDS_StateMethods2013 : SDS_StateMethodsBase
     {
+        // Occurrence the single-occurrence state results are reported on (the first).
+        private const int cPrimaryOccurrence = 1;
         /// <summary>
         /// Initializes a new instance of the <see cref="SDS_StateMethods2013"/> class.
         /// </summary>

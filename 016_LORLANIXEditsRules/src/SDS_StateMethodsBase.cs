@@ -1886,7 +1886,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult
                 (
                     fieldKey,
-                    (int)eFieldState.ENABLED,
+                    (int)eFieldEnabled.Enable,
                     eFieldEnabled.Enable,
                     eFieldStatus.None,
                     false
@@ -1897,7 +1897,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult
                 (
                     fieldKey,
-                    (int)eFieldState.ENABLED,
+                    (int)eFieldEnabled.Enable,
                     eFieldEnabled.Enable,
                     eFieldStatus.SystemRequire,
                     false
@@ -1909,7 +1909,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult
                 (
                     fieldKey,
-                    (int)eFieldState.ENABLED,
+                    (int)eFieldEnabled.Enable,
                     eFieldEnabled.Enable,
                     eFieldStatus.None,
                     false
@@ -1919,7 +1919,7 @@ namespace LORLANIX.EditsRules
             return new cStateResult
             (
                 fieldKey,
-                (int)eFieldState.ENABLED,
+                (int)eFieldEnabled.Enable,
                 eFieldEnabled.Enable,
                 eFieldStatus.None,
                 true
@@ -1969,7 +1969,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult
                 (
                     fieldKey,
-                    (int)eFieldState.ENABLED,
+                    (int)eFieldEnabled.Enable,
                     eFieldEnabled.Enable,
                     eFieldStatus.None,
                     true
@@ -1981,7 +1981,7 @@ namespace LORLANIX.EditsRules
                 return new cStateResult
                 (
                     fieldKey,
-                    (int)eFieldState.ENABLED,
+                    (int)eFieldEnabled.Enable,
                     eFieldEnabled.Enable,
                     eFieldStatus.None,
                     true
@@ -2016,7 +2016,7 @@ namespace LORLANIX.EditsRules
                         return new cStateResult
                         (
                             fieldKey,
-                            (int)eFieldState.ENABLED,
+                            (int)eFieldEnabled.Enable,
                             eFieldEnabled.Enable,
                             eFieldStatus.CIHIError,
                             false
@@ -2027,7 +2027,7 @@ namespace LORLANIX.EditsRules
                         return new cStateResult
                         (
                             fieldKey,
-                            (int)eFieldState.ENABLED,
+                            (int)eFieldEnabled.Enable,
                             eFieldEnabled.Enable,
                             eFieldStatus.None,
                             false
@@ -2041,7 +2041,7 @@ namespace LORLANIX.EditsRules
                     return new cStateResult
                     (
                         fieldKey,
-                        (int)eFieldState.ENABLED,
+                        (int)eFieldEnabled.Enable,
                         eFieldEnabled.Enable,
                         eFieldStatus.None,
                         false

@@ -23,6 +23,6 @@ public class SDS_TransferService_08_01_54 : cEdit
             occurrenceNumber = 0;
         }
 
-        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TransferService_08_01_54(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.FacilityState], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear]), Module.Fields["FK20903"].FieldEdits(), Module.Fields["FK20306"].FieldEdit(1));
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TransferService_08_01_54(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.FacilityState], cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement.FiscalYear.ToString()), Module.Fields["FK20903"].FieldEdits(), Module.Fields["FK20306"].FieldEdit(1));
     }
 }

@@ -19,8 +19,8 @@ namespace LORLANIX.EditsRules
         {
             // The death indicator comes from record settings. Transfer services passes only its
             // first occurrence.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TransferServices_10_02_78(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.PATIENT_DEATH_INDICATOR], Module.Fields[FieldConstants.TRANSFHTH_SERV].FieldEdit(1),
-                Module.Fields[FieldConstants.INTER_PROC_FIRST].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.TransferServices_10_02_78(messages, occurrenceNumber, Module.ModuleElement.RecordElement[eRecordSettingKey.PATIENT_DEATH_INDICATOR], Module.Fields[FieldKeysSDS.AcuteLOS].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.TransferWorksheetService].FieldEdits());
         }
     }
 }

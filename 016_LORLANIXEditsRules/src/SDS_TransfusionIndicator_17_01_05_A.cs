@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no checks exist for the fiscal year, the edit is skipped.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The order is not ascending: FK21836 sits after FK21848, and the data-access
             // parameters must follow this order exactly. StateCode is last.
             DAD?.TransfusionIndicator_17_01_05_A(messages, Module.Fields["FK21802"].FieldEdit(1),

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If no checks exist for the fiscal year, the edit is skipped.
-            IDataAccessDad? DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
+            DAD_EditMethodsBase DAD = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The five addends follow FK21802 in their summary order, with StateCode last.
             DAD?.TransfusionIndicator_17_01_05_B(messages, Module.Fields["FK21802"].FieldEdit(1),
                                                            Module.Fields["FK21803"].FieldEdit(1),

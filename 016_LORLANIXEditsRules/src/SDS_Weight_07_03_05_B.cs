@@ -19,7 +19,7 @@ public class SDS_Weight_07_03_05_B : cEdit
     {
         // The fiscal year setting is parsed with cCommonMethods.ParseInteger, so the rule gets an
         // int rather than the raw setting text.
-        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_07_03_05_B(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear]) , Module.Fields["FK20502"].FieldEdit(1));
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_07_03_05_B(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement.FiscalYear.ToString()) , Module.Fields["FK20502"].FieldEdit(1));
 
     }
 }

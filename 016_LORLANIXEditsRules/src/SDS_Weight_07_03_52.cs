@@ -19,6 +19,6 @@ public class SDS_Weight_07_03_52 : cEdit
     {
         // The rule set is chosen by FiscalYear, and the same year is also passed as an int for
         // comparisons made inside the rule.
-        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_07_03_52(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement[eRecordSettingKey.FiscalYear]), Module.Fields["FK20502"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.Weight_07_03_52(messages, cCommonMethods.ParseInteger(Module.ModuleElement.RecordElement.FiscalYear.ToString()), Module.Fields["FK20502"].FieldEdit(1), Module.Fields["FK20306"].FieldEdit(1));
     }
 }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // DAD_YEAR is passed unparsed with the first FK21906 occurrence. A null rule set for
             // the fiscal year skips the check.
-            edit?.YT_PreviousLiveBirths_18_05_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21906"].FieldEdit(1));
+            edit?.YT_PreviousLiveBirths_18_05_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21906"].FieldEdit(1));
         }
     }
 }

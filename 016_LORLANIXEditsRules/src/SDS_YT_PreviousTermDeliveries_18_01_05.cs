@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // DAD_YEAR is passed unparsed. Unlike the AB version, there is no occurrence reset. A
             // null rule set for the fiscal year skips the check.
-            edit?.YT_PreviousTermDeliveries_18_01_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21902"].FieldEdit(1));
+            edit?.YT_PreviousTermDeliveries_18_01_05(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21902"].FieldEdit(1));
         }
     }
 }

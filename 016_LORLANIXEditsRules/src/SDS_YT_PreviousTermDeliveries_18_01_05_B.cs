@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages) {
             var edit = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Calls the B rule method. The check is skipped when the fiscal year has no rule set.
-            edit?.YT_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DAD_YEAR], Module.Fields["FK21902"].FieldEdit(1));
+            edit?.YT_PreviousTermDeliveries_18_01_05_B(messages, Module.Fields["FK20014"].FieldEdit(1), Module.ModuleElement.RecordElement.FiscalYear.ToString(), Module.Fields["FK21902"].FieldEdit(1));
         }
     }
 }

@@ -309,7 +309,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            Module.ModuleElement.RecordElement[eRecordSettingKey.PROVINCE_ID] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceCode));
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceCode));
 
             if (Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
@@ -611,10 +611,10 @@ namespace LORLANIX.EditsRules
             // Record settings and fields FK32402 to FK32405 are always written, including the zero
             // defaults. A later run with incomplete dates therefore clears an earlier length of
             // stay.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.LOS_DAYS] = iLOSDays.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.LOS_HOURS] = iLOSHours.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.LOS_MINS] = iLOSMinutes.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.LOS] = sLOS;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.losDays] = iLOSDays.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.losHours] = iLOSHours.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.losMinutes] = iLOSMinutes.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.losTotal] = sLOS;
 
             Module.Fields["FK32402"].FieldElements[1][eFieldValueKey.System] = iLOSDays.ToString();
             Module.Fields["FK32403"].FieldElements[1][eFieldValueKey.System] = iLOSHours.ToString();

@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
             }
             // The write happens on every run, whatever occurrenceNumber is, since that argument is
             // never used.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.eRecordType] = newValue;
+            Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType] = newValue;
             
         }
     }

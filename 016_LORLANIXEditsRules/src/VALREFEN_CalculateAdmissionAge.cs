@@ -89,10 +89,10 @@ namespace LORLANIX.EditsRules
             }
             // Record values are written even when dates are invalid, so they reset to 0 rather
             // than keeping stale ages.
-            Module.ModuleElement.RecordElement[eRecordSettingKey.Birthdate] =Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.System];
-            Module.ModuleElement.RecordElement[eRecordSettingKey.AdmitAgeinYears] = admitYearsAge.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.AdmitAgeinMonths] = admitMonthsAge.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.AdmitAgeinDays] = daysExpired.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.BirthDate] =Module.Fields["FK100208"].FieldElements[1][eFieldValueKey.System];
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears] = admitYearsAge.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeMonths] = admitMonthsAge.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays] = daysExpired.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.AgeinYears] = ageInYears.ToString();
 
             Module.Fields["FK100221"].FieldElements[1][DisplayValueKey] = admitAgeUnit; //Admission Age Unit

@@ -72,7 +72,7 @@ namespace LORLANIX.EditsRules
                  }
              }
 
-             Module.ModuleElement.RecordElement[eRecordSettingKey.LengthOfStay] = length_stay.ToString();
+             Module.ModuleElement.RecordElement[eRecordSettingKey.losDays] = length_stay.ToString();
              Module.Fields["FK100925"].FieldElements[1][DisplayValueKey] = length_stay.ToString();
            
         }

@@ -161,7 +161,7 @@ namespace LORLANIX.EditsRules
         public override void HealthCardNumber_5_000400(IMessages messages, IModule module)
         {
             var hcNumber = module.GetFieldElement("FK100110").ValidateValue; //Health Card Number
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             var hcProvince = module.GetFieldElement("FK100112").ValidateValue; //Province issuing HCN
             // The comparison is case-sensitive here, unlike the 000380 methods, which upper-case
             // both sides.
@@ -225,7 +225,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_NL(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -257,7 +257,7 @@ namespace LORLANIX.EditsRules
         public override void HealthCardNumber_5_000380_PE(IMessages messages, IModule module)
         {
             
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -281,7 +281,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_NS(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -305,7 +305,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_NB(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -329,7 +329,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_QC(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -353,7 +353,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_ON(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -377,7 +377,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_MB(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -401,7 +401,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_SK(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -425,7 +425,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_AB(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -449,7 +449,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_BC(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -473,7 +473,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_NT(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -497,7 +497,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_YT(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;
@@ -521,7 +521,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void HealthCardNumber_5_000380_NU(IMessages messages, IModule module)
         {
-            var province = module.ModuleElement.RecordElement[eRecordSettingKey.Province];
+            var province = module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince];
             IFieldElement elementHealthCardNumber = module.GetFieldElement("FK100110");
             IFieldElement elementHealthCardIssuingProvince = module.GetFieldElement("FK100112");
             var healthCardNumber = elementHealthCardNumber.ValidateValue;

@@ -1325,7 +1325,7 @@ namespace LORLANIX.EditsRules
             // the text inside square brackets. Only the record key goes in as a parameter. Callers
             // must pass names that exist in the schema, or the query fails when it runs.
             string query = $"select [{fieldName}] from [{tableName}] where RecordID = @lID ";
-            var ComObj = new cCommand(eCommandType.Text, query);
+            var ComObj = new cCommand(eCommandType.ParameterizedQuery, query);
             // The key is typed as Int64 to match the long argument, so the comparison with
             // RecordID is done on the server without a string conversion.
             ComObj.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
@@ -1360,7 +1360,7 @@ namespace LORLANIX.EditsRules
             string query = "select l.ValidateCode from [dbo].[VALREFEN_ClientInfo] c  inner join [dbo].[VALREFEN_Health] h on c.RecordID = h.RecordID left join [LU_Rehab_Client_Group] l on h.ClientGroup = l.RecordID " +
                             " where c.RecordID = (select RecordID from [VH_Record] where AssessmentType = '9002' and LinkID = @lID) ";
 
-            var ComObj = new cCommand(eCommandType.Text, query);
+            var ComObj = new cCommand(eCommandType.ParameterizedQuery, query);
             // The same @lID parameter is used in the subquery. The value is bound once and used
             // for the LinkID match.
             ComObj.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));

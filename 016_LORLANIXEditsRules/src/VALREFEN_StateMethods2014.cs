@@ -838,7 +838,7 @@ namespace LORLANIX.EditsRules {
 			    string fieldKey = "FK100219";
 			    IStateResult stateResult = null;
 
-			    if (Common.cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.Age]) <= 13) {
+			    if (Common.cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]) <= 13) {
 				    return new cStateResult(fieldKey, 1, enabled, status, true);
 			    }
 
@@ -2472,7 +2472,7 @@ namespace LORLANIX.EditsRules {
 			    // Cognitive instrument fields are disabled for clients aged 13 or under, and
 			    // otherwise handed to the admission, discharge or follow-up rule.
 			    eModuleID appID = module.ModuleElement.ModuleID;
-			    string ageYears = module.ModuleElement.RecordElement[eRecordSettingKey.Age];
+			    string ageYears = module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
 			    eFieldEnabled enabled = eFieldEnabled.Disable;
 			    eFieldStatus status = eFieldStatus.None;
 
@@ -2715,7 +2715,7 @@ namespace LORLANIX.EditsRules {
                 }
 
 
-                string ageYears = module.ModuleElement.RecordElement[eRecordSettingKey.Age];
+                string ageYears = module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
 
                 eFieldEnabled enabled = eFieldEnabled.Disable;
                 eFieldStatus status = eFieldStatus.None;
@@ -2746,7 +2746,7 @@ namespace LORLANIX.EditsRules {
                 eFieldEnabled enabled = eFieldEnabled.Disable;
                 eFieldStatus status = eFieldStatus.None;
                 eModuleID appID = module.ModuleElement.ModuleID;
-                if (Common.cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.Age]) <= 13) {
+                if (Common.cCommonMethods.ParseInteger(module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears]) <= 13) {
                     return new cStateResult("FK101862", 1, enabled, status, true);
                 }
 

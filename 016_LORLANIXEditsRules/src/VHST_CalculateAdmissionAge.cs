@@ -68,9 +68,9 @@ namespace LORLANIX.EditsRules
             // These five settings are written on every run, so a previous result is overwritten
             // even when the dates are invalid.
             Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.BirthDate] = Module.Fields["FK2050306"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.System];
-            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AdmitCalendarAgeInYears] = AgeYears.ToString();
-            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AdmitCalendarAgeInMonths] = AgeMonths.ToString();
-            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AdmitCalendarAgeInDays] = AgeDays.ToString();
+            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AgeYears] = AgeYears.ToString();
+            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AgeMonths] = AgeMonths.ToString();
+            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AgeDays] = AgeDays.ToString();
             Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.AdmitCalendarAgeType] = AgeNow.ToString();
         }
     }

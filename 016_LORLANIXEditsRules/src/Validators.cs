@@ -93,8 +93,8 @@ order by v.VisitDate desc ";
         public static bool Check_0035(IModule module)
         {
 
-            var tLinkIdFK = cCommonMethods.GetFieldElement(module, eFieldKey.FK700103.ToString(),1);
-            var tRecordIdFK = cCommonMethods.GetFieldElement(module, eFieldKey.FK700113.ToString(),1);
+            var tLinkIdFK = cCommonMethods.GetFieldElement(module, "FK700103",1);
+            var tRecordIdFK = cCommonMethods.GetFieldElement(module, "FK700113",1);
             var linkID = cCommonMethods.ParseLong(cCommonMethods.GetFieldSystemValue(tLinkIdFK));
             var currentRecordId = module.ModuleDataAccess.RecordKey;
             var assessmentDate = cCommonMethods.GetFieldValidValue(tRecordIdFK);
@@ -143,9 +143,9 @@ WHERE r.AssessmentType IN (330000, 330001, 330002, 330003, 330004, 330005, 33000
         /// </summary>
         public static bool Check_0248(IModule module)
         {
-            var tLinkIdFK = cCommonMethods.GetFieldElement(module, eFieldKey.FK700103.ToString(), 1);
-            var tAdmitDateFK = cCommonMethods.GetFieldElement(module, eFieldKey.FK700603.ToString(), 1);
-            var tAssessmentDateFK = cCommonMethods.GetFieldElement(module, eFieldKey.FK700507.ToString(), 1);
+            var tLinkIdFK = cCommonMethods.GetFieldElement(module, "FK700103", 1);
+            var tAdmitDateFK = cCommonMethods.GetFieldElement(module, "FK700603", 1);
+            var tAssessmentDateFK = cCommonMethods.GetFieldElement(module, "FK700507", 1);
 
             var assessmentDate = cCommonMethods.GetFieldValidValue(tAssessmentDateFK);
             // Without a valid assessment date there is nothing to compare, so the rule does not
@@ -683,8 +683,8 @@ and r.LinkID = @lID and v.AdmitDate = @aDate ";
 
         public static bool IRRS_0012_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             // Each provincial check passes any record whose province differs and only runs the
             // shared validation for its own code.
             return tSequence != "AB" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
@@ -692,22 +692,22 @@ and r.LinkID = @lID and v.AdmitDate = @aDate ";
 
         public static bool IRRS_0013_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             return tSequence != "BC" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
         }
 
         public static bool IRRS_0014_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             return tSequence != "MB" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
         }
 
         public static bool IRRS_0015_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             // NB numbers need 9 digits, and any all-same-digit or "12345678" first eight digits
             // are rejected before the shared check.
             if (tSequence == "NB")
@@ -728,24 +728,24 @@ and r.LinkID = @lID and v.AdmitDate = @aDate ";
 
         public static bool IRRS_0016_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             // NL numbers must be 12 characters that parse as a long before the shared check runs.
             return tSequence != "NL" || (tRecordID.Length == 12 && long.TryParse(tRecordID, out long tRecord_long) && cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence));
         }
 
         public static bool IRRS_0017_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             // NS numbers must be 10 characters that parse as a long.
             return tSequence != "NS" || (tRecordID.Length == 10 && long.TryParse(tRecordID, out long tRecord_long) && cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence));
         }
 
         public static bool IRRS_0018_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             if (tSequence == "NT")
             {
                 HashSet<char> first = new HashSet<char> { 'N', 'M', 'T', 'D', 'H' };
@@ -759,15 +759,15 @@ and r.LinkID = @lID and v.AdmitDate = @aDate ";
 
         public static bool IRRS_0019_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             return tSequence != "NU" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
         }
 
         public static bool IRRS_0020_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             if (tSequence == "ON")
             {
                 HashSet<string> justEight = new HashSet<string> { "9999999999" };
@@ -783,43 +783,43 @@ and r.LinkID = @lID and v.AdmitDate = @aDate ";
 
         public static bool IRRS_0021_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             return tSequence != "PE" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
         }
 
         public static bool IRRS_0022_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             return tSequence != "QC" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
         }
 
         public static bool IRRS_0023_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             return tSequence != "SK" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
         }
 
         public static bool IRRS_0024_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             return tSequence != "YT" || cHealthCareNumberProvincialValidations.Execute(tRecordID, tSequence);
         }
 
         public static bool IRRS_0025_Validator(IModule module)
         {
-            var tRecordID = module.GetFieldElement(eFieldKey.FK700302.ToString(), 1).ValidateValue;
-            var tSequence = module.GetFieldElement(eFieldKey.FK700304.ToString(), 1).ValidateValue;
+            var tRecordID = module.GetFieldElement("FK700302", 1).ValidateValue;
+            var tSequence = module.GetFieldElement("FK700304", 1).ValidateValue;
             // For sequence "0" the only accepted number is "1".
             return tSequence != "0" || tRecordID == "1";
         }
 
         public static bool IRRS_0026_Validator(IModule module)
         {
-            var tPostalCode = module.GetFieldElement(eFieldKey.FK700752.ToString(), 1).ValidateValue;
+            var tPostalCode = module.GetFieldElement("FK700752", 1).ValidateValue;
             HashSet<string> validFirstChars = new HashSet<string> { "A", "B", "C", "E", "G", "H", "J", "K", "L", "M", "N", "P", "R", "S", "T", "V", "X", "Y" };
             // The exceptions are matched exactly, before the format test, so they pass even though
             // they do not fit the pattern.

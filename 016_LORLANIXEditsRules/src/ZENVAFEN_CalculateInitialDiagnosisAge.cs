@@ -78,9 +78,9 @@ namespace LORLANIX.EditsRules
             // These record settings are written even when a date is missing, so they then hold
             // zeros.
             Module.ModuleElement.RecordElement[eRecordSettingKey.ersDateOfEvent] = Module.Fields["FK400109"].FieldElements[1][eFieldValueKey.System];
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ersNumberOfYears1] = iYears.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ersNumberOfMonths1] = iMonths.ToString();
-            Module.ModuleElement.RecordElement[eRecordSettingKey.ersNumberOfDays1] = iDays.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears] = iYears.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeMonths] = iMonths.ToString();
+            Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays] = iDays.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.ersAgeType1] = iInitDiagAgeType.ToString();
 
             // Both fields are reset to "0" when a date is missing or the service date comes before

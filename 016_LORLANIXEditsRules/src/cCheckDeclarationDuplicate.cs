@@ -46,7 +46,7 @@ namespace LORLANIX.EditsRules
             sb.Append(" union select m.RecordID, m.DeclarationNumber from SDS_MADE_Abstract m with (nolock) inner join VH_Visit v with (nolock) on m.RecordID = v.RecordID where m.RecordID <> @recordID ");
             sb.Append(" and m.DeclarationNumber = @declaration and v.DischargeDate between @dateFrom and @dateTo ");
 
-            cCommand cmd = new cCommand(eCommandType.Select, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             cmd.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));
             cmd.Parameters.Include(new cParameter("@declaration", DbType.String, 50, declaration));

@@ -42,7 +42,7 @@ namespace LORLANIX.EditsRules
             sb.Append(" select RecordID from LU_Institutions with (nolock) where @searchDate between ValidFrom and ValidTo ");
             sb.Append(" and RecordID = @recordID ");
 
-            cCommand cmd = new cCommand(eCommandType.Select, sb.ToString(), "");
+            cCommand cmd = new cCommand(eCommandType.ParameterizedQuery, sb.ToString(), "");
 
             cmd.Parameters.Include(new cParameter("@searchDate", DbType.DateTime, 0, searchDate));
             cmd.Parameters.Include(new cParameter("@recordID", DbType.Int64, 0, recordID));

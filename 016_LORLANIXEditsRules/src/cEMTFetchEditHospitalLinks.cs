@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
 		private static ICommand Command(eModuleID moduleID)
 		{
 			// Skips deleted edits and edits of type 0; nolock reads may see uncommitted rows.
-			cCommand Command = new cCommand(eCommandType.SQL, @"select l.[RecordID], l.[HospitalLink] from ENGN_Edit_HospitalLink l with (nolock) inner join ENGN_Edit e with (nolock) on l.RecordID = e.RecordID where (e.IsDelete is null or e.IsDelete <> 1) and e.EditType <> 0 and e.ModuleID = @moduleID ", "");
+			cCommand Command = new cCommand(eCommandType.ParameterizedQuery, @"select l.[RecordID], l.[HospitalLink] from ENGN_Edit_HospitalLink l with (nolock) inner join ENGN_Edit e with (nolock) on l.RecordID = e.RecordID where (e.IsDelete is null or e.IsDelete <> 1) and e.EditType <> 0 and e.ModuleID = @moduleID ", "");
 			Command.Parameters.Include(new cParameter("@moduleID", DbType.Int32, 0, (int)moduleID));
 
 			return Command;

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             // IsDelete counts as not deleted.
             string sqlCommand = @"select l.[RecordID], l.[RegionLink] from ENGN_Edit_RegionLink l with (nolock) inner join ENGN_Edit e with (nolock) on l.RecordID = e.RecordID where (e.IsDelete is null or e.IsDelete <> 1) and e.EditType <> 0 and e.ModuleID = @moduleID ";
 
-            var command = new cCommand(eCommandType.SqlStatement, sqlCommand, string.Empty);
+            var command = new cCommand(eCommandType.ParameterizedQuery, sqlCommand, string.Empty);
             command.Parameters.Include(new cParameter("@moduleID", DbType.Int32, 0, (int)moduleID));
 
             return command;

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // never reach the loaded check set.
             string sqlCommand = @"select RecordID,RegionID,HospitalID,ModuleID,EditName,EditType,MessageText,RuleType,RuleID,ValidFrom,ValidTo from ENGN_Edit with (nolock) where (IsDelete is null or IsDelete <> 1) and EditType <> 0 and ModuleID = @moduleID ";
 
-            var command = new cCommand(eCommandType.SqlStatement, sqlCommand, string.Empty);
+            var command = new cCommand(eCommandType.ParameterizedQuery, sqlCommand, string.Empty);
             command.Parameters.Include(new cParameter("@moduleID", DbType.Int32, 0, (int)moduleID));
 
             return command;

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // ordered by RecordID so each condition's links are adjacent.
             string sqlCommand = @"select r.RecordID, r.RuleID from ENGN_LogicalRules r with (nolock) inner join ENGN_LogicalCondition c with (nolock) on r.RecordID = c.RecordID where r.RuleType = 2 and r.RecordID <> r.RuleID and (c.IsDelete is null or c.IsDelete <> 1) and c.ModuleID = @moduleID order by r.RecordID ";
 
-            var command = new cCommand(eCommandType.SqlStatement, sqlCommand, string.Empty);
+            var command = new cCommand(eCommandType.ParameterizedQuery, sqlCommand, string.Empty);
             command.Parameters.Include(new cParameter("@moduleID", DbType.Int32, 0, (int)moduleID));
 
             return command;

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // back as stored, unvalidated here.
             string sqlCommand = @"select RecordID,RegionID,HospitalID,ModuleID,EditName,OperatorType,Field1,OccType1,Field2,OccType2,BetweenFrom,BetweenTo,NoteValue from ENGN_FieldCondition with (nolock) where (IsDelete is null or IsDelete <> 1) and ModuleID = @moduleID ";
 
-            var command = new cCommand(eCommandType.SqlStatement, sqlCommand, string.Empty);
+            var command = new cCommand(eCommandType.ParameterizedQuery, sqlCommand, string.Empty);
             command.Parameters.Include(new cParameter("@moduleID", DbType.Int32, 0, (int)moduleID));
 
             return command;

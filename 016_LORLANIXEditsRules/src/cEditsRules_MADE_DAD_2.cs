@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
 		/// this file passes its own code, and the code's suffix letter matches the class name's
 		/// suffix. Keep the two in step when renaming or copying a class.
 		/// </summary>
-		public MADE_DAD_StartSecondStageDate_M18_76_A(IModule module, bool externalOccurrence)
+		public MADE_DAD_StartSecondStageDate_M18_76_A(IModule module, bool externalOccurrence = false)
 			: base(module, "M18 76A", externalOccurrence)
 		{
 
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_StartSecondStageDate_M18_76_B : cEdit
 	{
-		public MADE_DAD_StartSecondStageDate_M18_76_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_StartSecondStageDate_M18_76_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M18 76B", externalOccurrence)
 		{
 
@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_StartSecondStageDate_M18_76_C : cEdit
 	{
-		public MADE_DAD_StartSecondStageDate_M18_76_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_StartSecondStageDate_M18_76_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M18 76C", externalOccurrence)
 		{
 
@@ -79,7 +79,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_StartSecondStageTime_M18_77_A : cEdit
 	{
-		public MADE_DAD_StartSecondStageTime_M18_77_A(IModule module, bool externalOccurrence)
+		public MADE_DAD_StartSecondStageTime_M18_77_A(IModule module, bool externalOccurrence = false)
 			: base(module, "M18 77A", externalOccurrence)
 		{
 
@@ -96,7 +96,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_StartSecondStageTime_M18_77_B : cEdit
 	{
-		public MADE_DAD_StartSecondStageTime_M18_77_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_StartSecondStageTime_M18_77_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M18 77B", externalOccurrence)
 		{
 
@@ -132,7 +132,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_RoutineCare_M30_61_B : cEdit
 	{
-		public MADE_DAD_RoutineCare_M30_61_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_RoutineCare_M30_61_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 61B", externalOccurrence)
 		{
 
@@ -153,7 +153,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_RoutineCare_M30_61_C : cEdit
 	{
-		public MADE_DAD_RoutineCare_M30_61_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_RoutineCare_M30_61_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 61C", externalOccurrence)
 		{
 
@@ -258,7 +258,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_FreeFlowOxygen_M30_62_B : cEdit
 	{
-		public MADE_DAD_FreeFlowOxygen_M30_62_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_FreeFlowOxygen_M30_62_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 62B", externalOccurrence)
 		{
 
@@ -276,7 +276,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_FreeFlowOxygen_M30_62_C : cEdit
 	{
-		public MADE_DAD_FreeFlowOxygen_M30_62_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_FreeFlowOxygen_M30_62_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 62C", externalOccurrence)
 		{
 
@@ -310,7 +310,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_BagVentilation_M30_63_B : cEdit
 	{
-		public MADE_DAD_BagVentilation_M30_63_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_BagVentilation_M30_63_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 63B", externalOccurrence)
 		{
 
@@ -328,7 +328,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_BagVentilation_M30_63_C : cEdit
 	{
-		public MADE_DAD_BagVentilation_M30_63_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_BagVentilation_M30_63_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 63C", externalOccurrence)
 		{
 
@@ -362,7 +362,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Intubation_M30_64_B : cEdit
 	{
-		public MADE_DAD_Intubation_M30_64_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_Intubation_M30_64_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 64B", externalOccurrence)
 		{
 
@@ -380,7 +380,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Intubation_M30_64_C : cEdit
 	{
-		public MADE_DAD_Intubation_M30_64_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_Intubation_M30_64_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 64C", externalOccurrence)
 		{
 
@@ -414,7 +414,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_MedicationsAdministered_M30_65_B : cEdit
 	{
-		public MADE_DAD_MedicationsAdministered_M30_65_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_MedicationsAdministered_M30_65_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 65B", externalOccurrence)
 		{
 
@@ -432,7 +432,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_MedicationsAdministered_M30_65_C : cEdit
 	{
-		public MADE_DAD_MedicationsAdministered_M30_65_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_MedicationsAdministered_M30_65_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 65C", externalOccurrence)
 		{
 
@@ -466,7 +466,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_NarconMaloxone_M30_66_B : cEdit
 	{
-		public MADE_DAD_NarconMaloxone_M30_66_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_NarconMaloxone_M30_66_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 66B", externalOccurrence)
 		{
 
@@ -484,7 +484,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_NarconMaloxone_M30_66_C : cEdit
 	{
-		public MADE_DAD_NarconMaloxone_M30_66_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_NarconMaloxone_M30_66_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 66C", externalOccurrence)
 		{
 
@@ -518,7 +518,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_ChestCompressions_M30_67_B : cEdit
 	{
-		public MADE_DAD_ChestCompressions_M30_67_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_ChestCompressions_M30_67_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 67B", externalOccurrence)
 		{
 
@@ -536,7 +536,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_ChestCompressions_M30_67_C : cEdit
 	{
-		public MADE_DAD_ChestCompressions_M30_67_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_ChestCompressions_M30_67_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 67C", externalOccurrence)
 		{
 
@@ -570,7 +570,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Feeding_M30_68_B : cEdit
 	{
-		public MADE_DAD_Feeding_M30_68_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_Feeding_M30_68_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 68B", externalOccurrence)
 		{
 
@@ -588,7 +588,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Feeding_M30_68_C : cEdit
 	{
-		public MADE_DAD_Feeding_M30_68_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_Feeding_M30_68_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 68C", externalOccurrence)
 		{
 
@@ -622,7 +622,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Meconium_M30_69_B : cEdit
 	{
-		public MADE_DAD_Meconium_M30_69_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_Meconium_M30_69_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 69B", externalOccurrence)
 		{
 
@@ -640,7 +640,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Meconium_M30_69_C : cEdit
 	{
-		public MADE_DAD_Meconium_M30_69_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_Meconium_M30_69_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 69C", externalOccurrence)
 		{
 
@@ -674,7 +674,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Apgar1Min_M30_70_B : cEdit
 	{
-		public MADE_DAD_Apgar1Min_M30_70_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_Apgar1Min_M30_70_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 70B", externalOccurrence)
 		{
 
@@ -692,7 +692,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Apgar1Min_M30_70_C : cEdit
 	{
-		public MADE_DAD_Apgar1Min_M30_70_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_Apgar1Min_M30_70_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 70C", externalOccurrence)
 		{
 
@@ -726,7 +726,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Apgar5Min_M30_71_B : cEdit
 	{
-		public MADE_DAD_Apgar5Min_M30_71_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_Apgar5Min_M30_71_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 71B", externalOccurrence)
 		{
 
@@ -744,7 +744,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Apgar5Min_M30_71_C : cEdit
 	{
-		public MADE_DAD_Apgar5Min_M30_71_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_Apgar5Min_M30_71_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 71C", externalOccurrence)
 		{
 
@@ -778,7 +778,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Gestation_M30_72_B : cEdit
 	{
-		public MADE_DAD_Gestation_M30_72_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_Gestation_M30_72_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 72B", externalOccurrence)
 		{
 
@@ -796,7 +796,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Gestation_M30_72_C : cEdit
 	{
-		public MADE_DAD_Gestation_M30_72_C(IModule module, bool externalOccurrence)
+		public MADE_DAD_Gestation_M30_72_C(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 72C", externalOccurrence)
 		{
 
@@ -833,7 +833,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_MotherPHIN_M30_73_B : cEdit
 	{
-		public MADE_DAD_MotherPHIN_M30_73_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_MotherPHIN_M30_73_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 73B", externalOccurrence)
 		{
 
@@ -872,7 +872,7 @@ namespace LORLANIX.EditsRules
 
 	public class MADE_DAD_Position_M30_74_B : cEdit
 	{
-		public MADE_DAD_Position_M30_74_B(IModule module, bool externalOccurrence)
+		public MADE_DAD_Position_M30_74_B(IModule module, bool externalOccurrence = false)
 			: base(module, "M30 74B", externalOccurrence)
 		{
 

@@ -41,7 +41,7 @@ namespace LORLANIX.EditsRules
             // Only address type 251 is used, and top 1 keeps a single row if several exist.
             sqlStatement.AppendLine("(select top 1 RecordID, City, Province, Country, PostalCode from CPI_Address with (nolock) where RecordID = " + patientID.ToString() + " and AddressType = 251) c on c.RecordID = b.RecordID left join ");
             sqlStatement.AppendLine("(select top 1 RecordID, HealthCareNumber, HCNVersion, HCNProvince from CPI_Admin with (nolock) where RecordID = " + patientID.ToString() + ") d on d.RecordID = b.RecordID ");
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
     }
 }

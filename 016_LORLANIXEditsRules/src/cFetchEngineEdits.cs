@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         private static LORLANIX.ClassInterfaces.ICommand Command(LORLANIX.ClassInterfaces.eModuleID moduleID)
         {
-            LORLANIX.DataAccess.cCommand command = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Select, "select " + 
+            LORLANIX.DataAccess.cCommand command = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, "select " + 
                 "RecordID,RegionID,HospitalID,ModuleID,EditName,EditType,MessageText,RuleType,RuleID,ValidFrom,ValidTo from ENGN_Edit with (nolock) where (IsDelete is null or IsDelete <> 1) and " + 
                 "EditType <> 0 and ModuleID = @moduleID ", "");
             ((LORLANIX.ClassInterfaces.ICommand)command).Parameters.Include(new LORLANIX.DataAccess.cParameter("@moduleID", DbType.Int32, 0, Convert.ToInt32(moduleID)));

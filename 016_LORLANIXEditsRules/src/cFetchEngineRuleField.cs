@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
             // Child links for rule type 1. Rows where RecordID equals RuleID are left out, so no
             // record lists itself. Deleted conditions are skipped, and the order by RecordID
             // groups each parent's children together.
-            LORLANIX.DataAccess.cCommand command = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Select, "select " +
+            LORLANIX.DataAccess.cCommand command = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, "select " +
                 "r.RecordID, r.RuleID from ENGN_LogicalRules r with (nolock) inner join ENGN_LogicalCondition c with (nolock) " +
                 "on r.RecordID = c.RecordID where r.RuleType = 1 and r.RecordID <> r.RuleID and " +
                 "(c.IsDelete is null or c.IsDelete <> 1) and c.ModuleID = @moduleID order by r.RecordID ", "");

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // Same query shape as the rule type 1 fetch, but for rule type 2 links. Self-links and
             // rows whose logical condition is deleted are excluded, and rows are sorted by
             // RecordID.
-            LORLANIX.DataAccess.cCommand command = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Select, "select " +
+            LORLANIX.DataAccess.cCommand command = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, "select " +
                 "r.RecordID, r.RuleID from ENGN_LogicalRules r with (nolock) inner join ENGN_LogicalCondition c with (nolock) " +
                 "on r.RecordID = c.RecordID where r.RuleType = 2 and r.RecordID <> r.RuleID and " +
                 "(c.IsDelete is null or c.IsDelete <> 1) and c.ModuleID = @moduleID order by r.RecordID ", "");

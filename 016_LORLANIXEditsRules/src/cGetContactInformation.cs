@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             sqlStatement.Append(", ContactExtention = isnull(PhoneExt, ''), contactFax = isnull(Fax, '')");
             sqlStatement.Append(" from dbo.LU_ROI_Contacts with (nolock) where RecordID = ");
             sqlStatement.Append(contactID);
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
     }
 }

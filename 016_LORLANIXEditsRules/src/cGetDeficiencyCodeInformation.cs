@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
             sqlStatement.Append("select isnull(UserDescription, '') as UserDescription, isnull(Type, 0) as CodeType, isnull(LinkCode, 0) as LinkCode, isnull(CountDays, 0) as CountDays");
             sqlStatement.Append(" from dbo.[LU_DEF_DeficiencyCode] with (nolock) where RecordID = ");
             sqlStatement.Append(defCodeID);
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
     }
 }

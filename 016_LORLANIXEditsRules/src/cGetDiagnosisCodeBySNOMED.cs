@@ -49,7 +49,7 @@ namespace LORLANIX.EditsRules
             {
                 sqlStatement.AppendLine(" and IsDischarge = 1");
             }
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
         }
     }
 }

@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
             StringBuilder sqlStatement = new StringBuilder();
             sqlStatement.Append("select InformalSupport from VALREFEN_Demographic with (nolock) where RecordID = ");
             sqlStatement.Append(linkID);
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
     }
 }

@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
             sqlStatement.Append("from VH_Record r inner join VH_Visit v on r.RecordID = v.RecordID ");
             sqlStatement.Append("where AppID = 100001 and LinkID = " + linkID + " ");
             sqlStatement.Append("order by DischargeDate desc ");
-            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            return new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.TextAdHocQuery, sqlStatement.ToString());
         }
     }
 }

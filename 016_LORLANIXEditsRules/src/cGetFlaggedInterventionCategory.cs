@@ -54,7 +54,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append(" and c.status_attribute_code = @attStatus ");
             strSQL.Append(" and c.location_attribute_code = @attLocation ");
             strSQL.Append(" and c.extent_attribute_code = @attExtent ");
-            cCommand command = new cCommand(eCommandType.ParameterizedSQL, strSQL.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, strSQL.ToString(), "");
             command.Parameters.Include(new cParameter("@lookUpID", DbType.Int32, 0, lookUpID));
             command.Parameters.Include(new cParameter("@fiscalYear", DbType.Int32, 0, fiscalYear));
             command.Parameters.Include(new cParameter("@intervention", DbType.String, 50, intervention));

@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append(itemCode);
 
             // RETURN COMMAND OBJECT
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
         #endregion
     }

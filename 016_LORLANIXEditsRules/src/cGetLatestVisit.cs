@@ -75,7 +75,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append(" order by VisitDate desc, VisitTime desc ");
 
             // RETURN COMMAND OBJECT
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
         #endregion
     }

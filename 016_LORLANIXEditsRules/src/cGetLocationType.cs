@@ -31,7 +31,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append(location);
 
             // RETURN COMMAND OBJECT
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
         #endregion
     }

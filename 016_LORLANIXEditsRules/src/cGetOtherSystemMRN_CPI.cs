@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
         {
             // SQL STATEMENT
             StringBuilder strSQL = new();
-            cCommand command = new(eCommandType.ParameterizedSQL, "", "");
+            cCommand command = new(eCommandType.TextAdHocQuery, "", "");
 
             // The patient ID is written into the statement text, and no parameters are added.
             strSQL.Append($"select isnull(OtherSystemMRN, '') from CPI_Record with (nolock) where RecordID = {patientID} ");

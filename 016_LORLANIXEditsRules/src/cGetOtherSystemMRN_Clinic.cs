@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
         {
             // SQL STATEMENT
             StringBuilder strSQL = new();
-            cCommand command = new(eCommandType.ParameterizedSQL, "", "");
+            cCommand command = new(eCommandType.TextAdHocQuery, "", "");
 
             strSQL.Append($"select isnull(OtherSystemMRN, '') from {tableName} with (nolock) where RecordID = {linkID} ");
             command.CommandText = strSQL.ToString();

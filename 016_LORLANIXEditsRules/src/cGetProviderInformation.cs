@@ -35,7 +35,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append(providerID);
             strSQL.Append("), 'A')");
            
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
         #endregion
     }

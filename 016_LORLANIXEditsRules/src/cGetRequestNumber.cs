@@ -72,7 +72,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append("set nocount off \n");
 
             // RETURN COMMAND OBJECT
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.ParameterizedQuery, strSQL.ToString(), "");
         }
         #endregion
     }

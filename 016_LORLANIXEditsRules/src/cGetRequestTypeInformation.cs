@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append("select RequestChargeable = isnull([Chargeable], 0), AuthorizationRequired = isnull([AuthRequired], 0) from dbo.[LU_ROI_RequestTypes] with (nolock) where RecordID = ");
             strSQL.Append(requesterID);
             // RETURN COMMAND OBJECT
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
         #endregion
     }

@@ -51,7 +51,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append(requesterID);
 
             // RETURN COMMAND OBJECT
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
         #endregion
     }

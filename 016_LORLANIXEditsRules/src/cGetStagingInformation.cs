@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             strSQL.Append("where Topography = @topography and Morphology = @morphology and StageVersion = @stageVersion and isnull(ChapterKey, '') <> '' and Stageable = 'Y' and @searchDate between ValidFrom and ValidTo");
          
             // RETURN COMMAND OBJECT
-            cCommand command = new cCommand(eCommandType.ParameterizedSQL, strSQL.ToString(), "");
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, strSQL.ToString(), "");
             command.Parameters.Include(new cParameter("@topography", DbType.String, 50, topographyCode ?? ""));
             // Only the first four characters of the morphology code are matched. Substring throws
             // if the code is null or shorter than four characters.

@@ -38,7 +38,7 @@ namespace LORLANIX.EditsRules
             strSQL.AppendLine(visitID.ToString());
 
             // RETURN COMMAND OBJECT
-            return new cCommand(eCommandType.SQL, strSQL.ToString(), "");
+            return new cCommand(eCommandType.TextAdHocQuery, strSQL.ToString(), "");
         }
         #endregion
     }

@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
             // Volumes are ordered by latest validity first, then by the highest volume number.
             sqlStatement += " order by ValidTo desc, VolumeNumber desc ";
             strSQL.Append(sqlStatement);
-            cCommand command = new cCommand(eCommandType.ParameterizedSQL, strSQL.ToString());
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, strSQL.ToString());
             command.Parameters.Include(new cParameter("@patientID", DbType.Int64, 0, patientID));
             // Both the hospital and date parameters are always added, even when the statement does
             // not use them.

@@ -11,21 +11,21 @@ namespace LORLANIX.EditsRules
     {
         public static bool IsOcanFull(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.eModuleOCAN_Full)
+            if (moduleID == eModuleID.CurrentOCAN_Full)
                 return true;
             return false;
         }
 
         public static bool IsOcanSelf(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.eModuleOCAN_Self)
+            if (moduleID == eModuleID.CurrentOCAN_Self)
                 return true;
             return false;
         }
 
         public static bool IsOcanCore(eModuleID moduleID)
         {
-            if (moduleID == eModuleID.eModuleOCAN_Core)
+            if (moduleID == eModuleID.CurrentOCAN_Core)
                 return true;
             return false;
         }

@@ -54,8 +54,8 @@ namespace LORLANIX.EditsRules
 
             switch (fieldDataType)
             {
-                case eFieldDataType.AlphaChar:
-                case eFieldDataType.AlphaNumChar:
+                case eFieldDataType.VarChar:
+                case eFieldDataType.Text:
                     return !string.IsNullOrWhiteSpace(value);
                 case eFieldDataType.Date:
                     return cCommonMethods.IsDate(value);

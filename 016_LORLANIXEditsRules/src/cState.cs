@@ -10,6 +10,7 @@ namespace LORLANIX.EditsRules
     public abstract class cState : IState, IDisposable
     {
         private bool disposed;
+        public const int FIRST_OCCURRENCE = 1;
         public cState(IModule module, string stateKey, bool externalOccurrence)
         {
             Module = module;

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class cStateResult : IStateResult
     {
-        public cStateResult(string fieldKey, int occurrenceNumber, eFieldEnabled fieldEnabled, eFieldStatus fieldStatus, bool clearValue = false)
+        public cStateResult(string fieldKey, int occurrenceNumber, eFieldEnabled fieldEnabled = eFieldEnabled.Enable, eFieldStatus fieldStatus = eFieldStatus.None, bool clearValue = false)
         {
             FieldKey = fieldKey;
             OccurrenceNumber = occurrenceNumber;

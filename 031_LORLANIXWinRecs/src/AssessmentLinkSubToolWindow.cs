@@ -122,11 +122,11 @@ namespace LORLANIX.WinRecs
             gridControl.HideSelection = true;
             gridControl.SelectionMode = SelectionMode.None;
             gridControl.ShowFocusRectangle = false;
-            gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+            gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = true;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             // Each rebuild subscribes the header row's HeightChanged again without unsubscribing,
             // so after several rebuilds one header resize runs the handler several times.
             columnManagerRow1.HeightChanged += new System.EventHandler(gridControl_DataRow_HeightChanged);

@@ -191,7 +191,7 @@ namespace LORLANIX.WinRecs
             // Word wrap with VisibleLines auto height lets long descriptions span several lines.
             DataRow row = gridControl.DataRows.AddNew();
             row.WordWrap = true;
-            row.AutoHeightMode = AutoHeightMode.VisibleLines;
+            row.AutoHeightMode = AutoHeightMode.AllContent;
             foreach (DataCell cell in row.Cells)
             {
                 if (cell.ParentColumn.Tag is IField)

@@ -155,7 +155,7 @@ public class ChartVolumeSubToolWindow : UserControl
     this.gridControl.RowSelectorPane.Visible = true;
     this.columnManagerRow1.AllowSort = false;
     this.columnManagerRow1.AllowColumnReorder = false;
-    this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Both;
+    this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
     // Attached on every build, so each rebuild adds one more handler to the same header row.
     this.columnManagerRow1.HeightChanged += new EventHandler(this.gridControl_DataRow_HeightChanged);
     this.SetUpColumnsH();
@@ -522,7 +522,7 @@ public class ChartVolumeSubToolWindow : UserControl
     this.panel3.TabIndex = 9;
     this.gridControl.AllowCellNavigation = true;
     this.gridControl.BorderStyle = BorderStyle.FixedSingle;
-    this.gridControl.CellEditorDisplayConditions = CellEditorDisplayConditions.OnGridActivate;
+    this.gridControl.CellEditorDisplayConditions = CellEditorDisplayConditions.CellIsCurrent;
     this.gridControl.DataRowTemplate = this.dataRow1;
     this.gridControl.Dock = DockStyle.Fill;
     this.gridControl.FixedColumnSplitter.AllowRepositioning = false;

@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
 			// Rows are never selected; the current row is shown by its colour instead.
 			gridControl.SelectionMode = SelectionMode.None;
 			gridControl.ShowFocusRectangle = false;
-			gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+			gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 			gridControl.RowSelectorPane.Visible = true;
 			gridControl.ScrollBars = GridScrollBars.Both;
 			gridControl.DataRows.Clear();

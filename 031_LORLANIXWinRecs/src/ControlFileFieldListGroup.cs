@@ -87,14 +87,14 @@ namespace LORLANIX.WinRecs
 			this.gridControl.HideSelection = true;
 			this.gridControl.SelectionMode = SelectionMode.None;
 			this.gridControl.ShowFocusRectangle = false;
-			this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+			this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 			this.gridControl.RowSelectorPane.Visible = true;
 			this.gridControl.ScrollBars = GridScrollBars.Both;
 			this.gridControl.DataRows.Clear();
 			this.gridControl.Columns.Clear();
 			this.columnManagerRow1.AllowSort = false;
 			this.columnManagerRow1.AllowColumnReorder = false;
-			this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Default;
+			this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
 			Column column = new Column("FieldList");
 			column.Title = "";
 			column.Visible = true;

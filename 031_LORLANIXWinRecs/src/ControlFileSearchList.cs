@@ -53,7 +53,7 @@ namespace LORLANIX.WinRecs
 			gridControl.HideSelection = true;
 			gridControl.SelectionMode = SelectionMode.None;
 			gridControl.ShowFocusRectangle = false;
-			gridControl.UIStyle = Xceed.UI.UIStyle.Office2007;
+			gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 
 			gridControl.RowSelectorPane.Visible = true;
 
@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
 			columnManagerRow1.AllowSort = false;
 			columnManagerRow1.AllowColumnReorder = false;
 
-			columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Auto;
+			columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
 			Xceed.Grid.Column col1 = new Xceed.Grid.Column("FieldList");
 

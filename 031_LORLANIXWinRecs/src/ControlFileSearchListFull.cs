@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs
 			gridControl.Columns.Clear();
 			columnManagerRow1.AllowSort = true;
 			columnManagerRow1.AllowColumnReorder = false;
-			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.ClickToShow;
+			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
 			Column column = new Column("FieldList");
 			column.Title = "";

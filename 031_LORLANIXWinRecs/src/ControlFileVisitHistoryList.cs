@@ -67,7 +67,7 @@ namespace LORLANIX.WinRecs
             // gridControl_DataRow_IsCurrentChanged.
             this.gridControl.SelectionMode = System.Windows.Forms.SelectionMode.None;
             this.gridControl.ShowFocusRectangle = false;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Standard;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.System;
             this.gridControl.RowSelectorPane.Visible = true;
             this.gridControl.ScrollBars = GridScrollBars.ForcedVertical;
 

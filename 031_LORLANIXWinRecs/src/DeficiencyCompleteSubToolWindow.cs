@@ -759,7 +759,7 @@ namespace LORLANIX.WinRecs
             gridControl.ShowFocusRectangle = false;
             gridControl.Size = new System.Drawing.Size(400, 316);
             gridControl.TabIndex = 7;
-            gridControl.UIStyle = Xceed.UI.UIStyle.Standard;
+            gridControl.UIStyle = Xceed.UI.UIStyle.System;
             // 
             // groupByRow2
             // 

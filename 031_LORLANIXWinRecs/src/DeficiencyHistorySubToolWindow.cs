@@ -177,11 +177,11 @@ namespace LORLANIX.WinRecs {
 			gridControl.HideSelection = true;
 			gridControl.SelectionMode = System.Windows.Forms.SelectionMode.None;
 			gridControl.ShowFocusRectangle = false;
-			gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+			gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 			gridControl.RowSelectorPane.Visible = true;
 			this.columnManagerRow1.AllowSort = false;
 			this.columnManagerRow1.AllowColumnReorder = false;
-			this.columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Never;
+			this.columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
 			// Removed before adding so repeated builds leave exactly one subscription on the
 			// header row, which survives across rebuilds.
 			this.columnManagerRow1.HeightChanged -= new EventHandler(gridControl_DataRow_HeightChanged);

@@ -6,6 +6,7 @@ using Xceed.Grid;
 using LORLANIX.Common;
 using System.Data;
 using Xceed.Utils.Collections;
+using DataRow = System.Data.DataRow;
 
 namespace LORLANIX.WinRecs
 {
@@ -140,14 +141,14 @@ namespace LORLANIX.WinRecs
             this.gridControl.HideSelection = true;
             this.gridControl.SelectionMode = System.Windows.Forms.SelectionMode.None;
             this.gridControl.ShowFocusRectangle = false;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2007;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             this.gridControl.RowSelectorPane.Visible = true;
             // 
             // columnManagerRow1
             // 
             this.columnManagerRow1.AllowSort = false;
             this.columnManagerRow1.AllowColumnReorder = false;
-            this.columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Yes;
+            this.columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Always;
             // This handler fires whenever the header height changes, including when the code
             // itself sets it; changingRowHeight is set to true above so that BuildGridH's own
             // resizing does not re-enter ChangeRowHeight.

@@ -365,7 +365,7 @@ namespace LORLANIX.WinRecs
             if (BatchFileSettings.SettingStatus != eFileSettingStatusType.eClear) return true;
             if (!CheckFileSettings()) return false;
 
-            BatchFileSettings.Build(eFileManagementType.CCRS_CIHI_Facility,
+            BatchFileSettings.Build(eFileCreateType.CCRS_CIHI_Facility,
                     "CRRS_Submit_Sequence_" + txtBatchYear.Text + "01",
                     eEditLibrary.Default,
                     false,

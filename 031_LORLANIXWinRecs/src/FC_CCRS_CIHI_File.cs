@@ -119,7 +119,7 @@ namespace LORLANIX.WinRecs
                 // the quarter argument. Year "2024" gives "CRRS_Submit_Sequence_2024" followed by
                 // the quarter.
                 string batchpquartstring = cGetBatchQuarter.Execute(cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod));
-                this.BatchFileSettings.Build(eFileManagementType.CCRS_CIHI_File, "CRRS_Submit_Sequence_" + this.txtBatchYear.Text + batchpquartstring,
+                this.BatchFileSettings.Build(eFileCreateType.CCRS_CIHI_File, "CRRS_Submit_Sequence_" + this.txtBatchYear.Text + batchpquartstring,
                     eEditLibrary.Standard,
                     false,
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkKeepDisabled)),

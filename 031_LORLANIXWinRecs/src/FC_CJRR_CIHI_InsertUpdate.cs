@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
 				// The H and K files take the same inputs and differ only in module type, file
 				// type, sequence prefix and the "2"/"1" argument. With year 2024 and period value
 				// 3, the sequence is "CJRRH_Submit_Sequence_20243".
-				BatchFileSettingsH.Build(eFileManagementType.CJRRH_CIHI_InsertUpdate,
+				BatchFileSettingsH.Build(eFileCreateType.CJRRH_CIHI_InsertUpdate,
 										 "CJRRH_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
 										 eEditLibrary.NotSet,
 										 false,
@@ -131,7 +131,7 @@ namespace LORLANIX.WinRecs
 										 eMaintenanceWorkType.FileCJRR_CIHI_InsertUpdate,
 										 cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
 
-				BatchFileSettingsK.Build(eFileManagementType.CJRRK_CIHI_InsertUpdate,
+				BatchFileSettingsK.Build(eFileCreateType.CJRRK_CIHI_InsertUpdate,
 										 "CJRRK_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
 										 eEditLibrary.NotSet,
 										 false,

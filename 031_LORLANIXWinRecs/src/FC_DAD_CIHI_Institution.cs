@@ -222,7 +222,7 @@ namespace LORLANIX.WinRecs {
                 // institution key and display value both come from cboInstNum. After the build,
                 // the key is stored under fcInstNumDADF, which Initialize reads to restore the
                 // last choice.
-                this.BatchFileSettings.Build(eFileManagementType.DAD_CIHI_Institution,
+                this.BatchFileSettings.Build(eFileCreateType.DAD_CIHI_Institution,
                     "DAD_Submit_Sequence_" + txtBatchYear.Text + "FI", eEditLibrary.BASELINE,
                     false, false, false, "",
                     cGetWinRecsComboBoxKey.Execute(cboInstNum),

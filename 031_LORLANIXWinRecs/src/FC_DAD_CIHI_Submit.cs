@@ -189,7 +189,7 @@ namespace LORLANIX.WinRecs
 				if (!CheckFileSettings()) return false;
 
 				// build the batch settings object
-				BatchFileSettings.Build(eFileManagementType.DAD_CIHI_Submit,
+				BatchFileSettings.Build(eFileCreateType.DAD_CIHI_Submit,
 					"DAD_Submit_Sequence_" + this.txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod),
 					cGetEditLibraryValueFC.Execute(this.cboEditLibrary),
 					cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted)),

@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs
                 }
                 string quarter = cGetBatchQuarter.Execute(cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
                 // The sequence name joins the batch year and the quarter with no separator.
-                BatchFileSettings.Build(eFileManagementType.MHRS_IAR_File,
+                BatchFileSettings.Build(eFileCreateType.MHRS_IAR_File,
                                         "MHRS_IAR_Submit_Sequence_" + txtBatchYear.Text + quarter,
                                         eEditLibrary.ClientSql,
                                         false,

@@ -122,7 +122,7 @@ namespace LORLANIX.WinRecs
                     return false;
                 }
 
-                BatchFileSettings.Build(eFileManagementType.IRRS_Verify, "",
+                BatchFileSettings.Build(eFileCreateType.IRRS_Verify, "",
                                         eEditLibrary.Undetermined,
                                         false,
                                         cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkKeepDisabled)),

@@ -262,7 +262,7 @@ public class FC_MHRS_CIHI_Contact : UserControl
             // four-character year the file name is "MHRS_Submit_Sequence_" plus the year plus
             // "FI", 27 characters in all.
             this.BatchFileSettings.Build(
-                fileType: eFileManagementType.MHRS_CIHI_Facility,
+                fileType: eFileCreateType.MHRS_CIHI_Facility,
                 fileName: "MHRS_Submit_Sequence_" + txtBatchYear.Text + "FI",
                 editLibrary: eEditLibrary.NotApplicable,
                 includeOnly: false,

@@ -96,7 +96,7 @@ namespace LORLANIX.WinRecs
 
             string batchQuarter = cGetBatchQuarter.Execute(cGetWinRecsComboBoxValue.Execute(cboBatchPeriod));
 
-            BatchFileSettings.Build(eFileManagementType.MHRS_CIHI_File,
+            BatchFileSettings.Build(eFileCreateType.MHRS_CIHI_File,
                 "MHRS_Submit_Sequence_" + txtBatchYear.Text + batchQuarter, //file name
                 eEditLibrary.NA,
                 false, //IsManuallySelect

@@ -141,7 +141,7 @@ namespace LORLANIX.WinRecs
                 }
 
                 BatchFileSettings.Build
-                ( eFileManagementType.NACRS0_CIHI_CorrectDelete,
+                ( eFileCreateType.NACRS0_CIHI_CorrectDelete,
                     /*fileName*/  "NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
                     /*editLib*/   eEditLibrary.None,
                     /*isRecord*/  false,

@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
                 }
                 // The sequence name joins year and period value, e.g. year "2024" and period "P1"
                 // give "NACRS_Submit_Sequence_2024P1".
-                this.BatchFileSettings.Build(eFileManagementType.NACRS0_CIHI_Submit, "NACRS_Submit_Sequence_" + this.txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod),
+                this.BatchFileSettings.Build(eFileCreateType.NACRS0_CIHI_Submit, "NACRS_Submit_Sequence_" + this.txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod),
                     cGetEditLibraryValueFC.Execute(this.cboEditLibrary),
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted)), // Include Submitted
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkKeepDisabled)), // Keep disabled value

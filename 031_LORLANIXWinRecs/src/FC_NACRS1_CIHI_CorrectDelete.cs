@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
                     return false;
                 // The sequence name joins year and period value, e.g. "2024" and "Q1" give
                 // "NACRS_Submit_Sequence_2024Q1". The batch year is passed twice.
-                this.BatchFileSettings.Build(eFileManagementType.NACRS1_CIHI_CorrectDelete,
+                this.BatchFileSettings.Build(eFileCreateType.NACRS1_CIHI_CorrectDelete,
                                                "NACRS_Submit_Sequence_" + this.txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod), 
                                                eEditLibrary.None, false, false, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)),
                                                cGetWinRecsComboBoxValue.Execute(this.cboCareType), cGetWinRecsComboBoxKey.Execute(this.cboInstNum),

@@ -129,7 +129,7 @@ public partial class FC_NACRS1_CIHI_Submit : UserControl
 
             // The sequence name joins year and period value with no separator. For example, year
             // 2024 and period 01 give "NACRS_Submit_Sequence_202401".
-            BatchFileSettings.Build(eFileManagementType.NACRS1_CIHI_Submit,
+            BatchFileSettings.Build(eFileCreateType.NACRS1_CIHI_Submit,
                 "NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
                 cGetEditLibraryValueFC.Execute(cboEditLibrary),
                 cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted)),

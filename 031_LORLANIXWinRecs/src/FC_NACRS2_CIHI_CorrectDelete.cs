@@ -111,7 +111,7 @@ namespace LORLANIX.WinRecs
 
                 // The sequence name joins the year text and the period value with no separator,
                 // e.g. year "2024" and period "X" give "NACRS_Submit_Sequence_2024X".
-                this.BatchFileSettings.Build(eFileManagementType.NACRS2_CIHI_CorrectDelete,
+                this.BatchFileSettings.Build(eFileCreateType.NACRS2_CIHI_CorrectDelete,
                     "NACRS_Submit_Sequence_" + this.txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod),
                     eEditLibrary.Default, false, false, cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkReVerify)),
                     cGetWinRecsComboBoxValue.Execute(this.cboCareType), cGetWinRecsComboBoxKey.Execute(this.cboInstNum),

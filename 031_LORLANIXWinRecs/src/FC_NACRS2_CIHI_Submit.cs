@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs
             {
                 // For example, year "2024" and a period value of "3" give the sequence name
                 // "NACRS_Submit_Sequence_20243".
-                BatchFileSettings.Build(eFileManagementType.NACRS2_CIHI_Submit, 
+                BatchFileSettings.Build(eFileCreateType.NACRS2_CIHI_Submit, 
                                         "NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod), 
                                         cGetEditLibraryValueFC.Execute(cboEditLibrary),
                                         cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted)), 

@@ -117,7 +117,7 @@ namespace LORLANIX.WinRecs
 					return false;
 
 				//store new settings
-				BatchFileSettings.Build(eFileManagementType.NACRS3_CIHI_CorrectDelete, // File type
+				BatchFileSettings.Build(eFileCreateType.NACRS3_CIHI_CorrectDelete, // File type
 				"NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod), // Default File Name
 				eEditLibrary.Current,
 				false,

@@ -110,7 +110,7 @@ namespace LORLANIX.WinRecs
                 
                 // The sequence name is the batch year followed by the period value. Year "2024"
                 // with period value P gives "NACRS_Submit_Sequence_2024P".
-                BatchFileSettings.Build(eFileManagementType.NACRS3_CIHI_Submit, "NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
+                BatchFileSettings.Build(eFileCreateType.NACRS3_CIHI_Submit, "NACRS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(cboBatchPeriod),
                     cGetEditLibraryValueFC.Execute(cboEditLibrary), cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkSubmitted)),
                     cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkKeepDisabled)), cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(chkReVerify)),
                     cGetWinRecsComboBoxValue.Execute(cboCareType), cGetWinRecsComboBoxKey.Execute(cboInstNum), cGetWinRecsComboBoxValue.Execute(cboInstNum), 

@@ -106,7 +106,7 @@ namespace LORLANIX.WinRecs
 					return false;
 
 				// A year of "2024" gives "SDS_Correction_Sequence_2024CA".
-				BatchFileSettings.Build(eFileManagementType.SDS_CIHI_Correct
+				BatchFileSettings.Build(eFileCreateType.SDS_CIHI_Correct
 					, "SDS_Correction_Sequence_" + txtBatchYear.Text + "CA"
 					, eEditLibrary.None
 					, false

@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs
                 // so year "2023" gives "SDS_Deletion_Sequence_2023DA". The batch year and batch
                 // period are each passed twice.
                 BatchFileSettings.Build(
-                    eFileManagementType.SDS_CIHI_Delete,
+                    eFileCreateType.SDS_CIHI_Delete,
                     "SDS_Deletion_Sequence_" + txtBatchYear.Text + "DA", // Fields in CED/SDS have abbreviations for field names FY, BP, DA
                     eEditLibrary.None,
                     false,

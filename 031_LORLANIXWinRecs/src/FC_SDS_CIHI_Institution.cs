@@ -178,7 +178,7 @@ namespace LORLANIX.WinRecs
                     return false;
                 }
 
-                BatchFileSettings.Build(eFileManagementType.SDS_CIHI_Institution,
+                BatchFileSettings.Build(eFileCreateType.SDS_CIHI_Institution,
                                     "SDS_Submit_Sequence_" + txtBatchYear.Text + "FI",
                                     eEditLibrary.No_Edits,
                                     false,

@@ -109,7 +109,7 @@ namespace LORLANIX.WinRecs {
 
                 // The sequence name joins year and period value with no separator; year "2024"
                 // with period value "P01" gives "SDS_Submit_Sequence_2024P01".
-                this.BatchFileSettings.Build(eFileManagementType.SDS_CIHI_Submit
+                this.BatchFileSettings.Build(eFileCreateType.SDS_CIHI_Submit
                                             , "SDS_Submit_Sequence_" + txtBatchYear.Text + cGetWinRecsComboBoxValue.Execute(this.cboBatchPeriod)
                                             , cGetEditLibraryValueFC.Execute(this.cboEditLibrary)
                                             , cCommonMethods.ParseBoolean(cGetWinRecsCheckBoxValueNumeric.Execute(this.chkSubmitted))

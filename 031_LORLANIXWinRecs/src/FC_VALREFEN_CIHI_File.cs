@@ -115,7 +115,7 @@ namespace LORLANIX.WinRecs
 
                 // The sequence name is the batch year text plus the quarter. For batch year 2024
                 // it starts with VALREFEN_Submit_Sequence_2024.
-                this.BatchFileSettings.Build(eFileManagementType.VALREFEN_CIHI_File
+                this.BatchFileSettings.Build(eFileCreateType.VALREFEN_CIHI_File
                     , "VALREFEN_Submit_Sequence_" + this.txtBatchYear.Text + batchQuarter
                     , eEditLibrary.None
                     , false

@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs
       if (colWidth < newColumn.MinWidth && colWidth > 0)
         colWidth = newColumn.MinWidth;
       newColumn.Width = colWidth;
-      newColumn.HorizontalAlignment = Xceed.Grid.HorizontalAlignment.General;
+      newColumn.HorizontalAlignment = Xceed.Grid.HorizontalAlignment.Default;
       newColumn.VerticalAlignment = Xceed.Grid.VerticalAlignment.Top;
       newColumn.CanBeGrouped = false;
       newColumn.CanBeSorted = false;
@@ -374,7 +374,7 @@ namespace LORLANIX.WinRecs
       this.gridControl.ShowFocusRectangle = false;
       this.gridControl.Size = new System.Drawing.Size(261, 289);
       this.gridControl.TabIndex = 6;
-      this.gridControl.UIStyle = Xceed.UI.UIStyle.UltraFlat;
+      this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsClassic;
       // FieldAuditSubToolWindow
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = AutoScaleMode.Font;

@@ -519,7 +519,7 @@ namespace LORLANIX.WinRecs
             wchkCompleteReVerify.Name = "wchkCompleteReVerify";
             wchkCompleteReVerify.Size = new System.Drawing.Size(22, 31);
             wchkCompleteReVerify.TabIndex = 1;
-            wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.Office2003;
+            wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // lblCompleteReverify
             // 

@@ -399,7 +399,7 @@ namespace LORLANIX.WinRecs
 			this.gridControl.ShowFocusRectangle = false;
 			this.gridControl.Size = new System.Drawing.Size(261, 289);
 			this.gridControl.TabIndex = 7;
-			this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+			this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 			// 
 			// groupByRow2
 			// 

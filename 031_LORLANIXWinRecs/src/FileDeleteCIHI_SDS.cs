@@ -620,7 +620,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         ((TextBoxBase)wcboInstitutionNumber).BorderStyle = EnhancedBorderStyle.FixedSingle;
         wcboInstitutionNumber.Columns.AddRange(new[]
         {
-            new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.NotSorted, true)
+            new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.None, true)
         });
         ((Control)wcboInstitutionNumber).Controls.Add(winButton2);
         wcboInstitutionNumber.DropDownButton      = winButton2;
@@ -666,7 +666,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         ((TextBoxBase)wcboBatchPeriod).BorderStyle = EnhancedBorderStyle.FixedSingle;
         wcboBatchPeriod.Columns.AddRange(new[]
         {
-            new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.NotSorted, true)
+            new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.None, true)
         });
         ((Control)wcboBatchPeriod).Controls.Add(winButton1);
         wcboBatchPeriod.DropDownButton  = winButton1;
@@ -730,7 +730,7 @@ public class FileDeleteCIHI_SDS : MaintenanceWorkAreaUserControl, IMaintenanceWo
         ((TextBoxBase)wcboCareType).BorderStyle = EnhancedBorderStyle.FixedSingle;
         wcboCareType.Columns.AddRange(new[]
         {
-            new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.NotSorted, true)
+            new ColumnInfo("Column1", typeof(string), 100, -1, ColumnSortDirection.None, true)
         });
         ((Control)wcboCareType).Controls.Add(winButton3);
         wcboCareType.DropDownButton              = winButton3;

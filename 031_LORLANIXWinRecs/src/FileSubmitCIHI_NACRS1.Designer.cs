@@ -159,7 +159,7 @@ namespace LORLANIX.WinRecs
             wchkCompleteReVerify.Name = "wchkCompleteReVerify";
             wchkCompleteReVerify.Size = new System.Drawing.Size(15, 20);
             wchkCompleteReVerify.TabIndex = 3;
-            wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.Office2010Black;
+            wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // lblCompleteReverify
             // 

@@ -15,6 +15,7 @@ using Xceed.SmartUI;
 using LORLANIX.ClassInterfaces;
 using LORLANIX.BatchInterchange;
 using LORLANIX.Common;
+using Timer = System.Windows.Forms.Timer;
 #endregion
 
 namespace LORLANIX.WinRecs
@@ -173,7 +174,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             // Field group 38001 is shown first and 38051 after it, and this order is the column
@@ -264,7 +265,7 @@ namespace LORLANIX.WinRecs
             changingRowHeight = true; gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             SetUpColumnsV();
@@ -564,7 +565,7 @@ namespace LORLANIX.WinRecs
             // 
             this.gridControl.AllowCellNavigation = true;
             this.gridControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.FocusedCell;
+            this.gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.CellIsCurrent;
             this.gridControl.DataRowTemplate = this.dataRow1;
             this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl.FixedColumnSplitter.AllowRepositioning = false;
@@ -577,7 +578,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.ShowFocusRectangle = false;
             this.gridControl.Size = new System.Drawing.Size(261, 289);
             this.gridControl.TabIndex = 6;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

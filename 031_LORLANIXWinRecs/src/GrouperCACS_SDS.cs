@@ -598,7 +598,7 @@ namespace LORLANIX.WinRecs
             gridControl.ShowFocusRectangle = false;
             gridControl.Size = new System.Drawing.Size(261, 289);
             gridControl.TabIndex = 6;
-            gridControl.UIStyle = Xceed.UI.UIStyle.Office2010;
+            gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

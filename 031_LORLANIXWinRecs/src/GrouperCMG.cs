@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Xceed.Grid;
 using Xceed.Utils.Collections;
+using Timer = System.Windows.Forms.Timer;
 
 namespace LORLANIX.WinRecs
 {

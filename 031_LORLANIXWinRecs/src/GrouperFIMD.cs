@@ -590,7 +590,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.ShowFocusRectangle = false;
             this.gridControl.Size = new System.Drawing.Size(261, 289);
             this.gridControl.TabIndex = 6;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Microsoft2013;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

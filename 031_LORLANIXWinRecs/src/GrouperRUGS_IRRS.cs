@@ -6,6 +6,7 @@ using LORLANIX.Common;
 using LORLANIX.Utils.Logging;
 using Xceed.Grid;
 using Xceed.UI;
+using Timer = System.Windows.Forms.Timer;
 
 namespace LORLANIX.WinRecs
 {

@@ -212,7 +212,7 @@ namespace LORLANIX.WinRecs
 
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.OnOptionsScreen;
+            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
@@ -319,7 +319,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.OnOptionsScreen;
+            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
             SetUpColumnsV();

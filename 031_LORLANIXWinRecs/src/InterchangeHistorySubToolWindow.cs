@@ -147,7 +147,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             this.columnManagerRow1.AllowSort = false;
             this.columnManagerRow1.AllowColumnReorder = false;
-            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
 
             // add a handler to deal with row height changed
             this.columnManagerRow1.HeightChanged += new EventHandler(this.gridControl_DataRow_HeightChanged);

@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs
 
 			columnManagerRow1.AllowSort = true;
 			columnManagerRow1.AllowColumnReorder = false;
-			columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Yes;
+			columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Always;
 			columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
 			gridControl.DataRowTemplate.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
@@ -235,7 +235,7 @@ namespace LORLANIX.WinRecs
 			gridControl.HideSelection = true;
 			gridControl.SelectionMode = System.Windows.Forms.SelectionMode.None;
 			gridControl.ShowFocusRectangle = false;
-			gridControl.UIStyle = Xceed.UI.UIStyle.Office2007;
+			gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 			gridControl.RowSelectorPane.Visible = true;
 			SetUpColumns();
 
@@ -307,7 +307,7 @@ namespace LORLANIX.WinRecs
             // 
             this.gridControl.AllowCellNavigation = true;
             this.gridControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.MouseOver;
+            this.gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.MouseOverCell;
             this.gridControl.DataRowTemplate = this.dataRow1;
             this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl.FixedColumnSplitter.AllowRepositioning = false;
@@ -321,7 +321,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.ShowFocusRectangle = false;
             this.gridControl.Size = new System.Drawing.Size(480, 307);
             this.gridControl.TabIndex = 6;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2007;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

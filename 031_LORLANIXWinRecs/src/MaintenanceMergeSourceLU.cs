@@ -287,7 +287,7 @@ namespace LORLANIX.WinRecs
             gridControl.HideSelection = true;
             gridControl.SelectionMode = System.Windows.Forms.SelectionMode.None;
             gridControl.ShowFocusRectangle = false;
-            gridControl.UIStyle = Xceed.UI.UIStyle.Flat;
+            gridControl.UIStyle = Xceed.UI.UIStyle.WindowsClassic;
             gridControl.RowSelectorPane.Visible = true;
 
             SetUpColumns();
@@ -481,7 +481,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.ShowFocusRectangle = false;
             this.gridControl.Size = new System.Drawing.Size(449, 307);
             this.gridControl.TabIndex = 18;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Flat;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsClassic;
             // 
             // groupByRow2
             // 

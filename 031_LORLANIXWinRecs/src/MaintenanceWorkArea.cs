@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.StatusBar;
 using LORLANIX.WinRecs.EditEngineControls;
+using Panel = System.Windows.Forms.Panel;
 
 namespace LORLANIX.WinRecs
 {

@@ -25,7 +25,7 @@ namespace LORLANIX.WinRecs
 			this.Key = key;
 			// Starts auto-hidden. Unlike the other panels, this window has no handler that refuses
 			// that state.
-			this.State = ToolWindowState.AutoHidden;
+			this.State = ToolWindowState.AutoHide;
 		
 			moduleSubTool.ModuleToolWindowClosed += new ModuleToolWindowClosedEvent(moduleSubTool_ModuleToolWindowClosed);
 			moduleSubTool.PatientRosterListRecordSelect += new PatientRosterListRecordSelectEvent(moduleSubTool_PatientRosterListRecordSelect);

@@ -250,7 +250,7 @@ namespace LORLANIX.WinRecs
             //column manager
             columnManagerRow1.AllowSort = true;
             columnManagerRow1.AllowColumnReorder = true;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
             //template

@@ -188,7 +188,7 @@ namespace LORLANIX.WinRecs
          // attrbiutes
          columnManagerRow1.AllowSort = false;
          columnManagerRow1.AllowColumnReorder = false;
-         columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Never;
+         columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
          // handles events
          columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);

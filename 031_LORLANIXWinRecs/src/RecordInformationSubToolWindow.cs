@@ -643,7 +643,7 @@ namespace LORLANIX.WinRecs
             // 
             this.gridControl.AllowCellNavigation = true;
             this.gridControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.SelectedCell;
+            this.gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.CellIsCurrent;
             this.gridControl.DataRowTemplate = this.dataRow1;
             this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl.FixedColumnSplitter.AllowRepositioning = false;
@@ -656,7 +656,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.ShowFocusRectangle = false;
             this.gridControl.Size = new System.Drawing.Size(598, 176);
             this.gridControl.TabIndex = 5;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2007;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

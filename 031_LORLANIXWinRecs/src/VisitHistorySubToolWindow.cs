@@ -230,7 +230,7 @@ namespace LORLANIX.WinRecs
             gridControl.HideSelection = true;
             gridControl.SelectionMode = SelectionMode.None;
             gridControl.ShowFocusRectangle = false;
-            gridControl.UIStyle = Xceed.UI.UIStyle.UltraFlat;
+            gridControl.UIStyle = Xceed.UI.UIStyle.WindowsClassic;
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = true;
             columnManagerRow1.AllowColumnReorder = false;

@@ -578,7 +578,7 @@ gridControl.Columns.Add(iconCol);
             gridControl.HideSelection = true;
             gridControl.SelectionMode = SelectionMode.One;
             gridControl.ShowFocusRectangle = false;
-            gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+            gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             gridControl.RowSelectorPane.Visible = true;
 
             SetUpColumns();
@@ -747,7 +747,7 @@ gridControl.Columns.Add(iconCol);
             this.gridControl.ShowFocusRectangle = false;
             this.gridControl.Size = new System.Drawing.Size(480, 307);
             this.gridControl.TabIndex = 5;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

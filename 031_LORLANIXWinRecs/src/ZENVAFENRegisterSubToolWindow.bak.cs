@@ -162,7 +162,7 @@ namespace LORLANIX.WinRecs
 
             ((Xceed.Grid.ColumnManagerRow)columnManagerRow1).AllowSort = false;
             ((Xceed.Grid.ColumnManagerRow)columnManagerRow1).AllowColumnReorder = false;
-            ((Xceed.Grid.ColumnManagerRow)columnManagerRow1).ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.ShowAlways;
+            ((Xceed.Grid.ColumnManagerRow)columnManagerRow1).ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Always;
 
             ((Xceed.Grid.ColumnManagerRow)columnManagerRow1).HeightChanged += new System.EventHandler(this.gridControl_DataRow_HeightChanged);
 
@@ -566,7 +566,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.ShowFocusRectangle = false;
             this.gridControl.Size = new System.Drawing.Size(400, 390);
             this.gridControl.TabIndex = 7;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Microsoft2003;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

@@ -32,7 +32,7 @@ public class cBatchFileSettings
     public bool IsFileCreate { get; set; }
     public string PeriodClose { get; set; }
     public eFileSettingStatus SettingStatus { get; set; }
-    public eFileManagementType FileCreateType { get; private set; }
+    public eFileCreateType FileCreateType { get; private set; }
     public string SequenceKey { get; private set; }
     public string SequenceNumber { get; private set; }
     public string InstitutionLevelCode { get; private set; }
@@ -62,7 +62,7 @@ public class cBatchFileSettings
     /// The order of the assignments matters: GetAbstractNumber reads BatchYear and BatchPeriod, so
     /// it must run after they are assigned.
     /// </summary>
-    public void Build(eFileManagementType fileCreateType,
+    public void Build(eFileCreateType fileCreateType,
                      string sequenceKey,
                      eEditLibrary editLibrary,
                      bool includeSubmited,
@@ -134,7 +134,7 @@ public class cBatchFileSettings
     /// </summary>
     public void Reset() {
         SettingStatus = eFileSettingStatus.NotLoaded;
-        FileCreateType = eFileManagementType.None;
+        FileCreateType = eFileCreateType.None;
         SequenceNumber = "";
         IARSubmissionID = "";
         OrganizationID = "";
@@ -271,12 +271,12 @@ public class cBatchFileSettings
     /// <summary>
     /// The listed file types use 2-digit sequence numbers, and all other types use 3.
     /// </summary>
-    private int SequenceZeroFill(eFileManagementType fileCreateType) {
+    private int SequenceZeroFill(eFileCreateType fileCreateType) {
         switch (fileCreateType) {
-            case eFileManagementType.CJRRK_CIHI_InsertUpdate:
-            case eFileManagementType.CJRRH_CIHI_InsertUpdate:
-            case eFileManagementType.CJA0_CIHI_Inpatient:
-            case eFileManagementType.CJA0_CIHI_Outpatient:
+            case eFileCreateType.CJRRK_CIHI_InsertUpdate:
+            case eFileCreateType.CJRRH_CIHI_InsertUpdate:
+            case eFileCreateType.CJA0_CIHI_Inpatient:
+            case eFileCreateType.CJA0_CIHI_Outpatient:
                 return 2;
             default:
                 return 3;

@@ -378,7 +378,7 @@ namespace LORLANIX.WinRecs
 			this.smartToolBar1.Size = new System.Drawing.Size(921, 42);
 			this.smartToolBar1.TabIndex = 106;
 			this.smartToolBar1.Text = "smartToolBar1";
-			this.smartToolBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Visual;
+			this.smartToolBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.VS2005;
 			// 
 			// separatorTool1
 			// 
@@ -400,7 +400,7 @@ namespace LORLANIX.WinRecs
 			this.smartMenuBar1.Size = new System.Drawing.Size(921, 26);
 			this.smartMenuBar1.TabIndex = 104;
 			this.smartMenuBar1.Text = "smartMenuBar1";
-			this.smartMenuBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.VisualOffice2003;
+			this.smartMenuBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2003;
 			this.smartMenuBar1.Visible = false;
 			// 
 			// mnuFile

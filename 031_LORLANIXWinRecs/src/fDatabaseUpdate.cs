@@ -15,6 +15,7 @@ using LORLANIX.ClassInterfaces;
 using LORLANIX.Common;
 using LORLANIX.Utils.Logging;
 using DataRow = Xceed.Grid.DataRow;
+using Panel = System.Windows.Forms.Panel;
 
 namespace LORLANIX.WinRecs
 {

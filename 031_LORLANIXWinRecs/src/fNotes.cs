@@ -357,7 +357,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = true;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Auto; // was persisting this from design
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist; // was persisting this from design
             
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 

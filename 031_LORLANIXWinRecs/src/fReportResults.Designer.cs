@@ -54,7 +54,7 @@ namespace LORLANIX.WinRecs
       this.wbtnSelect.TabIndex = 72;
       this.wbtnSelect.Text = "Select Report";
       this.wbtnSelect.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-      this.wbtnSelect.UIStyle = Xceed.UI.UIStyle.VisualStudio2010;
+      this.wbtnSelect.UIStyle = Xceed.UI.UIStyle.WindowsXP;
       this.wbtnSelect.Click += new System.EventHandler(this.wbtnSelect_Click_1);
       // 
       // smartStatusBar1
@@ -82,7 +82,7 @@ namespace LORLANIX.WinRecs
       this.btnEditReport.TabIndex = 74;
       this.btnEditReport.Text = "Edit";
       this.btnEditReport.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-      this.btnEditReport.UIStyle = Xceed.UI.UIStyle.VisualStudio2010;
+      this.btnEditReport.UIStyle = Xceed.UI.UIStyle.WindowsXP;
       this.btnEditReport.Click += new System.EventHandler(this.btnEditReport_Click);
       // 
       // btnAddReport
@@ -99,7 +99,7 @@ namespace LORLANIX.WinRecs
       this.btnAddReport.TabIndex = 75;
       this.btnAddReport.Text = "Add";
       this.btnAddReport.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-      this.btnAddReport.UIStyle = Xceed.UI.UIStyle.VisualStudio2010;
+      this.btnAddReport.UIStyle = Xceed.UI.UIStyle.WindowsXP;
       this.btnAddReport.Click += new System.EventHandler(this.btnAddReport_Click);
       // 
       // resultsGrid
@@ -126,7 +126,7 @@ namespace LORLANIX.WinRecs
       this.btnDelete.TabIndex = 76;
       this.btnDelete.Text = "Delete";
       this.btnDelete.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-      this.btnDelete.UIStyle = Xceed.UI.UIStyle.VisualStudio2010;
+      this.btnDelete.UIStyle = Xceed.UI.UIStyle.WindowsXP;
       this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
       // 
       // fReportResults

@@ -62,7 +62,7 @@ namespace LORLANIX.WinRecs
             this.menuBar.Location = new System.Drawing.Point(0, 0);
             this.menuBar.Name = "menuBar";
             this.menuBar.TabIndex = 0;
-            this.menuBar.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Metallic;
+            this.menuBar.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2003Silver;
             // 
             // mnuFile
             // 

@@ -3,7 +3,7 @@
 
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
@@ -137,7 +137,7 @@ namespace LORLANIX.Winrecs.LaunchReport
 
         }
 
-        public IDbCommand CreateCommand(String query, int timeOut = 30)
+        public SqlCommand CreateCommand(String query, int timeOut = 30)
         {
             var cmd = new SqlCommand(query);
             // This first assignment is overwritten two lines later; only timeOut takes effect.

@@ -1,5 +1,5 @@
 using System.Text;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 
 
 namespace LORLANIX.Winrecs.LaunchReport

@@ -1,4 +1,5 @@
 using System;
+using LORLANIX.WinRecs.ReportSchedule;
 using System.Collections.Generic;
 
 
@@ -55,7 +56,7 @@ namespace LORLANIX.Winrecs.LaunchReport
             // "\"C:\App\r.exe\" /Sdb01" leaves "/Sdb01".
             if (commandLine.IndexOf(".exe") > 0)
             {
-                CommandLine = commandLine.Substring(commandLine.IndexOf(".exe") + 5).Trim();
+                CommandLine = commandLine.Substring(Math.Min(commandLine.Length, commandLine.IndexOf(".exe") + 5)).Trim();
             }
         }
 

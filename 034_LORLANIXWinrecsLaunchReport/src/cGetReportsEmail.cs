@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 
 namespace LORLANIX.Winrecs.LaunchReport
 {

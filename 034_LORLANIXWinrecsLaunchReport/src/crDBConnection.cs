@@ -1,4 +1,5 @@
 using System;
+using LORLANIX.WinRecs.ReportSchedule;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportAppServer.ClientDoc;

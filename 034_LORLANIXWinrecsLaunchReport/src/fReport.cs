@@ -536,10 +536,10 @@ namespace LORLANIX.Winrecs.LaunchReport
 					}
 					switch (tableLinks[j].JoinType)
 					{
-						case CrTableJoinTypeEnum.crTableJoinTypeLeftOuter:
+						case CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin:
 							stringBuilder.Append(" left join ");
 							break;
-						case CrTableJoinTypeEnum.crTableJoinTypeRightOuter:
+						case CrTableJoinTypeEnum.crTableJoinTypeRightOuterJoin:
 							stringBuilder.Append(" right join ");
 							break;
 						default:
@@ -980,7 +980,7 @@ namespace LORLANIX.Winrecs.LaunchReport
 						// be at least four characters long. For example "Census.rpt" with format
 						// "PDF" gives UserAppDataPath\Census.pdf, and an unknown format gives
 						// UserAppDataPath\Census_report.rpt.
-						exportFileName = Application.UserAppDataPath + "\\" + para.FileName.Substring(0, para.FileName.Length - 4);
+						exportFileName = Path.Combine(Application.UserAppDataPath, para.FileName.Substring(0, para.FileName.Length - 4));
 						switch (exportFormat)
 						{
 							case "DOC":
@@ -1127,6 +1127,7 @@ namespace LORLANIX.Winrecs.LaunchReport
 					}
 				}
 				mailMessage.Subject = mailSubject;
+				mailMessage.Body = ""; // Mono's SmtpClient refuses attachments beside a null body
 				Attachment item = new Attachment(fileName);
 				mailMessage.Attachments.Add(item);
 				smtpClient = new SmtpClient(smtpServer);
@@ -1256,7 +1257,7 @@ namespace LORLANIX.Winrecs.LaunchReport
 			{
 				string[] array = FileName.Split(new char[]
 				{
-					'\\'
+					'\\', '/'
 				});
 				if (array.Length != 0)
 				{

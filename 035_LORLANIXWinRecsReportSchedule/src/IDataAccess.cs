@@ -2,7 +2,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
 {
     using System;
     using System.Data;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
     using System.Threading.Tasks;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using Recs;
 using System;
 using System.Windows.Forms;
 

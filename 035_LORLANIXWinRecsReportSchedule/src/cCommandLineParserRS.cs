@@ -52,7 +52,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
             // example, "\"C:\rs.exe\" /Ssrv" becomes "/Ssrv". The match is case-sensitive, so
             // ".EXE" is not stripped.
             if (commandLine.IndexOf(".exe") > 0)
-                CommandLine = commandLine.Substring(commandLine.IndexOf(".exe") + 5).Trim();
+                CommandLine = commandLine.Substring(Math.Min(commandLine.Length, commandLine.IndexOf(".exe") + 5)).Trim();
         }
 
         static private void ParseCommandLine()

@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
                         // FileName needs at least four characters even when the path came from the
                         // report ID. For example, "Census.rpt" becomes "<UserAppDataPath>\Census",
                         // and the format's extension is added below.
-                        String fileName = System.Windows.Forms.Application.UserAppDataPath + @"\" + FileName.Substring(0, FileName.Length - 4);
+                        String fileName = Path.Combine(System.Windows.Forms.Application.UserAppDataPath, FileName.Substring(0, FileName.Length - 4));
                         MailMessage email;
                         SmtpClient smtpClient;
                         // FileType was upper-cased above, so matching ignores case. Any unlisted
@@ -151,6 +151,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
                                     email.To.Add(sMailList[i]);
                             }
                             email.Subject = MailSubject;
+                            email.Body = ""; // Mono's SmtpClient refuses attachments beside a null body
 
                             // The attachment keeps the exported file open until the attachments
                             // are disposed after Send.

@@ -1,5 +1,4 @@
 using CrystalDecisions.CrystalReports.Engine;
-using Recs;
 using System;
 using System.Data;
 using System.Linq;
@@ -85,9 +84,9 @@ namespace LORLANIX.WinRecs.ReportSchedule
 			{
 				if (hServer.Length == 0)
 				{
-					ReportScheduleXmlFile File = new ReportScheduleXmlFile("", Application.StartupPath + "\\ReportSchedule.xml");
+					ReportScheduleXmlFile File = new ReportScheduleXmlFile("", System.IO.Path.Combine(Application.StartupPath, "ReportSchedule.xml"));
 					File.Initialize();
-					cServerName Names = File.LoadServerDatabaseNames().GetEnumerator().Current;
+					cServerName Names = File.LoadServerDatabaseNames().First();
 					hServer = Names.Name;
 					hDatabase = Names.DatabaseNames.First();
 				}
@@ -452,7 +451,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
 				{
 					try
 					{
-						this.MailSender = UserPrincipal.Current.EmailAddress;
+						this.MailSender = CurrentUserEmailAddress();
 					}
 					catch { }
 				}
@@ -469,6 +468,9 @@ namespace LORLANIX.WinRecs.ReportSchedule
 			}
 		}
 
+		// In a method of its own so that a runtime without System.DirectoryServices.AccountManagement (Mono) fails inside the caller's try.
+		private static string CurrentUserEmailAddress() => UserPrincipal.Current.EmailAddress;
+
 		/// <summary>
 		/// The last backslash-separated piece is the file name and the rest, trailing backslash
 		/// included, is the folder; "C:\Reports\Daily.rpt" gives "C:\Reports\" and "Daily.rpt". A
@@ -479,7 +481,7 @@ namespace LORLANIX.WinRecs.ReportSchedule
 		{
 			if (!String.IsNullOrEmpty(FileName) && FileName.Trim().Length > 0)
 			{
-				string[] aFullPathReportFileName = FileName.Split('\\');
+				string[] aFullPathReportFileName = FileName.Split('\\', '/');
 				if (aFullPathReportFileName.Length != 0)
 				{
 					ReportFileName = aFullPathReportFileName[aFullPathReportFileName.Length - 1];

@@ -97,7 +97,7 @@ namespace LORLANIX.EditsRules.VALREFEN
         public static string CheckRehabAdmitValue(string fieldName, string tableName, long linkID)
         {
             string sqlStatement = $"select [{fieldName?.Replace("]", "]]")}] from [{tableName?.Replace("]", "]]")}] where RecordID = @lID ";
-            cCommand command = new cCommand(eCommandType.DynamicSQL, sqlStatement);
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sqlStatement);
             command.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
 
             object value = cDataAccess.GetInstance().ExecuteScalar(command);
@@ -127,7 +127,7 @@ namespace LORLANIX.EditsRules.VALREFEN
             }
 
 
-            cCommand command = new cCommand(eCommandType.DynamicSQL, sqlStatement);
+            cCommand command = new cCommand(eCommandType.ParameterizedQuery, sqlStatement);
             command.Parameters.Include(new cParameter("@lID", DbType.Int64, 0, linkID));
 
             object value = cDataAccess.GetInstance().ExecuteScalar(command);

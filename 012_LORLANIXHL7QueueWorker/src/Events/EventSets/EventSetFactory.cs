@@ -14,7 +14,7 @@ namespace LORLANIX.HL7.QueueWorker.Events.EventSets
             return client switch
             {
                 eClientProfile.Dalronix => new DalroNixEventSet(),
-                eClientProfile.TalveRix => new TalveRixEventSet(),
+                eClientProfile.Talverix => new TalveRixEventSet(),
                 eClientProfile.Fennetro => new FennetroEventSet(),
                 eClientProfile.PrivoLix => new PrivoLixEventSet(),
                 _ => new DefaultEventSet()

@@ -28,15 +28,15 @@ namespace LORLANIX.HL7.QueueWorker.Events.EventTypes.AEvents.A02.Custom
             var moduleType = eventProcessor.GetModuleType();
             switch (moduleType)
             {
-                case eModuleType.Acute:
-                    return eModuleID.Acute;
-                case eModuleType.Emergency:
-                case eModuleType.Trauma:
+                case eModuleType.DAD:
+                    return eModuleID.CurrentDAD;
+                case eModuleType.NACRS:
+                case eModuleType.SDS:
                     eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only");
-                    return eModuleID.Invalid;
+                    return eModuleID.None;
             }
             eventProcessor.LogErrorUnknownModuleType(moduleType);
-            return eModuleID.Invalid;
+            return eModuleID.None;
         }
 
 
@@ -45,7 +45,7 @@ namespace LORLANIX.HL7.QueueWorker.Events.EventTypes.AEvents.A02.Custom
             _eventProcessor = eventProcessor;
             _eventProcessor.CheckModuleID();
             // Even after GetModuleID, only AcuteCCR proceeds; an Acute module ID alone stops here.
-            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.AcuteCCR)
+            if (_eventProcessor.MapFieldList.ModuleID != eModuleID.CurrentDAD)
             {
                 _eventProcessor.LogErrorWrongModuleType("Patient Transfer for Acute (CCR) only");
                 return;
@@ -122,24 +122,24 @@ namespace LORLANIX.HL7.QueueWorker.Events.EventTypes.AEvents.A02.Custom
         {
             // Returns 0 when the message code already appears on the record, so a repeated
             // transfer adds nothing.
-            var occurrence = GetNextOccurrencePatientService(record, MapFieldType.TRN_PREV_CODE, "FK10902", "FK10903");
+            var occurrence = GetNextOccurrencePatientService(record, MapFieldType.PatientService, "FK10902", "FK10903");
             if (occurrence <= 0) return;
-            UpdateFieldValue(record, occurrence, MapFieldType.SC_APR_DATETIME, "FK10906");
-            UpdateFieldValue(record, occurrence, MapFieldType.SC_ID, "FK10907");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_CODE, "FK10903");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_COMING_FROM, "FK10908");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_LOCATION, "FK10909");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_TIME_IN, "FK10910");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_TIME_OUT, "FK10911");
+            UpdateFieldValue(record, occurrence, MapFieldType.ServiceNurseArea, "FK10906");
+            UpdateFieldValue(record, occurrence, MapFieldType.ServiceNurseUnits, "FK10907");
+            UpdateFieldValue(record, occurrence, MapFieldType.PatientService, "FK10903");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferOutDate, "FK10908");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferOutTime, "FK10909");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferInDate, "FK10910");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferInTime, "FK10911");
             // For the previous occurrence, fills a missing time-in or time-out from the message
             // only when the new value is a date and the stored one is not. With occurrence 1 the
             // read uses index 0, but the write is skipped.
             var xfield = record.GetSystemValue("FK10910", occurrence - 1);
-            var newvalue = GetMessageItemValue(MapFieldType.TRN_PREV_COMING_FROM);
-            if (occurrence > 1 && !xfield.IsDate() && newvalue.IsDate()) record.SetSystemValue("FK10910", occurrence - 1, newvalue);
+            var newvalue = GetMessageItemValue(MapFieldType.TransferOutDate);
+            if (occurrence > 1 && !cCommonMethods.IsDate(xfield) && cCommonMethods.IsDate(newvalue)) record.SetSystemValue("FK10910", occurrence - 1, newvalue);
             xfield = record.GetSystemValue("FK10911", occurrence - 1);
-            newvalue = GetMessageItemValue(MapFieldType.TRN_PREV_LOCATION);
-            if (occurrence > 1 && !xfield.IsDate() && newvalue.IsDate()) record.SetSystemValue("FK10911", occurrence - 1, newvalue);
+            newvalue = GetMessageItemValue(MapFieldType.TransferOutTime);
+            if (occurrence > 1 && !cCommonMethods.IsDate(xfield) && cCommonMethods.IsDate(newvalue)) record.SetSystemValue("FK10911", occurrence - 1, newvalue);
         }
 
         /// <summary>
@@ -148,24 +148,24 @@ namespace LORLANIX.HL7.QueueWorker.Events.EventTypes.AEvents.A02.Custom
         /// </summary>
         private void RunTransferWorkSheet(IWinRecsRecord record)
         {
-            var occurrence = GetNextOccurrenceTransferService(record, MapFieldType.SC_ID, "FK10802", "FK10808");
+            var occurrence = GetNextOccurrenceTransferService(record, MapFieldType.ServiceNurseUnits, "FK10802", "FK10808");
             if (occurrence <= 0) return;
-            UpdateFieldValue(record, occurrence, MapFieldType.SC_APR_DATETIME, "FK10807");
-            UpdateFieldValue(record, occurrence, MapFieldType.SC_ID, "FK10808");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_CODE, "FK10803");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_COMING_FROM, "FK10809");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_LOCATION, "FK10810");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_TIME_IN, "FK10811");
-            UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_TIME_OUT, "FK10812");
+            UpdateFieldValue(record, occurrence, MapFieldType.ServiceNurseArea, "FK10807");
+            UpdateFieldValue(record, occurrence, MapFieldType.ServiceNurseUnits, "FK10808");
+            UpdateFieldValue(record, occurrence, MapFieldType.PatientService, "FK10803");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferOutDate, "FK10809");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferOutTime, "FK10810");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferInDate, "FK10811");
+            UpdateFieldValue(record, occurrence, MapFieldType.TransferInTime, "FK10812");
             UpdateFieldValue(record, occurrence, MapFieldType.TRN_PREV_SET, "FK10814");
             // Same back-fill of the previous occurrence's time-in and time-out as the patient
             // transfer, on the worksheet fields.
             var xfield = record.GetSystemValue("FK10811", occurrence - 1);
-            var newvalue = GetMessageItemValue(MapFieldType.TRN_PREV_COMING_FROM);
-            if (occurrence > 1 && !xfield.IsDate() && newvalue.IsDate()) record.SetSystemValue("FK10811", occurrence - 1, newvalue);
+            var newvalue = GetMessageItemValue(MapFieldType.TransferOutDate);
+            if (occurrence > 1 && !cCommonMethods.IsDate(xfield) && cCommonMethods.IsDate(newvalue)) record.SetSystemValue("FK10811", occurrence - 1, newvalue);
             xfield = record.GetSystemValue("FK10812", occurrence - 1);
-            newvalue = GetMessageItemValue(MapFieldType.TRN_PREV_LOCATION);
-            if (occurrence > 1 && !xfield.IsDate() && newvalue.IsDate()) record.SetSystemValue("FK10812", occurrence - 1, newvalue);
+            newvalue = GetMessageItemValue(MapFieldType.TransferOutTime);
+            if (occurrence > 1 && !cCommonMethods.IsDate(xfield) && cCommonMethods.IsDate(newvalue)) record.SetSystemValue("FK10812", occurrence - 1, newvalue);
         }
 
         private void RunScuTransfers(IWinRecsRecord record)
@@ -173,7 +173,7 @@ namespace LORLANIX.HL7.QueueWorker.Events.EventTypes.AEvents.A02.Custom
             // SCU entries change only on records never saved by a user and only for the
             // scheduling-update recode.
             if (record.IsSavedByUser) return;
-            if (_eventProcessor.HL7.EventRecode != HL7EventRecodeType.QueryOrderedNoDodSchedulingUpdate) return;
+            if (_eventProcessor.HL7.EventRecode != HL7EventRecodeType.ModifySCU) return;
             ModifyScu(record);
         }
 

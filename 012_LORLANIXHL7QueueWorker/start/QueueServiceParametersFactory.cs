@@ -1,0 +1,22 @@
+using System;
+using LORLANIX.DynamicLoad;
+using LORLANIX.HL7.QueueWorker;
+using LORLANIX.Services.Common;
+
+namespace LORLANIX.HL7.Queue
+{
+    /// <summary>
+    /// Names the HL7 queue worker: its service name, entry point DLL and type, and the key of
+    /// its binaries in W3_ImageData.
+    /// </summary>
+    public sealed class QueueServiceParametersFactory : ServiceParametersFactory
+    {
+        protected override string ServiceName => "HL7 Queue";
+
+        protected override string EntryPointDllName => "LORLANIX.HL7.QueueWorker.dll";
+
+        protected override Type EntryPointType => typeof(QueueEntryPoint);
+
+        protected override string BinaryKey => ImageType.Hl7Queue;
+    }
+}

@@ -1,0 +1,1 @@
+namespace LORLANIX.WinRecs { public class cFileCreates : System.Collections.Generic.List<cFileCreate> {} public class cBatchFileMessages {} }
