@@ -11,7 +11,8 @@ mkdir -p out/test-results
 status=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
     name="$(basename "$dll" .dll)"
-    xvfb-run -a mono "$runner" "$dll" -noshadow -xml "out/test-results/$name.xml" || status=1
+    # One test class at a time (the tests share database rows and the X display); a run that hangs is stopped.
+    timeout 900 xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -xml "out/test-results/$name.xml" || status=1
 done
 passed=0; failed=0
 for xml in out/test-results/*.xml; do

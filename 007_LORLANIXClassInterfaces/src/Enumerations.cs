@@ -544,7 +544,9 @@ namespace LORLANIX.ClassInterfaces
         MHRS_CIHI_File = 197,
         MHRS_IAR_File = 198,
         CCRS_CIHI_Facility = 199,
-        CCRS_CIHI_File = 200
+        CCRS_CIHI_File = 200,
+        CJA0_CIHI_Inpatient = 201,
+        CJA0_CIHI_Outpatient = 202
     }
 
     public enum eFileSetting

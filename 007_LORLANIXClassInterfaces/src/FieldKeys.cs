@@ -475,7 +475,8 @@ namespace LORLANIX.ClassInterfaces
         ModifySCU,
         CompleteDEF,
         DeleteRegionalDADVisit,
-        ModifyTransferWorkSheet
+        ModifyTransferWorkSheet,
+        SwitchPatientClass
 
     }
 

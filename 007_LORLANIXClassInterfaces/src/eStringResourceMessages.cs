@@ -128,4 +128,5 @@ public enum eStringResourceMessages
     /// </summary>
     NoReportEmailList = 15120,
     NoReportPrinter = 15121,
+    MergeHL7InsufficientInfo = 15200,
 }

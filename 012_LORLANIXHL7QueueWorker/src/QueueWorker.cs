@@ -140,7 +140,7 @@ namespace LORLANIX.HL7.QueueWorker
          // null.
          if (hl7_Event == HL7Event.Empty)
          {
-            string eventDetails = $"Event not supported by LORLANIX: {processingState.MessageEvent}; {interchangeMessages.First().MessageText}";
+            string eventDetails = $"Event not supported by LORLANIX: {processingState.MessageEvent}; {interchangeMessages.FirstOrDefault()?.MessageText}";
             _log.Error("hl7_Event == null");
             return Result.Failure(eventDetails);
          }

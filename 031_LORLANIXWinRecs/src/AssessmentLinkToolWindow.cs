@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs {
 			// Leaving auto-hide by docking on the left keeps this window docked instead of hidden
 			// at an edge.
 			if (this.State == Xceed.DockingWindows.ToolWindowState.AutoHide) {
-				this.DockTo(Xceed.DockingWindows.DockTargetHost.Left, Xceed.DockingWindows.DockPosition.Left);
+				this.DockTo(Xceed.DockingWindows.DockTargetHost.DockHost, Xceed.DockingWindows.DockPosition.Left);
 			}
 		}
 

@@ -90,7 +90,7 @@ namespace LORLANIX.WinRecs
 			gridControl.RowSelectorPane.Visible = true;
 			columnManagerRow1.AllowSort = false;
 			columnManagerRow1.AllowColumnReorder = false;
-			columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Auto;
+			columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
 			columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 			
@@ -135,7 +135,7 @@ namespace LORLANIX.WinRecs
 			c.MinWidth = 20;
 			// Passes 100 as the default width.
 			c.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[Name + "_Col_" + c.FieldName + "_" + Module.ModuleElement.ModuleID.ToString()],100);
-			c.HorizontalAlignment = Xceed.Grid.HorizontalAlignment.Near;
+			c.HorizontalAlignment = Xceed.Grid.HorizontalAlignment.Left;
 			c.VerticalAlignment = Xceed.Grid.VerticalAlignment.Top;
 			c.ReadOnly = true;
 			c.CanBeGrouped = false;

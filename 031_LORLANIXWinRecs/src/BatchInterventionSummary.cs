@@ -162,7 +162,7 @@ namespace LORLANIX.WinRecs
 			c.MinWidth = 50;
 			// Passes 50 as the default width, matching MinWidth.
 			c.Width = cCheckUserSizeSetting.Execute(Module.CoreController.CoreControlDetail.User.UserSettings[Name + "_ColW_" + Module.ModuleElement.ModuleID.ToString()],50);
-			c.HorizontalAlignment = Xceed.Grid.HorizontalAlignment.Near;
+			c.HorizontalAlignment = Xceed.Grid.HorizontalAlignment.Left;
 			c.VerticalAlignment = Xceed.Grid.VerticalAlignment.Top;
 			c.ReadOnly = true;
 			c.CanBeGrouped = false;
@@ -178,7 +178,7 @@ namespace LORLANIX.WinRecs
 			
 			// Word wrap with VisibleCellGrowth lets a row grow to fit a long description.
 			row.WordWrap = true;
-			row.AutoHeightMode = AutoHeightMode.VisibleCellGrowth;
+			row.AutoHeightMode = AutoHeightMode.AllContent;
 
 			IFieldElement fieldElement;
 			foreach (Xceed.Grid.DataCell d in row.Cells)

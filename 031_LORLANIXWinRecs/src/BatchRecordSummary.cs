@@ -86,7 +86,7 @@ namespace LORLANIX.WinRecs
             columnManagerRow.AllowSort = false;
             columnManagerRow.AllowColumnReorder = false;
             columnManagerRow.Visible = true;
-            columnManagerRow.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenGrouped;
+            columnManagerRow.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
             columnManagerRow.HeightChanged += new System.EventHandler(gridControl_DataRow_HeightChanged);
             SetUpColumns();
             Fill();

@@ -84,9 +84,9 @@ namespace LORLANIX.WinRecs
 		{
 			// A window dragged to dock is always sent to the outer left edge, whatever target the
 			// user chose.
-			if (State == ToolWindowState.Docking)
+			if (State == ToolWindowState.Docked)
 			{
-				DockTo(DockTargetHost.OuterLeft, DockPosition.Left);
+				DockTo(DockTargetHost.DockHost, DockPosition.Left);
 			}
 		}
 

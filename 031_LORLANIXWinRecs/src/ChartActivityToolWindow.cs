@@ -175,9 +175,9 @@ namespace LORLANIX.WinRecs
 
 		private void ToolWindow_StateChanged(object sender, EventArgs e)
 		{
-			if (State == ToolWindowState.Docking)
+			if (State == ToolWindowState.Docked)
 			{
-				DockTo(DockTargetHost.OuterLeft, DockPosition.Left);
+				DockTo(DockTargetHost.DockHost, DockPosition.Left);
 			}
 		}
 

@@ -190,7 +190,7 @@ namespace LORLANIX.WinRecs
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Never;
+            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
             // This handler is attached on every rebuild and is only removed in Dispose, so
             // repeated rebuilds add it more than once.
             columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;

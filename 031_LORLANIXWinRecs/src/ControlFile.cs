@@ -164,7 +164,7 @@ namespace LORLANIX.WinRecs
             // Only lookup fields read FieldLookUp. For every other type, the lookup columns are
             // left as empty strings, not null, so consumers can test for empty without a null
             // check.
-            if (field.FieldDetail.MainDataType == eMainDataType.IsLookUp)
+            if (field.FieldDetail.MainDataType == eMainDataType.LookUp)
             {
                 lookUpTableName = field.FieldDetail.FieldLookUp.FieldLookUpLayout.LookUpTableName;
                 // LookUpID is kept as text, so a lookup field whose ID is 0 still gets "0" rather
@@ -190,18 +190,18 @@ namespace LORLANIX.WinRecs
         {
             switch (mainDataType)
             {
-                case eMainDataType.IsNumeric:
+                case eMainDataType.Number:
                     return eMaintenanceInputDataType.Numeric;
-                case eMainDataType.IsString:
+                case eMainDataType.String:
                     return eMaintenanceInputDataType.String;
-                case eMainDataType.IsDate:
+                case eMainDataType.Date:
                     return eMaintenanceInputDataType.Date;
-                case eMainDataType.IsTime:
+                case eMainDataType.Time:
                     return eMaintenanceInputDataType.Time;
-                case eMainDataType.IsLookUp:
+                case eMainDataType.LookUp:
                     // Both combo box kinds map to ComboSystem; any other lookup data type falls
                     // through to LookSystem.
-                    if (fieldDataType == eFieldDataType.HardComboBox || fieldDataType == eFieldDataType.DynamicComboBox)
+                    if (fieldDataType == eFieldDataType.StandardList || fieldDataType == eFieldDataType.Table)
                         return eMaintenanceInputDataType.ComboSystem;
                     return eMaintenanceInputDataType.LookSystem;
                 // Any main data type not listed here, including values added later, maps to None.

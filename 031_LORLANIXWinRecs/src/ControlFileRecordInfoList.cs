@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
             this.gridControl.HideSelection = true;
             this.gridControl.SelectionMode = SelectionMode.None;
             this.gridControl.ShowFocusRectangle = false;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 
             this.gridControl.RowSelectorPane.Visible = true;
             this.gridControl.ScrollBars = Xceed.Grid.GridScrollBars.ForcedVertical;
@@ -77,7 +77,7 @@ namespace LORLANIX.WinRecs
             // Setup the column manager row to look MODERN with no grid.
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.Disabled;
+            columnManagerRow1.ShowFixedColumnSplitter = Xceed.Grid.ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
             // Add a single column
             Xceed.Grid.Column col = new Xceed.Grid.Column("FieldList");

@@ -78,7 +78,7 @@ namespace LORLANIX.WinRecs
 			gridControl.HideSelection = true;
 			gridControl.SelectionMode = System.Windows.Forms.SelectionMode.None;
 			gridControl.ShowFocusRectangle = false;
-			gridControl.UIStyle = Xceed.UI.UIStyle.XPThemed;
+			gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 
 			gridControl.RowSelectorPane.Visible = true;
 			gridControl.ScrollBars = GridScrollBars.ForcedVertical;

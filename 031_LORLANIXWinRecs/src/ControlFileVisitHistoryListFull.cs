@@ -51,7 +51,7 @@ namespace LORLANIX.WinRecs
 			gridControl.Columns.Clear();
 			columnManagerRow1.AllowSort = true;
 			columnManagerRow1.AllowColumnReorder = false;
-			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Never ;
+			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist ;
 
 			Xceed.Grid.Column columnField=new Xceed.Grid.Column("FieldList");
 			columnField.Title="";

@@ -144,10 +144,10 @@ namespace LORLANIX.WinRecs
 
 		private void ToolWindow_StateChanged(object sender, EventArgs e)
 		{
-			if (State == ToolWindowState.Docking)
+			if (State == ToolWindowState.Docked)
 			{
 				// Docking always ends at the outer left, like the other side panels.
-				DockTo(DockTargetHost.OuterLeft, DockPosition.Left);
+				DockTo(DockTargetHost.DockHost, DockPosition.Left);
 			}
 		}
 

@@ -511,7 +511,7 @@ namespace LORLANIX.WinRecs
             this.wchkCompleteReVerify.Name = "wchkCompleteReVerify";
             this.wchkCompleteReVerify.Size = new System.Drawing.Size(22, 31);
             this.wchkCompleteReVerify.TabIndex = 1;
-            this.wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.Office2003;
+            this.wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // lblCompleteReverify
             // 

@@ -464,7 +464,7 @@ namespace LORLANIX.WinRecs
             this.wchkCompleteReVerify.Name = "wchkCompleteReVerify";
             this.wchkCompleteReVerify.Size = new System.Drawing.Size(22, 31);
             this.wchkCompleteReVerify.TabIndex = 1;
-            this.wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.Office2000;
+            this.wchkCompleteReVerify.UIStyle = Xceed.UI.UIStyle.WindowsClassic;
             // 
             // lblCompleteReverify
             // 

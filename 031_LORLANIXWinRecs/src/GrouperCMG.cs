@@ -938,7 +938,7 @@ namespace LORLANIX.WinRecs
             this.gridControlHIG.ShowFocusRectangle = false;
             this.gridControlHIG.Size = new System.Drawing.Size(126, 82);
             this.gridControlHIG.TabIndex = 8;
-            this.gridControlHIG.UIStyle = Xceed.UI.UIStyle.Standard;
+            this.gridControlHIG.UIStyle = Xceed.UI.UIStyle.System;
             // 
             // groupByRow1
             // 
@@ -971,7 +971,7 @@ namespace LORLANIX.WinRecs
             this.gridControlCMG.ShowFocusRectangle = false;
             this.gridControlCMG.Size = new System.Drawing.Size(205, 185);
             this.gridControlCMG.TabIndex = 9;
-            this.gridControlCMG.UIStyle = Xceed.UI.UIStyle.Standard;
+            this.gridControlCMG.UIStyle = Xceed.UI.UIStyle.System;
             // 
             // groupByRow2
             // 

@@ -166,7 +166,7 @@ namespace LORLANIX.WinRecs
 			gridControl.RowSelectorPane.Visible = true;
 			columnManagerRow1.AllowSort = false;
 			columnManagerRow1.AllowColumnReorder = false;
-			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Never;
+			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
 			// Subscribed again on every rebuild, so after n rebuilds the handler runs n times per
 			// header resize; the changingRowHeight guard stops only the calls made during a
 			// rebuild.
@@ -273,7 +273,7 @@ namespace LORLANIX.WinRecs
 			gridControl.RowSelectorPane.Visible = true;
 			columnManagerRow1.AllowSort = false;
 			columnManagerRow1.AllowColumnReorder = false;
-			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Never;
+			columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
 			columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
 			SetUpColumnsV();
@@ -521,7 +521,7 @@ namespace LORLANIX.WinRecs
 			// 
 			gridControl.AllowCellNavigation = true;
 			gridControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			gridControl.CellEditorDisplayConditions = CellEditorDisplayConditions.WhenSelected;
+			gridControl.CellEditorDisplayConditions = CellEditorDisplayConditions.CellIsCurrent;
 			gridControl.DataRowTemplate = dataRow1;
 			gridControl.Dock = DockStyle.Fill;
 			gridControl.FixedColumnSplitter.AllowRepositioning = false;
@@ -534,7 +534,7 @@ namespace LORLANIX.WinRecs
 			gridControl.ShowFocusRectangle = false;
 			gridControl.Size = new System.Drawing.Size(261, 289);
 			gridControl.TabIndex = 6;
-			gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+			gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
 			// 
 			// groupByRow2
 			// 

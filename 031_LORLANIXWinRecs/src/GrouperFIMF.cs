@@ -159,7 +159,7 @@ namespace LORLANIX.WinRecs
 
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             //get grouper fields
@@ -250,7 +250,7 @@ namespace LORLANIX.WinRecs
 
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
 
             //Set columns
@@ -489,7 +489,7 @@ namespace LORLANIX.WinRecs
             // 
             gridControl.AllowCellNavigation = true;
             gridControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.OnCurrentCellMouseRightButtonUp | Xceed.Grid.CellEditorDisplayConditions.OnCurrentCellMouseLeftButtonUp;
+            gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.CellIsCurrent | Xceed.Grid.CellEditorDisplayConditions.CellIsCurrent;
             gridControl.DataRowTemplate = dataRow1;
             gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             gridControl.FixedColumnSplitter.AllowRepositioning = false;
@@ -502,7 +502,7 @@ namespace LORLANIX.WinRecs
             gridControl.ShowFocusRectangle = false;
             gridControl.Size = new System.Drawing.Size(261, 289);
             gridControl.TabIndex = 6;
-            gridControl.UIStyle = Xceed.UI.UIStyle.UltraFlat;
+            gridControl.UIStyle = Xceed.UI.UIStyle.WindowsClassic;
             // 
             // groupByRow2
             // 

@@ -795,7 +795,7 @@ namespace LORLANIX.WinRecs
       this.gridControlRUG34.ShowFocusRectangle = false;
       this.gridControlRUG34.Size = new System.Drawing.Size(126, 82);
       this.gridControlRUG34.TabIndex = 8;
-      this.gridControlRUG34.UIStyle = Xceed.UI.UIStyle.Office2003;
+      this.gridControlRUG34.UIStyle = Xceed.UI.UIStyle.WindowsXP;
       // 
       // groupByRow1
       // 

@@ -152,7 +152,7 @@ namespace LORLANIX.WinRecs
             // floating.
             if (State == ToolWindowState.Floating)
             {
-                DockTo(DockTargetHost.Main, DockPosition.Left);
+                DockTo(DockTargetHost.DockHost, DockPosition.Left);
             }
         }
 

@@ -1308,12 +1308,12 @@ namespace LORLANIX.WinRecs
             this.gridControl.HideSelection = true;
             this.gridControl.SelectionMode = SelectionMode.None;
             this.gridControl.ShowFocusRectangle = false;
-            this.gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+            this.gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             this.gridControl.RowSelectorPane.Visible = true;
 
             this.columnManagerRow1.AllowSort = false;
             this.columnManagerRow1.AllowColumnReorder = false;
-            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.ForActiveRows;
+            this.columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
             this.columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
             SetUpColumns();
 
@@ -1483,7 +1483,7 @@ namespace LORLANIX.WinRecs
             
             dataRow.Cells[COL_STATUS].BackColor = SystemColors.ButtonFace;
             dataRow.Cells[COL_STATUS].BackgroundImageAlignment = ContentAlignment.MiddleCenter;
-            dataRow.Cells[COL_STATUS].BackgroundImageStyle = ImageStyle.AutoSize;
+            dataRow.Cells[COL_STATUS].BackgroundImageStyle = ImageStyle.Align;
             if (field.FieldDetail.OriginalFieldStatus != eFieldStatus.None)
             {
                 dataRow.Cells[COL_STATUS].BackgroundImage = imglStatus.Images[(int)field.FieldDetail.OriginalFieldStatus - 1];
@@ -1492,7 +1492,7 @@ namespace LORLANIX.WinRecs
             dataRow.Cells[COL_TRIGGER].CanBeCurrent = false;
             dataRow.Cells[COL_TRIGGER].BackColor = SystemColors.ButtonFace;
             dataRow.Cells[COL_TRIGGER].BackgroundImageAlignment = ContentAlignment.MiddleCenter;
-            dataRow.Cells[COL_TRIGGER].BackgroundImageStyle = ImageStyle.AutoSize;
+            dataRow.Cells[COL_TRIGGER].BackgroundImageStyle = ImageStyle.Align;
             if (field.FieldDetail.FieldTrigger != eFieldTrigger.Empty)
             {
                 // The same offset applies to triggers: value 1 shows SqGreen.bmp at index 0 of

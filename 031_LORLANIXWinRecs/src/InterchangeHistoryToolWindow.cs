@@ -151,7 +151,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void ToolWindow_StateChanged(object sender, EventArgs e)
         {
-            if (this.State == ToolWindowState.AutoHidden)
+            if (this.State == ToolWindowState.AutoHide)
             {
                 // For now - don't allow AutoHide
                 this.DockTo(DockTargetHost.DockHost, DockPosition.Left);

@@ -71,7 +71,7 @@ namespace LORLANIX.WinRecs
             this.stbWinRecsMenu.Size = new System.Drawing.Size(827, 42);
             this.stbWinRecsMenu.TabIndex = 56;
             this.stbWinRecsMenu.Text = "stbWinRecsMenu";
-            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2007SkyBlue;
+            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2007Blue;
             // 
             // tbFind
             // 

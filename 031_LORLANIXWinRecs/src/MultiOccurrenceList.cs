@@ -410,7 +410,7 @@ namespace LORLANIX.WinRecs
 			this.gridControl.SelectionMode = System.Windows.Forms.SelectionMode.None;
 			this.gridControl.Size = new System.Drawing.Size(388, 314);
 			this.gridControl.TabIndex = 4;
-			this.gridControl.UIStyle = Xceed.UI.UIStyle.Custom;
+			this.gridControl.UIStyle = Xceed.UI.UIStyle.System;
 			// 
 			// imglStatus
 			// 

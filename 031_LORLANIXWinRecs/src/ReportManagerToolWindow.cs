@@ -1215,7 +1215,7 @@ namespace LORLANIX.WinRecs {
             // A floated window is docked back to the left of the managed window, so it never stays
             // floating.
             if (this.State == ToolWindowState.Floating) {
-                this.DockTo(DockTargetHost.LeftOfManagedWindow, DockPosition.Left);
+                this.DockTo(DockTargetHost.DockHost, DockPosition.Left);
             }
         }
 
@@ -1362,7 +1362,7 @@ namespace LORLANIX.WinRecs {
             this.stbWinRecsMenu.Size = new System.Drawing.Size(895, 42);
             this.stbWinRecsMenu.TabIndex = 59;
             this.stbWinRecsMenu.Text = "stbWinRecsMenu";
-            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Standard2003;
+            this.stbWinRecsMenu.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2003;
             this.stbWinRecsMenu.Visible = false;
             // 
             // tbFind

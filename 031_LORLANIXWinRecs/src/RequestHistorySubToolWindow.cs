@@ -181,7 +181,7 @@ public class RequestHistorySubToolWindow : UserControl
 
         columnManagerRow1.AllowSort = false;
         columnManagerRow1.AllowColumnReorder = false;
-        columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Never;
+        columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
 
         // Removing before adding keeps exactly one subscription, however many times BuildGrid
         // runs.

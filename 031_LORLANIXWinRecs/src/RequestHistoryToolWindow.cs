@@ -207,7 +207,7 @@ namespace LORLANIX.WinRecs
             // of its own host.
             if (this.State == Xceed.DockingWindows.ToolWindowState.Floating)
             {
-                DockTo(Xceed.DockingWindows.DockTargetHost.Self, Xceed.DockingWindows.DockPosition.Right);
+                DockTo(Xceed.DockingWindows.DockTargetHost.DockHost, Xceed.DockingWindows.DockPosition.Right);
             }
         }
         #endregion

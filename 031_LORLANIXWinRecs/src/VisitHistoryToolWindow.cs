@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
         {
             if (this.State == Xceed.DockingWindows.ToolWindowState.Floating)
             {
-                DockTo(Xceed.DockingWindows.DockTargetHost.Self, Xceed.DockingWindows.DockPosition.Right);
+                DockTo(Xceed.DockingWindows.DockTargetHost.DockHost, Xceed.DockingWindows.DockPosition.Right);
             }
         }
         #endregion

@@ -136,8 +136,8 @@ namespace LORLANIX.WinRecs
                 // DockLayoutManager is assigned.
                 UserDockSettings = new cUserDockSettings(CoreController.CoreControlDetail.User, DockLayoutManager);
 
-                DockLayoutManager.Style = RenderStyle.Office2007;
-                tabbedMdiManager.Style = RenderStyle.Office2007;
+                DockLayoutManager.Style = RenderStyle.VS2005;
+                tabbedMdiManager.Style = RenderStyle.VS2005;
                 // Module tabs cannot be closed from the tab strip. Closing a module goes through
                 // the ModuleToolWindowClosed event instead, so its sub tools are removed and
                 // ModuleClosed is raised.
@@ -399,7 +399,7 @@ namespace LORLANIX.WinRecs
         {
             // Docked to the bottom host before showing. This places the panel at the bottom left
             // each time, whatever the user did with it earlier.
-            deficiencyCompleteToolWindow.DockTo(DockTargetHost.Bottom, DockPosition.Left);
+            deficiencyCompleteToolWindow.DockTo(DockTargetHost.DockHost, DockPosition.Left);
             ShowToolWindow(deficiencyCompleteToolWindow);
             deficiencyCompleteToolWindow.ShowSubTool(ActiveModule);
         }
@@ -1209,13 +1209,13 @@ namespace LORLANIX.WinRecs
                 moduleMenuToolWindow = new ModuleMenuToolWindow("moduleMenu");
                 // The caption comes from the string resources, while the queue and IRRS windows
                 // below use literal captions.
-                moduleMenuToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.appModuleMenu];
+                moduleMenuToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.WinRecsModuleMenu];
                 moduleMenuToolWindow.Fill(CoreController);
                 moduleMenuToolWindow.ModuleSelected += moduleMenuToolWindow_moduleSelectedEventHandler;
                 DockLayoutManager.ToolWindows.Add(moduleMenuToolWindow);
                 // Docked to the top of the left host. Because this runs last in DefaultDocking, it
                 // sits above the left-side panels docked earlier.
-                moduleMenuToolWindow.DockTo(DockTargetHost.Left, DockPosition.Top);
+                moduleMenuToolWindow.DockTo(DockTargetHost.DockHost, DockPosition.Top);
                 // The width is set after DockTo. A width set before docking could be replaced when
                 // the window is docked.
                 moduleMenuToolWindow.Width = 325;
@@ -1241,7 +1241,7 @@ namespace LORLANIX.WinRecs
                 abstractQueueToolWindow.VisitSelected += abstractQueueToolWindow_visitSelected;
                 DockLayoutManager.ToolWindows.Add(abstractQueueToolWindow);
                 // Docked as a tab into the chart list, so the chart list must already exist.
-                abstractQueueToolWindow.DockTo(chartListToolWindow, DockPosition.Into);
+                abstractQueueToolWindow.DockTo(chartListToolWindow, DockPosition.Group);
                 // Hidden after docking so it keeps its tab slot while staying out of view until
                 // shown.
                 abstractQueueToolWindow.Visible = false;
@@ -1264,7 +1264,7 @@ namespace LORLANIX.WinRecs
                 irrsSubmitApproveToolWindow.Build();
                 irrsSubmitApproveToolWindow.VisitSelected += irrsSubmitApproveToolWindow_visitSelected;
                 DockLayoutManager.ToolWindows.Add(irrsSubmitApproveToolWindow);
-                irrsSubmitApproveToolWindow.DockTo(chartListToolWindow, DockPosition.Into);
+                irrsSubmitApproveToolWindow.DockTo(chartListToolWindow, DockPosition.Group);
                 irrsSubmitApproveToolWindow.Visible = false;
             }
             catch (Exception ex)
@@ -1286,7 +1286,7 @@ namespace LORLANIX.WinRecs
                 irrsSubmitFailToolWindow.VisitSelected += irrsSubmitFailToolWindow_visitSelected;
                 DockLayoutManager.ToolWindows.Add(irrsSubmitFailToolWindow);
                 // Tabbed into the IRRS approve list, which must be set up first.
-                irrsSubmitFailToolWindow.DockTo(irrsSubmitApproveToolWindow, DockPosition.Into);
+                irrsSubmitFailToolWindow.DockTo(irrsSubmitApproveToolWindow, DockPosition.Group);
                 irrsSubmitFailToolWindow.Visible = false;
             }
             catch (Exception ex)
@@ -1304,12 +1304,12 @@ namespace LORLANIX.WinRecs
             {
                 // The message panel takes the user and profile from the controller.
                 messageToolWindow = new MessageToolWindow("messageList", CoreController.CoreControlDetail.User, @CoreController.CoreControlDetail.Profile);
-                messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndMessages];
+                messageToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.MessageList];
                 messageToolWindow.MessageFieldSelected += messageToolWindow_MessageFieldSelected;
                 DockLayoutManager.ToolWindows.Add(messageToolWindow);
                 // Docked to the right of the bottom host. ShowDeficiencyCompleteToolWindow later
                 // places the deficiency complete panel on the left of the same host.
-                messageToolWindow.DockTo(DockTargetHost.Bottom, DockPosition.Right);
+                messageToolWindow.DockTo(DockTargetHost.DockHost, DockPosition.Right);
                 messageToolWindow.Height = 100;
                 messageToolWindow.Visible = false;
             }
@@ -1339,9 +1339,9 @@ namespace LORLANIX.WinRecs
             try
             {
                 recordInfoToolWindow = new RecordInformationToolWindow("recordInfo", CoreController);
-                recordInfoToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndRecordInformation];
+                recordInfoToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordInformationElements];
                 DockLayoutManager.ToolWindows.Add(recordInfoToolWindow);
-                recordInfoToolWindow.DockTo(DockTargetHost.Left, DockPosition.Bottom);
+                recordInfoToolWindow.DockTo(DockTargetHost.DockHost, DockPosition.Bottom);
                 // A height of 50 keeps the record information strip short under the left-side
                 // panels.
                 recordInfoToolWindow.Height = 50;
@@ -1374,9 +1374,9 @@ namespace LORLANIX.WinRecs
             {
                 chartListToolWindow = new ChartListToolWindow("chartList", CoreController);
                 chartListToolWindow.ChartSelected += chartListToolWindow_ChartSelected;
-                chartListToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndChartList];
+                chartListToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ChartInformation];
                 DockLayoutManager.ToolWindows.Add(chartListToolWindow);
-                chartListToolWindow.DockTo(DockTargetHost.Left, DockPosition.Left);
+                chartListToolWindow.DockTo(DockTargetHost.DockHost, DockPosition.Left);
                 chartListToolWindow.Width = 200;
                 chartListToolWindow.Visible = false;
             }
@@ -1395,10 +1395,10 @@ namespace LORLANIX.WinRecs
             {
                 visitHistoryToolWindow = new VisitHistoryToolWindow("visitHistory", CoreController);
                 visitHistoryToolWindow.VisitSelected += visitHistoryToolWindow_VisitSelected;
-                visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndVisitHistory];
+                visitHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.VisitHistory];
                 DockLayoutManager.ToolWindows.Add(visitHistoryToolWindow);
                 // Tabbed into the chart list, which must already exist.
-                visitHistoryToolWindow.DockTo(chartListToolWindow, DockPosition.Into);
+                visitHistoryToolWindow.DockTo(chartListToolWindow, DockPosition.Group);
                 visitHistoryToolWindow.Width = 200;
                 visitHistoryToolWindow.Visible = false;
             }
@@ -1417,10 +1417,10 @@ namespace LORLANIX.WinRecs
             {
                 assessmentLinkToolWindow = new AssessmentLinkToolWindow("assessmentLink", CoreController);
                 assessmentLinkToolWindow.VisitSelected += assessmentLinkToolWindow_VisitSelected;
-                assessmentLinkToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndAssessmentLink];
+                assessmentLinkToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.AssessmentLink];
                 DockLayoutManager.ToolWindows.Add(assessmentLinkToolWindow);
                 // Tabbed into visit history, which must already exist.
-                assessmentLinkToolWindow.DockTo(visitHistoryToolWindow, DockPosition.Into);
+                assessmentLinkToolWindow.DockTo(visitHistoryToolWindow, DockPosition.Group);
                 assessmentLinkToolWindow.Width = 200;
                 assessmentLinkToolWindow.Visible = false;
             }
@@ -1440,10 +1440,10 @@ namespace LORLANIX.WinRecs
                 chartVolumeToolWindow = new ChartVolumeToolWindow("chartvolume", CoreController);
                 chartVolumeToolWindow.ChartVolumeSelected += chartVolumeToolWindow_VolumeSelected;
                 chartVolumeToolWindow.ChartVolumeHighLight += chartVolumeToolWindow_ShowVolumeActivitySelected;
-                chartVolumeToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndChartVolume];
+                chartVolumeToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ChartVolume];
                 DockLayoutManager.ToolWindows.Add(chartVolumeToolWindow);
                 // Tabbed into the grouper panel, which must already exist.
-                chartVolumeToolWindow.DockTo(grouperToolWindow, DockPosition.Into);
+                chartVolumeToolWindow.DockTo(grouperToolWindow, DockPosition.Group);
                 chartVolumeToolWindow.Width = 200;
                 chartVolumeToolWindow.Visible = false;
             }
@@ -1462,9 +1462,9 @@ namespace LORLANIX.WinRecs
             {
                 requestHistoryToolWindow = new RequestHistoryToolWindow("requestHistory", CoreController);
                 requestHistoryToolWindow.RequestSelected += requestHistoryToolWindow_RequestSelected;
-                requestHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndRequestHistory];
+                requestHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RequestHistory];
                 DockLayoutManager.ToolWindows.Add(requestHistoryToolWindow);
-                requestHistoryToolWindow.DockTo(chartListToolWindow, DockPosition.Into);
+                requestHistoryToolWindow.DockTo(chartListToolWindow, DockPosition.Group);
                 requestHistoryToolWindow.Width = 200;
                 requestHistoryToolWindow.Visible = false;
             }
@@ -1483,9 +1483,9 @@ namespace LORLANIX.WinRecs
             {
                 deficiencyHistoryToolWindow = new DeficiencyHistoryToolWindow("deficiencyHistory", CoreController);
                 deficiencyHistoryToolWindow.DeficiencySelected += deficiencyHistoryToolWindow_DeficiencySelected;
-                deficiencyHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndDeficiencyHistory];
+                deficiencyHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DeficiencyHistory];
                 DockLayoutManager.ToolWindows.Add(deficiencyHistoryToolWindow);
-                deficiencyHistoryToolWindow.DockTo(chartListToolWindow, DockPosition.Into);
+                deficiencyHistoryToolWindow.DockTo(chartListToolWindow, DockPosition.Group);
                 deficiencyHistoryToolWindow.Width = 200;
                 deficiencyHistoryToolWindow.Visible = false;
             }
@@ -1504,9 +1504,9 @@ namespace LORLANIX.WinRecs
             {
                 deficiencyCompleteToolWindow = new DeficiencyCompleteToolWindow("deficiencyComplete", CoreController);
                 deficiencyCompleteToolWindow.DeficiencyCompleteSelected += deficiencyCompleteToolWindow_DeficiencyCompleteSelected;
-                deficiencyCompleteToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndDeficiencyComplete];
+                deficiencyCompleteToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DeficiencyComplete];
                 DockLayoutManager.ToolWindows.Add(deficiencyCompleteToolWindow);
-                deficiencyCompleteToolWindow.DockTo(grouperToolWindow, DockPosition.Into);
+                deficiencyCompleteToolWindow.DockTo(grouperToolWindow, DockPosition.Group);
                 deficiencyCompleteToolWindow.Width = 200;
                 deficiencyCompleteToolWindow.Visible = false;
             }
@@ -1525,9 +1525,9 @@ namespace LORLANIX.WinRecs
             {
                 deficiencyListToolWindow = new DeficiencyListToolWindow("deficiencyList", CoreController);
                 deficiencyListToolWindow.DeficiencyListSelected += deficiencyListToolWindow_DeficiencyListSelected;
-                deficiencyListToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndDeficiencyList];
+                deficiencyListToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.DeficiencyList];
                 DockLayoutManager.ToolWindows.Add(deficiencyListToolWindow);
-                deficiencyListToolWindow.DockTo(grouperToolWindow, DockPosition.Into);
+                deficiencyListToolWindow.DockTo(grouperToolWindow, DockPosition.Group);
                 deficiencyListToolWindow.Width = 200;
                 deficiencyListToolWindow.Visible = false;
             }
@@ -1545,7 +1545,7 @@ namespace LORLANIX.WinRecs
             try
             {
                 grouperToolWindow = new GrouperToolWindow("grouper", CoreController);
-                grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndGrouper];
+                grouperToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Grouper];
                 DockLayoutManager.ToolWindows.Add(grouperToolWindow);
                 // Docked beside visit history rather than tabbed into it. Grouper then becomes the
                 // tab group for several later panels.
@@ -1569,9 +1569,9 @@ namespace LORLANIX.WinRecs
             {
                 zenvafenRegisterToolWindow = new ZENVAFENRegisterToolWindow("zenvafen", CoreController);
                 zenvafenRegisterToolWindow.ZENVAFENSelected += zenvafenRegisterToolWindow_ZENVAFENRegisterSelected;
-                zenvafenRegisterToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndZENVAFENRegister];
+                zenvafenRegisterToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ZENVAFENRegistion];
                 DockLayoutManager.ToolWindows.Add(zenvafenRegisterToolWindow);
-                zenvafenRegisterToolWindow.DockTo(grouperToolWindow, DockPosition.Into);
+                zenvafenRegisterToolWindow.DockTo(grouperToolWindow, DockPosition.Group);
                 zenvafenRegisterToolWindow.Width = 200;
                 zenvafenRegisterToolWindow.Visible = false;
             }
@@ -1589,7 +1589,7 @@ namespace LORLANIX.WinRecs
             try
             {
                 fieldAuditToolWindow = new FieldAuditToolWindow("fieldAudit", CoreController);
-                fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndFieldAudit];
+                fieldAuditToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldAudit];
                 DockLayoutManager.ToolWindows.Add(fieldAuditToolWindow);
                 // Placed to the right of grouper. It then becomes the tab group for chart
                 // activity, record history, interchange and file create history.
@@ -1620,9 +1620,9 @@ namespace LORLANIX.WinRecs
             try
             {
                 chartActivityToolWindow = new ChartActivityToolWindow("chartActivity", CoreController);
-                chartActivityToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndChartActivity];
+                chartActivityToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.ChartActivity];
                 DockLayoutManager.ToolWindows.Add(chartActivityToolWindow);
-                chartActivityToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Into);
+                chartActivityToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Group);
                 chartActivityToolWindow.Width = 200;
                 chartActivityToolWindow.Visible = false;
             }
@@ -1649,7 +1649,7 @@ namespace LORLANIX.WinRecs
             try
             {
                 recordHistoryToolWindow = new RecordHistoryToolWindow("recordHistory", CoreController);
-                recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndRecordHistory];
+                recordHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.RecordUpdateHistory];
                 DockLayoutManager.ToolWindows.Add(recordHistoryToolWindow);
 
                 // The record history panel is docked only when the profile flag parses as true.
@@ -1657,7 +1657,7 @@ namespace LORLANIX.WinRecs
                 // docked.
                 if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.HasRecordHistoryTool)))
                 {
-                    recordHistoryToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Into);
+                    recordHistoryToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Group);
                     recordHistoryToolWindow.Width = 200;
                 }
                 else
@@ -1683,9 +1683,9 @@ namespace LORLANIX.WinRecs
             try
             {
                 interchangeHistoryToolWindow = new InterchangeHistoryToolWindow("interchangeHistory", CoreController);
-                interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndInterchangeHistory];
+                interchangeHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.InterfaceUpdateHistory];
                 DockLayoutManager.ToolWindows.Add(interchangeHistoryToolWindow);
-                interchangeHistoryToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Into);
+                interchangeHistoryToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Group);
                 interchangeHistoryToolWindow.Width = 200;
                 interchangeHistoryToolWindow.Visible = false;
             }
@@ -1703,9 +1703,9 @@ namespace LORLANIX.WinRecs
             try
             {
                 fileCreateHistoryToolWindow = new FileCreateHistoryToolWindow("fileCreateHistory", CoreController);
-                fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndFileCreateHistory];
+                fileCreateHistoryToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FileCreateHistory];
                 DockLayoutManager.ToolWindows.Add(fileCreateHistoryToolWindow);
-                fileCreateHistoryToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Into);
+                fileCreateHistoryToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Group);
                 fileCreateHistoryToolWindow.Width = 200;
                 fileCreateHistoryToolWindow.Visible = false;
             }
@@ -1727,7 +1727,7 @@ namespace LORLANIX.WinRecs
                 // below handles that case.
                 if (fieldDefinitionToolWindow != null)
                 {
-                    fieldDefinitionToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.wndFieldDefinition];
+                    fieldDefinitionToolWindow.Text = CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.FieldDefinition];
                     DockLayoutManager.ToolWindows.Add(fieldDefinitionToolWindow);
                     // Docked to the right of grouper, the same position as field audit.
                     fieldDefinitionToolWindow.DockTo(grouperToolWindow, DockPosition.Right);

@@ -87,7 +87,7 @@ namespace LORLANIX.WinRecs
         {
             menuBar = new SmartMenuBar();
             menuBar.SuspendLayout();
-            menuBar.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Metallic;
+            menuBar.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2003Silver;
             menuBar.Location = new System.Drawing.Point(0, 0);
             menuBar.Dock = DockStyle.Top;
             menuBar.Name = "menuStrip";

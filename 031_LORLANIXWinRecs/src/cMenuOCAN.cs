@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs
         {
             menuBar = new SmartMenuBar();
             menuBar.SuspendLayout();
-            menuBar.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2010Blue;
+            menuBar.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2010;
             menuBar.Location = new System.Drawing.Point(0, 0);
             menuBar.Dock = System.Windows.Forms.DockStyle.Top;
             menuBar.Name = "menuStrip";

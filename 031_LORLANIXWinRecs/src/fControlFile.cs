@@ -1601,7 +1601,7 @@ namespace LORLANIX.WinRecs
          this.smartMenuBar1.Size = new Size(639, 26);
          this.smartMenuBar1.TabIndex = 104;
          this.smartMenuBar1.Text = "smartMenuBar1";
-         this.smartMenuBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.System;
+         this.smartMenuBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Native;
          this.smartMenuBar1.Visible = false;
          // 
          // mnuFile

@@ -488,7 +488,7 @@ namespace LORLANIX.WinRecs
             this.smartToolBar1.Size = new System.Drawing.Size(921, 42);
             this.smartToolBar1.TabIndex = 106;
             this.smartToolBar1.Text = "smartToolBar1";
-            this.smartToolBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Microsoft;
+            this.smartToolBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Standard;
             // 
             // tbSave
             // 
@@ -528,7 +528,7 @@ namespace LORLANIX.WinRecs
             this.smartMenuBar1.Size = new System.Drawing.Size(921, 26);
             this.smartMenuBar1.TabIndex = 104;
             this.smartMenuBar1.Text = "smartMenuBar1";
-            this.smartMenuBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Trial;
+            this.smartMenuBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Standard;
             this.smartMenuBar1.Visible = false;
             // 
             // mnuFile

@@ -136,7 +136,7 @@ namespace LORLANIX.WinRecs
             this.smartToolBar1.Size = new System.Drawing.Size(921, 42);
             this.smartToolBar1.TabIndex = 106;
             this.smartToolBar1.Text = "smartToolBar1";
-            this.smartToolBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Professional;
+            this.smartToolBar1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.Office2003;
             // 
             // separatorTool1
             // 

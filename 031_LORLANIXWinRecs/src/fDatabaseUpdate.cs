@@ -451,7 +451,7 @@ namespace LORLANIX.WinRecs
 
                 columnManagerRow1.AllowSort = true;
                 columnManagerRow1.AllowColumnReorder = false;
-                columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Yes;
+                columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.Always;
                 columnManagerRow1.HeightChanged += gridControl_DataRow_HeightChanged;
 
                 SetUpColumnsH();
@@ -703,7 +703,7 @@ namespace LORLANIX.WinRecs
             // 
             gridControl.AllowCellNavigation = true;
             gridControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.CurrentCell;
+            gridControl.CellEditorDisplayConditions = Xceed.Grid.CellEditorDisplayConditions.CellIsCurrent;
             gridControl.DataRowTemplate = dataRow1;
             gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             gridControl.FixedColumnSplitter.AllowRepositioning = false;
@@ -716,7 +716,7 @@ namespace LORLANIX.WinRecs
             gridControl.ShowFocusRectangle = false;
             gridControl.Size = new System.Drawing.Size(1038, 486);
             gridControl.TabIndex = 67;
-            gridControl.UIStyle = Xceed.UI.UIStyle.Office2003;
+            gridControl.UIStyle = Xceed.UI.UIStyle.WindowsXP;
             // 
             // groupByRow2
             // 

@@ -1,1 +1,0 @@
-namespace LORLANIX.WinRecs { public class cFileCreates : System.Collections.Generic.List<cFileCreate> {} public class cBatchFileMessages {} }
