@@ -387,3 +387,390 @@ CREATE TABLE aud_reportviewer (
 -- Also read/written here and already requested by 028 (/tmp/requests/db-028.sql); kept only if that file is not applied:
 CREATE TABLE IF NOT EXISTS user_settings (recordid integer NOT NULL, keycode varchar(50) NOT NULL, keyvalue varchar(1000));
 CREATE TABLE IF NOT EXISTS hosp_lookup (recordid integer NOT NULL, regionid integer, usercode varchar(50), validatecode varchar(50), userdescription varchar(200));
+
+-- Chart tools (017) and submission files (001): chart locks and audits, institution settings, file-create history.
+
+-- CPI_Record: cAccessChartHospitalLink (HospitalID), cAccessChartMergeFlag (IsMerge), cAccessChartPatientID
+-- (ChartNumber, RegionID, HospitalID), cSaveChartManageMotherChart (MothersChart).
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS chartnumber  varchar(50);
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS regionid     bigint;
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS hospitalid   bigint;
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS ismerge      integer;
+ALTER TABLE cpi_record ADD COLUMN IF NOT EXISTS motherschart bigint;
+-- VH_Record.HospitalID: cAccessVisitHospitalLinkCount, FetchPatientVisitList.
+ALTER TABLE vh_record ADD COLUMN IF NOT EXISTS hospitalid bigint;
+-- VH_Visit: cAccessVisitDuplicateCount / cAccessRelocateDuplicateCount (VisitDate, VisitTime), FetchPatientVisitList.
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS visitdate         timestamp;
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS visittime         varchar(10);
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS dischargetime     varchar(10);
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS encounternumber   varchar(50);
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS encountersequence varchar(10);
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS batchyear         integer;
+ALTER TABLE vh_visit ADD COLUMN IF NOT EXISTS batchperiod       varchar(4);
+-- VH_Status: FetchPatientVisitList (IsValid, FileCreateDate), the file-create layouts (IsValid, IsCustomValid, IsComplete).
+ALTER TABLE vh_status ADD COLUMN IF NOT EXISTS isvalid        bigint;
+ALTER TABLE vh_status ADD COLUMN IF NOT EXISTS iscustomvalid  bigint;
+ALTER TABLE vh_status ADD COLUMN IF NOT EXISTS iscomplete     bigint;
+ALTER TABLE vh_status ADD COLUMN IF NOT EXISTS filecreatedate varchar(10);
+
+-- CPI_ChartLocked: a row locks a chart after a merge/relocate (cSaveChartManageAuditChart inserts it when the profile
+-- switch LockForMergeRelocate is set; cAccessChartLock: any row for RecordID = locked).
+CREATE TABLE cpi_chartlocked (
+    recordid  bigint NOT NULL,
+    mergeid   varchar(40),
+    targetid  bigint
+);
+CREATE INDEX cpi_chartlocked_recordid ON cpi_chartlocked (recordid);
+
+-- CPI_BabyCharts: mother/baby chart links moved by cSaveChartManageBabyChart.
+CREATE TABLE cpi_babycharts (
+    recordid   bigint NOT NULL,
+    babychart  bigint
+);
+
+-- AUD_ChartManageCPI / AUD_ChartManageVisit: merge/unmerge audits (cSaveChartManageAuditChart, cSaveChartManageAuditVisit,
+-- cFetchAuditMergeCPI, cFetchAuditMergeVisit, cFetchUnMergeChartList, cSaveUnMergeStatusUndo). AuditID is a Guid written as text.
+CREATE TABLE aud_chartmanagecpi (
+    auditid            varchar(40) NOT NULL,
+    sourcepatientid    bigint,
+    sourcechartnumber  varchar(50),
+    targetpatientid    bigint,
+    targetchartnumber  varchar(50),
+    clonepatientid     bigint,
+    masterchart        bigint,
+    codernumber        integer,
+    undostate          integer,
+    auditdate          timestamp,
+    managetype         integer
+);
+CREATE TABLE aud_chartmanagevisit (
+    auditid   varchar(40) NOT NULL,
+    recordid  bigint,
+    cloneid   bigint,
+    filetype  integer
+);
+
+-- FetchPatientVisitList(@SourcePatientID, @TargetPatientID): the visits of both patients, one row per visit, in the column
+-- order cVisitElements.AddElement reads by index (0 RecordID .. 20 BatchPeriod). HospitalLink/AppLink are display texts.
+CREATE FUNCTION fetchpatientvisitlist(sourcepatientid integer, targetpatientid integer)
+RETURNS TABLE (recordid bigint, apptype integer, appid integer, hospitalid bigint, patientid bigint,
+               hospitallink varchar, applink varchar, institutionnumber integer,
+               visitdate timestamp, visittime varchar, admitdate timestamp, admittime varchar,
+               dischargedate timestamp, dischargetime varchar, encounternumber varchar, encountersequence varchar,
+               isvalid bigint, isfile bigint, filedate varchar, batchyear integer, batchperiod varchar)
+LANGUAGE sql AS $$
+    SELECT r.recordid, r.apptype, r.appid, r.hospitalid, r.patientid,
+           COALESCE(r.hospitalid::varchar, ''), COALESCE(r.appid::varchar, ''), v.institutionnumber,
+           v.visitdate, v.visittime, v.admitdate, v.admittime, v.dischargedate, v.dischargetime,
+           v.encounternumber, v.encountersequence,
+           s.isvalid, s.isfilecreate, s.filecreatedate, v.batchyear, v.batchperiod
+    FROM vh_record r
+    LEFT JOIN vh_visit v ON v.recordid = r.recordid
+    LEFT JOIN vh_status s ON s.recordid = r.recordid
+    WHERE r.patientid IN (sourcepatientid, targetpatientid) AND COALESCE(r.isprofile, 0) = 0
+    ORDER BY r.patientid, v.visitdate, r.recordid
+$$;
+
+-- 001 FileCreate: institution settings and elements (cSelect/Save/DeleteInstitutionSetting -> sequence numbers of the
+-- submission files "DAD_Submit_Sequence_<inst><year>" ...; cSelect/Save/DeleteInstitutionElement -> CIHIDirectory,
+-- BatchClosed_<year>_<period>, CIHIYear, CIHIPeriod) and the file-create history (cSaveFileCreateHistory).
+CREATE TABLE inst_settings (
+    recordid  bigint NOT NULL,
+    keycode   varchar(100) NOT NULL,
+    keyvalue  varchar(1000)
+);
+CREATE TABLE inst_elements (
+    recordid  bigint NOT NULL,
+    keycode   varchar(100) NOT NULL,
+    keyvalue  varchar(1000)
+);
+CREATE TABLE vh_filecreatehistory (
+    recordid     bigint NOT NULL,
+    type         integer,
+    processdate  varchar(10),
+    processtime  varchar(5),
+    userid       integer
+);
+
+-- Module management (028): hospital licence keys, region/hospital/institution lookups, user module operations and settings, field layouts, string resources, log-in tracking.
+CREATE TABLE hosp_cdkey (recordid integer NOT NULL, cdkey varchar(200), productkey varchar(200));
+
+-- 028 sign-in profile (cCoreController.Initialize -> cUserFactory.Create, cProfileFactory.Create, cModuleOperationsFactory.Create).
+-- cUserFactory reads USER_Profile with these extra columns (RoleID 0 = the user's own RecordID; IsAdmin/SensitvityLevel parsed as enums).
+ALTER TABLE user_profile ADD COLUMN regionid integer, ADD COLUMN hospitalid integer, ADD COLUMN roleid integer, ADD COLUMN isadmin integer,
+  ADD COLUMN chartprefix varchar(20), ADD COLUMN sensitvitylevel integer, ADD COLUMN middlename varchar(50), ADD COLUMN codernumber varchar(20),
+  ADD COLUMN usercode varchar(50);
+-- The user's modules: one row per AppID (an eModuleID number); operation columns hold the access code read by cUserModuleOperation.
+CREATE TABLE user_moduleoperations (recordid integer NOT NULL, appid integer NOT NULL, read integer, new integer, edit integer,
+  delete integer, purge integer, print integer, submit integer, correct integer);
+ALTER TABLE user_settings ADD COLUMN IF NOT EXISTS recordid integer;
+ALTER TABLE user_settings ADD COLUMN IF NOT EXISTS keycode varchar(50);
+ALTER TABLE user_settings ADD COLUMN IF NOT EXISTS keyvalue varchar(1000);
+-- Profile (cProfileFactory): client, regions (at least one row required), hospitals (at least one row required), institutions.
+CREATE TABLE clnt_lookup (recordid integer NOT NULL);
+CREATE TABLE regn_lookup (recordid integer NOT NULL, usercode varchar(50), validatecode varchar(50), userdescription varchar(200),
+  validatedescription varchar(200), lookupnote varchar(1000), validfrom timestamp, validto timestamp, interfaceout varchar(50));
+CREATE TABLE regn_interchange (recordid integer NOT NULL, interchangecode varchar(50));
+CREATE TABLE regn_message (recordid integer NOT NULL, privacymessage varchar(4000));
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS recordid integer;
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS regionid integer;
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS usercode varchar(50);
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS validatecode varchar(50);
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS userdescription varchar(200);
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS validatedescription varchar(200);
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS lookupnote varchar(1000);
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS validfrom timestamp;
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS validto timestamp;
+ALTER TABLE hosp_lookup ADD COLUMN IF NOT EXISTS interfaceout varchar(50);
+CREATE TABLE hosp_interchange (recordid integer NOT NULL, interchangecode varchar(50));
+CREATE TABLE hosp_message (recordid integer NOT NULL, privacymessage varchar(4000));
+CREATE TABLE inst_lookup (recordid integer NOT NULL, regionid integer, hospitalid integer, filterlink varchar(50), usercode varchar(50),
+  validatecode varchar(50), userdescription varchar(200), validatedescription varchar(200), lookupnote varchar(1000),
+  validfrom timestamp, validto timestamp, interfaceout varchar(50));
+CREATE TABLE inst_interchange (recordid integer NOT NULL, interchangecode varchar(50));
+ALTER TABLE inst_elements ADD COLUMN IF NOT EXISTS recordid integer;
+ALTER TABLE inst_elements ADD COLUMN IF NOT EXISTS keycode varchar(50);
+ALTER TABLE inst_elements ADD COLUMN IF NOT EXISTS keyvalue varchar(1000);
+ALTER TABLE inst_settings ADD COLUMN IF NOT EXISTS recordid integer;
+ALTER TABLE inst_settings ADD COLUMN IF NOT EXISTS keycode varchar(50);
+ALTER TABLE inst_settings ADD COLUMN IF NOT EXISTS keyvalue varchar(1000);
+
+-- Module fields (cModuleFactory -> cModule -> cFields: cFieldLookUpLayoutsFiller reads FLD_LookUpLayout (at least one row required),
+-- cFieldsFiller reads FLD_Fields joined with FLD_UsersFields for AppID = module ID and UserID = the user's RoleID, ordered by SortOrder).
+-- FieldKey = 'FK' || fieldid. Enum-coded columns hold the enum numbers.
+CREATE TABLE fld_lookuplayout (recordid integer NOT NULL, refreshlookup integer, lookuptablename varchar(100), regiontablename varchar(100),
+  hospitaltablename varchar(100), interchangetablename varchar(100), selectkeycolumn varchar(100), interchangecolumn varchar(100),
+  recordkeycolumn varchar(100), filterlinkcolumn varchar(100), usercodecolumn varchar(100), userdescriptioncolumn varchar(100),
+  validatecodecolumn varchar(100), validatedescriptioncolumn varchar(100), lookupnotecolumn varchar(100), validfromcolumn varchar(100),
+  validtocolumn varchar(100), interfaceoutcolumn varchar(100), extraselect varchar(1000), listtablename varchar(100),
+  listrecordkeycolumn varchar(100), listfilterlinkcolumn varchar(100));
+CREATE TABLE fld_fields (fieldid integer NOT NULL, tablename varchar(100), columnname varchar(100), icode varchar(50), cihi_id varchar(50),
+  cihi_header varchar(200), multipleindex integer, grouptype integer, groupimageindex integer, maindatatype integer, fielddatatype integer,
+  fieldsize integer, decimalplace integer, lookuplayout integer, lookupid integer, lookupfilter integer, lookuplistfilter integer,
+  fieldtrigger integer, accesslevel integer, needforuserdef integer, subappid integer, auditelement integer, skipmultsavecheck varchar(10));
+CREATE TABLE fld_usersfields (appid integer NOT NULL, userid integer NOT NULL, fieldid integer NOT NULL, sortorder integer, groupid integer,
+  userheader varchar(200), usernote varchar(1000), fieldstatus integer, fieldenabled integer, fieldvisible integer, defaultfield integer,
+  defaultvalue varchar(200), inheritvalue integer, searchfield integer, recordinfofield integer, looksortcolumn varchar(100), looksortdirection integer);
+
+-- Texts (009 cStringResourceFactory, set on the core control detail at sign-in; at least one row required). Key = LanguageID + RecordID.
+CREATE TABLE w3_stringresource (languageid integer NOT NULL, recordid integer NOT NULL, stringvalue varchar(4000));
+-- Visit-history column layouts (cVisitHistoryFieldsFiller at sign-in; may be empty).
+CREATE TABLE fld_visithistory (userid integer NOT NULL, listtype integer NOT NULL, visitcolumnid varchar(50), header varchar(200), sortorder integer);
+-- Written at sign-in by 009 code that cCoreController.Initialize calls: cUserLogInTrack.Insert (TRAC_CurrentLogIn) and cLogInAudit.Insert
+-- (AUD_LogInAttempts). (DEF_CalculateDays_Login, a stored procedure called by cCalculateDaysLogin, is not written: its logic is not
+-- in the code; the call's error is caught and logged.)
+CREATE TABLE trac_currentlogin (logid varchar(50) NOT NULL, userid integer NOT NULL, logintime timestamp);
+CREATE TABLE aud_loginattempts (auditid varchar(50) NOT NULL, successful integer, username varchar(50), invalidpassword varchar(50),
+  logintime timestamp, logouttime timestamp);
+
+-- Client interfaces (011/013/015/008): layouts, mapping, HL7 event list, batch logs and export history.
+
+CREATE TABLE bat_layoutlist (          -- one row per interchange layout (ILayoutSet)
+    recordid            integer PRIMARY KEY,
+    hospitalid          integer NOT NULL DEFAULT 0,
+    layouttype          integer NOT NULL DEFAULT 0,      -- 011 LayoutType (FixedChartBI = 1 ... MIS_Batch_Job = 1000001)
+    layoutname          varchar(100),
+    moduleid            integer NOT NULL DEFAULT 0,      -- 007 eModuleID
+    instituitonposition integer NOT NULL DEFAULT 0,      -- (sic) column name as selected
+    layoutcheckid       integer NOT NULL DEFAULT 0,
+    chartlayoutid       integer NOT NULL DEFAULT 0,
+    postfillid          integer NOT NULL DEFAULT 0,      -- LayoutPostFillFactory number, 0 = none
+    delimitcharacter    varchar(10),
+    allowcreate         integer NOT NULL DEFAULT 0,
+    allowupdate         integer NOT NULL DEFAULT 0,
+    validationenabled   integer NOT NULL DEFAULT 0,
+    batchoutscript      text,
+    headerid            integer NOT NULL DEFAULT 0,
+    footerid            integer NOT NULL DEFAULT 0,
+    storeexporthistory  integer NOT NULL DEFAULT 0,
+    comments            varchar(255)
+);
+
+CREATE TABLE bat_layout (              -- layout elements (one per mapped field)
+    recordid        integer NOT NULL,                    -- bat_layoutlist.recordid
+    ignore          integer NOT NULL DEFAULT 0,
+    indexkey        varchar(100),
+    fieldkey        varchar(50),
+    occurrence      integer NOT NULL DEFAULT 1,
+    position        integer NOT NULL DEFAULT 0,
+    fieldlen        integer NOT NULL DEFAULT 0,
+    textformat      integer NOT NULL DEFAULT 0,
+    justification   integer NOT NULL DEFAULT 0,
+    recodeid        integer NOT NULL DEFAULT 0,          -- 011 RecodeFactory number
+    occurrencekey   integer NOT NULL DEFAULT 0,
+    assignmentid    integer NOT NULL DEFAULT 0,
+    isupdatable     integer NOT NULL DEFAULT 0,
+    batchrepeat     integer NOT NULL DEFAULT 0,
+    segment         varchar(10),
+    setid           integer NOT NULL DEFAULT 0,
+    fieldid         integer NOT NULL DEFAULT 0,
+    fieldocc        integer NOT NULL DEFAULT 0,
+    component       integer NOT NULL DEFAULT 0,
+    subcomponent    integer NOT NULL DEFAULT 0,
+    recodehl7       integer,                             -- HL7RecodeEnum number
+    comments        varchar(255),
+    repeatsupported integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE bat_layoutconditions (
+    recordid       integer NOT NULL,
+    conditiontype  integer,                              -- null reads as 1
+    conditionindex integer NOT NULL DEFAULT 0,
+    comments       varchar(255),
+    indexkey       varchar(100),
+    operationtype  integer NOT NULL DEFAULT 0,
+    valuetype      integer NOT NULL DEFAULT 0,
+    checkvalue     varchar(1000)
+);
+
+CREATE TABLE bat_layoutkeys (
+    recordid      integer NOT NULL,
+    fieldkey      varchar(100),
+    occurrence    integer NOT NULL DEFAULT 1,
+    sequence      integer NOT NULL DEFAULT 0,
+    checkkey      integer NOT NULL DEFAULT 0,
+    ignoreifblank integer NOT NULL DEFAULT 0,
+    comments      varchar(255),
+    hl7event      varchar(10)
+);
+
+CREATE TABLE bat_layoutcriteria (
+    recordid      integer NOT NULL,
+    fieldkey      varchar(50),
+    betweensearch integer NOT NULL DEFAULT 0,
+    recodeid      integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE bat_jobelements (         -- MIS batch job settings (RecordID 1000001)
+    recordid integer NOT NULL,
+    keycode  varchar(50),
+    keyvalue varchar(255)
+);
+
+CREATE TABLE bat_exporthistorylog (
+    auditid     serial PRIMARY KEY,
+    layoutid    integer NOT NULL,
+    batchid     bigint NOT NULL,
+    logdatetime timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE bat_exporthistorylist (
+    auditid    integer NOT NULL,
+    exportedid bigint NOT NULL
+);
+
+CREATE TABLE aud_batchlog (
+    batchid     integer NOT NULL,
+    filename    varchar(255),
+    logdatetime timestamp NOT NULL DEFAULT now(),
+    userid      integer NOT NULL DEFAULT 0,
+    chartcount  integer NOT NULL DEFAULT 0,
+    visitcount  integer NOT NULL DEFAULT 0,
+    recordcount integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE aud_batchinerrorlog (
+    batchid      integer NOT NULL,
+    layoutid     integer NOT NULL DEFAULT 0,
+    messagetype  integer NOT NULL DEFAULT 0,
+    messagetext  varchar(255),
+    transmission varchar(7000),
+    linenumber   integer NOT NULL DEFAULT 0,
+    appid        integer NOT NULL DEFAULT 0,
+    recordid     bigint NOT NULL DEFAULT 0,
+    occurrence   integer NOT NULL DEFAULT 0,
+    fieldid      varchar(50)
+);
+
+CREATE TABLE IF NOT EXISTS aud_operationaudit (
+    auditid       uuid NOT NULL,
+    moduletype    integer NOT NULL DEFAULT 0,
+    appid         integer NOT NULL DEFAULT 0,
+    recordid      bigint NOT NULL DEFAULT 0,
+    userid        integer NOT NULL DEFAULT 0,
+    successful    integer NOT NULL DEFAULT 0,
+    operation     integer NOT NULL DEFAULT 0,
+    operationtime timestamp NOT NULL DEFAULT now(),
+    moduleowner   integer NOT NULL DEFAULT 0
+);
+
+-- HL7 converter (011 HL7/BIConvertor)
+CREATE TABLE hl7_mapfieldlist (        -- select *: one HL7 source path per map field
+    recordid     serial PRIMARY KEY,
+    mapfield     varchar(100),                          -- MapFieldType name
+    segment      varchar(10),
+    setid        integer NOT NULL DEFAULT 0,
+    fieldid      integer NOT NULL DEFAULT 0,
+    fieldocc     integer NOT NULL DEFAULT 0,
+    component    integer NOT NULL DEFAULT 0,
+    subcomponent integer NOT NULL DEFAULT 0,
+    recodehl7    integer NOT NULL DEFAULT 0             -- HL7RecodeEnum number
+);
+
+CREATE TABLE hl7_mappinglist (
+    recordid            integer PRIMARY KEY,
+    mappingtype         integer NOT NULL DEFAULT 0,
+    moduleid            integer NOT NULL DEFAULT 0,
+    institutionfieldkey varchar(100),
+    mappingcheckid      integer NOT NULL DEFAULT 0,
+    postfillid          integer NOT NULL DEFAULT 0,
+    layoutid            integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE hl7_eventlist (
+    regionid         integer NOT NULL DEFAULT 0,
+    hospitalid       integer NOT NULL DEFAULT 0,
+    eventid          varchar(10),
+    eventdescription varchar(100),
+    processevent     varchar(10),                       -- HL7EventType name
+    eventrecode      varchar(50)                        -- HL7EventRecodeType name
+);
+
+CREATE TABLE hl7_crossreference (
+    messagevalue   varchar(50),
+    institutionmap varchar(50)
+);
+
+-- Workers (012 HL7 queue, 018 AutoBatch): the auto-batch list, interchange history, deficiency activity.
+CREATE TABLE w3_autobatchlist (
+    recordid           serial PRIMARY KEY,
+    userdescription    varchar(255),
+    batchfolder        varchar(1000),
+    layouttype         integer NOT NULL DEFAULT 0,
+    layoutid           integer NOT NULL DEFAULT 0,
+    frequencyschedule  integer NOT NULL DEFAULT 0,
+    frequencydaymonth  integer NOT NULL DEFAULT 0,
+    frequencydayweek   integer NOT NULL DEFAULT 0,
+    frequencytime      time,
+    lastprocessdate    timestamp
+);
+
+-- 012 HL7 queue worker, beyond hl7_queue/hl7_audit (schema) and hl7_eventlist/hl7_mapfieldlist/... (db-011.sql):
+-- vh_interchangehistory: 012 A44 (move account) inserts (RecordID, Occurrence, Type, ProcessDate 'yyyy/mm/dd', ProcessTime 'hh:mm',
+--   UserID, W2Code, tAppType, BatchID); 001 file-create purges it by record.
+CREATE TABLE vh_interchangehistory (
+    recordid     bigint NOT NULL,
+    occurrence   integer NOT NULL DEFAULT 1,
+    type         integer,
+    processdate  varchar(10),
+    processtime  varchar(5),
+    userid       bigint,
+    w2code       varchar(50),
+    tapptype     integer,
+    batchid      bigint
+);
+-- def_activity, lu_def_status, lu_def_deficiencycode_interchange: 012 QueueWorkerContext FetchDeficiency (T03 end of deficiency)
+--   selects up to 10 open deficiency activity ids of a record set by the code's interchange value (status validate code <> 'C').
+CREATE TABLE def_activity (
+    recordid  bigint NOT NULL,
+    code      bigint,
+    status    bigint
+);
+CREATE TABLE lu_def_status (
+    recordid      bigint PRIMARY KEY,
+    validatecode  varchar(10)
+);
+CREATE TABLE lu_def_deficiencycode_interchange (
+    recordid         bigint NOT NULL,
+    interchangecode  varchar(50)
+);
