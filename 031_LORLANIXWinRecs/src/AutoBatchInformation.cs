@@ -334,7 +334,7 @@ namespace LORLANIX.WinRecs
 
             // Nothing is deleted unless the user answers Yes. The return value tells the caller
             // whether the row was removed.
-            eMessageResponse response = cShowMessageWindow.Execute(eMessageType.YesNo, "Are you sure that you want to delete this entry? This operation cannot be undone.");
+            eMessageResponse response = cShowMessageWindow.Execute(eMessageType.Question, "Are you sure that you want to delete this entry? This operation cannot be undone.");
 
             if (response == eMessageResponse.Yes)
             {

@@ -151,7 +151,7 @@ namespace LORLANIX.WinRecs
 			// earlier, 0 when equal and -1 when later.
 			if (cCommonMethods.DateDiffCompare(this.mibDateFrom.InputText, this.mibDateTo.InputText) == -1)
 			{
-				cShowMessageWindow.Execute(eMessageType.Stop, "The batch Date From is after the batch Date To");
+				cShowMessageWindow.Execute(eMessageType.Error, "The batch Date From is after the batch Date To");
 				return false;
 			}
 			return true;
@@ -169,7 +169,7 @@ namespace LORLANIX.WinRecs
 
 				if (cCommonMethods.DateDiffCompare(this.mibDateTo.InputText, startOfFiscalYear) > 0 || cCommonMethods.DateDiffCompare(this.mibDateTo.InputText, endOfFiscalYear) < 0)
 				{
-					cShowMessageWindow.Execute(eMessageType.Stop, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DateToFiscalPeriod2]);
+					cShowMessageWindow.Execute(eMessageType.Error, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.DateToFiscalPeriod2]);
 					return false;
 				}
 			}
@@ -219,7 +219,7 @@ namespace LORLANIX.WinRecs
 			// 2013 itself is refused as well, so 2014 is the first year accepted.
 			if (cCommonMethods.ParseInteger(batchYear) <= 2013)
 			{
-				cShowMessageWindow.Execute(eMessageType.Stop, "The Batch Grouper is not available for abstracts coded prior to 2013");
+				cShowMessageWindow.Execute(eMessageType.Error, "The Batch Grouper is not available for abstracts coded prior to 2013");
 				return false;
 			}
 			return true;
@@ -232,14 +232,14 @@ namespace LORLANIX.WinRecs
 				|| !cCommonMethods.IsDate(this.mibDateFrom.InputText)
 				|| !cCommonMethods.IsDate(this.mibDateTo.InputText))
 			{
-				cShowMessageWindow.Execute(eMessageType.Stop, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RerunInstitution]);
+				cShowMessageWindow.Execute(eMessageType.Error, this.MaintenanceElements.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.RerunInstitution]);
 				return false;
 			}
 
 			// Once stored data is checked, a purge period must be chosen.
 			if (cCommonMethods.ParseBoolean(this.mibStoreOptimizedData.InputText) && this.mibPurgeOptimizedAfter.InputText == "")
 			{
-				cShowMessageWindow.Execute(eMessageType.Stop, "Please enter the number of months you wish to purge data after");
+				cShowMessageWindow.Execute(eMessageType.Error, "Please enter the number of months you wish to purge data after");
 				return false;
 			}
 

@@ -377,7 +377,7 @@ namespace LORLANIX.WinRecs
 		{
 			if (cGetWinRecsComboBoxValue.Execute(this.cboEditLibrary).Trim().Length == 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.Alert, "Please select the Edit Library you wish to use");
+				cShowMessageWindow.Execute(eMessageType.Warning, "Please select the Edit Library you wish to use");
 				return false;
 			}
 			// The date boxes must also parse as dates, though the message names only institution,
@@ -388,7 +388,7 @@ namespace LORLANIX.WinRecs
                 || !cCommonMethods.IsDate(this.txtDateFrom.Text)
 				|| !cCommonMethods.IsDate(this.txtDateTo.Text))
 			{
-				cShowMessageWindow.Execute(eMessageType.Alert, "Cannot create CIHI DAD submission file without Institution Number, Batch Year, or Batch Period");
+				cShowMessageWindow.Execute(eMessageType.Warning, "Cannot create CIHI DAD submission file without Institution Number, Batch Year, or Batch Period");
 				return false;
 			}
 
@@ -398,12 +398,12 @@ namespace LORLANIX.WinRecs
 				cCommonMethods.DateDiffCompare(this.txtDateFrom.Text, this.PeriodDateFrom) > 0 || 
 				cCommonMethods.DateDiffCompare(this.PeriodDateTo, this.txtDateTo.Text) > 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.Alert, "The selected date range must be within the batch year and period");
+				cShowMessageWindow.Execute(eMessageType.Warning, "The selected date range must be within the batch year and period");
 				return false;
 			}
 			else if (cCommonMethods.DateDiffCompare(this.txtDateTo.Text, this.txtDateFrom.Text) > 0)
 			{
-				cShowMessageWindow.Execute(eMessageType.Alert, "The Date From must be prior or equal to Date To");
+				cShowMessageWindow.Execute(eMessageType.Warning, "The Date From must be prior or equal to Date To");
 				return false;
 			}
 

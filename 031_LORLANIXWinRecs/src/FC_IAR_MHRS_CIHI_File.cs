@@ -146,7 +146,7 @@ namespace LORLANIX.WinRecs
             {
                 if (AlreadyReverify)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
                     {
                         chkReVerify.Checked = false;
                     }
@@ -324,7 +324,7 @@ namespace LORLANIX.WinRecs
             // A confirmation is asked only when the status is Loaded. In any other status the
             // reset goes ahead without asking.
             if ((BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded &&
-                cShowMessageWindow.Execute(eMessageType.YesNo, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO))
+                cShowMessageWindow.Execute(eMessageType.Question, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO))
             {
                 return;
             }

@@ -154,7 +154,7 @@ namespace LORLANIX.WinRecs
 
             if (AlreadyReverify)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
                 {
                     chkReVerify.Checked = false;
                 }
@@ -264,7 +264,7 @@ namespace LORLANIX.WinRecs
             // Confirmation is asked only when settings are Loaded. In any other state the reset
             // happens without a prompt.
             if (BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded
-                && cShowMessageWindow.Execute(eMessageType.YesNo, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+                && cShowMessageWindow.Execute(eMessageType.Question, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
             {
                 return;
             }

@@ -198,7 +198,7 @@ namespace LORLANIX.WinRecs
             {
                 message.AppendLine(this.CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CreateFileOnly]);
                 message.AppendLine(fileCIHI);
-                cShowMessageWindow.Execute(eMessageType.Alert, message.ToString());
+                cShowMessageWindow.Execute(eMessageType.Warning, message.ToString());
                 this.ShowFileExplorer(fileFolder);
             }
         }
@@ -387,7 +387,7 @@ namespace LORLANIX.WinRecs
             }
             if (this.CountCurrentBatch == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Alert, "There are no records that match the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Warning, "There are no records that match the selected criteria");
                 return eLoadFile.No; // exit without creating file
             }
             return eLoadFile.Yes; // create file containing records

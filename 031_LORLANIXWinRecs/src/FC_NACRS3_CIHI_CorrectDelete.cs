@@ -161,7 +161,7 @@ namespace LORLANIX.WinRecs
 				// turn it off until the clear button resets the flag.
 				if(AlreadyReverify)
 				{
-					eMessageResponse response = cShowMessageWindow.Execute(eMessageType.YesNo, "The complete reverify option has already been run for this batch. Would you like to turn it off?");
+					eMessageResponse response = cShowMessageWindow.Execute(eMessageType.Question, "The complete reverify option has already been run for this batch. Would you like to turn it off?");
 					if(response == eMessageResponse.Yes)
 					{
 						//toggle it off
@@ -360,7 +360,7 @@ namespace LORLANIX.WinRecs
 		{
 			//check for already loaded settings
 			if(BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded
-				&& cShowMessageWindow.Execute(eMessageType.YesNo, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+				&& cShowMessageWindow.Execute(eMessageType.Question, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
 				return;
 
 			// The reverify flag and control lock are reset along with the settings, so a new batch

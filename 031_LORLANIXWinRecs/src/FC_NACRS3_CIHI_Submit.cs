@@ -142,7 +142,7 @@ namespace LORLANIX.WinRecs
 
             if (AlreadyReverify)
             {
-		        if (cShowMessageWindow.Execute(eMessageType.YesNo, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
+		        if (cShowMessageWindow.Execute(eMessageType.Question, "The complete reverify option has already been run for this batch. Would you like to turn it off?") == eMessageResponse.Yes)
                     chkReVerify.Checked = false;
             }
             else
@@ -266,13 +266,13 @@ namespace LORLANIX.WinRecs
         {
 		    if (cGetWinRecsComboBoxValue.Execute(cboEditLibrary).Trim().Length == 0)
 		    {
-                cShowMessageWindow.Execute(eMessageType.Stop, "Please select the Edit Library you wish to use");
+                cShowMessageWindow.Execute(eMessageType.Error, "Please select the Edit Library you wish to use");
 			    return false;
 		    }
 		    if (cGetWinRecsComboBoxKey.Execute(cboInstNum) <= 0 || txtBatchYear.Text.Trim().Length == 0 ||
                 cGetWinRecsComboBoxValue.Execute(cboBatchPeriod).Trim().Length == 0 || !cCommonMethods.IsDate(txtDateFrom.Text) || !cCommonMethods.IsDate(txtDateTo.Text))
 		    {
-                cShowMessageWindow.Execute(eMessageType.Stop, "Cannot create CIHI NACRS Level 3 submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI NACRS Level 3 submission file without Institution Number, Batch Year, or Batch Period");
 			    return false;
         	}
             // As the messages here show, DateDiffCompare(a, b) is positive when a falls before b.
@@ -280,12 +280,12 @@ namespace LORLANIX.WinRecs
             // shorter than four characters, fail this check.
             if (!cCommonMethods.IsDate(PeriodDateFrom) || !cCommonMethods.IsDate(PeriodDateTo) || cCommonMethods.DateDiffCompare(txtDateFrom.Text, PeriodDateFrom) > 0 || cCommonMethods.DateDiffCompare(PeriodDateTo, txtDateTo.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Error, "The selected date range must be within the batch year and period");
                 return false;
             }
             if (cCommonMethods.DateDiffCompare(txtDateTo.Text, txtDateFrom.Text) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Error, "The Date From must be prior or equal to Date To");
                 return false;
             }
 		    return true;
@@ -312,7 +312,7 @@ namespace LORLANIX.WinRecs
             // Confirmation is asked only when the settings are loaded. Unloaded settings reset
             // without a prompt.
             if (BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded &&
-                cShowMessageWindow.Execute(eMessageType.YesNo, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+                cShowMessageWindow.Execute(eMessageType.Question, "This is will re-set and cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
                 return;
 
             BatchFileSettings.Reset();

@@ -499,7 +499,7 @@ namespace LORLANIX.WinRecs
             // batch. Only file-create mode offers a closure file.
             if (BatchFileSettings.IsFileCreate && CountCurrentBatch == 0)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "There are no records to submit for the selected period. Would you like to create a period closure file?") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "There are no records to submit for the selected period. Would you like to create a period closure file?") == eMessageResponse.Yes)
                 {
                     return eLoadFile.CloseFile;
                 }
@@ -522,7 +522,7 @@ namespace LORLANIX.WinRecs
         private eLoadFile CheckGrouperCount()
         {
             // Only an explicit NO stops the load for grouper data; any other response proceeds.
-            if (cShowMessageWindow.Execute(eMessageType.YesNo, "The batch contains abstracts that do not have grouper data. Would you like to proceed anyway?") == eMessageResponse.NO)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "The batch contains abstracts that do not have grouper data. Would you like to proceed anyway?") == eMessageResponse.NO)
             {
                 return eLoadFile.Grouper;
             }

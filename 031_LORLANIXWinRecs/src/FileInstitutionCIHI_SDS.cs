@@ -769,7 +769,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 			// by the checks above either way.
 			if (showMessage)
 			{
-				ClassInterfaces.cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Alert, "Cannot create CIHI SDS institution file until all errors have been corrected ");
+				ClassInterfaces.cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Warning, "Cannot create CIHI SDS institution file until all errors have been corrected ");
 			}
 			return false;
 		}
@@ -782,7 +782,7 @@ public partial class FileInstitutionCIHI_SDS : MaintenanceWorkAreaUserControl, I
 		// validation and file creation alike.
 		if (Common.cGetWinComboBoxRecordID.Execute(this.wcboInstitutionNumber) <= 0)
 		{
-			Common.cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Alert, "Cannot create CIHI SDS institution file without Institution Number");
+			Common.cShowMessageWindow.Execute(ClassInterfaces.eMessageType.Warning, "Cannot create CIHI SDS institution file without Institution Number");
 			return false;
 		}
 		return true;

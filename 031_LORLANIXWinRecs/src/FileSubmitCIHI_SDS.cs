@@ -139,13 +139,13 @@ namespace LORLANIX.WinRecs
             // of 0 or less and on an invalid From or To date.
             if (cGetWinComboBoxRecordID.Execute(wcboInstitutionNumber) <= 0 || wtxtBatchYear.Text.Length == 0 || cGetWinComboBoxValue.Execute(wcboBatchPeriod).Length == 0 || !cCommonMethods.IsDate(mibDateFrom.InputText) || !cCommonMethods.IsDate(mibDateTo.InputText))
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "Cannot create CIHI SDS submission file without Institution Number, Batch Year, or Batch Period");
+                cShowMessageWindow.Execute(eMessageType.Error, "Cannot create CIHI SDS submission file without Institution Number, Batch Year, or Batch Period");
                 return false;
             }
             
             if (cGetWinComboBoxValue.Execute(wcboEditLibrary).Length == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "Please select the Edit Library you wish to use");
+                cShowMessageWindow.Execute(eMessageType.Error, "Please select the Edit Library you wish to use");
                 return false;
             }
 
@@ -154,13 +154,13 @@ namespace LORLANIX.WinRecs
             // characters.
             if(!cCommonMethods.IsDate(BatchDateFrom) || !cCommonMethods.IsDate(BatchDateTo) || cCommonMethods.DateDiffCompare(mibDateFrom.InputText, BatchDateFrom) > 0 || cCommonMethods.DateDiffCompare(BatchDateTo, mibDateTo.InputText) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "The selected date range must be within the batch year and period");
+                cShowMessageWindow.Execute(eMessageType.Error, "The selected date range must be within the batch year and period");
                 return false;
             }
 
             if (cCommonMethods.DateDiffCompare(mibDateTo.InputText, mibDateFrom.InputText) > 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "The Date From must be prior or equal to Date To");
+                cShowMessageWindow.Execute(eMessageType.Error, "The Date From must be prior or equal to Date To");
                 return false;
             }
 

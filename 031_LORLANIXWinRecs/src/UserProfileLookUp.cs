@@ -338,7 +338,7 @@ namespace LORLANIX.WinRecs
             if (cCommonMethods.ParseLong(mibRoleID.InputText) == 0 && cCommonMethods.ParseLong(MaintenanceElements["RoleID"]) > 0)
             {
                 // this is when the user wants to null the roleid which means that nothing is linked
-                if(cShowMessageWindow.Execute(eMessageType.YesNo, "You have removed the role ID. This will delete the link between the current user and the user that was in the Role ID field. Do you wish to continue?") == eMessageResponse.NO)
+                if(cShowMessageWindow.Execute(eMessageType.Question, "You have removed the role ID. This will delete the link between the current user and the user that was in the Role ID field. Do you wish to continue?") == eMessageResponse.NO)
                 {
                     parseResult = -2;
                 }
@@ -348,14 +348,14 @@ namespace LORLANIX.WinRecs
                 if(MaintenanceElements.RecordState != eMaintRecordState.New && cCheckUserIsRole.Execute(MaintenanceElements.RecordID) == true)
                 {
                     
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "You have entered a role ID and this user has other users linked to it. This action will cause the linked users to also change to this role. Do you wish to continue?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "You have entered a role ID and this user has other users linked to it. This action will cause the linked users to also change to this role. Do you wish to continue?") == eMessageResponse.NO)
                     {
                         parseResult = -2;
                     }
                 }
                 else
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "You have entered a role ID. This will link the current user to the user in the role ID field. Do you wish to continue?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "You have entered a role ID. This will link the current user to the user in the role ID field. Do you wish to continue?") == eMessageResponse.NO)
                     {
                         parseResult = -2;
                     }

@@ -18,7 +18,7 @@ namespace LORLANIX.WinRecs
                 cPromptSaveRecordChanges.Execute(module);
                 return true;
             }
-            else if (cShowMessageWindow.Execute(eMessageType.YesNo,
+            else if (cShowMessageWindow.Execute(eMessageType.Question,
                 "This will undo all changes made after the last record save. Are you sure you would like to proceed?") == eMessageResponse.Yes)
             {
                 return true;

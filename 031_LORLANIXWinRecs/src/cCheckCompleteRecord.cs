@@ -7,7 +7,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(LORLANIX.ClassInterfaces.IModule module)
         {
-            if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo, "Is this abstract complete?") == eMessageResponse.Yes)
+            if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question, "Is this abstract complete?") == eMessageResponse.Yes)
                 return true;
             else
                 return false;

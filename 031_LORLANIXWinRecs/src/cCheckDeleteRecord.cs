@@ -14,12 +14,12 @@ namespace LORLANIX.WinRecs
         {
             if (module.ModuleElement != null && module.ModuleElement.ModuleID == eModuleID.ClientClinic)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "Are you sure you would like to purge this volume and activities? If the volume is purged, you cannot recover it.") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you would like to purge this volume and activities? If the volume is purged, you cannot recover it.") == eMessageResponse.Yes)
                 {
                     return true;
                 }
             }
-            else if (cShowMessageWindow.Execute(eMessageType.YesNo, "Are you sure you would like to delete this record?") == eMessageResponse.Yes)
+            else if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you would like to delete this record?") == eMessageResponse.Yes)
             {
                 return true;
             }

@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(IModule module)
         {
-            if (cShowMessageWindow.Execute(eMessageType.YesNo,
+            if (cShowMessageWindow.Execute(eMessageType.Question,
                 "This will set the file correction status to pending. Do you wish to continue?") == eMessageResponse.Yes)
             {
                 return true;

@@ -8,7 +8,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(LORLANIX.ClassInterfaces.IModule module)
         {
-            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo,
+            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question,
                 "This assessment is from an earlier fiscal year. " +
                 "Would you like to edit it with the current fiscal year edits? (selecting No will allow the changes (with permissions), with no edit rules)") == eMessageResponse.Yes)
                 return true;

@@ -8,7 +8,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(LORLANIX.ClassInterfaces.IModule module)
         {
-            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo,
+            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question,
                 "This assessment is from an earlier fiscal year. " +
                 "Would you like to load it with the current fiscal year edits? (selecting No will open the record with no edits applied)") == eMessageResponse.Yes)
                 return true;

@@ -8,7 +8,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute()
         {
-            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo,
+            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question,
                 "This assessment is NOT using the current fiscal year edits. " +
                 "Do you want to save anyway? (If you would like to save with the edits, select No " +
                 "and put the record into edit-mode).") == eMessageResponse.Yes)

@@ -7,7 +7,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute(LORLANIX.ClassInterfaces.IModule module)
         {
-            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo,
+            if (cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question,
                 "This assessment is from an earlier fiscal year. " +
                 "Would you like to turn on the current fiscal year edits?") == eMessageResponse.Yes)
                 return true;

@@ -7,7 +7,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute()
         {
-            if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo, "There is already a record with the same key fields. Are you sure you would like to save this record?") == eMessageResponse.Yes)
+            if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question, "There is already a record with the same key fields. Are you sure you would like to save this record?") == eMessageResponse.Yes)
                 return true;
             else
                 return false;

@@ -28,7 +28,7 @@ namespace LORLANIX.WinRecs
 
             else
             {
-                cShowMessageWindow.Execute(eMessageType.Expectation, "Your account has been locked out by the administrator.");
+                cShowMessageWindow.Execute(eMessageType.Exception, "Your account has been locked out by the administrator.");
                 WinRecsScreen.Close();
                 return false;
             }
@@ -39,7 +39,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public static cCheckLogInStatus GetInstance()
         {
-            if (checkLogInStatus is null) throw new WinRecsException(eWinRecsExceptionType.InitializationError, "CheckLogInStatus object is null (use CreateInstance method to initialize).");
+            if (checkLogInStatus is null) throw new WinRecsException(eWinRecsExceptionType.NULL_OBJECT, "CheckLogInStatus object is null (use CreateInstance method to initialize).");
             return checkLogInStatus;
         }
 

@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute()
         {
-            if (cShowMessageWindow.Execute(eMessageType.YesNo, "This record was verified in NACRS Level 3. Are you sure you would like to process it at NACRS Level 1/2?") == eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "This record was verified in NACRS Level 3. Are you sure you would like to process it at NACRS Level 1/2?") == eMessageResponse.Yes)
                 return true;
             else
                 return false;

@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
         {
             if (module.CoreController.CoreControlDetail.UserModuleOperations[LORLANIX.ClassInterfaces.eModuleID.Territory][LORLANIX.ClassInterfaces.eOperation.Update] != LORLANIX.ClassInterfaces.eOperationAccess.NoAccess)
             {
-                if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo, "The case record number has been updated, it must be submitted before the assessment can be edited. Is this record ready to send for update?") == eMessageResponse.Yes)
+                if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question, "The case record number has been updated, it must be submitted before the assessment can be edited. Is this record ready to send for update?") == eMessageResponse.Yes)
                 {
                     return true;
                 }

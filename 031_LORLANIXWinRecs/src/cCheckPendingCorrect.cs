@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
         {
             if (module.CoreController.CoreControlDetail.UserModuleOperations[LORLANIX.ClassInterfaces.eModuleID.Territory][LORLANIX.ClassInterfaces.eOperation.Update] != LORLANIX.ClassInterfaces.eOperationAccess.NoAccess)
             {
-                if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo, "Is this record ready to send for correction?") == eMessageResponse.Yes)
+                if (LORLANIX.WinRecs.cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question, "Is this record ready to send for correction?") == eMessageResponse.Yes)
                 {
                     return true;
                 }

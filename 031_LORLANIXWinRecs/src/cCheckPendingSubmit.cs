@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs
         {
             if (module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Territory][eOperation.Submit] != eOperationAccess.NoAccess)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "Is this record ready to send for submission?") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Is this record ready to send for submission?") == eMessageResponse.Yes)
                 {
                     return true;
                 }

@@ -42,7 +42,7 @@ namespace LORLANIX.WinRecs
 				{
 					if(reader == null || reader.Tables[0].Rows .Count == 0)
 					{
-						cShowMessageWindow.Execute(eMessageType.Stop, "There are no records to re-set in this batch period");
+						cShowMessageWindow.Execute(eMessageType.Error, "There are no records to re-set in this batch period");
 
 						return false;
 					}

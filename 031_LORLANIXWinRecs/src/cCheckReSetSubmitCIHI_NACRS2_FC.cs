@@ -37,7 +37,7 @@ namespace LORLANIX.WinRecs
             {
                 if (dsRecords == null || dsRecords.Tables[0].Rows.Count == 0)
                 {
-                    _ = cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.MB_DEFAULTERROR, "There are no records to re-set in this batch period");
+                    _ = cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Error, "There are no records to re-set in this batch period");
                     return false;
                 }
                 else

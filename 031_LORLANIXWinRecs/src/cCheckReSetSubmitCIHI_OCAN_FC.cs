@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs
                 // warned and false is returned.
                 if (ds == null || ds.Tables[0].Rows.Count == 0)
                 {
-                    cShowMessageWindow.Execute(eMessageType.WarnMessage, "There are no records to re-set in this batch period");
+                    cShowMessageWindow.Execute(eMessageType.Warning, "There are no records to re-set in this batch period");
                     return false;
                 }
 

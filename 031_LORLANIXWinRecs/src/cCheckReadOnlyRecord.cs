@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static bool Execute()
         {
-            if (cShowMessageWindow.Execute(eMessageType.YesNo, "You are not currently in edit mode. Would you like to save this record anyway?") == eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "You are not currently in edit mode. Would you like to save this record anyway?") == eMessageResponse.Yes)
                 return true;
             else
                 return false;

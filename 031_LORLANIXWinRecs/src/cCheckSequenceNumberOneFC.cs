@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
         {
             if (cCommonMethods.ParseInteger(sequence) > 1)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "You are about to create a file with sequence #: " + sequence + ". Do you wish to proceed?") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "You are about to create a file with sequence #: " + sequence + ". Do you wish to proceed?") == eMessageResponse.NO)
                 {
                     return false;
                 }

@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs
         public static bool Execute(long recordID)
         {
 
-            if (cShowMessageWindow.Execute(eMessageType.Confirmation, "Are you sure you want to delete the selected edit?") == eMessageResponse.NO)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you want to delete the selected edit?") == eMessageResponse.NO)
                 return false;
 
             // update

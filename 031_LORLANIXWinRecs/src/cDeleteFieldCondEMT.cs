@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
 
             // Confirmation comes before the usage check, so the user may confirm and then still be
             // refused.
-            if (cShowMessageWindow.Execute(eMessageType.Confirmation, "Are you sure you want to delete the selected field condition?") == eMessageResponse.NO)  
+            if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you want to delete the selected field condition?") == eMessageResponse.NO)  
                 return false;
 
             // check usage

@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs
 
             // Same order as the field-condition delete: confirm, then check usage, then
             // soft-delete.
-            if (cShowMessageWindow.Execute(eMessageType.Confirmation, "Are you sure you want to delete the selected logical condition?") == eMessageResponse.NO)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you want to delete the selected logical condition?") == eMessageResponse.NO)
                 return false;
 
             // check usage

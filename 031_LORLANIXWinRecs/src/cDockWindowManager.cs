@@ -2608,7 +2608,7 @@ namespace LORLANIX.WinRecs
             // Calling this before CreateInstance throws instead of returning null.
             if (dockWindowManager == null)
             {
-                throw new WinRecsException(eWinRecsExceptionType.ExecutionFailure, "DockWindowManager object is null (use CreateInstance method to initialize).");
+                throw new WinRecsException(eWinRecsExceptionType.NULL_OBJECT, "DockWindowManager object is null (use CreateInstance method to initialize).");
             }
             return dockWindowManager;
         }

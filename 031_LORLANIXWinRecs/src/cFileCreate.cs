@@ -225,7 +225,7 @@ namespace LORLANIX.WinRecs
                 if (File.IsBatchVerifyOnly)
                 {
                     cShowMessageWindow.Execute(
-                        eMessageType.Info,
+                        eMessageType.Information,
                         "A facility file for the selected fiscal year still needs to be created");
                 }
                 else
@@ -268,7 +268,7 @@ namespace LORLANIX.WinRecs
             if (!File.CheckModuleWriteAccess())
             {
                 cShowMessageWindow.Execute(
-                    eMessageType.Info,
+                    eMessageType.Information,
                     "You do have permission to verify/create a file, however you will not be able to make any changes because you do not have access to write to this module.");
             }
 

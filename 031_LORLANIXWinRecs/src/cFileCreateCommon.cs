@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs
         {
             if (batchFileSettings.EditLibrary == eEditLibrary.MOH)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "This will batch verify the EMT edits without creating the file. Do you wish to continue?") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "This will batch verify the EMT edits without creating the file. Do you wish to continue?") == eMessageResponse.NO)
                 {
                     return false;
                 }
@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs
         {
             if (batchFileSettings.IncludeSubmitted)
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "The include submitted option will validate all records, including submitted, that fall under the specified date range without creating the file. This may take a while. Would you like to continue with the selected option?") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "The include submitted option will validate all records, including submitted, that fall under the specified date range without creating the file. This may take a while. Would you like to continue with the selected option?") == eMessageResponse.NO)
                 {
                     return false;
                 }
@@ -72,7 +72,7 @@ namespace LORLANIX.WinRecs
         {
             if (batchFileSettings.EditLibrary != eEditLibrary.MOH && !batchFileSettings.IncludeSubmitted && !batchFileSettings.IsFileCreate)
             {     
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "This will verify the batch without creating the file. Do you wish to continue? (to create the file click the 'Create File' button)") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "This will verify the batch without creating the file. Do you wish to continue? (to create the file click the 'Create File' button)") == eMessageResponse.NO)
                 {
                     return false;
                 }
@@ -100,7 +100,7 @@ namespace LORLANIX.WinRecs
 
             if (!cFileMethods.CheckFolderExists(batchFileSettings.FileFolder))
             {
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "The folder: " + batchFileSettings.FileFolder + " does not exist. Do you wish to create it?") == eMessageResponse.NO)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "The folder: " + batchFileSettings.FileFolder + " does not exist. Do you wish to create it?") == eMessageResponse.NO)
                 {
                     return false;
                 }
@@ -197,7 +197,7 @@ namespace LORLANIX.WinRecs
             if (!batchFileSettings.IncludeSubmitted && batchFileSettings.CompleteReVerify)
             {
                 // Any answer other than Yes cancels, so closing the window also stops the run.
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "The complete re-verify option will validate all records that fall under the specified date range. This may take a while. You may reduce the duration of the process by changing the option to No (this would skip validation for those records that were saved without errors). Would you like to continue with the selected option?") != eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "The complete re-verify option will validate all records that fall under the specified date range. This may take a while. You may reduce the duration of the process by changing the option to No (this would skip validation for those records that were saved without errors). Would you like to continue with the selected option?") != eMessageResponse.Yes)
                 {
                     return false;
                 }
@@ -216,7 +216,7 @@ namespace LORLANIX.WinRecs
                 var dtToday = DateTime.Now.ToString("yyyy/MM/dd");              
                 if ((cCommonMethods.DateDiffCompare(dtToday, batchFileSettings.DateFrom) > 0) || (cCommonMethods.DateDiffCompare(dtToday, batchFileSettings.DateTo) > 0))
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "The date range may include records with a future date. These records will be rejected. Do you still want to continue?") != eMessageResponse.Yes)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "The date range may include records with a future date. These records will be rejected. Do you still want to continue?") != eMessageResponse.Yes)
                     {
                         return false;
                     }

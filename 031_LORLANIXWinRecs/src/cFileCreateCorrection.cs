@@ -8,7 +8,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public static void Execute()
         {
-            cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Info, "A submit file has been created for this record. Any changes will flag the record to be part of the current fiscal year correction.");
+            cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Information, "A submit file has been created for this record. Any changes will flag the record to be part of the current fiscal year correction.");
         }
     }
 }

@@ -147,7 +147,7 @@ public class cFileImportErrorCIHI_DAD
 			OnUpdateInterchangeProgress(++line);
 		}
 
-		cShowMessageWindow.Execute(eMessageType.Alert, "Finished processing file: " + File);
+		cShowMessageWindow.Execute(eMessageType.Warning, "Finished processing file: " + File);
 	}
 
 	private void OnUpdateInterchangeProgressCount(int count)

@@ -7,7 +7,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         public static void Execute(LORLANIX.ClassInterfaces.IModule module)
         {
-            cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.YesNo, "This record was flagged for submission with level 0 (Clinic LITE). To remove the flag, open with Clinic Lite and change the status");
+            cShowMessageWindow.Execute(LORLANIX.ClassInterfaces.eMessageType.Question, "This record was flagged for submission with level 0 (Clinic LITE). To remove the flag, open with Clinic Lite and change the status");
         }
     }
 }

@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute(ICoreControlDetail coreControlDetail)
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, coreControlDetail.StringResource[eStringResourceMessages.RecordNoDeletePending]);
+            cShowMessageWindow.Execute(eMessageType.Error, coreControlDetail.StringResource[eStringResourceMessages.RecordNoDeletePending]);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record has been submitted, you will not be able save it");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record has been submitted, you will not be able save it");
         }
     }
 }

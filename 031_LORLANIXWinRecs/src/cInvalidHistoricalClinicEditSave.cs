@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record is NOT using the current fiscal year edits. You do not have permission to edit/save it in this state. The record will have to have fiscal edits enabled to edit/save");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record is NOT using the current fiscal year edits. You do not have permission to edit/save it in this state. The record will have to have fiscal edits enabled to edit/save");
         }
     }
 }

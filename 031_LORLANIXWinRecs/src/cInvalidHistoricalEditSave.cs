@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record is historical and does NOT have supporting fiscal year edits. You do not have permission to edit/save historical records.");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record is historical and does NOT have supporting fiscal year edits. You do not have permission to edit/save historical records.");
         }
     }
 }

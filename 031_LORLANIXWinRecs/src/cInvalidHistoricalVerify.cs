@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record is historical and does NOT have supporting fiscal year edits, it can not be verified.");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record is historical and does NOT have supporting fiscal year edits, it can not be verified.");
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record's hospital link is not valid for your account.");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record's hospital link is not valid for your account.");
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record's date is prior to the lock down date of the Institution");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record's date is prior to the lock down date of the Institution");
         }
     }
 }

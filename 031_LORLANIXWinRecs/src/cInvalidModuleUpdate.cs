@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "Records from other modules are not able to be updated in this module.");
+            cShowMessageWindow.Execute(eMessageType.Error, "Records from other modules are not able to be updated in this module.");
         }
     }
 }

@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "This record has been locked out by the batch file create process, you will not be able load it");
+                cShowMessageWindow.Execute(eMessageType.Error, "This record has been locked out by the batch file create process, you will not be able load it");
             }
         }
     }

@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "The record cannot be saved because a record with the same key fields already exists");
+            cShowMessageWindow.Execute(eMessageType.Error, "The record cannot be saved because a record with the same key fields already exists");
         }
     }
 }

@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs
             }
             else
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "This record has been locked out by another User, you will not be able save it");
+                cShowMessageWindow.Execute(eMessageType.Error, "This record has been locked out by another User, you will not be able save it");
             }
         }
     }

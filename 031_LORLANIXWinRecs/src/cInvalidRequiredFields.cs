@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record cannot be saved because the data entered has caused a system error and/or one or more system required fields have not been entered");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record cannot be saved because the data entered has caused a system error and/or one or more system required fields have not been entered");
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LORLANIX.WinRecs
     {
         public static void Execute()
         {
-            cShowMessageWindow.Execute(eMessageType.Stop, "This record was not saved.");
+            cShowMessageWindow.Execute(eMessageType.Error, "This record was not saved.");
         }
     }
 }

@@ -93,7 +93,7 @@ namespace LORLANIX.WinRecs
             // as a server error.
             if (Module.Fields["FK607906"].FieldElements[1][eFieldValueKey.System] == "321340")
             {
-                cShowMessageWindow.Execute(eMessageType.ServerError, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
+                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
                 return;
             };
             // Only an explicit NO cancels the reset.

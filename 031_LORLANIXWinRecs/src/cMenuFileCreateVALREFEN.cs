@@ -114,7 +114,7 @@ namespace LORLANIX.WinRecs
             // a server error.
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
-                cShowMessageWindow.Execute(eMessageType.ServerError, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
+                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FileCreate2]);
                 return;
             };
             // Only an explicit NO cancels the reset.
@@ -133,7 +133,7 @@ namespace LORLANIX.WinRecs
             // Set-correction is refused in the same FK102404 state as re-set file create.
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971")
             {
-                cShowMessageWindow.Execute(eMessageType.ServerError, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ServerErrorFileCorrect]);
+                cShowMessageWindow.Execute(eMessageType.Error, CoreController.CoreControlDetail.StringResource[eStringResourceMessages.ServerErrorFileCorrect]);
                 return;
             };  
             // cCheckFileCorrect can veto. When it returns false, the correction is not set.
@@ -153,14 +153,14 @@ namespace LORLANIX.WinRecs
             // the pending test.
             if (Module.Fields["FK102405"].FieldElements[1][eFieldValueKey.System] == "9981")
             {
-                cShowMessageWindow.Execute(eMessageType.ServerError, " This correction status is already set to no ");
+                cShowMessageWindow.Execute(eMessageType.Error, " This correction status is already set to no ");
                 return;
             };
             // A reset is allowed only when FK102405 is "9982" and FK102404 is not "9971". Every
             // other combination is refused.
             if (Module.Fields["FK102404"].FieldElements[1][eFieldValueKey.System] == "9971" || Module.Fields["FK102405"].FieldElements[1][eFieldValueKey.System] != "9982")
             {
-                cShowMessageWindow.Execute(eMessageType.ServerError, " The correction status can not be re-set to no if it is not pending ");
+                cShowMessageWindow.Execute(eMessageType.Error, " The correction status can not be re-set to no if it is not pending ");
                 return;
             };
             // Pending changes are resolved before confirming. If the save prompt returns false,

@@ -22,7 +22,7 @@ namespace LORLANIX.WinRecs
             }
 
             // A null result from GetModule would throw here.
-            if(eModuleID.MRP_Patient == baseModule.ModuleElement.ModuleID)
+            if(eModuleID.ChartLocator == baseModule.ModuleElement.ModuleID)
             {
                 new fChartLocator(coreController, baseModule).ShowDialog();
             }   
@@ -49,7 +49,7 @@ namespace LORLANIX.WinRecs
 
             // MRP patient modules are left out of the dock window because the chart locator
             // handles them.
-            if(eModuleID.MRP_Patient != moduleID)
+            if(eModuleID.ChartLocator != moduleID)
             {
                 cDockWindowManager.GetInstance().AddModuleToolWindow(baseModule);
             }

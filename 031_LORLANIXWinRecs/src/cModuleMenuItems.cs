@@ -111,22 +111,22 @@ namespace LORLANIX.WinRecs
 
             // A module is listed when the user's Access operation for it is anything other than
             // None. Any read or higher level is enough to show it.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CentralPatientIndex][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CentralPatientIndex.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configuration], GRAPE, eModuleID.CentralPatientIndex);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.Volumes][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.Volumes.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Synch], GRAPE, eModuleID.Volumes);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VisitHistory][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.VisitHistory][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.VisitHistory.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.BackupRestore], GREEN, eModuleID.VisitHistory);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartLocator][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.ChartLocator.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.PendingFile], YELLOW, eModuleID.ChartLocator);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ChartDeficiency][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.ChartDeficiency.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataAudit], BLUE, eModuleID.ChartDeficiency);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.ReleaseInformation][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.ReleaseInformation.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Task], BLUE, eModuleID.ReleaseInformation);
 
             // A group with no permitted children is dropped as null rather than shown empty.
@@ -137,34 +137,34 @@ namespace LORLANIX.WinRecs
         {
             var node = CreateParentItem(itemType, search, "Abst", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstracting], GREEN);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentDAD.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.AbstractingSummary], YELLOW, eModuleID.CurrentDAD);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCR][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCR][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentCCR.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Abstract], YELLOW, eModuleID.CurrentCCR);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentSDS][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentSDS.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.General], YELLOW, eModuleID.CurrentSDS);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS3][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentNACRS3.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.L1], YELLOW, eModuleID.CurrentNACRS3);
             
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS1][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentNACRS1.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.EC], BLUE, eModuleID.CurrentNACRS1);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS2][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentNACRS2.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MR], GREEN, eModuleID.CurrentNACRS2);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentNACRS0][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentNACRS0.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CM], RED, eModuleID.CurrentNACRS0);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRH][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentCJRRH.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Combine], GRAPE, eModuleID.CurrentCJRRH);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCJRRK][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentCJRRH.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Split], GRAPE, eModuleID.CurrentCJRRK);
 
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentZENVAFEN_Register][eOperation.Read] != eOperationAccess.No)
                 AddChildItem(itemType, search, node, eModuleID.CurrentZENVAFEN_Register.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Acceptance], YELLOW, eModuleID.CurrentZENVAFEN_Register);
 
             return (node.Items.Count > 0) ? node : null;
@@ -178,7 +178,7 @@ namespace LORLANIX.WinRecs
             // Access to ClinicVALREFEN gates the whole VALREFEN sub-group. Inside it, the update and
             // fall-risk items are added without a further check, while the other items need their
             // own access.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Admit][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Admit][eOperation.Read] != eOperationAccess.No)
             {
                 var valrefen = CreateParentItem(itemType, search, "ClinicVALREFEN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VALREFEN], GRAPE);
                 // The sub-group is attached to the clinical node before its children are filled
@@ -187,15 +187,15 @@ namespace LORLANIX.WinRecs
 
                 AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Admit.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.ValrefenUpdate], GRAPE, eModuleID.CurrentVALREFEN_Admit);
                 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Disch][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Disch][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Disch.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.SkinCareReport], GRAPE, eModuleID.CurrentVALREFEN_Disch);
 
                 AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Follow.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.FallRiskReport], GRAPE, eModuleID.CurrentVALREFEN_Follow);
                 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Interim][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Interim][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Interim.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Flowsheet], GRAPE, eModuleID.CurrentVALREFEN_Interim);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Post][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentVALREFEN_Post][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, valrefen, eModuleID.CurrentVALREFEN_Post.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.WoundReport], GRAPE, eModuleID.CurrentVALREFEN_Post);
             }
             #endregion            
@@ -203,7 +203,7 @@ namespace LORLANIX.WinRecs
             #region CCRS
             // Access to ClinicCCRS alone opens this sub-group, and every CCRS child is then added
             // without its own access check.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCRS_0A][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentCCRS_0A][eOperation.Read] != eOperationAccess.No)
             {
                 var ccrs = CreateParentItem(itemType, search, "ClinicCCRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.CleartyRiskForSepsis], BLUE);
                 node.Items.Add(ccrs);
@@ -225,7 +225,7 @@ namespace LORLANIX.WinRecs
             // Access to ClinicIRRS adds the update, view, data integration and configuration items
             // unconditionally. Task definition, task assignment and requestor definition each need
             // their own access.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_01][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_01][eOperation.Read] != eOperationAccess.No)
             {
                 var ccrs = CreateParentItem(itemType, search, "ClinicIRRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.IRRS], BLUE);
                 node.Items.Add(ccrs);
@@ -235,20 +235,20 @@ namespace LORLANIX.WinRecs
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_03.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.DataIntergrationServices], BLUE, eModuleID.CurrentIRRS_03);
                 AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_04.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Configurations], BLUE, eModuleID.CurrentIRRS_04);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_05][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_05][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_05.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskDefinition], BLUE, eModuleID.CurrentIRRS_05);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_06][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_06][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_06.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.TaskAssignment], BLUE, eModuleID.CurrentIRRS_06);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_0R][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentIRRS_0R][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, ccrs, eModuleID.CurrentIRRS_0R.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.RequestorDefinition], BLUE, eModuleID.CurrentIRRS_0R);
             }
             #endregion
 
             #region MHRS
             // Access to ClinicMHRS adds all five MHRS items with no further checks.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentMHRSA][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentMHRSA][eOperation.Read] != eOperationAccess.No)
             {
                 var mhrs = CreateParentItem(itemType, search, "ClinicMHRS", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.MHRS], GREEN);
                 node.Items.Add(mhrs);
@@ -265,20 +265,20 @@ namespace LORLANIX.WinRecs
             // The OCAN sub-group has no access entry of its own. It is shown when any one of its
             // three modules is permitted, and each child is then checked again, so only the
             // permitted ones appear.
-            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Access] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Access] != eOperationAccess.No ||
-                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Access] != eOperationAccess.No)
+            if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Read] != eOperationAccess.No ||
+                CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Read] != eOperationAccess.No)
             {
                 var ocan = CreateParentItem(itemType, search, "ClinicOCAN", CoreController.CoreControlDetail.StringResource[eStringResourceLabels.OCAN], RED);
                 node.Items.Add(ocan);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Core][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, ocan, eModuleID.CurrentOCAN_Core.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Assessments], RED, eModuleID.CurrentOCAN_Core);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Self][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, ocan, eModuleID.CurrentOCAN_Self.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.Reports], RED, eModuleID.CurrentOCAN_Self);
 
-                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Access] != eOperationAccess.No)
+                if (CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentOCAN_Full][eOperation.Read] != eOperationAccess.No)
                     AddChildItem(itemType, search, ocan, eModuleID.CurrentOCAN_Full.ToString(), CoreController.CoreControlDetail.StringResource[eStringResourceLabels.VisitationQueue], RED, eModuleID.CurrentOCAN_Full);
             }
             #endregion

@@ -25,16 +25,16 @@ internal static class cRecordSavePost
 
         // If the CJRR build fails, the method returns at once, which skips the locator and
         // deficiency prompts and the report launch.
-        if (operationElement[eOperationElement.SaveCJRRPrompt] && cShowMessageWindow.Execute(eMessageType.YesNo, "Do you want to Create, Update, Recover, and/or Delete the CJRR Records?") == eMessageResponse.Yes) { cLaunchCJRR launchCJRR = new cLaunchCJRR(); if (!launchCJRR.Build(module.ModuleDataAccess.RecordKey, 0)) { return; } cShowCJRRVisitLinkWindow.Execute(module, launchCJRR); cjrrWindowShowing = true; }
+        if (operationElement[eOperationElement.SaveCJRRPrompt] && cShowMessageWindow.Execute(eMessageType.Question, "Do you want to Create, Update, Recover, and/or Delete the CJRR Records?") == eMessageResponse.Yes) { cLaunchCJRR launchCJRR = new cLaunchCJRR(); if (!launchCJRR.Build(module.ModuleDataAccess.RecordKey, 0)) { return; } cShowCJRRVisitLinkWindow.Execute(module, launchCJRR); cjrrWindowShowing = true; }
         // Only one follow-up window opens: an accepted CJRR or locator prompt suppresses the
         // prompts after it.
         if (operationElement[eOperationElement.SaveLocatorPrompt])
             if (!cjrrWindowShowing)
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "Do you want to Create a Chart Locator?") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Do you want to Create a Chart Locator?") == eMessageResponse.Yes)
                 { cLaunchLocator.Execute(module); cjrrWindowShowing = true; }
         if (operationElement[eOperationElement.SaveDeficiencyPrompt])
             if (!cjrrWindowShowing)
-                if (cShowMessageWindow.Execute(eMessageType.YesNo, "Do you want to Create a Chart Deficiency?") == eMessageResponse.Yes)
+                if (cShowMessageWindow.Execute(eMessageType.Question, "Do you want to Create a Chart Deficiency?") == eMessageResponse.Yes)
                     cLaunchDeficiency.Execute(module);
         cCheckAutoLaunchReport.Execute(module, false);
     }

@@ -9,6 +9,6 @@ internal static class cRecordSubmitCorrection
 {
     public static void Execute()
     {
-        cShowMessageWindow.Execute(eMessageType.OKOnly, "This record has been submitted. Any changes will flag the record for correction.");
+        cShowMessageWindow.Execute(eMessageType.Information, "This record has been submitted. Any changes will flag the record for correction.");
     }
 }

@@ -30,7 +30,7 @@ internal static class cShowPDFviewer
                     // does a shorter piece of it such as ".E".
                     if (".EXE.DLL.OCX.MSI.BAT.RPT.WRU.SQL.COM".IndexOf(Ext) >= 0)
                     {
-                        cShowMessageWindow.Execute(eMessageType.ServerError,
+                        cShowMessageWindow.Execute(eMessageType.Error,
                             "An executable file is not allowed to run here. You cannot open Crystal Report here also.");
                         return false;
                     }
@@ -55,7 +55,7 @@ internal static class cShowPDFviewer
             }
             catch
             {
-                cShowMessageWindow.Execute(eMessageType.ServerError,
+                cShowMessageWindow.Execute(eMessageType.Error,
                     coreController.CoreControlDetail.StringResource[eStringResourceMessages.InvalidAdobePath]);
             }
         }

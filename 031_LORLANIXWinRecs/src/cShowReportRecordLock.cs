@@ -16,7 +16,7 @@ internal static class cShowReportRecordLock
     public static void Execute(ICoreController coreController, Int64 institution, String dateFrom, String dateTo, Boolean isCJRR)
     {
         if (institution == 0 || !cCommonMethods.IsDate(dateFrom) || !cCommonMethods.IsDate(dateTo))
-        { cShowMessageWindow.Execute(eMessageType.ServerError, "To check locked records, the institution number, date from and date to (batch period) are required"); return; }
+        { cShowMessageWindow.Execute(eMessageType.Error, "To check locked records, the institution number, date from and date to (batch period) are required"); return; }
 
         // The report takes a single parameter of the form institution|from|to|Y or N; for example
         // "12|2020/04/01|2020/06/30|N".
@@ -55,7 +55,7 @@ internal static class cShowReportRecordLock
         }
         catch
         {
-            cShowMessageWindow.Execute(eMessageType.ServerError, " There was a problem loading the report. Make sure the CrysstalDecisions run-time installed ");
+            cShowMessageWindow.Execute(eMessageType.Error, " There was a problem loading the report. Make sure the CrysstalDecisions run-time installed ");
         }
     }
 

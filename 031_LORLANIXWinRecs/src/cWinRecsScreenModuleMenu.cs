@@ -44,9 +44,9 @@ namespace LORLANIX.WinRecs
             }
             // The saved last module is reopened only when it parses to a value other than None; an
             // empty or unknown value leaves no module open.
-            if (cCommonMethods.ParseEnum<eModuleID>(this.WinRecsScreen.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LastModuleID), eModuleID.None) != eModuleID.None)
+            if (cCommonMethods.ParseEnum<eModuleID>(this.WinRecsScreen.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultModuleID), eModuleID.None) != eModuleID.None)
             {
-                this.DoMenuItemsHandler(cCommonMethods.ParseEnum<eModuleID>(this.WinRecsScreen.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.LastModuleID), eModuleID.None));
+                this.DoMenuItemsHandler(cCommonMethods.ParseEnum<eModuleID>(this.WinRecsScreen.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.DefaultModuleID), eModuleID.None));
             }
         }
 

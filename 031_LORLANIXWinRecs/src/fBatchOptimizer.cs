@@ -423,7 +423,7 @@ namespace LORLANIX.WinRecs
             if (isDiagnosisChanged)
             {
                 message = "Do you wish to keep the changes that you made to the diagnosis?";
-                response = cShowMessageWindow.Execute(eMessageType.YesNo, message);
+                response = cShowMessageWindow.Execute(eMessageType.Question, message);
                 switch (response)
                 {
                     case eMessageResponse.Yes:
@@ -437,7 +437,7 @@ namespace LORLANIX.WinRecs
             if (isInterventionChanged)
             {
                 message = "Do you wish to keep the changes that you made to the intervention?";
-                response = cShowMessageWindow.Execute(eMessageType.YesNo, message);
+                response = cShowMessageWindow.Execute(eMessageType.Question, message);
                 switch (response)
                 {
                     case eMessageResponse.Yes:

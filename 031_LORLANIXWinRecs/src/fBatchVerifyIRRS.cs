@@ -256,17 +256,17 @@ namespace LORLANIX.WinRecs
             {
                 if (resultFile == eVerifyFile.LORLANIXCoder)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
                     { return true; }
                 }
                 else if (resultFile == eVerifyFile.Warn)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
                     { return true; }
                 }
                 else if (resultFile == eVerifyFile.Error)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
                     { return true; }
                 }
             }
@@ -905,7 +905,7 @@ namespace LORLANIX.WinRecs
         {
             // The prompt appears only while settings are Loaded. A No cancels the close and leaves
             // everything intact.
-            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && cShowMessageWindow.Execute(eMessageType.YesNo, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && cShowMessageWindow.Execute(eMessageType.Question, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
             {
                 e.Cancel = true;
                 return;
@@ -961,7 +961,7 @@ namespace LORLANIX.WinRecs
             // "cancel the file settings" prompt, because the user has already confirmed here.
             // IsWorkStandard stays readable on the closed form, so the caller can see which way it
             // closed.
-            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && BatchFileMessages != null && BatchFileMessages.Count > 0 && cShowMessageWindow.Execute(eMessageType.YesNo, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
+            if (fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && BatchFileMessages != null && BatchFileMessages.Count > 0 && cShowMessageWindow.Execute(eMessageType.Question, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
             {
                 IsWorkStandard = true;
                 fc_Control.BatchFileSettings.SettingStatus = eFileSettingStatus.WorkStandard;

@@ -186,7 +186,7 @@ namespace LORLANIX.WinRecs
 
             // The question is asked even when nothing is checked. Declining leaves both the list
             // and the data untouched.
-            if (cShowMessageWindow.Execute(eMessageType.YesNo,"Are you sure to purge selected chart acitvities? ") != eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question,"Are you sure to purge selected chart acitvities? ") != eMessageResponse.Yes)
             {
                 return;
             }
@@ -234,7 +234,7 @@ namespace LORLANIX.WinRecs
             {
                 return;
             }
-            if (cShowMessageWindow.Execute(eMessageType.YesNo, "Are you sure to purge all chart acitvities? ") != eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure to purge all chart acitvities? ") != eMessageResponse.Yes)
             {
                 return;
             }

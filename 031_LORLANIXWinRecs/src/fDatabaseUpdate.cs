@@ -270,13 +270,13 @@ namespace LORLANIX.WinRecs
 
         private bool PromptUserForPermission()
         {
-            var response = cShowMessageWindow.Execute(eMessageType.YesNo, "This update will change your WinRecs database. Do you wish to proceed? \r\n\r\nClick 'Yes' to proceed, or 'No' to cancel.");
+            var response = cShowMessageWindow.Execute(eMessageType.Question, "This update will change your WinRecs database. Do you wish to proceed? \r\n\r\nClick 'Yes' to proceed, or 'No' to cancel.");
             if (response != eMessageResponse.Yes)
             {
                 return false;
             }
 
-            response = cShowMessageWindow.Execute(eMessageType.YesNo, "Has a recent backup of WinRecs database been made? \r\n\r\nClick 'Yes' to proceed, or 'No' to cancel.");
+            response = cShowMessageWindow.Execute(eMessageType.Question, "Has a recent backup of WinRecs database been made? \r\n\r\nClick 'Yes' to proceed, or 'No' to cancel.");
             if (response != eMessageResponse.Yes)
             {
                 return false;

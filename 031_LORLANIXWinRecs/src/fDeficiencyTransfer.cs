@@ -162,7 +162,7 @@ namespace LORLANIX.WinRecs
 			// Runs before the reset below, while both IDs are still valid, so the checked rows can
 			// still be transferred before they are cleared.
 			if(CheckDeficiencySelected() && mP_From_ID > 0 && mP_To_ID > 0)
-				if (cShowMessageWindow.Execute(eMessageType.YesNo, "Some defiencies are selected. Do you want to complete the defiencies?") == eMessageResponse.Yes)
+				if (cShowMessageWindow.Execute(eMessageType.Question, "Some defiencies are selected. Do you want to complete the defiencies?") == eMessageResponse.Yes)
 					btnTransfer_Click(null, null);
 			
 			// blnEdit is false while SelectProviderFrom writes the text box. So only typing by the
@@ -225,7 +225,7 @@ namespace LORLANIX.WinRecs
 		private void txtPTo_TextChanged(object sender, System.EventArgs e)
 		{
 			if(CheckDeficiencySelected() && mP_From_ID > 0 && mP_To_ID > 0)
-				if (cShowMessageWindow.Execute(eMessageType.YesNo, "Some defiencies are selected. Do you want to transfer the defiencies?") == eMessageResponse.Yes)
+				if (cShowMessageWindow.Execute(eMessageType.Question, "Some defiencies are selected. Do you want to transfer the defiencies?") == eMessageResponse.Yes)
 					btnTransfer_Click(null, null);
 
 			// Unlike the From side, this does not clear lvFrom. The listed deficiencies belong to

@@ -194,7 +194,7 @@ namespace LORLANIX.WinRecs
         {
             if ( !this.SyncVerify() )
             {
-                if ( cShowMessageWindow.Execute( eMessageType.YesNo, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
+                if ( cShowMessageWindow.Execute( eMessageType.Question, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
                 {
                     return;
                 }
@@ -276,7 +276,7 @@ namespace LORLANIX.WinRecs
             {
                 if ( !this.SyncVerify() )
                 {
-                    if ( cShowMessageWindow.Execute( eMessageType.YesNo, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
+                    if ( cShowMessageWindow.Execute( eMessageType.Question, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
                     {
                         return;
                     }
@@ -435,7 +435,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void Cancel()
         {
-            if ( cShowMessageWindow.Execute( eMessageType.YesNo, "This will undo all changes made after the last record save. Are you sure you would like to proceed?" ) == eMessageResponse.Yes ) 
+            if ( cShowMessageWindow.Execute( eMessageType.Question, "This will undo all changes made after the last record save. Are you sure you would like to proceed?" ) == eMessageResponse.Yes ) 
             {
                 if ( this.emtData.RecordState == eRecordState.New )
                 {
@@ -675,7 +675,7 @@ namespace LORLANIX.WinRecs
             {
                 if ( !this.SyncVerify() )
                 {
-                    if ( cShowMessageWindow.Execute( eMessageType.YesNo, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
+                    if ( cShowMessageWindow.Execute( eMessageType.Question, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
                     {
                         e.Cancel = true;
                         return;
@@ -855,7 +855,7 @@ namespace LORLANIX.WinRecs
             {
                 if ( !this.SyncVerify() )
                 {
-                    if ( cShowMessageWindow.Execute( eMessageType.YesNo, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
+                    if ( cShowMessageWindow.Execute( eMessageType.Question, "This Edit cannot be saved because the data entered is not valid. Do you wish to undo the changes?" ) == eMessageResponse.NO )
                     {
                         // Keeps the current module when the user declines. HideMessages is raised
                         // around the reset so that any re-raised selection event skips these

@@ -121,7 +121,7 @@ namespace LORLANIX.WinRecs
         {
             // Undo runs only on a Yes reply. Any other reply leaves the record and the state label
             // as they are.
-            if (cShowMessageWindow.Execute(eMessageType.Confirmation, "This will undo all changes made after the last record save. Are you sure you would like to proceed?") == eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "This will undo all changes made after the last record save. Are you sure you would like to proceed?") == eMessageResponse.Yes)
             {
                 SetRecordState(emtField1.Cancel());
             }

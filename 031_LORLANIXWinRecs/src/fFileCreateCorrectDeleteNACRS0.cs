@@ -255,15 +255,15 @@ namespace LORLANIX.WinRecs
             {
                 if (eVerifyFile == eVerifyFile.LORLANIXCoder)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
                         return true;
                 }
                 else if (eVerifyFile == eVerifyFile.Warn)
                 {
-                    if (cShowMessageWindow.Execute(eMessageType.YesNo, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
+                    if (cShowMessageWindow.Execute(eMessageType.Question, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
                         return true;
                 }
-                else if (eVerifyFile == eVerifyFile.Error && cShowMessageWindow.Execute(eMessageType.YesNo, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
+                else if (eVerifyFile == eVerifyFile.Error && cShowMessageWindow.Execute(eMessageType.Question, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
                     return true;
             }
             // A clean batch returns without building the message list, so any earlier list stays
@@ -793,7 +793,7 @@ namespace LORLANIX.WinRecs
         /// </summary>
         private void FormClosing_EventHandler(object sender, FormClosingEventArgs e)
         {
-            if (this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && cShowMessageWindow.Execute(eMessageType.YesNo, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+            if (this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && cShowMessageWindow.Execute(eMessageType.Question, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
             {
                 e.Cancel = true;
             }
@@ -852,7 +852,7 @@ namespace LORLANIX.WinRecs
         {
             if (!cCheckLogInStatus.GetInstance().Execute())
                 return;
-            if (this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && this.BatchFileMessages != null && (this.BatchFileMessages.Count > 0 && cShowMessageWindow.Execute(eMessageType.YesNo, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes))
+            if (this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded && this.BatchFileMessages != null && (this.BatchFileMessages.Count > 0 && cShowMessageWindow.Execute(eMessageType.Question, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes))
             {
                 this.IsWorkStandard = true;
                 this.fc_Control.BatchFileSettings.SettingStatus = eFileSettingStatus.WorkStandard;

@@ -238,7 +238,7 @@ namespace LORLANIX.WinRecs
             if (this.fc_Data.CountCompleteBatch > 999) {
                 if (
                     cShowMessageWindow.Execute(
-                    eMessageType.YesNo,
+                    eMessageType.Question,
                     "This file contained the maximum 999 records, there are still more records in this batch period. " +
                     "Would you like to create the next file now?"
                     ) == eMessageResponse.Yes
@@ -899,7 +899,7 @@ namespace LORLANIX.WinRecs
             if (this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded) {
                 if (
                     cShowMessageWindow.Execute(
-                    eMessageType.YesNo,
+                    eMessageType.Question,
                     "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? "
                     ) == eMessageResponse.NO
                 ) {

@@ -521,7 +521,7 @@ namespace LORLANIX.WinRecs
             // handled per file in ExecuteFile.
             if (this.fc_Data.CountValidH == 0 && this.fc_Data.CountValidK == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Info, "There are no valid records for either joint type to submit within the selected criteria");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no valid records for either joint type to submit within the selected criteria");
                 return false;
             }
 
@@ -533,7 +533,7 @@ namespace LORLANIX.WinRecs
             // Shows a notice and skips the hip file; the knee file can still be written.
             if (this.fc_Data.CountValidH == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Info, "There are no valid hip joint records to submit within the selected criteria. No hip file will be created");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no valid hip joint records to submit within the selected criteria. No hip file will be created");
                 return false;
             }
 
@@ -544,7 +544,7 @@ namespace LORLANIX.WinRecs
         {
             if (this.fc_Data.CountValidK == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Info, "There are no valid knee joint records to submit within the selected criteria. No knee file will be created");
+                cShowMessageWindow.Execute(eMessageType.Information, "There are no valid knee joint records to submit within the selected criteria. No knee file will be created");
                 return false;
             }
 
@@ -1205,7 +1205,7 @@ namespace LORLANIX.WinRecs
             if (cCheckReSetCIHI_CJRR_FC.Execute(this.fc_Control.BatchFileSettingsH.InstitutionSystem, this.fc_Control.BatchFileSettingsH.DateFrom, this.fc_Control.BatchFileSettingsH.DateTo))
             {
                 cReSetCIHI_CJRR_FC.Execute(this.fc_Control.BatchFileSettingsH.InstitutionSystem, this.fc_Control.BatchFileSettingsH.InstitutionDisplay, this.fc_Control.BatchFileSettingsH.BatchYear, this.fc_Control.BatchFileSettingsH.BatchPeriod, this.fc_Control.BatchFileSettingsH.DateFrom, this.fc_Control.BatchFileSettingsH.DateTo);
-                cShowMessageWindow.Execute(eMessageType.Info, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FCCIHIFileStatusHasBeenSetted]);
+                cShowMessageWindow.Execute(eMessageType.Information, this.CoreController.CoreControlDetail.StringResource[eStringResourceMessages.FCCIHIFileStatusHasBeenSetted]);
             }
         }
 

@@ -240,7 +240,7 @@ namespace LORLANIX.WinRecs
             {
                 majorMessageType = eVerifyFile.Warn;
             }
-            else if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Review || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Stop ||
+            else if(this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Review || this.BatchFileMessages.MajorMessageTypeSystem == eMessageType.Error ||
                     this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Review || this.BatchFileMessages.MajorMessageTypeEMT == eMessageType.Failed)
             {
                 majorMessageType = eVerifyFile.Error;
@@ -251,21 +251,21 @@ namespace LORLANIX.WinRecs
             {
                 if(majorMessageType == eVerifyFile.LORLANIXCoder)
                 {
-                    if(cShowMessageWindow.Execute(eMessageType.YesNo, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
+                    if(cShowMessageWindow.Execute(eMessageType.Question, "There are messages in this batch. Would you like to review?") == eMessageResponse.NO)
                     {
                         return true;
                     }
                 }
                 else if(majorMessageType == eVerifyFile.Warn)
                 {
-                    if(cShowMessageWindow.Execute(eMessageType.YesNo, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
+                    if(cShowMessageWindow.Execute(eMessageType.Question, "There are warning messages in this batch. Would you like to review the warnings?") == eMessageResponse.NO)
                     {
                         return true;
                     }
                 }
                 else if(majorMessageType == eVerifyFile.Error)
                 {
-                    if(cShowMessageWindow.Execute(eMessageType.YesNo, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
+                    if(cShowMessageWindow.Execute(eMessageType.Question, "There are error messages in this batch. The file will be created, but only with verified records. Would you like to review the errors?") == eMessageResponse.NO)
                     {
                         return true;
                     }
@@ -968,7 +968,7 @@ namespace LORLANIX.WinRecs
         {
             if(this.fc_Control.BatchFileSettings.SettingStatus == eFileSettingStatus.Loaded)
             {
-                if(cShowMessageWindow.Execute(eMessageType.YesNo, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
+                if(cShowMessageWindow.Execute(eMessageType.Question, "Closing the window will cancel the currently selected file settings. Are you sure you want to continue? ") == eMessageResponse.NO)
                 {
                     e.Cancel = true;
                     return;
@@ -1056,7 +1056,7 @@ namespace LORLANIX.WinRecs
             {
                 // The status change must come before Close so that FormClosing does not ask a
                 // second time.
-                if(cShowMessageWindow.Execute(eMessageType.YesNo, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
+                if(cShowMessageWindow.Execute(eMessageType.Question, "Would you like to close the file create window and cancel the currently selected file settings in order to work in the standard environment? ") == eMessageResponse.Yes)
                 {
                     this.IsWorkStandard = true;
                     this.fc_Control.BatchFileSettings.SettingStatus = eFileSettingStatus.WorkStandard;
@@ -1187,7 +1187,7 @@ namespace LORLANIX.WinRecs
                 this.LoadModule();
                 if(!this.IsModuleControlLoaded)
                 {
-                    cShowMessageWindow.Execute(eMessageType.Stop, "Failed to load record, module is not set up");
+                    cShowMessageWindow.Execute(eMessageType.Error, "Failed to load record, module is not set up");
                 }
                 else
                 {

@@ -31,7 +31,7 @@ namespace LORLANIX.WinRecs
         private void SetCaption()
         {
             var s = new StringBuilder();
-            s.Append(this.CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceCaptions.Title]);
+            s.Append(this.CoreController.CoreControlDetail.StringResource[LORLANIX.ClassInterfaces.eStringResourceCaptions.LORLANIX]);
             s.Append(cVersion.GetInstance().DisplayVersion);
             this.Text = s.ToString();
         }

@@ -150,7 +150,7 @@ namespace LORLANIX.WinRecs
             }
 
             // Undo only asks for confirmation when there is a note at Occurrence.
-            switch (cShowMessageWindow.Execute(eMessageType.YesNo, "Are you sure you want to undo? Any note(s) entered will be lost."))
+            switch (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you want to undo? Any note(s) entered will be lost."))
             {
                 case eMessageResponse.Yes:
                     // A new note that is being edited is rolled back to the text it had when the
@@ -194,7 +194,7 @@ namespace LORLANIX.WinRecs
                 return;
             }
 
-            if (cShowMessageWindow.Execute(eMessageType.YesNo, "Are you sure you want to delete this note?") == eMessageResponse.Yes)
+            if (cShowMessageWindow.Execute(eMessageType.Question, "Are you sure you want to delete this note?") == eMessageResponse.Yes)
             {
                 Notes.DeleteOccurrence(Occurrence);
                 // After a delete the last remaining note is shown.

@@ -199,7 +199,7 @@ namespace LORLANIX.WinRecs
             // with a message before any parameter file is written.
             if (FolderName.Length == 0 || FileName.Length == 0)
             {
-                cShowMessageWindow.Execute(eMessageType.Stop, "Report folder name or report name is blank.");
+                cShowMessageWindow.Execute(eMessageType.Error, "Report folder name or report name is blank.");
                 return false;
             }
 

@@ -118,7 +118,7 @@ namespace LORLANIX.WinRecs
 
             // The owner is switched to the server role only for the duration of the save and set
             // back to the client role afterwards.
-            FileCreateModule.ModuleOwner = eModuleOwner.FileCreateServer;
+            FileCreateModule.ModuleOwner = eModuleOwner.FileCreateBatch;
 			
             // Runs synchronously on the UI thread after the form is first displayed, so the splash
             // stays visible while the records are saved; a failed save is reported but does not
@@ -128,7 +128,7 @@ namespace LORLANIX.WinRecs
                 cInvalidSave.Execute();
             }
              
-            FileCreateModule.ModuleOwner = eModuleOwner.FileCreateClient;
+            FileCreateModule.ModuleOwner = eModuleOwner.FileCreateRecord;
             this.Close();
         }
 

@@ -239,7 +239,7 @@ namespace LORLANIX.WinRecs
             // Only NoAccess is refused. Every other access level may save.
             if (CoreController.CoreControlDetail.User.UserModuleOperations[eModuleID.PatientVolume][eOperation.VolumeDeliveryOperation] == eOperationAccess.NoAccess)
             {
-                cShowMessageWindow.Execute(eMessageType.Info, "You do not have full permission for chart volume");
+                cShowMessageWindow.Execute(eMessageType.Information, "You do not have full permission for chart volume");
                 return;
             }
 
@@ -274,7 +274,7 @@ namespace LORLANIX.WinRecs
             try
             {
                 cSaveVolumeVisitLink.Execute(this.VolumeID, sbVisitsLinked.ToString(), sbVisitsUnlinked.ToString());
-                cShowMessageWindow.Execute(eMessageType.Info, "The volume visit link is updated.");
+                cShowMessageWindow.Execute(eMessageType.Information, "The volume visit link is updated.");
             }
             catch
             {

@@ -183,6 +183,30 @@ namespace Xceed.Editors
       get { return m_monthHeader; }
     }
 
+    /// <summary>The month shown: the calendar shows the month of this date.</summary>
+    public DateTime CurrentDate
+    {
+      get { return m_calendar.SelectionStart; }
+      set { m_calendar.SetDate( value ); }
+    }
+
+    /// <summary>Space between the border and the calendar.</summary>
+    public Margins Margins
+    {
+      get { return m_margins; }
+      set
+      {
+        m_margins = value;
+        this.Padding = new Padding( m_margins.Left, m_margins.Top, m_margins.Right, m_margins.Bottom );
+      }
+    }
+
+    /// <summary>The row of week-day names: its font is the calendar's.</summary>
+    public WeekDaysHeader WeekDaysHeader
+    {
+      get { return m_weekDaysHeader ?? ( m_weekDaysHeader = new WeekDaysHeader( m_calendar ) ); }
+    }
+
     internal void ShowMonth( int delta )
     {
       m_calendar.SetDate( m_calendar.SelectionStart.AddMonths( delta ) );
@@ -196,6 +220,25 @@ namespace Xceed.Editors
 
     private MonthCalendar m_calendar;
     private MonthHeader m_monthHeader;
+    private Margins m_margins;
+    private WeekDaysHeader m_weekDaysHeader;
+  }
+
+  /// <summary>The week-day names row of a WinCalendar.</summary>
+  public class WeekDaysHeader
+  {
+    internal WeekDaysHeader( MonthCalendar calendar )
+    {
+      m_calendar = calendar;
+    }
+
+    public Font Font
+    {
+      get { return m_calendar.Font; }
+      set { m_calendar.Font = value; }
+    }
+
+    private MonthCalendar m_calendar;
   }
 
   /// <summary>The header of a WinCalendar: its buttons show the previous and next month.</summary>
@@ -212,6 +255,26 @@ namespace Xceed.Editors
       m_nextButton.Text = ">";
       m_nextButton.Size = new Size( 20, 20 );
       m_nextButton.Click += delegate { calendar.ShowMonth( 1 ); };
+
+      m_titleButton = new WinButton();
+      m_titleButton.Text = calendar.SelectedDate.ToString( "MMMM yyyy" );
+      m_titleButton.FlatStyle = FlatStyle.Flat;
+      calendar.DateSelected += delegate { m_titleButton.Text = calendar.SelectedDate.ToString( "MMMM yyyy" ); };
+    }
+
+    /// <summary>The button between the previous and next buttons that names the month shown.</summary>
+    public WinButton TitleButton { get { return m_titleButton; } }
+
+    /// <summary>Height of the header's buttons.</summary>
+    public int Height
+    {
+      get { return m_previousButton.Height; }
+      set
+      {
+        m_previousButton.Height = value;
+        m_nextButton.Height = value;
+        m_titleButton.Height = value;
+      }
     }
 
     public WinButton PreviousButton { get { return m_previousButton; } }
@@ -219,6 +282,7 @@ namespace Xceed.Editors
 
     private WinButton m_previousButton;
     private WinButton m_nextButton;
+    private WinButton m_titleButton;
   }
 
   public class WinNumericTextBox : WinTextBox

@@ -131,6 +131,20 @@ namespace Xceed.Editors
     {
     }
 
+    /// <summary>Whether the button takes the focus when clicked (a drop-down button does not).</summary>
+    public new bool CanSelect
+    {
+      get { return base.CanSelect; }
+      set { this.SetStyle( ControlStyles.Selectable, value ); }
+    }
+
+    /// <summary>Where the background image is drawn.</summary>
+    public ContentAlignment BackgroundImageAlignment
+    {
+      get { return this.ImageAlign; }
+      set { this.ImageAlign = value; }
+    }
+
     public ButtonType ButtonType
     {
       get { return m_buttonType; }

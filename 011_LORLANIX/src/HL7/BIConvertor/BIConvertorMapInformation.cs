@@ -12,6 +12,15 @@ namespace LORLANIX.HL7.BIConvertor
         ServiceNurseArea = 12, PatientService = 13, TransferInDate = 14, TransferInTime = 15,
         TransferOutDate = 16, TransferOutTime = 17, EncounterNumberSource = 18, ServiceNurseUnits = 19,
         SCUNumber = 20, SCUAdmitDate = 21, SCUAdmitTime = 22, SCUDischargeDate = 23, SCUDischargeTime = 24,
+        VisitNumber = 25,
+        HealthCardNumber = 26,
+        Site = 27,
+        ProductionArea = 28,
+        ModuleID = 29,
+        ModuleType = 30,
+        SourceHospital = 31,
+        DEF_RESOLUTION_TEXT = 32,
+        TRN_PREV_SET = 33,
         /// <summary>
         /// Code fields use a separate range from 100, leaving 25 to 99 free for new field-level
         /// members.
