@@ -1142,6 +1142,12 @@ namespace LORLANIX.ClassInterfaces
         MedVision_VALREFEN_SI = 900326,
         MedVision_VALREFEN_WI = 900327,
         MedVision_ZENVAFEN = 900328,
+        // EMT product modules that the EMT edit catalog names (no record of this database carries them).
+        EMT = 900400,
+        EMT_PROFILE = 900401,
+        MED_PROFILE = 900402,
+        CASE_ABSTRACT = 900403,
+        VITALS_PROFILE = 900404,
     }
 
     public enum eModuleOwner
@@ -1162,7 +1168,8 @@ namespace LORLANIX.ClassInterfaces
         GALNEVIK = 20,
         Dentist = 21,
         OptomServices = 22,
-        SpeechTherapy = 23
+        SpeechTherapy = 23,
+        ED = 24
     }
 
     public enum eModuleState

@@ -576,6 +576,52 @@ namespace LORLANIX.ClassInterfaces {
         [StringValue("BasicDemographicsGridRow19")]
         BasicDemographicsGridRow19,
         [StringValue("CJRRFlag")]
-        CJRRFlag
+        CJRRFlag,
+        [StringValue("AppHeader1")]
+        AppHeader1,
+        [StringValue("AppHeader2")]
+        AppHeader2,
+        [StringValue("AppHeader3")]
+        AppHeader3,
+        [StringValue("AppHeader4")]
+        AppHeader4,
+        [StringValue("AppHeader5")]
+        AppHeader5,
+        [StringValue("AppHeader6")]
+        AppHeader6,
+        [StringValue("AppHeader7")]
+        AppHeader7,
+        [StringValue("AppHeader8")]
+        AppHeader8,
+        [StringValue("AppHeader9")]
+        AppHeader9,
+        [StringValue("AppHeader10")]
+        AppHeader10,
+        [StringValue("AppHeader11")]
+        AppHeader11,
+        [StringValue("AppHeader12")]
+        AppHeader12,
+        [StringValue("AppHeader13")]
+        AppHeader13,
+        [StringValue("AppHeader14")]
+        AppHeader14,
+        [StringValue("AppHeader15")]
+        AppHeader15,
+        [StringValue("AppHeader16")]
+        AppHeader16,
+        [StringValue("AppHeader17")]
+        AppHeader17,
+        [StringValue("AppHeader18")]
+        AppHeader18,
+        [StringValue("AppHeader19")]
+        AppHeader19,
+        [StringValue("DefaultInstitutionLevel")]
+        DefaultInstitutionLevel,
+        [StringValue("UsingDefaultEncounter")]
+        UsingDefaultEncounter,
+        [StringValue("UserMode")]
+        UserMode,
+        [StringValue("SubmissionMode")]
+        SubmissionMode
     }
 }

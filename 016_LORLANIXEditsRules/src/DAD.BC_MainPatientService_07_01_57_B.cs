@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BC_MainPatientService_07_01_57_B : cEdit
     {
-        public DAD_BC_MainPatientService_07_01_57_B(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "07 01 57B BC", externalOccurrence)
+        public DAD_BC_MainPatientService_07_01_57_B(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "07 01 57B BC", externalOccurrence)
         { }
 
         override public void Validate(int occurrenceNumber, IMessages messages)

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BC_ProjectNumber_101 : cEdit
     {
-        public DAD_BC_ProjectNumber_101(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "BC Proj101", externalOccurrence)
+        public DAD_BC_ProjectNumber_101(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "BC Proj101", externalOccurrence)
         { }
 
         override public void Validate(int occurrenceNumber, IMessages messages)

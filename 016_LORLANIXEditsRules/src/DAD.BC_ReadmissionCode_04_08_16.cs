@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BC_ReadmissionCode_04_08_16 : cEdit
     {
-        public DAD_BC_ReadmissionCode_04_08_16(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "04 08 16", externalOccurrence)
+        public DAD_BC_ReadmissionCode_04_08_16(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "04 08 16", externalOccurrence)
         { }
 
         override public void Validate(int occurrenceNumber, IMessages messages)

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_RegisterNumber_Stillbirth : cEdit
   {
-    public DAD_RegisterNumber_Stillbirth(IModule module, bool externalOccurrence)
+    public DAD_RegisterNumber_Stillbirth(IModule module, bool externalOccurrence = false)
         : base(module, "RegisterNumber_Stillbirth", externalOccurrence)
     {
     }

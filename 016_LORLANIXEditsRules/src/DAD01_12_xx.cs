@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Maternal_Newborn_Chart_Register_Number_01_12_51 : cEdit
   {
-    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_51(IModule module, bool externalOccurrence)
+    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_51(IModule module, bool externalOccurrence = false)
         : base(module, "01 12 51", externalOccurrence)
     {
     }
@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Maternal_Newborn_Chart_Register_Number_01_12_16_A : cEdit
   {
-    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_16_A(IModule module, bool externalOccurrence)
+    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_16_A(IModule module, bool externalOccurrence = false)
         : base(module, "01 12 16a", externalOccurrence)
     {
     }
@@ -46,7 +46,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_A : cEdit
   {
-    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_A(IModule module, bool externalOccurrence)
+    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_A(IModule module, bool externalOccurrence = false)
         : base(module, "01 12 05a", externalOccurrence)
     {
     }
@@ -64,7 +64,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_B : cEdit
   {
-    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_B(IModule module, bool externalOccurrence)
+    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_B(IModule module, bool externalOccurrence = false)
         : base(module, "01 12 05b", externalOccurrence)
     {
     }
@@ -82,7 +82,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Maternal_Newborn_Chart_Register_Number_01_12_16_B : cEdit
   {
-    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_16_B(IModule module, bool externalOccurrence)
+    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_16_B(IModule module, bool externalOccurrence = false)
         : base(module, "01 12 16b", externalOccurrence)
     {
     }
@@ -101,7 +101,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_C : cEdit
   {
-    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_C(IModule module, bool externalOccurrence)
+    public DAD_Maternal_Newborn_Chart_Register_Number_01_12_05_C(IModule module, bool externalOccurrence = false)
         : base(module, "01 12 05c", externalOccurrence)
     {
     }

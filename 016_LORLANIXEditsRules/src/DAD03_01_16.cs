@@ -43,7 +43,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_HealthCareNumber_03_01_05_B : cEdit
   {
-    public DAD_HealthCareNumber_03_01_05_B(IModule module, bool externalOccurrence)
+    public DAD_HealthCareNumber_03_01_05_B(IModule module, bool externalOccurrence = false)
         : base(module, "03 01 05b", externalOccurrence)
     {
     }
@@ -278,7 +278,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_HealthCareNumber_03_01_05_D : cEdit
   {
-    public DAD_HealthCareNumber_03_01_05_D(IModule module, bool externalOccurrence)
+    public DAD_HealthCareNumber_03_01_05_D(IModule module, bool externalOccurrence = false)
         : base(module, "03 01 05d", externalOccurrence)
     {
     }
@@ -296,7 +296,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_HealthCareNumber_AdmitCategory : cEdit
   {
-    public DAD_HealthCareNumber_AdmitCategory(IModule module, bool externalOccurrence)
+    public DAD_HealthCareNumber_AdmitCategory(IModule module, bool externalOccurrence = false)
         : base(module, "HealthCareNumber_AdmitCategory", externalOccurrence)
     {
     }
@@ -430,7 +430,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Gender_03_04_51 : cEdit
   {
-    public DAD_Gender_03_04_51(IModule module, bool externalOccurrence)
+    public DAD_Gender_03_04_51(IModule module, bool externalOccurrence = false)
         : base(module, "03 04 51", externalOccurrence)
     {
     }
@@ -448,7 +448,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_Gender_03_04_05_B : cEdit
   {
-    public DAD_Gender_03_04_05_B(IModule module, bool externalOccurrence)
+    public DAD_Gender_03_04_05_B(IModule module, bool externalOccurrence = false)
         : base(module, "03 04 05b", externalOccurrence)
     {
     }

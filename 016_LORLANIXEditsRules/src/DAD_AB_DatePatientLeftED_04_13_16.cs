@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// DAD_AB_DatePatientLeftED_04_13_16
         /// </summary>
-        public DAD_AB_DatePatientLeftED_04_13_16(IModule module, bool externalOccurrence)
+        public DAD_AB_DatePatientLeftED_04_13_16(IModule module, bool externalOccurrence = false)
             : base(module, "04 13 16 AB", externalOccurrence)
         {
         }

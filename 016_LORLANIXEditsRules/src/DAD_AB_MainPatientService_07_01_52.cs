@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// DAD_AB_MainPatientService_07_01_52
         /// </summary>
-        public DAD_AB_MainPatientService_07_01_52(IModule module, bool externalOccurrence)
+        public DAD_AB_MainPatientService_07_01_52(IModule module, bool externalOccurrence = false)
             : base(module, "AB07 01 52", externalOccurrence)
         {
         }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// DAD_AB_MainPatientService_07_01_52_C
         /// </summary>
-        public DAD_AB_MainPatientService_07_01_52_C(IModule module, bool externalOccurrence)
+        public DAD_AB_MainPatientService_07_01_52_C(IModule module, bool externalOccurrence = false)
             : base(module, "AB07 01 52C", externalOccurrence)
         {
         }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             stateResults.Include(
                 stateMethods?.DAD_AWOL(
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordFinanc],
-                    Module.Fields[Fields.FK10405].FieldEdit(1)));
+                    Module.Fields[FieldKeysDAD.DischargeDisposition].FieldEdit(1)));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Registers this rule under edit code "07 04 06", which checks the overflow field alone.
         /// </summary>
-        public DAD_AbstractOverflow_07_04_06(IModule module, bool externalOccurrence)
+        public DAD_AbstractOverflow_07_04_06(IModule module, bool externalOccurrence = false)
 			: base(module, "07 04 06", externalOccurrence)
 		{
 		}

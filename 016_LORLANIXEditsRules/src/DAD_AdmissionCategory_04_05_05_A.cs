@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionCategory_04_05_05_A : cEdit
     {
-        public DAD_AdmissionCategory_04_05_05_A(IModule module, bool externalOccurrence) : base(module, "04 05 05a", externalOccurrence)
+        public DAD_AdmissionCategory_04_05_05_A(IModule module, bool externalOccurrence = false) : base(module, "04 05 05a", externalOccurrence)
         {
         }
 

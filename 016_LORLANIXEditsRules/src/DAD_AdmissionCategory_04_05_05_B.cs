@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionCategory_04_05_05_B : cEdit
     {
-        public DAD_AdmissionCategory_04_05_05_B(IModule module, bool externalOccurrence) : base(module, "04 05 05b", externalOccurrence)
+        public DAD_AdmissionCategory_04_05_05_B(IModule module, bool externalOccurrence = false) : base(module, "04 05 05b", externalOccurrence)
         {
         }
 

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionCategory_04_05_05_C : cEdit
     {
-        public DAD_AdmissionCategory_04_05_05_C(IModule module, bool externalOccurrence) : base(module, "04 05 05c", externalOccurrence)
+        public DAD_AdmissionCategory_04_05_05_C(IModule module, bool externalOccurrence = false) : base(module, "04 05 05c", externalOccurrence)
         {
         }
 

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionCategory_04_05_16 : cEdit
     {
-        public DAD_AdmissionCategory_04_05_16(IModule module, bool externalOccurrence) : base(module, "04 05 16", externalOccurrence)
+        public DAD_AdmissionCategory_04_05_16(IModule module, bool externalOccurrence = false) : base(module, "04 05 16", externalOccurrence)
         {
         }
 

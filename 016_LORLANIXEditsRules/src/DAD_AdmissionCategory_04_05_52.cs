@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionCategory_04_05_52 : cEdit
     {
-        public DAD_AdmissionCategory_04_05_52(IModule module, bool externalOccurrence) : base(module, "04 05 52", externalOccurrence)
+        public DAD_AdmissionCategory_04_05_52(IModule module, bool externalOccurrence = false) : base(module, "04 05 52", externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionCategory_N : cEdit
     {
-        public DAD_AdmissionCategory_N(IModule module, bool externalOccurrence) : base(module, "AdmissionCategory_N", externalOccurrence)
+        public DAD_AdmissionCategory_N(IModule module, bool externalOccurrence = false) : base(module, "AdmissionCategory_N", externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionCategory_S : cEdit
     {
-        public DAD_AdmissionCategory_S(IModule module, bool externalOccurrence) : base(module, "AdmissionCategory_S", externalOccurrence)
+        public DAD_AdmissionCategory_S(IModule module, bool externalOccurrence = false) : base(module, "AdmissionCategory_S", externalOccurrence)
         {
         }
 

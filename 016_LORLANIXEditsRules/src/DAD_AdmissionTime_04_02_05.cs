@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionTime_04_02_05 : cEdit
     {
-        public DAD_AdmissionTime_04_02_05(IModule module, bool externalOccurrence) : base(module, "04 02 05", externalOccurrence)
+        public DAD_AdmissionTime_04_02_05(IModule module, bool externalOccurrence = false) : base(module, "04 02 05", externalOccurrence)
         {
         }
 

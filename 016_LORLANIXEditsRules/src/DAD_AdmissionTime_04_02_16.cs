@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmissionTime_04_02_16 : cEdit
     {
-        public DAD_AdmissionTime_04_02_16(IModule module, bool externalOccurrence) : base(module, "04 02 16", externalOccurrence)
+        public DAD_AdmissionTime_04_02_16(IModule module, bool externalOccurrence = false) : base(module, "04 02 16", externalOccurrence)
         {
         }
 

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmitByAmbulance_04_07_05 : cEdit
     {
-        public DAD_AdmitByAmbulance_04_07_05(IModule module, bool externalOccurrence) : base(module, "04 07 05", externalOccurrence)
+        public DAD_AdmitByAmbulance_04_07_05(IModule module, bool externalOccurrence = false) : base(module, "04 07 05", externalOccurrence)
         {
         }
 

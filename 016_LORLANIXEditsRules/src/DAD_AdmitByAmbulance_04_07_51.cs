@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmitByAmbulance_04_07_51 : cEdit
     {
-        public DAD_AdmitByAmbulance_04_07_51(IModule module, bool externalOccurrence) : base(module, "04 07 51", externalOccurrence)
+        public DAD_AdmitByAmbulance_04_07_51(IModule module, bool externalOccurrence = false) : base(module, "04 07 51", externalOccurrence)
         {
         }
 

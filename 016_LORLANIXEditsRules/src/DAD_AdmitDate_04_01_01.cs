@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmitDate_04_01_01 : cEdit
     {
-        public DAD_AdmitDate_04_01_01(IModule module, bool externalOccurrence) : base(module, "04 01 01", externalOccurrence)
+        public DAD_AdmitDate_04_01_01(IModule module, bool externalOccurrence = false) : base(module, "04 01 01", externalOccurrence)
         {
         }
 

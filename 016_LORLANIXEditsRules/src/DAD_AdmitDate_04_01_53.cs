@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmitDate_04_01_53 : cEdit
     {
-        public DAD_AdmitDate_04_01_53(IModule module, bool externalOccurrence) : base(module, "04 01 53", externalOccurrence)
+        public DAD_AdmitDate_04_01_53(IModule module, bool externalOccurrence = false) : base(module, "04 01 53", externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_AdmitDate_04_01_54 : cEdit
     {
-        public DAD_AdmitDate_04_01_54(IModule module, bool externalOccurrence) : base(module, "04 01 54", externalOccurrence)
+        public DAD_AdmitDate_04_01_54(IModule module, bool externalOccurrence = false) : base(module, "04 01 54", externalOccurrence)
         {
         }
 

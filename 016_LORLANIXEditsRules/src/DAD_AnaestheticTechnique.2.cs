@@ -18,9 +18,9 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // A fiscal year without a rule set adds no findings.
             stateMethods?.DAD_AnaestheticTechnique(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11309].FieldEdits(),
-                Module.Fields[Fields.FK11319].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAnaestheticTechnique].FieldEdits());
         }
     }
 }

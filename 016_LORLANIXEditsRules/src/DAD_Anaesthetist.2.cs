@@ -22,13 +22,13 @@ namespace LORLANIX.EditsRules
             
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             stateMethods?.DAD_Anaesthetist(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK10014].FieldEdit(1),
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11309].FieldEdits(),
-                Module.Fields[Fields.FK11311].FieldEdits(),
-                Module.Fields[Fields.FK11320].FieldEdits(),
-                Module.Fields[Fields.FK11319].FieldEdits(),
-                Module.Fields[Fields.FK11318].FieldEdits());
+                Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAttributeStatus].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAnaestheticTechnique].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAnaesthetist].FieldEdits());
         }
     }
 }

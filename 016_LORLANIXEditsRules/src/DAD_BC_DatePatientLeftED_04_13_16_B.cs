@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BC_DatePatientLeftED_04_13_16_B : cEdit
     {
-        public DAD_BC_DatePatientLeftED_04_13_16_B(IModule module, bool externalOccurrence)
+        public DAD_BC_DatePatientLeftED_04_13_16_B(IModule module, bool externalOccurrence = false)
             : base(module, "04 13 16 BC", externalOccurrence)
         {
         }

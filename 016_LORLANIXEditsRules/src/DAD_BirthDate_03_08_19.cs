@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BirthDate_03_08_19 : cEdit
     {
-        public DAD_BirthDate_03_08_19(IModule module, bool externalOccurrence) : base(module, "03 08 19", externalOccurrence)
+        public DAD_BirthDate_03_08_19(IModule module, bool externalOccurrence = false) : base(module, "03 08 19", externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BirthDate_03_08_54 : cEdit
     {
-        public DAD_BirthDate_03_08_54(IModule module, bool externalOccurrence) : base(module, "03 08 54", externalOccurrence)
+        public DAD_BirthDate_03_08_54(IModule module, bool externalOccurrence = false) : base(module, "03 08 54", externalOccurrence)
         {
         }
 

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BirthdateIsEstimated_03_09_05_B : cEdit
     {
-        public DAD_BirthdateIsEstimated_03_09_05_B(IModule module, bool externalOccurrence) : base(module, "03 09 05b", externalOccurrence)
+        public DAD_BirthdateIsEstimated_03_09_05_B(IModule module, bool externalOccurrence = false) : base(module, "03 09 05b", externalOccurrence)
         {
         }
 

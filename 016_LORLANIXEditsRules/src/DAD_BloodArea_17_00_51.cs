@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_BloodArea_17_00_51 : cEdit
     {
-        public DAD_BloodArea_17_00_51(IModule module, bool externalOccurrence)
+        public DAD_BloodArea_17_00_51(IModule module, bool externalOccurrence = false)
             : base(module, "17 00 51", externalOccurrence)
         {
         }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 	/// </summary>  
 	public class DAD_Breastfeeding_18_09_10_E : cEdit
 	{
-		public DAD_Breastfeeding_18_09_10_E(ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "18 09 10E", externalOccurrence)
+		public DAD_Breastfeeding_18_09_10_E(ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "18 09 10E", externalOccurrence)
 		{
 		}
 		public override void Validate(int occurrenceNumber, ClassInterfaces.IMessages messages)

@@ -11,12 +11,12 @@ public class DAD_CCRtoDAD(LORLANIX.ClassInterfaces.IModule module) : cFunction(m
 {
     public override void Execute(int occurrenceNumber)
     {
-        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD][eOperation.Update] == eOperationAccess.Allow && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input]))
+        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Edit] == eOperationAccess.Yes && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input]))
         {
-            Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.DAD).ToString();
+            Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentDAD).ToString();
             return;
         }
 
-        Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.DIS).ToString();
+        Module.Fields["FK10003"].FieldElements[1][eFieldValueKey.System] = ((int)eModuleID.CurrentDAD).ToString();
     }
 }

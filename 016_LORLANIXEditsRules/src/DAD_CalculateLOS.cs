@@ -30,10 +30,10 @@ public class DAD_CalculateLOS : cFunction
 
         switch (moduleID)
         {
-            case eModuleID.DIS:
+            case eModuleID.None:
                 disch_Date = Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input];
                 break;
-            case eModuleID.DAD:
+            case eModuleID.CurrentDAD:
                 // An open DAD record with no discharge date is measured up to today, so an
                 // in-progress stay still gets a day count.
                 if (disch_Date == "")

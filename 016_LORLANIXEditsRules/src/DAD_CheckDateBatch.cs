@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_CheckDateBatch : cEdit
   {
-    public DAD_CheckDateBatch(IModule module, bool externalOccurrence)
+    public DAD_CheckDateBatch(IModule module, bool externalOccurrence = false)
         : base(module, "CheckDateBatchDAD", externalOccurrence)
     {
     }

@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
 			// Occurrence 0 never raises the request.
 			if(occurrenceNumber > 0)
 			{
-				Module.OnNeedUserResponse(eNeedUserResponseType.Diagnosis, occurrenceNumber);
+				Module.OnNeedUserResponse(eNeedUserResponseType.CheckDiagnosisLinks, occurrenceNumber);
 			}
 		}
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// Provides edit 18 08 10e SVC, a validation of dates entered in the single entry flow. The edit ensures
 /// that the date entered in the Date of Menses field is NOT greater than the current date.
 /// </summary>
-public class DAD_DateOfMenses_18_08_10_E(IModule module, bool externalOccurrence): cEdit(module, "18 08 10e", externalOccurrence)
+public class DAD_DateOfMenses_18_08_10_E(IModule module, bool externalOccurrence = false): cEdit(module, "18 08 10e", externalOccurrence)
 {
     #region Overridden methods
     /// <summary>

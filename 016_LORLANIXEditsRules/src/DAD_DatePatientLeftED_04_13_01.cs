@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftED_04_13_01 : cEdit
     {
-        public DAD_DatePatientLeftED_04_13_01(IModule module, bool externalOccurrence) : base(module, "04 13 01", externalOccurrence)
+        public DAD_DatePatientLeftED_04_13_01(IModule module, bool externalOccurrence = false) : base(module, "04 13 01", externalOccurrence)
         {
         }
 

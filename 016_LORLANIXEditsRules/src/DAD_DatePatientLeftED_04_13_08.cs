@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftED_04_13_08 : cEdit
     {
-        public DAD_DatePatientLeftED_04_13_08(IModule module, bool externalOccurrence) : base(module, "04 13 08", externalOccurrence)
+        public DAD_DatePatientLeftED_04_13_08(IModule module, bool externalOccurrence = false) : base(module, "04 13 08", externalOccurrence)
         {
         }
 

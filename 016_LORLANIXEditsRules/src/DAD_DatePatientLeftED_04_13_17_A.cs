@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftED_04_13_17_A : cEdit
     {
-        public DAD_DatePatientLeftED_04_13_17_A(IModule module, bool externalOccurrence) : base(module, "04 13 17a", externalOccurrence)
+        public DAD_DatePatientLeftED_04_13_17_A(IModule module, bool externalOccurrence = false) : base(module, "04 13 17a", externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftED_04_13_17_B : cEdit
     {
-        public DAD_DatePatientLeftED_04_13_17_B(IModule module, bool externalOccurrence) : base(module, "04 13 17b", externalOccurrence)
+        public DAD_DatePatientLeftED_04_13_17_B(IModule module, bool externalOccurrence = false) : base(module, "04 13 17b", externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftED_04_13_17_C : cEdit
     {
-        public DAD_DatePatientLeftED_04_13_17_C(IModule module, bool externalOccurrence)
+        public DAD_DatePatientLeftED_04_13_17_C(IModule module, bool externalOccurrence = false)
             : base(module, "04 13 17C", externalOccurrence)
         {
         }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftED_04_13_19_A : cEdit
     {
-        public DAD_DatePatientLeftED_04_13_19_A(IModule module, bool externalOccurrence) : base(module, "04 13 19a", externalOccurrence)
+        public DAD_DatePatientLeftED_04_13_19_A(IModule module, bool externalOccurrence = false) : base(module, "04 13 19a", externalOccurrence)
         {
         }
 

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftED_04_13_19_B : cEdit
     {
-        public DAD_DatePatientLeftED_04_13_19_B(IModule module, bool externalOccurrence) : base(module, "04 13 19b", externalOccurrence)
+        public DAD_DatePatientLeftED_04_13_19_B(IModule module, bool externalOccurrence = false) : base(module, "04 13 19b", externalOccurrence)
         {
         }
 

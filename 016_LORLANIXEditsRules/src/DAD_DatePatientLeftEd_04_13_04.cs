@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DatePatientLeftEd_04_13_04 : cEdit
     {
-        public DAD_DatePatientLeftEd_04_13_04(IModule module, bool externalOccurrence)
+        public DAD_DatePatientLeftEd_04_13_04(IModule module, bool externalOccurrence = false)
             : base(module, "04 13 04", externalOccurrence)
         {
         }

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DeathInOR_11_16_51 : cEdit
     {
-        public DAD_DeathInOR_11_16_51(IModule module, bool externalOccurrence) : base(module, "11 16 51", externalOccurrence)
+        public DAD_DeathInOR_11_16_51(IModule module, bool externalOccurrence = false) : base(module, "11 16 51", externalOccurrence)
         { }
 
         public override void Validate(int occurrenceNumber, IMessages messages)

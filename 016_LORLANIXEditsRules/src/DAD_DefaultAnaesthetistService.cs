@@ -42,7 +42,7 @@ namespace LORLANIX.EditsRules
             else
             {
                 // Show Anaesthetis window 
-                Module.OnNeedUserResponse(eNeedUserResponseType.ResponseAnaesthetis, occNum);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowIntervAnaestheticServiceList, occNum);
             }
         }
     }

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             else if (occurrenceNumber > 0)
             {
                 // Show Intervention Docotr window 
-                Module.OnNeedUserResponse(eNeedUserResponseType.ResponseIntervention, occurrenceNumber);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowIntervProviderServiceList, occurrenceNumber);
             }
         } //Execute
     }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
          if
          (
             occurrenceNumber == 0 
-            && Module.GetUserSaved() == eUserSavedStatus.Changed
+            && Module.GetUserSaved() == eUserSavedStatus.User
             && cCommonMethods.ParseLong( Module.Fields["FK10814"].FieldElements[1][eFieldValueKey.Validate]) > 0
             && cCommonMethods.ParseLong( Module.Fields["FK10815"].FieldElements[1][eFieldValueKey.Validate]) <= 0
          )
@@ -40,7 +40,7 @@ namespace LORLANIX.EditsRules
          {
             // Row-level calls never set the default; they raise the first-field edit message for
             // that occurrence instead.
-            Module.OnNeedUserResponse(eNeedUserResponseType.FirstFieldEditMessage, occurrenceNumber);
+            Module.OnNeedUserResponse(eNeedUserResponseType.ShowMADEProviderServiceList, occurrenceNumber);
          }
       }
    }

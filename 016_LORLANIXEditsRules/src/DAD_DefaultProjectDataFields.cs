@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
                // Inter-field checks are held off while the 24 defaults are written, so each write
                // does not trigger edits against half-filled rows. The closing call must stay
                // paired with this one; an exception in between would leave checks suspended.
-               Module.Fields.SuspendChecks( eSuspendLevel.Inter);
+               Module.Fields.SuspendChecks( eSuspendLevel.Group);
                // The row is used without a null check, so the project ID must exist in the cached
                // projects table.
                LookUpProjectsRow row = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(projectID);
@@ -55,7 +55,7 @@ namespace LORLANIX.EditsRules
                Module.Fields["FK11727"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = row.DataFieldDefault22;
                Module.Fields["FK11728"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = row.DataFieldDefault23;
                Module.Fields["FK11729"].FieldElements[occurrenceNumber][eFieldValueKey.Validate] = row.DataFieldDefault24;
-               Module.Fields.SuspendChecks( eSuspendLevel.None);
+               Module.Fields.SuspendChecks( eSuspendLevel.Off);
             }
          }
       }

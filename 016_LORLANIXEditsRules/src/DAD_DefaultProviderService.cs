@@ -30,7 +30,7 @@ namespace LORLANIX.EditsRules
             else if (occurrenceNumber > 0)
             {
                 // Show Surgeon window 
-                Module.OnNeedUserResponse(eNeedUserResponseType.ResponseSurgeon, occurrenceNumber);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowProviderServiceList, occurrenceNumber);
             }
         } //Execute
     }

@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 	/// </summary>
 	public class DAD_DeliveryTime_18_07_10_F : cEdit
 	{
-		public DAD_DeliveryTime_18_07_10_F(ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "18 07 10F", externalOccurrence)
+		public DAD_DeliveryTime_18_07_10_F(ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "18 07 10F", externalOccurrence)
 		{
 		}
 		public override void Validate(int occurrenceNumber, ClassInterfaces.IMessages messages)

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call means a fiscal year without a rule set adds nothing.
             stateMethods?.DAD_DiagnosisCluster(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11104].FieldEdits());
+                Module.Fields[FieldKeysDAD.DiagnosisCode].FieldEdits());
         }
     }
 }

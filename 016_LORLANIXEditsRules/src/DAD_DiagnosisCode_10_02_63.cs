@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules;
 /// Edit rule "10 02 63". It checks all diagnosis codes and types against the first FK10405 value.
 /// </summary>
 public class DAD_DiagnosisCode_10_02_63 : cEdit {
-    public DAD_DiagnosisCode_10_02_63(IModule module, bool externalOccurrence)
+    public DAD_DiagnosisCode_10_02_63(IModule module, bool externalOccurrence = false)
         : base(module, "10 02 63", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IMessages messages) {

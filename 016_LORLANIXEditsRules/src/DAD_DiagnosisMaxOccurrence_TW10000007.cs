@@ -18,7 +18,7 @@ public class DAD_DiagnosisMaxOccurrence_TW10000007 : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The whole diagnosis-type list is passed so the checker can count occurrences per type
         // across the record.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .DiagnosisMaxOccurrence_TW10000007(messages
                                                                   , Module.Fields["FK11102"].FieldEdits()); 
     }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips the check for a fiscal year without rules.
             stateMethods?.DAD_DiagnosisPrefix(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11104].FieldEdits());
+                Module.Fields[FieldKeysDAD.DiagnosisCode].FieldEdits());
         }
     }
 }

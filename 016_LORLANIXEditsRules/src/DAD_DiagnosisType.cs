@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // When the fiscal year has no rule set, the results stay unchanged.
             stateMethods?.DAD_DiagnosisType(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11104].FieldEdits());
+                Module.Fields[FieldKeysDAD.DiagnosisCode].FieldEdits());
         }
     }
 }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "04 15 01"'s neighbour code "05 01 01", tied to the
         /// discharge date field.
         /// </summary>
-        public DAD_DischargeDate_05_01_01(IModule module, bool externalOccurrence)
+        public DAD_DischargeDate_05_01_01(IModule module, bool externalOccurrence = false)
 			: base(module, "05 01 01", externalOccurrence)
 		{
 		}

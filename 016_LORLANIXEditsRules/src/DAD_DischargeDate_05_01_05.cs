@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Registers this rule under edit code "05 01 05", which uses five first-occurrence fields.
         /// </summary>
-        public DAD_DischargeDate_05_01_05(IModule module, bool externalOccurrence)
+        public DAD_DischargeDate_05_01_05(IModule module, bool externalOccurrence = false)
 			: base(module, "05 01 05", externalOccurrence)
 		{
 		}

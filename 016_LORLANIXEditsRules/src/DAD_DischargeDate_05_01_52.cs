@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 01 52", which compares discharge and admission
         /// fields.
         /// </summary>
-        public DAD_DischargeDate_05_01_52(IModule module, bool externalOccurrence)
+        public DAD_DischargeDate_05_01_52(IModule module, bool externalOccurrence = false)
 			: base(module, "05 01 52", externalOccurrence)
 		{
 		}

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 05 05a". Rules b, c and d share the disposition
         /// field.
         /// </summary>
-        public DAD_DischargeDisposition_05_05_05_A(IModule module, bool externalOccurrence)
+        public DAD_DischargeDisposition_05_05_05_A(IModule module, bool externalOccurrence = false)
 			: base(module, "05 05 05a", externalOccurrence)
 		{
 		}

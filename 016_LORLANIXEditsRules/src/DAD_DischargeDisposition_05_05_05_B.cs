@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 05 05b". It takes the same two fields as c and
         /// d.
         /// </summary>
-        public DAD_DischargeDisposition_05_05_05_B(IModule module, bool externalOccurrence)
+        public DAD_DischargeDisposition_05_05_05_B(IModule module, bool externalOccurrence = false)
 			: base(module, "05 05 05b", externalOccurrence)
 		{
 		}

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Registers this rule under edit code "05 05 05c". It reads the same fields as b and d.
         /// </summary>
-        public DAD_DischargeDisposition_05_05_05_C(IModule module, bool externalOccurrence)
+        public DAD_DischargeDisposition_05_05_05_C(IModule module, bool externalOccurrence = false)
 			: base(module, "05 05 05c", externalOccurrence)
 		{
 		}

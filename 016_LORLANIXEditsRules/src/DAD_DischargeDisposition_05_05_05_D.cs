@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Registers this rule under edit code "05 05 05d", the last of the b, c and d group.
         /// </summary>
-        public DAD_DischargeDisposition_05_05_05_D(IModule module, bool externalOccurrence)
+        public DAD_DischargeDisposition_05_05_05_D(IModule module, bool externalOccurrence = false)
 			: base(module, "05 05 05d", externalOccurrence)
 		{
 		}

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_DischargeDisposition_05_05_05_F : cEdit
     {
-        public DAD_DischargeDisposition_05_05_05_F(IModule module, bool externalOccurrence)
+        public DAD_DischargeDisposition_05_05_05_F(IModule module, bool externalOccurrence = false)
             : base(module, "05 05 05F", externalOccurrence)
         {
         }

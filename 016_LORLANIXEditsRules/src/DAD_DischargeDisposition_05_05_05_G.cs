@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class DAD_DischargeDisposition_05_05_05_G : cEdit
 {
-    public DAD_DischargeDisposition_05_05_05_G(IModule module, bool externalOccurrence)
+    public DAD_DischargeDisposition_05_05_05_G(IModule module, bool externalOccurrence = false)
         : base(module, "05 05 05G", externalOccurrence)
     {
     }
@@ -21,7 +21,7 @@ public class DAD_DischargeDisposition_05_05_05_G : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The discharge type is one value, while the two intervention fields are passed as lists
         // covering every occurrence.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .DischargeDisposition_05_05_05_G(messages
                                                                 , Module.Fields["FK10405"].FieldEdit()    // discharge type
                                                                 , Module.Fields["FK11309"].FieldEdits()

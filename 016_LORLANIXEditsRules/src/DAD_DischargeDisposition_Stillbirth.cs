@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// This rule's code is a descriptive name rather than a numeric code like the other rules.
         /// </summary>
-        public DAD_DischargeDisposition_Stillbirth(IModule module, bool externalOccurrence)
+        public DAD_DischargeDisposition_Stillbirth(IModule module, bool externalOccurrence = false)
 			: base(module, "DischargeDisposition_Stillbirth", externalOccurrence)
 		{
 		}

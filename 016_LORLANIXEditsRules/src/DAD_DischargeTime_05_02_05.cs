@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 02 05". Its condition is decided inside the
         /// year-specific logic, not here.
         /// </summary>
-        public DAD_DischargeTime_05_02_05(IModule module, bool externalOccurrence)
+        public DAD_DischargeTime_05_02_05(IModule module, bool externalOccurrence = false)
 			: base(module, "05 02 05", externalOccurrence)
 		{
 		}

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 02 16", which checks only the discharge time
         /// field.
         /// </summary>
-        public DAD_DischargeTime_05_02_16(IModule module, bool externalOccurrence)
+        public DAD_DischargeTime_05_02_16(IModule module, bool externalOccurrence = false)
 			: base(module, "05 02 16", externalOccurrence)
 		{
 		}

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 02 51", which compares discharge time against
         /// admission time.
         /// </summary>
-        public DAD_DischargeTime_05_02_51(IModule module, bool externalOccurrence)
+        public DAD_DischargeTime_05_02_51(IModule module, bool externalOccurrence = false)
 			: base(module, "05 02 51", externalOccurrence)
 		{
 		}

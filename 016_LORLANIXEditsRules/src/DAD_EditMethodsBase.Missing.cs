@@ -76,5 +76,17 @@ namespace LORLANIX.EditsRules
         public virtual void UnplannedReturnToOR_11_15_05_A(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervUnplannedReturns, List<IFieldEdit> intervEpisodeStartDates) { }
         public virtual void UnplannedReturnToOR_11_15_05_B(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervUnplannedReturns) { }
         public virtual void UnplannedReturnToOR_11_15_51(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervUnplannedReturns, List<IFieldEdit> intervEpisodeStartDates) { }
+        public virtual void AnaestheticTechnique_11_12_16(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervAnaestheticTechniques, List<IFieldEdit> intervEpisodeStartDates, List<IFieldEdit> interventionCodes) { }
+        public virtual void Anaesthetist_11_11_58(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervAnaesthetists, List<IFieldEdit> interventionCodes) { }
+        public virtual void OOHInstitutionNumber_11_14_52(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervOOHInstitutions, IFieldEdit institutionNumber) { }
+        public virtual void OutOfHospitalIndicator_11_13_05_A(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervOOHIndicators, List<IFieldEdit> intervEpisodeStartDates) { }
+        public virtual void AnaestheticTechnique_11_12_51(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervAnaestheticTechniques, List<IFieldEdit> intervOOHInstitutions) { }
+        public virtual void AnaestheticTechnique_11_12_52(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervAnaestheticTechniques, List<IFieldEdit> intervOOHInstitutions) { }
+        public virtual void Anaesthetist_11_11_59(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervAnaesthetists, List<IFieldEdit> interventionCodes) { }
+        public virtual void OOHInstitutionNumber_11_14_05_A(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervOOHInstitutions, IFieldEdit institutionNumber) { }
+        public virtual void OOHInstitutionNumber_11_14_05_B(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervOOHInstitutions, IFieldEdit institutionNumber) { }
+        public virtual void OOHInstitutionNumber_11_14_05_C(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervOOHInstitutions, List<IFieldEdit> intervEpisodeStartDates, List<IFieldEdit> intervOOHIndicators) { }
+        public virtual void OOHInstitutionNumber_11_14_16(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervOOHInstitutions, List<IFieldEdit> intervEpisodeStartDates, List<IFieldEdit> intervOOHIndicators) { }
+        public virtual void OutOfHospitalIndicator_11_13_05_B(IMessages messages, int occurrenceNumber, List<IFieldEdit> intervOOHIndicators, List<IFieldEdit> intervEpisodeStartDates) { }
     }
 }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_EntryCode_04_06_05_A : cEdit
     {
-        public DAD_EntryCode_04_06_05_A(IModule module, bool externalOccurrence) : base(module, "04 06 05a", externalOccurrence)
+        public DAD_EntryCode_04_06_05_A(IModule module, bool externalOccurrence = false) : base(module, "04 06 05a", externalOccurrence)
         {
         }
 

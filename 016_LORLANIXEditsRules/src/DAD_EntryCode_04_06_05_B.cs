@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_EntryCode_04_06_05_B : cEdit
     {
-        public DAD_EntryCode_04_06_05_B(IModule module, bool externalOccurrence) : base(module, "04 06 05b", externalOccurrence)
+        public DAD_EntryCode_04_06_05_B(IModule module, bool externalOccurrence = false) : base(module, "04 06 05b", externalOccurrence)
         {
         }
 

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_EntryCode_04_06_05_C : cEdit
     {
-        public DAD_EntryCode_04_06_05_C(IModule module, bool externalOccurrence) : base(module, "04 06 05c", externalOccurrence)
+        public DAD_EntryCode_04_06_05_C(IModule module, bool externalOccurrence = false) : base(module, "04 06 05c", externalOccurrence)
         {
         }
 

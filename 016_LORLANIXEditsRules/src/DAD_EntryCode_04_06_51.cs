@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_EntryCode_04_06_51 : cEdit
     {
-        public DAD_EntryCode_04_06_51(IModule module, bool externalOccurrence) : base(module, "04 06 51", externalOccurrence)
+        public DAD_EntryCode_04_06_51(IModule module, bool externalOccurrence = false) : base(module, "04 06 51", externalOccurrence)
         {
         }
 

@@ -19,10 +19,10 @@ namespace LORLANIX.EditsRules
             // The arguments run start date, start time, end date, end time. Swapping any of them
             // would still compile.
             stateMethods?.DAD_EpisodeDuration(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11305].FieldEdits(),
-                Module.Fields[Fields.FK11306].FieldEdits(),
-                Module.Fields[Fields.FK11307].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartTime].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervEpisodeEndDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervEpisodeEndTime].FieldEdits());
         }
     }
 }

@@ -18,11 +18,11 @@ namespace LORLANIX.EditsRules
             // The argument order is FK11304, FK11309, FK11311, FK11320, FK11314. Same-typed
             // arguments would compile even if swapped.
             stateMethods?.DAD_EpisodeEndDate(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11309].FieldEdits(),
-                Module.Fields[Fields.FK11311].FieldEdits(),
-                Module.Fields[Fields.FK11320].FieldEdits(),
-                Module.Fields[Fields.FK11314].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAttributeStatus].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervLocationCode].FieldEdits());
         }
     }
 }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips validation when the fiscal year has no rule set.
             stateMethods?.DAD_EpisodeStartDate(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11309].FieldEdits());
+                Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits());
         }
     }
 }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The date is formatted yyyy/MM/dd, as in the other attribute rules.
             stateMethods?.DAD_ExtentAttribute(stateResults, occurrenceNumber,
-                Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"), Module.Fields[Fields.FK11309].FieldEdits());
+                Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"), Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits());
         }
     }
 }

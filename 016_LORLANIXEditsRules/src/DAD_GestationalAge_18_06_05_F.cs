@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 	/// </summary>   
 	public class DAD_GestationalAge_18_06_05_F : cEdit
 	{
-		public DAD_GestationalAge_18_06_05_F(ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "18 06 05F", externalOccurrence)
+		public DAD_GestationalAge_18_06_05_F(ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "18 06 05F", externalOccurrence)
 		{
 		}
 		public override void Validate(int occurrenceNumber, ClassInterfaces.IMessages messages)

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class DAD_GestationalAge_18_06_05_G : cEdit
 {
-    public DAD_GestationalAge_18_06_05_G(IModule module, bool externalOccurrence)
+    public DAD_GestationalAge_18_06_05_G(IModule module, bool externalOccurrence = false)
         : base(module, "18 06 05G", externalOccurrence)
     {
     }
@@ -19,7 +19,7 @@ public class DAD_GestationalAge_18_06_05_G : cEdit
 
         // The facility comes from the record settings; the intervention codes are passed as the
         // full list of occurrences.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .GestationalAge_18_06_05_G(messages
                                                           , Module.ModuleElement.RecordElement[eRecordSettingKey.Facility]
                                                           , Module.Fields["FK11907"].FieldEdit()    // gestational age

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// Edit 18 06 51b. It compares FK11907 with FK10302 and FK10402, taking the first occurrence of
 /// each, under the date-entry lock.
 /// </summary>
-public class DAD_GestationalAge_18_06_51_B(IModule module, bool externalOccurrence):cEdit(module, "18 06 51b", externalOccurrence)
+public class DAD_GestationalAge_18_06_51_B(IModule module, bool externalOccurrence = false):cEdit(module, "18 06 51b", externalOccurrence)
 {
     #region Overridden methods
     /// <summary>

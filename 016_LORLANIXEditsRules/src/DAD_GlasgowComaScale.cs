@@ -22,8 +22,8 @@ namespace LORLANIX.EditsRules
             stateResults.Include(
                 stateMethods?.DAD_GlasgowComaScale(
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordLabrd],
-                    Module.Fields[Fields.FK11104].FieldEdits(),
-                    Module.Fields[Fields.FK11105].FieldEdits()));
+                    Module.Fields[FieldKeysDAD.DiagnosisCode].FieldEdits(),
+                    Module.Fields[FieldKeysDAD.DiagnosisType].FieldEdits()));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_GlasgowComaScale_13_09_05_A : cEdit
     {
-        public DAD_GlasgowComaScale_13_09_05_A(IModule module, bool externalOccurrence) : base(module, "13 09 05a", externalOccurrence)
+        public DAD_GlasgowComaScale_13_09_05_A(IModule module, bool externalOccurrence = false) : base(module, "13 09 05a", externalOccurrence)
         {
         }
 

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_GlasgowComaScale_13_09_05_B : cEdit
     {
-        public DAD_GlasgowComaScale_13_09_05_B(IModule module, bool externalOccurrence) : base(module, "13 09 05b", externalOccurrence)
+        public DAD_GlasgowComaScale_13_09_05_B(IModule module, bool externalOccurrence = false) : base(module, "13 09 05b", externalOccurrence)
         {
         }
 

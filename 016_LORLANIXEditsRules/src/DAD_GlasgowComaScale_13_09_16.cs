@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// The code passed to the base class is "13 09 06", even though the class name ends in 16.
         /// </summary>
-        public DAD_GlasgowComaScale_13_09_16(IModule module, bool externalOccurrence) : base(module, "13 09 06", externalOccurrence)
+        public DAD_GlasgowComaScale_13_09_16(IModule module, bool externalOccurrence = false) : base(module, "13 09 06", externalOccurrence)
         {
         }
 

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>   
 public class DAD_IndigenousIdentity_03_31_05A : cEdit
 {
-    public DAD_IndigenousIdentity_03_31_05A(IModule module, bool externalOccurrence)
+    public DAD_IndigenousIdentity_03_31_05A(IModule module, bool externalOccurrence = false)
         : base(module, "03 31 05A", externalOccurrence)
     {
     }
@@ -17,7 +17,7 @@ public class DAD_IndigenousIdentity_03_31_05A : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // Only the single FK10121 field is passed; nothing is checked when the fiscal year has no
         // checker.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .IndigenousIdentity_03_31_05A(messages, Module.Fields["FK10121"].FieldEdit());
 
     }

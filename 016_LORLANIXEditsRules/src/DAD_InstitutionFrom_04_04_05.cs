@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_InstitutionFrom_04_04_05 : cEdit
     {
-        public DAD_InstitutionFrom_04_04_05(IModule module, bool externalOccurrence) : base(module, "04 04 05", externalOccurrence)
+        public DAD_InstitutionFrom_04_04_05(IModule module, bool externalOccurrence = false) : base(module, "04 04 05", externalOccurrence)
         {
         }
 

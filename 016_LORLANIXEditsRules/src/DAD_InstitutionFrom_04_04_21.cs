@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_InstitutionFrom_04_04_21 : cEdit
     {
-        public DAD_InstitutionFrom_04_04_21(IModule module, bool externalOccurrence) : base(module, "04 04 21", externalOccurrence)
+        public DAD_InstitutionFrom_04_04_21(IModule module, bool externalOccurrence = false) : base(module, "04 04 21", externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_InstitutionFrom_04_04_52 : cEdit
     {
-        public DAD_InstitutionFrom_04_04_52(IModule module, bool externalOccurrence) : base(module, "04 04 52", externalOccurrence)
+        public DAD_InstitutionFrom_04_04_52(IModule module, bool externalOccurrence = false) : base(module, "04 04 52", externalOccurrence)
         {
         }
 

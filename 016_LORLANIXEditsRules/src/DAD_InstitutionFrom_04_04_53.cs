@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_InstitutionFrom_04_04_53 : cEdit
     {
-        public DAD_InstitutionFrom_04_04_53(IModule module, bool externalOccurrence) : base(module, "04 04 53", externalOccurrence)
+        public DAD_InstitutionFrom_04_04_53(IModule module, bool externalOccurrence = false) : base(module, "04 04 53", externalOccurrence)
         {
         }
 

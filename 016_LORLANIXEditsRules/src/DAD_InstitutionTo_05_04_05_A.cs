@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 04 05a". The lowercase suffix separates it from
         /// "05 04 05b".
         /// </summary>
-        public DAD_InstitutionTo_05_04_05_A(IModule module, bool externalOccurrence)
+        public DAD_InstitutionTo_05_04_05_A(IModule module, bool externalOccurrence = false)
 			: base(module, "05 04 05a", externalOccurrence)
 		{
 		}

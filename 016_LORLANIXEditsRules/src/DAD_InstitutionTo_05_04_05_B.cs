@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 04 05b", the companion of "05 04 05a" with
         /// different inputs.
         /// </summary>
-        public DAD_InstitutionTo_05_04_05_B(IModule module, bool externalOccurrence)
+        public DAD_InstitutionTo_05_04_05_B(IModule module, bool externalOccurrence = false)
 			: base(module, "05 04 05b", externalOccurrence)
 		{
 		}

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_InstitutionTo_05_04_05_C : cEdit
     {
-        public DAD_InstitutionTo_05_04_05_C(IModule module, bool externalOccurrence)
+        public DAD_InstitutionTo_05_04_05_C(IModule module, bool externalOccurrence = false)
             : base(module, "05 04 05C", externalOccurrence)
         {
         }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_InstitutionTo_05_04_05_D : cEdit
     {
-        public DAD_InstitutionTo_05_04_05_D(IModule module, bool externalOccurrence)
+        public DAD_InstitutionTo_05_04_05_D(IModule module, bool externalOccurrence = false)
             : base(module, "05 04 05D", externalOccurrence)
         {
         }

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class DAD_InstitutionTo_05_04_05_E : cEdit
 {
-    public DAD_InstitutionTo_05_04_05_E(IModule module, bool externalOccurrence)
+    public DAD_InstitutionTo_05_04_05_E(IModule module, bool externalOccurrence = false)
         : base(module, "05 04 05E", externalOccurrence)
     {
     }
@@ -20,7 +20,7 @@ public class DAD_InstitutionTo_05_04_05_E : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The institution comes from the record settings, while FK10404 and FK10405 are read as
         // single record fields.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .InstitutionTo_05_04_05_E(messages
                                                         , Module.ModuleElement.RecordElement[eRecordSettingKey.Institution]
                                                         , Module.Fields["FK10404"].FieldEdit()

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 04 21", which checks the receiving institution
         /// alone.
         /// </summary>
-        public DAD_InstitutionTo_05_04_21(IModule module, bool externalOccurrence)
+        public DAD_InstitutionTo_05_04_21(IModule module, bool externalOccurrence = false)
 			: base(module, "05 04 21", externalOccurrence)
 		{
 		}

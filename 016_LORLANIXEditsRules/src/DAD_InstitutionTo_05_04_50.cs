@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Registers this rule under edit code "05 04 50". It takes the same inputs as "05 04 05a".
         /// </summary>
-        public DAD_InstitutionTo_05_04_50(IModule module, bool externalOccurrence)
+        public DAD_InstitutionTo_05_04_50(IModule module, bool externalOccurrence = false)
 			: base(module, "05 04 50", externalOccurrence)
 		{
 		}

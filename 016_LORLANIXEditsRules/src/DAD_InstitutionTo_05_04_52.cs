@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "05 04 52", which validates the receiving
         /// institution field.
         /// </summary>
-        public DAD_InstitutionTo_05_04_52(IModule module, bool externalOccurrence)
+        public DAD_InstitutionTo_05_04_52(IModule module, bool externalOccurrence = false)
 			: base(module, "05 04 52", externalOccurrence)
 		{
 		}

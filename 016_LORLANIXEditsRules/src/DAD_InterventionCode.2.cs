@@ -22,24 +22,24 @@ namespace LORLANIX.EditsRules
             // argument has the same type, a swapped field still compiles but checks the wrong
             // values.
             stateMethods?.DAD_InterventionCode(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11305].FieldEdits(),
-                Module.Fields[Fields.FK11306].FieldEdits(),
-                Module.Fields[Fields.FK11307].FieldEdits(),
-                Module.Fields[Fields.FK11308].FieldEdits(),
-                Module.Fields[Fields.FK11311].FieldEdits(),
-                Module.Fields[Fields.FK11312].FieldEdits(),
-                Module.Fields[Fields.FK11313].FieldEdits(),
-                Module.Fields[Fields.FK11314].FieldEdits(),
-                Module.Fields[Fields.FK11315].FieldEdits(),
-                Module.Fields[Fields.FK11316].FieldEdits(),
-                Module.Fields[Fields.FK11317].FieldEdits(),
-                Module.Fields[Fields.FK11318].FieldEdits(),
-                Module.Fields[Fields.FK11319].FieldEdits(),
-                Module.Fields[Fields.FK11320].FieldEdits(),
-                Module.Fields[Fields.FK11321].FieldEdits(),
-                Module.Fields[Fields.FK11322].FieldEdits(),
-                Module.Fields[Fields.FK11323].FieldEdits())
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartTime].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervEpisodeEndDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervEpisodeEndTime].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervEpisodeDuration].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAttributeStatus].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAttributeLocation].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAttributeExtent].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervLocationCode].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervTissueCode].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervProviderNumber].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervProviderService].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAnaesthetist].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAnaestheticTechnique].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervOOHInstitution].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervUnplannedReturn].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervPreAdmitFlag].FieldEdits())
                 ;
         }
     }

@@ -18,7 +18,7 @@ public class DAD_InterventionMaxOccurrence_TW11000001 : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The whole intervention-type list is passed so occurrences can be counted per type across
         // the record.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .InterventionMaxOccurrence_TW11000001(messages
                                                                      , Module.Fields["FK11302"].FieldEdits());
     }

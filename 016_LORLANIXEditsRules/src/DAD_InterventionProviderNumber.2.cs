@@ -19,14 +19,14 @@ namespace LORLANIX.EditsRules
             // The argument list is the same as the FK11317 rule's. Keep the two in step, since
             // same-typed arguments compile in any order.
             stateMethods?.DAD_InterventionProviderNumber(stateResults, occurrenceNumber,
-                    Module.Fields[Fields.FK10014].FieldEdit(1),
-                    Module.Fields[Fields.FK11316].FieldEdits(),
-                    Module.Fields[Fields.FK11317].FieldEdits(),
-                    Module.Fields[Fields.FK11304].FieldEdits(),
-                    Module.Fields[Fields.FK11309].FieldEdits(),
-                    Module.Fields[Fields.FK11311].FieldEdits(),
-                    Module.Fields[Fields.FK11320].FieldEdits(),
-                    Module.Fields[Fields.FK11323].FieldEdits());
+                    Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
+                    Module.Fields[FieldKeysDAD.IntervProviderNumber].FieldEdits(),
+                    Module.Fields[FieldKeysDAD.IntervProviderService].FieldEdits(),
+                    Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                    Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+                    Module.Fields[FieldKeysDAD.IntervAttributeStatus].FieldEdits(),
+                    Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits(),
+                    Module.Fields[FieldKeysDAD.IntervPreAdmitFlag].FieldEdits());
         }
     }
 }

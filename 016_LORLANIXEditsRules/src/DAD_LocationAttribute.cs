@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             // The date is formatted as yyyy/MM/dd text, the same format the status attribute rule
             // uses.
             stateMethods?.DAD_LocationAttribute(stateResults, occurrenceNumber,
-                Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"), Module.Fields[Fields.FK11309].FieldEdits());
+                Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"), Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits());
         }
     }
 }

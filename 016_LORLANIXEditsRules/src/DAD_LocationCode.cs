@@ -17,10 +17,10 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // When no rule set exists for the fiscal year, no findings are added.
             stateMethods?.DAD_LocationCode(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11309].FieldEdits(),
-                Module.Fields[Fields.FK11311].FieldEdits(),
-                Module.Fields[Fields.FK11320].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervAttributeStatus].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits());
         }
     }
 }

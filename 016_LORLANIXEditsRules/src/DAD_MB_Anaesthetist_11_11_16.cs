@@ -29,16 +29,16 @@ namespace LORLANIX.EditsRules
             // then anaesthetist 11318. Two anaesthetist fields are passed, and their positions
             // must match the year method. If no logic exists for the year, no message is raised.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_Anaesthetist_11_11_16(messages, occurrenceNumber,
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
                  
-				 Module.Fields[DADConstants.FK_11304_CIVIL_SURGEON].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11311_SECOND_SURGEON].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11320_THIRD_SURGEON].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervAttributeStatus].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits(),
                  
-				 Module.Fields[DADConstants.FK_11319_ANAESTHETIST].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervAnaestheticTechnique].FieldEdits(),
                  
-				 Module.Fields[DADConstants.FK_11309_VISITING_MEDICAL_PRACTITIONER_CODE].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11318_ANAESTHETIST].FieldEdits()
+				 Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervAnaesthetist].FieldEdits()
 			 );
         }
     }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             // If the fiscal year has no logic, nothing is reported.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_11_05(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10211_ANCILLARY_SERVICE_CODE].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_11_05(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField11].FieldEdit(1));
         }
     }
 
@@ -48,7 +48,7 @@ namespace LORLANIX.EditsRules
 		{
 			// The order is ancillary code, third-party code, then third-party quantity, and the
 			// year method must match it. A null factory result raises nothing.
-			DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_11_16(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10211_ANCILLARY_SERVICE_CODE].FieldEdit(1), Module.Fields[DADConstants.FK_11105_THIRD_PARTY_ANCILLARY_SERVICE_CODE].FieldEdit(1), Module.Fields[DADConstants.FK_11104_THIRD_PARTY_ANCILLARY_SERVICE_QUANTITY].FieldEdit(1));
+			DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_11_16(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField11].FieldEdit(1), Module.Fields[FieldKeysDAD.DiagnosisType].FieldEdit(1), Module.Fields[FieldKeysDAD.DiagnosisCode].FieldEdit(1));
 		}
 	}
 
@@ -73,7 +73,7 @@ namespace LORLANIX.EditsRules
 		{
 			// The duplicate test lives in the year logic. This call passes the codes and quantity
 			// from occurrence 1 and raises nothing without a rule for the year.
-			DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_11_56(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10211_ANCILLARY_SERVICE_CODE].FieldEdit(1), Module.Fields[DADConstants.FK_11105_THIRD_PARTY_ANCILLARY_SERVICE_CODE].FieldEdit(1), Module.Fields[DADConstants.FK_11104_THIRD_PARTY_ANCILLARY_SERVICE_QUANTITY].FieldEdit(1));
+			DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_11_56(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField11].FieldEdit(1), Module.Fields[FieldKeysDAD.DiagnosisType].FieldEdit(1), Module.Fields[FieldKeysDAD.DiagnosisCode].FieldEdit(1));
 		}
 	}
 
@@ -97,7 +97,7 @@ namespace LORLANIX.EditsRules
         {
             // The code and its quantity are passed as a pair. A null factory result skips the
             // check.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_12_05(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10212_THIRD_PARTY_ANCILLARY_SERVICE_CODE_03_11_05].FieldEdit(1), Module.Fields[DADConstants.FK_10213_ANCILLARY_SERVICE_QUANTITY_03_11_HR].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_12_05(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField12].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField13].FieldEdit(1));
         }
     }
 
@@ -121,7 +121,7 @@ namespace LORLANIX.EditsRules
         {
             // The code and its quantity are passed as a pair. No logic for the fiscal year means
             // no message.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_14_05(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10214_PATHOLOGIST_SERVICE_CODE_03_11_05].FieldEdit(1), Module.Fields[DADConstants.FK_10215_ANCILLARY_SERVICE_QUANTITY_03_11_HR].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_14_05(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField14].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField15].FieldEdit(1));
         }
     }
 
@@ -151,7 +151,7 @@ namespace LORLANIX.EditsRules
             // Both the third-party and pathologist code and quantity pairs are passed, so the year
             // logic can compare them. The argument order is the same as in 03 14 16. A null
             // factory result skips the check.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_12_16(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10212_THIRD_PARTY_ANCILLARY_SERVICE_CODE_03_11_05].FieldEdit(1), Module.Fields[DADConstants.FK_10213_ANCILLARY_SERVICE_QUANTITY_03_11_HR].FieldEdit(1), Module.Fields[DADConstants.FK_10214_PATHOLOGIST_SERVICE_CODE_03_11_05].FieldEdit(1), Module.Fields[DADConstants.FK_10215_ANCILLARY_SERVICE_QUANTITY_03_11_HR].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_12_16(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField12].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField13].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField14].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField15].FieldEdit(1));
         }
     }
 
@@ -173,7 +173,7 @@ namespace LORLANIX.EditsRules
         {
             // The inputs and their order are the same as in 03 12 16, but the call goes to the 03
             // 14 16 year method. No year logic means no message.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_14_16(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10212_THIRD_PARTY_ANCILLARY_SERVICE_CODE_03_11_05].FieldEdit(1), Module.Fields[DADConstants.FK_10213_ANCILLARY_SERVICE_QUANTITY_03_11_HR].FieldEdit(1), Module.Fields[DADConstants.FK_10214_PATHOLOGIST_SERVICE_CODE_03_11_05].FieldEdit(1), Module.Fields[DADConstants.FK_10215_ANCILLARY_SERVICE_QUANTITY_03_11_HR].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_14_16(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField12].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField13].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField14].FieldEdit(1), Module.Fields[FieldKeysDAD.AncillaryField15].FieldEdit(1));
         }
 
     }
@@ -199,19 +199,19 @@ namespace LORLANIX.EditsRules
             // The code and quantity arguments come in pairs, followed by four presence indicators.
             // The year method depends on this order. A null factory result skips the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_Ancillary_03_16_08(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10216_NON_PAYABLE_THIRD_PARTY_ANCILLARY_SERVICE_CODE_14_04_16_03_16_04_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10217_NON_PAYABLE_THIRD_PARTY_ANCILLARY_SERVICE_QUANTITY_14_04_16_03_16_04_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10218_THIRD_PARTY_ANCILLARY_SERVICE_CODE_03_12_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10219_THIRD_PARTY_ANCILLARY_SERVICE_QUANTITY_03_12_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10220_THIRD_PARTY_ANCILLARY_SERVICE_CODE_03_14_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10221_THIRD_PARTY_ANCILLARY_SERVICE_QUANTITY_03_14_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10222_THIRD_PARTY_ANCILLARY_SERVICE_CODE_TECHNICAL_ANAESTHETIC_IN_BOUQUET].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10223_THIRD_PARTY_ANCILLARY_SERVICE_QUANTITY_TECHNICAL_ANAESTHETIC_IN_BOUQUET].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10224_IS_CODE_E010_OR_E013_PRESENT_16_04_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10225_IS_CODE_E831_PRESENT_16_05_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10226_IS_CODE_E832_PRESENT_16_06_16].FieldEdit(1), 
-				 Module.Fields[DADConstants.FK_10227_IS_CODE_E087_PRESENT_16_07_16].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField16].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField17].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField18].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField19].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField20].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField21].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField22].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField23].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField24].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField25].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField26].FieldEdit(1), 
+				 Module.Fields[FieldKeysDAD.AncillaryField27].FieldEdit(1));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         /// <param name="module">The module.</param>
         /// <param name="externalOccurrence">if set to <c>true</c> [external occurrence].</param>
-        public DAD_MB_DatePatientLeftED_04_13_16(IModule module, bool externalOccurrence) : base(module,
+        public DAD_MB_DatePatientLeftED_04_13_16(IModule module, bool externalOccurrence = false) : base(module,
             "04 13 16 MB", externalOccurrence) { }
         /// <summary>
         /// The check is record-level, so the occurrence number is ignored and only occurrence 1 of
@@ -26,10 +26,10 @@ namespace LORLANIX.EditsRules
             // passed in this order (date left, then date came from), and the year method's
             // parameter order must match.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_DatePatientLeftED_04_13_16(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.IgnoreEdit_04_13_01_AndOr_04_15_16],
-				 Module.Fields[DADConstants.FK_10309_DATE_PATIENT_LEFT_ED_04_11_16].FieldEdit(1),
-				 Module.Fields[DADConstants.FK_10306_DATE_CLIENT_CAME_FROM_03_15_16].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.DatePatientLeftED].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.EntryCode].FieldEdit(1));
         }
     }
 }

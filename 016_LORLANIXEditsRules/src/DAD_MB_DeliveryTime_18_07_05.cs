@@ -26,9 +26,9 @@ namespace LORLANIX.EditsRules
             // the maternity-file setting and the time value, and raises nothing if no rule exists
             // for the year.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_DeliveryTime_18_07_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11909_TIME_OF_DELIVERY_18_16_08].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.DeliveryTime].FieldEdit(1));
         }
     }
 }

@@ -25,8 +25,8 @@ namespace LORLANIX.EditsRules
             // A null factory result means this fiscal year has no rule, so the record passes
             // silently. Facility is passed so the year logic can limit the check by facility.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_DischargeDisposition_05_05_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
-				 Module.Fields[DADConstants.FK_10405_DISCHARGE_DISPOSITION_CODE_05_05_16].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.DischargeDisposition].FieldEdit(1));
         }
     }
 }

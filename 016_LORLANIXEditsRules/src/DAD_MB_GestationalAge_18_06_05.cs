@@ -25,9 +25,9 @@ namespace LORLANIX.EditsRules
             // Code validity is decided by the year logic, which also gets the maternity-file
             // setting. If no rule exists for the fiscal year, no message is raised.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_GestationalAge_18_06_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11907_GESTATIONAL_AGE_AT_DELIVERY_18_08_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.GestationalAge].FieldEdit(1));
         }
     }
 }

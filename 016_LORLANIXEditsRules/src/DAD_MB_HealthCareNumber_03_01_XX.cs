@@ -24,11 +24,11 @@ namespace LORLANIX.EditsRules
             // call skips the check and adds no message. The ignore setting is passed through so
             // the year logic can decide whether to suppress the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_HealthCareNumber_03_01_XX(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.IgnoreEdit_03_01_01_AndOr_03_01_02], 
-				 Module.Fields[DADConstants.FK_10102_HEALTH_CARE_NUMBER_03_01_01].FieldEdit(1),
-				 Module.Fields[DADConstants.FK_10107_ELIGIBILITY_CODE_03_05_16].FieldEdit(1),
-				 Module.Fields[DADConstants.FK_10306_DATE_CLIENT_CAME_FROM_03_15_16].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.HealthCareNumber].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.HCNProvince].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.EntryCode].FieldEdit(1));
         }
     }
 }

@@ -28,7 +28,7 @@ public class DAD_MB_InterventionJointIdentifier_11_22_50 : cEdit
 
         // The null-conditional call skips the edit silently when the factory has no checker for
         // the record's fiscal year, so no message is added for that year.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .MB_InterventionJointIdentifier_11_22_50(
                                     messages,
                                     occurrenceNumber,

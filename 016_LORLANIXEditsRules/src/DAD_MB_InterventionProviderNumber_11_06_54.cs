@@ -29,16 +29,16 @@ namespace LORLANIX.EditsRules
             // physician and specialty. Reordering them here without changing the year method would
             // mix up the roles. A null factory result skips the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_InterventionProviderNumber_11_06_54(messages, occurrenceNumber,
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
                  
-				 Module.Fields[DADConstants.FK_11304_CIVIL_SURGEON].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11311_SECOND_SURGEON].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11320_THIRD_SURGEON].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11323_FOURTH_SURGEON].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervAttributeStatus].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervPreAdmitFlag].FieldEdits(),
 
-				 Module.Fields[DADConstants.FK_11309_VISITING_MEDICAL_PRACTITIONER_CODE].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11316_OTHER_PHYSICIAN].FieldEdits(),
-				 Module.Fields[DADConstants.FK_11317_OTHER_PHYSICIAN_SPECIALTY_CODE].FieldEdits()
+				 Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervProviderNumber].FieldEdits(),
+				 Module.Fields[FieldKeysDAD.IntervProviderService].FieldEdits()
 			 );
         }
     }

@@ -25,9 +25,9 @@ namespace LORLANIX.EditsRules
             // As with the other delivery-history checks, the maternity-file setting is forwarded.
             // A null factory result skips the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousLiveBirths_18_05_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11906_NUMBER_PREVIOUS_LIVE_BIRTHS_18_05_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousLiveBirths].FieldEdit(1));
         }
     }
 }

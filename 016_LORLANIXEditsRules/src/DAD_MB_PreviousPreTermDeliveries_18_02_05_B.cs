@@ -25,9 +25,9 @@ namespace LORLANIX.EditsRules
             // The maternity-file setting is forwarded. Only occurrence 1 of the count is read, and
             // no message is raised without year logic.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousPreTermDeliveries_18_02_05_B(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11903_NUMBER_PREVIOUS_PRE_TERM_DELIVERIES_18_02_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousPreTermDeliveries].FieldEdit(1));
         }
     }
 }

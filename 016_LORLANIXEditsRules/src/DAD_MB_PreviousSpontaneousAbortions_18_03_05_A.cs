@@ -25,9 +25,9 @@ namespace LORLANIX.EditsRules
             // The maternity-file error setting is forwarded unchanged. A null result from the
             // factory for the fiscal year skips this check entirely.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousSpontaneousAbortions_18_03_05_A(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11904_NUMBER_PREVIOUS_SPONTANEOUS_ABORTIONS_18_03_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousSpontaneousAbortions].FieldEdit(1));
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // This calls the B year method with the same inputs as variant A. When the fiscal year
             // has no logic, nothing is reported.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousSpontaneousAbortions_18_03_05_B(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11904_NUMBER_PREVIOUS_SPONTANEOUS_ABORTIONS_18_03_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousSpontaneousAbortions].FieldEdit(1));
         }
     }
 }

@@ -26,9 +26,9 @@ namespace LORLANIX.EditsRules
             // with that error. Only occurrence 1 of the count is checked, and a missing year rule
             // raises nothing.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousTermDeliveries_18_01_05_A(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11902_NUMBER_PREVIOUS_TERM_DELIVERIES_18_01_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousTermDeliveries].FieldEdit(1));
         }
     }
 }

@@ -25,9 +25,9 @@ namespace LORLANIX.EditsRules
             // The call goes to the B year method, so A and B can apply different conditions to one
             // value. A null factory result skips it.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousTermDeliveries_18_01_05_B(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11902_NUMBER_PREVIOUS_TERM_DELIVERIES_18_01_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousTermDeliveries].FieldEdit(1));
         }
     }
 }

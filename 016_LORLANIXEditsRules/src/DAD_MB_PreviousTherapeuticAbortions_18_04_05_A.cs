@@ -25,9 +25,9 @@ namespace LORLANIX.EditsRules
             // The maternity-file setting is passed so the year logic can take the flagged file
             // into account. No logic for the fiscal year means no message is raised.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousTherapeuticAbortions_18_04_05_A(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11905_NUMBER_PREVIOUS_THERAPEUTIC_ABORTIONS_18_04_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousTherapeuticAbortions].FieldEdit(1));
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // The inputs are identical to variant A, and the difference lies only in the year
             // method called. A null factory result skips the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_PreviousTherapeuticAbortions_18_04_05_B(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11905_NUMBER_PREVIOUS_THERAPEUTIC_ABORTIONS_18_04_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousTherapeuticAbortions].FieldEdit(1));
         }
     }
 }

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             if (ExternalOccurrence) { occurrenceNumber = 0; }
             // Only the facility is limited to occurrence 1. A null factory result for the fiscal
             // year means no message.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_SpecialCareUnit_13_02_08(messages, occurrenceNumber, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_11403_YEAR_OF_ENTRY_IN_SPECIAL_CARE_UNIT_13_02_16].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_SpecialCareUnit_13_02_08(messages, occurrenceNumber, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.SCUNumber].FieldEdits());
         }
     }
 }

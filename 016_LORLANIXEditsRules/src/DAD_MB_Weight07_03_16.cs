@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         /// <param name="module">The module.</param>
         /// <param name="externalOccurrence">if set to <c>true</c> [external occurrence].</param>
-        public DAD_MB_Weight07_03_16(IModule module, bool externalOccurrence) : base(module,
+        public DAD_MB_Weight07_03_16(IModule module, bool externalOccurrence = false) : base(module,
             "07 03 16 MB", externalOccurrence) { }
         /// <summary>
         /// The check is record-level: birth weight and the date the client came from are read from
@@ -26,9 +26,9 @@ namespace LORLANIX.EditsRules
             // whether the weight threshold applies. If the factory returns null, nothing is
             // reported.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.MB_Weight07_03_16(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
-				 Module.Fields[DADConstants.FK_10502_BIRTH_WEIGHT_07_03_16].FieldEdit(1),
-				 Module.Fields[DADConstants.FK_10306_DATE_CLIENT_CAME_FROM_03_15_16].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.Weight].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.EntryCode].FieldEdit(1));
         }
     }
 }

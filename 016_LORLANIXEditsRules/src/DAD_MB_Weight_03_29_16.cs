@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_MB_Weight_03_29_16 : cEdit
     {
-        public DAD_MB_Weight_03_29_16(IModule module, bool externalOccurrence) : base(module, "03 29 16MB", externalOccurrence)
+        public DAD_MB_Weight_03_29_16(IModule module, bool externalOccurrence = false) : base(module, "03 29 16MB", externalOccurrence)
         {
 
         }

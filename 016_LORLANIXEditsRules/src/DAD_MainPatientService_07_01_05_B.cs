@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "07 01 05b", which uses three first-occurrence
         /// fields.
         /// </summary>
-        public DAD_MainPatientService_07_01_05_B(IModule module, bool externalOccurrence)
+        public DAD_MainPatientService_07_01_05_B(IModule module, bool externalOccurrence = false)
 			: base(module, "07 01 05b", externalOccurrence)
 		{
 		}

@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "07 01 54", which uses record settings as well as
         /// fields.
         /// </summary>
-        public DAD_MainPatientService_07_01_54(IModule module, bool externalOccurrence)
+        public DAD_MainPatientService_07_01_54(IModule module, bool externalOccurrence = false)
 			: base(module, "07 01 54", externalOccurrence)
 		{
 		}

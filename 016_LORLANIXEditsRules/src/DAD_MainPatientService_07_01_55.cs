@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// Constructs the rule with the base class, which keeps the module and the
         /// external-occurrence flag for use when the rule runs.
         /// </summary>
-        public DAD_MainPatientService_07_01_55(IModule module, bool externalOccurrence)
+        public DAD_MainPatientService_07_01_55(IModule module, bool externalOccurrence = false)
 			: base(module, "07 01 54", externalOccurrence)
 		{
 		}

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules;
 /// <summary>
 /// Edit "Defect 0325_2". No lock setting is passed, so no record setting can disable this edit.
 /// </summary>
-public class DAD_Maternal_Newborn_Chart_Register_Number_Defect_0325(IModule module, bool externalOccurrence):cEdit(module, "Defect 0325_2", externalOccurrence)
+public class DAD_Maternal_Newborn_Chart_Register_Number_Defect_0325(IModule module, bool externalOccurrence = false):cEdit(module, "Defect 0325_2", externalOccurrence)
 {
     #region Overridden methods
     /// <summary>

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// The code passed to the base class is "15 04 05a", while the class name says 15_05_05.
         /// </summary>
-        public DAD_MentalHealthDischargeAWOL_15_05_05_A(IModule module, bool externalOccurrence) : base(module, "15 04 05a", externalOccurrence)
+        public DAD_MentalHealthDischargeAWOL_15_05_05_A(IModule module, bool externalOccurrence = false) : base(module, "15 04 05a", externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_MentalHealthLegalStatusUponArrivalToEd_15_15_05a : cEdit
     {
-        public DAD_MentalHealthLegalStatusUponArrivalToEd_15_15_05a(IModule module, bool externalOccurrence)
+        public DAD_MentalHealthLegalStatusUponArrivalToEd_15_15_05a(IModule module, bool externalOccurrence = false)
             : base(module, "15 15 05a", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IMessages messages)

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_MentalHealthLegalStatusUponArrivalToEd_15_15_05b : cEdit
     {
-        public DAD_MentalHealthLegalStatusUponArrivalToEd_15_15_05b(IModule module, bool externalOccurrence)
+        public DAD_MentalHealthLegalStatusUponArrivalToEd_15_15_05b(IModule module, bool externalOccurrence = false)
                     : base(module, "15 15 05b", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IMessages messages)

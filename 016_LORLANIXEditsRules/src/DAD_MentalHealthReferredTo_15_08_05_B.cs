@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_MentalHealthReferredTo_15_08_05_B : cEdit
     {
-        public DAD_MentalHealthReferredTo_15_08_05_B(IModule module, bool externalOccurrence) : base(module, "15 08 05b", externalOccurrence)
+        public DAD_MentalHealthReferredTo_15_08_05_B(IModule module, bool externalOccurrence = false) : base(module, "15 08 05b", externalOccurrence)
         {
         }
 

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_MentalHealthSuicide_15_06_05_A : cEdit
     {
-        public DAD_MentalHealthSuicide_15_06_05_A(IModule module, bool externalOccurrence) : base(module, "15 06 05a", externalOccurrence)
+        public DAD_MentalHealthSuicide_15_06_05_A(IModule module, bool externalOccurrence = false) : base(module, "15 06 05a", externalOccurrence)
         {
         }
 

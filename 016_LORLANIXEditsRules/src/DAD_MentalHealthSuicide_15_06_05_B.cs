@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_MentalHealthSuicide_15_06_05_B : cEdit
     {
-        public DAD_MentalHealthSuicide_15_06_05_B(IModule module, bool externalOccurrence) : base(module, "15 06 05b", externalOccurrence)
+        public DAD_MentalHealthSuicide_15_06_05_B(IModule module, bool externalOccurrence = false) : base(module, "15 06 05b", externalOccurrence)
         {
         }
 

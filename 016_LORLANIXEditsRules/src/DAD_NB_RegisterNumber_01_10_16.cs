@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NB_RegisterNumber_01_10_16 : cEdit
     {
-        public DAD_NB_RegisterNumber_01_10_16(IModule module, bool externalOccurrence)
+        public DAD_NB_RegisterNumber_01_10_16(IModule module, bool externalOccurrence = false)
                 : base (module, "01 10 16 ON", externalOccurrence)     
         { }
 

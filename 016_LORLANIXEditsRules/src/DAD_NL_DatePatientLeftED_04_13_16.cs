@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NL_DatePatientLeftED_04_13_16 : cEdit
     {
-        public DAD_NL_DatePatientLeftED_04_13_16(IModule module, bool externalOccurrence)
+        public DAD_NL_DatePatientLeftED_04_13_16(IModule module, bool externalOccurrence = false)
             : base(module, "04 13 16 NL", externalOccurrence)
         {
         }

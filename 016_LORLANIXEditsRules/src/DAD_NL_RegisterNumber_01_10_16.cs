@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NL_RegisterNumber_01_10_16 : cEdit
     {
-        public DAD_NL_RegisterNumber_01_10_16(IModule module, bool externalOccurrence)
+        public DAD_NL_RegisterNumber_01_10_16(IModule module, bool externalOccurrence = false)
             : base(module, "01 10 16 NL", externalOccurrence)
         {
         }

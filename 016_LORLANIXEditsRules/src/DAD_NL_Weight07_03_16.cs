@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NL_Weight07_03_16 : cEdit
     {
-        public DAD_NL_Weight07_03_16(IModule module, bool externalOccurrence)
+        public DAD_NL_Weight07_03_16(IModule module, bool externalOccurrence = false)
             : base(module, "07 03 16 NL", externalOccurrence)
         {
         }

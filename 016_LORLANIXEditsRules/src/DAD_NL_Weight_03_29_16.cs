@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class DAD_NL_Weight_03_29_16 : cEdit
 {
-    public DAD_NL_Weight_03_29_16(IModule module, bool externalOccurrence)
+    public DAD_NL_Weight_03_29_16(IModule module, bool externalOccurrence = false)
         : base(module, "03 29 16NL", externalOccurrence)
     {
     }
@@ -21,7 +21,7 @@ public class DAD_NL_Weight_03_29_16 : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // If the factory returns null for this fiscal year, no weight check runs and no message is
         // reported.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .NL_Weight_03_29_16(messages,
                                                    Module.Fields["FK10014"].FieldEdit(),         // project
                                                    Module.Fields["FK10120"].FieldEdit(),         // newborn

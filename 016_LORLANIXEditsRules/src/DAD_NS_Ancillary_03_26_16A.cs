@@ -17,7 +17,7 @@ public class DAD_NS_Ancillary_03_26_16A : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // Fields FK10221, FK10222, FK10226 and FK10227 are passed as single values in this fixed
         // order, the same order as edit 03 26 16B.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .NS_Ancillary_03_26_16A(messages
                                                       , Module.Fields["FK10014"].FieldEdit()
                                                       , Module.Fields["FK10221"].FieldEdit()

@@ -16,7 +16,7 @@ public class DAD_NS_Ancillary_03_26_16B : cEdit
 
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The arguments match edit 03 26 16A exactly; only the checker method differs.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .NS_Ancillary_03_26_16B(messages
                                                       , Module.Fields["FK10014"].FieldEdit()
                                                       , Module.Fields["FK10221"].FieldEdit()

@@ -24,7 +24,7 @@ public class DAD_NS_InterventionJointIdentifier_11_22_50 : cEdit
 
         // Unlike the MB version, this call also passes the region from the record settings, so the
         // NS checker's signature has one more argument.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .NS_InterventionJointIdentifier_11_22_50(
                                     messages,
                                     occurrenceNumber,

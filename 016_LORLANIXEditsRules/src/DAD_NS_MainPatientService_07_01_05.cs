@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NS_MainPatientService_07_01_05 : cEdit
     {
-        public DAD_NS_MainPatientService_07_01_05(IModule module, bool externalOccurrence)
+        public DAD_NS_MainPatientService_07_01_05(IModule module, bool externalOccurrence = false)
                 : base (module, "07 01 05 NS", externalOccurrence)    
         { }
 

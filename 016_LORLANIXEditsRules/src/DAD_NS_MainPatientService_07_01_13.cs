@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NS_MainPatientService_07_01_13 : cEdit
     {
-        public DAD_NS_MainPatientService_07_01_13(IModule module, bool externalOccurrence)
+        public DAD_NS_MainPatientService_07_01_13(IModule module, bool externalOccurrence = false)
                 : base(module, "07 01 13 NS", externalOccurrence)    
         { }
 

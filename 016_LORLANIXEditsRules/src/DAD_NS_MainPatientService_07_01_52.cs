@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NS_MainPatientService_07_01_52 : cEdit
     {
-        public DAD_NS_MainPatientService_07_01_52(IModule module, bool externalOccurrence)
+        public DAD_NS_MainPatientService_07_01_52(IModule module, bool externalOccurrence = false)
                 : base (module, "07 01 52 NS", externalOccurrence)    
         { }
 

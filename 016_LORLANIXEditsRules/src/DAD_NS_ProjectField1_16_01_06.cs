@@ -22,7 +22,7 @@ public class DAD_NS_ProjectField1_16_01_06 : cEdit
 
         // The two service field lists are passed in the order FK11704, then FK11703; the checker's
         // parameter order must match.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .NS_ProjectField1_16_01_06(messages
                                                           , occurrenceNumber
                                                           , Module.Fields["FK10014"].FieldEdit()

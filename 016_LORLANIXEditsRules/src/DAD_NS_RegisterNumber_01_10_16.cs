@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NS_RegisterNumber_01_10_16 : cEdit
     {
-        public DAD_NS_RegisterNumber_01_10_16(IModule module, bool externalOccurrence)
+        public DAD_NS_RegisterNumber_01_10_16(IModule module, bool externalOccurrence = false)
                 : base (module, "01 10 16 NS", externalOccurrence)     
         { }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NS_ResidenceCode_03_03_16 : cEdit
     {
-        public DAD_NS_ResidenceCode_03_03_16(IModule module, bool externalOccurrence)
+        public DAD_NS_ResidenceCode_03_03_16(IModule module, bool externalOccurrence = false)
                 : base(module, "03 03 16 NS", externalOccurrence)    
         { }
 

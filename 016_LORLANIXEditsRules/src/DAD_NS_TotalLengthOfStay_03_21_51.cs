@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NS_TotalLengthOfStay_03_21_51 : cEdit
     {
-        public DAD_NS_TotalLengthOfStay_03_21_51(IModule module, bool externalOccurrence)
+        public DAD_NS_TotalLengthOfStay_03_21_51(IModule module, bool externalOccurrence = false)
                 : base (module, "03 21 51 NS", externalOccurrence)    
         { }
 

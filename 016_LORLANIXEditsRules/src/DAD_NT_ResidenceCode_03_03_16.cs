@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_NT_ResidenceCode_03_03_16 : cEdit
     {
-        public DAD_NT_ResidenceCode_03_03_16(IModule module, bool externalOccurrence)
+        public DAD_NT_ResidenceCode_03_03_16(IModule module, bool externalOccurrence = false)
             : base(module, "03 03 16 NT", externalOccurrence)
         {
         }

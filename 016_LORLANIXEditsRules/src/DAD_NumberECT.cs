@@ -22,9 +22,9 @@ namespace LORLANIX.EditsRules
             stateResults.Include(
                 stateMethods?.DAD_NumberECT(
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordFinanc],
-                    Module.Fields[Fields.FK11609].FieldEdit(1),
+                    Module.Fields[FieldKeysDAD.MHECTTreatment].FieldEdit(1),
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType],
-                    Module.Fields[Fields.FK11610].FieldEdit(1)));
+                    Module.Fields[FieldKeysDAD.MHNumberECTTreatments].FieldEdit(1)));
         }
     }
 }

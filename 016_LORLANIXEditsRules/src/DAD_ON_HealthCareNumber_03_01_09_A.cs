@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ON_HealthCareNumber_03_01_09_A : cEdit
     {
-        public DAD_ON_HealthCareNumber_03_01_09_A(IModule module, bool externalOccurrence)
+        public DAD_ON_HealthCareNumber_03_01_09_A(IModule module, bool externalOccurrence = false)
         : base(module, "03 01 09a ON", externalOccurrence)
         {
         }

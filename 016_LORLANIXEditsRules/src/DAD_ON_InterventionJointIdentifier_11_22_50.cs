@@ -22,13 +22,13 @@ namespace LORLANIX.EditsRules
 
             // The named arguments keep each field tied to its own parameter even if the method's
             // parameter order changes.
-            DAD_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.ON_InterventionJointIdentifier_11_22_50(messages, issueOccurrenceNumber: occurrenceNumber,
-recordTypePosition: this.Module.ModuleElement.RecordElement[eRecordSettingKey.ProvincialRecordTypePosition],
-fK10014Edits: this.Module.Fields["FK10014"].FieldEdit(),
-FK11309Edits: this.Module.Fields["FK11309"].FieldEdits(),
-FK11311Edits: this.Module.Fields["FK11311"].FieldEdits(),
-FK11320Edits: this.Module.Fields["FK11320"].FieldEdits(),
-FK11331Edits: this.Module.Fields["FK11331"].FieldEdits());
+            DAD_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear)?.ON_InterventionJointIdentifier_11_22_50(messages, occurrenceNumber: occurrenceNumber,
+cjrrFlag: this.Module.ModuleElement.RecordElement[eRecordSettingKey.ProvincialRecordTypePosition],
+institutionNumber: this.Module.Fields["FK10014"].FieldEdit(),
+interventionCodes: this.Module.Fields["FK11309"].FieldEdits(),
+interventionAttributeStatuses: this.Module.Fields["FK11311"].FieldEdits(),
+oohIndicators: this.Module.Fields["FK11320"].FieldEdits(),
+interventionJointIdentifiers: this.Module.Fields["FK11331"].FieldEdits());
         }
     }
 }

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ON_MainPatient_Service_07_01_56 : cEdit
     {
-        public DAD_ON_MainPatient_Service_07_01_56(IModule module, bool externalOccurrence)
+        public DAD_ON_MainPatient_Service_07_01_56(IModule module, bool externalOccurrence = false)
         : base(module, "07 01 56 ON", externalOccurrence)
         {
         }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips the check for a fiscal year without rules.
             stateMethods?.DAD_OOHIndicator(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits());
         }
     }
 }

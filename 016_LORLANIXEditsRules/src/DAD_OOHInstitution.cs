@@ -17,8 +17,8 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // When the fiscal year has no rule set, the results stay unchanged.
             stateMethods?.DAD_OOHInstitution(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11320].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits());
         }
     }
 }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_PE_HealthCareNumber_03_01_54 : cEdit
     {
-        public DAD_PE_HealthCareNumber_03_01_54(IModule module, bool externalOccurrence)
+        public DAD_PE_HealthCareNumber_03_01_54(IModule module, bool externalOccurrence = false)
             : base(module, "03 01 09 PE", externalOccurrence)
         {
         }

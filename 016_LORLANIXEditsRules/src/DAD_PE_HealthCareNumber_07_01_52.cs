@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_PE_HealthCareNumber_07_01_52 : cEdit
     {
-        public DAD_PE_HealthCareNumber_07_01_52(IModule module, bool externalOccurrence)
+        public DAD_PE_HealthCareNumber_07_01_52(IModule module, bool externalOccurrence = false)
             : base(module, "03 01 09 PE", externalOccurrence)
         {
         }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips the check when the fiscal year has no rule set.
             stateMethods?.DAD_PatientService(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK10905].FieldEdits());
+                Module.Fields[FieldKeysDAD.PatientServiceDays].FieldEdits());
         }
     }
 }

@@ -22,8 +22,8 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             stateMethods?.DAD_PreAdmitFlag(stateResults, occurrenceNumber,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType],
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11320].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervOOHIndicator].FieldEdits());
         }
     }
 }

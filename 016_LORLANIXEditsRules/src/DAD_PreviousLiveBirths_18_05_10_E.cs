@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 	/// </summary>  
 	public class DAD_PreviousLiveBirths_18_05_10_E : cEdit
 	{
-		public DAD_PreviousLiveBirths_18_05_10_E(ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "18 05 10E", externalOccurrence)
+		public DAD_PreviousLiveBirths_18_05_10_E(ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "18 05 10E", externalOccurrence)
 		{
 		}
 		public override void Validate(int occurrenceNumber, ClassInterfaces.IMessages messages)

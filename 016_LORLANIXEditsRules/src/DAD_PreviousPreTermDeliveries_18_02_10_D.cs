@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 	/// </summary>   
 	public class DAD_PreviousPreTermDeliveries_18_02_10_D : cEdit
 	{
-		public DAD_PreviousPreTermDeliveries_18_02_10_D(ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "18 02 10D", externalOccurrence)
+		public DAD_PreviousPreTermDeliveries_18_02_10_D(ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "18 02 10D", externalOccurrence)
 		{
 		}
 		public override void Validate(int occurrenceNumber, ClassInterfaces.IMessages messages)

@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     /// that the date entered after the year selected in the Number of Previous PreTerm Deliveries field is
     /// NOT equal to three years prior to the current date.
     /// </summary>
-    public class DAD_PreviousPreTermDeliveries_18_02_51_C(IModule module, bool externalOccurrence) : cEdit(module, "18 02 51c", externalOccurrence)
+    public class DAD_PreviousPreTermDeliveries_18_02_51_C(IModule module, bool externalOccurrence = false) : cEdit(module, "18 02 51c", externalOccurrence)
     {
         #region Overridden methods
         /// <summary>

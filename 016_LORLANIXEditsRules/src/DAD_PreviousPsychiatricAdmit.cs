@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordFinanc],
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordMain],
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType],
-                    Module.Fields[Fields.FK10903].FieldEdits()));
+                    Module.Fields[FieldKeysDAD.PatientService].FieldEdits()));
         }
     }
 }

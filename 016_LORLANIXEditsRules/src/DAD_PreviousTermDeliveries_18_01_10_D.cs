@@ -5,7 +5,7 @@ namespace LORLANIX.EditsRules
 	/// </summary>    
 	public class DAD_PreviousTermDeliveries_18_01_10_D : cEdit
 	{
-		public DAD_PreviousTermDeliveries_18_01_10_D(ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "18 01 10D", externalOccurrence)
+		public DAD_PreviousTermDeliveries_18_01_10_D(ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "18 01 10D", externalOccurrence)
 		{
 		}
 		public override void Validate(int occurrenceNumber, ClassInterfaces.IMessages messages)

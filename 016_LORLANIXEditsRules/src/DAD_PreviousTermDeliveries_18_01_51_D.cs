@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules;
 /// that the date entered after the year selected in the Number of Previous Term Deliveries field is
 /// NOT equal to four years prior to the current date.
 /// </summary>
-public class DAD_PreviousTermDeliveries_18_01_51_D(IModule module, bool externalOccurrence):cEdit(module, "18 01 51d", externalOccurrence)
+public class DAD_PreviousTermDeliveries_18_01_51_D(IModule module, bool externalOccurrence = false):cEdit(module, "18 01 51d", externalOccurrence)
 {
     #region Overridden methods
     /// <summary>

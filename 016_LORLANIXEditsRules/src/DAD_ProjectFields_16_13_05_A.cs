@@ -15,7 +15,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         /// <param name="module">The module.</param>
         /// <param name="externalOccurrence">if set to <c>true</c> [external occurrence].</param>
-        public DAD_ProjectFields_16_13_05_A(ClassInterfaces.IModule module, bool externalOccurrence) : base(module, "16 13 05A", externalOccurrence)
+        public DAD_ProjectFields_16_13_05_A(ClassInterfaces.IModule module, bool externalOccurrence = false) : base(module, "16 13 05A", externalOccurrence)
         {
         }
 

@@ -18,7 +18,7 @@ public class DAD_ProviderMaxOccurrence_TW09000001 : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The whole provider-responsibility list is passed so occurrences can be counted per
         // responsibility across the record.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .ProviderMaxOccurrence_TW09000001(messages
                                                                  , Module.Fields["FK11002"].FieldEdits());
     }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // A fiscal year with no rule set leaves the results untouched.
             stateMethods?.DAD_ProviderNumber(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11004].FieldEdits());
+                Module.Fields[FieldKeysDAD.ProviderNumber].FieldEdits());
 
         }
     }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call means a fiscal year without a rule set adds no findings.
             stateMethods?.DAD_ProviderType(stateResults, occurrenceNumber,
-                    Module.Fields[Fields.FK11004].FieldEdits());
+                    Module.Fields[FieldKeysDAD.ProviderNumber].FieldEdits());
         }
     }
 }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
             IEditsFactory editsFactory = null;
             // The province is read from the record profile each time, so the choice follows the
             // current record.
-            var prov = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HCNProvince);
+            var prov = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber);
             
             // Both the numeric and the letter form of the province code are accepted. Any other
             // value, including null, leaves the factory null, meaning no province overrides.

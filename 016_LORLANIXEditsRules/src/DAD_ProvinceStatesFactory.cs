@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         {
             IStatesFactory statesFactory = null;
             // Read on every call, so each rule set reflects the record's current province.
-            var prov = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.HCNProvince);
+            var prov = module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber);
 
             // Same two accepted province codes as the edits factory; the two must be kept in step.
             if (prov == "6" || prov == "MB")

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ReadmissionCode_04_08_05_A : cEdit
     {
-        public DAD_ReadmissionCode_04_08_05_A(IModule module, bool externalOccurrence) : base(module, "04 08 05a", externalOccurrence)
+        public DAD_ReadmissionCode_04_08_05_A(IModule module, bool externalOccurrence = false) : base(module, "04 08 05a", externalOccurrence)
         {
         }
 

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ReadmissionCode_04_08_05_B : cEdit
     {
-        public DAD_ReadmissionCode_04_08_05_B(IModule module, bool externalOccurrence) : base(module, "04 08 05b", externalOccurrence)
+        public DAD_ReadmissionCode_04_08_05_B(IModule module, bool externalOccurrence = false) : base(module, "04 08 05b", externalOccurrence)
         {
         }
 

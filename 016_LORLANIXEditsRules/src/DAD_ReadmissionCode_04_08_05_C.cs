@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ReadmissionCode_04_08_05_C : cEdit
     {
-        public DAD_ReadmissionCode_04_08_05_C(IModule module, bool externalOccurrence) : base(module, "04 08 05c", externalOccurrence)
+        public DAD_ReadmissionCode_04_08_05_C(IModule module, bool externalOccurrence = false) : base(module, "04 08 05c", externalOccurrence)
         {
         }
 

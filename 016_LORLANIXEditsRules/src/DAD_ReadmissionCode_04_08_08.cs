@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ReadmissionCode_04_08_08 : cEdit
     {
-        public DAD_ReadmissionCode_04_08_08(IModule module, bool externalOccurrence) : base(module, "04 08 08", externalOccurrence)
+        public DAD_ReadmissionCode_04_08_08(IModule module, bool externalOccurrence = false) : base(module, "04 08 08", externalOccurrence)
         {
         }
 

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             stateResults.Include(
                 stateMethods?.DAD_ReferredTo(
                     Module.ModuleElement.RecordElement[eRecordSettingKey.RecordFinanc],
-                    Module.Fields[Fields.FK10405].FieldEdit(1)));
+                    Module.Fields[FieldKeysDAD.DischargeDisposition].FieldEdit(1)));
         }
     }
 }

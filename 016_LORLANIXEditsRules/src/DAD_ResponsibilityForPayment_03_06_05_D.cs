@@ -13,7 +13,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ResponsibilityForPayment_03_06_05_D : cEdit
     {
-        public DAD_ResponsibilityForPayment_03_06_05_D(IModule module, bool externalOccurrence) : base(module, "03 06 05d", externalOccurrence)
+        public DAD_ResponsibilityForPayment_03_06_05_D(IModule module, bool externalOccurrence = false) : base(module, "03 06 05d", externalOccurrence)
         {
         }
 

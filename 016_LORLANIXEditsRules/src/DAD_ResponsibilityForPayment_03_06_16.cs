@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_ResponsibilityForPayment_03_06_16 : cEdit
     {
-        public DAD_ResponsibilityForPayment_03_06_16(IModule module, bool externalOccurrence) : base(module, "03 06 16", externalOccurrence)
+        public DAD_ResponsibilityForPayment_03_06_16(IModule module, bool externalOccurrence = false) : base(module, "03 06 16", externalOccurrence)
         {
         }
 

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // When the fiscal year has no rule set, no findings are added.
             stateMethods?.DAD_SCUAdmitDate(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11403].FieldEdits());
+                Module.Fields[FieldKeysDAD.SCUNumber].FieldEdits());
         }
     }
 }

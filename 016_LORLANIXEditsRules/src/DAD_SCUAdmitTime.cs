@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips the check for a fiscal year without rules.
             stateMethods?.DAD_SCUAdmitTime(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11403].FieldEdits());
+                Module.Fields[FieldKeysDAD.SCUNumber].FieldEdits());
         }
     }
 }

@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips the check when the fiscal year has no rules.
             stateMethods?.DAD_SCUDays(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11403].FieldEdits());
+                Module.Fields[FieldKeysDAD.SCUNumber].FieldEdits());
         }
     }
 }

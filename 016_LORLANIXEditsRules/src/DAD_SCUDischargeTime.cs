@@ -17,7 +17,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // A fiscal year without a rule set adds nothing to the results.
             stateMethods?.DAD_SCUDischargeTime(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11403].FieldEdits());
+                Module.Fields[FieldKeysDAD.SCUNumber].FieldEdits());
         }
     }
 }

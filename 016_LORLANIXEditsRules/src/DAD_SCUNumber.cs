@@ -24,7 +24,7 @@ namespace LORLANIX.EditsRules
             stateMethods?.DAD_SCUNumber(stateResults, occurrenceNumber,
                 Module.ModuleElement.ModuleType,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType],
-                Module.Fields[Fields.FK11403].FieldEdits());
+                Module.Fields[FieldKeysDAD.SCUNumber].FieldEdits());
         }
     }
 }

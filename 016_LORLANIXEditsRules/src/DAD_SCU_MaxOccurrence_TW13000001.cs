@@ -15,7 +15,7 @@ public class DAD_SCU_MaxOccurrence_TW13000001 : cEdit
 
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The whole FK11402 list is passed so days can be totalled per SCU type across the record.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .SCU_MaxOccurrence_TW13000001(messages
                                                              , Module.Fields["FK11402"].FieldEdits());
     }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // Code validity is decided by the year logic, which also gets the maternity-file
             // setting. No year logic means no message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_BreastfeedingDischarge_18_09_16(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11911_BREASTFEEDING_DISCHARGE_18_09_16].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.BreastfeedingDischarge].FieldEdit(1));
         }
     }
 }

@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             // The date order is the reverse of the MB check: date came from first, then date left
             // ED. The ignore setting lets the year logic skip the check. A null factory result
             // raises nothing.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_DatePatientLeft_04_13_16(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.IgnoreEdit_04_13_01_AndOr_04_15_16], Module.Fields[DADConstants.FK_10306_DATE_CLIENT_CAME_FROM_03_15_16].FieldEdit(1), Module.Fields[DADConstants.FK_10309_DATE_PATIENT_LEFT_ED_04_11_16].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_DatePatientLeft_04_13_16(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.IgnoreEdit_04_13_01_AndOr_04_15_16], Module.Fields[FieldKeysDAD.EntryCode].FieldEdit(1), Module.Fields[FieldKeysDAD.DatePatientLeftED].FieldEdit(1));
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // The time range test is done by the year logic. A null factory result skips the
             // check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_DeliveryTime_18_07_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11909_TIME_OF_DELIVERY_18_16_08].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.DeliveryTime].FieldEdit(1));
         }
     }
 }

@@ -21,10 +21,10 @@ namespace LORLANIX.EditsRules
             // The ignore setting lets the year logic skip the number check. A null factory result
             // means no message for this fiscal year.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_HealthCareNumber_03_01_09(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.IgnoreEdit_03_01_01_AndOr_03_01_02], 
-				 Module.Fields[DADConstants.FK_10102_HEALTH_CARE_NUMBER_03_01_01].FieldEdit(1),
-				 Module.Fields[DADConstants.FK_10107_ELIGIBILITY_CODE_03_05_16].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.HealthCareNumber].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.HCNProvince].FieldEdit(1));
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // The maternity-file setting is forwarded with the count. If no rule exists for the
             // fiscal year, nothing is reported.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_NumberPreviousLiveBirths_18_05_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11906_NUMBER_PREVIOUS_LIVE_BIRTHS_18_05_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousLiveBirths].FieldEdit(1));
         }
     }
 }

@@ -25,9 +25,9 @@ namespace LORLANIX.EditsRules
             // The maternity-file setting is forwarded so the year logic can act on a flagged file.
             // No year logic means no message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_NumberPreviousSpontaneousAbortions_18_03_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11904_NUMBER_PREVIOUS_SPONTANEOUS_ABORTIONS_18_03_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousSpontaneousAbortions].FieldEdit(1));
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
         {
             // The maternity-file setting is forwarded. A null factory result raises nothing.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_NumberPreviousTherapeuticAbortions_18_04_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11905_NUMBER_PREVIOUS_THERAPEUTIC_ABORTIONS_18_04_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousTherapeuticAbortions].FieldEdit(1));
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // The maternity-file setting is forwarded. A null factory result for the fiscal year
             // skips the check.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousPreTermDeliveries_18_02_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11903_NUMBER_PREVIOUS_PRE_TERM_DELIVERIES_18_02_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousPreTermDeliveries].FieldEdit(1));
         }
     }
 }

@@ -24,9 +24,9 @@ namespace LORLANIX.EditsRules
             // The maternity-file setting is forwarded so the year logic can account for a flagged
             // file. No rule for the year means no message.
             DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_PreviousTermDeliveries_18_01_05(messages, 
-				 Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1),
+				 Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1),
 				 Module.ModuleElement.RecordElement[eRecordSettingKey.MaternityFileWithOtnDpinInError],
-				 Module.Fields[DADConstants.FK_11902_NUMBER_PREVIOUS_TERM_DELIVERIES_18_01_05].FieldEdit(1));
+				 Module.Fields[FieldKeysDAD.NumberPreviousTermDeliveries].FieldEdit(1));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // Six project-related fields are passed in a fixed order after the facility, and the
             // year method depends on that order. No logic for the fiscal year means no message.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ProjectField16_16_16_16(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_11703_PROJECT_CODE].FieldEdit(1), Module.Fields[DADConstants.FK_11719_NON_PAYABLE_THIRD_PARTY_ANCILLARY_SERVICE_CODE_INDICATOR].FieldEdit(1), Module.Fields[DADConstants.FK_11720_NON_PAYABLE_THIRD_PARTY_ANCILLARY_SERVICE_QUANTITY].FieldEdit(1), Module.Fields[DADConstants.FK_11723_MILITARY_PERSONNEL_INDICATOR].FieldEdit(1), Module.Fields[DADConstants.FK_11724_SNOMED_INTERVENTION_TEXT].FieldEdit(1), Module.Fields[DADConstants.FK_11725_OTHER_PROVINCIAL_HEALTH_NUMBER].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ProjectField16_16_16_16(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.ProjectNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.ProjectDataField16].FieldEdit(1), Module.Fields[FieldKeysDAD.ProjectDataField17].FieldEdit(1), Module.Fields[FieldKeysDAD.ProjectDataField18].FieldEdit(1), Module.Fields[FieldKeysDAD.ProjectDataField19].FieldEdit(1), Module.Fields[FieldKeysDAD.ProjectDataField20].FieldEdit(1));
         }
     }
 }

@@ -21,7 +21,7 @@ public class DAD_SK_ProjectField16_16_21 : cEdit
     public override void Validate(int occurrenceNumber, IMessages messages) {
         // The jurisdiction comes from the record settings rather than a field, so the checker can
         // tell which province the record belongs to.
-        _ = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
+        DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?
                                  .SK_ProjectField16_16_21(messages
                                                         , occurrenceNumber
                                                         , Module.Fields["FK10014"].FieldEdit()                 // project

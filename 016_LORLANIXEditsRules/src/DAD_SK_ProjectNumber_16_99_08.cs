@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
             if (ExternalOccurrence) { occurrenceNumber = 0; }
             // The ignore setting is forwarded with the code list. A null factory result skips the
             // check.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ProjectNumber_16_99_08(messages, occurrenceNumber, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.IgnoreEdit_04_13_01_AndOr_04_15_16], Module.Fields[DADConstants.FK_11703_PROJECT_CODE].FieldEdits());
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ProjectNumber_16_99_08(messages, occurrenceNumber, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.IgnoreEdit_04_13_01_AndOr_04_15_16], Module.Fields[FieldKeysDAD.ProjectNumber].FieldEdits());
         }
     }
 }

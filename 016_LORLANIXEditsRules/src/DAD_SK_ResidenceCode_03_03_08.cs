@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
         {
             // The facility is passed because validity depends on the establishment type. No year
             // logic means no message.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ResidenceCode_03_03_08(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10105_RESIDENCE_CODE_03_03_16].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ResidenceCode_03_03_08(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.ResidenceCode].FieldEdit(1));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
         {
             // The argument order is the payment code, then the eligibility code it is validated
             // against. A null factory result skips the check.
-            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ResponsibilityForPayment_03_06_05(messages, Module.Fields[DADConstants.FK_10014_FACILITY].FieldEdit(1), Module.Fields[DADConstants.FK_10108_RESPONSIBILITY_FOR_PAYMENT_CODE_03_15_08].FieldEdit(1), Module.Fields[DADConstants.FK_10107_ELIGIBILITY_CODE_03_05_16].FieldEdit(1));
+            DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.SK_ResponsibilityForPayment_03_06_05(messages, Module.Fields[FieldKeysDAD.InstitutionNumber].FieldEdit(1), Module.Fields[FieldKeysDAD.ResponsibleForPayment].FieldEdit(1), Module.Fields[FieldKeysDAD.HCNProvince].FieldEdit(1));
         }
     }
 }

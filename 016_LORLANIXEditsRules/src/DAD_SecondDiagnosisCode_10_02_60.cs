@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules;
 /// of birth.
 /// </summary>
 public class DAD_SecondDiagnosisCode_10_02_60 : cEdit {
-    public DAD_SecondDiagnosisCode_10_02_60(IModule module, bool externalOccurrence)
+    public DAD_SecondDiagnosisCode_10_02_60(IModule module, bool externalOccurrence = false)
         : base(module, "10 02 60", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IMessages messages) {

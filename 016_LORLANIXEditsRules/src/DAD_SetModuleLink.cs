@@ -11,7 +11,7 @@ public class DAD_SetModuleLink(LORLANIX.ClassInterfaces.IModule module) : cFunct
     public override void Execute(int occurrenceNumber)
     {
 
-        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD][eOperation.Update] == eOperationAccess.Allow && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input]))
+        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Edit] == eOperationAccess.Yes && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input]))
         {
             Module.Fields["FK10004"].FieldElements[1][eFieldValueKey.System] = "7002";
             return;

@@ -14,6 +14,6 @@ public class DAD_SetProvinceCode(LORLANIX.ClassInterfaces.IModule module) : cFun
         // Get alpha Prov Code
         Module.ModuleElement.RecordElement[eRecordSettingKey.Ministry] = cCommonMethods.GetProvinceCodeAlpha
                     (Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,
-                    eProfileElement.MinistryDefaultCode));
+                    eProfileElement.ProvinceNumber));
     }
 }

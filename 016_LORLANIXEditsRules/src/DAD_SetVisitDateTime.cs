@@ -18,7 +18,7 @@ public class DAD_SetVisitDateTime : cFunction
     {
         // The admission value is used only when the user may update DAD, the user discharge date
         // is not a date, and the admission date is valid.
-        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD][eOperation.Update] == eOperationAccess.Allow && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input]) && cCommonMethods.IsDate(Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.System]))
+        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Edit] == eOperationAccess.Yes && !cCommonMethods.IsDate(Module.Fields["FK10402"].FieldElements[1][eFieldValueKey.Input]) && cCommonMethods.IsDate(Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.System]))
         {
             Module.Fields["FK10007"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK10302"].FieldElements[1][eFieldValueKey.System];
         }
@@ -28,7 +28,7 @@ public class DAD_SetVisitDateTime : cFunction
 
         }
 
-        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.DAD][eOperation.Update] == eOperationAccess.Allow && !cCommonMethods.IsTime(Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Input]) && cCommonMethods.IsTime(Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.System]))
+        if (Module.CoreController.CoreControlDetail.UserModuleOperations[eModuleID.CurrentDAD][eOperation.Edit] == eOperationAccess.Yes && !cCommonMethods.IsTime(Module.Fields["FK10403"].FieldElements[1][eFieldValueKey.Input]) && cCommonMethods.IsTime(Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.System]))
         {
             Module.Fields["FK10008"].FieldElements[1][eFieldValueKey.System] = Module.Fields["FK10303"].FieldElements[1][eFieldValueKey.System];
             // Returning here keeps the discharge-time branch below from overwriting the admission

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_SpecialCareUnitDeathIndicator_13_01_51 : cEdit
     {
-        public DAD_SpecialCareUnitDeathIndicator_13_01_51(IModule module, bool externalOccurrence) : base(module, "13 01 51", externalOccurrence)
+        public DAD_SpecialCareUnitDeathIndicator_13_01_51(IModule module, bool externalOccurrence = false) : base(module, "13 01 51", externalOccurrence)
         { }
 
         public override void Validate(int occurrenceNumber, IMessages messages)

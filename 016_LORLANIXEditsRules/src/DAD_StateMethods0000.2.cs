@@ -124,7 +124,7 @@ namespace LORLANIX.EditsRules
             {
                 return new cStateResult("FK10402", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            else if (moduleID == eModuleID.DAD)
+            else if (moduleID == eModuleID.CurrentDAD)
             {
                 return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
@@ -146,7 +146,7 @@ namespace LORLANIX.EditsRules
                 // FK10404.
                 return new cStateResult("FK10403", 1, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            else if (moduleID == eModuleID.DAD)
+            else if (moduleID == eModuleID.CurrentDAD)
             {
                 return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }

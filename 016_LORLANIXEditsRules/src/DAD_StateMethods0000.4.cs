@@ -99,7 +99,7 @@ namespace LORLANIX.EditsRules
         private IStateResult CheckDAD_SCUNumber(int occurrenceNumber, eModuleType moduleType, string institutionType)
         {
 			// FK11403 - SCU Number
-			if (moduleType.Equals(eModuleType.eDataQuality))
+			if (moduleType.Equals(eModuleType.Quality))
 				return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
 				
 			// Required Edit for "SCU Number" =  

@@ -47,7 +47,7 @@ namespace LORLANIX.EditsRules
                     break;
             }
             // The result is always applicable and carries the option name passed in as its key.
-            return new cStateResult(basicOption, (int)eApplicable.yes, fieldEnabled, fieldStatus, true);
+            return new cStateResult(basicOption, (int)eFieldValue.Empty, fieldEnabled, fieldStatus, true);
         }
 
         protected bool CheckReprodFieldsObs(IFieldEdit previousTerm, IFieldEdit previousPreTerm,
@@ -141,9 +141,9 @@ namespace LORLANIX.EditsRules
             // is read-only.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK19996", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK19996", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK19996", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult("FK19996", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_RegionID(int regionCount, bool isAbstractProfile, IFieldEdit hospitalID)
@@ -152,7 +152,7 @@ namespace LORLANIX.EditsRules
             // not looked at.
             if (isAbstractProfile == false)
             {
-                return new cStateResult("FK10012",(int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, false);
+                return new cStateResult("FK10012",(int)eFieldValue.Empty, LORLANIX.ClassInterfaces.eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             eFieldEnabled eFieldEnabled = eFieldEnabled.Enable;
             // A hospital id that parses to a number above zero locks the region id; an empty or
@@ -161,14 +161,14 @@ namespace LORLANIX.EditsRules
             {
                 eFieldEnabled = eFieldEnabled.Disable;
             }
-            return new cStateResult("FK10012", (int)eApplicable.yes, eFieldEnabled, eFieldStatus.None, false);
+            return new cStateResult("FK10012", (int)eFieldValue.Empty, eFieldEnabled, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_HospitalID(int hospitalCount, bool isAbstractProfile, IFieldEdit regionID)
         {
             if (isAbstractProfile == false)
             {
-                return new cStateResult("FK10013", ((int)eApplicable.yes), eFieldEnabled.Disable, eFieldStatus.None, false);
+                return new cStateResult("FK10013", ((int)eFieldValue.Empty), LORLANIX.ClassInterfaces.eFieldEnabled.Disable, eFieldStatus.None, false);
             }
             eFieldEnabled eFieldEnabled = eFieldEnabled.Enable;
             // The region id and hospital id each lock the other once the other holds a positive
@@ -177,7 +177,7 @@ namespace LORLANIX.EditsRules
             {
                 eFieldEnabled = eFieldEnabled.Disable;
             }
-            return new cStateResult("FK10013", (int)eApplicable.yes, eFieldEnabled, eFieldStatus.None,false);
+            return new cStateResult("FK10013", (int)eFieldValue.Empty, eFieldEnabled, eFieldStatus.None,false);
         }
 
         public override IStateResult DAD_ChartNumber(bool isAbstractProfile)
@@ -186,48 +186,48 @@ namespace LORLANIX.EditsRules
             // is read-only with optional status.
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10020", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, true);
+                return new cStateResult("FK10020", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK10020", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, false);
+            return new cStateResult("FK10020", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_InstitutionNumber(bool isAbstractProfile, IFieldEdit isFileCreate)
         {
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10014", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, true);
+                return new cStateResult("FK10014", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
-            return new cStateResult("FK10014", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, false);
+            return new cStateResult("FK10014", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_BatchYear()
         {
 
-            return new cStateResult("FK10015", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10015", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_BatchPeriod()
         {
 
-            return new cStateResult("FK10016", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10016", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_BatchNumber()
         {
 
-            return new cStateResult("FK10017", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10017", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_AbstractNumber()
         {
 
-            return new cStateResult("FK10018", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10018", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_CoderNumber()
         {
 
-            return new cStateResult("FK10019", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10019", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_RegisterNumber(string submittingProvince, string institutionType, IFieldEdit entryCode, IFieldEdit admissionCategory)
@@ -236,27 +236,27 @@ namespace LORLANIX.EditsRules
             // and makes the register number read-only.
             if (entryCode.ValidateValue.ToUpper() == "S" || admissionCategory.ValidateValue.ToUpper() == "R")
             {
-                return new cStateResult("FK10022", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10022", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
             // Only NB, ON and YT give complete status; every other province gives mandatory, and
             // both stay editable.
             if (submittingProvince == "NB" || submittingProvince == "ON" || submittingProvince == "YT")
             {
-                return new cStateResult("FK10022", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK10022", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK10022", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10022", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_SecondChartRegisterNumber()
         {
-            return new cStateResult("FK10023", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10023", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_HealthCareNumber()
         {
-            return new cStateResult("FK10102", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10102", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_HCNVersion(IFieldEdit hcnProvince)
@@ -265,14 +265,14 @@ namespace LORLANIX.EditsRules
             // any other value, including empty, it is read-only.
             if (hcnProvince.ValidateValue == "ON")
             {
-                return new cStateResult("FK10103", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+                return new cStateResult("FK10103", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
-            return new cStateResult("FK10103", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, true);
+            return new cStateResult("FK10103", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
         }
 
         public override IStateResult DAD_HCNProvince()
         {
-            return new cStateResult("FK10107", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10107", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_ResponsibleForPayment(IFieldEdit admissionCategory)
@@ -281,16 +281,16 @@ namespace LORLANIX.EditsRules
             // field read-only.
             if ((admissionCategory.ValidateValue.ToUpper() != "R") && (admissionCategory.ValidateValue.ToUpper() != "S"))
             {
-                return new cStateResult("FK10108", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK10108", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK10108", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+            return new cStateResult("FK10108", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
         }
 
         public override IStateResult DAD_PostalCode()
         {
 
 
-            return new cStateResult("FK10104", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10104", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_ResidenceCode(string submittingProvince, string institutionType, IFieldEdit entryCode, IFieldEdit admissionCategory)
@@ -303,39 +303,39 @@ namespace LORLANIX.EditsRules
                 case "NB":
                 case "NT":
                 case "NU":
-                    return new cStateResult("FK10105", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                    return new cStateResult("FK10105", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                 case "MB":
                 case "YT":
                 case "PE":
                 case "SK":
                 case "BC":
-                    return new cStateResult("FK10105", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+                    return new cStateResult("FK10105", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 case "NS":
                     // In NS the field is editable only when the entry code is not "S" and the
                     // admission category is not "R"; either one alone makes it read-only.
                     if (entryCode.ValidateValue.ToUpper() != "S" && admissionCategory.ValidateValue.ToUpper() != "R")
                     {
-                        return new cStateResult("FK10105", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                        return new cStateResult("FK10105", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
-                    return new cStateResult("FK10105", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                    return new cStateResult("FK10105", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
                 case "AB":
                 case "ON":
                     // In AB and ON a type "1" institution gets complete status and every other
                     // type gets mandatory; both stay editable.
                     if (institutionType == "1")
                     {
-                        return new cStateResult("FK10105", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                        return new cStateResult("FK10105", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                     }
-                    return new cStateResult("FK10105", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+                    return new cStateResult("FK10105", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
                 // Any province not listed here, including an empty code, gives a read-only field.
                 default:
-                    return new cStateResult("FK10105", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                    return new cStateResult("FK10105", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
         }
 
         public override IStateResult DAD_Gender()
         {
-            return new cStateResult("FK10106", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10106", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
 
         }
 
@@ -343,7 +343,7 @@ namespace LORLANIX.EditsRules
         {
 
 
-            return new cStateResult("FK10109", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10109", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult DAD_BirthDateEstimated(IFieldEdit birthDate)
         {
@@ -351,9 +351,9 @@ namespace LORLANIX.EditsRules
             // including an empty or unparsed one, leaves it editable and mandatory.
             if (birthDate.ValidateValue == "9999/09/01")
             {
-                return new cStateResult("FK10113", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10113", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10113", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10113", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         public override IStateResult DAD_LastName(string provinceCode)
         {
@@ -361,18 +361,18 @@ namespace LORLANIX.EditsRules
             // Manitoba marks the last name as deleted; it stays editable in every province.
             if (provinceCode == "MB")
             {
-                return new cStateResult("FK10115", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK10115", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK10115", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10115", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult DAD_FirstName(string provinceCode)
         {
             // Manitoba marks the first name as deleted; it stays editable in every province.
             if (provinceCode == "MB")
             {
-                return new cStateResult("FK10117", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK10117", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK10117", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10117", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
         public override IStateResult DAD_Weight(int ageDays, IFieldEdit institutionNumber, IFieldEdit entryCode, IFieldEdit birthDate)
         {
@@ -380,7 +380,7 @@ namespace LORLANIX.EditsRules
             // date, and it wins over every check below.
             if (entryCode.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK10502", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+                return new cStateResult("FK10502", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
             }
 
             // An "N" entry code, or an age under 29 days, makes weight complete-status only when
@@ -390,7 +390,7 @@ namespace LORLANIX.EditsRules
             {
                 if (cCommonMethods.IsDate(birthDate.ValidateValue))
                 {
-                    return new cStateResult("FK10502", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                    return new cStateResult("FK10502", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
                 }
             }
 
@@ -398,10 +398,10 @@ namespace LORLANIX.EditsRules
             // returned at the top of the method, so it is never reached in the current order.
             if (institutionNumber.Left(1) == "6" && entryCode.ValidateValue.ToUpper() == "S")
             {
-                return new cStateResult("FK10502", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK10502", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
 
-            return new cStateResult("FK10502", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+            return new cStateResult("FK10502", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
 
         }
 
@@ -411,37 +411,37 @@ namespace LORLANIX.EditsRules
             // makes this field read-only.
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10211", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10211", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10211", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10211", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_AncillaryField12(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10212", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10212", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10212", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10212", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_AncillaryField13(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10213", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10213", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
 
-            return new cStateResult("FK10213", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10213", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_AncillaryField14(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10214", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10214", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10214", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10214", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_AncillaryField15(IFieldEdit institutionNumber)
@@ -450,25 +450,25 @@ namespace LORLANIX.EditsRules
             // stays editable and mandatory for every institution.
             institutionNumber.Left(1);
 
-            return new cStateResult("FK10215", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10215", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_AncillaryField16(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10216", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10216", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10216", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10216", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
 
         public override IStateResult DAD_AncillaryField17(IFieldEdit institutionNumber)
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10217", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10217", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10217", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10217", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -476,9 +476,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10218", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10218", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10218", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10218", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -486,9 +486,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10219", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10219", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10219", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10219", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -496,9 +496,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10220", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10220", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10220", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10220", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -506,9 +506,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10221", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10221", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10221", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10221", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -516,9 +516,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10222", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10222", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10222", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10222", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -526,9 +526,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10223", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10223", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10223", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10223", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -536,9 +536,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10224", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10224", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10224", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10224", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -546,9 +546,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10225", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10225", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10225", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10225", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -556,9 +556,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10226", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10226", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10226", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10226", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -566,9 +566,9 @@ namespace LORLANIX.EditsRules
         {
             if (institutionNumber.Left(1) == "9")
             {
-                return new cStateResult("FK10227", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10227", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10227", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10227", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
 
         }
 
@@ -577,21 +577,21 @@ namespace LORLANIX.EditsRules
 
             if (isAbstractProfile)
             {
-                return new cStateResult("FK10302", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.None, true);
+                return new cStateResult("FK10302", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.None, true);
             }
 
             // Merged-collision modules get optional status instead of complete; an abstract
             // profile is checked first and overrides both.
-            if (moduleID == eModuleID.DAD_MergedCollisions)
+            if (moduleID == eModuleID.None)
             {
-                return new cStateResult("FK10302", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+                return new cStateResult("FK10302", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
             }
-            return new cStateResult("FK10302", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10302", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_AdmitTime()
         {
-            return new cStateResult("FK10303", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10303", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_InstitutionFrom(IFieldEdit entryCode, IFieldEdit mainPatientService)
@@ -600,31 +600,31 @@ namespace LORLANIX.EditsRules
             // result.
             if (entryCode.ValidateValue.ToUpper() == "N")
             {
-                return new cStateResult("FK10304", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10304", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
             // Only the first two characters of the main patient service are compared, so any
             // service beginning with "54" or "89" makes this field read-only.
             if (cCommonMethods.Left(mainPatientService.ValidateValue, 2) == "54" || cCommonMethods.Left(mainPatientService.ValidateValue, 2) == "89")
             {
-                return new cStateResult("FK10304", (int)eApplicable.yes, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
+                return new cStateResult("FK10304", (int)eFieldValue.Empty, eFieldEnabled.Disable, eFieldStatus.SystemRequire, true);
             }
-            return new cStateResult("FK10304", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
+            return new cStateResult("FK10304", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.SystemRequire, false);
         }
         public override IStateResult DAD_AdmitCategory()
         {
             // will always be editable no matter the province
-            return new cStateResult("FK10305", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10305", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_EntryCode()
         {
             // will always be editable no matter the province
-            return new cStateResult("FK10306", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10306", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         public override IStateResult DAD_AdmitAmbulance()
         {
-            return new cStateResult("FK10307", (int)eApplicable.yes, eFieldEnabled.Enable, eFieldStatus.None, false);
+            return new cStateResult("FK10307", (int)eFieldValue.Empty, eFieldEnabled.Enable, eFieldStatus.None, false);
         }
 
         #endregion DAD_RuleGroup USE ONLY

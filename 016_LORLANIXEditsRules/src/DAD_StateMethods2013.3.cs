@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
             // occurrence, or an empty institution type, falls to the last branch: the field stays
             // enabled but with Blank status. For example, occurrence 2 at type "1" is enabled and
             // Blank, while occurrence 1 with an empty type is also enabled and Blank.
-            if (moduleType == eModuleType.ADMINISTRATIVE )
+            if (moduleType == eModuleType.Quality )
                 return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);
             else if (institutionType != "1" && institutionType.Length > 0)
                 return new cStateResult("FK11403", occurrenceNumber, eFieldEnabled.Disable, eFieldStatus.None, true);

@@ -434,7 +434,7 @@ namespace LORLANIX.EditsRules
             {
                 switch (moduleID)
                 {
-                    case eModuleID.DADEditor:
+                    case eModuleID.CurrentDAD:
                         return new cStateResult("FK10302", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
                         return new cStateResult("FK10302", 1, eFieldEnabled.Enable, eFieldStatus.None);
@@ -587,7 +587,7 @@ namespace LORLANIX.EditsRules
                 // module gets optional and the other modules get conditional.
                 switch (moduleID)
                 {
-                    case eModuleID.DADEditor:
+                    case eModuleID.CurrentDAD:
                         return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
                         return new cStateResult("FK10402", 1, eFieldEnabled.Enable, eFieldStatus.None);
@@ -604,7 +604,7 @@ namespace LORLANIX.EditsRules
             {
                 switch (moduleID)
                 {
-                    case eModuleID.DADEditor:
+                    case eModuleID.CurrentDAD:
                         return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.None);
                     default:
                         return new cStateResult("FK10403", 1, eFieldEnabled.Enable, eFieldStatus.None);

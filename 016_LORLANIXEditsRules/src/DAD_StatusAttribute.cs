@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             // it in exactly this format.
             stateMethods?.DAD_StatusAttribute(stateResults, occurrenceNumber,
                 Module.ModuleElement.RecordElement.SearchDate.ToString("yyyy/MM/dd"),
-                Module.Fields[Fields.FK11309].FieldEdits());
+                Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits());
         }
     }
 }

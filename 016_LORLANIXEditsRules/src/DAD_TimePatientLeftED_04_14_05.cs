@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_TimePatientLeftED_04_14_05 : cEdit
     {
-        public DAD_TimePatientLeftED_04_14_05(IModule module, bool externalOccurrence) : base(module, "04 14 05", externalOccurrence)
+        public DAD_TimePatientLeftED_04_14_05(IModule module, bool externalOccurrence = false) : base(module, "04 14 05", externalOccurrence)
         {
         }
 

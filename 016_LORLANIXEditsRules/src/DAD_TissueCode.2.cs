@@ -18,9 +18,9 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // The null-conditional call skips the check when the fiscal year has no rule set.
             stateMethods?.DAD_TissueCode(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK11304].FieldEdits(),
-                Module.Fields[Fields.FK11309].FieldEdits(),
-                Module.Fields[Fields.FK11315].FieldEdits());
+                Module.Fields[FieldKeysDAD.IntervEpisodeStartDate].FieldEdits(),
+                Module.Fields[FieldKeysDAD.InterventionCode].FieldEdits(),
+                Module.Fields[FieldKeysDAD.IntervTissueCode].FieldEdits());
         }
     }
 }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_TotalLengthOfStay_02_02_58 : cEdit
   {
-    public DAD_TotalLengthOfStay_02_02_58(IModule module, bool externalOccurrence)
+    public DAD_TotalLengthOfStay_02_02_58(IModule module, bool externalOccurrence = false)
         : base(module, "02 02 58", externalOccurrence)
     {
     }

@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_TotalLengthOfStay_02_02_59 : cEdit
   {
-    public DAD_TotalLengthOfStay_02_02_59(IModule module, bool externalOccurrence)
+    public DAD_TotalLengthOfStay_02_02_59(IModule module, bool externalOccurrence = false)
         : base(module, "02 02 59", externalOccurrence)
     {
     }

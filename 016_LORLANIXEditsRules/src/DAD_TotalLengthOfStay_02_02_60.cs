@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_TotalLengthOfStay_02_02_60 : cEdit
     {
-        public DAD_TotalLengthOfStay_02_02_60(IModule module, bool externalOccurrence)
+        public DAD_TotalLengthOfStay_02_02_60(IModule module, bool externalOccurrence = false)
         : base(module, "02 02 60", externalOccurrence)
         {
         }

@@ -18,7 +18,7 @@ namespace LORLANIX.EditsRules
             var stateMethods = DAD_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // When no rule set exists for the fiscal year, nothing is written to the results.
             stateMethods?.DAD_TransferDays(stateResults, occurrenceNumber,
-                Module.Fields[Fields.FK10903].FieldEdits());
+                Module.Fields[FieldKeysDAD.PatientService].FieldEdits());
         }
     }
 }

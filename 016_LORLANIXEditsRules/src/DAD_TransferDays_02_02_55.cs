@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
   /// </summary>
   public class DAD_TransferDays_02_02_55 : cEdit
   {
-    public DAD_TransferDays_02_02_55(IModule module, bool externalOccurrence)
+    public DAD_TransferDays_02_02_55(IModule module, bool externalOccurrence = false)
       : base(module, "02 02 55", externalOccurrence)
     {
     }

@@ -6,7 +6,7 @@ namespace LORLANIX.EditsRules;
 /// values.
 /// </summary>
 public class DAD_TransferServices_10_02_78 : cEdit {
-    public DAD_TransferServices_10_02_78(IModule module, bool externalOccurrence)
+    public DAD_TransferServices_10_02_78(IModule module, bool externalOccurrence = false)
         : base(module, "10 02 78", externalOccurrence) { }
 
     public override void Validate(int occurrenceNumber, IMessages messages) {

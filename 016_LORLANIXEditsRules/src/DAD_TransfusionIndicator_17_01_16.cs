@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_TransfusionIndicator_17_01_16 : cEdit
     {
-        public DAD_TransfusionIndicator_17_01_16(IModule module, bool externalOccurrence)
+        public DAD_TransfusionIndicator_17_01_16(IModule module, bool externalOccurrence = false)
         : base(module, "17 01 16", externalOccurrence)
         {
         }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "04 15 54"; the base class keeps the module and the
         /// external-occurrence flag for use when the rule runs.
         /// </summary>
-        public DAD_WaitTimeInED_04_15_54(IModule module, bool externalOccurrence)
+        public DAD_WaitTimeInED_04_15_54(IModule module, bool externalOccurrence = false)
 			: base(module, "04 15 54", externalOccurrence)
 		{
 		}

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "04 15 55"; it reads the same four fields as rule
         /// "04 15 54".
         /// </summary>
-        public DAD_WaitTimeInED_04_15_55(IModule module, bool externalOccurrence)
+        public DAD_WaitTimeInED_04_15_55(IModule module, bool externalOccurrence = false)
 			: base(module, "04 15 55", externalOccurrence)
 		{
 		}

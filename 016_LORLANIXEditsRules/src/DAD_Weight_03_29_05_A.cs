@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_Weight_03_29_05_A : cEdit
     {
-        public DAD_Weight_03_29_05_A(IModule module, bool externalOccurrence)
+        public DAD_Weight_03_29_05_A(IModule module, bool externalOccurrence = false)
             : base(module, "03 29 05A", externalOccurrence)
         {
         }

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_Weight_03_29_52 : cEdit
     {
-        public DAD_Weight_03_29_52(IModule module, bool externalOccurrence)
+        public DAD_Weight_03_29_52(IModule module, bool externalOccurrence = false)
             : base(module, "03 29 52", externalOccurrence)
         {
         }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_Weight_03_29_57 : cEdit
     {
-        public DAD_Weight_03_29_57(IModule module, bool externalOccurrence)
+        public DAD_Weight_03_29_57(IModule module, bool externalOccurrence = false)
             : base(module, "03 29 57", externalOccurrence)
         {
         }

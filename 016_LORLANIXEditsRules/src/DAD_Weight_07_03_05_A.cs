@@ -10,7 +10,7 @@ namespace LORLANIX.EditsRules
         /// <summary>
         /// Registers this rule under edit code "07 03 05a", which checks the weight field alone.
         /// </summary>
-        public DAD_Weight_07_03_05_A(IModule module, bool externalOccurrence)
+        public DAD_Weight_07_03_05_A(IModule module, bool externalOccurrence = false)
 			: base(module, "07 03 05a", externalOccurrence)
 		{
 		}

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "07 03 05b". It differs from "07 03 05a" in also
         /// taking the institution type.
         /// </summary>
-        public DAD_Weight_07_03_05_B(IModule module, bool externalOccurrence)
+        public DAD_Weight_07_03_05_B(IModule module, bool externalOccurrence = false)
 			: base(module, "07 03 05b", externalOccurrence)
 		{
 		}

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "07 03 52", which combines the institution type with
         /// two fields.
         /// </summary>
-        public DAD_Weight_07_03_52(IModule module, bool externalOccurrence)
+        public DAD_Weight_07_03_52(IModule module, bool externalOccurrence = false)
 			: base(module, "07 03 52", externalOccurrence)
 		{
 		}

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
         /// Registers this rule under edit code "07 03 57", which mixes single-occurrence and
         /// all-occurrence inputs.
         /// </summary>
-        public DAD_Weight_07_03_57(IModule module, bool externalOccurrence)
+        public DAD_Weight_07_03_57(IModule module, bool externalOccurrence = false)
 			: base(module, "07 03 57", externalOccurrence)
 		{
 		}

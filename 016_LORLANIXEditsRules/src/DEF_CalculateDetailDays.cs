@@ -23,7 +23,7 @@ namespace LORLANIX.EditsRules
             // Both dates are read from SystemValue, but results are written to DisplayValue.
             if (Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
             {
-                detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System], Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
+                detailDays = (long)Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System], Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]);
                 // An end date before the start date leaves FK2070407, FK2070414 and FK2070413
                 // untouched.
                 if (detailDays < 0)
@@ -60,7 +60,7 @@ namespace LORLANIX.EditsRules
                     // value returned by GetDateFormatWithBackSlash.
                     if (Common.cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System]) && !Common.cCommonMethods.IsDate(Module.Fields["FK2070406"].FieldElements[occurrenceNumber][eFieldValueKey.System]))
                     {
-                        detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System], Common.cCommonMethods.GetDateFormatWithBackSlash());
+                        detailDays = (long)Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System], Common.cCommonMethods.GetDateFormatWithBackSlash());
                         // A negative span leaves FK2070407 as it was, but FK2070414 has already
                         // been set to "7" above.
                         if (detailDays < 0)

@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
         {
             if (Common.cCommonMethods.IsDate(Module.Fields["FK2070508"].FieldElements[1][eFieldValueKey.System]) && Common.cCommonMethods.IsDate(Module.Fields["FK2070509"].FieldElements[1][eFieldValueKey.System]))
             {
-                long detailDays = Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070508"].FieldElements[1][eFieldValueKey.System], Module.Fields["FK2070509"].FieldElements[1][eFieldValueKey.System]);
+                long detailDays = (long)Common.cCommonMethods.DateDiffDays(Module.Fields["FK2070508"].FieldElements[1][eFieldValueKey.System], Module.Fields["FK2070509"].FieldElements[1][eFieldValueKey.System]);
                 // A negative span returns early and keeps the previous hold-day value, unlike
                 // missing dates, which reset it to "0".
                 if (detailDays < 0L)

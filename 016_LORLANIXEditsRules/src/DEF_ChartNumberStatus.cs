@@ -14,7 +14,7 @@ namespace LORLANIX.EditsRules
             eFieldEnabled isEnabled = eFieldEnabled.Disable;
             // The chart number stays editable only for a new record or while its value parses to
             // 0. Once a saved record has a chart number, it is locked.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Added || Common.cCommonMethods.ParseLong(Module.Fields["FK2070202"].FieldEdit(1).SystemValue) == 0)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Common.cCommonMethods.ParseLong(Module.Fields["FK2070202"].FieldEdit(1).SystemValue) == 0)
             {
                 isEnabled = eFieldEnabled.Enable;
             }

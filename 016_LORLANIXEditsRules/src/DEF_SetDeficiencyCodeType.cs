@@ -37,7 +37,7 @@ namespace LORLANIX.EditsRules
 
                     if (DefElementLinkCode > 0)
                     {
-                        Module.OnNeedUserResponse(eNeedUserResponseType.LinkDeficiency, occurrenceNumber);
+                        Module.OnNeedUserResponse(eNeedUserResponseType.CheckDeficiencyLinks, occurrenceNumber);
                     }
                 }
 

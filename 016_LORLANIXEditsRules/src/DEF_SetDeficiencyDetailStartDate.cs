@@ -26,7 +26,7 @@ namespace LORLANIX.EditsRules
 
             if (cCommonMethods.ParseInteger(Module.Fields["FK2070408"].FieldElements[occurrenceNumber][eFieldValueKey.System]) > 0)
             {
-                long lRange = cCommonMethods.ParseLong(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DEFNTIFIED_DetailStartDateRange));
+                long lRange = cCommonMethods.ParseLong(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.DeficiencyAddDays));
                 if (!cCommonMethods.IsDate(Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.Description]))
                 {
                     Module.Fields["FK2070405"].FieldElements[occurrenceNumber][eFieldValueKey.System] = cCommonMethods.GetDateFormatWithBackSlash(DateTime.Now.AddDays(lRange));

@@ -22,22 +22,22 @@ namespace LORLANIX.EditsRules
             Module.ModuleElement.RecordElement.RecordDate = DateTime.Now.ToString("yyyy/MM/dd");
             switch (Module.ModuleElement.ModuleID)
             {
-                case LORLANIX.ClassInterfaces.eModuleID.m_100000:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentVALREFEN_Admit:
                     // The module selects which date field applies. An invalid or empty value keeps
                     // today's date.
                     if (cCommonMethods.IsDate(Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Validate]))
                         Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100908"].FieldElements[1][eFieldValueKey.Validate];
                     break;
-                case LORLANIX.ClassInterfaces.eModuleID.m_100001:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentVALREFEN_Disch:
                     if (cCommonMethods.IsDate(Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Validate]))
                         Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100905"].FieldElements[1][eFieldValueKey.Validate];
                     break;
-                case LORLANIX.ClassInterfaces.eModuleID.m_100003:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentVALREFEN_Interim:
                     if (cCommonMethods.IsDate(Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Validate]))
                         Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100926"].FieldElements[1][eFieldValueKey.Validate];
                     break;
-                case LORLANIX.ClassInterfaces.eModuleID.m_100002:
-                case LORLANIX.ClassInterfaces.eModuleID.m_100004:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentVALREFEN_Follow:
+                case LORLANIX.ClassInterfaces.eModuleID.CurrentVALREFEN_Post:
                     if (cCommonMethods.IsDate(Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Validate]))
                         Module.ModuleElement.RecordElement.RecordDate = Module.Fields["FK100919"].FieldElements[1][eFieldValueKey.Validate];
                     break;

@@ -204,7 +204,7 @@ namespace LORLANIX.EditsRules
 			// provider is set and no service is set yet. Any positive occurrence asks the user
 			// instead.
 			if (occurrenceNumber == 0 &&
-				Module.GetUserSaved() == eUserSavedStatus.eNo &&
+				Module.GetUserSaved() == eUserSavedStatus.Unknown &&
 				cCommonMethods.ParseLong(Module.Fields["FK21004"].FieldElements[1][eFieldValueKey.System]) > 0 &&
 				cCommonMethods.ParseLong(Module.Fields["FK21005"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
@@ -220,7 +220,7 @@ namespace LORLANIX.EditsRules
 			}
 			else if (occurrenceNumber > 0)
 			{
-				Module.OnNeedUserResponse(eNeedUserResponseType.ePhysicianServiceDefault, occurrenceNumber);
+				Module.OnNeedUserResponse(eNeedUserResponseType.ShowProviderServiceList, occurrenceNumber);
 			}
 		}
 	}
@@ -234,7 +234,7 @@ namespace LORLANIX.EditsRules
 			// Same conditions as the provider service default for occurrence 0. A positive
 			// occurrence always goes straight to the default lookup.
 			if (occurrenceNumber == 0 &&
-				Module.GetUserSaved() == eUserSavedStatus.eNo &&
+				Module.GetUserSaved() == eUserSavedStatus.Unknown &&
 				cCommonMethods.ParseLong(Module.Fields["FK21318"].FieldElements[1][eFieldValueKey.System]) > 0 &&
 				cCommonMethods.ParseLong(Module.Fields["FK21334"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
@@ -263,7 +263,7 @@ namespace LORLANIX.EditsRules
 				if (Module.Fields["FK21318"].FieldElements[occNum][eFieldValueKey.System] == "0")
 					Module.Fields["FK21334"].FieldElements[occNum][eFieldValueKey.System] = "";
 				else
-					Module.OnNeedUserResponse(eNeedUserResponseType.eAnaethetistServiceDefault, occNum);
+					Module.OnNeedUserResponse(eNeedUserResponseType.ShowIntervAnaestheticServiceList, occNum);
 			}
 		}
 	}
@@ -277,7 +277,7 @@ namespace LORLANIX.EditsRules
 			// Same pattern as the main provider service, applied to the intervention provider
 			// fields FK21316 and FK21317.
 			if (occurrenceNumber == 0 &&
-				Module.GetUserSaved() == eUserSavedStatus.eNo &&
+				Module.GetUserSaved() == eUserSavedStatus.Unknown &&
 				cCommonMethods.ParseLong(Module.Fields["FK21316"].FieldElements[1][eFieldValueKey.System]) > 0 &&
 				cCommonMethods.ParseLong(Module.Fields["FK21317"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
@@ -293,7 +293,7 @@ namespace LORLANIX.EditsRules
 			}
 			else if (occurrenceNumber > 0)
 			{
-				Module.OnNeedUserResponse(eNeedUserResponseType.eIntervPhysicianServiceDefault, occurrenceNumber);
+				Module.OnNeedUserResponse(eNeedUserResponseType.ShowIntervProviderServiceList, occurrenceNumber);
 			}
 		}
 	}
@@ -306,7 +306,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Same pattern, applied to provider field FK20814 and service field FK20815.
 			if (occurrenceNumber == 0 &&
-				Module.GetUserSaved() == eUserSavedStatus.eNo &&
+				Module.GetUserSaved() == eUserSavedStatus.Unknown &&
 				cCommonMethods.ParseLong(Module.Fields["FK20814"].FieldElements[1][eFieldValueKey.System]) > 0 &&
 				cCommonMethods.ParseLong(Module.Fields["FK20815"].FieldElements[1][eFieldValueKey.System]) <= 0)
 			{
@@ -322,7 +322,7 @@ namespace LORLANIX.EditsRules
 			}
 			else if (occurrenceNumber > 0)
 			{
-				Module.OnNeedUserResponse(eNeedUserResponseType.eMADEPhyscianServiceDefault, occurrenceNumber);
+				Module.OnNeedUserResponse(eNeedUserResponseType.ShowMADEProviderServiceList, occurrenceNumber);
 			}
 		}
 	}
@@ -403,7 +403,7 @@ namespace LORLANIX.EditsRules
 					// Checks are suspended at the validation-commit level while the defaults are
 					// written, then restored to none. Defaults 1 to 13 go through ToString;
 					// defaults 14 to 24 are assigned as they are.
-					Module.Fields.SuspendChecks(eSuspendLevel.eValidationCommit);
+					Module.Fields.SuspendChecks(eSuspendLevel.Group);
 					LookUpProjectsRow project = CachedLookUps.GetInstance().LookUpProjectsTable.FindByRecordId(recId);
 					
 					Module.Fields["FK21704"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault1.ToString();
@@ -431,7 +431,7 @@ namespace LORLANIX.EditsRules
 					Module.Fields["FK21728"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault23;
 					Module.Fields["FK21729"].FieldElements[occurrenceNumber][eFieldValueKey.System] = project.DataFieldDefault24;
 					
-					Module.Fields.SuspendChecks(eSuspendLevel.eNone);
+					Module.Fields.SuspendChecks(eSuspendLevel.Off);
 				}
 			}
 		}

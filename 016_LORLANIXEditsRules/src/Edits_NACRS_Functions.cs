@@ -192,7 +192,7 @@ namespace LORLANIX.EditsRules
             // request.
             if (occurrenceNumber > 0)
             {
-                this.Module.OnNeedUserResponse(eNeedUserResponseType.LinkDiagnosis, occurrenceNumber);
+                this.Module.OnNeedUserResponse(eNeedUserResponseType.CheckDiagnosisLinks, occurrenceNumber);
             }
         }
     }
@@ -211,7 +211,7 @@ namespace LORLANIX.EditsRules
             // Same rule as for diagnoses: no link prompt at occurrence 0.
             if (occurrenceNumber > 0)
             {
-                this.Module.OnNeedUserResponse(eNeedUserResponseType.LinkIntervention, occurrenceNumber);
+                this.Module.OnNeedUserResponse(eNeedUserResponseType.ChecInterventionLinks, occurrenceNumber);
             }
         }
     }

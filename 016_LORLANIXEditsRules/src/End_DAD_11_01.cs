@@ -71,7 +71,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class DAD_EpisodeStartDate_11_01_17_A : cEdit
     {
-        public DAD_EpisodeStartDate_11_01_17_A(IModule module, bool externalOccurrence) : base(module, "11 01 17a", externalOccurrence)
+        public DAD_EpisodeStartDate_11_01_17_A(IModule module, bool externalOccurrence = false) : base(module, "11 01 17a", externalOccurrence)
         {
         }
 

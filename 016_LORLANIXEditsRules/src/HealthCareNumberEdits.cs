@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
 			// A new edit-method set is chosen from the record's fiscal year on every call. If the
 			// factory returns null, the null-conditional call is skipped and this edit adds no
 			// message at all, not even a not-applicable one.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			// Arguments are positional: the record's CurrentMOH setting, then FK30102, FK30104 and
 			// FK30014, all read at occurrence 1.
 			FiscalEdits?.HealthCareNumberNT_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
@@ -70,7 +70,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Returns null for a fiscal year with no method set, and the ?. then leaves messages
 			// untouched.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			// The argument order (CurrentMOH, FK30102, FK30104, FK30014) must match the PE
 			// method's parameters.
 			FiscalEdits?.HealthCareNumberPE_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
@@ -107,7 +107,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			// Fields are read at occurrence 1, the same as in the other province edits.
 			FiscalEdits?.HealthCareNumberNL_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
 				this.Module.Fields["FK30104"].FieldEdit(1), this.Module.Fields["FK30014"].FieldEdit(1));
@@ -143,7 +143,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			// The argument order must match the QC method's parameters.
 			FiscalEdits?.HealthCareNumberQC_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
 				this.Module.Fields["FK30104"].FieldEdit(1), this.Module.Fields["FK30014"].FieldEdit(1));
@@ -179,7 +179,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			FiscalEdits?.HealthCareNumberNS_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
 				this.Module.Fields["FK30104"].FieldEdit(1), this.Module.Fields["FK30014"].FieldEdit(1));
 		}
@@ -217,7 +217,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			// The single shared method receives the same four inputs whichever of the three
 			// provinces applies.
 			FiscalEdits?.HealthCareNumberNB_SK_AB_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
@@ -254,7 +254,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			FiscalEdits?.HealthCareNumberON_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
 				this.Module.Fields["FK30104"].FieldEdit(1), this.Module.Fields["FK30014"].FieldEdit(1));
 
@@ -293,7 +293,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			FiscalEdits?.HealthCareNumberBC_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
 				this.Module.Fields["FK30104"].FieldEdit(1), this.Module.Fields["FK30014"].FieldEdit(1));
 		}
@@ -331,7 +331,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			FiscalEdits?.HealthCareNumberYT_NU_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),
 				this.Module.Fields["FK30104"].FieldEdit(1), this.Module.Fields["FK30014"].FieldEdit(1));
 		}
@@ -366,7 +366,7 @@ namespace LORLANIX.EditsRules
 		{
 			// Resolved again on each call from the record's fiscal year, and skipped without a
 			// message when null.
-			NACRS_EditMethods	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
+			NACRS_EditMethodsBase	FiscalEdits = NACRS_EditMethodFactory.Create(this.Module.ModuleElement.RecordElement.FiscalYear);
 			// The argument order (CurrentMOH, FK30102, FK30104, FK30014) must match the MB
 			// method's parameters.
 			FiscalEdits?.HealthCareNumberMB_0207(messages, this.Module.ModuleElement.RecordElement[eRecordSettingKey.CurrentMOH], this.Module.Fields["FK30102"].FieldEdit(1),

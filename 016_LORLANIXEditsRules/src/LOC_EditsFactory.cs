@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
 
             // At present only the request-type field has edits, and all LOC blank checks are
             // driven from it.
-            if (fieldKey == LORLANIX.Common.eFieldKey.FK2060002.ToString())
+            if (fieldKey == "FK2060002")
                 tEdits = new LOC_Check_Blank_Edits(Module);
             
             return tEdits;

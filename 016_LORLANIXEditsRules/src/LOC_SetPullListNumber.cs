@@ -37,7 +37,7 @@ public class LOC_SetPullListNumber : cFunction
 		var borrowerID = Module.Fields["FK2060205"].FieldElements[1][eFieldValueKey.System].Trim();
 		// Separators are stripped, so 2024/03/01 becomes 20240301.
 		var pullDate = Module.Fields["FK2060206"].FieldElements[1][eFieldValueKey.System].Trim().Replace("/", "").Replace("-", "");
-		var profileElement = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.Location);
+		var profileElement = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FormatPullID);
 		// In the named patterns every part must be present, or no number is set.
 		switch (profileElement)
 		{

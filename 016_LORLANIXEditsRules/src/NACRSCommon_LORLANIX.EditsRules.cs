@@ -821,15 +821,15 @@ namespace LORLANIX.EditsRules
             // gets 7005.
             switch ((int)Module.ModuleElement.ModuleID)
             {
-                case (int)eDataSets.CLT:
+                case (int)eModuleID.CurrentNACRS0:
                     moduleLinkType = "7004";  //"CLT"
                     moduleLinkTypeIndex = "CLT";
                     break;
-                case (int)eDataSets.ED1:
+                case (int)eModuleID.CurrentNACRS1:
                     moduleLinkType = "7005";  //"ED1"
                     moduleLinkTypeIndex = "ED1";
                     break;
-                case (int)eDataSets.ED2:
+                case (int)eModuleID.CurrentNACRS2:
                     moduleLinkType = "7006";   //"ED2"
                     moduleLinkTypeIndex = "ED2";
                     break;

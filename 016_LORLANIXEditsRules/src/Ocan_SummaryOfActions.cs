@@ -433,7 +433,7 @@ namespace LORLANIX.EditsRules
             Dictionary<int, string[]> summaryOrdered = summaryUnordered.OrderBy(x => x.Key).ToDictionary(x => x.Key, x => x.Value);
 
             //Save dictionary entries in ascending order
-            module.Fields.SuspendChecks(LORLANIX.ClassInterfaces.eSuspendLevel.detection);
+            module.Fields.SuspendChecks(LORLANIX.ClassInterfaces.eSuspendLevel.Disable);
             for (int entry = 1; entry <= occurrences; entry++)
             {
                 // The domain is written back as its parsed integer text.
@@ -443,7 +443,7 @@ namespace LORLANIX.EditsRules
             }
             // Checks are suspended around the rewrite so that the rows, which are briefly mixed
             // mid-write, are not checked one field at a time.
-            module.Fields.SuspendChecks(LORLANIX.ClassInterfaces.eSuspendLevel.suspendMin);
+            module.Fields.SuspendChecks(LORLANIX.ClassInterfaces.eSuspendLevel.Off);
         }
 
         /// <summary>

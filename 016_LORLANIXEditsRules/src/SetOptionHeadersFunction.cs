@@ -29,7 +29,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            if (Module.ModuleOwner != eModuleOwner.NACRS)
+            if (Module.ModuleOwner != eModuleOwner.Module)
             {
                 return;
             }
@@ -309,14 +309,14 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public override void Execute(int occurrenceNumber)
         {
-            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceCode));
+            Module.ModuleElement.RecordElement[eRecordSettingKey.SubmitProvince] = cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber));
 
             if (Module.Fields["FK30015"].FieldElements[1][eFieldValueKey.System].Length == 0)
             {
                 return;
             }
 
-            string sProvinceType = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceCode);
+            string sProvinceType = Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.ProvinceNumber);
             string sProvinceID = "";
             // A five-character lookup value overrides the profile province code with its first
             // character. Any other non-empty length keeps the profile code.
@@ -408,7 +408,7 @@ namespace LORLANIX.EditsRules
                 // When the profile province code is "9", the period comes from
                 // cFetchBatchPeriodByDate instead of the month arithmetic. Both branches pad to
                 // two digits so the code matches the same two-character validation code format.
-                if (Module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceCode) == "9")
+                if (Module.CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.ProvinceNumber) == "9")
                 {
                     sNewValidationCode = cFetchBatchPeriodByDate.Execute(sDate).ToString().PadLeft(2, '0');
                 }

@@ -29,16 +29,16 @@ namespace LORLANIX.EditsRules
             // overwritten with an empty string rather than left unchanged.
             switch (Module.ModuleElement.ModuleID)
             {
-                case eModuleID.cyAD:
+                case eModuleID.CurrentVALREFEN_Admit:
                     newValue = "AD";
                     break;
-                case eModuleID.cyFU:
+                case eModuleID.CurrentVALREFEN_Follow:
                     newValue = "FU";
                     break;
-                case eModuleID.cyDC:
+                case eModuleID.CurrentVALREFEN_Disch:
                     newValue = "DC";
                     break;
-                case eModuleID.cyIN:
+                case eModuleID.CurrentVALREFEN_Interim:
                     newValue = "IN";
                     break;
             }

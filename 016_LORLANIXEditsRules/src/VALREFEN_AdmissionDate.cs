@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100908
 
-        public VALREFEN_AdmissionDate(IModule module, bool externalOccurrence) : base(module, FieldID.FK100908, externalOccurrence)
+        public VALREFEN_AdmissionDate(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.AdmitDate, externalOccurrence)
         {
         }
 

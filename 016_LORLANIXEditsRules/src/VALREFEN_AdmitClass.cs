@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100902
 
-        public VALREFEN_AdmitClass(IModule module, bool externalOccurrence) : base(module, FieldID.FK100902, externalOccurrence)
+        public VALREFEN_AdmitClass(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.AdmitClass, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100105
 
-        public VALREFEN_AssessmentType(IModule module, bool externalOccurrence) : base(module, FieldID.FK100105, externalOccurrence)
+        public VALREFEN_AssessmentType(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.AssessmentType, externalOccurrence)
         {
         }
 

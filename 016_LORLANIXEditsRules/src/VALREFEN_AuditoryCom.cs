@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_AuditoryCom : cState
 {
-    public VALREFEN_AuditoryCom(IModule module, bool externalOccurrence)
+    public VALREFEN_AuditoryCom(IModule module, bool externalOccurrence = false)
       : base(module, "FK101858", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100208
 
-        public VALREFEN_BirthDate(IModule module, bool externalOccurrence) : base(module, FieldID.FK100208, externalOccurrence)
+        public VALREFEN_BirthDate(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.BirthDate, externalOccurrence)
         {
         }
 

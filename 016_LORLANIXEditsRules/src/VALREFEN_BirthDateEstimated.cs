@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100209
 
-        public VALREFEN_BirthDateEstimated(IModule module, bool externalOccurrence) : base(module, FieldID.FK100209, externalOccurrence)
+        public VALREFEN_BirthDateEstimated(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.BirthDateEstimated, externalOccurrence)
         {
         }
 

@@ -95,8 +95,8 @@ namespace LORLANIX.EditsRules
             Module.ModuleElement.RecordElement[eRecordSettingKey.AgeDays] = daysExpired.ToString();
             Module.ModuleElement.RecordElement[eRecordSettingKey.AgeinYears] = ageInYears.ToString();
 
-            Module.Fields["FK100221"].FieldElements[1][DisplayValueKey] = admitAgeUnit; //Admission Age Unit
-            Module.Fields["FK100222"].FieldElements[1][DisplayValueKey] = admitAge; //Admission Age 
+            Module.Fields["FK100221"].FieldElements[1][eFieldValueKey.Display] = admitAgeUnit; //Admission Age Unit
+            Module.Fields["FK100222"].FieldElements[1][eFieldValueKey.Display] = admitAge; //Admission Age 
         }
     }
 }

@@ -40,12 +40,12 @@ namespace LORLANIX.EditsRules
             string returnVal = "";
             // Either date missing or invalid leaves the interruption length empty, which later
             // counts as 0 days when subtracted.
-            if (cCommonMethods.IsDate(siSDate[DisplayValueKey]) && cCommonMethods.IsDate(siRDate[DisplayValueKey]))
+            if (cCommonMethods.IsDate(siSDate[eFieldValueKey.Display]) && cCommonMethods.IsDate(siRDate[eFieldValueKey.Display]))
             {
                 // Whole days from FK101104 to FK101105, e.g. the 3rd to the 7th gives 4.
-                returnVal = cCommonMethods.DateDiffDays(siSDate[DisplayValueKey], siRDate[DisplayValueKey]).ToString();
+                returnVal = cCommonMethods.DateDiffDays(siSDate[eFieldValueKey.Display], siRDate[eFieldValueKey.Display]).ToString();
             }
-            siLOS[DisplayValueKey] = returnVal;
+            siLOS[eFieldValueKey.Display] = returnVal;
         }
     }
 }

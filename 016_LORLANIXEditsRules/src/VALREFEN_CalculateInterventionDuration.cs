@@ -51,7 +51,7 @@ namespace LORLANIX.EditsRules
                 {
                     returnVal = "";
                 }
-                Module.Fields["FK101609"].FieldElements[editElem.OccurrenceNumber][DisplayValueKey] = returnVal;
+                Module.Fields["FK101609"].FieldElements[editElem.OccurrenceNumber][eFieldValueKey.Display] = returnVal;
             }
         }
     }

@@ -25,7 +25,7 @@ namespace LORLANIX.EditsRules
                     else 
                     {
                         //policy 100000 (transfer) => get LOS from source
-                        if (Module.ModuleElement.ModuleID == eModuleID.VALREFENBirthMother)
+                        if (Module.ModuleElement.ModuleID == eModuleID.None)
                         {
                             string admitDate = cGetDischargeDate_VALREFEN_ByLinkID.Execute(Module.ModuleDataAccess.LinkKey);
                             if (cCommonMethods.IsDate(admitDate))
@@ -52,15 +52,15 @@ namespace LORLANIX.EditsRules
                  // Elapsed time is stored before interruptions are subtracted; the length of stay
                  // below is net of them.
                  Module.ModuleElement.RecordElement[eRecordSettingKey.DischargeElapsedTime] = length_stay.ToString();
-                 if (Module.ModuleElement.ModuleID == eModuleID.VALREFENBirthMother ||
-                         Module.ModuleElement.ModuleID == eModuleID.VALREFENBirthInfant ||
-                         Module.ModuleElement.ModuleID == eModuleID.VALREFENMaternalCare)
+                 if (Module.ModuleElement.ModuleID == eModuleID.None ||
+                         Module.ModuleElement.ModuleID == eModuleID.None ||
+                         Module.ModuleElement.ModuleID == eModuleID.None)
                  {
                      foreach (IFieldElement iLOSElem in Module.Fields["FK101109"].FieldElements)
                      {
                          // Subtracts each interruption's day count, e.g. 10 elapsed days minus
                          // interruptions of 2 and 3 leaves 5.
-                         length_stay -= cCommonMethods.ParseInteger(iLOSElem[DisplayValueKey]);
+                         length_stay -= cCommonMethods.ParseInteger(iLOSElem[eFieldValueKey.Display]);
                      }
                  }
 
@@ -73,7 +73,7 @@ namespace LORLANIX.EditsRules
              }
 
              Module.ModuleElement.RecordElement[eRecordSettingKey.losDays] = length_stay.ToString();
-             Module.Fields["FK100925"].FieldElements[1][DisplayValueKey] = length_stay.ToString();
+             Module.Fields["FK100925"].FieldElements[1][eFieldValueKey.Display] = length_stay.ToString();
            
         }
     }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100107
 
-        public VALREFEN_ChartNumber(IModule module, bool externalOccurrence) : base(module, FieldID.FK100107, externalOccurrence)
+        public VALREFEN_ChartNumber(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ChartNumber, externalOccurrence)
         {
         }
 

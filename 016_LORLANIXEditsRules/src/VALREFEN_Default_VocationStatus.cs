@@ -26,12 +26,12 @@ namespace LORLANIX.EditsRules
             string getVocationPaidFullTimeFieldKey = "FK100611";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationPaidFullTimeFieldKey = "FK100711";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationPaidFullTimeFieldKey = "FK100811";
                     break;
             }
@@ -48,12 +48,12 @@ namespace LORLANIX.EditsRules
             string getVocationPaidPartTimeFieldKey = "FK100612";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationPaidPartTimeFieldKey = "FK100712";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationPaidPartTimeFieldKey = "FK100812";
                     break;
             }
@@ -70,12 +70,12 @@ namespace LORLANIX.EditsRules
             string getVocationPaidAjustedFieldKey = "FK100613";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationPaidAjustedFieldKey = "FK100713";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationPaidAjustedFieldKey = "FK100813";
                     break;
             }
@@ -92,12 +92,12 @@ namespace LORLANIX.EditsRules
             string getVocationUnPaidFullTimeFieldKey = "FK100614";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationUnPaidFullTimeFieldKey = "FK100714";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationUnPaidFullTimeFieldKey = "FK100814";
                     break;
             }
@@ -114,12 +114,12 @@ namespace LORLANIX.EditsRules
             string getVocationUnPaidPartTimeFieldKey = "FK100615";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationUnPaidPartTimeFieldKey = "FK100715";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationUnPaidPartTimeFieldKey = "FK100815";
                     break;
             }
@@ -136,12 +136,12 @@ namespace LORLANIX.EditsRules
             string getVocationUnPaidAdjustedFieldKey = "FK100616";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationUnPaidAdjustedFieldKey = "FK100716";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationUnPaidAdjustedFieldKey = "FK100816";
                     break;
             }
@@ -158,12 +158,12 @@ namespace LORLANIX.EditsRules
             string getVocationStudentFullTimeFieldKey = "FK100617";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationStudentFullTimeFieldKey = "FK100717";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationStudentFullTimeFieldKey = "FK100817";
                     break;
             }
@@ -180,12 +180,12 @@ namespace LORLANIX.EditsRules
             string getVocationStudentPartTimeFieldKey = "FK100618";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationStudentPartTimeFieldKey = "FK100718";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationStudentPartTimeFieldKey = "FK100818";
                     break;
             }
@@ -203,12 +203,12 @@ namespace LORLANIX.EditsRules
             string getVocationStudentAdjustedFieldKey = "FK100619";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationStudentAdjustedFieldKey = "FK100719";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationStudentAdjustedFieldKey = "FK100819";
                     break;
             }
@@ -225,12 +225,12 @@ namespace LORLANIX.EditsRules
             string getVocationUnemployedFieldKey = "FK100620";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationUnemployedFieldKey = "FK100720";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationUnemployedFieldKey = "FK100820";
                     break;
             }
@@ -247,12 +247,12 @@ namespace LORLANIX.EditsRules
             string getVocationRetiredForAgeFieldKey = "FK100621";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationRetiredForAgeFieldKey = "FK100721";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationRetiredForAgeFieldKey = "FK100821";
                     break;
             }
@@ -269,12 +269,12 @@ namespace LORLANIX.EditsRules
             string getVocationRetiredForDisabilityFieldKey = "FK100622";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationRetiredForDisabilityFieldKey = "FK100722";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationRetiredForDisabilityFieldKey = "FK100822";
                     break;
             }
@@ -295,12 +295,12 @@ namespace LORLANIX.EditsRules
             string getVocationNoneFieldKey = "FK100623";
             switch (moduleId)
             {
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     getVocationNoneFieldKey = "FK100723";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     getVocationNoneFieldKey = "FK100823";
                     break;
             }
@@ -326,7 +326,7 @@ namespace LORLANIX.EditsRules
                 return;
             // Once the record is saved, occurrence 0 makes no change, so reopening a stored record
             // leaves its answers as they are.
-            if (occurrenceNumber == 0 && module.GetUserSaved() == eUserSavedStatus.NotSaved)
+            if (occurrenceNumber == 0 && module.GetUserSaved() == eUserSavedStatus.Unknown)
             {
                 if (vocationNoneFieldKey == vocationStatus.FieldDetail.FieldKey)
                 {
@@ -478,7 +478,7 @@ namespace LORLANIX.EditsRules
         {
             // For DA records, a valid value of "8" in FK100915 skips the reset entirely. Set50D
             // and Set70D use the same gate.
-            var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915"));
+            var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915", 1));
             if (type != "8")
             {
                 string[] vocationFields = new string[]
@@ -546,7 +546,7 @@ namespace LORLANIX.EditsRules
 
         private static void Set50D(IModule module)
         {
-            var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915"));
+            var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915", 1));
             if (type != "8")
             {
                 module.Fields["FK100711"].FieldElements[1][eFieldValueKey.Validate] = "9203";
@@ -607,7 +607,7 @@ namespace LORLANIX.EditsRules
 
         private static void Set70D(IModule module)
         {
-            var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915"));
+            var type = cCommonMethods.GetFieldValidValue(cCommonMethods.GetFieldElement(module, "FK100915", 1));
             if (type != "8")
             {
                 module.Fields["FK100711"].FieldElements[1][eFieldValueKey.Validate] = "9204";

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100905
 
-        public VALREFEN_DischargeDate(IModule module, bool externalOccurrence) : base(module, FieldID.FK100905, externalOccurrence)
+        public VALREFEN_DischargeDate(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.DischargeDate, externalOccurrence)
         {
         }
 

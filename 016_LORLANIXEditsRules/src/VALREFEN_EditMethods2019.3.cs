@@ -148,7 +148,7 @@ namespace LORLANIX.EditsRules
       // This runs after the checks above and overrides them. VALREFEN034A and VALREFEN034B records never
       // raise 000520 for an all-blank list, whatever the transfer type or exemption. A partly
       // filled list is still judged by the value check.
-      if (moduleId == eModuleID.VALREFEN034A || moduleId == eModuleID.VALREFEN034B)
+      if (moduleId == eModuleID.None || moduleId == eModuleID.None)
       {
         if (countOfBlankFields == livingSituationFields.Count)
         {

@@ -228,8 +228,8 @@ namespace LORLANIX.EditsRules
 			}
 			
 			//Hospital Readmission (R2) and Out of Scope (OS) exception
-			if(moduleID==eModuleID.ReHospitalization
-			   || moduleID==eModuleID.OutOfScope)
+			if(moduleID==eModuleID.None
+			   || moduleID==eModuleID.None)
 			{
 				// Readmission and Out of Scope modules accept an all-blank list. This runs after
 				// the 778 result, so it overrides that result only in the all-blank case. A

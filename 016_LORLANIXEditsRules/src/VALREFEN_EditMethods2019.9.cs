@@ -292,47 +292,47 @@ public partial class VALREFEN_EditMethods2019 : VALREFEN_EditMethodsBase
 
       private static bool IsAdmission(eModuleID AppID)
     {
-        if (AppID == eModuleID.Admission_AA)
+        if (AppID == eModuleID.CurrentVALREFEN_Admit)
             return true;
         return false;
     }
 
     private static bool IsDischargeOnly(eModuleID AppID)
     {
-        if (AppID == eModuleID.Discharge_DO)
+        if (AppID == eModuleID.CurrentVALREFEN_Disch)
             return true;
         return false;
     }
    private static bool IsDischarge(eModuleID AppID)
     {
-        if (AppID == eModuleID.Discharge_DO)
+        if (AppID == eModuleID.CurrentVALREFEN_Disch)
             return true;
         return false;
     }
 
     private static bool IsInterim(eModuleID AppID)
     {
-        if (AppID == eModuleID.Interim_ID)
+        if (AppID == eModuleID.CurrentVALREFEN_Interim)
             return true;
         return false;
     }
 
     private static bool IsFollowUp(eModuleID AppID)
     {
-        if (AppID == eModuleID.Follow_Up_FU)
+        if (AppID == eModuleID.CurrentVALREFEN_Follow)
             return true;
         return false;
     }
     private static bool IsPost(eModuleID AppID)
     {
-        if (AppID == eModuleID.Post_PO)
+        if (AppID == eModuleID.CurrentVALREFEN_Post)
             return true;
         return false;
     }
 
     private static bool IsFollowUpOnly(eModuleID AppID)
     {
-        if (AppID == eModuleID.Follow_Up_FU)
+        if (AppID == eModuleID.CurrentVALREFEN_Follow)
             return true;
         return false;
     }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_FinanceManage : cState
 {
-    public VALREFEN_FinanceManage(IModule module, bool externalOccurrence)
+    public VALREFEN_FinanceManage(IModule module, bool externalOccurrence = false)
       : base(module, "FK101860", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

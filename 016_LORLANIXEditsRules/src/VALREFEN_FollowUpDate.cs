@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100919
 
-        public VALREFEN_FollowUpDate(IModule module, bool externalOccurrence) : base(module, FieldID.FK100919, externalOccurrence)
+        public VALREFEN_FollowUpDate(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.FollowUpDate, externalOccurrence)
         {
         }
 

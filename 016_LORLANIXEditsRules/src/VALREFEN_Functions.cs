@@ -543,7 +543,7 @@ namespace LORLANIX.EditsRules
             // is never overwritten. A nonpositive provider, or an unparsable one, skips the
             // lookup.
             if (occurrenceNumber == 0
-                && Module.GetUserSaved() == eUserSavedStatus.Unsaved
+                && Module.GetUserSaved() == eUserSavedStatus.Unknown
                 && cCommonMethods.ParseLong(Module.Fields["FK101205"].FieldElements[1][eFieldValueKey.System]) > 0
                 && cCommonMethods.ParseLong(Module.Fields["FK101206"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
@@ -563,7 +563,7 @@ namespace LORLANIX.EditsRules
             }
             else if (occurrenceNumber > 0)
             {
-                Module.OnNeedUserResponse(eNeedUserResponseType.DefaultProviderService, occurrenceNumber);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowProviderServiceList, occurrenceNumber);
             }
         }
     }
@@ -580,7 +580,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             if (occurrenceNumber == 0
-                && Module.GetUserSaved() == eUserSavedStatus.Unsaved
+                && Module.GetUserSaved() == eUserSavedStatus.Unknown
                 && cCommonMethods.ParseLong(Module.Fields["FK101617"].FieldElements[1][eFieldValueKey.System]) > 0
                 && cCommonMethods.ParseLong(Module.Fields["FK101618"].FieldElements[1][eFieldValueKey.System]) <= 0)
             {
@@ -597,7 +597,7 @@ namespace LORLANIX.EditsRules
             }
             else if (occurrenceNumber > 0)
             {
-                Module.OnNeedUserResponse(eNeedUserResponseType.DefaultIntervProviderService, occurrenceNumber);
+                Module.OnNeedUserResponse(eNeedUserResponseType.ShowIntervProviderServiceList, occurrenceNumber);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100207
 
-        public VALREFEN_Gender(IModule module, bool externalOccurrence) : base(module, FieldID.FK100207, externalOccurrence)
+        public VALREFEN_Gender(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.Gender, externalOccurrence)
         {
         }
 

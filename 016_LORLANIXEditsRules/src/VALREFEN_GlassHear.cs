@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_GlassHear : cState
 {
-    public VALREFEN_GlassHear(IModule module, bool externalOccurrence )
+    public VALREFEN_GlassHear(IModule module, bool externalOccurrence = false)
       : base(module, "FK101855", externalOccurrence )
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100112
 
-        public VALREFEN_HCNProvince(IModule module, bool externalOccurrence) : base(module, FieldID.FK100112, externalOccurrence)
+        public VALREFEN_HCNProvince(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.HCNProvince, externalOccurrence)
         {
         }
 

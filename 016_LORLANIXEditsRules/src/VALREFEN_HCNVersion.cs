@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100111
 
-        public VALREFEN_HCNVersion(IModule module, bool externalOccurrence) : base(module, FieldID.FK100111, externalOccurrence)
+        public VALREFEN_HCNVersion(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.HCNVersion, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100110
 
-        public VALREFEN_HealthCareNumber(IModule module, bool externalOccurrence) : base(module, FieldID.FK100110, externalOccurrence)
+        public VALREFEN_HealthCareNumber(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.HealthCareNumber, externalOccurrence)
         {
         }
 

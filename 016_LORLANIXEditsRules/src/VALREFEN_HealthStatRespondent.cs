@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_HealthStatRespondent : cState
 {
-    public VALREFEN_HealthStatRespondent(IModule module, bool externalOccurrence)
+    public VALREFEN_HealthStatRespondent(IModule module, bool externalOccurrence = false)
       : base(module, "FK101862", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

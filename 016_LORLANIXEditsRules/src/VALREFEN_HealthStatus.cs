@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_HealthStatus : cState
 {
-    public VALREFEN_HealthStatus(IModule module, bool externalOccurrence)
+    public VALREFEN_HealthStatus(IModule module, bool externalOccurrence = false)
       : base(module, "FK101863", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -17,6 +17,6 @@ public class VALREFEN_HealthStatus : cState
       // Only the first occurrence of the respondent field is read, whatever occurrence is being
       // validated.
       stateResults.Include(stateMethodsBase?.VALREFEN_HealthStatus(Module.ModuleElement.RecordElement[eRecordSettingKey.RecordType],
-                  Module.Fields[eFieldId.DIB_HealthStatRespondent].FieldEdit(1)));
+                  Module.Fields[FieldKeysVALREFEN.HealthStatRespondent].FieldEdit(1)));
     }
 }

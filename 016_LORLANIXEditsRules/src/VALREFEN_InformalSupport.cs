@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100219
 
-        public VALREFEN_InformalSupport(IModule module, bool externalOccurrence) : base(module, FieldID.FK100219, externalOccurrence)
+        public VALREFEN_InformalSupport(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.InformalSupport, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100104
 
-        public VALREFEN_InstitutionNumber(IModule module, bool externalOccurrence) : base(module, FieldID.FK100104, externalOccurrence)
+        public VALREFEN_InstitutionNumber(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.InstitutionNumber, externalOccurrence)
         {
         }
 
@@ -22,7 +22,7 @@ namespace LORLANIX.EditsRules
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // Occurrence 1 of FK102404 is read whatever occurrenceNumber was passed in, and a null
             // factory result passes null on to Include.
-            stateResults.Include(stateMethods?.VALREFEN_InstitutionNumber(Module.Fields[FieldID.FK102404].FieldEdit(1), Module.ModuleElement.ModuleID));
+            stateResults.Include(stateMethods?.VALREFEN_InstitutionNumber(Module.Fields[FieldKeysVALREFEN.IsFileCreate].FieldEdit(1), Module.ModuleElement.ModuleID));
         }
     }
 }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100926
 
-        public VALREFEN_InterimDate(IModule module, bool externalOccurrence) : base(module, FieldID.FK100926, externalOccurrence)
+        public VALREFEN_InterimDate(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.InterimDate, externalOccurrence)
         {
         }
 

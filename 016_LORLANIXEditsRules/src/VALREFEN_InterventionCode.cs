@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_InterventionCode : cState
 {
-    public VALREFEN_InterventionCode(IModule module, bool externalOccurrence)
+    public VALREFEN_InterventionCode(IModule module, bool externalOccurrence = false)
       : base(module, "FK101610", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100419
 
-        public VALREFEN_LivingAcute(IModule module, bool externalOccurrence) : base(module, FieldID.FK100419, externalOccurrence)
+        public VALREFEN_LivingAcute(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.LivingAcuteD, externalOccurrence)
         {
         }
 

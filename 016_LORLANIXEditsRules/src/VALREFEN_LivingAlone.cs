@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100315
 
-        public VALREFEN_LivingAlone(IModule module, bool externalOccurrence) : base(module, FieldID.FK100315, externalOccurrence)
+        public VALREFEN_LivingAlone(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingAloneA, externalOccurrence)
         {
         }
 

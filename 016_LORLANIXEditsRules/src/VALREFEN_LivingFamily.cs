@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100312
 
-        public VALREFEN_LivingFamily(IModule module, bool externalOccurrence) : base(module, FieldID.FK100312, externalOccurrence)
+        public VALREFEN_LivingFamily(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingFamilyA, externalOccurrence)
         {
         }
 

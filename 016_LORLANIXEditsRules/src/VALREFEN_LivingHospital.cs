@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100316
 
-        public VALREFEN_LivingHospital(IModule module, bool externalOccurrence) : base(module, FieldID.FK100316, externalOccurrence)
+        public VALREFEN_LivingHospital(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingHospitalA, externalOccurrence)
         {
         }
 

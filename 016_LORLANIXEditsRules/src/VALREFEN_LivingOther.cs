@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100317
 
-        public VALREFEN_LivingOther(IModule module, bool externalOccurrence) : base(module, FieldID.FK100317, externalOccurrence)
+        public VALREFEN_LivingOther(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingOtherA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100314
 
-        public VALREFEN_LivingPaid(IModule module, bool externalOccurrence) : base(module, FieldID.FK100314, externalOccurrence)
+        public VALREFEN_LivingPaid(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingPaidA, externalOccurrence)
         {
         }
 

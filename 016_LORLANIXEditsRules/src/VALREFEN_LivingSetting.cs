@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100215
 
-        public VALREFEN_LivingSetting(IModule module, bool externalOccurrence) : base(module, FieldID.FK100215, externalOccurrence)
+        public VALREFEN_LivingSetting(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingSettingA, externalOccurrence)
         {
         }
 

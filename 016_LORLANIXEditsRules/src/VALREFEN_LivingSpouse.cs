@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100311
 
-        public VALREFEN_LivingSpouse(IModule module, bool externalOccurrence) : base(module, FieldID.FK100311, externalOccurrence)
+        public VALREFEN_LivingSpouse(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingSpouseA, externalOccurrence)
         {
         }
 

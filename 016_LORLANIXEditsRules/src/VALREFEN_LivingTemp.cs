@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100418
 
-        public VALREFEN_LivingTemp(IModule module, bool externalOccurrence) : base(module, FieldID.FK100418, externalOccurrence)
+        public VALREFEN_LivingTemp(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingTempD, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100313
 
-        public VALREFEN_LivingUnPaid(IModule module, bool externalOccurrence) : base(module, FieldID.FK100313, externalOccurrence)
+        public VALREFEN_LivingUnPaid(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.LivingUnPaidA, externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Orientation : cState
 {
-    public VALREFEN_Orientation(IModule module, bool externalOccurrence)
+    public VALREFEN_Orientation(IModule module, bool externalOccurrence = false)
       : base(module, "FK101861", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100613
 
-        public VALREFEN_PaidAdjusted(IModule module, bool externalOccurrence) : base(module, FieldID.FK100613, externalOccurrence)
+        public VALREFEN_PaidAdjusted(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.PaidAdjustedA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100611
 
-        public VALREFEN_PaidFullTime(IModule module, bool externalOccurrence) : base(module, FieldID.FK100611, externalOccurrence)
+        public VALREFEN_PaidFullTime(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.PaidFullTimeA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100612
 
-        public VALREFEN_PaidPartTime(IModule module, bool externalOccurrence) : base(module, FieldID.FK100612, externalOccurrence)
+        public VALREFEN_PaidPartTime(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.PaidPartTimeA, externalOccurrence)
         {
         }
 

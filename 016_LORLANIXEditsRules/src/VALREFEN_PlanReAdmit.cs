@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100904
 
-        public VALREFEN_PlanReAdmit(IModule module, bool externalOccurrence) : base(module, FieldID.FK100904, externalOccurrence)
+        public VALREFEN_PlanReAdmit(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.PlanReAdmit, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100212
 
-        public VALREFEN_PostalCode(IModule module, bool externalOccurrence) : base(module, FieldID.FK100212, externalOccurrence)
+        public VALREFEN_PostalCode(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.PostalCode, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100210
 
-        public VALREFEN_PrimaryLanguage(IModule module, bool externalOccurrence) : base(module, FieldID.FK100210, externalOccurrence)
+        public VALREFEN_PrimaryLanguage(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.LanguageISO, externalOccurrence)
         {
         }
 

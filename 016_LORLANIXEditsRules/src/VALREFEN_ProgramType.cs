@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100106
 
-        public VALREFEN_ProgramType(IModule module, bool externalOccurrence) : base(module, FieldID.FK100106, externalOccurrence)
+        public VALREFEN_ProgramType(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ProgramType, externalOccurrence)
         {
         }
 

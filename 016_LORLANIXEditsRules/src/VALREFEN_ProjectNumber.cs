@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_ProjectNumber : cState
 {
-    public VALREFEN_ProjectNumber(IModule module, bool externalOccurrence)
+    public VALREFEN_ProjectNumber(IModule module, bool externalOccurrence = false)
         : base(module, "FK102004", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -16,6 +16,6 @@ public class VALREFEN_ProjectNumber : cState
         VALREFEN_StateMethodsBase stateMethodsBase = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
         // Findings go straight into stateResults; with no check set for the year nothing is
         // written.
-        stateMethodsBase?.VALREFEN_ProjectNumber(Module, stateResults, occurrenceNumber, Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits());
+        stateMethodsBase?.VALREFEN_ProjectNumber(Module, stateResults, occurrenceNumber, Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits());
     }
 }

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100213
 
-        public VALREFEN_Province(IModule module, bool externalOccurrence) : base(module, FieldID.FK100213, externalOccurrence)
+        public VALREFEN_Province(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.Province, externalOccurrence)
         {
         }
 

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question1 : cState
 {
-    public VALREFEN_Question1(IModule module, bool externalOccurrence)
+    public VALREFEN_Question1(IModule module, bool externalOccurrence = false)
         : base(module, "FK102006", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -24,7 +24,7 @@ public class VALREFEN_Question1 : cState
         stateMethodsBase?.VALREFEN_ProjectDataField1(Module, stateResults, occurrenceNumber,
             Module.ModuleElement.RecordElement[eRecordSettingKey.Reason],
             Module.Fields["FK100104"].FieldEdit(1),
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q1].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField1].FieldEdits());
     }
 }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question10 : cState
 {
-    public VALREFEN_Question10(IModule module, bool externalOccurrence)
+    public VALREFEN_Question10(IModule module, bool externalOccurrence = false)
         : base(module, "FK102015", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -17,7 +17,7 @@ public class VALREFEN_Question10 : cState
         // Findings go straight into stateResults; with no check set for the year nothing is
         // written.
         stateMethodsBase?.VALREFEN_ProjectDataField10(Module, stateResults, occurrenceNumber,
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q10].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField10].FieldEdits());
     }
 }

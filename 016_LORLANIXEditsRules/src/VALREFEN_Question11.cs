@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question11 : cState
 {
-    public VALREFEN_Question11(IModule module, bool externalOccurrence)
+    public VALREFEN_Question11(IModule module, bool externalOccurrence = false)
         : base(module, "FK102016", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -17,7 +17,7 @@ public class VALREFEN_Question11 : cState
         // Findings go straight into stateResults; with no check set for the year nothing is
         // written.
         stateMethodsBase?.VALREFEN_ProjectDataField11(Module, stateResults, occurrenceNumber,
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q11].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField11].FieldEdits());
     }
 }

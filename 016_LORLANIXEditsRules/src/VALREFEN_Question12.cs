@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question12 : cState
 {
-    public VALREFEN_Question12(IModule module, bool externalOccurrence)
+    public VALREFEN_Question12(IModule module, bool externalOccurrence = false)
         : base(module, "FK102017", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -17,8 +17,8 @@ public class VALREFEN_Question12 : cState
         // Question 11 values are passed too, so a change to question 11 can change this rule's
         // result.
         stateMethodsBase?.VALREFEN_ProjectDataField12(Module, stateResults, occurrenceNumber,
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q12].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q11].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField12].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField11].FieldEdits());
     }
 }

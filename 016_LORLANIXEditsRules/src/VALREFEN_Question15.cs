@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question15 : cState
 {
-    public VALREFEN_Question15(IModule module, bool externalOccurrence)
+    public VALREFEN_Question15(IModule module, bool externalOccurrence = false)
         : base(module, "FK102020", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -25,13 +25,13 @@ public class VALREFEN_Question15 : cState
         stateMethodsBase?.VALREFEN_ProjectDataField15(Module, stateResults, occurrenceNumber,
             Module.ModuleElement.RecordElement[eRecordSettingKey.Reason],
             Module.Fields["FK100104"].FieldEdit(1),
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q11].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q14].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q15].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q16].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q17].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q21].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField11].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField14].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField15].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField16].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField17].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField21].FieldEdits(),
             Module.Fields["FK102027"].FieldEdits(),
             Module.Fields["FK102028"].FieldEdits(),
             Module.Fields["FK102029"].FieldEdits());

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question18 : cState
 {
-    public VALREFEN_Question18(IModule module, bool externalOccurrence)
+    public VALREFEN_Question18(IModule module, bool externalOccurrence = false)
         : base(module, "FK102023", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -23,8 +23,8 @@ public class VALREFEN_Question18 : cState
         // Question 16 values are passed too, so a change to question 16 can change this rule's
         // result.
         stateMethodsBase?.VALREFEN_ProjectDataField18(Module, stateResults, occurrenceNumber,
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q16].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q18].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField16].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField18].FieldEdits());
     }
 }

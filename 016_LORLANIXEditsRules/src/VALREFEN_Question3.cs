@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question3 : cState
 {
-    public VALREFEN_Question3(IModule module, bool externalOccurrence)
+    public VALREFEN_Question3(IModule module, bool externalOccurrence = false)
         : base(module, "FK102008", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -17,7 +17,7 @@ public class VALREFEN_Question3 : cState
         // Findings go straight into stateResults; with no check set for the year nothing is
         // written.
         stateMethodsBase?.VALREFEN_ProjectDataField3(Module, stateResults, occurrenceNumber,
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q3].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField3].FieldEdits());
     }
 }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question4 : cState
 {
-    public VALREFEN_Question4(IModule module, bool externalOccurrence)
+    public VALREFEN_Question4(IModule module, bool externalOccurrence = false)
         : base(module, "FK102009", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -17,7 +17,7 @@ public class VALREFEN_Question4 : cState
         // Findings go straight into stateResults; with no check set for the year nothing is
         // written.
         stateMethodsBase?.VALREFEN_ProjectDataField4(Module, stateResults, occurrenceNumber,
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q4].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField4].FieldEdits());
     }
 }

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question5 : cState
 {
-    public VALREFEN_Question5(IModule module, bool externalOccurrence)
+    public VALREFEN_Question5(IModule module, bool externalOccurrence = false)
         : base(module, "FK102010", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -17,7 +17,7 @@ public class VALREFEN_Question5 : cState
         // Findings go straight into stateResults; with no check set for the year nothing is
         // written.
         stateMethodsBase?.VALREFEN_ProjectDataField5(Module, stateResults, occurrenceNumber,
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q5].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField5].FieldEdits());
     }
 }

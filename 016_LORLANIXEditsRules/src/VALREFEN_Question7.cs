@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question7 : cState
 {
-    public VALREFEN_Question7(IModule module, bool externalOccurrence)
+    public VALREFEN_Question7(IModule module, bool externalOccurrence = false)
         : base(module, "FK102012", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -25,8 +25,8 @@ public class VALREFEN_Question7 : cState
         stateMethodsBase?.VALREFEN_ProjectDataField7(Module, stateResults, occurrenceNumber,
             Module.ModuleElement.RecordElement[eRecordSettingKey.Reason],
             Module.Fields["FK100104"].FieldEdit(1),
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q7].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q1].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField7].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField1].FieldEdits());
     }
 }

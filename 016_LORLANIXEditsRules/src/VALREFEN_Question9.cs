@@ -7,7 +7,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_Question9 : cState
 {
-    public VALREFEN_Question9(IModule module, bool externalOccurrence)
+    public VALREFEN_Question9(IModule module, bool externalOccurrence = false)
         : base(module, "FK102014", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -23,7 +23,7 @@ public class VALREFEN_Question9 : cState
         stateMethodsBase?.VALREFEN_ProjectDataField9(Module, stateResults, occurrenceNumber,
             Module.ModuleElement.RecordElement[eRecordSettingKey.Reason],
             Module.Fields["FK100104"].FieldEdit(1),
-            Module.Fields[eFieldId.UNB_ProjectNumber].FieldEdits(),
-            Module.Fields[eFieldId.UNB_P_Q9].FieldEdits());
+            Module.Fields[FieldKeysVALREFEN.ProjectNumber].FieldEdits(),
+            Module.Fields[FieldKeysVALREFEN.DataField9].FieldEdits());
     }
 }

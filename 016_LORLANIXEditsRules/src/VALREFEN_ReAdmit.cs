@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100903
 
-        public VALREFEN_ReAdmit(IModule module, bool externalOccurrence) : base(module, FieldID.FK100903, externalOccurrence)
+        public VALREFEN_ReAdmit(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ReAdmit, externalOccurrence)
         {
         }
 

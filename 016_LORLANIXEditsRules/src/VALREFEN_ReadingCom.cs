@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_ReadingCom : cState
 {
-    public VALREFEN_ReadingCom(IModule module, bool externalOccurrence)
+    public VALREFEN_ReadingCom(IModule module, bool externalOccurrence = false)
       : base(module, "FK101859", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100907
 
-        public VALREFEN_ReadyAdmitDate(IModule module, bool externalOccurrence) : base(module, FieldID.FK100907, externalOccurrence)
+        public VALREFEN_ReadyAdmitDate(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ReadyAdmitDate, externalOccurrence)
         {
         }
 

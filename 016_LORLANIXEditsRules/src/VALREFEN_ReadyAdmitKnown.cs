@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100906
 
-        public VALREFEN_ReadyAdmitKnown(IModule module, bool externalOccurrence) : base(module, FieldID.FK100906, externalOccurrence)
+        public VALREFEN_ReadyAdmitKnown(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ReadyAdmitKnown, externalOccurrence)
         {
         }
 

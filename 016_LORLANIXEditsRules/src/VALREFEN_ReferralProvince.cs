@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100910
 
-        public VALREFEN_ReferralProvince(IModule module, bool externalOccurrence) : base(module, FieldID.FK100910, externalOccurrence)
+        public VALREFEN_ReferralProvince(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ReferralProvince, externalOccurrence)
         {
         }
 

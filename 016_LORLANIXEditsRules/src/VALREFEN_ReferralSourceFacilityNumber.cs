@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100911
 
-        public VALREFEN_ReferralSourceFacilityNumber(IModule module, bool externalOccurrence) : base(module, FieldID.FK100911, externalOccurrence)
+        public VALREFEN_ReferralSourceFacilityNumber(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.InstitutionFrom, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100909
 
-        public VALREFEN_ReferredFrom(IModule module, bool externalOccurrence) : base(module, FieldID.FK100909, externalOccurrence)
+        public VALREFEN_ReferredFrom(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ReferredFrom, externalOccurrence)
         {
         }
 

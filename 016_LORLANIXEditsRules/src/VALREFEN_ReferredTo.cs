@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100916
 
-        public VALREFEN_ReferredTo(IModule module, bool externalOccurrence) : base(module, FieldID.FK100916, externalOccurrence)
+        public VALREFEN_ReferredTo(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ReferredTo, externalOccurrence)
         {
         }
 

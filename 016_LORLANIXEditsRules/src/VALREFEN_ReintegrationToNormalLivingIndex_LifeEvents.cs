@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_ReintegrationToNormalLivingIndex_LifeEvents : cState
 {
-    public VALREFEN_ReintegrationToNormalLivingIndex_LifeEvents(IModule module, bool externalOccurrence)
+    public VALREFEN_ReintegrationToNormalLivingIndex_LifeEvents(IModule module, bool externalOccurrence = false)
       : base(module, "FK101912", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

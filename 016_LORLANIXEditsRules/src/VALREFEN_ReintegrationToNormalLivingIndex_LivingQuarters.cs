@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_ReintegrationToNormalLivingIndex_LivingQuarters : cState
 {
-    public VALREFEN_ReintegrationToNormalLivingIndex_LivingQuarters(IModule module, bool externalOccurrence)
+    public VALREFEN_ReintegrationToNormalLivingIndex_LivingQuarters(IModule module, bool externalOccurrence = false)
       : base(module, "FK101902", externalOccurrence)
     { }
     public override void Validate (int occurrenceNumber, IStateResults stateResults)

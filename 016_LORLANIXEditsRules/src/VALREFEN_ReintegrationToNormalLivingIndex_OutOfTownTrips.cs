@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_ReintegrationToNormalLivingIndex_OutOfTownTrips : cState
 {
-    public VALREFEN_ReintegrationToNormalLivingIndex_OutOfTownTrips(IModule module, bool externalOccurrence)
+    public VALREFEN_ReintegrationToNormalLivingIndex_OutOfTownTrips(IModule module, bool externalOccurrence = false)
       : base(module, "FK101904", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

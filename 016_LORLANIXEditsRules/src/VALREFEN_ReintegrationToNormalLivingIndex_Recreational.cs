@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_ReintegrationToNormalLivingIndex_Recreational : cState
 {
-    public VALREFEN_ReintegrationToNormalLivingIndex_Recreational(IModule module, bool externalOccurrence)
+    public VALREFEN_ReintegrationToNormalLivingIndex_Recreational(IModule module, bool externalOccurrence = false)
       : base(module, "FK101907", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

@@ -8,7 +8,7 @@ namespace LORLANIX.EditsRules;
 /// </summary>
 public class VALREFEN_ReintegrationToNormalLivingIndex_SelfCareNeeds : cState
 {
-    public VALREFEN_ReintegrationToNormalLivingIndex_SelfCareNeeds(IModule module, bool externalOccurrence)
+    public VALREFEN_ReintegrationToNormalLivingIndex_SelfCareNeeds(IModule module, bool externalOccurrence = false)
       : base(module, "FK101905", externalOccurrence)
     { }
     public override void Validate(int occurrenceNumber, IStateResults stateResults)

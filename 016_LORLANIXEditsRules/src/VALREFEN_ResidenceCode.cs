@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100214
 
-        public VALREFEN_ResidenceCode(IModule module, bool externalOccurrence) : base(module, FieldID.FK100214, externalOccurrence)
+        public VALREFEN_ResidenceCode(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ResidenceCode, externalOccurrence)
         {
         }
 

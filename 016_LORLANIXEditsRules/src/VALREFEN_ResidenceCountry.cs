@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100211
 
-        public VALREFEN_ResidenceCountry(IModule module, bool externalOccurrence) : base(module, FieldID.FK100211, externalOccurrence)
+        public VALREFEN_ResidenceCountry(IModule module, bool externalOccurrence) : base(module, FieldKeysVALREFEN.ResidenceCountry, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100621
 
-        public VALREFEN_RetiredAge(IModule module, bool externalOccurrence) : base(module, FieldID.FK100621, externalOccurrence)
+        public VALREFEN_RetiredAge(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.RetiredAgeA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100622
 
-        public VALREFEN_RetiredDisable(IModule module, bool externalOccurrence) : base(module, FieldID.FK100622, externalOccurrence)
+        public VALREFEN_RetiredDisable(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.RetiredDisableA, externalOccurrence)
         {
         }
 

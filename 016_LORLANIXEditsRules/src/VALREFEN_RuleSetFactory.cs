@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
         /// </summary>
         public cRuleSet Create(IField field)
         {
-            cRuleSet retVal = new cRuleSet(Module, new VALREFEN_FunctionsFactory(Module), new VALREFEN_StatesFactory(Module), null, new VALREFEN_EditsFactory(Module), null, EngineEditCatalog, field);
+            cRuleSet retVal = new cRuleSet(Module, new VALREFEN2A_FunctionsFactory(Module), new VALREFEN_StatesFactory(Module), null, new VALREFEN_EditsFactory(Module), null, EngineEditCatalog, field);
             return retVal;
         }
     }

@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             //copy from Chart
-            Module.Fields["FK100005"].FieldElements[1][DisplayValueKey] = 
+            Module.Fields["FK100005"].FieldElements[1][eFieldValueKey.Display] = 
                 Module.Fields["FK100107"].FieldElements[1][eFieldValueKey.System];
         }
     }

@@ -18,21 +18,21 @@ namespace LORLANIX.EditsRules
         public override void Execute(int occurrenceNumber)
         {
             // These modules never look up or set the other-system number.
-            if (Module.ModuleElement.ModuleID == eModuleID.VALREFENBirthMother ||
-                Module.ModuleElement.ModuleID == eModuleID.VALREFENMaternalCare ||
-                Module.ModuleElement.ModuleID == eModuleID.VALREFENSuportChild)
+            if (Module.ModuleElement.ModuleID == eModuleID.None ||
+                Module.ModuleElement.ModuleID == eModuleID.None ||
+                Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 return;
             }
             // Looks up only for records not yet user saved with an empty FK100015, so an existing
             // value is never replaced.
-            if (Module.GetUserSaved() != eUserSavedStatus.Saved && Module.Fields["FK100015"].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
+            if (Module.GetUserSaved() != eUserSavedStatus.User && Module.Fields["FK100015"].FieldElements[1][eFieldValueKey.Display].Trim().Length == 0)
             {
                 //Emed MR = from Emed to Iclass 
-                string MRN = cGetOtherSystemMRN_Clinic.Execute(eModuleType.VALREFEN, cCommonMethods.ParseLong(Module.Fields["FK100006"].FieldElements[1][DisplayValueKey]));
+                string MRN = cGetOtherSystemMRN_Clinic.Execute(eModuleType.VALREFEN, cCommonMethods.ParseLong(Module.Fields["FK100006"].FieldElements[1][eFieldValueKey.Display]));
                 if (MRN.Length > 0)
                 {
-                    Module.Fields["FK100015"].FieldElements[1][DisplayValueKey] = MRN;
+                    Module.Fields["FK100015"].FieldElements[1][eFieldValueKey.Display] = MRN;
                 }
                 else
                 {

@@ -12,26 +12,26 @@ namespace LORLANIX.EditsRules
             // Default code covers the birth mother and any other module; each listed module
             // overrides it.
             string code = "7017";  //VALREFEN
-            if(Module.ModuleElement.ModuleID == eModuleID.VALREFENMaternalCare)
+            if(Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 code = "7018";
             }else
-                if (Module.ModuleElement.ModuleID == eModuleID.VALREFENBirthInfant)
+                if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 code = "7019";
             }
             else
-               if (Module.ModuleElement.ModuleID == eModuleID.VALREFENSuportPerson)
+               if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 code = "7020";
             }
             else
-               if (Module.ModuleElement.ModuleID == eModuleID.VALREFENSuportChild)
+               if (Module.ModuleElement.ModuleID == eModuleID.None)
             {
                 code = "7021";
             }
 
-            Module.Fields["FK100004"].FieldElements[1][DisplayValueKey] = code;
+            Module.Fields["FK100004"].FieldElements[1][eFieldValueKey.Display] = code;
         }
     }
 }

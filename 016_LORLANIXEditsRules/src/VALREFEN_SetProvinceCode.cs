@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
             // Card ID is derived from the patient card code in the record's linked profile and
             // overwritten on every run.
             Module.ModuleElement.RecordElement[eRecordSettingKey.PatientCardID] =
-                cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.PatientCardCode));
+                cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks,eProfileElement.ProvinceNumber));
         }
     }
 }

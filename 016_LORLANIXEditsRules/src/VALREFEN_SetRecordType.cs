@@ -20,15 +20,15 @@ namespace LORLANIX.EditsRules
 
             switch (moduleId)
             {
-                case eModuleID.m_100000:
+                case eModuleID.CurrentVALREFEN_Admit:
                     recordType = "AA";
                     break;
-                case eModuleID.m_100001:
-                case eModuleID.m_100003:
+                case eModuleID.CurrentVALREFEN_Disch:
+                case eModuleID.CurrentVALREFEN_Interim:
                     recordType = "DA";
                     break;
-                case eModuleID.m_100002:
-                case eModuleID.m_100004:
+                case eModuleID.CurrentVALREFEN_Follow:
+                case eModuleID.CurrentVALREFEN_Post:
                     recordType = "FA";
                     break;
             }            

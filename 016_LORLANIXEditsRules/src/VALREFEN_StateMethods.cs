@@ -33,7 +33,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_DischReason : cState
     {
-        public VALREFEN_DischReason(IModule module, bool externalOccurrence) :
+        public VALREFEN_DischReason(IModule module, bool externalOccurrence = false) :
                 base(module, "FK100915", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -239,7 +239,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_ServiceInterruptionReasonOld : cState
     {
-        public VALREFEN_ServiceInterruptionReasonOld(IModule module, bool externalOccurrence) :
+        public VALREFEN_ServiceInterruptionReasonOld(IModule module, bool externalOccurrence = false) :
                 base(module, "FK101108", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -315,7 +315,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_ClientGroup : cState
     {
-        public VALREFEN_ClientGroup(IModule module, bool externalOccurrence) :
+        public VALREFEN_ClientGroup(IModule module, bool externalOccurrence = false) :
             base(module, "FK101402", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -406,8 +406,8 @@ namespace LORLANIX.EditsRules
             // The stay type is read from the record settings before the null check on the method
             // set. It is therefore cast even when no rules exist for the fiscal year, and a
             // setting that cannot be cast fails here rather than being skipped.
-            eFunctionalCentre stayType = (eFunctionalCentre) Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Eating(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Eating(Module, ageYears));
         }
     }
 
@@ -422,8 +422,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Grooming(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Grooming(Module, ageYears));
         }
     }
 
@@ -438,8 +438,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Bathing(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Bathing(Module, ageYears));
         }
     }
 
@@ -454,8 +454,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_DressUpper(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_DressUpper(Module, ageYears));
         }
     }
 
@@ -470,8 +470,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_DressLower(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_DressLower(Module, ageYears));
         }
     }
     /// <summary>
@@ -485,8 +485,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Toileting(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Toileting(Module, ageYears));
         }
     }
 
@@ -501,8 +501,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Bladder(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Bladder(Module, ageYears));
         }
     }
 
@@ -517,8 +517,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Bowel(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Bowel(Module, ageYears));
         }
     }
 
@@ -533,8 +533,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_BedTransfer(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_BedTransfer(Module, ageYears));
         }
     }
 
@@ -549,8 +549,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_ToiletTransfer(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_ToiletTransfer(Module, ageYears));
         }
     }
 
@@ -565,8 +565,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_ShowerTransfer(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_ShowerTransfer(Module, ageYears));
         }
     }
 
@@ -582,8 +582,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_WalkMode(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_WalkMode(Module, ageYears));
         }
     }
 
@@ -598,8 +598,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Walk(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Walk(Module, ageYears));
         }
     }
 
@@ -614,8 +614,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Stairs(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Stairs(Module, ageYears));
         }
     }
 
@@ -631,8 +631,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_ComprehensionMode(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_ComprehensionMode(Module, ageYears));
         }
     }
 
@@ -647,8 +647,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Comprehension(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Comprehension(Module, ageYears));
         }
     }
 
@@ -664,8 +664,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_ExpressionMode(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_ExpressionMode(Module, ageYears));
         }
     }
 
@@ -680,8 +680,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Expression(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Expression(Module, ageYears));
         }
     }
 
@@ -696,8 +696,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_SocialInteract(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_SocialInteract(Module, ageYears));
         }
     }
 
@@ -712,8 +712,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_ProblemSolve(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_ProblemSolve(Module, ageYears));
         }
     }
 
@@ -728,8 +728,8 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_Memory(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_Memory(Module, ageYears));
         }
     }
 
@@ -739,14 +739,14 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_PainPresence : cState
     {
-        public VALREFEN_PainPresence(IModule module, bool externalOccurrence) :
+        public VALREFEN_PainPresence(IModule module, bool externalOccurrence = false) :
             base(module, "FK101846", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
-            stateResults.Include(stateMethods?.VALREFEN_PainPresence(Module, stayType));
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
+            stateResults.Include(stateMethods?.VALREFEN_PainPresence(Module, ageYears));
         }
     }
 
@@ -756,19 +756,19 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_PainIntensity : cState
     {
-        public VALREFEN_PainIntensity(IModule module, bool externalOccurrence) :
+        public VALREFEN_PainIntensity(IModule module, bool externalOccurrence = false) :
             base(module, "FK101847", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
             // Reads the current pain-presence value (FK101846) through FieldEdit(1). Intensity is
             // judged against what was entered for presence, not against its validation result. The
             // lookup runs even when no method set exists for the fiscal year, so the FK101846
             // field must be present in Module.Fields.
-            string painPresence = Module.Fields["FK101846"].FieldEdit(1);
-            stateResults.Include(stateMethods?.VALREFEN_PainIntensity(stayType, painPresence));
+            IFieldEdit painPresence = Module.Fields["FK101846"].FieldEdit(1);
+            stateResults.Include(stateMethods?.VALREFEN_PainIntensity(ageYears, painPresence));
         }
     }
 
@@ -778,17 +778,17 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_PainImpact : cState
     {
-        public VALREFEN_PainImpact(IModule module, bool externalOccurrence) :
+        public VALREFEN_PainImpact(IModule module, bool externalOccurrence = false) :
             base(module, "FK101848", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
         {
             VALREFEN_StateMethodsBase stateMethods = VALREFEN_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            eFunctionalCentre stayType = (eFunctionalCentre)Module.ModuleElement.RecordElement[eRecordSettingKey.StayType];
+            string ageYears = Module.ModuleElement.RecordElement[eRecordSettingKey.AgeYears];
             // Uses the same pain-presence lookup as VALREFEN_PainIntensity; both rules must read the
             // same field code.
-            string painPresence = Module.Fields["FK101846"].FieldEdit(1);
-            stateResults.Include(stateMethods?.VALREFEN_PainImpact(stayType, painPresence));
+            IFieldEdit painPresence = Module.Fields["FK101846"].FieldEdit(1);
+            stateResults.Include(stateMethods?.VALREFEN_PainImpact(ageYears, painPresence));
         }
     }
 
@@ -798,7 +798,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_MealPreparation : cState
     {
-        public VALREFEN_MealPreparation(IModule module, bool externalOccurrence) :
+        public VALREFEN_MealPreparation(IModule module, bool externalOccurrence = false) :
             base(module, "FK101851", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -813,7 +813,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_HouseWorkLight : cState
     {
-        public VALREFEN_HouseWorkLight(IModule module, bool externalOccurrence) :
+        public VALREFEN_HouseWorkLight(IModule module, bool externalOccurrence = false) :
             base(module, "FK101852", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -828,7 +828,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_HouseWorkHeavy : cState
     {
-        public VALREFEN_HouseWorkHeavy(IModule module, bool externalOccurrence) :
+        public VALREFEN_HouseWorkHeavy(IModule module, bool externalOccurrence = false) :
             base(module, "FK101853", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -843,7 +843,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_ImpairmentPresence : cState
     {
-        public VALREFEN_ImpairmentPresence(IModule module, bool externalOccurrence) :
+        public VALREFEN_ImpairmentPresence(IModule module, bool externalOccurrence = false) :
             base(module, "FK101854", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -858,7 +858,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_VerbalCom : cState
     {
-        public VALREFEN_VerbalCom(IModule module, bool externalOccurrence) :
+        public VALREFEN_VerbalCom(IModule module, bool externalOccurrence = false) :
             base(module, "FK101856", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)
@@ -873,7 +873,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_WrittenCom : cState
     {
-        public VALREFEN_WrittenCom(IModule module, bool externalOccurrence) :
+        public VALREFEN_WrittenCom(IModule module, bool externalOccurrence = false) :
             base(module, "FK101857", externalOccurrence) { }
 
         public override void Validate(int occurrenceNumber, IStateResults stateResults)

@@ -4507,7 +4507,7 @@ namespace LORLANIX.EditsRules {
             #region Datatype Methods
 
             private static bool IsAdmission(eModuleID AppID) {
-			    if(AppID == eModuleID.VALREFENAdmission) {
+			    if(AppID == eModuleID.CurrentVALREFEN_Admit) {
 				    return true;
 			    }
 			    return false;
@@ -4517,7 +4517,7 @@ namespace LORLANIX.EditsRules {
             /// This tests the same single module as IsDischarge.
             /// </summary>
             private static bool IsDischargeOnly(eModuleID AppID) {
-                if (AppID == eModuleID.VALREFENDischarge) {
+                if (AppID == eModuleID.CurrentVALREFEN_Disch) {
                     return true;
                 }
 
@@ -4525,28 +4525,28 @@ namespace LORLANIX.EditsRules {
             }
 
             private static bool IsDischarge(eModuleID AppID) {
-			    if(AppID == eModuleID.VALREFENDischarge) {
+			    if(AppID == eModuleID.CurrentVALREFEN_Disch) {
 				    return true;
 			    }
 			    return false;
             }
 
             private static bool IsInterim(eModuleID AppID) {
-			    if(AppID == eModuleID.VALREFENInterim) {
+			    if(AppID == eModuleID.CurrentVALREFEN_Interim) {
 				    return true;
 			    }
 			    return false;
             }
 
             private static bool IsFollowUp(eModuleID AppID) {
-			    if(AppID == eModuleID.VALREFENFollowUp) {
+			    if(AppID == eModuleID.CurrentVALREFEN_Follow) {
 				    return true;
 			    }
 			    return false;
             }
 
             private static bool IsPost(eModuleID AppID) {
-			    if(AppID == eModuleID.VALREFENPostDischarge) {
+			    if(AppID == eModuleID.CurrentVALREFEN_Post) {
 				    return true;
 			    }
 			    return false;
@@ -4556,7 +4556,7 @@ namespace LORLANIX.EditsRules {
             /// This tests the same single module as IsFollowUp.
             /// </summary>
             private static bool IsFollowUpOnly(eModuleID AppID) {
-                if (AppID == eModuleID.VALREFENFollowUp) {
+                if (AppID == eModuleID.CurrentVALREFEN_Follow) {
                     return true;
                 }
 

@@ -9,7 +9,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_Question22 : cState
     {
-        public VALREFEN_Question22(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_Question22(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK102027", externalOccurrence)
         {
 
@@ -44,7 +44,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_Question23 : cState
     {
-        public VALREFEN_Question23(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_Question23(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK102028", externalOccurrence)
         {
 
@@ -74,7 +74,7 @@ namespace LORLANIX.EditsRules
     /// </summary>
     public class VALREFEN_Question24 : cState
     {
-        public VALREFEN_Question24(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_Question24(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK102029", externalOccurrence)
         {
 
@@ -101,7 +101,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyStartDate : cState
     {
-        public VALREFEN_TherapyStartDate(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyStartDate(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100923", externalOccurrence)
         {
 
@@ -121,7 +121,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyEndDate : cState
     {
-        public VALREFEN_TherapyEndDate(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyEndDate(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100924", externalOccurrence)
         {
 
@@ -136,7 +136,7 @@ namespace LORLANIX.EditsRules
     public class VALREFEN_LOSDays : cState
     {
         public VALREFEN_LOSDays
-        (LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        (LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100925", externalOccurrence)
         {
 
@@ -154,7 +154,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_ProviderType : cState
     {
-        public VALREFEN_ProviderType(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_ProviderType(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101206", externalOccurrence)
         {
 
@@ -172,7 +172,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_ProviderNumber : cState
     {
-        public VALREFEN_ProviderNumber(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_ProviderNumber(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101205", externalOccurrence)
         {
 
@@ -186,7 +186,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_HospitalizationSinceDischarge : cState
     {
-        public VALREFEN_HospitalizationSinceDischarge(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_HospitalizationSinceDischarge(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100920", externalOccurrence)
         {
 
@@ -202,7 +202,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_DaysInHospital : cState
     {
-        public VALREFEN_DaysInHospital(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_DaysInHospital(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100921", externalOccurrence)
         {
 
@@ -216,7 +216,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_RespondentType : cState
     {
-        public VALREFEN_RespondentType(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_RespondentType(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100922", externalOccurrence)
         {
 
@@ -230,7 +230,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_PrimaryReasonWaiting : cState
     {
-        public VALREFEN_PrimaryReasonWaiting(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_PrimaryReasonWaiting(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100913", externalOccurrence)
         {
 
@@ -248,7 +248,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_SecondaryReasonWaiting : cState
     {
-        public VALREFEN_SecondaryReasonWaiting(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_SecondaryReasonWaiting(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK100914", externalOccurrence)
         {
 
@@ -262,7 +262,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyTimeOT : cState
     {
-        public VALREFEN_TherapyTimeOT(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyTimeOT(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101302", externalOccurrence)
 
         {
@@ -281,7 +281,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyTimePT : cState
     {
-        public VALREFEN_TherapyTimePT(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyTimePT(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101303", externalOccurrence)
 
         {
@@ -296,7 +296,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyTimeSLP : cState
     {
-        public VALREFEN_TherapyTimeSLP(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyTimeSLP(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101304", externalOccurrence)
 
         {
@@ -311,7 +311,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyTimeOTA : cState
     {
-        public VALREFEN_TherapyTimeOTA(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyTimeOTA(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101305", externalOccurrence)
 
         {
@@ -326,7 +326,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyTimePTA : cState
     {
-        public VALREFEN_TherapyTimePTA(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyTimePTA(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101306", externalOccurrence)
 
         {
@@ -341,7 +341,7 @@ namespace LORLANIX.EditsRules
 
     public class VALREFEN_TherapyTimeCDA : cState
     {
-        public VALREFEN_TherapyTimeCDA(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence)
+        public VALREFEN_TherapyTimeCDA(LORLANIX.ClassInterfaces.IModule module, bool externalOccurrence = false)
             : base(module, "FK101307", externalOccurrence)
 
         {

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100619
 
-        public VALREFEN_StudentAdjusted(IModule module, bool externalOccurrence) : base(module, FieldID.FK100619, externalOccurrence)
+        public VALREFEN_StudentAdjusted(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.StudentAdjustedA, externalOccurrence)
         {
         }
 

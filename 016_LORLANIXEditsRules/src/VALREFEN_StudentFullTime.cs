@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100617
 
-        public VALREFEN_StudentFullTime(IModule module, bool externalOccurrence) : base(module, FieldID.FK100617, externalOccurrence)
+        public VALREFEN_StudentFullTime(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.StudentFullTimeA, externalOccurrence)
         {
         }
 

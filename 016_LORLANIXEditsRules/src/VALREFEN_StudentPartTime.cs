@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100618
 
-        public VALREFEN_StudentPartTime(IModule module, bool externalOccurrence) : base(module, FieldID.FK100618, externalOccurrence)
+        public VALREFEN_StudentPartTime(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.StudentPartTimeA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100620
 
-        public VALREFEN_UnEmployed(IModule module, bool externalOccurrence) : base(module, FieldID.FK100620, externalOccurrence)
+        public VALREFEN_UnEmployed(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.UnEmployedA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100616
 
-        public VALREFEN_UnPaidAdjusted(IModule module, bool externalOccurrence) : base(module, FieldID.FK100616, externalOccurrence)
+        public VALREFEN_UnPaidAdjusted(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.UnPaidAdjustedA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100614
 
-        public VALREFEN_UnPaidFullTime(IModule module, bool externalOccurrence) : base(module, FieldID.FK100614, externalOccurrence)
+        public VALREFEN_UnPaidFullTime(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.UnPaidFullTimeA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100615
 
-        public VALREFEN_UnPaidPartTime(IModule module, bool externalOccurrence) : base(module, FieldID.FK100615, externalOccurrence)
+        public VALREFEN_UnPaidPartTime(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.UnPaidPartTimeA, externalOccurrence)
         {
         }
 

@@ -12,7 +12,7 @@ namespace LORLANIX.EditsRules
     {
         //TRIGGER FK = FK100623
 
-        public VALREFEN_VocationNone(IModule module, bool externalOccurrence) : base(module, FieldID.FK100623, externalOccurrence)
+        public VALREFEN_VocationNone(IModule module, bool externalOccurrence = false) : base(module, FieldKeysVALREFEN.VocationNoneA, externalOccurrence)
         {
         }
 

@@ -16,7 +16,7 @@ namespace LORLANIX.EditsRules
 
             LORLANIX.ClassInterfaces.IInstitution institution = Module.CoreController.CoreControlDetail.Profile.GetInstitutionByRecordID(LORLANIX.Common.cCommonMethods.ParseLong(Module.Fields["FK2050202"].FieldElements[1][ LORLANIX.ClassInterfaces.eFieldValueKey.Display]));
             // Requires a known institution whose RightJustification3 element parses as true.
-            if (institution == null || !LORLANIX.Common.cCommonMethods.ParseBoolean(institution.InstitutionElements[LORLANIX.ClassInterfaces.eProfileElement.RightJustification3]))
+            if (institution == null || !LORLANIX.Common.cCommonMethods.ParseBoolean(institution.InstitutionElements[LORLANIX.ClassInterfaces.eProfileElement.AutoGenEncounterNum]))
                 return;
 
             string encounterNumber = LORLANIX.DataAccess.cDataAccess.GetInstance().GetNewEncountertNumberDefault(Module.ModuleElement.ModuleType, institution.RecordID);

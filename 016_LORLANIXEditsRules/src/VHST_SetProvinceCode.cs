@@ -11,7 +11,7 @@ namespace LORLANIX.EditsRules
         {
             // The alpha province code is derived from the profile element RightJustification1 for
             // this record's profile links.
-            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince] = LORLANIX.Common.cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, LORLANIX.ClassInterfaces.eProfileElement.RightJustification1));
+            Module.ModuleElement.RecordElement[LORLANIX.ClassInterfaces.eRecordSettingKey.SubmitProvince] = LORLANIX.Common.cCommonMethods.GetProvinceCodeAlpha(Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, LORLANIX.ClassInterfaces.eProfileElement.ProvinceNumber));
         }
     }
 }

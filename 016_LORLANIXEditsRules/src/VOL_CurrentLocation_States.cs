@@ -21,7 +21,7 @@ namespace LORLANIX.EditsRules
             VOL_StateMethodsBase stateMethods = VOL_StateMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             // A non-numeric value is taken as zero here, assuming ParseLong returns 0 for it,
             // which enables the field.
-            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.Add || cCommonMethods.ParseLong(Module.Fields["FK2040305"].FieldEdit(1).SystemValue) == 0)
+            if (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || cCommonMethods.ParseLong(Module.Fields["FK2040305"].FieldEdit(1).SystemValue) == 0)
                 options = eFieldEnabled.Enable;
 
             stateResults.Include(stateMethods?.VOL_CurrentLocation(options));

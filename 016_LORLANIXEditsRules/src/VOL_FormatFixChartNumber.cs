@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
             Module.Fields["FK2040113"].FieldElements[1][eFieldValueKey.System] = 
                     cCommonMethods.FormatFixChart(Module.Fields["FK2040104"].FieldElements[1][eFieldValueKey.System].ToUpper(), 
                                     cCommonMethods.ParseInteger(
-                                        Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SiteChartFormatLength)));
+                                        Module.CoreController.CoreControlDetail.Profile.GetProfileElement(Module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FixChartLength)));
         }
 
     }

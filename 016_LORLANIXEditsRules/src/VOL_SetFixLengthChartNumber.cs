@@ -20,7 +20,7 @@ namespace LORLANIX.EditsRules
         {
             // This rule only applies when the module is owned by volume administration; other
             // owners leave both fields untouched.
-            if (Module.ModuleOwner != eModuleOwner.VolumeAdministration)
+            if (Module.ModuleOwner != eModuleOwner.ChartManagement)
                 return;
 
             string absoluteChart = "";

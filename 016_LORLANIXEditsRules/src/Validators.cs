@@ -668,7 +668,7 @@ and r.LinkID = @lID and v.AdmitDate = @aDate ";
         /// </summary>
         public static bool IRRS_0003_Validator(IModule module, string fieldKey)
         {
-            IRRS_OperationType tIRRS_OperationType = IRRS_OperationTypeExtensions.GetIRRS_OperatorEnum(module.ModuleElement.RecordElement[eRecordSettingKey.RecordSubType]);
+            IRRS_OperationTypeExtensions.eIRRSOperationType tIRRS_OperationType = IRRS_OperationTypeExtensions.GetIRRS_OperatorEnum(module.ModuleElement.RecordElement[eRecordSettingKey.RecordSubType]);
             if (IRRS_OperationTypeExtensions.Is_OT_ApplicableTo_NP_CP_UP_NE_CE_UE_NA_CA_NT(tIRRS_OperationType))
             {
                 DateTime tIRRS_Today = DateTime.Today;

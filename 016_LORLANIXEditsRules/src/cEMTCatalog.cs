@@ -376,11 +376,11 @@ public class cEMTCatalog : IEngineEditCatalog
                 return eMessageType.Warning;
 
             case "672":
-                return eMessageType.Notification;
+                return eMessageType.Information;
 
             case "673":
             default:
-                return eMessageType.Memo;
+                return eMessageType.Information;
         }
     }
 

@@ -153,7 +153,7 @@ internal class cEMTFieldCondition : IFieldCondition
 
         switch (occurrenceType)
         {
-            case eEMTOccurrenceType.Any:
+            case eEMTOccurrenceType.All:
                 // For this condition type ONLY will the app need to send in the 'isMultiple' condition if checking the 'Any' occurrence
                 // on a multiple field but to use the occurrence number to validate.
                 if (isMultiple)
@@ -169,7 +169,7 @@ internal class cEMTFieldCondition : IFieldCondition
                 }
                 break;
 
-            case eEMTOccurrenceType.AnyOccurrence:
+            case eEMTOccurrenceType.Others:
                 // For this condition type ONLY will the app need to send in the 'isMultiple' condition if checking the 'Any Occurrence'
                 // on a multiple field but to use the occurrence number to validate.
                 if (isMultiple)
@@ -213,7 +213,7 @@ internal class cEMTFieldCondition : IFieldCondition
 
         switch(occurrenceType)
         {
-            case eEMTOccurrenceType.Any:
+            case eEMTOccurrenceType.All:
                 // For this condition type ONLY will the app need to send in the 'isMultiple' condition if checking the 'Any' occurrence
                 // on a multiple field but to use the occurrence number to validate.
                 if (isMultiple)
@@ -229,7 +229,7 @@ internal class cEMTFieldCondition : IFieldCondition
                 }
                 break;
 
-            case eEMTOccurrenceType.AnyOccurrence:
+            case eEMTOccurrenceType.Others:
                 // For this condition type ONLY will the app need to send in the 'isMultiple' condition if checking the 'Any occurrence'
                 // on a multiple field but to use the occurrence number to validate.
                 if (isMultiple)
@@ -272,7 +272,7 @@ internal class cEMTFieldCondition : IFieldCondition
 
         switch (occurrenceType)
         {
-            case eEMTOccurrenceType.Any:
+            case eEMTOccurrenceType.All:
                 // For this condition type ONLY will the app need to send in the 'isMultiple' condition if checking the 'Any' occurrence
                 // on a multiple field but to use the occurrence number to validate.
                 if (isMultiple)
@@ -288,7 +288,7 @@ internal class cEMTFieldCondition : IFieldCondition
                 }
                 break;
 
-            case eEMTOccurrenceType.AnyOccurrence:
+            case eEMTOccurrenceType.Others:
                 // For this condition type ONLY will the app need to send in the 'isMultiple' condition if checking the 'Any Occurrence'
                 // on a multiple field but to use the occurrence number to validate.
                 if (isMultiple)
@@ -328,7 +328,7 @@ internal class cEMTFieldCondition : IFieldCondition
     {
         // If this is a time value - take off the seconds
         // so that it matches what the engine will be checking against
-        if (Module.Fields[fieldKey].FieldDetail.FieldDataType == eFieldDataType.TimeValue &&
+        if (Module.Fields[fieldKey].FieldDetail.FieldDataType == eFieldDataType.Time &&
             value.Length == 7 && value.IndexOf(' ') == 3)
                  value = String.Concat(cCommonMethods.Left(value, 3), cCommonMethods.Right(value, 3));
 

@@ -90,7 +90,7 @@ namespace LORLANIX.EditsRules
       // A field condition that fires wins; the logical condition is checked only when there is no
       // match.
       if (FieldCondition != null) { 
-        if (FieldCondition.Validate(false)) {
+        if (FieldCondition.Validate(false, occurrenceNumber)) {
           foreach (var field in FieldCondition.EngineFieldEdits()) { message.MessageFields.Include(new cMessageField(field.FieldKey, field.UserHeader, field.DisplayValue)); }
           messages.Include(message);
           return;
@@ -98,7 +98,7 @@ namespace LORLANIX.EditsRules
       }
 
       if (LogicalCondition != null) { 
-        if (LogicalCondition.Validate(false)) {
+        if (LogicalCondition.Validate(false, occurrenceNumber)) {
           foreach (var field in LogicalCondition.EngineFieldEdits()) { message.MessageFields.Include(new cMessageField(field.FieldKey, field.UserHeader, field.DisplayValue)); }
           messages.Include(message);
           return;

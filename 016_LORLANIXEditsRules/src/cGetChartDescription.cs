@@ -34,7 +34,7 @@ namespace LORLANIX.EditsRules
         private static ICommand Command(string chartNumber, string regionLink, string hospitalLink)
         {
             StringBuilder sqlStatement = new StringBuilder();
-            cCommand command = new cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery);
+            cCommand command = new cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, "", "");
             command.Parameters.Include(new LORLANIX.DataAccess.cParameter("@chartNumber", DbType.String, 50, chartNumber));
 
             sqlStatement.Append("select UserDescription from CPI_Record with (nolock) where ChartNumber = @chartNumber ");

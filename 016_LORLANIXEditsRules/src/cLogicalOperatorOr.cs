@@ -39,7 +39,7 @@ namespace LORLANIX.EditsRules
             int occurrencesCount = 0;
             foreach (LORLANIX.ClassInterfaces.IField field in Module.Fields.GetFieldGroupMultiple(condition.MultipleIndex))
             {
-                if (field.FieldDetail.FieldDataType == LORLANIX.ClassInterfaces.eFieldDataType.FieldList)
+                if (field.FieldDetail.FieldDataType == LORLANIX.ClassInterfaces.eFieldDataType.OccCount)
                 {
                     occurrencesCount = field.FieldElements.Count;
                 }

@@ -653,7 +653,7 @@ namespace LORLANIX.WinRecs
 
             try
             {
-                fReportManager iFrom = new fReportManager(reportKey, CoreController, module);
+                fReportManager iFrom = new fReportManager(reportKey, CoreController, module, "", "");
                 // Opened as a separate non-modal form, not as a docked tool window, so Save and
                 // the Close methods never reach it.
                 iFrom.Show();
@@ -1655,7 +1655,7 @@ namespace LORLANIX.WinRecs
                 // The record history panel is docked only when the profile flag parses as true.
                 // Otherwise it is still added and given sub tools, but it is hidden and not
                 // docked.
-                if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.HasRecordHistoryTool)))
+                if (cCommonMethods.ParseBoolean(CoreController.CoreControlDetail.Profile.GetProfileElement(eProfileElement.AccessUpdateHistory)))
                 {
                     recordHistoryToolWindow.DockTo(fieldAuditToolWindow, DockPosition.Group);
                     recordHistoryToolWindow.Width = 200;
@@ -2576,19 +2576,19 @@ namespace LORLANIX.WinRecs
                     // here keeps the inactive icon even on the active tab.
                     switch (((ModuleToolWindow)child.Controls[0]).Module.ModuleElement.ModuleBanner)
                     {
-                        case (eModuleBanner.ambulatoryBanner):
+                        case ((int)eBanner.Grape):
                             target = TabIconResource.grape;
                             break;
-                        case (eModuleBanner.emergencyBanner):
+                        case ((int)eBanner.Green):
                             target = TabIconResource.green;
                             break;
-                        case (eModuleBanner.inpatientBanner):
+                        case ((int)eBanner.Blue):
                             target = TabIconResource.blue;
                             break;
-                        case (eModuleBanner.observationBanner):
+                        case ((int)eBanner.Yellow):
                             target = TabIconResource.yellow;
                             break;
-                        case (eModuleBanner.rehabBanner):
+                        case ((int)eBanner.Red):
                             target = TabIconResource.red;
                             break;
                     }

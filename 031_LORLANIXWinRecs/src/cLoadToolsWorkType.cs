@@ -438,7 +438,7 @@ namespace LORLANIX.WinRecs
             // First try and resolve the report schedule bridge by the actual file location
             string workingDirectory = GetWorkingDirectory();
             // File path to executable as it currently sits.
-            string executablePath = System.IO.Path.Combine(workingDirectory, "LORLANIX.WinRecs.ReportScheduleBridge.exe");
+            string executablePath = System.IO.Path.Combine(workingDirectory, "LORLANIX.WinRecs.ReportSchedule.exe");
 
             bool hasFile = false;
 
@@ -460,7 +460,7 @@ namespace LORLANIX.WinRecs
                 workingDirectory = System.IO.Path.Combine(workingDirectory, "ReportBridge");
 
                 // File path to executable as it currently sits.
-                executablePath = System.IO.Path.Combine(workingDirectory, "LORLANIX.WinRecs.ReportScheduleBridge.exe");
+                executablePath = System.IO.Path.Combine(workingDirectory, "LORLANIX.WinRecs.ReportSchedule.exe");
 
                 try
                 {
@@ -486,7 +486,7 @@ namespace LORLANIX.WinRecs
             {
                 localWinRecsPath = GetLocalWinRecsPath();
 
-                executablePath = System.IO.Path.Combine(localWinRecsPath, "LORLANIX.WinRecs.ReportScheduleBridge.exe");
+                executablePath = System.IO.Path.Combine(localWinRecsPath, "LORLANIX.WinRecs.ReportSchedule.exe");
 
                 try
                 {
@@ -506,7 +506,7 @@ namespace LORLANIX.WinRecs
                     // Check for the ReportBridge sub directory
                     localWinRecsPath = System.IO.Path.Combine(localWinRecsPath, "ReportBridge");
 
-                    executablePath = System.IO.Path.Combine(localWinRecsPath, "LORLANIX.WinRecs.ReportScheduleBridge.exe");
+                    executablePath = System.IO.Path.Combine(localWinRecsPath, "LORLANIX.WinRecs.ReportSchedule.exe");
 
                     try
                     {
@@ -524,7 +524,7 @@ namespace LORLANIX.WinRecs
 
             if (!hasFile)
             {
-                System.Windows.Forms.MessageBox.Show($"Cannot find schedule report bridge. The file LORLANIX.WinRecs.ReportScheduleBridge.exe could not be found in the directory {workingDirectory} or {localWinRecsPath}.");
+                System.Windows.Forms.MessageBox.Show($"Cannot find schedule report bridge. The file LORLANIX.WinRecs.ReportSchedule.exe could not be found in the directory {workingDirectory} or {localWinRecsPath}.");
                 return;
             }
 
@@ -547,7 +547,7 @@ namespace LORLANIX.WinRecs
             }
             catch
             {
-                System.Windows.Forms.MessageBox.Show($"Fail launch schedule report bridge. The file LORLANIX.WinRecs.ReportScheduleBridge.exe is in the directory {workingDirectory}.");
+                System.Windows.Forms.MessageBox.Show($"Fail launch schedule report bridge. The file LORLANIX.WinRecs.ReportSchedule.exe is in the directory {workingDirectory}.");
             }
 
             oStart = null;

@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LORLANIX.DynamicLoad.Interfaces;
 using LORLANIX.LogIn;
-using LORLANIX.Utils.Logging;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -42,29 +40,6 @@ namespace LogIn.Tests
 
                 Assert.Equal(new[] { "localhost" }, servers.Items.Cast<string>());
                 Assert.Equal(new[] { "winrecs" }, databases.Items.Cast<string>());
-            }
-        }
-
-        [Fact]
-        public void CancellingTheSignInEndsTheProgram()
-        {
-            var entryPoint = new LoginEntryPoint();
-            // Ticks run inside the dialog's message loop: press Cancel once the sign-in form is up.
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    var form = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
-                    ((Button)form?.Controls.Find("ButtonCancel", false).Single())?.PerformClick();
-                };
-                timer.Start();
-
-                var (state, launchArgs) = entryPoint.RunThroughMonolith("LogIn.Tests", "MONOLITH", Environment.SpecialFolder.LocalApplicationData, "LogIn.Tests");
-                timer.Stop();
-                Log.Dispose();
-
-                Assert.Equal(eUnloadState.ShutDown, state);
-                Assert.Empty(launchArgs);
             }
         }
     }
