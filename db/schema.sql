@@ -774,3 +774,12 @@ CREATE TABLE lu_def_deficiencycode_interchange (
     recordid         bigint NOT NULL,
     interchangecode  varchar(50)
 );
+
+-- Edit messages (009 cFetchMessageMasterList): the message master every edit-engine message is built from.
+CREATE TABLE msg_messagelist (
+    messagekey    varchar(50) PRIMARY KEY,
+    apptype       varchar(20),
+    messagetype   varchar(20),
+    messagenumber varchar(20),
+    messagetext   varchar(500)
+);

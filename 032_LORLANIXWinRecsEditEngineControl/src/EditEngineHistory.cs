@@ -176,7 +176,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             gridControl.RowSelectorPane.Visible = true;
             columnManagerRow1.AllowSort = false;
             columnManagerRow1.AllowColumnReorder = false;
-            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.AfterFixedColumns;
+            columnManagerRow1.ShowFixedColumnSplitter = ShowFixedColumnSplitter.WhenFixedColumnsExist;
             columnManagerRow1.HeightChanged += new EventHandler(gridControl_DataRow_HeightChanged);
             SetUpColumnsH();
             //

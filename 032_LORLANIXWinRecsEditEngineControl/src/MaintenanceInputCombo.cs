@@ -101,14 +101,14 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 // Columns "Code" and "Descr" give "%Code% - %Descr%", shown as e.g. "A1 - Alpha".
                 // The description-only format replaces it when the code is hidden.
                 inputValue.DisplayFormat = "%" + MaintenanceInputProperty.LookUpColumnDisplay + "% - %" + MaintenanceInputProperty.LookUpColumnDescription + "%";
-                if (!MaintenanceInputProperty.ShowDisplayCode)
+                if (!(MaintenanceInputProperty.ComboDisplay != eMaintenanceComboDisplay.UserDescription))
                     inputValue.DisplayFormat = "%" + MaintenanceInputProperty.LookUpColumnDescription + "%";
 
                 // Only a positive width overrides the column's default.
                 if (MaintenanceInputProperty.WidthDisplayCode > 0)
                     inputValue.DropDownControl.Columns[MaintenanceInputProperty.LookUpColumnDisplay].Width = MaintenanceInputProperty.WidthDisplayCode;
 
-                inputValue.DropDownControl.Columns[MaintenanceInputProperty.LookUpColumnDisplay].Visible = MaintenanceInputProperty.ShowDisplayCode;
+                inputValue.DropDownControl.Columns[MaintenanceInputProperty.LookUpColumnDisplay].Visible = (MaintenanceInputProperty.ComboDisplay != eMaintenanceComboDisplay.UserDescription);
                 // The system column may be absent from the result, so it is looked up before
                 // hiding.
                 if (inputValue.DropDownControl.Columns.IndexOf(MaintenanceInputProperty.LookUpColumnSystem) >= 0)

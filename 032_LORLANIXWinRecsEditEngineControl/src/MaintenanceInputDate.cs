@@ -66,7 +66,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             // DateDisplay codes: M, D, M-, D- and Y-. Any other value falls back to YYYY/MM/DD.
             // Each mask digit is a 9. SpaceKey and both format methods must stay in step with
             // these cases.
-            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateDisplay))
+            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat))
             {
                 case "M":
                     MaintenanceInputProperty.InputMask = "99/99/9999";
@@ -108,7 +108,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
                 return "";
 
             StringBuilder formattedValue = new StringBuilder();
-            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateDisplay))
+            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat))
             {
                 case "M":
                 case "M-":
@@ -153,7 +153,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             value = cCommonMethods.ParseDateTime(value).ToString("yyyy/MM/dd");
 
             StringBuilder formattedValue = new StringBuilder();
-            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateDisplay))
+            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat))
             {
                 // Y- keeps year-month-day order and only swaps the separator.
                 case "Y-":
@@ -223,7 +223,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
         public bool SpaceKey()
         {
             string dateFormat = "";
-            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateDisplay))
+            switch (CoreControlDetail.Profile.GetProfileElement(eProfileElement.DateFormat))
             {
                 case "D":
                     dateFormat = @"dd/MM/yyyy";

@@ -154,7 +154,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
       field = null;
       SystemValue = "";
       DisplayValue = "";
-      inputValue.Text = CoreControlDetail.StringResource[eStringResourceButtons.SelectField];
+      inputValue.Text = CoreControlDetail.StringResource[eStringResourceButtons.SelectSearchField];
     }
 
     public void Build(ICoreControlDetail coreControlDetail, cMaintenanceInputProperty maintenanceInputProperty)
@@ -238,7 +238,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
     private void InitializeComponent()
     {
             this.inputValue = new Xceed.Editors.WinButton();
-            this.findFieldList1 = new LORLANIX.WinRecs.EditEngineControls.FindFieldList();
+            this.findFieldList1 = new LORLANIX.WinRecs.FindFieldList();
             this.SuspendLayout();
             // 
             // inputValue
@@ -258,7 +258,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
             this.inputValue.TabStop = false;
             this.inputValue.Text = "Select Field";
             this.inputValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.inputValue.UIStyle = Xceed.UI.UIStyle.Standard;
+            this.inputValue.UIStyle = Xceed.UI.UIStyle.System;
             // 
             // findFieldList1
             // 

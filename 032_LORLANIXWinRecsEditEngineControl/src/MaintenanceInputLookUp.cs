@@ -385,7 +385,7 @@ namespace LORLANIX.WinRecs.EditEngineControls
       this.inputValue.TextBoxArea.Name = "";
       this.inputValue.TextBoxArea.SelectOnFocus = true;
       this.inputValue.TextBoxArea.TabIndex = 0;
-      this.inputValue.UIStyle = Xceed.UI.UIStyle.OfficeXP;
+      this.inputValue.UIStyle = Xceed.UI.UIStyle.WindowsXP;
       // 
       // MaintenanceInputLookUp
       // 
