@@ -27,7 +27,7 @@ namespace LORLANIX.WinRecs
 
         public void Fill(IModule module)
         {
-            SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.SearchFontSize)));
+            SetFontSize(cCommonMethods.ParseInteger(module.CoreController.CoreControlDetail.Profile.GetProfileElement(module.ModuleElement.RecordProfileLinks.ProfileElementLinks, eProfileElement.FontSize)));
             lvFieldList.Clear();
             // The single header-less column is 20 pixels narrower than the list, leaving room for
             // a vertical scroll bar.

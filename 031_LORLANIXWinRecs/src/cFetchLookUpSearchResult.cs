@@ -225,7 +225,7 @@ namespace LORLANIX.WinRecs
             StringBuilder stringBuilder;
 
             // Default and Record searches return the rows in database order with no sort.
-            if (lookUpSearchType == eLookUpSearchClause.Default || lookUpSearchType == eLookUpSearchClause.Record)
+            if (lookUpSearchType == eLookUpSearchClause.None || lookUpSearchType == eLookUpSearchClause.Record)
             {
                 return "";
             }
