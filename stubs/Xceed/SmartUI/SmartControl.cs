@@ -12,7 +12,7 @@ using Xceed.SmartUI.UIStyle;
 
 namespace Xceed.SmartUI
 {
-  public class SmartControl : Control
+  public class SmartControl : Control, ISupportInitialize
   {
     public SmartControl()
     {
@@ -121,6 +121,24 @@ namespace Xceed.SmartUI
         m_imageList = value;
         this.Items.InvalidateLayout();
       }
+    }
+
+    /// <summary>The images of the control's items (the same list as ImageList).</summary>
+    public ImageList ItemsImageList
+    {
+      get { return this.ImageList; }
+      set { this.ImageList = value; }
+    }
+
+    /// <summary>Layout waits while the designer code sets the control up.</summary>
+    public void BeginInit()
+    {
+      this.SuspendLayout();
+    }
+
+    public void EndInit()
+    {
+      this.ResumeLayout( true );
     }
 
     /// <summary>Holds layout and painting back until the matching ResumeUpdate.</summary>

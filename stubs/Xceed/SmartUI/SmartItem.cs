@@ -1188,6 +1188,9 @@ namespace Xceed.SmartUI
       return new SmartItemAccessibleObject( this );
     }
 
+    /// <summary>The item's name, as the designer code sets it.</summary>
+    public string Name { get; set; } = string.Empty;
+
     public string AccessibleName
     {
       get { return m_accessibleName; }
