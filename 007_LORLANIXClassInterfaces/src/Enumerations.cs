@@ -1169,7 +1169,9 @@ namespace LORLANIX.ClassInterfaces
         Dentist = 21,
         OptomServices = 22,
         SpeechTherapy = 23,
-        ED = 24
+        ED = 24,
+        ModifyIdentity = 25,
+        CJRRNACRS = 26
     }
 
     public enum eModuleState

@@ -308,5 +308,6 @@ namespace LORLANIX.ClassInterfaces {
         tierSiteIHF,
         Weeks,
         BabyOrdinal,
+        DispositionCount
     }
 }

@@ -65,7 +65,7 @@ namespace LORLANIX.EditsRules
 
 		public override void Execute(int occurrenceNumber)
 		{
-			Execute(occurrenceNumber, eVerifyLevel.None);
+			Execute(occurrenceNumber, eVerifyLevel.Load);
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace LORLANIX.EditsRules
 		/// </summary>
 		public override void Execute(int occurrenceNumber, eVerifyLevel verifyLevel)
 		{
-			if ((verifyLevel == eVerifyLevel.LorlanixVerify) || ((occurrenceNumber > 0) && ((Module.ModuleElement.RecordElement.RecordState == eRecordState.Loding) || (Module.GetUserSaved() == eUserSavedStatus.Edited))))
+			if ((verifyLevel == eVerifyLevel.Full) || ((occurrenceNumber > 0) && ((Module.ModuleElement.RecordElement.RecordState == eRecordState.Read) || (Module.GetUserSaved() == eUserSavedStatus.User))))
 			{
 				// Unlike the other rules, this reads the surgery date at the given occurrence, not
 				// occurrence 1.

@@ -500,7 +500,7 @@ namespace LORLANIX.EditsRules
             // the rule accept an arrival date in the other section when the record holds more than
             // one disposition, as the summary's "unless DispositionCount is > 1" says.
             MADE_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ArrivalDateER_M04_61_B(messages, Module.Fields["FK20604"].FieldEdit(),
-                            Module.Fields["FK20306"].FieldEdit(1), Module.ModuleElement.RecordElement[(eRecordSettingKey)eRecordSetting.DispositionCount]);
+                            Module.Fields["FK20306"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DispositionCount]);
         }
     }
 
@@ -642,7 +642,7 @@ namespace LORLANIX.EditsRules
             // Same disposition-count exception as the arrival-date BN check. The two checks should
             // read the same setting so that date and time agree on when the exception applies.
             MADE_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear)?.ArrivalTimeER_M04_62_B(messages, Module.Fields["FK20605"].FieldEdit(),
-                            Module.Fields["FK20306"].FieldEdit(1), Module.ModuleElement.RecordElement[(eRecordSettingKey)eRecordSetting.DispositionCount]);
+                            Module.Fields["FK20306"].FieldEdit(1), Module.ModuleElement.RecordElement[eRecordSettingKey.DispositionCount]);
         }
     }
 

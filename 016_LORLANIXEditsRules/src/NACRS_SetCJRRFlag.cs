@@ -95,14 +95,14 @@ namespace LORLANIX.EditsRules
             {
                 // Warns the user when, during editing, a record that was marked CJRR no longer
                 // qualifies.
-                if (Module.ModuleAction == eModuleAction.edit &&
+                if (Module.ModuleAction == eModuleAction.Active &&
                     Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] == "1") Module.OnNeedUserResponse(eNeedUserResponseType.RemoveCJRR, occurrenceNumber);
 
                 // Cleared on every run where no hip record is found.
                 Module.ModuleElement.RecordElement[eRecordSettingKey.CJRRFlag] = "0";
 
                 // Import intervention that should not be reset before inserting
-                if (Module.ModuleAction == eModuleAction.save || Module.ModuleAction == eModuleAction.createrecord)
+                if (Module.ModuleAction == eModuleAction.Save || Module.ModuleAction == eModuleAction.Create)
                     Module.WorkBook(eWorkBookType.INSERTION);
             }
             return;
@@ -124,7 +124,7 @@ namespace LORLANIX.EditsRules
         private int CheckCJRR()
         {
             // Exited from the function if it is CJRR module
-            if (Module.ModuleOwner == eModuleOwner.cjrrnacrs) return 1;
+            if (Module.ModuleOwner == eModuleOwner.CJRRNACRS) return 1;
 
             foreach (IFieldElement diag in Module.Fields["FK30806"].FieldElements)
             {

@@ -81,7 +81,7 @@ namespace LORLANIX.EditsRules
 
         public override void Execute(System.Int32 occurrenceNumber)
         {
-            Execute(occurrenceNumber, eVerifyLevel.None);
+            Execute(occurrenceNumber, eVerifyLevel.Load);
         }
 
         public override void Execute(System.Int32 occurrenceNumber, eVerifyLevel verifyLevel)
@@ -92,8 +92,8 @@ namespace LORLANIX.EditsRules
 
             // UI defaults are applied on full verification, or for a positive occurrence on a new
             // or unsaved record.
-            if (verifyLevel == eVerifyLevel.All
-                        || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.AddOne || Module.GetUserSaved() == eUserSavedStatus.No)))
+            if (verifyLevel == eVerifyLevel.Full
+                        || (occurrenceNumber > 0 && (Module.ModuleElement.RecordElement.RecordState == eRecordState.New || Module.GetUserSaved() == eUserSavedStatus.Unknown)))
             {
                 //new record
                 // set user interface date and time values

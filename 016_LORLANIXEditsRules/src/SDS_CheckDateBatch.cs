@@ -30,10 +30,10 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             editMethods?.CheckDateBatch(
                 messages,
-                Module.Fields[FC.FK20014].FieldEdit(1),
-                Module.Fields[FC.FK22604].FieldEdit(1),
-                Module.Fields[FC.FK20402].FieldEdit(1),
-                Module.Fields[FC.FK20016].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.InstitutionNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.IsFileCreate].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.DischargeDate].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.BatchPeriod].FieldEdit(1));
         }
         #endregion
     }
@@ -54,7 +54,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.CoderNumber_01_08_05(messages, Module.Fields[FC.FK20019].FieldEdit(1));
+            editMethods?.CoderNumber_01_08_05(messages, Module.Fields[FieldKeysSDS.CoderNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -78,7 +78,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.ChartNumber_01_09_16(messages, Module.Fields[FC.FK20020].FieldEdit(1));
+            editMethods?.ChartNumber_01_09_16(messages, Module.Fields[FieldKeysSDS.ChartNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -99,7 +99,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.ChartNumber_01_09_05(messages, Module.Fields[FC.FK20020].FieldEdit(1));
+            editMethods?.ChartNumber_01_09_05(messages, Module.Fields[FieldKeysSDS.ChartNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -125,8 +125,8 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             editMethods?.RegisterNumber_Stillbirth(
                 messages,
-                Module.Fields[FC.FK20022].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.RegisterNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
         #endregion
     }
@@ -147,7 +147,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.RegisterNumber_01_10_06(messages, Module.Fields[FC.FK20022].FieldEdit(1));
+            editMethods?.RegisterNumber_01_10_06(messages, Module.Fields[FieldKeysSDS.RegisterNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -168,7 +168,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.SecondChartNumber_01_11_05(messages, Module.Fields[FC.FK20023].FieldEdit(1));
+            editMethods?.SecondChartNumber_01_11_05(messages, Module.Fields[FieldKeysSDS.SecondChartRegisterNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -193,7 +193,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.Maternal_Newborn_Chart_Register_Number_01_12_51(messages, Module.Fields[FC.FK20024].FieldEdit(1), Module.Fields[FC.FK20020].FieldEdit(1));
+            editMethods?.Maternal_Newborn_Chart_Register_Number_01_12_51(messages, Module.Fields[FieldKeysSDS.MaternalNewbornChartNumber].FieldEdit(1), Module.Fields[FieldKeysSDS.ChartNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -225,9 +225,9 @@ namespace LORLANIX.EditsRules
             editMethods?.Maternal_Newborn_Chart_Register_Number_01_12_16_A(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.MosaiqSupportsFiscalYear],
-                Module.Fields[FC.FK20024].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1), 
-                Module.Fields[FC.FK21104].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.MaternalNewbornChartNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1));
         }
         #endregion
     }
@@ -251,9 +251,9 @@ namespace LORLANIX.EditsRules
             editMethods?.Maternal_Newborn_Chart_Register_Number_01_12_05_A(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.MosaiqSupportsFiscalYear],
-                Module.Fields[FC.FK20024].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1),
-                Module.Fields[FC.FK21104].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.MaternalNewbornChartNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdit(1));
         }
         #endregion
     }
@@ -276,7 +276,7 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             editMethods?.Maternal_Newborn_Chart_Register_Number_01_12_05_B(
                 messages,
-                Module.Fields[FC.FK20024].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.MaternalNewbornChartNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -304,9 +304,9 @@ namespace LORLANIX.EditsRules
             editMethods?.Maternal_Newborn_Chart_Register_Number_01_12_16_B(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.MosaiqSupportsFiscalYear],
-                Module.Fields[FC.FK20024].FieldEdit(1), 
-                Module.Fields[FC.FK21104].FieldEdits(), 
-                Module.Fields[FC.FK21105].FieldEdits());
+                Module.Fields[FieldKeysSDS.MaternalNewbornChartNumber].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(), 
+                Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
         #endregion
     }
@@ -334,11 +334,11 @@ namespace LORLANIX.EditsRules
             editMethods?.Maternal_Newborn_Chart_Register_Number_01_12_05_C(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.MosaiqSupportsFiscalYear],
-                Module.Fields[FC.FK20024].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1),
-                Module.Fields[FC.FK20305].FieldEdit(1),
-                Module.Fields[FC.FK21104].FieldEdits(),
-                Module.Fields[FC.FK21105].FieldEdits());
+                Module.Fields[FieldKeysSDS.MaternalNewbornChartNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.AdmitCategory].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.DiagnosisCode].FieldEdits(),
+                Module.Fields[FieldKeysSDS.DiagnosisType].FieldEdits());
         }
         #endregion
     }
@@ -366,8 +366,8 @@ namespace LORLANIX.EditsRules
             editMethods?.TotalLengthOfStay_02_02_58(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.MosaiqSupportsFiscalYear],
-                Module.Fields[FC.FK20302].FieldEdit(1), 
-                Module.Fields[FC.FK20402].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.AdmissionDate].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.DischargeDate].FieldEdit(1));
         }
         #endregion
     }
@@ -391,8 +391,8 @@ namespace LORLANIX.EditsRules
             editMethods?.TotalLengthOfStay_02_02_59(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.MosaiqSupportsFiscalYear],
-                Module.Fields[FC.FK20302].FieldEdit(1), 
-                Module.Fields[FC.FK20402].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.AdmissionDate].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.DischargeDate].FieldEdit(1));
         }
         #endregion
     }
@@ -420,9 +420,9 @@ namespace LORLANIX.EditsRules
             editMethods?.TransferDays_02_02_55(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.TransferredDays],
-                Module.Fields[FC.FK20905].FieldEdits(), 
-                Module.Fields[FC.FK20302].FieldEdit(1), 
-                Module.Fields[FC.FK20402].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.PatientServiceDays].FieldEdits(), 
+                Module.Fields[FieldKeysSDS.AdmissionDate].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.DischargeDate].FieldEdit(1));
         }
         #endregion
     }
@@ -447,7 +447,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.HealthCareNumber_03_01_16(messages, Module.Fields[FC.FK20102].FieldEdit(1));
+            editMethods?.HealthCareNumber_03_01_16(messages, Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -470,8 +470,8 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             editMethods?.HealthCareNumber_03_01_05_A(
                 messages,
-                Module.Fields[FC.FK20102].FieldEdit(1),
-                Module.Fields[FC.FK20107].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1));
         }
         #endregion
     }
@@ -494,8 +494,8 @@ namespace LORLANIX.EditsRules
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
             editMethods?.HealthCareNumber_03_01_05_B(
                 messages,
-                Module.Fields[FC.FK20102].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
         #endregion
     }
@@ -516,7 +516,7 @@ namespace LORLANIX.EditsRules
         public override void Validate(int occurrenceNumber, IMessages messages)
         {
             DAD_EditMethodsBase editMethods = DAD_EditMethodFactory.Create(Module.ModuleElement.RecordElement.FiscalYear);
-            editMethods?.HealthCareNumber_03_01_05_C(messages, Module.Fields[FC.FK20102].FieldEdit(1));
+            editMethods?.HealthCareNumber_03_01_05_C(messages, Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1));
         }
         #endregion
     }
@@ -549,9 +549,9 @@ namespace LORLANIX.EditsRules
             editMethods?.HealthCareNumberNT_03_01_52(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.HCNCheckOn],
-                Module.Fields[FC.FK20102].FieldEdit(1), 
-                Module.Fields[FC.FK20107].FieldEdit(1), 
-                Module.Fields[FC.FK20306].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1), 
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
         #endregion
     }
@@ -575,9 +575,9 @@ namespace LORLANIX.EditsRules
             editMethods?.HealthCareNumberPE_03_01_52(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.HCNCheckOn],
-                Module.Fields[FC.FK20102].FieldEdit(1),
-                Module.Fields[FC.FK20107].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
         #endregion
     }
@@ -601,9 +601,9 @@ namespace LORLANIX.EditsRules
             editMethods?.HealthCareNumberNL_03_01_52(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.HCNCheckOn],
-                Module.Fields[FC.FK20102].FieldEdit(1),
-                Module.Fields[FC.FK20107].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
         #endregion
     }
@@ -627,9 +627,9 @@ namespace LORLANIX.EditsRules
             editMethods?.HealthCareNumberQC_03_01_52(
                 messages,
                 Module.ModuleElement.RecordElement[eRecordSettingKey.HCNCheckOn],
-                Module.Fields[FC.FK20102].FieldEdit(1),
-                Module.Fields[FC.FK20107].FieldEdit(1),
-                Module.Fields[FC.FK20306].FieldEdit(1));
+                Module.Fields[FieldKeysSDS.HealthCareNumber].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.HCNProvince].FieldEdit(1),
+                Module.Fields[FieldKeysSDS.EntryCode].FieldEdit(1));
         }
         #endregion
     }

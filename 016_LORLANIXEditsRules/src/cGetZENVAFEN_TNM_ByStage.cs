@@ -31,7 +31,7 @@ where tnm.StageVersion = @StageVersion and tnm.ChapterKey = @ChapterKey
 ";
         private static ICommand Command(string stageVersion, string chapterKey, string stage)
         {
-            cCommand CommandObj = new cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, query);
+            cCommand CommandObj = new cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, query);
             CommandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@StageVersion", DbType.String, 50, stageVersion));
             CommandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@ChapterKey", DbType.String, 50, chapterKey));
             CommandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@Stage", DbType.String, 50, stage));

@@ -38,7 +38,7 @@ where ICD10CA = @diagnosisCode and @searchDate between validfrom and validto
 ";
         private static ICommand Command(string diagnosisCode, string searchDate)
         {
-            cCommand CommandObj = new cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, query);
+            cCommand CommandObj = new cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, query);
             CommandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@diagnosisCode", DbType.String, 50, diagnosisCode));
             // The date is passed as a string, so its format must compare correctly with validfrom
             // and validto.

@@ -27,7 +27,7 @@ namespace LORLANIX.EditsRules
             StringBuilder sqlStatement = new StringBuilder();
             // Selecting every column means callers depend on the table's column order and names.
             sqlStatement.Append(@"select * from LU_CC_Reference_Topography_Laterality where topography = @topography");
-            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
             commandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@topography", DbType.String, 50, topography));
             return commandObj;
         }

@@ -28,7 +28,7 @@ namespace LORLANIX.EditsRules
             StringBuilder sqlStatement = new StringBuilder();
             sqlStatement.Append(@"select * from LU_CC_Reference_Topography_Morphology_Incompatibility ");
             sqlStatement.Append("where topography = @topography and morphology = @morphology ");
-            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.Text, sqlStatement.ToString());
+            cCommand commandObj = new LORLANIX.DataAccess.cCommand(LORLANIX.ClassInterfaces.eCommandType.ParameterizedQuery, sqlStatement.ToString());
             commandObj.Parameters.Include(new LORLANIX.DataAccess.cParameter("@topography", DbType.String, 50, topography));
             // A null morphology becomes an empty string, which matches only rows stored with an
             // empty morphology.
