@@ -146,10 +146,6 @@ namespace Microsoft.Data.SqlClient
                     parameter.NpgsqlDbType = NpgsqlDbType.Bytea;
                     break;
             }
-            if (value == DBNull.Value && parameter.NpgsqlDbType == NpgsqlDbType.Unknown && !dbType.HasValue && !sqlDbType.HasValue)
-            {
-                parameter.NpgsqlDbType = NpgsqlDbType.Unknown;
-            }
             return parameter;
         }
 

@@ -48,11 +48,9 @@ namespace Microsoft.Data.SqlClient
             return string.Join(";\n", nodes.Select(n => n.Text));
         }
 
-        internal static string Restore(string code, List<string> literals) => RestoreCode(code, literals);
-
         private static string Placeholder(int index) => "\u0001" + index + "\u0002";
 
-        private static string RestoreCode(string code, List<string> literals)
+        internal static string Restore(string code, List<string> literals)
         {
             string result = code;
             for (int pass = 0; pass < 3 && result.IndexOf('\u0001') >= 0; pass++)
