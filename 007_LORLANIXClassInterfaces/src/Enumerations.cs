@@ -1309,7 +1309,10 @@ namespace LORLANIX.ClassInterfaces
         Submit = 9,
         Correct = 10,
         Close = 11,
-        Modified = 12
+        Modified = 12,
+        AccessPrintPreview = 13,
+        AccessToolbox = 14,
+        AccessAuditTrail = 15
     }
 
     public enum eOperationAccess

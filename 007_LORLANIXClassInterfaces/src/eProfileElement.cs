@@ -622,6 +622,14 @@ namespace LORLANIX.ClassInterfaces {
         [StringValue("UserMode")]
         UserMode,
         [StringValue("SubmissionMode")]
-        SubmissionMode
+        SubmissionMode,
+        [StringValue("HospitalTitle")]
+        HospitalTitle,
+        [StringValue("HospitalName")]
+        HospitalName,
+        [StringValue("ProfileIndicatorForCore")]
+        ProfileIndicatorForCore,
+        [StringValue("UseLocalDataForAdv")]
+        UseLocalDataForAdv
     }
 }

@@ -13,7 +13,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             // A new session ID is made for each instance, so each controller gets its own.
             SessionID = Guid.NewGuid();
-            LogInType = eLogInType.EditEngineCS;
+            LogInType = eLogInType.EditEngine;
             User = null;
             Profile = null;
             StringResource = null;
@@ -36,5 +36,6 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         public IUserLogInTrack UserLogInTrack { get; internal set; }
 
         public IVisitHistoryFields VisitHistoryFields { get; internal set; }
+        public IVisitHistoryFields VisitHistoryFieldsFull { get; internal set; }
     }
 }

@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             message = cInitDataAccessEE.Execute(dataSource, server, database);
             if (message.Length > 0)
             {
-                result.CoreInitializeStatus = eCoreInitializeStatus.Failure;
+                result.CoreInitializeStatus = eCoreInitializeStatus.Fail;
                 result.CoreInitializeMessage = message;
                 return result;
             }
@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             message = cInitVersionEE.Execute();
             if (message.Length > 0)
             {
-                result.CoreInitializeStatus = eCoreInitializeStatus.Failure;
+                result.CoreInitializeStatus = eCoreInitializeStatus.Fail;
                 result.CoreInitializeMessage = message;
                 return result;
             }
@@ -57,7 +57,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             message = cInitAuthenticateUserEE.Execute(ref userKey, userID);
             if (message.Length > 0)
             {
-                result.CoreInitializeStatus = eCoreInitializeStatus.Failure;
+                result.CoreInitializeStatus = eCoreInitializeStatus.Fail;
                 result.CoreInitializeMessage = message;
                 return result;
             }
@@ -65,7 +65,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             ((cEditEngineControlDetail)CoreControlDetail).User = cInitUserEE.Execute(userKey);
             if (CoreControlDetail.User == null)
             {
-                result.CoreInitializeStatus = eCoreInitializeStatus.Failure;
+                result.CoreInitializeStatus = eCoreInitializeStatus.Fail;
                 result.CoreInitializeMessage = "Failed to load user account.";
                 return result;
             }
@@ -73,7 +73,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             ((cEditEngineControlDetail)CoreControlDetail).Profile = cInitProfileEE.Execute(CoreControlDetail.User);
             if (CoreControlDetail.Profile == null)
             {
-                result.CoreInitializeStatus = eCoreInitializeStatus.Failure;
+                result.CoreInitializeStatus = eCoreInitializeStatus.Fail;
                 result.CoreInitializeMessage = "Failed to load hospital profile.";
                 return result;
             }
@@ -81,7 +81,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             ((cEditEngineControlDetail)CoreControlDetail).StringResource = cInitStringResourceEE.Execute(CoreControlDetail.Profile);
             if (CoreControlDetail.StringResource == null)
             {
-                result.CoreInitializeStatus = eCoreInitializeStatus.Failure;
+                result.CoreInitializeStatus = eCoreInitializeStatus.Fail;
                 result.CoreInitializeMessage = "Failed to load system string resource list.";
                 return result;
             }
@@ -89,7 +89,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             ((cEditEngineControlDetail)CoreControlDetail).UserModuleOperations = cInitModuleOperationAccessEE.Execute(CoreControlDetail.User, CoreControlDetail.Profile);
             if (CoreControlDetail.UserModuleOperations == null)
             {
-                result.CoreInitializeStatus = eCoreInitializeStatus.Failure;
+                result.CoreInitializeStatus = eCoreInitializeStatus.Fail;
                 result.CoreInitializeMessage = "Failed to load user module access permissions.";
                 return result;
             }
@@ -98,7 +98,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             cRecordLockUDE.Clear(CoreControlDetail.User);
 
             // The result starts as Failure, so Success is set only on this path.
-            result.CoreInitializeStatus = eCoreInitializeStatus.Success;
+            result.CoreInitializeStatus = eCoreInitializeStatus.Pass;
 
             return result;
         }

@@ -10,7 +10,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
     {
         internal cEditEngineInitializeResult()
         {
-            CoreInitializeStatus = eCoreInitializeStatus.Failure;
+            CoreInitializeStatus = eCoreInitializeStatus.Fail;
             CoreInitializeMessage = "";
         }
 

@@ -28,19 +28,19 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         private void BuildModuleOperations(IUserModuleOperation userModuleOperation, IProfileCDKey profileCDKey)
         {
             ModuleID = userModuleOperation.ModuleID;
-            this[eOperation.AllAfterView] = AssignOperation(eOperation.AllAfterView, userModuleOperation[eOperation.AllAfterView], eCDKeyPermission.FullAccess);
-            this[eOperation.InsertAfterView] = AssignOperation(eOperation.InsertAfterView, userModuleOperation[eOperation.InsertAfterView], eCDKeyPermission.FullAccess);
-            this[eOperation.UpdateAfterView] = AssignOperation(eOperation.UpdateAfterView, userModuleOperation[eOperation.UpdateAfterView], eCDKeyPermission.FullAccess);
-            this[eOperation.DeleteAfterView] = AssignOperation(eOperation.DeleteAfterView, userModuleOperation[eOperation.DeleteAfterView], eCDKeyPermission.FullAccess);
-            this[eOperation.ViewAfterView] = AssignOperation(eOperation.ViewAfterView, userModuleOperation[eOperation.ViewAfterView], eCDKeyPermission.FullAccess);
-            this[eOperation.PrintAfterView] = AssignOperation(eOperation.PrintAfterView, userModuleOperation[eOperation.PrintAfterView], eCDKeyPermission.FullAccess);
-            this[eOperation.ExportAfterView] = AssignOperation(eOperation.ExportAfterView, userModuleOperation[eOperation.ExportAfterView], eCDKeyPermission.FullAccess);
+            this[eOperation.Read] = AssignOperation(eOperation.Read, userModuleOperation[eOperation.Read], eCDKeyPermission.FULL);
+            this[eOperation.Edit] = AssignOperation(eOperation.Edit, userModuleOperation[eOperation.Edit], eCDKeyPermission.FULL);
+            this[eOperation.Save] = AssignOperation(eOperation.Save, userModuleOperation[eOperation.Save], eCDKeyPermission.FULL);
+            this[eOperation.Delete] = AssignOperation(eOperation.Delete, userModuleOperation[eOperation.Delete], eCDKeyPermission.FULL);
+            this[eOperation.Modified] = AssignOperation(eOperation.Modified, userModuleOperation[eOperation.Modified], eCDKeyPermission.FULL);
+            this[eOperation.Print] = AssignOperation(eOperation.Print, userModuleOperation[eOperation.Print], eCDKeyPermission.FULL);
+            this[eOperation.Submit] = AssignOperation(eOperation.Submit, userModuleOperation[eOperation.Submit], eCDKeyPermission.FULL);
 
             // Apply is granted when Insert or Update is granted. If neither is, Apply is never
             // set, and the indexer then reads it as Denied.
-            if (this[eOperation.InsertAfterView] == eOperationAccess.Granted || this[eOperation.UpdateAfterView] == eOperationAccess.Granted)
+            if (this[eOperation.Edit] == eOperationAccess.Yes || this[eOperation.Save] == eOperationAccess.Yes)
             {
-                this[eOperation.ApplyAfterView] = eOperationAccess.Granted;
+                this[eOperation.New] = eOperationAccess.Yes;
             }
         }
 
@@ -50,14 +50,14 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         /// </summary>
         private eOperationAccess AssignOperation(eOperation operation, eOperationAccess operationAccess, eCDKeyPermission cdKeyPermission)
         {
-            if (cdKeyPermission == eCDKeyPermission.ReadOnly)
+            if (cdKeyPermission == eCDKeyPermission.READ)
             {
-                return eOperationAccess.Denied;
+                return eOperationAccess.No;
             }
 
-            if (operation != eOperation.AllAfterView && cdKeyPermission == eCDKeyPermission.UpdateOnly)
+            if (operation != eOperation.Read && cdKeyPermission == eCDKeyPermission.ADD)
             {
-                return eOperationAccess.Denied;
+                return eOperationAccess.No;
             }
 
             return operationAccess;
@@ -75,13 +75,13 @@ namespace LORLANIX.WinRecs.EditEngineWindow
                     return operationAccessValues[key];
                 }
 
-                return eOperationAccess.Denied;
+                return eOperationAccess.No;
             }
             private set
              {
                  if (!operationAccessValues.ContainsKey(key))
                  {
-                     operationAccessValues.Add(key, eOperationAccess.Denied);
+                     operationAccessValues.Add(key, eOperationAccess.No);
                  }
                  operationAccessValues[key] = value;
              }

@@ -46,7 +46,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             Profile = profile;
             using (dataSet)
             {
-                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.DataSetNotFoundException, "Could not find record to load string resource");
+                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NULL_DATA_SET, "Could not find record to load string resource");
 
                 stringResourceList = new Dictionary<string, string>();
 

@@ -15,7 +15,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             // Record ID 0 is rejected before any query runs.
             if (RecordID == 0)
             {
-                throw new WinRecsException(eWinRecsExceptionType.ResourceNotFound, "Could not find record to load hospital information");
+                throw new WinRecsException(eWinRecsExceptionType.NO_OBJECT, "Could not find record to load hospital information");
             }
 
             HospitalElements = cHospitalElementsFactoryEE.Create(UserID, RecordID);

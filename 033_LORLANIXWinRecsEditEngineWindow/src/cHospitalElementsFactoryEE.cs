@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             statement.Append("select KeyCode,KeyValue from H_ElementsCS with(nolock) where Code = ");
             // The statement contains only the numeric ID as text, because the value is a long.
             statement.Append(recordID.ToString());
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
     }
 }

@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
                 // least one hospital.
                 if (dataSet == null || dataSet.Tables[0].Rows.Count == 0)
                 {
-                    throw new WinRecsException(eWinRecsExceptionType.ResourceNotFound, "Could not find record to load hospital profile");
+                    throw new WinRecsException(eWinRecsExceptionType.NO_OBJECT, "Could not find record to load hospital profile");
                 }
 
                 cHospitalsEE hospitals = new cHospitalsEE();
@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             StringBuilder statement = new StringBuilder();
             statement.Append("select Code from H_HospitalProfile with(nolock) ");
-            return new cCommand(eCommandType.Statement, statement.ToString(), "");
+            return new cCommand(eCommandType.TextStatement, statement.ToString(), "");
         }
     }
 }

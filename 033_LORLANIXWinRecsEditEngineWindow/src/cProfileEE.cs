@@ -31,6 +31,16 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         /// </summary>
         public eClientProfile ClientProfile { get; }
 
+        public int GetRegionCount()
+        {
+            return 0;
+        }
+
+        public int GetHospitalCount()
+        {
+            return Hospitals == null ? 0 : Hospitals.Count;
+        }
+
         public IRegion GetRegionByRecordID(long recordID)
         {
             return null;

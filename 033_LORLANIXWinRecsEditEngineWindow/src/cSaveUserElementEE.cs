@@ -30,7 +30,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             // The key and value go through FormatVarchar before they are added to the statement
             // text.
             statement.Append(cCommonMethods.FormatVarchar(keyCode));
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.Statement, statement.ToString(), ""));
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, statement.ToString(), ""));
         }
 
         private static void Insert(long recordID, string keyCode, string keyValue)
@@ -43,7 +43,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             statement.Append(",");
             statement.Append(cCommonMethods.FormatVarchar(keyValue));
             statement.Append(")");
-            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.Statement, statement.ToString(), ""));
+            cDataAccess.GetInstance().ExecuteStatement(new cCommand(eCommandType.TextStatement, statement.ToString(), ""));
         }
     }
 }

@@ -19,7 +19,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             var sb = new StringBuilder();
             sb.Append("select * from U_ResourceStrings with(nolock) ");
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
     }

@@ -25,9 +25,9 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         private static long FetchUserID(string userName)
         {
             long userID = -1;
-            using (var dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.Text, AuthenticateUserNameSQL(userName))))
+            using (var dataSet = cDataAccess.GetInstance().RetrieveStatement(new cCommand(eCommandType.TextStatement, AuthenticateUserNameSQL(userName))))
             {
-                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.DataSetNotFoundException, "Could not log in because the username was not found");
+                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NULL_DATA_SET, "Could not log in because the username was not found");
                 userID = cCommonMethods.ParseLong(dataSet.Tables[0].Rows[0]["Code"].ToString());
             }
             return userID;
@@ -39,8 +39,8 @@ namespace LORLANIX.WinRecs.EditEngineWindow
 
         private static string  AuthenticateUserNameSQL(string userName)
         {
-            if (userName == null) throw new WinRecsException(eWinRecsExceptionType.ValueIsNullException, "Username can not be null.");
-            if (userName.Trim() == string.Empty) throw new WinRecsException(eWinRecsExceptionType.ValueIsZeroException, "Username can not be blank.");
+            if (userName == null) throw new WinRecsException(eWinRecsExceptionType.NULL_VALUE, "Username can not be null.");
+            if (userName.Trim() == string.Empty) throw new WinRecsException(eWinRecsExceptionType.INVALID_VALUE, "Username can not be blank.");
 
             var sb = new StringBuilder();
             sb.Append("select Code from U_Users where UserName = ");

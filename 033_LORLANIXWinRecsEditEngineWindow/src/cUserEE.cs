@@ -12,7 +12,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             using (dataSet)
             {
-                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.DataSetNotFoundException, "Could not find record to load user file access");
+                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NULL_DATA_SET, "Could not find record to load user file access");
 
                 UserID = cCommonMethods.ParseLong(dataSet.Tables[0].Rows[0]["Code"].ToString());
                 UserName = dataSet.Tables[0].Rows[0]["UserName"].ToString();

@@ -29,7 +29,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             sb.Append("select KeyCode,KeyValue from U_ElementsCS with(nolock) ");
             sb.Append("where Code = ");
             sb.Append(recordID.ToString());
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

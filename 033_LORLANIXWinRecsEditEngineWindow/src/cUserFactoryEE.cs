@@ -20,7 +20,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             var sb = new StringBuilder();
             sb.Append("select Code, UserName from U_Users where Code = ");
             sb.Append(userID.ToString());
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
     }

@@ -22,11 +22,11 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             get
             {
-                return operationAccessValues.ContainsKey(key) ? operationAccessValues[key] : eOperationAccess.Denied;
+                return operationAccessValues.ContainsKey(key) ? operationAccessValues[key] : eOperationAccess.No;
             }
             private set
             {
-                if (!operationAccessValues.ContainsKey(key)) operationAccessValues.Add(key, eOperationAccess.Denied);
+                if (!operationAccessValues.ContainsKey(key)) operationAccessValues.Add(key, eOperationAccess.No);
                 operationAccessValues[key] = value;
             }
         }
@@ -42,16 +42,16 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         internal void Build(eModuleID moduleID, string permission)
         {
             ModuleID = moduleID;
-            this[eOperation.AccessExport] = eOperationAccess.Denied;
-            this[eOperation.AccessModule] = eOperationAccess.Denied;
-            this[eOperation.AccessSave] = eOperationAccess.Denied;
-            this[eOperation.AccessUpdate] = eOperationAccess.Denied;
-            this[eOperation.AccessPrint] = eOperationAccess.Denied;
-            this[eOperation.AccessNewHistVersion] = eOperationAccess.Denied;
-            this[eOperation.AccessPrintPreview] = eOperationAccess.Denied;
-            this[eOperation.AccessToolbox] = eOperationAccess.Denied;
-            this[eOperation.AccessAuditTrail] = eOperationAccess.Denied;
-            if (permission == "2" || permission == "3" || permission == "4" || permission == "5" || permission == "6") this[eOperation.AccessModule] = eOperationAccess.Allow;
+            this[eOperation.Submit] = eOperationAccess.No;
+            this[eOperation.Read] = eOperationAccess.No;
+            this[eOperation.Save] = eOperationAccess.No;
+            this[eOperation.Edit] = eOperationAccess.No;
+            this[eOperation.Print] = eOperationAccess.No;
+            this[eOperation.New] = eOperationAccess.No;
+            this[eOperation.AccessPrintPreview] = eOperationAccess.No;
+            this[eOperation.AccessToolbox] = eOperationAccess.No;
+            this[eOperation.AccessAuditTrail] = eOperationAccess.No;
+            if (permission == "2" || permission == "3" || permission == "4" || permission == "5" || permission == "6") this[eOperation.Read] = eOperationAccess.Yes;
         }
         #endregion
     }

@@ -32,31 +32,31 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             using (dataSet)
             {
-                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.DataSetNotFoundException, "Could not find record to load user module permissions");
+                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NULL_DATA_SET, "Could not find record to load user module permissions");
 
                 var userModuleOperation = new cUserModuleOperationEE();//CPI
-                userModuleOperation.Build(eModuleID.ModuleCPI, dataSet.Tables[0].Rows[0]["PermitCPI"].ToString());
-                userModuleOperationObjects.Add(eModuleID.ModuleCPI, userModuleOperation);
+                userModuleOperation.Build(eModuleID.CentralPatientIndex, dataSet.Tables[0].Rows[0]["PermitCPI"].ToString());
+                userModuleOperationObjects.Add(eModuleID.CentralPatientIndex, userModuleOperation);
                 //CCR
                 userModuleOperation = new cUserModuleOperationEE();//CCR
-                userModuleOperation.Build(eModuleID.ModuleCCR10, dataSet.Tables[0].Rows[0]["PermitCCR10"].ToString());
-                userModuleOperationObjects.Add(eModuleID.ModuleCCR10, userModuleOperation);
+                userModuleOperation.Build(eModuleID.CurrentCCR, dataSet.Tables[0].Rows[0]["PermitCCR10"].ToString());
+                userModuleOperationObjects.Add(eModuleID.CurrentCCR, userModuleOperation);
                 //inPat10
                 userModuleOperation = new cUserModuleOperationEE();//inPat10
-                userModuleOperation.Build(eModuleID.ModuleInPat10, dataSet.Tables[0].Rows[0]["PermitInPat10"].ToString());
-                userModuleOperationObjects.Add(eModuleID.ModuleInPat10, userModuleOperation);
+                userModuleOperation.Build(eModuleID.CurrentDAD, dataSet.Tables[0].Rows[0]["PermitInPat10"].ToString());
+                userModuleOperationObjects.Add(eModuleID.CurrentDAD, userModuleOperation);
                 //SDS10
                 userModuleOperation = new cUserModuleOperationEE();//SDS10
-                userModuleOperation.Build(eModuleID.ModuleSDS10, dataSet.Tables[0].Rows[0]["PermitSDS10"].ToString());
-                userModuleOperationObjects.Add(eModuleID.ModuleSDS10, userModuleOperation);
+                userModuleOperation.Build(eModuleID.CurrentSDS, dataSet.Tables[0].Rows[0]["PermitSDS10"].ToString());
+                userModuleOperationObjects.Add(eModuleID.CurrentSDS, userModuleOperation);
                 //Amcare10
                 userModuleOperation = new cUserModuleOperationEE();// Amcare10
-                userModuleOperation.Build(eModuleID.ModuleAmCare10, dataSet.Tables[0].Rows[0]["PermitAmcare10"].ToString());
-                userModuleOperationObjects.Add(eModuleID.ModuleAmCare10, userModuleOperation);
+                userModuleOperation.Build(eModuleID.CurrentNACRS3, dataSet.Tables[0].Rows[0]["PermitAmcare10"].ToString());
+                userModuleOperationObjects.Add(eModuleID.CurrentNACRS3, userModuleOperation);
                 //CJRR
                 userModuleOperation = new cUserModuleOperationEE();//CJRR
-                userModuleOperation.Build(eModuleID.ModuleCJRR, dataSet.Tables[0].Rows[0]["PermitCJRR"].ToString());
-                userModuleOperationObjects.Add(eModuleID.ModuleCJRR, userModuleOperation);
+                userModuleOperation.Build(eModuleID.CurrentCJRRH, dataSet.Tables[0].Rows[0]["PermitCJRR"].ToString());
+                userModuleOperationObjects.Add(eModuleID.CurrentCJRRH, userModuleOperation);
             }
         }
 

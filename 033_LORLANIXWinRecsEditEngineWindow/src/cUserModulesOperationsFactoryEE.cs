@@ -21,7 +21,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             var sb = new StringBuilder();
             sb.Append("select PermitCPI, PermitChartVolume, PermitVisitHist, PermitChartLoc, PermitChartDef, PermitROI, PermitCCR10, PermitInPat10, PermitSDS10, PermitAmcare10, PermitCCRS10, PermitRehab10, PermitOMHRS10, PermitZENVAFEN, PermitCJRR  from U_Users where Code = ");
             sb.Append(userID.ToString());
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

@@ -16,13 +16,13 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         {
             using (dataSet)
             {
-                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.DataSetNotFoundException, "Could not find record to load user profile");
+                if (dataSet == null || dataSet.Tables[0].Rows.Count == 0) throw new WinRecsException(eWinRecsExceptionType.NULL_DATA_SET, "Could not find record to load user profile");
 
                 RoleID = cCommonMethods.ParseLong(dataSet.Tables[0].Rows[0]["RoleID"].ToString());
                 if (RoleID == 0) RoleID = cCommonMethods.ParseLong(dataSet.Tables[0].Rows[0]["Code"].ToString());
-                IsAdmin = cCommonMethods.ParseEnum(dataSet.Tables[0].Rows[0]["IsAdmin"].ToString(), eIsAdmin.NotAdmin);
+                IsAdmin = cCommonMethods.ParseEnum(dataSet.Tables[0].Rows[0]["IsAdmin"].ToString(), eIsAdmin.NO);
                 ChartPrefix = dataSet.Tables[0].Rows[0]["SearchChartPrefix"].ToString();
-                SensitvityLevel = cCommonMethods.ParseEnum(dataSet.Tables[0].Rows[0]["ShowVIP"].ToString(), eSensitvityLevel.NormalDisclosure);
+                SensitvityLevel = cCommonMethods.ParseEnum(dataSet.Tables[0].Rows[0]["ShowVIP"].ToString(), eSensitvityLevel.NONE);
                 LastName = dataSet.Tables[0].Rows[0]["LastName"].ToString();
                 MiddleName = dataSet.Tables[0].Rows[0]["MiddleName"].ToString();
                 FirstName = dataSet.Tables[0].Rows[0]["FirstName"].ToString();
@@ -42,6 +42,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
         public string CoderNumber  { get; private set; }
 
         public string UserDescription  { get; private set; }
+        public string UserCode { get; private set; } = "";
 
         public eSensitvityLevel SensitvityLevel { get; private set; }
     }

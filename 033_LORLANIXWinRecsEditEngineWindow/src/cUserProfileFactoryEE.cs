@@ -38,7 +38,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             sb.Append(" where [Code] = ");
             sb.Append(userID.ToString());
 
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
     }
 }

@@ -5,6 +5,8 @@ using LORLANIX.DataAccess;
 
 namespace LORLANIX.WinRecs.EditEngineWindow
 {
+    public delegate void UpdateSettingProgressHandlerEE(int progress);
+
     public class cUserSettingsSaverEE
     {
         #region events
@@ -53,7 +55,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             var sb = new StringBuilder();
             sb.Append("delete U_SettingsCS where Code = ");
             sb.Append(User.UserID);
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
 
         private ICommand InsertSQL(string key, string value)
@@ -66,7 +68,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             sb.Append(",");
             sb.Append(cCommonMethods.FormatVarchar(value));
             sb.Append(")");
-            return new cCommand(eCommandType.Text, sb.ToString());
+            return new cCommand(eCommandType.TextStatement, sb.ToString());
         }
         #endregion
 

@@ -59,7 +59,7 @@ namespace LORLANIX.WinRecs.EditEngineWindow
             StringBuilder sb = new StringBuilder();
 
             // append the string from the resource table        
-            sb.Append(CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.Caption_LORLANIX]);
+            sb.Append(CoreController.CoreControlDetail.StringResource[eStringResourceCaptions.LORLANIX]);
 
             // append the program description we're using
             sb.Append("Edits Management Tool");
